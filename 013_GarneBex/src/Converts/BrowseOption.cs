@@ -1,0 +1,10 @@
+namespace GarneBex.Converts
+{
+    /// <summary>
+    /// Backed by short; XML is the only option.
+    /// </summary>
+    public enum BrowseOption : short
+    {
+        XML
+    }
+}

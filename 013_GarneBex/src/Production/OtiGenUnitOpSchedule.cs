@@ -1,0 +1,10 @@
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Schedule object that points back to the generating unit it belongs to.
+    /// </summary>
+    public class OtiGenUnitOpSchedule
+    {
+        public OtiGeneratingUnit GeneratingUnit;
+    }
+}

@@ -1,0 +1,13 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Curve owned by one generating unit; the back reference lets the unit be reached from the
+    /// curve.
+    /// </summary>
+    public class OtiGrossToNetMWCurve: OtiCurve
+    {
+        public OtiGeneratingUnit GeneratingUnit;
+    }
+}

@@ -1,0 +1,17 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Curve for a thermal unit; the auxiliary power and efficiency fields are carried alongside
+    /// the inherited curve data.
+    /// </summary>
+    public class OtiHeatInputCurve: OtiCurve
+    {
+        public ActivePower auxPowerOffset;
+        public PU auxPowerMult;
+        public PU heatInputEff;
+        public bool netGrossMWFlag;
+        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+    }
+}

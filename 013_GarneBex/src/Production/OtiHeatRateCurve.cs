@@ -1,0 +1,13 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Curve owned by a thermal unit; the flag is kept as a plain bool.
+    /// </summary>
+    public class OtiHeatRateCurve: OtiCurve
+    {
+        public bool netGrossMWFlat;
+        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+    }
+}

@@ -1,0 +1,13 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Efficiency curve that belongs to a single hydro unit, referenced back through
+    /// HydroGeneratingUnit.
+    /// </summary>
+    public class OtiHydroGeneratingEfficiencyCurve: OtiCurve
+    {
+        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+    }
+}

@@ -1,0 +1,13 @@
+using GarneBex.Core;
+
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Forecast that points back to the reservoir it describes.
+    /// </summary>
+    public class OtiInFlowForecast
+    {
+        public OtiReservoir Reservoir;
+    }
+}

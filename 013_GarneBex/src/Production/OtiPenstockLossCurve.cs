@@ -1,0 +1,12 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Penstock loss curve that belongs to one hydro unit.
+    /// </summary>
+    public class OtiPenstockLossCurve: OtiCurve
+    {
+        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+    }
+}

@@ -1,0 +1,12 @@
+using GarneBex.Core;
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Ignition fuel curve owned by a startup model.
+    /// </summary>
+    public class OtiStartIgnFuelCurve: OtiCurve
+    {
+        public OtiStartupModel StartupModel;
+    }
+}

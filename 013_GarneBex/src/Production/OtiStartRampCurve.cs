@@ -1,0 +1,14 @@
+using GarneBex.Core;
+
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Ramp curve owned by a startup model, with a hot standby ramp rate.
+    /// </summary>
+    public class OtiStartRampCurve: OtiCurve
+    {
+        public PowerROCPerMin hotStandbyRamp;
+        public OtiStartupModel StartupModel;
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Schedule that points back to its cogeneration plant.
+    /// </summary>
+    public class OtiSteamSendoutSchedule
+    {
+        public OtiCogenerationPlant CogenerationPlant;
+    }
+}

@@ -1,0 +1,14 @@
+using GarneBex.Core;
+
+
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Tailbay loss curve that belongs to a single hydro unit.
+    /// </summary>
+    public class OtiTailbayLossCurve: OtiCurve
+    {
+        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+    }
+}

@@ -1,0 +1,13 @@
+using GarneBex.Core;
+
+
+namespace GarneBex.Production
+{
+    /// <summary>
+    /// Schedule that points back to its reservoir.
+    /// </summary>
+    public class OtiTargetLevelSchedule
+    {
+        public OtiReservoir Reservoir;
+    }
+}

@@ -1,0 +1,11 @@
+using GarneBex.Core;
+
+namespace GarneBex.Wires
+{
+    /// <summary>
+    /// Marker base for connecting equipment such as busbar sections.
+    /// </summary>
+    public class OtiConnector: OtiConductingEquipment
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using GarneBex.Core;
+using System.Xml.Serialization;
+
+namespace GarneBex.Wires
+{
+    public class OtiDCLineSegment : OtiConductor
+    {
+        private Inductance dcSegmentInductance;
+        private Resistance dcSegmentResistance;
+       
+        /// <summary>
+        /// Both values are private and have no accessors, so they are never read or serialized.
+        /// </summary>
+        public OtiDCLineSegment()
+        {
+            dcSegmentInductance = new Inductance();
+            dcSegmentResistance = new Resistance();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TalviRix
+{
+    public class Components
+    {
+        public Components()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using TalviRix;
+
+namespace BelneVo
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]	
+	public class DisplayDISTBREAKER : DisplayBase
+	{		
+
+		private string ratedKVField;
+
+		private string statusField;
+
+		private string tDPhaseField;		
+
+		private string ownershipField;		
+
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string RatedKV
+		{
+			get
+			{
+				return this.ratedKVField;
+			}
+			set
+			{
+				this.ratedKVField = value;
+			}
+		}
+
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string Status
+		{
+			get
+			{
+				return this.statusField;
+			}
+			set
+			{
+				this.statusField = value;
+			}
+		}		
+
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string TDPhase
+		{
+			get
+			{
+				return this.tDPhaseField;
+			}
+			set
+			{
+				this.tDPhaseField = value;
+			}
+		}		
+
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string Ownership
+		{
+			get
+			{
+				return this.ownershipField;
+			}
+			set
+			{
+				this.ownershipField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using BrivoLor;
+using System;
+
+unsafe class OtiRuleCheckerAlert : IOtiRuleCheckerAlert
+{
+    private HWND__* m_hWnd;
+
+    public OtiRuleCheckerAlert(HWND__* hWnd)
+    {
+        m_hWnd = hWnd;
+    }
+
+    public virtual IntPtr CheckerWnd
+    {
+        // Hands the stored native window handle to managed callers as an IntPtr.
+        get { return (IntPtr)(void*)m_hWnd; }
+    }
+}

@@ -1,0 +1,3 @@
+namespace TormeLia {
+	public enum DummyBusCols { UID, ID, Comment, kV, Phase, From, To }
+}

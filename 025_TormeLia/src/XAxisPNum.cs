@@ -1,0 +1,12 @@
+using Excel=Microsoft.Office.Interop.Excel;
+namespace TormeLia
+{
+	#region Out_XAxis properties enumeration
+	public enum XAxisPNum
+	{
+		ScaleFactor_Num,
+		BaseValue_Num,
+		NumOfProps
+	}
+	#endregion
+}

@@ -1,0 +1,9 @@
+namespace VelneNia
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class StringSearchEquality
+    {
+    }
+}

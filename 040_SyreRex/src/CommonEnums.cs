@@ -1,0 +1,133 @@
+namespace SyreRex
+{
+    public enum ElementType
+    {
+        Bus,
+        DCBus,
+        Cable,
+        DCCable,
+        Generator,
+        Battery,
+        Heater,
+        Motor,
+        Motor_Synchronous,
+        DCMotor,
+        HeatTrace,
+        Capacitor,
+        Resistor,
+        HarmonicFilter,
+        OtherElectEquipment_LightingFixture,
+        OtherElectEquipment_SocketOutlet,
+        OtherElectEquipment_WeldingOutlet,
+        OtherElectEquipment,
+        BatteryCharger,
+        VariableFrequencyDrive,
+        UPS,
+        Transformer_2W,
+        Transformer_3W,
+        OtherConvertingEquipment,
+        ControlStations,
+        LocalPanel,
+        JunctionBox,
+        CircuitBreaker_LowVoltage,
+        CircuitBreaker_HighVoltage,
+        DisconnectSwitch,
+        Fuse,
+        ProtectionRelay,
+        Starter,
+        OverloadHeater,
+        Contactor,
+        OtherDisconnectEquipment,
+        OffSitePower,
+        CurrentTransformer,
+        Generator_Induction,
+        CurrentLimitingReactor,
+        Busway,
+        OverloadRelay,
+        Motor_MOV,
+        OtherElectEquipment_LumpedLoad,
+        CircuitBreaker_Recloser,
+        Cabinet,
+        Instrument,
+        Indeterminate
+    }
+
+    public enum ActionType
+    {
+        Map,
+        DataTransfer,
+        Add,
+        Modify,
+        Delete,
+        Rename,
+        Remove
+    }
+
+    public enum CFNs
+    {
+        UniqueID,
+        ID,
+        Phase,
+        X1,
+        Y1,
+        X2,
+        Y2,
+        PhaseValue,
+        CabSize,
+        CableSpec,
+        CableAccess,
+        NumOfComFields
+    }
+
+    public enum RMsg
+    {
+        MissingMappingTable,
+        ZeroFieldsMapped,
+        NoRecords,
+        MissingUniqueID,
+        Table3PNotFound,
+        XMLFromPSNotFound,
+        XMLPatternMismatch,
+        NodesNotProcessed,
+        NumOfRMsgNodes
+    }
+
+    public enum Msg3P
+    {
+        InvalidAttribute,
+        ColNotMapped,
+        Modifying,
+        Adding,
+        Deleting,
+        ActionRejected,
+        BusInvalidConformityToStandard,
+        BusInvalidBusBarArrangement,
+        CableInvalidArmorType,
+        GenInvalidControlMode,
+        InvalidAmpVal,
+        InvalidNumOfPhases,
+        InternalValidation,
+        InvalidVoltage,
+        InvalidLengthUnit,
+        InvalidImpVal,
+        InvalidPerUnitVal,
+        InvalidVAVal,
+        InvalidWattVal,
+        InvalidVARVal,
+        StatusNotSet,
+        kVA_kW_kvarValuesNotCohesive,
+        InvalidWdgConnection,
+        XFORM2WTypicalZ,
+        XFORM2WTypicalZCalcFailed,
+        InvalidHPVal,
+        ETAPDefaultIDConflict,
+        NumOfMsg3PNodes
+    }
+
+    public enum WriteTypes
+    {
+        Insert,
+        Update,
+        Delete
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+
+namespace DraleLix
+{
+	/// <summary>
+	/// Holds one relay model's descriptive data. Fields are public so a loader can fill them, and
+	/// the interface exposes them only through read-only properties.
+	/// </summary>
+	internal class CRelayModelInfo : IRelayModelInfo
+	{
+		public byte ctInputs;
+		public string brand;
+		public string application;
+		public string reference;
+		public string description;
+		public string catalog;
+		public DateTime issueDate;
+		public string webLink;
+
+		public CRelayModelInfo()
+		{
+			// Zero CT inputs means none have been loaded yet.
+			this.ctInputs = (byte)0;
+			// Issue date defaults to the construction time, not to an empty date, until a loaded
+			// value replaces it.
+			this.issueDate = DateTime.Now;
+			// One shared empty string starts every text field, so no text property returns null
+			// unless a caller assigns null.
+			string str1 = "";
+			this.webLink = str1;
+			this.catalog = str1;
+			this.description = str1;
+			this.reference = str1;
+			this.application = str1;
+			this.brand = str1;
+		}
+
+		public virtual byte CTInputs
+		{
+			get
+			{
+				return this.ctInputs;
+			}
+		}
+
+		public virtual string Brand
+		{
+			get
+			{
+				return this.brand;
+			}
+		}
+
+		public virtual string Application
+		{
+			get
+			{
+				return this.application;
+			}
+		}
+
+		public virtual string Reference
+		{
+			get
+			{
+				return this.reference;
+			}
+		}
+
+		public virtual string Description
+		{
+			get
+			{
+				return this.description;
+			}
+		}
+
+		public virtual string Catalog
+		{
+			get
+			{
+				return this.catalog;
+			}
+		}
+
+		public virtual DateTime IssueDate
+		{
+			get
+			{
+				return this.issueDate;
+			}
+		}
+
+		public virtual string WebLink
+		{
+			get
+			{
+				return this.webLink;
+			}
+		}
+	}
+}

@@ -1,0 +1,1 @@
+delegate void EventHdlrVoidIntInt( int a, int b );

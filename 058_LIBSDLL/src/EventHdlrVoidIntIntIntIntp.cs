@@ -1,0 +1,1 @@
+unsafe delegate void EventHdlrVoidShortIntIntIntIntp(short a, int b, int c, int d, int* e);

@@ -1,0 +1,1 @@
+unsafe delegate void EventHdlrVoidIntIntIntp(int a, int b, int* c);

@@ -1,0 +1,1 @@
+unsafe delegate void EventHdlrVoidShortp(short* d);

@@ -1,0 +1,7 @@
+namespace LIBSDLL
+{
+    public interface IPropertyListClass
+    {
+        PropertyList PublicProperties { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace LIBSDLL
+{
+	/// <summary>
+	/// Wraps a native dialog handle so Windows Forms can use it as an owner window; the handle is
+	/// neither owned nor released.
+	/// </summary>
+	public class LibDlgHostWindow : System.Windows.Forms.IWin32Window
+	{ 
+		private unsafe HWND__* m_hWnd;
+		public unsafe LibDlgHostWindow(HWND__* hWnd)
+		{
+			m_hWnd = hWnd;
+		}
+		public virtual unsafe System.IntPtr Handle
+		{
+			get
+			{
+				return (System.IntPtr)(void*)m_hWnd;
+			}
+		}
+	}
+}

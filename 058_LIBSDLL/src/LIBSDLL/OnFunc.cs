@@ -1,0 +1,4 @@
+namespace LIBSDLL
+{
+    public delegate void OnFunc();
+}

@@ -1,0 +1,531 @@
+using System; using System.Collections; using LorraTix; 
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using FenbeRex;
+
+namespace FenbeRex
+{
+	/// <summary>
+	/// Composite curve element whose painting, labels, hit tests, axis ranges, voltage and
+	/// resize-by-selection are forwarded to the children kept in childElements2.
+	/// </summary>
+	public class ElementBase : GraphElementGroup
+	{
+		internal GraphElementValueGetter elementValueGetter = null;
+		internal GraphElementValueSetter elementValueSetter = null;
+		internal CGraphElement selectedElement = null;
+
+		/// <summary>
+		/// Holds the same children as the base group, in the order added; CopyFrom pairs children
+		/// by this position, so both sides must have been built with the same child order.
+		/// </summary>
+		protected ArrayList childElements2 = new ArrayList();
+
+		public ElementBase(CGraphElementProperties Properties) : base(Properties)
+		{
+		}
+
+		internal override void Add(CGraphElement NewElement)
+		{
+			base.Add(NewElement);
+			// Each child added through Add lands both in the base group and here; children added
+			// to the base by any other route are skipped by every loop in this class.
+			childElements2.Add(NewElement);
+		}
+
+		internal void CopyFrom(ElementBase ja)
+		{
+			// Base state first, then the resize callbacks, then the children. A size snapshot and
+			// the live element get the same curve data this way.
+			base.Copy(ja);
+			elementValueGetter = ja.elementValueGetter;
+			elementValueSetter = ja.elementValueSetter;
+			selectedElement = ja.selectedElement;
+			// A copy never starts out in size selection, even when the source was mid-selection.
+			m_SelectingSize = false;
+			// Walks this element's child count and reads the source by the same index, so the
+			// source must have at least as many children.
+			for (int jb = 0; jb < childElements2.Count; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				CGraphElement jd = ja.childElements2[jb] as CGraphElement;
+				if (jc != null && jd != null)
+				{
+					jc.Copy(jd);
+				}
+			}
+		}
+		internal override void Copy(CGraphElement Other)
+		{
+			if (Other is ElementBase)
+				CopyFrom((ElementBase)Other);
+			else
+				base.Copy(Other);
+		}
+
+		// creates the selection sizes for graph elements which do size selection
+		internal void InitializeSelectionSizes(CGraphElement ja, GraphElementValueGetter jb, GraphElementValueSetter jc, GraphElementClickHandler jd)
+		{
+			elementValueGetter = jb;
+			elementValueSetter = jc;
+			selectedElement = ja;
+			// A single selection size is built. The target index is then 0, and the loop below
+			// keeps at most that one snapshot.
+			int je = 1;
+			// Position of the selected child, used to find the matching child inside each cloned
+			// snapshot.
+			int jf = IndexOf(ja);
+			ElementBase[] jg = new ElementBase[je];
+
+			int jh;
+			for (jh = 0; jh < je; ++jh)
+			{
+				// Each snapshot is a full clone of the composite. The selected value is written
+				// into the clone's child, never into the live element.
+				jg[jh] = (ElementBase)this.Clone();
+				jg[jh].nCurrentSize = jh;
+			}
+
+			this.SelectionSizes = jg;
+			ja.SelectionSizes = jg;
+			// Default current size is the last snapshot. It is overridden below when a snapshot
+			// value matches the selected element's value in stepped (non-continuous) selection.
+			m_nCurrentSize = je - 1;
+
+			for (int ji = 0; ji < je; ++ji)
+			{
+				ElementBase jj = jg[ji];
+				CGraphElement jk = (jj as GraphElementGroup).ChildAt(jf);
+				// Pushes the live element's value into the snapshot child, then records where that
+				// child is hit at the origin for fast hit testing.
+				jc(jk, jb(ja));
+				jj.m_ptFastHitTest = jd(jk, Point.Empty);
+				jj.SelectionSizes = jg;
+				if (!ContinuousSelection && CMathLib.Equal(jb(jk), jb(ja)))
+					m_nCurrentSize = ji;
+			}
+			Moving = true;
+			ja.nCurrentSize = m_nCurrentSize;
+			ja.Moving = true;
+
+			// Live, tried and selected size all start on the same snapshot, so moving before any
+			// choice still points at a valid entry.
+			nCurrentSize = nTrySize = m_nCurrentSize;
+		}
+
+		internal bool AnyChildPresentAndEnabled()
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(jb))
+					return true;
+			}
+			return false;
+		}
+
+		internal bool AnyChildPresentAndEnabledFlag()
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndEnabledFlag(jb))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+		/// <summary>
+		/// True when some child other than ja is present and enabled; ja itself is never counted.
+		/// </summary>
+		internal bool SetOwner2(CGraphElement ja)
+		{
+			for (int jb = 0; jb < childElements2.Count; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				if (ja != jc && CGraphElement.PresentAndEnabled(jc))
+					return true;
+			}
+			return false;
+		}
+		internal bool AnyOtherChildEnabledFlag(CGraphElement ja)
+		{
+			for (int jb = 0; jb < childElements2.Count; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				if (ja != jc && CGraphElement.PresentAndEnabledFlag(jc))
+					return true;
+			}
+			return false;
+		}
+		public override float BasekV	{ get { return base.BasekV; }	set { base.BasekV = value; } }
+
+		internal override CGraphElement GetItem(string Index)
+		{
+			// An empty index or this element's own index returns the composite; otherwise only
+			// direct children are searched, and null means no match.
+			if (Index.Length == 0 || Index == GetIndex().ToString())
+				return this;
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (jb != null && Index == jb.GetIndex())
+					return jb;
+			}
+			return null;
+		}
+		internal override void GetElementCurves(ArrayList List)
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					List.Add(jb);
+			}
+		}
+		internal override void GetEnabledCurves(ArrayList List)
+		{
+			// Records the list length on entry, so the check below only counts curves added by
+			// this call.
+			int ja = List.Count;
+			for (int jb = 0; jb < childElements2.Count; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(jc))
+					List.Add(jc);
+			}
+
+			// While a size is being selected and no child qualified, the composite itself supplies
+			// curves so the resize still has something to draw.
+			if (m_SelectingSize && List.Count == ja)
+			{
+				base.GetEnabledCurves(List);
+			}
+		}
+		public override IGraphElement HitTest(Point pt)
+		{
+			IGraphElement ja = null;
+			// The first enabled child that reports a hit wins; later children are not tested.
+			for (int jb = 0; jb < childElements2.Count && ja == null; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(jc))
+					ja = jc.HitTest(pt);
+			}
+			return ja;
+		}
+		internal override void LogInvisibleCurves()
+		{
+			if (!Available)
+				return;
+
+			// Nothing is logged when the graph has an explicit non-positive log scale.
+			if (Graph != null && Graph.HasExplicitNonPositiveLogScale())
+				return;
+
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.LogInvisibleCurves();
+			}
+		}
+		internal override float MaximumXValue
+		{
+			get
+			{
+				// Starts at UnknownValue; with no qualifying child the result stays UnknownValue.
+				float ja = CGraphElement.UnknownValue;
+				for (int jb = 0; jb < childElements2.Count; ++jb)
+				{
+					CGraphElement jc = childElements2[jb] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(jc))
+					{
+						float jd = jc.MaximumXValue;
+						// Log-scale charts only take values that are valid on a log axis. R-X-only
+						// charts take the plain maximum, negatives included.
+						if (!IsRxElementOnly())
+						{
+							if (CMathLib.ValidLogFloat(jd) && !CMathLib.FloatLE(jd, ja))
+								ja = jd;
+						}
+						else
+							ja = Math.Max(jd, ja);
+					}
+				}
+				return ja;
+			}
+		}
+		internal override float MinimumXValue
+		{
+			get
+			{
+				// float.MaxValue marks that nothing was found; it becomes UnknownValue after the
+				// loop.
+				float ja = float.MaxValue;
+				for (int jb = 0; jb < childElements2.Count; ++jb)
+				{
+					CGraphElement jc = childElements2[jb] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(jc))
+					{
+						float jd = jc.MinimumXValue;
+						if (!IsRxElementOnly())
+						{
+							if (CMathLib.ValidLogFloat(jd) && CMathLib.FloatLE(jd, ja))
+								ja = jd;
+						}
+						// bogus -99999.0 value in rx relay marquee resize setting.
+						else if (jd > -10000.0)
+							ja = Math.Min(jd, ja);
+					}
+				}
+				if (ja == float.MaxValue)
+					ja = CGraphElement.UnknownValue;
+				return ja;
+			}
+		}
+		internal override float MaximumYValue
+		{
+			get
+			{
+				float ja = CGraphElement.UnknownValue;
+				for (int jb = 0; jb < childElements2.Count; ++jb)
+				{
+					CGraphElement jc = childElements2[jb] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(jc))
+					{
+						float jd = jc.MaximumYValue;
+						if (!IsRxElementOnly())
+						{
+							if (CMathLib.ValidLogFloat(jd) && !CMathLib.FloatLE(jd, ja))
+								ja = jd;
+						}
+						else
+							ja = Math.Max(jd, ja);
+					}
+				}
+				return ja;
+			}
+		}
+		internal override float MinimumYValue
+		{
+			get
+			{
+				float ja = float.MaxValue;
+				for (int jb = 0; jb < childElements2.Count; ++jb)
+				{
+					CGraphElement jc = childElements2[jb] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(jc))
+					{
+						float jd = jc.MinimumYValue;
+						if (!IsRxElementOnly())
+						{
+							if (CMathLib.ValidLogFloat(jd) && CMathLib.FloatLE(jd, ja))
+								ja = jd;
+						}
+						// bogus -99999.0 value in rx relay marquee resize setting.
+						else if (jd > -10000.0)
+							ja = Math.Min(jd, ja);
+					}
+				}
+				if (ja == float.MaxValue)
+					ja = CGraphElement.UnknownValue;
+				return ja;
+			}
+		}
+
+		[PropertyFlag]
+		public override string Name
+		{
+			get { return base.Name; }
+			set {
+				base.Name = value;
+				// Renaming the composite renames every non-null child to the same name, so all its
+				// curve labels match.
+				for (int ja = 0; ja < childElements2.Count; ++ja)
+				{
+					CGraphElement jb = childElements2[ja] as CGraphElement;
+					if (jb != null)
+						jb.Name = value;
+				}
+			}
+		}
+		internal override int OnLabelMoving(System.Drawing.PointF pt)
+		{
+			// Only one of these should be moving
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(jb) && jb.LabelMoving)
+					return jb.OnLabelMoving(pt);
+			}
+			return -1;
+		}
+		public override void OnLayoutChanged()
+		{
+			if (SkipCalculation)
+				return;
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(jb))
+					jb.OnLayoutChanged();
+			}
+		}
+		public override void OnPaint(Size ptOffset, Graphics g)
+		{
+			// The composite's own drawing goes first, so child curves paint on top of it.
+			BaseOnPaint(ptOffset, g);
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.OnPaint(ptOffset, g);
+			}
+		}
+		public override void OnPaintLabel(Size ptOffset, Graphics g, LabelDisplayOrder Order)
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.OnPaintLabel(ptOffset, g, Order);
+			}
+		}
+		public override void OnPaintLabelBackground(Size ptOffset, Graphics g, LabelDisplayOrder Order)
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.OnPaintLabelBackground(ptOffset, g, Order);
+			}
+		}
+
+		// Gathers the labels of the child elements for the label collision detection.
+		internal override void GatherLabels(List<LabelZone>[] Zones, Region[] ImmovableObjects,
+			Graphics graphics, bool ResetLabels)
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.GatherLabels(Zones, ImmovableObjects, graphics, ResetLabels);
+			}
+		}
+		public override void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics measure)
+		{
+			for (int ja = 0; ja < childElements2.Count; ++ja)
+			{
+				CGraphElement jb = childElements2[ja] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(jb))
+					jb.OnPaintLabelForeground(ptOffset, g, Order, measure);
+			}
+		}
+		public override int OnMoving(PointF pt)
+		{
+			// Returns the current size index unchanged; during size selection only the selected
+			// child inside the current snapshot follows the pointer.
+			int ja = nCurrentSize;
+			if (m_SelectingSize)
+			{
+				if (SelectionSizes != null && selectedElement != null)
+				{
+					int jb = IndexOf(selectedElement);
+					// Assumes m_nCurrentSize indexes SelectionSizes and that each snapshot keeps
+					// children in the same order as this element.
+					CGraphElement jc = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(jb);
+					jc.OnMoving(pt);
+				}
+			}
+			else if (LabelMoving)
+			{
+				return OnLabelMoving(pt);
+			}
+			return ja;
+		}
+		internal override SelectionState SelectionDrawState
+		{
+			get { return base.SelectionDrawState; }
+			set
+			{
+				base.SelectionDrawState = value;
+				for (int ja = 0; ja < childElements2.Count; ++ja)
+				{
+					CGraphElement jb = childElements2[ja] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(jb))
+						jb.SelectionDrawState = value;
+				}
+			}
+		}
+		public override float ShiftFactor { get { return base.ShiftFactor; }	
+			set { 
+				base.ShiftFactor = value; 
+				// Unlike the loops above, this does not test for null children.
+				foreach(CGraphElement element in childElements2)
+					element.ShiftFactor = value;
+			}
+		}
+		internal override int SizeSelected
+		{
+			set {
+				m_nCurrentSize = value;
+				// An index outside the snapshots still ends the move and selection below, but
+				// leaves the data untouched.
+				if (m_SelectionSizes != null && m_nCurrentSize < m_SelectionSizes.Length)
+				{
+					// With callbacks, only the selected child's value is copied from the chosen
+					// snapshot; without them, the whole snapshot is copied over this element.
+					if (elementValueGetter != null && elementValueSetter != null)
+					{
+						int ja = IndexOf(selectedElement);
+						CGraphElement jb = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(ja);
+						elementValueSetter(selectedElement, elementValueGetter(jb));
+					}
+					else
+						Copy(m_SelectionSizes[m_nCurrentSize]); // for simplicity's sake
+					OnDataChanged();
+				}
+				Moving = false;
+				Selected = false;
+
+				// Selection passes from the composite back to the child that was resized.
+				if (selectedElement != null)
+				{
+					selectedElement.Moving = false;
+					selectedElement.Selected = true;
+				}
+			}
+		}
+		internal override void UpdatePath(System.Drawing.Size ptOffset, bool bDescend)
+		{
+			base.UpdatePath(ptOffset, bDescend);
+			UpdateSelectPath();
+		}
+		internal void GetMeasuredYValue(float ja)
+		{
+			// Sets the same raw voltage, in volts, on the composite and on every non-null child.
+			RawVoltage = ja;
+			for (int jb = 0; jb < childElements2.Count; ++jb)
+			{
+				CGraphElement jc = childElements2[jb] as CGraphElement;
+				if (jc != null)
+					jc.RawVoltage = ja;
+			}
+		}
+
+		internal override LabelElement Label { get { return base.Label; }
+			set { 
+				base.Label = value;
+				// Only clearing the label reaches the children; a non-null label is set on the
+				// composite alone.
+				if (value == null)
+					foreach (CGraphElement element in childElements2)
+						if (element != null)
+							element.Label = value;
+			}
+		}
+	}
+}

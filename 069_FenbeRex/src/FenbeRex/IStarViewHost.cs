@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace FenbeRex
+{
+    /// <summary>
+    /// Host side of the star view.
+    /// </summary>
+    public interface IStarViewHost
+    {
+        void Closing();
+        void CreateStarView(List<LorraTix.DBID> Elements, bool KeepOpen);
+        /// <summary>
+        /// Handle is the window the elements are added to.
+        /// </summary>
+        void AppendToStarView(List<LorraTix.DBID> Elements, IntPtr Handle);
+        /// <summary>
+        /// Deselected elements are passed along with the zone to highlight.
+        /// </summary>
+        void HighlightZone(List<LorraTix.DBID> ZoneDbids, List<LorraTix.DBID> DeselectedElements, bool OpenView);
+        void HighlightElement(LorraTix.DBID Dbid);
+        void Evaluate(LorraTix.AutoStarPath Path);
+        void ResultsViewerClosing();
+        bool AnalysisResultsValid();
+        string GetPresentationName();
+        void ReEvaluate();
+        /// <summary>
+        /// Captures the window given by hWnd as an EMF picture.
+        /// </summary>
+        void CaptureEMF(IntPtr hWnd);
+    }
+}

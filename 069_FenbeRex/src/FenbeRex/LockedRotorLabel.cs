@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+
+namespace FenbeRex
+{
+	/// <summary>
+	/// Upper label showing the locked rotor current
+	/// </summary>
+	public class LockedRotorLabel : PositionedLabel
+	{
+		/// <summary>
+		/// Label placed above its owner and built from the owner's label properties.
+		/// </summary>
+		public LockedRotorLabel(LorraTix.CGraphElement Owner) : base(Owner.Properties.m_LabelProperties, LorraTix.LabelPositionEnum.Above)
+		{
+			base.Owner = Owner;
+			// Strings are only filled in standard calculation mode; otherwise they stay unset
+			// until updated elsewhere.
+			if(IsStandardCalculationMode())
+			{
+				UpdateStrings();
+			}
+		}
+		/// <summary>
+		/// Both static arrays are built fresh on each call from resource text, so their order is
+		/// the order used by the label defaults.
+		/// </summary>
+		internal static string[] LayoutMode()
+		{ return new string[]{ResourceText.GetText("LordelinGr_LockedRotorCurrent"),LabelElement.ShiftFactorLabel}; }
+		internal static string[] AutoLocation()
+		{ return new string[]{ResourceText.GetText("LordelinGr_ID"),ResourceText.GetText("LordelinGr_LRC")};}
+	}
+}

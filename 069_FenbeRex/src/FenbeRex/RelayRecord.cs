@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Syncfusion.GridHelperClasses;
+
+namespace FenbeRex
+{
+    public class RelayRecord
+	{
+        public string RelayId;
+
+        public string PlotKey;
+
+        public string ElementName;
+
+        /// <summary>
+        /// A value of 1 means plotted; others leave the element unchecked.
+        /// </summary>
+        public int State;
+
+        public LorraTix.DBID RelayDbId;
+
+        public float MinValue;
+
+        public float MaxValue;
+	}
+}

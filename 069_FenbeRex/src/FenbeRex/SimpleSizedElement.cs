@@ -1,0 +1,54 @@
+using System.Drawing;
+using LorraTix;
+
+namespace FenbeRex
+{
+	public class SimpleSizedElement : di
+	{
+		public SimpleSizedElement(ProtectionCoordinationElement ParentSST)
+		: base(ParentSST)
+		{
+			bxe = new TripCurveBand(ParentSST, this);
+			bxf = new TripCurveBand(ParentSST, this);
+		}
+		internal override object Clone()
+		{
+			return null;
+		}
+
+		internal void CopyFrom(SimpleSizedElement other)
+		{
+			base.a(other);
+		}
+		internal override void Copy(LorraTix.CGraphElement Other)
+		{
+			if (Other is SimpleSizedElement)
+				CopyFrom((SimpleSizedElement)Other);
+			else
+				base.Copy(Other);
+		}
+
+		internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+		{
+			ElementBlocker Block = Blocker;
+			if (Block == null) {
+				// Sets the handle only when the index is within range of the array and the
+				// keep-lowest-curve mode is off.
+				if ((null != bxh) && (0 <= bxg) && (bxg < bxh.Length) && !bwu.IsKeepLowestCurveActive()) {
+					SetSimpleHandle();
+				}
+			}
+			else
+				Block.SetBlocked(true);
+		}
+		internal override CGraphElement OwnerElement {
+			set {
+				base.OwnerElement = value;
+				// Recreated on each owner change, so it holds a single horizontal handle.
+				m_SizeHandles = new SizeHandleControl[] {
+               new HorizontalResizeHandle(bwu, new RefreshRequestHandler(bwu.ene))
+            };
+			}
+		}
+	}
+}

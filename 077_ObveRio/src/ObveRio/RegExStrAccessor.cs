@@ -1,0 +1,12 @@
+namespace ObveRio
+{
+    /// <summary>
+    /// The class has no members beyond a default constructor.
+    /// </summary>
+    public class RegExStrAccessor 
+    {
+        public RegExStrAccessor()
+        {
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Xml.Serialization;
+using System.Drawing;
+
+namespace QuadeVex
+{
+	/// <summary>
+	/// Pen whose colour is stored as a COLORREF; the pen index is cast into the colour index range.
+	/// </summary>
+	public class ThemeColorPen : ThemeColor, IThemePen
+	{
+		protected PenStyles m_Style;
+		protected float m_LineThickness = 1.0F;
+		protected bool m_Active = true;
+
+		public ThemeColorPen() {}
+		public ThemeColorPen(ThemePenIndexEnum _Index,
+							 Color _Color,
+							 PenStyles _Style) :
+							 base((ThemeColorIndexEnum)_Index, _Color)
+		{
+			m_Style = _Style;
+		}
+		/// <summary>
+		/// LineThickness and Active are not passed on, so a clone has thickness 1.0 and is active
+		/// again.
+		/// </summary>
+		internal override object Clone()
+		{
+			ThemeColorPen NewThemeColorPen = new ThemeColorPen((ThemePenIndexEnum)m_Index,
+														 m_Color, m_Style);
+			return NewThemeColorPen;
+		}
+
+		[XmlAttribute("Style")]
+		public PenStyles Style { get { return m_Style; } set { m_Style = value; } }
+
+		[XmlAttribute("LineThickness")]
+		public float LineThickness { get { return m_LineThickness; } set { m_LineThickness = value; } }
+
+		[XmlAttribute("Active")]
+		public bool Active { get { return m_Active; } set { m_Active = value; } }
+
+		/// <summary>
+		/// Same switch as the base, but the replacement is a pen of the matching kind and keeps the
+		/// style.
+		/// </summary>
+		internal override ThemeBaseColor ReplaceColor(Color NewColor)
+		{
+			if (NewColor.IsKnownColor)
+			{
+				// named color replaces our unnamed one
+				if (!m_Color.IsKnownColor)
+					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+			}
+			else
+				if (m_Color.IsKnownColor)
+					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+
+			m_Color = NewColor;
+			return this;
+		}
+	}
+
+} // end namespace

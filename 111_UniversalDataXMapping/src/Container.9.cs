@@ -1,0 +1,6 @@
+namespace Universal_DataX_Mapping
+{
+    public partial class Container : UMForm
+    {
+    }
+}
