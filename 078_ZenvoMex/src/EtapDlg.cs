@@ -480,6 +480,14 @@ namespace ZenvoMex
             return retVal;
         }
 
+        /// <summary>
+        /// The names of the command variables, for the "var" command.
+        /// </summary>
+        public ICollection ListKeysInDictionary()
+        {
+            return m_dict.Keys;
+        }
+
         public static String SubstituteVariables(String raw)
         {
             // m_replaceCount is static and is bumped by ProcessOneVarReplaceMatch, so every pass

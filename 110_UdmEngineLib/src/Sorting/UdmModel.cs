@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using UdmEngineLib.Blocks;
 
 namespace UdmEngineLib.Sorting
 {

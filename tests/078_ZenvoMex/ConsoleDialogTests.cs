@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using MainApp;
+using UILibrary;
+using Xunit;
+
+namespace ZenvoMex.Tests
+{
+    // The console as the host opens it (MainApp "console" verb): dialog, host extension handler, typed lines.
+    public class ConsoleDialogTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "contest" + Guid.NewGuid().ToString("N"));
+        private readonly EtapDlg dlg = new EtapDlg();
+        private readonly ShellControl shell;
+
+        public ConsoleDialogTests()
+        {
+            Directory.CreateDirectory(dir);
+            new ConsoleHost(dlg);
+            shell = (ShellControl)dlg.Controls["shellControl1"];
+        }
+
+        public void Dispose()
+        {
+            dlg.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private string Type(string line)
+        {
+            int before = shell.Text.Length;
+            Verbs.TypeLine(shell, line);
+            return shell.Text.Length >= before ? shell.Text.Substring(before) : shell.Text;
+        }
+
+        private string File(string name)
+        {
+            return Path.Combine(dir, name);
+        }
+
+        [Fact]
+        public void BuiltInsChangeTheConsole()
+        {
+            Assert.Contains("host <text>", Type("help"));
+            Type("prompt=PS>");
+            Assert.Equal("PS>", shell.Prompt);
+            Assert.Contains("help" + Environment.NewLine + "prompt=PS>" + Environment.NewLine + "history", Type("history"));
+            Type("cls");
+            Assert.Equal("PS>", shell.Text);
+        }
+
+        [Fact]
+        public void VariablesSubstituteAndRoundTripThroughAFile()
+        {
+            Type("var a=bus");
+            Type("var b=#{a}-1");
+            Assert.Contains("bus-1", Type("var b"));
+            Type("savevar @b \"" + File("b.txt") + "\"");
+            Type("loadvar @c \"" + File("b.txt") + "\"");
+            Assert.Equal("bus-1" + Environment.NewLine, EtapDlg.FromDictionary("c"));
+            Assert.Contains("bus-1", Type("rawvar c"));
+            Assert.Contains("c", Type("var"));
+        }
+
+        [Fact]
+        public void XsltTransformsTheVariableXml()
+        {
+            System.IO.File.WriteAllText(File("x.xsl"), "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
+                "<xsl:template match=\"/bus\"><kv><xsl:value-of select=\"@kv\"/></kv></xsl:template></xsl:stylesheet>");
+            Type("var doc=<bus kv=\"13.8\"/>");
+            Type("xslt @doc \"" + File("x.xsl") + "\" \"" + File("out.xml") + "\"");
+            Assert.EndsWith("<kv>13.8</kv>", System.IO.File.ReadAllText(File("out.xml")));
+        }
+
+        [Fact]
+        public void LogAppendsUntilOffAndPlayRunsLinesButComments()
+        {
+            System.IO.File.WriteAllText(File("p.txt"), "// note\nvar played=yes\n//var skipped=yes\n");
+            Type("log \"" + File("con.log") + "\"");
+            Type("play \"" + File("p.txt") + "\"");
+            Type("log off");
+            Type("var after=x");
+            Assert.Equal("yes", EtapDlg.FromDictionary("played"));
+            Assert.Equal("", EtapDlg.FromDictionary("skipped"));
+            string log = System.IO.File.ReadAllText(File("con.log"));
+            Assert.Contains(">>> var played=yes", log);
+            Assert.DoesNotContain("after", log);
+        }
+
+        [Fact]
+        public void HostTakesItsCommandsAndTheRestGoesToTheShell()
+        {
+            Assert.True(dlg.ProcessCommandExtension("host hi"));
+            Assert.False(dlg.ProcessCommandExtension("dir"));
+            Assert.Contains("[host] hi", Type("host hi"));
+            // cmd.exe is not on this machine: the command reaches it and its start fails
+            Assert.Throws<Win32Exception>(() => dlg.DoCommand("dir"));
+        }
+    }
+}
