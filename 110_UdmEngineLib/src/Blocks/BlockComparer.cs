@@ -14,20 +14,28 @@ namespace UdmEngineLib.Blocks
 
         public int Compare(Block x, Block y)
         {
-            int c = Level(x, new HashSet<Block>()).CompareTo(Level(y, new HashSet<Block>()));
+            int c = Level(x).CompareTo(Level(y));
             return c != 0 ? c : string.CompareOrdinal(x.Name, y.Name);
+        }
+
+        public static int Level(Block block)
+        {
+            return Level(block, new HashSet<Block>(), new Dictionary<Block, int>());
         }
 
         /// <summary>
         /// 0 for a block with no connected incoming line, else one more than its highest source.
         /// A loop that is still connected counts its closing line as absent.
         /// </summary>
-        public static int Level(Block block, HashSet<Block> path)
+        private static int Level(Block block, HashSet<Block> path, Dictionary<Block, int> levels)
         {
+            int level;
+            if (levels.TryGetValue(block, out level)) return level;
             if (!path.Add(block)) return -1;
-            int level = block.IncomingLines.Where(l => l.IsConnected)
-                .Select(l => Level(l.SourceBlock, path) + 1).DefaultIfEmpty(0).Max();
+            level = block.IncomingLines.Where(l => l.IsConnected)
+                .Select(l => Level(l.SourceBlock, path, levels) + 1).DefaultIfEmpty(0).Max();
             path.Remove(block);
+            levels[block] = level;
             return level;
         }
     }
