@@ -17,6 +17,7 @@ namespace ComtradeReader
         private string m_dataFile = string.Empty;
         private string m_infoFile = string.Empty;
         private string m_header = string.Empty;
+        private string m_info = string.Empty;
 
         private ConfigIEEE1999 m_config = new ConfigIEEE1999();
         private DataIEEE1999 m_data = new DataIEEE1999();
@@ -57,6 +58,7 @@ namespace ComtradeReader
         public ConfigIEEE1999 Config { get { return m_config; } }
         public DataIEEE1999 Data { get { return m_data; } }
         public string Header { get { return m_header; } }
+        public string Info { get { return m_info; } }
         #endregion
 
         private void ReadHeaderFile()
@@ -290,7 +292,19 @@ namespace ComtradeReader
         }
         private void ReadInfoFile()
         {
+            if (!ComtradeHelper.CheckFile(m_infoFile, ".inf"))
+            {
+                return;
+            }
 
+            try
+            {
+                m_info = File.ReadAllText(m_infoFile);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
         }
     }
 }
