@@ -50,35 +50,35 @@ namespace BeldeLio
 
         public string AmmeterOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixAmmeter ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixAMMETER ); }
         }
         public string BatteryOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixBattery ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixBATTERY ); }
         }
         public string BusOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixBus ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixBUS ); }
         }
         public string OCRelayOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixOCR ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixOCRELAY ); }
         }
         public string PXFormOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixPowerGridHV ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixPXFORM ); }
         }
         public string UtilOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixUtility ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixUTIL ); }
         }
         public string VoltmeterOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixVMeter ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixVOLTMETER ); }
         }
         public string VRelayOpenTag
         {
-            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixVRelay ); }
+            get { return m_GU.DevXMLTag( TELTERIX.E_Num.norritixVRELAY ); }
         }
 
         /// <summary>

@@ -124,11 +124,11 @@ namespace TormeLia
         {
             get
             {
-                return m_ComProps[(int)ComPNum.LordelinGUID_Num].Val;
+                return m_ComProps[(int)ComPNum.OtiGUID_Num].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.LordelinGUID_Num].Val = value;
+                m_ComProps[(int)ComPNum.OtiGUID_Num].Val = value;
             }
         }
         public string RefEntry
@@ -673,143 +673,143 @@ namespace TormeLia
         {
             get
             {
-                return m_ComProps[(int)ComPNum.SubType_Num].Val;
+                return m_ComProps[(int)ComPNum.SubType - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.SubType_Num].Val = value;
+                m_ComProps[(int)ComPNum.SubType - m_distPropNum].Val = value;
             }
         }
         public string Layer
         {
             get
             {
-                return m_ComProps[(int)ComPNum.Layer_Num].Val;
+                return m_ComProps[(int)ComPNum.Layer - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.Layer_Num].Val = value;
+                m_ComProps[(int)ComPNum.Layer - m_distPropNum].Val = value;
             }
         }
         public string In_OutOfService
         {
             get
             {
-                return m_ComProps[(int)ComPNum.In_OutOfService_Num].Val;
+                return m_ComProps[(int)ComPNum.InService - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.In_OutOfService_Num].Val = value;
+                m_ComProps[(int)ComPNum.InService - m_distPropNum].Val = value;
             }
         }
         public string FeederID
         {
             get
             {
-                return m_ComProps[(int)ComPNum.FeederID_Num].Val;
+                return m_ComProps[(int)ComPNum.FeederID - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.FeederID_Num].Val = value;
+                m_ComProps[(int)ComPNum.FeederID - m_distPropNum].Val = value;
             }
         }
         public string CktLevel
         {
             get
             {
-                return m_ComProps[(int)ComPNum.CktLevel_Num].Val;
+                return m_ComProps[(int)ComPNum.CktLevel - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.CktLevel_Num].Val = value;
+                m_ComProps[(int)ComPNum.CktLevel - m_distPropNum].Val = value;
             }
         }
         public string ObjectID
         {
             get
             {
-                return m_ComProps[(int)ComPNum.ObjectID_Num].Val;
+                return m_ComProps[(int)ComPNum.ObjectID - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.ObjectID_Num].Val = value;
+                m_ComProps[(int)ComPNum.ObjectID - m_distPropNum].Val = value;
             }
         }
         public string CreatedBy
         {
             get
             {
-                return m_ComProps[(int)ComPNum.CreatedBy_Num].Val;
+                return m_ComProps[(int)ComPNum.CreatedBy - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.CreatedBy_Num].Val = value;
+                m_ComProps[(int)ComPNum.CreatedBy - m_distPropNum].Val = value;
             }
         }
         public string ModifiedBy
         {
             get
             {
-                return m_ComProps[(int)ComPNum.ModifiedBy_Num].Val;
+                return m_ComProps[(int)ComPNum.ModifiedBy - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.ModifiedBy_Num].Val = value;
+                m_ComProps[(int)ComPNum.ModifiedBy - m_distPropNum].Val = value;
             }
         }
         public string DateCreated
         {
             get
             {
-                return m_ComProps[(int)ComPNum.DateCreated_Num].Val;
+                return m_ComProps[(int)ComPNum.DateCreated - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.DateCreated_Num].Val = value;
+                m_ComProps[(int)ComPNum.DateCreated - m_distPropNum].Val = value;
             }
         }
         public string DateModified
         {
             get
             {
-                return m_ComProps[(int)ComPNum.DateModified_Num].Val;
+                return m_ComProps[(int)ComPNum.DateModified - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.DateModified_Num].Val = value;
+                m_ComProps[(int)ComPNum.DateModified - m_distPropNum].Val = value;
             }
         }
         public string RatedKV
         {
             get
             {
-                return m_ComProps[(int)ComPNum.RatedKV_Num].Val;
+                return m_ComProps[(int)ComPNum.RatedKV - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.RatedKV_Num].Val = value;
+                m_ComProps[(int)ComPNum.RatedKV - m_distPropNum].Val = value;
             }
         }
         public string Ownership
         {
             get
             {
-                return m_ComProps[(int)ComPNum.Ownership_Num].Val;
+                return m_ComProps[(int)ComPNum.Ownership - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.Ownership_Num].Val = value;
+                m_ComProps[(int)ComPNum.Ownership - m_distPropNum].Val = value;
             }
         }
         public string Comments
         {
             get
             {
-                return m_ComProps[(int)ComPNum.Comments_Num].Val;
+                return m_ComProps[(int)ComPNum.Comments - m_distPropNum].Val;
             }
             set
             {
-                m_ComProps[(int)ComPNum.Comments_Num].Val = value;
+                m_ComProps[(int)ComPNum.Comments - m_distPropNum].Val = value;
             }
         }
         // end common properties
@@ -1046,12 +1046,12 @@ namespace TormeLia
             m_GU = new NortaNo();
             m_Connect = null;
             m_MsgList = "";
-            m_NumOfComProps = (int)ComPNum.LastCom_Num;
+            m_NumOfComProps = (int)ComPNum.NumOfComProps;
             m_distPropNum = 50;
             if (m_distribution)
             {
                 // In distribution mode the common set is 50 entries shorter than
-                // ComPNum.LastCom_Num. InitComProps then maps each remaining slot onto a shifted
+                // ComPNum.NumOfComProps. InitComProps then maps each remaining slot onto a shifted
                 // enum position.
                 m_NumOfComProps -= m_distPropNum; 
             }
@@ -1180,155 +1180,155 @@ namespace TormeLia
         private string GetPropTag(string CompName, int index)
         {
             string PropTag;
-            if (CompName == m_GU.DevXMLTag(E_Num.TAmmeter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixAMMETER))
             {
                 PropTag = Convert.ToString((AmmeterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TBattery))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixBATTERY))
             {
                 PropTag = Convert.ToString((BatteryPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TBus))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixBUS))
             {
                 PropTag = Convert.ToString((BusPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCable))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCABLE))
             {
                 PropTag = Convert.ToString((CablePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCapacitor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCAPACITOR))
             {
                 PropTag = Convert.ToString((CapacitorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCharger))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCHARGER))
             {
                 PropTag = Convert.ToString((ChargerPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TContactor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCONTACTOR))
             {
                 PropTag = Convert.ToString((ContactorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCXFormer))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCXFORM))
             {
                 PropTag = Convert.ToString((CXFormPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCXMotor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCXMOTOR))
             {
                 PropTag = Convert.ToString((CXMotorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCXNetwork))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCXNETWORK))
             {
                 PropTag = Convert.ToString((CXNetworkPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCBus))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCBUS))
             {
                 PropTag = Convert.ToString((DCBusPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCCB))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCCB))
             {
                 PropTag = Convert.ToString((DCCBPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCConverter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCCONVERTER))
             {
                 PropTag = Convert.ToString((DCConverterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCDoubleSwitch))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCDOUBLESWITCH))
             {
                 PropTag = Convert.ToString((DCDoubleSwitchPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCFuse))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCFUSE))
             {
                 PropTag = Convert.ToString((DCFusePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCImpedance))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCIMPEDANCE))
             {
                 PropTag = Convert.ToString((DCImpedancePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCLumpLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCLUMPLOAD))
             {
                 PropTag = Convert.ToString((DCLumpLoadPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCMachine))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCMACHINE))
             {
                 PropTag = Convert.ToString((DCMachinePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCSingleSwitch))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCSINGLESWITCH))
             {
                 PropTag = Convert.ToString((DCSingleSwitchPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDCStLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDCSTLOAD))
             {
                 PropTag = Convert.ToString((DCStLoadPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDoubleSwitch))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDOUBLESWITCH))
             {
                 PropTag = Convert.ToString((DoubleSwitchPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TEHS))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixEHS))
             {
                 PropTag = Convert.ToString((EHSPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TElementaryDiagram))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixELEMENTARYDIAGRAM))
             {
                 PropTag = Convert.ToString((ElementaryDiagramPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TFRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixFRELAY))
             {
                 PropTag = Convert.ToString((FRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TFuse))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixFUSE))
             {
                 PropTag = Convert.ToString((FusePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.THarmFilter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixHARMFILTER))
             {
                 PropTag = Convert.ToString((HarmFilterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.THVCB))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixHVCB))
             {
                 PropTag = Convert.ToString((HVCBPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TReCloser))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixRECLOSER))
             {
                 PropTag = Convert.ToString((RECLOSERPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TImpedance))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixIMPEDANCE))
             {
                 PropTag = Convert.ToString((ImpedancePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TIndMotor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixINDMOTOR))
             {
                 PropTag = Convert.ToString((IndMotorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TInverter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixINVERTER))
             {
                 PropTag = Convert.ToString((InverterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TLumpedLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixLUMPEDLOAD))
             {
                 PropTag = Convert.ToString((LumpedLoadPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TLVCB))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixLVCB))
             {
                 PropTag = Convert.ToString((LVCBPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TMOV))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixMOV))
             {
                 PropTag = Convert.ToString((MOVPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TMtrRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixMTRRELAY))
             {
                 PropTag = Convert.ToString((MtrRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TMultiMeter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixMULTIMETER))
             {
                 PropTag = Convert.ToString((MultiMeterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TMVSStRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixMVSSTRELAY))
             {
                 PropTag = Convert.ToString((MVSStRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TNoType))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixNONE))
             {
                 PropTag = string.Empty;
             }
@@ -1336,203 +1336,203 @@ namespace TormeLia
             {
                 PropTag = string.Empty;
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TOCCombRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixOCCOMBRELAY))
             {
                 PropTag = Convert.ToString((OCCombRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TOCRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixOCRELAY))
             {
                 PropTag = Convert.ToString((OCRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TOverLoadHeater))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixOVERLOADHEATER))
             {
                 PropTag = Convert.ToString((OverloadHeaterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TPanel))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixPANEL))
             {
                 PropTag = Convert.ToString((PanelPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TReactor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixREACTOR))
             {
                 PropTag = Convert.ToString((ReactorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TRelay32))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixRELAY32))
             {
                 PropTag = Convert.ToString((Relay32PNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TSingleSwitch))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH))
             {
                 PropTag = Convert.ToString((SingleSwitchPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TSPFeeder))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSPFEEDER))
             {
                 PropTag = Convert.ToString((SPFeederPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TStLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSTLOAD))
             {
                 PropTag = Convert.ToString((StLoadPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TSynGen))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSYNGEN))
             {
                 PropTag = Convert.ToString((SynGenPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TSynMotor))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSYNMOTOR))
             {
                 PropTag = Convert.ToString((SynMotorPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TUniversalRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixUNIVERSALRELAY))
             {
                 PropTag = Convert.ToString((UniversalRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TUPS))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixUPS))
             {
                 PropTag = Convert.ToString((UPSPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TUtil))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixUTIL))
             {
                 PropTag = Convert.ToString((UtilPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TVFDrive))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixVFDRIVE))
             {
                 PropTag = Convert.ToString((VFDrivePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TVoltmeter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixVOLTMETER))
             {
                 PropTag = Convert.ToString((VoltmeterPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TVRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixVRELAY))
             {
                 PropTag = Convert.ToString((VRelayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TXFORM2W))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixXFORM2W))
             {
                 PropTag = Convert.ToString((XFORM2WPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TXFORM3W))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixXFORM3W))
             {
                 PropTag = Convert.ToString((XFORM3WPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TXLine))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixXLINE))
             {
                 PropTag = Convert.ToString((XLinePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TStaticVar))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixSTATICVAR))
             {
                 PropTag = Convert.ToString((STATICVARPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDWire))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDWIRE))
             {
                 PropTag = Convert.ToString((CSDWirePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDDutyContact))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDDUTYCONTACT))
             {
                 PropTag = Convert.ToString((CSDDutyContactPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDDevice))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDDEVICE))
             {
                 PropTag = Convert.ToString((CSDDevicePNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDNode))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDNODE))
             {
                 PropTag = Convert.ToString((CSDNODEPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDSource))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDSOURCE))
             {
                 PropTag = Convert.ToString((CSDSOURCEPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TCSDControlCable))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDCONTROLCABLE))
             {
                 PropTag = Convert.ToString((CSDCONTROLCABLEPNum)index);
             }
-            else if (CompName.ToUpper() == m_GU.DevXMLTag(E_Num.TBusDuct))
+            else if (CompName.ToUpper() == m_GU.DevXMLTag(E_Num.norritixBUSDUCT))
             {
                 PropTag = Convert.ToString((BusDuctPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TBusDuct))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixBUSDUCT))
             {
                 PropTag = Convert.ToString((BusDuctPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TPVArray))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixPVARRAY))
             {
                 PropTag = Convert.ToString((PVArrayPNum)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistBreaker))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTBREAKER))
             {
                 PropTag = Convert.ToString((DistBreakerProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistCable))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTCABLE))
             {
                 PropTag = Convert.ToString((DistCableProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistCut))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTCUT))
             {
                 PropTag = Convert.ToString((DistCutProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistDistributedLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTDISTRIBUTEDLOAD))
             {
                 PropTag = Convert.ToString((DistDistributedLoadProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistEdge))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTEDGE))
             {
                 PropTag = Convert.ToString((DistEdgeProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistFuse))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTFUSE))
             {
                 PropTag = Convert.ToString((DistFuseProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistImpedance))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTIMPEDANCE))
             {
                 PropTag = Convert.ToString((DistImpedanceProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistJumper))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTJUMPER))
             {
                 PropTag = Convert.ToString((DistJumperProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistJunction))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTJUNCTION))
             {
                 PropTag = Convert.ToString((DistJunctionProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistLine))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTLINE))
             {
                 PropTag = Convert.ToString((DistLineProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistMeter))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTMETER))
             {
                 PropTag = Convert.ToString((DistMeterProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistRelay))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTRELAY))
             {
                 PropTag = Convert.ToString((DistRelayProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistRiser))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTRISER))
             {
                 PropTag = Convert.ToString((DistRiserProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistSpotLoad))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSPOTLOAD))
             {
                 PropTag = Convert.ToString((DistSpotLoadProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistSwitch))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSWITCH))
             {
                 PropTag = Convert.ToString((DistSwitchProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistXfmr))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTXFMR))
             {
                 PropTag = Convert.ToString((DistXfmrProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistSubstation))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSUBSTATION))
             {
                 PropTag = Convert.ToString((DistSubstationProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistSWStation))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSWSTATION))
             {
                 PropTag = Convert.ToString((DistSWStationProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistOpenpoint))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTOPENPOINT))
             {
                 PropTag = Convert.ToString((DistOpenpointProps)index);
             }
-            else if (CompName == m_GU.DevXMLTag(E_Num.TDistSplice))
+            else if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSPLICE))
             {
                 PropTag = Convert.ToString((DistSpliceProps)index);
             }
@@ -1546,157 +1546,157 @@ namespace TormeLia
         }
         private int GetNumOfProps(string CompName)
         {
-            // The property count is the value of each enum's Last* member. This holds only if the
+            // The property count is the value of each enum's NumOfProps member. This holds only if the
             // members run from 0 up to that member without gaps. An unknown name returns 0.
-            if (CompName == m_GU.DevXMLTag(E_Num.TAmmeter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixAMMETER))
             {
-                return (int)AmmeterPNum.LastAmmeter_Num;
+                return (int)AmmeterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TBattery))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixBATTERY))
             {
-                return (int)BatteryPNum.LastBattery_Num;
+                return (int)BatteryPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TBus))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixBUS))
             {
-                return (int)BusPNum.LastBus_Num;
+                return (int)BusPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCable))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCABLE))
             {
-                return (int)CablePNum.LastCable_Num;
+                return (int)CablePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCapacitor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCAPACITOR))
             {
-                return (int)CapacitorPNum.LastCapacitor_Num;
+                return (int)CapacitorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCharger))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCHARGER))
             {
-                return (int)ChargerPNum.LastCharger_Num;
+                return (int)ChargerPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TContactor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCONTACTOR))
             {
-                return (int)ContactorPNum.LastContactor_Num;
+                return (int)ContactorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCXFormer))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCXFORM))
             {
-                return (int)CXFormPNum.LastCXForm_Num;
+                return (int)CXFormPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCXMotor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCXMOTOR))
             {
-                return (int)CXMotorPNum.LastCXMotor_Num;
+                return (int)CXMotorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCXNetwork))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCXNETWORK))
             {
-                return (int)CXNetworkPNum.LastCXNetwork_Num;
+                return (int)CXNetworkPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCBus))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCBUS))
             {
-                return (int)DCBusPNum.LastDCBus_Num;
+                return (int)DCBusPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCCB))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCCB))
             {
-                return (int)DCCBPNum.LastDCCB_Num;
+                return (int)DCCBPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCConverter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCCONVERTER))
             {
-                return (int)DCConverterPNum.LastDCConverter_Num;
+                return (int)DCConverterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCDoubleSwitch))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCDOUBLESWITCH))
             {
-                return (int)DCDoubleSwitchPNum.LastDCDoubleSwitch_Num;
+                return (int)DCDoubleSwitchPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCFuse))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCFUSE))
             {
-                return (int)DCFusePNum.LastDCFuse_Num;
+                return (int)DCFusePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCImpedance))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCIMPEDANCE))
             {
-                return (int)DCImpedancePNum.LastDCImpedance_Num;
+                return (int)DCImpedancePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCLumpLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCLUMPLOAD))
             {
-                return (int)DCLumpLoadPNum.LastDCLumpLoad_Num;
+                return (int)DCLumpLoadPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCMachine))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCMACHINE))
             {
-                return (int)DCMachinePNum.LastDCMachine_Num;
+                return (int)DCMachinePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCSingleSwitch))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCSINGLESWITCH))
             {
-                return (int)DCSingleSwitchPNum.LastDCSingleSwitch_Num;
+                return (int)DCSingleSwitchPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDCStLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDCSTLOAD))
             {
-                return (int)DCStLoadPNum.LastDCStLoad_Num;
+                return (int)DCStLoadPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDoubleSwitch))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDOUBLESWITCH))
             {
-                return (int)DoubleSwitchPNum.LastDoubleSwitch_Num;
+                return (int)DoubleSwitchPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TEHS))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixEHS))
             {
-                return (int)EHSPNum.LastEHS_Num;
+                return (int)EHSPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TElementaryDiagram))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixELEMENTARYDIAGRAM))
             {
-                return (int)ElementaryDiagramPNum.LastElementaryDiagram_Num;
+                return (int)ElementaryDiagramPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TFRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixFRELAY))
             {
-                return (int)FRelayPNum.LastFRelay_Num;
+                return (int)FRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TFuse))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixFUSE))
             {
-                return (int)FusePNum.LastFuse_Num;
+                return (int)FusePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.THarmFilter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixHARMFILTER))
             {
-                return (int)HarmFilterPNum.LastHarmFilter_Num;
+                return (int)HarmFilterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.THVCB))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixHVCB))
             {
-                return (int)HVCBPNum.LastHVCB_Num;
+                return (int)HVCBPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TReCloser))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixRECLOSER))
             {
-                return (int)RECLOSERPNum.LastReCloser_Num;
+                return (int)RECLOSERPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TImpedance))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixIMPEDANCE))
             {
-                return (int)ImpedancePNum.LastImpedance_Num;
+                return (int)ImpedancePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TIndMotor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixINDMOTOR))
             {
-                return (int)IndMotorPNum.LastIndMotor_Num;
+                return (int)IndMotorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TInverter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixINVERTER))
             {
-                return (int)InverterPNum.LastInverter_Num;
+                return (int)InverterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TLumpedLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixLUMPEDLOAD))
             {
-                return (int)LumpedLoadPNum.LastLumpedLoad_Num;
+                return (int)LumpedLoadPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TLVCB))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixLVCB))
             {
-                return (int)LVCBPNum.LastLVCB_Num;
+                return (int)LVCBPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TMOV))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixMOV))
             {
-                return (int)MOVPNum.LastMOV_Num;
+                return (int)MOVPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TMtrRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixMTRRELAY))
             {
-                return (int)MtrRelayPNum.LastMtrRelay_Num;
+                return (int)MtrRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TMultiMeter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixMULTIMETER))
             {
-                return (int)MultiMeterPNum.LastMultiMeter_Num;
+                return (int)MultiMeterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TMVSStRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixMVSSTRELAY))
             {
-                return (int)MVSStRelayPNum.LastMVSStRelay_Num;
+                return (int)MVSStRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TNoType))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixNONE))
             {
                 return 0;
             }
@@ -1704,208 +1704,208 @@ namespace TormeLia
             {
                 return 0;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TOCCombRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixOCCOMBRELAY))
             {
-                return (int)OCCombRelayPNum.LastOCCombRelay_Num;
+                return (int)OCCombRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TOCRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixOCRELAY))
             {
-                return (int)OCRelayPNum.LastOCRelay_Num;
+                return (int)OCRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TOverLoadHeater))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixOVERLOADHEATER))
             {
-                return (int)OverloadHeaterPNum.LastOverloadHeater_Num;
+                return (int)OverloadHeaterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TPanel))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixPANEL))
             {
-                return (int)PanelPNum.LastPanel_Num;
+                return (int)PanelPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TReactor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixREACTOR))
             {
-                return (int)ReactorPNum.LastReactor_Num;
+                return (int)ReactorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TRelay32))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixRELAY32))
             {
                 // The Relay32 count comes from a member named LastReclosowPNum, not from a
                 // Last...Relay32 member.
-                return (int)Relay32PNum.LastReclosowPNum;
+                return (int)Relay32PNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TSingleSwitch))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH))
             {
-                return (int)SingleSwitchPNum.LastSingleSwitch_Num;
+                return (int)SingleSwitchPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TSPFeeder))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSPFEEDER))
             {
-                return (int)SPFeederPNum.LastSPFeeder_Num;
+                return (int)SPFeederPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TStLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSTLOAD))
             {
-                return (int)StLoadPNum.LastStLoad_Num;
+                return (int)StLoadPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TSynGen))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSYNGEN))
             {
-                return (int)SynGenPNum.LastSynGen_Num;
+                return (int)SynGenPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TSynMotor))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSYNMOTOR))
             {
-                return (int)SynMotorPNum.LastSynMotor_Num;
+                return (int)SynMotorPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TUniversalRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixUNIVERSALRELAY))
             {
-                return (int)UniversalRelayPNum.LastUniversalRelay_Num;
+                return (int)UniversalRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TUPS))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixUPS))
             {
-                return (int)UPSPNum.LastUPS_Num;
+                return (int)UPSPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TUtil))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixUTIL))
             {
-                return (int)UtilPNum.LastUtil_Num;
+                return (int)UtilPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TVFDrive))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixVFDRIVE))
             {
-                return (int)VFDrivePNum.LastVFDrive_Num;
+                return (int)VFDrivePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TVoltmeter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixVOLTMETER))
             {
-                return (int)VoltmeterPNum.LastVoltmeter_Num;
+                return (int)VoltmeterPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TVRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixVRELAY))
             {
-                return (int)VRelayPNum.LastVRelay_Num;
+                return (int)VRelayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TXFORM2W))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixXFORM2W))
             {
-                return (int)XFORM2WPNum.LastXFORM2W_Num;
+                return (int)XFORM2WPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TXFORM3W))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixXFORM3W))
             {
-                return (int)XFORM3WPNum.LastXFORM3W_Num;
+                return (int)XFORM3WPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TXLine))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixXLINE))
             {
-                return (int)XLinePNum.LastXLine_Num;
+                return (int)XLinePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TStaticVar))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixSTATICVAR))
             {
-                return (int)STATICVARPNum.LastStaticVar_Num;
+                return (int)STATICVARPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDWire))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDWIRE))
             {
-                return (int)CSDWirePNum.LastCSDWire_Num;
+                return (int)CSDWirePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDDutyContact))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDDUTYCONTACT))
             {
-                return (int)CSDDutyContactPNum.LastCSDDutyContact_Num;
+                return (int)CSDDutyContactPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDDevice))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDDEVICE))
             {
-                return (int)CSDDevicePNum.LastCSDDevice_Num;
+                return (int)CSDDevicePNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDNode))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDNODE))
             {
-                return (int)CSDNODEPNum.LastCSDNode_Num;
+                return (int)CSDNODEPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDSource))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDSOURCE))
             {
-                return (int)CSDSOURCEPNum.LastCSDSource_Num;
+                return (int)CSDSOURCEPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TCSDControlCable))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixCSDCONTROLCABLE))
             {
-                return (int)CSDCONTROLCABLEPNum.LastCSDControlCable_Num;
+                return (int)CSDCONTROLCABLEPNum.NumOfProps;
             }
-            if(CompName == m_GU.DevXMLTag(E_Num.TBusDuct))
+            if(CompName == m_GU.DevXMLTag(E_Num.norritixBUSDUCT))
             {
-                return (int)BusDuctPNum.LastBusDuct_Num;
+                return (int)BusDuctPNum.NumOfProps;
             }
-            if(CompName.ToUpper() == m_GU.DevXMLTag(E_Num.TBusDuct))
+            if(CompName.ToUpper() == m_GU.DevXMLTag(E_Num.norritixBUSDUCT))
             {
-                return (int)BusDuctPNum.LastBusDuct_Num;
+                return (int)BusDuctPNum.NumOfProps;
             }
             
-            if(CompName == m_GU.DevXMLTag(E_Num.TPVArray))
+            if(CompName == m_GU.DevXMLTag(E_Num.norritixPVARRAY))
             {
-                return (int)PVArrayPNum.LastPVArray_Num;
+                return (int)PVArrayPNum.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistBreaker))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTBREAKER))
             {
-                return (int)DistBreakerProps.LastDistBreaker_Num;
+                return (int)DistBreakerProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistCable))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTCABLE))
             {
-                return (int)DistCableProps.LastDistCable_Num;
+                return (int)DistCableProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistCut))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTCUT))
             {
-                return (int)DistCutProps.LastDistCut_Num;
+                return (int)DistCutProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistDistributedLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTDISTRIBUTEDLOAD))
             {
-                return (int)DistDistributedLoadProps.LastDistDistributedLoad_Num;
+                return (int)DistDistributedLoadProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistEdge))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTEDGE))
             {
-                return (int)DistEdgeProps.LastDistEdge_Num;
+                return (int)DistEdgeProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistFuse))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTFUSE))
             {
-                return (int)DistFuseProps.LastDistFuse_Num;
+                return (int)DistFuseProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistImpedance))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTIMPEDANCE))
             {
-                return (int)DistImpedanceProps.LastDistImpedance_Num;
+                return (int)DistImpedanceProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistJumper))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTJUMPER))
             {
-                return (int)DistJumperProps.LastDistJumper_Num;
+                return (int)DistJumperProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistJunction))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTJUNCTION))
             {
-                return (int)DistJunctionProps.LastDistJunction_Num;
+                return (int)DistJunctionProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistLine))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTLINE))
             {
-                return (int)DistLineProps.LastDistLine_Num;
+                return (int)DistLineProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistMeter))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTMETER))
             {
-                return (int)DistMeterProps.LastDistMeter_Num;
+                return (int)DistMeterProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistRelay))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTRELAY))
             {
-                return (int)DistRelayProps.LastDistRelay_Num;
+                return (int)DistRelayProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistRiser))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTRISER))
             {
-                return (int)DistRiserProps.LastDistRiser_Num;
+                return (int)DistRiserProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistSpotLoad))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSPOTLOAD))
             {
-                return (int)DistSpotLoadProps.LastDistSpotLoad_Num;
+                return (int)DistSpotLoadProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistSwitch))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSWITCH))
             {
-                return (int)DistSwitchProps.LastDistSwitch_Num;
+                return (int)DistSwitchProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistXfmr))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTXFMR))
             {
-                return (int)DistXfmrProps.LastDistXfmr_Num;
+                return (int)DistXfmrProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistSubstation))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSUBSTATION))
             {
-                return (int)DistSubstationProps.LastDistSubstation_Num;
+                return (int)DistSubstationProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistSplice))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSPLICE))
             {
-                return (int)DistSpliceProps.LastDistSplice_Num;
+                return (int)DistSpliceProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistOpenpoint))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTOPENPOINT))
             {
-                return (int)DistOpenpointProps.LastDistOpenpoint_Num;
+                return (int)DistOpenpointProps.NumOfProps;
             }
-            if (CompName == m_GU.DevXMLTag(E_Num.TDistSWStation))
+            if (CompName == m_GU.DevXMLTag(E_Num.norritixDISTSWSTATION))
             {
-                return (int)DistSWStationProps.LastDistSWStation_Num;
+                return (int)DistSWStationProps.NumOfProps;
             }
             return 0;
         }
@@ -2439,8 +2439,8 @@ namespace TormeLia
         //*********************
         private void InitXFORMProps()
         {
-            m_Props[(int)XFORM2WPNum.StdXform_Num].Val = Convert.ToString(0);
-            m_Props[(int)XFORM2WPNum.Ownership_Num].Val = Convert.ToString(0);
+            m_Props[(int)XFORM2WPNum.XFMRStandard_Num].Val = Convert.ToString(0);
+            m_ComProps[(int)ComPNum.Ownership].Val = Convert.ToString(0);
         }
         #endregion
 
@@ -2466,10 +2466,10 @@ namespace TormeLia
         //====This is based on the values that are in xform.cpp and are for "OTHER" class=========
             int voltcat;
            
-            // kVA_Num is divided by 1000, so every band below compares thousands of kVA. For
+            // AnsiMVA_Num (in kVA) is divided by 1000, so every band below compares thousands of kVA. For
             // example, "75" becomes 0.075 and falls in the <= 0.1 band. With kV 12.47 and kV2
             // 0.48, voltcat is 2 and the result is 2.92.
-            double KVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kVA_Num].Val) / 1000;
+            double KVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.AnsiMVA_Num].Val) / 1000;
             double hvkV = GetHVkV();
             // For these X/R bands the HV side counts as category 2 only up to 12.47 kV.
             // GetXFORM2W_TypicalZ uses 13.80 for the same category. Above 12.47 kV the small-size
@@ -2633,7 +2633,7 @@ namespace TormeLia
             bool IsLVLTC=false;
             bool PowerCo_Ownership=false;
             
-            double KVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kVA_Num].Val) / 1000;
+            double KVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.AnsiMVA_Num].Val) / 1000;
             double hvkV = GetHVkV();
             double lvkV = GetLVkV();
             PowerCo_Ownership = GetLVLTC();
@@ -2832,8 +2832,8 @@ namespace TormeLia
 
         private double GetHVkV()
         {
-            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV_Num].Val);
-            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV2_Num].Val);
+            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.PrimkV_Num].Val);
+            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.SeckV_Num].Val);
 
             // The larger of kV and kV2 is taken as HV, so the winding order in the data does not
             // matter. For example, 0.48 and 13.8 give 13.8.
@@ -2842,8 +2842,8 @@ namespace TormeLia
         }
         private double GetLVkV()
         {
-            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV_Num].Val);
-            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV2_Num].Val);
+            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.PrimkV_Num].Val);
+            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.SeckV_Num].Val);
 
             // The smaller of kV and kV2 is taken as LV. When the two are equal, the result is that
             // same value.
@@ -2852,14 +2852,14 @@ namespace TormeLia
 
         private bool GetLVLTC()
         {
-            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV_Num].Val);
-            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kV2_Num].Val);
+            double kVa = m_GU.CDouble(m_Props[(int)XFORM2WPNum.PrimkV_Num].Val);
+            double kVb = m_GU.CDouble(m_Props[(int)XFORM2WPNum.SeckV_Num].Val);
             // rtn is true when kV is the lower of the two voltages. In that case LoadSide decides.
             // Otherwise, including when both voltages are equal, ConnFrom decides. The result is
             // true only when the deciding value equals Winding.LV.
             bool rtn = (kVa < kVb) ? true : false;
-            int tci=m_GU.CInt(m_Props[(int)XFORM2WPNum.LoadSide_Num].Val);
-            int nmi = m_GU.CInt(m_Props[(int)XFORM2WPNum.ConnFrom_Num].Val);
+            int tci=m_GU.CInt(m_Props[(int)XFORM2WPNum.PrimCheckBox_Num].Val);
+            int nmi = m_GU.CInt(m_Props[(int)XFORM2WPNum.SecCheckBox_Num].Val);
             if (rtn)
             {
                 if (tci != (int)Winding.LV)
@@ -2882,8 +2882,8 @@ namespace TormeLia
             //only use classes for standard instances
             double rtn;
             double Ztypical, Ztypical_Class,  kVA_i;
-            double kVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.kVA_Num].Val);
-            int iStdXform = m_GU.CInt(m_Props[(int)XFORM2WPNum.StdXform_Num].Val);
+            double kVA = m_GU.CDouble(m_Props[(int)XFORM2WPNum.AnsiMVA_Num].Val);
+            int iStdXform = m_GU.CInt(m_Props[(int)XFORM2WPNum.XFMRStandard_Num].Val);
             // A StdXform value of 1 returns the stored kVA unchanged, before the class file is
             // checked or opened. The return codes are -1 when the class file is not usable, -2
             // when class or winding temperatures are missing, and -3 when no class row matches.
@@ -2896,10 +2896,10 @@ namespace TormeLia
             {
                 return -1;
             }
-            string cl = m_Props[(int)XFORM2WPNum.ANSIClass_Num].Val.Trim().ToUpper();
-            string temp1 = m_Props[(int)XFORM2WPNum.Temp1WD_Num].Val.Trim();
-            string temp2 = m_Props[(int)XFORM2WPNum.Temp2WD_Num].Val.Trim();
-            int iPowerCo = m_GU.CInt(m_Props[(int)XFORM2WPNum.Ownership_Num].Val);
+            string cl = m_Props[(int)XFORM2WPNum.ClassName_Num].Val.Trim().ToUpper();
+            string temp1 = m_Props[(int)XFORM2WPNum.Temp1_Num].Val.Trim();
+            string temp2 = m_Props[(int)XFORM2WPNum.Temp2_Num].Val.Trim();
+            int iPowerCo = m_GU.CInt(m_ComProps[(int)ComPNum.Ownership].Val);
             // All three of class, Temp1 and Temp2 are required before the class table is read. The
             // class name is compared trimmed and upper-cased, and the temperatures are compared
             // trimmed.

@@ -156,9 +156,8 @@ namespace TormeLia
 
 			string ETAPElemType;
 
-			// The element name is the enum name with "etap" removed, for example etap153_Branch
-			// gives 153_Branch.
-			ETAPElemType = TELTERIX.E_Num.etap153_Branch.ToString().Replace("etap", "");
+			// The element name is the enum name with "norritix" removed: SPFEEDER.
+			ETAPElemType = TELTERIX.E_Num.norritixSPFEEDER.ToString().Replace("norritix", "");
 			string CompareStr;
 			string fromID;
 			string toID;

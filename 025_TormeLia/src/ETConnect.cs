@@ -456,7 +456,7 @@ namespace TormeLia
 				ConnectActs = null;
 			}
 			m_htIDPhaseList = IDPhaseList;
-			m_spfTag = GU.DevXMLTag( E_Num.SPF );
+			m_spfTag = GU.DevXMLTag( E_Num.norritixSPFEEDER );
 			// The used and deleted pin tables are rebuilt on every call. Pin choices therefore
 			// only account for connections seen in this run and in the loaded file.
 			m_cons = new StringBuilder();
@@ -550,7 +550,7 @@ namespace TormeLia
                 ETConnect con = (ETConnect)ConListEnum.Current;
 				if(GU.IsOneTermDev(con.MyTag) &&
 					con.FromTag != null &&
-					con.FromTag.CompareTo(GU.DevXMLTag(E_Num.Bus)) == 0 && AnotherConExists(ref ConList, con.MyID))
+					con.FromTag.CompareTo(GU.DevXMLTag(E_Num.norritixBUS)) == 0 && AnotherConExists(ref ConList, con.MyID))
 				{
 					con.FromTag = "";
 				}
@@ -563,7 +563,7 @@ namespace TormeLia
 				while(ConListEnum.MoveNext())
 				{
                     ETConnect con = (ETConnect)ConListEnum.Current;
-					if(con.FromTag != null && con.FromTag == GU.DevXMLTag(E_Num.ThreeWindXfmr) && con.FromID != null && con.FromID.Length > 0)
+					if(con.FromTag != null && con.FromTag == GU.DevXMLTag(E_Num.norritixXFORM3W) && con.FromID != null && con.FromID.Length > 0)
 					{
 						if(AnotherMyConExists(ref ConList, con.FromID, con.MyID))
 						{
@@ -588,7 +588,7 @@ namespace TormeLia
 							continue;
 						}
 					}
-					if(con.To1Tag != null && con.To1Tag == GU.DevXMLTag(E_Num.ThreeWindXfmr) && con.To1ID != null && con.To1ID.Length > 0)
+					if(con.To1Tag != null && con.To1Tag == GU.DevXMLTag(E_Num.norritixXFORM3W) && con.To1ID != null && con.To1ID.Length > 0)
 					{
 						if(AnotherMyConExists(ref ConList, con.To1ID, con.MyID))
 						{
@@ -611,7 +611,7 @@ namespace TormeLia
 							continue;
 						}
 					}
-					if(con.To2Tag != null && con.To2Tag == GU.DevXMLTag(E_Num.ThreeWindXfmr) && con.To2ID != null && con.To2ID.Length > 0)
+					if(con.To2Tag != null && con.To2Tag == GU.DevXMLTag(E_Num.norritixXFORM3W) && con.To2ID != null && con.To2ID.Length > 0)
 					{
 						if(AnotherMyConExists(ref ConList, con.To2ID,con.MyID))
 						{
@@ -642,7 +642,7 @@ namespace TormeLia
 			while(ConListEnum.MoveNext())
 			{
                 ETConnect con = (ETConnect)ConListEnum.Current;
-				if(con.MyTag != GU.DevXMLTag(E_Num.Bus))
+				if(con.MyTag != GU.DevXMLTag(E_Num.norritixBUS))
 				{
 					// The default order writes From, then To1, then To2. The order matters because
 					// each write advances the pin counters, so whichever slot is written first
@@ -739,7 +739,7 @@ namespace TormeLia
 		private static	void ConWriter( ref NortaNo GU, ref byte [] Pins, ref ETConnect con, byte conNum,
 								ref ArrayList ConList)
 		{
-			TELTERIX.ETConnectAct conAct = new TELTERIX.ETConnectAct();
+			ETConnectAct conAct = new ETConnectAct();
 			StringBuilder sDevFromSource = new StringBuilder();
 			string namesBeforeModified = "";
 			string namesAfterModified = "";
@@ -795,7 +795,7 @@ namespace TormeLia
 							namesAfterModified = con.FromID;
 							// Bus links are excluded because a bus may legitimately appear as the
 							// neighbour of many entries.
-							if(con.FromTag != GU.DevXMLTag(E_Num.Bus))
+							if(con.FromTag != GU.DevXMLTag(E_Num.norritixBUS))
 							{
 								RemoveDuplicate(ref ConList, con.MyIID, con.FromIID);
 							}
@@ -883,7 +883,7 @@ namespace TormeLia
 							m_cons.Append(con.Connect2);
 							sDevFromSource.Append(con.Connect2);
 							namesAfterModified = con.To1ID;
-							if(con.To1Tag != GU.DevXMLTag(E_Num.Bus))
+							if(con.To1Tag != GU.DevXMLTag(E_Num.norritixBUS))
 							{
 								RemoveDuplicate(ref ConList, con.MyIID, con.To1IID);
 							}
@@ -955,7 +955,7 @@ namespace TormeLia
 							m_cons.Append(con.Connect3);
 							sDevFromSource.Append(con.Connect3);
 							namesAfterModified = con.To2ID;
-							if(con.To2Tag != GU.DevXMLTag(E_Num.Bus))
+							if(con.To2Tag != GU.DevXMLTag(E_Num.norritixBUS))
 							{
 								RemoveDuplicate(ref ConList, con.MyIID, con.To2IID);
 							}
@@ -1440,7 +1440,7 @@ namespace TormeLia
 	    /// </summary>
 	    private static byte SetExistingElementPin(ref NortaNo GU, string MyTag, string MyID, byte MyPin)
 		{
-			if(MyTag == GU.DevXMLTag(E_Num.Bus)) 
+			if(MyTag == GU.DevXMLTag(E_Num.norritixBUS)) 
 			{
 				//everthing can connect to bus, we don't care if the Previous 
 				//bus gets this pin
@@ -1761,7 +1761,7 @@ namespace TormeLia
 						        ref NortaNo GU, ref ArrayList ConList)
 		{
 
-			if(con.MyTag.CompareTo(GU.DevXMLTag(E_Num.Reactor)) == 0)
+			if(con.MyTag.CompareTo(GU.DevXMLTag(E_Num.norritixREACTOR)) == 0)
 			{
 				switch(conNum)
 				{
@@ -1799,7 +1799,7 @@ namespace TormeLia
 					case 1:
 						// FromTag must be non-null here, or CompareTo throws. ConWriter only calls
 						// this for slots whose tag is non-empty.
-						if(con.FromTag.CompareTo(GU.DevXMLTag(E_Num.Reactor)) == 0)
+						if(con.FromTag.CompareTo(GU.DevXMLTag(E_Num.norritixREACTOR)) == 0)
 						{
 							con.MyPin = 0;
 							con.FromPin = 2;
@@ -1807,7 +1807,7 @@ namespace TormeLia
 						}
 						break;
 					case 2:
-						if(con.To1Tag.CompareTo(GU.DevXMLTag(E_Num.Reactor)) == 0)
+						if(con.To1Tag.CompareTo(GU.DevXMLTag(E_Num.norritixREACTOR)) == 0)
 						{
 							con.MyPin = 0;
 							con.To1Pin = 2;
@@ -1815,7 +1815,7 @@ namespace TormeLia
 						}
 						break;
 					case 3:
-						if(con.To2Tag.CompareTo(GU.DevXMLTag(E_Num.Reactor)) == 0)
+						if(con.To2Tag.CompareTo(GU.DevXMLTag(E_Num.norritixREACTOR)) == 0)
 						{
 							con.MyPin = 0;
 							con.To2Pin = 2;
@@ -1827,7 +1827,7 @@ namespace TormeLia
 
 			//VFD
 
-			if(con.MyTag.CompareTo(GU.DevXMLTag(E_Num.ASD)) == 0)
+			if(con.MyTag.CompareTo(GU.DevXMLTag(E_Num.norritixVFDRIVE)) == 0)
 			{
 				switch(conNum)
 				{
@@ -1855,7 +1855,7 @@ namespace TormeLia
 				switch(conNum)
 				{
 					case 1:
-						if(con.FromTag.CompareTo(GU.DevXMLTag(E_Num.ASD)) == 0)
+						if(con.FromTag.CompareTo(GU.DevXMLTag(E_Num.norritixVFDRIVE)) == 0)
 						{
 							con.MyPin = 0;
 							con.FromPin = 1;
@@ -1863,7 +1863,7 @@ namespace TormeLia
 						}
 						break;
 					case 2:
-						if(con.To1Tag.CompareTo(GU.DevXMLTag(E_Num.ASD)) == 0)
+						if(con.To1Tag.CompareTo(GU.DevXMLTag(E_Num.norritixVFDRIVE)) == 0)
 						{
 							con.MyPin = 0;
 							con.To1Pin = 1;
@@ -1889,7 +1889,7 @@ namespace TormeLia
 					con.MyRefEntry == string.Empty)
 				{
 					myInt = Convert.ToInt32(con.MyIID);
-					if(ETConnect.ThirdPartyName == "SPEL" && con.MyTag == GU.DevXMLTag(E_Num.ThreeWindXfmr))
+					if(ETConnect.ThirdPartyName == "SPEL" && con.MyTag == GU.DevXMLTag(E_Num.norritixXFORM3W))
 					{
 						bSetThreeWindowXfmrPin = SetSPELXFORM3WMyPin(ref con, conNum, ref GU, ref ConList);
 					}
@@ -2397,7 +2397,7 @@ namespace TormeLia
 				returnStrings[1] = node.Attributes["ExtRef"].Value;
 				returnStrings[2] = node.Attributes["IID"].Value;
 				returnStrings[3] = "0";
-				if(returnStrings[0] != GU.DevXMLTag(E_Num.Bus))
+				if(returnStrings[0] != GU.DevXMLTag(E_Num.norritixBUS))
 				{
 					if(GU.IsOneTermDev(returnStrings[0]))
 					{
@@ -2405,7 +2405,7 @@ namespace TormeLia
 					}
 					else if(GU.IsThreeTermDev(returnStrings[0]))
 					{
-						if(returnStrings[0].CompareTo(GU.DevXMLTag(E_Num.Reactor)) == 0)
+						if(returnStrings[0].CompareTo(GU.DevXMLTag(E_Num.norritixREACTOR)) == 0)
 						{
 							if(GU.IsCTConnectableRelay(con.MyTag))
 							{
@@ -2777,7 +2777,7 @@ namespace TormeLia
 			XmlElement el = xpdoc.DocumentElement;
 			long refEntry = GU.UniqueRefEntry;
 			EqCabID = el.Attributes["ID"].Value;
-			RefCmds.Append(GU.GetRefNode(GU.DevXMLTag(E_Num.EquipmentCable), EqCabID, refEntry.ToString()));
+			RefCmds.Append(GU.GetRefNode(GU.DevXMLTag(E_Num.norritixCABLE), EqCabID, refEntry.ToString()));
 			StringBuilder devmods = new StringBuilder(el.OuterXml.Trim().Remove(el.OuterXml.Length - 2, 2));
 			devmods.AppendFormat(" RefEntry=\"{0}\"/>", refEntry);
 			return devmods.ToString();

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ETBearerEx;
-using ETDataLink;
 
 namespace TormeLia
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ETDataLink;
-using ETBearerEx;
 
 namespace TormeLia
 {

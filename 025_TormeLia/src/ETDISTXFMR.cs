@@ -1,4 +1,3 @@
-using ETGlobal;
 
 namespace TormeLia
 {

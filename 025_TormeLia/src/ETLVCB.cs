@@ -84,7 +84,7 @@ namespace TormeLia
 						// A null value makes str.Length throw NullReferenceException, which
 						// derives from SystemException. That case is logged here too, and the
 						// finally block then stores null.
-						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -131,7 +131,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -307,7 +307,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -351,7 +351,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Concat(this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -1401,7 +1401,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -1433,7 +1433,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -1664,7 +1664,7 @@ namespace TormeLia
 					}
 					catch (SystemException systemException)
 					{
-						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), this.mk_Sep);
+						this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, this.m_GU.LogError(this.m_RM, systemException), mk_Sep);
 					}
 				}
 				finally
@@ -1685,19 +1685,19 @@ namespace TormeLia
 		/// </summary>
 		public string TripDeviceTypeNameOptions(LVCBTripDevices TDTypeNum)
 		{
-			if (TDTypeNum == LVCBTripDevices.ldSST)
+			if (TDTypeNum == LVCBTripDevices.LTD_SolidState)
 			{
 				return "Solid State Trip";
 			}
-			if (TDTypeNum == LVCBTripDevices.ldANSI_ELECTRO_MECH)
+			if (TDTypeNum == LVCBTripDevices.LTD_ElectroMechanical)
 			{
 				return "Electro-Mechanical";
 			}
-			if (TDTypeNum == LVCBTripDevices.ldTHERMAL_MAGNETIC)
+			if (TDTypeNum == LVCBTripDevices.LTD_ThermalMagnetic)
 			{
 				return "Thermal Magnetic";
 			}
-			if (TDTypeNum != LVCBTripDevices.ldMOTOR_CIRCUIT_PROTECTOR)
+			if (TDTypeNum != LVCBTripDevices.LTD_MCP)
 			{
 				return string.Empty;
 			}
@@ -1716,24 +1716,24 @@ namespace TormeLia
 				// Convert.ToInt32 returns 0 for null. It throws FormatException for empty or
 				// non-numeric text and OverflowException for values outside the Int32 range.
 				LVCBTypes lVCBType = (LVCBTypes)Convert.ToInt32(CBType);
-				if (lVCBType == LVCBTypes.lvcbPWRCB)
+				if (lVCBType == LVCBTypes.LT_PowerCB)
 				{
 					str = "Power CB";
 				}
-				else if (lVCBType == LVCBTypes.lvcbMOLDED_CASE)
+				else if (lVCBType == LVCBTypes.LT_MoldedCase)
 				{
 					str = "Molded Case";
 				}
 				else
 				{
-					str = (lVCBType != LVCBTypes.lvcbLVCBInsulated ? string.Empty : "Insulated Case");
+					str = (lVCBType != LVCBTypes.LT_InsulatedCase ? string.Empty : "Insulated Case");
 				}
 			}
 			catch (Exception exception)
 			{
 				// Only the exception message is appended here, not a m_GU.LogError entry, so this
 				// message has a different form from the length-check messages.
-				this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, exception.Message, this.mk_Sep);
+				this.m_MsgList = string.Format("{0}{1}{2}", this.m_MsgList, exception.Message, mk_Sep);
 				return string.Empty;
 			}
 			return str;

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using ET_Prop = TormeLia.RalreVik;
 
 namespace TormeLia
 {

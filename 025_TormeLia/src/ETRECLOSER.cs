@@ -2,7 +2,6 @@ namespace TormeLia
 {
 	using System;
 	using System.Windows.Forms;
-	using PTI.Microsoft.NORRITIX.GraphicsLibraryUtility;	
 
 	/// <summary>
 	/// Recloser settings, each held as text in a fixed slot of m_Props after InitProps is called

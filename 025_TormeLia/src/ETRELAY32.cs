@@ -1,7 +1,6 @@
 namespace TormeLia
 {
 	using System.Windows.Forms;
-	using PTI.Microsoft.NORRITIX.GraphicsLibraryUtility;	
 
 	/// <summary>
 	/// Reverse-power relay settings held as text in fixed slots of m_Props after InitProps is

@@ -2,7 +2,6 @@ namespace TormeLia
 {
 	using System;
 	using System.Windows.Forms;
-	using PTI.Microsoft.NORRITIX.GraphicsLibraryUtility;	
 
 	/// <summary>
 	/// Single-phase switch settings held as text in fixed slots of m_Props after InitProps is

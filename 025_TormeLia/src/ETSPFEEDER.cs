@@ -1,7 +1,6 @@
 namespace TormeLia
 {
 	using System.Windows.Forms;
-	using PTI.Microsoft.NORRITIX.GraphicsLibraryUtility;	
 
 	public class ETSPFEEDER : ETCommonProps
 	{		

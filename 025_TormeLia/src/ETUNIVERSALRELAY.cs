@@ -1,6 +1,6 @@
 using System.Windows.Forms;
+using SetProp = TormeLia.RalreVik;
 
-using ETGlobals;
 
 namespace TormeLia
 {

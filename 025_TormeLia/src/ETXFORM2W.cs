@@ -1,7 +1,4 @@
-using ETGlobalData;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
-using ETDevInterface;
 namespace TormeLia
 {
 	/// <summary>

@@ -2,9 +2,6 @@ namespace TormeLia
 {
     using System.Windows.Forms.Design;
     using System.Drawing.Design;
-    using STDGlobals;
-    using ETAPX;
-    using NORRITIXStar_Static;
 
     /// <summary>
     /// Property Identifiers (PIDs) for the Motor-Operated Valve (MOV) properties.

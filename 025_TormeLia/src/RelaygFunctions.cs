@@ -1,6 +1,5 @@
 namespace TormeLia
 {
-    using ObdeFen;
 
     public enum OCCombRelayPNum
     {

@@ -82,7 +82,7 @@ namespace TormeLia
 
 		public string ID
 		{
-			get  {return m_Props[(int) StarViewPNum.STARVIEW0].Val;}
+			get  {return m_Props[(int) StarViewPNum.ID_Num].Val;}
 			set
 			{
 				// IDs longer than 26 characters are cut, not rejected: a 30 character ID keeps its
@@ -90,14 +90,14 @@ namespace TormeLia
 				// throws here.
 				if (value.Length <= 26)
 				{
-					m_Props[(int) StarViewPNum.STARVIEW0].Val = value;
+					m_Props[(int) StarViewPNum.ID_Num].Val = value;
 				}
 				else
 				{
 					string tmpID = value.Substring(0,26);
-					m_Props[(int) StarViewPNum.STARVIEW0].Val = tmpID;
+					m_Props[(int) StarViewPNum.ID_Num].Val = tmpID;
 					this.AddToMsgList(string.Format(StarViewMsgs[0],
-						m_Props[(int) StarViewPNum.STARVIEW0].Val,value));
+						m_Props[(int) StarViewPNum.ID_Num].Val,value));
 				}
 			}	
 
@@ -110,21 +110,21 @@ namespace TormeLia
 
 		public string SelectList
 		{
-			get  {return m_Props[(int) StarViewPNum.STARVIEW1].Val;}
+			get  {return m_Props[(int) StarViewPNum.SelectList_Num].Val;}
 			set  
 			{
 				// Each set appends rather than replaces: assigning "A" then "B" leaves "A|B". The
 				// separator is added only when a value is already present, so the first item has
 				// no leading bar, and there is no way to clear the list short of a new instance.
-				string sSep = m_Props[(int) StarViewPNum.STARVIEW1].Val.Length > 0 ? SolviRa.mk_SelectListSep : "";
-				m_Props[(int) StarViewPNum.STARVIEW1].Val = string.Format("{0}{1}{2}",m_Props[(int) StarViewPNum.STARVIEW1].Val,sSep,value);
+				string sSep = m_Props[(int) StarViewPNum.SelectList_Num].Val.Length > 0 ? SolviRa.mk_SelectListSep : "";
+				m_Props[(int) StarViewPNum.SelectList_Num].Val = string.Format("{0}{1}{2}",m_Props[(int) StarViewPNum.SelectList_Num].Val,sSep,value);
 			}	
 		}
 
 		public string PdeAction
 		{
-			get  {return m_Props[(int) StarViewPNum.STARVIEW2].Val;}
-			set  {m_Props[(int) StarViewPNum.STARVIEW2].Val = value;}	
+			get  {return m_Props[(int) StarViewPNum.PdeAction_Num].Val;}
+			set  {m_Props[(int) StarViewPNum.PdeAction_Num].Val = value;}	
 		}
 
 		public CGraphProperties GraphProps
@@ -231,17 +231,17 @@ namespace TormeLia
 			if (pst == PropSetType.Legend)
 			{
 				myTag = m_MyLegend.MyTag;
-				PropCount = (int) LegendPNum.LEGEND_Num;
+				PropCount = (int) LegendPNum.NumOfProps;
 			}
 			else if (pst == PropSetType.XAxis)
 			{
 				myTag = m_MyXAxis.MyTag;
-				PropCount = (int) XAxisPNum.XAXIS_Num;
+				PropCount = (int) XAxisPNum.NumOfProps;
 			}
 			else if (pst == PropSetType.YAxis)
 			{
 				myTag = m_MyYAxis.MyTag;
-				PropCount = (int) YAxisPNum.YAXIS_Num;
+				PropCount = (int) YAxisPNum.NumOfProps;
 			}
 			else
 			{
@@ -331,7 +331,7 @@ namespace TormeLia
 					// user curve in the order it was added.
 					sbPDERow = new StringBuilder(@"<");
 					sbPDERow.Append(m_MyXmlTag);
-					PropCount = (int) StarViewPNum.STARVIEW_Num;
+					PropCount = (int) StarViewPNum.NumOfProps;
 					for (int i = 0; i < PropCount; i++)
 					{
 						prop = m_GU.FormatPropVal(m_Props[i].XmlTag, m_Props[i].Val);

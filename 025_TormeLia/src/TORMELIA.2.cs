@@ -1,6 +1,5 @@
 using System;
 
-using ET;
 
 namespace TormeLia
 {

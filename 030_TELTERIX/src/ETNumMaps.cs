@@ -132,6 +132,12 @@ namespace TELTERIX
         /// One past the last real member, so FIRST_ELEMENT to LAST_ELEMENT minus one spans all 89
         /// values.
         /// </summary>
-        LAST_ELEMENT            //189 If inserting any more enums, set its value to initial value for LAST_ELEMENT and adjust LAST_ELEMENT to keep it up to date.
+        LAST_ELEMENT,           //189 If inserting any more enums, set its value to initial value for LAST_ELEMENT and adjust LAST_ELEMENT to keep it up to date.
+
+        /// <summary>
+        /// Curve device types of SolviRa.AddDevicesTableRow, outside the device range.
+        /// </summary>
+        DTYPE_BAD = -1,
+        DTYPE_SWITCH = -2
     };
 }

@@ -306,7 +306,7 @@ namespace TELTERIX
 						}
 						m_CurrentElementType.AppendChild(xComment);
 						break;
-					case DocLevel.ETAPElementType:
+					case DocLevel.NORRITIXElementType:
 						if (Name.Length > 0)
 						{
 							m_CurrentETAPElementType = (XmlElement) m_CurrentElementType.SelectSingleNode(Name);

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Xml;
+using Enums = TELTERIX;
 
 namespace TELTERIX
 {
@@ -2237,7 +2238,7 @@ namespace TELTERIX
 
          // The host receives the data and filter paths, each in double quotes and separated by a
          // space, ending in a NUL. The text is encoded in the system ANSI code page, not UTF-16.
-         InteropServices.COPYDATASTRUCT cpd = default(InteropServices.COPYDATASTRUCT);
+         COPYDATASTRUCT cpd = default(COPYDATASTRUCT);
          IntPtr msgPtr;
          System.IntPtr pData;
          byte[] b;

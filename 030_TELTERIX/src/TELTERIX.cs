@@ -52,7 +52,12 @@ namespace TELTERIX
         /// Phase_NumOfPhaseTypes is a count, not a phase; it stays last so its value equals the
         /// number of phases before it, 7 here.
         /// </summary>
-        Phase_NumOfPhaseTypes = 7
+        Phase_NumOfPhaseTypes = 7,
+        /// <summary>
+        /// Phase tags that connection code writes and compares by name (ToString), past the count.
+        /// </summary>
+        Balanced = 8,
+        PhaseABCG = 9
     }
 
     public enum UserCurvePointsCurrentUnit : int
@@ -350,10 +355,4 @@ namespace TELTERIX
         public HashSet<string> subTypes;
     }
 
-    /// <summary>
-    /// Takes no arguments, so a handler learns only that the work finished and nothing about the
-    /// outcome.
-    /// </summary>
-    public delegate void LordelinProgressComplete();
-    public delegate void LordelinSingleIntMethod(int Val);
 }
