@@ -460,7 +460,7 @@ namespace TALSARA
                     oCon.MyID = m_GU.CXML(oBus.ID);
                     oCon.MyExtRef = oBus.IID;
                     oCon.MyIID = oBus.IID;
-                    oCon.MyTag = m_GU.DevXMLTag(E_Num._Bus);
+                    oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixBUS);
 
                     m_ConList.Add(oCon);
 
@@ -569,8 +569,8 @@ namespace TALSARA
             try
             {
                 //Read the data from file into the appropriate variables
-                dP = m_GU.CXmlDouble(dataArray[(int)Bus.RealLoad_40_8]);
-                dQ = m_GU.CXmlDouble(dataArray[(int)Bus.ReactiveLoad_49_8]);
+                dP = m_GU.CXmlDouble(dataArray[(int)Bus.LoadMW_40_10]);
+                dQ = m_GU.CXmlDouble(dataArray[(int)Bus.LoadMvar_49_10]);
                 dkV = m_GU.CXmlDouble(buskV);
 
                 // Check if the load is zero
@@ -628,7 +628,7 @@ namespace TALSARA
                 oCon.MyID = m_GU.CXML(oLoad.ID);
                 oCon.MyExtRef = oLoad.ExtRef;
                 oCon.MyIID = oLoad.IID;
-                oCon.MyTag = m_GU.DevXMLTag(E_Num._LumpLoad);
+                oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixLUMPEDLOAD);
                 oCon.FromID = m_GU.CXML(busID);
                 m_ConList.Add(oCon);
 
@@ -755,7 +755,7 @@ namespace TALSARA
                 oCon.MyID = m_GU.CXML(oGen.ID);
                 oCon.MyExtRef = oGen.ExtRef;
                 oCon.MyIID = oGen.IID;
-                oCon.MyTag = m_GU.DevXMLTag(E_Num._SynGen);
+                oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSYNGEN);
                 oCon.FromID = m_GU.CXML(busID);
                 m_ConList.Add(oCon);
 
@@ -792,8 +792,8 @@ namespace TALSARA
 
             try
             {
-                dGs = m_GU.CXmlDouble(dataArray[(int)Bus.ShuntConductance_106_8]);
-                dBs = m_GU.CXmlDouble(dataArray[(int)Bus.ShuntSusceptance_114_8]);
+                dGs = m_GU.CXmlDouble(dataArray[(int)Bus.G_106_8]);
+                dBs = m_GU.CXmlDouble(dataArray[(int)Bus.B_114_9]);
 
                 // Check if KW and KVAR are NonZero
                 if (dGs == 0 && dBs == 0)
@@ -871,7 +871,7 @@ namespace TALSARA
                 oCon.MyID = m_GU.CXML(oLoad.ID);
                 oCon.MyExtRef = oLoad.ExtRef;
                 oCon.MyIID = oLoad.IID;
-                oCon.MyTag = m_GU.DevXMLTag(E_Num._StaticLoad);
+                oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSTLOAD);
                 oCon.FromID = m_GU.CXML(busID);
                 m_ConList.Add(oCon);
                 oCon = null;
@@ -1011,7 +1011,7 @@ namespace TALSARA
                 oCon.MyID = m_GU.CXML(oImp.ID);
                 oCon.MyExtRef = oImp.ExtRef;
                 oCon.MyIID = oImp.IID;
-                oCon.MyTag = m_GU.DevXMLTag(E_Num._ImpBranch);
+                oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixIMPEDANCE);
                 oCon.FromID = m_GU.CXML(oImp.FromBus);
                 oCon.To1ID = m_GU.CXML(oImp.ToBus);
                 m_ConList.Add(oCon);
@@ -1197,7 +1197,7 @@ namespace TALSARA
                 oCon.MyID = m_GU.CXML(oXfr.ID);
                 oCon.MyExtRef = oXfr.ExtRef;
                 oCon.MyIID = oXfr.IID;
-                oCon.MyTag = m_GU.DevXMLTag(E_Num._Xfmr2);
+                oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixXFORM2W);
                 oCon.FromID = m_GU.CXML(oXfr.FromBus);
                 oCon.To1ID = m_GU.CXML(oXfr.ToBus);
                 m_ConList.Add(oCon);

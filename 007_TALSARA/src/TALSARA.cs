@@ -44,7 +44,7 @@ namespace TALSARA
         BasekV_76_7,
         DesiredVMagPY_84_6,
         MaxQ_90_8,
-        MinQ_97_8,
+        MinQ_98_8,
         G_106_8,
         B_114_9,
         RemCtrlBusNum_123_4,
