@@ -11,6 +11,10 @@ namespace TELTERIX
 		LTD_ThermalMagnetic = 0,
 		LTD_MCP = 1,
 		LTD_SolidState = 2,
-		LTD_ElectroMechanical = 3
+		LTD_ElectroMechanical = 3,
+		// Names some importers compare or cast.
+		Thermal = LTD_ThermalMagnetic,
+		SOLID_STATE = LTD_SolidState,
+		EMTripUnit = LTD_ElectroMechanical
 	};
 }

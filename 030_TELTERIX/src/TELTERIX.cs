@@ -208,13 +208,21 @@ namespace TELTERIX
     public enum TapUnitOptions : int
     {
         TU_Percent = 0,
-        TU_kV = 1
+        TU_kV = 1,
+        // Names some importers compare or cast.
+        Percent = TU_Percent,
+        Actual = TU_kV
     }
 
     public enum XFORMLTC : int
     {
         LTC_Unchecked = 0,
-        LTC_Checked = 1
+        LTC_Checked = 1,
+        // Names some importers compare or cast.
+        OFF = LTC_Unchecked,
+        ON = LTC_Checked,
+        PCheckBoxOff = LTC_Unchecked,
+        PCheckBoxOn = LTC_Checked
     }
 
     public enum LumpLoadModelTypes : int
@@ -223,7 +231,10 @@ namespace TELTERIX
         Unbalanced = 1,
         Exponential = 2,
         Polynomial = 3,
-        Comprehensive = 4
+        Comprehensive = 4,
+        // Written by name, so they have values of their own.
+        Mixed = 5,
+        Simple = 6
     }
 
     public enum XFORMWdgCons : int
@@ -241,7 +252,9 @@ namespace TELTERIX
     public enum LoadVAUnits : int
     {
         LVU_MVA = 0,
-        LVU_kVA = 1
+        LVU_kVA = 1,
+        // Name some importers compare or cast.
+        KVA = LVU_kVA
     }
 
     public enum XFORMVAUnits : int
@@ -276,7 +289,11 @@ namespace TELTERIX
     {
         CP_3Phase = 0,
         CP_1Phase2W = 1,
-        CP_1Phase3W = 2
+        CP_1Phase3W = 2,
+        // Names some importers compare or cast.
+        _3Phase = CP_3Phase,
+        _2Wire1Phase = CP_1Phase2W,
+        _3Wire1Phase = CP_1Phase3W
     }
 
     public enum SourceModes : int
