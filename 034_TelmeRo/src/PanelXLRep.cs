@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TelmeRo
 {
@@ -367,7 +368,7 @@ namespace TelmeRo
             int refCount;
             do
             {
-                refCount = Marshal.ReleaseComObject(obj);
+                refCount = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
             } while (refCount > 0);
         }
 

@@ -60,7 +60,7 @@ namespace PeldaNia
                 {
                     // Loops until the runtime callable wrapper's count reaches zero, so every
                     // reference taken through this wrapper is released at once.
-                    val = Marshal.ReleaseComObject(m_worksheet);
+                    val = Marshal.IsComObject(m_worksheet) ? Marshal.ReleaseComObject(m_worksheet) : 0;
                 } while (val > 0);
                 m_worksheet = null;
             }

@@ -645,11 +645,10 @@ namespace FentaVio
 			try 
 			{
 				DataColumn dcScenario = new DataColumn("Scenario", Type.GetType("System.String"));
-				// A constant expression column stamps every row with the scenario name; merging
-				// into m_dsAllAlerts keeps that name as row data in the combined table.
-				dcScenario.Expression = String.Format("'{0}'", Scenario.Replace("'", "''"));
+				// The default value stamps every row with the scenario name as row data, which
+				// merging into m_dsAllAlerts keeps in the combined table.
+				dcScenario.DefaultValue = Scenario;
 
-				// Expression in a calculated column starts with single quote
 				dtAlerts.Columns.Add(dcScenario);
 				dtAlerts.AcceptChanges();
 
@@ -1006,7 +1005,7 @@ namespace FentaVio
 			{
 				// Releases repeatedly until the runtime wrapper count drops to zero so Excel can
 				// exit.
-				intReleased = Marshal.ReleaseComObject(obj);
+				intReleased = Marshal.IsComObject(obj) ? Marshal.ReleaseComObject(obj) : 0;
 			}
 			while(intReleased > 0);
 		}
