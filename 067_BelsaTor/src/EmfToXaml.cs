@@ -24,8 +24,14 @@ namespace BelsaTor
       Directory.CreateDirectory(xamlImageFolder);
       // load meta file
       var baseMetafile = new Metafile(inputFilePath);
-      // save as png
-      baseMetafile.Save(imageFilePath, ImageFormat.Png);
+      // save as png: the metafile is played onto a bitmap first, since Mono's libgdiplus draws
+      // a metafile but has no encoder for one
+      using (var bitmap = new Bitmap(baseMetafile.Width, baseMetafile.Height))
+      {
+        using (var g = Graphics.FromImage(bitmap))
+          g.DrawImage(baseMetafile, 0, 0, baseMetafile.Width, baseMetafile.Height);
+        bitmap.Save(imageFilePath, ImageFormat.Png);
+      }
       // create new file
       StreamWriter newFile = new StreamWriter(outputFilePath, false);
       if (newFile == null)
