@@ -62,14 +62,14 @@ namespace MDBCompare
             writer.WriteStartElement("Scenario");
             writer.WriteAttributeString("ID", content[i++]);
 
-            writer.WriteElementString("OnlyShowFail", content[i++]);
-            writer.WriteElementString("NoDates", content[i++]);
-            writer.WriteElementString("NoProjectInfo", content[i++]); ;
-            writer.WriteElementString("AutoSummary", content[i++]);
-            writer.WriteElementString("PercentDev", content[i++]);
-            writer.WriteElementString("ComparisonSummaryPath", content[i++]);
-            writer.WriteElementString("Remarks", content[i++]);
-            writer.WriteElementString("CommandLine", content[i++]);
+            writer.WriteElementString("Compare_skipRecordsThatPass", content[i++]);
+            writer.WriteElementString("Compare_skipDates", content[i++]);
+            writer.WriteElementString("Compare_skipProjInfo", content[i++]); ;
+            writer.WriteElementString("Compare_autoOpen", content[i++]);
+            writer.WriteElementString("Compare_percentDev", content[i++]);
+            writer.WriteElementString("Compare_globalSummaryFile", content[i++]);
+            writer.WriteElementString("Compare_remarks", content[i++]);
+            writer.WriteElementString("Compare_commandLine", content[i++]);
 
 
 
