@@ -12,7 +12,8 @@ public class ETFilterTests
         ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args)) { UseShellExecute = false };
         using (Process p = Process.Start(psi))
         {
-            p.WaitForExit();
+            // a usage message box would wait for a click: end the run instead of blocking
+            if (!p.WaitForExit(60000)) { p.Kill(); return -1; }
             return p.ExitCode;
         }
     }
