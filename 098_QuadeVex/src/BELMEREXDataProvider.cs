@@ -173,11 +173,11 @@ namespace QuadeVex
                         // ReplaceColor returns the pen to store. Thickness, active flag and style
                         // are then written onto that returned pen, not onto the one read from the
                         // theme.
-                        pencontainer = colorpen.ReplaceColor(color);
+                        pencontainer = (IThemePen)colorpen.ReplaceColor(color);
                     }
                     if (namedpen != null)
                     {
-                        pencontainer = namedpen.ReplaceColor(color);
+                        pencontainer = (IThemePen)namedpen.ReplaceColor(color);
                     }
                     pencontainer.LineThickness = (float)data.fLineThickness;
                     pencontainer.Active = data.bActive;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using Syncfusion.Windows.Forms.TreeView;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
 

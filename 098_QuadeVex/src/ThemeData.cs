@@ -1212,14 +1212,14 @@ public void AddkVColorsToThemeData(kVValue[] _Colors, Energized_Type _EnergizedT
                 {
                     // Indexes Colors by enum value, which relies on the colour table being
                     // complete and in index order, as Validate ensures.
-                    if (this.Colors[(int)ThemeColorIndexEnum.StyleMeter].Color == this.Colors[(int)ThemeColorIndexEnum.Background].Color)
+                    if (this.Colors[(int)ThemeColorIndexEnum.Meters_INSTR].Color == this.Colors[(int)ThemeColorIndexEnum.Background].Color)
                     {
                         retVal = true;
                     }
                 }
                 else if (element == ShowAsBGColorElements.PT)
                 {
-                    if (this.Colors[(int)ThemeColorIndexEnum.StylePTandCT].Color == this.Colors[(int)ThemeColorIndexEnum.Background].Color)
+                    if (this.Colors[(int)ThemeColorIndexEnum.PTrans_INSTR].Color == this.Colors[(int)ThemeColorIndexEnum.Background].Color)
                     {
                         retVal = true;
                     }

@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 
 using Syncfusion.Grouping;
-using Syncfusion.Drawing;
-using Syncfusion.Shared;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
@@ -225,9 +223,9 @@ namespace QuadeVex
 				comboBoxFaultedAC.SelectedColor = obj.Colors[ 49].Color;
 				comboBoxFaultedDC.SelectedColor = obj.Colors[ 50].Color;
 
-				comboBoxETAPAlarm.SelectedColor = obj.Colors[ 55].Color;
-				comboBoxETAPWarning.SelectedColor = obj.Colors[ 56].Color;
-				comboBoxAcknowledgedETAPAlarm.SelectedColor = obj.Colors[ 57].Color;
+				comboBoxNORRITIXAlarm.SelectedColor = obj.Colors[ 55].Color;
+				comboBoxNORRITIXWarning.SelectedColor = obj.Colors[ 56].Color;
+				comboBoxAcknowledgedNORRITIXAlarm.SelectedColor = obj.Colors[ 57].Color;
 
 				comboBoxGrid.SelectedColor = obj.Colors[ 66].Color;
 				comboBoxBackground.SelectedColor = obj.Colors[ 67].Color;
@@ -354,7 +352,7 @@ namespace QuadeVex
 					comboBoxInstrumentStyle.SelectedItem = pen.Style;
 
 				m_EnergizedType = obj.EnergizedType;
-				if(m_EnergizedType == Energized_Type.Design)
+				if(m_EnergizedType == Energized_Type.UserDefined)
 				{
 					radioButton2.Checked = true;
 				}

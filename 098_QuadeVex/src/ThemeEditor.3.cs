@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms;
 using System.ComponentModel;
 using Syncfusion.Windows.Forms.Tools;
 using System.Resources;
-using DbPoportableClasses;
 #nullable enable
 
 namespace QuadeVex
@@ -48,9 +47,9 @@ namespace QuadeVex
                     UpdateColor(comboBoxSelectedComp, Theme, ThemeColorIndexEnum.Selected_Comp, ref Changed);
                     UpdateColor(comboBoxFaultedAC, Theme, ThemeColorIndexEnum.FaultedBus_AC, ref Changed);
                     UpdateColor(comboBoxFaultedDC, Theme, ThemeColorIndexEnum.FaultedBus_DC, ref Changed);
-                    UpdateColor(comboBoxETAPAlarm, Theme, ThemeColorIndexEnum.ETAP_Alarm, ref Changed);
-                    UpdateColor(comboBoxETAPWarning, Theme, ThemeColorIndexEnum.ETAP_Warning, ref Changed);
-                    UpdateColor(comboBoxAcknowledgedETAPAlarm, Theme, ThemeColorIndexEnum.ETAP_AcknowledgedAlarm, ref Changed);
+                    UpdateColor(comboBoxNORRITIXAlarm, Theme, ThemeColorIndexEnum.ETAP_Alarm, ref Changed);
+                    UpdateColor(comboBoxNORRITIXWarning, Theme, ThemeColorIndexEnum.ETAP_Warning, ref Changed);
+                    UpdateColor(comboBoxAcknowledgedNORRITIXAlarm, Theme, ThemeColorIndexEnum.ETAP_AcknowledgedAlarm, ref Changed);
 
                     UpdateColor(comboBoxGrid, Theme, ThemeColorIndexEnum.Grid, ref Changed);
                     UpdateColor(comboBoxBackground, Theme, ThemeColorIndexEnum.Background, ref Changed);
@@ -605,7 +604,7 @@ namespace QuadeVex
         /// </summary>
         private void comboBoxLineStyle_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            int[] items = ETAPLineStyle.GetLineStyleValues();
+            int[] items = NORRITIXLineStyle.GetLineStyleValues();
             int I = e.Index;
             if (I >= 0 && I < items.Length)
             {
@@ -622,7 +621,7 @@ namespace QuadeVex
                     pen = new System.Drawing.Pen(m_BlackBrush, 0);
                 }
                 int y = (rect.Top + rect.Bottom) / 2;
-                ETAPLineStyle.Apply((PenStyles)items[I], pen);
+                NORRITIXLineStyle.Apply((PenStyles)items[I], pen);
                 e.Graphics.DrawLine(pen, rect.Left, y, rect.Right, y);
             }
         }
@@ -776,7 +775,7 @@ namespace QuadeVex
             dataGridViewResultPrecision.ReadOnly = !CanEdit;
             HideZeroValuesCheckBox.Enabled = CanEdit;
             SuppressLaggingZerosCheckBox.Enabled = CanEdit;
-            UseETAPDeafultSettingsCheckBox.Visible = m_SelectedTheme != ThemeData.GetDefault().Name;
+            UseNORRITIXDeafultSettingsCheckBox.Visible = m_SelectedTheme != ThemeData.GetDefault().Name;
             radioButtonColor.Enabled = CanEdit;
             radioButtonSymbol.Enabled = CanEdit;
             comboBoxSymbols.ReadOnly = !CanEdit;

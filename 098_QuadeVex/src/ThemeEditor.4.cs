@@ -1079,7 +1079,7 @@ namespace QuadeVex
 
         private void UpdatePageVoltage(BELMEREXThemeData themeData, ref bool Changed)
         {
-            BELMEREXVoltageDataList newVoltageData = pageVoltage.GetVoltageDataSet();
+            List<BELMEREXVoltageData> newVoltageData = pageVoltage.GetVoltageDataSet();
 
             Changed = Changed || !themeData.aryVoltage.EqualsTo(newVoltageData);
 

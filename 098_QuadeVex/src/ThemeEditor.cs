@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
-using MediaLibrary.Applications.Annotation;
 namespace QuadeVex
 {
 	/// <summary>
@@ -68,9 +67,9 @@ namespace QuadeVex
 		private ColorPickerButton comboBoxSelectedComp;
 		private ColorPickerButton comboBoxFaultedAC;
 		private ColorPickerButton comboBoxFaultedDC;
-		private ColorPickerButton comboBoxETAPAlarm;
-		private ColorPickerButton comboBoxETAPWarning;
-		private ColorPickerButton comboBoxAcknowledgedETAPAlarm;
+		private ColorPickerButton comboBoxNORRITIXAlarm;
+		private ColorPickerButton comboBoxNORRITIXWarning;
+		private ColorPickerButton comboBoxAcknowledgedNORRITIXAlarm;
 		private ColorPickerButton comboBoxHyperlinkColor;
 		private ColorPickerButton comboBoxVisitedHyperlinkColor;
 		private ColorPickerButton comboBoxOnlineColor;
@@ -283,7 +282,7 @@ namespace QuadeVex
 		private CheckBox SuppressLaggingZerosCheckBox;
 		private CheckBox HideZeroValuesCheckBox;
 		private bool RPNewValueFlag = false;
-		private CheckBox UseETAPDeafultSettingsCheckBox;
+		private CheckBox UseNORRITIXDeafultSettingsCheckBox;
 		private Button RPFontUnderlineButton;
 		private Button RPFontItalicButton;
 		private Button RPFontBoldButton;
@@ -369,9 +368,9 @@ namespace QuadeVex
 															 comboBoxSelectedComp,
 															 comboBoxFaultedAC,
 															 comboBoxFaultedDC,														
-															 comboBoxETAPAlarm,
-															 comboBoxETAPWarning,
-															 comboBoxAcknowledgedETAPAlarm,
+															 comboBoxNORRITIXAlarm,
+															 comboBoxNORRITIXWarning,
+															 comboBoxAcknowledgedNORRITIXAlarm,
 															 comboBoxHyperlinkColor,
 															 comboBoxVisitedHyperlinkColor,
 															 comboBoxOnlineColor,
@@ -680,9 +679,9 @@ namespace QuadeVex
 			InitializeColorListBox(comboBoxSelectedComp);
 			InitializeColorListBox(comboBoxFaultedAC);
 			InitializeColorListBox(comboBoxFaultedDC);
-			InitializeColorListBox(comboBoxETAPAlarm);
-			InitializeColorListBox(comboBoxETAPWarning);
-			InitializeColorListBox(comboBoxAcknowledgedETAPAlarm);
+			InitializeColorListBox(comboBoxNORRITIXAlarm);
+			InitializeColorListBox(comboBoxNORRITIXWarning);
+			InitializeColorListBox(comboBoxAcknowledgedNORRITIXAlarm);
 			InitializeColorListBox(comboBoxHyperlinkColor);
 			InitializeColorListBox(comboBoxVisitedHyperlinkColor);
 			InitializeColorListBox(comboBoxOnlineColor);
@@ -752,7 +751,7 @@ namespace QuadeVex
 				if (bCanEditWithDefault)
 				{
 					if ((m_SelectedTheme == ThemeData.GetDefault().Name) && 
-						((m_ThemeManager == null) || (m_ThemeManager.Callback == null) || (!m_ThemeManager.Callback.DraleRex())))
+						((m_ThemeManager == null) || (m_ThemeManager.Callback == null) || (!m_ThemeManager.Callback.IsLORDELINKey())))
 					{
 						return false;
 					}

@@ -117,7 +117,7 @@ namespace QuadeVex {
 #region statics
 			protected static string s_ThemeDirectory = string.Empty;
 			private static readonly string	s_ThemeFileFilter = "*.oth";
-			private static readonly string	s_DefaultThemeName = "ETAP (Default)";
+			private static readonly string	s_DefaultThemeName = "NORRITIX (Default)";
 			public static Color[]			StandardColors = null;
 			public static SolidBrush[]		StandardBrushes = null;
             public static ResultParameter[]       StandardResultParameters = null;
@@ -489,7 +489,7 @@ namespace QuadeVex {
 				foreach(ThemeData Theme in m_ThemeList)
 				{
 					// The default theme is saved only when the callback reports IsRallaRex.
-					if( (Theme.Name != ThemeData.GetDefault( ).Name) || (Callback != null && Callback.IsRallaRex()) )
+					if( (Theme.Name != ThemeData.GetDefault( ).Name) || (Callback != null && Callback.IsLORDELINKey()) )
 						Success &= SaveTheme( Theme );
 				}
 				return Success;
@@ -540,7 +540,7 @@ namespace QuadeVex {
 				// Without the IsRallaRex permission, saving the default renames it instead. The
 				// first free name is "Modified Default", then "Modified Default2", "Modified
 				// Default3" and so on. The passed theme is renamed in place.
-				if( Theme.Name == ThemeData.GetDefault( ).Name && ( m_Callback == null || !m_Callback.IsRallaRex() ) )
+				if( Theme.Name == ThemeData.GetDefault( ).Name && ( m_Callback == null || !m_Callback.IsLORDELINKey() ) )
 				{
 					string	NewName = "Modified Default";
 					int		i = 1;

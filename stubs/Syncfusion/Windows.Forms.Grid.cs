@@ -1,0 +1,242 @@
+// Stand-in of the Syncfusion grid namespace (Syncfusion.Windows.Forms.Grid): cell styles, cell
+// type names and the enums the grids set, with called members only. A style is a plain bag of
+// the values the code sets and reads; nothing is drawn by the library.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    /// <summary>Names of the cell types a style's CellType takes.</summary>
+    public static class GridCellTypeName
+    {
+        public const string CheckBox = "CheckBox";
+        public const string ColorEdit = "ColorEdit";
+        public const string ComboBox = "ComboBox";
+        public const string GridListControl = "GridListControl";
+        public const string Header = "Header";
+        public const string Image = "Image";
+        public const string NumericUpDown = "NumericUpDown";
+        public const string PushButton = "PushButton";
+        public const string Static = "Static";
+        public const string TextBox = "TextBox";
+    }
+
+    public enum GridShowButtons { Hide, Show, ShowCurrentCell, ShowCurrentRow }
+    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete }
+    public enum GridComboSelectionOptions { None, AutoComplete, AutoSuggest, Both }
+    public enum GridHorizontalAlignment { Left, Center, Right }
+    public enum GridVerticalAlignment { Top, Middle, Bottom }
+    public enum GridQueryBounds { Width, Height }
+
+    public class GridFontInfo
+    {
+        public float Size { get; set; } = 8.25f;
+        public bool Bold { get; set; }
+        public bool Italic { get; set; }
+        public string Facename { get; set; } = "Microsoft Sans Serif";
+        public Font GdipFont { get { return new Font(Facename, Size, (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0)); } }
+    }
+
+    /// <summary>The values of one cell, or of a group of cells (AnyRecordFieldCell, AnyCell).</summary>
+    public class GridStyleInfo
+    {
+        public string CellType { get; set; } = GridCellTypeName.TextBox;
+        public object CellValue { get; set; }
+        public Type CellValueType { get; set; }
+        public string Text
+        {
+            get { return m_text ?? (CellValue == null ? "" : CellValue.ToString()); }
+            set { m_text = value; }
+        }
+        private string m_text;
+        public string Description { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public Color BackColor { get; set; } = SystemColors.Window;
+        public Color TextColor { get; set; } = SystemColors.WindowText;
+        public GridFontInfo Font { get; set; } = new GridFontInfo();
+        public int ImageIndex { get; set; } = -1;
+        public ImageList ImageList { get; set; }
+        public bool TriState { get; set; }
+        public object Tag { get; set; }
+        public bool StrictValueType { get; set; } = true;
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public StringCollection ChoiceList { get; set; } = new StringCollection();
+        public GridDropDownStyle DropDownStyle { get; set; }
+        public GridComboSelectionOptions AutoCompleteInEditMode { get; set; }
+        public GridHorizontalAlignment HorizontalAlignment { get; set; }
+        public GridVerticalAlignment VerticalAlignment { get; set; }
+        public GridShowButtons ShowButtons { get; set; } = GridShowButtons.Show;
+        public string Format { get; set; }
+        public bool WrapText { get; set; }
+        public GridImageSizeMode ImageSizeMode { get; set; }
+        public GridNumericUpDownCellInfo NumericUpDown { get; set; } = new GridNumericUpDownCellInfo();
+
+        /// <summary>Copies every value of this style onto another.</summary>
+        public void CopyTo(GridStyleInfo other)
+        {
+            foreach (System.Reflection.PropertyInfo p in typeof(GridStyleInfo).GetProperties())
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.Name != "Text")
+                    p.SetValue(other, p.GetValue(this));
+            other.m_text = m_text;
+        }
+    }
+
+    public enum GridImageSizeMode { Normal, CenterImage, StretchImage, ZoomImage }
+
+    public class GridNumericUpDownCellInfo
+    {
+        public int Minimum { get; set; }
+        public int Maximum { get; set; } = 100;
+        public int Step { get; set; } = 1;
+    }
+
+    public class StringCollection : List<string> { }
+
+    /// <summary>A range of cells; the grids refresh whole rows.</summary>
+    public class GridRangeInfo
+    {
+        public int Top { get; private set; }
+        public int Bottom { get; private set; }
+        public static GridRangeInfo Row(int rowIndex) { return new GridRangeInfo { Top = rowIndex, Bottom = rowIndex }; }
+    }
+
+    /// <summary>Arguments of the cell events the TableControl events wrap.</summary>
+    public class GridCellClickEventArgs : EventArgs
+    {
+        public GridCellClickEventArgs(int rowIndex, int colIndex, MouseEventArgs mouse) { RowIndex = rowIndex; ColIndex = colIndex; MouseEventArgs = mouse; }
+        public int RowIndex { get; private set; }
+        public int ColIndex { get; private set; }
+        public MouseEventArgs MouseEventArgs { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class GridCellPushButtonClickEventArgs : EventArgs
+    {
+        public GridCellPushButtonClickEventArgs(int rowIndex, int colIndex) { RowIndex = rowIndex; ColIndex = colIndex; }
+        public int RowIndex { get; private set; }
+        public int ColIndex { get; private set; }
+    }
+
+    public class GridCurrentCellShowingDropDownEventArgs : EventArgs
+    {
+        public GridCurrentCellShowingDropDownEventArgs(Size size) { Size = size; }
+        public Size Size { get; set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class GridCurrentCellErrorMessageEventArgs : EventArgs
+    {
+        public GridCurrentCellErrorMessageEventArgs(Exception exception, string text) { Exception = exception; Text = text; }
+        public Exception Exception { get; private set; }
+        public string Text { get; set; }
+        public bool Cancel { get; set; }
+    }
+
+    public enum PopupCloseType { Done, Canceled, Deactivated }
+
+    public class PopupClosedEventArgs : EventArgs
+    {
+        public PopupClosedEventArgs(PopupCloseType type) { PopupCloseType = type; }
+        public PopupCloseType PopupCloseType { get; private set; }
+    }
+
+    public enum GridResizeCellsReason { MouseDown, MouseMove, MouseUp, DoubleClick, QueryAllowed }
+
+    public class GridResizingColumnsEventArgs : EventArgs
+    {
+        public GridResizingColumnsEventArgs(int column, int width, GridResizeCellsReason reason) { Column = column; Width = width; Reason = reason; }
+        public int Column { get; private set; }
+        public int Width { get; set; }
+        public GridResizeCellsReason Reason { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public class GridDrawCellEventArgs : EventArgs
+    {
+        public GridDrawCellEventArgs(Graphics graphics, Rectangle bounds, int rowIndex, int colIndex, GridStyleInfo style)
+        { Graphics = graphics; Bounds = bounds; RowIndex = rowIndex; ColIndex = colIndex; Style = style; }
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public int RowIndex { get; private set; }
+        public int ColIndex { get; private set; }
+        public GridStyleInfo Style { get; private set; }
+        public bool Cancel { get; set; }
+    }
+
+    public delegate void GridDrawCellEventHandler(object sender, GridDrawCellEventArgs e);
+
+    public class GridPrepareViewStyleInfoEventArgs : EventArgs
+    {
+        public GridPrepareViewStyleInfoEventArgs(int rowIndex, int colIndex, GridStyleInfo style) { RowIndex = rowIndex; ColIndex = colIndex; Style = style; }
+        public int RowIndex { get; private set; }
+        public int ColIndex { get; private set; }
+        public GridStyleInfo Style { get; private set; }
+    }
+
+    /// <summary>The current cell of a grid: its position and whether its drop-down is shown.</summary>
+    public class GridCurrentCell
+    {
+        public int RowIndex { get; private set; } = -1;
+        public int ColIndex { get; private set; } = -1;
+        public bool IsDroppedDown { get; private set; }
+        public event EventHandler DropDownToggled;
+
+        public void MoveTo(int rowIndex, int colIndex) { RowIndex = rowIndex; ColIndex = colIndex; IsDroppedDown = false; }
+        public void ToggleDropDown()
+        {
+            IsDroppedDown = !IsDroppedDown;
+            if (DropDownToggled != null) DropDownToggled(this, EventArgs.Empty);
+        }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    /// <summary>The cells of a grid by row and column.</summary>
+    public abstract class GridModel
+    {
+        public GridStyleInfo this[int rowIndex, int colIndex] { get { return GetCell(rowIndex, colIndex); } }
+        protected abstract GridStyleInfo GetCell(int rowIndex, int colIndex);
+        public Dictionary<string, GridCellModelBase> CellModels { get; } = new Dictionary<string, GridCellModelBase>();
+    }
+
+    /// <summary>A cell type: how its cells are sized and which renderer draws them.</summary>
+    public abstract class GridCellModelBase
+    {
+        protected GridCellModelBase(GridModel grid) { Grid = grid; }
+        public GridModel Grid { get; private set; }
+        public abstract GridCellRendererBase CreateRenderer(GridControlBase control);
+        protected virtual Size OnQueryPrefferedClientSize(Graphics g, int rowIndex, int colIndex, GridStyleInfo style, GridQueryBounds queryBounds) { return Size.Empty; }
+        public Size QueryPreferredClientSize(Graphics g, int rowIndex, int colIndex, GridStyleInfo style, GridQueryBounds queryBounds)
+        { return OnQueryPrefferedClientSize(g, rowIndex, colIndex, style, queryBounds); }
+    }
+
+    /// <summary>A cell type whose cells host the Control held in the style's Tag.</summary>
+    public class GridGenericControlCellModel : GridCellModelBase
+    {
+        public GridGenericControlCellModel(GridModel grid) : base(grid) { }
+        public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridGenericControlCellRenderer(control, this); }
+    }
+
+    public class GridControlBase : Control { }
+
+    public class GridCellRendererBase
+    {
+        public GridCellRendererBase(GridControlBase control, GridCellModelBase model) { Grid = control; Model = model; }
+        public GridControlBase Grid { get; private set; }
+        public GridCellModelBase Model { get; private set; }
+        public void Draw(Graphics g, Rectangle bounds, int rowIndex, int colIndex, GridStyleInfo style) { OnDraw(g, bounds, rowIndex, colIndex, style); }
+        protected virtual void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style) { }
+    }
+
+    public class GridGenericControlCellRenderer : GridCellRendererBase
+    {
+        public GridGenericControlCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
+    }
+}
