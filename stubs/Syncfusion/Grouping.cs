@@ -9,12 +9,14 @@ using System.Linq;
 
 namespace Syncfusion.Grouping
 {
+    public enum DisplayElementKind { None, Caption, ColumnHeader, Record, RecordPreviewRow, Summary }
+
     /// <summary>An entry the table shows: a record, a group or a caption.</summary>
     public class Element
     {
         public Table ParentTable { get; internal set; }
         public Group ParentGroup { get; internal set; }
-        public virtual string Kind { get { return GetType().Name; } }
+        public virtual DisplayElementKind Kind { get { return DisplayElementKind.None; } }
         public virtual Record ParentRecord { get { return null; } }
     }
 
@@ -22,6 +24,7 @@ namespace Syncfusion.Grouping
     {
         public Record(Table table, DataRow row) { ParentTable = table; Row = row; }
         public override Record ParentRecord { get { return this; } }
+        public override DisplayElementKind Kind { get { return DisplayElementKind.Record; } }
         public DataRow Row { get; private set; }
 
         public object GetValue(string column)
@@ -73,15 +76,18 @@ namespace Syncfusion.Grouping
         {
             ParentTable = table; Name = name; Category = category; ParentGroup = parent;
             Groups = new GroupsInDetailsCollection();
-            Records = new List<Record>();
+            Records = new RecordsInDetailsCollection();
         }
         public string Name { get; private set; }
         public object Category { get; private set; }
         public GroupsInDetailsCollection Groups { get; private set; }
-        public List<Record> Records { get; private set; }
+        public RecordsInDetailsCollection Records { get; private set; }
         public bool IsExpanded { get; set; }
         public bool IsTopLevelGroup { get { return ParentGroup == null; } }
+        public override DisplayElementKind Kind { get { return DisplayElementKind.Caption; } }
     }
+
+    public class RecordsInDetailsCollection : List<Record> { }
 
     public class GroupsInDetailsCollection : List<Group>
     {

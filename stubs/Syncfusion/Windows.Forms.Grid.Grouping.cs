@@ -147,7 +147,22 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public class GridTableControl : Control
     {
         private int m_updates;
-        public GridTableControl(GridGroupingControl grid) { GroupingControl = grid; CurrentCell = new GridCurrentCell(); }
+        public GridTableControl(GridGroupingControl grid)
+        {
+            GroupingControl = grid;
+            CurrentCell = new GridCurrentCell((r, c) => Model[r, c], CellBounds);
+        }
+
+        /// <summary>Where a cell lies: rows of RowHeight, columns as wide as their descriptors.</summary>
+        public const int RowHeight = 17;
+        internal Rectangle CellBounds(int rowIndex, int colIndex)
+        {
+            GridTableDescriptor td = GroupingControl.TableDescriptor;
+            int x = 0;
+            for (int c = 1; c < colIndex && c <= td.VisibleColumns.Count; c++) x += td.Columns[td.VisibleColumns[c - 1]].Width;
+            int width = colIndex >= 1 && colIndex <= td.VisibleColumns.Count ? td.Columns[td.VisibleColumns[colIndex - 1]].Width : 0;
+            return new Rectangle(x, rowIndex * RowHeight, width, RowHeight);
+        }
         public GridGroupingControl GroupingControl { get; private set; }
         public GridTableModel Model { get { return GroupingControl.TableModel; } }
         public GridTable Table { get { return GroupingControl.Table; } }
@@ -156,6 +171,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public bool IsUpdating { get { return m_updates > 0; } }
         public void BeginUpdate() { m_updates++; }
         public void EndUpdate() { if (m_updates > 0) m_updates--; }
+        public void EndUpdate(bool invalidate) { EndUpdate(); if (invalidate) Invalidate(); }
         public void RefreshRange(GridRangeInfo range) { Invalidate(); }
     }
 

@@ -179,9 +179,16 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridStyleInfo Style { get; private set; }
     }
 
-    /// <summary>The current cell of a grid: its position and whether its drop-down is shown.</summary>
+    /// <summary>The current cell of a grid: its position, its drop-down and the renderer of its cell type.</summary>
     public class GridCurrentCell
     {
+        private readonly Func<int, int, GridStyleInfo> m_style;
+        private readonly Func<int, int, Rectangle> m_bounds;
+        private GridCellRendererBase m_renderer;
+        private string m_rendererType;
+
+        public GridCurrentCell(Func<int, int, GridStyleInfo> style, Func<int, int, Rectangle> bounds) { m_style = style; m_bounds = bounds; }
+
         public int RowIndex { get; private set; } = -1;
         public int ColIndex { get; private set; } = -1;
         public bool IsDroppedDown { get; private set; }
@@ -192,6 +199,26 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             IsDroppedDown = !IsDroppedDown;
             if (DropDownToggled != null) DropDownToggled(this, EventArgs.Empty);
+        }
+        public bool EndEdit() { IsDroppedDown = false; return true; }
+
+        /// <summary>The renderer of the current cell's type; a list cell gets a drop-down list renderer.</summary>
+        public GridCellRendererBase Renderer
+        {
+            get
+            {
+                GridStyleInfo style = RowIndex >= 0 ? m_style(RowIndex, ColIndex) : new GridStyleInfo();
+                if (m_renderer == null || m_rendererType != style.CellType)
+                {
+                    m_rendererType = style.CellType;
+                    m_renderer = style.CellType == GridCellTypeName.GridListControl
+                        ? new GridDropDownGridListControlCellRenderer(null, null)
+                        : new GridCellRendererBase(null, null);
+                }
+                m_renderer.CurrentStyle = style;
+                m_renderer.Bounds = m_bounds;
+                return m_renderer;
+            }
         }
     }
 }
@@ -232,7 +259,52 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridControlBase Grid { get; private set; }
         public GridCellModelBase Model { get; private set; }
         public void Draw(Graphics g, Rectangle bounds, int rowIndex, int colIndex, GridStyleInfo style) { OnDraw(g, bounds, rowIndex, colIndex, style); }
+        internal GridStyleInfo CurrentStyle;
+        internal Func<int, int, Rectangle> Bounds;
+        /// <summary>The text the cell's editor holds.</summary>
+        public string ControlText { get { return CurrentStyle == null ? "" : CurrentStyle.Text; } }
+        public Rectangle GetCellBoundsCore(int rowIndex, int colIndex) { return Bounds == null ? Rectangle.Empty : Bounds(rowIndex, colIndex); }
         protected virtual void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style) { }
+    }
+
+    /// <summary>The list shown by a GridListControl cell's drop-down.</summary>
+    public class GridDropDownGridListControlPart
+    {
+        public GridDropDownGridListControlPart() { Grid = new GridListControlGrid(this); }
+        public object DataSource { get; set; }
+        public int DropDownRows { get; set; } = 6;
+        public GridListControlGrid Grid { get; private set; }
+    }
+
+    public class GridModelOptions
+    {
+        public bool ColHeaders { get; set; } = true;
+        public bool DisplayHorzLines { get; set; } = true;
+        public bool DisplayVertLines { get; set; } = true;
+    }
+
+    /// <summary>The grid of a drop-down list: a header row and one row per item of the list's DataSource.</summary>
+    public class GridListControlGrid : GridControlBase
+    {
+        private readonly GridDropDownGridListControlPart m_part;
+        internal GridListControlGrid(GridDropDownGridListControlPart part) { m_part = part; }
+        public GridModelOptions Properties { get; } = new GridModelOptions();
+        public int RowCount { get { System.Collections.ICollection c = m_part.DataSource as System.Collections.ICollection; return c == null ? 0 : c.Count; } }
+        public event GridDrawCellEventHandler DrawCell;
+
+        /// <summary>Draws list row rowIndex (row 0 is the header) through DrawCell.</summary>
+        public bool RaiseDrawCell(Graphics g, Rectangle bounds, int rowIndex)
+        {
+            GridDrawCellEventArgs e = new GridDrawCellEventArgs(g, bounds, rowIndex, 1, new GridStyleInfo());
+            if (DrawCell != null) DrawCell(this, e);
+            return e.Cancel;
+        }
+    }
+
+    public class GridDropDownGridListControlCellRenderer : GridCellRendererBase
+    {
+        public GridDropDownGridListControlCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { ListControlPart = new GridDropDownGridListControlPart(); }
+        public GridDropDownGridListControlPart ListControlPart { get; private set; }
     }
 
     public class GridGenericControlCellRenderer : GridCellRendererBase
