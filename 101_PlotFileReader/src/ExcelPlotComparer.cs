@@ -1,5 +1,4 @@
 using System;
-using SX;
 using System.Collections.Generic;
 using SmartXLS;
 

@@ -18,9 +18,10 @@ namespace PlotFileReader
             if (plotReader != null)
             {
                 // oe runs before delete, while the native object still exists; a null reader is
-                // skipped.
+                // skipped, and the pointer is cleared so a second Dispose releases nothing.
                 Module1.oe(plotReader);
                 Module1.delete((void*)plotReader);
+                this.reader = null;
             }
         }
 

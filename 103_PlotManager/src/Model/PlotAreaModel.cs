@@ -6,7 +6,7 @@ namespace PlotManager.Model
     /// <summary>
     /// Dispose does nothing, so disposing a PlotType releases nothing.
     /// </summary>
-    internal class PlotType : IDisposable
+    internal partial class PlotType : IDisposable
     {
         public bool IsChecked { 
             get; 

@@ -91,6 +91,13 @@ namespace PlotManager.Model
         BatteryCharacteristics,
         Branch,
         Bus,
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        BATTERY = Battery,
+        CHARGER = BatteryDutyCycle,
+        INVERTER = BatteryCharacteristics,
+        CONSTANT_CURRENT_LOAD = Branch,
+        CONSTANT_POWER_LOAD = Bus,
     }
     public enum HA_DEVICE_TYPE
     {
@@ -107,6 +114,16 @@ namespace PlotManager.Model
         /// the name.
         /// </summary>
         Capcitors,       
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        LUMPED_LOAD = Buses,
+        WYE_Y_CAPACITOR = Cables,
+        ROTATING_MACHINE = TransmissionLines,
+        GENERIC_ROTATING_GEN = Impedances,
+        PWM_INVERTER = Transformers,
+        NON_LINEAR_INVERTER = Reactors,
+        CYCLOCONVERTOR = HarmonicFilters,
+        USER_DEFINED = Capcitors,
     }
     public enum MS_DEVICE_TYPE
     {
@@ -115,6 +132,13 @@ namespace PlotManager.Model
         MOV,
         StLoad,
         Bus,
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        MOTOR = Gen,
+        WYE_Y_CAPACITOR = Motor,
+        ROTATING_MACHINE = MOV,
+        LUMPED_LOAD = StLoad,
+        USER_DEFINED = Bus,
     }
     public enum OCP_DEVICE_TYPE
     {
@@ -177,6 +201,22 @@ namespace PlotManager.Model
         Filters,
         Inverters,
         Chargers,              
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        TREE_LINE_SECTION = System,
+        SUBTRANSMISSION_LINE_SECTION = Buses,
+        DISTRIBUTION_LINE_SECTION = PowerGrids,
+        CIRCUIT_BREAKER = Generators,
+        SWITCH = SynMotors,
+        FUSE_SECTION = IndMotors,
+        SURGE_ARRESTER_SECTION = MOVs,
+        MEDIUM_VOLTAGE_DISTRIBUTION_SERVICE_MV_LOAD = StaticLoads,
+        LOW_VOLTAGE_DISTRIBUTION_SERVICE_LOAD = Capacitors,
+        GENERATOR = Filters,
+        DISCONNECTING_TRANSFOMER_LOAD = Inverters,
+        TRANSFERRED_CUSTOMER_LOAD = Chargers,
+        // a label that matches none of the table
+        GROUP_OF_GENERATORS,
     }
     public enum SCIEC_DEVICE_TYPE
     {
@@ -326,6 +366,20 @@ namespace PlotManager.Model
         TrackNodes,   
         TrackSegments,
         Trips,        
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        TRANSMISSION_LINE_VAR_TABLE = Buses,
+        TRANSMISSION_XFMR = Branches,
+        ROTATING_MACHINE = Utility,
+        LINE_SECTION = LumpedLoad,
+        LINE_SECTION_XFMR = StaticLoad,
+        ROTATING_ROTARY_CONVERTER = SynMotors,
+        SELF_GEARING_SERIES_MULTI_CYLINDER_MODELED_THYRISTOR = IndMotors,
+        ROTATING_LOAD = MGSet,
+        LUMPED_LOAD = TrackNodes,
+        DC_GENERATOR = 13,
+        COMBUSTION_GENERATOR = 14,
+        BATTERY = 15,
     }
 
     /// <summary>
@@ -364,11 +418,27 @@ namespace PlotManager.Model
         LumpedLoad,
         WindTurbine,
         MGSet,
+        // Names that DeviceType.TypeEnum uses, each the member at the same position of the
+        // study's device-type label table in Constant.
+        VOLTAGE_SOURCE = SynGen,
+        COMBUSTION_GENERATOR = SynMotorMV,
+        WIND_GENERATOR = SynMotorLV,
+        PV_GENERATOR = IndMachineMV,
+        DC_GENERATOR = IndMachineLV,
+        BATTERY_SUBSTATION = Bus,
+        MOTOR = MOV,
+        ROTATING_MACHINE = Branch,
+        LUMPED_MASS = LumpedLoad,
+        GENERIC_RDNGEN = WindTurbine,
+        LUMPED_LOAD = MGSet,
     }
     public enum VS_DEVICE_TYPE
     {
         Buses,
         Lambda,
+        // Names that DeviceType.TypeEnum and VSDevice use: voltage stability devices are buses.
+        VOLTAGE_SOURCE = Buses,
+        DEFAULT = Buses,
     }
     /// <summary>
     /// Plot kinds for voltage stability results, numbered from 0 in declaration order.
@@ -392,6 +462,8 @@ namespace PlotManager.Model
         V_Q_CURVE,                       
         V_Q_SENSITIVITY_LOAD,            
         Q_V_CURVE_LOAD,                  
-        DISTANCE_INSTABILITY
+        DISTANCE_INSTABILITY,
+        // the bus V-Q sensitivity plot
+        V_Q_SENSITIVITY_BUS = V_Q_SENSITIVITY
     }
 }

@@ -141,7 +141,7 @@ namespace PlotManager.Model
             qDataList = new List<QData>();
             vqDataList = new List<QVData>();
             sensitivityList = new List<VSSensitivity>();
-            this.DeviceType = VS_DEVICE_TYPE.DEFAULT;
+            this.DeviceType = (int)VS_DEVICE_TYPE.DEFAULT;
             DataCollection = new List<List<float>>();
             ParentOutputReport = null;
             DataCollection.Add(new List<float>());

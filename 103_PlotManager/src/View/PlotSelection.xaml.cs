@@ -13,6 +13,7 @@ using Telerik.Windows.Controls;
 using System.Windows.Markup;
 using Telerik.Windows.Data;
 using Telerik.Charting;
+using NetworkDevice = PlotManager.Model.Device;
 
 namespace PlotManager.View
 {
