@@ -531,9 +531,9 @@ namespace PlotManager.View
                                             int workRow = 0;
                                             foreach (DataModel dataModel in dataPoints)
                                             {
-                                                // X values go across row 0 and Y values across row
-                                                // 1; the first index passed is used as the column
-                                                // and advances with each point.
+                                                // X values go down column 0 and Y values down
+                                                // column 1; the first index passed is the row and
+                                                // advances with each point.
                                                 if (seriesModel.XAxisType == SeriesModel.AxisType.Device)
                                                     workBook.setText(workSheet++, workRow, dataModel.XDevice);
                                                 else if (seriesModel.XAxisType == SeriesModel.AxisType.DateTime)
@@ -544,8 +544,8 @@ namespace PlotManager.View
 
                                             workRow++;
                                             workSheet = 0;
-                                            // Only the first two columns are auto-sized, even
-                                            // though the points spread across further columns.
+                                            // The two columns that hold the points are
+                                            // auto-sized.
                                             workBook.setColWidthAutoSize(0, true);
                                             workBook.setColWidthAutoSize(1, true);
                                             foreach (DataModel dataModel in dataPoints)
@@ -578,6 +578,11 @@ namespace PlotManager.View
 
         private void ZoomBothAxes_Click(object sender, RoutedEventArgs e)
         {
+            List<PlotAreaViewModel> PlotCollection = new List<PlotAreaViewModel>();
+            GetAllPlotAreaViewModel(MainDocking.DocumentHost as RadSplitContainer, PlotCollection);
+            foreach (PlotAreaViewModel plotVM in PlotCollection)
+                foreach (ChartViewModel chart in plotVM.ChartCollection)
+                    chart.ZoomBothAxes();
         }
 
         public void buttonRefresh_Click(object sender, RoutedEventArgs e)

@@ -48,13 +48,7 @@ namespace PlotManager.ViewModel
                     new XAttribute("Title", report.Title ?? string.Empty),
                     new XAttribute("IsChecked", report.IsChecked)));
             foreach (PlotAreaViewModel plot in plots)
-                foreach (ChartViewModel chart in plot.ChartCollection)
-                    foreach (SeriesModel series in chart.SeriesCollection)
-                        root.Add(new XElement("Plot",
-                            new XAttribute("FilePath", series.OutputFileName ?? string.Empty),
-                            new XAttribute("DeviceType", series.DeviceType ?? string.Empty),
-                            new XAttribute("PlotType", series.PlotType ?? string.Empty),
-                            new XAttribute("Device", series.SeriesName ?? string.Empty)));
+                SavePlot(root, plot);
             foreach (OutputReportViewModel report in OutputReportCollection)
                 foreach (DeviceTypeViewModel deviceType in report.DeviceTypeCollection)
                     foreach (PlotTypeViewModel plotType in deviceType.PlotTypeCollection.Where(p => p.IsChecked))
@@ -63,6 +57,17 @@ namespace PlotManager.ViewModel
                             new XAttribute("DeviceType", deviceType.Type),
                             new XAttribute("Title", plotType.Title)));
             new XDocument(root).Save(fileName);
+        }
+
+        private static void SavePlot(XElement root, PlotAreaViewModel plot)
+        {
+            foreach (ChartViewModel chart in plot.ChartCollection)
+                foreach (SeriesModel series in chart.SeriesCollection)
+                    root.Add(new XElement("Plot",
+                        new XAttribute("FilePath", series.OutputFileName ?? string.Empty),
+                        new XAttribute("DeviceType", series.DeviceType ?? string.Empty),
+                        new XAttribute("PlotType", series.PlotType ?? string.Empty),
+                        new XAttribute("Device", series.SeriesName ?? string.Empty)));
         }
 
         /// <summary>
