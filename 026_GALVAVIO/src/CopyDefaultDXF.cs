@@ -2,12 +2,10 @@
 
 using System;
 using System.Drawing;
-using NORRITIX.Graphics;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Cryptography; 
 
-using NORRITIXLogs;
 #endregion
 
 namespace GALVAVIO

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using NORRITIX_Graphics;
 using System.Globalization;
-using PEToDXF;
 namespace GALVAVIO
 {
   public partial class DXFStruct

@@ -8,7 +8,7 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Linq;
 using TELTERIX;
-using ETAP_Graphics;
+using NORRITIX_Graphics;
 
 namespace GALVAVIO
 {
@@ -477,7 +477,7 @@ namespace GALVAVIO
         /// <summary>
         /// Inserts an annotation shape
         /// </summary>
-        public void InsertAnnotate(ETAP_Annotate1 Ann)
+        public void InsertAnnotate(NORRITIX_Annotate1 Ann)
         {
             double X1, Y1;
             double locL, locR, locT, locB;
@@ -766,7 +766,7 @@ namespace GALVAVIO
         /// Inserts a custom annotation
         /// This is similar to InsertAnnotate except the default position is shifted right by 10 units
         /// </summary>
-        public void InsertCustomAnnotate(ETAP_Annotate1 Ann)
+        public void InsertCustomAnnotate(NORRITIX_Annotate1 Ann)
         {
             double X1, Y1;
             double locL, locR, locT, locB;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Globalization;
 
-using ETAP_Graphics;
+using NORRITIX_Graphics;
 using TELTERIX;
 
 namespace GALVAVIO
@@ -16,7 +16,7 @@ namespace GALVAVIO
     
     {
         //Public Methods
-        public void InsertTextBoxAnnotate(ETAP_Graphics.ETAP_Annotate1 Ann)
+        public void InsertTextBoxAnnotate(NORRITIX_Graphics.NORRITIX_Annotate1 Ann)
         {
             System.Text.StringBuilder sbEnt = new System.Text.StringBuilder();
             string strResult = "";
@@ -266,12 +266,12 @@ namespace GALVAVIO
             }
         }
 
-        public void InsertArrow(ETAP_Graphics.ETAP_Annotate1 Ann)
+        public void InsertArrow(NORRITIX_Graphics.NORRITIX_Annotate1 Ann)
         {
             InsertArrow(Ann, false);
         }
 
-        public void InsertArrow(ETAP_Graphics.ETAP_Annotate1 Ann, bool bAdjustPos)
+        public void InsertArrow(NORRITIX_Graphics.NORRITIX_Annotate1 Ann, bool bAdjustPos)
         {
             StringBuilder sbEnt = new StringBuilder();
             string strBlkNam = "";

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Globalization;
-using ETAP_Graphics;
+using NORRITIX_Graphics;
 
 namespace GALVAVIO
 {
@@ -18,7 +18,7 @@ namespace GALVAVIO
 		/// Inserts the connection as a polyline entity.
 		/// </summary>
 		/// <param name="con"></param>
-		public void InsertConnection(ETAP_Connect1 con)
+		public void InsertConnection(NORRITIX_Connect1 con)
 		{
 			// Builds the whole entity in a local buffer and appends it to ms_EntBuilder only at
 			// the end of the try, so a connection that throws part-way leaves no partial entity in
@@ -80,7 +80,7 @@ namespace GALVAVIO
 				sTmp.AppendFormat("{0}{1}", "0", vbNewLine);
 				sTmp.AppendFormat("{0}{1}", "43", vbNewLine);
 				sTmp.AppendFormat("{0}{1}", "0", vbNewLine);
-				ETAP_Point1[] P = con.Points;
+				NORRITIX_Point1[] P = con.Points;
 				// The mismatch is only logged; the vertex loop below goes by P.Length. Any later
 				// exception in this method is then logged with this text instead of the
 				// exception's own message, because the catch keeps a non-empty strm_ErrMsg.
@@ -115,7 +115,7 @@ namespace GALVAVIO
 		/// Inserts the connection as a polyline entity with a cable marker at its first segment.
 		/// </summary>
 		/// <param name="con"></param>
-		public void InsertCustomConnection(ETAP_Connect1 con)
+		public void InsertCustomConnection(NORRITIX_Connect1 con)
 		{
 			// Builds the entity in a local buffer and appends it only at the end, so a parse
 			// failure in the marker code drops the whole connection.
@@ -170,7 +170,7 @@ namespace GALVAVIO
 				sTmp.AppendFormat("{0}{1}", "0", vbNewLine);
 				sTmp.AppendFormat("{0}{1}", "43", vbNewLine);
 				sTmp.AppendFormat("{0}{1}", "0", vbNewLine);
-				ETAP_Point1[] P = con.Points;
+				NORRITIX_Point1[] P = con.Points;
 				if (P.Length != con.NumOfPoints)
 				{
 					strm_ErrMsg = "Internal error: con.NumOfPoints is not equal to P.Length";
@@ -376,7 +376,7 @@ namespace GALVAVIO
 		/// Writes one text entry per alias, value, unit and text field, then an optional closed
 		/// border and an optional dashed leader. Nothing is written when Entries is null or empty.
 		/// </summary>
-		public void InsertDataBlockOLV(ETAP_DatablockOLV block)
+		public void InsertDataBlockOLV(NORRITIX_DatablockOLV block)
 		{
 			StringBuilder sTmp = new StringBuilder();
 			string strm_ErrMsg = "";
@@ -423,9 +423,9 @@ namespace GALVAVIO
 
 					#region Calculate Entry Max Length
 
-					foreach (ETAP_DatablockOLVEntries entries in block.Entries)
+					foreach (NORRITIX_DatablockOLVEntries entries in block.Entries)
 					{
-						foreach (ETAP_DatablockOLVEntry entry in entries.Entry)
+						foreach (NORRITIX_DatablockOLVEntry entry in entries.Entry)
 						{
 							val = entry.Alias.Trim(); tmpVal = val.Length;
 							if (tmpVal > aliasMaxLength) aliasMaxLength = tmpVal;
@@ -443,10 +443,10 @@ namespace GALVAVIO
 
 					#endregion
 
-					ETAP_DatablockOLVEntryFormat entryFormat;
-					foreach (ETAP_DatablockOLVEntries entries in block.Entries)
+					NORRITIX_DatablockOLVEntryFormat entryFormat;
+					foreach (NORRITIX_DatablockOLVEntries entries in block.Entries)
 					{
-						foreach (ETAP_DatablockOLVEntry entry in entries.Entry)
+						foreach (NORRITIX_DatablockOLVEntry entry in entries.Entry)
 						{
 							// An entry without a format ends the remaining entries of this group,
 							// not just this one.

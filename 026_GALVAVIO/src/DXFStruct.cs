@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using ETAP_Graphics;
+using NORRITIX_Graphics;
 using TELTERIX;
 using BeldeLio;
 
@@ -69,7 +69,7 @@ namespace GALVAVIO
 
         protected GenerateDXF m_DXF;
         protected NortaNo m_GU;
-        protected ETAP_GenUtils m_GenUtils;
+        protected NORRITIX_GenUtils m_GenUtils;
         protected long[] m_ColorMapping;
         private string[] m_blockLines;
         private string[] m_cleanBlockLines;
@@ -89,13 +89,13 @@ namespace GALVAVIO
             if (this.m_GU == null)
             {
                 this.m_GU = new NortaNo();
-                this.m_GU.ETAPVersion = "5.0";
+                this.m_GU.NORRITIXVersion = "5.0";
             }
 
             this.m_GenUtils = this.m_DXF.GenUtils;
             if (this.m_GenUtils == null)
             {
-                this.m_GenUtils = new BeldeLio.ETAP_GenUtils(this.m_GU);
+                this.m_GenUtils = new BeldeLio.NORRITIX_GenUtils(this.m_GU);
             }
 
             ms_DXFTemplatePath = "";
@@ -383,7 +383,7 @@ namespace GALVAVIO
             return GetDXFLineNum(sItem, -1, true);
         }
 
-        public void InsertNode(ETAP_GDev1 Dev)
+        public void InsertNode(NORRITIX_GDev1 Dev)
         {
             StringBuilder entBuilder = new StringBuilder();
             string ls_Msg = "";
@@ -480,7 +480,7 @@ namespace GALVAVIO
         /// Appends a bus in DXF format 
         /// </summary>
         /// <param name="Dev">the ET Bus component</param>
-        public void InsertBus(ETAP_GDev1 Dev)
+        public void InsertBus(NORRITIX_GDev1 Dev)
         {
             StringBuilder entBuilder = new StringBuilder();
             string ls_Msg = "";
@@ -569,7 +569,7 @@ namespace GALVAVIO
             }
         }
 
-        public void InsertTextBox(ETAP_GDev1 Dev)
+        public void InsertTextBox(NORRITIX_GDev1 Dev)
         {
             StringBuilder entBuilder = new StringBuilder();
             string ls_Msg = "";
@@ -685,7 +685,7 @@ namespace GALVAVIO
 
                         if (Dev.NumOfPoints > 0)
                         {
-                            ETAP_Point1[] pts = Dev.Points;
+                            NORRITIX_Point1[] pts = Dev.Points;
                             for (int i = 0; i < pts.Length; i++)
                             {
                                 string lsx = ApplyScale(pts[i].X);

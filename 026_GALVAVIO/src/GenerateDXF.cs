@@ -886,7 +886,7 @@ namespace GALVAVIO
 								break;
 							case "ANNOTATE":
 								annotate = new NORRITIX_Annotate1(m_GU);
-								annotate.SetProps(DwgNode);
+								annotate.SetProps(devNode);
 								this.m_DXFHandler.InsertAnnotate(annotate);
 								annotate = null;
 								break;
