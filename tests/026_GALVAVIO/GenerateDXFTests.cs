@@ -22,7 +22,7 @@ public class GenerateDXFTests
         "<Format AliasXPos='122' ValueXPos='140' UnitXPos='170' OriginY='295' /></Entry></Entries></DatablockOLV></INDMOTOR>" +
         "<CABLE ID='Cab1' IID='11' EquipmentCable='1' ParentIID='3' />" +
         "<OLTEXTBOX ID='TB1' IID='4' LocL='300' LocT='50' LocR='400' LocB='100' BorderStyle='Rectangle' />" +
-        "<GRDY ID='G1' IID='12' />" +
+        "<GRDY ID='G1' IID='12' /><ANNOTATE Value='Free text' LocL='10' LocT='10' />" +
         "<CXNETWORK ID='Net1' IID='5'><BUS ID='Bus2' IID='6' LocY='100' LocL='250' LocR='350' />" +
         "<CXMOTOR ID='M4' IID='13' DC='0'><INDMOTOR ID='Mtr4' IID='14' /></CXMOTOR></CXNETWORK>" +
         "<CXNETWORK ID='Net2' IID='7' />" +
@@ -159,6 +159,7 @@ public class GenerateDXFTests
         Assert.Contains(polylines, e => Ys(e).SequenceEqual(new[] { "4950", "4950", "4900", "4900" }));
         Assert.Contains(polylines, e => Ys(e).SequenceEqual(new[] { "4710", "4710", "4680", "4680" }));
         Assert.Contains(texts, t => t.EndsWith(";Bus1 kV}"));
+        Assert.Contains(texts, t => t.EndsWith(";Free text}"));
         Assert.Contains(texts, t => t.EndsWith(";75}"));
         Assert.Contains(texts, t => t.EndsWith(";kW}"));
         // connections: the dashed one with its annotation, the equipment-cable parent's with the
