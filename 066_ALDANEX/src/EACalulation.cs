@@ -152,7 +152,7 @@ namespace ALDANEX
                 SumNonBase(mm);
                 foreach (SCHEDULE_STRUCT sch in mm.schedules)
                 {
-                    if (sch.type != ScheduleType.BASE)
+                    if (sch.type != ScheduleType.Base)
                     {
                         count++;
                         // Schedules with a market quote are priced at the quote times MW * 0.25.
@@ -161,32 +161,32 @@ namespace ALDANEX
                         // 200.
                         if (sch.marketQuote != 0.0)
                         {
-                            if ((sch.model == ScheduleModel.IMPORT) && (sch.MW >= 0.0))
+                            if ((sch.model == ScheduleModel.Buy) && (sch.MW >= 0.0))
                             {
                                 // One quarter hour is 0.25 h, so MW * 0.25 is the period's MWh.
                                 sch.eaCost.ImpMWh = sch.MW * (float)0.25;
                                 sch.eaCost.ImpMWhCost = (float)(sch.marketQuote * (float)sch.MW * 0.25);
 
                             }
-                            else if ((sch.model != ScheduleModel.IMPORT) && (sch.MW >= 0.0))
+                            else if ((sch.model != ScheduleModel.Buy) && (sch.MW >= 0.0))
                             {
                                 sch.eaCost.ExpMWh = sch.MW * (float)0.25;
                                 sch.eaCost.ExpMWhCost = (float)(sch.marketQuote * sch.MW * 0.25);
 
                             }
-                            else if ((sch.model == ScheduleModel.IMPORT) && (sch.MW <= 0.0))
+                            else if ((sch.model == ScheduleModel.Buy) && (sch.MW <= 0.0))
                             {
                                 sch.eaCost.ExpMWh = -sch.MW * (float)0.25;
                                 sch.eaCost.ExpMWhCost = (float)(-sch.marketQuote * (float)sch.MW * 0.25);
                             }
-                            else if ((sch.model != ScheduleModel.IMPORT) && (sch.MW <= 0.0))
+                            else if ((sch.model != ScheduleModel.Buy) && (sch.MW <= 0.0))
                             {
                                 sch.eaCost.ImpMWh = -sch.MW * (float)0.25;
                                 sch.eaCost.ImpMWhCost = (float)(-sch.marketQuote * sch.MW * 0.25);
 
                             }
                         }
-                        if (sch.model == ScheduleModel.IMPORT)
+                        if (sch.model == ScheduleModel.Buy)
                         {
                             if (sch.MW > 0.0)
                             {
@@ -239,7 +239,7 @@ namespace ALDANEX
                             }
 
 
-                            if (sch.model == ScheduleModel.IMPORT)
+                            if (sch.model == ScheduleModel.Buy)
                             {
 
                                 if (sch.MW >= 0)
@@ -294,13 +294,13 @@ namespace ALDANEX
                         // These are the non-base schedule totals in MW by direction. ProcessBase
                         // subtracts them from the meter reading to obtain the base schedule's
                         // share.
-                        if ((sch.model == ScheduleModel.IMPORT) && (sch.MW > 0.0))
+                        if ((sch.model == ScheduleModel.Buy) && (sch.MW > 0.0))
                             BaseImpMW += sch.MW;
-                        else if ((sch.model != ScheduleModel.IMPORT) && (sch.MW > 0.0))
+                        else if ((sch.model != ScheduleModel.Buy) && (sch.MW > 0.0))
                             BaseExpMW += sch.MW;
-                        else if ((sch.model == ScheduleModel.IMPORT) && (sch.MW < 0.0))
+                        else if ((sch.model == ScheduleModel.Buy) && (sch.MW < 0.0))
                             BaseExpMW -= sch.MW;
-                        else if ((sch.model != ScheduleModel.IMPORT) && (sch.MW < 0.0))
+                        else if ((sch.model != ScheduleModel.Buy) && (sch.MW < 0.0))
                             BaseImpMW -= sch.MW;
                     }
                 }
@@ -351,14 +351,14 @@ namespace ALDANEX
             {
 
                 sch.eaCost.Reset();
-                if (sch.type != ScheduleType.BASE)
+                if (sch.type != ScheduleType.Base)
                 {
                     double opmw;
                     currentTariff = mm.GetTariff(sch.tariffName);
                     if (currentTariff != null)
                     {
                         opmw = 0;
-                        if (sch.model == ScheduleModel.IMPORT)
+                        if (sch.model == ScheduleModel.Buy)
                         {
                             opmw = -sch.MW * 0.25;
                         }
@@ -518,14 +518,14 @@ namespace ALDANEX
 
             foreach (SCHEDULE_STRUCT sch in mm.schedules)
             {
-                if (sch.type == ScheduleType.BASE)
+                if (sch.type == ScheduleType.Base)
                 {
                     basesch = sch;
                     // A base schedule with a market quote is priced at the quote on the unscaled
                     // MWh, as MWhImport / 1000.
                     if((basesch != null) && (basesch.marketQuote != 0))
                     {
-                        if ((basesch.model == ScheduleModel.IMPORT) && isImportGood)
+                        if ((basesch.model == ScheduleModel.Buy) && isImportGood)
                         {
                             basesch.eaCost.ImpMWh = (float)impMWh;
                             basesch.eaCost.ImpMWhCost = (float)(basesch.marketQuote * ((double)MWhImport / 1000));
@@ -542,7 +542,7 @@ namespace ALDANEX
                         currentTariff = null;
                     if (currentTariff != null)
                     {
-                        if (basesch.model == ScheduleModel.IMPORT)
+                        if (basesch.model == ScheduleModel.Buy)
                             impexp = 0;
                         else
                             impexp = 1;
@@ -580,7 +580,7 @@ namespace ALDANEX
                         }
                         if (basesch.marketQuote == 0)
                         {
-                            if ((basesch.model == ScheduleModel.IMPORT) && isImportGood)
+                            if ((basesch.model == ScheduleModel.Buy) && isImportGood)
                             {
                                 basesch.eaCost.ImpMWh = (float)impMWh;
                                 basesch.eaCost.ImpMWhCost = ImpMWCost;
@@ -592,7 +592,7 @@ namespace ALDANEX
                             }
                         }
 
-                        if ((basesch.model == ScheduleModel.IMPORT) && isImportGood)
+                        if ((basesch.model == ScheduleModel.Buy) && isImportGood)
                         {
                             basesch.eaCost.ImpWheelingCost = ImpWheelingCost;
                             basesch.eaCost.ImpUD1Cost = ImpUD1Cost;
@@ -703,7 +703,7 @@ namespace ALDANEX
         {
             foreach (SCHEDULE_STRUCT sch in mm.schedules)
             {
-                if (sch.type == ScheduleType.BASE)
+                if (sch.type == ScheduleType.Base)
                 {
                     // If DemandCostMax is still 0, no demand charge was priced. When a tier rate
                     // gave 0 cost for a non-zero demand, the flags below are -1, and the demand is

@@ -149,7 +149,7 @@ namespace ALDANEX
             m_Qrate = Convert.ToDouble(qr);
 
 			m_cs = DataConsistencyAccess.GetConnectionStringSettings(
-                1, DATABASE_ENTITIES.DATABASE_ENTITY_OPCON, null);
+                1, DATABASE_ENTITIES.ETSNAPSHOT, null);
 
             m_lastPt  = new Dictionary<short, OPCData>();
 

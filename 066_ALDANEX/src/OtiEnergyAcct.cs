@@ -110,7 +110,7 @@ namespace ALDANEX
         public OtiEnergyAcct(MessageLog l)
         {
             m_cs = DataConsistencyAccess.GetConnectionStringSettings(1u,
-                DATABASE_ENTITIES.GRID_SOLUTIONS_ARCHIVE, null);
+                DATABASE_ENTITIES.ETSNAPSHOT, null);
             m_tagsVal = new Dictionary<Int16, MngEATAG>();
             m_genFuelCost = new Dictionary<string, FuelCostVal>();
             m_mwhImport = new Dictionary<string, double>();
@@ -402,7 +402,7 @@ namespace ALDANEX
                         }
                     }
                 }
-                else if (s.ContentType == ScheduleContentType.FuelCost)
+                else if (s.ContentType == ScheduleContentType.Fuel)
                 {
                     m_eaLog.Msg = "ScheduleContentType for Fuel cost";
                     if (ScheduleType.Dynamic == s.Type)
@@ -2923,7 +2923,7 @@ namespace ALDANEX
                         row.Area = mm.area;
                         row.Zone = mm.zone;
                         row.Region = mm.region;
-                        if (ss.content == ScheduleContentType.FuelCost)
+                        if (ss.content == ScheduleContentType.Fuel)
                         {
                             // Fuel-cost schedules carry the sum of meter and fuel-cost quality
                             // bits, so either source can mark the row.
@@ -3139,11 +3139,11 @@ namespace ALDANEX
                         // The hourly adder is always written, even when it is zero.
                         row.HourlyAdderCost = ss.HourlyAdder;
 
-                        if (ss.model != ScheduleModel.DoNotModel)
+                        if (ss.model != ScheduleModel.Unknown)
                         {
                             row.ScheduleModel = ss.model.ToString();
                         }
-                        if (ss.type != ScheduleType.Undefined)
+                        if (ss.type != ScheduleType.Unknown)
                         {
                             row.ScheduleType = ss.type.ToString();
                         }

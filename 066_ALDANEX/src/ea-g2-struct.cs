@@ -36,9 +36,9 @@ namespace ALDANEX
     public class SCHEDULE_STRUCT
     {
         public string name = "";                                                        // Service Schedule name
-        public ZentaRa.ScheduleType type = ZentaRa.ScheduleType.Invalid;  // Service Schedule type
-        public ZentaRa.ScheduleModel model = ZentaRa.ScheduleModel.Invalid;// Service Schedule model
-        public ZentaRa.ScheduleContentType content = ZentaRa.ScheduleContentType.Invalid; // Service Schedule content
+        public ZentaRa.ScheduleType type = ZentaRa.ScheduleType.Unknown;  // Service Schedule type
+        public ZentaRa.ScheduleModel model = ZentaRa.ScheduleModel.Unknown;// Service Schedule model
+        public ZentaRa.ScheduleContentType content = ZentaRa.ScheduleContentType.Unknown; // Service Schedule content
         public string tariffName = "";                                                  // Tariff Name
         public float MW = 0.0F;                                                         // schedule MW value
         public float fuelCost = 0.0F;                                                   // schedule fuel cost value

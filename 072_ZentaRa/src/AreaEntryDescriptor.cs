@@ -101,7 +101,7 @@ namespace ZentaRa {
             System.Data.DataTable rval = null;
             // Get the snapshot server
             System.Configuration.ConnectionStringSettings connSet = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(
-                serverNo, TalvaNor.DATABASE_ENTITIES.OpConProcess, "ETSnapshot");
+                serverNo, TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT, "ETSnapshot");
             if (connSet != null) {
                 // Execute this SQL.
                 string sqlStr = "SELECT Tags.MArea,(SELECT Description FROM MAZDescriptions WHERE Descr=Tags.MArea) AS AreaID, Tags.ComponentName, Tags.MType FROM Tags WHERE (Tags.MType='I' OR Tags.MType='G') AND Tags.VarName='oMWScanned' ORDER BY Tags.MArea, Tags.ComponentName";
@@ -139,7 +139,7 @@ namespace ZentaRa {
             System.Data.DataTable rval = null;
             // Get the snapshot server
             System.Configuration.ConnectionStringSettings connSet = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(
-                serverNo, TalvaNor.DATABASE_ENTITIES.OpConProcess, "ETSnapshot");
+                serverNo, TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT, "ETSnapshot");
             if (connSet != null) {
                 // Execute this SQL.
                 string sqlStr = "SELECT Descr, Description FROM MAZDescriptions";

@@ -107,7 +107,7 @@ namespace ZentaRa
             System.Data.DataTable rval = null;
             // Get the interchange server
             System.Configuration.ConnectionStringSettings connSet = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(
-                serverNo, TalvaNor.DATABASE_ENTITIES.OpConInterchange, "RalmeRix");
+                serverNo, TalvaNor.DATABASE_ENTITIES.RALMERIX, "RalmeRix");
             if (connSet != null) {
                 // Execute this SQL.
                 string sqlStr = "SELECT ElementID, UpdateTS, Content FROM ITCalendar";
@@ -120,7 +120,7 @@ namespace ZentaRa
             System.Data.DataTable rval = null;
             // Get the interchange server
             System.Configuration.ConnectionStringSettings connSet = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(
-                serverNo, TalvaNor.DATABASE_ENTITIES.OpConInterchange, "RalmeRix");
+                serverNo, TalvaNor.DATABASE_ENTITIES.RALMERIX, "RalmeRix");
             if (connSet != null) {
                 // Execute this SQL.
                 string sqlStr = "SELECT ElementID FROM ITCalendar";
@@ -186,8 +186,8 @@ namespace ZentaRa
         #endregion
 
         public void OnCacheRefreshedEvent(object sender, OpConCacheTypeEnum ty) {
-            if (ty == OpConCacheTypeEnum.TAGS) {
-                // Only a TAGS cache refresh makes the record invalid; other cache types leave it
+            if (ty == OpConCacheTypeEnum.CacheTypeCalender) {
+                // Only a calendar cache refresh makes the record invalid; other cache types leave it
                 // as it is.
                 this.m_Valid = false;
             }

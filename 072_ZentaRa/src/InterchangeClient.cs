@@ -230,7 +230,7 @@ namespace ZentaRa
     }
     public System.Configuration.ConnectionStringSettings GetConnectionStringSettings(string initialCatalog)
     {
-        return TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(m_ServerNumber, TalvaNor.DATABASE_ENTITIES.SQLSERVER_CUSTOM, initialCatalog);
+        return TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(m_ServerNumber, TalvaNor.DATABASE_ENTITIES.ETCUSTOM, initialCatalog);
     }
     /// <summary>
     /// Gets the connection settings of the snapshot database on the active server
@@ -238,7 +238,7 @@ namespace ZentaRa
     /// <returns></returns>
     public System.Configuration.ConnectionStringSettings GetConnectionStringSettings_Snapshot()
     {
-        return TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(m_ServerNumber, TalvaNor.DATABASE_ENTITIES.SQLSERVER_SNAPSHOT, "ETSnapshot");
+        return TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(m_ServerNumber, TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT, "ETSnapshot");
     }
         /// <summary>
         /// Attempts to establish a connection.

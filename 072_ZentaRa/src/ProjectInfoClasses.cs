@@ -43,7 +43,7 @@ namespace ZentaRa {
         public static MeterPMax GetMeterPMax(InterchangeClient DBClient, string ElementID)
         {
             MeterPMax Meter = null;
-            DataTablePack HelperTable = new DataTablePack(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.ORGANIZATION_MEMBER), GetSelectMeterSQL(ElementID), true);
+            DataTablePack HelperTable = new DataTablePack(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX), GetSelectMeterSQL(ElementID), true);
             if (HelperTable.Fill())
             {
                 if (0 < HelperTable.dt.Rows.Count)
@@ -168,13 +168,13 @@ namespace ZentaRa {
             {
                 // A row without an update timestamp is treated as new: it is inserted and then
                 // reread, so this object picks up the values assigned by the database.
-                retval = this.AddToDB(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.ORGANIZATION_MEMBER));
+                retval = this.AddToDB(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX));
                 MeterPMax NewGen = GetMeterPMax(DBClient, ID);
                 this.Copy(NewGen);
             }
             else
             {
-                retval = this.UpdateToDB(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.ORGANIZATION_MEMBER));
+                retval = this.UpdateToDB(DBClient.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX));
             }
         }
         private static readonly uint s_WattMeterGid = 0x82220001;

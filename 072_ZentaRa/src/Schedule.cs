@@ -153,7 +153,7 @@ namespace ZentaRa
         public static StringCollection GetScheduleNames(InterchangeClient DBClient)
         {
             StringCollection result = null;
-            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RalmeRix),
+            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX),
                                                   "Select [ScheduleName] from [ITSchedules]",
                                                   /* UpdateCommands= */ false);
             if (dtp.Fill() && dtp.dt.Rows != null)
@@ -180,7 +180,7 @@ namespace ZentaRa
             StringCollection result;
             result = result = new StringCollection();
 
-            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RalmeRix),
+            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX),
                                                   "Select [ScheduleName] from [ITSchedules]",
                                                   /* UpdateCommands= */ false);
 
@@ -206,7 +206,7 @@ namespace ZentaRa
                                                  String ElementID)
         {
             string SafeElementID = (ElementID ?? String.Empty).Replace("'", "''");
-            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RalmeRix),
+            DataTablePack dtp = new DataTablePack(DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX),
                                                   String.Format("Select * from [ITSchedules] where [ElementID1]='{0}' or [ElementID2]='{0}'", SafeElementID),
                                                   "ScheduleName");
             if (!dtp.Fill())

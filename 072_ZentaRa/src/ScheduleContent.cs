@@ -118,7 +118,7 @@ namespace ZentaRa
 		{
 			// Any content type other than MeterSchedule, including Unknown, is serialized as fuel
 			// content.
-			if (m_ContentType == ScheduleContentType.MeterSchedule)
+			if (m_ContentType == ScheduleContentType.Meter)
 				return MeterScheduleContent.GetContentXml(this);
 			return FuelScheduleContent.GetContentXml(this);
 		}
@@ -329,7 +329,7 @@ namespace ZentaRa
 			if (0 != ret)
 				return ret;
 
-			if (m_ContentType == ScheduleContentType.MeterSchedule)
+			if (m_ContentType == ScheduleContentType.Meter)
 			{
 				// Lock state, model and the fields after it are compared only for meter schedules;
 				// fuel schedules are compared on type and fuel cost only.

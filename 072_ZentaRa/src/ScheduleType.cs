@@ -34,6 +34,10 @@ namespace ZentaRa
         /// <summary>
         /// NonFirm.
         /// </summary>
-        NonFirm  = 4
+        NonFirm  = 4,
+        /// <summary>
+        /// Manual (entered by hand; reports no MW).
+        /// </summary>
+        Manual = 5
     }
 }

@@ -326,7 +326,7 @@ namespace ZentaRa
             DataTable Data = null;
             // Tariff records come from the RalmeRix catalog on the journal database of the
             // given server.
-            System.Configuration.ConnectionStringSettings cs = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNo, TalvaNor.DATABASE_ENTITIES.SQLSERVER_JOURNAL, "RalmeRix");
+            System.Configuration.ConnectionStringSettings cs = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNo, TalvaNor.DATABASE_ENTITIES.RALMERIX, "RalmeRix");
             if (cs != null)
             {
                 string sql = "SELECT ElementID, UpdateTS, Content FROM ITRates";
@@ -337,7 +337,7 @@ namespace ZentaRa
         public static DataTable GetTariffNames(uint serverNo)
         {
             DataTable Data = null;
-            System.Configuration.ConnectionStringSettings cs = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNo, TalvaNor.DATABASE_ENTITIES.SQLSERVER_JOURNAL, "RalmeRix");
+            System.Configuration.ConnectionStringSettings cs = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNo, TalvaNor.DATABASE_ENTITIES.RALMERIX, "RalmeRix");
             if (cs != null)
             {
                 string sql = "SELECT ElementID FROM ITRates";

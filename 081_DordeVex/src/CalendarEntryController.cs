@@ -48,7 +48,7 @@ namespace DordeVex
         {
             // The base GetWhereSQL returns an empty string, so this reads the whole table.
             string sqlString = this.GetDefaultSQL() + this.GetWhereSQL();
-            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ENTITY_Configuration);
+            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX);
             if (cs == null)
             {
                 return false;
@@ -80,7 +80,7 @@ namespace DordeVex
             // Only the first row is used; any others are ignored.
             ZentaRa.Calendar c = new ZentaRa.Calendar(dt.Rows[0]);
 
-            InternToOCCache(this.GetCacheName(), c, ZentaRa.OpConCacheTypeEnum.Calendar);
+            InternToOCCache(this.GetCacheName(), c, ZentaRa.OpConCacheTypeEnum.CacheTypeCalender);
 
             // Value changes should be handled by the OnSqlDependencyChange handler, which merely sets an event.
             currentDependency.OnChange += new OnChangeEventHandler(OnSqlDependencyChange);

@@ -44,7 +44,7 @@ namespace DordeVex
         /// </summary>
         internal bool LoadCache()
         {
-            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ENTITY_Runtime);
+            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT);
             if (cs == null)
             {
                 return false;
@@ -84,7 +84,7 @@ namespace DordeVex
                     v.Add(ea);
                 }
             }
-            InternToOCCache(GetCacheName(), dict, ZentaRa.OpConCacheTypeEnum.EASummaries);
+            InternToOCCache(GetCacheName(), dict, ZentaRa.OpConCacheTypeEnum.CacheTypeEASummary);
 
             // If no dependency came back, table changes do not trigger a reload; only a clear or a
             // timed retry does.

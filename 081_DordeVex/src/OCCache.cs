@@ -219,7 +219,7 @@ namespace DordeVex
                         cal = obj as Calendar;
                     else
                     {
-                        ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+                        ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
                         Calendar tmpCal = Calendar.GetCalendar(css, calendarId);
                         cal = tmpCal;
                     }
@@ -236,7 +236,7 @@ namespace DordeVex
         {
             bool processed = false;
 
-            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int updates = cal.Update(css);
             processed = updates > 0;
 
@@ -340,7 +340,7 @@ namespace DordeVex
 
                     if (cachedTariffs != null)
                     {
-                        ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+                        ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
                         Tariff trf = Tariff.GetTariff(css, tariffId);
 
                         if (trf != null)
@@ -362,7 +362,7 @@ namespace DordeVex
         public bool UpdateTariff(Tariff tariff)
         {
             bool updated = false;
-            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int updates = tariff.Update(css);
             updated = updates > 0;
             return updated;
@@ -371,7 +371,7 @@ namespace DordeVex
         public bool AddTariff(Tariff tariff)
         {
             bool added = false;
-            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int adds = tariff.Insert(css);
             added = adds > 0;
             return added;
@@ -382,7 +382,7 @@ namespace DordeVex
         public bool DeleteTariff(string tariffId)
         {
             bool processed = false;
-            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = this.ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int deletes = Tariff.Delete(css, tariffId);
             processed = deletes > 0;
             if (processed)
@@ -491,7 +491,7 @@ namespace DordeVex
                     else if (fetchIfNotCached)
                     {
                         // Go fetch it, even tho not in cache
-                        ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+                        ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
                         StringBuilder bld = new StringBuilder();
                         // Builds the schedule worker's default query followed by its where clause
                         // for this time, then reads it directly.
@@ -548,7 +548,7 @@ namespace DordeVex
         public bool UpdateProjectChange(ProjectChange chg)
         {
             bool updated = false;
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int updates = chg.Update(css);
             updated = updates > 0;
             return updated;
@@ -557,7 +557,7 @@ namespace DordeVex
         public bool AddProjectChange(ProjectChange chg)
         {
             bool added = false;
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int adds = chg.Insert(css);
             added = adds > 0;
             return added;
@@ -567,7 +567,7 @@ namespace DordeVex
         public bool DeleteProjectChange(ProjectChange chg)
         {
             bool removed = false;
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             int deletes = chg.Delete(css);
             removed = deletes > 0;
             return removed;
@@ -576,13 +576,13 @@ namespace DordeVex
 
         public List<ProjectChange> GetElementProjectChanges(string elementId)
         {
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             return ProjectChange.GetElementProjectChanges(css, elementId);
         }
 
         public List<ProjectChange> GetGIDProjectChanges(uint elementGID)
         {
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             return ProjectChange.GetGIDProjectChanges(css, elementGID);
         }
 
@@ -591,7 +591,7 @@ namespace DordeVex
 
         public List<ProjectChange> GetModuleProjectChanges(ProjectChangeModuleTypes modType)
         {
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             return ProjectChange.GetModuleProjectChanges(css, modType);
         }
 
@@ -600,7 +600,7 @@ namespace DordeVex
 
         public GeneratorChange GetGeneratorProjectChange(string elementId)
         {
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             return GeneratorChange.GetElementGeneratorChange(css, elementId);
         }
 
@@ -611,7 +611,7 @@ namespace DordeVex
         /// </summary>
         public MeterPMax GetMeterPMax(string elementId)
         {
-            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.DB_OPCONINTF);
+            ConnectionStringSettings css = ocStore.GetConnectionStringSettings(DATABASE_ENTITIES.RALMERIX);
             return MeterPMax.GetMeterPMax(css, elementId);
         }
 

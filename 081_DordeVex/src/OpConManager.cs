@@ -406,7 +406,7 @@ namespace DordeVex
                     MaxMW = MinMW;
                     switch (mpm.PMaxCalculationType)
                     {
-                        case MeterPMaxCalculationType.EqualsCircuitCapacity:
+                        case MeterPMaxCalculationType.InterchangeCapabilityLimit:
                             // Magnitudes are compared so that negative flows work. With MinMW -50
                             // and capacity 100, MaxMW becomes 100; with MinMW 120 and capacity
                             // 100, it stays 120.

@@ -124,7 +124,7 @@ namespace DordeVex
             if (swapArea != null)
             {
                 success = true;
-                ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ENTITY_Configuration);
+                ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX);
                 foreach (PCChangeRequestRecorder pcr in swapArea)
                 {
                     // Short-circuit: after the first failure the remaining records are skipped,

@@ -264,7 +264,7 @@ namespace DordeVex
         private bool DoRefreshItem(string datetime, bool setSqlDependency)
         {
             string sqlString = this.GetDefaultSQL() + this.GetWhereSQL(datetime);
-            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ENTITY_Configuration);
+            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX);
 
             if (cs == null)
             {
@@ -314,7 +314,7 @@ namespace DordeVex
             if (dict != null)
             {
 
-                InternToOCCache(datetime, dict, ZentaRa.OpConCacheTypeEnum.Schedules);
+                InternToOCCache(datetime, dict, ZentaRa.OpConCacheTypeEnum.CacheTypeSchedule);
                 // String them mostly, so the application can remove them from the cache.
                 string key = datetime;
                 // This marker expires one hour after the load; its removal callback decides
@@ -378,7 +378,7 @@ namespace DordeVex
             {
                 // Remove all unrefreshed cache lines. This method is mostly correct. The earliest time period that the database could possibly pull items in on
                 // might be set to the oldest time string actually sent out and make every cached item always be updated and never go out of date.
-                this.RemoveFromOCCache(s, null, ZentaRa.OpConCacheTypeEnum.Schedules);
+                this.RemoveFromOCCache(s, null, ZentaRa.OpConCacheTypeEnum.CacheTypeSchedule);
             }
             
             // Always true, so the refresh-failure retry path is never taken for schedules.
@@ -428,7 +428,7 @@ namespace DordeVex
             }
             else
             {
-                RemoveFromOCCache(key, null, ZentaRa.OpConCacheTypeEnum.Schedules);
+                RemoveFromOCCache(key, null, ZentaRa.OpConCacheTypeEnum.CacheTypeSchedule);
             }
         }
 

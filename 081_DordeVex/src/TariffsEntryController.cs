@@ -38,7 +38,7 @@ namespace DordeVex
         {
             // No WHERE clause, so every row of the table is read on each refresh.
             string sqlString = this.GetDefaultSQL() + this.GetWhereSQL();
-            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ENTITY_Configuration);
+            ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX);
             if (cs == null)
             {
                 return false;
@@ -79,7 +79,7 @@ namespace DordeVex
 
             // The whole dictionary is interned as one new object on each refresh, not merged into
             // the old one.
-            InternToOCCache(this.GetCacheName(), dict, ZentaRa.OpConCacheTypeEnum.Tariffs);
+            InternToOCCache(this.GetCacheName(), dict, ZentaRa.OpConCacheTypeEnum.CacheTypeTariff);
 
             return true;
         }
@@ -88,7 +88,7 @@ namespace DordeVex
         {
             // Unlike the base, this does not signal cacheCleared; it only asks for the cache entry
             // to be cleared, so no reload happens here.
-            ClearOCCache(this.GetCacheName(), ZentaRa.OpConCacheTypeEnum.Tariffs);
+            ClearOCCache(this.GetCacheName(), ZentaRa.OpConCacheTypeEnum.CacheTypeTariff);
         }
 
         /// <summary>

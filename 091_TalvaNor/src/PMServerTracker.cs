@@ -185,6 +185,36 @@ namespace TalvaNor
 
         #region Public Methods
 
+        public PMServerTracker()
+        {
+            unsafe
+            {
+                tracker = CServerTracker.Create();
+                CallBackDelegate serverCallback = new CallBackDelegate(ServerChangedCallback);
+                gch = GCHandle.Alloc(serverCallback);
+                tracker->SetupServerCallbacks((void*)Marshal.GetFunctionPointerForDelegate(serverCallback));
+                CallBackStateDelegate stateCallback = new CallBackStateDelegate(ServerStateCallback);
+                sgch = GCHandle.Alloc(stateCallback);
+                tracker->SetupServerStateCallbacks((void*)Marshal.GetFunctionPointerForDelegate(stateCallback));
+            }
+        }
+
+        /// <param name="localServer">number of the server this program runs on, 0 for none</param>
+        /// <param name="count">number of configured servers (1 to 4)</param>
+        public void Initialize(UInt32 localServer, UInt32 count, string server1, string pipe1, string server2, string pipe2,
+            string server3, string pipe3, string server4, string pipe4)
+        {
+            unsafe
+            {
+                CServerTracker* st = tracker;
+                if (st != null)
+                {
+                    st->Initialize(localServer, count, new string[] { server1, server2, server3, server4 },
+                        new string[] { pipe1, pipe2, pipe3, pipe4 });
+                }
+            }
+        }
+
         /// <param name="ms">timeout milliseconds</param>
         public void SetTimeOut(UInt32 ms)
         {

@@ -1,0 +1,175 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.IO;
+using System.Threading;
+using Xunit;
+using ZentaRa;
+
+namespace ZentaRa.Tests
+{
+    public class InterchangeClientTests
+    {
+        [Fact]
+        public void FailoverMovesTheClientToTheNextServer()
+        {
+            InterchangeClient client = new InterchangeClient();
+            Assert.Equal(1u, client.ServerNumber);
+            Assert.Contains("localhost,1", client.GetConnectionStringSettings_Snapshot().ConnectionString);
+            uint told = 0;
+            ManualResetEvent changed = new ManualResetEvent(false);
+            client.ActiveServerChanged += n => { told = n; changed.Set(); };
+
+            // the servers are shared: another tracker stops the active one
+            using (TalvaNor.PMServerTracker operatorTracker = new TalvaNor.PMServerTracker())
+            {
+                operatorTracker.Initialize(0, 2, "zr-pm1", "pmpipe", "zr-pm2", "pmpipe", null, null, null, null);
+                Assert.True(operatorTracker.SetServerStop(0));
+                Assert.True(changed.WaitOne(10000));
+            }
+            Assert.Equal(2u, told);
+            Assert.Equal(2u, client.ServerNumber);
+            Assert.Contains("localhost,2", client.GetConnectionStringSettings_Snapshot().ConnectionString);
+            Assert.Contains("database=ETMonthAvg20267;", client.GetConnectionStringSettings("ETMonthAvg20267").ConnectionString);
+        }
+
+        [Fact]
+        public void ListsAreEmptyWhenTheDatabaseCannotBeReached()
+        {
+            InterchangeClient client = new InterchangeClient();
+            Assert.Empty(client.GetFuelCostTagList());
+            string error = null;
+            Assert.False(client.CheckConnection(TalvaNor.DATABASE_ENTITIES.RALMERIX, ref error));
+            Assert.False(string.IsNullOrEmpty(error));
+        }
+    }
+
+    public class CalendarTests
+    {
+        const string Content = "<Calendar ID=\"DefCal1\" JanSeason=\"1\" JulSeason=\"2\" SeasonName1=\"Winter\" SeasonName2=\"Summer\" " +
+            "HolidayCount=\"2\" HEType0=\"0\" HEDay0=\"25\" HEMonth0=\"12\" HEYear0=\"2026\" HEDescription0=\"Christmas\" HEType1=\"0\" HEDay1=\"1\" HEMonth1=\"5\" HEYear1=\"2026\" />";
+
+        [Fact]
+        public void SeasonsAndHolidaysComeFromTheContent()
+        {
+            ManagedCalendar cal = new ManagedCalendar(new Calendar("DefCal1", new byte[8], Content));
+            Assert.True(cal.Valid());
+            Assert.Equal(2, cal.TheSeasonNow(new DateTime(2026, 7, 14)));
+            Assert.Equal(1, cal.TheSeasonNow(new DateTime(2026, 1, 3)));
+            Assert.Equal(0, cal.TheSeasonNow(new DateTime(2026, 3, 3)));
+            Assert.Equal("Summer", cal.TheSeasonNowByName(new DateTime(2026, 7, 14)));
+            Assert.True(cal.IsHolidayNow(new DateTime(2026, 12, 25)));
+            Assert.True(cal.IsHolidayNow(new DateTime(2026, 5, 1)));
+            Assert.False(cal.IsHolidayNow(new DateTime(2026, 12, 24)));
+            // a holiday without a description is not listed
+            Assert.Equal(new[] { "Christmas" }, cal.GetHolidays().ToArray());
+        }
+
+        [Fact]
+        public void EmptyOrBrokenContentLeavesTheDefaults()
+        {
+            Assert.Equal(0, new ManagedCalendar(new Calendar("DefCal1", null, "OVERWRITE")).TheSeasonNow(new DateTime(2026, 7, 1)));
+            Assert.Equal(0, new ManagedCalendar(new Calendar("DefCal1", null, "<Calendar JulSeason=")).TheSeasonNow(new DateTime(2026, 7, 1)));
+            Assert.False(new ManagedCalendar(new Calendar("<Calendar/>")).Valid());
+        }
+    }
+
+    public class SummaryQueryTests
+    {
+        [Fact]
+        public void DateConditionsCoverTheRangeFromTheFirstTime()
+        {
+            DateTime a = new DateTime(2026, 7, 1, 0, 0, 0), b = new DateTime(2026, 7, 2, 0, 0, 0);
+            Assert.Equal("AtTime = CAST('2026-07-01T00:00:00' AS smalldatetime)", DefaultValues.GetDateRange("AtTime", a, a));
+            Assert.Equal("AtTime >= CAST('2026-07-01T00:00:00' AS smalldatetime) AND AtTime < CAST('2026-07-02T00:00:00' AS smalldatetime)", DefaultValues.GetDateRange("AtTime", b, a));
+            Assert.EndsWith("ORDER BY AtTime DESC", DefaultValues.GetDateSQL("AtTime", b, a));
+            Assert.Contains("AtTime <= CAST('2026-07-02T00:00:00'", DefaultValues.GetInclusiveDateSQL("AtTime", a, b));
+        }
+
+        [Fact]
+        public void PeriodsAreQuarterHoursOfTheDay()
+        {
+            Assert.Equal((short)0, EASummaryTableAdapter.GetDateTimePeriod(new DateTime(2026, 7, 1, 0, 14, 0)));
+            Assert.Equal((short)55, EASummaryTableAdapter.GetDateTimePeriod(new DateTime(2026, 7, 1, 13, 45, 0)));
+            Assert.Equal(3, EASummaryTableAdapter.GetHourSection(new DateTime(2026, 7, 1, 13, 59, 0)));
+        }
+
+        class Probe : EASummaryTableAdapter
+        {
+            public Probe(DateTime t, ConnectionStringSettings cs) : base(t, cs) { }
+            public SqlDataAdapter A { get { return Adapter; } }
+            public SqlCommand[] C { get { return CommandCollection; } }
+        }
+
+        [Fact]
+        public void AdapterReadsFourSectionsAndWritesByColumnOrder()
+        {
+            ConnectionStringSettings cs = new ConnectionStringSettings("s", "server=localhost,1;database=ETSnapshot;Connect Timeout=1;Integrated Security=SSPI;", "System.Data.SqlClient");
+            Probe p = new Probe(new DateTime(2026, 7, 1, 0, 20, 0), cs);
+            Assert.Equal(4, p.C.Length);
+            Assert.EndsWith("Period=1", p.C[0].CommandText);
+            Assert.EndsWith("Period=94", p.C[3].CommandText);
+            Assert.Null(p.GetData(4));
+
+            // the insert ends at SqlClient; its parameters carry the values by column
+            Assert.ThrowsAny<Exception>(() => p.Insert("E1", "S1", 5, null, "I", null, null, null, null, null, null, null, null, null, null, null, 1.5f, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "Base", "Buy", null, null, null, null, null));
+            Assert.Equal(70, p.A.InsertCommand.Parameters.Count);
+            Assert.Equal("E1", p.A.InsertCommand.Parameters["@ElementID"].Value);
+            Assert.Equal((short)5, p.A.InsertCommand.Parameters["@Period"].Value);
+            Assert.Equal(1.5f, p.A.InsertCommand.Parameters["@ImpMWhTotal"].Value);
+            Assert.Equal(DBNull.Value, p.A.InsertCommand.Parameters["@MeterName"].Value);
+            Assert.Equal("Buy", p.A.InsertCommand.Parameters["@ScheduleModel"].Value);
+            Assert.Equal(206, p.A.UpdateCommand.Parameters.Count);
+            Assert.Equal("@IsNull_MeterName", p.A.UpdateCommand.Parameters[73].ParameterName);
+            Assert.Equal("@Original_MType", p.A.UpdateCommand.Parameters[75].ParameterName);
+        }
+    }
+
+    public class DataTablePackTests
+    {
+        [Fact]
+        public void ChangesAreWrittenBackThroughTheProvider()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zentara-" + Guid.NewGuid().ToString("N") + ".db");
+            ConnectionStringSettings cs = new ConnectionStringSettings("t", "Data Source=" + file, "Mono.Data.Sqlite");
+            DbProviderFactory f = DbProviderFactories.GetFactory(cs.ProviderName);
+            using (DbConnection c = f.CreateConnection())
+            {
+                c.ConnectionString = cs.ConnectionString;
+                c.Open();
+                DbCommand cmd = c.CreateCommand();
+                cmd.CommandText = "CREATE TABLE ITSchedules (ScheduleName TEXT PRIMARY KEY, ElementID1 TEXT, ElementID2 TEXT, UpdateTS INTEGER); " +
+                    "INSERT INTO ITSchedules VALUES ('S1', 'M1', 'M2', 1); INSERT INTO ITSchedules VALUES ('S2', 'M3', 'M1', 1);";
+                cmd.ExecuteNonQuery();
+            }
+            try
+            {
+                DataTablePack dtp = new DataTablePack(cs, "Select * from [ITSchedules] where [ElementID1]='M1' or [ElementID2]='M1'", "ScheduleName");
+                Assert.True(dtp.Fill());
+                Assert.Equal(2, dtp.dt.Rows.Count);
+                Assert.Equal(0, dtp.GetChangeCount());
+                dtp.dt.Rows.Find("S1")["ElementID2"] = "M9";
+                dtp.DeleteTableRow(dtp.dt.Rows.Find("S2"));
+                dtp.dt.Rows.Add("S3", "M1", "M4", 2);
+                Assert.Equal(3, dtp.GetChangeCount());
+                Assert.Equal(3, Schedule.UpdateDB(dtp));
+                Assert.Equal(0, dtp.GetChangeCount());
+
+                DataTablePack again = new DataTablePack(cs, "Select [ScheduleName], [ElementID2] from [ITSchedules] order by [ScheduleName]", false);
+                Assert.True(again.Fill());
+                Assert.Equal(new object[] { "S1", "M9" }, again.dt.Rows[0].ItemArray);
+                Assert.Equal("S3", again.dt.Rows[1][0]);
+                Assert.Equal(2, again.dt.Rows.Count);
+                // no update commands: nothing to write with
+                Assert.False(new DataTablePack(cs, "Select * from [Missing]", true).Fill());
+                Assert.Equal(0, Schedule.UpdateDB(new DataTablePack(cs, "x", true)));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
