@@ -16,7 +16,7 @@ namespace ALDANEX
 		//
 
 		// V member data
-         public ZentaRa.COSTCURVETYPE type; // Input data type
+         public COSTCURVETYPE type; // Input data type
 		public int pts;                 // Points used to define piecewise data
 		public float pmn;               // Operating range
 		public float pmx;               // Operating range
@@ -43,7 +43,7 @@ namespace ALDANEX
 			yinc = new float[20];
 			fuelCost = new float[10];
 
-            if (genProp.ModelType == (int)ZentaRa.COSTCURVETYPE.PIECEWISE)
+            if (genProp.ModelType == (int)COSTCURVETYPE.PIECEWISE)
 			{
 				// Set function type
 				type = COSTCURVETYPE.PIECEWISE;
@@ -81,7 +81,7 @@ namespace ALDANEX
 				}
 				return;
 			}
-			else if (genProp.ModelType == (int)ZentaRa.COSTCURVETYPE.EQUATION)
+			else if (genProp.ModelType == (int)COSTCURVETYPE.EQUATION)
 			{
 				type = COSTCURVETYPE.EQUATION;
 
@@ -103,7 +103,7 @@ namespace ALDANEX
 				pts = 5;
 				return;
 			}
-			else if (genProp.ModelType == (int)ZentaRa.COSTCURVETYPE.V_CURVE)
+			else if (genProp.ModelType == (int)COSTCURVETYPE.V_CURVE)
 			{
 				// Set function type
 				type = COSTCURVETYPE.V_CURVE;

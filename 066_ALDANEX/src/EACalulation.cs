@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZentaRa;
-using DordeVex.SeasonTariff;
 
 namespace ALDANEX
 {
@@ -111,10 +110,11 @@ namespace ALDANEX
                     return false;
                 }
                 // The same fuel price is copied into all ten profile slots, so whichever profile
-                // the curve selects uses this schedule's price.
-                costdata = new COSTDATA(mm.gen);
+                // the curve selects uses this schedule's price. Pricing scales the curve in place,
+                // so each schedule starts from a fresh copy of it.
                 foreach (SCHEDULE_STRUCT sch in mm.schedules)
                 {
+                    costdata = new COSTDATA(mm.gen);
                     // V-curve generators stop the calculation and return false. Only the piecewise
                     // curve type gets the C0/C1 coefficients.
                     if (costdata.type != COSTCURVETYPE.V_CURVE)
@@ -2166,7 +2166,7 @@ namespace ALDANEX
         Dictionary<string, int> m_tariffDirect = null;
         Dictionary<string, double> m_WheelingMWh = null;
         Dictionary<string, int> m_WheelingDirect = null;
-        List<string> m_Tariffs = null;
+        List<string> m_Tariffs = new List<string>();
         int calcTfCharge = 0;
         string m_MName;
         List<SHAREDTARRIF> SharedTarrifs = null;

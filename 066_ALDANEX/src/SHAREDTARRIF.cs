@@ -1,18 +1,5 @@
 using System.Timers;
-using OpenLink.Interchange.DataObjects;
-using OpenLink.Interchange.DataObjectsXML;
-using OpenLink.Interchange.DataObjectsBin;
-using OpenLink.Interchange.Service;
-using OpenLink.Interchange.Framework;
-using OpenLink.Interchange.OpCon;
-using OpenLink.LogManager;
-using OpenLink.Util;
-using OpenLink.Data;
-using OpenLink.Interchange.Data;
-using OpenLink.Interchange.Exchange;
 using System.Net.Mail;
-using OpenLink.Interchange.External;
-using OpenLink.Util.ThreadPool;
 using System.Linq.Expressions;
 
 namespace ALDANEX

@@ -74,7 +74,7 @@ namespace DordeVex
         /// </summary>
         internal bool Initialize()
         {
-            EventWaitHandle qh = EventWaitHandle.OpenExisting("NORRITIX_ocq1392687");
+            EventWaitHandle qh = EventWaitHandle.OpenExisting(OpConManager.OpConQuitEventName);
 
             InitializeCalendar(qh);
             InitializeTariffs(qh);

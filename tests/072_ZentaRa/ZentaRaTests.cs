@@ -76,6 +76,28 @@ namespace ZentaRa.Tests
         }
     }
 
+    public class SeasonTariffTests
+    {
+        [Fact]
+        public void TimeOfUseFollowsWeekdayHourAndHolidayWindows()
+        {
+            SeasonTariff t = new SeasonTariff();
+            for (int i = 0; i < SeasonTariff.MaxTOUItems; i++)
+                t.m_TOUType[i] = -1;
+            Assert.Equal(-2, t.CurrentTOU(new DateTime(2026, 7, 1, 10, 0, 0, DateTimeKind.Local), false));
+            // Monday to Friday 8:00-20:00 on-peak (1), 0:00-8:00 off-peak (3); holidays off-peak all day
+            t.m_DayFrom[0] = 0; t.m_DayTo[0] = 4; t.m_HourFrom[0] = 8; t.m_HourTo[0] = 20; t.m_TOUType[0] = 1;
+            t.m_DayFrom[1] = 0; t.m_DayTo[1] = 4; t.m_HourFrom[1] = 0; t.m_HourTo[1] = 8; t.m_TOUType[1] = 3;
+            t.m_DayFrom[2] = 7; t.m_DayTo[2] = 7; t.m_HourFrom[2] = 0; t.m_HourTo[2] = 24; t.m_TOUType[2] = 3;
+            DateTime wednesday = new DateTime(2026, 7, 1, 10, 0, 0, DateTimeKind.Local);
+            Assert.Equal(1, t.CurrentTOU(wednesday, false));
+            Assert.Equal(3, t.CurrentTOU(wednesday.AddHours(-3), false));
+            Assert.Equal(-1, t.CurrentTOU(wednesday.AddHours(10), false));
+            Assert.Equal(-1, t.CurrentTOU(wednesday.AddDays(3), false));
+            Assert.Equal(3, t.CurrentTOU(wednesday, true));
+        }
+    }
+
     public class SummaryQueryTests
     {
         [Fact]
