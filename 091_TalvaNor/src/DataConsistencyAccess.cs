@@ -171,14 +171,10 @@ namespace TalvaNor
                         setting = null;
                     else
                     {
-                        ConnectionStringSettings setting2 = setting;
-                        // ConnectionStringSettings loaded from configuration are read-only, so a
-                        // copy is made before the connection string is edited; otherwise the
-                        // setter would throw.
-                        if (true == setting.IsReadOnly())
-                        {
-                            setting2 = new ConnectionStringSettings(setting.Name, setting.ConnectionString, setting.ProviderName);
-                        }
+                        // The connection string is edited on a copy: the configured entry is
+                        // shared by every lookup (and under Mono it is not read-only, so editing
+                        // it in place would move every later lookup to this database).
+                        ConnectionStringSettings setting2 = new ConnectionStringSettings(setting.Name, setting.ConnectionString, setting.ProviderName);
 
                         string connstr = setting.ConnectionString;
                         // setting is cleared first, so a null connection string makes the method

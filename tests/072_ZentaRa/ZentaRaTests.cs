@@ -98,6 +98,43 @@ namespace ZentaRa.Tests
         }
     }
 
+    public class TariffTests
+    {
+        [Fact]
+        public void ManagedTariffReadsTheSeasonWindows()
+        {
+            Tariff t = new Tariff("<Tariff ID=\"T1\" H1DayFrom1=\"0\" H1DayTo1=\"4\" H1HourFrom1=\"8\" H1HourTo1=\"20\" H1TOUType1=\"1\" />");
+            ManagedTariff m = new ManagedTariff(t);
+            SeasonTariff season = m.GetSeasonTariff(1);
+            Assert.Equal(1, season.CurrentTOU(new DateTime(2026, 7, 1, 10, 0, 0, DateTimeKind.Local), false));
+            Assert.Equal(-1, season.CurrentTOU(new DateTime(2026, 7, 4, 10, 0, 0, DateTimeKind.Local), false));
+        }
+
+        [Fact]
+        public void CrudEndsAtSqlClientWithItsContentAsParameter()
+        {
+            Tariff t = new Tariff("<Tariff a='1'/>");
+            ConnectionStringSettings cs = new ConnectionStringSettings("i", "server=localhost,1;database=RalmeRix;Connect Timeout=1;Integrated Security=SSPI;", "System.Data.SqlClient");
+            DbCommand insert = t.GetInsertSQLCommand(cs);
+            Assert.Contains("@Content", insert.CommandText);
+            Assert.Equal("<Tariff a='1'/>", insert.Parameters[0].Value);
+            Assert.Equal("DELETE FROM [RalmeRix].[dbo].[ITRates] WHERE [ElementID]='O''Hare'", Tariff.GetDeleteSQL("O'Hare"));
+            Assert.Equal(0, t.Insert(cs));
+            Assert.Equal(0, t.Update(cs));
+            Assert.Equal(0, Tariff.Delete(cs, "T1"));
+            Assert.Equal(0, t.Insert(null));
+        }
+
+        [Fact]
+        public void SummariesAreNullWhenTheSnapshotCannotBeRead()
+        {
+            ConnectionStringSettings cs = new ConnectionStringSettings("s", "server=localhost,1;database=ETSnapshot;Connect Timeout=1;Integrated Security=SSPI;", "System.Data.SqlClient");
+            SqlDependency dependency = null;
+            Assert.Null(EASummary.GetEASummaries(new DateTime(2026, 7, 1, 13, 30, 0), cs, ref dependency));
+            Assert.Null(dependency);
+        }
+    }
+
     public class SummaryQueryTests
     {
         [Fact]

@@ -24,6 +24,8 @@ namespace TalvaNor.Tests
             Assert.Contains("server=pm2", snap.ConnectionString);
             ConnectionStringSettings custom = DataConsistencyAccess.GetConnectionStringSettings(1, DATABASE_ENTITIES.ETCUSTOM, "ETMonthAvg20261");
             Assert.Contains("database=ETMonthAvg20261;", custom.ConnectionString);
+            // the configured entry itself stays as it was
+            Assert.Contains("database=RalmeRix;", DataConsistencyAccess.GetConnectionStringSettings(1, DATABASE_ENTITIES.RALMERIX, "x").ConnectionString);
             Assert.Null(DataConsistencyAccess.GetConnectionStringSettings(1, DATABASE_ENTITIES.ETCUSTOM, null));
             Assert.Null(DataConsistencyAccess.GetConnectionStringSettings(2, DATABASE_ENTITIES.RALMERIX, "x"));
         }
