@@ -94,7 +94,7 @@ namespace TalviRix
         /// </summary>
         [XmlAttribute("MaxTemperature")]
         [DefaultValue(null)]
-        [EtapTemperatureUnit("C")]
+        [NorritixTemperatureUnit("C")]
         public string MaxTemperature
         {
             get { return this.maxTemperature; }
@@ -107,7 +107,7 @@ namespace TalviRix
         /// </summary>
         [XmlAttribute("MinTemperature")]
         [DefaultValue(null)]
-        [EtapTemperatureUnit("C")]
+        [NorritixTemperatureUnit("C")]
         public string MinTemperature
         {
             get { return this.minTemperature; }
@@ -144,7 +144,7 @@ namespace TalviRix
 	    /// </summary>
 	    [XmlAttribute ("TotalConnectionL")]
         [DefaultValue(null)]
-        [EtapImpedanceUnit("μH")]
+        [NorritixImpedanceUnit("μH")]
         public string TotalConnectionL
 	    {
 		    get{return this.totalConnectionL;}
@@ -157,7 +157,7 @@ namespace TalviRix
 	    /// </summary>
 	    [XmlAttribute ("TotalConnectionR")]
         [DefaultValue(null)]
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         public string TotalConnectionR
 	    {
 		    get{return this.totalConnectionR;}

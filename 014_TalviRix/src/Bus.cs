@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-using NorritixInterface;
-using NORRITIX.Graphics;
-using NORRITIX.Engine.Configuration;
 
 namespace TalviRix
 {

@@ -26,7 +26,7 @@ namespace TalviRix
         /// </summary>
         [Alias("Base kV")]
         [XmlAttribute("BasekV")]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [DefaultValue(null)]
         public string BasekV { get => basekV; set => basekV = value; }
 

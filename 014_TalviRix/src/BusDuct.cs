@@ -125,10 +125,10 @@ namespace TalviRix
         }
 
         /// <summary>
-        /// EtapLengthUnit marks this length as being in feet. A value entered in another unit
+        /// NorritixLengthUnit marks this length as being in feet. A value entered in another unit
         /// should be converted before it is assigned, since the setter stores the text as given.
         /// </summary>
-        [EtapLengthUnit("ft"), DefaultValue((string)null), XmlAttribute("BusDuctLength")]
+        [NorritixLengthUnit("ft"), DefaultValue((string)null), XmlAttribute("BusDuctLength")]
         public string BusDuctLength
         {
             get

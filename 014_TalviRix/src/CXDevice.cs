@@ -78,9 +78,9 @@ namespace TalviRix {
 		/// </summary>
 		public virtual void CopyCXData(CXDevice other) {
 			ID = other.ID;
-			LordelinGUID = other.LordelinGUID;
+			OtiGUID = other.OtiGUID;
 			IID = other.IID;
-			LordelinSourceGUID = other.LordelinSourceGUID;
+			OtiSourceGUID = other.OtiSourceGUID;
 			LocX = other.LocX;
 			LocY = other.LocY;
 			LocB = other.LocB;

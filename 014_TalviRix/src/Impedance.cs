@@ -86,7 +86,7 @@ namespace TalviRix {
         /// with existing files.
         /// </summary>
         [XmlAttribute("KVbase")]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [DefaultValue(null)]
         [Alias("Base kV")]
         public string KVbase {
@@ -101,14 +101,14 @@ namespace TalviRix {
         [XmlAttribute("MVAbase")]
         [Alias("Base MVA")]
         [DefaultValue(null)]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         public string MVAbase {
             get { return mVAbase; }
             set { mVAbase = value; }
         }
 
         [DefaultValue(null)]
-        [EtapCurrentUnit("A")]
+        [NorritixCurrentUnit("A")]
         [XmlAttribute("Amps")]
         public string Amps {
             get { return amps; }
@@ -343,7 +343,7 @@ namespace TalviRix {
             set { phase = value; }
         }
 
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [DefaultValue(null)]
         [XmlAttribute("KV")]
         [Alias("Rated kV")]
@@ -381,7 +381,7 @@ namespace TalviRix {
         }
 
         [XmlAttribute("KVA")]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [DefaultValue(null)]
         public string KVA {
             get { return kVA; }
@@ -400,7 +400,7 @@ namespace TalviRix {
         /// zero-sequence values. They are separate attributes from the phase matrices, and nothing
         /// here derives one set from the other.
         /// </summary>
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         [Alias("Pos. R")]
         [XmlAttribute("RPos")]
         [DefaultValue(null)]
@@ -410,7 +410,7 @@ namespace TalviRix {
         }
 
         [XmlAttribute("RZero")]
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         [DefaultValue(null)]
         public string RZero {
             get { return rZero; }
@@ -419,7 +419,7 @@ namespace TalviRix {
 
         [Alias("Pos. X")]
         [XmlAttribute("XPos")]
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         [DefaultValue(null)]
         public string XPos {
             get { return xPos; }
@@ -428,7 +428,7 @@ namespace TalviRix {
 
         [DefaultValue(null)]
         [XmlAttribute("XZero")]
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         public string XZero {
             get { return xZero; }
             set { xZero = value; }
@@ -448,13 +448,13 @@ namespace TalviRix {
         [XmlAttribute("YPos")]
         [Alias("Pos. Y")]
         [DefaultValue(null)]
-        [EtapImpedanceUnit("Siemens")]
+        [NorritixImpedanceUnit("Siemens")]
         public string YPos {
             get { return yPos; }
             set { yPos = value; }
         }
 
-        [EtapImpedanceUnit("Siemens")]
+        [NorritixImpedanceUnit("Siemens")]
         [XmlAttribute("YZero")]
         [DefaultValue(null)]
         public string YZero {
@@ -467,7 +467,7 @@ namespace TalviRix {
         /// agree.
         /// </summary>
         [XmlAttribute("PerLengthUnit")]
-        [EtapLengthUnit("ft")]
+        [NorritixLengthUnit("ft")]
         [DefaultValue(null)]
         public string PerLengthUnit {
             get { return perLengthUnit; }

@@ -20,9 +20,8 @@ namespace TalviRix
 		public MGSet()
 		{
 			this.isLoad = true;
-			// The field is unsigned, hence the U suffix. The record is modelled with a single
-			// connection pin.
-			this.numOfPins = 1U;
+			// The record is modelled with a single connection pin.
+			this.numOfPins = 1;
 			// This is stored as the text "0", not left null. DefaultValue(null) on
 			// ValidEquipmentCable therefore does not match it, and a new record writes this
 			// attribute out.

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
-using NorritixDatabaseMapping;
 
 namespace TalviRix
 {

@@ -297,7 +297,7 @@ namespace TalviRix
         /// the C# property leaves the XML unchanged.
         /// </summary>
         [XmlAttribute("Class3MVA")]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [System.ComponentModel.DefaultValue(null)]
         public string Class3MVA
         {
@@ -315,7 +315,7 @@ namespace TalviRix
         /// only from XmlAttribute.
         /// </summary>
         [Alias("Pos Z")]
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("AnsiPosZ")]
         public string AnsiPosZ
@@ -330,11 +330,11 @@ namespace TalviRix
             }
         }
         /// <summary>
-        /// EtapNumericalUnit("") tags this value as a plain ratio with no unit.
+        /// NorritixNumericalUnit("") tags this value as a plain ratio with no unit.
         /// </summary>
         [XmlAttribute("AnsiPosXR")]
         [Alias("Pos X/R")]
-        [EtapNumericalUnit("")]
+        [NorritixNumericalUnit("")]
         [System.ComponentModel.DefaultValue(null)]
         public string AnsiPosXR
         {
@@ -349,7 +349,7 @@ namespace TalviRix
         }
         [XmlAttribute("AnsiZeroZ")]
         [Alias("Zero Z")]
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         public string AnsiZeroZ
         {
@@ -434,7 +434,7 @@ namespace TalviRix
         /// </summary>
         [Alias("Zero X/R")]
         [XmlAttribute("AnsiZeroXoverR")]
-        [EtapNumericalUnit("")]
+        [NorritixNumericalUnit("")]
         [System.ComponentModel.DefaultValue(null)]
         public string AnsiZeroXoverR
         {
@@ -688,7 +688,7 @@ namespace TalviRix
         /// the attribute.
         /// </summary>
         [System.ComponentModel.DefaultValue(null)]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [XmlAttribute("DeratedClass1MVA")]
         public string DeratedClass1MVA
         {
@@ -703,7 +703,7 @@ namespace TalviRix
         }
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("DeratedClass2MVA")]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         public string DeratedClass2MVA
         {
             get
@@ -715,7 +715,7 @@ namespace TalviRix
                 this.deratedClass2MVA = value;
             }
         }
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [XmlAttribute("DeratedClass3MVA")]
         [System.ComponentModel.DefaultValue(null)]
         public string DeratedClass3MVA
@@ -957,7 +957,7 @@ namespace TalviRix
         }
         [XmlAttribute("PosRoverX")]
         [System.ComponentModel.DefaultValue(null)]
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         public string PosRoverX
         {
             get
@@ -970,7 +970,7 @@ namespace TalviRix
             }
         }
         [XmlAttribute("PrimaryXoverR")]
-        [EtapNumericalUnit("")]
+        [NorritixNumericalUnit("")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimaryXoverR
         {
@@ -1452,7 +1452,7 @@ namespace TalviRix
                 this.secNumSteps = value;
             }
         }
-        [EtapNumericalUnit("")]
+        [NorritixNumericalUnit("")]
         [XmlAttribute("SecondaryXoverR")]
         [System.ComponentModel.DefaultValue(null)]
         public string SecondaryXoverR
@@ -1891,7 +1891,7 @@ namespace TalviRix
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("ZBaseMVA")]
         [Alias("ZBaseMVA")]
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         public string ZBaseMVA
         {
             get
@@ -2073,7 +2073,7 @@ namespace TalviRix
                 this.loadFactor = value;
             }
         }
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("PosR")]
         public string PosR
@@ -2088,7 +2088,7 @@ namespace TalviRix
             }
         }
         [XmlAttribute("PosX")]
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         public string PosX
         {
@@ -2101,7 +2101,7 @@ namespace TalviRix
                 this.posX = value;
             }
         }
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [XmlAttribute("ZeroR")]
         [System.ComponentModel.DefaultValue(null)]
         public string ZeroR
@@ -2119,7 +2119,7 @@ namespace TalviRix
         /// The grounding group is split into primary (Prim*) and secondary (Sec*) sides. Each side
         /// has its own amps, kV, kVA and ohm values with separate unit tags.
         /// </summary>
-        [EtapCurrentUnit("A")]
+        [NorritixCurrentUnit("A")]
         [XmlAttribute("PrimGroundingAmpers2")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimGroundingAmpers2
@@ -2134,7 +2134,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapImpedanceUnit("%")]
+        [NorritixImpedanceUnit("%")]
         [XmlAttribute("ZeroX")]
         public string ZeroX
         {
@@ -2297,9 +2297,9 @@ namespace TalviRix
             }
         }
         /// <summary>
-        /// Tagged kV through EtapVoltageUnit, so BIL is handled as a voltage value.
+        /// Tagged kV through NorritixVoltageUnit, so BIL is handled as a voltage value.
         /// </summary>
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [System.ComponentModel.DefaultValue(null)]
         [Alias("Impedence BIL Limit")]
         [XmlAttribute("BIL")]
@@ -2332,7 +2332,7 @@ namespace TalviRix
                 this.buried = value;
             }
         }
-        [EtapPowerUnit("kW")]
+        [NorritixPowerUnit("kW")]
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("CoreLoss")]
         public string CoreLoss
@@ -2350,7 +2350,7 @@ namespace TalviRix
         /// The trailing space in this alias is part of the label string. Label lookups that match
         /// exactly must include it.
         /// </summary>
-        [EtapPowerUnit("kW")]
+        [NorritixPowerUnit("kW")]
         [Alias("Neg. seq. noload core loss(kW) ")]
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("CoreLoss0")]
@@ -2761,7 +2761,7 @@ namespace TalviRix
             }
         }
         [XmlAttribute("PrimarykA")]
-        [EtapCurrentUnit("kA")]
+        [NorritixCurrentUnit("kA")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimarykA
         {
@@ -2798,7 +2798,7 @@ namespace TalviRix
         /// is enforced between min, max, step and operating tap.
         /// </summary>
         [Alias("Primary LTC")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         [XmlAttribute("PrimaryLTCOpTap")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimaryLTCOpTap
@@ -2871,7 +2871,7 @@ namespace TalviRix
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("PrimaryRegVolPercent")]
         [Alias("Primary Regulating % Voltage")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         public string PrimaryRegVolPercent
         {
             get
@@ -2884,7 +2884,7 @@ namespace TalviRix
             }
         }
         [Alias("Primary Step Size (% Tap)")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         [XmlAttribute("PrimaryStepPercentTap")]
         public string PrimaryStepPercentTap
@@ -2930,7 +2930,7 @@ namespace TalviRix
         }
         [XmlAttribute("PrimkV")]
         [Alias("Primary kV")]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimkV
         {
@@ -2974,7 +2974,7 @@ namespace TalviRix
         [System.ComponentModel.DefaultValue(null)]
         [Alias("Primary Fixed % Tap")]
         [XmlAttribute("PrimPercentTap")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         public string PrimPercentTap
         {
             get
@@ -3045,7 +3045,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapCurrentUnit("A")]
+        [NorritixCurrentUnit("A")]
         [XmlAttribute("SecGroundingAmpers1")]
         public string SecGroundingAmpers1
         {
@@ -3059,7 +3059,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [XmlAttribute("SecGroundingKV1")]
         public string SecGroundingKV1
         {
@@ -3073,7 +3073,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [XmlAttribute("SecGroundingKV2")]
         public string SecGroundingKV2
         {
@@ -3086,7 +3086,7 @@ namespace TalviRix
                 this.secGroundingKV2 = value;
             }
         }
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [XmlAttribute("SecGroundingKVA")]
         [System.ComponentModel.DefaultValue(null)]
         public string SecGroundingKVA
@@ -3101,7 +3101,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         [XmlAttribute("SecGroundingSecOhms")]
         public string SecGroundingSecOhms
         {
@@ -3129,7 +3129,7 @@ namespace TalviRix
             }
         }
         [Alias("Secondary kV")]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [XmlAttribute("SeckV")]
         [System.ComponentModel.DefaultValue(null)]
         public string SeckV
@@ -3186,7 +3186,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapCurrentUnit("kA")]
+        [NorritixCurrentUnit("kA")]
         [XmlAttribute("SecondarykA")]
         public string SecondarykA
         {
@@ -3220,7 +3220,7 @@ namespace TalviRix
         /// </summary>
         [Alias("Secondary LTC Operating Tap")]
         [XmlAttribute("SecondaryLTCOpTap")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         public string SecondaryLTCOpTap
         {
@@ -3319,7 +3319,7 @@ namespace TalviRix
         }
         [Alias("Secondary Fixed % Tap")]
         [XmlAttribute("SecPercentTap")]
-        [EtapVoltageUnit("%")]
+        [NorritixVoltageUnit("%")]
         [System.ComponentModel.DefaultValue(null)]
         public string SecPercentTap
         {
@@ -3540,7 +3540,7 @@ namespace TalviRix
                 this.primEarthingType = value;
             }
         }
-        [EtapCurrentUnit("A")]
+        [NorritixCurrentUnit("A")]
         [XmlAttribute("PrimGroundingAmpers1")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimGroundingAmpers1
@@ -3555,7 +3555,7 @@ namespace TalviRix
             }
         }
         [System.ComponentModel.DefaultValue(null)]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [XmlAttribute("PrimGroundingKV1")]
         public string PrimGroundingKV1
         {
@@ -3569,7 +3569,7 @@ namespace TalviRix
             }
         }
         [XmlAttribute("PrimGroundingKV2")]
-        [EtapVoltageUnit("kV")]
+        [NorritixVoltageUnit("kV")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimGroundingKV2
         {
@@ -3582,7 +3582,7 @@ namespace TalviRix
                 this.primGroundingKV2 = value;
             }
         }
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [XmlAttribute("PrimGroundingKVA")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimGroundingKVA
@@ -3596,7 +3596,7 @@ namespace TalviRix
                 this.primGroundingKVA = value;
             }
         }
-        [EtapImpedanceUnit("Ohm")]
+        [NorritixImpedanceUnit("Ohm")]
         [XmlAttribute("PrimGroundingSecOhms")]
         [System.ComponentModel.DefaultValue(null)]
         public string PrimGroundingSecOhms

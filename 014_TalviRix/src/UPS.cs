@@ -76,7 +76,7 @@ namespace TalviRix
         /// The "Ohm" unit only labels the value. Nothing here converts it or rejects a negative or
         /// non-numeric string.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("DcGroundR"), System.ComponentModel.DefaultValue(null), EtapImpedanceUnit("Ohm")]
+        [System.Xml.Serialization.XmlAttribute("DcGroundR"), System.ComponentModel.DefaultValue(null), NorritixImpedanceUnit("Ohm")]
         public string DcGroundR
         {
           get { return dcGroundR; }
@@ -106,7 +106,7 @@ namespace TalviRix
         /// property is harmless to stored files, but changing the attribute string stops existing
         /// values from being read.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("kVA"), System.ComponentModel.DefaultValue(null), EtapPowerUnit("kVA")]
+        [System.Xml.Serialization.XmlAttribute("kVA"), System.ComponentModel.DefaultValue(null), NorritixPowerUnit("kVA")]
         public string kVA
         {
           get { return kva; }
@@ -117,7 +117,7 @@ namespace TalviRix
         /// The attribute name is the text stored in the file, so it must match earlier files
         /// exactly, case included.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("kW"), System.ComponentModel.DefaultValue(null), EtapPowerUnit("kW")]
+        [System.Xml.Serialization.XmlAttribute("kW"), System.ComponentModel.DefaultValue(null), NorritixPowerUnit("kW")]
         public string kW
         {
           get { return kw; }
@@ -150,7 +150,7 @@ namespace TalviRix
         /// <summary>
         /// The unit here is volts, not kilovolts like InputkV and OutputkV.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("OutputVdc"), System.ComponentModel.DefaultValue(null), EtapVoltageUnit("V")]
+        [System.Xml.Serialization.XmlAttribute("OutputVdc"), System.ComponentModel.DefaultValue(null), NorritixVoltageUnit("V")]
         public string OutputVdc
         {
           get { return outputVdc; }
@@ -193,7 +193,7 @@ namespace TalviRix
         /// The unit attribute is metadata only. The stored string is not scaled or converted, so a
         /// value of "85" stays "85" whatever the unit says.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("OperatingPF"), System.ComponentModel.DefaultValue(null), EtapPowerFactorUnit("%")]
+        [System.Xml.Serialization.XmlAttribute("OperatingPF"), System.ComponentModel.DefaultValue(null), NorritixPowerFactorUnit("%")]
         public string OperatingPF
         {
           get { return operatingPF; }
@@ -204,7 +204,7 @@ namespace TalviRix
         /// This shares the "%" power factor unit with OperatingPF, but the two are stored as
         /// separate attributes and nothing here keeps them consistent.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("PercentPF"), System.ComponentModel.DefaultValue(null), EtapPowerFactorUnit("%")]
+        [System.Xml.Serialization.XmlAttribute("PercentPF"), System.ComponentModel.DefaultValue(null), NorritixPowerFactorUnit("%")]
         public string PercentPF
         {
           get { return percentPF; }
@@ -254,7 +254,7 @@ namespace TalviRix
         /// This uses the same "Ohm" unit as DcGroundR. The AC and DC earthing data are kept in
         /// separate attributes.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("AcGroundR"), System.ComponentModel.DefaultValue(null), EtapImpedanceUnit("Ohm")]
+        [System.Xml.Serialization.XmlAttribute("AcGroundR"), System.ComponentModel.DefaultValue(null), NorritixImpedanceUnit("Ohm")]
         public string AcGroundR
         {
           get { return acGroundR; }
@@ -326,7 +326,7 @@ namespace TalviRix
           set { bypassSwitch = value; }
         }
         string dcAmp;
-        [System.Xml.Serialization.XmlAttribute("DcAmp"), System.ComponentModel.DefaultValue(null), EtapCurrentUnit("A")]
+        [System.Xml.Serialization.XmlAttribute("DcAmp"), System.ComponentModel.DefaultValue(null), NorritixCurrentUnit("A")]
         public string DcAmp
         {
           get { return dcAmp; }
@@ -389,14 +389,14 @@ namespace TalviRix
         /// Even though this carries a current unit attribute, the unit is "%", so the value is
         /// relative, not in amperes like DcAmp.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("DcPercentIMax"), System.ComponentModel.DefaultValue(null), EtapCurrentUnit("%")]
+        [System.Xml.Serialization.XmlAttribute("DcPercentIMax"), System.ComponentModel.DefaultValue(null), NorritixCurrentUnit("%")]
         public string DcPercentIMax
         {
           get { return dcPercentIMax; }
           set { dcPercentIMax = value; }
         }
         string dcV;
-        [System.Xml.Serialization.XmlAttribute("DcV"), System.ComponentModel.DefaultValue(null), EtapVoltageUnit("V")]
+        [System.Xml.Serialization.XmlAttribute("DcV"), System.ComponentModel.DefaultValue(null), NorritixVoltageUnit("V")]
         public string DcV
         {
           get { return dcV; }
@@ -432,14 +432,14 @@ namespace TalviRix
         /// conversion between these must account for the factor of 1000, for example 0.48 kV equals
         /// 480 V.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("InputkV"), System.ComponentModel.DefaultValue(null), Alias("Input kV"), EtapVoltageUnit("kV")]
+        [System.Xml.Serialization.XmlAttribute("InputkV"), System.ComponentModel.DefaultValue(null), Alias("Input kV"), NorritixVoltageUnit("kV")]
         public string InputkV
         {
           get { return inputkV; }
           set { inputkV = value; }
         }
         string outputkV;
-        [System.Xml.Serialization.XmlAttribute("OutputkV"), System.ComponentModel.DefaultValue(null), Alias("Output kV"), EtapVoltageUnit("kV")]
+        [System.Xml.Serialization.XmlAttribute("OutputkV"), System.ComponentModel.DefaultValue(null), Alias("Output kV"), NorritixVoltageUnit("kV")]
         public string OutputkV
         {
           get { return outputkV; }

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using NorritixElements;
 
 using System.Xml.Serialization;
 using System.Xml;

@@ -159,7 +159,7 @@ namespace TalviRix
         /// The unit attribute tags KVA as a power value in kVA. The stored string itself is not
         /// scaled or validated.
         /// </summary>
-        [EtapPowerUnit("kVA")]
+        [NorritixPowerUnit("kVA")]
         [XmlAttribute("KVA")]
         [DefaultValue(null)]
         public string KVA

@@ -5,6 +5,7 @@ namespace GarneBex.Converts
     /// </summary>
     public enum BrowseOption : short
     {
-        XML
+        XML,
+        ETAPXML = XML
     }
 }

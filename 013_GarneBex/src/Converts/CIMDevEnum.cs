@@ -31,6 +31,11 @@ namespace GarneBex.Converts
         Junction,
         PowerTransformer,
         Jumper,
-        SynchronousMachine
+        SynchronousMachine,
+        // Other spellings of the same kinds.
+        none = NULL,
+        CIMTONorritixElementMap = ElementMapping,
+        BusbarSection = BusBarSection,
+        ShuntCompensator = ShuntCompesator
     }
 }

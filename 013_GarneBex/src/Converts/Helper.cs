@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using GarneBex.Converts;
 using GarneBex.Core;
-using GarneBex.DomainProfile;
 using GarneBex.Meas;
 using GarneBex.SCADA;
 using GarneBex.Wires;

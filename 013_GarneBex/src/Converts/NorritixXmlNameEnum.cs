@@ -13,6 +13,14 @@ namespace GarneBex.Converts
         DUMPSTERS,
         CONNECTIONS,
         CONNECT,
-        CXNETWORK
+        CXNETWORK,
+        invalid = NULL,
+        NorritixPowerStation = CXNETWORK + 1,
+        Info,
+        Config,
+        Protections,
+        Branch,
+        Record,
+        Summary
     }
 }

@@ -3,8 +3,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Schedule object that points back to the generating unit it belongs to.
     /// </summary>
-    public class OtiGenUnitOpSchedule
+    public class LordelinGenUnitOpSchedule
     {
-        public OtiGeneratingUnit GeneratingUnit;
+        public LordelinGeneratingUnit GeneratingUnit;
     }
 }

@@ -6,8 +6,8 @@ namespace GarneBex.Production
     /// Curve owned by one generating unit; the back reference lets the unit be reached from the
     /// curve.
     /// </summary>
-    public class OtiGrossToNetMWCurve: OtiCurve
+    public class LordelinGrossToNetMWCurve: LordelinCurve
     {
-        public OtiGeneratingUnit GeneratingUnit;
+        public LordelinGeneratingUnit GeneratingUnit;
     }
 }

@@ -6,12 +6,12 @@ namespace GarneBex.Production
     /// Curve for a thermal unit; the auxiliary power and efficiency fields are carried alongside
     /// the inherited curve data.
     /// </summary>
-    public class OtiHeatInputCurve: OtiCurve
+    public class LordelinHeatInputCurve: LordelinCurve
     {
         public ActivePower auxPowerOffset;
         public PU auxPowerMult;
         public PU heatInputEff;
         public bool netGrossMWFlag;
-        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+        public LordelinThermalGeneratingUnit ThermalGeneratingUnit;
     }
 }

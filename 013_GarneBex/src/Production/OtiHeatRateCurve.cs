@@ -5,9 +5,9 @@ namespace GarneBex.Production
     /// <summary>
     /// Curve owned by a thermal unit; the flag is kept as a plain bool.
     /// </summary>
-    public class OtiHeatRateCurve: OtiCurve
+    public class LordelinHeatRateCurve: LordelinCurve
     {
         public bool netGrossMWFlat;
-        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+        public LordelinThermalGeneratingUnit ThermalGeneratingUnit;
     }
 }

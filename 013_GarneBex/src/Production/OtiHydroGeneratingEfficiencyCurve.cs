@@ -6,8 +6,8 @@ namespace GarneBex.Production
     /// Efficiency curve that belongs to a single hydro unit, referenced back through
     /// HydroGeneratingUnit.
     /// </summary>
-    public class OtiHydroGeneratingEfficiencyCurve: OtiCurve
+    public class LordelinHydroGeneratingEfficiencyCurve: LordelinCurve
     {
-        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+        public LordelinHyrdoGeneratingUnit HydroGeneratingUnit;
     }
 }

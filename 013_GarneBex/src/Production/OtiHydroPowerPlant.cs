@@ -5,7 +5,7 @@ namespace GarneBex.Production
     /// <summary>
     /// Hydro plant with its ratings, its contained units and pumps, and two reservoir links.
     /// </summary>
-    public class OtiHydroPowerPlant: OtiPowerSystemResource
+    public class LordelinHydroPowerPlant: LordelinPowerSystemResource
     {
         public Seconds dischargeTravelDelay;
         public double plantDischargeCapacity;
@@ -13,13 +13,13 @@ namespace GarneBex.Production
         public ActivePower plantMWPumpRating;
         public double plantRatedHead;
 
-        public OtiHyrdoGeneratingUnit[] Contain_HydroGeneratingUnits;
-        public OtiHydroPump[] Contain_HydroPumps;
+        public LordelinHyrdoGeneratingUnit[] Contain_HydroGeneratingUnits;
+        public LordelinHydroPump[] Contain_HydroPumps;
         /// <summary>
         /// Reservoir and GenSourcePumpDischarge are separate references and may point to the same
         /// reservoir or different ones.
         /// </summary>
-        public OtiReservoir Reservoir;
-        public OtiReservoir GenSourcePumpDischarge;
+        public LordelinReservoir Reservoir;
+        public LordelinReservoir GenSourcePumpDischarge;
     }
 }

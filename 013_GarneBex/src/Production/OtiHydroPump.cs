@@ -6,7 +6,7 @@ namespace GarneBex.Production
     /// <summary>
     /// Pump driven by a synchronous machine and grouped under a hydro plant.
     /// </summary>
-    public class OtiHydroPump: OtiPowerSystemResource
+    public class LordelinHydroPump: LordelinPowerSystemResource
     {
         public double pumpDischAtMaxHead;
         public double pumpDischAtMinHead;
@@ -17,9 +17,9 @@ namespace GarneBex.Production
         /// <summary>
         /// Every link is null after construction until a mapper sets it.
         /// </summary>
-        public OtiHydroPumpOpSchedule HydroPumpOpSchedule;
-        public OtiSynchronousMachine DrivenBy_SynchronousMachine;
-        public OtiHydroPowerPlant MemberOf_HydroPowerPlant;
+        public LordelinHydroPumpOpSchedule HydroPumpOpSchedule;
+        public LordelinSynchronousMachine DrivenBy_SynchronousMachine;
+        public LordelinHydroPowerPlant MemberOf_HydroPowerPlant;
 
     }
 }

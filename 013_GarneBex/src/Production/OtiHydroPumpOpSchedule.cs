@@ -3,8 +3,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Schedule that points back to its pump.
     /// </summary>
-    public class OtiHydroPumpOpSchedule
+    public class LordelinHydroPumpOpSchedule
     {
-        public OtiHydroPump HydroPump;
+        public LordelinHydroPump HydroPump;
     }
 }

@@ -8,7 +8,7 @@ namespace GarneBex.Production
     /// Hydro unit that adds water cost, loss curves and its owning plant to the generating unit
     /// base.
     /// </summary>
-    public class OtiHyrdoGeneratingUnit : OtiGeneratingUnit
+    public class LordelinHyrdoGeneratingUnit : LordelinGeneratingUnit
     {
         public double hydroUnitWaterCost;
 
@@ -16,9 +16,9 @@ namespace GarneBex.Production
         /// <summary>
         /// Arrays stay null until assigned, so readers must check for null before iterating.
         /// </summary>
-        public OtiHydroGeneratingEfficiencyCurve[] HydroGenerating;
-        public OtiPenstockLossCurve PenstockLossCurve;
-        public OtiTailbayLossCurve[] TailBayLossCurve;
-        public OtiHydroPowerPlant MemberOf_HydroPowerPlant;
+        public LordelinHydroGeneratingEfficiencyCurve[] HydroGenerating;
+        public LordelinPenstockLossCurve PenstockLossCurve;
+        public LordelinTailbayLossCurve[] TailBayLossCurve;
+        public LordelinHydroPowerPlant MemberOf_HydroPowerPlant;
     }
 }

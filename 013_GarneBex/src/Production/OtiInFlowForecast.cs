@@ -6,8 +6,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Forecast that points back to the reservoir it describes.
     /// </summary>
-    public class OtiInFlowForecast
+    public class LordelinInFlowForecast
     {
-        public OtiReservoir Reservoir;
+        public LordelinReservoir Reservoir;
     }
 }

@@ -5,9 +5,9 @@ namespace GarneBex.Production
     /// <summary>
     /// Incremental heat rate curve that belongs to one thermal unit.
     /// </summary>
-    public class OtiIncrementalHeatRateCurve: OtiCurve
+    public class LordelinIncrementalHeatRateCurve: LordelinCurve
     {
         public bool netGrossMWFlag;
-        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+        public LordelinThermalGeneratingUnit ThermalGeneratingUnit;
     }
 }

@@ -5,8 +5,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Curve relating level to volume for a single reservoir.
     /// </summary>
-    public class OtiLevelVsVolumeCurve : OtiCurve
+    public class LordelinLevelVsVolumeCurve : LordelinCurve
     {
-        public OtiReservoir Reservoir;
+        public LordelinReservoir Reservoir;
     }
 }

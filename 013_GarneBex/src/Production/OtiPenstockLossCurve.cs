@@ -5,8 +5,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Penstock loss curve that belongs to one hydro unit.
     /// </summary>
-    public class OtiPenstockLossCurve: OtiCurve
+    public class LordelinPenstockLossCurve: LordelinCurve
     {
-        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+        public LordelinHyrdoGeneratingUnit HydroGeneratingUnit;
     }
 }

@@ -5,7 +5,7 @@ namespace GarneBex.Production
     /// <summary>
     /// Reservoir that links plants, curves, schedules and other reservoirs.
     /// </summary>
-    public class OtiReservoir: OtiPowerSystemResource
+    public class LordelinReservoir: LordelinPowerSystemResource
     {
         public double energyStorageRating;
         public string riverOutletWorks;
@@ -18,16 +18,16 @@ namespace GarneBex.Production
         /// <summary>
         /// Both plant arrays and SpillsInto are null until assigned.
         /// </summary>
-        public OtiHydroPowerPlant[] HydroPowerPlants;
-        public OtiHydroPowerPlant[] UpstreamFrom; 
-        public OtiLevelVsVolumeCurve[] LevelVsVolumeCurve;
-        public OtiTargetLevelSchedule TargetLevelSchedule;
-        public OtiInFlowForecast[] InflowForecast;
+        public LordelinHydroPowerPlant[] HydroPowerPlants;
+        public LordelinHydroPowerPlant[] UpstreamFrom; 
+        public LordelinLevelVsVolumeCurve[] LevelVsVolumeCurve;
+        public LordelinTargetLevelSchedule TargetLevelSchedule;
+        public LordelinInFlowForecast[] InflowForecast;
         /// <summary>
         /// SpillsInto and SpillsFrom chain reservoirs, so walking them can revisit a reservoir if
         /// the data forms a loop.
         /// </summary>
-        public OtiReservoir[] SpillsInto;
-        public OtiReservoir SpillsFrom;
+        public LordelinReservoir[] SpillsInto;
+        public LordelinReservoir SpillsFrom;
     }
 }

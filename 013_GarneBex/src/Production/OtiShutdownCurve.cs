@@ -5,9 +5,9 @@ namespace GarneBex.Production
     /// <summary>
     /// Shutdown curve that belongs to a thermal unit.
     /// </summary>
-    public class OtiShutdownCurve: OtiCurve
+    public class LordelinShutdownCurve: LordelinCurve
     {
         public AbsoluteDateTime shutdownDate;
-        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+        public LordelinThermalGeneratingUnit ThermalGeneratingUnit;
     }
 }

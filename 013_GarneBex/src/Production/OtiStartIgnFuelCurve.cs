@@ -5,8 +5,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Ignition fuel curve owned by a startup model.
     /// </summary>
-    public class OtiStartIgnFuelCurve: OtiCurve
+    public class LordelinStartIgnFuelCurve: LordelinCurve
     {
-        public OtiStartupModel StartupModel;
+        public LordelinStartupModel StartupModel;
     }
 }

@@ -6,8 +6,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Main fuel curve owned by a startup model.
     /// </summary>
-    public class OtiStartMainFuelCurve: OtiCurve
+    public class LordelinStartMainFuelCurve: LordelinCurve
     {
-        public OtiStartupModel StartupModel;
+        public LordelinStartupModel StartupModel;
     }
 }

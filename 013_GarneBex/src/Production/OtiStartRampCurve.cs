@@ -6,9 +6,9 @@ namespace GarneBex.Production
     /// <summary>
     /// Ramp curve owned by a startup model, with a hot standby ramp rate.
     /// </summary>
-    public class OtiStartRampCurve: OtiCurve
+    public class LordelinStartRampCurve: LordelinCurve
     {
         public PowerROCPerMin hotStandbyRamp;
-        public OtiStartupModel StartupModel;
+        public LordelinStartupModel StartupModel;
     }
 }

@@ -6,16 +6,16 @@ namespace GarneBex.Production
     /// <summary>
     /// Startup model whose three curves each point back to this model.
     /// </summary>
-    public class OtiStartupModel: OtiIdentifiedObject
+    public class LordelinStartupModel: LordelinIdentifiedObject
     {
         public AbsoluteDateTime startupDate;
         public ActivePower stbyAuxPowerMW;
         /// <summary>
         /// These references and ThermalGeneratingUnit start as null.
         /// </summary>
-        public OtiStartIgnFuelCurve StartIgnFuelCurve;
-        public OtiStartMainFuelCurve StartMainFuelCurve;
-        public OtiStartRampCurve StartRampCurve;
-        public OtiThermalGeneratingUnit ThermalGeneratingUnit;
+        public LordelinStartIgnFuelCurve StartIgnFuelCurve;
+        public LordelinStartMainFuelCurve StartMainFuelCurve;
+        public LordelinStartRampCurve StartRampCurve;
+        public LordelinThermalGeneratingUnit ThermalGeneratingUnit;
     }
 }

@@ -3,8 +3,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Schedule that points back to its cogeneration plant.
     /// </summary>
-    public class OtiSteamSendoutSchedule
+    public class LordelinSteamSendoutSchedule
     {
-        public OtiCogenerationPlant CogenerationPlant;
+        public LordelinCogenerationPlant CogenerationPlant;
     }
 }

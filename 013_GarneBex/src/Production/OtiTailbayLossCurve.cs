@@ -7,8 +7,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Tailbay loss curve that belongs to a single hydro unit.
     /// </summary>
-    public class OtiTailbayLossCurve: OtiCurve
+    public class LordelinTailbayLossCurve: LordelinCurve
     {
-        public OtiHyrdoGeneratingUnit HydroGeneratingUnit;
+        public LordelinHyrdoGeneratingUnit HydroGeneratingUnit;
     }
 }

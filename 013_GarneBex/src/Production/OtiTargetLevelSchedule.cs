@@ -6,8 +6,8 @@ namespace GarneBex.Production
     /// <summary>
     /// Schedule that points back to its reservoir.
     /// </summary>
-    public class OtiTargetLevelSchedule
+    public class LordelinTargetLevelSchedule
     {
-        public OtiReservoir Reservoir;
+        public LordelinReservoir Reservoir;
     }
 }

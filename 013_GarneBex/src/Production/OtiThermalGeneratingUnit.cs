@@ -8,28 +8,28 @@ namespace GarneBex.Production
     /// Thermal unit that adds emission, fuel and performance curves, plus optional membership in
     /// plant types.
     /// </summary>
-    public class OtiThermalGeneratingUnit: OtiGeneratingUnit
+    public class LordelinThermalGeneratingUnit: LordelinGeneratingUnit
     {
 
         /// <summary>
         /// Every array and reference starts as null and is assigned only by the code that builds
         /// the model.
         /// </summary>
-        public OtiEmissionAccount[] EmmissionAccounts;
-        public OtiEmissionCurve[] EmissionCurves;
-        public OtiFossilFuel[] FossilFuels;
-        public OtiFuelAllocationSchedule[] FuelAllocationSchedules;
-        public OtiHeatInputCurve HeatInputCurve;
-        public OtiHeatRateCurve HeatRateCurve;
-        public OtiIncrementalHeatRateCurve IncrementalHeatRateCurve;
-        public OtiShutdownCurve ShutdownCurve;
-        public OtiStartupModel StartupModel;
+        public LordelinEmissionAccount[] EmmissionAccounts;
+        public LordelinEmissionCurve[] EmissionCurves;
+        public LordelinFossilFuel[] FossilFuels;
+        public LordelinFuelAllocationSchedule[] FuelAllocationSchedules;
+        public LordelinHeatInputCurve HeatInputCurve;
+        public LordelinHeatRateCurve HeatRateCurve;
+        public LordelinIncrementalHeatRateCurve IncrementalHeatRateCurve;
+        public LordelinShutdownCurve ShutdownCurve;
+        public LordelinStartupModel StartupModel;
 
         /// <summary>
         /// Each plant membership is independent, so any of them may be set or left null.
         /// </summary>
-        public OtiCAESPlant MemberOf_CAESPlant;
-        public OtiCogenerationPlant MemberOf_CogenerationPlant;
-        public OtiCombinedCyclePlant MemberOf_CombinedCyclePlant;
+        public LordelinCAESPlant MemberOf_CAESPlant;
+        public LordelinCogenerationPlant MemberOf_CogenerationPlant;
+        public LordelinCombinedCyclePlant MemberOf_CombinedCyclePlant;
     }
 }

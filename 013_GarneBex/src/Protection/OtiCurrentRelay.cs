@@ -3,7 +3,7 @@ namespace GarneBex.Protection
     /// <summary>
     /// Relay with three current limit and time delay pairs, indexed 1 to 3.
     /// </summary>
-    public class OtiCurrentRelay : OtiProtectionEquipment
+    public class LordelinCurrentRelay : LordelinProtectionEquipment
     {
         public CurrentFlow currentLimit1;
         public CurrentFlow currentLimit2;

@@ -7,7 +7,7 @@ namespace GarneBex.Protection
     /// Base for protection devices; it holds timing, limits and links to the equipment and breakers
     /// involved.
     /// </summary>
-    public class OtiProtectionEquipment: OtiEquipment
+    public class LordelinProtectionEquipment: LordelinEquipment
     {
         public Seconds  relayDelayTime;
 
@@ -17,11 +17,11 @@ namespace GarneBex.Protection
         public bool powerDirectionFlag;
 
         /// <summary>
-        /// Operates_Breakers mirrors OperatedBy_ProtectionEquipments on OtiProtectedSwitch, and
+        /// Operates_Breakers mirrors OperatedBy_ProtectionEquipments on LordelinProtectedSwitch, and
         /// both ends must be set by hand.
         /// </summary>
-        public OtiConductingEquipment[] ConductingEquipments;
-        public OtiProtectedSwitch[] Operates_Breakers;
-        public OtiUnit Unit;
+        public LordelinConductingEquipment[] ConductingEquipments;
+        public LordelinProtectedSwitch[] Operates_Breakers;
+        public LordelinUnit Unit;
     }
 }

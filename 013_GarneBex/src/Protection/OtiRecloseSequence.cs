@@ -7,11 +7,11 @@ namespace GarneBex.Protection
     /// <summary>
     /// One step in the reclose sequence of a breaker, ordered by recloseStep.
     /// </summary>
-    public class OtiRecloseSequence : OtiIdentifiedObject
+    public class LordelinRecloseSequence : LordelinIdentifiedObject
     {
         public Seconds recloseDelay;
         public int recloseStep;
 
-        public OtiProtectedSwitch Breaker;
+        public LordelinProtectedSwitch Breaker;
     }
 }

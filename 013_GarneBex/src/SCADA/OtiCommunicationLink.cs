@@ -3,10 +3,10 @@ using GarneBex.Core;
 namespace GarneBex.SCADA
 {
     /// <summary>
-    /// Link that contains remote units, mirrored by OtiRemoteUnit.MemberOf_CommunicationLinks.
+    /// Link that contains remote units, mirrored by LordelinRemoteUnit.MemberOf_CommunicationLinks.
     /// </summary>
-    public class OtiCommunicationLink:OtiPowerSystemResource
+    public class LordelinCommunicationLink:LordelinPowerSystemResource
     {
-        public OtiRemoteUnit[] Contain_RemoteUnits;
+        public LordelinRemoteUnit[] Contain_RemoteUnits;
     }
 }

@@ -5,9 +5,9 @@ namespace GarneBex.SCADA
     /// <summary>
     /// Point that belongs to one remote unit.
     /// </summary>
-    public class OtiRemotePoint: OtiIdentifiedObject
+    public class LordelinRemotePoint: LordelinIdentifiedObject
     {
        
-        public OtiRemoteUnit MemberOf_RemoteUnit;
+        public LordelinRemoteUnit MemberOf_RemoteUnit;
     }
 }

@@ -3,7 +3,7 @@ namespace GarneBex.SCADA
     /// <summary>
     /// Sensor point holding range, scan rate, deadband and the measurement value it feeds.
     /// </summary>
-    public class OtiRemoteSource : OtiRemotePoint
+    public class LordelinRemoteSource : LordelinRemotePoint
     {
         public NumericType sensorMaximum;
         public NumericType sensorMinimum;
@@ -11,7 +11,7 @@ namespace GarneBex.SCADA
         public Seconds scanInterval;
         public NumericType deadband;
 
-        public GarneBex.Meas.OtiMeasurementValue MeasurementValue;
+        public GarneBex.Meas.LordelinMeasurementValue MeasurementValue;
        
     }
 }

@@ -5,11 +5,11 @@ namespace GarneBex.SCADA
     /// <summary>
     /// Remote unit that can belong to several links and contain several points.
     /// </summary>
-    public class OtiRemoteUnit: OtiPowerSystemResource
+    public class LordelinRemoteUnit: LordelinPowerSystemResource
     {
         public RemoteUnitType remoteUnitType;
 
-        public OtiCommunicationLink[] MemberOf_CommunicationLinks;
-        public OtiRemotePoint[] Containts_RemotePoints;
+        public LordelinCommunicationLink[] MemberOf_CommunicationLinks;
+        public LordelinRemotePoint[] Containts_RemotePoints;
     }
 }

@@ -5,11 +5,11 @@ namespace GarneBex.Topology
     /// <summary>
     /// Node joining terminals, placed in one equipment container.
     /// </summary>
-    public class OtiConnectivityNode: OtiIdentifiedObject
+    public class LordelinConnectivityNode: LordelinIdentifiedObject
     {
        
          
-        public OtiTerminal[] Terminals;
-        public OtiEquipmentContainer MemberOf_EquipmentContainer;
+        public LordelinTerminal[] Terminals;
+        public LordelinEquipmentContainer MemberOf_EquipmentContainer;
     }
 }

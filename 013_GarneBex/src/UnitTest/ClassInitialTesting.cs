@@ -47,7 +47,7 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Generation.OtiGenerationVersion oti = new GarneBex.Generation.OtiGenerationVersion();
+                GarneBex.Generation.LordelinGenerationVersion oti = new GarneBex.Generation.LordelinGenerationVersion();
 
             }
             catch
@@ -64,40 +64,40 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Production.OtiAccountBalance accountbalance = new GarneBex.Production.OtiAccountBalance();
-                GarneBex.Production.OtiAirCompressor aircompressor = new GarneBex.Production.OtiAirCompressor();
-                GarneBex.Production.OtiCAESPlant caesplant = new GarneBex.Production.OtiCAESPlant();
-                GarneBex.Production.OtiCogenerationPlant cogenerationplane = new GarneBex.Production.OtiCogenerationPlant();
-                GarneBex.Production.OtiCombinedCyclePlant combinedcycleplant = new GarneBex.Production.OtiCombinedCyclePlant();
-                GarneBex.Production.OtiEmissionAccount emissionccount = new GarneBex.Production.OtiEmissionAccount();
-                GarneBex.Production.OtiEmissionCurve emissioncurve = new GarneBex.Production.OtiEmissionCurve();
-                GarneBex.Production.OtiFossilFuel fossilfuel = new GarneBex.Production.OtiFossilFuel();
-                GarneBex.Production.OtiFuelAllocationSchedule fuelallocationschedule = new GarneBex.Production.OtiFuelAllocationSchedule();
-                GarneBex.Production.OtiGeneratingUnit generatingunit = new GarneBex.Production.OtiGeneratingUnit();
-                GarneBex.Production.OtiGenUnitOpCostCurve genunitopcostcurve = new GarneBex.Production.OtiGenUnitOpCostCurve();
-                GarneBex.Production.OtiGenUnitOpSchedule genunitopschedule = new GarneBex.Production.OtiGenUnitOpSchedule();
-                GarneBex.Production.OtiGrossToNetMWCurve grosstonetmwcurve = new GarneBex.Production.OtiGrossToNetMWCurve();
-                GarneBex.Production.OtiHeatInputCurve heatinputcurve = new GarneBex.Production.OtiHeatInputCurve();
-                GarneBex.Production.OtiHeatRateCurve heatratecurve = new GarneBex.Production.OtiHeatRateCurve();
-                GarneBex.Production.OtiHydroGeneratingEfficiencyCurve hydrogeneratingefficiencycurve = new GarneBex.Production.OtiHydroGeneratingEfficiencyCurve();
-                GarneBex.Production.OtiHydroPowerPlant hydropowerplant = new GarneBex.Production.OtiHydroPowerPlant();
-                GarneBex.Production.OtiHydroPump hydropump = new GarneBex.Production.OtiHydroPump();
-                GarneBex.Production.OtiHydroPumpOpSchedule hydropumpopschedule = new GarneBex.Production.OtiHydroPumpOpSchedule();
-                GarneBex.Production.OtiHyrdoGeneratingUnit hydrogeneratingunit = new GarneBex.Production.OtiHyrdoGeneratingUnit();
-                GarneBex.Production.OtiIncrementalHeatRateCurve incremencalheatratecurve = new GarneBex.Production.OtiIncrementalHeatRateCurve();
-                GarneBex.Production.OtiInFlowForecast inflowforecast = new GarneBex.Production.OtiInFlowForecast();
-                GarneBex.Production.OtiLevelVsVolumeCurve levelvsvolumecurve = new GarneBex.Production.OtiLevelVsVolumeCurve();
-                GarneBex.Production.OtiPenstockLossCurve penstocklosscurve = new GarneBex.Production.OtiPenstockLossCurve();
-                GarneBex.Production.OtiReservoir reservoir = new GarneBex.Production.OtiReservoir();
-                GarneBex.Production.OtiShutdownCurve shutdowncurve = new GarneBex.Production.OtiShutdownCurve();
-                GarneBex.Production.OtiStartIgnFuelCurve startignfuelcurve = new GarneBex.Production.OtiStartIgnFuelCurve();
-                GarneBex.Production.OtiStartMainFuelCurve startmainfuelcurve = new GarneBex.Production.OtiStartMainFuelCurve();
-                GarneBex.Production.OtiStartRampCurve startrampcurve = new GarneBex.Production.OtiStartRampCurve();
-                GarneBex.Production.OtiStartupModel startupmodel = new GarneBex.Production.OtiStartupModel();
-                GarneBex.Production.OtiSteamSendoutSchedule steamsendoutschedule = new GarneBex.Production.OtiSteamSendoutSchedule();
-                GarneBex.Production.OtiTailbayLossCurve tailbaylosscurve = new GarneBex.Production.OtiTailbayLossCurve();
-                GarneBex.Production.OtiTargetLevelSchedule targetlevelschedule = new GarneBex.Production.OtiTargetLevelSchedule();
-                GarneBex.Production.OtiThermalGeneratingUnit thermalgeneratingunit = new GarneBex.Production.OtiThermalGeneratingUnit();
+                GarneBex.Production.LordelinAccountBalance accountbalance = new GarneBex.Production.LordelinAccountBalance();
+                GarneBex.Production.LordelinAirCompressor aircompressor = new GarneBex.Production.LordelinAirCompressor();
+                GarneBex.Production.LordelinCAESPlant caesplant = new GarneBex.Production.LordelinCAESPlant();
+                GarneBex.Production.LordelinCogenerationPlant cogenerationplane = new GarneBex.Production.LordelinCogenerationPlant();
+                GarneBex.Production.LordelinCombinedCyclePlant combinedcycleplant = new GarneBex.Production.LordelinCombinedCyclePlant();
+                GarneBex.Production.LordelinEmissionAccount emissionccount = new GarneBex.Production.LordelinEmissionAccount();
+                GarneBex.Production.LordelinEmissionCurve emissioncurve = new GarneBex.Production.LordelinEmissionCurve();
+                GarneBex.Production.LordelinFossilFuel fossilfuel = new GarneBex.Production.LordelinFossilFuel();
+                GarneBex.Production.LordelinFuelAllocationSchedule fuelallocationschedule = new GarneBex.Production.LordelinFuelAllocationSchedule();
+                GarneBex.Production.LordelinGeneratingUnit generatingunit = new GarneBex.Production.LordelinGeneratingUnit();
+                GarneBex.Production.LordelinGenUnitOpCostCurve genunitopcostcurve = new GarneBex.Production.LordelinGenUnitOpCostCurve();
+                GarneBex.Production.LordelinGenUnitOpSchedule genunitopschedule = new GarneBex.Production.LordelinGenUnitOpSchedule();
+                GarneBex.Production.LordelinGrossToNetMWCurve grosstonetmwcurve = new GarneBex.Production.LordelinGrossToNetMWCurve();
+                GarneBex.Production.LordelinHeatInputCurve heatinputcurve = new GarneBex.Production.LordelinHeatInputCurve();
+                GarneBex.Production.LordelinHeatRateCurve heatratecurve = new GarneBex.Production.LordelinHeatRateCurve();
+                GarneBex.Production.LordelinHydroGeneratingEfficiencyCurve hydrogeneratingefficiencycurve = new GarneBex.Production.LordelinHydroGeneratingEfficiencyCurve();
+                GarneBex.Production.LordelinHydroPowerPlant hydropowerplant = new GarneBex.Production.LordelinHydroPowerPlant();
+                GarneBex.Production.LordelinHydroPump hydropump = new GarneBex.Production.LordelinHydroPump();
+                GarneBex.Production.LordelinHydroPumpOpSchedule hydropumpopschedule = new GarneBex.Production.LordelinHydroPumpOpSchedule();
+                GarneBex.Production.LordelinHyrdoGeneratingUnit hydrogeneratingunit = new GarneBex.Production.LordelinHyrdoGeneratingUnit();
+                GarneBex.Production.LordelinIncrementalHeatRateCurve incremencalheatratecurve = new GarneBex.Production.LordelinIncrementalHeatRateCurve();
+                GarneBex.Production.LordelinInFlowForecast inflowforecast = new GarneBex.Production.LordelinInFlowForecast();
+                GarneBex.Production.LordelinLevelVsVolumeCurve levelvsvolumecurve = new GarneBex.Production.LordelinLevelVsVolumeCurve();
+                GarneBex.Production.LordelinPenstockLossCurve penstocklosscurve = new GarneBex.Production.LordelinPenstockLossCurve();
+                GarneBex.Production.LordelinReservoir reservoir = new GarneBex.Production.LordelinReservoir();
+                GarneBex.Production.LordelinShutdownCurve shutdowncurve = new GarneBex.Production.LordelinShutdownCurve();
+                GarneBex.Production.LordelinStartIgnFuelCurve startignfuelcurve = new GarneBex.Production.LordelinStartIgnFuelCurve();
+                GarneBex.Production.LordelinStartMainFuelCurve startmainfuelcurve = new GarneBex.Production.LordelinStartMainFuelCurve();
+                GarneBex.Production.LordelinStartRampCurve startrampcurve = new GarneBex.Production.LordelinStartRampCurve();
+                GarneBex.Production.LordelinStartupModel startupmodel = new GarneBex.Production.LordelinStartupModel();
+                GarneBex.Production.LordelinSteamSendoutSchedule steamsendoutschedule = new GarneBex.Production.LordelinSteamSendoutSchedule();
+                GarneBex.Production.LordelinTailbayLossCurve tailbaylosscurve = new GarneBex.Production.LordelinTailbayLossCurve();
+                GarneBex.Production.LordelinTargetLevelSchedule targetlevelschedule = new GarneBex.Production.LordelinTargetLevelSchedule();
+                GarneBex.Production.LordelinThermalGeneratingUnit thermalgeneratingunit = new GarneBex.Production.LordelinThermalGeneratingUnit();
                 
 
             }
@@ -110,16 +110,16 @@ namespace GarneBex.UnitTest
         }       
 
         /// <summary>
-        /// Constructs the protection classes; OtiCurrentRelay also runs the OtiProtectionEquipment
+        /// Constructs the protection classes; LordelinCurrentRelay also runs the LordelinProtectionEquipment
         /// constructor.
         /// </summary>
         public void ProtectionInit()
         {
             try
             {
-                GarneBex.Protection.OtiCurrentRelay currentrelay = new GarneBex.Protection.OtiCurrentRelay();
-                GarneBex.Protection.OtiProtectionEquipment protectionequipment = new GarneBex.Protection.OtiProtectionEquipment();
-                GarneBex.Protection.OtiRecloseSequence recloserequence = new GarneBex.Protection.OtiRecloseSequence();
+                GarneBex.Protection.LordelinCurrentRelay currentrelay = new GarneBex.Protection.LordelinCurrentRelay();
+                GarneBex.Protection.LordelinProtectionEquipment protectionequipment = new GarneBex.Protection.LordelinProtectionEquipment();
+                GarneBex.Protection.LordelinRecloseSequence recloserequence = new GarneBex.Protection.LordelinRecloseSequence();
              }
             catch
             {
@@ -128,17 +128,17 @@ namespace GarneBex.UnitTest
         }        
 
         /// <summary>
-        /// Constructs the SCADA classes, including the abstract-looking base OtiRemotePoint.
+        /// Constructs the SCADA classes, including the abstract-looking base LordelinRemotePoint.
         /// </summary>
         public void SCADAInit()
         {
             try
             {
-                GarneBex.SCADA.OtiCommunicationLink communicationlink = new GarneBex.SCADA.OtiCommunicationLink();
-                GarneBex.SCADA.OtiRemoteControl remotecontrol = new GarneBex.SCADA.OtiRemoteControl();
-                GarneBex.SCADA.OtiRemotePoint remotepoint = new GarneBex.SCADA.OtiRemotePoint();
-                GarneBex.SCADA.OtiRemoteSource remotesource = new GarneBex.SCADA.OtiRemoteSource();
-                GarneBex.SCADA.OtiRemoteUnit remoteunit = new GarneBex.SCADA.OtiRemoteUnit();
+                GarneBex.SCADA.LordelinCommunicationLink communicationlink = new GarneBex.SCADA.LordelinCommunicationLink();
+                GarneBex.SCADA.LordelinRemoteControl remotecontrol = new GarneBex.SCADA.LordelinRemoteControl();
+                GarneBex.SCADA.LordelinRemotePoint remotepoint = new GarneBex.SCADA.LordelinRemotePoint();
+                GarneBex.SCADA.LordelinRemoteSource remotesource = new GarneBex.SCADA.LordelinRemoteSource();
+                GarneBex.SCADA.LordelinRemoteUnit remoteunit = new GarneBex.SCADA.LordelinRemoteUnit();
                 GarneBex.SCADA.ObdeNiaVersion scadaversion = new GarneBex.SCADA.ObdeNiaVersion();
  
 
@@ -156,7 +156,7 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Topology.OtiConnectivityNode conectivitynode = new GarneBex.Topology.OtiConnectivityNode();
+                GarneBex.Topology.LordelinConnectivityNode conectivitynode = new GarneBex.Topology.LordelinConnectivityNode();
             }
             catch
             {
@@ -173,10 +173,10 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Outage.OtiClearanceTag clearancetag = new GarneBex.Outage.OtiClearanceTag();
-                GarneBex.Outage.OtiOutageSchedule outageschedule = new GarneBex.Outage.OtiOutageSchedule();
-                GarneBex.Outage.OtiOutageVersion outageversion = new GarneBex.Outage.OtiOutageVersion();
-                GarneBex.Outage.OtiSwitchingOperation switchingoperation = new GarneBex.Outage.OtiSwitchingOperation();
+                GarneBex.Outage.LordelinClearanceTag clearancetag = new GarneBex.Outage.LordelinClearanceTag();
+                GarneBex.Outage.LordelinOutageSchedule outageschedule = new GarneBex.Outage.LordelinOutageSchedule();
+                GarneBex.Outage.LordelinOutageVersion outageversion = new GarneBex.Outage.LordelinOutageVersion();
+                GarneBex.Outage.LordelinSwitchingOperation switchingoperation = new GarneBex.Outage.LordelinSwitchingOperation();
  
             }
             catch
@@ -194,33 +194,33 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Meas.OtiAccumulator accumulator = new GarneBex.Meas.OtiAccumulator();
-                GarneBex.Meas.OtiAccumulatorLimit accumulatorlimit = new GarneBex.Meas.OtiAccumulatorLimit();
-                GarneBex.Meas.OtiAccumulatorLimitSet accumulatorlimitset = new GarneBex.Meas.OtiAccumulatorLimitSet();
-                GarneBex.Meas.OtiAccumulatorValue accumulatorvalue = new GarneBex.Meas.OtiAccumulatorValue();
-                GarneBex.Meas.OtiAnalog analog = new GarneBex.Meas.OtiAnalog();
-                GarneBex.Meas.OtiAnalogLimit analoglimit = new GarneBex.Meas.OtiAnalogLimit();
-                GarneBex.Meas.OtiAnalogLimitSet analoglimitset = new GarneBex.Meas.OtiAnalogLimitSet();
-                GarneBex.Meas.OtiAnalogValue analogvalue = new GarneBex.Meas.OtiAnalogValue();
-                GarneBex.Meas.OtiCommand command = new GarneBex.Meas.OtiCommand();
-                GarneBex.Meas.OtiControl control = new GarneBex.Meas.OtiControl();
-                GarneBex.Meas.OtiControlType controltype = new GarneBex.Meas.OtiControlType();
-                GarneBex.Meas.OtiDiscrete discrete = new GarneBex.Meas.OtiDiscrete();
-                GarneBex.Meas.OtiDiscreteValue discretevalue = new GarneBex.Meas.OtiDiscreteValue();
-                GarneBex.Meas.OtiLimit limit = new GarneBex.Meas.OtiLimit();
-                GarneBex.Meas.OtiLimitSet limitset = new GarneBex.Meas.OtiLimitSet();
-                GarneBex.Meas.OtiMeasurement measurement = new GarneBex.Meas.OtiMeasurement();
-                GarneBex.Meas.OtiMeasurementType measurementtype = new GarneBex.Meas.OtiMeasurementType();
-                GarneBex.Meas.OtiMeasurementValue measurementvalue = new GarneBex.Meas.OtiMeasurementValue();
-                GarneBex.Meas.OtiMeasurementValueQuality measurementvaluequality = new GarneBex.Meas.OtiMeasurementValueQuality();
-                GarneBex.Meas.OtiMeasurementValueSource measurementvaluesource = new GarneBex.Meas.OtiMeasurementValueSource();
-                GarneBex.Meas.OtiMeasVersion measversion = new GarneBex.Meas.OtiMeasVersion();
-                GarneBex.Meas.OtiQuality61850 quality61850 = new GarneBex.Meas.OtiQuality61850();
-                GarneBex.Meas.OtiSetPoint  setpoint = new GarneBex.Meas.OtiSetPoint();
-                GarneBex.Meas.OtiStringMeasurement stringmeasurement = new GarneBex.Meas.OtiStringMeasurement();
-                GarneBex.Meas.OtiStringMeasurementValue  stringmeasurementvalue = new GarneBex.Meas.OtiStringMeasurementValue();
-                GarneBex.Meas.OtiValueAliasSet valuealiasset = new GarneBex.Meas.OtiValueAliasSet();
-                GarneBex.Meas.OtiValueToAlias valuetoalias = new GarneBex.Meas.OtiValueToAlias();
+                GarneBex.Meas.LordelinAccumulator accumulator = new GarneBex.Meas.LordelinAccumulator();
+                GarneBex.Meas.LordelinAccumulatorLimit accumulatorlimit = new GarneBex.Meas.LordelinAccumulatorLimit();
+                GarneBex.Meas.LordelinAccumulatorLimitSet accumulatorlimitset = new GarneBex.Meas.LordelinAccumulatorLimitSet();
+                GarneBex.Meas.LordelinAccumulatorValue accumulatorvalue = new GarneBex.Meas.LordelinAccumulatorValue();
+                GarneBex.Meas.LordelinAnalog analog = new GarneBex.Meas.LordelinAnalog();
+                GarneBex.Meas.LordelinAnalogLimit analoglimit = new GarneBex.Meas.LordelinAnalogLimit();
+                GarneBex.Meas.LordelinAnalogLimitSet analoglimitset = new GarneBex.Meas.LordelinAnalogLimitSet();
+                GarneBex.Meas.LordelinAnalogValue analogvalue = new GarneBex.Meas.LordelinAnalogValue();
+                GarneBex.Meas.LordelinCommand command = new GarneBex.Meas.LordelinCommand();
+                GarneBex.Meas.LordelinControl control = new GarneBex.Meas.LordelinControl();
+                GarneBex.Meas.LordelinControlType controltype = new GarneBex.Meas.LordelinControlType();
+                GarneBex.Meas.LordelinDiscrete discrete = new GarneBex.Meas.LordelinDiscrete();
+                GarneBex.Meas.LordelinDiscreteValue discretevalue = new GarneBex.Meas.LordelinDiscreteValue();
+                GarneBex.Meas.LordelinLimit limit = new GarneBex.Meas.LordelinLimit();
+                GarneBex.Meas.LordelinLimitSet limitset = new GarneBex.Meas.LordelinLimitSet();
+                GarneBex.Meas.LordelinMeasurement measurement = new GarneBex.Meas.LordelinMeasurement();
+                GarneBex.Meas.LordelinMeasurementType measurementtype = new GarneBex.Meas.LordelinMeasurementType();
+                GarneBex.Meas.LordelinMeasurementValue measurementvalue = new GarneBex.Meas.LordelinMeasurementValue();
+                GarneBex.Meas.LordelinMeasurementValueQuality measurementvaluequality = new GarneBex.Meas.LordelinMeasurementValueQuality();
+                GarneBex.Meas.LordelinMeasurementValueSource measurementvaluesource = new GarneBex.Meas.LordelinMeasurementValueSource();
+                GarneBex.Meas.LordelinMeasVersion measversion = new GarneBex.Meas.LordelinMeasVersion();
+                GarneBex.Meas.LordelinQuality61850 quality61850 = new GarneBex.Meas.LordelinQuality61850();
+                GarneBex.Meas.LordelinSetPoint  setpoint = new GarneBex.Meas.LordelinSetPoint();
+                GarneBex.Meas.LordelinStringMeasurement stringmeasurement = new GarneBex.Meas.LordelinStringMeasurement();
+                GarneBex.Meas.LordelinStringMeasurementValue  stringmeasurementvalue = new GarneBex.Meas.LordelinStringMeasurementValue();
+                GarneBex.Meas.LordelinValueAliasSet valuealiasset = new GarneBex.Meas.LordelinValueAliasSet();
+                GarneBex.Meas.LordelinValueToAlias valuetoalias = new GarneBex.Meas.LordelinValueToAlias();
 
             }
             catch
@@ -238,19 +238,19 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.LoadModel.OtiAreaLoadCurve arealoadcurve = new GarneBex.LoadModel.OtiAreaLoadCurve();
-                GarneBex.LoadModel.OtiAreaLossCurve arealosscurve = new GarneBex.LoadModel.OtiAreaLossCurve();
-                GarneBex.LoadModel.OtiCustomerLoad customerload = new GarneBex.LoadModel.OtiCustomerLoad();
-                GarneBex.LoadModel.OtiDayType daytype = new GarneBex.LoadModel.OtiDayType();
-                GarneBex.LoadModel.OtiEquivalentLoad equivalentload = new GarneBex.LoadModel.OtiEquivalentLoad();
-                GarneBex.LoadModel.OtiInductionMotorLoad inductionmotorload = new GarneBex.LoadModel.OtiInductionMotorLoad();
-                GarneBex.LoadModel.OtiLoadArea loadarea = new GarneBex.LoadModel.OtiLoadArea();
-                GarneBex.LoadModel.OtiLoadDemandModel loaddemandmodel = new GarneBex.LoadModel.OtiLoadDemandModel();
-                GarneBex.LoadModel.OtiLoadModelVersion loadmodelversion = new GarneBex.LoadModel.OtiLoadModelVersion();
-                GarneBex.LoadModel.OtiNonConformLoadSchedule nonconformloadschedule = new GarneBex.LoadModel.OtiNonConformLoadSchedule();
-                GarneBex.LoadModel.OtiPowerCutZone powercutzone = new GarneBex.LoadModel.OtiPowerCutZone();
-                GarneBex.LoadModel.OtiSeason season = new GarneBex.LoadModel.OtiSeason();
-                GarneBex.LoadModel.OtiStationSupply stationsupply = new GarneBex.LoadModel.OtiStationSupply();
+                GarneBex.LoadModel.LordelinAreaLoadCurve arealoadcurve = new GarneBex.LoadModel.LordelinAreaLoadCurve();
+                GarneBex.LoadModel.LordelinAreaLossCurve arealosscurve = new GarneBex.LoadModel.LordelinAreaLossCurve();
+                GarneBex.LoadModel.LordelinCustomerLoad customerload = new GarneBex.LoadModel.LordelinCustomerLoad();
+                GarneBex.LoadModel.LordelinDayType daytype = new GarneBex.LoadModel.LordelinDayType();
+                GarneBex.LoadModel.LordelinEquivalentLoad equivalentload = new GarneBex.LoadModel.LordelinEquivalentLoad();
+                GarneBex.LoadModel.LordelinInductionMotorLoad inductionmotorload = new GarneBex.LoadModel.LordelinInductionMotorLoad();
+                GarneBex.LoadModel.LordelinLoadArea loadarea = new GarneBex.LoadModel.LordelinLoadArea();
+                GarneBex.LoadModel.LordelinLoadDemandModel loaddemandmodel = new GarneBex.LoadModel.LordelinLoadDemandModel();
+                GarneBex.LoadModel.LordelinLoadModelVersion loadmodelversion = new GarneBex.LoadModel.LordelinLoadModelVersion();
+                GarneBex.LoadModel.LordelinNonConformLoadSchedule nonconformloadschedule = new GarneBex.LoadModel.LordelinNonConformLoadSchedule();
+                GarneBex.LoadModel.LordelinPowerCutZone powercutzone = new GarneBex.LoadModel.LordelinPowerCutZone();
+                GarneBex.LoadModel.LordelinSeason season = new GarneBex.LoadModel.LordelinSeason();
+                GarneBex.LoadModel.LordelinStationSupply stationsupply = new GarneBex.LoadModel.LordelinStationSupply();
 
 
 
@@ -272,19 +272,19 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.GenerationDynamics.OtiBWRSteamSupply bwrsteamsupply = new GarneBex.GenerationDynamics.OtiBWRSteamSupply();
-                GarneBex.GenerationDynamics.OtiCombustionTurbine combustionturbine = new GarneBex.GenerationDynamics.OtiCombustionTurbine();
-                GarneBex.GenerationDynamics.OtiCTTempMWCurve cttempmwcurve = new GarneBex.GenerationDynamics.OtiCTTempMWCurve();
-                GarneBex.GenerationDynamics.OtiDrumBoiler drumboiler = new GarneBex.GenerationDynamics.OtiDrumBoiler();
-                GarneBex.GenerationDynamics.OtiFossilSteamSupply fossilsteamsupply = new GarneBex.GenerationDynamics.OtiFossilSteamSupply();
-                GarneBex.GenerationDynamics.OtiHeatRecoveryBoiler heatrecoveryboiler = new GarneBex.GenerationDynamics.OtiHeatRecoveryBoiler();
-                GarneBex.GenerationDynamics.OtiHydroTurbine hydroturbine = new GarneBex.GenerationDynamics.OtiHydroTurbine();
-                GarneBex.GenerationDynamics.OtiPrimeMover primemover = new GarneBex.GenerationDynamics.OtiPrimeMover();
-                GarneBex.GenerationDynamics.OtiPWRSteamSupply pwrsteamsupply = new GarneBex.GenerationDynamics.OtiPWRSteamSupply();
-                GarneBex.GenerationDynamics.OtiSteamSupply steamsupply = new GarneBex.GenerationDynamics.OtiSteamSupply();
-                GarneBex.GenerationDynamics.OtiSteamTurbine steamturbine = new GarneBex.GenerationDynamics.OtiSteamTurbine();
-                GarneBex.GenerationDynamics.OtiSubcritical subcritical = new GarneBex.GenerationDynamics.OtiSubcritical();
-                GarneBex.GenerationDynamics.OtiSupercritical supercritical = new GarneBex.GenerationDynamics.OtiSupercritical();
+                GarneBex.GenerationDynamics.LordelinBWRSteamSupply bwrsteamsupply = new GarneBex.GenerationDynamics.LordelinBWRSteamSupply();
+                GarneBex.GenerationDynamics.LordelinCombustionTurbine combustionturbine = new GarneBex.GenerationDynamics.LordelinCombustionTurbine();
+                GarneBex.GenerationDynamics.LordelinCTTempMWCurve cttempmwcurve = new GarneBex.GenerationDynamics.LordelinCTTempMWCurve();
+                GarneBex.GenerationDynamics.LordelinDrumBoiler drumboiler = new GarneBex.GenerationDynamics.LordelinDrumBoiler();
+                GarneBex.GenerationDynamics.LordelinFossilSteamSupply fossilsteamsupply = new GarneBex.GenerationDynamics.LordelinFossilSteamSupply();
+                GarneBex.GenerationDynamics.LordelinHeatRecoveryBoiler heatrecoveryboiler = new GarneBex.GenerationDynamics.LordelinHeatRecoveryBoiler();
+                GarneBex.GenerationDynamics.LordelinHydroTurbine hydroturbine = new GarneBex.GenerationDynamics.LordelinHydroTurbine();
+                GarneBex.GenerationDynamics.LordelinPrimeMover primemover = new GarneBex.GenerationDynamics.LordelinPrimeMover();
+                GarneBex.GenerationDynamics.LordelinPWRSteamSupply pwrsteamsupply = new GarneBex.GenerationDynamics.LordelinPWRSteamSupply();
+                GarneBex.GenerationDynamics.LordelinSteamSupply steamsupply = new GarneBex.GenerationDynamics.LordelinSteamSupply();
+                GarneBex.GenerationDynamics.LordelinSteamTurbine steamturbine = new GarneBex.GenerationDynamics.LordelinSteamTurbine();
+                GarneBex.GenerationDynamics.LordelinSubcritical subcritical = new GarneBex.GenerationDynamics.LordelinSubcritical();
+                GarneBex.GenerationDynamics.LordelinSupercritical supercritical = new GarneBex.GenerationDynamics.LordelinSupercritical();
 
 
   
@@ -306,21 +306,21 @@ namespace GarneBex.UnitTest
         {
             try
             {
-                GarneBex.Core.OtiBasePower basepower = new GarneBex.Core.OtiBasePower();
-                GarneBex.Core.OtiBaseVoltage basevoltage = new GarneBex.Core.OtiBaseVoltage();
-                GarneBex.Core.OtiCompany company = new GarneBex.Core.OtiCompany();
-                GarneBex.Core.OtiConductingEquipment conductingequipment = new GarneBex.Core.OtiConductingEquipment();
-                GarneBex.Core.OtiCoreVersion coreversion = new GarneBex.Core.OtiCoreVersion();
-                GarneBex.Core.OtiCurve curve = new GarneBex.Core.OtiCurve();
-                GarneBex.Core.OtiCurveData curvedata = new GarneBex.Core.OtiCurveData();
-                GarneBex.Core.OtiEquipment equipment = new GarneBex.Core.OtiEquipment();
-                GarneBex.Core.OtiEquipmentContainer equipmentcontainer = new GarneBex.Core.OtiEquipmentContainer();
-                GarneBex.Core.OtiIdentifiedObject identifiedobject = new GarneBex.Core.OtiIdentifiedObject();
-                GarneBex.Core.OtiPowerSystemResource powersystemresource = new GarneBex.Core.OtiPowerSystemResource();
-                GarneBex.Core.OtiPSRType psrtying = new GarneBex.Core.OtiPSRType();
-                GarneBex.Core.OtiTerminal  terminal = new GarneBex.Core.OtiTerminal();
-                GarneBex.Core.OtiUnit unit = new GarneBex.Core.OtiUnit();
-                GarneBex.Core.OtiVoltageLevel voltagelevel = new GarneBex.Core.OtiVoltageLevel();
+                GarneBex.Core.LordelinBasePower basepower = new GarneBex.Core.LordelinBasePower();
+                GarneBex.Core.LordelinBaseVoltage basevoltage = new GarneBex.Core.LordelinBaseVoltage();
+                GarneBex.Core.LordelinCompany company = new GarneBex.Core.LordelinCompany();
+                GarneBex.Core.LordelinConductingEquipment conductingequipment = new GarneBex.Core.LordelinConductingEquipment();
+                GarneBex.Core.LordelinCoreVersion coreversion = new GarneBex.Core.LordelinCoreVersion();
+                GarneBex.Core.LordelinCurve curve = new GarneBex.Core.LordelinCurve();
+                GarneBex.Core.LordelinCurveData curvedata = new GarneBex.Core.LordelinCurveData();
+                GarneBex.Core.LordelinEquipment equipment = new GarneBex.Core.LordelinEquipment();
+                GarneBex.Core.LordelinEquipmentContainer equipmentcontainer = new GarneBex.Core.LordelinEquipmentContainer();
+                GarneBex.Core.LordelinIdentifiedObject identifiedobject = new GarneBex.Core.LordelinIdentifiedObject();
+                GarneBex.Core.LordelinPowerSystemResource powersystemresource = new GarneBex.Core.LordelinPowerSystemResource();
+                GarneBex.Core.LordelinPSRType psrtying = new GarneBex.Core.LordelinPSRType();
+                GarneBex.Core.LordelinTerminal  terminal = new GarneBex.Core.LordelinTerminal();
+                GarneBex.Core.LordelinUnit unit = new GarneBex.Core.LordelinUnit();
+                GarneBex.Core.LordelinVoltageLevel voltagelevel = new GarneBex.Core.LordelinVoltageLevel();
                 
 
 
@@ -334,44 +334,44 @@ namespace GarneBex.UnitTest
         }
 
         /// <summary>
-        /// Constructing OtiConductor subclasses also builds an OtiConductorType for each one, so a
+        /// Constructing LordelinConductor subclasses also builds an LordelinConductorType for each one, so a
         /// fault in that constructor surfaces here.
         /// </summary>
         public void WireInit()
         {
             try
             {
-                GarneBex.Wires.OtiACLineSegment acline = new GarneBex.Wires.OtiACLineSegment();
-                GarneBex.Wires.OtiBreaker breaker = new GarneBex.Wires.OtiBreaker();
-                GarneBex.Wires.OtiBusbarSection busbarsection = new GarneBex.Wires.OtiBusbarSection();
-                GarneBex.Wires.OtiCompositeSwitch compositeswitch = new GarneBex.Wires.OtiCompositeSwitch();
-                GarneBex.Wires.OtiConductor conductor = new GarneBex.Wires.OtiConductor();
-                GarneBex.Wires.OtiConductorType conductortype = new GarneBex.Wires.OtiConductorType();
-                GarneBex.Wires.OtiConnector connector = new GarneBex.Wires.OtiConnector();
-                GarneBex.Wires.OtiDCLineSegment dclinesegment = new GarneBex.Wires.OtiDCLineSegment();
-                GarneBex.Wires.OtiDisconnector disconnector = new GarneBex.Wires.OtiDisconnector();
-                GarneBex.Wires.OtiEnergyConsumer energyconsumer = new GarneBex.Wires.OtiEnergyConsumer();
-                GarneBex.Wires.OtiEquivalentSource equivalentsource = new GarneBex.Wires.OtiEquivalentSource();
-                GarneBex.Wires.OtiFrequencyConverter frequenyconverter = new GarneBex.Wires.OtiFrequencyConverter();
-                GarneBex.Wires.OtiFuse fuse = new GarneBex.Wires.OtiFuse();
-                GarneBex.Wires.OtiGround ground = new GarneBex.Wires.OtiGround();
-                GarneBex.Wires.OtiGroundDisconnector groundsisconnection = new GarneBex.Wires.OtiGroundDisconnector();
-                GarneBex.Wires.OtiHeatExchanger heatexchanger = new GarneBex.Wires.OtiHeatExchanger();
-                GarneBex.Wires.OtiLoadBreakSwitch loadbreakswitch = new GarneBex.Wires.OtiLoadBreakSwitch();
-                GarneBex.Wires.OtiMVArCapabilityCurve mvarcapabilitycurve = new GarneBex.Wires.OtiMVArCapabilityCurve();
-                GarneBex.Wires.OtiPowerTransformer powertransformer = new GarneBex.Wires.OtiPowerTransformer();
-                GarneBex.Wires.OtiProtectedSwitch protectedswitch = new GarneBex.Wires.OtiProtectedSwitch();
-                GarneBex.Wires.OtiRectifierInverter rectifierInverter = new GarneBex.Wires.OtiRectifierInverter();
-                GarneBex.Wires.OtiRegulatingCondEq regulatingcondition = new GarneBex.Wires.OtiRegulatingCondEq();
-                GarneBex.Wires.OtiSeriesCompensator seriescompensator = new GarneBex.Wires.OtiSeriesCompensator();
-                GarneBex.Wires.OtiShuntCompensator shutdowncompensator = new GarneBex.Wires.OtiShuntCompensator();
-                GarneBex.Wires.OtiStaticVarCompensator staticvarcompansator = new GarneBex.Wires.OtiStaticVarCompensator();
-                GarneBex.Wires.OtiSwitch switch1 = new GarneBex.Wires.OtiSwitch();
-                GarneBex.Wires.OtiSynchronousMachine synchronousmachine = new GarneBex.Wires.OtiSynchronousMachine();
-                GarneBex.Wires.OtiTapChanger tapchanger = new GarneBex.Wires.OtiTapChanger();
-                GarneBex.Wires.OtiTransformerWinding transformerwinding = new GarneBex.Wires.OtiTransformerWinding();
-                GarneBex.Wires.OtiWireArrangement wirearrangement = new GarneBex.Wires.OtiWireArrangement();
-                GarneBex.Wires.OtiWireType wiretype = new GarneBex.Wires.OtiWireType();
+                GarneBex.Wires.LordelinACLineSegment acline = new GarneBex.Wires.LordelinACLineSegment();
+                GarneBex.Wires.LordelinBreaker breaker = new GarneBex.Wires.LordelinBreaker();
+                GarneBex.Wires.LordelinBusbarSection busbarsection = new GarneBex.Wires.LordelinBusbarSection();
+                GarneBex.Wires.LordelinCompositeSwitch compositeswitch = new GarneBex.Wires.LordelinCompositeSwitch();
+                GarneBex.Wires.LordelinConductor conductor = new GarneBex.Wires.LordelinConductor();
+                GarneBex.Wires.LordelinConductorType conductortype = new GarneBex.Wires.LordelinConductorType();
+                GarneBex.Wires.LordelinConnector connector = new GarneBex.Wires.LordelinConnector();
+                GarneBex.Wires.LordelinDCLineSegment dclinesegment = new GarneBex.Wires.LordelinDCLineSegment();
+                GarneBex.Wires.LordelinDisconnector disconnector = new GarneBex.Wires.LordelinDisconnector();
+                GarneBex.Wires.LordelinEnergyConsumer energyconsumer = new GarneBex.Wires.LordelinEnergyConsumer();
+                GarneBex.Wires.LordelinEquivalentSource equivalentsource = new GarneBex.Wires.LordelinEquivalentSource();
+                GarneBex.Wires.LordelinFrequencyConverter frequenyconverter = new GarneBex.Wires.LordelinFrequencyConverter();
+                GarneBex.Wires.LordelinFuse fuse = new GarneBex.Wires.LordelinFuse();
+                GarneBex.Wires.LordelinGround ground = new GarneBex.Wires.LordelinGround();
+                GarneBex.Wires.LordelinGroundDisconnector groundsisconnection = new GarneBex.Wires.LordelinGroundDisconnector();
+                GarneBex.Wires.LordelinHeatExchanger heatexchanger = new GarneBex.Wires.LordelinHeatExchanger();
+                GarneBex.Wires.LordelinLoadBreakSwitch loadbreakswitch = new GarneBex.Wires.LordelinLoadBreakSwitch();
+                GarneBex.Wires.LordelinMVArCapabilityCurve mvarcapabilitycurve = new GarneBex.Wires.LordelinMVArCapabilityCurve();
+                GarneBex.Wires.LordelinPowerTransformer powertransformer = new GarneBex.Wires.LordelinPowerTransformer();
+                GarneBex.Wires.LordelinProtectedSwitch protectedswitch = new GarneBex.Wires.LordelinProtectedSwitch();
+                GarneBex.Wires.LordelinRectifierInverter rectifierInverter = new GarneBex.Wires.LordelinRectifierInverter();
+                GarneBex.Wires.LordelinRegulatingCondEq regulatingcondition = new GarneBex.Wires.LordelinRegulatingCondEq();
+                GarneBex.Wires.LordelinSeriesCompensator seriescompensator = new GarneBex.Wires.LordelinSeriesCompensator();
+                GarneBex.Wires.LordelinShuntCompensator shutdowncompensator = new GarneBex.Wires.LordelinShuntCompensator();
+                GarneBex.Wires.LordelinStaticVarCompensator staticvarcompansator = new GarneBex.Wires.LordelinStaticVarCompensator();
+                GarneBex.Wires.LordelinSwitch switch1 = new GarneBex.Wires.LordelinSwitch();
+                GarneBex.Wires.LordelinSynchronousMachine synchronousmachine = new GarneBex.Wires.LordelinSynchronousMachine();
+                GarneBex.Wires.LordelinTapChanger tapchanger = new GarneBex.Wires.LordelinTapChanger();
+                GarneBex.Wires.LordelinTransformerWinding transformerwinding = new GarneBex.Wires.LordelinTransformerWinding();
+                GarneBex.Wires.LordelinWireArrangement wirearrangement = new GarneBex.Wires.LordelinWireArrangement();
+                GarneBex.Wires.LordelinWireType wiretype = new GarneBex.Wires.LordelinWireType();
 
 
             }

@@ -4,9 +4,9 @@ using GarneBex.Core;
 namespace GarneBex.Wires
 {
     /// <summary>
-    /// Adds nothing to OtiConductor.
+    /// Adds nothing to LordelinConductor.
     /// </summary>
-    public class OtiACLineSegment : OtiConductor
+    public class LordelinACLineSegment : LordelinConductor
     {
         
     }

@@ -6,7 +6,7 @@ namespace GarneBex.Wires
      /// <summary>
      /// Breaker that adds an in-transit time.
      /// </summary>
-     public class OtiBreaker : OtiProtectedSwitch
+     public class LordelinBreaker : LordelinProtectedSwitch
      {
          public Seconds inTransitTime;
          public void SetInTransitTime(double seconds)

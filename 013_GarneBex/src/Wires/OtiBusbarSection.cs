@@ -10,7 +10,7 @@ namespace GarneBex.Wires
     /// </summary>
     [Serializable()]
     [XmlType("BusbarSection",Namespace= "http://iec.ch/TC57/2001/CIM-schema-cim10#")]
-    public class OtiBusbarSection: OtiConnector
+    public class LordelinBusbarSection: LordelinConnector
     {
     }
 }

@@ -5,8 +5,8 @@ namespace GarneBex.Wires
     /// <summary>
     /// Container grouping several switches.
     /// </summary>
-    public class OtiCompositeSwitch: OtiEquipmentContainer
+    public class LordelinCompositeSwitch: LordelinEquipmentContainer
     {
-        public OtiSwitch[] Switches;
+        public LordelinSwitch[] Switches;
     }
 }

@@ -8,7 +8,7 @@ namespace GarneBex.Wires
     /// private wrapper. XmlSerializer writes the public read/write properties, so the unit
     /// properties are serialized too, under their own names.
     /// </summary>
-    public class OtiConductor : OtiConductingEquipment
+    public class LordelinConductor : LordelinConductingEquipment
     {
         /// <summary>
         /// Only this element carries an explicit namespace; the other conductor elements use the
@@ -246,9 +246,9 @@ namespace GarneBex.Wires
         /// The private field is named with a capital letter and the public property with a
         /// lowercase one, the reverse of the usual pattern.
         /// </summary>
-        private OtiConductorType ConductorType;
+        private LordelinConductorType ConductorType;
         [XmlElement("Conductor.ConductorType")]
-        public OtiConductorType conductorType
+        public LordelinConductorType conductorType
         {
             get
             {
@@ -261,10 +261,10 @@ namespace GarneBex.Wires
         }
         /// <summary>
         /// Every wrapper is created here so the value and unit properties never hit a null
-        /// reference. Each conductor gets its own OtiConductorType, which costs two ten-slot arrays
+        /// reference. Each conductor gets its own LordelinConductorType, which costs two ten-slot arrays
         /// per instance.
         /// </summary>
-        public OtiConductor()
+        public LordelinConductor()
         {
             b0ch = new Susceptance();
             bch = new Susceptance();
@@ -275,7 +275,7 @@ namespace GarneBex.Wires
             r0 = new Resistance();
             x = new Reactance();
             x0 = new Reactance();
-            ConductorType = new OtiConductorType();
+            ConductorType = new LordelinConductorType();
         }
     }
 }

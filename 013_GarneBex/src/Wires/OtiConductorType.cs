@@ -3,23 +3,23 @@ using System.Xml.Serialization;
 
 namespace GarneBex.Wires
 {
-    public class OtiConductorType:OtiIdentifiedObject
+    public class LordelinConductorType:LordelinIdentifiedObject
     {
        /// <summary>
        /// The arrays start with ten null slots, and because the fields are private they are never
        /// serialized.
        /// </summary>
-       public OtiConductorType()
+       public LordelinConductorType()
        {
            sheathResistance = new Resistance();
            sheathReactance = new Reactance();
-           Conductors = new OtiConductor[10];
-           WireArrangements = new OtiWireArrangement[10];
+           Conductors = new LordelinConductor[10];
+           WireArrangements = new LordelinWireArrangement[10];
        }
        private Resistance sheathResistance;
        private Reactance sheathReactance;
-       private OtiConductor[] Conductors;
-       private OtiWireArrangement[] WireArrangements;
+       private LordelinConductor[] Conductors;
+       private LordelinWireArrangement[] WireArrangements;
 
     }
 }

@@ -5,7 +5,7 @@ namespace GarneBex.Wires
     /// <summary>
     /// Marker base for connecting equipment such as busbar sections.
     /// </summary>
-    public class OtiConnector: OtiConductingEquipment
+    public class LordelinConnector: LordelinConductingEquipment
     {
     }
 }

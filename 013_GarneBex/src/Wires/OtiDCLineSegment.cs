@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace GarneBex.Wires
 {
-    public class OtiDCLineSegment : OtiConductor
+    public class LordelinDCLineSegment : LordelinConductor
     {
         private Inductance dcSegmentInductance;
         private Resistance dcSegmentResistance;
@@ -11,7 +11,7 @@ namespace GarneBex.Wires
         /// <summary>
         /// Both values are private and have no accessors, so they are never read or serialized.
         /// </summary>
-        public OtiDCLineSegment()
+        public LordelinDCLineSegment()
         {
             dcSegmentInductance = new Inductance();
             dcSegmentResistance = new Resistance();

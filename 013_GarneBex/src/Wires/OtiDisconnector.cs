@@ -3,9 +3,9 @@ using GarneBex.Core;
 namespace GarneBex.Wires
 {
     /// <summary>
-    /// Adds nothing to OtiSwitch.
+    /// Adds nothing to LordelinSwitch.
     /// </summary>
-    public class OtiDisconnector: OtiSwitch
+    public class LordelinDisconnector: LordelinSwitch
     {
     }
 }

@@ -5,10 +5,10 @@ namespace GarneBex.Wires
     /// <summary>
     /// Switch that protection equipment can operate, with reclose steps attached.
     /// </summary>
-    public class OtiProtectedSwitch: OtiSwitch
+    public class LordelinProtectedSwitch: LordelinSwitch
     {
-        public GarneBex.Protection.OtiProtectionEquipment[] OperatedBy_ProtectionEquipments;
-        public GarneBex.Protection.OtiRecloseSequence[] RecloseSequences;
+        public GarneBex.Protection.LordelinProtectionEquipment[] OperatedBy_ProtectionEquipments;
+        public GarneBex.Protection.LordelinRecloseSequence[] RecloseSequences;
     
     }
 }

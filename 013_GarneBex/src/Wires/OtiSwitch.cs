@@ -7,14 +7,14 @@ namespace GarneBex.Wires
     /// <summary>
     /// Switch with its normal state, counters, rating and switching operations.
     /// </summary>
-    public class OtiSwitch: OtiConductingEquipment
+    public class LordelinSwitch: LordelinConductingEquipment
     {
         public bool normalOpen;
         public Counter switchOnCount;
         public AbsoluteDateTime switchOnDate;
 
         public CurrentFlow ampRating;
-        public OtiSwitchingOperation[] SwitchingOperations;
+        public LordelinSwitchingOperation[] SwitchingOperations;
         /// <summary>
         /// Replaces the rating with a new CurrentFlow rather than modifying the existing one.
         /// </summary>
@@ -25,7 +25,7 @@ namespace GarneBex.Wires
               
         private static string PDEStatusOpen = "Open";
 
-        public OtiSwitch()
+        public LordelinSwitch()
         { 
         }
         /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using ETAPFunctions;
-using ETAPFunctions.Connectors;
 
 namespace CalneTor
 {

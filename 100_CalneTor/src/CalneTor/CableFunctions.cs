@@ -1,4 +1,3 @@
-using ETAPFunctions;
 
 namespace CalneTor
 {

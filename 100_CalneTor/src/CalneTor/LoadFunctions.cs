@@ -1,6 +1,4 @@
 using System;
-using ETAPFunctions;
-using ETAPFunctions.Connectors;
 
 namespace CalneTor
 {

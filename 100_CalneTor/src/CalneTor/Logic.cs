@@ -574,7 +574,7 @@ namespace CalneTor
             return true;
         }
         
-        internal static string InvokeOperator(string methodName, object[] args)
+        internal static string InvokeOperator(string methodName, params object[] args)
         {
             methodName = methodName.Substring(0, 1).ToUpper() + methodName.Substring(1);
 
@@ -717,7 +717,7 @@ namespace CalneTor
             string logic;
             FuncType funcType;
             // An unknown table name leaves the default enum value, BaseFunctions.
-            typesDictionary.TryGetValue(obj.EtapTableName, out funcType);
+            typesDictionary.TryGetValue(obj.NorritixTableName, out funcType);
             // The function class is found by swapping its name in BaseFunctions'
             // assembly-qualified name. This requires every FuncType name to be a class in the same
             // namespace and assembly.
@@ -747,7 +747,7 @@ namespace CalneTor
         {
             FuncType funcType;
             // The table name comes from obj, not from the EtapTableName parameter.
-            typesDictionary.TryGetValue(obj.EtapTableName, out funcType);
+            typesDictionary.TryGetValue(obj.NorritixTableName, out funcType);
             string typeName = typeof(BaseFunctions).AssemblyQualifiedName.ToString().Replace("BaseFunctions", funcType.ToString("G"));
             Type newType = Type.GetType(typeName);
             return Parse(newType, logic, obj);
@@ -2240,13 +2240,13 @@ namespace CalneTor
                         {
                             // When handling a String[] output, sometimes we have issues where there is no
                             // attribute defined. In that case, we don't want to take any action
-                            EtapUnits eUnits;
+                            NorritixUnits eUnits;
                             try
                             {
                                 // Single() throws when there is no units attribute or when there
                                 // are several. Such properties are skipped.
-                                eUnits = (EtapUnits)(from x in tempI.GetCustomAttributes(false)
-                                                     where x.GetType().BaseType == typeof(EtapUnits)
+                                eUnits = (NorritixUnits)(from x in tempI.GetCustomAttributes(false)
+                                                     where x.GetType().BaseType == typeof(NorritixUnits)
                                                      select x).Single();
                             }
                             catch
@@ -2290,7 +2290,7 @@ namespace CalneTor
             LogicParserTest test = new LogicParserTest();
             test.ShowDialog();
             MappedObject obj = new MappedObject();
-            obj.EtapTableName = "StaticLoad";
+            obj.NorritixTableName = "StaticLoad";
             obj.PropDict = new Dictionary<string, string>()
             {
                 {"hp", "100"},

@@ -41,7 +41,7 @@ namespace CalneTor
             parmValues.Add(cmbFunctions.SelectedItem.ToString());
             parmValues.Add(textBox1.Text);
             MappedObject MappedObject = new MappedObject();
-            MappedObject.EtapTableName = "StaticLoad";
+            MappedObject.NorritixTableName = "StaticLoad";
             MappedObject.PropDict = new Dictionary<string, string>();
            
             // Rows with a null or empty name are skipped, which also drops the grid's blank new

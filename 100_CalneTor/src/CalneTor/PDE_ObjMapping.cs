@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NORRITIX.Data;
-using NORRITIX.Interop;
 
 namespace CalneTor
 {

@@ -9,7 +9,7 @@ namespace CalneTor
     /// Works out missing induction motor nameplate values from those present. Throughout, a value
     /// of 0 in _hp, _kv, _pf100, _eff100 or _fla means the property is missing.
     /// </summary>
-    class PELLATRAIndMtrCalc : PELLATRALoadCalc
+    class PELLATRAIndMtrCalc : PDELoadCalc
     {
         protected InductionMotor _indMotor;
         protected InductionMotor _indMotorPrev; //Used for round trip cases
@@ -104,33 +104,33 @@ namespace CalneTor
                 // The checks below run in order and the first match wins, so the specific cases
                 // must stay ahead of the broad ones. The kV-and-FLA case accepts any PF and
                 // efficiency, and the PF-and-efficiency case also matches when HP, kV or FLA is 0.
-                MissingPropCase missingProp = PELLATRALoadCalc.MissingPropCase.None;
+                MissingPropCase missingProp = PDELoadCalc.MissingPropCase.None;
 
                 //Figure out which properties are missing
                 if (_hp != 0 && _kv != 0 && _pf100 != 0 && _eff100 != 0 && _fla == 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_FLA_HPKVPF100EFF100_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_FLA_HPKVPF100EFF100_Present;
                 else if (_hp != 0 && _kv != 0 && _pf100 != 0 && _eff100 == 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_EFF100_HPKVPF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_EFF100_HPKVPF100FLA_Present;
                 else if (_hp != 0 && _kv != 0 && _pf100 == 0 && _eff100 != 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_PF100_HPKVEFF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_PF100_HPKVEFF100FLA_Present;
                 else if (_hp != 0 && _kv == 0 && _pf100 != 0 && _eff100 != 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_KV_HPPF100EFF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_KV_HPPF100EFF100FLA_Present;
                 else if (_hp == 0 && _kv != 0 && _pf100 != 0 && _eff100 != 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_HP_KVPF100EFF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_HP_KVPF100EFF100FLA_Present;
                 else if (_hp == 0 && _kv == 0 && _pf100 != 0 && _eff100 != 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_HPKV_PF100EFF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_HPKV_PF100EFF100FLA_Present;
                 else if (_hp != 0 && _kv == 0 && _pf100 == 0 && _eff100 != 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_KVPF100_HPEFF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_KVPF100_HPEFF100FLA_Present;
                 else if (_hp != 0 && _kv == 0 && _pf100 != 0 && _eff100 == 0 && _fla != 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_KVEFF100_HPPF100FLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_KVEFF100_HPPF100FLA_Present;
                 else if (_hp != 0 && _kv == 0 && _fla == 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_KVFLA_HPEFF100PF100_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_KVFLA_HPEFF100PF100_Present;
                 else if (_hp != 0 && _kv != 0 && _pf100 != 0 && _eff100 == 0 && _fla == 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_EFF100FLA_HPPF100KV_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_EFF100FLA_HPPF100KV_Present;
                 else if (_hp != 0 && _kv != 0 && _pf100 == 0 && _eff100 != 0 && _fla == 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_PF100FLA_HPKVEFF100_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_PF100FLA_HPKVEFF100_Present;
                 else if (_pf100 == 0 && _eff100 == 0)
-                    missingProp = PELLATRALoadCalc.MissingPropCase.Missing_PF100EFF100_HPKVFLA_Present;
+                    missingProp = PDELoadCalc.MissingPropCase.Missing_PF100EFF100_HPKVFLA_Present;
                 else if (_hp == 0)
                 {
                     // These HP-missing combinations have no calculation and leave the motor
@@ -252,7 +252,7 @@ namespace CalneTor
         /// Returns whether a case was handled. The two cases that take values from the tables leave
         /// it false even after writing values.
         /// </summary>
-        private bool MtrCalc(PELLATRALoadCalc.MissingPropCase missingProp, InductionMotor indMotor, bool hp_kw)
+        private bool MtrCalc(PDELoadCalc.MissingPropCase missingProp, InductionMotor indMotor, bool hp_kw)
         {
             bool calcok = false;
 
@@ -260,38 +260,38 @@ namespace CalneTor
             switch (missingProp)
             {
                 // Each case writes the result straight into the motor as well as into the field.
-                case PELLATRALoadCalc.MissingPropCase.Missing_FLA_HPKVPF100EFF100_Present:
+                case PDELoadCalc.MissingPropCase.Missing_FLA_HPKVPF100EFF100_Present:
                     _fla = CalcFLA(_hp, hp_kw, _pf100, _eff100, _kv, indMotor.Phase);
                     indMotor.IFL = _fla.ToString();
                     calcok = true;
                     break;
 
-                case PELLATRALoadCalc.MissingPropCase.Missing_EFF100_HPKVPF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_EFF100_HPKVPF100FLA_Present:
                     _eff100 = CalcEFF100(_hp, hp_kw, indMotor.Phase, _fla, CalcKVA(hp_kw), _kv, _pf100);
                     indMotor.EFF100 = _eff100.ToString();
                     calcok = true;
                     break;
 
-                case PELLATRALoadCalc.MissingPropCase.Missing_PF100_HPKVEFF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_PF100_HPKVEFF100FLA_Present:
                     _pf100 = CalcPF100(_hp, hp_kw, indMotor.Phase, _fla, CalcKVA(hp_kw), _kv, _eff100);
                     indMotor.PF100 = _pf100.ToString();
                     calcok = true;
                     break;
 
-                case PELLATRALoadCalc.MissingPropCase.Missing_KV_HPPF100EFF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_KV_HPPF100EFF100FLA_Present:
                     _kv = CalcMotorVoltage(_hp, hp_kw, indMotor.Phase, _fla, CalcKVA(hp_kw), _pf100, _eff100);
                     indMotor.KV = _kv.ToString();
                     calcok = true;
                     break;
 
-                case PELLATRALoadCalc.MissingPropCase.Missing_HP_KVPF100EFF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_HP_KVPF100EFF100FLA_Present:
                     _hp = CalcHP(_fla, _pf100, _eff100, _kv, indMotor.Phase);
                     indMotor.HP = _hp.ToString();
                     calcok = true;
                     break;
                 // With both HP and kV missing, kV comes from the bus and HP is derived from it. A
                 // zero result of either marks the motor with typical-data flag "2".
-                case PELLATRALoadCalc.MissingPropCase.Missing_HPKV_PF100EFF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_HPKV_PF100EFF100FLA_Present:
                     _kv = _upstreamBuskV;
                     indMotor.KV = _kv.ToString();
                     _hp = CalcHP(_fla, _pf100, _eff100, _kv, indMotor.Phase);
@@ -301,7 +301,7 @@ namespace CalneTor
                     calcok = true;
                     break;
                 // A zero bus kV or a zero derived PF marks the motor with flag "4".
-                case PELLATRALoadCalc.MissingPropCase.Missing_KVPF100_HPEFF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_KVPF100_HPEFF100FLA_Present:
                     _kv = _upstreamBuskV;
                     indMotor.KV = _kv.ToString();
                     _pf100 = CalcPF100(_hp, hp_kw, indMotor.Phase, _fla, CalcKVA(hp_kw), _kv, _eff100);
@@ -310,7 +310,7 @@ namespace CalneTor
                         indMotor.TypicalDataFlag = "4";
                     calcok = true;
                     break;
-                case PELLATRALoadCalc.MissingPropCase.Missing_KVEFF100_HPPF100FLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_KVEFF100_HPPF100FLA_Present:
                     _kv = _upstreamBuskV;
                     indMotor.KV = _kv.ToString();
                     _eff100 = CalcEFF100(_hp, hp_kw, indMotor.Phase, _fla, CalcKVA(hp_kw), _kv, _pf100);
@@ -320,7 +320,7 @@ namespace CalneTor
                     calcok = true;
                     break;
                 // Without a bus voltage FLA cannot be derived, so it stays 0 and is stored as "0".
-                case PELLATRALoadCalc.MissingPropCase.Missing_KVFLA_HPEFF100PF100_Present:
+                case PDELoadCalc.MissingPropCase.Missing_KVFLA_HPEFF100PF100_Present:
                     _kv = _upstreamBuskV;
                     indMotor.KV = _kv.ToString();
                     if (_kv != 0)
@@ -331,7 +331,7 @@ namespace CalneTor
                     calcok = true;
                     break;
                 // FLA comes from the table first because efficiency is derived from that FLA.
-                case PELLATRALoadCalc.MissingPropCase.Missing_EFF100FLA_HPPF100KV_Present:
+                case PDELoadCalc.MissingPropCase.Missing_EFF100FLA_HPPF100KV_Present:
                     _fla = IflFromNEC(_hp, _kv, hp_kw); //Full Load Current from table or from kW
                     indMotor.IFL = _fla.ToString();
 
@@ -342,7 +342,7 @@ namespace CalneTor
                         indMotor.TypicalDataFlag = "2";
                     break;
                 // PF comes from the table and must be set before FLA, because CalcFLA uses it.
-                case PELLATRALoadCalc.MissingPropCase.Missing_PF100FLA_HPKVEFF100_Present:
+                case PDELoadCalc.MissingPropCase.Missing_PF100FLA_HPKVEFF100_Present:
                     _pf100 = calcNECPF(_hp, hp_kw, indMotor.Poles, indMotor.LoadRpm);
                     indMotor.PF100 = _pf100.ToString();
 
@@ -354,7 +354,7 @@ namespace CalneTor
                     break;
                 // The table current replaces the entered FLA only when the two differ. If they
                 // match, efficiency is not derived, stays 0, and flag "2" is set.
-                case PELLATRALoadCalc.MissingPropCase.Missing_PF100EFF100_HPKVFLA_Present:
+                case PDELoadCalc.MissingPropCase.Missing_PF100EFF100_HPKVFLA_Present:
                     _pf100 = calcNECPF(_hp, hp_kw, indMotor.Poles, indMotor.LoadRpm);
                     indMotor.PF100 = _pf100.ToString();
 

@@ -609,7 +609,7 @@ namespace CalneTor
                 InductionMotor mot = r[i] as InductionMotor;
                 String guid = mot.OtiGUID;
                 InductionMotor matMot = GetMotor(etapPDE.IndMotorList, guid);
-                PDEIndMtrCalc calc = new PDEIndMtrCalc(ref mot);
+                PELLATRAIndMtrCalc calc = new PELLATRAIndMtrCalc(ref mot);
 
                 //get kv:1. guid->iid 2. connection info 3. guid and iid of bus 4. kv of bus
                 string guidOfConnectedBus = GetGuidOfUpstreamBusKV(guid, connectDictionary, guidDict, iidDictionary);

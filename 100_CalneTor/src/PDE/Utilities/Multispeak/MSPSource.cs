@@ -4,10 +4,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
-using com.multispeak.WS;
 
-namespace PDE.Utilities.Multispeak
-{
     [Serializable]
     [XmlType(Namespace = "http://www.multispeak.org/Version_3.0")]
     [DesignerCategory("code")]
@@ -1135,4 +1132,3 @@ namespace PDE.Utilities.Multispeak
             }
         }
     }
-}

@@ -3,19 +3,13 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
-using PdeResultsWS;
-using com.multispeak.WS;
-using PdeCalcWS;
-using PdeCommonWS;
 
-namespace PDE.Utilities.Multispeak
-{
     [Serializable]
-    [XmlInclude(typeof(PdeResultsWS.shortCircuitAnalysisResult))]
+    [XmlInclude(typeof(shortCircuitAnalysisResult))]
     [XmlType(Namespace = "http://www.multispeak.org/Version_3.0")]
     [DesignerCategory("code")]
     [GeneratedCode("xsd", "2.0.50727.3038")]
-    [XmlInclude(typeof(PdeResultsWS.loadFlowResult))]
+    [XmlInclude(typeof(loadFlowResult))]
     [DebuggerStepThrough]
     public abstract class mspResultsBase : mspObject
     {
@@ -355,4 +349,3 @@ namespace PDE.Utilities.Multispeak
             }
         }
     }
-}
