@@ -143,7 +143,9 @@ namespace IxteTia {
         /// the ThemeData but is not part of the returned value.
         /// </summary>
         public BELMEREXThemeData GetThemeDataSet() {
-            var data = GetThemeDataSet(MyGlobal.ThemeSelected, true);
+            // A clone, so the layers left out here stay in the managed theme.
+            var data = MyGlobal.ThemeManager.CloneTheme(MyGlobal.ThemeSelected);
+            GetThemeDataSet(data, true);
             return data.ThemeGIS;
         }
 

@@ -58,10 +58,11 @@ namespace IxteTia
             comboBoxTheme.SelectedIndex = index >= 0 ? index : 0;
         }
 
-        /// <summary>Shows a theme in the pages; false when it has no GIS data.</summary>
+        /// <summary>Selects a theme in the theme box and shows it in the pages; false when it has no GIS data.</summary>
         public bool SelectTheme(string themeName)
         {
             MyGlobal.ThemeSelected = themeName;
+            InitThemeComboBox();
             bool loaded = mainCtrl.ReadXml(themeName);
             return loaded;
         }

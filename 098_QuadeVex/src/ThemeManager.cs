@@ -454,6 +454,8 @@ namespace QuadeVex {
 								if( Theme != null )
 								{
 									// Each theme is validated before it is registered.
+									// The file name is the theme name (see OnFileRenamed), also for a copied file.
+									Theme.Name = Path.GetFileNameWithoutExtension( Themes[i] );
 									Theme.Validate( );
 									AddTheme( Theme );
 								}
@@ -660,6 +662,7 @@ namespace QuadeVex {
                             {
                                 XmlSerializer xml = new XmlSerializer(typeof(ThemeData));
                                 stock = xml.Deserialize(fs) as ThemeData;
+                                if (stock != null) stock.Name = themeName;
                             }
                             catch (Exception){}
                             fs.Close();
