@@ -27,14 +27,18 @@ namespace Syncfusion.Grouping
         public override DisplayElementKind Kind { get { return DisplayElementKind.Record; } }
         public DataRow Row { get; private set; }
 
+        /// <summary>The value of a field; null for DBNull and for a field the table does not have.</summary>
         public object GetValue(string column)
         {
+            if (!Row.Table.Columns.Contains(column)) return null;
             object value = Row[column];
             return value == DBNull.Value ? null : value;
         }
 
+        /// <summary>Sets a field and raises RecordValueChanged; a field the table does not have is ignored.</summary>
         public bool SetValue(string column, object value)
         {
+            if (!Row.Table.Columns.Contains(column)) return false;
             object old = Row[column];
             Row[column] = value ?? DBNull.Value;
             if (!Equals(old, Row[column]) && ParentTable != null)

@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using LorraTix;
+using MainApp;
+using QuadeVex;
+using Syncfusion.Grouping;
+using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid.Grouping;
+using Xunit;
+
+public class ThemeTests
+{
+    const string Default = "NORRITIX (Default)";
+
+    static string NewDir()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    static ThemeManager Manager(string dir)
+    {
+        ThemeManager manager = new ThemeManager(new ThemeHost(dir));
+        manager.Load();
+        return manager;
+    }
+
+    static System.Collections.Generic.List<string> Names(ThemeManager manager)
+    {
+        System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        IEnumerator e = manager.ThemeNames;
+        while (e.MoveNext()) names.Add(e.Current.ToString());
+        return names;
+    }
+
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    static object Call(object o, string name, params object[] args)
+    {
+        return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+    }
+
+    [Fact]
+    public void ThemeStore_SaveAsLoadAndPurge()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        ThemeData night = manager.CloneTheme(Default);
+        night.GridSize = 24;
+        manager.SaveThemeAs("Night", night);
+        Assert.True(File.Exists(Path.Combine(dir, "Night.oth")));
+
+        ThemeManager reread = Manager(dir);
+        Assert.Contains("Night", Names(reread));
+        Assert.Equal(24, reread.GetTheme("Night").GridSize);
+
+        reread.PurgeTheme("Night");
+        Assert.False(File.Exists(Path.Combine(dir, "Night.oth")));
+        Assert.DoesNotContain("Night", Names(reread));
+    }
+
+    [Fact]
+    public void ThemeStore_DefaultIsSavedUnderAnotherNameWithoutTheKey()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        Assert.True(manager.SaveThemes());
+        Assert.Empty(Directory.GetFiles(dir, "*.oth"));
+        manager.SaveAndUpdate(Default, manager.CloneTheme(Default));
+        Assert.True(File.Exists(Path.Combine(dir, "Modified Default.oth")));
+        Assert.False(File.Exists(Path.Combine(dir, Default + ".oth")));
+        // A theme file copied under a new name is known by its file name.
+        File.Copy(Path.Combine(dir, "Modified Default.oth"), Path.Combine(dir, "Copy.oth"));
+        Assert.Contains("Copy", Names(Manager(dir)));
+    }
+
+    [Fact]
+    public void ThemeEditor_ApplySavesEditedColourAndAppliesTheme()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        manager.SaveThemeAs("Day", manager.CloneTheme(Default));
+        ArrayList colors = new ArrayList();
+        using (ThemeEditor editor = new ThemeEditor())
+        {
+            Call(editor, "Initialize", manager, "Day", false, true, colors);
+            ColorPickerButton alarm = Field<ColorPickerButton>(editor, "comboBoxNORRITIXAlarm");
+            alarm.SelectColor(Color.Orange);
+            Call(editor, "buttonApply_Click", editor, EventArgs.Empty);
+        }
+        ThemeData day = Manager(dir).GetTheme("Day");
+        Assert.Equal(Color.Orange.ToArgb(), day.Colors[(int)ThemeColorIndexEnum.ETAP_Alarm].Color.ToArgb());
+        Assert.Contains("SetTheme Day", ((ThemeHost)manager.Callback).Log);
+    }
+
+    [Fact]
+    public void SelectPresentations_ReturnsTheChosenNames()
+    {
+        using (SelectPresentationsDlg dlg = new SelectPresentationsDlg())
+        {
+            PropertyInfo presentations = typeof(SelectPresentationsDlg).GetProperty("Presentations", BindingFlags.NonPublic | BindingFlags.Instance);
+            presentations.SetValue(dlg, new ArrayList { "OLV1", "OLV2", "OLV3" });
+            Call(dlg, "buttonCheckAll_Click", dlg, EventArgs.Empty);
+            Assert.Equal(3, ((ArrayList)presentations.GetValue(dlg)).Count);
+            Call(dlg, "buttonUncheckAll_Click", dlg, EventArgs.Empty);
+            Assert.Empty((ArrayList)presentations.GetValue(dlg));
+        }
+    }
+
+    [Fact]
+    public void PhaseList_WritesPensIntoTheThemeColours()
+    {
+        ThemeManager manager = Manager(NewDir());
+        ThemeData theme = manager.CloneTheme(Default);
+        BELMEREXPhaseData phase = new BELMEREXPhaseData { nType = (int)BELMEREXPhaseData.PhaseType.eAB, R = 1, G = 2, B = 3, fLineThickness = 4, nLineStyle = (int)PenStyles.Dot };
+        theme.ThemeGIS.aryPhase.SetData(new System.Collections.Generic.List<BELMEREXPhaseData> { phase });
+        IThemePen pen = (IThemePen)theme.Colors[(int)ThemeColorIndexEnum.Color_SP2AB];
+        Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), pen.Color.ToArgb());
+        Assert.Equal(4f, pen.LineThickness);
+        Assert.Equal(PenStyles.Dot, pen.Style);
+        BELMEREXPhaseData back = theme.ThemeGIS.aryPhase[2];
+        Assert.Equal((int)BELMEREXPhaseData.PhaseType.Phase2Wire2_PhaseAB, back.nType);
+        Assert.Equal(3, back.B);
+    }
+
+    [Fact]
+    public void PageHelper_FixesEditedValuesAndNamesLayers()
+    {
+        DataTable table = new DataTable();
+        PageHelper.AddColumn(table, "Size", typeof(float));
+        PageHelper.AddColumn(table, "Color", typeof(Color));
+        table.Rows.Add(40f, Color.FromArgb(10, 1, 2, 3));
+        GridGroupingControl grid = new GridGroupingControl { DataSource = table };
+        Syncfusion.Grouping.Record record = grid.Table.Records[0];
+        PageHelper.CheckAndFixLineThickness("Size", record);
+        PageHelper.CheckAndFixColor("Color", record);
+        PageHelper.ApplyRange(record, "Size", 5f, 2f);
+        Assert.Equal(5f, (float)table.Rows[0]["Size"]);
+        Assert.Equal(255, ((Color)table.Rows[0]["Color"]).A);
+
+        PageHelper.PopulateLayerGroupNames();
+        Assert.Equal("Transmission", PageHelper.LayerNameToAlias["Transmission Results"]);
+        Assert.Equal("Track Junction", PageHelper.GetRealName("Track", "112. " + PageHelper.GroupTrackJunction));
+        Assert.True(PageHelper.IsResultGroup("102. Results"));
+        Assert.False(PageHelper.IsResultGroup("100. Segments"));
+        Assert.True(PageHelper.IsTractionEquipment(PageHelper.TrackEquipGroupEx["Signal"]));
+    }
+
+    [Fact]
+    public void CMathLib_InterpolatesAndIntersects()
+    {
+        PointF[] curve = { new PointF(0, 0), new PointF(10, 100), new PointF(20, 150) };
+        Assert.Equal(50f, CMathLib.LinearInterpolate(5f, curve));
+        Assert.Equal(125f, CMathLib.LinearInterpolate(15f, curve));
+        PointF cross = PointF.Empty;
+        Assert.True(CMathLib.CalculateIntecept(new PointF(0, 0), new PointF(10, 10), new PointF(0, 10), new PointF(10, 0), ref cross));
+        Assert.Equal(5f, cross.X, 3);
+        Assert.Equal(5f, cross.Y, 3);
+        double x1, x2;
+        Assert.True(CMathLib.QuadraticEquation(1, -3, 2, out x1, out x2));
+        Assert.Equal(new[] { 1.0, 2.0 }, new[] { Math.Min(x1, x2), Math.Max(x1, x2) });
+    }
+}
