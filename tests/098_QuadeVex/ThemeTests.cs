@@ -94,9 +94,16 @@ public class ThemeTests
             Call(editor, "Initialize", manager, "Day", false, true, colors);
             ColorPickerButton alarm = Field<ColorPickerButton>(editor, "comboBoxNORRITIXAlarm");
             alarm.SelectColor(Color.Orange);
+            GridGroupingControl layers = Field<GridGroupingControl>(Field<PageOLVLayer>(editor, "pageOLVLayer"), "gridGroupingOLVLayers");
+            Syncfusion.Grouping.Record legend = System.Linq.Enumerable.Single(layers.Table.Records, r => (OLVLayerIndexEnum)r.GetValue("Index") == OLVLayerIndexEnum.Legend);
+            legend.SetValue("Zoom", 99);
+            legend.SetValue("Trans.", -5f);
             Call(editor, "buttonApply_Click", editor, EventArgs.Empty);
         }
         ThemeData day = Manager(dir).GetTheme("Day");
+        OLVLayer saved = System.Linq.Enumerable.Single(System.Linq.Enumerable.Cast<OLVLayer>(day.OLVLayers), l => l.Index == OLVLayerIndexEnum.Legend);
+        Assert.Equal(22, saved.ZoomLevel);
+        Assert.Equal(0f, saved.Transparency);
         Assert.Equal(Color.Orange.ToArgb(), day.Colors[(int)ThemeColorIndexEnum.ETAP_Alarm].Color.ToArgb());
         Assert.Contains("SetTheme Day", ((ThemeHost)manager.Callback).Log);
     }
@@ -152,6 +159,24 @@ public class ThemeTests
         Assert.True(PageHelper.IsResultGroup("102. Results"));
         Assert.False(PageHelper.IsResultGroup("100. Segments"));
         Assert.True(PageHelper.IsTractionEquipment(PageHelper.TrackEquipGroupEx["Signal"]));
+    }
+
+    [Fact]
+    public void ResultParameters_PrecisionPerUnitSurvivesSaving()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        ThemeData theme = manager.CloneTheme(Default);
+        PowerResultParameter power = theme.ResultParameterData.PowerResult;
+        power.Unit = PowerResultParameter.PR_Units.MW;
+        power.PrecisionResult.Precision(0, 4);
+        Assert.False(new ResultParameter(theme.ResultParameterData).Equals(new ResultParameter()));
+        manager.SaveThemeAs("Precise", theme);
+        PowerResultParameter reread = Manager(dir).GetTheme("Precise").ResultParameterData.PowerResult;
+        Assert.Equal(PowerResultParameter.PR_Units.MW, reread.Unit);
+        Assert.Equal(4, reread.PrecisionResult.Precision(0));
+        Assert.Equal(4, reread.ResultPrecisionMW.Precision(0));
+        Assert.NotEqual(4, reread.ResultPrecisionkW.Precision(0));
     }
 
     [Fact]
