@@ -167,7 +167,7 @@ namespace FensaRa
         {
             OFloat retval = new OFloat();
 
-            float value = Arg;
+            float value = (float)Arg;
             if (0.0 < value)
             {
                 retval = new OFloat((float)System.Math.Log(value), Arg);
@@ -182,8 +182,8 @@ namespace FensaRa
         public static OFloat Log(OFloat Arg, OFloat Base)
         {
             OFloat retval = new OFloat();
-            float value = Arg;
-            float newBase = Base;
+            float value = (float)Arg;
+            float newBase = (float)Base;
             retval = new OFloat((float)System.Math.Log(value, newBase), Arg);
             return retval;
         }
@@ -191,8 +191,8 @@ namespace FensaRa
         public static ODouble Log(ODouble Arg, ODouble Base)
         {
             ODouble retval = new ODouble();
-            double value = Arg;
-            double newBase = Base;
+            double value = (double)Arg;
+            double newBase = (double)Base;
             retval = new ODouble(System.Math.Log(value, newBase), Arg);
             return retval;
         }
@@ -219,7 +219,7 @@ namespace FensaRa
         {
             OFloat retval = new OFloat();
 
-            float value = Arg;
+            float value = (float)Arg;
             if (0.0 < value)
             {
                 retval = new OFloat((float)System.Math.Log10(value), Arg);

@@ -81,3 +81,22 @@ public class wsNorritixUtil : System.Web.Services.Protocols.SoapHttpClientProtoc
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
 public delegate void GetNorritixSetupInfoCompletedEventHandler(object sender, GetNorritixSetupInfoCompletedEventArgs e);
+
+/// <remarks>Result of the asynchronous GetNorritixSetupInfo call (missing from the first commit).</remarks>
+public partial class GetNorritixSetupInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal GetNorritixSetupInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <remarks/>
+    public int Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((int)(this.results[0]));
+        }
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using RenvaRex;
 using ObsaNo;
 using FensaRa;
+using ILSData = ObsaNo.ILSData;
 
 namespace EvroLix
 {
@@ -83,7 +84,7 @@ namespace EvroLix
                     pTagData->observationTime = m_Timestamp;
 
                     // OR keeps the existing datatype bits and only adds the calculated-tag mark.
-                    pTagData->datatype |= (uint)(ILSData.Flags.CALCTAG);
+                    pTagData->datatype |= (uint)(FensaRa.ILSData.Flags.CALCTAG);
 
                     // don't update the temporary values if the tag is pinned!
                     if (pTagData->isPinned == 0)
@@ -125,7 +126,7 @@ namespace EvroLix
                     pTagData->rawValDouble = double.NaN;
                     pTagData->rawOPCQuality = FensaRa.ILSData.OPC_QUALITY_CONFIG_ERROR;
 
-                    pTagData->datatype |= (uint)(ILSData.Flags.CALCTAG);
+                    pTagData->datatype |= (uint)(FensaRa.ILSData.Flags.CALCTAG);
 
                     // don't update the temporary values if the tag is pinned!
                     if (pTagData->isPinned == 0)

@@ -9,7 +9,7 @@ namespace LorraTix {
   /// <remarks>
   /// When using any of the "Float" conditional methods if any value is NaN the result is always false. This is intentional.
   /// </remarks>
-  public class CMathLib {
+  public partial class CMathLib {
     /// <summary>
     /// This is a single-valued curve y = f(x). MakeSmoothCurveY passes the inverse x = f(y) through
     /// the same type.
