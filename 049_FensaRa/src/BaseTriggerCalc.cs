@@ -848,7 +848,7 @@ namespace FensaRa
             return l;
         }
 
-        public ushort GetSubsystemForDBID(LordelinDotNet.LordelinDBID dbid)
+        public ushort GetSubsystemForDBID(LordelinDBID dbid)
         {
             ushort subsystem = 0;
 

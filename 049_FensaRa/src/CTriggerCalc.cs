@@ -339,40 +339,40 @@ namespace FensaRa
             _m_CBs[0].CB_Status = (byte)m_CBStatus1.GetValue();
             // The subsystem comes from the load and status tags together, so the two tags must
             // belong to the same breaker.
-            _m_CBs[0].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad1, m_CBStatus1);
+            _m_CBs[0].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad1, m_CBStatus1);
 
             _m_CBs[1].CB_Status = (byte)m_CBStatus2.GetValue();
-            _m_CBs[1].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad2, m_CBStatus2);
+            _m_CBs[1].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad2, m_CBStatus2);
 
             _m_CBs[2].CB_Status = (byte)m_CBStatus3.GetValue();
-            _m_CBs[2].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad3, m_CBStatus3);
+            _m_CBs[2].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad3, m_CBStatus3);
 
             _m_CBs[3].CB_Status = (byte)m_CBStatus4.GetValue();
-            _m_CBs[3].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad4, m_CBStatus4);
+            _m_CBs[3].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad4, m_CBStatus4);
 
             _m_CBs[4].CB_Status = (byte)m_CBStatus5.GetValue();
-            _m_CBs[4].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad5, m_CBStatus5);
+            _m_CBs[4].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad5, m_CBStatus5);
 
             _m_CBs[5].CB_Status = (byte)m_CBStatus6.GetValue();
-            _m_CBs[5].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad6, m_CBStatus6);
+            _m_CBs[5].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad6, m_CBStatus6);
 
             _m_CBs[6].CB_Status = (byte)m_CBStatus7.GetValue();
-            _m_CBs[6].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad7, m_CBStatus7);
+            _m_CBs[6].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad7, m_CBStatus7);
 
             _m_CBs[7].CB_Status = (byte)m_CBStatus8.GetValue();
-            _m_CBs[7].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad8, m_CBStatus8);
+            _m_CBs[7].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad8, m_CBStatus8);
 
             _m_CBs[8].CB_Status = (byte)m_CBStatus9.GetValue();
-            _m_CBs[8].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad9, m_CBStatus9);
+            _m_CBs[8].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad9, m_CBStatus9);
 
             _m_CBs[9].CB_Status = (byte)m_CBStatus10.GetValue();
-            _m_CBs[9].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad10, m_CBStatus10);
+            _m_CBs[9].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad10, m_CBStatus10);
 
             _m_CBs[10].CB_Status = (byte)m_CBStatus11.GetValue();
-            _m_CBs[10].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad11, m_CBStatus11);
+            _m_CBs[10].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad11, m_CBStatus11);
 
             _m_CBs[11].CB_Status = (byte)m_CBStatus12.GetValue();
-            _m_CBs[11].Subsystem    = NORRITIXDataSupport.GetSubsystem(m_CBLoad12, m_CBStatus12);
+            _m_CBs[11].Subsystem    = ETAPDataSupport.GetSubsystem(m_CBLoad12, m_CBStatus12);
         }
 
 

@@ -899,7 +899,7 @@ namespace FensaRa
         {
             CompilerParameters cp = new CompilerParameters();
 
-            cp.ReferencedAssemblies.Add("system.dll");
+            cp.ReferencedAssemblies.Add("System.dll");
             cp.ReferencedAssemblies.Add(Application.StartupPath + "\\ILSUtils.dll");
             cp.ReferencedAssemblies.Add(Application.StartupPath + "\\RenvaRex.dll");
             cp.ReferencedAssemblies.Add(Application.StartupPath + "\\ObsaNo.dll");

@@ -25,8 +25,8 @@ namespace FensaRa
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
 
-            // Pointer size picks the 32- or 64-bit names. The domain's application name and the
-            // assembly that hosts RemoteLoader must both match the running process bitness.
+            // Pointer size picks the 32- or 64-bit application name. RemoteLoader is hosted by the one
+            // AnyCPU ILSUtils assembly in both cases (the 64-bit copy, 050, is not built).
             if (IntPtr.Size == 8)
             {
                 setup.ApplicationName = "DALVIVAN64";
@@ -52,7 +52,7 @@ namespace FensaRa
             if (IntPtr.Size == 8)
             {
                 remoteLoader = (RemoteLoader) appDomain.CreateInstanceAndUnwrap(
-                                                                  "ILSUtils64",           // Assembly name
+                                                                  "ILSUtils",           // Assembly name
                                                                   shadowType             // Type                                                     
                                                                 );
             }

@@ -55,7 +55,7 @@ namespace TellaTec
 
             CompilerParameters CompileParams = new CompilerParameters();
 
-            CompileParams.ReferencedAssemblies.Add("system.dll");
+            CompileParams.ReferencedAssemblies.Add("System.dll");
             CompileParams.ReferencedAssemblies.Add(Application.StartupPath + "\\ILSUtils.dll");
             CompileParams.ReferencedAssemblies.Add(Application.StartupPath + "\\RenvaRex.dll");
             CompileParams.ReferencedAssemblies.Add(Application.StartupPath + "\\ObsaNo.dll");
