@@ -7,18 +7,11 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Grouping;
-using Syncfusion.Globalization;
-using Syncfusion.ComponentModel;
-using Syncfusion.Iteration;
-using Syncfusion.Runtime.Serialization;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Drawing.Drawing2D;
-using TELTERIX.Utilities;
 using TormeLia;
-using TELTERIX.Species;
 using System.Data;
-using Syncfusion.Windows.Forms.Grid.Visibility;
 using System.Collections;
 
 

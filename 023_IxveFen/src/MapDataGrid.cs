@@ -12,6 +12,7 @@ using System.Security.Permissions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace IxveFen
 {
@@ -210,13 +211,13 @@ namespace IxveFen
 
                         if(m_norritixDist)
                         {
-                            m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(TELTERIX.E_Num.DT_DistLoad), m_norritixDist);
+                            m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(TELTERIX.E_Num.norritixDISTDISTRIBUTEDLOAD), m_norritixDist);
                             oleCommandText = string.Format("UPDATE {0} SET [NORRITIXField] = '{1}' WHERE Trim([Field3P]) = 'OBJECTID'",
                                             m_sFieldMap, m_oDevice.PropNames[0]);
                         }
                         else
                         {
-                            m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(TELTERIX.E_Num.DT_Load), m_norritixDist);
+                            m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(TELTERIX.E_Num.norritixLUMPEDLOAD), m_norritixDist);
                             oleCommandText = string.Format("UPDATE {0} SET [NORRITIXField] = '{1}' WHERE Trim([Field3P]) = 'OBJECTID'",
                                             m_sFieldMap, m_oDevice.PropNames[33]);
 
@@ -1302,19 +1303,19 @@ namespace IxveFen
 		{
 			if (m_s3PName == "Selvevio" || m_s3PName == "MSAccess" || m_s3PName =="MSExcel")
 			{
-				if (CompName == m_GU.DevName(TELTERIX.E_Num.DT_Load) ||		// Load
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_IndMach) ||		// Motor
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_Xfmr2) ||		// 2W Xfmr
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_Bus) ||			// Bus
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Relay) ||		// Relay
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_HVCB) ||		// HVCB 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Fuse) ||		// Fuse 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_PMeter) ||		// PMeter 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Recloser) ||	// Recloser 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_eSegment) ||	// Segment
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_DCLoad) ||		// DC Lump Load
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Battery) ||	// Battery
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Inverter))		// Inverter
+				if (CompName == m_GU.DevName(TELTERIX.E_Num.norritixLUMPEDLOAD) ||		// Load
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixINDMOTOR) ||		// Motor
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM2W) ||		// 2W Xfmr
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixBUS) ||			// Bus
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixUNIVERSALRELAY) ||		// Relay
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixHVCB) ||		// HVCB 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixFUSE) ||		// Fuse 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixMULTIMETER) ||		// PMeter 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixRECLOSER) ||	// Recloser 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixXLINE) ||	// Segment
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixDCLUMPLOAD) ||		// DC Lump Load
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixBATTERY) ||	// Battery
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixINVERTER))		// Inverter
 				{
 					return true;
 				}
@@ -1322,29 +1323,29 @@ namespace IxveFen
 			}
             else if (m_s3PName == "e-DPP")
             {
-                if (CompName == m_GU.DevName(TELTERIX.E_Num.DT_Load) ||		// Load
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_IndMach) ||		// Motor
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Xfmr2) ||		// 2W Xfmr
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Bus) ||			// Bus
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Relay) ||		// Relay
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_HVCB) ||		// HVCB 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Fuse) ||		// Fuse 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_PMeter) ||		// PMeter 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Recloser) ||	// Recloser 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_eSegment) ||	// Segment
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_DCLoad) ||		// DC Lump Load
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Battery) ||	// Battery
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Inverter) ||	// Inverter
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Gen) ||         // Power Grid
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_SyncMach) ||    // Syncronous Motor
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_SyncGen) ||     // Syncronous Machine
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_PVArray) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_XfmrBank) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Xfmr3) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_LVCB) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Switch) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_CBTypeLink) ||	// CB-Type Link
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_DPS)
+                if (CompName == m_GU.DevName(TELTERIX.E_Num.norritixLUMPEDLOAD) ||		// Load
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixINDMOTOR) ||		// Motor
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM2W) ||		// 2W Xfmr
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixBUS) ||			// Bus
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixUNIVERSALRELAY) ||		// Relay
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixHVCB) ||		// HVCB 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixFUSE) ||		// Fuse 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixMULTIMETER) ||		// PMeter 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixRECLOSER) ||	// Recloser 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXLINE) ||	// Segment
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixDCLUMPLOAD) ||		// DC Lump Load
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixBATTERY) ||	// Battery
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixINVERTER) ||	// Inverter
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixUTIL) ||         // Power Grid
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixSYNMOTOR) ||    // Syncronous Motor
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixSYNGEN) ||     // Syncronous Machine
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixPVARRAY) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM2W) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM3W) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixLVCB) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixSINGLESWITCH) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixLVCB) ||	// CB-Type Link
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixDOUBLESWITCH)
                     )
                 {
                     return true;
@@ -1353,34 +1354,34 @@ namespace IxveFen
             }
 			else if (m_s3PName == "SPEL")
 			{
-				if (CompName == m_GU.DevName(TELTERIX.E_Num.DT_Load) ||		// Load
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Branch) ||      // Branch
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_Gen) ||			// Source
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_IndMach) ||		// Motor
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_SyncMach) ||    // Syncronous Machine
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_Xfmr2) ||		// 2W Xfmr
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Bus) ||         // Bus
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Relay) ||		// Relay
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_XfmrBank) ||	// Transformer Winding
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Fuse) ||		// Fuse 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_PMeter) ||		// PMeter
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Recloser) ||	// Recloser 
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_eSegment) ||	// Segment
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_DCLoad) ||		// DC Lump Load
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Battery) ||	// Battery
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Xfmr3) ||
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_LVCB) ||		// LVCB 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_CBTypeLink) ||	// CB-Type Link
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_SPS) ||		// SPS
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_DPS) ||		// DPS
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Arrester) ||	// Arrester
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Contactor) ||
-					CompName == m_GU.DevName(TELTERIX.E_Num.DT_Reactor) ||		// Reactor
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Inverter) ||	// Inverter
-					CompName == m_GU.DevName(TELTERIX.E_Num.ADT_HVCB) ||		// HVCB 
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Switch) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.ADT_Inverter) ||
-                    CompName == m_GU.DevName(TELTERIX.E_Num.DT_Capacitor)
+				if (CompName == m_GU.DevName(TELTERIX.E_Num.norritixLUMPEDLOAD) ||		// Load
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixIMPEDANCE) ||      // Branch
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixUTIL) ||			// Source
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixINDMOTOR) ||		// Motor
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixSYNMOTOR) ||    // Syncronous Machine
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM2W) ||		// 2W Xfmr
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixBUS) ||         // Bus
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixUNIVERSALRELAY) ||		// Relay
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM2W) ||	// Transformer Winding
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixFUSE) ||		// Fuse 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixMULTIMETER) ||		// PMeter
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixRECLOSER) ||	// Recloser 
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixXLINE) ||	// Segment
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixDCLUMPLOAD) ||		// DC Lump Load
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixBATTERY) ||	// Battery
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixXFORM3W) ||
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixLVCB) ||		// LVCB 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixLVCB) ||	// CB-Type Link
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixSINGLESWITCH) ||		// SPS
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixDOUBLESWITCH) ||		// DPS
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixMOV) ||	// Arrester
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixCONTACTOR) ||
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixREACTOR) ||		// Reactor
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixINVERTER) ||	// Inverter
+					CompName == m_GU.DevName(TELTERIX.E_Num.norritixHVCB) ||		// HVCB 
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixSINGLESWITCH) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixINVERTER) ||
+                    CompName == m_GU.DevName(TELTERIX.E_Num.norritixCAPACITOR)
 					)
 				{
 					return true;

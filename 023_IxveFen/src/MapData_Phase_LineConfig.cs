@@ -1,4 +1,5 @@
 using System;
+using PrideNo;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -10,7 +11,6 @@ using Syncfusion.Grouping;
 using System.Collections.Generic;
 using IxveFen;
 using System.Data.OleDb;
-using LORDELIN.ETAP.Tuff.Core.Devices.v16;
 
 namespace IxveFen
 {

@@ -11,6 +11,7 @@ namespace IxveFen {
     using System.Windows.Forms;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public class VoltageMapGrid : Form {
         private System.Drawing.Color mk_vBlockedColor;

@@ -12,7 +12,7 @@ namespace Syncfusion.Grouping
     public enum DisplayElementKind { None, Caption, ColumnHeader, Record, RecordPreviewRow, Summary }
 
     /// <summary>An entry the table shows: a record, a group or a caption.</summary>
-    public class Element
+    public partial class Element
     {
         public Table ParentTable { get; internal set; }
         public Group ParentGroup { get; internal set; }
@@ -20,7 +20,7 @@ namespace Syncfusion.Grouping
         public virtual Record ParentRecord { get { return null; } }
     }
 
-    public class Record : Element
+    public partial class Record : Element
     {
         public Record(Table table, DataRow row) { ParentTable = table; Row = row; }
         public override Record ParentRecord { get { return this; } }
@@ -135,7 +135,7 @@ namespace Syncfusion.Grouping
     /// A view over a DataTable: the records sorted by the sorted columns and grouped by the
     /// grouped columns. The owner supplies the data source and the column lists.
     /// </summary>
-    public class Table
+    public partial class Table
     {
         private readonly Dictionary<DataRow, Record> m_records = new Dictionary<DataRow, Record>();
         private readonly Dictionary<string, bool> m_expanded = new Dictionary<string, bool>();

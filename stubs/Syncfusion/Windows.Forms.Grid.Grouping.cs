@@ -17,7 +17,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public enum GridTableCellType
     {
         AlternateRecordFieldCell, CaptionCell, ColumnHeaderCell, GroupCaptionCell, GroupCaptionSummaryCell,
-        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell
+        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText
     }
 
     public class GridTableCellStyleInfoIdentity
@@ -35,7 +35,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public GridTableCellStyleInfoIdentity TableCellIdentity { get; set; } = new GridTableCellStyleInfoIdentity();
     }
 
-    public class GridTableCellAppearance
+    public partial class GridTableCellAppearance
     {
         public GridTableCellStyleInfo AnyCell { get; } = new GridTableCellStyleInfo();
         public GridTableCellStyleInfo AnyRecordFieldCell { get; } = new GridTableCellStyleInfo();
@@ -43,7 +43,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public GridTableCellStyleInfo ColumnHeaderCell { get; } = new GridTableCellStyleInfo();
     }
 
-    public class GridColumnDescriptor
+    public partial class GridColumnDescriptor
     {
         public GridColumnDescriptor(string name) { Name = name; MappingName = name; HeaderText = name; }
         public string Name { get; set; }
@@ -82,7 +82,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public new bool Remove(string name) { return base.Remove(name); }
     }
 
-    public class GridTableDescriptor
+    public partial class GridTableDescriptor
     {
         public GridColumnDescriptorCollection Columns { get; } = new GridColumnDescriptorCollection();
         public GridColumnNameCollection VisibleColumns { get; } = new GridColumnNameCollection();
@@ -106,14 +106,14 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         }
     }
 
-    public class GridTableOptionsStyleInfo
+    public partial class GridTableOptionsStyleInfo
     {
         public bool AllowDragColumns { get; set; } = true;
         public bool AllowSortColumns { get; set; } = true;
         public bool ShowRowHeader { get; set; } = true;
     }
 
-    public class GridGroupOptionsStyleInfo
+    public partial class GridGroupOptionsStyleInfo
     {
         public bool ShowCaption { get; set; } = true;
         public bool ShowCaptionPlusMinus { get; set; } = true;
@@ -133,7 +133,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     /// column c = visible column c - 1. A cell's style is the column's style with the record's
     /// value, passed through the grid's QueryCellStyleInfo.
     /// </summary>
-    public class GridTableModel : GridModel
+    public partial class GridTableModel : GridModel
     {
         private readonly GridGroupingControl m_grid;
         public GridTableModel(GridGroupingControl grid) { m_grid = grid; }
@@ -144,7 +144,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         protected override GridStyleInfo GetCell(int rowIndex, int colIndex) { return this[rowIndex, colIndex]; }
     }
 
-    public class GridTableControl : Control
+    public partial class GridTableControl : Control
     {
         private int m_updates;
         public GridTableControl(GridGroupingControl grid)
@@ -259,7 +259,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     /// from it. The Raise* methods are how a click, key press, drop-down or resize of the user
     /// reaches the handlers the code attaches.
     /// </summary>
-    public class GridGroupingControl : Control, ISupportInitialize
+    public partial class GridGroupingControl : Control, ISupportInitialize
     {
         private object m_dataSource;
 

@@ -41,7 +41,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The values of one cell, or of a group of cells (AnyRecordFieldCell, AnyCell).</summary>
-    public class GridStyleInfo
+    public partial class GridStyleInfo
     {
         public string CellType { get; set; } = GridCellTypeName.TextBox;
         public object CellValue { get; set; }
