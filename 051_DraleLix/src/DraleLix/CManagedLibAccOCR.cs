@@ -8,7 +8,7 @@ namespace DraleLix
     /// Overcurrent relay wrapper holding one native relay object plus level counts, function flags,
     /// pickups and delays.
     /// </summary>
-    public class CManagedLibAccOCR : CManagedLibAcc
+    public partial class CManagedLibAccOCR : CManagedLibAcc
     {
         
         protected string m_Curve;
@@ -62,12 +62,12 @@ namespace DraleLix
         public unsafe CManagedLibAccOCR(System.Boolean b) {
             System.Boolean succeeded = false;
             try {
-                void* memory = Module1.@new(60u);
+                void* memory = NativeLib.New(60u);
                 System.Boolean constructed = false;
                 LibAccRelay* relay = null;
                 try {
                     if ((memory != null)) {
-                        relay = Module1.jfh((LibAccRelay*)memory);
+                        relay = NativeLib.ConstructLibAccRelay((LibAccRelay*)memory);
                     }
                     constructed = true;
                 }
@@ -75,7 +75,7 @@ namespace DraleLix
                     // Frees the raw block only when native construction threw, so no block is
                     // leaked or freed twice.
                     if (!constructed) {
-                        Module1.delete(memory);
+                        NativeLib.Delete(memory);
                     }
                 }
                 this.m_libAccOCR = relay;
@@ -150,8 +150,8 @@ namespace DraleLix
         private unsafe void ReleaseNative() {
             LibAccRelay* relay = this.m_libAccOCR;
             if (relay != null) {
-                Module1.iza(relay);
-                Module1.delete(relay);
+                NativeLib.DestructLibAccRelay(relay);
+                NativeLib.Delete(relay);
             }
         }
         
@@ -163,20 +163,20 @@ namespace DraleLix
         public static unsafe CManagedLibAccOCR Instance() {
             if ((s_ocr == null)) {
                 s_ocr = new CManagedLibAccOCR();
-                void* memory = Module1.@new(60u);
+                void* memory = NativeLib.New(60u);
                 System.Boolean constructed = false;
                 LibAccRelay* relay = null;
                 try {
                     // A null allocation leaves relay null, and the instance then holds a null
                     // native pointer.
                     if ((memory != null)) {
-                        relay = Module1.jfh((LibAccRelay*)memory);
+                        relay = NativeLib.ConstructLibAccRelay((LibAccRelay*)memory);
                     }
                     constructed = true;
                 }
                 finally {
                     if (!constructed) {
-                        Module1.delete(memory);
+                        NativeLib.Delete(memory);
                     }
                 }
                 s_ocr.m_libAccOCR = relay;

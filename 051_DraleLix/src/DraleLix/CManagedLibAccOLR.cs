@@ -9,7 +9,7 @@ namespace DraleLix
     /// Overload relay wrapper holding one native relay object; the function flags, pickups and
     /// delays all start empty or null and have no setters here.
     /// </summary>
-    public class CManagedLibAccOLR : CManagedLibAcc
+    public partial class CManagedLibAccOLR : CManagedLibAcc
     {
         
         public unsafe LibAccRelay* m_libAccOLR;
@@ -88,8 +88,8 @@ namespace DraleLix
         private unsafe void ReleaseNative() {
             LibAccRelay* relay = this.m_libAccOLR;
             if (relay != null) {
-                Module1.iza(relay);
-                Module1.delete(relay);
+                NativeLib.DestructLibAccRelay(relay);
+                NativeLib.Delete(relay);
             }
         }
         
@@ -100,14 +100,14 @@ namespace DraleLix
         public static unsafe CManagedLibAccOLR Instance() {
             if ((s_olr == null)) {
                 s_olr = new CManagedLibAccOLR();
-                void* memory = Module1.@new(60u);
+                void* memory = NativeLib.New(60u);
                 System.Boolean constructed = false;
                 LibAccRelay* relay = null;
                 try {
                     // If allocation returned null, relay stays null and the instance keeps a null
                     // native pointer.
                     if ((memory != null)) {
-                        relay = Module1.jfh((LibAccRelay*)memory);
+                        relay = NativeLib.ConstructLibAccRelay((LibAccRelay*)memory);
                     }
                     constructed = true;
                 }
@@ -115,7 +115,7 @@ namespace DraleLix
                     // Frees the raw block only when construction threw; on success ownership
                     // passes to the instance and ReleaseNative.
                     if (!constructed) {
-                        Module1.delete(memory);
+                        NativeLib.Delete(memory);
                     }
                 }
                 s_olr.m_libAccOLR = relay;

@@ -49,8 +49,8 @@ namespace DraleLix
         {
             LibAccRelay* relay = this.m_libAccRelay;
             if (relay != null) {
-                Module1.iza(relay);
-                Module1.delete(relay);
+                NativeLib.DestructLibAccRelay(relay);
+                NativeLib.Delete(relay);
             }
         }
 
@@ -58,8 +58,8 @@ namespace DraleLix
         {
             LibAccRelay* relay = this.m_libAccRelay;
             if (relay != null) {
-                Module1.iza(relay);
-                Module1.delete(relay);
+                NativeLib.DestructLibAccRelay(relay);
+                NativeLib.Delete(relay);
             }
         }
 

@@ -49,7 +49,7 @@ internal class CTMMagnetic : ITMMagnetic
 		tripsLabel = new StringCollection();
 	}
 }
-public class CManagedLibAccTripTM : CManagedLibAcc
+public partial class CManagedLibAccTripTM : CManagedLibAcc
 {
 	public unsafe LibAccTripTM* m_libAccTripTM;
 

@@ -205,7 +205,7 @@ internal class CSSTINSTN : CSSTPkup, ISSTINSTN
 /// <summary>
 /// Accessor for solid-state trips. A sensor of -1 and null plug lists mean no entry is loaded.
 /// </summary>
-public class CManagedLibAccTripSS : CManagedLibAcc
+public partial class CManagedLibAccTripSS : CManagedLibAcc
 {
 	public unsafe LibAccTripSS* m_libAccTripSS;
 
@@ -515,7 +515,7 @@ internal class CEMINSTN : CSSTPkup, IEMINSTN
 /// <summary>
 /// Accessor for electro-mechanical trips; an amp of -1 marks that no entry is loaded.
 /// </summary>
-public class CManagedLibAccTripEM : CManagedLibAcc
+public partial class CManagedLibAccTripEM : CManagedLibAcc
 {
 	public unsafe LibAccTripEM* m_libAccTripEM;
 
@@ -727,7 +727,7 @@ internal class CMCPINSTN : CSSTPkup, IMCPINSTN
 		pkupsPercentTolMinList = new SingleCollection();
 	}
 }
-public class CManagedLibAccTripMCP : CManagedLibAcc
+public partial class CManagedLibAccTripMCP : CManagedLibAcc
 {
 	public unsafe LibAccTripMCP* m_libAccTripMCP;
 
@@ -928,7 +928,7 @@ public class CSingleTonManagedLibAccTripMCP : CManagedLibAccTripMCP
 /// Accessor for low-voltage breakers. It owns the breaker native object and the short-circuit data,
 /// and both are released on disposal and on finalization.
 /// </summary>
-public class CManagedLibAccLVCBR : CManagedLibAcc
+public partial class CManagedLibAccLVCBR : CManagedLibAcc
 {
 	protected unsafe LibAccTripLVCBR* m_libAccTripLVCBR;
 

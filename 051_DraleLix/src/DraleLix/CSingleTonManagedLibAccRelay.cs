@@ -24,12 +24,12 @@ namespace DraleLix
         {
             if ((s_singleTonManagedLibAccRelay == null)) {
                 s_singleTonManagedLibAccRelay = new CSingleTonManagedLibAccRelay();
-                void* memory = Module1.@new(60u);
+                void* memory = NativeLib.New(60u);
                 System.Boolean constructed = false;
                 LibAccRelay* relay = null;
                 try {
                     if ((memory != null)) {
-                        relay = Module1.jfh((LibAccRelay*)memory);
+                        relay = NativeLib.ConstructLibAccRelay((LibAccRelay*)memory);
                     }
                     constructed = true;
                 }
@@ -37,7 +37,7 @@ namespace DraleLix
                     // Frees the raw block only if native construction threw, so a failed build
                     // leaks nothing.
                     if (!constructed) {
-                        Module1.delete(memory);
+                        NativeLib.Delete(memory);
                     }
                 }
                 s_singleTonManagedLibAccRelay.m_libAccRelay = relay;

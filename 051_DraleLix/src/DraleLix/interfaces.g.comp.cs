@@ -42,6 +42,9 @@ namespace DraleLix
         /// Percentage of a reference.
         /// </summary>
         Percent = 2,
+
+        // Spellings of the consumers: amperes, multiples (of sensor or primary) and percent.
+        AMPERES = Amps, amps = Amps, PER_REALSENSOR = Multiples, Primary = Multiples, primary = Multiples, PER_UNITY = Percent, secondary = Percent,
     }
 
     /// <summary>
@@ -81,6 +84,10 @@ namespace DraleLix
         /// Continuous value.
         /// </summary>
         CONTINUOUS = 1,
+
+        // Spellings of the consumers (028, 039, 107).
+        Discrete = DISCRETE, DiscreteNumber = DISCRETE, DiscreteValued = DISCRETE,
+        Continuous = CONTINUOUS, CONT = CONTINUOUS, DC_CONTINUOUS = CONTINUOUS, eDCContinuous = CONTINUOUS,
     }
 
     /// <summary>
@@ -103,6 +110,9 @@ namespace DraleLix
         /// Adjustable continous value.
         /// </summary>
         CONTINUE_ADJUST = 2,
+
+        // Spellings of the consumers.
+        Fixed = FIXED, FIX = FIXED, ADJ = DISCRETE_ADJUST, ADJUSTABLE = DISCRETE_ADJUST, Continuous = CONTINUE_ADJUST, FLOATING_ADJUSTABLE = CONTINUE_ADJUST,
     }
 
     /// <summary>
@@ -1054,6 +1064,9 @@ namespace DraleLix
         /// The highest code. New codes should be numbered from here upward.
         /// </summary>
         TripMfrNotFound = 20,
+
+        // Spellings of the consumers.
+        OK = Succeeded, Success = Succeeded, okay = Succeeded, SUCCESS_OK = Succeeded,
     }
 
     /// <summary>
@@ -1098,6 +1111,14 @@ namespace DraleLix
         /// Relative to the trip value.
         /// </summary>
         TRIP = 6,
+
+        /// <summary>
+        /// Integer table value fixed by the library (no plug or sensor multiplier).
+        /// </summary>
+        INT_FIXED = 7,
+
+        // Spellings of the consumers.
+        LIB_FIXEDSENSOR = SENSOR, STAR_RATINGPLUG = RATING_PLUG,
     }
 
     /// <summary>
