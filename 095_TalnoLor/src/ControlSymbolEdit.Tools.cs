@@ -7,8 +7,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
-using SymbolNS = ObmeTro.Symbol;
-using SymbolUndoRedo = ObmeTro.UndoRedo;
+using SymbolNS = ObmeTro.SymbolData;
+using SymbolUndoRedo = TalnoLor.SymbolUndoRedo;
 
 namespace TalnoLor
 {

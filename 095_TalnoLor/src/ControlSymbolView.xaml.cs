@@ -1,5 +1,4 @@
 using ObmeTro;
-using LordelinSymbolSerializer;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -35,7 +35,7 @@ namespace TalnoLor
             m_parent = parent;
         }
 
-       public void AddControlHandle(double x, double y, PathSegment seg, ViewModelCommand vm, int paramNum)
+       public void AddControlHandle(double x, double y, PathSegment seg, ViewModelCommand vm, int paramNum = 0)
         {
             ControlHandle h = new ControlHandle(x, y, this, seg, vm, paramNum);
             m_handles.Add(h);

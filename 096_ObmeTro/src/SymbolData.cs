@@ -289,7 +289,20 @@ namespace ObmeTro
 			commandSmoothBezier,
 			commandQSmoothBezier,
 			commandEllipticalArc,
-			commandClose
+			commandClose,
+
+			// Other spellings of the commands above, as the editor (095) names them; the
+			// serializer skips them, so files keep the command* names.
+			[XmlIgnore] MOVE = commandMove, [XmlIgnore] Move = commandMove, [XmlIgnore] StartFigure = commandMove,
+			[XmlIgnore] LINE = commandLine, [XmlIgnore] Line = commandLine,
+			[XmlIgnore] HLINE = commandHorz, [XmlIgnore] Horz = commandHorz, [XmlIgnore] HorizontalLine = commandHorz,
+			[XmlIgnore] VLINE = commandVert, [XmlIgnore] Vert = commandVert, [XmlIgnore] VerticalLine = commandVert,
+			[XmlIgnore] CURVE = commandBezier, [XmlIgnore] Bezier = commandBezier, [XmlIgnore] CurveCubic = commandBezier,
+			[XmlIgnore] QCURVE = commandQBezier, [XmlIgnore] Bezier2 = commandQBezier, [XmlIgnore] CurveQuadratic = commandQBezier,
+			[XmlIgnore] IBEZIER = commandSmoothBezier, [XmlIgnore] Bezier3 = commandSmoothBezier, [XmlIgnore] TightCurveQuadratic = commandSmoothBezier,
+			[XmlIgnore] OLDBEZIER = commandQSmoothBezier, [XmlIgnore] Bezier4 = commandQSmoothBezier, [XmlIgnore] CurveQuadraticAutoControlPoint = commandQSmoothBezier,
+			[XmlIgnore] ARC = commandEllipticalArc, [XmlIgnore] EllipticArc = commandEllipticalArc, [XmlIgnore] Arc = commandEllipticalArc,
+			[XmlIgnore] CLOSEF = commandClose, [XmlIgnore] Close = commandClose
 		}
 	
 		public enum SymbolShape
@@ -297,7 +310,13 @@ namespace ObmeTro
 			shapePath,
 			shapeEllipse,
 			shapeRectangle,
-			shapeImage
+			shapeImage,
+
+			// Other spellings of the shapes above, as the editor (095) names them.
+			[XmlIgnore] Path = shapePath, [XmlIgnore] BZPath = shapePath,
+			[XmlIgnore] Ellipse = shapeEllipse, [XmlIgnore] Circle = shapeEllipse, [XmlIgnore] BZEllipse = shapeEllipse,
+			[XmlIgnore] Rectangle = shapeRectangle, [XmlIgnore] Box = shapeRectangle, [XmlIgnore] BZRectangle = shapeRectangle,
+			[XmlIgnore] Bitmap = shapeImage, [XmlIgnore] BZImage = shapeImage
 		}
 	}
 }

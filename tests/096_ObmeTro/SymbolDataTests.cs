@@ -20,6 +20,7 @@ public class SymbolDataTests
 
         string xml = symbol.ToString();
         Assert.Contains("<SymbolData", xml);
+        Assert.Contains("Command=\"commandEllipticalArc\"", xml);
         SymbolData back = SymbolData.FromString(xml);
 
         Assert.Equal(20.5f, back.Height);
