@@ -160,7 +160,8 @@ namespace TalnoLor
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.OriginalSource is System.Windows.Controls.TextBox)
+            // Keys typed in the shape list stay there.
+            if (controlSymbolData.IsKeyboardFocusWithin)
                 return;
             if (controlSymbolEdit.HandleKeyDown(e))
                 e.Handled = true;

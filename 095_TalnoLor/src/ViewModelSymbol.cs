@@ -71,13 +71,9 @@ namespace TalnoLor
         /// <summary>A path shape with the given commands, drawn with the given colours.</summary>
         internal ViewModelShape NewPath(uint stroke, uint fill, IEnumerable<SymbolData.CommandData> commands)
         {
-            var shape = new ViewModelShape(this);
-            shape.m_data.Shape = SymbolData.SymbolShape.shapePath;
-            shape.m_data.StrokeColor = stroke;
-            shape.m_data.FillColor = fill;
-            foreach (SymbolData.CommandData command in commands)
-                shape.CommandList.Add(new ViewModelCommand(shape, command));
-            return shape;
+            var data = new SymbolData.ShapeData { Shape = SymbolData.SymbolShape.shapePath, StrokeColor = stroke, FillColor = fill };
+            data.commandData.AddRange(commands);
+            return new ViewModelShape(this, data);
         }
 
         static SymbolData.CommandData Command(Action<SymbolData.CommandData> set)
