@@ -45,6 +45,8 @@ namespace TalnoLor
 
         internal void OnShapeSelected(ViewModelShape selected)
         {
+            // The command list shows the selected shape.
+            controlShapePath.DataContext = selected;
             // A selected shape is edited with the pointer tool.
             if (!AppState.IsSelectedToolPointer)
             {
