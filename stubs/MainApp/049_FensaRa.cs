@@ -15,69 +15,97 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// ils logic.txt cycle.txt: builds the logic, runs one cycle on the cycle's inputs and
-        /// prints per trigger LoadToShedMW, SpinReserve, ContingencySpinReserve and AssociatedMW.
+        /// ils logic.txt|ILSLogic.dll cycle.txt: builds the logic (or loads a prebuilt one), runs one
+        /// cycle on the cycle's inputs and prints per trigger LoadToShedMW, SpinReserve,
+        /// ContingencySpinReserve and AssociatedMW.
         /// </summary>
         public static unsafe int ils(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("usage: MainApp ils <logic.txt> <cycle.txt>");
+                Console.WriteLine("usage: MainApp ils <logic.txt|ILSLogic.dll> <cycle.txt>");
                 return 1;
             }
             IlsEngine engine = new IlsEngine();
-            CTriggerCalcGenerator generator = new CTriggerCalcGenerator();
-            generator.Initialize();
-            StringBuilder declarations = new StringBuilder();
-            StringBuilder code = new StringBuilder();
-            StringBuilder section = null;
-            bool logDebug = false;
             float percent = 0f;
             int nTriggers = 0, nCBs = 0, nSources = 0;
-
-            foreach (string line in File.ReadAllLines(args[0]))
+            CTriggerCalcGenerator generator = null;
+            Loader loader = null;
+            ITriggerCalcInterface calc;
+            if (args[0].EndsWith(".dll", StringComparison.OrdinalIgnoreCase))
             {
-                if (line.Trim() == "[declarations]") { section = declarations; continue; }
-                if (line.Trim() == "[code]") { section = code; continue; }
-                if (section != null) { section.Append(line).Append('\n'); continue; }
-                string[] f = IlsEngine.Fields(line);
-                if (f.Length == 0) continue;
-                switch (f[0])
+                // prebuilt logic (a hand-coded ILSLogic.dll in the application folder)
+                loader = new Loader();
+                calc = loader.LoadAssembly(args[0]);
+                if (calc == null)
                 {
-                    case "percent": percent = IlsEngine.F(f[1]); break;
-                    case "log": engine.LogFileName = f[1]; logDebug = true; break;
-                    case "append": engine.AppendLog = true; break;
-                    case "fast": generator.AddFastTrigger(f[1], IlsEngine.Id(f, 2)); nTriggers++; break;
-                    case "genshed": generator.AddGenShedTrigger(f[1], IlsEngine.Id(f, 2)); nTriggers++; break;
-                    case "overload":
-                        generator.AddOverloadTrigger(f[1], IlsEngine.Id(f, 2), int.Parse(f[4]), int.Parse(f[5]),
-                                                     int.Parse(f[6]), int.Parse(f[7]), int.Parse(f[8]));
-                        nTriggers++;
-                        break;
-                    case "cb": generator.AddCB(f[1], IlsEngine.Id(f, 2), f[4], IlsEngine.Id(f, 5)); nCBs++; break;
-                    case "source": generator.AddSource(f[1], IlsEngine.Id(f, 2), f[4], IlsEngine.Id(f, 5), f[7]); nSources++; break;
-                    case "floattag": generator.AddFloatTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "inttag": generator.AddIntTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "floatreport": generator.AddFloatReportTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "intreport": generator.AddIntReportTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "floatcontrol": generator.AddFloatControlTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "digitalcontrol": generator.AddDigitalControlTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
-                    case "floatprop": generator.AddFloatProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
-                    case "intprop": generator.AddIntProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
-                    case "stringprop": generator.AddStringProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
-                    default: Console.WriteLine("unknown logic line: " + line); return 1;
+                    Console.WriteLine("no FensaRa.CTriggerCalc in " + args[0]);
+                    return 2;
+                }
+                calc.SetEngineCallbacks(engine);
+            }
+            else
+            {
+                generator = new CTriggerCalcGenerator();
+                generator.Initialize();
+                StringBuilder declarations = new StringBuilder();
+                StringBuilder code = new StringBuilder();
+                StringBuilder section = null;
+                bool logDebug = false;
+
+                foreach (string line in File.ReadAllLines(args[0]))
+                {
+                    if (line.Trim() == "[declarations]") { section = declarations; continue; }
+                    if (line.Trim() == "[code]") { section = code; continue; }
+                    if (section != null) { section.Append(line).Append('\n'); continue; }
+                    string[] f = IlsEngine.Fields(line);
+                    if (f.Length == 0) continue;
+                    switch (f[0])
+                    {
+                        case "percent": percent = IlsEngine.F(f[1]); break;
+                        case "log": engine.LogFileName = f[1]; logDebug = true; break;
+                        case "append": engine.AppendLog = true; break;
+                        case "fast": generator.AddFastTrigger(f[1], IlsEngine.Id(f, 2)); nTriggers++; break;
+                        case "genshed": generator.AddGenShedTrigger(f[1], IlsEngine.Id(f, 2)); nTriggers++; break;
+                        case "overload":
+                            generator.AddOverloadTrigger(f[1], IlsEngine.Id(f, 2), int.Parse(f[4]), int.Parse(f[5]),
+                                                         int.Parse(f[6]), int.Parse(f[7]), int.Parse(f[8]));
+                            nTriggers++;
+                            break;
+                        case "cb": generator.AddCB(f[1], IlsEngine.Id(f, 2), f[4], IlsEngine.Id(f, 5)); nCBs++; break;
+                        case "source": generator.AddSource(f[1], IlsEngine.Id(f, 2), f[4], IlsEngine.Id(f, 5), f[7]); nSources++; break;
+                        case "floattag": generator.AddFloatTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "inttag": generator.AddIntTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "floatreport": generator.AddFloatReportTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "intreport": generator.AddIntReportTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "floatcontrol": generator.AddFloatControlTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "digitalcontrol": generator.AddDigitalControlTag(f[1], f[2], IlsEngine.Id(f, 3), f[5]); break;
+                        case "floatprop": generator.AddFloatProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
+                        case "intprop": generator.AddIntProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
+                        case "stringprop": generator.AddStringProperty(f[1], f[2], IlsEngine.Id(f, 3), f[5], f[6]); break;
+                        default: Console.WriteLine("unknown logic line: " + line); return 1;
+                    }
+                }
+                generator.AddTriggerCalculation(declarations.ToString(), code.ToString(), logDebug);
+
+                calc = generator.Attach(engine);
+                if (calc == null)
+                {
+                    Console.WriteLine("logic not built");
+                    return 2;
                 }
             }
-            generator.AddTriggerCalculation(declarations.ToString(), code.ToString(), logDebug);
 
-            ITriggerCalcInterface calc = generator.Attach(engine);
-            if (calc == null)
+            foreach (string line in File.ReadAllLines(args[1]))
             {
-                Console.WriteLine("logic not built");
-                return 2;
+                string[] f = IlsEngine.Fields(line);
+                if (f.Length < 2) continue;
+                if (f[0] == "trigger") nTriggers = Math.Max(nTriggers, int.Parse(f[1]));
+                if (f[0] == "cb") nCBs = Math.Max(nCBs, int.Parse(f[1]));
+                if (f[0] == "source") nSources = Math.Max(nSources, int.Parse(f[1]));
+                if (f[0] == "percent") percent = IlsEngine.F(f[1]);
             }
             calc.ContingencySpinReservePercent = percent;
-
             CTriggerCalcData* triggers = (CTriggerCalcData*)IlsEngine.Zeroed(nTriggers * sizeof(CTriggerCalcData));
             CCBData* cbs = (CCBData*)IlsEngine.Zeroed(Math.Max(1, nCBs) * sizeof(CCBData));
             CSourceData* sources = (CSourceData*)IlsEngine.Zeroed(Math.Max(1, nSources) * sizeof(CSourceData));
@@ -92,6 +120,7 @@ namespace MainApp
                 switch (f[0])
                 {
                     case "tag": engine.SetTag(f); break;
+                    case "percent": break;
                     case "trigger":
                         {
                             CTriggerCalcData* t = &triggers[int.Parse(f[1]) - 1];
@@ -151,7 +180,10 @@ namespace MainApp
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "cb {0}: status={1} subsystem={2} TagLoadMW={3} SheddableLoadMW={4}",
                     i + 1, cbs[i].CB_Status, cbs[i].Subsystem, cbs[i].TagLoadMW, cbs[i].SheddableLoadMW));
             }
-            generator.Detach(calc);
+            if (generator != null)
+                generator.Detach(calc);
+            else
+                loader.Unload();
             return ok ? 0 : 3;
         }
     }
