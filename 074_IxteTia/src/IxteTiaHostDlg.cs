@@ -125,18 +125,23 @@ namespace IxteTia
         {
             comboBoxTheme = new ComboBox { Name = "comboBoxTheme", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(60, 8), Width = 200 };
             comboBoxColorCoding = new ComboBox { Name = "comboBoxColorCoding", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(350, 8), Width = 120 };
-            mainCtrl = new IxteTiaCtrl { Name = "mainCtrl", Location = new Point(0, 36), Size = new Size(670, 580), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
-            buttonApply = new Button { Name = "buttonApply", Text = "Apply", Location = new Point(420, 624), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            buttonRestore = new Button { Name = "buttonRestore", Text = "Restore", Location = new Point(500, 624), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            buttonClose = new Button { Name = "buttonClose", Text = "Close", Location = new Point(580, 624), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            mainCtrl = new IxteTiaCtrl { Name = "mainCtrl", Dock = DockStyle.Fill };
+            buttonApply = new Button { Name = "buttonApply", Text = "Apply", Location = new Point(420, 6) };
+            buttonRestore = new Button { Name = "buttonRestore", Text = "Restore", Location = new Point(500, 6) };
+            buttonClose = new Button { Name = "buttonClose", Text = "Close", Location = new Point(580, 6) };
             comboBoxTheme.SelectedIndexChanged += new EventHandler(comboBoxTheme_SelectedIndexChanged);
             comboBoxColorCoding.SelectedIndexChanged += new EventHandler(comboBoxColorCoding_SelectedIndexChanged);
             buttonApply.Click += new EventHandler(buttonApply_Click);
             buttonRestore.Click += new EventHandler(buttonRestore_Click);
             buttonClose.Click += new EventHandler(buttonClose_Click);
-            Controls.Add(new Label { Text = "Theme:", Location = new Point(8, 11), AutoSize = true });
-            Controls.Add(new Label { Text = "Coloring:", Location = new Point(290, 11), AutoSize = true });
-            Controls.AddRange(new Control[] { comboBoxTheme, comboBoxColorCoding, mainCtrl, buttonApply, buttonRestore, buttonClose });
+            Panel top = new Panel { Dock = DockStyle.Top, Height = 36 };
+            top.Controls.Add(new Label { Text = "Theme:", Location = new Point(8, 11), AutoSize = true });
+            top.Controls.Add(new Label { Text = "Coloring:", Location = new Point(290, 11), AutoSize = true });
+            top.Controls.AddRange(new Control[] { comboBoxTheme, comboBoxColorCoding });
+            Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            bottom.Controls.AddRange(new Control[] { buttonApply, buttonRestore, buttonClose });
+            // The docked panels are added after the filling control, so they take their edges first.
+            Controls.AddRange(new Control[] { mainCtrl, top, bottom });
             ClientSize = new Size(670, 656);
             Text = "Layer Manager";
             Name = "IxteTiaHostDlg";

@@ -100,6 +100,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             if (table == null) return;
             foreach (DataColumn c in table.Columns)
             {
+                bool isNew = !Columns.Contains(c.ColumnName);
+                if (isNew && c.DataType == typeof(bool)) Columns[c.ColumnName].Appearance.AnyRecordFieldCell.CellType = GridCellTypeName.CheckBox;
                 Columns.Add(c.ColumnName);
                 VisibleColumns.Add(c.ColumnName);
             }
@@ -153,15 +155,113 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             CurrentCell = new GridCurrentCell((r, c) => Model[r, c], CellBounds);
         }
 
-        /// <summary>Where a cell lies: rows of RowHeight, columns as wide as their descriptors.</summary>
+        /// <summary>Where a cell lies: a header row, then rows of RowHeight; columns as wide as their descriptors.</summary>
         public const int RowHeight = 17;
+        public const int CaptionIndent = 16;
         internal Rectangle CellBounds(int rowIndex, int colIndex)
         {
             GridTableDescriptor td = GroupingControl.TableDescriptor;
             int x = 0;
             for (int c = 1; c < colIndex && c <= td.VisibleColumns.Count; c++) x += td.Columns[td.VisibleColumns[c - 1]].Width;
             int width = colIndex >= 1 && colIndex <= td.VisibleColumns.Count ? td.Columns[td.VisibleColumns[colIndex - 1]].Width : 0;
-            return new Rectangle(x, rowIndex * RowHeight, width, RowHeight);
+            return new Rectangle(x, (rowIndex + 1) * RowHeight, width, RowHeight);
+        }
+
+        /// <summary>The display row and column under a point; row -1 is the header.</summary>
+        internal void HitTest(Point pt, out int rowIndex, out int colIndex)
+        {
+            rowIndex = pt.Y / RowHeight - 1;
+            colIndex = 0;
+            GridTableDescriptor td = GroupingControl.TableDescriptor;
+            int x = 0;
+            for (int c = 1; c <= td.VisibleColumns.Count; c++)
+            {
+                x += td.Columns[td.VisibleColumns[c - 1]].Width;
+                if (pt.X < x) { colIndex = c; return; }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            g.Clear(SystemColors.Window);
+            GridTableDescriptor td = GroupingControl.TableDescriptor;
+            for (int c = 1; c <= td.VisibleColumns.Count; c++)
+            {
+                Rectangle header = CellBounds(-1, c);
+                ControlPaint.DrawButton(g, header, ButtonState.Flat);
+                TextRenderer.DrawText(g, td.Columns[td.VisibleColumns[c - 1]].HeaderText, Font, header, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+            int rows = Table.DisplayElements.Count;
+            for (int r = 0; r < rows && CellBounds(r, 1).Top < Height; r++)
+            {
+                Group group = Table.DisplayElements[r] as Group;
+                if (group != null)
+                {
+                    GridTableCellStyleInfo caption = Model[r, 1];
+                    Rectangle line = new Rectangle(0, CellBounds(r, 1).Top, Width, RowHeight);
+                    g.FillRectangle(SystemColors.Control.ToArgb() == 0 ? Brushes.LightGray : SystemBrushes.Control, line);
+                    TextRenderer.DrawText(g, group.IsExpanded ? "-" : "+", Font, new Rectangle(line.X, line.Y, CaptionIndent, RowHeight), SystemColors.ControlText);
+                    int x = CaptionIndent;
+                    if (caption.CellType == GridCellTypeName.CheckBox)
+                    {
+                        bool? on = caption.CellValue as bool?;
+                        ControlPaint.DrawCheckBox(g, new Rectangle(x, line.Y + 2, 13, 13), on == true ? ButtonState.Checked : ButtonState.Normal);
+                        x += 16;
+                    }
+                    TextRenderer.DrawText(g, group.Category == null ? "" : group.Category.ToString(), Font, new Rectangle(x, line.Y, Width - x, RowHeight), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+                    continue;
+                }
+                for (int c = 1; c <= td.VisibleColumns.Count; c++)
+                    DrawCell(g, CellBounds(r, c), Model[r, c]);
+            }
+        }
+
+        private void DrawCell(Graphics g, Rectangle rect, GridTableCellStyleInfo style)
+        {
+            using (SolidBrush back = new SolidBrush(style.BackColor)) g.FillRectangle(back, rect);
+            Rectangle inner = Rectangle.Inflate(rect, -2, -2);
+            switch (style.CellType)
+            {
+                case GridCellTypeName.ColorEdit:
+                    if (style.CellValue is Color)
+                        using (SolidBrush b = new SolidBrush((Color)style.CellValue)) g.FillRectangle(b, inner);
+                    break;
+                case GridCellTypeName.CheckBox:
+                    ButtonState state = (style.CellValue as bool?) == true ? ButtonState.Checked : ButtonState.Normal;
+                    if (!style.Enabled || style.ReadOnly) state |= ButtonState.Inactive;
+                    ControlPaint.DrawCheckBox(g, new Rectangle(rect.X + (rect.Width - 13) / 2, rect.Y + 2, 13, 13), state);
+                    break;
+                case GridCellTypeName.Image:
+                    if (style.ImageList != null && style.ImageIndex >= 0 && style.ImageIndex < style.ImageList.Images.Count)
+                        g.DrawImage(style.ImageList.Images[style.ImageIndex], rect.X + (rect.Width - 16) / 2, rect.Y);
+                    break;
+                case GridCellTypeName.PushButton:
+                    ControlPaint.DrawButton(g, rect, ButtonState.Normal);
+                    TextRenderer.DrawText(g, style.Description, Font, rect, SystemColors.ControlText);
+                    break;
+                default:
+                    TextFormatFlags align = style.HorizontalAlignment == GridHorizontalAlignment.Right ? TextFormatFlags.Right
+                        : style.HorizontalAlignment == GridHorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
+                    TextRenderer.DrawText(g, style.Text, Font, rect, style.Enabled ? style.TextColor : SystemColors.GrayText, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    break;
+            }
+            g.DrawRectangle(SystemPens.ControlLight, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            int row, col;
+            HitTest(e.Location, out row, out col);
+            if (row < 0 || row >= Table.DisplayElements.Count) return;
+            Group group = Table.DisplayElements[row] as Group;
+            if (group != null && e.X < CaptionIndent)
+                Table.SetExpanded(group, !group.IsExpanded);
+            else
+                GroupingControl.UserClick(row, group != null ? 1 : col, this);
+            Invalidate();
         }
         public GridGroupingControl GroupingControl { get; private set; }
         public GridTableModel Model { get { return GroupingControl.TableModel; } }
@@ -369,6 +469,85 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             if (!inner.Cancel && TableModel[rowIndex, colIndex].CellType == GridCellTypeName.CheckBox && TableControlCheckBoxClick != null)
                 TableControlCheckBoxClick(this, new GridTableControlCellClickEventArgs(TableControl, inner));
             return !inner.Cancel;
+        }
+
+        /// <summary>
+        /// A click of the user: raises the click events and, unless a handler took the click,
+        /// edits the cell as its type does (check box toggles, colour and list cells drop down,
+        /// other cells get a text box). Edits go through Record.SetValue.
+        /// </summary>
+        internal void UserClick(int rowIndex, int colIndex, Control view)
+        {
+            if (!RaiseCellClick(rowIndex, colIndex)) return;
+            GridTableCellStyleInfo style = TableModel[rowIndex, colIndex];
+            if (style.CellType == GridCellTypeName.PushButton) { RaisePushButtonClick(rowIndex, colIndex); return; }
+            Record record = Table.DisplayElements[rowIndex] as Record;
+            GridColumnDescriptor column = style.TableCellIdentity.Column;
+            if (record == null || column == null || style.ReadOnly || !style.Enabled) return;
+            string name = column.MappingName;
+            Rectangle bounds = TableControl.CellBounds(rowIndex, colIndex);
+            switch (style.CellType)
+            {
+                case GridCellTypeName.CheckBox:
+                    record.SetValue(name, !((record.GetValue(name) as bool?) ?? false));
+                    break;
+                case GridCellTypeName.ColorEdit:
+                    if (!RaiseCurrentCellShowingDropDown()) return;
+                    using (ColorDialog dialog = new ColorDialog { Color = record.GetValue(name) is Color ? (Color)record.GetValue(name) : Color.Black, FullOpen = true })
+                    {
+                        bool picked = dialog.ShowDialog(view) == DialogResult.OK;
+                        if (picked) record.SetValue(name, dialog.Color);
+                        RaiseCurrentCellCloseDropDown(picked ? PopupCloseType.Done : PopupCloseType.Canceled);
+                    }
+                    break;
+                case GridCellTypeName.ComboBox:
+                case GridCellTypeName.GridListControl:
+                    if (!RaiseCurrentCellShowingDropDown()) return;
+                    ContextMenuStrip menu = new ContextMenuStrip();
+                    IEnumerable items = style.DataSource as IEnumerable ?? style.ChoiceList;
+                    foreach (object item in items)
+                    {
+                        object value = item;
+                        menu.Items.Add(Convert.ToString(item)).Click += (s, e) => { SetText(record, name, Convert.ToString(value)); RaiseCurrentCellCloseDropDown(PopupCloseType.Done); view.Invalidate(); };
+                    }
+                    menu.Show(view, new Point(bounds.Left, bounds.Bottom));
+                    break;
+                default:
+                    TextBox editor = new TextBox { Bounds = bounds, Text = style.Text, BorderStyle = BorderStyle.FixedSingle };
+                    editor.KeyPress += (s, e) => { if (RaiseCurrentCellKeyPress(e.KeyChar)) e.Handled = true; };
+                    bool done = false;
+                    Action commit = () =>
+                    {
+                        if (done) return;
+                        done = true;
+                        view.Controls.Remove(editor);
+                        if (editor.Text != style.Text) SetText(record, name, editor.Text);
+                        view.Invalidate();
+                    };
+                    editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) commit(); else if (e.KeyCode == Keys.Escape) { done = true; view.Controls.Remove(editor); } };
+                    editor.LostFocus += (s, e) => commit();
+                    view.Controls.Add(editor);
+                    editor.Focus();
+                    break;
+            }
+        }
+
+        /// <summary>Stores typed text in a field of the column's type; a value that does not convert goes to TableControlCurrentCellErrorMessage.</summary>
+        internal void SetText(Record record, string name, string text)
+        {
+            Type type = record.Row.Table.Columns[name].DataType;
+            try
+            {
+                record.SetValue(name, type == typeof(object) || type == typeof(string) ? (object)text : Convert.ChangeType(text, type, System.Globalization.CultureInfo.CurrentCulture));
+            }
+            catch (Exception ex)
+            {
+                if (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+                {
+                    if (RaiseCurrentCellErrorMessage(ex)) MessageBox.Show(ex.Message);
+                }
+                else throw;
+            }
         }
 
         public bool RaisePushButtonClick(int rowIndex, int colIndex)
