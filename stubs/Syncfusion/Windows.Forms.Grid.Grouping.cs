@@ -206,10 +206,11 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                     if (caption.CellType == GridCellTypeName.CheckBox)
                     {
                         bool? on = caption.CellValue as bool?;
-                        ControlPaint.DrawCheckBox(g, new Rectangle(x, line.Y + 2, 13, 13), on == true ? ButtonState.Checked : ButtonState.Normal);
+                        ButtonState state = on == true ? ButtonState.Checked : on == false ? ButtonState.Normal : ButtonState.Checked | ButtonState.Inactive;
+                        ControlPaint.DrawCheckBox(g, new Rectangle(x, line.Y + 2, 13, 13), state);
                         x += 16;
                     }
-                    TextRenderer.DrawText(g, group.Category == null ? "" : group.Category.ToString(), Font, new Rectangle(x, line.Y, Width - x, RowHeight), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+                    TextRenderer.DrawText(g, caption.CellType == GridCellTypeName.CheckBox ? (string.IsNullOrEmpty(caption.Description) ? Convert.ToString(group.Category) : caption.Description) : caption.Text, Font, new Rectangle(x, line.Y, Width - x, RowHeight), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
                     continue;
                 }
                 for (int c = 1; c <= td.VisibleColumns.Count; c++)
