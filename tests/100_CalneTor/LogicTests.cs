@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using CalneTor;
+using Xunit;
+
+namespace CalneTor.Tests
+{
+    public class LogicTests
+    {
+        static MappedObject StaticLoad(Dictionary<string, string> props)
+        {
+            MappedObject obj = new MappedObject();
+            obj.NorritixTableName = "StaticLoad";
+            obj.PropDict = props;
+            return obj;
+        }
+
+        // The job: the test dialog that Logic.Main opens evaluates an equation over grid rows.
+        [Fact]
+        public void TestDialogEvaluatesSqrtOverTwoGridProperties()
+        {
+            using (LogicParserTest form = new LogicParserTest())
+            {
+                BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                T Field<T>(string name) => (T)typeof(LogicParserTest).GetField(name, f).GetValue(form);
+                form.CreateControl();
+                Field<ComboBox>("cmbFunctions").SelectedItem = "StaticLoad";
+                Field<TextBox>("textBox1").Text = "sqrt(db(RatedActiveLoad)*db(RatedActiveLoad)+db(RatedReactiveLoad)*db(RatedReactiveLoad))";
+                DataGridView grid = Field<DataGridView>("dataGridView1");
+                grid.Rows.Add("RatedActiveLoad", "8");
+                grid.Rows.Add("RatedReactiveLoad", "6");
+                typeof(LogicParserTest).GetMethod("btnEvaluate_Click", f).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("10", Field<Label>("lblResult").Text);
+            }
+        }
+
+        [Fact]
+        public void BaseFunctionsReachMathThroughInvokeOperator()
+        {
+            var obj = StaticLoad(new Dictionary<string, string> { { "a", "3" }, { "b", "5" } });
+            Assert.Equal("5", Logic.Parse("StaticLoad", "hypot(db(a),4)", obj));
+            Assert.Equal("4", Logic.Parse("StaticLoad", "imaginary(db(a),db(b))", obj));
+            // An overloaded Math method is picked by the number of arguments.
+            Assert.Equal("5", Logic.Parse("StaticLoad", "max(db(a),db(b))", obj));
+        }
+
+        [Fact]
+        public void OperatorPrecedenceIsKept()
+        {
+            var obj = StaticLoad(new Dictionary<string, string> { { "a", "2" } });
+            Assert.Equal("14", Logic.Parse("StaticLoad", "db(a)+3*4", obj));
+            Assert.Equal("20", Logic.Parse("StaticLoad", "(db(a)+3)*4", obj));
+        }
+
+        [Fact]
+        public void UnknownPropertyGivesNoResult()
+        {
+            var obj = StaticLoad(new Dictionary<string, string> { { "a", "2" } });
+            Assert.Null(Logic.Parse("StaticLoad", "db(missing)+1", obj));
+        }
+
+        [Fact]
+        public void UnitOnAPropertyValueIsDropped()
+        {
+            var obj = StaticLoad(new Dictionary<string, string> { { "len", "400.0 m" } });
+            Assert.Equal("800", Logic.Parse("StaticLoad", "db(len)*2", obj));
+        }
+    }
+}
