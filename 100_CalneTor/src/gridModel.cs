@@ -41,6 +41,16 @@ public enum wdgCode {
     
     [System.Xml.Serialization.XmlEnumAttribute("D-Y open")]
     DYopen,
+    
+    // Names that callers use for the open-delta and the wye-wye-delta codes.
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    OD_1 = OpenYD,
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    OD_2 = DDopen,
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    YG_YG_DELTA = YYDGround,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]

@@ -72,6 +72,8 @@ public enum action {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum actionCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -96,14 +98,20 @@ public class billingDetail : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum callBackStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum callBackType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum callType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -123,6 +131,8 @@ public class chargeableDeviceList : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum circuitElementElementType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -143,10 +153,14 @@ public class complexNum {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum config {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum connectionCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
@@ -156,18 +170,26 @@ public enum connectivityModel {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum constGrade {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum controlEventType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum crewAction {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum cutActionTaken {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
@@ -177,6 +199,8 @@ public enum documentType {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum eMailAddressEMailType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -191,10 +215,14 @@ public class endDeviceShipment : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum eventCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum extensionsItemExtType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -212,9 +240,10 @@ public class genericPolygonFeature : mspObject {
 public class guy : mspPointObject {
 }
 
-[System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
-public class imageType {
+public enum imageType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -224,18 +253,26 @@ public class laborComponent {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum ldCon {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum lengthUnit {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum loadActionCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum loadDistrict {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -255,6 +292,8 @@ public class materialComponent {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum materialUnits {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -309,6 +348,8 @@ public class mixedMeterGroups {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum mounting {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -323,6 +364,8 @@ public class mspMotorGenerator : mspElectricPoint {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum mspPhase {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -340,14 +383,20 @@ public class mspSwitchingBank : mspBankObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum ohSecondaryLineSecondaryType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum outageDetectDeviceStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum outageDetectDeviceType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -362,10 +411,14 @@ public class outageDurationEvent : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum outageEventType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum outageStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -409,26 +462,38 @@ public class pickList {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum poleClass {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum poleType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum poleUse {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum poleUseCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum position {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum powerLimitationUnits {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -438,6 +503,8 @@ public class powerMonitor : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum powerStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -477,6 +544,8 @@ public class propaneMeter : mspMeter {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum qualityDescription {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -496,10 +565,14 @@ public class readingType : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum readingValueReadingValueType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum reasonCode {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -509,10 +582,14 @@ public class receivedElectricMeter : mspMeter {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum resolvedLevel {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum resultsType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -562,6 +639,8 @@ public class serviceLocations : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum serviceType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -576,10 +655,14 @@ public class spanGuy : mspLineObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum spanTyp {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum staStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -594,10 +677,14 @@ public class substationLoadControlStatus : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum swStatus {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum swType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]
@@ -632,22 +719,32 @@ public class timesheet : mspObject {
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum treatment {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum ugSecondaryLineUGSecType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum unType {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum unitActn {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multispeak.org/Version_3.0")]
 public enum unitPrefix {
+    // The model names no value of this type; one member keeps it serializable.
+    Other,
 }
 
 [System.SerializableAttribute()]

@@ -60,6 +60,27 @@ namespace CalneTor.Tests
             Assert.Null(Logic.Parse("StaticLoad", "db(missing)+1", obj));
         }
 
+        // The MultiSpeak 3.0 model that the GIS import reads: a document with a line and a
+        // located device.
+        [Fact]
+        public void MultiSpeakDocumentIsRead()
+        {
+            string xml = "<MultiSpeak xmlns='http://www.multispeak.org/Version_3.0'>"
+                + "<ohPrimaryLine objectID='L1'><phaseCode>AB</phaseCode></ohPrimaryLine>"
+                + "<transformerBank objectID='T1'><mapLocation><coord><X>1.5</X><Y>2.5</Y></coord></mapLocation></transformerBank>"
+                + "</MultiSpeak>";
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(MultiSpeak));
+            MultiSpeak doc = (MultiSpeak)serializer.Deserialize(new System.IO.StringReader(xml));
+            Assert.Equal(documentType.incremental, doc.documentType);
+            ohPrimaryLine line = Assert.IsType<ohPrimaryLine>(doc.Items[0]);
+            Assert.Equal("L1", line.objectID);
+            Assert.Equal(phaseCd.AB, line.phaseCode);
+            transformerBank bank = Assert.IsType<transformerBank>(doc.Items[1]);
+            CoordType coord = Assert.IsType<CoordType>(bank.mapLocation.Item);
+            Assert.Equal(1.5m, coord.X);
+            Assert.Equal(2.5m, coord.Y);
+        }
+
         [Fact]
         public void UnitOnAPropertyValueIsDropped()
         {
