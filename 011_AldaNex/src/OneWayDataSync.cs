@@ -19,7 +19,7 @@ namespace AldaNex
 		private System.Windows.Forms.Button btnClose;
 		private string m_FieldTable;
 		private string m_ProjectPathAndName;
-		private ProjectDetailRecord m_Det;
+		private stPDet m_Det;
 		private Button btnSetDefaults;
 		private DialogResult m_SetDefaults;
 		private string m_IconFileName;
@@ -27,7 +27,7 @@ namespace AldaNex
 		private System.Windows.Forms.HelpProvider hpOneWayDataSync;
 		private System.ComponentModel.Container components = null;
 
-		public OneWayDataSync(ProjectDetailRecord Det,string FieldTable)
+		public OneWayDataSync(stPDet Det,string FieldTable)
 		{
 			InitializeComponent();
 			
@@ -208,7 +208,7 @@ namespace AldaNex
 			get {return m_SetDefaults;}
 			set { m_SetDefaults = value; }
 		}
-		public ProjectDetailRecord ProjectDetails
+		public stPDet ProjectDetails
 		{
 			get { return m_Det;}
 			set {m_Det=value;}
@@ -259,7 +259,7 @@ namespace AldaNex
 			helpstr = this.Tag.ToString();
 			// Tag is parsed as hexadecimal, and base 16 accepts the "0x" prefix; a non-hex Tag
 			// throws FormatException.
-			TELTERIX.NortaNo.ETAPHelp( this.Handle,Convert.ToUInt64(helpstr, 16) );
+			TELTERIX.NortaNo.NORRITIXHelp( this.Handle,Convert.ToUInt64(helpstr, 16) );
 		}
 		
 		private void DeleteFromPS()

@@ -432,7 +432,7 @@ namespace IxveFen
 
             // The grid column key is ETAPTABLE while the bound cell read is NORRITIXTable. Changing
             // the table clears field mappings, saves immediately and reloads the field list.
-            if (key.CompareTo("ETAPTABLE") == 0)
+            if (key.CompareTo("NORRITIXTABLE") == 0)
             {
                 #region NORRITIXTable
                 string norritixTable = Convert.ToString(ultraGrid1.ActiveRow.Cells["NORRITIXTable"].Value);
@@ -482,7 +482,7 @@ namespace IxveFen
                 UpdateFieldList(norritixTable);
                 #endregion
             }
-            else if ((key.CompareTo("FIELD3P") == 0) || (key.CompareTo("ETAPFIELD") == 0))
+            else if ((key.CompareTo("FIELD3P") == 0) || (key.CompareTo("NORRITIXFIELD") == 0))
             {
                 if (ThirdPartyName == "SPEL")
                 {
@@ -623,7 +623,7 @@ namespace IxveFen
         {
             string key = e.Cell.Column.Key.ToUpper();
 
-            if (key.CompareTo("ETAPTABLE") == 0)
+            if (key.CompareTo("NORRITIXTABLE") == 0)
             {
                 // The erase warning appears only when replacing a non-empty table. Setting the
                 // first table needs no confirmation.

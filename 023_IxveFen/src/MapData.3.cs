@@ -47,17 +47,17 @@ namespace IxveFen
             }
                         
             this.GISCondTypes = GISCondTypeCollection.FillDistributionCondTypes( htCondType );
-            this.ETAPCondTypes = ETAPCondTypeCollection.FillDistributionCondTypes();
+            this.NORRITIXCondTypes = NORRITIXCondTypeCollection.FillDistributionCondTypes();
 
             gridGroupingCondType.ResetTableDescriptor();
 
             gridGroupingCondType.Engine.SourceListSet.Add( "GISCondTypeDisplays", this.GISCondTypes );
-            gridGroupingCondType.Engine.SourceListSet.Add( "ETAPCondTypeDisplays", this.ETAPCondTypes );
+            gridGroupingCondType.Engine.SourceListSet.Add( "ETAPCondTypeDisplays", this.NORRITIXCondTypes );
 
             System.Data.DataTable dt = new System.Data.DataTable();
             dt.Columns.Add( "ArcGIS Code", typeof( string ) );
             dt.Columns.Add( "ArcGIS Value", typeof( string ) );
-            dt.Columns.Add( "ETAP Value", typeof( ETAPCondTypeData ) );
+            dt.Columns.Add( "ETAP Value", typeof( NORRITIXCondTypeData ) );
 
             // nCurr is the index of the next row to fill. It is separate from i because rows are
             // added only for some items.
@@ -73,13 +73,13 @@ namespace IxveFen
                     dt.Rows[nCurr][0] = this.CondTypeCodes[this.GISCondTypes[i].ToString()].GISCondTypeCode;
                     dt.Rows[nCurr][1] = this.CondTypeCodes[this.GISCondTypes[i].ToString()].GISCondTypeDisplay;
 
-                    ETAPCondTypeData condTypeData = new ETAPCondTypeData( this.CondTypeCodes[this.GISCondTypes[i].ToString()].ETAPCondTypeDisplay );
-                    int nETAPCondType = this.ETAPCondTypes.FindCondType( condTypeData );
+                    NORRITIXCondTypeData condTypeData = new NORRITIXCondTypeData( this.CondTypeCodes[this.GISCondTypes[i].ToString()].NORRITIXCondTypeDisplay );
+                    int nETAPCondType = this.NORRITIXCondTypes.FindCondType( condTypeData );
                     // If the stored ETAP value is not in the ETAP list, the cell is left as
                     // DBNull.
                     if ( nETAPCondType > -1 )
                     {
-                        dt.Rows[nCurr][2] = this.ETAPCondTypes[nETAPCondType];
+                        dt.Rows[nCurr][2] = this.NORRITIXCondTypes[nETAPCondType];
                     }
 
                     nCurr++;
@@ -99,11 +99,11 @@ namespace IxveFen
 
                     // Unmapped codes get the ETAP entry whose value is a single space. The loaders
                     // turn an empty last column into " " so that it matches this entry.
-                    ETAPCondTypeData condTypeData = new ETAPCondTypeData( " " );
-                    int nETAPCondType = this.ETAPCondTypes.FindCondType( condTypeData );
+                    NORRITIXCondTypeData condTypeData = new NORRITIXCondTypeData( " " );
+                    int nETAPCondType = this.NORRITIXCondTypes.FindCondType( condTypeData );
                     if ( nETAPCondType > -1 )
                     {
-                        dt.Rows[nCurr][2] = this.ETAPCondTypes[nETAPCondType];
+                        dt.Rows[nCurr][2] = this.NORRITIXCondTypes[nETAPCondType];
                     }
 
                     nCurr++;
@@ -191,8 +191,8 @@ namespace IxveFen
                 dtColumn.Rows[i][0] = dt.Rows[i][0];
                 dtColumn.Rows[i][1] = dt.Rows[i][1];
 
-                ETAPCondTypeData etapCondType = ( ETAPCondTypeData )dt.Rows[i][2];
-                dtColumn.Rows[i][2] = etapCondType.ETAPCondType;
+                NORRITIXCondTypeData etapCondType = ( NORRITIXCondTypeData )dt.Rows[i][2];
+                dtColumn.Rows[i][2] = etapCondType.NORRITIXCondType;
             }
             // The rows were added and never accepted, so they are in Added state and Update sends
             // them as inserts.
@@ -276,7 +276,7 @@ namespace IxveFen
 
                         CondSizeStruct condSizeStruct = new CondSizeStruct();
                         condSizeStruct.GISCondSizeCode = strData[0];
-                        condSizeStruct.ETAPCondSizeCode = strData[1];
+                        condSizeStruct.NORRITIXCondSizeCode = strData[1];
 
                         CondSizeCodes.Add(strData[0], condSizeStruct);
 					}			
@@ -310,17 +310,17 @@ namespace IxveFen
 			}
 
 			this.GISCondSizes = GISCondSizeCollection.FillDistributionCondSizes( htCondSize );
-			this.ETAPCondSizes = ETAPCondSizeCollection.FillDistributionCondSizes();
+			this.NORRITIXCondSizes = NORRITIXCondSizeCollection.FillDistributionCondSizes();
 
 			gridGroupingCondSize.ResetTableDescriptor();
 
 			gridGroupingCondSize.Engine.SourceListSet.Add( "GISCondSizeCodes", this.GISCondSizes );
-			gridGroupingCondSize.Engine.SourceListSet.Add( "ETAPCondSizeCodes", this.ETAPCondSizes );
+			gridGroupingCondSize.Engine.SourceListSet.Add( "ETAPCondSizeCodes", this.NORRITIXCondSizes );
 
 
 			DataTable dt = new DataTable();
 			dt.Columns.Add( "ArcGIS Value", typeof( string ) );
-			dt.Columns.Add( "ETAP Value", typeof( ETAPCondSizeData ) );
+			dt.Columns.Add( "ETAP Value", typeof( NORRITIXCondSizeData ) );
 
             // nCurr counts filled rows, separately from i, because rows are added conditionally.
             int nCurr = 0;
@@ -332,11 +332,11 @@ namespace IxveFen
 
 					dt.Rows[nCurr][0] = this.CondSizeCodes[this.GISCondSizes[i].ToString()].GISCondSizeCode;
 
-					ETAPCondSizeData condSizeData = new ETAPCondSizeData( this.CondSizeCodes[this.GISCondSizes[i].ToString()].ETAPCondSizeCode );
-					int nETAPCondSize = this.ETAPCondSizes.FindCondSize( condSizeData );
+					NORRITIXCondSizeData condSizeData = new NORRITIXCondSizeData( this.CondSizeCodes[this.GISCondSizes[i].ToString()].NORRITIXCondSizeCode );
+					int nETAPCondSize = this.NORRITIXCondSizes.FindCondSize( condSizeData );
 					if ( nETAPCondSize > -1 )
 					{
-						dt.Rows[nCurr][1] = this.ETAPCondSizes[nETAPCondSize];
+						dt.Rows[nCurr][1] = this.NORRITIXCondSizes[nETAPCondSize];
 					}
 
 					nCurr++;
@@ -353,11 +353,11 @@ namespace IxveFen
 
 					// Unmapped sizes get the single-space ETAP entry, or DBNull if the list has
 					// none.
-					ETAPCondSizeData condSizeData = new ETAPCondSizeData( " " );
-					int nETAPCondSize = this.ETAPCondSizes.FindCondSize( condSizeData );
+					NORRITIXCondSizeData condSizeData = new NORRITIXCondSizeData( " " );
+					int nETAPCondSize = this.NORRITIXCondSizes.FindCondSize( condSizeData );
 					if ( nETAPCondSize > -1 )
 					{
-						dt.Rows[nCurr][1] = this.ETAPCondSizes[nETAPCondSize];
+						dt.Rows[nCurr][1] = this.NORRITIXCondSizes[nETAPCondSize];
 					}
 
 					nCurr++;
@@ -427,8 +427,8 @@ namespace IxveFen
 				dtColumn.Rows[i][0] = dt.Rows[i][0];
 
 				// The cast requires every ETAP cell to hold an ETAPCondSizeData.
-				ETAPCondSizeData etapCondSize = ( ETAPCondSizeData )dt.Rows[i][1];
-				dtColumn.Rows[i][1] = etapCondSize.ETAPCondSize;
+				NORRITIXCondSizeData etapCondSize = ( NORRITIXCondSizeData )dt.Rows[i][1];
+				dtColumn.Rows[i][1] = etapCondSize.NORRITIXCondSize;
 			}
 			dbDataAdapter.Update( dtColumn );
 
@@ -504,7 +504,7 @@ namespace IxveFen
                         condInsulationStruct.GISCondInsulationDisplay = strData[1];
                         // The ETAP display is taken from strData[2], which requires DBColumns to
                         // have at least three entries.
-                        condInsulationStruct.ETAPCondInsulationDisplay = strData[2];
+                        condInsulationStruct.NORRITIXCondInsulationDisplay = strData[2];
 
                         CondInsulationCodes.Add( strData[0], condInsulationStruct );
 					}
@@ -537,17 +537,17 @@ namespace IxveFen
             }
                         
             this.GISCondInsulations = GISCondInsulationCollection.FillDistributionCondInsulations( htCondInsulation );
-            this.ETAPCondInsulations = ETAPCondInsulationCollection.FillDistributionCondInsulations();
+            this.NORRITIXCondInsulations = NORRITIXCondInsulationCollection.FillDistributionCondInsulations();
 
             gridGroupingCondInsulation.ResetTableDescriptor();
 
             gridGroupingCondInsulation.Engine.SourceListSet.Add( "GISCondInsulationDisplays", this.GISCondInsulations );
-            gridGroupingCondInsulation.Engine.SourceListSet.Add( "ETAPCondInsulationDisplays", this.ETAPCondInsulations );
+            gridGroupingCondInsulation.Engine.SourceListSet.Add( "ETAPCondInsulationDisplays", this.NORRITIXCondInsulations );
 
             System.Data.DataTable dt = new System.Data.DataTable();
             dt.Columns.Add( "ArcGIS Code", typeof( string ) );
             dt.Columns.Add( "ArcGIS Value", typeof( string ) );
-            dt.Columns.Add( "ETAP Value", typeof( ETAPCondInsulationData ) );
+            dt.Columns.Add( "ETAP Value", typeof( NORRITIXCondInsulationData ) );
 
             int nCurr = 0;
             for ( int i = 0; i < this.GISCondInsulations.Count; i++ )
@@ -559,11 +559,11 @@ namespace IxveFen
                     dt.Rows[nCurr][0] = this.CondInsulationCodes[this.GISCondInsulations[i].ToString()].GISCondInsulationCode;
                     dt.Rows[nCurr][1] = this.CondInsulationCodes[this.GISCondInsulations[i].ToString()].GISCondInsulationDisplay;
 
-                    ETAPCondInsulationData condInsulationData = new ETAPCondInsulationData( this.CondInsulationCodes[this.GISCondInsulations[i].ToString()].ETAPCondInsulationDisplay );
-                    int nETAPCondInsulation = this.ETAPCondInsulations.FindCondInsulation( condInsulationData );
+                    NORRITIXCondInsulationData condInsulationData = new NORRITIXCondInsulationData( this.CondInsulationCodes[this.GISCondInsulations[i].ToString()].NORRITIXCondInsulationDisplay );
+                    int nETAPCondInsulation = this.NORRITIXCondInsulations.FindCondInsulation( condInsulationData );
                     if ( nETAPCondInsulation > -1 )
                     {
-                        dt.Rows[nCurr][2] = this.ETAPCondInsulations[nETAPCondInsulation];
+                        dt.Rows[nCurr][2] = this.NORRITIXCondInsulations[nETAPCondInsulation];
                     }
 
                     nCurr++;
@@ -581,11 +581,11 @@ namespace IxveFen
 
                     // Unmapped codes get the single-space ETAP entry, or DBNull if the list has
                     // none.
-                    ETAPCondInsulationData condInsulationData = new ETAPCondInsulationData( " " );
-                    int nETAPCondInsulation = this.ETAPCondInsulations.FindCondInsulation( condInsulationData );
+                    NORRITIXCondInsulationData condInsulationData = new NORRITIXCondInsulationData( " " );
+                    int nETAPCondInsulation = this.NORRITIXCondInsulations.FindCondInsulation( condInsulationData );
                     if ( nETAPCondInsulation > -1 )
                     {
-                        dt.Rows[nCurr][2] = this.ETAPCondInsulations[nETAPCondInsulation];
+                        dt.Rows[nCurr][2] = this.NORRITIXCondInsulations[nETAPCondInsulation];
                     }
 
                     nCurr++;
@@ -664,8 +664,8 @@ namespace IxveFen
                 dtColumn.Rows[i][1] = dt.Rows[i][1];
 
                 // The cast requires every ETAP cell to hold an ETAPCondInsulationData.
-                ETAPCondInsulationData etapCondInsulation = ( ETAPCondInsulationData )dt.Rows[i][2];
-                dtColumn.Rows[i][2] = etapCondInsulation.ETAPCondInsulation;
+                NORRITIXCondInsulationData etapCondInsulation = ( NORRITIXCondInsulationData )dt.Rows[i][2];
+                dtColumn.Rows[i][2] = etapCondInsulation.NORRITIXCondInsulation;
             }
             dbDataAdapter.Update( dtColumn );
 
@@ -736,7 +736,7 @@ namespace IxveFen
 
 						CondSourceStruct condSourceStruct = new CondSourceStruct();
 						condSourceStruct.GISCondSourceCode = strData[0];
-						condSourceStruct.ETAPCondSourceCode = strData[1];
+						condSourceStruct.NORRITIXCondSourceCode = strData[1];
 
 						CondSourceCodes.Add( strData[0], condSourceStruct );
 					}

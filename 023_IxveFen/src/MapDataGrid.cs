@@ -527,7 +527,7 @@ namespace IxveFen
                 }
             }
 
-	        if (strKey.CompareTo("ETAPTABLE") == 0)
+	        if (strKey.CompareTo("NORRITIXTABLE") == 0)
 	        {
 		        strNORRITIXTable = Convert.ToString(ugTableMap.ActiveRow.Cells["NORRITIXTable"].Value);
 
@@ -570,7 +570,7 @@ namespace IxveFen
 
 		        UpdateFieldList(strNORRITIXTable);
 	        }
-	        else if (strKey.CompareTo("FIELD3P") == 0 || strKey.CompareTo("ETAPFIELD") == 0)
+	        else if (strKey.CompareTo("FIELD3P") == 0 || strKey.CompareTo("NORRITIXFIELD") == 0)
 	        {
 		        // For SPEL, UserAdded marks whether the typed 3P field was absent from the
 		        // drop-down list: "1" means free text, "0" means listed. Only user-added rows can
@@ -716,7 +716,7 @@ namespace IxveFen
 			string strNewField;
 			string strKey = e.Cell.Column.Key.ToUpper();
 
-			if(strKey.CompareTo("ETAPTABLE") == 0)
+			if(strKey.CompareTo("NORRITIXTABLE") == 0)
 			{
 				strNewField = e.Cell.Value.ToString().Trim();
 				if (strNewField.Length > 0)

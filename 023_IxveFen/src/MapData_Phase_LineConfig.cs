@@ -323,7 +323,7 @@ namespace IxveFen
                     PhasesStruct phase = new PhasesStruct();
                     phase.GISRawCode = values[0];
                     phase.GISPhaseCode = values[1];
-                    phase.ETAPPhaseCode = values[2];
+                    phase.NORRITIXPhaseCode = values[2];
                     PhaseMapCodes.Add(values[0], phase);
                 }
             }
@@ -335,18 +335,18 @@ namespace IxveFen
         /// </summary>
         private void PhaseMapGrid_Load(Dictionary<string, string> DTColumnValues)
         {
-            LORDELINPhases = ETAPPhaseCollection.FillDistributionPhases();
+            OTIPhases = NORRITIXPhaseCollection.FillDistributionPhases();
             ArcGISPhases = ArcGISPhaseCollection.FillDistributionPhases(m_htPhases);
 
             gridGroupingControl1.ResetTableDescriptor();
 
             gridGroupingControl1.Engine.SourceListSet.Add("ArcGISPhases", ArcGISPhases);
-            gridGroupingControl1.Engine.SourceListSet.Add("ETAPTDPhases", LORDELINPhases);
+            gridGroupingControl1.Engine.SourceListSet.Add("ETAPTDPhases", OTIPhases);
 
             DataTable dt = new DataTable();
             dt.Columns.Add("ArcGIS Code", typeof(string));
             dt.Columns.Add("ArcGIS Value", typeof(string));
-            dt.Columns.Add("ETAP Value", typeof(ETAPPhaseData));
+            dt.Columns.Add("ETAP Value", typeof(NORRITIXPhaseData));
 
             int row = 0;
             for (int i = 0; i < ArcGISPhases.Count; i++)
@@ -359,10 +359,10 @@ namespace IxveFen
                     dt.Rows[row][0] = PhaseMapCodes[ArcGISPhases[i]].GISRawCode;
                     dt.Rows[row][1] = PhaseMapCodes[ArcGISPhases[i]].GISPhaseCode;
 
-                    ETAPPhaseData phaseData = new ETAPPhaseData(PhaseMapCodes[ArcGISPhases[i]].ETAPPhaseCode);
-                    int index = LORDELINPhases.FindPhase(phaseData);
+                    NORRITIXPhaseData phaseData = new NORRITIXPhaseData(PhaseMapCodes[ArcGISPhases[i]].NORRITIXPhaseCode);
+                    int index = OTIPhases.FindPhase(phaseData);
                     if (index > -1)
-                        dt.Rows[row][2] = LORDELINPhases[index];
+                        dt.Rows[row][2] = OTIPhases[index];
 
                     row++;
                 }
@@ -378,10 +378,10 @@ namespace IxveFen
                     dt.Rows[row][0] = entry.Key.ToString();
                     dt.Rows[row][1] = entry.Value.ToString();
 
-                    ETAPPhaseData phaseData = new ETAPPhaseData(" ");
-                    int index = LORDELINPhases.FindPhase(phaseData);
+                    NORRITIXPhaseData phaseData = new NORRITIXPhaseData(" ");
+                    int index = OTIPhases.FindPhase(phaseData);
                     if (index > -1)
-                        dt.Rows[row][2] = LORDELINPhases[index];
+                        dt.Rows[row][2] = OTIPhases[index];
 
                     row++;
                 }
@@ -459,14 +459,14 @@ namespace IxveFen
                 dtUpdate.Rows[i][0] = dt.Rows[i][0];  // arcgis code
                 dtUpdate.Rows[i][1] = dt.Rows[i][1];  // arcgis value
 
-                ETAPPhaseData phaseData = new ETAPPhaseData();
+                NORRITIXPhaseData phaseData = new NORRITIXPhaseData();
                 // An empty cell is saved through a default ETAPPhaseData rather than being cast,
                 // so a row with no ETAP selection does not throw.
                 if (dt.Rows[i][2] != null && dt.Rows[i][2].ToString().Length > 0)
                 {
-                    phaseData = (ETAPPhaseData)dt.Rows[i][2];
+                    phaseData = (NORRITIXPhaseData)dt.Rows[i][2];
                 }
-                dtUpdate.Rows[i][2] = phaseData.ETAPPhase;
+                dtUpdate.Rows[i][2] = phaseData.NORRITIXPhase;
             }
 
             // Every row of dtUpdate is newly added, so Update sends only inserts through the
@@ -523,7 +523,7 @@ namespace IxveFen
                     LineConfigStruct lineConfig = new LineConfigStruct();
                     lineConfig.GISLineConfigCode = values[0];
                     lineConfig.GISLineConfigDisplay = values[1];
-                    lineConfig.ETAPLineConfigDisplay = values[2];
+                    lineConfig.NORRITIXLineConfigDisplay = values[2];
                     LineConfigCodes.Add(values[0], lineConfig);
                 }
             }
@@ -536,17 +536,17 @@ namespace IxveFen
         private void LineConfigGrid_Load(Dictionary<string, string> DTColumnValues)
         {
             GISLineConfigs = GISLineConfigCollection.FillDistributionLineConfigs(m_htLineConfigs);
-            ETAPLineConfigs = ETAPLineConfigCollection.FillDistributionLineConfigs();
+            NORRITIXLineConfigs = NORRITIXLineConfigCollection.FillDistributionLineConfigs();
 
             gridGroupingLineConfig.ResetTableDescriptor();
 
             gridGroupingLineConfig.Engine.SourceListSet.Add("GISLineConfigDisplays", GISLineConfigs);
-            gridGroupingLineConfig.Engine.SourceListSet.Add("ETAPLineConfigDisplays", ETAPLineConfigs);
+            gridGroupingLineConfig.Engine.SourceListSet.Add("ETAPLineConfigDisplays", NORRITIXLineConfigs);
 
             DataTable dt = new DataTable();
             dt.Columns.Add("ArcGIS Code", typeof(string));
             dt.Columns.Add("ArcGIS Value", typeof(string));
-            dt.Columns.Add("ETAP Value", typeof(ETAPLineConfigData));
+            dt.Columns.Add("ETAP Value", typeof(NORRITIXLineConfigData));
 
             int row = 0;
             for (int i = 0; i < GISLineConfigs.Count; i++)
@@ -557,10 +557,10 @@ namespace IxveFen
                     dt.Rows[row][0] = LineConfigCodes[GISLineConfigs[i]].GISLineConfigCode;
                     dt.Rows[row][1] = LineConfigCodes[GISLineConfigs[i]].GISLineConfigDisplay;
 
-                    ETAPLineConfigData lineConfigData = new ETAPLineConfigData(LineConfigCodes[GISLineConfigs[i]].ETAPLineConfigDisplay);
-                    int index = ETAPLineConfigs.FindLineConfig(lineConfigData);
+                    NORRITIXLineConfigData lineConfigData = new NORRITIXLineConfigData(LineConfigCodes[GISLineConfigs[i]].NORRITIXLineConfigDisplay);
+                    int index = NORRITIXLineConfigs.FindLineConfig(lineConfigData);
                     if (index > -1)
-                        dt.Rows[row][2] = ETAPLineConfigs[index];
+                        dt.Rows[row][2] = NORRITIXLineConfigs[index];
 
                     row++;
                 }
@@ -574,10 +574,10 @@ namespace IxveFen
                     dt.Rows[row][0] = entry.Key.ToString();
                     dt.Rows[row][1] = entry.Value.ToString();
 
-                    ETAPLineConfigData lineConfigData = new ETAPLineConfigData(" ");
-                    int index = ETAPLineConfigs.FindLineConfig(lineConfigData);
+                    NORRITIXLineConfigData lineConfigData = new NORRITIXLineConfigData(" ");
+                    int index = NORRITIXLineConfigs.FindLineConfig(lineConfigData);
                     if (index > -1)
-                        dt.Rows[row][2] = ETAPLineConfigs[index];
+                        dt.Rows[row][2] = NORRITIXLineConfigs[index];
 
                     row++;
                 }
@@ -646,8 +646,8 @@ namespace IxveFen
 
                 // This cast assumes every row has an ETAP value selected; unlike the phase save,
                 // there is no empty check here.
-                ETAPLineConfigData lineConfigData = (ETAPLineConfigData)dt.Rows[i][2];
-                dtUpdate.Rows[i][2] = lineConfigData.ETAPLineConfig;
+                NORRITIXLineConfigData lineConfigData = (NORRITIXLineConfigData)dt.Rows[i][2];
+                dtUpdate.Rows[i][2] = lineConfigData.NORRITIXLineConfig;
             }
 
             // The table has just been emptied, so every dtUpdate row is inserted.
@@ -710,7 +710,7 @@ namespace IxveFen
                     CondTypeStruct physical = new CondTypeStruct();
                     physical.GISCondTypeCode = values[0];
                     physical.GISCondTypeDisplay = values[1];
-                    physical.ETAPCondTypeDisplay = values[2];
+                    physical.NORRITIXCondTypeDisplay = values[2];
                     CondTypeCodes.Add(values[0], physical);
                 }
             }

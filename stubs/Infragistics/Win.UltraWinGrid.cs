@@ -344,7 +344,13 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell m_activeCell;
         private readonly Dictionary<DataRow, UltraGridRow> m_rows = new Dictionary<DataRow, UltraGridRow>();
 
-        public UltraGrid() { DisplayLayout = new UltraGridLayout(); Rows = new RowsCollection(this, null, null); }
+        /// <summary>An unbound grid has one band without columns.</summary>
+        public UltraGrid()
+        {
+            DisplayLayout = new UltraGridLayout();
+            DisplayLayout.Bands.List.Add(new UltraGridBand(0, new DataTable(), null, null));
+            Rows = new RowsCollection(this, DisplayLayout.Bands[0], null);
+        }
 
         public UltraGridLayout DisplayLayout { get; private set; }
         public RowsCollection Rows { get; private set; }
@@ -363,8 +369,8 @@ namespace Infragistics.Win.UltraWinGrid
                 DisplayLayout.Bands.List.Clear();
                 m_rows.Clear();
                 m_activeRow = null; m_activeCell = null;
-                if (table != null) AddBand(table, null, null);
-                Rows = new RowsCollection(this, DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null, null);
+                AddBand(table ?? new DataTable(), null, null);
+                Rows = new RowsCollection(this, DisplayLayout.Bands[0], null);
             }
         }
 
@@ -435,12 +441,16 @@ namespace Infragistics.Win.UltraWinGrid
         public event ErrorEventHandler Error;
 
         /// <summary>
-        /// A user's edit of a cell: activates it, raises CellChange with the typed text, then
+        /// A user's edit of a cell. A cell that is not editable, or a drop-down-list column whose list
+        /// lacks the value, takes nothing. Otherwise it activates the cell, raises CellChange with the typed text, then
         /// BeforeCellUpdate (which may cancel), writes the value and raises AfterCellUpdate. A value
         /// the column cannot take raises Error. Returns whether the value was written.
         /// </summary>
         public bool EditCell(UltraGridCell cell, object value)
         {
+            if (!IsEditable(cell)) return false;
+            ValueList list = cell.Column.ValueList;
+            if (cell.Column.Style == ColumnStyle.DropDownList && list != null && list.GetText(value) == null) return false;
             ActiveCell = cell;
             cell.EditText = Convert.ToString(value);
             try
@@ -458,6 +468,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
             finally { cell.EditText = null; }
             if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(cell));
+            return true;
+        }
+
+        /// <summary>A cell takes edits unless its row, column or itself is NoEdit or Disabled.</summary>
+        public static bool IsEditable(UltraGridCell cell)
+        {
+            foreach (Activation a in new[] { cell.Row.Activation, cell.Column.CellActivation, cell.Activation })
+                if (a == Activation.NoEdit || a == Activation.Disabled) return false;
             return true;
         }
 
