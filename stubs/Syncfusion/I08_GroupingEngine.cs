@@ -1,7 +1,8 @@
 // Stand-in additions for part 023 (issue I08): the tab control with tab pages, the grouping
-// engine factory and child tables a caller may subclass, nested-table elements and the record
-// events, with called members only. The grid stand-in does not lay tables out through an engine,
-// so the factory is kept for callers and a child table counts what its records give.
+// engine factory and child tables a caller may subclass, nested-table elements, relation
+// descriptors that tie a column to a named source list, borders and the record events, with called
+// members only. The grid stand-in lays out no nested tables, so a child table counts what its
+// records give and the factory is kept for callers.
 using System;
 using System.Collections.Generic;
 using System.Data;
