@@ -201,7 +201,7 @@ namespace MainApp
                     string[] key = kv[0].Split('/');
                     UltraGridRow table = grid.Rows.First(r => r.Cells["Table3P"].Text == key[0]);
                     table.Activated = true;
-                    UltraGridRow field = table.ParentCollection.Count == 0 ? null : Children(table).First(r => r.Cells["Field3P"].Text == key[1]);
+                    UltraGridRow field = Children(table).First(r => r.Cells["Field3P"].Text == key[1]);
                     bool done = grid.EditCell(field.Cells["NORRITIXField"], kv[1]);
                     Console.WriteLine("{0}: {1}", step, done ? "mapped" : "refused");
                     return true;
