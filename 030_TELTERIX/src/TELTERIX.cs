@@ -157,7 +157,9 @@ namespace TELTERIX
         Modify,
         Delete,
         Rename,
-        Remove
+        Remove,
+        VShapes,
+        Overwrite
     }
 
     public enum PdeStatusOptions : int
@@ -273,7 +275,16 @@ namespace TELTERIX
     public enum TitleType : int
     {
         Text = 0,
-        Logo = 1
+        Logo = 1,
+        StarViewID = 2
+    }
+
+    /// <summary>
+    /// State of a breaker's trip device; Custom marks settings that differ from the library.
+    /// </summary>
+    public enum LVCBTripDeviceState : int
+    {
+        Custom = 2
     }
 
     /// <summary>

@@ -129,7 +129,7 @@ namespace TCCConvert
 					return true;
 
                 //See if NORRITIX device exists
-                bNORRITIXDevExists = this.ElementExistsInNORRITIX(E_Num.LVSST, eLVSST.ID, out oETXDevice, out strID, out strIID);
+                bNORRITIXDevExists = this.ElementExistsInNORRITIX(E_Num.norritixLVCB, eLVSST.ID, out oETXDevice, out strID, out strIID);
 
 				// A trip whose name is in the ground-only list, and which has no existing device,
 				// is not created on its own. Its ground settings reach the model through the
@@ -174,7 +174,7 @@ namespace TCCConvert
                 // check for error
                 if(libAccResult != LibAccResult.SUCCESS_OK)
                 {
-                    this.m_XmlLog.AddItemNode(m_3PMsgs[(int)TCC_Msgs.LIB_ACCESSOR].Name, eLVSST.ID, "MessageFromLibAccessor", libAccResult.ToString());
+                    this.m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.STARLibAccessFailed].Name, eLVSST.ID, "MessageFromLibAccessor", libAccResult.ToString());
 
                     return true;
                 }
@@ -383,7 +383,7 @@ namespace TCCConvert
 
                 //Create change or layout command
                 if(bNORRITIXDevExists){
-                    eLVSST.PdeAction = PdeActionType.EDIT.ToString();
+                    eLVSST.PdeAction = PdeActionType.Modify.ToString();
 
                     // A non-empty mismatch comment marks the trip device for add and reconnect, so
                     // the library data is re-applied to the existing breaker.
@@ -391,13 +391,13 @@ namespace TCCConvert
                     if(strComment.Length > 0)
                     {
                         eLVSST.LibHeaderData = strComment;
-                        eLVSST.CBTripDeviceState = XmlConvert.ToString((int)CBTripDeviceState.ADD_RECONNECT);
+                        eLVSST.CBTripDeviceState = XmlConvert.ToString((int)TELTERIX.LVCBTripDeviceState.Custom);
                     }
 
                     this.m_ChangeCmds.Append(eLVSST.PDERowExchange);
                 }
                 else{
-                    eLVSST.PdeAction = PdeActionType.LAYOUT.ToString();
+                    eLVSST.PdeAction = PdeActionType.Add.ToString();
 
                     //Get location for NORRITIX device
                     eLVSST.LocX = XmlConvert.ToString(this.m_DevLoc.LocX);
@@ -624,7 +624,7 @@ namespace TCCConvert
 
             // error
             if(return_plug == string.Empty)
-                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.INVALID_RATING_PLUG].Name, this.m_XmlLog.ItemID, "PowerPlot_RatingPlug", pp_plug);
+                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForRatingPlugNotFound].Name, this.m_XmlLog.ItemID, "PowerPlot_RatingPlug", pp_plug);
 
             return return_plug;
         }
@@ -726,7 +726,7 @@ namespace TCCConvert
                 bool OutOfBounds;
                 string starpkup = this.GetContPkup(star_pkup, lvsstLib.LongTime.PkupsRange, out OutOfBounds);
                 if(OutOfBounds)
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_LTPKUP_OUTSIDE_RANGE].Name, this.m_XmlLog.ItemID, "PowerPlot_LTPickup", star_pkup.ToString());
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTLTPickupOutOfRange].Name, this.m_XmlLog.ItemID, "PowerPlot_LTPickup", star_pkup.ToString());
                 return starpkup;
 
             }
@@ -770,9 +770,9 @@ namespace TCCConvert
                 // make a heuristic search
                 strClosestMatch = this.GetClosestMatchFromDiffList();
                 if(strClosestMatch == string.Empty)
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_MISSING_LTPKUP].Name, this.m_XmlLog.ItemID, "EquivalentSTAR_LTPickup", star_pkup.ToString());
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForLTPickupNotFound].Name, this.m_XmlLog.ItemID, "EquivalentSTAR_LTPickup", star_pkup.ToString());
                 else
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.CLOSEST_DISCRETE].Name, this.m_XmlLog.ItemID, "EquivalentSTAR_LTPickup", star_pkup.ToString());
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTClosestMatchPickup].Name, this.m_XmlLog.ItemID, "EquivalentSTAR_LTPickup", star_pkup.ToString());
 
                 return strClosestMatch;
             }
@@ -795,7 +795,7 @@ namespace TCCConvert
                 bool OutOfBounds;
                 string stpkup = this.GetContPkup(pp_STpkup, lvsstLib.ShortTime.PkupsRange, out OutOfBounds);
                 if(OutOfBounds)
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_STPKUP_OUTSIDE_RANGE].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTSTPickupOutOfRange].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
                 return stpkup;
             }
             else
@@ -831,9 +831,9 @@ namespace TCCConvert
                 strClosestMatch = this.GetClosestMatchFromDiffList();
 
                 if(strClosestMatch == string.Empty)
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_MISSING_STPKUP].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForSTPickupNotFound].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
                 else
-                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.CLOSEST_DISCRETE].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
+                    this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTClosestMatchPickup].Name, this.m_XmlLog.ItemID, "PowerPlot_STPickup", STPickup);
 
                 return strClosestMatch;
             }
@@ -907,7 +907,7 @@ namespace TCCConvert
                             return value;
                         else
                         {
-                            this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_MISSING_GROUNDPKUP].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickup);
+                            this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForGroundPickupNotFound].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickup);
                             return string.Empty;
                         }
                     }
@@ -920,7 +920,7 @@ namespace TCCConvert
                     bool OutOfBounds;
                     string pickup = this.GetContPkup(pp_GrdPkup, lvsstLib.Ground.PkupsRange, out OutOfBounds);
                     if(OutOfBounds)
-                        this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_GROUNDPKUP_OUTSIDE_RANGE].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPkup.ToString());
+                        this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTGrdPickupOutOfRange].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPkup.ToString());
                     return pickup;
                 }else if(lvsstLib.Ground.PkupMultiplier == MultiplierType.INT_FIXED)	// table lookup ex. 1.0 is valid only for MAGNUM ANSI vs IEC CURVES
                 {                                                                       // so convert the value to TableLookup value
@@ -949,7 +949,7 @@ namespace TCCConvert
             }
             catch (Exception e) 
             {
-                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_MISSING_GROUNDPKUP].Name, this.m_XmlLog.ItemID, "Description", string.Format("PowerPlot_GroundPickup = {0} and the Error Message = {1}", pp_GrdPickup, e.Message));
+                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForGroundPickupNotFound].Name, this.m_XmlLog.ItemID, "Description", string.Format("PowerPlot_GroundPickup = {0} and the Error Message = {1}", pp_GrdPickup, e.Message));
                 return string.Empty;
             }  
         }
@@ -985,9 +985,9 @@ namespace TCCConvert
             // search heuristic
             strClosestMatch = this.GetClosestMatchFromDiffList();
             if(strClosestMatch == string.Empty)
-                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.METHOD_MISSING_GROUNDPKUP].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickupVal.ToString());
+                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTMatchForGroundPickupNotFound].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickupVal.ToString());
             else
-                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)TCC_Msgs.CLOSEST_DISCRETE].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickupVal.ToString());
+                this.m_XmlLog.AddItemNode(this.m_3PMsgs[(int)Msg3P.LVSSTClosestMatchPickup].Name, this.m_XmlLog.ItemID, "PowerPlot_GroundPickup", pp_GrdPickupVal.ToString());
                 
             return strClosestMatch;
         }

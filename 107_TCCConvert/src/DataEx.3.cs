@@ -75,7 +75,7 @@ namespace TCCConvert
                                 // DupIDChecker may replace the ID and clear bExists, so the ID and
                                 // the existence flag used from here on are its results, not the
                                 // first lookup's.
-                                bool bExists = ElementExistsInNORRITIX(E_Num.NegSeqOC, emETL.ID, out oDev, out sPPID, out sIID);
+                                bool bExists = ElementExistsInNORRITIX(E_Num.norritixLVCB, emETL.ID, out oDev, out sPPID, out sIID);
                                 m_XmlLog.ItemID = emETL.ID = DupIDChecker(sPPID, PPElements.ElecMech, pltEM, ref bExists);
                                 // The node is dropped when the element is treated as new, so the
                                 // later change and mismatch steps never see a stale existing
@@ -98,8 +98,8 @@ namespace TCCConvert
                                 // Settings are marked as manual (1) so the values set below are
                                 // kept as written.
                                 emETL.SystemCalculated = XmlConvert.ToString(1); // 1= Manual
-                                emETL.BasekV = GetkV(pltEM.ChildNodes[(int)PLTTCCDev.TCCPrimVoltage].InnerText);
-                                emETL.UDPhasekA = GetkA(pltEM.ChildNodes[(int)PLTTCCDev.TCCPrimCurrent].InnerText);
+                                emETL.BasekV = GetkV(pltEM.ChildNodes[(int)ElecMech_PLT.VOLTAGE].InnerText);
+                                emETL.UDPhasekA = GetkA(pltEM.ChildNodes[(int)ElecMech_PLT.CURRENT].InnerText);
                                 // Ground, symmetric and asymmetric fault currents all take the
                                 // same primary kA from the plot, because the plot gives only one
                                 // current.
@@ -118,7 +118,7 @@ namespace TCCConvert
                                 #region Final Check for Layout or Change
                                 if (bExists)
                                 {
-                                    emETL.PdeAction = PdeActionType.Change.ToString();
+                                    emETL.PdeAction = PdeActionType.Modify.ToString();
                                     // A non-empty result means the library data differs from the
                                     // existing device; the trip device is then marked Custom and
                                     // carries that header, so the change keeps the existing
@@ -133,7 +133,7 @@ namespace TCCConvert
                                 }
                                 else
                                 {
-                                    emETL.PdeAction = PdeActionType.Layout.ToString();
+                                    emETL.PdeAction = PdeActionType.Add.ToString();
                                     // New devices are placed at the current locator position;
                                     // existing devices keep their place and get no LocX or LocY.
                                     emETL.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
@@ -203,8 +203,8 @@ namespace TCCConvert
 
                 // Get the OLE DB SQL query.
                 strWhereClause = string.Format("PP_MFR = '{0}' AND PP_Type = '{1}'",
-                                                r[(int)PP_EM.MFR_ID].ToString().Replace(" ", ""),
-                                                r[(int)PP_EM.Type_ID].ToString().Replace(" ", "")                                                
+                                                r[(int)ElecMech_CSV.Manuf].ToString().Replace(" ", ""),
+                                                r[(int)ElecMech_CSV.Type].ToString().Replace(" ", "")                                                
                                                 );
 
                 // OLE DB binds "?" markers by position, not by name, so the parameters below must
@@ -215,8 +215,8 @@ namespace TCCConvert
                 cmdMap = new OleDbCommand(strSQL, m_conMap);
                 // Spaces are stripped from both values so that the lookup matches the keys stored
                 // in the mapping table.
-                cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)PP_EM.MFR_ID].ToString().Replace(" ", ""));
-                cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)PP_EM.Type_ID].ToString().Replace(" ", ""));
+                cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)ElecMech_CSV.Manuf].ToString().Replace(" ", ""));
+                cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)ElecMech_CSV.Type].ToString().Replace(" ", ""));
 
                 // Open the database to start querying.
                 m_conMap.Open();
@@ -253,7 +253,7 @@ namespace TCCConvert
                 m_XmlLog.AddItemNode
                     (
                         m_3PMsgs[21].Name,
-                        r[(int)PP_EM.ID].ToString(),
+                        r[(int)ElecMech_CSV.ID].ToString(),
                         "PowerPlot_Params",
                         strWhereClause
                     );
@@ -276,9 +276,9 @@ namespace TCCConvert
                 byteArray = null;
                 // GetBytes called with a null buffer copies nothing and returns the field's full
                 // length, which sizes the array for the real read below.
-                int intLen = (int)oleDbReader.GetBytes((int)PP2StarEM.STAR_ProtDevRef, 0, byteArray, 0, 0);
+                int intLen = (int)oleDbReader.GetBytes((int)EMPPStar.STAR_Ref, 0, byteArray, 0, 0);
                 byteArray = new byte[intLen];
-                oleDbReader.GetBytes((int)PP2StarEM.STAR_ProtDevRef, 0, byteArray, 0, intLen);
+                oleDbReader.GetBytes((int)EMPPStar.STAR_Ref, 0, byteArray, 0, intLen);
                 strSTARRef = DecodeSTARRef(byteArray);
 
                 strTmp = strSTARRef;
@@ -340,7 +340,7 @@ namespace TCCConvert
                             if (FuseProps[1] == "AC")
                                 CreateACFuse(drPP, FuseProps);
                             else
-                                m_XmlLog.AddItemNode(m_3PMsgs[(int)LogMsg.AntiquatedDevice].Name, 
+                                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnableToHandleDCFuse].Name, 
                                     drPP[0].ToString(), "ACDC", "AC");
                         }
                     }
@@ -389,12 +389,12 @@ namespace TCCConvert
             Fuse.ValidateProps = true;
 
             // ID
-            Fuse.ID = r[(int)PP_Fuse.Name_ID].ToString();
+            Fuse.ID = r[(int)Fuse_CSV.ID].ToString();
 
             #region Get Info From PLTDoc for NORRITIX Version Checking
 
             // Get Fuse from PLTDoc
-            XmlNode pltFuse = GetPLTDevice(PPElements.Fuse, r[(int)PP_Fuse.Name_ID].ToString());
+            XmlNode pltFuse = GetPLTDevice(PPElements.Fuse, r[(int)Fuse_CSV.ID].ToString());
 
             if (pltFuse != null)
             {
@@ -402,7 +402,7 @@ namespace TCCConvert
                 string sPPID, sIID;
                 // The ID passed in is the row's name; DupIDChecker may rename it and change
                 // bExists.
-                bool bExists = ElementExistsInNORRITIX(E_Num.Fuse, Fuse.ID, out oDev, out sPPID, out sIID);
+                bool bExists = ElementExistsInNORRITIX(E_Num.norritixFUSE, Fuse.ID, out oDev, out sPPID, out sIID);
                 m_XmlLog.ItemID = Fuse.ID = DupIDChecker(sPPID, PPElements.Fuse, pltFuse, ref bExists);
                 if (!bExists) oDev = null;
 
@@ -416,12 +416,12 @@ namespace TCCConvert
                     // 0 stands for ANSI and 1 for IEC. Any value other than "ANSI" is treated as
                     // IEC.
                     Fuse.ElectricalStandard = XmlConvert.ToString(0);
-                    FuseLibAcc.standard = Standard.ANSI;
+                    FuseLibAcc.standard = DraleLix.Standard.ANSI;
                 }
                 else
                 {
                     Fuse.ElectricalStandard = XmlConvert.ToString(1);
-                    FuseLibAcc.standard = Standard.IEC;
+                    FuseLibAcc.standard = DraleLix.Standard.IEC;
                 }
                 // Add Fuse.Standard = Fuse.ElectricalStandard, due to SD...
                 // during the initial of ETFuse object, the Fuse.Standard 
@@ -443,7 +443,7 @@ namespace TCCConvert
                 {
                     m_XmlLog.AddItemNode
                         (
-                        m_3PMsgs[(int)LogMsg.NotInOTIDB].Name,
+                        m_3PMsgs[(int)Msg3P.STARLibAccessFailed].Name,
                         Fuse.ID,
                         "MessageFromLibAccessor",
                         LibAccResult.ToString()
@@ -485,9 +485,9 @@ namespace TCCConvert
 
                 Fuse.SystemCalculated = XmlConvert.ToString(1);
                                                                                         
-                Fuse.BasekV = GetkV(pltFuse.ChildNodes[(int)PLTTCCDev.TCCPrimVoltage].InnerText);
+                Fuse.BasekV = GetkV(pltFuse.ChildNodes[(int)Fuse_PLT.VOLTAGE].InnerText);
                
-                Fuse.UDPhasekA = GetkA(pltFuse.ChildNodes[(int)PLTTCCDev.TCCPrimCurrent].InnerText);
+                Fuse.UDPhasekA = GetkA(pltFuse.ChildNodes[(int)Fuse_PLT.CURRENT].InnerText);
                 Fuse.UDGroundkA = Fuse.UDPhasekA;
                 
                 // SymRMS receives the same phase kA value as TotalSym3PhasekA in this chained
@@ -506,7 +506,7 @@ namespace TCCConvert
 
                 if (bExists)
                 {
-                    Fuse.PdeAction = PdeActionType.Change.ToString();
+                    Fuse.PdeAction = PdeActionType.Modify.ToString();
                     // The change command is queued before the mismatch check; the check only
                     // writes to the log and does not alter the command.
                     m_ChangeCmds.Append(Fuse.PDERowExchange);
@@ -516,7 +516,7 @@ namespace TCCConvert
                 }
                 else
                 {
-                    Fuse.PdeAction = PdeActionType.Layout.ToString();
+                    Fuse.PdeAction = PdeActionType.Add.ToString();
                     Fuse.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
                     Fuse.LocY = System.Xml.XmlConvert.ToString(m_DevLoc.LocY);
                     Fuse.IID = sIID;
@@ -544,11 +544,11 @@ namespace TCCConvert
             #region Case 1: LV/HV Different Fuses
         
             // Get existing vlaues
-            string EManufacturer = FuseFrolordeLin.Attributes[FusePNum.Manufacturer.ToString().Replace("_Num", "")].Value;
-            string EModel        = FuseFrolordeLin.Attributes[FusePNum.Model.ToString().Replace("_Num", "")].Value;
-            string EMaxkV        = FuseFrolordeLin.Attributes[FusePNum.LibMaxkV.ToString().Replace("_Num", "")].Value;
-            string ESpeed        = FuseFrolordeLin.Attributes[FusePNum.Speed.ToString().Replace("_Num", "")].Value;
-            string ESizeID       = FuseFrolordeLin.Attributes[FusePNum.SizeID.ToString().Replace("_Num", "")].Value;
+            string EManufacturer = FuseFrolordeLin.Attributes[FusePNum.Manufacturer_Num.ToString().Replace("_Num", "")].Value;
+            string EModel        = FuseFrolordeLin.Attributes[FusePNum.Model_Num.ToString().Replace("_Num", "")].Value;
+            string EMaxkV        = FuseFrolordeLin.Attributes[FusePNum.LibMaxkV_Num.ToString().Replace("_Num", "")].Value;
+            string ESpeed        = FuseFrolordeLin.Attributes[FusePNum.Speed_Num.ToString().Replace("_Num", "")].Value;
+            string ESizeID       = FuseFrolordeLin.Attributes[FusePNum.SizeID_Num.ToString().Replace("_Num", "")].Value;
 
             // Set NULL to EMPTY String
             EManufacturer   = (EManufacturer == null) ? string.Empty : EManufacturer.Trim().ToUpper();
@@ -645,7 +645,7 @@ namespace TCCConvert
             ETDCFUSE Fuse = new ETDCFUSE();
 
             // ID
-            Fuse.ID = r[(int)PP_Fuse.Name_ID].ToString();            
+            Fuse.ID = r[(int)Fuse_CSV.ID].ToString();            
             Fuse.IID = XmlConvert.ToString(m_GU.UniqueNum);
             Fuse.ExtRef = Fuse.IID;
             #endregion Create NORRITIX DC Fuse
@@ -670,13 +670,13 @@ namespace TCCConvert
                 string strSQL;
 
                 // Get the OLE DB SQL query.
-                strTmp = r[(int)PP_Fuse.Speed_ID].ToString().Replace(" ", "");
+                strTmp = r[(int)Fuse_CSV.Size].ToString().Replace(" ", "");
                 // Logged text only; the query below binds the same four values. PP_Size is filled
                 // from the Speed column.
                 strWhereClause = string.Format("PP_MFR = '{0}' AND PP_Model = '{1}' AND PP_Type = '{2}' AND PP_Size = '{3}'",
-                                                r[(int)PP_Fuse.MFR_ID].ToString().Replace(" ", ""),
-                                                r[(int)PP_Fuse.Model_ID].ToString().Replace(" ", ""),
-                                                r[(int)PP_Fuse.Type_ID].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Manufacturer].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Model].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Type].ToString().Replace(" ", ""),
                                                 strTmp
                                                 );
 
@@ -686,9 +686,9 @@ namespace TCCConvert
 
                 // Attach the SQL query and the connection object together.
                 cmdMap = new OleDbCommand(strSQL, m_conMap);
-                cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)PP_Fuse.MFR_ID].ToString().Replace(" ", ""));
-                cmdMap.Parameters.AddWithValue("@PP_Model", r[(int)PP_Fuse.Model_ID].ToString().Replace(" ", ""));
-                cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)PP_Fuse.Type_ID].ToString().Replace(" ", ""));
+                cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)Fuse_CSV.Manufacturer].ToString().Replace(" ", ""));
+                cmdMap.Parameters.AddWithValue("@PP_Model", r[(int)Fuse_CSV.Model].ToString().Replace(" ", ""));
+                cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)Fuse_CSV.Type].ToString().Replace(" ", ""));
                 cmdMap.Parameters.AddWithValue("@PP_Size", strTmp);
 
                 // Open the database to start querying.
@@ -709,9 +709,9 @@ namespace TCCConvert
                     // Upper-casing makes the retry independent of the case of the exported size.
                     strTmp = strTmp.ToUpper();
                     strWhereClause = string.Format("PP_MFR = '{0}' AND PP_Model = '{1}' AND PP_Type = '{2}' AND PP_Size = '{3}'",
-                                                r[(int)PP_Fuse.MFR_ID].ToString().Replace(" ", ""),
-                                                r[(int)PP_Fuse.Model_ID].ToString().Replace(" ", ""),
-                                                r[(int)PP_Fuse.Type_ID].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Manufacturer].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Model].ToString().Replace(" ", ""),
+                                                r[(int)Fuse_CSV.Type].ToString().Replace(" ", ""),
                                                 strTmp
                                                 );
 
@@ -720,9 +720,9 @@ namespace TCCConvert
 
                     // Attach the SQL query and the connection object together.
                     cmdMap = new OleDbCommand(strSQL, m_conMap);
-                    cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)PP_Fuse.MFR_ID].ToString().Replace(" ", ""));
-                    cmdMap.Parameters.AddWithValue("@PP_Model", r[(int)PP_Fuse.Model_ID].ToString().Replace(" ", ""));
-                    cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)PP_Fuse.Type_ID].ToString().Replace(" ", ""));
+                    cmdMap.Parameters.AddWithValue("@PP_MFR", r[(int)Fuse_CSV.Manufacturer].ToString().Replace(" ", ""));
+                    cmdMap.Parameters.AddWithValue("@PP_Model", r[(int)Fuse_CSV.Model].ToString().Replace(" ", ""));
+                    cmdMap.Parameters.AddWithValue("@PP_Type", r[(int)Fuse_CSV.Type].ToString().Replace(" ", ""));
                     cmdMap.Parameters.AddWithValue("@PP_Size", strTmp);
 
                     // The first reader must be closed before a second command runs on the same
@@ -761,8 +761,8 @@ namespace TCCConvert
                 // Update Message Log
                 m_XmlLog.AddItemNode
                     (
-                        m_3PMsgs[(int)LogMsg.NoSTARDevMatch].Name,
-                        r[(int)PP_Fuse.Name_ID].ToString(),
+                        m_3PMsgs[(int)Msg3P.FuseNotFoundInMapTable].Name,
+                        r[(int)Fuse_CSV.ID].ToString(),
                         "PowerPlot_Params",
                         strWhereClause
                     );
@@ -787,9 +787,9 @@ namespace TCCConvert
             {
                 byteArray = null;
 
-                int intLen = (int)oleDbReader.GetBytes((int)PP2StarFuse.STAR_ProtDevRef, 0, byteArray, 0, 0);
+                int intLen = (int)oleDbReader.GetBytes((int)FusePPStar.STAR_Ref, 0, byteArray, 0, 0);
                 byteArray = new byte[intLen];
-                oleDbReader.GetBytes((int)PP2StarFuse.STAR_ProtDevRef, 0, byteArray, 0, intLen);
+                oleDbReader.GetBytes((int)FusePPStar.STAR_Ref, 0, byteArray, 0, intLen);
                 strSTARRef = DecodeSTARRef(byteArray);
 
                 strTmp = strSTARRef;
@@ -870,7 +870,7 @@ namespace TCCConvert
                             CManagedLibAccOCR UniversalRelayLibAcc = new CManagedLibAccOCR();
 
                             // ID
-                            UniversalRelay.ID = drPP[(int)PP_Relay.ID].ToString();
+                            UniversalRelay.ID = drPP[(int)Relay_CSV.ID].ToString();
 
                             #region Get Info From PLTDoc for NORRITIX Version Checking
                             XmlNode pltRelay = GetPLTDevice(PPElements.Relay, drPP[0].ToString());
@@ -879,15 +879,15 @@ namespace TCCConvert
                             {
                                 XmlNode oDev = null;
                                 string sPPID, sIID;
-                                bool bExists = ElementExistsInNORRITIX(E_Num.Relay, UniversalRelay.ID, out oDev, out sPPID, out sIID);
+                                bool bExists = ElementExistsInNORRITIX(E_Num.norritixUNIVERSALRELAY, UniversalRelay.ID, out oDev, out sPPID, out sIID);
                                 m_XmlLog.ItemID = UniversalRelay.ID = DupIDChecker(sPPID, PPElements.Relay, pltRelay, ref bExists);
                                 if (!bExists) oDev = null;
                                 #endregion Get Info From PLTDoc for NORRITIX Version Checking
 
                                 #region Get and Apply LORDELIN Lib Data
-                                UniversalRelay.Manufacturer = UniversalRelayLibAcc.mfr = RelayProps[(int)RelayParams.Manufacturer];
-                                UniversalRelay.Model = UniversalRelayLibAcc.model = RelayProps[(int)RelayParams.Model];
-                                UniversalRelay.Ph51Curve1 = UniversalRelayLibAcc.CurveType = RelayProps[(int)RelayParams.CurveType];
+                                UniversalRelay.Manufacturer = UniversalRelayLibAcc.mfr = RelayProps[(int)RelayStarHdr.MFR];
+                                UniversalRelay.Model = UniversalRelayLibAcc.model = RelayProps[(int)RelayStarHdr.Model];
+                                UniversalRelay.Ph51Curve1 = UniversalRelayLibAcc.CurveType = RelayProps[(int)RelayStarHdr.CurveName];
 
                                 // Use ApplyLibData to apply lib data
                                 LibAccResult LibAccResult = UniversalRelayLibAcc.ApplyLibData();
@@ -903,7 +903,7 @@ namespace TCCConvert
                                         strMsg = "This relay is modeled as overload function in NORRITIX STAR.";
                                     m_XmlLog.AddItemNode
                                         (
-                                        m_3PMsgs[(int)LogMsg.NotInOTIDB].Name,
+                                        m_3PMsgs[(int)Msg3P.STARLibAccessFailed].Name,
                                         UniversalRelay.ID,
                                         "MessageFromLibAccessor",
                                         strMsg
@@ -919,22 +919,22 @@ namespace TCCConvert
                                 // The CT inputs must be set before the ratio is read, because
                                 // GetRelayPickupMult depends on them and every pickup below is
                                 // divided by it.
-                                GetCTPrimAndSec(drPP[(int)PP_Relay.CTRatio], out prim, out sec);
+                                GetCTPrimAndSec(drPP[(int)Relay_CSV.CT_Ratio], out prim, out sec);
                                 SetRelayCTInputs(oDev, prim, sec, ref UniversalRelay, UniversalRelayLibAcc.ModelInfo.CTInputs, bExists, false);
                                 float ctRatio = GetRelayPickupMult(UniversalRelayLibAcc, false);
 
                                 // Only Two Layers OC1 & OC2
                                 UniversalRelay.PhaseTOC1 = XmlConvert.ToString(1);
-                                UniversalRelay.Ph51PkupRange1 = GetPickupRange(drPP[(int)PP_Relay.Pickup_51], UniversalRelayLibAcc.TOCPkups, drPP[(int)PP_Relay.CTPickup_51], ctRatio);
+                                UniversalRelay.Ph51PkupRange1 = GetPickupRange(drPP[(int)Relay_CSV.Tap_Range], UniversalRelayLibAcc.TOCPkups, drPP[(int)Relay_CSV.Tap], ctRatio);
                                 // The plot gives pickups in CT primary amps; dividing by the ratio
                                 // gives the relay setting. Example: 400 with a ratio of 80 gives
                                 // 5.
-                                UniversalRelay.Ph51Pkup1 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)PP_Relay.CTPickup_51].ToString()) / ctRatio); // * TCC always in cts!!
-                                UniversalRelay.Ph51TmDial1 = drPP[(int)PP_Relay.Delay_51].ToString();
+                                UniversalRelay.Ph51Pkup1 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)Relay_CSV.Tap].ToString()) / ctRatio); // * TCC always in cts!!
+                                UniversalRelay.Ph51TmDial1 = drPP[(int)Relay_CSV.Time_Dial].ToString();
 
                                 // "NONE" or "DISC" turns off both instantaneous elements.
-                                if (drPP[(int)PP_Relay.Pickup_50_1].ToString().ToUpper().Trim() == "NONE" ||
-                                    drPP[(int)PP_Relay.Pickup_50_1].ToString().ToUpper().Trim() == "DISC")
+                                if (drPP[(int)Relay_CSV.Inst_Range].ToString().ToUpper().Trim() == "NONE" ||
+                                    drPP[(int)Relay_CSV.Inst_Range].ToString().ToUpper().Trim() == "DISC")
                                 {
                                     UniversalRelay.Phase50_1 = XmlConvert.ToString(0);
                                     UniversalRelay.Phase50_2 = XmlConvert.ToString(0);
@@ -947,23 +947,23 @@ namespace TCCConvert
 
                                     // 100% sure the 50 curve is not "none"
                                     UniversalRelay.Phase50_1 = XmlConvert.ToString(1);
-                                    UniversalRelay.Ph50PkupRange1 = GetPickupRange(drPP[(int)PP_Relay.Pickup_50_1], UniversalRelayLibAcc.IOCPkups, drPP[(int)PP_Relay.Pickup_50_2], ctRatio);
-                                    UniversalRelay.Ph50Pkup1 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)PP_Relay.Pickup_50_2].ToString()) / ctRatio);
-                                    UniversalRelay.Ph50TmDial1 = GetTimeDelay(drPP[(int)PP_Relay.Delay_50_1].ToString(), UniversalRelayLibAcc.Delays, 1);
+                                    UniversalRelay.Ph50PkupRange1 = GetPickupRange(drPP[(int)Relay_CSV.Inst_Range], UniversalRelayLibAcc.IOCPkups, drPP[(int)Relay_CSV.Inst_1], ctRatio);
+                                    UniversalRelay.Ph50Pkup1 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)Relay_CSV.Inst_1].ToString()) / ctRatio);
+                                    UniversalRelay.Ph50TmDial1 = GetTimeDelay(drPP[(int)Relay_CSV.Delay_1].ToString(), UniversalRelayLibAcc.Delays, 1);
                                     
                                     // A third pickup of 0 means there is no second instantaneous
                                     // element. Non-numeric text throws and ends the whole relay
                                     // import.
-                                    if (XmlConvert.ToSingle(drPP[(int)PP_Relay.Pickup_50_3].ToString()) == 0)
+                                    if (XmlConvert.ToSingle(drPP[(int)Relay_CSV.Inst_2].ToString()) == 0)
                                     {
                                         UniversalRelay.Phase50_2 = XmlConvert.ToString(0);
                                     }
                                     else
                                     {
                                         UniversalRelay.Phase50_2 = XmlConvert.ToString(1);
-                                        UniversalRelay.Ph50PkupRange2 = GetPickupRange(drPP[(int)PP_Relay.Pickup_50_1], UniversalRelayLibAcc.IOCPkups, drPP[(int)PP_Relay.Pickup_50_3], ctRatio);
-                                        UniversalRelay.Ph50Pkup2 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)PP_Relay.Pickup_50_3].ToString()) / ctRatio);
-                                        UniversalRelay.Ph50TmDial2 = GetTimeDelay(drPP[(int)PP_Relay.Delay_50_2].ToString(), UniversalRelayLibAcc.Delays, 1);
+                                        UniversalRelay.Ph50PkupRange2 = GetPickupRange(drPP[(int)Relay_CSV.Inst_Range], UniversalRelayLibAcc.IOCPkups, drPP[(int)Relay_CSV.Inst_2], ctRatio);
+                                        UniversalRelay.Ph50Pkup2 = m_GU.CXmlString(XmlConvert.ToSingle(drPP[(int)Relay_CSV.Inst_2].ToString()) / ctRatio);
+                                        UniversalRelay.Ph50TmDial2 = GetTimeDelay(drPP[(int)Relay_CSV.Delay_2].ToString(), UniversalRelayLibAcc.Delays, 1);
                                     }
                                 }
 
@@ -1032,12 +1032,12 @@ namespace TCCConvert
 
                                 if (bExists)
                                 {
-                                    UniversalRelay.PdeAction = PdeActionType.Change.ToString();
+                                    UniversalRelay.PdeAction = PdeActionType.Modify.ToString();
                                     m_ChangeCmds.Append(UniversalRelay.PDERowExchange);
                                 }
                                 else
                                 {
-                                    UniversalRelay.PdeAction = PdeActionType.Layout.ToString();
+                                    UniversalRelay.PdeAction = PdeActionType.Add.ToString();
                                     UniversalRelay.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
                                     UniversalRelay.LocY = System.Xml.XmlConvert.ToString(m_DevLoc.LocY);
                                     UniversalRelay.IID = sIID;

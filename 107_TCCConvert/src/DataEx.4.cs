@@ -500,7 +500,7 @@ namespace TCCConvert {
                 return null;
             }
 
-            xmlTag = m_GU.DevXMLTag(TELTERIX.E_Num.CT);
+            xmlTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCXFORM);
             sql = String.Format("//{0}[@IID = '{1}']", xmlTag, Ref);
             XmlNode ctNode = null;
             ctNode = m_XmlFromPS.SelectSingleNode(sql);
@@ -532,8 +532,8 @@ namespace TCCConvert {
             DataRow[] drs, drs2;
             bool NonRelayElmExists = false;
             /* Xpath Strings */
-            string XPelm = m_GU.DevXMLTag(TELTERIX.E_Num.Loaded_RelayLogic);
-            string XPtrn = m_GU.DevXMLTag(TELTERIX.E_Num.Trans_2W);
+            string XPelm = m_GU.DevXMLTag(TELTERIX.E_Num.norritixMULTIMETER);
+            string XPtrn = m_GU.DevXMLTag(TELTERIX.E_Num.norritixXFORM2W);
             /* Xpath Strings */
             string NextPrim = String.Empty;
             string NextSec = String.Empty;
@@ -689,7 +689,7 @@ namespace TCCConvert {
                 return 0;
             }
 
-            string ctTag = m_GU.DevXMLTag(TELTERIX.E_Num.CT);
+            string ctTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCXFORM);
             string xmlTag;
             string ID = relay.Attributes["ID"].Value;
             string sql;
@@ -861,7 +861,7 @@ namespace TCCConvert {
                     XmlNode norritixDev;
                     string NorritixID;
                     string IID;
-                    bool DevExists = ElementExistsInNORRITIX(TELTERIX.E_Num.OHL, ur.ID, out norritixDev, out NorritixID, out IID);
+                    bool DevExists = ElementExistsInNORRITIX(TELTERIX.E_Num.norritixUNIVERSALRELAY, ur.ID, out norritixDev, out NorritixID, out IID);
                     // DupIDChecker can rename the ID and clear DevExists, so the matched device is
                     // dropped when it is no longer an existing one.
                     m_XmlLog.ItemID = ur.ID = DupIDChecker(NorritixID, PPElements.MtrRelay, pltDev, ref DevExists);
@@ -951,7 +951,7 @@ namespace TCCConvert {
                     }
                     else {
                         /* got here means we didn't find an existing record IID */
-                        ur.PdeAction = TELTERIX.PdeActionType.New.ToString();
+                        ur.PdeAction = TELTERIX.PdeActionType.Add.ToString();
 
                         /* at this point, let's set up the location of all the NORRITIX ur devices.  */
                         ur.LocX = XmlConvert.ToString(m_DevLoc.LocX);

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using LA= LibAcc;
+using LA= DraleLix;
 
 
 namespace TCCConvert
@@ -52,7 +52,7 @@ namespace TCCConvert
                 }
                 catch (Exception)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.NumErr].Name,
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MtrRelayThermalPickupNotSet].Name,
                                             m_XmlLog.ItemID,
                                             "PowerPlot_ThermalPickup",
                                             ppFLAMult);
@@ -111,7 +111,7 @@ namespace TCCConvert
 
                         if (hasChanged)
                         {
-                            m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ValueSet].Name,
+                            m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MtrRelayThermalPkupOutOfRange].Name,
                             m_XmlLog.ItemID,
                             "PowerPlot_ThermalPickup",
                             ppFLAMult);
@@ -149,14 +149,14 @@ namespace TCCConvert
                         // setting was found (ValueClose) or not (ValueNear, with an empty result).
                         if (closestMatch == string.Empty)
                         {
-                            m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ValueNear].Name,
+                            m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MtrRelayMatchThermalPkupFailed].Name,
                                                   m_XmlLog.ItemID,
                                                   "PowerPlot_ThermalPickup",
                                                   ppFLAMult);
                         }
                         else
                         {
-                            m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ValueClose].Name,
+                            m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MtrRelayClosestThermalPkupMatch].Name,
                                                   m_XmlLog.ItemID,
                                                   "PowerPlot_ThermalPickup",
                                                   ppFLAMult);
@@ -170,7 +170,7 @@ namespace TCCConvert
 
             // This is reached when the library has no thermal entries or none of them produced a
             // pickup.
-            m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.NumErr].Name,
+            m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MtrRelayThermalPickupNotSet].Name,
                                 m_XmlLog.ItemID,
                                 "PowerPlot_ThermalPickup",
                                 ppFLAMult);
@@ -340,7 +340,7 @@ namespace TCCConvert
                             }
                             else
                             {
-                                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ValueApprox].Name,
+                                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.RelayClosestCurveType].Name,
                                     r[0].ToString(),
                                     "PowerPlot_CurveType",
                                     r[9].ToString());
@@ -364,7 +364,7 @@ namespace TCCConvert
             // caller skips the item.
             if (PPDataIsMissing)
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ParamErr].Name,
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.RelayNotFoundInMapTable].Name,
                                       r[0].ToString(),
                                       "PowerPlot_Params",
                                       strParams);
@@ -377,7 +377,7 @@ namespace TCCConvert
             // the reader.
             if (RedefinitionExists)
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.ItemRedef].Name,
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MultipleMtrRelaysFoundInMapTable].Name,
                                       r[0].ToString(),
                                       "PowerPlot_Params",
                                       strParams);
@@ -479,7 +479,7 @@ namespace TCCConvert
                         {
 
                             //check child XmlDoc, PS document.  If matched, get the XmlNode
-                            ismatched = ElementExistsInNORRITIX(E_Num.MVSS,
+                            ismatched = ElementExistsInNORRITIX(E_Num.norritixMVSSTRELAY,
                                                              mvsst.ID, out existingNode,
                                                              out strPP, out strNORRITIX);
 
@@ -656,12 +656,12 @@ namespace TCCConvert
                             // are taken from the value returned by ElementExistsInNORRITIX.
                             if (ismatched)
                             {
-                                mvsst.PdeAction = PdeActionType.Change.ToString();
+                                mvsst.PdeAction = PdeActionType.Modify.ToString();
                                 m_ChangeCmds.Append(mvsst.PDERowExchange);
                             }
                             else
                             {
-                                mvsst.PdeAction = PdeActionType.New.ToString();
+                                mvsst.PdeAction = PdeActionType.Add.ToString();
 
                                 mvsst.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
                                 mvsst.LocY = System.Xml.XmlConvert.ToString(m_DevLoc.LocY);
@@ -794,7 +794,7 @@ namespace TCCConvert
             // returning null.
             if (!(dr.HasRows))
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.MVSSTParamErr].Name,
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MVSSTNotFoundInMapTable].Name,
                                       r[0].ToString(),
                                       "PowerPlot_Params",
                                       strParams);
@@ -814,7 +814,7 @@ namespace TCCConvert
                 // stops the loop.
                 if (numRecs > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgNames.MVSSTItemRedef].Name,
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MultipleMVSSTFoundInMapTable].Name,
                                           r[0].ToString(),
                                           "PowerPlot_Params",
                                           strParams);
@@ -905,7 +905,7 @@ namespace TCCConvert
                                                                     PLTDev,
                                                                     true,
                                                                     ref isGrouped);
-                            olh.PdeAction = PdeActionType.New.ToString();
+                            olh.PdeAction = PdeActionType.Add.ToString();
 
                             olh.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
                             olh.LocY = System.Xml.XmlConvert.ToString(m_DevLoc.LocY);
@@ -1019,7 +1019,7 @@ namespace TCCConvert
                                                                 node,
                                                                 true,
                                                                 ref isGrouped);
-                        olh.PdeAction = PdeActionType.New.ToString();
+                        olh.PdeAction = PdeActionType.Add.ToString();
 
                         olh.LocX = System.Xml.XmlConvert.ToString(m_DevLoc.LocX);
                         olh.LocY = System.Xml.XmlConvert.ToString(m_DevLoc.LocY);

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 
-using LibAcc;
+using DraleLix;
 using TormeLia;
 using TELTERIX;
 
@@ -45,7 +45,7 @@ namespace TCCConvert {
                     motor.ValidateProps = true;
                     XmlNode ET_Iind;
                     string norritix_id, extref;
-                    bool bDupID = ElementExistsInNORRITIX(E_Num.InductionMotor,
+                    bool bDupID = ElementExistsInNORRITIX(E_Num.norritixINDMOTOR,
                         strID, out ET_Iind, out norritix_id, out extref);
                     m_XmlLog.ItemID = motor.ID =
                         DupIDChecker(norritix_id,
@@ -64,7 +64,7 @@ namespace TCCConvert {
                             string strAccTime =
                                 GetAccTime(xmlMotorNode, out strStarterType, out strPercentTap);
                             motor.TsFullLoad = strAccTime;
-                            motor.PdeAction = PdeActionType.UPD.ToString();
+                            motor.PdeAction = PdeActionType.Modify.ToString();
                             m_ChangeCmds.Append(motor.PDERowExchange);
                         }
                     }
@@ -104,7 +104,7 @@ namespace TCCConvert {
                         else
                             motor.MsDeviceFlag = XmlConvert.ToString(0);
                         motor.AsyMultiplier = "1.76";
-                        motor.PdeAction = PdeActionType.ADD.ToString();
+                        motor.PdeAction = PdeActionType.Add.ToString();
                         motor.LocX = XmlConvert.ToString(m_DevLoc.LocX);
                         motor.LocY = XmlConvert.ToString(m_DevLoc.LocY);
                         motor.IID = extref;
@@ -279,7 +279,7 @@ namespace TCCConvert {
                     if (pltCable != null)
                     {
                         XmlNode ET_cab; string norritix_id, extref;
-                        bool bDupID = ElementExistsInNORRITIX(E_Num.Cable,
+                        bool bDupID = ElementExistsInNORRITIX(E_Num.norritixCABLE,
                             cable.ID, out ET_cab, out norritix_id, out extref);
                         m_XmlLog.ItemID = cable.ID =
                             DupIDChecker(norritix_id,
@@ -292,7 +292,7 @@ namespace TCCConvert {
                         if (bDupID)
                         {
                             cable.BFCShowI2t = Boolean.TrueString;
-                            cable.PdeAction = PdeActionType.UPD.ToString();
+                            cable.PdeAction = PdeActionType.Modify.ToString();
                             m_ChangeCmds.Append(cable.PDERowExchange);
                         }
                         else
@@ -353,7 +353,7 @@ namespace TCCConvert {
                             //Add Comments
                             cable.AddComment(cable.MsgList);
                             cable.AddComment(GetComment(PPElements.Cable, drCable));
-                            cable.PdeAction = PdeActionType.ADD.ToString();
+                            cable.PdeAction = PdeActionType.Add.ToString();
                             cable.LocX = XmlConvert.ToString(m_DevLoc.LocX);
                             cable.LocY = XmlConvert.ToString(m_DevLoc.LocY);
                             cable.IID = extref;
@@ -442,7 +442,7 @@ namespace TCCConvert {
                         string norritix_id, extref;
 
                         bool bDupID =
-                            ElementExistsInNORRITIX(E_Num.Xformer2W,
+                            ElementExistsInNORRITIX(E_Num.norritixXFORM2W,
                             transformer.ID, out ET_Xfmr, out norritix_id, out extref);
                         m_XmlLog.ItemID = transformer.ID =
                             DupIDChecker(norritix_id,
@@ -544,7 +544,7 @@ namespace TCCConvert {
                             //End Xformer details ..
 
                             transformer.AddComment(GetComment(PPElements.XFmr, drTransformer));
-                            transformer.PdeAction = PdeActionType.ADD.ToString();
+                            transformer.PdeAction = PdeActionType.Add.ToString();
                             transformer.LocX = XmlConvert.ToString(m_DevLoc.LocX);
                             transformer.LocY = XmlConvert.ToString(m_DevLoc.LocY);
                             transformer.IID = extref;

@@ -9,7 +9,7 @@ using System.Data.OleDb;
 using System.Resources;
 using System.Xml;
 using TormeLia;
-using LibAcc;
+using DraleLix;
 using TELTERIX;
 
 namespace TCCConvert
@@ -218,7 +218,7 @@ namespace TCCConvert
                 // that InitPDEFile opened ends here; the opened network tag from AddCNetForNewDevs
                 // is placed first so every layout command sits inside it.
                 m_LayoutCmds = new StringBuilder("</COMPONENTS><LAYOUT>" + m_CNetCmd + m_LayoutCmds.ToString());
-                m_LayoutCmds.Append("</" + m_GU.DevXMLTag(E_Num.CNET) + "></LAYOUT>");
+                m_LayoutCmds.Append("</" + m_GU.DevXMLTag(E_Num.norritixCXNETWORK) + "></LAYOUT>");
             }
             else
                 m_LayoutCmds.Append("</COMPONENTS><LAYOUT></LAYOUT>");
@@ -321,7 +321,7 @@ namespace TCCConvert
                     objStarView = new SolviRa();
 
                     ndName = ndnew.SelectSingleNode("NAME");
-                    ElementExistsInETAP(E_Num.STAR, ndName.InnerText, out ndDev, out strSchDevID, out strSchDevDes);
+                    ElementExistsInNORRITIX(objStarView.MyXmlTag, ndName.InnerText, out ndDev, out strSchDevID, out strSchDevDes);
                     IsIDUnique = false;
 
                     // DupIDChecker may change the schematic ID so the new view does not clash with
@@ -336,7 +336,7 @@ namespace TCCConvert
 
                     // Auto scale is turned off so the axis values taken from the SCALE node are
                     // used as given.
-                    objStarView.GraphProps.Props[(int)ETStarPropIndex.UseAutoScale] = bool.FalseString;
+                    objStarView.GraphProps.Props[(int)CGraphPropertiesPNum.AutoScale_Num] = bool.FalseString;
 
                     ndLegend = null;
                     ndLegend = ndnew.SelectSingleNode("LEGEND");
@@ -345,19 +345,19 @@ namespace TCCConvert
                     {
                         // Every legend child node read here is required; if one is missing,
                         // InnerText throws and the whole TCC step fails through the catch below.
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.Company] = ndLegend.SelectSingleNode("LEGEND_COMPANY").InnerText;
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.TitleAtBottom] = TitleType.StarViewID.ToString();
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.ShowComp] = bool.TrueString;
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.Project] = ndLegend.SelectSingleNode("LEGEND_CIRCUIT").InnerText;
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.ShowProject] = bool.TrueString;
+                        objStarView.MyLegend.Props[(int)LegendPNum.LeftTitle_Num] = ndLegend.SelectSingleNode("LEGEND_COMPANY").InnerText;
+                        objStarView.MyLegend.Props[(int)LegendPNum.RightTitleType_Num] = TitleType.StarViewID.ToString();
+                        objStarView.MyLegend.Props[(int)LegendPNum.ShowLeftTitle_Num] = bool.TrueString;
+                        objStarView.MyLegend.Props[(int)LegendPNum.Circuit_Num] = ndLegend.SelectSingleNode("LEGEND_CIRCUIT").InnerText;
+                        objStarView.MyLegend.Props[(int)LegendPNum.ShowCircuit_Num] = bool.TrueString;
                         StringBuilder sbTemp = new StringBuilder(String.Empty);
                         sbTemp.AppendFormat("Project : {0}{1}", ndLegend.SelectSingleNode("LEGEND_PROJECT").InnerText, ETCommonProps.NEW_LINE_SEP);
                         sbTemp.AppendFormat("Facility: {0}{1}", ndLegend.SelectSingleNode("LEGEND_FACILITY").InnerText, ETCommonProps.NEW_LINE_SEP);
                         sbTemp.AppendFormat("Fault   : {0}{1}", ndLegend.SelectSingleNode("LEGEND_FAULT").InnerText, ETCommonProps.NEW_LINE_SEP);
                         sbTemp.AppendFormat("Date    : {0}{1}", ndLegend.SelectSingleNode("LEGEND_DATE").InnerText, ETCommonProps.NEW_LINE_SEP);
                         sbTemp.AppendFormat("Engineer: {0}{1}", ndLegend.SelectSingleNode("LEGEND_ENGINEER").InnerText, ETCommonProps.NEW_LINE_SEP);
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.CustomText] = sbTemp.ToString();
-                        objStarView.MyLegend.Props[(int)ETLegendPropIndex.ShowCustomText] = bool.TrueString;
+                        objStarView.MyLegend.Props[(int)LegendPNum.StudyRemarks_Num] = sbTemp.ToString();
+                        objStarView.MyLegend.Props[(int)LegendPNum.ShowStudyRemarks_Num] = bool.TrueString;
                     }
 
                     ndScale = null;
@@ -365,8 +365,8 @@ namespace TCCConvert
 
                     if (ndScale != null)
                     {
-                        objStarView.MyXAxis.Props[(int)SolviRaXAxisPropIndex.Current] = ndScale.SelectSingleNode("SCALE_CURRENT").InnerText;
-                        objStarView.MyXAxis.Props[(int)SolviRaXAxisPropIndex.Voltage] = ndScale.SelectSingleNode("SCALE_VOLTAGE").InnerText;
+                        objStarView.MyXAxis.Props[(int)XAxisPNum.ScaleFactor_Num] = ndScale.SelectSingleNode("SCALE_CURRENT").InnerText;
+                        objStarView.MyXAxis.Props[(int)XAxisPNum.BaseValue_Num] = ndScale.SelectSingleNode("SCALE_VOLTAGE").InnerText;
                     }
 
                     alLVSST = new ArrayList();
@@ -410,7 +410,7 @@ namespace TCCConvert
                                     // with the XFMR2 type so they are shown as a transformer
                                     // curve.
                                     if (ndTCCCrv.Name == PLTDevNodes.TRANS.ToString())
-                                        objStarView.AddDevicesTableRow(strIDList, "1", true, true, this.ShowLabelSetting,false,E_Num.XFMR2);
+                                        objStarView.AddDevicesTableRow(strIDList, "1", true, true, this.ShowLabelSetting,false,E_Num.norritixXFORM2W);
                                     else
                                         objStarView.AddDevicesTableRow(strIDList, "1", true, true, this.ShowLabelSetting);
                                 }
@@ -597,7 +597,7 @@ namespace TCCConvert
             SaveMismatchLog();
 
             //Start ETAP, open the project and write the data
-            m_GU.SendDataToETAP();
+            m_GU.SendDataToNORRITIX();
 
             return true;
 
@@ -618,7 +618,7 @@ namespace TCCConvert
 
             strSummHeader = "ETAP Project";
             m_sbMLog.Append(strSummHeader.PadRight(25));
-            m_sbMLog.AppendFormat(":{0}\\{1}\r\n", m_GU.ETAPProjectDir, m_GU.ProjectName);
+            m_sbMLog.AppendFormat(":{0}\\{1}\r\n", m_GU.NORRITIXProjectDir, m_GU.ProjectName);
 
             strSummHeader = "PowerPlot Project";
             m_sbMLog.Append(strSummHeader.PadRight(25));

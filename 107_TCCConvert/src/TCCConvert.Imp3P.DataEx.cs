@@ -96,14 +96,14 @@ namespace TCCConvert
 
 			// NONE is only echoed back when the library I²t is fixed out; otherwise it falls
 			// through to the OUT rule below.
-			if ( PowerPlotI2t == "NONE" && i2tVal == I2tTypes.I2tFixedOut )
+			if ( PowerPlotI2t == "NONE" && i2tVal == I2tTypes.I2T_OUT )
 				return "NONE";
 
 			// A FIXED source value takes whatever the library offers; a fixed-out library maps to
 			// OUT.
 			if ( PowerPlotI2t == "FIXED" )
 			{
-				if ( i2tVal != I2tTypes.I2tFixedOut )
+				if ( i2tVal != I2tTypes.I2T_OUT )
 					return STARI2t;
 				else
 					return "OUT";
@@ -112,11 +112,11 @@ namespace TCCConvert
 			// IN is accepted when the library can be switched in. I2tFixedOut is accepted here
 			// too, so the order of these checks decides the result.
 			if ( PowerPlotI2t == "IN" &&
-			  (i2tVal == DraleLix.I2tTypes.I2tFixedOut || i2tVal == DraleLix.I2tTypes.I2tInOut) )
+			  (i2tVal == DraleLix.I2tTypes.I2T_OUT || i2tVal == DraleLix.I2tTypes.I2T_INOUT) )
 				return "IN";
 
 			if ( ( PowerPlotI2t == "OUT" || PowerPlotI2t == "NONE") &&
-				( i2tVal == I2tTypes.I2tFixedOut || i2tVal == I2tTypes.I2tOutIn) )
+				( i2tVal == I2tTypes.I2T_OUT || i2tVal == I2tTypes.I2T_INOUT) )
 				return "OUT";
 
 			// An unmatched combination returns empty. It is only logged when the option is
@@ -612,7 +612,7 @@ namespace TCCConvert
 					if ( txWinding == null )
 						continue;
 
-					bFound = ElementExistsInNORRITIX( E_Num.LORDELINClass, lvcb.ID, out eET, out string strETID, out string strIID );
+					bFound = ElementExistsInNORRITIX( E_Num.norritixLVCB, lvcb.ID, out eET, out string strETID, out string strIID );
 					// DupIDChecker may rename the ID and change bFound. The log item ID is set to
 					// the final ID.
 					m_XmlLog.ItemID = lvcb.ID = DupIDChecker( strETID, PPElements.TMag, txWinding, ref bFound );
@@ -748,7 +748,7 @@ namespace TCCConvert
 						{
 							// Existing elements are updated. A library header mismatch is recorded
 							// and the trip device state is set to 2.
-							lvcb.PdeAction = PdeActionType.Update.ToString();
+							lvcb.PdeAction = PdeActionType.Modify.ToString();
 
 							sLibHeaderError = LogLVCBAndTDMismatch(eET, lvcb);
 							if (sLibHeaderError.Length > 0)
@@ -761,7 +761,7 @@ namespace TCCConvert
 						}
 						else
 						{
-							lvcb.PdeAction = PdeActionType.Insert.ToString();
+							lvcb.PdeAction = PdeActionType.Add.ToString();
 							// New elements get the next layout position from m_DevLoc, which was
 							// reset at the start of the table.
 							lvcb.LocX = XmlConvert.ToString( m_DevLoc.LocX );
