@@ -58,7 +58,6 @@ namespace TCCConvert
                 return false;
 
             m_dsPPReps = new DataSet("PPReps");
-            m_namesWithComma = new ArrayList();
             ArrayList types = new ArrayList();
             for (PPElements el = PPElements.Cable; el < PPElements.NumOfPPElements; el++)
                 types.Add(el.ToString());
@@ -90,8 +89,6 @@ namespace TCCConvert
                             string.Format("Line{0}", i + 1), lines[i]);
                         continue;
                     }
-                    if (vals[0].IndexOf(',') >= 0)
-                        m_namesWithComma.Add(vals[0]);
                     dt.Rows.Add(vals);
                 }
                 m_dsPPReps.Tables.Add(dt);
@@ -317,30 +314,33 @@ namespace TCCConvert
         /// Makes the ID unique in this transfer and in the host's project and records it for the
         /// plot device (key: its plot ID, plus "_OL" for an overload heater), which CreateTCCs
         /// reads. An ID already given to another plot device, or held in the host by an element of
-        /// another type, gets a suffix, and the device is then new (Exists false).
+        /// another type, gets a suffix, and the device is then new (Exists false). A TCC view is
+        /// renamed only when the host already has a view of that name.
         /// </summary>
         private string DupIDChecker(string ID, PPElements ppType, XmlNode PLTDev, bool IsOverloadHeater, ref bool Exists)
         {
-            string key = PLTDev.ChildNodes[0].InnerText + (IsOverloadHeater ? "_OL" : string.Empty);
+            bool view = ppType == PPElements.TCC;
+            string scope = view ? "//" + new SolviRa().MyXmlTag : "//*";
             string newID = ID;
-            bool usedHere = m_htppIDList.ContainsValue(ID);
-            if (usedHere)
+            bool used = !view && m_htppIDList.ContainsValue(ID);
+            if (used)
             {
                 m_XmlLog.AddItemNode(ppType.ToString(), m_3PMsgs[(int)(Exists ? Msg3P.DifferentPPDevsMapToSameNORRITIXDev : Msg3P.DuplicateID)].Name, ID, string.Empty, string.Empty);
                 Exists = false;
             }
-            else if (!Exists && m_XmlFromPS.SelectSingleNode(string.Format("//*[@ID = {0}]", XPathLiteral(ID))) != null)
+            else if (!Exists && m_XmlFromPS.SelectSingleNode(string.Format("{0}[@ID = {1}]", scope, XPathLiteral(ID))) != null)
             {
-                m_XmlLog.AddItemNode(ppType.ToString(), m_3PMsgs[(int)Msg3P.IDMatchingWithDiffElementType].Name, ID, string.Empty, string.Empty);
-                usedHere = true;
+                m_XmlLog.AddItemNode(ppType.ToString(), m_3PMsgs[(int)(view ? Msg3P.DuplicateID : Msg3P.IDMatchingWithDiffElementType)].Name, ID, string.Empty, string.Empty);
+                used = true;
             }
-            for (int n = 1; usedHere; n++)
+            for (int n = 1; used; n++)
             {
                 newID = string.Format("{0}-{1}", ID, n);
-                usedHere = m_htppIDList.ContainsValue(newID)
-                    || m_XmlFromPS.SelectSingleNode(string.Format("//*[@ID = {0}]", XPathLiteral(newID))) != null;
+                used = (!view && m_htppIDList.ContainsValue(newID))
+                    || m_XmlFromPS.SelectSingleNode(string.Format("{0}[@ID = {1}]", scope, XPathLiteral(newID))) != null;
             }
-            m_htppIDList[key] = newID;
+            if (!view)
+                m_htppIDList[PLTDev.ChildNodes[0].InnerText + (IsOverloadHeater ? "_OL" : string.Empty)] = newID;
             return newID;
         }
 

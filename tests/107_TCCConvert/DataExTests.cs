@@ -93,11 +93,12 @@ public class DataExTests
     public void ExistingElements_AreChangedAndClashingIdsRenamed()
     {
         string dir;
-        XmlDocument pde = Convert(Project(out dir, "<PDE><COMPONENTS><CABLE ID='C1' IID='7'/><BUS ID='T1' IID='8'/></COMPONENTS></PDE>"), dir);
+        XmlDocument pde = Convert(Project(out dir, "<PDE><COMPONENTS><CABLE ID='C1' IID='7'/><BUS ID='T1' IID='8'/></COMPONENTS><STAR><STARVIEW ID='View2'/></STAR></PDE>"), dir);
         Assert.Equal("Modify", ((XmlElement)pde.SelectSingleNode("//CHANGES/CABLE[@ID='C1']")).GetAttribute("PdeAction"));
         Assert.Null(pde.SelectSingleNode("//LAYOUT//CABLE[@ID='C1']"));
         Assert.NotNull(pde.SelectSingleNode("//LAYOUT//XFORM2W[@ID='T1-1']"));
         Assert.Equal("C1|T1-1", ((XmlElement)pde.SelectSingleNode("//STARVIEW[@ID='View1' and @PdeAction='Overwrite']")).GetAttribute("SelectList"));
+        Assert.NotNull(pde.SelectSingleNode("//STARVIEW[@ID='View2-1' and @SelectList='T1-1']"));
         var log = new XmlDocument();
         log.Load(Path.Combine(dir, "TCCConvert_Log.XML"));
         Assert.NotNull(log.SelectSingleNode("//XFmr/IDMatchingWithDiffElementType/Item[@ID='T1']"));
