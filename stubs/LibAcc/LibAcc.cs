@@ -4,7 +4,10 @@
 // (NativeLib.LibraryFile, default: the LIBACC_FILE environment variable):
 //   [Kind|key1|key2|...]      e.g. [TripSS|Mfr|Model|Sensor ID] or [Fuse|ANSI|Mfr|Model|kV|Speed|Size]
 //   name=value[,value...]     the entry's ranges, lists, pickups, delays and curves
-// Lines starting with '#' are comments.
+// Lines starting with '#' are comments. Kinds and keys: Relay|mfr|model, TripSS|TripTM|TripEM|TripMCP
+// |mfr|model|trip ID, Fuse|standard|AC/DC|mfr|model|max kV|speed|size, LVCBR|standard|AC/DC|type|mfr
+// |model|max kV|poles|size. The value names (plugs, lt.values, ioc.1.range, curve.1.name …) are the
+// ones 051's ApplyLibData reads (051_DraleLix/src/DraleLix/CManagedLibAcc.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
