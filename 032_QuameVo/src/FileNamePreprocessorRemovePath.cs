@@ -8,7 +8,6 @@ using Syncfusion.Compression;
 using Syncfusion.Compression.Zip;
 
 
-using ETGlobalDataType;
 
 using ETSyncFilter;
 

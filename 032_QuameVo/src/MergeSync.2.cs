@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 
 using Syncfusion.Windows.Forms;
-using Syncfusion.GridHelperClasses;
-using NORRITIX.Project.XML;
 
 namespace QuameVo
 {

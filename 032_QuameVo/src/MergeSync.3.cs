@@ -839,7 +839,7 @@ namespace QuameVo
         /// The GUID version of the level check. Proxy types pass without a location check. A
         /// NOTABUS element may differ in parent when a CXMOTOR entry for its partner is looked up.
         /// </summary>
-        private bool ElementsAreOnSameLevelByLordelinGUID(string FromGUID, string ToGUID, string fElementType, string tElementType,List<MergedResults> listToPS)
+        private bool ElementsAreOnSameLevelByOtiGUID(string FromGUID, string ToGUID, string fElementType, string tElementType,List<MergedResults> listToPS)
         {
             List<MergedResults> machClasses;
 
@@ -885,17 +885,17 @@ namespace QuameVo
                     // throws and is swallowed, leaving the original GUIDs in place.
                     if (fElementType == "CONTINUATION")
                     {
-                        if (RemoteConnectorsListFrom[FromGUID].Element1LordelinGUID == ToGUID)
-                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element1LordelinGUID;
+                        if (RemoteConnectorsListFrom[FromGUID].Element1OtiGUID == ToGUID)
+                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element1OtiGUID;
                         else
-                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element2LordelinGUID;
+                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element2OtiGUID;
                     }
                     else if (tElementType == "CONTINUATION")
                     {
-                        if (RemoteConnectorsListFrom[ToGUID].Element2LordelinGUID == FromGUID)
-                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element1LordelinGUID;
+                        if (RemoteConnectorsListFrom[ToGUID].Element2OtiGUID == FromGUID)
+                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element1OtiGUID;
                         else
-                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element2LordelinGUID;
+                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element2OtiGUID;
 
                     }
                     #endregion
@@ -931,7 +931,7 @@ namespace QuameVo
         /// True only when the To project has a record for each GUID whose connection type equals
         /// that element type's SystemLocationInfo. Any exception gives false.
         /// </summary>
-        private bool ElementPresentForConnectionsByLordelinGUID(string FromLordelinGUID, string ToLordelinGUID, List<MergedResults> listToPS, ElementAttributes fromAttributeList, ElementAttributes toAttributeList, string fromType, string toType)
+        private bool ElementPresentForConnectionsByOtiGUID(string FromLordelinGUID, string ToLordelinGUID, List<MergedResults> listToPS, ElementAttributes fromAttributeList, ElementAttributes toAttributeList, string fromType, string toType)
         {
             bool bIsGUIDFromExists;
             List<MergedResults> fromLocations;

@@ -237,8 +237,8 @@ namespace QuameVo
                         // data.
                         if (newPin == newID)
                         {
-                            if (newID != null && newPin != null && m_UserFromXMLParentData.ContainsKey(newPin) && m_ETAPToXMLParentData.ContainsKey(newID) &&
-                                m_UserFromXMLParentData[newPin].ToString() != m_ETAPToXMLParentData[newID].ToString())
+                            if (newID != null && newPin != null && m_UserFromXMLParentData.ContainsKey(newPin) && m_NORRITIXToXMLParentData.ContainsKey(newID) &&
+                                m_UserFromXMLParentData[newPin].ToString() != m_NORRITIXToXMLParentData[newID].ToString())
                             {
                                 XmlNode xmlConnect = AddConnectionsFromList(xmldocMergeSync, delForDelete[0], CompMap, ref ToProjectId, "Delete");
                                 SaveUpdatedConnections(xmlConnect);

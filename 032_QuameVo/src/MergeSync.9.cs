@@ -64,7 +64,7 @@ namespace QuameVo
     /// <summary>
     /// This holds one element's identity together with its attribute values as a list of strings.
     /// </summary>
-    public class XMLData
+    public partial class XMLData
     {
         private string elementID;
         private string elementType;
@@ -138,7 +138,7 @@ namespace QuameVo
     /// IID, external reference, pin and OtiGUID. It can also carry polyline points, a PdeAction and
     /// the XML node it is written to.
     /// </summary>
-    public class ConnectionsList
+    public partial class ConnectionsList
     {
         private string fromElement;
         private string fromID;
@@ -710,7 +710,7 @@ namespace QuameVo
     /// <summary>
     /// This maps attribute names to integer indexes for one element type.
     /// </summary>
-    public class ElementAttributes
+    public partial class ElementAttributes
     {
         private Dictionary<string, int> attributeIndex;
         private string elementType;
@@ -752,7 +752,7 @@ namespace QuameVo
         }
     }
 
-    public class ProxiesClass
+    public partial class ProxiesClass
     {
         private string cznetOtiGUID;
         private string cznetIID;
@@ -925,7 +925,7 @@ namespace QuameVo
         }
     }
 
-    public class MergedResults
+    public partial class MergedResults
     {
         private string elementType;
         private List<string> values;
