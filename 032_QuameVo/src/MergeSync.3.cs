@@ -535,7 +535,7 @@ namespace QuameVo
 
         /// <summary>
         /// Matches time-current curves between the projects. Each TCC is its own DataTable, and its
-        /// first row carries TCC_ID, TCC_IID and TCC_LordelinGUID. The m_dsTCCSorted dataset is
+        /// first row carries TCC_ID, TCC_IID and TCC_OtiGUID. The m_dsTCCSorted dataset is
         /// filled so that table i lines up with From TCC i. An empty table is used where there is
         /// no match, and To-only TCCs are added at the end together with empty From twins.
         /// </summary>
@@ -582,7 +582,7 @@ namespace QuameVo
                         // one row.
                         String tblFromTCCID = tblFromTCC.Rows[0]["TCC_ID"].ToString();
                         String tblFromTCCIID = tblFromTCC.Rows[0]["TCC_IID"].ToString();
-                        String tblFromTccOTIGUID = tblFromTCC.Rows[0]["TCC_LordelinGUID"].ToString();
+                        String tblFromTccOTIGUID = tblFromTCC.Rows[0]["TCC_OtiGUID"].ToString();
                         if (toCount > 0)
                         {
                             for (int j = 0; j < this.m_dsTCCTo.Tables.Count; j++)
@@ -592,7 +592,7 @@ namespace QuameVo
                                 int tblToTCCCount = tblToTCC.Rows.Count;
                                 String tblToTCCID = tblToTCC.Rows[0]["TCC_ID"].ToString();
                                 String tblToTCCIID = tblToTCC.Rows[0]["TCC_IID"].ToString();
-                                String tblToTccOTIGUID = tblToTCC.Rows[0]["TCC_LordelinGUID"].ToString();
+                                String tblToTccOTIGUID = tblToTCC.Rows[0]["TCC_OtiGUID"].ToString();
                                 
                                 // TCCs are matched only by GUID. ID and IID are read but not
                                 // compared.

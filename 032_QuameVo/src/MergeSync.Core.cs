@@ -93,7 +93,7 @@ namespace QuameVo
         /// <summary>
         /// Takes the host's arguments (-d project folder, -n project name, -f merge file, -h window,
         /// -t standard, -s data file); the base project is the project folder's &lt;name&gt;.xml and
-        /// the merged result is written beside it as &lt;name&gt;_Merged.xml.
+        /// step 2 writes the merged result beside it as &lt;name&gt;_Merged.xml.
         /// </summary>
         public MergeSync(string[] args, bool showTCCButton, bool spelImport)
         {
@@ -106,7 +106,6 @@ namespace QuameVo
             m_DataFilePathAndName = !string.IsNullOrEmpty(m_GU.StorageFile) ? m_GU.StorageFile : Path.Combine(m_GU.NORRITIXProjectDir, m_GU.ProjectName + ".ota");
             m_InputXmlDoc.Load(m_GU.InputFile);
             m_MasterXmlDoc.Load(m_MasterXmlPathAndName);
-            File.Copy(m_MasterXmlPathAndName, m_ToPSXmlPathAndName, true);
         }
 
         public XmlDocument InputXmlDoc { get { return m_InputXmlDoc; } }
@@ -217,6 +216,7 @@ namespace QuameVo
         public void Step2()
         {
             m_Progress.Begin(0, 100);
+            m_MasterXmlDoc.Save(m_ToPSXmlPathAndName);
             List<MergedResults> listToPS = m_MergedResults.FindAll(r => r.AcceptResult);
             Dictionary<string, string> compMap = new Dictionary<string, string>();
             foreach (MergedResults r in listToPS)

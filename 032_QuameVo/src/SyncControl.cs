@@ -38,6 +38,10 @@ namespace QuameVo
             Button1.Click += delegate { SetAll(true); };
             Button2.Click += delegate { SetAll(false); };
             Controls.Add(GridGroupingControl1);
+            // The grid stand-in keeps the data but draws nothing; a DataGridView over it shows the rows.
+            DataGridView view = new DataGridView { Dock = DockStyle.Fill, DataSource = m_Table, AllowUserToAddRows = false };
+            GridGroupingControl1.Controls.Add(view);
+            view.BringToFront();
             Controls.Add(Button1);
             Controls.Add(Button2);
         }

@@ -29,6 +29,10 @@ namespace QuameVo
             m_Table.Columns.Add("OtiGUID", typeof(string));
             m_Grid = new GridGroupingControl { Dock = DockStyle.Fill, DataSource = m_Table };
             Controls.Add(m_Grid);
+            // The grid stand-in keeps the data but draws nothing; a DataGridView over it shows the rows.
+            DataGridView view = new DataGridView { Dock = DockStyle.Fill, DataSource = m_Table, AllowUserToAddRows = false };
+            m_Grid.Controls.Add(view);
+            view.BringToFront();
         }
 
         public DataTable TCCs { get { return m_Table; } }
@@ -47,7 +51,7 @@ namespace QuameVo
                 if (htDeletedElements != null && htDeletedElements.ContainsKey(f.Rows[0]["TCC_IID"].ToString())) continue;
                 DataTable t = i < sorted.Tables.Count ? sorted.Tables[i] : null;
                 string to = t != null && t.Rows.Count > 0 && t.Columns.Contains("TCC_ID") ? t.Rows[0]["TCC_ID"].ToString() : string.Empty;
-                m_Table.Rows.Add(true, f.Rows[0]["TCC_ID"].ToString(), to, f.Rows[0]["TCC_LordelinGUID"].ToString());
+                m_Table.Rows.Add(true, f.Rows[0]["TCC_ID"].ToString(), to, f.Rows[0]["TCC_OtiGUID"].ToString());
             }
         }
 

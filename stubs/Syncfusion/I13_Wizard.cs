@@ -123,6 +123,14 @@ namespace Syncfusion.Windows.Forms.Tools
         public void BeginInit() { }
         public void EndInit()
         {
+            // The buttons sit right-aligned in the bottom bar in their order, Back to Help.
+            int x = m_buttons.Width = Width;
+            for (int i = m_buttons.Controls.Count - 1; i >= 0; i--)
+            {
+                Control b = m_buttons.Controls[i];
+                x -= b.Width + 6;
+                b.Location = new Point(x, 6);
+            }
             if (BannerPanel != null) BannerPanel.Dock = DockStyle.Top;
             if (WizardPageContainer != null) { WizardPageContainer.Dock = DockStyle.Fill; WizardPageContainer.BringToFront(); }
         }

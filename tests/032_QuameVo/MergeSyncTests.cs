@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -18,21 +20,24 @@ public class MergeSyncTests : IDisposable
         "<PDE Flat='1' Merge='0'><LAYOUT>" +
         "<BUS ID='Bus1' IID='1' OtiGUID='g-bus1' PdeAction='None' Len='1' kV='13.8' />" +
         "<BUS ID='Bus2' IID='2' OtiGUID='g-bus2' PdeAction='None' Len='1' kV='13.8' />" +
+        "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='None' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='None' Len='100' />" +
         "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus2' ToIID='2' ToExtRef='' ToPin='0' />" +
-        "</CONNECTIONS></PDE>";
+        "</CONNECTIONS>{0}</PDE>";
     const string Merge =
         "<PDE Flat='1' Merge='1'><LAYOUT>" +
         "<BUS ID='Bus1' IID='1' OtiGUID='g-bus1' PdeAction='None' Len='1' kV='13.8' />" +
         "<BUS ID='Bus2' IID='2' OtiGUID='g-bus2' PdeAction='Modify' Len='1' kV='4.16' />" +
         "<BUS ID='Bus3' IID='4' OtiGUID='g-bus3' PdeAction='Add' Len='1' kV='0.48' />" +
+        "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='Delete' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='Modify' Len='250' />" +
         "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus3' ToIID='4' ToExtRef='' ToPin='0' />" +
-        "</CONNECTIONS></PDE>";
+        "</CONNECTIONS>{0}</PDE>";
+    const string Tcc = "<TCCS><TCC ID='TCC1' IID='10' OtiGUID='t-1' Checksum='{0}' StarIID='7'><DEV STATE='1' GID='9' IID='1' OtiGUID='g-bus1' ID='Bus1' /></TCC></TCCS>";
 
     readonly string m_Dir = Path.Combine(Path.GetTempPath(), "qv" + Guid.NewGuid().ToString("N"));
     readonly string m_OldCwd = Environment.CurrentDirectory;
@@ -40,9 +45,16 @@ public class MergeSyncTests : IDisposable
     public MergeSyncTests()
     {
         Directory.CreateDirectory(m_Dir);
-        File.WriteAllText(Path.Combine(m_Dir, "Proj.xml"), Project);
-        File.WriteAllText(Path.Combine(m_Dir, "Merge.xml"), Merge);
+        Write(false);
         Environment.CurrentDirectory = "/";
+    }
+
+    string MergedPath { get { return Path.Combine(m_Dir, "Proj_Merged.xml"); } }
+
+    void Write(bool withTccs)
+    {
+        File.WriteAllText(Path.Combine(m_Dir, "Proj.xml"), string.Format(Project, withTccs ? string.Format(Tcc, "111") : ""));
+        File.WriteAllText(Path.Combine(m_Dir, "Merge.xml"), string.Format(Merge, withTccs ? string.Format(Tcc, "222") : ""));
     }
 
     public void Dispose()
@@ -51,10 +63,11 @@ public class MergeSyncTests : IDisposable
         Directory.Delete(m_Dir, true);
     }
 
-    MergeSync NewMergeSync(params string[] more)
+    string[] Args(params string[] more)
     {
-        string[] args = { "-d" + m_Dir, "-nProj", "-f" + Path.Combine(m_Dir, "Merge.xml"), "-h0", "-t0" };
-        return new MergeSync(args, true, false);
+        List<string> args = new List<string> { "-d" + m_Dir, "-nProj", "-f" + Path.Combine(m_Dir, "Merge.xml"), "-h0", "-t0" };
+        args.AddRange(more);
+        return args.ToArray();
     }
 
     static T Field<T>(object o, string name)
@@ -69,26 +82,98 @@ public class MergeSyncTests : IDisposable
         return done();
     }
 
+    static XmlDocument LoadMerged(string path)
+    {
+        XmlDocument doc = new XmlDocument();
+        doc.Load(path);
+        return doc;
+    }
+
+    // Jobs 1, 2 and 4: load and match, review (Cable1 rejected), write the merged XML.
     [Fact]
     public void LoadReviewAndWrite_MergesAcceptedChanges()
     {
-        MergeSync ms = NewMergeSync();
+        MergeSync ms = new MergeSync(Args(), true, false);
         using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
         {
             WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
             wiz.Show();
             Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
             DataTable changes = wiz.m_SyncCtrl.Changes;
-            Assert.Equal(3, changes.Rows.Count);
+            Assert.Equal(new[] { "Bus2 Modify", "Bus3 Add", "Bus4 Delete", "Cable1 Modify" },
+                changes.Rows.Cast<DataRow>().Select(r => r["ID"] + " " + r["Action"]).OrderBy(x => x).ToArray());
             foreach (DataRow row in changes.Rows)
                 if ((string)row["ID"] == "Cable1") row["Accept"] = false;
+            Assert.False(wc.NextButton.Enabled, "no TCCs, no TCC page");
             wc.FinishButton.PerformClick();
             Assert.True(Pump(() => wiz.IsDisposed || !wiz.Visible), "closed after writing");
             Assert.True(ms.Completed);
             Assert.False(ms.Aborted);
+            Assert.True(wiz.m_SyncCtrl.htDeletedElements.ContainsKey("5"));
+            Assert.False(wiz.m_SyncCtrl.MergeResultMapping["3"].AcceptResult);
         }
-        XmlDocument merged = new XmlDocument();
-        merged.Load(ms.MergedXmlPathAndName);
-        Console.WriteLine(merged.OuterXml);
+        XmlDocument merged = LoadMerged(ms.MergedXmlPathAndName);
+        Assert.Equal("1", merged.DocumentElement.GetAttribute("Merge"));
+        Assert.Equal("Add", ((XmlElement)merged.SelectSingleNode("//LAYOUT/BUS[@ID='Bus3']")).GetAttribute("PdeAction"));
+        Assert.Equal("4.16", ((XmlElement)merged.SelectSingleNode("//LAYOUT/BUS[@ID='Bus2']")).GetAttribute("kV"));
+        Assert.Null(merged.SelectSingleNode("//LAYOUT/CABLE"));
+        Assert.NotNull(merged.SelectSingleNode("//CONNECT[@ToID='Bus3' and @PdeAction='Add']"));
+        Assert.NotNull(merged.SelectSingleNode("//CONNECT[@ToID='Bus2' and @PdeAction='Delete']"));
+    }
+
+    // Job 3: with TCCs and an .ota data file the TCC page pairs the TCCs by OtiGUID and page 5
+    // writes the accepted merge-file TCC.
+    [Fact]
+    public void TccMerge_PairsByGuidAndWritesAcceptedTcc()
+    {
+        Write(true);
+        MergeSync ms = new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false);
+        using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
+        {
+            WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
+            TCCMergeControl tcc = Field<TCCMergeControl>(wiz, "m_TCCMergeCtrl");
+            wiz.Show();
+            Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
+            Assert.True(wc.NextButton.Visible && wc.NextButton.Enabled, "TCC button offered");
+            wc.NextButton.PerformClick();
+            Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card4"), "TCC page");
+            Assert.Equal(1, tcc.TCCListCount());
+            Assert.Equal("TCC1", tcc.TCCs.Rows[0]["Project TCC"]);
+            wc.FinishButton.PerformClick();
+            Assert.True(Pump(() => wiz.IsDisposed || !wiz.Visible), "closed after the TCCs");
+            Assert.True(ms.Completed);
+        }
+        XmlDocument merged = LoadMerged(MergedPath);
+        Assert.Equal("222", ((XmlElement)merged.SelectSingleNode("//TCCS/TCC[@OtiGUID='t-1']")).GetAttribute("Checksum"));
+        Assert.Equal(1, merged.SelectNodes("//TCCS/TCC").Count);
+    }
+
+    // Job 5 from the program's start: Main takes the host's flags out before NortaNo reads the
+    // arguments, hides the TCC button, and Cancel on the review page ends with nothing written.
+    [Fact]
+    public void Main_WithHostFlags_CancelWritesNothing()
+    {
+        Write(true);
+        MergeSyncWizard seen = null;
+        bool buttonShown = true;
+        EventHandler idle = delegate
+        {
+            MergeSyncWizard wiz = Application.OpenForms.OfType<MergeSyncWizard>().FirstOrDefault();
+            if (wiz == null || seen != null) return;
+            WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
+            if (wc.SelectedPage.LayoutName != "Card2") return;
+            seen = wiz;
+            buttonShown = wc.NextButton.Visible;
+            wc.HelpButton.PerformClick();   // the button labelled Cancel
+        };
+        Application.Idle += idle;
+        try
+        {
+            typeof(MergeSync).Assembly.EntryPoint.Invoke(null, new object[] { Args("-s" + Path.Combine(m_Dir, "Proj.ota"), "-HideTCCButton", "-SpelImport") });
+        }
+        finally { Application.Idle -= idle; }
+        Assert.NotNull(seen);
+        Assert.False(buttonShown);
+        Assert.False(File.Exists(MergedPath));
     }
 }
