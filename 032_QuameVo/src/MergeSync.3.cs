@@ -535,7 +535,7 @@ namespace QuameVo
 
         /// <summary>
         /// Matches time-current curves between the projects. Each TCC is its own DataTable, and its
-        /// first row carries TCC_ID, TCC_IID and TCC_LordelinGUID. The m_dsTCCSorted dataset is
+        /// first row carries TCC_ID, TCC_IID and TCC_OtiGUID. The m_dsTCCSorted dataset is
         /// filled so that table i lines up with From TCC i. An empty table is used where there is
         /// no match, and To-only TCCs are added at the end together with empty From twins.
         /// </summary>
@@ -582,7 +582,7 @@ namespace QuameVo
                         // one row.
                         String tblFromTCCID = tblFromTCC.Rows[0]["TCC_ID"].ToString();
                         String tblFromTCCIID = tblFromTCC.Rows[0]["TCC_IID"].ToString();
-                        String tblFromTccOTIGUID = tblFromTCC.Rows[0]["TCC_LordelinGUID"].ToString();
+                        String tblFromTccOTIGUID = tblFromTCC.Rows[0]["TCC_OtiGUID"].ToString();
                         if (toCount > 0)
                         {
                             for (int j = 0; j < this.m_dsTCCTo.Tables.Count; j++)
@@ -592,7 +592,7 @@ namespace QuameVo
                                 int tblToTCCCount = tblToTCC.Rows.Count;
                                 String tblToTCCID = tblToTCC.Rows[0]["TCC_ID"].ToString();
                                 String tblToTCCIID = tblToTCC.Rows[0]["TCC_IID"].ToString();
-                                String tblToTccOTIGUID = tblToTCC.Rows[0]["TCC_LordelinGUID"].ToString();
+                                String tblToTccOTIGUID = tblToTCC.Rows[0]["TCC_OtiGUID"].ToString();
                                 
                                 // TCCs are matched only by GUID. ID and IID are read but not
                                 // compared.
@@ -839,7 +839,7 @@ namespace QuameVo
         /// The GUID version of the level check. Proxy types pass without a location check. A
         /// NOTABUS element may differ in parent when a CXMOTOR entry for its partner is looked up.
         /// </summary>
-        private bool ElementsAreOnSameLevelByLordelinGUID(string FromGUID, string ToGUID, string fElementType, string tElementType,List<MergedResults> listToPS)
+        private bool ElementsAreOnSameLevelByOtiGUID(string FromGUID, string ToGUID, string fElementType, string tElementType,List<MergedResults> listToPS)
         {
             List<MergedResults> machClasses;
 
@@ -885,17 +885,17 @@ namespace QuameVo
                     // throws and is swallowed, leaving the original GUIDs in place.
                     if (fElementType == "CONTINUATION")
                     {
-                        if (RemoteConnectorsListFrom[FromGUID].Element1LordelinGUID == ToGUID)
-                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element1LordelinGUID;
+                        if (RemoteConnectorsListFrom[FromGUID].Element1OtiGUID == ToGUID)
+                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element1OtiGUID;
                         else
-                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element2LordelinGUID;
+                            FromGUID = RemoteConnectorsListFrom[FromGUID].Element2OtiGUID;
                     }
                     else if (tElementType == "CONTINUATION")
                     {
-                        if (RemoteConnectorsListFrom[ToGUID].Element2LordelinGUID == FromGUID)
-                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element1LordelinGUID;
+                        if (RemoteConnectorsListFrom[ToGUID].Element2OtiGUID == FromGUID)
+                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element1OtiGUID;
                         else
-                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element2LordelinGUID;
+                            ToGUID = RemoteConnectorsListFrom[ToGUID].Element2OtiGUID;
 
                     }
                     #endregion
@@ -931,7 +931,7 @@ namespace QuameVo
         /// True only when the To project has a record for each GUID whose connection type equals
         /// that element type's SystemLocationInfo. Any exception gives false.
         /// </summary>
-        private bool ElementPresentForConnectionsByLordelinGUID(string FromLordelinGUID, string ToLordelinGUID, List<MergedResults> listToPS, ElementAttributes fromAttributeList, ElementAttributes toAttributeList, string fromType, string toType)
+        private bool ElementPresentForConnectionsByOtiGUID(string FromLordelinGUID, string ToLordelinGUID, List<MergedResults> listToPS, ElementAttributes fromAttributeList, ElementAttributes toAttributeList, string fromType, string toType)
         {
             bool bIsGUIDFromExists;
             List<MergedResults> fromLocations;
