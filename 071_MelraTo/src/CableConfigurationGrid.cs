@@ -8,8 +8,6 @@ using System.Data;
 using System.Resources;
 using System.Runtime.InteropServices;
 
-using LordelinBusinessFacade;
-using LordelinGraphics;
 
 
 namespace MelraTo

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-using MelraTo.Resource;
 
 namespace MelraTo
 {
@@ -135,7 +134,7 @@ namespace MelraTo
             // 
             // HarmonicSpectrumGrid
             // 
-            this.HarmonicSpectrumGrid.AccessLevel = RenvaRex.CommonEnum.AccessLevel.AC_READ_WRITE;
+            this.HarmonicSpectrumGrid.AccessLevel = 2; // read-write
             this.HarmonicSpectrumGrid.AllowUserToAddRows = false;
             this.HarmonicSpectrumGrid.AllowUserToDeleteRows = false;
             this.HarmonicSpectrumGrid.AutoGenerateColumns = false;

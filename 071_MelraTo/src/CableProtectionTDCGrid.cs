@@ -195,7 +195,7 @@ public partial class CableProtectionTDCGrid : System.Windows.Forms.UserControl
         //
         // TDCGrid
         //
-        this.TDCGrid.AccessLevel = Access.Read;
+        this.TDCGrid.AccessLevel = 1; // read only
         this.TDCGrid.AllowUserToAddRows = false;
         this.TDCGrid.AllowUserToDeleteRows = false;
         this.TDCGrid.AllowUserToResizeColumns = false;
@@ -299,7 +299,7 @@ public partial class CableProtectionTDCGrid : System.Windows.Forms.UserControl
         //
         // headerGrid
         //
-        this.headerGrid.AccessLevel = Access.Read;
+        this.headerGrid.AccessLevel = 1; // read only
         this.headerGrid.AllowUserToAddRows = false;
         this.headerGrid.AllowUserToDeleteRows = false;
         this.headerGrid.AllowUserToResizeColumns = false;

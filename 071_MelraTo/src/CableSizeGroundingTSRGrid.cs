@@ -297,12 +297,12 @@ namespace MelraTo
 			for (int i = 0; i < tsrList.Count; i++)
 			{
 				DataRow protectiveRow = ThermalSizingTable.NewRow();
-				protectiveRow[(int)enumFaultThermalSizingData.Conductor] = tsrList[i].protectConductor;
-				protectiveRow[(int)enumFaultThermalSizingData.K2S2] = tsrList[i].k2s2;
-				protectiveRow[(int)enumFaultThermalSizingData.Existing] = tsrList[i].existingSize;
-				protectiveRow[(int)enumFaultThermalSizingData.Required] = tsrList[i].requiredSize;
-				protectiveRow[(int)enumFaultThermalSizingData.Fixed] = tsrList[i].@fixed;
-				protectiveRow[(int)enumFaultThermalSizingData.Avail] = tsrList[i].avail;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_CONDUCTOR] = tsrList[i].protectConductor;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_K2S2] = tsrList[i].k2s2;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_EXISTING] = tsrList[i].existingSize;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_REQUIRED] = tsrList[i].requiredSize;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_FIXED] = tsrList[i].@fixed;
+				protectiveRow[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_AVAIL] = tsrList[i].avail;
 				ThermalSizingTable.Rows.Add(protectiveRow);
 			}
 
@@ -352,12 +352,12 @@ namespace MelraTo
 			{
 				DataRow row = ThermalSizingTable.Rows[i];
 				CableSizeGroundingTSRData data = new CableSizeGroundingTSRData();
-				data.protectConductor = (string)row[(int)enumFaultThermalSizingData.Conductor];
-				data.k2s2 = (string)row[(int)enumFaultThermalSizingData.K2S2];
-				data.existingSize = (string)row[(int)enumFaultThermalSizingData.Existing];
-				data.requiredSize = (string)row[(int)enumFaultThermalSizingData.Required];
-				data.@fixed = (bool)row[(int)enumFaultThermalSizingData.Fixed];
-				data.avail = (bool)row[(int)enumFaultThermalSizingData.Avail];
+				data.protectConductor = (string)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_CONDUCTOR];
+				data.k2s2 = (string)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_K2S2];
+				data.existingSize = (string)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_EXISTING];
+				data.requiredSize = (string)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_REQUIRED];
+				data.@fixed = (bool)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_FIXED];
+				data.avail = (bool)row[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_AVAIL];
 				dataList.Add(data);
 			}
 
@@ -386,9 +386,9 @@ namespace MelraTo
 				if (e.Value != null)
 				{
 					int row = e.RowIndex;
-					if (row == (int)enumFaultThermalSizingData.Conductor || row == (int)enumFaultThermalSizingData.K2S2 || row == (int)enumFaultThermalSizingData.Existing || row == (int)enumFaultThermalSizingData.Required)
+					if (row == (int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_CONDUCTOR || row == (int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_K2S2 || row == (int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_EXISTING || row == (int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_REQUIRED)
 					{
-						bool avail = Convert.ToBoolean(ThermalSizingGrid[(int)enumFaultThermalSizingDataGridField.Avail, row].Value);
+						bool avail = Convert.ToBoolean(ThermalSizingGrid[(int)CableSizeGroundingTSRTblColumns.COLUMN_TSR_AVAIL, row].Value);
 						if (!avail)
 						{
 							e.Value = "";

@@ -1241,6 +1241,13 @@ namespace MelraTo
       // The layout is pipe-separated widths, one per column. For example, "80|120|60" fits a grid
       // with 3 columns. Any other number of parts is ignored. A part that cannot be read as an int
       // leaves that column's width unchanged.
+      get
+      {
+        List<string> widths = new List<string>();
+        foreach (DataGridViewColumn column in this.Columns)
+          widths.Add(column.Width.ToString());
+        return string.Join("|", widths.ToArray());
+      }
       set
       {
         if (string.IsNullOrEmpty(value))

@@ -70,6 +70,7 @@ public class ExDataGridViewCheckBoxColumn : System.Windows.Forms.DataGridViewChe
         {
             return System.Type.GetType("MelraTo.DataGridViewAutoFilterColumnHeaderCell");
         }
+        set { base.DefaultHeaderCellType = value; }
     }
 
     /// <summary>

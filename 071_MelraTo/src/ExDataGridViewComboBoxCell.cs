@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using RenvaRex;
-using RenvaRex.MessageBase;
-using RenvaRex.ExceptionBase;
 
-using MelraTo.Resource;
 
 namespace MelraTo
 {

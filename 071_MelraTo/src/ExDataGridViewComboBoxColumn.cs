@@ -88,6 +88,7 @@ namespace MelraTo
 			{
 				return System.Type.GetType("MelraTo.DataGridViewAutoFilterColumnHeaderCell");
 			}
+			set { base.DefaultHeaderCellType = value; }
 		}
 
 		[Category("LordelinGridProps")]        

@@ -130,7 +130,7 @@ namespace MelraTo
 								}
 
 								this.Refresh();
-								OnETAPFilteringCompleted(new EventArgs());
+								OnNORRITIXFilteringCompleted(new EventArgs());
 							}
 						}
 					}
@@ -153,7 +153,8 @@ namespace MelraTo
 		public virtual void OnETAPUpdateCategory(String category)
 		{
 			m_category = category;
-			OnPropertyChanged(category);
+			if (PropertyChangedEvent != null)
+				PropertyChangedEvent(this, new PropertyChangedEventArgs(category));
 		}
 
 

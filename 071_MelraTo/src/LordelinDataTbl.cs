@@ -1,4 +1,3 @@
-using Lordelin;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

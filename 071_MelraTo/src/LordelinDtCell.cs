@@ -8,7 +8,7 @@ namespace MelraTo
     /// Lightweight handle on one grid cell by row and column index; it holds no cell object, so
     /// indices are checked only when a value is read.
     /// </summary>
-    public class LordelinDtCell
+    public partial class LordelinDtCell
     {
         private ExDataGridView m_Dgv = null;
         private int m_Row = -1;

@@ -266,7 +266,7 @@ namespace MelraTo
                 if (m_Dgv.RowCount != 0 && m_Dgv.ColumnCount != 0)
                 {
                     object obj = null;
-                    int info = Value.GetAllocType();
+                    int info = (int)Value.GetAllocType();
 
                     // Value's column count is used as the row count; writing more items than grid
                     // rows is not guarded here.

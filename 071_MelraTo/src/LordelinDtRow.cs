@@ -80,7 +80,7 @@ namespace MelraTo
                 if (m_Dgv.RowCount != 0 && m_Dgv.ColumnCount != 0)
                 {
                     object obj = null;
-                    int info = Value.GetAllocType();
+                    int info = (int)Value.GetAllocType();
 
                     // Value's column count sets how many cells are written, starting at column 0.
                     for (int Col = 0; Col < Value.GetColCount(); ++Col)

@@ -21,9 +21,9 @@ namespace MelraTo
             m_DataType = dtDataTypeConstants.dtDataTypeNone;
             m_ColCount = 0;
             m_Matrix = null;
-            // Put is called on the pointer itself, which matches the object overload, so the
-            // stored value and its data type come from that overload.
-            Put(Value);
+            // The time is boxed and matches the object overload, so the stored value and its
+            // data type come from that overload.
+            Put(*Value);
         }
 
         public Matrix(string Value)

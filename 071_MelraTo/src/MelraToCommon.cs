@@ -206,7 +206,7 @@ namespace MelraTo
             this.DestroyContextMenu();
             var gridView = this.DataGridView as ExDataGridView ;
             if (gridView != null)
-                gridView.ETAPHideColumn(this.ColumnIndex, false);
+                gridView.NORRITIXHideColumn(this.ColumnIndex, false);
         }
 
         void unhideMenuItem_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace MelraTo
             // "Unhide" acts only on the column immediately to the left, and only when that column
             // exists and is hidden.
             if (gridView != null && (this.ColumnIndex >0) &&!gridView.Columns[this.ColumnIndex-1].Visible)
-                gridView.ETAPHideColumn(this.ColumnIndex-1, true);
+                gridView.NORRITIXHideColumn(this.ColumnIndex-1, true);
         }
 
         void unhideAllMenuItem_Click(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace MelraTo
             var gridView = this.DataGridView as ExDataGridView ;
             // Index -1 asks ETAPHideColumn to unhide all columns.
             if (gridView != null)
-                gridView.ETAPHideColumn(-1, true);
+                gridView.NORRITIXHideColumn(-1, true);
         }
 
         void clearAllFiltersMenuItem_Click(object sender, EventArgs e)
@@ -233,7 +233,7 @@ namespace MelraTo
             this.DestroyContextMenu();
             var gridView = this.DataGridView as ExDataGridView ;
             if (gridView != null)
-                gridView.ETAPClearAllFilters();
+                gridView.NORRITIXClearAllFilters();
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Diagnostics;
-using RenvaRex64;
 
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;

@@ -131,7 +131,7 @@ namespace MelraTo
 			// 
 			// CyneNiaGrid
 			// 
-			this.CyneNiaGrid.AccessLevel = RenvaRex.UserAccessLevel.Supervisor;
+			this.CyneNiaGrid.AccessLevel = 2; // read-write
 			this.CyneNiaGrid.AllowUserToAddRows = false;
 			this.CyneNiaGrid.AllowUserToDeleteRows = false;
 			this.CyneNiaGrid.AutoGenerateColumns = false;

@@ -657,7 +657,7 @@ namespace MelraTo
             // 
             // m_GridControl
             // 
-            this.m_GridControl.AccessLevel = GridAccessLevel.ReadOnly;
+            this.m_GridControl.AccessLevel = 1; // read only
             this.m_GridControl.AllowUserToAddRows = false;
             this.m_GridControl.AllowUserToDeleteRows = false;
             this.m_GridControl.AutoGenerateColumns = false;

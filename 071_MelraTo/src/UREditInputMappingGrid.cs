@@ -182,7 +182,7 @@ namespace MelraTo
 			// 
 			// m_GridControl
 			// 
-            this.m_GridControl.AccessLevel = MelraTo.ControlAccessLevel.View;
+            this.m_GridControl.AccessLevel = 1; // view only
 			this.m_GridControl.AllowUserToAddRows = false;
 			this.m_GridControl.AllowUserToDeleteRows = false;
 			this.m_GridControl.AutoGenerateColumns = false;

@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using RenvaRex;
-using RenvaRex.Page;
-using PageDataSDK;
 
 namespace MelraTo
 {
@@ -821,7 +819,7 @@ namespace MelraTo
             // 
             // m_GridControl
             // 
-            m_GridControl.AccessLevel = LordelinControls.EditControlAccess.ReadWrite;
+            m_GridControl.AccessLevel = 2; // read-write
             m_GridControl.AllowUserToAddRows = false;
             m_GridControl.AllowUserToDeleteRows = false;
             m_GridControl.AutoGenerateColumns = false;

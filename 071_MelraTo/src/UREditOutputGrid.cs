@@ -668,7 +668,7 @@ private bool IsNumeric(string Str)
             // 
             // m_GridControl
             // 
-            this.m_GridControl.AccessLevel = UREditBaseControl.EditorAccessLevel.ERAccessNormal;
+            this.m_GridControl.AccessLevel = 2; // normal (read-write)
             this.m_GridControl.AllowUserToAddRows = false;
             this.m_GridControl.AllowUserToDeleteRows = false;
             this.m_GridControl.AllowUserToResizeRows = false;

@@ -710,16 +710,16 @@ exit:
 		{
 			// Each level falls through to the update case below, so all three levels allow
 			// toggling.
-			case (int)AccessLevel.AL_READWRITE:
+			case 2: // read-write
 			{
-				goto case (int)AccessLevel.AL_WRITE;
+				goto case 3;
 			}
 
-			case (int)AccessLevel.AL_WRITE:
+			case 3: // write
 			{
-				goto case (int)AccessLevel.AL_UPDATE;
+				goto case 4;
 			}
-			case (int)AccessLevel.AL_UPDATE:
+			case 4: // update
 			{
 
 				if ( e.ColumnIndex == m_active.Index && 

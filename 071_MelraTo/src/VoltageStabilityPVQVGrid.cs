@@ -194,7 +194,7 @@ namespace MelraTo
                 VSPVQVGridStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
                 VSPVQVGridStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 				
-				this.VSPVQVGrid.AccessLevel = LoadingCategoryGridView.EditAccessLevel.DataEdit;
+				this.VSPVQVGrid.AccessLevel = 2; // data edit (read-write)
 				this.VSPVQVGrid.ColumnHeadersDefaultCellStyle = VSPVQVGridStyle;
 				this.VSPVQVGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 				this.VSPVQVGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.VSPVQVGridColumn_Study, this.VSPVQVGridColumn_LoadVariation, this.VSPVQVGridColumn_BusID, this.VSPVQVGridColumn_Type, this.VSPVQVGridColumn_kV, this.VSPVQVGridColumn_Zone, this.VSPVQVGridColumn_Area , this.VSPVQVGridColumn_Region });
