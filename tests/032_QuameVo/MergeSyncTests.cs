@@ -22,7 +22,7 @@ public class MergeSyncTests : IDisposable
         "<BUS ID='Bus2' IID='2' OtiGUID='g-bus2' PdeAction='None' Len='1' kV='13.8' />" +
         "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='None' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='None' Len='100' />" +
-        "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
+        "</LAYOUT><DUMPSTERS><LUMPLOAD ID='Load1' IID='20' OtiGUID='g-l1' kVA='10' /></DUMPSTERS><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus2' ToIID='2' ToExtRef='' ToPin='0' />" +
         "</CONNECTIONS>{0}</PDE>";
@@ -33,7 +33,7 @@ public class MergeSyncTests : IDisposable
         "<BUS ID='Bus3' IID='4' OtiGUID='g-bus3' PdeAction='Add' Len='1' kV='0.48' />" +
         "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='Delete' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='Modify' Len='250' />" +
-        "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
+        "</LAYOUT><DUMPSTERS><LUMPLOAD ID='Load1' IID='20' OtiGUID='g-l1' kVA='20' /></DUMPSTERS><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus3' ToIID='4' ToExtRef='' ToPin='0' />" +
         "</CONNECTIONS>{0}</PDE>";
@@ -100,7 +100,7 @@ public class MergeSyncTests : IDisposable
             wiz.Show();
             Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
             DataTable changes = wiz.m_SyncCtrl.Changes;
-            Assert.Equal(new[] { "Bus2 Modify", "Bus3 Add", "Bus4 Delete", "Cable1 Modify" },
+            Assert.Equal(new[] { "Bus2 Modify", "Bus3 Add", "Bus4 Delete", "Cable1 Modify", "Load1 Delete" },
                 changes.Rows.Cast<DataRow>().Select(r => r["ID"] + " " + r["Action"]).OrderBy(x => x).ToArray());
             foreach (DataRow row in changes.Rows)
                 if ((string)row["ID"] == "Cable1") row["Accept"] = false;
