@@ -176,4 +176,14 @@ public class MergeSyncTests : IDisposable
         Assert.False(buttonShown);
         Assert.False(File.Exists(MergedPath));
     }
+
+    // The TCC page is offered only for TCCs in either export together with an .ota data file.
+    [Fact]
+    public void ContainsTCCs_NeedsTccsAndOtaDataFile()
+    {
+        Assert.False(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false).ContainsTCCs());
+        Write(true);
+        Assert.True(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false).ContainsTCCs());
+        Assert.False(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.mdb")), true, false).ContainsTCCs());
+    }
 }
