@@ -6,7 +6,6 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZentaRa;
-using MAZMeterAttributes;
 
 namespace ETEAView
 {
@@ -121,7 +120,7 @@ namespace ETEAView
             // Reads CurrentServerNumber once so the server cannot change partway through building
             // the settings.
             uint serverNumber = CurrentServerNumber;
-            ConnectionStringSettings Result = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNumber, TalvaNor.DATABASE_ENTITIES.DIAG_V5, null);
+            ConnectionStringSettings Result = TalvaNor.DataConsistencyAccess.GetConnectionStringSettings(serverNumber, TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT, null);
             return Result;
         }
 
@@ -517,11 +516,11 @@ namespace ETEAView
                 switch (dataMode)
                 {
                     case DataMode.Daily:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_DY2DY_AGG;
+                        return EAYearlyDbSummaryRangeQueryType.Daily_Aggregate;
                     case DataMode.Monthly:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_MON2MON_AGG;
+                        return EAYearlyDbSummaryRangeQueryType.Monthly_Aggregate;
                     case DataMode.Yearly:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_YR2YR_AGG;
+                        return EAYearlyDbSummaryRangeQueryType.Yearly_Aggregate;
                     default:
                         return (EAYearlyDbSummaryRangeQueryType)(-1);
                 }
@@ -531,11 +530,11 @@ namespace ETEAView
                 switch (dataMode)
                 {
                     case DataMode.Daily:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_DY2DY;
+                        return EAYearlyDbSummaryRangeQueryType.Daily;
                     case DataMode.Monthly:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_MON2MON;
+                        return EAYearlyDbSummaryRangeQueryType.Monthly;
                     case DataMode.Yearly:
-                        return EAYearlyDbSummaryRangeQueryType.AVG_AVG_YR2YR;
+                        return EAYearlyDbSummaryRangeQueryType.Yearly;
                     default:
                         return (EAYearlyDbSummaryRangeQueryType)(-1);
                 }

@@ -639,7 +639,7 @@ namespace ETEAView {
     internal void InitializeServerTracker() {
       m_DatabaseTracker = new InterchangeClient();
       string errorMessage = string.Empty;
-      if (!m_DatabaseTracker.CheckConnection(DATABASE_ENTITIES.ETSnapshot, ref errorMessage)) {
+      if (!m_DatabaseTracker.CheckConnection(DATABASE_ENTITIES.ETSNAPSHOT, ref errorMessage)) {
         MessageBox.Show(this, errorMessage, "EAViewer - Connection error to ETSnapshot database");
         this.Close();
         m_DatabaseTracker = null;

@@ -253,7 +253,7 @@ namespace RalmeRix
                 }
             }
             
-            S.ContentType = ScheduleContentType.Schedule;
+            S.ContentType = ScheduleContentType.Fuel;
             return S;
         }
 
@@ -361,7 +361,7 @@ namespace RalmeRix
                 this.gridControlFuel.RowCount = m_EmptyFuelRowCount;
                 if (0 < m_DeviceID.Length)
                 {
-                    m_ScheduleTable = new DataTablePack(m_DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ConfigData),
+                    m_ScheduleTable = new DataTablePack(m_DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX),
                         string.Format("Select * from ITSchedules where ElementID1='{0}'", m_DeviceID.Replace("'", "''")), "ScheduleName");
                     m_ScheduleTable.Fill();
 
@@ -437,14 +437,14 @@ namespace RalmeRix
         {
             if (obj is string)
             {
-                // Non-string values and unknown names give ScheduleType.None.
+                // Non-string values and unknown names give ScheduleType.Unknown.
                 object type = FuelCostSchedule.s_ScheduleTypeMap[obj];
                 if (type is ScheduleType)
                 {
                     return (ScheduleType)type;
                 }
             }
-            return ScheduleType.None;
+            return ScheduleType.Unknown;
 
         }
 
@@ -480,7 +480,7 @@ namespace RalmeRix
                     // Lock and Export are not changed outside browse-only mode.
                     switch (S.Inactive)
                     {
-                        case InactiveType.Canceled:
+                        case InactiveType.Cancelled:
                             this.toolStripButtonActivate.Enabled = true;
                             break;
                         case InactiveType.Active:

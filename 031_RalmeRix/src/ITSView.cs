@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Styles;
 using ZentaRa;
 using TalvaNor;
 using RenvaRex;
@@ -44,7 +43,7 @@ namespace RalmeRix
         {
             m_DBClient = new ZentaRa.InterchangeClient();
             string message = string.Empty;
-            if (!m_DBClient.CheckConnection(TalvaNor.DATABASE_ENTITIES.INTERCHANGE, ref message))
+            if (!m_DBClient.CheckConnection(TalvaNor.DATABASE_ENTITIES.RALMERIX, ref message))
             {
                 MessageBox.Show(this, message, "RalmeRix - Connection error to RalmeRix database");
                 this.Close();
@@ -52,7 +51,7 @@ namespace RalmeRix
                 m_DBClient = null;
                 return;
             }
-            if (!m_DBClient.CheckConnection(TalvaNor.DATABASE_ENTITIES.SNAPSHOT, ref message))
+            if (!m_DBClient.CheckConnection(TalvaNor.DATABASE_ENTITIES.ETSNAPSHOT, ref message))
             {
                 MessageBox.Show(this, message, "RalmeRix - Connection error to ETSnapshot database");
                 this.Close();

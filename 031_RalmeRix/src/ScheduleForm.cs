@@ -99,7 +99,7 @@ namespace RalmeRix
       {
          if(   null != S
             && ValidRowNumber( gridControl, Row )
-            && !S.Locked && InactiveType.Unknown == S.Inactive )
+            && !S.Locked && InactiveType.New == S.Inactive )
          {
             // A schedule whose start has already passed cannot be activated, even if no other
             // schedule overlaps it.
@@ -269,7 +269,7 @@ namespace RalmeRix
 
                // The database delete runs before the in-memory entry is removed, because the
                // Schedule at this index is the one that carries the data to delete.
-               m_OriginalScheduleData[ Index ].DeleteFromDB( m_DBClient.GetConnectionStringSettings( DATABASE_ENTITIES.INTERCHANGE ) );
+               m_OriginalScheduleData[ Index ].DeleteFromDB( m_DBClient.GetConnectionStringSettings( DATABASE_ENTITIES.RALMERIX ) );
                m_OriginalScheduleData.RemoveAt( Index );
 
                // remove stuff in the source backup table
@@ -350,7 +350,7 @@ namespace RalmeRix
                   {
                      // Pasted copies start unknown and unlocked so they can be edited and
                      // activated on their own.
-                     S.Inactive = InactiveType.Unknown;
+                     S.Inactive = InactiveType.New;
                      S.Locked = false;
                      m_PasteBufferData.Add( S );
                      if (firstSelection)
@@ -495,7 +495,7 @@ namespace RalmeRix
                   Schedule S = GetRawSchedule( gridControl, row );
                   // Only schedules in the unknown state that pass the filter are deleted; active,
                   // expired or deactivated rows stay.
-                  if( m_Filter.Match(S) && InactiveType.Unknown == S.Inactive )
+                  if( m_Filter.Match(S) && InactiveType.New == S.Inactive )
                   {
                      rows.Add( row );
                      schedules.Add( S );
@@ -1055,7 +1055,7 @@ namespace RalmeRix
          foreach( Schedule S in m_PasteBufferData )
          {
             MakeValid( S );
-            S.Inactive = InactiveType.Unknown;
+            S.Inactive = InactiveType.New;
             AddScheduleRow( S );
          }
       }
@@ -1114,7 +1114,7 @@ namespace RalmeRix
             }
          }
 
-         return InactiveType.Unknown;
+         return InactiveType.New;
       }
 
       public static bool SafeGetLocked( object p )
@@ -1291,9 +1291,9 @@ namespace RalmeRix
          if(   null != S
             && ValidRowNumber( gridControl, Row ) )
          {
-            // Offsets from InactiveType.Unknown: 0 is unknown (editable), 1 is active, and any
+            // Offsets from InactiveType.New: 0 is unknown (editable), 1 is active, and any
             // other value is treated as expired or deactivated.
-            switch( (int) S.Inactive - (int) InactiveType.Unknown )
+            switch( (int) S.Inactive - (int) InactiveType.New )
             {
                // unknown
                case 0:
@@ -1440,7 +1440,7 @@ namespace RalmeRix
                if( m_DeletedScheduleOrder.Contains( Key ) )
                {
                   int DeleteFirstOrder = (int)m_DeletedScheduleOrder[ Key ];
-                  m_OriginalScheduleData[ DeleteFirstOrder ].DeleteFromDB( m_DBClient.GetConnectionStringSettings( DATABASE_ENTITIES.INTERCHANGE ) );
+                  m_OriginalScheduleData[ DeleteFirstOrder ].DeleteFromDB( m_DBClient.GetConnectionStringSettings( DATABASE_ENTITIES.RALMERIX ) );
                   m_OriginalScheduleData.RemoveAt( DeleteFirstOrder );
                   m_DeletedScheduleOrder.Remove( Key );
                   m_DeletedScheduleNames.Remove( Key );
@@ -1555,7 +1555,7 @@ namespace RalmeRix
       /// <returns></returns>
       protected virtual bool ValidScheduleToActivate( Schedule S )
       {
-         if( S.Inactive != InactiveType.Unknown )
+         if( S.Inactive != InactiveType.New )
          {
             return false;
          }

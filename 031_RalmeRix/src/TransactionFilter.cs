@@ -53,7 +53,7 @@ namespace RalmeRix
             // These are display names for the Type column of both sheet kinds.
             s_ScheduleTypeNameMap = new Hashtable();
 
-            s_ScheduleTypeNameMap.Add(ZentaRa.ScheduleType.BaseCase, "Base");
+            s_ScheduleTypeNameMap.Add(ZentaRa.ScheduleType.Base, "Base");
             s_ScheduleTypeNameMap.Add(ZentaRa.ScheduleType.Dynamic, "Dynamic");
             s_ScheduleTypeNameMap.Add(ZentaRa.ScheduleType.Firm, "Firm");
             s_ScheduleTypeNameMap.Add(ZentaRa.ScheduleType.NonFirm, "Non-Firm");
@@ -232,7 +232,7 @@ namespace RalmeRix
 
                     // A schedule is read for a meter when the meter appears as either ElementID1
                     // or ElementID2.
-                    DataTablePack DTP           = new DataTablePack(m_DBC.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.ETDB), string.Format("Select * from [ITSchedules] where [ElementID1]='{0}' or [ElementID2]='{0}'", SafeElementId), "ScheduleName");
+                    DataTablePack DTP           = new DataTablePack(m_DBC.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX), string.Format("Select * from [ITSchedules] where [ElementID1]='{0}' or [ElementID2]='{0}'", SafeElementId), "ScheduleName");
                     DTP.Fill();
 
                     if (DTP.dt != null)

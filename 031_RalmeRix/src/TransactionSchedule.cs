@@ -193,7 +193,7 @@ namespace RalmeRix
                 {
                     // Single quotes in the device ID are doubled so the value stays inside the SQL
                     // string literal.
-                    m_ScheduleTable = new DataTablePack( m_DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.INTERCHANGE),
+                    m_ScheduleTable = new DataTablePack( m_DBClient.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX),
                         string.Format("Select * from [ITSchedules] where [ElementID1]='{0}' or [ElementID2]='{0}'", m_DeviceID.Replace("'", "''")), "ScheduleName");
                     m_ScheduleTable.Fill();
                     if ( null != m_ScheduleTable.dt )
@@ -409,7 +409,7 @@ namespace RalmeRix
         {
             if (null != S)
             {
-                if ( ScheduleType.Base == S.Type && InactiveType.Inactive != S.Inactive)
+                if ( ScheduleType.Base == S.Type && InactiveType.New != S.Inactive)
                 {
                     AddScheduleRow( gridControlBase, S );
                 }
@@ -638,7 +638,7 @@ namespace RalmeRix
             rawSchedule.TariffID = SafeGet.String(gridControl[RowNumber, (int)ColumnHeaders.TariffID].CellValue);
             rawSchedule.MarketQuote = SafeGet.Float(gridControl[RowNumber, (int)ColumnHeaders.MarketQuote].CellValue);
             rawSchedule.ModifyAdder = SafeGet.Float(gridControl[RowNumber, (int)ColumnHeaders.HourlyAdder].CellValue);
-            rawSchedule.ContentType = ScheduleContentType.Server;
+            rawSchedule.ContentType = ScheduleContentType.Meter;
             return ( rawSchedule );
         }
 
@@ -824,7 +824,7 @@ namespace RalmeRix
         }
 
         /// <summary>
-        /// Non-string or unrecognized text maps to ScheduleType.None.
+        /// Non-string or unrecognized text maps to ScheduleType.Unknown.
         /// </summary>
         public static ScheduleType SafeGetScheduleType(object obj)
         {
@@ -836,11 +836,11 @@ namespace RalmeRix
                     return ((ScheduleType)o);
                 }
             }
-            return (ScheduleType.None);
+            return (ScheduleType.Unknown);
         }
 
         /// <summary>
-        /// Non-string or unrecognized text maps to ScheduleModel.None.
+        /// Non-string or unrecognized text maps to ScheduleModel.Unknown.
         /// </summary>
         public static ScheduleModel SafeGetScheduleModel(object obj)
         {
@@ -852,7 +852,7 @@ namespace RalmeRix
                     return ((ScheduleModel)o);
                 }
             }
-            return (ScheduleModel.None);
+            return (ScheduleModel.Unknown);
         }
 
         internal void SetColumnStyles(GridControl gridControl)
@@ -913,7 +913,7 @@ namespace RalmeRix
                     // and Lock disabled.
                     switch (S.Inactive)
                     {
-                        case InactiveType.Inactive:
+                        case InactiveType.New:
                             toolStripButtonActivate.Enabled = true;
                             toolStripButtonLock.Enabled = true;
                             break;
@@ -932,7 +932,7 @@ namespace RalmeRix
             Schedule overlap = null;
             // The overlap owner is looked up only for an unlocked, inactive base schedule. Any
             // model other than Buy is checked against the sell intervals.
-            if (!S.Locked && (InactiveType.Inactive == S.Inactive) && ( ScheduleType.Base == S.Type ) )
+            if (!S.Locked && (InactiveType.New == S.Inactive) && ( ScheduleType.Base == S.Type ) )
             {
                 if (ScheduleModel.Buy == S.Model)
                 {
@@ -1140,7 +1140,7 @@ namespace RalmeRix
         /// </summary>
         protected override bool ValidScheduleToActivate( Schedule S )
         {
-            if ( S.Locked || (InactiveType.Inactive != S.Inactive) )
+            if ( S.Locked || (InactiveType.New != S.Inactive) )
             {
                 return ( false );
             }
@@ -1361,7 +1361,7 @@ namespace RalmeRix
                 pasteToolStripMenuItem.Enabled = (0 < m_PasteBufferData.Count);
                 // Only inactive schedules can be deleted, and active ones can be cancelled
                 // instead.
-                deleteToolStripMenuItem.Enabled = (schedSelected && (InactiveType.Inactive == S.Inactive));
+                deleteToolStripMenuItem.Enabled = (schedSelected && (InactiveType.New == S.Inactive));
                 activateToolStripMenuItem.Enabled = false;
                 cancelToolStripMenuItem.Enabled = false;
                 lockedToolStripMenuItem.Enabled = false;
@@ -1374,7 +1374,7 @@ namespace RalmeRix
                     }
                     switch (S.Inactive)
                     {
-                        case InactiveType.Inactive:
+                        case InactiveType.New:
                             activateToolStripMenuItem.Enabled = true;
                             lockedToolStripMenuItem.Enabled = true;
                             break;

@@ -25,6 +25,14 @@ namespace ZentaRa
         /// <summary>
         /// The schedule has been partially completed
         /// </summary>
-        PartiallyComplete = 2
+        PartiallyComplete = 2,
+        /// <summary>
+        /// The schedule had started when it was deactivated (031)
+        /// </summary>
+        Expired = 3,
+        /// <summary>
+        /// The schedule was deactivated before it started (031)
+        /// </summary>
+        Deactivated = 4
     }
 }

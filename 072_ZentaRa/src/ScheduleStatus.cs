@@ -50,6 +50,15 @@ namespace ZentaRa
         /// <summary>
         /// schedule is new i.e. it has not yet been confirmed
         /// </summary>
-        New = 9
+        New = 9,
+        /// <summary>
+        /// Statuses of the interchange schedules (031)
+        /// </summary>
+        Pending = 10,
+        Active = 11,
+        Deleted = 12,
+        Overlapped = 13,
+        Inactive = 14,
+        ClosedAndNotActive = 15
     }
 }

@@ -42,6 +42,13 @@ namespace ZentaRa
         /// <summary>
         /// Active and New statuses
         /// </summary>
-        Default = 17
+        Default = 17,
+        /// <summary>
+        /// Filters of the interchange schedule reports (031)
+        /// </summary>
+        Inactive = 32,
+        Pending = 64,
+        Rejected = 128,
+        Deleted = 256
     }
 }

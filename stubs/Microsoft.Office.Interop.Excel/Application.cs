@@ -12,7 +12,7 @@ using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Application
+    public partial class Application
     {
         private readonly Workbooks m_Workbooks;
 
@@ -214,7 +214,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Sheets : IEnumerable
+    public partial class Sheets : IEnumerable
     {
         private readonly Workbook m_Book;
         private readonly Dictionary<ISheet, Worksheet> m_Wrappers = new Dictionary<ISheet, Worksheet>();
@@ -225,6 +225,7 @@ namespace Microsoft.Office.Interop.Excel
         public int Count { get { return m_Book.Book.NumberOfSheets; } }
 
         /// <summary>A sheet by 1-based position or by name.</summary>
+        [System.Runtime.CompilerServices.IndexerName("Entry")]
         public object this[object Index]
         {
             get
@@ -286,7 +287,7 @@ namespace Microsoft.Office.Interop.Excel
         string Name { get; set; }
     }
 
-    public class Worksheet : _Worksheet
+    public partial class Worksheet : _Worksheet
     {
         private readonly Workbook m_Book;
 

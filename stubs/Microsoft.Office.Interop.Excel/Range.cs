@@ -12,7 +12,7 @@ using NPOI.SS.Util;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Range : IEnumerable
+    public partial class Range : IEnumerable
     {
         internal const int MaxRows = 65536, MaxCols = 256;
         internal readonly Worksheet Ws;
@@ -67,6 +67,7 @@ namespace Microsoft.Office.Interop.Excel
                 int cc = C1 + ColumnNumber(ColumnIndex) - 1;
                 return new Range(Ws, r, cc, r, cc);
             }
+            set { ((Range)this[RowIndex, ColumnIndex]).Value2 = value; }
         }
 
         public string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, XlReferenceStyle ReferenceStyle = XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)

@@ -79,7 +79,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard }
     public enum GridBorderWeight { ExtraThin, Thin, Medium, Thick, ExtraThick }
 
-    public class GridBorder
+    public partial class GridBorder
     {
         public GridBorder(GridBorderStyle style, Color color) : this(style, color, GridBorderWeight.Thin) { }
         public GridBorder(GridBorderStyle style, Color color, GridBorderWeight weight) { Style = style; Color = color; Weight = weight; }
@@ -106,7 +106,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridBorderStyle DefaultGridBorderStyle { get; set; } = GridBorderStyle.Solid;
     }
 
-    public class GridModelRowColOperations
+    public partial class GridModelRowColOperations
     {
         public int HeaderCount { get; set; } = 1;
     }

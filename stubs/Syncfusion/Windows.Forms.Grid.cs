@@ -31,7 +31,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridVerticalAlignment { Top, Middle, Bottom }
     public enum GridQueryBounds { Width, Height }
 
-    public class GridFontInfo
+    public partial class GridFontInfo
     {
         public float Size { get; set; } = 8.25f;
         public bool Bold { get; set; }
@@ -66,7 +66,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public StringCollection ChoiceList { get; set; } = new StringCollection();
+        public System.Collections.Specialized.StringCollection ChoiceList { get; set; } = new System.Collections.Specialized.StringCollection();
         public GridDropDownStyle DropDownStyle { get; set; }
         public GridComboSelectionOptions AutoCompleteInEditMode { get; set; }
         public GridHorizontalAlignment HorizontalAlignment { get; set; }
@@ -89,17 +89,15 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public enum GridImageSizeMode { Normal, CenterImage, StretchImage, ZoomImage }
 
-    public class GridNumericUpDownCellInfo
+    public partial class GridNumericUpDownCellInfo
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 1;
     }
 
-    public class StringCollection : List<string> { }
-
     /// <summary>A range of cells; the grids refresh whole rows.</summary>
-    public class GridRangeInfo
+    public partial class GridRangeInfo
     {
         public int Top { get; private set; }
         public int Bottom { get; private set; }
@@ -180,7 +178,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The current cell of a grid: its position, its drop-down and the renderer of its cell type.</summary>
-    public class GridCurrentCell
+    public partial class GridCurrentCell
     {
         private readonly Func<int, int, GridStyleInfo> m_style;
         private readonly Func<int, int, Rectangle> m_bounds;
@@ -226,7 +224,7 @@ namespace Syncfusion.Windows.Forms.Grid
 namespace Syncfusion.Windows.Forms.Grid
 {
     /// <summary>The cells of a grid by row and column.</summary>
-    public abstract class GridModel
+    public abstract partial class GridModel
     {
         public GridStyleInfo this[int rowIndex, int colIndex] { get { return GetCell(rowIndex, colIndex); } }
         protected abstract GridStyleInfo GetCell(int rowIndex, int colIndex);
@@ -251,7 +249,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridGenericControlCellRenderer(control, this); }
     }
 
-    public class GridControlBase : Control { }
+    public partial class GridControlBase : Control { }
 
     public class GridCellRendererBase
     {
@@ -276,7 +274,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridListControlGrid Grid { get; private set; }
     }
 
-    public class GridModelOptions
+    public partial class GridModelOptions
     {
         public bool ColHeaders { get; set; } = true;
         public bool DisplayHorzLines { get; set; } = true;

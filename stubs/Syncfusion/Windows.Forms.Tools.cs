@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace Syncfusion.Windows.Forms.Tools
 {
     /// <summary>A combo box whose items may show an image of its ImageList.</summary>
-    public class ComboBoxAdv : ComboBox, ISupportInitialize
+    public partial class ComboBoxAdv : ComboBox, ISupportInitialize
     {
         private ListControl m_list;
 
@@ -20,7 +20,7 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         /// <summary>Ties an item (by its text) to an image index.</summary>
-        public class ImageIndexItem
+        public partial class ImageIndexItem
         {
             public ImageIndexItem(ComboBoxAdv owner, string text, int imageIndex) { Owner = owner; Text = text; ImageIndex = imageIndex; }
             public ComboBoxAdv Owner { get; private set; }
