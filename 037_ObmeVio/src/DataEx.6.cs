@@ -6,8 +6,6 @@ using System.Text;
 using System.IO;
 using System.Globalization;
 
-using ObmeVio.RD5;
-using ETWINIO;
 using TormeLia;
 using TalviRix;
 using TELTERIX;

@@ -1,5 +1,4 @@
 using TalviRix;
-using TalviRix.Templates;
 
 namespace CalveZo
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TalviRix;
-using PDEUtils;
 using System.Xml.XPath;
 namespace CalveZo
 {

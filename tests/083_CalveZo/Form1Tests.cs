@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace CalveZo.Tests
+{
+    public class Form1Tests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "calvezo_" + Guid.NewGuid().ToString("N"));
+
+        public Form1Tests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        int Export(int version)
+        {
+            string xml = SampleModel.Write(dir);
+            using (Form1 f = new Form1(new[] { "-x" + xml }))
+            {
+                return f.Export(Path.Combine(dir, "case.raw"), version);
+            }
+        }
+
+        [Fact]
+        public void Raw32_WritesEverySectionWithFixedShuntsAndClosingQ()
+        {
+            Assert.Equal(0, Export(32));
+            string[] raw = File.ReadAllLines(Path.Combine(dir, "case.raw"));
+            Assert.StartsWith("0,   100.00,32", raw[0]);
+            Assert.Contains(raw, l => l.StartsWith("0 / END OF LOAD DATA, BEGIN FIXED SHUNT DATA"));
+            // Bus 2 carries the static load as admittance and the lumped load split 80/20.
+            Assert.Contains(raw, l => l.StartsWith("     2,'2 ', 1,   1,   1,    0.6400,    0.4800,"));
+            Assert.Contains(raw, l => l.StartsWith("     2,'1 ', 1,    0.0000,    1.2000"));
+            Assert.Contains(raw, l => l.StartsWith("     1,'1 ',    5.0000,    2.0000,"));
+            Assert.Equal("Q", raw.Last());
+        }
+
+        [Fact]
+        public void Raw30_HasNoFixedShuntSectionAndUnsupportedVersionWritesNothing()
+        {
+            Assert.Equal(0, Export(30));
+            string[] raw = File.ReadAllLines(Path.Combine(dir, "case.raw"));
+            Assert.DoesNotContain(raw, l => l.Contains("FIXED SHUNT"));
+            Assert.Contains(raw, l => l.StartsWith("0 / END OF LOAD DATA, BEGIN GENERATOR DATA"));
+            Assert.Equal("0 / END OF FACTS DEVICE DATA", raw.Last());
+            File.Delete(Path.Combine(dir, "case.raw"));
+            Assert.Equal(1, Export(31));
+            Assert.False(File.Exists(Path.Combine(dir, "case.raw")));
+        }
+
+        [Fact]
+        public void SeqDyrAndLog_UseTheGeneratorNumbering()
+        {
+            Assert.Equal(0, Export(32));
+            string[] seq = File.ReadAllLines(Path.Combine(dir, "case.seq"));
+            Assert.Equal("     2,'1 ',    0.0050,    0.1500", seq[2]);
+            string[] dyr = File.ReadAllLines(Path.Combine(dir, "case.dyr"));
+            Assert.Contains("'GENROE'", dyr[0]);
+            Assert.Equal("2", dyr[0].Trim().Split(' ')[0]);
+            string log = File.ReadAllText(Path.Combine(dir, "case.txt"));
+            Assert.Contains("Exported Element to GENERATOR DATA - ETAP Synchronous Generator: 'G1' with ID: 1 and Bus number 2", log);
+            Assert.Contains("Exported Element to LOAD DATA - ETAP Lumped Load: 'LL1' with ID: 2 and Bus number 2", log);
+        }
+    }
+}
