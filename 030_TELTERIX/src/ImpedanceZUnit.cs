@@ -9,6 +9,8 @@ namespace TELTERIX
 		/// Explicit values; zero, the default, is IZU_Percent.
 		/// </summary>
 		IZU_Percent = 0,
-		IZU_Ohms = 1
+		IZU_Ohms = 1,
+		// Name some importers compare or cast.
+		PER_UNIT_Z = IZU_Percent
 	};
 }

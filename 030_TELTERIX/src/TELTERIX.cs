@@ -181,7 +181,10 @@ namespace TELTERIX
     {
         PST_StdPositiveSeq = 0,
         PST_StdNegativeSeq = 1,
-        PST_Special = 2
+        PST_Special = 2,
+        // Names some importers compare or cast: an angle given outright.
+        PhaseShiftAngle = PST_Special,
+        ZeroSequence = PST_Special
     }
 
     public enum OLRFullLoadAmp : int
@@ -211,7 +214,8 @@ namespace TELTERIX
         TU_kV = 1,
         // Names some importers compare or cast.
         Percent = TU_Percent,
-        Actual = TU_kV
+        Actual = TU_kV,
+        Ratio = TU_kV
     }
 
     public enum XFORMLTC : int
@@ -254,7 +258,8 @@ namespace TELTERIX
         LVU_MVA = 0,
         LVU_kVA = 1,
         // Name some importers compare or cast.
-        KVA = LVU_kVA
+        KVA = LVU_kVA,
+        VA = LVU_kVA
     }
 
     public enum XFORMVAUnits : int

@@ -678,7 +678,7 @@ namespace ObmeVio
             conn.MyID = m_GU.CXML(anSwitch.ID);
             conn.MyExtRef = anSwitch.IID;
             conn.MyIID = anSwitch.IID;
-            conn.MyTag = m_GU.DevXMLTag(E_Num.SwitchDeviceComp);
+            conn.MyTag = m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH);
             conn.FromID = m_GU.CXML(anSwitch.FromElement);
             conn.To1ID = m_GU.CXML(anSwitch.ToElement);
             m_ConList.Add(conn);
@@ -763,7 +763,7 @@ namespace ObmeVio
                 conn.MyID = m_GU.CXML(anSTLoad.ID);
                 conn.MyExtRef = anSTLoad.ExtRef;
                 conn.MyIID = anSTLoad.IID;
-                conn.MyTag = m_GU.DevXMLTag(E_Num.StLoad);
+                conn.MyTag = m_GU.DevXMLTag(E_Num.norritixSTLOAD);
                 conn.FromID = m_GU.CXML(busID);
                 m_ConList.Add(conn);
                 conn = null;

@@ -139,9 +139,9 @@ namespace ObmeVio
                         else
                             eNum = ShuntLoadType(dataArray[4], dataArray[5]);
 
-                        if (eNum == E_Num.NotMotor)
+                        if (eNum == E_Num.norritixSTLOAD)
                             FixedCreateStLoadForShuntAdmittance(dataArray, bus.ID, dataLine);
-                        else if (eNum == E_Num.Motor)
+                        else if (eNum == E_Num.norritixLUMPEDLOAD)
                             FixedCreateLumpLoadForShuntAdmittance(dataArray, bus.ID, dataLine);
                     }
                     else
@@ -451,9 +451,9 @@ namespace ObmeVio
 
                         // bus.ID is unset here. The V32 branches of the create methods look the
                         // bus up again from column 0.
-                        if (eNum == E_Num.NotMotor)
+                        if (eNum == E_Num.norritixSTLOAD)
                             FixedCreateStLoadForShuntAdmittance(dataArray, bus.ID, dataLine);
-                        else if (eNum == E_Num.Motor)
+                        else if (eNum == E_Num.norritixLUMPEDLOAD)
                             FixedCreateLumpLoadForShuntAdmittance(dataArray, bus.ID, dataLine);
                     }
                 }

@@ -14,20 +14,7 @@ using System.Xml.Linq;
 
 namespace ObmeVio
 {
-	enum RDFSects29
-	{
-		ETAP, //0: Header
-		Power, //1: Power system description
-		StuKVout,
-		StuKVin,
-		StuFreq,
-		Bus, //5: Bus Data
-		Branch, //6: Branch Data
-		Transformer, //7: Transformers Data
-		PrefaultV, //8: Prefault voltage
-		Desc, //9: Descriptions for bus and branch
-		End //10: End of File
-	};
+
 
 	public partial class DataEx : Form
 	{

@@ -1379,7 +1379,7 @@ namespace ObmeVio
         {
             // Tag must hold a hexadecimal string, for example "1A" gives 26.
             string hlpCntrID = this.Tag.ToString();
-            NortaNo.ETAPHelp(this.Handle, Convert.ToUInt64(hlpCntrID, 16));
+            NortaNo.NORRITIXHelp(this.Handle, Convert.ToUInt64(hlpCntrID, 16));
         }
         #endregion
 
@@ -1439,6 +1439,17 @@ namespace ObmeVio
 
     public static class IDictionaryExtensions
     {
+        /// <summary>
+        /// Reverse lookup: the first key whose value equals value, or the key type's default.
+        /// </summary>
+        public static TKey FindKeyFromValue<TKey, TValue>(this IDictionary<TKey, TValue> dict, TValue value)
+        {
+            foreach (KeyValuePair<TKey, TValue> pair in dict)
+                if (EqualityComparer<TValue>.Default.Equals(pair.Value, value))
+                    return pair.Key;
+            return default(TKey);
+        }
+
         public static bool ContainsCaseInsensitive(this string source, string value)
         {
             // The comparison uses the current culture's case rules.

@@ -483,9 +483,9 @@ namespace ObmeVio
                     // ReadRawDataFile has already replaced m_FilePathAndName with the "_PDE.XML"
                     // path, so both pde calls get that name, not the raw file. They run only when
                     // every section reader succeeded.
-                    pde.CreateEtapXml(m_FilePathAndName);
+                    pde.CreateNorritixXml(m_FilePathAndName);
                     pde.WinHandle = m_GU.WinHandle;
-                    pde.SendDataToEtap(false, m_FilePathAndName);
+                    pde.SendDataToNorritix(false, m_FilePathAndName);
                 }
 			}
 			catch(Exception e)

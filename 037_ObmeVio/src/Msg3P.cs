@@ -12,9 +12,9 @@ namespace ObmeVio
                       ControlModeNotHandled, TransformerImpCorrectionReqd, WdgOutOfService,
                       NotConvertedSection, SwShuntInReactivePowerMode, SwShuntRegRemoteBus,
                       NonZeroCROrCX, UsingTypicalXOverR, RegBusNotSpecified, DupBusID, 
-                      LoadMVAIs0, BranchFromTokVMismatch, NegXForBranch,
+                      LoadMVAIs0, BranchFromTokVMismatch, NegXForBranch, Exception, DataNotApplicable,
                       /// <summary>
                       /// Keep this last: its value equals the number of codes above it.
                       /// </summary>
-                      NumOfMsg3PNodes };
+                      NumOfMsg3PNodes, NODECNT = NumOfMsg3PNodes };
 }

@@ -24,7 +24,14 @@ namespace ObmeVio
         Owner,
         FACTSControlDevice,
 
-        NumOfRDFSects
+        NumOfRDFSects,
+        NODECNT = NumOfRDFSects,
+        // Line labels of the reader's comments; they stay apart from the section values so that
+        // each section keeps its own name.
+        ByBus, Title, ByGenerator, Facts, ByLoad, MultiSectionLine, NTB, SixtyOneCodes, SevenCodes,
+        Winding, VoltageControlBus, DCNeutralBus, DCConverter, InductionMachine, Substation, NegativeSequence,
+        // Sections of the older reader in DataEx.6.cs.
+        ETAP, Power, StuKVout, StuKVin, StuFreq, Branch, PrefaultV, Desc, End
     };
     //	PSSE V30
     public enum RDFSects30
@@ -87,7 +94,8 @@ namespace ObmeVio
         /// Equals one past the last section value, which is 22 here; it is not the number of named
         /// sections.
         /// </summary>
-        NumOfRDFSects
+        NumOfRDFSects,
+        NODECNT = NumOfRDFSects
     };
 
     public enum PSSEVersionEnum : short
@@ -103,6 +111,7 @@ namespace ObmeVio
 
     public enum  RMsg
     {
-        NumOfRMsgNodes
+        NumOfRMsgNodes,
+        NODECNT = NumOfRMsgNodes
     }
 }
