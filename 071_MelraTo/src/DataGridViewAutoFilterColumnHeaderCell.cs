@@ -221,6 +221,7 @@ namespace MelraTo
 			}
 			m_filterCtrl.SetSelectAllState();
 			m_filterCtrl.EnableSortButtons(AutomaticSortingEnabled);
+			PrepareFilterCtrl(m_filterCtrl);
 			Rectangle rc = grid.GetCellDisplayRectangle(this.ColumnIndex, -1, false);
 			m_filterCtrl.Location = grid.PointToScreen(new Point(rc.Left, rc.Bottom));
 			m_filterCtrl.Show(grid.FindForm());
@@ -250,6 +251,7 @@ namespace MelraTo
 			ExDataGridView grid = this.DataGridView as ExDataGridView;
 			if (grid == null)
 				return;
+			FilterCtrlClosed(m_filterCtrl);
 			if (m_filterCtrl.SortDirection != -1)
 			{
 				SortColumn(grid, m_filterCtrl.SortDirection);
@@ -268,6 +270,16 @@ namespace MelraTo
 					status[name] = m_filterCtrl.GetItemChecked(i);
 			}
 			ApplyCheckedValues(grid, status);
+		}
+
+		/// <summary>Lets a derived header set up the filter list before it is shown.</summary>
+		protected virtual void PrepareFilterCtrl(CFilterCtrl ctrl)
+		{
+		}
+
+		/// <summary>Lets a derived header read the filter list when it closes.</summary>
+		protected virtual void FilterCtrlClosed(CFilterCtrl ctrl)
+		{
 		}
 
 		/// <summary>Sorts the owning column (0 ascending, 1 descending) and marks it sorted.</summary>
@@ -319,9 +331,62 @@ namespace MelraTo
 		}
 	}
 
-	/// <summary>Header cell of the fault grids (FaultDataGridView).</summary>
+	/// <summary>
+	/// Header cell of the fault grids (FaultDataGridView): with CategoryFilter the filter list
+	/// also offers a category choice (CategoryItemList, e.g. "Bus"/"Feeder"); the chosen index is
+	/// CategoryType and the chosen name goes to the grid's Category.
+	/// </summary>
 	public class FaultDataGridViewAutoFilterColumnHeaderCell : DataGridViewAutoFilterColumnHeaderCell
 	{
+		private string[] m_categoryItemList;
+		private bool m_categoryFilter;
+		private int m_categoryType;
+
+		public string[] CategoryItemList
+		{
+			get { return m_categoryItemList; }
+			set { m_categoryItemList = value; }
+		}
+
+		public bool CategoryFilter
+		{
+			get { return m_categoryFilter; }
+			set { m_categoryFilter = value; }
+		}
+
+		public int CategoryType
+		{
+			get { return m_categoryType; }
+			set { m_categoryType = value; }
+		}
+
+		public override object Clone()
+		{
+			FaultDataGridViewAutoFilterColumnHeaderCell cell = (FaultDataGridViewAutoFilterColumnHeaderCell)base.Clone();
+			cell.m_categoryItemList = m_categoryItemList;
+			cell.m_categoryFilter = m_categoryFilter;
+			cell.m_categoryType = m_categoryType;
+			return cell;
+		}
+
+		protected override void PrepareFilterCtrl(CFilterCtrl ctrl)
+		{
+			if (m_categoryItemList != null)
+				ctrl.CategoryItemList = m_categoryItemList;
+			ctrl.Category = m_categoryFilter;
+			if (m_categoryFilter && m_categoryType >= 0 && m_categoryType < ctrl.CategoryItemList.Length)
+				ctrl.CategoryIndex = m_categoryType;
+		}
+
+		protected override void FilterCtrlClosed(CFilterCtrl ctrl)
+		{
+			if (!m_categoryFilter || ctrl.Result != System.Windows.Forms.DialogResult.OK)
+				return;
+			m_categoryType = ctrl.CategoryIndex;
+			FaultDataGridView grid = this.DataGridView as FaultDataGridView;
+			if (grid != null && ctrl.CategoryFilter != null)
+				grid.OnETAPUpdateCategory(ctrl.CategoryFilter);
+		}
 	}
 
 	/// <summary>Filter list form of MfcDialogFilterGridView columns.</summary>

@@ -74,7 +74,7 @@ namespace LanleRo
         {
         }
 
-        public override void InitializeContextMenu()
+        protected override void InitializeContextMenu()
         {
             this.m_menuRow = new ContextMenuStrip();
             this.m_menuItemFeeder = new ToolStripMenuItem();
@@ -175,7 +175,7 @@ namespace LanleRo
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        public override bool MatchedCriteria(DataGridViewRow row)
+        protected override bool MatchedCriteria(DataGridViewRow row)
         {
             return base.MatchedCriteria(row);
         }
