@@ -53,7 +53,7 @@ namespace MelraTo
 					dropDownListBox = new CFilterCtrl();
 				}
 
-				items			= new string[10];
+				items			= new string[0];
 				uncheckedItems	= new string[0];
 
 				arrowSize = new Size(18, 20);

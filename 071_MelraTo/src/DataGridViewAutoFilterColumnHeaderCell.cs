@@ -37,6 +37,20 @@ namespace MelraTo
 			return cell;
 		}
 
+		/// <summary>
+		/// Gives column a header cell of its DefaultHeaderCellType now, keeping its text, where
+		/// the runtime built the header before the type was set.
+		/// </summary>
+		public static void EnsureHeaderCell(DataGridViewColumn column)
+		{
+			Type type = ((DataGridViewBand)column).DefaultHeaderCellType;
+			if (type == null || column.HeaderCell.GetType() == type || !typeof(DataGridViewColumnHeaderCell).IsAssignableFrom(type))
+				return;
+			object text = column.HeaderCell.Value;
+			column.HeaderCell = (DataGridViewColumnHeaderCell)Activator.CreateInstance(type);
+			column.HeaderCell.Value = text;
+		}
+
 		public bool FilteringEnabled
 		{
 			get { return m_filteringEnabled && !m_disabled; }
@@ -106,13 +120,10 @@ namespace MelraTo
 						item.Clear();
 				}
 			}
-			if (exGrid != null)
-			{
-				if (exGrid.DataSource is BindingSource)
-					exGrid.FilteringEnabled = exGrid.FilteringEnabled;
-				else
-					exGrid.ApplyFilter();
-			}
+			// A bound grid drops its row filter at once; an unbound grid shows its rows again on
+			// the next ApplyFilter (RebuildAllFilters refills the emptied value lists first).
+			if (exGrid != null && exGrid.DataSource is BindingSource)
+				exGrid.FilteringEnabled = exGrid.FilteringEnabled;
 		}
 
 		public static void DisableHeaderFilters(DataGridView grid)

@@ -57,6 +57,7 @@ namespace MelraTo
 		public ExDataGridViewImageColumn()
 		{
 			base.DefaultHeaderCellType = typeof(DataGridViewAutoFilterColumnHeaderCell);
+			DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
 			base.SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.CellTemplate = new ExDataGridViewImageCell();
 		}
@@ -115,6 +116,7 @@ namespace MelraTo
 		public ExDataGridViewButtonColumn()
 		{
 			base.DefaultHeaderCellType = typeof(DataGridViewAutoFilterColumnHeaderCell);
+			DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
 			base.SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.CellTemplate = new ExDataGridViewButtonCell();
 		}

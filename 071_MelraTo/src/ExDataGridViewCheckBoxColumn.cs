@@ -16,6 +16,7 @@ public class ExDataGridViewCheckBoxColumn : System.Windows.Forms.DataGridViewChe
             // The header cell type is resolved by name; if that type cannot be found GetType
             // returns null.
             base.DefaultHeaderCellType = System.Type.GetType("MelraTo.DataGridViewAutoFilterColumnHeaderCell");
+            DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
             base.SortMode = DataGridViewColumnSortMode.NotSortable;
             // Must be an ExDataGridViewCheckBoxCell, since the CellTemplate setter accepts no
             // other type.
@@ -49,7 +50,7 @@ public class ExDataGridViewCheckBoxColumn : System.Windows.Forms.DataGridViewChe
         {
             // Only the exact type ExDataGridViewCheckBoxCell passes, not a subclass; null is let
             // through to the base.
-            if ((value != null) &&
+            if ((value != null) && base.CellTemplate != null && // the first template may come from the base constructor
                 value.GetType() != typeof(ExDataGridViewCheckBoxCell))
             {
                 throw new InvalidCastException("WrongCellTemplateType");
@@ -190,6 +191,7 @@ public class ExDataGridViewCheckBoxColumnFault : ExDataGridViewCheckBoxColumn
          {
             InitializeComponent();
             ((DataGridViewBand)this).DefaultHeaderCellType = System.Type.GetType("MelraTo.FaultDataGridViewAutoFilterColumnHeaderCell");
+            DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
             // Set through the property so the Automatic check in the base setter still applies.
             this.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.CellTemplate = new ExDataGridViewCheckBoxCell();

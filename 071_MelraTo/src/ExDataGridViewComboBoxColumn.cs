@@ -20,6 +20,7 @@ namespace MelraTo
 				InitializeComponent();
 				// Set the cell type for header
 				base.DefaultHeaderCellType = System.Type.GetType("MelraTo.DataGridViewAutoFilterColumnHeaderCell");
+				DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
 				// Stop the sorting client side
 				base.SortMode = DataGridViewColumnSortMode.NotSortable;
 				// Assign immediately a new cell so that this.CellType is not null in LoadLayout
@@ -47,7 +48,7 @@ namespace MelraTo
 			set
 			{
 				// Ensure that the cell used for the template is an ExDataGridViewComboBoxCell.
-				if ((value != null) &&
+				if ((value != null) && base.CellTemplate != null && // the first template may come from the base constructor
 					value.GetType() != typeof(ExDataGridViewComboBoxCell))
 				{
 					throw new InvalidCastException("WrongCellTemplateType");

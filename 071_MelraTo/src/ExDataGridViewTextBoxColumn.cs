@@ -22,6 +22,7 @@ namespace MelraTo
 		public ExDataGridViewTextBoxColumn()
 		{
 			base.DefaultHeaderCellType = typeof(DataGridViewAutoFilterColumnHeaderCell);
+			DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
 			base.SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.CellTemplate = new ExDataGridViewTextBoxCell();
 			m_minVal = 0;
@@ -203,6 +204,7 @@ namespace MelraTo
 		public ExDataGridViewTextBoxColumnFault()
 		{
 			((DataGridViewBand)this).DefaultHeaderCellType = typeof(FaultDataGridViewAutoFilterColumnHeaderCell);
+			DataGridViewAutoFilterColumnHeaderCell.EnsureHeaderCell(this);
 		}
 
 		public override object Clone()

@@ -362,7 +362,7 @@ namespace UNBShortCircuitStudyEditor
             m_colGID.DefaultCellStyle = cellStyleCenter;
             // GID and IID stay bound but hidden. Each row therefore keeps its identifiers without
             // showing them.
-            m_colGID.Width = 0;
+            m_colGID.Width = 5; // the least width a column takes
             m_colGID.Visible = false;
 
             m_colIID = new MelraTo.ExDataGridViewTextBoxColumnFault();
@@ -372,7 +372,7 @@ namespace UNBShortCircuitStudyEditor
             m_colIID.ReadOnly = true;
             m_colIID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             m_colIID.DefaultCellStyle = cellStyleCenter;
-            m_colIID.Width = 0;
+            m_colIID.Width = 5; // the least width a column takes
             m_colIID.Visible = false;
 
             //

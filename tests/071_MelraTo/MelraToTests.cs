@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MainApp;
+using MelraTo;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class MelraToTests
+{
+    static string Csv(string text)
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+        File.WriteAllText(path, text);
+        return path;
+    }
+
+    static string Run(params string[] args)
+    {
+        TextWriter old = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try { Assert.Equal(0, Verbs.melrato(args)); }
+        finally { Console.SetOut(old); }
+        return output.ToString();
+    }
+
+    const string Rows = "Name,Type,kV\nB1,Bus,13.8\nL2,Line,13.8\nT3,Xfmr,4.16\n";
+
+    /// <summary>A grid whose filter rule can be called behind ApplyFilter (which ends at user32).</summary>
+    class FilterGrid : ExDataGridView
+    {
+        public bool Matches(DataGridViewRow row) { return MatchedCriteria(row); }
+        public void SetHint(int col) { m_aryFilters[col].m_bFilterHint = true; }
+    }
+
+    [Fact]
+    public void GridJob_SortsHidesAndReachesTheFilter()
+    {
+        string output = Run("ExDataGridView", Csv(Rows));
+        Assert.Contains("sorted by Name descending:\n  T3 | Xfmr | 4.16\n  L2 | Line | 13.8\n  B1 | Bus | 13.8", output.Replace("\r", ""));
+        Assert.Contains("column kV hidden:\n  T3 | Xfmr\n", output.Replace("\r", ""));
+        Assert.Contains("ApplyFilter ends at user32", output);
+    }
+
+    [Fact]
+    public void Filter_UncheckedValueFailsAndListedItemsKeepHiddenValues()
+    {
+        FilterGrid grid = new FilterGrid();
+        grid.AllowUserToAddRows = false;
+        grid.Columns.Add(new ExDataGridViewTextBoxColumn { Name = "Type" });
+        grid.Rows.Add("Bus");
+        grid.Rows.Add("Line");
+        grid.Rows.Add(new object[] { null });
+        grid.InitializeFilters();
+        grid.RebuildAllFilters();
+        GridViewFilterItem item = grid.GetColumnFilterItem(0);
+        Assert.Equal(new[] { "", "Bus", "Line" }, item.checkedStatus.Keys.ToArray());
+        item.checkedStatus["Line"] = false;
+        grid.SetHint(0);
+        Assert.True(grid.Matches(grid.Rows[0]));
+        Assert.False(grid.Matches(grid.Rows[1]));
+        Assert.True(grid.Matches(grid.Rows[2]));
+    }
+
+    [Fact]
+    public void HideColumn_MinusOneUnhidesAllAndHandlerCanTakeOver()
+    {
+        ExDataGridView grid = Verbs.BuildGrid(new[] { "A", "B" }, new List<string[]> { new[] { "1", "2" } });
+        grid.NORRITIXHideColumn(0, false);
+        grid.NORRITIXHideColumn(1, false);
+        Assert.False(grid.Columns[0].Visible || grid.Columns[1].Visible);
+        grid.NORRITIXHideColumn(-1, true);
+        Assert.True(grid.Columns[0].Visible && grid.Columns[1].Visible);
+        grid.NORRITIXHideColumnEvent += (s, e) => e.Applied = true;
+        grid.NORRITIXHideColumn(0, false);
+        Assert.True(grid.Columns[0].Visible);
+    }
+
+    [Fact]
+    public void BoundGrid_SortsTheTableAndHeaderFilterBuildsARowFilter()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name");
+        foreach (string name in new[] { "b", "c", "a" }) table.Rows.Add(name);
+        BindingSource source = new BindingSource { DataSource = table };
+        ExDataGridView grid = new ExDataGridView();
+        grid.AutoGenerateColumns = false;
+        ExDataGridViewTextBoxColumn column = new ExDataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name" };
+        grid.Columns.Add(column);
+        Form form = Verbs.HostForm(grid);
+        grid.DataSource = source;
+        grid.NORRITIXSortColumn(0, ListSortDirection.Ascending);
+        Assert.Equal(new[] { "a", "b", "c" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+        DataGridViewAutoFilterColumnHeaderCell header = (DataGridViewAutoFilterColumnHeaderCell)column.HeaderCell;
+        header.ApplyCheckedValues(grid, new Dictionary<string, bool> { { "a", true }, { "b", false }, { "c", true } });
+        Assert.Equal(2, source.Count);
+        Assert.Contains("IN ('a','c')", source.Filter);
+        form.Close();
+    }
+
+    [Fact]
+    public void NumericColumn_ClampsRoundsAndFormats()
+    {
+        ExDataGridViewTextBoxColumn column = new ExDataGridViewTextBoxColumn { AllowText = false, MinValue = 0, MaxValue = 100, DecLen = 2 };
+        Assert.Equal("100", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, "250"));
+        Assert.Equal("3.46", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, "3.456"));
+        Assert.Equal("0", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, ""));
+        Assert.Equal("abc", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, "abc"));
+        column.IntegerOnly = true;
+        Assert.Equal("4", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, "3.7"));
+        Assert.Equal("{0:0}", column.Formatter);
+        column.AllowText = true;
+        Assert.Equal("250", ExDataGridViewTextBoxEditingControl.CheckNumeric(column, "250"));
+        Assert.Equal("1.5", new ExDataGridViewTextBoxColumn { DecLen = 1 }.ValueInText(1.46f));
+    }
+
+    [Fact]
+    public void Search_FindsRowsAfterTheStart()
+    {
+        ExDataGridView grid = Verbs.BuildGrid(new[] { "Order" }, new List<string[]> { new[] { "5" }, new[] { "7" }, new[] { "5" } });
+        ExDataGridViewTextBoxColumn column = (ExDataGridViewTextBoxColumn)grid.Columns[0];
+        Assert.Equal(0, column.Search(5, -1));
+        Assert.Equal(2, column.Search("5", 0));
+        Assert.Equal(-1, column.Search("9", -1));
+    }
+
+    [Fact]
+    public void LoadingGrids_DataExchangeReturnsEditedValuesAndFlags()
+    {
+        string csv = Csv("Name,Percent\nContinuous,100\nSpare,0\n");
+        foreach (string control in new[] { "PanelEqvLoad", "PhaseAdapterEqvLoad" })
+        {
+            string output = Run(control, csv);
+            Assert.Contains("Continuous: 100% modified=False", output);
+            Assert.Contains("Spare: 75% modified=True", output);
+        }
+    }
+
+    [Fact]
+    public void CategoryGrid_GivesBackTheNumbersSet()
+    {
+        string output = Run("CLoadGenCategoryGridCtrl", Csv("Name,Percent,kW\nA,40,10\nB,60,20\n"));
+        Assert.Equal(new[] { "40 | 10", "60 | 20" }, output.Replace("\r", "").Split('\n').Where(l => l.Length > 0).Select(l => l.Trim()).ToArray());
+    }
+
+    [Fact]
+    public void MotorCurve_PasteStopsAtThePointLimit()
+    {
+        MotorThermalCurvePointsGrid grid = new MotorThermalCurvePointsGrid();
+        grid.SetMaxThermalCurvePoints(2);
+        MotorThermalCurvePoints points = new MotorThermalCurvePoints();
+        for (int i = 1; i <= 3; i++) points.Add(new MotorThermalCurvePoint { time = i, current = 100 * i });
+        grid.PastePoints(points);
+        MotorThermalCurvePoints back = grid.GetThermalCurvePoints();
+        Assert.Equal(2, back.Count);
+        Assert.Equal(200, back[1].current);
+        Assert.Contains("t=10 s  I=300 %", Run("MotorThermalCurvePointsGrid", Csv("Time,Current\n1\t600\n10\t300\n")));
+    }
+
+    [Fact]
+    public void FilterCombo_ItemsAreOnlyThoseAdded()
+    {
+        string output = Run("CFilterComboBox", Csv(Rows)).Replace("\r", "");
+        Assert.Contains("items: B1,L2,T3\n", output);
+        Assert.Contains("checked: L2,T3\n", output);
+        Assert.Contains("unchecked: B1\n", output);
+    }
+
+    [Fact]
+    public void FilterList_SearchNarrowsTheItemsAndKeepsChecks()
+    {
+        CFilterCtrl ctrl = new CFilterCtrl();
+        ctrl.Items.Clear();
+        ctrl.AddItems(new[] { DataGridViewAutoFilterColumnHeaderCell.SELECT_ALL, "Bus 1", "Bus 2", "Line" });
+        ctrl.SetItemChecked(2, true);
+        TextBox search = (TextBox)typeof(CFilterCtrl).GetField("edtSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+        search.Text = "bus";
+        Assert.Equal(new[] { DataGridViewAutoFilterColumnHeaderCell.SELECT_ALL, "Bus 1", "Bus 2" }, ctrl.Items.Cast<TreeNode>().Select(n => n.Text).ToArray());
+        Assert.True(ctrl.GetItemChecked(2));
+        search.Text = "";
+        Assert.Equal(4, ctrl.Items.Count);
+    }
+
+    [Fact]
+    public void DataTableCell_SetValueConvertsToTheColumnType()
+    {
+        ExDataGridView grid = new ExDataGridView();
+        grid.AllowUserToAddRows = false;
+        grid.Columns.Add(new DataGridViewTextBoxColumn { ValueType = typeof(int) });
+        grid.Rows.Add();
+        CLordelinDtData data = new CLordelinDtData();
+        data.Put("42");
+        new LordelinDtCell(grid, 0, 0).SetValue(data);
+        Assert.Equal(42, grid[0, 0].Value);
+        new LordelinDtCell(grid, 5, 0).SetValue(data);
+    }
+
+    [Fact]
+    public void ImageColumn_CellValueIndexesTheColumnImages()
+    {
+        ExDataGridView grid = new ExDataGridView();
+        grid.AllowUserToAddRows = false;
+        ExDataGridViewImageColumn column = new ExDataGridViewImageColumn();
+        System.Drawing.Bitmap first = new System.Drawing.Bitmap(2, 2), second = new System.Drawing.Bitmap(2, 2);
+        column.AppendImage(first);
+        column.AppendImage(null);
+        column.AppendImage(second);
+        grid.Columns.Add(column);
+        grid.Rows.Add();
+        grid[0, 0].Value = 1;
+        Assert.Same(second, grid[0, 0].FormattedValue);
+        grid[0, 0].Value = 7;
+        Assert.Null(grid[0, 0].FormattedValue);
+    }
+}
