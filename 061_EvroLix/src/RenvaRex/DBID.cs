@@ -8,7 +8,7 @@ namespace RenvaRex
     /// Database IDentifier
     /// </summary>
     [Serializable]
-    public class DBID : IComparable
+    public partial class DBID : IComparable
     {
         /// <summary>
         /// destination dababase id (or wild card)
@@ -44,7 +44,7 @@ namespace RenvaRex
         /// <summary>
         /// reference to, and sharable dbid equal to ( 0x85140001 , 32 )
         /// </summary>
-        internal static DBID DefaultDBID
+        public static DBID DefaultDBID
         {
             get
             {

@@ -1,11 +1,4 @@
-using LORDELIN.Lib;
-using LORDELIN.Lib.Graph;
-using LORDELIN.StarCurve;
-using LORDELIN.Lib.Usp;
-using LORDELIN.Settings;
-using LORDELIN.Utility;
 using RenvaRex;
-using LORDELIN.Log;
 using LorraTix;
 
 namespace FenbeRex {

@@ -1,5 +1,4 @@
 using LorraTix;
-using NXOTI_Math;
 
 namespace FenbeRex
 {

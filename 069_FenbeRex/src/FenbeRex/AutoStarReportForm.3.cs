@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

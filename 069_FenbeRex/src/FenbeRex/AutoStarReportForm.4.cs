@@ -1,5 +1,6 @@
 #region Using_Directives
 
+using RenvaRex;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

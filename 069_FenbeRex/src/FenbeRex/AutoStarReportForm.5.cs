@@ -1,5 +1,6 @@
 namespace FenbeRex
 {
+using RenvaRex;
     using LorraTix;
     using Syncfusion.Grouping;
     using Syncfusion.Windows.Forms;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Drawing;
 
 namespace FenbeRex
 {

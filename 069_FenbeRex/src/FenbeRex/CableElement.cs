@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Drawing;
 using System.Collections;
 using System.Xml;
@@ -20,7 +21,7 @@ namespace FenbeRex
             CableConductorCount = 1;
             PhaseConductorCount = 1;
             SizeText = string.Empty;
-            BusRef = new LorraTix.DBID();
+            BusRef = new RenvaRex.DBID();
             UnitsText = "";
             ExtraText = string.Empty;
             ConfiguredKvStore = LorraTix.CGraphElement.UnknownValue;
@@ -306,7 +307,7 @@ namespace FenbeRex
         } // FaultType
 
         // Calculate the kV to plot the curve
-        internal override float GetPlotkV( out LorraTix.DBID BusDbid )
+        internal override float GetPlotkV( out RenvaRex.DBID BusDbid )
         {
             float fkV = -1.0f;
 
@@ -512,7 +513,7 @@ namespace FenbeRex
         }
 
         // Determines whether or not this element will be deleted when the other will
-        internal override bool IsAssociatedWith( LorraTix.DBID dbid )
+        internal override bool IsAssociatedWith( RenvaRex.DBID dbid )
         {
             // Matching BusRef as well ties the curve to its key bus.
             return base.IsAssociatedWith( dbid ) || dbid.Equals( this.BusRef );
@@ -531,12 +532,12 @@ namespace FenbeRex
             // Owner must not be null. The minimum starts at float.MaxValue and stays there when
             // the bus lookup returns null or an empty array.
             this.MinimumBusVoltage = float.MaxValue;
-            LorraTix.DBID[] KeyBusDbids = this.Owner.ape.GetBusDBIDs( this.DBID );
+            RenvaRex.DBID[] KeyBusDbids = this.Owner.ape.GetBusDBIDs( this.DBID );
             if ( KeyBusDbids != null )
             {
                 for ( int i = 0 ; i < KeyBusDbids.Length ; i++ )
                 {
-                    if ( LorraTix.DBID.d == KeyBusDbids[ i ].gid )
+                    if ( RenvaRex.DBID.d == KeyBusDbids[ i ].gid )
                     {   // We'll need to convert V to kV
                         // Buses with gid DBID.d carry their value in volts; dividing by 1000 gives
                         // kV, so 480 V becomes 0.48 kV.
@@ -691,11 +692,11 @@ namespace FenbeRex
         #region Elm Accessors
 
         // Function to make Properties easier to serialize
-        public LorraTix.DBID GetDbid()
+        public RenvaRex.DBID GetDbid()
         {
             return BusRef;
         }
-        public void SetDbid( LorraTix.DBID ja )
+        public void SetDbid( RenvaRex.DBID ja )
         {
             // Copies into the existing BusRef rather than replacing the reference.
             this.BusRef.Copy( ja );
@@ -1114,7 +1115,7 @@ namespace FenbeRex
         // Type of insulator
         protected LorraTix.InsulatorTypeEnum InsulatorKind;
         // System bus which determines the voltage at which the fault curve is plotted
-        protected LorraTix.DBID BusRef;
+        protected RenvaRex.DBID BusRef;
         // Units standard used to interpret the size
         protected LorraTix.UnitsStandardEnum UnitsStandardValue;
         // Units displayed with element, one from AWG, kcmil, mm²

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Drawing;
-using RenvaRex64;
 using LorraTix;
 
 #pragma warning disable 168

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using LorraTix;

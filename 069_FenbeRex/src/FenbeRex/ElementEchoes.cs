@@ -1,12 +1,6 @@
 using System.Drawing;
-using LORDELIN.Lib;
-using LORDELIN.Lib.Graph;
-using LORDELIN.Lib.Usp;
-using LORDELIN.StarCurve;
 using LorraTix;
-using LORDELIN.Utility;
 using RenvaRex;
-using LORDELIN.Log;
 
 namespace FenbeRex {
 	public class MinimumCurrentCurve : AdjustableTripUnit {

@@ -1,3 +1,4 @@
+using RenvaRex;
 using Syncfusion.GridHelperClasses;
 
 namespace FenbeRex
@@ -8,7 +9,7 @@ namespace FenbeRex
 
 		public string FaultLabel;
 
-        public LorraTix.DBID FaultBusId;
+        public RenvaRex.DBID FaultBusId;
 
         public int StartTap;
 

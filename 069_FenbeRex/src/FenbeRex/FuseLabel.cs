@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using RenvaRex;
 using RenvaRex.LordelinCore;
 using RenvaRex.Sheridan;
-using OTIDBUtil;
 using BrivoLor;
 using BrivoLor.Database.Model;
 

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 
 namespace FenbeRex
@@ -16,7 +17,7 @@ namespace FenbeRex
         string GetDecimalStr();
         void LogMessage(string Message);
         string GetAlneBexFolder();
-        LorraTix.DBID GetDBID(string ElementName);
+        RenvaRex.DBID GetDBID(string ElementName);
         /// <summary>
         /// Returns false when the tag yields no value; check it before using ReturnValue.
         /// </summary>

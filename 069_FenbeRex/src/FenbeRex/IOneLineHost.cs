@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Drawing;
 
 namespace FenbeRex
@@ -47,8 +48,8 @@ namespace FenbeRex
         bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit);
         bool CheckProjectLibrary();
         bool NotifyPropertyChanges(string XMLCommand);
-        void DisplayPropertyEditor(LorraTix.DBID dbid, string EditPath);
-        void Select(LorraTix.DBID dbid, bool state);
+        void DisplayPropertyEditor(RenvaRex.DBID dbid, string EditPath);
+        void Select(RenvaRex.DBID dbid, bool state);
         float GetSystemFrequency();
         /// <summary>
         /// The Get...Value lookups return false when nothing is found; the out value is only
@@ -58,19 +59,19 @@ namespace FenbeRex
         bool GetAppDefaultValue(string TagName, out string ReturnValue);
         bool GetProjectLocalValue(string TagName, IProjectNode Owner, out string ReturnValue);
         bool GetProjectValue(string TagName, IProjectNode Owner, out string ReturnValue);
-        bool GetDBValue(LorraTix.DBID id, string TagName, IProjectNode Owner, out string ReturnValue);
+        bool GetDBValue(RenvaRex.DBID id, string TagName, IProjectNode Owner, out string ReturnValue);
         /// <summary>
         /// Pairs with GetDBValue but writes the value as a string.
         /// </summary>
-        bool SetDBValue(LorraTix.DBID id, string TagName, string NewValue);
-        float GetBasekV(LorraTix.DBID dbid);
-        float GetNominalkV(LorraTix.DBID dbid);
-        float GetBusSCkV(LorraTix.DBID dbid);
-        float GetBusMinSCkV(LorraTix.DBID dbid);
+        bool SetDBValue(RenvaRex.DBID id, string TagName, string NewValue);
+        float GetBasekV(RenvaRex.DBID dbid);
+        float GetNominalkV(RenvaRex.DBID dbid);
+        float GetBusSCkV(RenvaRex.DBID dbid);
+        float GetBusMinSCkV(RenvaRex.DBID dbid);
         /// <summary>
         /// Returns an int sign for the short-circuit current of the element.
         /// </summary>
-        int SCCurrentSign(LorraTix.DBID dbid);
+        int SCCurrentSign(RenvaRex.DBID dbid);
         /// <summary>
         /// Printing and screen may use different scale factors.
         /// </summary>
@@ -79,21 +80,21 @@ namespace FenbeRex
         string GetPresentationName();
         string GetProjectPath();
         void CancelFunction(string FunctionName);
-        void RemoveElement(LorraTix.DBID dbid);
+        void RemoveElement(RenvaRex.DBID dbid);
         void Reload();
         int OnContentsResized(Rectangle NewRectangle);
         /// <summary>
         /// The int result reports whether or how the two devices connect.
         /// </summary>
-        int DevicesConnect(LorraTix.DBID dbid1, LorraTix.DBID dbid2);
-        void Log(string Message, LorraTix.DBID dbid, int nLevel);
-        void LogInCategory(string Message, LorraTix.DBID dbid, int nLevel, int nCategory);
-        void RemoveLogCategoryEntries(LorraTix.DBID dbid, int nCategory);
+        int DevicesConnect(RenvaRex.DBID dbid1, RenvaRex.DBID dbid2);
+        void Log(string Message, RenvaRex.DBID dbid, int nLevel);
+        void LogInCategory(string Message, RenvaRex.DBID dbid, int nLevel, int nCategory);
+        void RemoveLogCategoryEntries(RenvaRex.DBID dbid, int nCategory);
         /// <summary>
         /// Returns a status code and fills dbid by ref, unlike the IAppHost overload that returns
         /// the id.
         /// </summary>
-        int GetDBID(string Name, ref LorraTix.DBID dbid);
+        int GetDBID(string Name, ref RenvaRex.DBID dbid);
         string GetSTARName();
         void SetSTARName(string Name);
         int GetGID(string PDEName, ref uint gid);
@@ -110,35 +111,35 @@ namespace FenbeRex
         /// </summary>
         int GetSequenceFaultData(out string OutputName, out FaultStudy StudyData);
         int GetSequenceAutoShiftData(string TripName, out float Current, out float BasekV);
-        void GetOLRLoad(LorraTix.DBID CTDBID, ref LorraTix.DBID LoadDBID);
-        float GetFLA(LorraTix.DBID LoadDBID);
+        void GetOLRLoad(RenvaRex.DBID CTDBID, ref RenvaRex.DBID LoadDBID);
+        float GetFLA(RenvaRex.DBID LoadDBID);
         int RemoveUserCurve(string Category, string CurveName);
         /// <summary>
         /// PinNo selects which terminal's bus is wanted.
         /// </summary>
-        int GetElementBusDBID(LorraTix.DBID elementDbid, int PinNo, ref LorraTix.DBID busDbid);
-        LorraTix.DBID[] GetBusDBIDs(LorraTix.DBID elementDbid);
-        string[] GetElementName(LorraTix.DBID[] elementsDbids);
-        string GetElementName(LorraTix.DBID elementsDbid);
+        int GetElementBusDBID(RenvaRex.DBID elementDbid, int PinNo, ref RenvaRex.DBID busDbid);
+        RenvaRex.DBID[] GetBusDBIDs(RenvaRex.DBID elementDbid);
+        string[] GetElementName(RenvaRex.DBID[] elementsDbids);
+        string GetElementName(RenvaRex.DBID elementsDbid);
         bool IsAnyPropertyEditorOpen();
-        LorraTix.DBID GetCurrentDBID(LorraTix.DBID ElementsDbid);
-        bool IsSinglePhase(LorraTix.DBID Dbid);
-        bool IsStatusClosed(LorraTix.DBID Dbid);
-        bool IsInService(LorraTix.DBID Dbid);
-        int AddGraphElement(LorraTix.DBID NewDBID);
-        float GetOperatingTime(LorraTix.DBID CBDBID, float SystemFrequency, int Action);
-        int GetPhaseType(LorraTix.DBID Dbid);
+        RenvaRex.DBID GetCurrentDBID(RenvaRex.DBID ElementsDbid);
+        bool IsSinglePhase(RenvaRex.DBID Dbid);
+        bool IsStatusClosed(RenvaRex.DBID Dbid);
+        bool IsInService(RenvaRex.DBID Dbid);
+        int AddGraphElement(RenvaRex.DBID NewDBID);
+        float GetOperatingTime(RenvaRex.DBID CBDBID, float SystemFrequency, int Action);
+        int GetPhaseType(RenvaRex.DBID Dbid);
         void UpdateShockPdName(LorraTix.CCableShockArrow GraphElement);
         /// <summary>
         /// Grnd and ThreeI0 come back through ref next to the returned current.
         /// </summary>
-        float GetThroughFaultCurrent(LorraTix.DBID UpstreamDeviceId, LorraTix.DBID FaultDeviceId, ref float Grnd, ref float ThreeI0);
-        float GetReferencekV(LorraTix.DBID UpstreamDeviceId, LorraTix.DBID FaultDeviceId, LorraTix.CoordinationFaultEnum CoordinationType);
+        float GetThroughFaultCurrent(RenvaRex.DBID UpstreamDeviceId, RenvaRex.DBID FaultDeviceId, ref float Grnd, ref float ThreeI0);
+        float GetReferencekV(RenvaRex.DBID UpstreamDeviceId, RenvaRex.DBID FaultDeviceId, LorraTix.CoordinationFaultEnum CoordinationType);
         /// <summary>
         /// Overload taking a device and pin instead of an upstream and a faulted device.
         /// </summary>
-        float GetThroughFaultCurrent(LorraTix.DBID DeviceId, int PinOrd, ref float Grnd, ref float ThreeI0);
-        float GetReferencekV(LorraTix.DBID DeviceId, int PinOrd);
+        float GetThroughFaultCurrent(RenvaRex.DBID DeviceId, int PinOrd, ref float Grnd, ref float ThreeI0);
+        float GetReferencekV(RenvaRex.DBID DeviceId, int PinOrd);
         bool IncrementProgressBar();
         /// <summary>
         /// Set the range before calling IncrementProgressBar.
@@ -147,7 +148,7 @@ namespace FenbeRex
         /// <summary>
         /// Every device field is passed by ref and may be updated by the host.
         /// </summary>
-        void UpdateSelectedDeviceParameter(LorraTix.DBID theElementDBID, ref string devID, ref float devFLA, ref float devLRC, ref float devSF, ref LorraTix.DBID devDBID);
+        void UpdateSelectedDeviceParameter(RenvaRex.DBID theElementDBID, ref string devID, ref float devFLA, ref float devLRC, ref float devSF, ref RenvaRex.DBID devDBID);
         void UpdateIBaseAmps(LorraTix.CUniversalRelay relay, float deviceFLA);
     }
 }

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Collections;
 using System.Drawing;
 
@@ -11,11 +12,11 @@ namespace FenbeRex
         /// <summary>
         /// Both lists are passed by ref, so the provider fills or replaces them for the caller.
         /// </summary>
-        void GetRelayPlotData(LorraTix.DBID relayDbid, string element, ref ArrayList points, ref ArrayList points2);
+        void GetRelayPlotData(RenvaRex.DBID relayDbid, string element, ref ArrayList points, ref ArrayList points2);
         /// <summary>
         /// Percent is the fault position along the branch, given with a fault resistance.
         /// </summary>
-        void SetSlidingFaultInfo(LorraTix.DBID branchDbid, int percent, float faultResistance);
-        PointF GetBranchImpedance(LorraTix.DBID branchDbid);
+        void SetSlidingFaultInfo(RenvaRex.DBID branchDbid, int percent, float faultResistance);
+        PointF GetBranchImpedance(RenvaRex.DBID branchDbid);
     }
 }

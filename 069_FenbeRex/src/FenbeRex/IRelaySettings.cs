@@ -7,7 +7,7 @@ namespace FenbeRex
     public interface IRelaySettings
     {
         bool ContinuousSelection { get; }
-        LorraTix.DBID CTDBID { get; }
+        RenvaRex.DBID CTDBID { get; }
         float Delay { get; set; }
         string ID { get; }
         float Instantaneous { get; set; }

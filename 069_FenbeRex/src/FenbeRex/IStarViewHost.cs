@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 
@@ -9,16 +10,16 @@ namespace FenbeRex
     public interface IStarViewHost
     {
         void Closing();
-        void CreateStarView(List<LorraTix.DBID> Elements, bool KeepOpen);
+        void CreateStarView(List<RenvaRex.DBID> Elements, bool KeepOpen);
         /// <summary>
         /// Handle is the window the elements are added to.
         /// </summary>
-        void AppendToStarView(List<LorraTix.DBID> Elements, IntPtr Handle);
+        void AppendToStarView(List<RenvaRex.DBID> Elements, IntPtr Handle);
         /// <summary>
         /// Deselected elements are passed along with the zone to highlight.
         /// </summary>
-        void HighlightZone(List<LorraTix.DBID> ZoneDbids, List<LorraTix.DBID> DeselectedElements, bool OpenView);
-        void HighlightElement(LorraTix.DBID Dbid);
+        void HighlightZone(List<RenvaRex.DBID> ZoneDbids, List<RenvaRex.DBID> DeselectedElements, bool OpenView);
+        void HighlightElement(RenvaRex.DBID Dbid);
         void Evaluate(LorraTix.AutoStarPath Path);
         void ResultsViewerClosing();
         bool AnalysisResultsValid();

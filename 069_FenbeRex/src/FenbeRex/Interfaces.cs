@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Drawing;
 using LorraTix;
 
@@ -60,7 +61,7 @@ namespace FenbeRex
         /// <summary>
         /// Sets the baseDBID value. This is used by Integration and AutoStar
         /// </summary>
-       LorraTix.DBID DBID { get; set; }
+       RenvaRex.DBID DBID { get; set; }
 
 
 

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Windows.Forms;
 using Syncfusion.GridHelperClasses;
 
@@ -16,7 +17,7 @@ namespace FenbeRex
         /// </summary>
         public int State;
 
-        public LorraTix.DBID RelayDbId;
+        public RenvaRex.DBID RelayDbId;
 
         public float MinValue;
 

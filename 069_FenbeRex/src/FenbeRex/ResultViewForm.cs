@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections;
 using System.Drawing;
@@ -205,7 +206,7 @@ namespace FenbeRex
                         new System.Data.DataColumn("ElementColumn", typeof(string)), 
                         new System.Data.DataColumn("StateColumn", typeof(int)), 
                         new System.Data.DataColumn("PlotColumn", typeof(bool)), 
-                        new System.Data.DataColumn("DBID", typeof(LorraTix.DBID)) };
+                        new System.Data.DataColumn("DBID", typeof(RenvaRex.DBID)) };
 
                     table.Columns.AddRange(cols);
 
@@ -268,13 +269,13 @@ namespace FenbeRex
         /// Walks ids in path order, chaining branch impedances end to end so each branch starts
         /// where the previous one ended; a bus between branches restarts the sum from zero.
         /// </summary>
-        public void LinkGraphElements(System.Collections.Generic.List<LorraTix.DBID> dbids)
+        public void LinkGraphElements(System.Collections.Generic.List<RenvaRex.DBID> dbids)
         {
             System.Drawing.SizeF sizeF = System.Drawing.SizeF.Empty;
             IBranchElement previousBranch = null;
             LorraTix.CBus bus = null;
 
-            foreach (LorraTix.DBID dbid in dbids)
+            foreach (RenvaRex.DBID dbid in dbids)
             {
                 LorraTix.CGraphElement cge = m_graph.FindElement(dbid);
 
@@ -331,7 +332,7 @@ namespace FenbeRex
 
                 // Both this lookup and the one below compare DBID by reference, so the record must
                 // hold the same DBID instance that was stored in the table.
-                LorraTix.DBID relayDBID = (LorraTix.DBID)e.Record.GetValue("DBID");
+                RenvaRex.DBID relayDBID = (RenvaRex.DBID)e.Record.GetValue("DBID");
                 
                 // If no record matches, the label stays empty.
                 foreach (RelayRecord item in m_relayRecords)
@@ -354,7 +355,7 @@ namespace FenbeRex
         /// when plotting and the relay reports it lacks data for this label. Ids with no relay in
         /// the graph are ignored.
         /// </summary>
-        public void SetRelayPlot(LorraTix.DBID dbid, string label, bool plot)
+        public void SetRelayPlot(RenvaRex.DBID dbid, string label, bool plot)
         {
             LorraTix.CUniversalRelay relay = m_graph.FindElement(dbid) as LorraTix.CUniversalRelay;
             if (relay != null)

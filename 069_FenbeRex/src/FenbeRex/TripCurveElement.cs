@@ -1,5 +1,6 @@
 namespace FenbeRex
 {
+using RenvaRex;
     using System;
     using LorraTix;
     using System.Collections;

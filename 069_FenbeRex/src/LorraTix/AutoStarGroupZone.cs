@@ -1,7 +1,7 @@
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using LORDELINUtility64;
 using FenbeRex;
 using System.Windows.Forms;
 using System.Collections;

@@ -1,11 +1,10 @@
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using LORDELIN;
 using LorraTix;
 using FenbeRex;
 using System.Windows.Forms;
-using LorraTixRuleEditor;
 
 namespace LorraTix
 {

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Text;
 using System.Collections;
@@ -24,14 +25,10 @@ using Syncfusion.Windows.Forms.Tools;
 using Grouping = Syncfusion.Grouping;
 using System.Data.SqlServerCe;
 
-using LORDELIN.Analysis.Common;
-using OTIDBUtil;
 
 namespace LorraTix
 {
-	public enum AxisTicStyleEnum { Inside, Outside };
 
-	public enum AxisMinorTicDisplayEnum { None, Standard, All };
 
 	[Serializable]
 	public partial class CAxisProperties : CComponentProperties

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 

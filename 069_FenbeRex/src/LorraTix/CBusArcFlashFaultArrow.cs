@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using NXOTI_Math;
 using FenbeRex;
 
 namespace LorraTix

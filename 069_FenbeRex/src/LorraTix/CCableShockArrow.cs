@@ -1,3 +1,4 @@
+using RenvaRex;
 using System.Drawing;
 using FenbeRex;
 

@@ -1,4 +1,3 @@
-using LORDELINRuleMgr;
 using FenbeRex;
 
 namespace LorraTix

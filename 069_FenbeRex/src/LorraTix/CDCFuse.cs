@@ -7,7 +7,6 @@ using RenvaRex;
 using RenvaRex.LordelinCore;
 using RenvaRex.ConvertedCPP.StdLib;
 using RenvaRex.Sheridan;
-using OTIDBUtil;
 using BrivoLor;
 using BrivoLor.Database.Model;
 

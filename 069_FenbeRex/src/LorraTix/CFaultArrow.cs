@@ -1,10 +1,10 @@
+using RenvaRex;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Data.SqlServerCe;
-using NXOTI_Math;
 using FenbeRex;
 
 namespace LorraTix

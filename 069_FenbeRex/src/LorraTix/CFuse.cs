@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -7,7 +8,6 @@ namespace LorraTix
 	using System.Globalization;
 	using System.Xml;
 	using FenbeRex;
-	using LORDELINNumerics;
 	using Syncfusion.Windows.Forms.Grid;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using FenbeRexComponents;
 using RenvaRex;
 
 namespace LorraTix

@@ -1,6 +1,7 @@
 //-----------------------------------------------------------------------------
 // CGraphElement.cs : Base class for elements displayed on a graph.
 //-----------------------------------------------------------------------------
+using RenvaRex;
 using System;
 using System.ComponentModel;
 using System.Collections;

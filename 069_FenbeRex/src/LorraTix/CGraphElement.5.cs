@@ -3,6 +3,7 @@
 //!The main graph display wrapper. Class for every graph element
 //
 ////////////////////////////////////////////////////////////////////////
+using RenvaRex;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -19,12 +19,9 @@ using Syncfusion.Windows.Forms.Tools;
 using Grouping = Syncfusion.Grouping;
 using System.Data.SqlServerCe;
 
-using LORDELIN.Analysis.Common;
-using OTIDBUtil;
 
 namespace LorraTix
 {
-	public enum LORDELINLineStyleEnum { Solid, Dash, Dot, DashDot };
 
 	[Serializable]
 	public class CGridProperties: CComponentProperties

@@ -8,7 +8,6 @@ namespace LorraTix
 	//-----------------------------------------------------------------------
 	// CLegendProperties class
 	//-----------------------------------------------------------------------
-	public enum TitleTypeEnum {None, Project, User, Company, Engineer, Bus, BusID, PF, Device, DeviceID, Section, Contract, FCType, Faulted, Fuse, Location, Panel, UpDev, Case, Config, Fault, Feeder, Generation, Load, Phase, Relay, Interlock, Switching, Temperature, Rating, Continuous, Cyclic, Emergency, LTE, STE, Grounding, Electrode, Soil, Tower, Manufacturer, Logo, Graph, Comment, Textbox, OpenTypeText, OLE, Cell, Impedance, Remark1, Remark2, FaultBus, STARName, STARVersion}
 
 	[Serializable]
 		public class CLegendProperties : CComponentProperties

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Drawing.Drawing2D;
 using System.Text;

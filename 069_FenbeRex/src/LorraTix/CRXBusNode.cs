@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using BrivoLor;
-using NXOTI_Math;
 using FenbeRex;
 
 namespace LorraTix

@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
     using LorraTix;
     using FenbeRex;
     using System;

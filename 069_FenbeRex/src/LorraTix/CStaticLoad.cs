@@ -1,3 +1,4 @@
+using RenvaRex;
 using FenbeRex;
 using BrivoLor;
 using System;

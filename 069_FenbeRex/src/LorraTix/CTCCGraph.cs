@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.IO;
 using System.Text;
@@ -9,12 +10,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-using AlneBexTools;
-using LORDELINStarUtilities;
 
-using FenbeRexTools;
 
-using ETAPDataMgmtNS;
 
 using FenbeRex;
 

@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
     using FenbeRex;
     using System;
     using System.Collections;

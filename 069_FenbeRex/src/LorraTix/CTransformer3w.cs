@@ -1,6 +1,7 @@
 namespace LorraTix
 {
     #region namespace refs
+using RenvaRex;
     using System;
     using System.Collections;
     using System.Drawing;

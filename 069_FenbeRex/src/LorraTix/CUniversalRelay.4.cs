@@ -1,5 +1,6 @@
 #region Using Directives
 
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 

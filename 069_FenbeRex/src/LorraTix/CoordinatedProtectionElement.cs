@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Design;
 using GridProperties;
 using LorraTix;
-using ProtectionSvcDataModel;
 using RenvaRex;
 namespace LorraTix
 {

@@ -1,7 +1,7 @@
+using RenvaRex;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using RenvaRex64;
 using WinForms = System.Windows.Forms;
 using Collections = System.Collections;
 

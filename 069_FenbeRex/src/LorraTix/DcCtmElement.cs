@@ -1,13 +1,6 @@
-using LORDELIN.Lib;
-using LORDELIN.Lib.Graph;
-using LORDELIN.StarCurve;
-using LORDELIN.Lib.Usp;
-using LORDELIN.DataAccessComponent;
 using System.Data.SqlServerCe;
-using LORDELIN.Utility;
 using RenvaRex;
 using AlneBex;
-using LORDELIN.Log;
 
 namespace LorraTix {
 	public class DcCtmElement : ThermalMagneticTripElement {

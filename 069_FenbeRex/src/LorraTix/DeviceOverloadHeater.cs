@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

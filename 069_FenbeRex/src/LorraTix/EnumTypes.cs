@@ -957,7 +957,8 @@ namespace LorraTix
     public enum TitleTypeEnum
     {
         Text,
-        Logo
+        Logo,
+        Generic
     }
 
     [Serializable]

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 
 using FenbeRex;
-using LORDELINInterface;
 
 namespace LorraTix
 {

@@ -1,8 +1,6 @@
 using System.Drawing;
 
 using FenbeRex;
-using LORDELIN.Shared;
-using LORDELINInterface;
 
 namespace LorraTix
 {

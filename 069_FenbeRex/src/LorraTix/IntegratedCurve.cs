@@ -1,12 +1,11 @@
+using RenvaRex;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using LORDELIN.Shared;
 using FenbeRex;
-using LORDELINInterface;
 
 namespace LorraTix
 {

@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Model;
 using System.Drawing;
-using ValvaDex;
 using FenbeRex;
 
 namespace LorraTix

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 using System.Text;
 using LorraTix;
-using Utilities;
 
 namespace LorraTix
 {

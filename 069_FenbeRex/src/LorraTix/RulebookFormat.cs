@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Syncfusion.Collections;
 
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;

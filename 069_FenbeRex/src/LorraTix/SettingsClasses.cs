@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections;
 using System.Xml.Serialization;
@@ -6,8 +7,6 @@ using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using LorraTix;
 using BrivoLor;
-using Syncfusion.Grid.Grouping.Windows;
-using Syncfusion.Grid.Windows;
 using Syncfusion.GridHelperClasses.Windows;
 using System.Globalization;
 using System.Data;
@@ -220,7 +219,7 @@ namespace FenbeRex
                 {
                     OwnerCallbacks.Log(
                         E.Message,
-                        LorraTix.DBID.DefaultDBID,
+                        RenvaRex.DBID.DefaultDBID,
                         0);
                     MessageBox.Show(
                         string.Format(
@@ -368,7 +367,7 @@ namespace FenbeRex
             {
                 OwnerCallbacks.Log(
                     E.Message,
-                    LorraTix.DBID.DefaultDBID,
+                    RenvaRex.DBID.DefaultDBID,
                     0);
                 return false;
             }
@@ -468,7 +467,7 @@ namespace FenbeRex
                                             "LordelinGr_Duplicate_entries_for_column_0_on_1"),
                                             L_Prop.ColName,
                                             L_Device.ID),
-                                        LorraTix.DBID.DefaultDBID,
+                                        RenvaRex.DBID.DefaultDBID,
                                         0);
                                 }
                             }
@@ -676,7 +675,7 @@ namespace FenbeRex
                 {
                     OwnerCallbacks.Log(
                         E.Message,
-                        LorraTix.DBID.DefaultDBID,
+                        RenvaRex.DBID.DefaultDBID,
                         0);
                     return;
                 }
@@ -754,7 +753,7 @@ namespace FenbeRex
                                 {
                                     OwnerCallbacks.Log(
                                         E.Message,
-                                        LorraTix.DBID.DefaultDBID,
+                                        RenvaRex.DBID.DefaultDBID,
                                         0);
                                 }
                             }
@@ -768,7 +767,7 @@ namespace FenbeRex
                             {
                                 OwnerCallbacks.Log(
                                     E.Message,
-                                    LorraTix.DBID.DefaultDBID,
+                                    RenvaRex.DBID.DefaultDBID,
                                     0);
                             }
 
@@ -910,7 +909,7 @@ namespace FenbeRex
                     {
                         OwnerCallbacks.Log(
                                 E.Message,
-                                LorraTix.DBID.DefaultDBID,
+                                RenvaRex.DBID.DefaultDBID,
                                 0);
                     }
 
@@ -935,7 +934,7 @@ namespace FenbeRex
             {
                 OwnerCallbacks.Log(
                     E.Message,
-                    LorraTix.DBID.DefaultDBID,
+                    RenvaRex.DBID.DefaultDBID,
                     0);
             }
 

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -556,7 +557,7 @@ namespace LorraTix
             // The X and Y axes always share the same tick style. SelectedItem must not be null, or
             // ToString throws.
             m_Properties.m_YAxisProps.m_TicStyle = m_Properties.m_XAxisProps.m_TicStyle =
-                (AxisTicStyleEnum)FenbeRex.AxisTypeConverters.TicStyleConverter().ConvertFrom(majorTicStyleCombo.SelectedItem.ToString());
+                (AxisTicStyleEnum)FenbeRex.AxisTypeConverters.TicStyleConverter.ConvertFrom(majorTicStyleCombo.SelectedItem.ToString());
             m_Properties.m_XAxisProps.MinorTicDisplayString = FenbeRex.MinorTicFormatter.Format(majorTicDisplayCombo.Text);
             m_Properties.m_YAxisProps.MinorTicDisplayString = FenbeRex.MinorTicFormatter.Format(majorTicDisplayCombo.Text);
 
@@ -798,7 +799,7 @@ namespace LorraTix
         private void ValidateMinorTicDisplay(object sender, System.ComponentModel.CancelEventArgs e)
         {
             FenbeRex.AxisTypeConverters.InitializeConverters();
-            System.ComponentModel.TypeConverter Tc = FenbeRex.AxisTypeConverters.MinorTicDisplayConverter();
+            System.ComponentModel.TypeConverter Tc = FenbeRex.AxisTypeConverters.MinorTicDisplayConverter;
             if (majorTicDisplayCombo.Text.CompareTo(Tc.ConvertTo(AxisMinorTicDisplayEnum.All, typeof(string))) != 0 &&
                 majorTicDisplayCombo.Text.CompareTo(Tc.ConvertTo(AxisMinorTicDisplayEnum.None, typeof(string))) != 0 &&
                 majorTicDisplayCombo.Text.CompareTo(Tc.ConvertTo(AxisMinorTicDisplayEnum.Standard, typeof(string))) != 0)

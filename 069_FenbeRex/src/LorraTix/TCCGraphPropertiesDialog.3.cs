@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
   using System;
   using System.Collections;
   using System.Drawing;

@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
   using System;
   using System.Collections;
   using System.ComponentModel;
@@ -16,7 +17,6 @@ namespace LorraTix
   using Syncfusion.Windows.Forms.Grid;
   using Syncfusion.Windows.Forms.Grid.Grouping;
   using Syncfusion.Windows.Forms.Tools;
-  using Syncfusion.Drawing;
   using FenbeRex;
 
   /// <summary>

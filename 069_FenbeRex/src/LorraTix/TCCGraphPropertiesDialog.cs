@@ -732,14 +732,14 @@ namespace LorraTix
 			this.fineScaleCombo.Items.AddRange(TCCGraphPropertiesDialog.FineScaleValues);
 			this.zoneCombo.Items.AddRange(TCCGraphPropertiesDialog.CoarseZoneValues);
 			FenbeRex.AxisTypeConverters.InitializeConverters();
-			TypeConverter typeConverter = FenbeRex.AxisTypeConverters.MinorTicDisplayConverter();
+			TypeConverter typeConverter = FenbeRex.AxisTypeConverters.MinorTicDisplayConverter;
 			this.majorTicDisplayCombo.Items.AddRange(new object[]
 			{
 				typeConverter.ConvertTo(AxisMinorTicDisplayEnum.All, typeof(string)),
 				typeConverter.ConvertTo(AxisMinorTicDisplayEnum.None, typeof(string)),
 				typeConverter.ConvertTo(AxisMinorTicDisplayEnum.Standard, typeof(string))
 			});
-			typeConverter = FenbeRex.AxisTypeConverters.TicStyleConverter();
+			typeConverter = FenbeRex.AxisTypeConverters.TicStyleConverter;
 			this.majorTicStyleCombo.Items.AddRange(new object[]
 			{
 				typeConverter.ConvertTo(AxisTicStyleEnum.Cross, typeof(string)),

@@ -10,7 +10,6 @@ using LorraTix.IO;
 
 using FenbeRex;
 
-using otii;
 
 namespace LorraTix
 {

@@ -6,8 +6,6 @@ using System.Xml.Serialization;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Grouping;
-using LORDELINBusiness.OPP;
-using ElementCalculator;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing;

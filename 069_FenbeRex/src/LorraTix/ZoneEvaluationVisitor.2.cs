@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

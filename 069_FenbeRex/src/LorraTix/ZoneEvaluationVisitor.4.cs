@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -5,10 +6,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using OTI.OtiIdAll;
-using OTI.OtiLinkComma;
-using OTI.OtiUnitConvert;
-using OTI.SyncLib;
 using DBIdSet = OTI.OtiDBIDList.DBIDSet;
 using ProtectionResult = FenbeRex.ProtectionResult;
 using RuleResultStatus = BrivoLor.RuleResultStatus;

@@ -1,3 +1,4 @@
+using RenvaRex;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using FenbeRex;
-using BrivoLorLib;
 using FenbeRex.Cabling;
 
 namespace LorraTix

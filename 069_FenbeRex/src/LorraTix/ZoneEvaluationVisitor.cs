@@ -1,11 +1,9 @@
+using RenvaRex;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using LorraTix;
-using LORDELINMath.DamageCurves;
-using LORDELINMath.TccSupport;
 using FenbeRex;
-using FenbeRexGraphItems;
 using BrivoLor.ConfigManager;
 using BrivoLor;
 
