@@ -1,5 +1,4 @@
 using RenvaRex;
-using Syncfusion.GridHelperClasses;
 
 namespace FenbeRex
 {

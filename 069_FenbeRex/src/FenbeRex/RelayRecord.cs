@@ -1,6 +1,5 @@
 using RenvaRex;
 using System.Windows.Forms;
-using Syncfusion.GridHelperClasses;
 
 namespace FenbeRex
 {

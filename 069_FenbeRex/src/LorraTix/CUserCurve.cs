@@ -1,7 +1,6 @@
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Grouping;
-using Syncfusion.GridHelperClasses;
 using Syncfusion.Windows.Forms.Tools;
 using System;
 using System.Drawing;

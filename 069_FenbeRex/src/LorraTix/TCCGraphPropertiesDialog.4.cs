@@ -12,7 +12,6 @@ using RenvaRex;
   using System.Resources;
   using System.Windows.Forms;
   using System.Xml.Serialization;
-  using Syncfusion.GridHelperClasses;
   using Syncfusion.Grouping;
   using Syncfusion.Windows.Forms.Grid;
   using Syncfusion.Windows.Forms.Grid.Grouping;
