@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Windows.Forms;
-using Syncfusion.Diagram;
-using Syncfusion.Windows.Forms.Diagram;
 
 namespace DalbeVia
 {

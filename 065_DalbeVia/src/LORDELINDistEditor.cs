@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.Diagram;
-using Syncfusion.Diagram;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Shared;
 using MelraTo;
 using System.Linq;
 
