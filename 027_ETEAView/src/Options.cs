@@ -95,7 +95,7 @@ namespace ETEAView {
     /// A node whose leaves are all unchecked is listed by its own key only; otherwise its children
     /// are examined. A top-level call (empty prefix) clears the filter first.
     /// </summary>
-    internal static void UpdateFilterCollection(StringCollection filter, string prefix, TreeNodeAdvCollection nodes) {
+    public static void UpdateFilterCollection(StringCollection filter, string prefix, TreeNodeAdvCollection nodes) {
       if (0 == prefix.Length) {
         filter.Clear();
       }
