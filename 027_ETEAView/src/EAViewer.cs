@@ -580,6 +580,8 @@ namespace ETEAView {
       this.gridControl1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridControl1_KeyDown);
       this.gridControl1.CellClick += new GridCellClickEventHandler(gridControl1_CellClick);
       this.gridControl1.MouseDown += new MouseEventHandler(gridControl1_MouseDown);
+      this.gridControl1.Model.OleDropAtRowCol += new GridOleDropAtRowColEventHandler(Model_OleDropAtRowCol);
+      this.gridControl1.Model.OleDroppedData += new EventHandler(Model_OleDroppedData);
       this.gridControl1.Resize += new EventHandler(gridControl1_Resize);
       this.timer1.Tick += new EventHandler(timer1_Tick);
       this.dateTimePickerAdv1.Format = DateTimePickerFormat.Custom;

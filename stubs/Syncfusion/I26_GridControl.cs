@@ -319,9 +319,23 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Handled { get; set; }
     }
 
+    public delegate void GridOleDropAtRowColEventHandler(object sender, GridOleDropAtRowColEventArgs e);
+
     /// <summary>The model of a GridControl: its cells through the control.</summary>
     public abstract partial class GridModel
     {
+        public event GridOleDropAtRowColEventHandler OleDropAtRowCol;
+        public event EventHandler OleDroppedData;
+
+        /// <summary>Drops dragged cells at a cell: OleDropAtRowCol may handle the drop; OleDroppedData follows.</summary>
+        public bool RaiseOleDropAtRowCol(int rowIndex, int colIndex)
+        {
+            GridOleDropAtRowColEventArgs e = new GridOleDropAtRowColEventArgs(rowIndex, colIndex);
+            if (OleDropAtRowCol != null) OleDropAtRowCol(this, e);
+            if (OleDroppedData != null) OleDroppedData(this, EventArgs.Empty);
+            return e.Handled;
+        }
+
         internal GridControlBase Control;
         public int RowCount { get { return Control.RowCount; } set { Control.RowCount = value; } }
         public int ColCount { get { return Control.ColCount; } set { Control.ColCount = value; } }
@@ -370,6 +384,7 @@ namespace Syncfusion.Windows.Forms.Grid
             CurrentCell = new GridCurrentCell((r, c) => this[r, c], (r, c) => CellBounds(r, c));
             Data = new GridData(this);
             GridBounds = Rectangle.Empty;
+            AllowDrop = true;
         }
 
         public GridModel Model { get; private set; }
@@ -648,6 +663,13 @@ namespace Syncfusion.Windows.Forms.Grid
             if (PointToRowCol(e.Location, out r, out c)) RaiseCellClick(r, c, e.Button);
         }
 
+        protected override void OnDragDrop(DragEventArgs e)
+        {
+            base.OnDragDrop(e);
+            int r, c;
+            if (PointToRowCol(PointToClient(new Point(e.X, e.Y)), out r, out c)) Model.RaiseOleDropAtRowCol(r, c);
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
@@ -682,17 +704,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The grid control of the forms.</summary>
-    public class GridControl : GridControlBase
-    {
-        public event EventHandler<GridOleDropAtRowColEventArgs> OleDropAtRowCol;
-        /// <summary>Drops dragged cells at a row and column, as a drag does.</summary>
-        public bool DropAtRowCol(int rowIndex, int colIndex)
-        {
-            GridOleDropAtRowColEventArgs e = new GridOleDropAtRowColEventArgs(rowIndex, colIndex);
-            if (OleDropAtRowCol != null) OleDropAtRowCol(this, e);
-            return e.Handled;
-        }
-    }
+    public class GridControl : GridControlBase { }
 
     /// <summary>Prints a grid: each page draws the grid through DrawGrid.</summary>
     public class GridPrintDocument : PrintDocument
