@@ -480,7 +480,7 @@ namespace ObmeVio
                 // Read the file, write the file
                 if (ReadRawDataFile())
                 {
-                    // ReadRawDataFile has already replaced m_FilePathAndName with the "_PDE.XML"
+                    // ReadRawDataFile has already replaced m_FilePathAndName with the "_PDE.xml"
                     // path, so both pde calls get that name, not the raw file. They run only when
                     // every section reader succeeded.
                     pde.CreateNorritixXml(m_FilePathAndName);
@@ -898,10 +898,10 @@ namespace ObmeVio
                 string strFileName = Path.GetFileNameWithoutExtension(m_FilePathAndName);
                 string strFilePath = Path.GetDirectoryName(m_FilePathAndName);
                 // On success the path field is rewritten to the output name, e.g.
-                // "C:\Net\Case.raw" becomes "C:\Net\Case_PDE.XML". PerformImport passes this field
-                // to CreateEtapXml and SendDataToEtap, so the rename must stay after every section
+                // "C:\Net\Case.raw" becomes "C:\Net\Case_PDE.xml", the extension CreateNorritixXml writes. PerformImport passes this field
+                // to CreateNorritixXml and SendDataToNorritix, so the rename must stay after every section
                 // read and before the return.
-                m_FilePathAndName = strFilePath + "\\" + strFileName + "_PDE.XML";
+                m_FilePathAndName = strFilePath + "\\" + strFileName + "_PDE.xml";
 
                 m_GU.HideProgress();
             }
