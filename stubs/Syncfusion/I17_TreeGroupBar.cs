@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms
 {
-    public enum VisualStyle { Default, Office2007, Office2010, Metro }
+    public enum VisualStyle { Default, Office2003, Office2007, Office2010, Metro }
     public enum Office2007Theme { Blue, Silver, Black, Managed }
 }
 
@@ -85,7 +85,7 @@ namespace Syncfusion.Windows.Forms.Tools
         }
     }
 
-    public class TreeNodeAdv
+    public partial class TreeNodeAdv
     {
         private bool m_expanded;
         private TreeViewAdv m_tree;
@@ -145,7 +145,7 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     /// <summary>Tree of TreeNodeAdv nodes, drawn as indented text lines.</summary>
-    public class TreeViewAdv : Control, ISupportInitialize
+    public partial class TreeViewAdv : Control, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }

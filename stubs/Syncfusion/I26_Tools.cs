@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms
 {
-    public enum VisualStyle { Default, Office2003, Office2007, Metro }
     public enum ButtonAppearance { Classic, Office2003, Office2007, Metro }
 }
 
@@ -118,61 +117,28 @@ namespace Syncfusion.Windows.Forms.Tools
         public TreeNodeAdvStyleInfo Style { get; private set; }
     }
 
-    /// <summary>A node of a TreeViewAdv: text, tag, check state and child nodes.</summary>
-    public class TreeNodeAdv
+    // TreeNodeAdv, TreeNodeAdvCollection and TreeViewAdv stand in I17_TreeGroupBar.cs; these are
+    // the members the EA viewer and the scheduler add.
+    public partial class TreeNodeAdv
     {
-        public TreeNodeAdv() { Nodes = new TreeNodeAdvCollection(this); }
-        public TreeNodeAdv(string text) : this() { Text = text; }
-        public TreeNodeAdv(string text, TreeNodeAdv[] children) : this(text) { if (children != null) foreach (TreeNodeAdv c in children) Nodes.Add(c); }
-        public string Text { get; set; }
-        public object Tag { get; set; }
+        public TreeNodeAdv(string text, TreeNodeAdv[] children) : this(text) { if (children != null) Nodes.AddRange(children); }
         public bool Checked { get; set; }
         public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value != CheckState.Unchecked; } }
         public bool ShowCheckBox { get; set; }
-        public bool Expanded { get; set; }
         public bool Visible { get; set; } = true;
         public Color TextColor { get; set; }
-        public int[] LeftImageIndices { get; set; } = new int[0];
-        public TreeNodeAdv Parent { get; internal set; }
-        public TreeNodeAdvCollection Nodes { get; private set; }
         public int Index { get { return Parent == null ? -1 : Parent.Nodes.IndexOf(this); } }
-        public void Expand() { Expanded = true; }
-        public void Collapse() { Expanded = false; }
         public override string ToString() { return Text; }
     }
 
-    public class TreeNodeAdvCollection : List<TreeNodeAdv>
+    public partial class TreeViewAdv
     {
-        private readonly TreeNodeAdv m_owner;
-        internal TreeNodeAdvCollection(TreeNodeAdv owner) { m_owner = owner; }
-        public new void Add(TreeNodeAdv node) { node.Parent = m_owner; base.Add(node); }
-        public new void AddRange(IEnumerable<TreeNodeAdv> nodes) { foreach (TreeNodeAdv n in nodes) Add(n); }
-    }
-
-    /// <summary>A tree view whose nodes live under a hidden root; SelectedNode is the chosen node.</summary>
-    public class TreeViewAdv : Control, ISupportInitialize
-    {
-        private readonly TreeNodeAdv m_root = new TreeNodeAdv();
-        private TreeNodeAdv m_selected;
-        public TreeNodeAdvCollection Nodes { get { return m_root.Nodes; } }
-        public TreeNodeAdv Root { get { return m_root; } }
         public List<StyleNamePair> BaseStylePairs { get; } = new List<StyleNamePair>();
-        public Label HelpTextControl { get; } = new Label();
-        public Label ToolTipControl { get; } = new Label();
         public bool InteractiveCheckBoxes { get; set; }
         public bool ShowCheckBoxes { get; set; }
-        public ImageList LeftImageList { get; set; }
         public BorderStyle BorderStyle { get; set; }
-        public event EventHandler AfterSelect;
-        public TreeNodeAdv SelectedNode
-        {
-            get { return m_selected; }
-            set { m_selected = value; if (AfterSelect != null) AfterSelect(this, EventArgs.Empty); }
-        }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     /// <summary>A text box holding a whole number between MinValue and MaxValue.</summary>
