@@ -124,7 +124,7 @@ namespace ZENREREL
 
                 // For example, a project directory of C:\P gives C:\P\DataEx_CIM. The folder is
                 // created below if it does not exist yet.
-                projectPath = string.Format("{0}\\DataEx_CIM", nortaNo.ETAPProjectDir);
+                projectPath = string.Format("{0}\\DataEx_CIM", nortaNo.NORRITIXProjectDir);
                                 
                 this.m_ETAPProjectFileName = nortaNo.XMLFromPS;
                 this.m_OutputXMLFileName = nortaNo.StorageFile;
@@ -224,9 +224,9 @@ namespace ZENREREL
         /// </summary>
         private void CreateCIMFile()
         {
-            ConvertEtapToCIM convertEtapToCIM = new ConvertEtapToCIM(m_ETAPProjectFileName, m_OutputXMLFileName);
+            ConvertNorritixToCIM convertEtapToCIM = new ConvertNorritixToCIM(m_ETAPProjectFileName, m_OutputXMLFileName);
             CIMXmlPropReader();
-            convertEtapToCIM.EtapToCIMMapping();
+            convertEtapToCIM.NorritixToCIMMapping();
         }
 
 
@@ -290,10 +290,10 @@ namespace ZENREREL
             if (!File.Exists(txtCIMXmlFile.Text))
                 return;
 
-            ConvertCIMToEtap convertCIMToEtap = new ConvertCIMToEtap(txtCIMXmlFile.Text, txtEtapPath.Text);
+            ConvertCIMToNorritix convertCIMToEtap = new ConvertCIMToNorritix(txtCIMXmlFile.Text, txtEtapPath.Text);
 
             CIMXmlPropReader();
-            if (convertCIMToEtap.CIMToEtapMapping())
+            if (convertCIMToEtap.CIMToNorritixMapping())
             {
                 MessageBox.Show("Successfully converted CIM XML To ETAP XML!");
                 Environment.Exit(0);
@@ -310,30 +310,30 @@ namespace ZENREREL
         private void CreateEtapXMDeseralize()
         {
             var filePath = m_OutputXMLFileName;
-            ConvertCIMToEtap convertCIMToEtap = new ConvertCIMToEtap();
-            convertCIMToEtap.CreateETAPXml();
+            ConvertCIMToNorritix convertCIMToEtap = new ConvertCIMToNorritix();
+            convertCIMToEtap.CreateNORRITIXXml();
             // Replaces serPDE with the loaded model, which button1 then serializes again.
-            serPDE = convertCIMToEtap.LoadEtapXml(filePath);
+            serPDE = convertCIMToEtap.LoadNorritixXml(filePath);
         }
 
         private void CreateEtapSerializeXML()
         {
             TalviRix.PDETest pdetest = new TalviRix.PDETest();
             pdetest.CreateSampleData();
-            ConvertCIMToEtap convertCIMToEtap = new ConvertCIMToEtap();
-            convertCIMToEtap.ETAPOutputFilePath = this.m_OutputXMLFileName;
+            ConvertCIMToNorritix convertCIMToEtap = new ConvertCIMToNorritix();
+            convertCIMToEtap.NORRITIXOutputFilePath = this.m_OutputXMLFileName;
             // Sample data is written to the storage file named in the host arguments.
             convertCIMToEtap.PDE = pdetest.PDE;
-            convertCIMToEtap.CreateETAPXml();
+            convertCIMToEtap.CreateNORRITIXXml();
         }
 
         private void CreateEtapSerializeXML(TalviRix.PDE pde)
         {
             TalviRix.PDETest pdetest = new TalviRix.PDETest();
             pdetest.PDE = pde;
-            ConvertCIMToEtap convertCIMToEtap = new ConvertCIMToEtap();
+            ConvertCIMToNorritix convertCIMToEtap = new ConvertCIMToNorritix();
             convertCIMToEtap.PDE = pdetest.PDE;
-            convertCIMToEtap.CreateETAPXml();
+            convertCIMToEtap.CreateNORRITIXXml();
         }
 
 

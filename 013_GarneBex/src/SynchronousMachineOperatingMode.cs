@@ -6,6 +6,7 @@ namespace GarneBex
     public enum SynchronousMachineOperatingMode
     {
         generator,
-        condenser
+        condenser,
+        motor
     }
 }

@@ -1,15 +1,13 @@
 using ZENREREL_Factory;
-using ZENREREL_Mapping.Wires;
+using GarneBex.Wires;
 using System;
 using System.Collections.Generic;
-using ZENREREL_Mapping.Core;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Core;
+using GarneBex.Converts;
 using System.Reflection;
 using System.Collections.Specialized;
 using System.Collections;
-using ZENREREL_Mapping.DynamicModel.CIMDynamics;
-using ZENREREL_Mapping.LoadModel;
-using ZENREREL_Mapping.InfIEC61970.Domain;
+using GarneBex.LoadModel;
 
 using EDevices = TalviRix;
 
@@ -25,7 +23,7 @@ namespace ZENREREL.CIMFactory
         /// Returns null for any device kind without a case below, so callers must check the result
         /// before using it.
         /// </summary>
-        public OtiEquipment CreateCIMObject(NorritixDevEnum norritixDevEnum, Dictionary<string, string> propDict)
+        public LordelinEquipment CreateCIMObject(NorritixDevEnum norritixDevEnum, Dictionary<string, string> propDict)
         {
             // Stays null for the cases that never call NorritixToCIMPropChange.
             Dictionary<string, string> otiPropDict = null;
@@ -33,7 +31,7 @@ namespace ZENREREL.CIMFactory
             {
                 case NorritixDevEnum.BusBarSection:
                     {
-                        OtiBusbarSection otiBbsObj = new OtiBusbarSection();
+                        LordelinBusbarSection otiBbsObj = new LordelinBusbarSection();
                         // Renames the incoming keys to CIM property names first, because
                         // MapCIMProps looks properties up by key name and would skip any key still
                         // under its tool name.
@@ -44,18 +42,18 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Cable:
                     {
-                        OtiACLineSegment otiAclObj = new OtiACLineSegment();
+                        LordelinACLineSegment otiAclObj = new LordelinACLineSegment();
                         otiPropDict = NorritixToCIMPropChange(Helper.ACLineSegmentPropHash, propDict);
                         MapCIMProps(otiAclObj, otiPropDict);
                         return otiAclObj;
                     }
 
                 // A bus duct is created as a busbar section with the same table as BusBarSection;
-                // the device-based overload below turns the same kind into an OtiConnector
+                // the device-based overload below turns the same kind into an LordelinConnector
                 // instead.
                 case NorritixDevEnum.BusDuct:
                     {
-                        OtiBusbarSection otiBbsObj = new OtiBusbarSection();
+                        LordelinBusbarSection otiBbsObj = new LordelinBusbarSection();
                         otiPropDict = NorritixToCIMPropChange(Helper.BusBarSectionPropHash, propDict);
                         MapCIMProps(otiBbsObj, otiPropDict);
                         return otiBbsObj;
@@ -63,7 +61,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Capacitor:
                     {
-                        OtiShuntCompensator otiShuntCapObj = new OtiShuntCompensator();
+                        LordelinShuntCompensator otiShuntCapObj = new LordelinShuntCompensator();
                         otiPropDict = NorritixToCIMPropChange(Helper.ShuntCompensatorPropHash, propDict);
                         MapCIMProps(otiShuntCapObj, otiPropDict);
                         return otiShuntCapObj;
@@ -71,7 +69,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Fuse:
                     {
-                        OtiFuse otiFuseObj = new OtiFuse();
+                        LordelinFuse otiFuseObj = new LordelinFuse();
                         otiPropDict = NorritixToCIMPropChange(Helper.FusePropHash, propDict);
                         MapCIMProps(otiFuseObj, otiPropDict);
                         return otiFuseObj;
@@ -79,7 +77,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.GroundSwitch:
                     {
-                        OtiGroundDisconnector otiGndDiscObj = new OtiGroundDisconnector();
+                        LordelinGroundDisconnector otiGndDiscObj = new LordelinGroundDisconnector();
                         otiPropDict = NorritixToCIMPropChange(Helper.GroundDisconnectorPropHash, propDict);
                         MapCIMProps(otiGndDiscObj, otiPropDict);
                         return otiGndDiscObj;
@@ -87,14 +85,14 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Utility:
                     {
-                        OtiEquivalentSource otiEqSrcObj = new OtiEquivalentSource();
+                        LordelinEquivalentSource otiEqSrcObj = new LordelinEquivalentSource();
                         otiPropDict = NorritixToCIMPropChange(Helper.EquivalentSourcePropHash, propDict);
                         MapCIMProps(otiEqSrcObj, otiPropDict);
                         return otiEqSrcObj;
                     }
                 case NorritixDevEnum.SynchronousMotor:
                     {
-                        OtiEnergyConsumer otiEnrgConObj = new OtiEnergyConsumer();
+                        LordelinEnergyConsumer otiEnrgConObj = new LordelinEnergyConsumer();
                         otiPropDict = NorritixToCIMPropChange(Helper.SynchronousMachinePropHash, propDict);
                         
                         MapCIMProps(otiEnrgConObj, propDict);
@@ -103,7 +101,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.HVCB:
                     {
-                        OtiBreaker otiBkObj = new OtiBreaker();
+                        LordelinBreaker otiBkObj = new LordelinBreaker();
                         otiPropDict = NorritixToCIMPropChange(Helper.BreakerPropHash, propDict);
                         MapCIMProps(otiBkObj, propDict);
                         return otiBkObj;
@@ -111,7 +109,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.LVCB:
                     {
-                        OtiBreaker otiBkrObj = new OtiBreaker();
+                        LordelinBreaker otiBkrObj = new LordelinBreaker();
                         otiPropDict = NorritixToCIMPropChange(Helper.BreakerPropHash, propDict);
                         MapCIMProps(otiBkrObj, propDict);
                         return otiBkrObj;
@@ -121,14 +119,14 @@ namespace ZENREREL.CIMFactory
                 // compensator property name, compared in upper case, are set.
                 case NorritixDevEnum.Impedance:
                     {
-                        OtiSeriesCompensator otiSeriesCompObj = new OtiSeriesCompensator();
+                        LordelinSeriesCompensator otiSeriesCompObj = new LordelinSeriesCompensator();
                         MapCIMProps(otiSeriesCompObj, propDict);
                         return otiSeriesCompObj;
                     }
 
                 case NorritixDevEnum.VFD:
                     {
-                        OtiFrequencyConverter otiFqConvObj = new OtiFrequencyConverter();
+                        LordelinFrequencyConverter otiFqConvObj = new LordelinFrequencyConverter();
                         otiPropDict = NorritixToCIMPropChange(Helper.FrequencyConverterPropHash, propDict);
                         MapCIMProps(otiFqConvObj, propDict);
                         return otiFqConvObj;
@@ -136,7 +134,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.InductionMotor:
                     {
-                        OtiInductionMotorLoad otiIndmotObj = new OtiInductionMotorLoad();
+                        LordelinInductionMotorLoad otiIndmotObj = new LordelinInductionMotorLoad();
                         otiPropDict = NorritixToCIMPropChange(Helper.InductionMotorLoadPropHash, propDict);
                         MapCIMProps(otiIndmotObj, propDict);
                         return otiIndmotObj;
@@ -145,24 +143,24 @@ namespace ZENREREL.CIMFactory
                 // Load-break switches likewise take the keys as given.
                 case NorritixDevEnum.Switch:
                     {
-                        OtiLoadBreakSwitch otiLbsObj = new OtiLoadBreakSwitch();
+                        LordelinLoadBreakSwitch otiLbsObj = new LordelinLoadBreakSwitch();
                         MapCIMProps(otiLbsObj, propDict);
                         return otiLbsObj;
                     }
 
                 case NorritixDevEnum.Transformer2W:
                     {
-                        OtiPowerTransformer otiPowTxObj = new OtiPowerTransformer();
+                        LordelinPowerTransformer otiPowTxObj = new LordelinPowerTransformer();
                         otiPropDict = NorritixToCIMPropChange(Helper.TransformerWindingPropHash, propDict);
                         MapCIMProps(otiPowTxObj, propDict);
                         return otiPowTxObj;
                     }
 
-                // Two- and three-winding transformers both come out as one OtiPowerTransformer
+                // Two- and three-winding transformers both come out as one LordelinPowerTransformer
                 // filled from the same winding table; nothing here records the winding count.
                 case NorritixDevEnum.Transformer3W:
                     {
-                        OtiPowerTransformer otiPowTxObj = new OtiPowerTransformer();
+                        LordelinPowerTransformer otiPowTxObj = new LordelinPowerTransformer();
                         otiPropDict = NorritixToCIMPropChange(Helper.TransformerWindingPropHash, propDict);
                         MapCIMProps(otiPowTxObj, propDict);
                         return otiPowTxObj;
@@ -171,7 +169,7 @@ namespace ZENREREL.CIMFactory
                 // Chargers take the keys as given, with no renaming table.
                 case NorritixDevEnum.Charger:
                     {
-                        OtiRectifierInverter otiRecInvObj = new OtiRectifierInverter();
+                        LordelinRectifierInverter otiRecInvObj = new LordelinRectifierInverter();
                         MapCIMProps(otiRecInvObj, propDict);
                         return otiRecInvObj;
                     }
@@ -192,14 +190,14 @@ namespace ZENREREL.CIMFactory
         /// passed here are chosen per device kind and some differ from those in the dictionary
         /// overload, so one kind can map through different tables in the two directions.
         /// </summary>
-        public OtiEquipment CreateCIMObject(NorritixDevEnum devEnum, TalviRix.Device norritixDevice)
+        public LordelinEquipment CreateCIMObject(NorritixDevEnum devEnum, TalviRix.Device norritixDevice)
         {
             switch (devEnum)
             {
 
                 case NorritixDevEnum.BusBarSection:
                     {
-                        OtiBusbarSection otiObj = new OtiBusbarSection();
+                        LordelinBusbarSection otiObj = new LordelinBusbarSection();
                         CIMToNorritixPropChange(Helper.BusPropHash, otiObj, norritixDevice);
 
                         return otiObj;
@@ -207,7 +205,7 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Cable:
                     {
-                        OtiACLineSegment otiObj = new OtiACLineSegment();
+                        LordelinACLineSegment otiObj = new LordelinACLineSegment();
                         CIMToNorritixPropChange(Helper.CablePropHash, otiObj, norritixDevice);
 
                         return otiObj;
@@ -217,7 +215,7 @@ namespace ZENREREL.CIMFactory
                     {
                         // Bus ducts become connectors on this path but busbar sections on the
                         // dictionary path.
-                        OtiConnector otiObj = new OtiConnector();
+                        LordelinConnector otiObj = new LordelinConnector();
                         CIMToNorritixPropChange(Helper.BusDuctPropHash, otiObj, norritixDevice);
 
                         return otiObj;
@@ -225,14 +223,14 @@ namespace ZENREREL.CIMFactory
 
                 case NorritixDevEnum.Capacitor:
                     {
-                        OtiShuntCompensator otiObj = new OtiShuntCompensator();
+                        LordelinShuntCompensator otiObj = new LordelinShuntCompensator();
                         CIMToNorritixPropChange(Helper.CapacitorPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
 
 				case NorritixDevEnum.Charger:
 					{
-						OtiRectifierInverter otiObj = new OtiRectifierInverter();
+						LordelinRectifierInverter otiObj = new LordelinRectifierInverter();
 						CIMToNorritixPropChange(Helper.ChargerPropHash, otiObj, norritixDevice);
 						return otiObj;
 					}
@@ -240,63 +238,63 @@ namespace ZENREREL.CIMFactory
 
 				case NorritixDevEnum.Fuse:
                     {
-                        OtiFuse otiObj = new OtiFuse();
+                        LordelinFuse otiObj = new LordelinFuse();
                         CIMToNorritixPropChange(Helper.FuseNorritixPropHash, otiObj, norritixDevice);
 
                         return otiObj;
                     }
                 case NorritixDevEnum.GroundSwitch:
                     {
-                        OtiGroundDisconnector otiObj = new OtiGroundDisconnector();
+                        LordelinGroundDisconnector otiObj = new LordelinGroundDisconnector();
                         CIMToNorritixPropChange(Helper.GroundDisconnectorPropHash, otiObj, norritixDevice);
 
                         return otiObj;
                     }
                 case NorritixDevEnum.HVCB:
                     {
-                        OtiBreaker otiObj = new OtiBreaker();
+                        LordelinBreaker otiObj = new LordelinBreaker();
                         CIMToNorritixPropChange(Helper.HVCBPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
 
                 case NorritixDevEnum.Impedance:
                     {
-                        OtiSeriesCompensator otiObj = new OtiSeriesCompensator();
+                        LordelinSeriesCompensator otiObj = new LordelinSeriesCompensator();
                         CIMToNorritixPropChange(Helper.ImpedancePropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
 
                 case NorritixDevEnum.InductionMotor:
                     {
-                        OtiInductionMotorLoad otiObj = new OtiInductionMotorLoad();
+                        LordelinInductionMotorLoad otiObj = new LordelinInductionMotorLoad();
                         CIMToNorritixPropChange(Helper.InductionMotorNorritixPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
 
-                case NorritixDevEnum.StaticLoad:
+                case NorritixDevEnum.LumpedLoad:
                     {
-                        OtiEnergyConsumer otiObj = new OtiEnergyConsumer();
+                        LordelinEnergyConsumer otiObj = new LordelinEnergyConsumer();
                         CIMToNorritixPropChange(Helper.LumpedLoadPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
 
                 case NorritixDevEnum.LVCB:
                     {
-                        OtiBreaker otiObj = new OtiBreaker();
+                        LordelinBreaker otiObj = new LordelinBreaker();
                         CIMToNorritixPropChange(Helper.LVBCPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
-                // Shunt reactors and capacitors both produce OtiShuntCompensator, but through
+                // Shunt reactors and capacitors both produce LordelinShuntCompensator, but through
                 // different tables.
                 case NorritixDevEnum.ShuntReactor:
                     {
-                        OtiShuntCompensator otiObj = new OtiShuntCompensator();
+                        LordelinShuntCompensator otiObj = new LordelinShuntCompensator();
                         CIMToNorritixPropChange(Helper.ShuntCompensatorPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
                 case NorritixDevEnum.VFD:
                     {
-                        OtiFrequencyConverter otiObj = new OtiFrequencyConverter();
+                        LordelinFrequencyConverter otiObj = new LordelinFrequencyConverter();
                         CIMToNorritixPropChange(Helper.FrequencyConverterPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
@@ -316,7 +314,7 @@ namespace ZENREREL.CIMFactory
         /// Walks the device's public properties. For each one named in the table, it copies the
         /// value onto the CIM property whose name is the mapped name in upper case.
         /// </summary>
-        public  void CIMToNorritixPropChange(Hashtable hashTable, OtiEquipment otiEquip, TalviRix.Device dev)
+        public  void CIMToNorritixPropChange(Hashtable hashTable, LordelinEquipment otiEquip, TalviRix.Device dev)
         {
             Type type = (Type)dev.GetType();
             IList<PropertyInfo> properties = new List<PropertyInfo>(type.GetProperties());

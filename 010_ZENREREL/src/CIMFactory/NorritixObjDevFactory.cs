@@ -1,15 +1,14 @@
 using TalviRix;
 using ZENREREL_Factory;
-using ZENREREL_Mapping.Core;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Core;
+using GarneBex.Converts;
 using System.Reflection;
 using System;
 using System.Collections.Specialized;
 using System.Collections;
 using System.Collections.Generic;
-using ZENREREL_Mapping.Wires;
-using ZENREREL_Mapping.LoadModel;
-using ZENREREL_Mapping.DynamicModel.CIMDynamics;
+using GarneBex.Wires;
+using GarneBex.LoadModel;
 using EDevices = TalviRix;
 namespace ZENREREL.CIMFactory
 {
@@ -47,7 +46,7 @@ namespace ZENREREL.CIMFactory
         /// Builds a tool device from a CIM object by copying mapped properties. Each case picks the
         /// device class and mapping table; unlisted kinds return null.
         /// </summary>
-        public EDevices.Device CreateNorritixDevObject(CIMDevMapEnum cimDevEnum, OtiEquipment otiEquipment)
+        public EDevices.Device CreateNorritixDevObject(CIMDevMapEnum cimDevEnum, LordelinEquipment otiEquipment)
         {
             switch (cimDevEnum)
             {
@@ -179,7 +178,7 @@ namespace ZENREREL.CIMFactory
         /// each mapped one to the device property with the mapped name. Here the name is matched as
         /// given, without changing its case.
         /// </summary>
-        public void NorritixToCIMPropChange(Hashtable hashTable, OtiEquipment otiEquip, TalviRix.Device dev)
+        public void NorritixToCIMPropChange(Hashtable hashTable, LordelinEquipment otiEquip, TalviRix.Device dev)
         {
             Type type = (Type)otiEquip.GetType();
             IList<PropertyInfo> properties = new List<PropertyInfo>(type.GetProperties());

@@ -3,17 +3,9 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Reflection;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Converts;
 using TalviRix;
-using ZENREREL_Mapping.Core;
-using ZENREREL_1_16_Lib = IEC61970.IEC61968.IEC61968InsideModel;
-using ZENREREL_2_13_Lib = EPRI.CIM.IEC61970.IEC61968;
-using ZENREREL_3_14_Lib = EPRI.CIM.IEC17706.CIM14new.IEC61970.IEC61968;
-using ZENREREL_CIM16 = CIM16.IEC61970.Wires;
-using ZENREREL_CIM16_Core = CIM16.IEC61970.Core;
-using ZENREREL_CIM16_Domain = CIM16.Domain.UnitSymbol;
-using ZENREREL_CIM16_Generation_Production = CIM16.IEC61970.Generation.Production;
-using CIM16.IEC61970.Wires;
+using GarneBex.Core;
 
 
 namespace ZENREREL.CIMFactory

@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.IO;
 using System.Collections;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Converts;
 
 namespace ZENREREL.Converts
 {

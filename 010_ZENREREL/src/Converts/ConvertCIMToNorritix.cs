@@ -1,10 +1,10 @@
 using TalviRix;
-using ZENREREL_Mapping;
-using ZENREREL_Mapping.Converts;
-using ZENREREL_Mapping.Core;
-using ZENREREL_Mapping.LoadModel;
-using ZENREREL_Mapping.Production;
-using ZENREREL_Mapping.Wires;
+using GarneBex;
+using GarneBex.Converts;
+using GarneBex.Core;
+using GarneBex.LoadModel;
+using GarneBex.Production;
+using GarneBex.Wires;
 using System;
 using System.IO;
 using System.Linq;

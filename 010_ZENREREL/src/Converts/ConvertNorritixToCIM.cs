@@ -6,10 +6,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
-using ZENREREL_Mapping.Core;
-using ZENREREL_Mapping.Wires;
-using ZENREREL_Mapping.LoadModel;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Core;
+using GarneBex.Wires;
+using GarneBex.LoadModel;
+using GarneBex.Converts;
 using TalviRix;
 
 namespace ZENREREL.Converts
@@ -47,8 +47,8 @@ namespace ZENREREL.Converts
 
        private string CIMXmlFilePath = "CIMOutputXML.xml";
 
-        private ZENREREL_Mapping.CIM cim;
-        public ZENREREL_Mapping.CIM CIM
+        private GarneBex.CIM cim;
+        public GarneBex.CIM CIM
         {
             get { return cim; }
             set { cim = value; }
@@ -82,7 +82,7 @@ namespace ZENREREL.Converts
 
         private void InitProps()
         {
-            cim = new ZENREREL_Mapping.CIM();
+            cim = new GarneBex.CIM();
             pde = new PDE();
         }       
 
@@ -105,7 +105,7 @@ namespace ZENREREL.Converts
         public void CreateCIMXml()
         {
             // save CIM object to CIM XML format
-            XmlSerializer cimSerializer = new XmlSerializer(typeof(ZENREREL_Mapping.CIM));
+            XmlSerializer cimSerializer = new XmlSerializer(typeof(GarneBex.CIM));
             StreamWriter cimStreamWriter = new StreamWriter(CIMXmlFilePath);
             XmlTextWriter xw = new XmlTextWriter((TextWriter)cimStreamWriter);
 
@@ -223,7 +223,7 @@ namespace ZENREREL.Converts
                             HashSet<Bus> busList = GetPDEBusList();
                             foreach (Bus bus in busList)
                             {
-                                OtiBusbarSection cimBus = GetCIMObject(NorritixDevEnum.Bus, bus) as OtiBusbarSection;
+                                LordelinBusbarSection cimBus = GetCIMObject(NorritixDevEnum.Bus, bus) as LordelinBusbarSection;
 
                                 UpdateBusBarSection(cimBus, bus);
 
@@ -234,7 +234,7 @@ namespace ZENREREL.Converts
                             HashSet<Cable> cableList = GetPDECableList();
                             foreach (Cable cabel in cableList)
                             {
-                                OtiACLineSegment cimAcLine = GetCIMObject(NorritixDevEnum.Cable, cabel) as OtiACLineSegment;
+                                LordelinACLineSegment cimAcLine = GetCIMObject(NorritixDevEnum.Cable, cabel) as LordelinACLineSegment;
 
                                 UpdateACLineSeg(cimAcLine, cabel);
 
@@ -245,122 +245,122 @@ namespace ZENREREL.Converts
                             HashSet<BusDuct> busDuctList = GetPDEBusDuctList();
                             foreach (BusDuct busduct in busDuctList)
                             {
-                                OtiConnector cimConn = GetCIMObject(NorritixDevEnum.BusDuct, busduct) as OtiConnector;
+                                LordelinConnector cimConn = GetCIMObject(NorritixDevEnum.BusDuct, busduct) as LordelinConnector;
 
-                                cim.otiConnector.Add(cimConn);
+                                cim.lordelinConnector.Add(cimConn);
                             }
                             break;
                         case NorritixDevEnum.Capacitor:
                             HashSet<Capacitor> capacitorList = GetPDECapacitorList();
                             foreach (Capacitor cap in capacitorList)
                             {
-                                OtiShuntCompensator cimShunt = GetCIMObject(NorritixDevEnum.Capacitor, cap) as OtiShuntCompensator;
+                                LordelinShuntCompensator cimShunt = GetCIMObject(NorritixDevEnum.Capacitor, cap) as LordelinShuntCompensator;
 
                                 UpdateShuntCompensator(cimShunt, cap);
 
-                                cim.otiShuntCompensator.Add(cimShunt);
+                                cim.lordelinShuntCompensator.Add(cimShunt);
                             }
                             break;
                         case NorritixDevEnum.Charger:
                             HashSet<Charger> chargerList = GetPDEChargerList();
                             foreach (Charger charger in chargerList)
                             {
-                                OtiRectifierInverter cimRecInv = GetCIMObject(NorritixDevEnum.Charger, charger) as OtiRectifierInverter;
+                                LordelinRectifierInverter cimRecInv = GetCIMObject(NorritixDevEnum.Charger, charger) as LordelinRectifierInverter;
 
-                                cim.otiRectInverter.Add(cimRecInv);
+                                cim.lordelinRectInverter.Add(cimRecInv);
                             }
                             break;
                         case NorritixDevEnum.Fuse:
                             HashSet<Fuse> fuseList = GetPDEFuseList();
                             foreach (Fuse fuse in fuseList)
                             {
-                                OtiFuse cimFuse = GetCIMObject(NorritixDevEnum.Fuse, fuse) as OtiFuse;
+                                LordelinFuse cimFuse = GetCIMObject(NorritixDevEnum.Fuse, fuse) as LordelinFuse;
                                 UpdateFuse(cimFuse, fuse);
 
-                                cim.otiFuse.Add(cimFuse);
+                                cim.lordelinFuse.Add(cimFuse);
                             }
                             break;
                         case NorritixDevEnum.GroundSwitch:
                             HashSet<GroundSwitch> groundSwitchList = GetPDEGroundSwitchList();
                             foreach (GroundSwitch groundSwith in groundSwitchList)
                             {
-                                OtiGroundDisconnector cimGrndDisc = GetCIMObject(NorritixDevEnum.GroundSwitch, groundSwith) as OtiGroundDisconnector;
+                                LordelinGroundDisconnector cimGrndDisc = GetCIMObject(NorritixDevEnum.GroundSwitch, groundSwith) as LordelinGroundDisconnector;
 
                                 UpdateGroundDisconn(cimGrndDisc, groundSwith);
 
-                                cim.otiGroundDisc.Add(cimGrndDisc);
+                                cim.lordelinGroundDisc.Add(cimGrndDisc);
                             }
                             break;
                         case NorritixDevEnum.HVCB:
                             HashSet<HighVoltageCircuitBreaker> hvcbList = GetPDEHVCBList();
                             foreach (HighVoltageCircuitBreaker hvcb in hvcbList)
                             {
-                                OtiBreaker cimBreaker = GetCIMObject(NorritixDevEnum.HVCB, hvcb) as OtiBreaker;
+                                LordelinBreaker cimBreaker = GetCIMObject(NorritixDevEnum.HVCB, hvcb) as LordelinBreaker;
 
                                 UpdateBreakerHVCB(cimBreaker, hvcb);
 
-                                cim.otiBreakerLVCB.Add(cimBreaker);
+                                cim.lordelinBreakerLVCB.Add(cimBreaker);
                             }
                             break;
                         case NorritixDevEnum.Impedance:
                             HashSet<Impedance> impedanceList = GetPDEImpedanceList();
                             foreach (Impedance impedance in impedanceList)
                             {
-                                OtiSeriesCompensator cimSerCompensator = GetCIMObject(NorritixDevEnum.Impedance, impedance) as OtiSeriesCompensator;
+                                LordelinSeriesCompensator cimSerCompensator = GetCIMObject(NorritixDevEnum.Impedance, impedance) as LordelinSeriesCompensator;
                                 UpdateSeriesCompensator(cimSerCompensator, impedance);
-                                cim.otiSeriesCompensator.Add(cimSerCompensator);
+                                cim.lordelinSeriesCompensator.Add(cimSerCompensator);
                             }
                             break;
                         case NorritixDevEnum.IndMotor:
                             HashSet<InductionMotor> indMotorList = GetPDEIndMotorList();
                             foreach (InductionMotor indMotor in indMotorList)
                             {
-                                OtiInductionMotorLoad cimIndMotor = GetCIMObject(NorritixDevEnum.IndMotor, indMotor) as OtiInductionMotorLoad;
+                                LordelinInductionMotorLoad cimIndMotor = GetCIMObject(NorritixDevEnum.IndMotor, indMotor) as LordelinInductionMotorLoad;
 
                                 UpdateInductionMotorLoad(cimIndMotor, indMotor);
 
-                                cim.otiInductionMotor.Add(cimIndMotor);
+                                cim.lordelinInductionMotor.Add(cimIndMotor);
                             }
                             break;
                         case NorritixDevEnum.LumpedLoad:
                             HashSet<LumpedLoad> lumpedLoadList = GetPDELumpedLoadList();
                             foreach (LumpedLoad lumpedLoad in lumpedLoadList)
                             {
-                                OtiEnergyConsumer cimEnergyConsumer = GetCIMObject(NorritixDevEnum.LumpedLoad, lumpedLoad) as OtiEnergyConsumer;
-                                cim.otiEnergyConsumer.Add(cimEnergyConsumer);
+                                LordelinEnergyConsumer cimEnergyConsumer = GetCIMObject(NorritixDevEnum.LumpedLoad, lumpedLoad) as LordelinEnergyConsumer;
+                                cim.lordelinEnergyConsumer.Add(cimEnergyConsumer);
                             }
                             break;
                         case NorritixDevEnum.LVCB:
                             HashSet<LowVoltageCircuitBreaker> lvcbList = GetPDELVCBList();
                             foreach (LowVoltageCircuitBreaker lvcb in lvcbList)
                             {
-                                OtiBreaker cimBreaker = GetCIMObject(NorritixDevEnum.LVCB, lvcb) as OtiBreaker;
+                                LordelinBreaker cimBreaker = GetCIMObject(NorritixDevEnum.LVCB, lvcb) as LordelinBreaker;
 
                                 UpdateBreakerLVCB(cimBreaker, lvcb);
 
-                                cim.otiBreakerLVCB.Add(cimBreaker);
+                                cim.lordelinBreakerLVCB.Add(cimBreaker);
                             }
                             break;
                         case NorritixDevEnum.StaticLoad:
                             HashSet<StaticLoad> staticLoadList = GetPDEStaticLoad();
                             foreach (StaticLoad staticLoad in staticLoadList)
                             {
-                                OtiShuntCompensator cimShunt = GetCIMObject(NorritixDevEnum.StaticLoad, staticLoad) as OtiShuntCompensator;
+                                LordelinShuntCompensator cimShunt = GetCIMObject(NorritixDevEnum.StaticLoad, staticLoad) as LordelinShuntCompensator;
 
                                 UpdateShuntCompensator(cimShunt, staticLoad);
 
-                                cim.otiShuntCompensator.Add(cimShunt);
+                                cim.lordelinShuntCompensator.Add(cimShunt);
                             }
                             break;
                         case NorritixDevEnum.VFD:
                             HashSet<VFD> vfdList = GetPDEVFDLoad();
                             foreach (VFD vfd in vfdList)
                             {
-                                OtiFrequencyConverter cimFreqConv = GetCIMObject(NorritixDevEnum.VFD, vfd) as OtiFrequencyConverter;
+                                LordelinFrequencyConverter cimFreqConv = GetCIMObject(NorritixDevEnum.VFD, vfd) as LordelinFrequencyConverter;
 
                                 UpdateFrequencyConverter(cimFreqConv, vfd);
 
-                                cim.otiFreqConverter.Add(cimFreqConv);
+                                cim.lordelinFreqConverter.Add(cimFreqConv);
                             }
                             break;
                         case NorritixDevEnum.Synchronous_Generator:
@@ -387,25 +387,25 @@ namespace ZENREREL.Converts
         //This method creates a CIM object corresponding to the given NORRITIX
         // device
         ////////////////////////////////
-        private OtiEquipment GetCIMObject(NorritixDevEnum norritixDevEnum, Device dev)
+        private LordelinEquipment GetCIMObject(NorritixDevEnum norritixDevEnum, Device dev)
         {
             CIMObject cimObjInst = new CIMObject();
 
-            var obj = cimObjInst.CreateCIMObject(norritixDevEnum, dev) as OtiEquipment;
+            var obj = cimObjInst.CreateCIMObject(norritixDevEnum, dev) as LordelinEquipment;
 
             return obj;
         }
 
-        private void UpdateACLineSeg(OtiACLineSegment cimBus, Cable norritixCable)
+        private void UpdateACLineSeg(LordelinACLineSegment cimBus, Cable norritixCable)
         {
 
         }
 
-        private void UpdateBusBarSection(OtiBusbarSection cimBus, Bus norritixBus)
+        private void UpdateBusBarSection(LordelinBusbarSection cimBus, Bus norritixBus)
         {
 
         }
-        private void UpdateFuse(OtiFuse cimFuse, Fuse norritixFuse)
+        private void UpdateFuse(LordelinFuse cimFuse, Fuse norritixFuse)
         {
             double interrupting;
             double.TryParse(norritixFuse.Interrupting, out interrupting);
@@ -414,14 +414,14 @@ namespace ZENREREL.Converts
             cimFuse.SetNormalOpen(norritixFuse.PdeStatus);
             cimFuse.SetPhaseCode(norritixFuse.Phase);
         }
-        private void UpdateGroundDisconn(OtiGroundDisconnector cimGrdDisc, GroundSwitch norritixGroundSwitch)
+        private void UpdateGroundDisconn(LordelinGroundDisconnector cimGrdDisc, GroundSwitch norritixGroundSwitch)
         {
             cimGrdDisc.SetNormalOpen(norritixGroundSwitch.PdeStatus);
             cimGrdDisc.SetPhaseCode(norritixGroundSwitch.Phase);
         }
 
 
-        private void UpdateShuntCompensator(OtiShuntCompensator cimShunt, Capacitor norritixCapacitor)
+        private void UpdateShuntCompensator(LordelinShuntCompensator cimShunt, Capacitor norritixCapacitor)
         {
             double maxKV;
             double.TryParse(norritixCapacitor.MaxkV, out maxKV);
@@ -442,7 +442,7 @@ namespace ZENREREL.Converts
             cimShunt.NominalkV = nomKV;
         }
 
-        private void UpdateShuntCompensator(OtiShuntCompensator cimShunt, StaticLoad norritixStaticLoad)
+        private void UpdateShuntCompensator(LordelinShuntCompensator cimShunt, StaticLoad norritixStaticLoad)
         {
             double maxKV;
             double.TryParse(norritixStaticLoad.MaxKV, out maxKV);
@@ -462,7 +462,7 @@ namespace ZENREREL.Converts
             double.TryParse(norritixStaticLoad.KV, out nomKV);
             cimShunt.NominalkV = nomKV;
         }
-        private void UpdateBreakerHVCB(OtiBreaker cimBreaker, HighVoltageCircuitBreaker norritixHVCB)
+        private void UpdateBreakerHVCB(LordelinBreaker cimBreaker, HighVoltageCircuitBreaker norritixHVCB)
         {
             double interrupting;
             double.TryParse(norritixHVCB.Interrupting, out interrupting);
@@ -476,7 +476,7 @@ namespace ZENREREL.Converts
             cimBreaker.SetPhaseCode(norritixHVCB.Phase);
         }
 
-        private void UpdateBreakerLVCB(OtiBreaker cimBreaker, LowVoltageCircuitBreaker norritixHVCB)
+        private void UpdateBreakerLVCB(LordelinBreaker cimBreaker, LowVoltageCircuitBreaker norritixHVCB)
         {
             double interrupting;
             double.TryParse(norritixHVCB.AnsiInterrupting, out interrupting);
@@ -491,7 +491,7 @@ namespace ZENREREL.Converts
         }
 
 
-        private void UpdateSeriesCompensator(OtiSeriesCompensator cimDev, Impedance norritixDev)
+        private void UpdateSeriesCompensator(LordelinSeriesCompensator cimDev, Impedance norritixDev)
         {
             double r;
             double.TryParse(norritixDev.RPos, out r);
@@ -502,7 +502,7 @@ namespace ZENREREL.Converts
             cimDev.SetXResistance(x);
         }
 
-        private void UpdateInductionMotorLoad(OtiInductionMotorLoad cimDev, InductionMotor norritixDev)
+        private void UpdateInductionMotorLoad(LordelinInductionMotorLoad cimDev, InductionMotor norritixDev)
         {
             double pf;
             double.TryParse(norritixDev.PF, out pf);
@@ -513,7 +513,7 @@ namespace ZENREREL.Converts
             cimDev.SetPNom(pNom);
         }
 
-        private void UpdateFrequencyConverter(OtiFrequencyConverter cimDev, VFD norritixDev)
+        private void UpdateFrequencyConverter(LordelinFrequencyConverter cimDev, VFD norritixDev)
         {
             double pMax;
             double.TryParse(norritixDev.KW, out pMax);
@@ -651,7 +651,7 @@ namespace ZENREREL.Converts
                     {
                         string name = norritixXmlReader.LocalName;
 
-                        ZENREREL_Mapping.Converts.NorritixXmlNameEnum xmlEnum = ZENREREL_Mapping.Converts.NorritixXmlNameEnum.invalid;
+                        GarneBex.Converts.NorritixXmlNameEnum xmlEnum = GarneBex.Converts.NorritixXmlNameEnum.invalid;
                         try
                         {
                             xmlEnum = Helper.NorritixXmlDict.FindKeyFromValue(norritixXmlReader.LocalName);
@@ -730,40 +730,40 @@ namespace ZENREREL.Converts
             switch(devEnum)
             {
                 case NorritixDevEnum.Cable : 
-                    cim.acLines.Add(obj as OtiACLineSegment); break;
+                    cim.acLines.Add(obj as LordelinACLineSegment); break;
                 case NorritixDevEnum.Bus : 
-                    cim.busBarSections.Add(obj as OtiBusbarSection); break;
+                    cim.busBarSections.Add(obj as LordelinBusbarSection); break;
                 case NorritixDevEnum.BusDuct :
-                    cim.busBarSections.Add(obj as OtiBusbarSection); break;
-                case NorritixDevEnum.Capacitor: cim.otiShuntCompensator.Add(obj as OtiShuntCompensator); break;
+                    cim.busBarSections.Add(obj as LordelinBusbarSection); break;
+                case NorritixDevEnum.Capacitor: cim.lordelinShuntCompensator.Add(obj as LordelinShuntCompensator); break;
                 case NorritixDevEnum.Fuse:
-                    cim.otiFuse.Add(obj as OtiFuse); break;
+                    cim.lordelinFuse.Add(obj as LordelinFuse); break;
                 case NorritixDevEnum.Generator:
-                    cim.otiEquivalentSource.Add(obj as OtiEquivalentSource); break;
+                    cim.lordelinEquivalentSource.Add(obj as LordelinEquivalentSource); break;
                 case NorritixDevEnum.GroundSwitch :
-                    cim.otiGroundDisc.Add(obj as OtiGroundDisconnector); break;
+                    cim.lordelinGroundDisc.Add(obj as LordelinGroundDisconnector); break;
                 case NorritixDevEnum.LumpedLoad:
-                    cim.otiEnergyConsumer.Add(obj as OtiEnergyConsumer); break;
+                    cim.lordelinEnergyConsumer.Add(obj as LordelinEnergyConsumer); break;
                 case NorritixDevEnum.Synchronous_Motor:
-                    cim.otiSyncMachine.Add(obj as OtiSynchronousMachine); break;
+                    cim.lordelinSyncMachine.Add(obj as LordelinSynchronousMachine); break;
                 case NorritixDevEnum.LVCB:
-                    cim.otiBreakerLVCB.Add(obj as OtiBreaker); break;
+                    cim.lordelinBreakerLVCB.Add(obj as LordelinBreaker); break;
                 case NorritixDevEnum.HVCB:
-                    cim.otiBreakerLVCB.Add(obj as OtiBreaker); break;
+                    cim.lordelinBreakerLVCB.Add(obj as LordelinBreaker); break;
                 case NorritixDevEnum.Impedance:
-                    cim.otiConductor.Add(obj as OtiConductor); break;
+                    cim.lordelinConductor.Add(obj as LordelinConductor); break;
                 case NorritixDevEnum.VFD:
-                    cim.otiFreqConverter.Add(obj as OtiFrequencyConverter); break;
+                    cim.lordelinFreqConverter.Add(obj as LordelinFrequencyConverter); break;
                 case NorritixDevEnum.IndMotor :
-                    cim.otiInductionMotor.Add(obj as OtiInductionMotorLoad); break;
+                    cim.lordelinInductionMotor.Add(obj as LordelinInductionMotorLoad); break;
                 case NorritixDevEnum.LoadBreaker:
-                    cim.otiLoadBreakerSwitch.Add(obj as OtiLoadBreakSwitch); break;
+                    cim.lordelinLoadBreakerSwitch.Add(obj as LordelinLoadBreakSwitch); break;
                 case NorritixDevEnum.Transformer:
-                    cim.otiPowerTransformer.Add(obj as OtiPowerTransformer); break;
+                    cim.lordelinPowerTransformer.Add(obj as LordelinPowerTransformer); break;
                 case NorritixDevEnum.Transformer3W:
-                    cim.otiPowerTransformer.Add(obj as OtiPowerTransformer); break;
+                    cim.lordelinPowerTransformer.Add(obj as LordelinPowerTransformer); break;
                 case NorritixDevEnum.Charger:
-                    cim.otiRectInverter.Add(obj as OtiRectifierInverter); break;
+                    cim.lordelinRectInverter.Add(obj as LordelinRectifierInverter); break;
             }
         }
 

@@ -3,8 +3,7 @@ using System.IO;
 using System.Data;
 using System.Data.OleDb;
 using SmartXLS;
-using SmartXLS.Structure;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Converts;
 using System.Collections;
 namespace ZENREREL.Converts
 {
@@ -76,32 +75,32 @@ namespace ZENREREL.Converts
                 string key = def.Key.ToString();
                 switch ((CIMToNORRITIXExcelSheet)def.Value)
                 {
-                    case CIMToNORRITIXExcelSheet.CIMToNorritixMap:
+                    case CIMToNORRITIXExcelSheet.CIMTOETAP:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.CIMToNorritixDev = ExcelToHash(fuseTypeDT);
                         break;
-                    case CIMToNORRITIXExcelSheet.ACLineSegmentProp:
+                    case CIMToNORRITIXExcelSheet.ACLINESEGMENT:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.ACLineSegmentPropHash = ExcelToHash(fuseTypeDT);
                         break;
-                    case CIMToNORRITIXExcelSheet.BusbarSectionProp:
+                    case CIMToNORRITIXExcelSheet.BUSBARSECTION:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.BusBarSectionPropHash = ExcelToHash(fuseTypeDT);
                         break;
-                    case CIMToNORRITIXExcelSheet.EquivalentSourceProp:
+                    case CIMToNORRITIXExcelSheet.EQUIVALENTSOURCE:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.EquivalentSourcePropHash = ExcelToHash(fuseTypeDT);
                         break;
                    
-                    case CIMToNORRITIXExcelSheet.FuseProp:
+                    case CIMToNORRITIXExcelSheet.FUSE:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.FusePropHash = ExcelToHash(fuseTypeDT);
                         break;
-                    case CIMToNORRITIXExcelSheet.GroundDisconnectorProp:
+                    case CIMToNORRITIXExcelSheet.GROUNDDISCONNECTOR:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.GroundDisconnectorPropHash = ExcelToHash(fuseTypeDT);
                         break;
-                     case CIMToNORRITIXExcelSheet.ShuntCompensatrProp:
+                     case CIMToNORRITIXExcelSheet.SHUNTCOMPENSATOR:
                         fuseTypeDT = ExcelSheetToLibDataTableSmart(key);
                         Helper.ShuntCompensatorPropHash = ExcelToHash(fuseTypeDT);
                         break;

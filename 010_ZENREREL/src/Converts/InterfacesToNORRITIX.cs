@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using System.Xml;
 using TalviRix;
-using ZENREREL_Mapping.Core;
-using ZENREREL_Mapping.Converts;
+using GarneBex.Core;
+using GarneBex.Converts;
 using ZENREREL.CIMFactory;
-using Unit = SX.XGrid.DataProvider.Unit;
 
 
 namespace ZENREREL.Converts
@@ -72,7 +71,7 @@ namespace ZENREREL.Converts
         /// <summary>
         /// Takes CIMDevMapEnum, not CIMDevEnum as the dictionary overload does.
         /// </summary>
-        public object CreateNorritixDevObject(CIMDevMapEnum devEnum, OtiEquipment otiEquipment)
+        public object CreateNorritixDevObject(CIMDevMapEnum devEnum, LordelinEquipment otiEquipment)
         {
             var norritixObjDevFact = new CIMFactory.NorritixObjDevFactory();
             return norritixObjDevFact.CreateNorritixDevObject(devEnum, otiEquipment);
