@@ -82,7 +82,7 @@ namespace FenteRio
             spelObj.SetTableNames();
             spelDoc = new XmlDocument();
 
-            this.ETAPProjectName = argsObject.ETAPProjectName;
+            this.ETAPProjectName = argsObject.NORRITIXProjectName;
             this.standard = argsObject.Standard;
             InitEtapNamesDict();
             FillCXMotorDevicesSet();
@@ -177,7 +177,7 @@ namespace FenteRio
             // The flag is the inverse of CreateDataEx_SPELDirectory's result. It is not read later
             // in this file, where roundtrips come from CheckIfRoundtrip.
             m_roundtrip = !PDEXML.CreateDataEx_SPELDirectory(argsobj.ProjectPath);
-            NewProject NewProj = new NewProject(argsobj.ETAPProjectDir, argsobj.ETAPProjectName);
+            NewProject NewProj = new NewProject(argsobj.NORRITIXProjectDir, argsobj.NORRITIXProjectName);
             // If no new project yet, select one.
             if (NewProj.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
@@ -187,7 +187,7 @@ namespace FenteRio
             LoadEtapMapping(NewProj.MappingLocation);
             NewProj.Dispose();
             //start importing...
-            ImportData(NewProj.spelXMLFile, argsobj.ProjectPathAndName, argsobj.ProjectPath, argsobj.Handle, argsobj.ETAPProjectDir, this.ETAPProjectName);
+            ImportData(NewProj.spelXMLFile, argsobj.ProjectPathAndName, argsobj.ProjectPath, argsobj.Handle, argsobj.NORRITIXProjectDir, this.ETAPProjectName);
         }
 
         public void LoadEtapMapping(string projMappingFile)
@@ -467,8 +467,7 @@ namespace FenteRio
 
             // Connection Node Propagation Variables
             Dictionary<string,
-                Dictionary<string,
-                Dictionary<string, List<string>>>> multiProp = GetMultiPropMappingDictionary();
+                Dictionary<string, List<string>>> multiProp = GetMultiPropMappingDictionary();
             Dictionary<string, List<string>> multiPropOneElement;
             List<string> fieldMap;
 
@@ -481,7 +480,7 @@ namespace FenteRio
                 {
                     alETAPFields = new System.Collections.ArrayList();
                     SPELMappedObject spelObject = new SPELMappedObject();
-                    spelObject.EtapTableName = etapElement = m_EtapMapping.GetEtapElement(tableName);
+                    spelObject.NorritixTableName = etapElement = m_EtapMapping.GetEtapElement(tableName);
 
                     // Tables with no ETAP element in the mapping are skipped.
                     if (string.IsNullOrEmpty(etapElement)) continue;
@@ -556,25 +555,25 @@ namespace FenteRio
         {
             foreach (Device dev in PDEXML.AllElements)
             {
-                ETAPElements eType;
+                NORRITIXElements eType;
                 // The enum value is chosen by the runtime class name, so subclasses whose names
-                // are not in ETAPElements fall to the enum default.
+                // are not in NORRITIXElements fall to the enum default.
                 Enum.TryParse(dev.GetType().Name, out eType);
                 switch (eType)
                 {
-                    case ETAPElements.Bus:
+                    case NORRITIXElements.Bus:
                     {
                         Bus _ = (Bus)dev;
                         break;
                     }
 
-                    case ETAPElements.HFilter:
+                    case NORRITIXElements.HFilter:
                     {
                         HFilter _ = (HFilter)dev;
                         break;
                     }
                     
-                    case ETAPElements.Cable:
+                    case NORRITIXElements.Cable:
                     {
                         Cable cable = (Cable)dev;
                         if (cable.OhmsPerLengthUnit != null)
@@ -611,45 +610,45 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.SynchronousGenerator:
+                    case NORRITIXElements.SynchronousGenerator:
                     {
                             SynchronousGenerator mach = (SynchronousGenerator)dev;
                             break;
                     }
-                    case ETAPElements.Charger:
+                    case NORRITIXElements.Charger:
                     {
                         Charger _ = (Charger)dev;
                         break;
                     }
 
-                    case ETAPElements.Contactor:
+                    case NORRITIXElements.Contactor:
                     {
                         Contactor _ = (Contactor)dev;
                         break;
                     }
-                    case ETAPElements.PotentialTransformer:
+                    case NORRITIXElements.PotentialTransformer:
                     {
                         PotentialTransformer _ = (PotentialTransformer)dev;
                         break;
                     }
 
-                    case ETAPElements.CurrentTransformer:
+                    case NORRITIXElements.CurrentTransformer:
                     {
                         CurrentTransformer _ = (CurrentTransformer)dev;
                         break;
                     }
 
-                    case ETAPElements.Fuse:
+                    case NORRITIXElements.Fuse:
                     {
                         Fuse _ = (Fuse)dev;
                         break;
                     }
-                    case ETAPElements.HighVoltageCircuitBreaker:
+                    case NORRITIXElements.HighVoltageCircuitBreaker:
                     {
                         HighVoltageCircuitBreaker _ = (HighVoltageCircuitBreaker)dev;
                         break;
                     }
-                    case ETAPElements.Impedance:
+                    case NORRITIXElements.Impedance:
                     {
                         Impedance impedance = (Impedance)dev;
                         if (impedance.PerLengthUnit != null)
@@ -679,22 +678,22 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.InductionMotor:
+                    case NORRITIXElements.InductionMotor:
                     {
                         InductionMotor _ = (InductionMotor)dev;
                         break;
                     }
-                    case ETAPElements.Inverter:
+                    case NORRITIXElements.Inverter:
                     {
                         Inverter _ = (Inverter)dev;
                         break;
                     }
-                    case ETAPElements.LowVoltageCircuitBreaker:
+                    case NORRITIXElements.LowVoltageCircuitBreaker:
                     {
                         LowVoltageCircuitBreaker _ = (LowVoltageCircuitBreaker)dev;
                         break;
                     }
-                    case ETAPElements.LumpedLoad:
+                    case NORRITIXElements.LumpedLoad:
                     {
                         LumpedLoad lumpedLoad = (LumpedLoad)dev;
                         if (lumpedLoad.LoadType != null)
@@ -716,37 +715,37 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.MotorOperatedValve:
+                    case NORRITIXElements.MotorOperatedValve:
                     {
                         MotorOperatedValve _ = (MotorOperatedValve)dev;
                         break;
                     }
-                    case ETAPElements.OverloadHeater:
+                    case NORRITIXElements.OverloadHeater:
                     {
                         OverloadHeater _ = (OverloadHeater)dev;
                         break;
                     }
-                    case ETAPElements.Relay:
+                    case NORRITIXElements.Relay:
                     {
                         Relay _ = (Relay)dev;
                         break;
                     }
-                    case ETAPElements.Reactor:
+                    case NORRITIXElements.Reactor:
                     {
                         Reactor _ = (Reactor)dev;
                         break;
                     }
-                    case ETAPElements.Recloser:
+                    case NORRITIXElements.Recloser:
                     {
                         Recloser _ = (Recloser)dev;
                         break;
                     }
-                    case ETAPElements.SingleSwitch:
+                    case NORRITIXElements.SingleSwitch:
                     {
                         SingleSwitch _ = (SingleSwitch)dev;
                         break;
                     }
-                    case ETAPElements.StaticLoad:
+                    case NORRITIXElements.StaticLoad:
                     {
                         StaticLoad staticLoad = (StaticLoad)dev;
                         if (staticLoad.LoadType != null)
@@ -798,12 +797,12 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.SynchronousMotor:
+                    case NORRITIXElements.SynchronousMotor:
                     {
                         SynchronousMotor _ = (SynchronousMotor)dev;
                         break;
                     }
-                    case ETAPElements.Transformer2W:
+                    case NORRITIXElements.Transformer2W:
                     {
                         Transformer2W transformer = (Transformer2W)dev;
                         // When Class1MVA is missing it takes the ANSI rating.
@@ -813,12 +812,12 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.Transformer3W:
+                    case NORRITIXElements.Transformer3W:
                     {
                         Transformer3W _ = (Transformer3W)dev;
                         break;
                     }
-                    case ETAPElements.TransmissionLine:
+                    case NORRITIXElements.TransmissionLine:
                     {
                         TransmissionLine line = (TransmissionLine)dev;
                         if (line.PerLengthUnit != null)
@@ -853,27 +852,27 @@ namespace FenteRio
                         }
                         break;
                     }
-                    case ETAPElements.UPS:
+                    case NORRITIXElements.UPS:
                     {
                         UPS _ = (UPS)dev;
                         break;
                     }
-                    case ETAPElements.Utility:
+                    case NORRITIXElements.Utility:
                     {
                         Utility _ = (Utility)dev;
                         break;
                     }
-                    case ETAPElements.VFD:
+                    case NORRITIXElements.VFD:
                     {
                         VFD _ = (VFD)dev;
                         break;
                     }
-                    case ETAPElements.Capacitor:
+                    case NORRITIXElements.Capacitor:
                     {
                         Capacitor _ = (Capacitor)dev;
                         break;
                     }
-                    case ETAPElements.DCStaticLoad:
+                    case NORRITIXElements.DCStaticLoad:
                         {
                             DCStaticLoad dcStaticLoad = (DCStaticLoad)dev;
                             if (dcStaticLoad.LoadType != null)

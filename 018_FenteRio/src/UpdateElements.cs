@@ -50,7 +50,7 @@ namespace FenteRio
 
         public void CreateXML(string path) { CalneTor.Utils.CreateEtapXml(path, m_SpelPDE); }
 
-        public void CreateSendData(string path) { m_SpelPDE.SendDataToEtap(true, path); }
+        public void CreateSendData(string path) { m_SpelPDE.SendDataToNorritix(true, path); }
 
         //property for the PDE object
         public UpdateElements(TalviRix.PDE pde)
@@ -89,7 +89,7 @@ namespace FenteRio
         /// The first device registered for a GUID_SPEL keeps its ID in the map. Later devices with
         /// the same GUID do not overwrite it.
         /// </summary>
-        private void AddType(Device dev, ETAPElements type)
+        private void AddType(Device dev, NORRITIXElements type)
         {
             if (dev == null) return;
 
@@ -150,14 +150,14 @@ namespace FenteRio
             //Change to the correct units for multiple unit support
             CorrectValueToEtapUnits(elementT, ETAPFields, ref FieldVals);
 
-            ETAPElements elementType = ETAPElements.Bus;
+            NORRITIXElements elementType = NORRITIXElements.Bus;
             // If the name does not parse to a known element, no Update method runs. The bare
             // Device created above is still registered and returned.
             if (Enum.TryParse(elementT, out elementType))
             {
                 switch (elementType)
                 {
-                    case ETAPElements.Bus:
+                    case NORRITIXElements.Bus:
                         {
                             // Table3P names the source table. A name that is not an ElementType
                             // leaves the default value, so only real junction box tables set Node.
@@ -166,54 +166,54 @@ namespace FenteRio
                             Table = (Device)UpdateBus(ETAPFields, FieldVals, Table3P, columnsElements);
                             break;
                         }
-                    case ETAPElements.HFilter: { Table = UpdateHFilter(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Cable: { Table = UpdateCable(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.SynchronousGenerator: { Table = UpdateSynchronousGenerator(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Charger: { Table = UpdateCharger(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Contactor: { Table = UpdateContactor(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.PotentialTransformer: { Table = UpdatePotentialTransformer(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.CurrentTransformer: { Table = UpdateCurrentTransformer(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Fuse: { Table = UpdateFuse(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.HighVoltageCircuitBreaker: { Table = UpdateHighVoltageCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Impedance: { Table = UpdateImpedance(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.InductionMotor: { Table = UpdateInductionMotor(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.LowVoltageCircuitBreaker: { Table = UpdateLowVoltageCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.LumpedLoad: { Table = UpdateLumpedLoad(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.MotorOperatedValve: { Table = UpdateMotorOperatedValve(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.OverloadHeater: { Table = UpdateOverloadHeater(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Relay: { Table = UpdateOverloadRelay(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Reactor: { Table = UpdateReactor(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Recloser: { Table = UpdateRecloser(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.SingleSwitch: { Table = UpdateSingleSwitch(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.SynchronousMotor: { Table = UpdateSynchronousMotor(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Transformer2W: { Table = UpdateTransformer2W(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Transformer3W: { Table = UpdateTransformer3W(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.UPS: { Table = UpdateUPS(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Utility: { Table = UpdateUtility(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.VFD: { Table = UpdateVFD(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Capacitor:{ Table = UpdateCapacitor(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.StaticLoad: { Table = UpdateStaticLoad(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Inverter: { Table = UpdateInverter(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Panel: { Table = UpdatePanel(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.BusDuct: { Table = UpdateBusDuct(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.HVDC_Link: { Table = UpdateHVDCLink(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.MGSet: { Table = UpdateMGSet(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.HFilter: { Table = UpdateHFilter(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Cable: { Table = UpdateCable(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.SynchronousGenerator: { Table = UpdateSynchronousGenerator(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Charger: { Table = UpdateCharger(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Contactor: { Table = UpdateContactor(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.PotentialTransformer: { Table = UpdatePotentialTransformer(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.CurrentTransformer: { Table = UpdateCurrentTransformer(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Fuse: { Table = UpdateFuse(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.HighVoltageCircuitBreaker: { Table = UpdateHighVoltageCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Impedance: { Table = UpdateImpedance(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.InductionMotor: { Table = UpdateInductionMotor(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.LowVoltageCircuitBreaker: { Table = UpdateLowVoltageCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.LumpedLoad: { Table = UpdateLumpedLoad(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.MotorOperatedValve: { Table = UpdateMotorOperatedValve(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.OverloadHeater: { Table = UpdateOverloadHeater(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Relay: { Table = UpdateOverloadRelay(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Reactor: { Table = UpdateReactor(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Recloser: { Table = UpdateRecloser(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.SingleSwitch: { Table = UpdateSingleSwitch(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.SynchronousMotor: { Table = UpdateSynchronousMotor(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Transformer2W: { Table = UpdateTransformer2W(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Transformer3W: { Table = UpdateTransformer3W(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.UPS: { Table = UpdateUPS(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Utility: { Table = UpdateUtility(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.VFD: { Table = UpdateVFD(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Capacitor:{ Table = UpdateCapacitor(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.StaticLoad: { Table = UpdateStaticLoad(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Inverter: { Table = UpdateInverter(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Panel: { Table = UpdatePanel(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.BusDuct: { Table = UpdateBusDuct(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.HVDCLink: { Table = UpdateHVDCLink(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.MGSet: { Table = UpdateMGSet(ETAPFields, FieldVals, Table3P); break; }
                     // The unmasked name is passed here so a DC PV array can be told apart after
                     // both names have been mapped to PVArray.
-                    case ETAPElements.PVArray: { Table = UpdatePVArray(ETAPFields, FieldVals, Table3P, etapElementName); break; }
-                    case ETAPElements.StaticVar: { Table = UpdateStaticVar(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.TransmissionLine: { Table = UpdateTransmissionLine(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.VoltageRegulator: { Table = UpdateVoltageRegulator(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCFuse: { Table = UpdateDCFuse(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCCircuitBreaker: { Table = UpdateDCCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCBus: { Table = UpdateDCBus(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCImpedance: { Table = UpdateDCImpedance(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCStaticLoad: { Table = UpdateDCStaticLoad(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCMach: { Table = UpdateDCMach(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCLump: { Table = UpdateDCLump(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCConverter: { Table = UpdateDCConverter(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.Battery: { Table = UpdateBattery(ETAPFields, FieldVals, Table3P); break; }
-                    case ETAPElements.DCSingleSwitch: { Table = UpdateDCSingleSwitch(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.PVArray: { Table = UpdatePVArray(ETAPFields, FieldVals, Table3P, etapElementName); break; }
+                    case NORRITIXElements.StaticVar: { Table = UpdateStaticVar(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.TransmissionLine: { Table = UpdateTransmissionLine(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.VoltageRegulator: { Table = UpdateVoltageRegulator(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCFuse: { Table = UpdateDCFuse(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCCircuitBreaker: { Table = UpdateDCCircuitBreaker(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCBus: { Table = UpdateDCBus(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCImpedance: { Table = UpdateDCImpedance(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCStaticLoad: { Table = UpdateDCStaticLoad(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCMach: { Table = UpdateDCMach(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCLump: { Table = UpdateDCLump(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCConverter: { Table = UpdateDCConverter(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.Battery: { Table = UpdateBattery(ETAPFields, FieldVals, Table3P); break; }
+                    case NORRITIXElements.DCSingleSwitch: { Table = UpdateDCSingleSwitch(ETAPFields, FieldVals, Table3P); break; }
                     // Element types without a branch return null before any registration, so they
                     // never reach GuidToIDMap or AllElements.
                     default: { return null; }
@@ -254,7 +254,7 @@ namespace FenteRio
 
         /// <summary>
         /// Finds the device class named after the element in the same namespace and assembly as
-        /// Bus. It then converts each field whose property has an EtapUnits attribute. The element
+        /// Bus. It then converts each field whose property has an NorritixUnits attribute. The element
         /// name must match a class name exactly, or GetType gives null.
         /// </summary>
         private void CorrectValueToEtapUnits(string etapElementName, ArrayList etapProp, ref ArrayList etapPropVals)
@@ -279,11 +279,11 @@ namespace FenteRio
                     if (null != propInfo)
                     {
                         var temp = propInfo.GetCustomAttributes(false);
-                        if (propInfo.GetCustomAttributes(typeof(EtapUnits), false).Length > 0)
+                        if (propInfo.GetCustomAttributes(typeof(NorritixUnits), false).Length > 0)
                         {
                             // Single needs exactly one attribute whose direct base type is
-                            // EtapUnits. None, or more than one, throws and is caught below.
-                            EtapUnits etapUnits = (EtapUnits)propInfo.GetCustomAttributes(false).Single(x => x.GetType().BaseType == typeof(EtapUnits));
+                            // NorritixUnits. None, or more than one, throws and is caught below.
+                            NorritixUnits etapUnits = (NorritixUnits)propInfo.GetCustomAttributes(false).Single(x => x.GetType().BaseType == typeof(NorritixUnits));
                             if (etapUnits != null)
                             {
                                 if (etapPropVals[i] == null)
@@ -293,7 +293,7 @@ namespace FenteRio
                                     etapPropVals[i] = string.Empty;
                                 }
                                 var value = etapPropVals[i].ToString();
-                                etapPropVals[i] = etapUnits.ConvertToEtapUnits(value);
+                                etapPropVals[i] = etapUnits.ConvertToNorritixUnits(value);
                             }
                         }
                     }

@@ -312,7 +312,7 @@ namespace SolbeRo
                 {
                     ArrayList markerFields = new ArrayList();
                     MSMappedObject mappedObj = new MSMappedObject();
-                    string etapElement = mappedObj.EtapTableName = m_EtapMapping.GetEtapElement(multiSpeakElement);
+                    string etapElement = mappedObj.NorritixTableName = m_EtapMapping.GetEtapElement(multiSpeakElement);
                     ArrayList EtapFields = m_EtapMapping.GetMappedFields(multiSpeakElement, ref markerFields, mappedObj.FieldMapping);
                     // A type with no mapped fields is skipped entirely.
                     if (EtapFields.Count == 0) continue;
@@ -336,7 +336,7 @@ namespace SolbeRo
                                     // outside the item loop. Once a subtype replaces them here,
                                     // the replacement stays in effect for later items of the same
                                     // type that have no subtype of their own.
-                                    mappedObj.EtapTableName = etapElement = etapElementBasedOnSubTYpe;
+                                    mappedObj.NorritixTableName = etapElement = etapElementBasedOnSubTYpe;
                                     markerFields.Clear();
                                     EtapFields.Clear();
                                     EtapFields = m_EtapMapping.GetMappedFields(subTypeName, ref markerFields, mappedObj.FieldMapping);
@@ -416,7 +416,7 @@ namespace SolbeRo
                 PDEXML.m_MultiSpeakPDE.Distrib.MapUnit = 9;
             }
             // The output path is fixed and repeated in the message below, so change both together.
-            PDEXML.m_MultiSpeakPDE.CreateEtapXml(@"D:\test.xml");
+            PDEXML.m_MultiSpeakPDE.CreateNorritixXml(@"D:\test.xml");
             MessageBox.Show(@"XML Successfully generated at D:\test.xml");
         }
 

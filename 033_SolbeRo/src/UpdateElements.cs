@@ -2,6 +2,7 @@ namespace SolbeRo
 {
     using TalviRix;
     using BelneVo;
+    using CalneTor;
     using System;
     using System.Collections;
     using System.Collections.Generic;
