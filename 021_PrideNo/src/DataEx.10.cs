@@ -309,7 +309,7 @@ namespace PrideNo
             rowCon.MyExtRef = myXFORM.IID;
             rowCon.MyIID = myXFORM.IID;
 
-            rowCon.MyTag = m_GU.DevXMLTag(E_Num.XFMR);
+            rowCon.MyTag = m_GU.DevXMLTag(E_Num.norritixXFORM2W);
             // If a phase adapter was created, element 0 now holds its ID, so the row starts at the
             // adapter.
             rowCon.FromID = m_GU.CXML(strConnectsTo[0]);
@@ -374,7 +374,7 @@ namespace PrideNo
             rowCon.MyExtRef = myXFORM.IID;
             rowCon.MyIID = myXFORM.IID;
 
-            rowCon.MyTag = m_GU.DevXMLTag(E_Num.SWITCH);
+            rowCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH);
             rowCon.FromID = m_GU.CXML(strConnectsTo[0]);
             rowCon.To1ID = m_GU.CXML(strConnectsTo[3]);
             m_ConList.Add(rowCon);
@@ -525,7 +525,7 @@ namespace PrideNo
             rowCon.MyExtRef = myXFORM.IID;
             rowCon.MyIID = myXFORM.IID;
 
-            rowCon.MyTag = m_GU.DevXMLTag(E_Num.SWITCH);
+            rowCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH);
             rowCon.FromID = m_GU.CXML(strConnectsTo[0]);
             rowCon.To1ID = m_GU.CXML(strConnectsTo[3]);
             if (rowCon.FromID == rowCon.To1ID)
@@ -689,7 +689,7 @@ namespace PrideNo
             rowCon.MyExtRef = myXFORM.IID;
             rowCon.MyIID = myXFORM.IID;
 
-            rowCon.MyTag = m_GU.DevXMLTag(E_Num.FUSE);
+            rowCon.MyTag = m_GU.DevXMLTag(E_Num.norritixFUSE);
             rowCon.FromID = m_GU.CXML(strConnectsTo[0]);
             rowCon.To1ID = m_GU.CXML(strConnectsTo[3]);
             m_ConList.Add(rowCon);
@@ -865,7 +865,7 @@ namespace PrideNo
             rowCon.MyExtRef = myXFORM.IID;
             rowCon.MyIID = myXFORM.IID;
 
-            rowCon.MyTag = m_GU.DevXMLTag(E_Num.SWITCH);
+            rowCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH);
             rowCon.FromID = m_GU.CXML(strConnectsTo[0]);
             rowCon.To1ID = m_GU.CXML(strConnectsTo[3]);
             m_ConList.Add(rowCon);

@@ -195,7 +195,7 @@ namespace PrideNo
 			oCon.MyID = LVCB.ID;
 			oCon.MyExtRef = LVCB.IID;
 			oCon.MyIID = LVCB.IID;
-			oCon.MyTag = m_GU.DevXMLTag(E_Num.LVCB_Num);
+			oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixLVCB);
 			oCon.FromID = m_GU.CXML(strConnections[0]);
 			oCon.To1ID = m_GU.CXML(strConnections[3]);
 			m_ConList.Add(oCon);
@@ -352,7 +352,7 @@ namespace PrideNo
 			oCon.MyID = HVCB.ID;
 			oCon.MyExtRef = HVCB.IID;
 			oCon.MyIID = HVCB.IID;
-			oCon.MyTag = m_GU.DevXMLTag(E_Num.HVCB_Num);
+			oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixHVCB);
 			oCon.FromID = m_GU.CXML(strConnections[0]);
 			oCon.To1ID = m_GU.CXML(strConnections[3]);
 			m_ConList.Add(oCon);
@@ -460,7 +460,7 @@ namespace PrideNo
 				ModList[] aModList = new ModList[1];
 				aModList[0].TypeOfAction = ActionType.Add;
 				SetActions(aModList, "DUMMY_BUS",
-					m_GU.DevName(E_Num.IndBus_Num),
+					m_GU.DevName(E_Num.norritixBUS),
 					saveRow);
 
 				if (oBus.MsgList.Length > 0)
@@ -471,7 +471,7 @@ namespace PrideNo
 				oCon.MyID = oBus.ID;
 				oCon.MyExtRef = oBus.IID;
 				oCon.MyIID = oBus.IID;
-				oCon.MyTag = m_GU.DevXMLTag(E_Num.IndBus_Num);
+				oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixBUS);
 				m_ConList.Add(oCon);
 				oCon = null;
 				oBus = null;
@@ -484,7 +484,7 @@ namespace PrideNo
 		{
 			DataTable dtSPFeeders;
 			ETSPFEEDER oSPFeeder = new ETSPFEEDER();
-			m_XmlLog.Type3P_ID = m_GU.DevXMLTag(E_Num.SPFEEDER_Num);
+			m_XmlLog.Type3P_ID = m_GU.DevXMLTag(E_Num.norritixSPFEEDER);
 			dtSPFeeders = m_conres.SPFeeders;
 			foreach (DataRow dr in dtSPFeeders.Rows)
 			{
@@ -507,8 +507,8 @@ namespace PrideNo
 
 				ModList[] aModList = new ModList[1];
 				aModList[0].TypeOfAction = ActionType.Add;
-				SetActions(aModList, m_GU.DevXMLTag(E_Num.SPFEEDER_Num),
-					m_GU.DevName(E_Num.SPFEEDER_Num), saveRow);
+				SetActions(aModList, m_GU.DevXMLTag(E_Num.norritixSPFEEDER),
+					m_GU.DevName(E_Num.norritixSPFEEDER), saveRow);
 
 				if (oSPFeeder.MsgList.Length > 0)
 				{
@@ -519,7 +519,7 @@ namespace PrideNo
 				oCon.MyID = oSPFeeder.ID;
 				oCon.MyExtRef = oSPFeeder.IID;
 				oCon.MyIID = oSPFeeder.IID;
-				oCon.MyTag = m_GU.DevXMLTag(E_Num.SPFEEDER_Num);
+				oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSPFEEDER);
 				oCon.FromID = m_GU.CXML(oSPFeeder.ThreePhaseBus);
 				m_ConList.Add(oCon);
 				oCon = null;
@@ -544,7 +544,7 @@ namespace PrideNo
 
 		private void AddPowerGrids()
 		{
-			m_XmlLog.Type3P_ID = m_GU.DevXMLTag(E_Num.UTIL_Num);
+			m_XmlLog.Type3P_ID = m_GU.DevXMLTag(E_Num.norritixUTIL);
 			IFeatureWorkspace pFWorkspace;
 			IGeoFeatureLayer pGeoFeatureLayer = null;
 
@@ -700,8 +700,8 @@ namespace PrideNo
 
 						ModList[] aModList = DetermineAction(saveRow);
 
-						SetActions(aModList, m_GU.DevXMLTag(E_Num.UTIL_Num),
-							m_GU.DevName(E_Num.UTIL_Num), saveRow);
+						SetActions(aModList, m_GU.DevXMLTag(E_Num.norritixUTIL),
+							m_GU.DevName(E_Num.norritixUTIL), saveRow);
 
 						if (oUtil.MsgList.Length > 0)
 						{
@@ -712,7 +712,7 @@ namespace PrideNo
 						oCon.MyID = oUtil.ID;
 						oCon.MyExtRef = oUtil.IID;
 						oCon.MyIID = oUtil.IID;
-						oCon.MyTag = m_GU.DevXMLTag(E_Num.UTIL_Num);
+						oCon.MyTag = m_GU.DevXMLTag(E_Num.norritixUTIL);
 						oCon.FromID = m_GU.CXML(oUtil.Bus);
 						m_ConList.Add(oCon);
 						oCon = null;

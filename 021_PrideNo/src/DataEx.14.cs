@@ -1030,7 +1030,7 @@ namespace PrideNo
             string phaseToReturn = "TD Unknown";
             if (dictPhaseMapData.ContainsKey(esriVal))
             {
-                phaseToReturn = dictPhaseMapData[esriVal].NORRITIXPhaseCode;
+                phaseToReturn = dictPhaseMapData[esriVal].ETAPPhaseCode;
                 return phaseToReturn;
             }
             return phaseToReturn;
@@ -1041,7 +1041,7 @@ namespace PrideNo
             string ConfigTOReturn = "";
             if (dictLineConfigData.ContainsKey(esriVal))
             {
-                ConfigTOReturn = dictLineConfigData[esriVal].NORRITIXLineConfigDisplay;
+                ConfigTOReturn = dictLineConfigData[esriVal].ETAPLineConfigDisplay;
                 return ConfigTOReturn;
 
             }
@@ -1053,7 +1053,7 @@ namespace PrideNo
             string CondType = "";
             if (dictCondTypeData.ContainsKey(esriVal))
             {
-                CondType = dictCondTypeData[esriVal].NORRITIXCondTypeDisplay;
+                CondType = dictCondTypeData[esriVal].ETAPCondTypeDisplay;
                 return CondType;
 
             }
@@ -1065,7 +1065,7 @@ namespace PrideNo
             string CondSize = "";
             if (dictCondSizeData.ContainsKey(esriVal))
             {
-                CondSize = dictCondSizeData[esriVal].NORRITIXCondSizeCode;
+                CondSize = dictCondSizeData[esriVal].ETAPCondSizeCode;
                 return CondSize;
 
             }
@@ -1077,7 +1077,7 @@ namespace PrideNo
             string CondInsulation = "";
             if (dictCondInsulationData.ContainsKey(esriVal))
             {
-                CondInsulation = dictCondInsulationData[esriVal].NORRITIXCondInsulationDisplay;
+                CondInsulation = dictCondInsulationData[esriVal].ETAPCondInsulationDisplay;
                 return CondInsulation;
 
             }
@@ -1089,7 +1089,7 @@ namespace PrideNo
             string CondSource = "";
             if (dictCondSourceData.ContainsKey(esriVal))
             {
-                CondSource = dictCondSourceData[esriVal].NORRITIXCondSourceCode;
+                CondSource = dictCondSourceData[esriVal].ETAPCondSourceCode;
                 return CondSource;
 
             }
@@ -1101,7 +1101,7 @@ namespace PrideNo
             string CondClass = "";
             if (dictCondClassData.ContainsKey(esriVal))
             {
-                CondClass = dictCondClassData[esriVal].NORRITIXCondClassDisplay;
+                CondClass = dictCondClassData[esriVal].ETAPCondClassDisplay;
                 return CondClass;
 
             }
@@ -1113,7 +1113,7 @@ namespace PrideNo
             string CondInstallation = "";
             if (dictCondInstallationData.ContainsKey(esriVal))
             {
-                CondInstallation = dictCondInstallationData[esriVal].NORRITIXCondInstallationDisplay;
+                CondInstallation = dictCondInstallationData[esriVal].ETAPCondInstallationDisplay;
                 return CondInstallation;
 
             }
@@ -1125,7 +1125,7 @@ namespace PrideNo
             string CondMaterial = "";
             if (dictCondMaterialData.ContainsKey(esriVal))
             {
-                CondMaterial = dictCondMaterialData[esriVal].NORRITIXCondMaterialDisplay;
+                CondMaterial = dictCondMaterialData[esriVal].ETAPCondMaterialDisplay;
                 return CondMaterial;
 
             }
@@ -1137,7 +1137,7 @@ namespace PrideNo
             string CondFrequency = "";
             if (dictCondFrequencyData.ContainsKey(esriVal))
             {
-                CondFrequency = dictCondFrequencyData[esriVal].NORRITIXCondFrequencyDisplay;
+                CondFrequency = dictCondFrequencyData[esriVal].ETAPCondFrequencyDisplay;
                 return CondFrequency;
 
             }
@@ -1207,7 +1207,7 @@ namespace PrideNo
             // PhaseName.
             if (phase == string.Empty)
             {
-                return PhaseName.ABC.ToString();
+                return PhaseName.Phase_ABC.ToString();
             }
             else
             {

@@ -13,6 +13,7 @@ using ESRI.ArcGIS.Geometry;
 
 using TELTERIX;
 using TormeLia;
+using IxveFen;
 
 
 namespace PrideNo
@@ -91,7 +92,7 @@ namespace PrideNo
         private string GetOpkV(string esriVal,string element,string ID)
         {
 
-            AllVoltagesMap avm = dictOperatingVoltageMapData.Find(delegate (AllVoltagesMap a) { return (a.SubType == element) && (a.VoltageCode == esriVal); });
+            AllVoltagesMap avm = dictOperatingVoltageMapData.Find(delegate (AllVoltagesMap a) { return (a.Subtype == element) && (a.VoltageCode == esriVal); });
             return esriVal;
                
         }
@@ -145,7 +146,7 @@ namespace PrideNo
             // get list of attribute names not listed 
             // in ModList arra, and  
             // store them in alsForRemoval .
-            if (s3PcompName == m_GU.DevXMLTag(E_Num.IndMot) || s3PcompName == m_GU.DevXMLTag(E_Num.Mot))
+            if (s3PcompName == m_GU.DevXMLTag(E_Num.norritixINDMOTOR) || s3PcompName == m_GU.DevXMLTag(E_Num.norritixSYNMOTOR))
             {
                 // If HP for either Motor or Induction 
                 //Motor has been changed, keep TypicalDataFlag
@@ -395,7 +396,7 @@ namespace PrideNo
             }
             string              sAttribList;
             string              TableName = "Eq. Cable_3P",
-                                ETAPTableName = m_GU.DevXMLTag(E_Num.Cable);
+                                ETAPTableName = m_GU.DevXMLTag(E_Num.norritixCABLE);
 
             ActionType          ActionNo = Mods[0].TypeOfAction;
 
@@ -606,7 +607,7 @@ namespace PrideNo
                             // For this element the stored Temperature is split into Temp1 and
                             // Temp2, so it is rebuilt first. For example, Temp1 "75" and Temp2
                             // "90" give "75/90", which is then compared with the single GIS value.
-                            if (s3PName.CompareTo(m_GU.DevXMLTag(E_Num.Sw)) == 0 && AttribName == "Temperature")
+                            if (s3PName.CompareTo(m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH)) == 0 && AttribName == "Temperature")
                             {
                                 sToPSVal = GetCorrectTemperature(ToPSNode);                                
                             }

@@ -14,6 +14,7 @@ using System.Xml.Serialization;
 using MongoDB.Bson.Serialization.Attributes;
 using TormeLia.Device.Generator.Type;
 using ESRI.ArcGIS.Carto;
+using TDUpdate;
 
 namespace PrideNo
 {

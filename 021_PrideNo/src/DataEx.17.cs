@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using ET_Utilities;
 using IxveFen;
 using TormeLia;
+using TDUpdate;
 
 namespace PrideNo
 {
@@ -272,7 +273,7 @@ namespace PrideNo
             this.m_DistConnectionsCmds.Append(connectionCmd.ToString());
 
             StringBuilder displayBuilder = new StringBuilder();
-            string szNominalKV = GetDefaultFontChar(datCurrEntry.NORRITIXDistType.ToUpper());
+            string szNominalKV = GetDefaultFontChar(datCurrEntry.ETAPDistType.ToUpper());
 
             #region HVCB & Single Switch
             

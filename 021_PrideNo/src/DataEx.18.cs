@@ -11,6 +11,7 @@ using TELTERIX;
 using TELTERIX.TSDataGrid;
 using Mapper;
 using ETProjectConfigLib;
+using TDUpdate;
 
 namespace PrideNo
 {
@@ -443,11 +444,11 @@ namespace PrideNo
         /// </summary>
         private string GetDefaultFontChar(string NORRITIXElementType)
         {
-            if (NORRITIXElementType == m_GU.DevName(EN_Devices.FUSE, true).ToUpper())
+            if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTFUSE, true).ToUpper())
             {
                 return "DISTFUSE";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.SWITCH, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTSWITCH, true).ToUpper())
             {
                 return "DISTSWITCH";
             }
@@ -459,11 +460,11 @@ namespace PrideNo
             {
                 return "SINGLESWITCH";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.LINE, true).ToUpper() || NORRITIXElementType == m_GU.DevName(EN_Devices.CONFIG, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTLINE, true).ToUpper() || NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTCABLE, true).ToUpper())
             {
                 return "";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.LVCB, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTBREAKER, true).ToUpper())
             {
                 return "DISTLVCB";
             }
@@ -475,15 +476,15 @@ namespace PrideNo
             {
                 return "RECLOSER";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.CUT, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTCUT, true).ToUpper())
             {
                 return "DISTCUT";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.JUMPER, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTJUMPER, true).ToUpper())
             {
                 return "DISTJUMPER";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.DISTXFMR, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTXFMR, true).ToUpper())
             {
                 return "DISTXFMR";
             }
@@ -491,7 +492,7 @@ namespace PrideNo
             {
                 return "XFMR2W";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.RESISTORS, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTIMPEDANCE, true).ToUpper())
             {
                 return "DISTIMPEDANCE";
             }
@@ -507,19 +508,19 @@ namespace PrideNo
             {
                 return "SYNMOTOR";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.SPOTLOAD, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTSPOTLOAD, true).ToUpper())
             {
                 return "DISTSPOTLOAD";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.DISTLOAD, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTDISTRIBUTEDLOAD, true).ToUpper())
             {
                 return "DISTDISTLOAD";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.METER, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTMETER, true).ToUpper())
             {
                 return "DISTMETER";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.RELAY, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTRELAY, true).ToUpper())
             {
                 return "DISTRELAY";
             }
@@ -535,7 +536,7 @@ namespace PrideNo
             {
                 return "SYNGEN";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.RISER, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTRISER, true).ToUpper())
             {
                 return "DISTRISER";
             }
@@ -543,11 +544,11 @@ namespace PrideNo
             {
                 return "SUBSTATION";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.OPENPOINT, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTOPENPOINT, true).ToUpper())
             {
                 return "DISTOPENPOINT";
             }
-            else if (NORRITIXElementType == m_GU.DevName(EN_Devices.SPLICE, true).ToUpper())
+            else if (NORRITIXElementType == m_GU.DevName(E_Num.norritixDISTSPLICE, true).ToUpper())
             {
                 return "DISTSPLICE";
             }
@@ -597,7 +598,7 @@ namespace PrideNo
                 // conductor, grounding), and the results are merged into one DISTLINE. Each
                 // Replace works on the previous result, so the chain must stay in this order.
                 // PdeRowExchange is not cleared on this path.
-                if (currentEntry.NORRITIXDistType.ToUpper() == m_GU.DevName(EN_Devices.CONFIG, true).ToUpper())
+                if (currentEntry.ETAPDistType.ToUpper() == m_GU.DevName(E_Num.norritixDISTCABLE, true).ToUpper())
                 {
                     string tmpPDERow = currentEntry.PdeRowExchange;
 
@@ -667,8 +668,8 @@ namespace PrideNo
                 sbFROMS.Length = 0;
             }
 
-            if (currentEntry.NORRITIXDistType.ToUpper() == m_GU.DevName(EN_Devices.CONFIG, true).ToUpper() ||
-                currentEntry.NORRITIXDistType.ToUpper() == m_GU.DevName(EN_Devices.LINE, true).ToUpper())
+            if (currentEntry.ETAPDistType.ToUpper() == m_GU.DevName(E_Num.norritixDISTCABLE, true).ToUpper() ||
+                currentEntry.ETAPDistType.ToUpper() == m_GU.DevName(E_Num.norritixDISTLINE, true).ToUpper())
             {
                 // Only lines and line configs get an OWNS block, and only when WarehouseID is
                 // longer than one character.
@@ -741,7 +742,7 @@ namespace PrideNo
             newJunc.Type = null;
             newJunc.Root = root;
             newJunc.GISDistType = "DummyJunction";
-            newJunc.NORRITIXDistType = tmpElementTypeOfEdge;
+            newJunc.ETAPDistType = tmpElementTypeOfEdge;
             newJunc.Shared = "0";
             newJunc.FeederID = "";
             newJunc.X = LocX;

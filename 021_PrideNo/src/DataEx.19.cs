@@ -13,6 +13,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Controls;
+using TDUpdate;
 
  
 

@@ -27,6 +27,7 @@ using System.Linq;
 using ESRI.ArcGIS.Geometry;
 using ESRI.ArcGIS.Carto;
 using TELTERIX;
+using IxveFen;
 
 namespace PrideNo
 {

@@ -14,6 +14,7 @@ using ESRI.ArcGIS.Version;
 
 using TormeLia;
 using TELTERIX;
+using TDUpdate;
 
 namespace PrideNo
 {
@@ -263,8 +264,8 @@ namespace PrideNo
 
             m_XmlLog.InitType3PNodes(m_ExistingTables);
             m_XmlLog.Add3PTypeNode("DUMMY_BUS");
-            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.DT_Junction));
-            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.DT_Edge));
+            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.norritixDISTJUNCTION));
+            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.norritixDISTEDGE));
 
             m_XmlLog.Init3PTypeMsgNodes(m_3PMsgs);
 
@@ -473,12 +474,12 @@ namespace PrideNo
 
                 // A table counts as DPD when its name starts with any configured DPD layer name.
                 // This is a prefix match, so the LVCB and HVCB tables also take this path.
-                if (m_LAYERS[(int)LayerList.DPD] != null &&
-                    m_LAYERS[(int)LayerList.DPD].Count > 0)
+                if (m_LAYERS[(int)LayerNames.DPD] != null &&
+                    m_LAYERS[(int)LayerNames.DPD].Count > 0)
                 {
-                    for (int k = 0; k < m_LAYERS[(int)LayerList.DPD].Count; k++)
+                    for (int k = 0; k < m_LAYERS[(int)LayerNames.DPD].Count; k++)
                     {
-                        if (TableName.StartsWith(m_LAYERS[(int)LayerList.DPD][k]))
+                        if (TableName.StartsWith(m_LAYERS[(int)LayerNames.DPD][k]))
                         {
                             isDPD = true;
                             break;
@@ -791,14 +792,14 @@ namespace PrideNo
         /// </summary>
         private bool SetCommonFieldIndices(IFeatureClass fclass, string TableName)
         {
-            stComField[] cfs = new stComField[(int)ComFields.Count];
+            stComField[] cfs = new stComField[(int)CFNs.Count];
             // A copy is made so that the per-layer indices do not overwrite the shared template in
             // m_CFs.
             m_CFs.CopyTo(cfs, 0);
 
             IFeatureLayer fl = m_htFeatureMap[TableName];
 
-            for (int i = 0; i < (int)ComFields.Count; ++i)
+            for (int i = 0; i < (int)CFNs.Count; ++i)
             {
                 cfs[i].Index = fclass.FindField(cfs[i].ExactName);
             }
@@ -821,23 +822,23 @@ namespace PrideNo
             {
                 //Complicated because the layer for LVCB and HVCB has a different Name
                 //than DPD
-                if (m_LAYERS[(int)LayerList.DPD_LVCB] != null &&
-                    m_LAYERS[(int)LayerList.DPD_LVCB].Count > 0)
+                if (m_LAYERS[(int)LayerNames.DPD_LVCB] != null &&
+                    m_LAYERS[(int)LayerNames.DPD_LVCB].Count > 0)
                 {
-                    for (int i = 0; i < m_LAYERS[(int)LayerList.DPD_LVCB].Count; i++)
+                    for (int i = 0; i < m_LAYERS[(int)LayerNames.DPD_LVCB].Count; i++)
                     {
                         m_htFeatureComFields.Add(
-                            m_LAYERS[(int)LayerList.DPD_LVCB][i], cfs);
+                            m_LAYERS[(int)LayerNames.DPD_LVCB][i], cfs);
                     }
                 }
 
-                if (m_LAYERS[(int)LayerList.DPD_HVCB] != null &&
-                    m_LAYERS[(int)LayerList.DPD_HVCB].Count > 0)
+                if (m_LAYERS[(int)LayerNames.DPD_HVCB] != null &&
+                    m_LAYERS[(int)LayerNames.DPD_HVCB].Count > 0)
                 {
-                    for (int i = 0; i < m_LAYERS[(int)LayerList.DPD_HVCB].Count; i++)
+                    for (int i = 0; i < m_LAYERS[(int)LayerNames.DPD_HVCB].Count; i++)
                     {
                         m_htFeatureComFields.Add(
-                            m_LAYERS[(int)LayerList.DPD_HVCB][i], cfs);
+                            m_LAYERS[(int)LayerNames.DPD_HVCB][i], cfs);
                     }
                 }
             }
@@ -870,14 +871,14 @@ namespace PrideNo
             string OID = String.Format("{0}_{1}", feat.OID,
                 fclass.FeatureClassID);
 
-            for (int i = 0; i < (int)ComFields.Count; ++i)
+            for (int i = 0; i < (int)CFNs.Count; ++i)
             {
-                if (i == (int)ComFields.OID)
+                if (i == (int)CFNs.OID)
                 {
                     cfs[i].Val = OID;
                     continue;
                 }
-                else if (i == (int)ComFields.ID)
+                else if (i == (int)CFNs.ID)
                 {
                     cfs[i].Val = m_htUniqueOIDEquipIDList[OID].ToString();
                     continue;

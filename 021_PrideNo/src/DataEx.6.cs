@@ -14,6 +14,7 @@ using ESRI.ArcGIS.Geodatabase;
 using IxveFen;
 using TormeLia;
 using TELTERIX;
+using TDUpdate;
 
 namespace PrideNo
 {
@@ -660,21 +661,21 @@ namespace PrideNo
 			// first.
 			string ToGISVal = FromPSVal;
 
-			if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.eXLINE).ToUpper())
+			if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.norritixXLINE).ToUpper())
 			{
 				if(FormatXLINEFieldValue(Type3P, NORRITIXFld, FromPSVal, GISVal, ref ToGISVal))
 				{
 					return ToGISVal;
 				}
 			}
-			else if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.eXFORM2W).ToUpper())
+			else if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.norritixXFORM2W).ToUpper())
 			{
 				if(FormatXFORM2WFieldValue(Type3P, NORRITIXFld, FromPSVal, GISVal, ref ToGISVal))
 				{
 					return ToGISVal;
 				}
 			}
-			else if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.eCABLE).ToUpper())
+			else if(TypeNORRITIX.ToUpper() == m_GU.DevName(E_Num.norritixCABLE).ToUpper())
 			{
 				if(FormatCABLEFieldValue(Type3P, NORRITIXFld, FromPSVal, GISVal, ref ToGISVal))
 				{
@@ -918,9 +919,9 @@ namespace PrideNo
 
                         // A phase index below 0 means the layer has no phase field, and then no
                         // phase is recorded.
-                        if (fields[(int)enumComFields.Phase].Index >= 0)
+                        if (fields[(int)CFNs.Phase].Index >= 0)
                         {
-                            temp = Convert.ToString(theFeature.get_Value(fields[(int)enumComFields.Phase].Index));
+                            temp = Convert.ToString(theFeature.get_Value(fields[(int)CFNs.Phase].Index));
                             if (!m_htEquipPhaseList.ContainsKey(compositeEquipIDFeaID))
                             {
                                 m_htEquipPhaseList.Add(compositeEquipIDFeaID, temp);

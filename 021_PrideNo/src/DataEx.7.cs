@@ -108,23 +108,23 @@ namespace PrideNo
 			// When no layer matches, the element type chooses the handler. The comparison ignores
 			// case because both sides are upper-cased.
 			string norritixType = TypeNORRITIX.ToUpper();
-			if (norritixType == m_GU.DevName(E_Num.enumOpenPoint).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixDISTOPENPOINT).ToUpper())
 				return UpdateOpenPt(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumLine).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixXLINE).ToUpper())
 				return UpdatePOHC(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumCable).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixCABLE).ToUpper())
 				return UpdatePUGC(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumXFMR).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixXFORM2W).ToUpper())
 				return UpdateXFORM(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumSwitch).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixSINGLESWITCH).ToUpper())
 				return UpdateSwitch(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumFuse).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixFUSE).ToUpper())
 				return UpdateFuse(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumLVCB).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixLVCB).ToUpper())
 				return UpdateDPD_LVCB(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumHVCB).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixHVCB).ToUpper())
 				return UpdateDPD_HVCB(NORRITIXFields, FieldVals, FClassID);
-			if (norritixType == m_GU.DevName(E_Num.enumSynGen).ToUpper())
+			if (norritixType == m_GU.DevName(E_Num.norritixSYNGEN).ToUpper())
 				return UpdateGenerator(NORRITIXFields, FieldVals, FClassID);
 			if (norritixType == m_GU.DevName(E_Num.enumLDF).ToUpper())
 				return UpdateLumpedLoad(NORRITIXFields, FieldVals, FClassID);
@@ -167,61 +167,61 @@ namespace PrideNo
 			// Comparisons ignore case. The first match wins, so the order of the tests matters
 			// wherever two DevName values could be the same.
 			string element = NORRITIXElement.ToUpper();
-			if (element == m_GU.DevName(E_Num.enumDistBreaker, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTBREAKER, true).ToUpper())
 				return UpdateDistBreaker(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistCable, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTCABLE, true).ToUpper())
 				return UpdateDistCable(mappedValues, etapmapped, subtype, UID, ref FID, feat, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistCut, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTCUT, true).ToUpper())
 				return UpdateDistCut(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistDistributedLoad, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTDISTRIBUTEDLOAD, true).ToUpper())
 				return UpdateDistDistributedLoad(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistEdge, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTEDGE, true).ToUpper())
 				return UpdateDistEdge(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistFuse, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTFUSE, true).ToUpper())
 				return UpdateDistFuse(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistImpedance, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTIMPEDANCE, true).ToUpper())
 				return UpdateDistImpedance(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistJumper, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTJUMPER, true).ToUpper())
 				return UpdateDistJumper(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistJunction, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTJUNCTION, true).ToUpper())
 				return UpdateDistJunction(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistLine, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTLINE, true).ToUpper())
 				return UpdateDistLine(mappedValues, etapmapped, subtype, UID, ref FID, feat, ref lyr, ref elmType);
 			// Shunt capacitors, spot loads and streetlights share one handler. The last argument
 			// (1, 0 or 3) tells it which kind of load to build.
 			if (element == "SHUNT CAPACITOR")
 				return UpdateDistSPLoad(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType, 1);
-			if (element == m_GU.DevName(E_Num.enumDistSpotLoad, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTSPOTLOAD, true).ToUpper())
 				return UpdateDistSPLoad(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType, 0);
-			if (element == m_GU.DevName(E_Num.enumDistSwitch, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTSWITCH, true).ToUpper())
 				return UpdateDistSwitch(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistXfmr, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTXFMR, true).ToUpper())
 				return UpdateDistXfmr(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumHVCB).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixHVCB).ToUpper())
 				return UpdateHVCB(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumIndMotor).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixINDMOTOR).ToUpper())
 				return UpdateIndMotor(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumSynMotor).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixSYNMOTOR).ToUpper())
 				return UpdateSynMotor(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
 			if (element == m_GU.DevName(E_Num.enumLDF).ToUpper())
 				return UpdateLumpedLoad(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumSwitch).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixSINGLESWITCH).ToUpper())
 				return UpdateSTSwitch(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
 			// Substations and substation buses share one handler, told apart by the last argument
 			// (0 or 1).
-			if (element == m_GU.DevName(E_Num.enumDistSubstation, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTSUBSTATION, true).ToUpper())
 				return UpdateDistSubstation(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType, 0);
 			if (element == m_GU.DevName(E_Num.enumDistSubstationBus, true).ToUpper())
 				return UpdateDistSubstation(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType, 1);
-			if (element == m_GU.DevName(E_Num.enumBusDuct).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixBUSDUCT).ToUpper())
 				return UpdateBusDuct(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
 			if (element == "STREETLIGHT")
 				return UpdateDistSPLoad(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType, 3);
-			if (element == m_GU.DevName(E_Num.enumDistOpenPoint, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTOPENPOINT, true).ToUpper())
 				return UpdateOpenPoint(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumDistSplice, true).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixDISTSPLICE, true).ToUpper())
 				return UpdateSplice(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
-			if (element == m_GU.DevName(E_Num.enumXFMR).ToUpper())
+			if (element == m_GU.DevName(E_Num.norritixXFORM2W).ToUpper())
 				return Update2WXfmr(mappedValues, etapmapped, subtype, UID, ref FID, ref lyr, ref elmType);
 			return "";
 		}
@@ -445,7 +445,7 @@ namespace PrideNo
 			ThisConnect.MyID = SynGen.ID;
 			ThisConnect.MyExtRef = SynGen.IID;
 			ThisConnect.MyIID = SynGen.IID;
-			ThisConnect.MyTag = m_GU.DevXMLTag(E_Num.enumSynGen);
+			ThisConnect.MyTag = m_GU.DevXMLTag(E_Num.norritixSYNGEN);
 			ThisConnect.FromID = SynGen.Bus;
 			m_ConList.Add(ThisConnect);
 			return SynGen.PDERowExchange;

@@ -10,6 +10,7 @@ using MongoDB.Driver;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using Message = TELTERIX.Msg;
+using TormeLia;
  
 namespace PrideNo
 {
@@ -91,7 +92,7 @@ namespace PrideNo
 			objConnect.MyID = DevData.ID;
 			objConnect.MyExtRef = DevData.IID;
 			objConnect.MyIID = DevData.IID;
-			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.OpenPoint);
+			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixDISTOPENPOINT);
 			m_ConList.Add(objConnect);
 			return DevData.PDERowExchange;
 		}
@@ -179,7 +180,7 @@ namespace PrideNo
 			objConnect.MyID = DevData.ID;
 			objConnect.MyExtRef = DevData.IID;
 			objConnect.MyIID = DevData.IID;
-			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.OpenPoint);
+			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixDISTOPENPOINT);
 			m_ConList.Add(objConnect);
 			return DevData.PDERowExchange;
 		}
@@ -303,7 +304,7 @@ namespace PrideNo
 			objConnect.MyID = DevData.ID;
 			objConnect.MyExtRef = DevData.IID;
 			objConnect.MyIID = DevData.IID;
-			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.OpenPoint);
+			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixDISTOPENPOINT);
 			m_ConList.Add(objConnect);
 			return DevData.PDERowExchange;
 		}
@@ -555,7 +556,7 @@ namespace PrideNo
 			objConnect.MyID = DevData.ID;
 			objConnect.MyExtRef = DevData.IID;
 			objConnect.MyIID = DevData.IID;
-			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.XLine);
+			objConnect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixXLINE);
 			objConnect.FromID = m_GU.CXML(strConnectionValues[0]);
 			objConnect.To1ID = m_GU.CXML(strConnectionValues[3]);
 			m_ConList.Add(objConnect);
@@ -796,7 +797,7 @@ namespace PrideNo
 			objConnect.MyID = DevData.ID;
 			objConnect.MyExtRef = DevData.IID;
 			objConnect.MyIID = DevData.IID;
-			int iTag = m_GU.DevXMLTag(TELTERIX.E_Num.UGCable);
+			string iTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCABLE);
 			objConnect.MyTag = iTag;
 			objConnect.FromID = m_GU.CXML(strConnectionValues[0]);
 			objConnect.To1ID = m_GU.CXML(strConnectionValues[3]);

@@ -7,6 +7,7 @@ using MO = TELTERIX;
 using ESRI.ArcGIS.Geodatabase;
 using System.Linq;
 using ESRI.ArcGIS.Geometry;
+using IxveFen;
 
 namespace PrideNo
 {
@@ -184,7 +185,7 @@ namespace PrideNo
             }
             if (fromkV != xform2.PrimkV)
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.IID_Xformer_FromBuskV_DoNotMatch].Name, m_ItemNum, "PrimkV_FromBuskV", string.Format("{0}_{1}", xform2.PrimkV, fromkV));
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.TransformerPrimkVAndFromBuskVMismatch].Name, m_ItemNum, "PrimkV_FromBuskV", string.Format("{0}_{1}", xform2.PrimkV, fromkV));
             }
             if (xform2.ToBus.Length > 0 && m_htETAPIDkVList.Contains(xform2.ToBus))
             {
@@ -192,7 +193,7 @@ namespace PrideNo
             }
             if (tokV != xform2.SeckV)
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.IID_Xformer_TokV_DoNotMatch].Name, m_ItemNum, "SeckV_ToBuskV", string.Format("{0}_{1}", xform2.SeckV, tokV));
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.TransformerSeckVAndToBuskVMismatch].Name, m_ItemNum, "SeckV_ToBuskV", string.Format("{0}_{1}", xform2.SeckV, tokV));
             }
             if ((fromkV == "") || (fromkV == string.Empty) || (fromkV == null))
                 fromkV = "0";
@@ -259,7 +260,7 @@ namespace PrideNo
                         beingUsed = "Both 'From kV' and 'Primary kV' are zero";
                     else
                         beingUsed = fromkV;
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.VoltageMismatch_ExcelListMissing].Name, "FromkVUsedInstead", xform2.OneLineDWG + ": " + xform2.ID, string.Format("{0}", beingUsed));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.PrimaryKVNotMappedProperly].Name, "FromkVUsedInstead", xform2.OneLineDWG + ": " + xform2.ID, string.Format("{0}", beingUsed));
                 }
                 // Same fallback for the secondary side, using the to-bus kV.
                 if ((xform2.SeckV = GetXFORM2LowSidekV(xform2.SeckV, "Transformer", xform2.ID)) == "0")
@@ -269,7 +270,7 @@ namespace PrideNo
                         beingUsed = "Both 'To kV' and 'Secondary kV' are zero";
                     else
                         beingUsed = tokV;
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.VoltageMismatch_ExcelListMissing1].Name, "TokVUsedInstead", xform2.OneLineDWG + ": " + xform2.ID, string.Format("{0}", beingUsed));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.SecondaryKVNotMappedProperly].Name, "TokVUsedInstead", xform2.OneLineDWG + ": " + xform2.ID, string.Format("{0}", beingUsed));
                 }
 
             }
@@ -298,18 +299,18 @@ namespace PrideNo
                     if (Z <= 0.0)
                     {
                         Z = 5.0;
-                        m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.FileImport_TransformerZHasBeenSetTo5].Name, m_ItemNum, string.Empty, string.Empty);
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.TransformerTypZNotAvailable].Name, m_ItemNum, string.Empty, string.Empty);
                     }
                     xform2.AnsiPosZ = Z.ToString();
                     double ratio = xform2.GetXFORM2W_TypicalXOverR();
                     if (ratio <= 0.0)
                     {
                         ratio = 50.0;
-                        m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.FileImport_TransformerXRRatioHasBeenSetTo50].Name, m_ItemNum, string.Empty, string.Empty);
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.TransformerTypXOverRNotAvailable].Name, m_ItemNum, string.Empty, string.Empty);
                     }
                     if (xform2.PrimkV == string.Empty || xform2.SeckV == string.Empty || xform2.PrimkV == "0" || xform2.SeckV == "0")
                     {
-                        m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.TransformerkVIsEmpty].Name, m_ItemNum, "PrimkV_SeckV", string.Format("{0}_{1}", xform2.PrimkV, xform2.SeckV));
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.TransformerPrimOrSeckVIs0].Name, m_ItemNum, "PrimkV_SeckV", string.Format("{0}_{1}", xform2.PrimkV, xform2.SeckV));
                     }
                     xform2.AnsiPosXR = Convert.ToString(ratio);
                 }
@@ -361,19 +362,19 @@ namespace PrideNo
                     m_htETAPIDPhaseList.Add(xform2.ID, phase);
                 }
 
-                if (xform2.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.ItemMsgs].Name, m_ItemNum, "InternalMessages", xform2.MsgList);
+                if (xform2.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", xform2.MsgList);
                 ETConnect conn = new ETConnect();
                 conn.MyID = xform2.ID;
                 conn.MyExtRef = xform2.IID;
                 conn.MyIID = xform2.IID;
-                conn.MyTag = m_GU.DevXMLTag(MO.E_Num.XFORM2W);
+                conn.MyTag = m_GU.DevXMLTag(MO.E_Num.norritixXFORM2W);
                 conn.FromID = m_GU.CXML(cons[0]);
                 conn.To1ID = m_GU.CXML(cons[3]);
                 m_ConList.Add(conn);
                 // check for bad connections
                 if (conn.FromID == conn.To1ID)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.IID_LoadsMatchingBus].Name, xform2.ID, "FromID", conn.FromID);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.SameFromToBus].Name, xform2.ID, "FromID", conn.FromID);
                 }
                 return xform2.PDERowExchange;
         }
@@ -401,7 +402,7 @@ namespace PrideNo
             }
             if (arr == null)
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.HighSideConfigOrLowSideConfigSetToYYUnknown].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.XFORMConNotSet].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
                 GroundingType = Convert.ToString(1);
                 return Convert.ToString(0);
             }
@@ -409,12 +410,12 @@ namespace PrideNo
             // they are still mapped normally.
             if (esriVal.Trim() == "OD" || esriVal.Trim() == "O")
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.ODStarAssumedInsteadOfOStar].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.OpenDeltaCon].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
                 Comment = string.Format("Primary Connection = {0}", arr.GetValue(0));
             }
             else if (esriVal.Trim() == "4D")
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.FourtyFourDeltaAssumedInsteadOf4d].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.FourWireDeltaCon].Name, m_ItemNum, "HighSideConfigOrLowSideConfig", esriVal);
                 Comment = string.Format("Primary Connection = {0}", arr.GetValue(0));
             }
             if (arr.GetValue(1).ToString() == string.Empty)
@@ -526,14 +527,14 @@ namespace PrideNo
 
             string pdeRow = llLoad.PDERowExchange;
             mods = DetermineAction(pdeRow);
-            SetActions(mods, "XFORM_LOAD", m_GU.DevName(MO.E_Num.LumpedLoad), pdeRow);
-            if (llLoad.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.ItemMsgs].Name, llLoad.ID, "InternalMessages", llLoad.MsgList);
+            SetActions(mods, "XFORM_LOAD", m_GU.DevName(MO.E_Num.norritixLUMPEDLOAD), pdeRow);
+            if (llLoad.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, llLoad.ID, "InternalMessages", llLoad.MsgList);
             // connect it to dummy bus
             ETConnect conn = new ETConnect();
             conn.MyID = llLoad.ID;
             conn.MyExtRef = llLoad.IID;
             conn.MyIID = llLoad.IID;
-            conn.MyTag = m_GU.DevXMLTag(MO.E_Num.LumpedLoad);
+            conn.MyTag = m_GU.DevXMLTag(MO.E_Num.norritixLUMPEDLOAD);
             conn.FromID = m_GU.CXML(busID);
             m_ConList.Add(conn);
             // restore gis id
@@ -561,12 +562,12 @@ namespace PrideNo
             mods[0].TypeOfAction = ActionType.Add;
             SetActions(mods, "SPFEEDER", m_GU.DevName(MO.E_Num.PhaseAdapter), pdeRow);
             m_htETAPIDPhaseList.Add(phAdapter.ID, exactPhase);
-            if (phAdapter.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)MO.E_Num.ItemMsgs].Name, phAdapter.ID, "InternalMessages", phAdapter.MsgList);
+            if (phAdapter.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, phAdapter.ID, "InternalMessages", phAdapter.MsgList);
             ETConnect conn = new ETConnect();
             conn.MyID = phAdapter.ID;
             conn.MyExtRef = phAdapter.IID;
             conn.MyIID = phAdapter.IID;
-            conn.MyTag = m_GU.DevXMLTag(MO.E_Num.SPFEEDER);
+            conn.MyTag = m_GU.DevXMLTag(MO.E_Num.norritixSPFEEDER);
             conn.FromID = m_GU.CXML(fromBus);
             conn.To1ID = m_GU.CXML(toBUS);
             m_ConList.Add(conn);

@@ -14,6 +14,8 @@ using ESRI.ArcGIS.Geodatabase;
 
 using ET_GuidGenArcMap.AppCode.ETArcGIS_TD;
 using ET_GuidGenArcMap.AppCode;
+using TDUpdate;
+using BelneVo;
 
 namespace PrideNo
     {
@@ -76,11 +78,11 @@ namespace PrideNo
                     {
 
                     double xWM = 0, yWM = 0;
-                    MapUnitsUtilitiesERI.LongLatToWebMercator(new MapPoint(this.maxXExtent, this.maxYExtent), ref xWM, ref yWM);
+                    MapUnitsUtilities.LongLatToWebMercator(new MapPoint(this.maxXExtent, this.maxYExtent), ref xWM, ref yWM);
                     this.maxXExtent = xWM;
                     this.maxYExtent = yWM;
                     xWM = 0; yWM = 0;
-                    MapUnitsUtilitiesERI.LongLatToWebMercator(new MapPoint(this.minXExtent, this.minYExtent), ref xWM, ref yWM);
+                    MapUnitsUtilities.LongLatToWebMercator(new MapPoint(this.minXExtent, this.minYExtent), ref xWM, ref yWM);
                     this.minXExtent = xWM;
                     this.minYExtent = yWM;
 
@@ -305,7 +307,7 @@ namespace PrideNo
                         double xLL = 0, yLL = 0;
                         if(11d == m_MapUnits)
                             {
-                            MapUnitsUtilitiesERI.LongLatToWebMercator(new MapPoint(x, y), ref xLL, ref yLL);
+                            MapUnitsUtilities.LongLatToWebMercator(new MapPoint(x, y), ref xLL, ref yLL);
                             x = xLL;
                             y = yLL;
                             }
@@ -342,7 +344,7 @@ namespace PrideNo
                                             double _x = substationGeometry.get_Point(i).X;
                                             double _y = substationGeometry.get_Point(i).Y;
                                             double __x = 0, __y = 0;
-                                            MapUnitsUtilitiesERI.LongLatToWebMercator(new MapPoint(_x,_y), ref __x, ref __y);
+                                            MapUnitsUtilities.LongLatToWebMercator(new MapPoint(_x,_y), ref __x, ref __y);
                                             pt.X = __x;
                                             pt.Y = __y;
                                             }
@@ -422,7 +424,7 @@ namespace PrideNo
                         dist.Type = string.Empty;
                         dist.Root = iRoot.ToString();
                         dist.GISDistType = FeatureID;
-                        dist.NORRITIXDistType = sElementType;
+                        dist.ETAPDistType = sElementType;
                         dist.Shared = iShared.ToString();
                         dist.FeederID = sCONUNIT1;
                         dist.FmID = FmID ?? string.Empty;
@@ -797,7 +799,7 @@ namespace PrideNo
                     double x = pointcollection.get_Point(j).X;
                     double y = pointcollection.get_Point(j).Y;
                     double xLL = 0, yLL = 0;
-                    MapUnitsUtilitiesERI.LongLatToWebMercator(new MapPoint(x, y), ref xLL, ref yLL);
+                    MapUnitsUtilities.LongLatToWebMercator(new MapPoint(x, y), ref xLL, ref yLL);
 
                     points.XCoordinate = xLL.ToString();
                     points.YCoordinate = yLL.ToString();

@@ -11,6 +11,7 @@ using System.IO;
 using System.Text;
 using System.Diagnostics;
 using TELTERIX;
+using TDUpdate;
 using TormeLia;
 using PrideNo;
 using ESRI.ArcGIS.Carto;
@@ -19,6 +20,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geometry;
 using MongoDB.Driver;
 using MongoDB.Bson;
+using IxveFen;
 
 namespace PrideNo
 {
@@ -130,7 +132,6 @@ namespace PrideNo
         protected string m_NORRITIXProjectDir;
         protected string m_ProjectPathAndName;
         protected int m_WinHandle;
-        protected string m_GISEquipment;
         private GISLog log;
 
         /// <summary>
@@ -146,7 +147,6 @@ namespace PrideNo
 
         protected System.IO.StreamWriter m_swDistPDE;
 
-        protected TELTERIX.NortaNo m_GU;
         protected StringBuilder m_ComponentCmds;
         protected StringBuilder m_ChangeCmds;
         protected StringBuilder m_LayoutCmds;
@@ -163,61 +163,40 @@ namespace PrideNo
         protected string	m_distConnectionsFileName;
         protected string	m_distStructuresFileName;
 
-        protected string[] m_sDISTUNIT;
 
         protected StringBuilder m_distributionFonts;
         protected StringBuilder m_distributionLayers;
 
-        protected TELTERIX.ETXmlLog	m_XmlLog;
         protected TELTERIX.Msg[]   	m_RootMsgs;
-        protected TELTERIX.Msg[]		m_3PMsgs;
 
-        protected OleDbConnection	m_conPD;
-        protected DataSet			m_dsPD;
         protected DataSet			m_dsDist;
         protected DataSet			m_dsPoints;
 
         protected string m_sPDet;
-        protected string m_sFieldMap;
-        protected string m_sTableMap;
         protected string m_sActionList;
         protected string m_sFieldNames;
         protected string m_sElementMap;
         protected string m_sTableNames;
-        protected string m_sPhaseMap;
         protected string m_sPhaseMapDef;
 
-        protected string m_DXLineConfig;
         protected string m_DXLineConfigDef;
-        protected string m_DXCondType			;
         protected string m_DXCondTypeDef		;
-        protected string m_DXCondSize			;
         protected string m_DXCondSizeDef		;
-        protected string m_DXCondInsulation	;
         protected string m_DXCondInsulationDef;
-        protected string m_DXCondSource	;
         protected string m_DXCondSourceDef	;
-        protected string m_DXCondClass	;
         protected string m_DXCondClassDef	;
-        protected string m_DXCondInstallation;
         protected string m_DXCondInstallationDef;
-        protected string m_DXCondMaterial;
         protected string m_DXCondMaterialDef;
-        protected string m_DXCondFrequency;
         protected string m_DXCondFrequencyDef;
-        protected string m_DXXFMRGroundConfig	;
         protected string m_DXXFMRGroundConfigDef	;
 
-        protected string m_sVoltageMap;
         protected string m_sVoltageMapDef;
 
         protected DataTable m_dtPoints;
         protected DataTable m_dtXform;
         protected DataTable m_dtConToXform;
         public int MostXFMRConnections;
-        protected stComField[] m_CFs;
         protected int	m_NumOfComFields;
-        protected ArrayList m_ExistingTables;
 
         protected ArrayList m_arBusList;
 
@@ -232,9 +211,6 @@ namespace PrideNo
         protected Hashtable	m_htWHDistSwitch;
         protected Hashtable	m_htWHHVCB;
 
-        private int useXfmrGrounding;
-        private int primaryXfmrGrounding;
-        private int secondaryXfmrGrounding;
 
         /// <summary>
         /// Static, so a single database connection object is shared by every DataEx instance in the
@@ -245,7 +221,6 @@ namespace PrideNo
         #region GIS vars
         private AxMapControl	m_MC;
         protected UseAxMapControl m_MapControlFrm;
-        protected IEnumLayer m_FLayers;
         protected System.Collections.Hashtable	m_htBusBarNominalkV;
         protected System.Collections.Hashtable m_htNeutralSize;
         protected System.Collections.Hashtable m_htElectricLineVoltage;
@@ -272,9 +247,6 @@ namespace PrideNo
         protected System.Collections.Specialized.ListDictionary    m_ldTBHighSideConfig;
         protected System.Collections.Specialized.ListDictionary    m_ldTBLowSideConfig;
         protected System.Collections.Specialized.ListDictionary    m_ldVRBConConfig;
-        protected System.Collections.Specialized.ListDictionary    m_ldConductorSizeCodes;
-        protected System.Collections.Specialized.ListDictionary    m_ldConductorInsulationCodes;
-        protected System.Collections.Specialized.ListDictionary    m_ldConductorSourceCodes;
         protected System.Collections.Specialized.ListDictionary    m_ldConductorInstallationCodes;
         protected System.Collections.Specialized.ListDictionary    m_ldTransformerManufacturerCodes;
         protected System.Collections.Specialized.ListDictionary    m_ldTransformerGroundConfigCodes;
@@ -283,8 +255,6 @@ namespace PrideNo
         protected System.Data.DataTable	m_dtGNCons;
         protected System.Collections.Hashtable m_htFClassNameAndIDs;
         protected System.Collections.Hashtable m_htFClassIDsAndType;
-        protected System.Collections.Hashtable m_htComplexEdges;
-        protected System.Collections.Hashtable m_htLineKV;
         protected System.Collections.Hashtable m_htPDAmps;
         protected System.Collections.Hashtable m_htPHASEDESCODES;
         protected System.Collections.Hashtable m_htLINECONDCONFIGCODES;
@@ -312,17 +282,11 @@ namespace PrideNo
         protected System.Collections.Hashtable m_htCABLECONDMATERIALCODES;
         protected System.Collections.Hashtable m_htCABLECONDFREQUENCYCODES;
         protected System.Collections.Hashtable m_htSECXFMRGRDCONFIGCODES;
-        protected System.Collections.Generic.Dictionary<string, string> m_htUniqueOIDEquipIDList;
-        private Dictionary<string, MappingStruct> SubTypesCodes;
 
-        private Dictionary<string, IFeatureLayer> m_htFeatureMap;
         protected System.Collections.Hashtable m_htNetFeatureMap;
         protected System.Collections.Hashtable m_htGNMap;
-        protected ETConResolver	m_conres;
         protected System.DateTime m_oldDate;
         protected System.DateTime m_newDate;
-        protected double m_MapUnits;
-        protected string m_ItemNum;
         protected System.Diagnostics.Stopwatch m_StopWatch;
         #endregion
 
@@ -343,7 +307,6 @@ namespace PrideNo
         #endregion
         HashSet<string> m_mongoFeatureClass;
 
-        protected System.Collections.Hashtable m_htJunctionPhaseAndkV;
         protected System.Collections.Hashtable m_htBusBarJunctions;
         protected System.Collections.Hashtable m_htMergedBusBars;
         protected System.Data.DataTable	m_dtDBuses;
@@ -357,9 +320,7 @@ namespace PrideNo
         public double minXExtent;
         public double minYExtent;
         #region Smart Grid Related variables
-        private bool m_DGN;
         protected bool m_bStreetLight;
-        protected System.Collections.Hashtable m_htFeatureComFields;
         protected System.Xml.XmlDocument m_XmlFromPS;
         #endregion
         #region Stuff related to HashTables
@@ -367,20 +328,15 @@ namespace PrideNo
         protected Dictionary<string, List<string>> m_htSubTypeMappedFeatures;
         protected Dictionary<string, string> m_htSubTypeMappedToNorritix;
         protected Dictionary<string, Dictionary<string, string>> m_htLayerToSubTypeToNorritix;
-        protected System.Collections.Hashtable m_htEquipPhaseList;
-        protected System.Collections.Hashtable m_htETAPIDkVList;
-        protected System.Collections.Hashtable m_htETAPIDPhaseList;
         #endregion
 
         #region LAYERS Collection
-        protected StringCollection[] m_LAYERS;
         #endregion
 
         protected bool m_ShowActionDialog;
 
         protected bool m_CheckVoltageCode;
 
-        public bool bPhaseToOutOfService;
 
         #region Variables For BusBar Creation
         /// <summary>
@@ -421,26 +377,15 @@ namespace PrideNo
         ETSYNGEN m_OLVSynGen;
 
         ETDISTBREAKER m_DBreaker;
-        ETDISTCABLE m_DCable;
-        ETDISTCUT m_DCut;
-        ETDISTEDGE m_DEdge;
-        ETDISTJUNCTION m_DJunction;
         ETDISTFUSE m_DFuse;
         ETDISTIMPEDANCE m_DImpedance;
-        ETDISTJUMPER m_DJumper;
-        ETDISTLINE m_DLine;
         ETDISTMETER m_DMeter;
         ETDISTRELAY m_DRelay;
         ETDISTRISER m_DRiser;
         ETDISTSPOTLOAD m_DSPLoad;
         ETDISTSWITCH m_DSwitch;
-        ETDISTXFMR m_DXfmr;
         ETDISTDISTRIBUTEDLOAD m_DDistLoad;
-        ETDISTSUBSTATION m_DSubstation;
         
-        ETBUSDUCT m_OLVBusDuct;
-        ETDISTOPENPOINT m_DOpenpoint;
-        ETDISTSPLICE m_DSplice;
         #endregion
 
         /// <summary>

@@ -349,8 +349,8 @@ namespace PrideNo
                 sFeatClassName = m_GU.stringReader(dr["ElementType"]);
                 // These element types have no map feature, so they never get an element map row.
                 if (sFeatClassName == "DUMMY_BUS" || sFeatClassName == "XFORM_LOAD" ||
-                    sFeatClassName == m_GU.DevXMLTag(E_Num.ET3PCABLE_NUM) ||
-                    sFeatClassName == m_GU.DevXMLTag(E_Num.ETCXNETWORK_NUM) )
+                    sFeatClassName == m_GU.DevXMLTag(E_Num.norritixCABLE) ||
+                    sFeatClassName == m_GU.DevXMLTag(E_Num.norritixCXNETWORK) )
                 {
                     continue;
                 }

@@ -1,5 +1,8 @@
 namespace TormeLia {
-	public enum EquipClass { Bus, PD, Other, Source, Branch, Load, Invalid }
+	public enum EquipClass { Bus, PD, Other, Source, Branch, Load, Invalid,
+		// Classes the ArcGIS exchange (021) gives its GIS layers: junctions are buses, edge devices
+		// protective devices, conductors and transformers branches, service points and generators sources.
+		ETAPGISJUNK = Bus, ETAPSIMPLEEDGE = PD, ETAPSIMPLEJUNCT = Branch, ETAPCOMPLEXJUNCT = Source, ETAPSOURCE = Source }
 
 	#region Dist
 	public enum DistLineProps {

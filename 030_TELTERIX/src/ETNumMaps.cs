@@ -138,6 +138,9 @@ namespace TELTERIX
         /// Curve device types of SolviRa.AddDevicesTableRow, outside the device range.
         /// </summary>
         DTYPE_BAD = -1,
-        DTYPE_SWITCH = -2
+        DTYPE_SWITCH = -2,
+
+        // Tags the ArcGIS exchange (021) names that no device number has, outside the device range.
+        R_ArcGIS = 300, O_ArcGIS, AUTO, SPLTPH, PhaseAdapter, enumLDF, enumDistSubstationBus
     };
 }

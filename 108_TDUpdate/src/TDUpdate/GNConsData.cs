@@ -9,7 +9,7 @@ namespace TDUpdate
     /// numbered "to" connection slots, each slot holding a type, an OID and a UID. A slot that was
     /// never assigned stays string.Empty rather than null.
     /// </summary>
-    public class GNConsData
+    public partial class GNConsData
     {
         private String featureType;
         private String oid;
