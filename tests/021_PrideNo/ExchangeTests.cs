@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using MongoDB.Bson;
+using PrideNo;
+using TDUpdate;
+using Xunit;
+
+public class ExchangeTests : IDisposable
+{
+    private readonly string m_dir = Path.Combine(Path.GetTempPath(), "prideno-test-" + Guid.NewGuid().ToString("N"));
+
+    public ExchangeTests()
+    {
+        Directory.CreateDirectory(m_dir);
+        Environment.SetEnvironmentVariable("MONGODB_STANDIN_DATA", Path.Combine(m_dir, "mongo"));
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("MONGODB_STANDIN_DATA", null);
+        Directory.Delete(m_dir, true);
+    }
+
+    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    private static object Call(object target, string name, params object[] args)
+    {
+        Type t = target as Type ?? target.GetType();
+        try { return t.GetMethod(name, Any, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(target is Type ? null : target, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    private static object Field(object target, string name)
+    {
+        Type t = target as Type ?? target.GetType();
+        return t.GetField(name, Any).GetValue(target is Type ? null : target);
+    }
+
+    private static void SetField(object target, string name, object value)
+    {
+        Type t = target as Type ?? target.GetType();
+        t.GetField(name, Any).SetValue(target is Type ? null : target, value);
+    }
+
+    /// <summary>A map with one dataset: two junctions joined by one primary conductor, in a geometric network.</summary>
+    private string WriteMap()
+    {
+        string file = Path.Combine(m_dir, "feeder.mxd.xml");
+        File.WriteAllText(file,
+@"<MapDocument><Map Name='Layers' Units='3'><Dataset Name='Electric' Network='ElectricNet'>
+  <FeatureClass Name='ElectricJunction' Alias='Electric Junction' ID='1' ShapeType='Point' FeatureType='SimpleJunction'>
+    <Feature OID='1' Shape='0 0'/><Feature OID='2' Shape='100 0'/>
+  </FeatureClass>
+  <FeatureClass Name='PriOHConductor' Alias='Primary OH Conductor' ID='2' ShapeType='Polyline' FeatureType='SimpleEdge' SubtypeField='SUBTYPECD'>
+    <Field Name='SUBTYPECD' Type='Integer'/><Field Name='FEEDERID' Type='String'/><Field Name='PHASEDESIGNATION' Type='Integer'/>
+    <Subtype Code='1' Name='Single Phase'/><Subtype Code='3' Name='Three Phase'/>
+    <Feature OID='7' Shape='0 0;50 10;100 0' SUBTYPECD='3' FEEDERID='F1' PHASEDESIGNATION='7'/>
+  </FeatureClass>
+</Dataset></Map></MapDocument>".Replace('\'', '"'));
+        return file;
+    }
+
+    private DataEx StartAsMain(string map)
+    {
+        // Main after the licence check: the arguments, then the project's GIS database.
+        DataEx ex = new DataEx();
+        ex.ProcessArgs(new[] { "-d" + m_dir, "-nFeeder", "-h0", "-i" + Path.Combine(m_dir, "Feeder.mdb"), "-f" + map, "-mLayers", "-gElectricNet", "-e1" });
+        ETMongoDB mongo = new ETMongoDB((string)Field(typeof(DataEx), "m_Details").GetType().GetField("ProjectPath").GetValue(Field(typeof(DataEx), "m_Details")), "Feeder");
+        Assert.True(mongo.StartMongo());
+        mongo.DopDatabase();
+        SetField(typeof(DataEx), "MongoDB", mongo);
+        return ex;
+    }
+
+    [Fact]
+    public void Licence_StandInRefusesEveryProduct_MainIsToldToShutDown()
+    {
+        string error = "";
+        object[] args = { ESRI.ArcGIS.ProductCode.Desktop, error };
+        bool ok = (bool)typeof(DataEx).GetMethod("CheckOutLic", Any).Invoke(null, args);
+        Assert.False(ok);
+        Assert.Contains("will shutdown", (string)args[1]);
+    }
+
+    [Fact]
+    public void NewProjectImport_ReadsArgumentsAndFindsTheNamedMapFrame()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        Assert.True((bool)Field(typeof(DataEx), "m_IsNewProject"));
+        Assert.True(ex.ETAPPDEImport);
+        // InitNewProject's first step: the map frame named by -m, and its units.
+        Assert.Equal("0", Call(ex, "GetMapIndex"));
+        Assert.Equal(3d, (double)Field(ex, "m_MapUnits"));
+        // The next step copies the template .mdb and opens it through Jet (OleDb): the job is
+        // followed up to there.
+    }
+
+    [Fact]
+    public void Connectivity_SimpleEdgeRowNamesTheJunctionsAtItsEnds()
+    {
+        string map = WriteMap();
+        DataEx ex = StartAsMain(map);
+        var mc = (ESRI.ArcGIS.Controls.AxMapControl)Field(ex, "m_MC");
+        mc.LoadMxFile(map);
+        // What the project set-up leaves: the map's feature layers and the layers mapped to devices.
+        SetField(ex, "m_FLayers", mc.Map.Layers[new ESRI.ArcGIS.esriSystem.UIDClass { Value = "{E156D7E5-22AF-11D3-9F99-00C04F6BC78E}" }, true]);
+        SetField(ex, "m_htMappedFeatures", new System.Collections.Hashtable { { "Electric Junction", "DISTJUNCTION" }, { "Primary OH Conductor", "DISTLINE" } });
+        // As CreateConsFromGeoNet begins: the class names by id, then the connection table.
+        Call(ex, "SetFeatureClassNameAndIDs");
+        Assert.True((bool)Call(ex, "InitConnectionDataSet"));
+        SetField(ex, "m_htLineKV", new System.Collections.Hashtable());
+        SetField(ex, "m_htUniqueOIDEquipIDList", new Dictionary<string, string> { { "7_2", "Line7" }, { "1_1", "J1" }, { "2_1", "J2" } });
+        var edges = ((ESRI.ArcGIS.Carto.IFeatureLayer)mc.get_Layer(1)).FeatureClass;
+
+        // The walk ends by releasing the host's cursor as a COM object, which the stand-in's
+        // managed cursor is not: the rows are written before that call.
+        var end = Assert.Throws<TargetInvocationException>(() => typeof(DataEx).GetMethod("CreateConnectionsForFeatureClass", Any, null,
+            new[] { typeof(ESRI.ArcGIS.Geodatabase.IFeatureClass) }, null).Invoke(ex, new object[] { edges }));
+        Assert.Contains("ReleaseComObject", end.InnerException.StackTrace);
+
+        var cons = (Dictionary<string, List<GNConsData>>)Field(ex, "dictGNConData");
+        GNConsData edge = cons["7_2"][0];
+        Assert.Equal("Line7", edge.UID);
+        Assert.Equal("1_1", edge.FromOID);
+        Assert.Equal("2_1", edge.To1OID);
+        // The same connections are in the project's GIS database, as TDUpdate reads them.
+        Assert.Contains("2_1", new TDUpdateMongoDB(m_dir, "Feeder").GetConnectionsForElement("7_2"));
+    }
+
+    [Fact]
+    public void FeatureMapping_FuseFeatureBecomesDistributionFuseRow()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        // What the distribution read sets up before it maps each feature (after the Jet element map).
+        SetField(ex, "m_DFuse", new TormeLia.ETDISTFUSE());
+        SetField(ex, "m_DBreaker", new TormeLia.ETDISTBREAKER());
+        SetField(ex, "m_htPDAmps", new System.Collections.Hashtable());
+        var fields = new System.Collections.ArrayList { "FeederID", "SubType", "RatedKV" };
+        var values = new System.Collections.ArrayList { "F1", "", "12.47" };
+        object[] args = { values, fields, null, "5_3", "", "", "" };
+        string row = (string)typeof(DataEx).GetMethod("UpdateDistFuse", Any).Invoke(ex, args);
+        Assert.StartsWith("<DISTFUSE ", row);
+        Assert.Contains("ID=\"Fuse_5_3\"", row);
+        Assert.Contains("FeederID=\"F1\"", row);
+        Assert.Contains("RatedKV=\"12.47\"", row);
+        // A fuse without a standard gets ANSI.
+        Assert.Contains("Standard=\"ANSI\"", row);
+    }
+}
