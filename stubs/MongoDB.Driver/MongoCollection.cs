@@ -59,25 +59,6 @@ namespace MongoDB.Driver
             }
         }
 
-        public WriteConcernResult Insert(BsonDocument document)
-        {
-            var docs = Load();
-            if (!document.Contains("_id"))
-                document.InsertAt(0, new BsonElement("_id", ObjectId.GenerateNewId()));
-            foreach (var d in docs)
-                if (d["_id"].Equals(document["_id"]))
-                    throw new MongoException("E11000 duplicate key error: _id " + document["_id"]);
-            docs.Add(document);
-            Store(docs);
-            return new WriteConcernResult { DocumentsAffected = 1 };
-        }
-
-        public void InsertBatch(IEnumerable<BsonDocument> documents)
-        {
-            foreach (var d in documents)
-                Insert(d);
-        }
-
         /// <summary>Inserts the document, or replaces the one with the same _id.</summary>
         public WriteConcernResult Save(BsonDocument document)
         {
@@ -91,11 +72,6 @@ namespace MongoDB.Driver
                 docs.Add(document);
             Store(docs);
             return new WriteConcernResult { DocumentsAffected = 1, UpdatedExisting = i >= 0 };
-        }
-
-        public WriteConcernResult Update(IMongoQuery query, IMongoUpdate update)
-        {
-            return Update(query, update, UpdateFlags.None);
         }
 
         public WriteConcernResult Update(IMongoQuery query, IMongoUpdate update, UpdateFlags flags)
@@ -124,43 +100,14 @@ namespace MongoDB.Driver
             return new WriteConcernResult { DocumentsAffected = n, UpdatedExisting = n > 0 };
         }
 
-        public WriteConcernResult Remove(IMongoQuery query)
-        {
-            var docs = Load();
-            int n = docs.RemoveAll(d => query.Matches(d));
-            Store(docs);
-            return new WriteConcernResult { DocumentsAffected = n };
-        }
-
         public TDefault FindOne(IMongoQuery query)
         {
             return (TDefault)Load().FirstOrDefault(d => query.Matches(d));
-        }
-
-        public IEnumerable<TDefault> Find(IMongoQuery query)
-        {
-            return Load().Where(d => query.Matches(d)).Cast<TDefault>().ToList();
         }
 
         public IEnumerable<TDefault> FindAll()
         {
             return Load().Cast<TDefault>().ToList();
         }
-
-        public long Count()
-        {
-            return Load().Count;
-        }
-
-        public void Drop()
-        {
-            if (File.Exists(m_file))
-                File.Delete(m_file);
-        }
-    }
-
-    public class MongoException : System.Exception
-    {
-        public MongoException(string message) : base(message) { }
     }
 }

@@ -37,24 +37,14 @@ namespace MongoDB.Driver
 
         public string DataFolder { get; private set; }
 
-        public void Connect()
-        {
-            Directory.CreateDirectory(DataFolder);
-        }
-
         public void Ping()
         {
-            Connect();
+            Directory.CreateDirectory(DataFolder);
         }
 
         public MongoDatabase GetDatabase(string databaseName)
         {
             return new MongoDatabase(this, databaseName);
-        }
-
-        public bool DatabaseExists(string databaseName)
-        {
-            return Directory.Exists(Path.Combine(DataFolder, databaseName));
         }
 
         public void DropDatabase(string databaseName)
@@ -86,19 +76,5 @@ namespace MongoDB.Driver
             return new MongoCollection<BsonDocument>(this, collectionName);
         }
 
-        public MongoCollection<TDefault> GetCollection<TDefault>(string collectionName) where TDefault : BsonDocument
-        {
-            return new MongoCollection<TDefault>(this, collectionName);
-        }
-
-        public bool CollectionExists(string collectionName)
-        {
-            return File.Exists(Path.Combine(Folder, collectionName + ".bson"));
-        }
-
-        public void Drop()
-        {
-            Server.DropDatabase(Name);
-        }
     }
 }

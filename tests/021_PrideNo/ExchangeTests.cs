@@ -149,4 +149,21 @@ public class ExchangeTests : IDisposable
         // A fuse without a standard gets ANSI.
         Assert.Contains("Standard=\"ANSI\"", row);
     }
+
+    [Fact]
+    public void Geometry_ElementsWrittenForTDUpdateAreReadBackWithTypeXmlAndConnections()
+    {
+        StartAsMain(WriteMap());
+        var mongo = (ETMongoDB)Field(typeof(DataEx), "MongoDB");
+        var line = new DistData { GuidGis = "7_2", ETAPDistType = "DISTLINE", PdeRowExchange = "<DISTLINE Length=\"5\"/>" };
+        mongo.WriteMongoDB(line, new List<PointsData> { new PointsData { TableName = "7_2", XCoordinate = "0", YCoordinate = "0" } }, "7_2");
+        mongo.AddGNConToMongoDB(new GNConsData { OID = "7_2", FeatureType = "Primary OH Conductor", To1OID = "1_1", To2OID = "2_1" });
+
+        var reader = new TDUpdateMongoDB(m_dir, "Feeder");
+        string xml;
+        Assert.Equal("DISTLINE", reader.GetElementETAPDisplayType("7_2", out xml));
+        Assert.Equal("<DISTLINE Length=\"5\"/>", xml);
+        // Unset "to" slots are not stored as connections.
+        Assert.Equal(new HashSet<string> { "1_1", "2_1" }, reader.GetConnectionsForElement("7_2"));
+    }
 }

@@ -43,32 +43,9 @@ namespace MongoDB.Driver.Builders
             }
         }
 
-        private class All : IMongoQuery
-        {
-            internal IMongoQuery[] Parts;
-
-            public bool Matches(BsonDocument d)
-            {
-                return Parts.All(p => p.Matches(d));
-            }
-
-            public BsonDocument Seed()
-            {
-                var doc = new BsonDocument();
-                foreach (var p in Parts)
-                    doc.Merge(p.Seed(), true);
-                return doc;
-            }
-        }
-
         public static IMongoQuery EQ(string name, BsonValue value)
         {
             return new Eq { Name = name, Value = value };
-        }
-
-        public static IMongoQuery And(params IMongoQuery[] queries)
-        {
-            return new All { Parts = queries };
         }
     }
 
