@@ -941,38 +941,6 @@ namespace TorlaVik
 			}
 		}
 		/// <summary>
-		/// Returns the NORRITIX Table mapped for the 3P Table supplied
-		/// </summary>
-		protected string GetNorritixTable(string Table3P)
-		{
-			string retval;
-			DataTable dt = m_dsPD.Tables[m_sTableMap];
-
-			string strRHS = string.Format("[Table3P] = '{0}'", Table3P);
-
-			DataRow[] drrw = dt.Select(strRHS);
-
-			// Both cases return an empty string: a table with no map row, and a map row with an
-			// empty NORRITIX table. Only the log message differs.
-			if (drrw.Length == 0)
-			{
-				//'Don't add to the queue, we shall write directly to
-				//'the PDE file. However, this message will be
-				//'added on to the queue for later viewing
-
-				m_XmlLog.Add3PItemNode(m_RootMsgs[4].Name);	//' Table Unmapped  -  reason
-				return "";
-			}
-
-			retval = m_GU.stringReader(drrw[0]["NorritixTable"]).Trim();
-			if (retval.Length == 0)
-			{
-				m_XmlLog.Add3PItemNode(m_RootMsgs[0].Name);  //' NORRITIX table unmapped
-			}
-			//IMP: Every field in a 3P Table has a corresponding NORRITIX Table Field
-			return retval;
-		}
-		/// <summary>
 		/// Adds a new 3PField to the database table stored
 		/// </summary>
 		protected void Add3PInfo(string WSorTable3P, string Field3P)

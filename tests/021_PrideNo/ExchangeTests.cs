@@ -30,7 +30,7 @@ public class ExchangeTests : IDisposable
     {
         Type t = target as Type ?? target.GetType();
         try { return t.GetMethod(name, Any, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(target is Type ? null : target, args); }
-        catch (TargetInvocationException e) { throw e.InnerException; }
+        catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
     }
 
     private static object Field(object target, string name)
@@ -67,7 +67,10 @@ public class ExchangeTests : IDisposable
     {
         // Main after the licence check: the arguments, then the project's GIS database.
         DataEx ex = new DataEx();
-        ex.ProcessArgs(new[] { "-d" + m_dir, "-nFeeder", "-h0", "-i" + Path.Combine(m_dir, "Feeder.mdb"), "-f" + map, "-mLayers", "-gElectricNet", "-e1" });
+        // The storage file (-s) holds the area to read; with no points the whole map is read.
+        string storage = Path.Combine(m_dir, "storage.xml");
+        File.WriteAllText(storage, "<Storage/>");
+        ex.ProcessArgs(new[] { "-s" + storage, "-d" + m_dir, "-nFeeder", "-h0", "-i" + Path.Combine(m_dir, "Feeder.mdb"), "-f" + map, "-mLayers", "-gElectricNet", "-e1" });
         ETMongoDB mongo = new ETMongoDB((string)Field(typeof(DataEx), "m_Details").GetType().GetField("ProjectPath").GetValue(Field(typeof(DataEx), "m_Details")), "Feeder");
         Assert.True(mongo.StartMongo());
         mongo.DopDatabase();
@@ -165,5 +168,32 @@ public class ExchangeTests : IDisposable
         Assert.Equal("<DISTLINE Length=\"5\"/>", xml);
         // Unset "to" slots are not stored as connections.
         Assert.Equal(new HashSet<string> { "1_1", "2_1" }, reader.GetConnectionsForElement("7_2"));
+    }
+
+    [Fact]
+    public void FeatureMapping_JunctionWithoutPhaseBecomesThreePhaseBusAtItsStoredKV()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        SetField(ex, "m_ItemNum", "1_1");
+        // As the new-project import sets up the data file (messages, log, map) and the bus type
+        // node before it maps the junctions.
+        SetField(ex, "m_XmlLog", new TELTERIX.ETXmlLog());
+        Call(ex, "InitDataFile");
+        var log = (TELTERIX.ETXmlLog)Field(ex, "m_XmlLog");
+        log.Add3PTypeNode("BUS");
+        log.Init3PTypeMsgNodes((TELTERIX.Msg[])Field(ex, "m_3PMsgs"));
+        log.Type3P_ID = "BUS";
+        SetField(ex, "m_htFClassNameAndIDs", new System.Collections.Hashtable { { "1", "Electric Junction" } });
+        SetField(ex, "m_htETAPIDPhaseList", new System.Collections.Hashtable());
+        SetField(ex, "m_htJunctionPhaseAndkV", new System.Collections.Hashtable { { "1_1", new[] { "12.47", "Phase_ABC" } } });
+        var fields = new System.Collections.ArrayList { "ID" };
+        var values = new System.Collections.ArrayList { "J1_1" };
+
+        string row = (string)Call(ex, "UpdateWELVEREL", fields, values, "1");
+
+        Assert.StartsWith("<BUS ", row);
+        Assert.Contains("NominalkV=\"12.47\"", row);
+        Assert.Contains("OneLineDWG=\"Electric Junction\"", row);
+        Assert.Equal("Phase_ABC", ((System.Collections.Hashtable)Field(ex, "m_htETAPIDPhaseList"))["1_1"]);
     }
 }
