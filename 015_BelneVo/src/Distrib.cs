@@ -131,8 +131,10 @@ namespace BelneVo
         }
 
         /// <summary>
-        /// Joins an edge to the junctions at its ends. An edge has one connection; a second call
-        /// for the same edge fills in the ends given, and a null end leaves that end as it was.
+        /// Joins an edge, given by its GIS GUID, to the junctions at its ends; EDGE_ID takes the ID
+        /// of the edge held under that GUID (the GUID itself when none is). An edge has one
+        /// connection; a second call for the same edge fills in the ends given, and a null end
+        /// leaves that end as it was.
         /// </summary>
         public void AddConnection(string fromId, string toId, string edgeId)
         {
@@ -140,7 +142,8 @@ namespace BelneVo
             if (con == null)
             {
                 con = new Distr_Connection();
-                con.EdgeId = edgeId;
+                Edge edge = GetEdgebyGUID(edgeId);
+                con.EdgeId = edge != null ? edge.ID : edgeId;
                 con.EdgeGisGuid = edgeId;
                 connections.Add(con);
             }
@@ -220,6 +223,9 @@ namespace BelneVo
             return GetConnectionsForJunction(junctionId).Count > n;
         }
 
+        /// <summary>
+        /// The edge with this ID, else the edge with this GIS GUID; null when there is none.
+        /// </summary>
         public Edge GetEdge(string id)
         {
             foreach (Edge edge in listOfEdges.Edges)
@@ -227,7 +233,7 @@ namespace BelneVo
                 if (edge.ID == id)
                     return edge;
             }
-            return null;
+            return GetEdgebyGUID(id);
         }
 
         public Edge GetEdgebyGUID(string guidGis)

@@ -13,7 +13,7 @@ namespace BelneVo
     /// through this type.
     /// </summary>
     [XmlRoot("PDE")]
-    public class PDEGIS
+    public partial class PDEGIS
     {
         short distribution;
         short traction;

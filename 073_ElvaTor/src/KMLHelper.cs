@@ -419,8 +419,8 @@ namespace ElvaTor
         /// Walks along a chain of single connections from edgeID until it reaches a lumped load or
         /// a dead end. It stops at any junction with more than two connections, so the search stays
         /// within one unbranched feeder. When a load is found, edgeToDisconnect is set to the
-        /// starting edge, not to the load. previousEdges is copied, so the caller's set is not
-        /// changed.
+        /// starting edge, not to the load. Edges are kept by GIS GUID, as the caller passes them.
+        /// previousEdges is copied, so the caller's set is not changed.
         /// </summary>
         private bool FindFirstLoad(string edgeID, string stopJunctionID, ref Edge edgeToDisconnect, HashSet<string> previousEdges)
         {
@@ -497,10 +497,10 @@ namespace ElvaTor
                     // ended the walk.
                     foreach (var c in cons)
                     {
-                        if (!exploredIds.Contains(c.EdgeId))
+                        if (!exploredIds.Contains(c.EdgeGisGuid))
                         {
                             con = c;
-                            exploredIds.Add(c.EdgeId);
+                            exploredIds.Add(c.EdgeGisGuid);
 
                             edgeID = c.EdgeId;
                             var edge = this.etap.Distrib.GetEdge(edgeID);
@@ -1065,7 +1065,7 @@ namespace ElvaTor
 
             this.MakeConnections();
             this.AuditConnections();
-            this.etap.CreateEtapXml(outputFile);
+            this.etap.CreateNorritixXml(outputFile);
         }
     }
 }
