@@ -27,6 +27,8 @@ namespace QuameVo
 		}
 
 		public void Begin(int minimum, int maximum) {
+			// Worker threads call this too: the bar is set on the UI thread, as SetValue does.
+			if (InvokeRequired) { Invoke(new Action<int, int>(Begin), minimum, maximum); return; }
 			Minimum = minimum;
 			m_RangeMaximum = m_Maximum = maximum;
 			Maximum = maximum;
@@ -45,6 +47,7 @@ namespace QuameVo
 		}
 
 		public void SetTitle(string text) {
+			if (InvokeRequired) { Invoke(new Action<string>(SetTitle), text); return; }
 			this.Text = text;
 		}
 
@@ -77,7 +80,7 @@ namespace QuameVo
 				// Redraws only every m_Delta percent to limit repaints, but always shows 100 once
 				// reached.
 				if (percVal >= 100 || m_NextUpdate <= percVal) {
-					Value = percVal;
+					this.Invoke(m_SetValue, new object[] {percVal});
 					m_NextUpdate = percVal + m_Delta;
 				}
 			}

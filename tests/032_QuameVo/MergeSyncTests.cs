@@ -82,6 +82,13 @@ public class MergeSyncTests : IDisposable
         return done();
     }
 
+    // A failed assertion must not leave the wizard open for the next test (Application.OpenForms).
+    static void Close(Form form)
+    {
+        if (!form.IsDisposed) form.Close();
+        form.Dispose();
+    }
+
     static XmlDocument LoadMerged(string path)
     {
         XmlDocument doc = new XmlDocument();
@@ -94,7 +101,8 @@ public class MergeSyncTests : IDisposable
     public void LoadReviewAndWrite_MergesAcceptedChanges()
     {
         MergeSync ms = new MergeSync(Args(), true, false);
-        using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
         {
             WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
             wiz.Show();
@@ -112,6 +120,7 @@ public class MergeSyncTests : IDisposable
             Assert.True(wiz.m_SyncCtrl.htDeletedElements.ContainsKey("5"));
             Assert.False(wiz.m_SyncCtrl.MergeResultMapping["3"].AcceptResult);
         }
+        finally { Close(wiz); }
         XmlDocument merged = LoadMerged(ms.MergedXmlPathAndName);
         Assert.Equal("1", merged.DocumentElement.GetAttribute("Merge"));
         Assert.Equal("Add", ((XmlElement)merged.SelectSingleNode("//LAYOUT/BUS[@ID='Bus3']")).GetAttribute("PdeAction"));
@@ -128,7 +137,8 @@ public class MergeSyncTests : IDisposable
     {
         Write(true);
         MergeSync ms = new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false);
-        using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
         {
             WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
             TCCMergeControl tcc = Field<TCCMergeControl>(wiz, "m_TCCMergeCtrl");
@@ -143,6 +153,7 @@ public class MergeSyncTests : IDisposable
             Assert.True(Pump(() => wiz.IsDisposed || !wiz.Visible), "closed after the TCCs");
             Assert.True(ms.Completed);
         }
+        finally { Close(wiz); }
         XmlDocument merged = LoadMerged(MergedPath);
         Assert.Equal("222", ((XmlElement)merged.SelectSingleNode("//TCCS/TCC[@OtiGUID='t-1']")).GetAttribute("Checksum"));
         Assert.Equal(1, merged.SelectNodes("//TCCS/TCC").Count);
