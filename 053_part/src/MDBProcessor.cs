@@ -10,7 +10,7 @@ using System.Reflection;
 using MDBCompare;
 using System.Globalization;
 
-class MDBProcessor:IDisposable
+partial class MDBProcessor:IDisposable
 {
     private int m_errCount;
 

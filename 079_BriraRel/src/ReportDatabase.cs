@@ -7,7 +7,7 @@ using System.Data.SqlServerCe;
 
 namespace BriraRel
 {
-    class ReportDatabase
+    public class ReportDatabase
     {
         protected string filePath;
 
@@ -28,7 +28,7 @@ namespace BriraRel
     }
 
 
-    class SqlCeReportDatabase : ReportDatabase
+    public class SqlCeReportDatabase : ReportDatabase
     {
         /// <summary>
         /// Views are excluded, so only base tables are listed and copied.
@@ -182,7 +182,7 @@ namespace BriraRel
 
 
 
-    class MSAccessReportDatabase : ReportDatabase
+    public class MSAccessReportDatabase : ReportDatabase
     {
         OleDbConnection con;
         OleDbCommand cmd;
