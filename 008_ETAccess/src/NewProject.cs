@@ -343,7 +343,7 @@ namespace ETAccess
 			// Tag must stay a hexadecimal string. The base-16 conversion accepts the "0x" prefix
 			// and throws on anything else.
 			string strTag = this.Tag.ToString();
-			TELTERIX.NortaNo.ETAPHelp(this.Handle, Convert.ToUInt64(strTag, 16));
+			TELTERIX.NortaNo.NORRITIXHelp(this.Handle, Convert.ToUInt64(strTag, 16));
 		}
 
 		private bool FileNamesAreValid()

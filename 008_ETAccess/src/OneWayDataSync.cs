@@ -276,7 +276,7 @@ namespace ETAccess
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
 			string strTag = this.Tag.ToString();
-			NortaNo.ETAPHelp(this.Handle, Convert.ToUInt64(strTag, 16));		
+			NortaNo.NORRITIXHelp(this.Handle, Convert.ToUInt64(strTag, 16));		
 		}
 
 		private void btnSync_Click(object sender, System.EventArgs e)
