@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using dao;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Data;
 
 namespace ETDataXExcel
@@ -50,7 +51,7 @@ namespace ETDataXExcel
 		{
 			m_Details               = DE.ProDetails;
 			m_IsNewProject			= DE.IsNewProject;
-			ETAPProjectDir			= DE.ETAPProjectDir;
+			NORRITIXProjectDir			= DE.NORRITIXProjectDir;
 			m_GU.WinHandle			= WinHandle;
 			m_ProjectPathAndName	= DE.ProjectPathAndName;
 			m_GU.ProjectName		= DE.ProDetails.ProjectName;
@@ -209,9 +210,8 @@ namespace ETDataXExcel
 				String				s = arrRowData[(int)Format1Col.MtrType];
 				String				TField;
 				TField				= FirstChar(arrRowData[(int)Format1Col.PowerReqd]);
-				// TransferData is overwritten here by the power-required flag, so the earlier
-				// item-number check has no effect on the classification below.
-				TransferData		= (TField.Trim().ToUpper() == "Y");
+				// Only items with valid numbers and power required are classified.
+				TransferData		= TransferData && (TField.Trim().ToUpper() == "Y");
 				TField				= FirstChar(arrRowData[(int)Format1Col.VFD]);
 				IsVFD				= (TField.Trim().ToUpper() == "Y");	
 

@@ -51,13 +51,13 @@ namespace ETDataXExcel
 		{            
             DataEx.m_Details        = DE.ProDetails;
             DataEx.m_IsNewProject   = DE.IsNewProject;
-            this.ETAPProjectDir     = DE.ETAPProjectDir;
+            this.NORRITIXProjectDir     = DE.NORRITIXProjectDir;
             m_GU.WinHandle              = WinHandle;
             this.m_ProjectPathAndName   = DE.ProjectPathAndName;
             m_GU.ProjectName            = DE.ProDetails.ProjectName;
             this.XMLFromPS              = DE.XMLFromPS;
             m_DefaultDB                 = DE.DefaultDB;
-            m_GU.ETAPProjectStandard    = DE.ETAPProjectStandard;
+            m_GU.NORRITIXProjectStandard    = DE.NORRITIXProjectStandard;
             // Both names come from the message resource, so the table names can change without
             // code changes.
             m_sFieldNames   = GetMsg("FieldNames_Format2");
@@ -562,7 +562,7 @@ namespace ETDataXExcel
                         DataRow drTable = dtTableMap.NewRow();
                         drTable.BeginEdit();
                         drTable["Table3P"]  = TableName;
-                        drTable["ETAPTable"]= "";
+                        drTable["NORRITIXTable"]= "";
                         drTable.EndEdit();
                         dtTableMap.Rows.Add(drTable);
                         // The adapter is updated and the changes accepted row by row, so each
@@ -1453,7 +1453,7 @@ namespace ETDataXExcel
             // A sheet missing from the table is logged and defaults to 1 row per record.
             if(obj == null)
             {
-                m_swLog.WriteLine(GetMsg(string.Format("MSG_ WSNotInRowsPerRecordTable;{0}",WS)));
+                m_swLog.WriteLine(GetMsg(string.Format("MSG_WSNotInRowsPerRecordTable;{0}",WS)));
                 return 1;
             }
             return Convert.ToInt32(obj);

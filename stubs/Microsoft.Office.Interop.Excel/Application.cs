@@ -30,7 +30,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class ApplicationClass : Application { }
 
-    public class Workbooks : IEnumerable
+    public partial class Workbooks : IEnumerable
     {
         private readonly List<Workbook> m_List = new List<Workbook>();
         internal Workbook Active;
@@ -309,7 +309,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range Cells { get { return new Range(this, 1, 1, Range.MaxRows, Range.MaxCols); } }
 
         public Range Rows { get { return Cells; } }
-        public Range Columns { get { return Cells; } }
+        public Range Columns { get { return new Range(this, 1, 1, Range.MaxRows, Range.MaxCols) { ByColumn = true }; } }
 
         /// <summary>A range from an address ("A1", "B2:D7") or a cell, up to a second address or cell.</summary>
         public Range get_Range(object Cell1, object Cell2 = null)

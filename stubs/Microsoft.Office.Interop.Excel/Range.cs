@@ -57,6 +57,7 @@ namespace Microsoft.Office.Interop.Excel
                 bool noRow = RowIndex == null || RowIndex == Type.Missing;
                 bool noCol = ColumnIndex == null || ColumnIndex == Type.Missing;
                 if (noRow && noCol) return this;
+                if (noCol && (ByColumn || RowIndex is string)) return Lines(RowIndex);
                 if (noRow)
                 {
                     int c = C1 + ColumnNumber(ColumnIndex) - 1;
@@ -362,7 +363,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Font
+    public partial class Font
     {
         private readonly Range m_Range;
         private readonly int m_Start, m_Length;
