@@ -1,7 +1,6 @@
 using CalneTor;
 using Syncfusion.GridHelperClasses;
 using Syncfusion.Grouping;
-using Syncfusion.Runtime.Serialization;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System;

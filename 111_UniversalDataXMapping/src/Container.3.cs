@@ -1,4 +1,3 @@
-using FieldMapDefaults;
 using CalneTor;
 using Syncfusion.Drawing;
 using Syncfusion.Grouping;
@@ -244,37 +243,37 @@ namespace Universal_DataX_Mapping
                         var cellValue = style.CellValue;
                         string key = dbCombobox.SelectedItem.ToString();
 
-                        List<string> myNorritixElements = new List<string>(myNorritixElementsDict[(SubType)Enum.Parse(typeof(SubType), cellValue.ToString())]);
+                        List<string> myEtapElements = new List<string>(myNorritixElementsDict[(SubType)Enum.Parse(typeof(SubType), cellValue.ToString())]);
                         // MultiSpeak and CIM share the MultiSpeak filter. Every other source, OSM
                         // included, uses the SmartPlant filter.
                         if (key.Equals(DBNameEnum.MultiSpeak.ToString("g")) || key.Equals(DBNameEnum.CIM.ToString("g")))
                         {
                             foreach (string s in myNorritixGisFilter[DBNameEnum.MultiSpeak])
                             {
-                                myNorritixElements.Remove(s);
+                                myEtapElements.Remove(s);
                             }
                             if (cellValue.ToString().Equals("Branch"))
                             {
-                                myNorritixElements.Remove("Transformer2W");
+                                myEtapElements.Remove("Transformer2W");
                             }
                             else if (cellValue.ToString().Equals("PD"))
                             {
-                                myNorritixElements.Remove("HighVoltageCircuitBreaker");
+                                myEtapElements.Remove("HighVoltageCircuitBreaker");
                             }
                         }
                         else
                         {
                             foreach (string s in myNorritixGisFilter[DBNameEnum.SmartPlant])
                             {
-                                myNorritixElements.Remove(s);
+                                myEtapElements.Remove(s);
                             }
                         }
 
                         // An empty subtype falls back to the full element list on the form.
                         if (cellValue != null && string.IsNullOrEmpty(cellValue.ToString()))
-                            e.Style.DataSource = this.myNorritixElements;
+                            e.Style.DataSource = this.myEtapElements;
                         else if (myNorritixElementsDict.ContainsKey((SubType)Enum.Parse(typeof(SubType), cellValue.ToString())))
-                            e.Style.DataSource = myNorritixElements;
+                            e.Style.DataSource = myEtapElements;
                         e.Style.Enabled = true;
                         // Three columns to the left is Support Subtype. A string "False" marks a
                         // sub row of a parent with no subtypes, so the drop-down is locked.
@@ -338,7 +337,7 @@ namespace Universal_DataX_Mapping
                         string key = record["Element"].ToString();
                         subtypes.Add(key);
                         CalneTor.Element toRemove = null;
-                        foreach (var item in norritixMapping.Elements.ElementList)
+                        foreach (var item in etapMapping.Elements.ElementList)
                         {
                             if (item.ThirdPartyElement.Equals(key))
                             {
@@ -362,10 +361,10 @@ namespace Universal_DataX_Mapping
                                 propMapping.Remove(subKey);
                             // Property entries are removed by parent name for each key, whether or
                             // not a property mapping existed for that key.
-                            var count = norritixMapping.Properties.PropertiesList.RemoveAll(x => x.Parent.Equals(subKey));
+                            var count = etapMapping.Properties.PropertiesList.RemoveAll(x => x.Parent.Equals(subKey));
                         }
                         if (toRemove != null)
-                            norritixMapping.Elements.ElementList.Remove(toRemove);
+                            etapMapping.Elements.ElementList.Remove(toRemove);
                         // The grid is rebuilt after the mapping lists change. Saving is enabled
                         // and the revision is flagged to increase on save.
                         SetGridGroupingControl1Table(1);

@@ -11,7 +11,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 using CalneTor;
-using PDEDeviceTypes;
 using System.Diagnostics;
 
 #endregion

@@ -14,6 +14,7 @@ namespace Universal_DataX_Mapping
     using System.Collections.Specialized;
     using System.Drawing.Imaging;
     using CalneTor;
+    using Element = CalneTor.Element;
     using BelneVo;
 
     /// <summary>

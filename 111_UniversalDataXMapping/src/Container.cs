@@ -54,8 +54,8 @@ namespace Universal_DataX_Mapping
         /** userDefMapping - stores mapping from UDref names to UserDefinition lists from external db */
         private Dictionary<String, UserDefinition> userDefMapping;
 
-        /** norritixMapping - stores mapping from norritix elements to norritix proterty names */
-        private NORRITIXMapping norritixMapping;
+        /** etapMapping - stores mapping from norritix elements to norritix proterty names */
+        private ETAPMapping etapMapping;
 
         /** myModelLogic - top most model in logic tree ui */
         private ModelLogic myModelLogic;
@@ -63,17 +63,17 @@ namespace Universal_DataX_Mapping
         /** SubElementMapping - Mapping from external db names to their corresponding Sub-element name in norritix, if applicable */
         private Dictionary<String, String> SubElementMapping;
 
-        /** myNorritixElements - List of all Norritix Elements (including sub Elements referenced by __). */
-        private List<String> myNorritixElements;
+        /** myEtapElements - List of all Norritix Elements (including sub Elements referenced by __). */
+        private List<String> myEtapElements;
 
         /** myNorritixElementsDict - Dictionary of Norritix Elements. Grouped by subtype */
         private Dictionary<SubType, List<String>> myNorritixElementsDict;
 
-        /** myNorritixProps - Dictionary of Norritix Propertiess. */
-        private Dictionary<String, List<String>> myNorritixProps;
+        /** myEtapProps - Dictionary of Norritix Propertiess. */
+        private Dictionary<String, List<String>> myEtapProps;
 
-        /** myNorritixAliases - Dictionary of Norritix Property aliases. */
-        private Dictionary<String, List<String>> myNorritixAliases;
+        /** myEtapAliases - Dictionary of Norritix Property aliases. */
+        private Dictionary<String, List<String>> myEtapAliases;
 
         /** myThirdPartyElemetns - List of all third party elements */
         private List<String> myThirdPartyElements;
@@ -167,7 +167,7 @@ namespace Universal_DataX_Mapping
         private System.Windows.Forms.Label NorritixElementLabel;
         private System.Windows.Forms.Label typeLabel;
         private System.Windows.Forms.Label subtypeLabel;
-        private System.Windows.Forms.TextBox norritixElementText;
+        private System.Windows.Forms.TextBox etapElementText;
         private System.Windows.Forms.TextBox typeText;
         private System.Windows.Forms.TextBox subtypeText;
         private System.Windows.Forms.GroupBox logicMelnetorGB;
@@ -214,14 +214,14 @@ namespace Universal_DataX_Mapping
             // This setting is static, so it hides the filtered column icon for every
             // GridExcelFilter in the process, not just filter1.
             GridExcelFilter.EnableFilteredColumnIcon = false;
-            Helper.NORRITIXDir = Application.StartupPath;
+            Helper.ETAPDir = Application.StartupPath;
             // Opens 100 px right of the primary screen's left edge and 220 px above vertical
             // centre. For example, a working area 1040 high and a form 600 high give (1040 - 600)
             // / 2 - 220 = 0, the top edge.
             Location = new Point(Screen.PrimaryScreen.Bounds.X + 100, (Screen.PrimaryScreen.WorkingArea.Height - Height) / 2 - 220);
 
             // Assign mapping program icon with norriTix.ico
-            var iconPath = Helper.NORRITIXDir + @"\etap.ico";
+            var iconPath = Helper.ETAPDir + @"\etap.ico";
             // Without the icon file the form keeps its default icon rather than failing to start.
             if (System.IO.File.Exists(iconPath))
                 this.Icon = new Icon(iconPath);
@@ -262,7 +262,7 @@ namespace Universal_DataX_Mapping
             this.DoubleBuffered = false;
             increaseRevisionNumber = false;
 
-            // Arguments are processed before FillFieldMapping and InitData, so norritixMapping and
+            // Arguments are processed before FillFieldMapping and InitData, so etapMapping and
             // showOnly from the command line are in place when the data is loaded.
             if (argsObj != null)
                 ProcessArgs(argsObj);
@@ -320,34 +320,34 @@ namespace Universal_DataX_Mapping
         */
         public void ProcessArgs(Utils.ArgsObj argsObj)
         {
-            // A module name alone replaces norritixMapping and limits the form to that module.
+            // A module name alone replaces etapMapping and limits the form to that module.
             if (!string.IsNullOrEmpty(argsObj.ModuleName))
             {
-                norritixMapping = new NORRITIXMapping();
+                etapMapping = new ETAPMapping();
                 showOnly = argsObj.ModuleName;
             }
 
             // With a project folder, the mapping is replaced again and tied to a per-project file.
-            if (!string.IsNullOrEmpty(argsObj.NORRITIXProjectDir))
+            if (!string.IsNullOrEmpty(argsObj.ETAPProjectDir))
             {
-                norritixMapping = new NORRITIXMapping();
-                norritixMapping.DBName = argsObj.ModuleName;
+                etapMapping = new ETAPMapping();
+                etapMapping.DBName = argsObj.ModuleName;
                 // Uses the folder from moduleFolderDict when the lower-case module name is a key,
                 // otherwise the module name unchanged. The lookup calls ToLower on ModuleName, so
                 // ModuleName must be non-null here.
                 string moduleFolder = moduleFolderDict.ContainsKey(argsObj.ModuleName.ToLower()) ? moduleFolderDict[argsObj.ModuleName.ToLower()] : argsObj.ModuleName;
                 // For project dir D, project name N and module "OSM", this gives
                 // D\DataEx_eTrax\N_eTrax.xml. For "PSSE" it gives D\DataEx_PSSE\N_PSSE.xml.
-                string mappingFile = string.Format("{0}\\DataEx_{1}\\{2}_{1}.xml", argsObj.NORRITIXProjectDir, moduleFolder, argsObj.NORRITIXProjectName);
-                norritixMapping.AlternateMappingFileDirectory = mappingFile;
+                string mappingFile = string.Format("{0}\\DataEx_{1}\\{2}_{1}.xml", argsObj.ETAPProjectDir, moduleFolder, argsObj.ETAPProjectName);
+                etapMapping.AlternateMappingFileDirectory = mappingFile;
                
                 // An existing project file is used as is. Otherwise a copy into the project folder
                 // is tried first, and a new XML is created only if that copy reports failure.
                 if (!File.Exists(mappingFile))
                 {
-                    if (!Utils.CopyMappingFileToProjectFolder(argsObj.ModuleName, mappingFile, argsObj.NORRITIXProjectDir))
+                    if (!Utils.CopyMappingFileToProjectFolder(argsObj.ModuleName, mappingFile, argsObj.ETAPProjectDir))
                     {
-                        norritixMapping.CreateXML(argsObj.NORRITIXProjectDir);
+                        etapMapping.CreateXML(argsObj.ETAPProjectDir);
                     }
                 }
             }
@@ -514,56 +514,56 @@ namespace Universal_DataX_Mapping
 
         /**
          * Function: fillFieldMapping
-         * Purpose: Fills myNorritixElements, myNorritixProps, myNorritixAliases
+         * Purpose: Fills myEtapElements, myEtapProps, myEtapAliases
          *   and myNorritixUnitsList
         */ 
         private void FillFieldMapping()
         {
             // Adds GIS elements not already present, so each name appears once before sorting.
-            myNorritixElements = Helper.GetNorritixElements();
-            List<string> gisElements = Helper.GetNorritixGISElements(myNorritixElements);
+            myEtapElements = Helper.GetEtapElements();
+            List<string> gisElements = Helper.GetEtapGISElements(myEtapElements);
             foreach (string gisElt in gisElements)
             {
-                if (!myNorritixElements.Contains(gisElt))
-                    myNorritixElements.Add(gisElt);
+                if (!myEtapElements.Contains(gisElt))
+                    myEtapElements.Add(gisElt);
             }
             // The list is sorted before the empty entry is appended, so the empty entry always
             // ends up last.
-            myNorritixElements.Sort();
+            myEtapElements.Sort();
             // Both filters must exist before GetNorritixProps and GetNorritixPropsAliases receive
             // myNorritixFilter. Otherwise they would get null.
             FillNorritixFilter();
             FillNorritixGisFilter();
             // Grouping runs before the empty entry is added, so no subtype group contains it.
-            myNorritixElementsDict = Helper.GroupNorritixElements(myNorritixElements);
+            myNorritixElementsDict = Helper.GroupEtapElements(myEtapElements);
 
             // The filter goes by ref, so Helper may change myNorritixFilter, and the alias lookup on
             // the next line sees those changes.
-            myNorritixProps = Helper.GetNorritixProps(myNorritixElements, ref myNorritixFilter);
-            myNorritixAliases = Helper.GetNorritixPropsAliases(myNorritixElements, null, myNorritixFilter);
+            myEtapProps = Helper.GetEtapProps(myEtapElements, ref myNorritixFilter);
+            myEtapAliases = Helper.GetEtapPropsAliases(myEtapElements, null, myNorritixFilter);
             // The empty entry is added after props and aliases are built, so it has no property
             // list. It gives the element lists a blank choice.
-            myNorritixElements.Add(String.Empty);
+            myEtapElements.Add(String.Empty);
 
-            myNorritixUnitsList = Helper.GetNorritixUnitTypeList();
+            myNorritixUnitsList = Helper.GetEtapUnitTypeList();
         }
 
         /** Adds the osm specific norritix elements when the db is osm, removes them otherwise */
         private void TrackSpecificNorritixElements()
         {
-            // norritixMapping and its DBName must be set before this is called. Otherwise the
+            // etapMapping and its DBName must be set before this is called. Otherwise the
             // ToLower call throws.
-            if (norritixMapping.DBName.ToLower().Equals("osm"))
+            if (etapMapping.DBName.ToLower().Equals("osm"))
             {
                 // Add does not check for existing entries. Remove takes out one matching entry and
                 // does nothing when the name is absent.
-                myNorritixElements.Add("Way");
-                myNorritixElements.Add("Station");
+                myEtapElements.Add("Way");
+                myEtapElements.Add("Station");
             }
             else
             {                
-                myNorritixElements.Remove("Way");
-                myNorritixElements.Remove("Station");
+                myEtapElements.Remove("Way");
+                myEtapElements.Remove("Station");
             }
         }
 
@@ -614,7 +614,7 @@ namespace Universal_DataX_Mapping
             splitter1.SplitterMoved += new SplitterEventHandler(splitter1_SplitterMoved);
 
             // handlers for propMapping groupbox gui fields
-            norritixElementText.TextChanged += new EventHandler(norritixElementText_TextChanged);
+            etapElementText.TextChanged += new EventHandler(etapElementText_TextChanged);
             
             // handlers for logic selection groupbox radio buttons
             propRadio.Click += new EventHandler(propRadio_Click);

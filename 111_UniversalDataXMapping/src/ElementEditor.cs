@@ -12,6 +12,7 @@ using System.ComponentModel;
 using Syncfusion.Grouping;
 using TalviRix;
 using CalneTor;
+using ETAPUnitType = TalviRix.NORRITIXUnitType;
 
 namespace Universal_DataX_Mapping
 {

@@ -13,8 +13,8 @@ using Syncfusion.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using CalneTor;
+using ETAPUnitType = TalviRix.NORRITIXUnitType;
 using System.Reflection;
-using FieldMapDefaults;
 
 namespace Universal_DataX_Mapping
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.IO;
-using NORRITIXUtils;
 namespace Universal_DataX_Mapping
 {
     class MSAccessDatabase : AccessDatabase

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Linq;
-using NORRITIXUtils;
 
 namespace Universal_DataX_Mapping
 {
@@ -113,33 +112,33 @@ namespace Universal_DataX_Mapping
         /// from ProjectDetails. If TableMap is empty, mappings are left as they were but the
         /// version is still read.
         /// </summary>
-        public NORRITIXMapping GenerateNorritixMapping(ref NORRITIXMapping norritixMapping)
+        public ETAPMapping GenerateEtapMapping(ref ETAPMapping etapMapping)
         {
             DataTable table = GetTableData("TableMap");
             if (table.Columns != null && table.Columns.Count > 0 && table.Rows.Count > 0)
             {
-                norritixMapping.Elements.ElementList = ReOrganizeList(CreateElementList(table, this.TableMapToNorritixXMLNameDict));
+                etapMapping.Elements.ElementList = ReOrganizeList(CreateElementList(table, this.TableMapToNorritixXMLNameDict));
                 table = GetTableData("FieldMap");
                 // Without these FieldMap columns no property mapping is attempted, and the early
                 // return also skips the version read.
                 if (!table.Columns.Contains("NORRITIXElement") || !table.Columns.Contains("WSorTable3P")
                   || !table.Columns.Contains("NORRITIXExportFieldName") || !table.Columns.Contains("MappingDirection"))
                 {
-                    return norritixMapping;
+                    return etapMapping;
                 }
-                foreach (Element el in norritixMapping.Elements.ElementList)
+                foreach (Element el in etapMapping.Elements.ElementList)
                 {
                     string wSorTable3P = el.ThirdPartyElement;
                     if (el.NorritixElement != null)
                     {
-                        AddPropMapping(ref norritixMapping, wSorTable3P, el, table);
+                        AddPropMapping(ref etapMapping, wSorTable3P, el, table);
                     }
                     // Sub-elements are the "_DC" variants grouped under a parent by
                     // ReOrganizeList; each is matched with its own third-party name.
                     foreach (Element sub in el.SubElement.SubElementList)
                     {
                         wSorTable3P = sub.ThirdPartyElement;
-                        AddPropMapping(ref norritixMapping, wSorTable3P, sub, table);
+                        AddPropMapping(ref etapMapping, wSorTable3P, sub, table);
                     }
                 }
             }
@@ -151,13 +150,13 @@ namespace Universal_DataX_Mapping
                                                 where (tb["AttributeName"].Equals("VersionNum"))
                                                 select tb;
                 if (rowQuery.Count() == 1)
-                    norritixMapping.RevNumber = Convert.ToDouble(rowQuery.ElementAt(0)["AttributeVal"]);
+                    etapMapping.RevNumber = Convert.ToDouble(rowQuery.ElementAt(0)["AttributeVal"]);
             }
             table.Dispose();
-            return norritixMapping;
+            return etapMapping;
         }
 
-        public void AddPropMapping(ref NORRITIXMapping norritixMapping, string wSorTable3P, Element el, DataTable table)
+        public void AddPropMapping(ref ETAPMapping etapMapping, string wSorTable3P, Element el, DataTable table)
         {
             // Equals compares the cell object with the string, so only exact, case-sensitive
             // string matches are selected.
@@ -208,7 +207,7 @@ namespace Universal_DataX_Mapping
                 prop1.NorritixProp = thirdPartyNorritixProp;
                 prop1.ThirdPartyProp = spelProp;
                 prop1.MappingDirection = dr["MappingDirection"].ToString();
-                norritixMapping.Properties.PropertiesList.Add(prop1); 
+                etapMapping.Properties.PropertiesList.Add(prop1); 
             }
             dt.Dispose();
         }

@@ -9,7 +9,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using SPELFieldMapDefaults;
 using System.Windows.Forms;
-using MultiSpeak.v4163;
 
 
 namespace Universal_DataX_Mapping
@@ -170,7 +169,7 @@ namespace Universal_DataX_Mapping
 				Dictionary<string, List<string>> spProps;
 				// ReadFieldMapDefaultXML handles its own errors, so this catch only matters if
 				// something escapes it; either way the caller gets a list, never null.
-				ReadFieldMapDefaultXML(Helper.NORRITIXDir + "\\FieldMap_Defaults.xml", out spElements, out spProps);
+				ReadFieldMapDefaultXML(Helper.ETAPDir + "\\FieldMap_Defaults.xml", out spElements, out spProps);
 			}
 			catch
 			{
@@ -188,7 +187,7 @@ namespace Universal_DataX_Mapping
 			{
 				// The file is parsed again here rather than shared with SmartPlant_GetElements, so
 				// each call reads the file once.
-				ReadFieldMapDefaultXML(Helper.NORRITIXDir + "\\FieldMap_Defaults.xml", out spElements, out spProps);
+				ReadFieldMapDefaultXML(Helper.ETAPDir + "\\FieldMap_Defaults.xml", out spElements, out spProps);
 			}
 			catch
 			{

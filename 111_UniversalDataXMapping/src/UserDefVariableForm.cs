@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.ComponentModel;
 using Syncfusion.Grouping;
 using TalviRix;
 using CalneTor;

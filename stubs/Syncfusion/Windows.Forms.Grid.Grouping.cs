@@ -146,7 +146,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         protected override GridStyleInfo GetCell(int rowIndex, int colIndex) { return this[rowIndex, colIndex]; }
     }
 
-    public partial class GridTableControl : Control
+    public partial class GridTableControl : GridControlBase
     {
         private int m_updates;
         public GridTableControl(GridGroupingControl grid)

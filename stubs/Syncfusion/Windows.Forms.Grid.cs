@@ -66,7 +66,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public StringCollection ChoiceList { get; set; } = new StringCollection();
+        public System.Collections.Specialized.StringCollection ChoiceList { get; set; } = new System.Collections.Specialized.StringCollection();
         public GridDropDownStyle DropDownStyle { get; set; }
         public GridComboSelectionOptions AutoCompleteInEditMode { get; set; }
         public GridHorizontalAlignment HorizontalAlignment { get; set; }
@@ -96,7 +96,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public int Step { get; set; } = 1;
     }
 
-    public class StringCollection : List<string> { }
 
     /// <summary>A range of cells; the grids refresh whole rows.</summary>
     public class GridRangeInfo
@@ -180,7 +179,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The current cell of a grid: its position, its drop-down and the renderer of its cell type.</summary>
-    public class GridCurrentCell
+    public partial class GridCurrentCell
     {
         private readonly Func<int, int, GridStyleInfo> m_style;
         private readonly Func<int, int, Rectangle> m_bounds;
@@ -251,7 +250,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridGenericControlCellRenderer(control, this); }
     }
 
-    public class GridControlBase : Control { }
+    public partial class GridControlBase : Control { }
 
     public class GridCellRendererBase
     {

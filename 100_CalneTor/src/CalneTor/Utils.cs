@@ -270,6 +270,10 @@ namespace CalneTor
                     {
                         oArgs.Handle = System.Int32.Parse(s.Substring(2));
                     }
+                    else if ((s.IndexOf("-m") == 0) || (s.IndexOf("-M") == 0))
+                    {
+                        oArgs.ModuleName = s.Substring(2);
+                    }
                 }
             }
             oArgs.ETAPProjectName = oArgs.ProjectName;
