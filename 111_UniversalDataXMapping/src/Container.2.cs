@@ -245,7 +245,9 @@ namespace Universal_DataX_Mapping
             else
             {
                 // With showOnly set, the combo is fixed to that database and disabled so the user
-                // cannot switch.
+                // cannot switch; a database the list does not hold yet is added first.
+                if (!this.dbCombobox.Items.Contains(showOnly))
+                    this.dbCombobox.Items.Add(showOnly);
                 this.dbCombobox.Text = showOnly;
                 this.dbCombobox.SelectedItem = showOnly;
                 this.dbCombobox.Enabled = false;

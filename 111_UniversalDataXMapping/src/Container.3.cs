@@ -361,7 +361,7 @@ namespace Universal_DataX_Mapping
                                 propMapping.Remove(subKey);
                             // Property entries are removed by parent name for each key, whether or
                             // not a property mapping existed for that key.
-                            var count = etapMapping.Properties.PropertiesList.RemoveAll(x => x.Parent.Equals(subKey));
+                            var count = etapMapping.Properties.PropertiesList.RemoveAll(x => x.ThirdPartyElement.Equals(subKey));
                         }
                         if (toRemove != null)
                             etapMapping.Elements.ElementList.Remove(toRemove);

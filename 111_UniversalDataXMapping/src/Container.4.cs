@@ -749,18 +749,18 @@ namespace Universal_DataX_Mapping
                         el.DBProps = new DataBaseProp();
                         // Property removal matches by substring, so every property whose name
                         // contains the key is removed, not just exact matches.
-                        int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.Name.Contains(key));
+                        int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.ThirdPartyElement.Contains(key));
                         if (el.SubElement != null)
                         {
                             foreach (var item in el.SubElement.SubElementList)
                             {
                                 item.EtapElement = etapElement;
                                 item.DBProps = new DataBaseProp();
-                                count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.Name.Contains(key));
+                                count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.ThirdPartyElement.Contains(key));
                                 if (dbCombobox.SelectedItem.ToString().Equals(DBNameEnum.SmartPlant.ToString("G")) && propMapping != null && propMapping.ContainsKey(item.ThirdPartyElement))
                                 {
                                     propMapping[item.ThirdPartyElement] = new DataBaseProp();
-                                    count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.Name.Contains(item.ThirdPartyElement));
+                                    count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.ThirdPartyElement.Contains(item.ThirdPartyElement));
                                 }
                                 // Sub-elements take the parent's EtapType, which the caller has
                                 // already updated.
@@ -781,7 +781,7 @@ namespace Universal_DataX_Mapping
                                 {
                                     el.EtapElement = etapElement;
                                     el.DBProps = new DataBaseProp();
-                                    int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.Name.Contains(key));
+                                    int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.ThirdPartyElement.Contains(key));
                                     return;
                                 }
                             }
@@ -805,7 +805,7 @@ namespace Universal_DataX_Mapping
                             {
                                 sub.EtapElement = etapElement;
                                 sub.DBProps = new DataBaseProp();
-                                int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.Name.Contains(key));
+                                int count = etapMapping.Properties.PropertiesList.RemoveAll(p => p.ThirdPartyElement.Contains(key));
                                 sub.EtapType = el.EtapType;
                                 return;
                             }

@@ -394,7 +394,7 @@ namespace Universal_DataX_Mapping
                 // processed.
                 try
                 {
-                    list = etapMapping.Properties.PropertiesList.Where(x => x.Node.Equals(element) && x.DB.Equals(etapMapping.DBName)).ToList();
+                    list = etapMapping.Properties.PropertiesList.Where(x => x.EtapElement.Equals(element)).ToList();
                     if (list.Count == 0)
                         continue;
                     foreach (Property prop in list)
@@ -646,7 +646,7 @@ namespace Universal_DataX_Mapping
             {
                 foreach (KeyValuePair<string, string> kvp in defaultMapping)
                 {
-                    propList = etapMapping.Properties.PropertiesList.FindAll(x => x.ThirdPartyElement.Equals(thirdPartyElement) && x.ETAPProps.Equals(kvp.Key));
+                    propList = etapMapping.Properties.PropertiesList.FindAll(x => x.ThirdPartyElement.Equals(thirdPartyElement) && x.EtapProp.Equals(kvp.Key));
                     if (propList == null || propList.Count == 0)
                         etapMapping.Properties.PropertiesList.Add(new Property(etapElement, kvp.Key, thirdPartyElement, kvp.Value));
                 }
@@ -670,9 +670,9 @@ namespace Universal_DataX_Mapping
                     // When the type and subtype keys are equal, matching is by property name only,
                     // and the first property with that name in any element is updated.
                     if (!key.Equals(subKey))
-                        prop = etapMapping.Properties.PropertiesList.Find(x => x.ThirdPartyElement.Equals(key) && x.ETAPProps.Equals(attrib));
+                        prop = etapMapping.Properties.PropertiesList.Find(x => x.ThirdPartyElement.Equals(key) && x.EtapProp.Equals(attrib));
                     else
-                        prop = etapMapping.Properties.PropertiesList.Find(x => x.ETAPProps.Equals(attrib));
+                        prop = etapMapping.Properties.PropertiesList.Find(x => x.EtapProp.Equals(attrib));
 
                     if (prop != null)
                     {

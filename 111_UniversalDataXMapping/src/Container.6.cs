@@ -103,7 +103,7 @@ namespace Universal_DataX_Mapping
                 if (this.propMapping == null) { this.propMapping = new Dictionary<String, DataBaseProp>(); }
                 if (this.userDefMapping == null) { this.userDefMapping = new Dictionary<string, UserDefinition>(); }
 
-                base.TrackSpecificEtapElements();
+                this.TrackSpecificEtapElements();
 
                 foreach (Element element in etapMapping.Elements.ElementList)
                 {

@@ -11,6 +11,7 @@ using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
+using Element = Syncfusion.Grouping.Element;
 
 namespace Universal_DataX_Mapping
 {

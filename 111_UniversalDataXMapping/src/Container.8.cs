@@ -141,7 +141,7 @@ namespace Universal_DataX_Mapping
             {
                 // Only properties of the current type key are considered; with no stored
                 // properties the list stays empty and every property below is added fresh.
-                filteredProps = etapMapping.Properties.PropertiesList.FindAll(p => p.EtapType == key);
+                filteredProps = etapMapping.Properties.PropertiesList.FindAll(p => p.ThirdPartyElement == key);
 
                 // For SmartPlant the stored properties are remapped against the element's aliases,
                 // so the alias list is used for allProps below as well.

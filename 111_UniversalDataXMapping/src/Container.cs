@@ -549,7 +549,7 @@ namespace Universal_DataX_Mapping
         }
 
         /** Adds the osm specific norritix elements when the db is osm, removes them otherwise */
-        private void TrackSpecificNorritixElements()
+        private void TrackSpecificEtapElements()
         {
             // etapMapping and its DBName must be set before this is called. Otherwise the
             // ToLower call throws.

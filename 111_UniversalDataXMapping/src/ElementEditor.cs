@@ -13,6 +13,7 @@ using Syncfusion.Grouping;
 using TalviRix;
 using CalneTor;
 using ETAPUnitType = TalviRix.NORRITIXUnitType;
+using Element = Syncfusion.Grouping.Element;
 
 namespace Universal_DataX_Mapping
 {

@@ -476,12 +476,12 @@ namespace Universal_DataX_Mapping
                 string unit = string.Empty;
                 object[] attr = field.GetCustomAttributes(false);
                 foreach(object attribute in attr) {
-                    if (attribute.GetType().IsSubclassOf(typeof(EtapUnits))) {
+                    if (attribute.GetType().IsSubclassOf(typeof(NorritixUnits))) {
                         unitType = attribute.GetType().Name;
-                        // Turns an attribute class named Etap<X>Unit into the unit type name X.
-                        unitType = unitType.Replace("Etap", "");
+                        // Turns an attribute class named Norritix<X>Unit into the unit type name X.
+                        unitType = unitType.Replace("Norritix", "");
                         unitType = unitType.Replace("Unit", "");
-                        unit = ((EtapUnits)attribute).Unit;
+                        unit = ((NorritixUnits)attribute).Unit;
                     }
                     else  if (attribute.GetType() == typeof(Alias)) {
                         alias = ((Alias)attribute).Name;
@@ -510,7 +510,7 @@ namespace Universal_DataX_Mapping
 
         public static Dictionary<ETAPUnitType, List<string>> GetEtapUnitsList(List<ETAPUnitType> unitTypeList) {
             Dictionary<ETAPUnitType, List<string>> dict = new Dictionary<ETAPUnitType, List<string>>();
-            Type atype = typeof(TalviRix.EtapUnits);
+            Type atype = typeof(TalviRix.NorritixUnits);
             foreach (ETAPUnitType unitType in unitTypeList) {
                 // Builds Etap<Type>Unit from EtapUnits, so every ETAPUnitType value needs a
                 // matching class with a constructor taking one string.
@@ -612,13 +612,13 @@ namespace Universal_DataX_Mapping
         {
             return new Dictionary<SubType, List<string>>()
             {
-                { SubType.DC, new List<string>(){string.Empty, "Cable","DCCable"}},
-                { SubType.AC, new List<string>(){string.Empty,"Bus","DCBus"}},
+                { SubType.Branch, new List<string>(){string.Empty, "Cable","DCCable"}},
+                { SubType.Bus, new List<string>(){string.Empty,"Bus","DCBus"}},
                 { SubType.Load, new List<string>(){string.Empty}},
-                { SubType.Relay, new List<string>(){string.Empty,"CurrentTransformer", "PotentialTransformer", "Relay"}},
-                { SubType.PVArray, new List<string>(){string.Empty,"DCPVArray"}},
-                { SubType.Disconnect, new List<string>(){string.Empty, "Recloser", "HighVoltageCircuitBreaker", "Transformer2W", "Transformer3W", "SingleSwitch"}},
-                { SubType.File, new List<string>(){string.Empty,"Way","Station"}}}; 
+                { SubType.PD, new List<string>(){string.Empty,"CurrentTransformer", "PotentialTransformer", "Relay"}},
+                { SubType.Source, new List<string>(){string.Empty,"DCPVArray"}},
+                { SubType.Edge, new List<string>(){string.Empty, "Recloser", "HighVoltageCircuitBreaker", "Transformer2W", "Transformer3W", "SingleSwitch"}},
+                { SubType.Track, new List<string>(){string.Empty,"Way","Station"}}}; 
         }
         public static Dictionary<SubType, List<string>> GroupEtapElements(List<string> etapElements) {
             Dictionary<SubType, List<string>> dict = UncategorizedtSubType();
@@ -639,24 +639,24 @@ namespace Universal_DataX_Mapping
                 }
 
                 if (t == typeof(TalviRix.SourceElement)) {
-                    if (!dict[SubType.PVArray].Contains(etapDev))
-                        dict[SubType.PVArray].Add(etapDev);
+                    if (!dict[SubType.Source].Contains(etapDev))
+                        dict[SubType.Source].Add(etapDev);
                 }
                 else if (t == typeof(TalviRix.BranchElement)) {
-                    if (!dict[SubType.DC].Contains(etapDev))
-                        dict[SubType.DC].Add(etapDev);
+                    if (!dict[SubType.Branch].Contains(etapDev))
+                        dict[SubType.Branch].Add(etapDev);
                 }
                 else if (t == typeof(TalviRix.LoadElement)) {
                     if (!dict[SubType.Load].Contains(etapDev))
                         dict[SubType.Load].Add(etapDev);
                 }
                 else if (t == typeof(TalviRix.ProtectiveDevice) ||  t == typeof(TalviRix.DCProtectiveDevice)) {
-                    if (!dict[SubType.Relay].Contains(etapDev))
-                        dict[SubType.Relay].Add(etapDev);
+                    if (!dict[SubType.PD].Contains(etapDev))
+                        dict[SubType.PD].Add(etapDev);
                 }
                 else if( t == typeof(BelneVo.DisplayBase)) {
-                    if (!dict[SubType.Disconnect].Contains(etapDev))
-                        dict[SubType.Disconnect].Add(etapDev); // DisplayBase
+                    if (!dict[SubType.Edge].Contains(etapDev))
+                        dict[SubType.Edge].Add(etapDev); // DisplayBase
                 }
                
             }
@@ -699,16 +699,16 @@ namespace Universal_DataX_Mapping
             string qualifiedName = fullName.Replace("Bus", TalviRixName);
             atype = Helper.GetBaseType(Type.GetType(qualifiedName));
             if (atype == typeof(TalviRix.SourceElement)) {
-                return SubType.PVArray;
+                return SubType.Source;
             }
             else if (atype == typeof(TalviRix.BranchElement)) {
-                return SubType.DC;
+                return SubType.Branch;
             }
             else if (atype == typeof(TalviRix.LoadElement)) {
                 return SubType.Load;
             }
             else if (atype == typeof(TalviRix.ProtectiveDevice)) {
-                return SubType.Relay;
+                return SubType.PD;
             }
             else {
                 Dictionary<SubType, List<string>> RestOfElements = UncategorizedtSubType();
@@ -717,7 +717,7 @@ namespace Universal_DataX_Mapping
                         return kvp.Key;
                 }
             }
-            return SubType.AC;
+            return SubType.Bus;
         }
 
         /// <summary>

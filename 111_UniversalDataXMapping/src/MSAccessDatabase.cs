@@ -139,12 +139,12 @@ namespace Universal_DataX_Mapping
                             {
                                 norritixDevice = talviRixNamesDict[norritix_tableName];
                                 Element el = new Element();
-                                el.NorritixElement = norritixDevice;
+                                el.EtapElement = norritixDevice;
                                 el.ThirdPartyElement = spel_tableName;
                                 // The Alias keeps the table-map name while NorritixElement takes the
                                 // dictionary's mapped device name.
                                 el.Alias = norritix_tableName;
-                                el.NorritixType = Helper.GetBaseType(norritixDevice);
+                                el.EtapType = Helper.GetBaseType(norritixDevice);
                                 elements.Add(el);
                             }
                         }

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace Universal_DataX_Mapping
 {
-    class SpelMSAccessDatabase : MSAccessDatabase
+    partial class SpelMSAccessDatabase : MSAccessDatabase
     {
         /// <summary>
         /// Keys are the NORRITIXTable values as written in TableMap and are matched case-sensitively
@@ -129,7 +129,7 @@ namespace Universal_DataX_Mapping
                 foreach (Element el in etapMapping.Elements.ElementList)
                 {
                     string wSorTable3P = el.ThirdPartyElement;
-                    if (el.NorritixElement != null)
+                    if (el.EtapElement != null)
                     {
                         AddPropMapping(ref etapMapping, wSorTable3P, el, table);
                     }
@@ -202,9 +202,9 @@ namespace Universal_DataX_Mapping
                 }
 
                 Property prop1 = new Property();
-                prop1.NorritixElement = el.NorritixElement;
+                prop1.EtapElement = el.EtapElement;
                 prop1.ThirdPartyElement = wSorTable3P;
-                prop1.NorritixProp = thirdPartyNorritixProp;
+                prop1.EtapProp = thirdPartyNorritixProp;
                 prop1.ThirdPartyProp = spelProp;
                 prop1.MappingDirection = dr["MappingDirection"].ToString();
                 etapMapping.Properties.PropertiesList.Add(prop1); 
@@ -248,7 +248,7 @@ namespace Universal_DataX_Mapping
                         // First throws when no parent exists in the input; the catch then keeps
                         // the DC element at top level instead.
                         Element e = list.Where(x => x.ThirdPartyElement.Equals(parentType)).First();
-                        if (e != null) parentEl.NorritixElement = e.NorritixElement;
+                        if (e != null) parentEl.EtapElement = e.EtapElement;
                     }
                     catch
                     {

@@ -185,7 +185,7 @@ namespace Syncfusion.Grouping
         {
             Record record;
             if (!m_records.TryGetValue(row, out record))
-                m_records[row] = record = new Record(this, row);
+                m_records[row] = record = CreateRecord(row);
             return record;
         }
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -27,7 +28,7 @@ namespace Syncfusion.Collections
 
 namespace Syncfusion.Drawing
 {
-    public class BrushInfo
+    public partial class BrushInfo
     {
         public BrushInfo(Color color) { BackColor = color; }
         public Color BackColor { get; private set; }
@@ -49,11 +50,6 @@ namespace Syncfusion.Drawing
 
 namespace Syncfusion.Windows.Forms
 {
-    public class PopupClosedEventArgs : EventArgs
-    {
-        public PopupClosedEventArgs(Syncfusion.Windows.Forms.Grid.PopupCloseType type) { PopupCloseType = type; }
-        public Syncfusion.Windows.Forms.Grid.PopupCloseType PopupCloseType { get; private set; }
-    }
     public delegate void PopupClosedEventHandler(object sender, PopupClosedEventArgs e);
 }
 
@@ -75,7 +71,7 @@ namespace Syncfusion.Grouping
 
     public enum SelectedRecordsChangedType { Added, Removed, Changed, ResetSelection }
 
-    public class SelectedRecordsChangedEventArgs : EventArgs
+    public partial class SelectedRecordsChangedEventArgs : EventArgs
     {
         public SelectedRecordsChangedEventArgs(SelectedRecordsChangedType action, Record record) { Action = action; SelectedRecord = record; }
         public SelectedRecordsChangedType Action { get; private set; }
@@ -120,7 +116,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The editing text box of a text cell.</summary>
-    public class GridOriginalTextBoxControl : RichTextBox
+    public partial class GridOriginalTextBoxControl : RichTextBox
     {
         public GridOriginalTextBoxControl() { Multiline = false; BorderStyle = BorderStyle.None; }
     }
@@ -133,11 +129,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public void GetObjectData(SerializationInfo info, StreamingContext context) { }
         public Size ButtonBarSize { get { return Size.Empty; } }
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridOriginalTextBoxCellRenderer(control, this); }
-        public static Size MeasureSampleWString(Graphics g, Font font) { return TextRenderer.MeasureText(g, "W", font ?? Control.DefaultFont); }
     }
 
     /// <summary>The renderer of text box cells: the current cell is edited in its text box, other cells are drawn.</summary>
-    public class GridOriginalTextBoxCellRenderer : GridCellRendererBase
+    public partial class GridOriginalTextBoxCellRenderer : GridCellRendererBase
     {
         public GridOriginalTextBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model)
         {
@@ -145,12 +140,12 @@ namespace Syncfusion.Windows.Forms.Grid
             SetControl(TextBox);
         }
         public TextBoxBase TextBox { get; private set; }
-        public Control Control { get; private set; }
+        private Control m_control;
         public bool SupportsFocusControl { get; set; }
         public object ControlValue { get; set; }
         public bool HasControlValue { get { return ControlValue != null; } }
         public GridCurrentCell CurrentCell { get { return Grid.CurrentCell; } }
-        protected void SetControl(Control control) { Control = control; }
+        protected void SetControl(Control control) { m_control = control; GridOriginalTextBoxControl tb = control as GridOriginalTextBoxControl; if (tb != null) tb.ParentCell = this; }
         protected void ShouldRefreshCurrentCell() { }
         protected bool ShouldDrawFocused(int rowIndex, int colIndex) { return CurrentCell.HasCurrentCellAt(rowIndex, colIndex); }
         protected Rectangle RemoveMargins(Rectangle r, GridStyleInfo style) { return Rectangle.Inflate(r, -1, -1); }
@@ -198,7 +193,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 namespace Syncfusion.GridHelperClasses
 {
     /// <summary>The Excel-like column filter of a grouping grid (stand-in: keeps the wired grids; filtering itself is the grid's column AllowFilter).</summary>
-    public class GridExcelFilter
+    public partial class GridExcelFilter
     {
         private readonly List<GridGroupingControl> m_grids = new List<GridGroupingControl>();
         public static bool EnableFilteredColumnIcon { get; set; } = true;
@@ -218,10 +213,12 @@ namespace Syncfusion.Windows.Forms.Tools
 {
     public enum AutoCompleteMatchModes { AutoSuggest, PartialMatch, FullMatch }
     public enum AutoCompleteBorderTypes { NoBorder, Sizable, Fixed }
+    public enum AutoCompleteModes { Disabled, Suggest, AutoSuggest, MultiSuggestDisabled }
 
     public class AutoCompleteItemEventArgs : EventArgs
     {
         public AutoCompleteItemEventArgs(string selectedValue) { SelectedValue = selectedValue; }
+        public AutoCompleteItemEventArgs(object[] itemArray, int selectedIndex) : this(Convert.ToString(itemArray[selectedIndex])) { }
         public string SelectedValue { get; set; }
         public bool Handled { get; set; }
     }
@@ -248,6 +245,7 @@ namespace Syncfusion.Windows.Forms.Tools
     public class AutoCompletePopupControl
     {
         public bool AutoScroll { get; set; }
+        public bool CloseOnTab { get; set; } = true;
         public Point DiscreetLocation { get; set; }
         public ListBox List { get; } = new ListBox();
     }
@@ -284,6 +282,29 @@ namespace Syncfusion.Windows.Forms.Tools
 
         /// <summary>The items last offered for the text of ParentForm.</summary>
         public List<string> Matches { get; } = new List<string>();
+        private bool m_showing;
+        /// <summary>The offered items as a table (column Value), the list the selection moves in.</summary>
+        public DataTable TableData
+        {
+            get
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("Value");
+                foreach (string m in Matches) table.Rows.Add(m);
+                return table;
+            }
+        }
+        public int SelectedIndex { get; set; } = -1;
+        public bool IsDropDownShowing() { return m_showing; }
+        /// <summary>Attaches the auto-complete to a text control.</summary>
+        public void SetAutoComplete(Control control, AutoCompleteModes mode) { ParentForm = mode == AutoCompleteModes.Disabled ? null : control; }
+        /// <summary>Hides the popup and raises DropDownClosed.</summary>
+        public void CloseDropDown()
+        {
+            if (!m_showing) return;
+            m_showing = false;
+            if (DropDownClosed != null) DropDownClosed(this, new Syncfusion.Windows.Forms.PopupClosedEventArgs(Syncfusion.Windows.Forms.PopupCloseType.Canceled));
+        }
 
         private void Parent_TextChanged(object sender, EventArgs e) { UpdateMatches(); }
 
@@ -306,7 +327,9 @@ namespace Syncfusion.Windows.Forms.Tools
             AutoCompletePopup.List.Items.Clear();
             AutoCompletePopup.List.Items.AddRange(Matches.ToArray());
             if (AutoCompleteCustomize != null) AutoCompleteCustomize(this, new AutoCompleteCustomizeEventArgs(AutoCompletePopup.List));
-            if (Matches.Count > 0 && DropDownDisplayed != null) DropDownDisplayed(this, EventArgs.Empty);
+            m_showing = Matches.Count > 0;
+            SelectedIndex = m_showing ? 0 : -1;
+            if (m_showing && DropDownDisplayed != null) DropDownDisplayed(this, EventArgs.Empty);
         }
 
         /// <summary>Picks an offered item, as a click in the popup does.</summary>
@@ -315,7 +338,8 @@ namespace Syncfusion.Windows.Forms.Tools
             AutoCompleteItemEventArgs args = new AutoCompleteItemEventArgs(item);
             if (AutoCompleteItemSelected != null) AutoCompleteItemSelected(this, args);
             if (!args.Handled && m_parent != null) m_parent.Text = args.SelectedValue;
-            if (DropDownClosed != null) DropDownClosed(this, new Syncfusion.Windows.Forms.PopupClosedEventArgs(Syncfusion.Windows.Forms.Grid.PopupCloseType.Done));
+            m_showing = false;
+            if (DropDownClosed != null) DropDownClosed(this, new Syncfusion.Windows.Forms.PopupClosedEventArgs(Syncfusion.Windows.Forms.PopupCloseType.Done));
         }
     }
 }
@@ -353,5 +377,461 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     {
         protected override GridCurrentCell GetCurrentCell() { return CurrentCell; }
         protected override GridModel GetModel() { return Model; }
+    }
+}
+
+namespace Syncfusion.Drawing
+{
+    public enum GradientStyle { None, Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal }
+
+    public partial class BrushInfo
+    {
+        public BrushInfo(GradientStyle style, Color foreColor, Color backColor) { Style = style; ForeColor = foreColor; BackColor = backColor; }
+        public GradientStyle Style { get; private set; }
+        public Color ForeColor { get; private set; }
+    }
+}
+
+namespace Syncfusion.Grouping
+{
+    public partial class Table
+    {
+        protected virtual Record CreateRecord(DataRow row) { return new Record(this, row); }
+        public SelectedRecordsCollection SelectedRecords { get { return m_selected ?? (m_selected = new SelectedRecordsCollection(this)); } }
+        private SelectedRecordsCollection m_selected;
+        public event SelectedRecordsChangedEventHandler SelectedRecordsChanged;
+        internal void OnSelectedRecordsChanged(SelectedRecordsChangedType action, Record record)
+        {
+            if (SelectedRecordsChanged != null) SelectedRecordsChanged(this, new SelectedRecordsChangedEventArgs(action, record, this));
+        }
+        /// <summary>The records' rows as a view (the list the table shows).</summary>
+        public object SourceList { get { DataTable dt = DataSourceProvider == null ? null : DataSourceProvider(); return dt == null ? null : dt.DefaultView; } }
+        public void CollapseAllRecords() { foreach (Record r in Records) r.IsExpanded = false; }
+    }
+
+    public class SelectedRecord
+    {
+        public SelectedRecord(Record record) { Record = record; }
+        public Record Record { get; private set; }
+    }
+
+    /// <summary>The selected records of a table; a change raises the table's SelectedRecordsChanged.</summary>
+    public class SelectedRecordsCollection : IEnumerable<SelectedRecord>
+    {
+        private readonly Table m_table;
+        private readonly List<SelectedRecord> m_list = new List<SelectedRecord>();
+        internal SelectedRecordsCollection(Table table) { m_table = table; }
+        public int Count { get { return m_list.Count; } }
+        public SelectedRecord this[int index] { get { return m_list[index]; } }
+        public bool Contains(Record record) { return m_list.Any(s => s.Record.Equals(record)); }
+        public void Add(Record record)
+        {
+            if (record == null || Contains(record)) return;
+            m_list.Add(new SelectedRecord(record));
+            m_table.OnSelectedRecordsChanged(SelectedRecordsChangedType.Added, record);
+        }
+        public void Remove(Record record)
+        {
+            if (m_list.RemoveAll(s => s.Record.Equals(record)) > 0) m_table.OnSelectedRecordsChanged(SelectedRecordsChangedType.Removed, record);
+        }
+        public void Clear()
+        {
+            if (m_list.Count == 0) return;
+            m_list.Clear();
+            m_table.OnSelectedRecordsChanged(SelectedRecordsChangedType.ResetSelection, null);
+        }
+        public IEnumerator<SelectedRecord> GetEnumerator() { return m_list.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public partial class SelectedRecordsChangedEventArgs
+    {
+        public SelectedRecordsChangedEventArgs(SelectedRecordsChangedType action, Record record, Table table) : this(action, record) { Table = table; }
+        public Table Table { get; private set; }
+    }
+
+    public partial class Element
+    {
+        /// <summary>The element that holds this one: a record's group, a nested table's record.</summary>
+        public virtual Element ParentElement { get { return ParentGroup; } }
+        public Record GetRecord() { return ParentRecord; }
+    }
+
+    public partial class Record
+    {
+        public bool IsExpanded { get; set; }
+        public bool HasNestedTables { get { return NestedTables.Count > 0; } }
+        /// <summary>The row of the record in the table's display (see DisplayElements).</summary>
+        public int GetRowIndex() { return ParentTable == null ? -1 : ParentTable.DisplayElements.IndexOf(this); }
+        /// <summary>Selects or unselects the record in its table.</summary>
+        public void SetSelected(bool selected)
+        {
+            if (ParentTable == null) return;
+            if (selected) ParentTable.SelectedRecords.Add(this); else ParentTable.SelectedRecords.Remove(this);
+        }
+    }
+
+    public partial class NestedTable
+    {
+        public override Element ParentElement { get { return ParentRecord; } }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    public enum GridTextAlign { Default, Left, Right, Center }
+    [Flags] public enum GridSelectionFlags { None = 0, Row = 1, Column = 2, Table = 4, Cell = 8, Multiple = 16, Shift = 32, Keyboard = 64, AlphaBlend = 128, Any = 255 }
+    public enum GridSetCurrentCellOptions { None = 0, SetFocus = 1, ScrollInView = 2, BeginEndUpdate = 4 }
+
+    public class GridMarginsInfo
+    {
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+    }
+
+    public partial class GridStyleInfo
+    {
+        public bool Clickable { get; set; } = true;
+        public bool AutoSize { get; set; }
+        public bool AllowEnter { get; set; }
+        public GridTextAlign TextAlign { get; set; }
+        public GridMarginsInfo TextMargins { get; } = new GridMarginsInfo();
+        public GridMarginsInfo BorderMargins { get; } = new GridMarginsInfo();
+        public Font GdipFont { get { return Control.DefaultFont; } }
+        private Syncfusion.Drawing.BrushInfo m_interior;
+        /// <summary>The cell's background; set, it also gives BackColor.</summary>
+        public Syncfusion.Drawing.BrushInfo Interior
+        {
+            get { return m_interior ?? new Syncfusion.Drawing.BrushInfo(BackColor); }
+            set { m_interior = value; if (value != null) BackColor = value.BackColor; }
+        }
+    }
+
+    public partial class GridModelOptionsInfo
+    {
+        public GridCellActivateAction ActivateCurrentCellBehavior { get; set; } = GridCellActivateAction.DblClickOnCell;
+        public GridShowCurrentCellBorder ShowCurrentCellBorderBehavior { get; set; }
+    }
+
+    /// <summary>Sizes of the rows or columns of a grid by index.</summary>
+    public class GridRowColSizes
+    {
+        private readonly Func<int, int> m_size;
+        internal GridRowColSizes(Func<int, int> size) { m_size = size; }
+        public int this[int index] { get { return m_size(index); } }
+        public int MaxSize { get; set; }
+    }
+
+    public partial class GridModel
+    {
+        public GridModelOptionsInfo Options { get; } = new GridModelOptionsInfo();
+        public GridControlBase ActiveGridView { get { return GetActiveGridView(); } }
+        protected virtual GridControlBase GetActiveGridView() { return null; }
+        public GridRowColSizes ColWidths { get { return new GridRowColSizes(GetColWidth); } }
+        public GridRowColSizes Rows { get; } = new GridRowColSizes(i => 17);
+        protected virtual int GetColWidth(int colIndex) { return 70; }
+        /// <summary>The current cell and the renderer that shows it.</summary>
+        public GridCurrentCellInfo CurrentCellInfo { get { GridControlBase view = ActiveGridView; return view == null || view.CurrentCell == null ? null : new GridCurrentCellInfo(view.CurrentCell); } }
+    }
+
+    public class GridCurrentCellInfo
+    {
+        internal GridCurrentCellInfo(GridCurrentCell cell) { CellView = cell.Renderer; }
+        public GridCellRendererBase CellView { get; private set; }
+    }
+
+    public partial class GridCellRendererBase
+    {
+        public int RowIndex { get { return CurrentStyle is GridStyleInfo && m_row.HasValue ? m_row.Value : -1; } }
+        public int ColIndex { get { return m_col ?? -1; } }
+        internal int? m_row, m_col;
+        /// <summary>The control that edits the cell, if the cell type has one.</summary>
+        public virtual Control Control { get { return null; } }
+    }
+
+    public class GridTextBoxCellRenderer : GridCellRendererBase
+    {
+        public GridTextBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
+    }
+
+    public class GridComboBoxCellRenderer : GridCellRendererBase
+    {
+        public GridComboBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
+    }
+
+    public partial class GridCurrentCell
+    {
+        public GridControlBase Grid { get; internal set; }
+        private int m_lock;
+        public bool IsLocked { get { return m_lock > 0; } }
+        public void Lock() { m_lock++; }
+        public void Unlock() { if (m_lock > 0) m_lock--; }
+        public bool BeginEdit(bool focusCellControl) { return BeginEdit(); }
+        public bool ConfirmChanges(bool closeDropDown) { return ConfirmChanges(); }
+        public void Refresh() { if (Grid != null) Grid.Invalidate(); }
+        public bool Activate(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { MoveTo(rowIndex, colIndex); if ((options & GridSetCurrentCellOptions.SetFocus) != 0 && Grid != null) Grid.Focus(); return true; }
+    }
+
+    public partial class GridControlBase
+    {
+        public bool VScroll { get; set; }
+        public GridScrollbarMode HScrollBehavior { get; set; }
+        public bool WantEnterKey { get; set; } = true;
+        public bool AllowTextBoxAutoSize { get; set; } = true;
+        public void ScrollCellInView(int rowIndex, int colIndex) { }
+        public event GridResizingColumnsEventHandler ResizingColumns;
+        public event GridResizingRowsEventHandler ResizingRows;
+        public bool RaiseResizingColumns(GridResizingColumnsEventArgs e) { if (ResizingColumns != null) ResizingColumns(this, e); return !e.Cancel; }
+        public bool RaiseResizingRows(GridResizingRowsEventArgs e) { if (ResizingRows != null) ResizingRows(this, e); return !e.Cancel; }
+    }
+
+    public partial class GridOriginalTextBoxControl
+    {
+        /// <summary>The renderer of the cell this text box edits.</summary>
+        public GridCellRendererBase ParentCell { get; internal set; }
+    }
+
+    public partial class GridOriginalTextBoxCellRenderer
+    {
+        public override Control Control { get { return m_control; } }
+    }
+}
+
+namespace Syncfusion.Windows.Forms
+{
+    /// <summary>Base of scrollable grid windows.</summary>
+    public class ScrollControl : Control
+    {
+        public BorderStyle BorderStyle { get; set; }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid.Grouping
+{
+    public enum GridListBoxSelectionColorOptions { None, ApplySelectionColor, DrawWithSelectionColor, ChangeBackColorOnly }
+    public enum GridListBoxSelectionCurrentCellOptions { Default, None, HideCurrentCell, MoveCurrentCellWithMouse, WhiteCurrentCell }
+
+    public delegate void GridTableControlResizingRowsEventHandler(object sender, GridTableControlResizingRowsEventArgs e);
+
+    public partial class GridTableCellStyleInfoIdentity
+    {
+        /// <summary>The cells of the grid this cell belongs to.</summary>
+        public GridModel Data { get { return Table == null ? null : Table.GroupingControl.TableModel; } }
+    }
+
+    public partial class GridTableCellStyleInfoEventArgs
+    {
+        public bool Handled { get; set; }
+    }
+
+    public partial class GridColumnDescriptor
+    {
+        public bool AllowFilter { get; set; }
+        public void SetWidthInt(int width) { Width = width; }
+    }
+
+    public partial class GridTableOptionsStyleInfo
+    {
+        public bool ShowRecordPlusMinus { get; set; }
+        public bool ShowRecordPreviewRow { get; set; }
+        public bool AllowMultiColumnSort { get; set; } = true;
+        public bool AllowDropDownCell { get; set; } = true;
+        public int ColumnHeaderRowHeight { get; set; } = 17;
+        public GridSelectionFlags AllowSelection { get; set; } = GridSelectionFlags.Any;
+        public SelectionMode ListBoxSelectionMode { get; set; } = SelectionMode.None;
+        public GridListBoxSelectionColorOptions ListBoxSelectionColorOptions { get; set; }
+        public GridListBoxSelectionCurrentCellOptions ListBoxSelectionCurrentCellOptions { get; set; }
+        public GridBorder ListBoxSelectionOutlineBorder { get; set; }
+    }
+
+    public partial class GridGroupOptionsStyleInfo
+    {
+        public bool ShowSummaries { get; set; } = true;
+        public bool ShowEmptyGroups { get; set; }
+        public bool RepaintCaptionWhenItemsChanged { get; set; }
+        public bool ShowStackedHeaders { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+    }
+
+    public partial class GridTableDescriptor
+    {
+        public GridGroupOptionsStyleInfo TopLevelGroupOptions { get; } = new GridGroupOptionsStyleInfo();
+    }
+
+    public partial class GridRelationDescriptor
+    {
+        public GridRelationKeyDescriptorCollection RelationKeys { get; } = new GridRelationKeyDescriptorCollection();
+    }
+
+    /// <summary>Pairs of parent column and child column a master-details relation joins on.</summary>
+    public class GridRelationKeyDescriptorCollection : List<KeyValuePair<string, string>>
+    {
+        public void Add(string parentColumn, string childColumn) { Add(new KeyValuePair<string, string>(parentColumn, childColumn)); }
+    }
+
+    public class SourceListSetCollection : Dictionary<string, IList>
+    {
+        /// <summary>A table or other list source is kept as its list (a DataTable as its view).</summary>
+        public void Add(string name, IListSource source) { Add(name, source.GetList()); }
+    }
+
+    public class GridRecord : Record
+    {
+        public GridRecord(Table table, DataRow row) : base(table, row) { }
+    }
+
+    /// <summary>A display row of a record: its data is the row's view.</summary>
+    public class GridRecordRow : Element
+    {
+        public GridRecordRow(Record record) { m_record = record; ParentTable = record.ParentTable; ParentGroup = record.ParentGroup; }
+        private readonly Record m_record;
+        public override Record ParentRecord { get { return m_record; } }
+        public override DisplayElementKind Kind { get { return DisplayElementKind.Record; } }
+        public override Element ParentElement { get { return m_record; } }
+        public override object GetData()
+        {
+            DataRow row = m_record.Row;
+            foreach (DataRowView v in row.Table.DefaultView) if (ReferenceEquals(v.Row, row)) return v;
+            return row;
+        }
+    }
+
+    public partial class GridTable
+    {
+        protected override Record CreateRecord(DataRow row) { return new GridRecord(this, row); }
+        public GridTableModel TableModel { get { return GroupingControl.TableModel; } }
+    }
+
+    public partial class GridNestedTable
+    {
+        public new GridChildTable ChildTable { get { return base.ChildTable as GridChildTable; } }
+        public RecordsInDetailsCollection Records { get { return ChildTable == null ? new RecordsInDetailsCollection() : ChildTable.Records; } }
+    }
+
+    public partial class GridTableModel
+    {
+        /// <summary>The number of display rows (see the indexer).</summary>
+        public int RowCount { get { return Table.DisplayElements.Count; } }
+        protected override GridControlBase GetActiveGridView() { return m_grid.TableControl; }
+        protected override int GetColWidth(int colIndex)
+        {
+            GridTableDescriptor td = m_grid.TableDescriptor;
+            return colIndex >= 1 && colIndex <= td.VisibleColumns.Count ? td.Columns[td.VisibleColumns[colIndex - 1]].Width : 0;
+        }
+    }
+
+    public partial class GridTableControl
+    {
+        public GridTableCellStyleInfo GetTableViewStyleInfo(int rowIndex, int colIndex) { return Model[rowIndex, colIndex]; }
+    }
+
+    public partial class GridGroupingControl
+    {
+        public bool ThemesEnabled { get; set; }
+        public bool HorizontalThumbTrack { get; set; }
+        public GridGroupOptionsStyleInfo NestedTableGroupOptions { get; } = new GridGroupOptionsStyleInfo();
+        public event SelectedRecordsChangedEventHandler SelectedRecordsChanged
+        {
+            add { Table.SelectedRecordsChanged += value; }
+            remove { Table.SelectedRecordsChanged -= value; }
+        }
+        public event GridTableControlEventHandler TableControlCurrentCellChanged;
+        public event GridTableControlCancelEventHandler TableControlCurrentCellStartEditing;
+        public event GridTableControlCancelEventHandler TableControlCurrentCellValidating;
+        public event GridTableControlResizingRowsEventHandler TableControlResizingRows;
+        public event GridTableControlKeyEventHandler TableControlCurrentCellKeyDown;
+        public event GridTableControlControlEventHandler TableControlCurrentCellControlLostFocus;
+        public event GridTableControlCellClickEventHandler TableControlCellDoubleClick;
+        public event RecordEventHandler RecordExpanded;
+
+        /// <summary>The table of the given name: this grid's table, or a child table over the engine's source list of that name.</summary>
+        public GridTable GetTable(string name)
+        {
+            IList list;
+            if (name != TableDescriptor.Name && Engine.SourceListSet.TryGetValue(name, out list) && list is DataView)
+            {
+                GridTable child;
+                if (!m_childTables.TryGetValue(name, out child))
+                {
+                    DataView view = (DataView)list;
+                    m_childTables[name] = child = new GridTable(this);
+                    child.DataSourceProvider = () => view.Table;
+                }
+                return child;
+            }
+            return Table;
+        }
+        private readonly Dictionary<string, GridTable> m_childTables = new Dictionary<string, GridTable>();
+
+        public GridTableControl GetTableControl(string name) { return TableControl; }
+
+        /// <summary>The value of the current cell changed: raises TableControlCurrentCellChanged.</summary>
+        public void RaiseCurrentCellChanged() { if (TableControlCurrentCellChanged != null) TableControlCurrentCellChanged(this, new GridTableControlEventArgs(TableControl)); }
+        /// <summary>Editing of the current cell starts; returns false when a handler cancels it.</summary>
+        public bool RaiseCurrentCellStartEditing()
+        {
+            CancelEventArgs inner = new CancelEventArgs();
+            if (TableControlCurrentCellStartEditing != null) TableControlCurrentCellStartEditing(this, new GridTableControlCancelEventArgs(TableControl, inner));
+            return !inner.Cancel;
+        }
+        /// <summary>A key pressed in the current cell: raises TableControlCurrentCellKeyDown; returns whether a handler took it.</summary>
+        public bool RaiseCurrentCellKeyDown(Keys key)
+        {
+            KeyEventArgs inner = new KeyEventArgs(key);
+            if (TableControlCurrentCellKeyDown != null) TableControlCurrentCellKeyDown(this, new GridTableControlKeyEventArgs(TableControl, inner));
+            return inner.Handled;
+        }
+        public void RaiseRecordExpanded(Record record)
+        {
+            RecordEventArgs e = new RecordEventArgs(record);
+            if (RecordExpanding != null) RecordExpanding(this, e);
+            if (e.Cancel) return;
+            record.IsExpanded = true;
+            if (RecordExpanded != null) RecordExpanded(this, e);
+        }
+    }
+}
+
+namespace Syncfusion.GridHelperClasses
+{
+    public partial class GridExcelFilter
+    {
+        /// <summary>Filtered values by column name.</summary>
+        public Dictionary<string, List<string>> FilterCollection { get; } = new Dictionary<string, List<string>>();
+        public void ClearFilters(GridGroupingControl grid) { FilterCollection.Clear(); }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid.Grouping
+{
+    public partial class GridChildTable
+    {
+        public GridGroupOptionsStyleInfo GroupOptions { get; } = new GridGroupOptionsStyleInfo();
+        /// <summary>The child table that holds this one; the stand-in nests one level, so this table.</summary>
+        public GridChildTable ParentChildTable { get { return this; } }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    public partial class GridCellModelBase
+    {
+        public static Size MeasureSampleWString(Graphics g, Font font) { return TextRenderer.MeasureText(g, "W", font ?? Control.DefaultFont); }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid.Grouping
+{
+    /// <summary>The sorted columns; a change is announced by Changing before it is made.</summary>
+    public partial class GridColumnNameCollection
+    {
+        public event Syncfusion.Collections.ListPropertyChangedEventHandler Changing;
+        public new void Add(string name)
+        {
+            if (Changing != null) Changing(this, new Syncfusion.Collections.ListPropertyChangedEventArgs(new Syncfusion.Grouping.SortColumnDescriptor(name)));
+            base.Add(name);
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace Syncfusion.Grouping
     public enum RelationKind { ForeignKeyReference, ForeignKeyKeyWords, ListItemReference, RelatedMasterDetails, UniformChildList }
 
     /// <summary>A table nested under a record; the grid stand-in nests none, so a record's list stays empty.</summary>
-    public class NestedTable : Element
+    public partial class NestedTable : Element
     {
         public NestedTable(Record parentRecord, ChildTable childTable) { Parent = parentRecord; ChildTable = childTable; }
         private readonly Record Parent;
@@ -50,14 +50,13 @@ namespace Syncfusion.Grouping
     public delegate void RecordEventHandler(object sender, RecordEventArgs e);
 
     /// <summary>A table nested under a parent element: counts the records it shows.</summary>
-    public class ChildTable
+    public class ChildTable : Group
     {
-        public ChildTable(Element parent) { ParentElement = parent; Records = new List<Record>(); }
+        public ChildTable(Element parent) : base(parent == null ? null : parent.ParentTable, "", null, null) { ParentElement = parent; }
         public Element ParentElement { get; private set; }
         public string Name { get; set; }
         public Table ParentTable { get { return ParentElement == null ? null : ParentElement.ParentTable; } }
         public object Details { get; set; }
-        public List<Record> Records { get; private set; }
         public virtual int GetVisibleCount() { return Records.Count; }
         public virtual double GetYAmountCount() { return GetVisibleCount(); }
         public virtual double GetVisibleCustomCount() { return GetVisibleCount(); }
@@ -102,7 +101,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridBordersInfo Borders { get; } = new GridBordersInfo();
     }
 
-    public class GridModelOptionsInfo
+    public partial class GridModelOptionsInfo
     {
         public GridBorderStyle DefaultGridBorderStyle { get; set; } = GridBorderStyle.Solid;
     }
@@ -118,7 +117,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public interface IGridGroupOptionsSource { }
 
     /// <summary>How a column is tied to another list: its values are the items of a source list of the engine.</summary>
-    public class GridRelationDescriptor
+    public partial class GridRelationDescriptor
     {
         public string Name { get; set; }
         public string MappingName { get; set; }
@@ -161,8 +160,6 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
     public partial class GridTableModel
     {
-        public object ActiveGridView { get { return m_grid.TableControl; } }
-        public GridModelOptionsInfo Options { get; } = new GridModelOptionsInfo();
         public GridModelRowColOperations Cols { get; } = new GridModelRowColOperations();
         /// <summary>Row header plus the visible columns.</summary>
         public int ColCount { get { return m_grid.TableDescriptor.VisibleColumns.Count; } }
@@ -202,13 +199,13 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         }
     }
 
-    public class GridChildTable : ChildTable
+    public partial class GridChildTable : ChildTable
     {
         public GridChildTable(Element parent) : base(parent) { }
         public GridTableDescriptor ParentTableDescriptor { get; set; } = new GridTableDescriptor();
     }
 
-    public class GridNestedTable : NestedTable
+    public partial class GridNestedTable : NestedTable
     {
         public GridNestedTable(Record parentRecord, ChildTable childTable) : base(parentRecord, childTable) { }
     }
@@ -217,7 +214,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public class GridEngine
     {
         /// <summary>Named lists that relation descriptors refer to by ChildTableName.</summary>
-        public Dictionary<string, System.Collections.IList> SourceListSet { get; } = new Dictionary<string, System.Collections.IList>();
+        public SourceListSetCollection SourceListSet { get; } = new SourceListSetCollection();
         public virtual ChildTable CreateChildTable(Element parent) { return new GridChildTable(parent); }
     }
 

@@ -20,7 +20,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText
     }
 
-    public class GridTableCellStyleInfoIdentity
+    public partial class GridTableCellStyleInfoIdentity
     {
         public GridColumnDescriptor Column { get; set; }
         public int RowIndex { get; set; }
@@ -77,7 +77,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     }
 
     /// <summary>Column names, in order: the visible, sorted or grouped columns.</summary>
-    public class GridColumnNameCollection : List<string>
+    public partial class GridColumnNameCollection : List<string>
     {
         public new bool Remove(string name) { return base.Remove(name); }
     }
@@ -124,7 +124,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     }
 
     /// <summary>The grouping engine's table as the grid sees it.</summary>
-    public class GridTable : Table
+    public partial class GridTable : Table
     {
         public GridTable(GridGroupingControl owner) { GroupingControl = owner; }
         public GridGroupingControl GroupingControl { get; private set; }
@@ -336,7 +336,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public GridPrepareViewStyleInfoEventArgs Inner { get; private set; }
     }
 
-    public class GridTableCellStyleInfoEventArgs : EventArgs
+    public partial class GridTableCellStyleInfoEventArgs : EventArgs
     {
         public GridTableCellStyleInfoEventArgs(GridTableCellStyleInfo style) { Style = style; }
         public GridTableCellStyleInfo Style { get; private set; }

@@ -25,7 +25,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     public enum GridShowButtons { Hide, Show, ShowCurrentCell, ShowCurrentRow }
-    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete }
+    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete, Resizable }
     public enum GridComboSelectionOptions { None, AutoComplete, AutoSuggest, Both }
     public enum GridHorizontalAlignment { Left, Center, Right }
     public enum GridVerticalAlignment { Top, Middle, Bottom }
@@ -137,6 +137,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Cancel { get; set; }
     }
 
+}
+
+namespace Syncfusion.Windows.Forms
+{
     public enum PopupCloseType { Done, Canceled, Deactivated }
 
     public class PopupClosedEventArgs : EventArgs
@@ -144,8 +148,12 @@ namespace Syncfusion.Windows.Forms.Grid
         public PopupClosedEventArgs(PopupCloseType type) { PopupCloseType = type; }
         public PopupCloseType PopupCloseType { get; private set; }
     }
+}
 
-    public enum GridResizeCellsReason { MouseDown, MouseMove, MouseUp, DoubleClick, QueryAllowed }
+namespace Syncfusion.Windows.Forms.Grid
+{
+
+    public enum GridResizeCellsReason { MouseDown, MouseMove, MouseUp, DoubleClick, QueryAllowed, ResizeDirectly, AutoFitCell }
 
     public class GridResizingColumnsEventArgs : EventArgs
     {
@@ -212,7 +220,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     m_rendererType = style.CellType;
                     m_renderer = style.CellType == GridCellTypeName.GridListControl
                         ? new GridDropDownGridListControlCellRenderer(null, null)
-                        : new GridCellRendererBase(null, null);
+                        : style.CellType == GridCellTypeName.ComboBox ? new GridComboBoxCellRenderer(null, null) : new GridTextBoxCellRenderer(null, null);
                 }
                 m_renderer.CurrentStyle = style;
                 m_renderer.Bounds = m_bounds;
@@ -225,7 +233,7 @@ namespace Syncfusion.Windows.Forms.Grid
 namespace Syncfusion.Windows.Forms.Grid
 {
     /// <summary>The cells of a grid by row and column.</summary>
-    public abstract class GridModel
+    public abstract partial class GridModel
     {
         public GridStyleInfo this[int rowIndex, int colIndex] { get { return GetCell(rowIndex, colIndex); } }
         protected abstract GridStyleInfo GetCell(int rowIndex, int colIndex);
@@ -233,7 +241,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>A cell type: how its cells are sized and which renderer draws them.</summary>
-    public abstract class GridCellModelBase
+    public abstract partial class GridCellModelBase
     {
         protected GridCellModelBase(GridModel grid) { Grid = grid; }
         public GridModel Grid { get; private set; }
@@ -250,9 +258,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridGenericControlCellRenderer(control, this); }
     }
 
-    public partial class GridControlBase : Control { }
+    public partial class GridControlBase : Syncfusion.Windows.Forms.ScrollControl { }
 
-    public class GridCellRendererBase
+    public partial class GridCellRendererBase
     {
         public GridCellRendererBase(GridControlBase control, GridCellModelBase model) { Grid = control; Model = model; }
         public GridControlBase Grid { get; private set; }
