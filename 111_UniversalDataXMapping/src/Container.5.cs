@@ -544,7 +544,7 @@ namespace Universal_DataX_Mapping
 
                 // Each element's row is looked up by its third-party name through a view sorted on
                 // Element; a name not in the table gives index -1, and dv[-1] throws.
-                DataView dv = dt.AsDataView();
+                DataView dv = new DataView(dt);   // same view as AsDataView, which Mono does not implement
                 dv.Sort = "Element";
                 int index;
 

@@ -84,6 +84,7 @@ namespace Universal_DataX_Mapping
             this.gridGroupingControl1.Location = new Point(8, 18);
             this.gridGroupingControl1.Size = new Size(579, 276);
             this.gridGroupingControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.gridGroupingControl1.TableOptions.ListBoxSelectionMode = SelectionMode.One;
             this.expandButton.Name = "expandButton";
             this.expandButton.Text = "Expand >>";
             this.expandButton.Location = new Point(507, 299);
@@ -127,6 +128,7 @@ namespace Universal_DataX_Mapping
             // dialog buttons
             this.saveButton.Name = "saveButton";
             this.saveButton.Text = "Save";
+            this.saveButton.Enabled = false;
             this.saveButton.Location = new Point(283, 440);
             this.saveButton.Size = new Size(75, 24);
             this.saveButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;

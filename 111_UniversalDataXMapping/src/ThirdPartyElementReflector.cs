@@ -220,7 +220,7 @@ namespace Universal_DataX_Mapping
 		}
 
 		/// <summary>
-		/// For each HashSet field of CIM, instantiates the set's element type from the zenrerel
+		/// For each HashSet field of CIM, instantiates the set's element type from the GarneBex
 		/// assembly and maps its short name to its property names.
 		/// </summary>
 		public static Dictionary<string, List<string>> CIM_GetProps()
@@ -241,16 +241,16 @@ namespace Universal_DataX_Mapping
 			}
 			foreach(string s in listNames)
 			{
-				string property = s + ", zenrerel, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null";
+				string property = s + ", GarneBex, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null";
 				Type elementType = Type.GetType(property);
 				object objType = Activator.CreateInstance(elementType);
 				Dictionary<string, string> kvp = Helper.PropList<object>(objType);
 
-				// The short name is the text after the first "Oti"; for a type named
-				// "X.OtiBreaker" the key becomes "Breaker". If "Oti" is absent, IndexOf gives -1
-				// and the whole name from index 2 is used.
-				int oti = s.IndexOf("Oti");
-				string eName = s.Substring(oti+3);
+				// The short name is the text after the first "Lordelin"; for a type named
+				// "X.LordelinBreaker" the key becomes "Breaker". If "Lordelin" is absent, IndexOf
+				// gives -1 and the whole name from index 7 is used.
+				int oti = s.IndexOf("Lordelin");
+				string eName = s.Substring(oti+8);
 				List<string> propList = new List<string>();
 				foreach(KeyValuePair<string, string> k in kvp) propList.Add(k.Key);
 				// Duplicate short names keep the first property list.

@@ -278,7 +278,7 @@ namespace Syncfusion.Grouping
 
         internal List<Element> DisplayList()
         {
-            List<Element> list = new List<Element>();
+            List<Element> list = new List<Element>(LeadingRows());
             AddDisplay(BuildGroups(), list);
             return list;
         }

@@ -712,8 +712,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
     public partial class GridTableModel
     {
-        /// <summary>The number of display rows (see the indexer).</summary>
-        public int RowCount { get { return Table.DisplayElements.Count; } }
+        /// <summary>The index of the last display row (row 0 is the caption, see the indexer).</summary>
+        public int RowCount { get { return Table.DisplayElements.Count - 1; } }
         protected override GridControlBase GetActiveGridView() { return m_grid.TableControl; }
         protected override int GetColWidth(int colIndex)
         {
@@ -833,5 +833,32 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             if (Changing != null) Changing(this, new Syncfusion.Collections.ListPropertyChangedEventArgs(new Syncfusion.Grouping.SortColumnDescriptor(name)));
             base.Add(name);
         }
+    }
+}
+
+namespace Syncfusion.Grouping
+{
+    /// <summary>The caption row at the top of a table's display.</summary>
+    public class CaptionRow : Element
+    {
+        public CaptionRow(Table table) { ParentTable = table; }
+        public override DisplayElementKind Kind { get { return DisplayElementKind.Caption; } }
+    }
+
+    /// <summary>The column header row below the caption.</summary>
+    public class ColumnHeaderRow : Element
+    {
+        public ColumnHeaderRow(Table table) { ParentTable = table; }
+        public override DisplayElementKind Kind { get { return DisplayElementKind.ColumnHeader; } }
+    }
+
+    public partial class Table
+    {
+        private Element[] m_leading;
+        /// <summary>
+        /// The rows above the records: display row 0 is the caption and row 1 the column header, so
+        /// the first record is display row 2.
+        /// </summary>
+        internal Element[] LeadingRows() { return m_leading ?? (m_leading = new Element[] { new CaptionRow(this), new ColumnHeaderRow(this) }); }
     }
 }

@@ -17,7 +17,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public enum GridTableCellType
     {
         AlternateRecordFieldCell, CaptionCell, ColumnHeaderCell, GroupCaptionCell, GroupCaptionSummaryCell,
-        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText
+        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText, EmptyCell
     }
 
     public partial class GridTableCellStyleInfoIdentity
@@ -155,7 +155,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             CurrentCell = new GridCurrentCell((r, c) => Model[r, c], CellBounds);
         }
 
-        /// <summary>Where a cell lies: a header row, then rows of RowHeight; columns as wide as their descriptors.</summary>
+        /// <summary>Where a cell lies: display row 1 (the column header) at the top, then rows of RowHeight; columns as wide as their descriptors.</summary>
         public const int RowHeight = 17;
         public const int CaptionIndent = 16;
         internal Rectangle CellBounds(int rowIndex, int colIndex)
@@ -164,13 +164,13 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             int x = 0;
             for (int c = 1; c < colIndex && c <= td.VisibleColumns.Count; c++) x += td.Columns[td.VisibleColumns[c - 1]].Width;
             int width = colIndex >= 1 && colIndex <= td.VisibleColumns.Count ? td.Columns[td.VisibleColumns[colIndex - 1]].Width : 0;
-            return new Rectangle(x, (rowIndex + 1) * RowHeight, width, RowHeight);
+            return new Rectangle(x, (rowIndex - 1) * RowHeight, width, RowHeight);
         }
 
-        /// <summary>The display row and column under a point; row -1 is the header.</summary>
+        /// <summary>The display row and column under a point; row 1 is the header.</summary>
         internal void HitTest(Point pt, out int rowIndex, out int colIndex)
         {
-            rowIndex = pt.Y / RowHeight - 1;
+            rowIndex = pt.Y / RowHeight + 1;
             colIndex = 0;
             GridTableDescriptor td = GroupingControl.TableDescriptor;
             int x = 0;
@@ -188,7 +188,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             GridTableDescriptor td = GroupingControl.TableDescriptor;
             for (int c = 1; c <= td.VisibleColumns.Count; c++)
             {
-                Rectangle header = CellBounds(-1, c);
+                Rectangle header = CellBounds(1, c);
                 ControlPaint.DrawButton(g, header, ButtonState.Flat);
                 TextRenderer.DrawText(g, td.Columns[td.VisibleColumns[c - 1]].HeaderText, Font, header, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
@@ -196,6 +196,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             for (int r = 0; r < rows && CellBounds(r, 1).Top < Height; r++)
             {
                 Group group = Table.DisplayElements[r] as Group;
+                if (group == null && !(Table.DisplayElements[r] is Record)) continue;
                 if (group != null)
                 {
                     GridTableCellStyleInfo caption = Model[r, 1];
@@ -423,12 +424,24 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             GridTableCellStyleInfoIdentity id = style.TableCellIdentity;
             id.RowIndex = rowIndex; id.ColIndex = colIndex; id.Table = Table;
             Element element = Table.DisplayElements[rowIndex];
-            id.DisplayElement = element;
+            id.DisplayElement = element is Record ? new GridRecordRow((Record)element) : element;
             GridColumnDescriptor column = colIndex >= 1 && colIndex <= TableDescriptor.VisibleColumns.Count
                 ? TableDescriptor.Columns[TableDescriptor.VisibleColumns[colIndex - 1]] : null;
             Appearance.AnyCell.CopyTo(style);
             style.TableCellIdentity = id;
-            if (element is Group)
+            if (element == null)
+                id.TableCellType = GridTableCellType.EmptyCell;
+            else if (element.Kind == DisplayElementKind.ColumnHeader && column == null)
+                id.TableCellType = GridTableCellType.TopLeftCornerCell;
+            else if (element.Kind == DisplayElementKind.ColumnHeader)
+            {
+                id.Column = column;
+                id.TableCellType = GridTableCellType.ColumnHeaderCell;
+                if (column != null) style.CellValue = column.HeaderText;
+            }
+            else if (element.Kind == DisplayElementKind.Caption && !(element is Group))
+                id.TableCellType = GridTableCellType.CaptionCell;
+            else if (element is Group)
             {
                 id.TableCellType = GridTableCellType.GroupCaptionCell;
                 Appearance.GroupCaptionCell.CopyTo(style);
@@ -446,7 +459,9 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 id.TableCellType = GridTableCellType.RecordFieldCell;
                 column.Appearance.AnyRecordFieldCell.CopyTo(style);
                 style.TableCellIdentity = id;
-                style.CellValue = ((Record)element).GetValue(column.MappingName);
+                style.CellValue = ((Record)element).GetValue(column.MappingName) ?? DBNull.Value;
+                DataTable source = ((Record)element).Row.Table;
+                if (source.Columns.Contains(column.MappingName)) style.CellValueType = source.Columns[column.MappingName].DataType;
             }
             if (QueryCellStyleInfo != null) QueryCellStyleInfo(this, new GridTableCellStyleInfoEventArgs(style));
             return style;
@@ -458,6 +473,11 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             TableControl.CurrentCell.MoveTo(rowIndex, colIndex);
             Record record = Table.DisplayElements[rowIndex] as Record;
             if (record != null) Table.CurrentRecord = record;
+            if (record != null && TableOptions.ListBoxSelectionMode != SelectionMode.None && !Table.SelectedRecords.Contains(record))
+            {
+                if (TableOptions.ListBoxSelectionMode == SelectionMode.One) Table.SelectedRecords.Clear();
+                Table.SelectedRecords.Add(record);
+            }
             if (TableControlCurrentCellActivated != null) TableControlCurrentCellActivated(this, new GridTableControlEventArgs(TableControl));
         }
 

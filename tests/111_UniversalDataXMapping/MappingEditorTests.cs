@@ -1,0 +1,188 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalneTor;
+using Syncfusion.Windows.Forms.Grid.Grouping;
+using Universal_DataX_Mapping;
+using Xunit;
+
+public class MappingEditorTests
+{
+    static T Get<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    static string NewProject()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    static Container Open(string dir, string module = "OSM", string name = "Demo")
+    {
+        Utils.ArgsObj args = new Utils.ArgsObj { ModuleName = module, ETAPProjectDir = dir, ETAPProjectName = name };
+        return new Container(args);
+    }
+
+    [Fact]
+    public void OpenModule_EmptyProject_CreatesTheProjectMappingAndLocksTheSource()
+    {
+        string dir = NewProject();
+        using (Container c = Open(dir))
+        {
+            string file = Path.Combine(dir, "DataEx_eTrax", "Demo_eTrax.xml");
+            Assert.True(File.Exists(file));
+            ComboBox db = Get<ComboBox>(c, "dbCombobox");
+            Assert.False(db.Enabled);
+            Assert.Equal("OSM", db.SelectedItem);
+            Assert.Equal("OSM", Get<ETAPMapping>(c, "etapMapping").DBName);
+        }
+    }
+}
+
+public class MappingEditorJobTests
+{
+    static T Get<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    static object Call(object o, string name, params object[] args)
+    {
+        return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+    }
+
+    /// <summary>A project whose OSM mapping holds one element, written the way the editor writes it.</summary>
+    static string ProjectWithElement(out string file)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        file = Path.Combine(dir, "DataEx_eTrax", "Demo_eTrax.xml");
+        ETAPMapping m = new ETAPMapping { DBName = "OSM", AlternateMappingFileDirectory = file };
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "highway", EtapElement = "Way", EtapType = SubType.Track });
+        m.CreateXML(dir);
+        return dir;
+    }
+
+    static ETAPMapping Read(string file)
+    {
+        using (StreamReader sr = new StreamReader(file))
+            return (ETAPMapping)new System.Xml.Serialization.XmlSerializer(typeof(ETAPMapping)).Deserialize(sr);
+    }
+
+    [Fact]
+    public void ElementMapping_SkipTickedAndSaved_WritesTheElementAndRaisesTheRevision()
+    {
+        string file;
+        string dir = ProjectWithElement(out file);
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "OSM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            c.Show();
+            GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
+            Syncfusion.Grouping.Record rec = grid.Table.Records.Single();
+            Assert.Equal("highway", rec.GetValue("Element"));
+            Assert.Equal("Way", rec.GetValue("ETAP Element"));
+            int row = rec.GetRowIndex();
+            Assert.Equal(2, row);   // below the caption and the column header
+            grid.RaiseCellClick(row, grid.TableDescriptor.VisibleColumns.IndexOf("Skip Mapping") + 1);
+            rec.SetValue("Skip Mapping", true);   // the grid toggles the box after the click handlers
+            Get<Button>(c, "saveButton").PerformClick();
+        }
+        ETAPMapping saved = Read(file);
+        Assert.Equal(1, saved.RevNumber);
+        CalneTor.Element el = saved.Elements.ElementList.Single();
+        Assert.Equal(1, el.SkipMapping);
+        Assert.Equal("Way", el.EtapElement);
+    }
+
+    [Fact]
+    public void Cancel_LeavesTheFileAsItWas()
+    {
+        string file;
+        string dir = ProjectWithElement(out file);
+        string before = File.ReadAllText(file);
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "OSM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            c.Show();
+            Get<Button>(c, "cancelButton").PerformClick();
+            Assert.Equal(DialogResult.Cancel, c.DialogResult);
+            Assert.False(c.OkToContinue);
+        }
+        Assert.Equal(before, File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void LogicCheck_ReportsWhatLogicMakesOfTheEquation()
+    {
+        using (LogicCheckForm f = new LogicCheckForm { ElementName = "Cable", LogicText = "2*3+1" })
+        {
+            Assert.Equal("7", f.CheckLogic());
+            Assert.Equal("7", f.Result);
+        }
+    }
+
+    [Fact]
+    public void ModelLogic_OffersTheFunctionsOfTheElementsFunctionClass()
+    {
+        ModelLogic m = new ModelLogic("OSM");
+        Assert.Contains("If", m.Functions.Cast<string>());
+        Assert.False(string.IsNullOrEmpty(m.GetDescription("If")));
+        m.FillFunctionList("InductionMotor");
+        Assert.True(m.Functions.Count > new ModelLogic("OSM").Functions.Count);   // motor functions come on top of the base ones
+        Assert.Equal("Operator +", m.GetDescription("+"));
+    }
+
+    [Fact]
+    public void UserVariables_OkTakesTheNamedRowsOfTheGrid()
+    {
+        UserDefinition defs = new UserDefinition();
+        defs.DefList.Add(new UserDef { Name = "kv", MappingLogic = "db(Voltage)" });
+        using (UserDefVariableForm f = new UserDefVariableForm(defs, new DataBaseProp(), new System.Collections.Generic.HashSet<string>()))
+        {
+            f.Show();
+            DataTable table = (DataTable)Get<GridGroupingControl>(f, "gridGroupingControl1").DataSource;
+            table.Rows[1]["Name"] = "amps";
+            table.Rows[1]["Mapping Logic"] = "2*kv";
+            Call(f, "okButton_Click", f, EventArgs.Empty);
+        }
+        Assert.Equal(new[] { "kv", "amps" }, defs.DefList.Select(d => d.Name).ToArray());
+        Assert.Equal("2*kv", defs.DefList[1].MappingLogic);
+    }
+
+    [Fact]
+    public void ThirdPartyLists_ComeFromTheFieldMapDefaultsAndByReflection()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "FieldMap_Defaults.xml"),
+            "<dataroot><FieldMap_Defaults><WSorTable3P>Motor</WSorTable3P><Field3P>HP</Field3P></FieldMap_Defaults>" +
+            "<FieldMap_Defaults><WSorTable3P>Motor</WSorTable3P><Field3P>KV</Field3P></FieldMap_Defaults>" +
+            "<FieldMap_Defaults><WSorTable3P>Cable</WSorTable3P></FieldMap_Defaults></dataroot>");
+        string old = Helper.ETAPDir;
+        Helper.ETAPDir = dir;
+        try
+        {
+            Assert.Equal(new[] { "Motor", "Cable" }, Helper.GetThirdPartyDBElements("SmartPlant").ToArray());
+            Assert.Equal(new[] { "HP", "KV" }, Helper.GetThirdPartyDBProps("SmartPlant")["Motor"].ToArray());
+        }
+        finally { Helper.ETAPDir = old; }
+        Assert.NotEmpty(Helper.GetThirdPartyDBElements("CIM"));
+        Assert.Contains("ACLineSegment", Helper.GetThirdPartyDBProps("CIM").Keys);
+        Assert.NotEmpty(Helper.GetThirdPartyDBElements("MultiSpeak"));
+        Assert.Null(Helper.GetThirdPartyDBElements("OSM"));
+    }
+}
