@@ -186,3 +186,51 @@ public class MappingEditorJobTests
         Assert.Null(Helper.GetThirdPartyDBElements("OSM"));
     }
 }
+
+public class PropertyMappingTests
+{
+    static T Get<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    [Fact]
+    public void SelectingAnElement_FillsItsPropertiesAndSavesTheEquation()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        string file = Path.Combine(dir, "DataEx_PSSE", "Demo_PSSE.xml");
+        ETAPMapping m = new ETAPMapping { DBName = "PSSE", AlternateMappingFileDirectory = file };
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "BUS", EtapElement = "Bus", EtapType = SubType.Bus });
+        m.CreateXML(dir);
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "PSSE", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            c.Show();
+            GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
+            grid.RaiseCellClick(grid.Table.Records.Single().GetRowIndex(), 1);
+            Assert.Equal("Bus", Get<TextBox>(c, "etapElementText").Text);
+            GridGroupingControl props = Get<GridGroupingControl>(c, "gridGroupingControl2");
+            DataTable table = (DataTable)props.DataSource;
+            Assert.NotNull(table);
+            Assert.True(table.Rows.Count > 0);
+            string prop = (string)table.Rows[0]["Name"];
+            Syncfusion.Grouping.Record rec = props.Table.Records.First(r => prop.Equals(r.GetValue("Name")));
+            props.RaiseCellClick(rec.GetRowIndex(), props.TableDescriptor.VisibleColumns.IndexOf("Logic") + 1);
+            rec.SetValue("Logic", true);
+            DataView logic = (DataView)props.Engine.SourceListSet["ChildTable"];
+            logic.Table.Select("ParentName = '" + prop + "'")[0]["MappingLogic"] = "db(KV)*1000";
+            Get<Button>(c, "saveButton").PerformClick();
+            ETAPMapping saved;
+            using (StreamReader sr = new StreamReader(file))
+                saved = (ETAPMapping)new System.Xml.Serialization.XmlSerializer(typeof(ETAPMapping)).Deserialize(sr);
+            CalneTor.Property p = saved.Properties.PropertiesList.Single(x => x.EtapProp == prop);
+            Assert.Equal("db(KV)*1000", p.MappingLogic);
+            Assert.Equal(1, p.LogicCheck);
+            Assert.Equal("BUS", p.ThirdPartyElement);
+        }
+    }
+}
