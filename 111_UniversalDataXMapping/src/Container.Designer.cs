@@ -271,6 +271,8 @@ namespace Universal_DataX_Mapping
             this.Controls.Add(this.panel1);
             this.KeyPreview = true;
             this.Name = "Container";
+            // Help topic id (hexadecimal) that helpButton_Click and F1 pass to the help file; 0 is its default topic.
+            this.Tag = "0";
             this.StartPosition = FormStartPosition.Manual;
             this.Text = "Universal DataX Mapping";
             ((System.ComponentModel.ISupportInitialize)(this.gridGroupingControl1)).EndInit();

@@ -81,7 +81,8 @@ namespace Syncfusion.Grouping
 
     public partial class Record
     {
-        public object this[string column] { get { return GetValue(column); } set { SetValue(column, value); } }
+        /// <summary>The field's value as the row holds it (an empty field is DBNull).</summary>
+        public object this[string column] { get { return Row.Table.Columns.Contains(column) ? Row[column] : null; } set { SetValue(column, value); } }
     }
 }
 
