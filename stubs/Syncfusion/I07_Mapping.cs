@@ -674,8 +674,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
     public class SourceListSetCollection : Dictionary<string, IList>
     {
-        /// <summary>A table or other list source is kept as its list (a DataTable as its view).</summary>
-        public void Add(string name, IListSource source) { Add(name, source.GetList()); }
+        /// <summary>A table or other list source is kept as its list (a DataTable as its view); adding a name again replaces its list.</summary>
+        public void Add(string name, IListSource source) { this[name] = source.GetList(); }
     }
 
     public class GridRecord : Record
@@ -701,7 +701,29 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
     public partial class GridTable
     {
-        protected override Record CreateRecord(DataRow row) { return new GridRecord(this, row); }
+        /// <summary>
+        /// A record of the grid's own table gets, for each master-details relation whose child list
+        /// is in the engine's SourceListSet, a nested table of the child rows whose key columns equal
+        /// the record's.
+        /// </summary>
+        protected override Record CreateRecord(DataRow row)
+        {
+            GridRecord record = new GridRecord(this, row);
+            GridGroupingControl grid = GroupingControl;
+            if (grid == null || !ReferenceEquals(grid.Table, this)) return record;
+            foreach (GridRelationDescriptor rel in grid.TableDescriptor.Relations)
+            {
+                if (rel.RelationKind != RelationKind.RelatedMasterDetails || rel.RelationKeys.Count == 0) continue;
+                GridTable childTable = grid.GetTable(rel.ChildTableName);
+                if (ReferenceEquals(childTable, this)) continue;
+                GridChildTable child = new GridChildTable(record);
+                foreach (Record r in childTable.Records)
+                    if (rel.RelationKeys.All(k => row.Table.Columns.Contains(k.Key) && Equals(row[k.Key], r[k.Value])))
+                        child.Records.Add(r);
+                record.NestedTables.Add(new GridNestedTable(record, child));
+            }
+            return record;
+        }
         public GridTableModel TableModel { get { return GroupingControl.TableModel; } }
     }
 
@@ -756,9 +778,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 GridTable child;
                 if (!m_childTables.TryGetValue(name, out child))
                 {
-                    DataView view = (DataView)list;
                     m_childTables[name] = child = new GridTable(this);
-                    child.DataSourceProvider = () => view.Table;
+                    child.DataSourceProvider = () => { IList l; return Engine.SourceListSet.TryGetValue(name, out l) && l is DataView ? ((DataView)l).Table : null; };
                 }
                 return child;
             }

@@ -213,6 +213,7 @@ public class PropertyMappingTests
             GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
             grid.RaiseCellClick(grid.Table.Records.Single().GetRowIndex(), 1);
             Assert.Equal("Bus", Get<TextBox>(c, "etapElementText").Text);
+            Get<Button>(c, "expandButton").PerformClick();   // shows the property and equation panel
             GridGroupingControl props = Get<GridGroupingControl>(c, "gridGroupingControl2");
             DataTable table = (DataTable)props.DataSource;
             Assert.NotNull(table);
@@ -221,8 +222,17 @@ public class PropertyMappingTests
             Syncfusion.Grouping.Record rec = props.Table.Records.First(r => prop.Equals(r.GetValue("Name")));
             props.RaiseCellClick(rec.GetRowIndex(), props.TableDescriptor.VisibleColumns.IndexOf("Logic") + 1);
             rec.SetValue("Logic", true);
+            rec.SetValue("DB Name", "BASKV");
+            rec.SetValue("Description", "Base kV");
+            rec.SetValue("DB Unit", "kV");
             DataView logic = (DataView)props.Engine.SourceListSet["ChildTable"];
             logic.Table.Select("ParentName = '" + prop + "'")[0]["MappingLogic"] = "db(KV)*1000";
+            // Copy the equation of this property and paste it onto the next one.
+            string other = (string)table.Rows[1]["Name"];
+            Syncfusion.Grouping.Record target = props.Table.Records.First(r => other.Equals(r.GetValue("Name")));
+            Get<Button>(c, "copyButton").PerformClick();
+            props.RaiseCellClick(target.GetRowIndex(), 1);
+            Get<Button>(c, "pasteButton").PerformClick();
             Get<Button>(c, "saveButton").PerformClick();
             ETAPMapping saved;
             using (StreamReader sr = new StreamReader(file))
@@ -231,6 +241,10 @@ public class PropertyMappingTests
             Assert.Equal("db(KV)*1000", p.MappingLogic);
             Assert.Equal(1, p.LogicCheck);
             Assert.Equal("BUS", p.ThirdPartyElement);
+            CalneTor.Property pasted = saved.Properties.PropertiesList.Single(x => x.EtapProp == other);
+            Assert.Equal("db(KV)*1000", pasted.MappingLogic);
+            Assert.Equal(1, pasted.LogicCheck);
+            Assert.Equal("BASKV", pasted.ThirdPartyProp);
         }
     }
 }
