@@ -28,12 +28,6 @@ namespace Syncfusion.Collections
 
 namespace Syncfusion.Drawing
 {
-    public partial class BrushInfo
-    {
-        public BrushInfo(Color color) { BackColor = color; }
-        public Color BackColor { get; private set; }
-    }
-
     /// <summary>Draws rich text into a cell through a RichTextBox (plain stand-in: draws the text of the RTF).</summary>
     public static class RichTextPaint
     {
@@ -354,19 +348,16 @@ namespace Syncfusion.Windows.Forms.Grid
         protected virtual GridCurrentCell GetCurrentCell() { return null; }
         protected virtual GridModel GetModel() { return null; }
         public bool PrintingMode { get { return false; } }
-        public Rectangle GridBounds { get { return ClientRectangle; } }
         public Control GetWindow() { return this; }
     }
 
     public partial class GridCurrentCell
     {
-        public bool IsEditing { get; private set; }
         public bool IsModified { get; set; }
         public bool IsActive { get { return RowIndex >= 0 && ColIndex >= 0; } }
         public bool StaticDrawing { get { return false; } }
         public bool HasCurrentCellAt(int rowIndex, int colIndex) { return RowIndex == rowIndex && ColIndex == colIndex; }
         public bool BeginEdit() { if (!IsActive) return false; IsEditing = true; return true; }
-        public void Deactivate(bool discardChanges) { IsEditing = false; RowIndex = -1; ColIndex = -1; }
         public bool ConfirmChanges() { IsModified = false; return true; }
         public void Reactivate() { }
     }
@@ -378,18 +369,6 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     {
         protected override GridCurrentCell GetCurrentCell() { return CurrentCell; }
         protected override GridModel GetModel() { return Model; }
-    }
-}
-
-namespace Syncfusion.Drawing
-{
-    public enum GradientStyle { None, Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal }
-
-    public partial class BrushInfo
-    {
-        public BrushInfo(GradientStyle style, Color foreColor, Color backColor) { Style = style; ForeColor = foreColor; BackColor = backColor; }
-        public GradientStyle Style { get; private set; }
-        public Color ForeColor { get; private set; }
     }
 }
 
@@ -481,7 +460,6 @@ namespace Syncfusion.Grouping
 namespace Syncfusion.Windows.Forms.Grid
 {
     public enum GridTextAlign { Default, Left, Right, Center }
-    [Flags] public enum GridSelectionFlags { None = 0, Row = 1, Column = 2, Table = 4, Cell = 8, Multiple = 16, Shift = 32, Keyboard = 64, AlphaBlend = 128, Any = 255 }
     public enum GridSetCurrentCellOptions { None = 0, SetFocus = 1, ScrollInView = 2, BeginEndUpdate = 4 }
 
     public class GridMarginsInfo
@@ -516,22 +494,25 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridShowCurrentCellBorder ShowCurrentCellBorderBehavior { get; set; }
     }
 
-    /// <summary>Sizes of the rows or columns of a grid by index.</summary>
-    public class GridRowColSizes
+    /// <summary>The options of a grid's model: the cell grid's properties and the current cell's behaviour.</summary>
+    public partial class GridModelOptions : GridModelOptionsInfo { }
+
+    public partial class GridModelRowColOperations
+    {
+        public int MaxSize { get; set; }
+    }
+
+    public partial class GridRowColSizes
     {
         private readonly Func<int, int> m_size;
-        internal GridRowColSizes(Func<int, int> size) { m_size = size; }
-        public int this[int index] { get { return m_size(index); } }
-        public int MaxSize { get; set; }
+        /// <summary>Sizes given by index (a grouping grid's column descriptors); a size set by index still wins.</summary>
+        internal GridRowColSizes(Func<int, int> size) : this(() => 0, null) { m_size = size; }
     }
 
     public partial class GridModel
     {
-        public GridModelOptionsInfo Options { get; } = new GridModelOptionsInfo();
         public GridControlBase ActiveGridView { get { return GetActiveGridView(); } }
         protected virtual GridControlBase GetActiveGridView() { return null; }
-        public GridRowColSizes ColWidths { get { return new GridRowColSizes(GetColWidth); } }
-        public GridRowColSizes Rows { get; } = new GridRowColSizes(i => 17);
         protected virtual int GetColWidth(int colIndex) { return 70; }
         /// <summary>The current cell and the renderer that shows it.</summary>
         public GridCurrentCellInfo CurrentCellInfo { get { GridControlBase view = ActiveGridView; return view == null || view.CurrentCell == null ? null : new GridCurrentCellInfo(view.CurrentCell); } }
@@ -736,7 +717,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public partial class GridTableModel
     {
         /// <summary>The index of the last display row (row 0 is the caption, see the indexer).</summary>
-        public int RowCount { get { return Table.DisplayElements.Count - 1; } }
+        public override int RowCount { get { return Table.DisplayElements.Count - 1; } }
         protected override GridControlBase GetActiveGridView() { return m_grid.TableControl; }
         protected override int GetColWidth(int colIndex)
         {

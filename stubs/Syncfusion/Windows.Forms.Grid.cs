@@ -31,7 +31,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridVerticalAlignment { Top, Middle, Bottom }
     public enum GridQueryBounds { Width, Height }
 
-    public class GridFontInfo
+    public partial class GridFontInfo
     {
         public float Size { get; set; } = 8.25f;
         public bool Bold { get; set; }
@@ -89,16 +89,15 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public enum GridImageSizeMode { Normal, CenterImage, StretchImage, ZoomImage }
 
-    public class GridNumericUpDownCellInfo
+    public partial class GridNumericUpDownCellInfo
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 1;
     }
 
-
     /// <summary>A range of cells; the grids refresh whole rows.</summary>
-    public class GridRangeInfo
+    public partial class GridRangeInfo
     {
         public int Top { get; private set; }
         public int Bottom { get; private set; }
@@ -283,7 +282,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridListControlGrid Grid { get; private set; }
     }
 
-    public class GridModelOptions
+    public partial class GridModelOptions
     {
         public bool ColHeaders { get; set; } = true;
         public bool DisplayHorzLines { get; set; } = true;

@@ -1,5 +1,5 @@
+using RenvaRex;
 using System.Windows.Forms;
-using Syncfusion.GridHelperClasses;
 
 namespace FenbeRex
 {
@@ -16,7 +16,7 @@ namespace FenbeRex
         /// </summary>
         public int State;
 
-        public LorraTix.DBID RelayDbId;
+        public RenvaRex.DBID RelayDbId;
 
         public float MinValue;
 

@@ -1,5 +1,6 @@
 namespace LorraTix
 {
+using RenvaRex;
   using System;
   using System.Collections;
   using System.ComponentModel;
@@ -11,12 +12,10 @@ namespace LorraTix
   using System.Resources;
   using System.Windows.Forms;
   using System.Xml.Serialization;
-  using Syncfusion.GridHelperClasses;
   using Syncfusion.Grouping;
   using Syncfusion.Windows.Forms.Grid;
   using Syncfusion.Windows.Forms.Grid.Grouping;
   using Syncfusion.Windows.Forms.Tools;
-  using Syncfusion.Drawing;
   using FenbeRex;
 
   /// <summary>
