@@ -12,6 +12,8 @@ using System.ComponentModel;
 using Syncfusion.Grouping;
 using TalviRix;
 using CalneTor;
+using ETAPUnitType = TalviRix.NORRITIXUnitType;
+using Element = Syncfusion.Grouping.Element;
 
 namespace Universal_DataX_Mapping
 {
