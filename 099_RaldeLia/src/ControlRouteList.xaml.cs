@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using RaldeLia.CommandInfo;
-using RaldeLia.EditorCommon;
 
 namespace RaldeLia
 {

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using System;
-using LordelinAutomationEngineAccess;
 
 namespace RaldeLia
 {

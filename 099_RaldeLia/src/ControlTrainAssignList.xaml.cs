@@ -3,13 +3,12 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using EditorTrack;
 
 namespace RaldeLia
 {
     public partial class ControlTrainAssignList
     {
-        private EditorTrackCallback m_callback;
+        private EditorTrack.EditorTrackCallback m_callback;
         private ListCollectionView m_cvs;
 
         public ControlTrainAssignList()
@@ -126,7 +125,7 @@ namespace RaldeLia
             ColumnConsists.ItemsSource = configs;
         }
 
-        public void SetCallback(EditorTrackCallback callback)
+        public void SetCallback(EditorTrack.EditorTrackCallback callback)
         {
             m_callback = callback;
         }

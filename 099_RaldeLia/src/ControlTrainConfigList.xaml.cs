@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using RaldeLia.CommandInfo;
-using RaldeLia.EditorCommon;
 using System.Windows.Input;
 using System.Windows.Controls.Primitives;
 

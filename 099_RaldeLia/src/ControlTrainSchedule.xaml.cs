@@ -8,6 +8,8 @@ using Syncfusion.Windows.Shared;
 
 namespace RaldeLia
 {
+    public delegate void TrainChangedEventHandler(object sender, EventArgs e);
+
     public partial class ControlTrainSchedule
     {
         #region Enums

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using RaldeLia.Code.ViewModels.TimetableEditor;
 
 namespace RaldeLia
 {

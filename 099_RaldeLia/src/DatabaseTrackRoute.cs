@@ -26,8 +26,8 @@ namespace RaldeLia
             void MoveTrackRouteMember(UInt64 routeId, TrackRouteMember member, bool up);
 
             bool DoesNameExist(string name);
-            bool InsertRouteTrainSchedule(UInt64 routeId, Model.TimeTable.Timetable shcedule);
-            void UpdateRouteTrainSchedule(ulong routeId, uint scheduleId, Model.TimeTable.Timetable shcedule);
+            bool InsertRouteTrainSchedule(UInt64 routeId, Timetable shcedule);
+            void UpdateRouteTrainSchedule(ulong routeId, uint scheduleId, Timetable shcedule);
             void DeleteRouteTrainSchedule(ulong routeId, uint scheduleId);
 
         }
@@ -150,7 +150,7 @@ namespace RaldeLia
             return m_callback.SelectTrackRouteMember(routeId);
         }
 
-        public static bool InsertTrainSchedule(UInt64 routeId, Model.TimeTable.Timetable schedule)
+        public static bool InsertTrainSchedule(UInt64 routeId, Timetable schedule)
         {
             // Returns false with no callback; otherwise the database layer's result.
             if (m_callback == null) return false;
@@ -158,7 +158,7 @@ namespace RaldeLia
                 return m_callback.InsertRouteTrainSchedule(routeId, schedule);
         }
 
-        public static void UpdateTrainSchedule(UInt64 routeId, uint scheduleId, Model.TimeTable.Timetable schedule)
+        public static void UpdateTrainSchedule(UInt64 routeId, uint scheduleId, Timetable schedule)
         {
             if (m_callback == null) return;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows;
-using RaldeLia.Code.Enums;
-using RaldeLia.Code.ViewHistory;
 
 namespace RaldeLia
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.ComponentModel;
-using RaldeLia.Control;
 
 namespace RaldeLia
 {
@@ -13,7 +12,8 @@ namespace RaldeLia
         public enum WindowClosingStatus
         {
             Close = 0,
-            SaveAndClose = 1
+            SaveAndClose = 1,
+            Skip = 2
         }
         public WindowClosingStatus WinClosingStatus
         {

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RaldeLia.Code.Timetable;
-using RaldeLia.Code.ViewModels.TimetableEditor;
 
 
 namespace RaldeLia

@@ -3,16 +3,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using RaldeLia.Control;
-using RaldeLia.Tooltip;
 using System.ComponentModel;
-using RaldeLia.PageTrackEditor.TrackGroup.Data;
-using RaldeLia.PageTrackEditor.TrackRoute.Data;
-using RaldeLia.PageTrackEditor.TrackRoute.Misc;
-using RaldeLia.PageTrackEditor.TrackRoute.Visibility;
-using RaldeLia.PageTrackEditor.TrackTimetable.Visibility;
 
-using Syncfusion.Windows.Tools.Controls;
 
 namespace RaldeLia
 {

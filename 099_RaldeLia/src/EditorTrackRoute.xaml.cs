@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EditorTrack;
 
 namespace RaldeLia
 {
@@ -13,7 +12,7 @@ namespace RaldeLia
 	/// </summary>
 	public partial class TrackRouteEditor : UserControl
 	{
-		public EditorTrackCallback			m_callback;
+		public EditorTrack.EditorTrackCallback			m_callback;
 
 		public TrackRouteEditor()
 		{
@@ -24,7 +23,7 @@ namespace RaldeLia
 		/// Must run once before commands fire; it binds CommandGeneric on the parent window and
 		/// gives the callback to both child controls.
 		/// </summary>
-		public void SetCallback(Window parent, EditorTrackCallback callback)
+		public void SetCallback(Window parent, EditorTrack.EditorTrackCallback callback)
 		{
 			m_callback = callback;
 			

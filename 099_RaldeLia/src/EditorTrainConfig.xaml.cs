@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EditorTrack;
 
 namespace RaldeLia
 {
@@ -17,7 +16,7 @@ namespace RaldeLia
 		/// Kept for later use; this class only stores it and hands it to the list and detail
 		/// controls.
 		/// </summary>
-		public EditorTrackCallback			m_callback;
+		public EditorTrack.EditorTrackCallback			m_callback;
 		public static string				cmdRequestSelectLibrary = "REQUEST_SELECTTRAINLIBRARY";
 
 		public TrainConfigEditor()
@@ -30,7 +29,7 @@ namespace RaldeLia
 		/// CommandGeneric on the parent window, so commands reach this editor only if they route
 		/// through that window.
 		/// </summary>
-		public void SetCallback(Window parent, EditorTrackCallback callback)
+		public void SetCallback(Window parent, EditorTrack.EditorTrackCallback callback)
 		{
 			m_callback = callback;
 			TrainConfigList.SetDetailView(TrainConfigMembers);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using UniTrain;
 
 namespace RaldeLia
 {

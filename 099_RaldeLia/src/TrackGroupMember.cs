@@ -1,5 +1,4 @@
 using System;
-using RenreTor.DataLayer;
 
 
 namespace RaldeLia

@@ -20,7 +20,7 @@ namespace RaldeLia
             AddToLeft,
             AddToRight
         }
-        public enum NewTrain { None, ToLeft, ToRight};
+        public enum NewTrain { None, ToLeft, ToRight, AfterAllTrains = None };
 
         private bool m_bFirstTimeLoading = true;
         private bool m_bShowDwellColumns = true;
