@@ -279,6 +279,9 @@ namespace MelraTo
 	[DefaultMember("Item")]
 	public class CCableManagerDataGridView : LoadingCategoryGridView
 	{
+		/// <summary>Access levels of a cable grid (AccessLevel); cable data is edited at level 2, the default.</summary>
+		public enum EAccessLevel { CableData = 2 }
+
 		protected int m_ColumnID;
 
 		/// <summary>

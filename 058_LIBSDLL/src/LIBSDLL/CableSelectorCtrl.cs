@@ -23,6 +23,15 @@ namespace LIBSDLL
         public CCableManagerDataGridView m_selectorDgv;
         #endregion
 
+        public CableSelectorCtrl()
+        {
+            InitializeComponent();
+            // The binding names the table before the data set holds it; a binding source that
+            // does not wait for the data set's EndInit drops that member, so it is named again.
+            if (GridBindingSource.DataMember != CableDataTable.TableName)
+                GridBindingSource.DataMember = CableDataTable.TableName;
+        }
+
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
             // The base scaling runs before the factor is recorded, so the stored value also counts
@@ -162,7 +171,7 @@ private void InitializeComponent()
 	//
 	//m_selectorDgv
 	//
-	this.m_selectorDgv.AccessLevel = CCableManagerDataGridView.EAccessLevel.CableData;
+	this.m_selectorDgv.AccessLevel = (int)CCableManagerDataGridView.EAccessLevel.CableData;
 	this.m_selectorDgv.AllowUserToAddRows = false;
 	this.m_selectorDgv.AllowUserToDeleteRows = false;
 	DataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;

@@ -1,0 +1,133 @@
+extern alias libs;
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using libs::ExcelCableLib;
+using libs::LIBSDLL;
+using MainApp;
+using NPOI.XSSF.UserModel;
+using Xunit;
+using CQuickPickDlg = libs::CQuickPickDlg;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class LibsDllTests
+{
+    static string TempFile(string name)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        return Path.Combine(dir, name);
+    }
+
+    static string Run(params string[] args)
+    {
+        TextWriter old = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try { Assert.Equal(0, Verbs.libsdll(args)); }
+        finally { Console.SetOut(old); }
+        return output.ToString().Replace("\r", "");
+    }
+
+    [Fact]
+    public void CableSelectorJob_SortsTheBoundRowsAndReturnsTheChosenCableIndex()
+    {
+        string csv = TempFile("cables.csv");
+        File.WriteAllText(csv, "Unit,Freq,Type,kV,PcntClass,PoundPerC,Insul,Source,Install\n" +
+            "English,60,CU,15,133,1,XLPE,ICEA,Magnetic\nMetric,50,AL,0.6,100,2,PVC,IEC,Non-Mag.\nEnglish,60,AL,5,100,1,EPR,NEC,Magnetic\n");
+        string output = Run("CableSelectorCtrl", csv, "Type", "2");
+        Assert.Contains("Metric | 50 | AL | 0.6", output);
+        Assert.True(output.IndexOf("| AL |") < output.IndexOf("| CU |"));
+        Assert.Contains("chosen cable index: 0", output);
+    }
+
+    [Fact]
+    public void RelayGridJob_SortPicksTheFirstRowAndAFilterMarksTheGridChanged()
+    {
+        string csv = TempFile("relays.csv");
+        File.WriteAllText(csv, "Manufacturer,Model,RelayType,ProtectionType,Function,Brand\n" +
+            "Zeta,R300,Digital,Overcurrent,50/51,Z\nAlpha,M10,Static,Distance,21,A\nBeta,K2,Digital,Differential,87,B\n");
+        string output = Run("RelayQuickPickGridView", csv, "1");
+        Assert.Contains("initialized: True", output);
+        Assert.Contains("after sort, chosen row 0: K2", output);
+        Assert.Contains("chosen row 1: M10", output);
+        Assert.Contains("changed before filter: False", output);
+        Assert.Contains("changed after filter: True", output);
+    }
+
+    [Fact]
+    public unsafe void QuickPickProxy_IgnoresRowsOnceDoneAndRefusesCallsAfterDetach()
+    {
+        CQuickPickDlg* picker = (CQuickPickDlg*)Marshal.AllocHGlobal(sizeof(CQuickPickDlg));
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        Form form = new Form { ShowInTaskbar = false };
+        try
+        {
+            grid.Columns.Add("A", "A");
+            grid.Rows.Add("x"); grid.Rows.Add("y");
+            form.Controls.Add(grid);
+            form.Show();
+            *picker = new CQuickPickDlg();
+            CQuickPickDlg.delegate_proxy_type proxy = new CQuickPickDlg.delegate_proxy_type(picker);
+            picker->AttachSelector(grid, proxy);
+            picker->SelectRow(1);
+            Assert.Equal(1, picker->m_nSelected);
+            picker->quick_pick_done = true;
+            proxy.selectorDgv_RowEnter(grid, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(1, picker->m_nSelected);
+            proxy.detach();
+            Assert.Throws<ArgumentNullException>(() => proxy.OnSelectorDgv_Sorted(grid, EventArgs.Empty));
+            picker->DetachSelector();
+        }
+        finally
+        {
+            form.Dispose();
+            Marshal.FreeHGlobal((IntPtr)picker);
+        }
+    }
+
+    [Fact]
+    public void NormaliserJob_RewritesConductorInstallationAndShieldCells()
+    {
+        string xlsx = TempFile("cables.xlsx");
+        XSSFWorkbook book = new XSSFWorkbook();
+        var sheet = book.CreateSheet("Cables");
+        string[][] rows = { new[] { "Size", "Conductor Type", "Installation", "Shield" }, new[] { "4/0", "AL", "Mag.", "Yes" }, new[] { "250", "CU", "Non-Mag.", "No" } };
+        for (int r = 0; r < rows.Length; r++)
+        {
+            var row = sheet.CreateRow(r);
+            for (int c = 0; c < rows[r].Length; c++)
+                row.CreateCell(c).SetCellValue(rows[r][c]);
+        }
+        using (FileStream fs = File.Create(xlsx))
+            book.Write(fs);
+        string output = Run("normalize", xlsx);
+        Assert.Contains("4/0 | Aluminum | Magnetic | Shielded\n250 | Copper | Non-Mag. | Non-Shielded\n", output);
+    }
+
+    [Fact]
+    public void Normaliser_MatchesExactlyAndPassesOtherColumnsOn()
+    {
+        Assert.Equal("Cu", DataNormalizer.GetValue((int)CLibExchangeExcel.ColumnId.eConductorType, "Cu"));
+        Assert.Equal("Non-Shielded", DataNormalizer.GetValue((int)CLibExchangeExcel.ColumnId.eCableShieldYesNo, null));
+        Assert.Equal("AL", DataNormalizer.GetValue(-1, "AL"));
+    }
+
+    [Fact]
+    public void HelpBridge_SendsTheHelpCommandToTheMainWindowAndEndsAtUser32()
+    {
+        Assert.Contains("help for 7 ends at user32", Run("help", "7"));
+    }
+
+    [Fact]
+    public void CableProps_RefuseASecondCableOfTheSameSize()
+    {
+        CablePropManager mgr = new CablePropManager();
+        Assert.NotNull(mgr.AddCableProp(new CableProp { CableSize = "4/0" }));
+        Assert.Null(mgr.AddCableProp(new CableProp { CableSize = "4/0 " }));
+        Assert.Equal(1u, mgr.GetPropsCount());
+    }
+}
