@@ -37,6 +37,23 @@ internal static unsafe partial class Module1
 	internal static void cldt(std.mu* destination, std.mu* source) { CopyBytes(destination, source, sizeof(std.mu)); }
 	internal static void cldz(std.mu* target) { }
 
+	/// <summary>Text of an ATL string.</summary>
+	internal static char* GetString(ATL.CStringT* s)
+	{
+		return AtlStrings.Get(s->m_nHandle);
+	}
+
+	/// <summary>Text of an ATL string (the same string type under another name).</summary>
+	internal static char* eoio(ATL.ja* s)
+	{
+		return AtlStrings.Get(s->m_nHandle);
+	}
+
+	internal static char* GetStringBuffer(ATL.ja* s)
+	{
+		return AtlStrings.Get(s->m_nHandle);
+	}
+
 	/// <summary>The application's main window (MFC).</summary>
 	internal static CWnd* AfxGetMainWnd()
 	{
@@ -45,6 +62,76 @@ internal static unsafe partial class Module1
 
 	[DllImport("user32.dll", EntryPoint = "SendMessageW")]
 	internal static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
+}
+
+/// <summary>The module's native string helpers.</summary>
+internal static unsafe class NativeModule
+{
+	/// <summary>Text of an ATL string.</summary>
+	internal static char* GetCString(ATL.CStringA* s)
+	{
+		return AtlStrings.Get(s->m_nHandle);
+	}
+}
+
+/// <summary>Native vector of warehouse cable records (first, last, end of storage).</summary>
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct CableTypeVector
+{
+	public CWHCableType* _Myfirst;
+	public CWHCableType* _Mylast;
+	public CWHCableType* _Myend;
+}
+
+namespace ATL
+{
+	/// <summary>ATL string of a 32-bit record: a 4-byte handle to its characters (AtlStrings).</summary>
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CStringT
+	{
+		public int m_nHandle;
+	}
+
+	/// <summary>The same ATL string of a 32-bit record (its ANSI form in the native code).</summary>
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CStringA
+	{
+		public int m_nHandle;
+	}
+
+	/// <summary>The same ATL string of a 32-bit record, under the name some callers use.</summary>
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct ja
+	{
+		public int m_nHandle;
+	}
+}
+
+/// <summary>Native vector of warehouse fuse records (first, last, end of storage).</summary>
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct FuseTypeVector
+{
+	public CWHFuseType* _Myfirst;
+	public CWHFuseType* _Mylast;
+	public CWHFuseType* _Myend;
+}
+
+/// <summary>Native vector of warehouse low-voltage breaker records (first, last, end of storage).</summary>
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct fvl
+{
+	public CWHLvcbType* _Myfirst;
+	public CWHLvcbType* _Mylast;
+	public CWHLvcbType* _Myend;
+}
+
+/// <summary>Native vector of warehouse switch records (first, last, end of storage).</summary>
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct fvk
+{
+	public CWHSwitchType* _Myfirst;
+	public CWHSwitchType* _Mylast;
+	public CWHSwitchType* _Myend;
 }
 
 namespace std
@@ -90,5 +177,71 @@ internal unsafe partial struct CTransmissionSourceType
 internal unsafe partial struct CTransmissionTempType
 {
 	public void CopyConstruct(CTransmissionTempType* source) { fixed (CTransmissionTempType* p = &this) Module1.CopyBytes(p, source, sizeof(CTransmissionTempType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHCableType
+{
+	public void CopyConstruct(CWHCableType* source) { fixed (CWHCableType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHCableType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHLinePhaseType
+{
+	public void CopyConstruct(CWHLinePhaseType* source) { fixed (CWHLinePhaseType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHLinePhaseType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHLineGrdType
+{
+	public void CopyConstruct(CWHLineGrdType* source) { fixed (CWHLineGrdType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHLineGrdType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHFuseType
+{
+	public void CopyConstruct(CWHFuseType* source) { fixed (CWHFuseType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHFuseType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHLvcbType
+{
+	public void CopyConstruct(CWHLvcbType* source) { fixed (CWHLvcbType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHLvcbType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHXfmrType
+{
+	public void CopyConstruct(CWHXfmrType* source) { fixed (CWHXfmrType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHXfmrType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHLineCfgType
+{
+	public void CopyConstruct(CWHLineCfgType* source) { fixed (CWHLineCfgType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHLineCfgType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHLineZType
+{
+	public void CopyConstruct(CWHLineZType* source) { fixed (CWHLineZType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHLineZType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHSwitchType
+{
+	public void CopyConstruct(CWHSwitchType* source) { fixed (CWHSwitchType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHSwitchType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHHvcbType
+{
+	public void CopyConstruct(CWHHvcbType* source) { fixed (CWHHvcbType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHHvcbType)); }
+	public void Destruct() { }
+}
+
+unsafe partial struct CWHTrainType
+{
+	public void CopyConstruct(CWHTrainType* source) { fixed (CWHTrainType* p = &this) Module1.CopyBytes(p, source, sizeof(CWHTrainType)); }
 	public void Destruct() { }
 }

@@ -86,3 +86,53 @@ public struct CLvcbrLibraryView
         WM_HELPCOMMAND = 0x0365
     }
 }
+
+/// <summary>Native library dialog that hosts a warehouse page (a CWnd: HWND at offset 32).</summary>
+[StructLayout(LayoutKind.Explicit, Size = 64)]
+public struct CLibDialog
+{
+    [FieldOffset(32)] public int m_hWnd;
+}
+
+/// <summary>Native access item of the warehouse (the library file the records come from); only handed on.</summary>
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+public struct WHAccItem
+{
+    public IntPtr m_pLib;
+}
+
+/// <summary>
+/// Text of the native ATL strings in the library records. The records keep the 32-bit layout the
+/// module reads (a string is 4 bytes), so a string slot holds a handle into this table instead of
+/// a pointer; the table keeps each text as a zero-terminated UTF-16 buffer.
+/// </summary>
+public static unsafe class AtlStrings
+{
+    private static readonly System.Collections.Generic.List<IntPtr> s_texts = new System.Collections.Generic.List<IntPtr> { IntPtr.Zero };
+
+    /// <summary>Stores text; returns its handle (0 stands for the empty string).</summary>
+    public static int Add(string text)
+    {
+        if (string.IsNullOrEmpty(text))
+            return 0;
+        lock (s_texts)
+        {
+            s_texts.Add(Marshal.StringToHGlobalUni(text));
+            return s_texts.Count - 1;
+        }
+    }
+
+    /// <summary>The characters of the string with this handle.</summary>
+    public static char* Get(int handle)
+    {
+        lock (s_texts)
+        {
+            if (handle <= 0 || handle >= s_texts.Count)
+                return (char*)EmptyText;
+            return (char*)s_texts[handle];
+        }
+    }
+
+    private static readonly IntPtr EmptyText = Marshal.AllocHGlobal(2);
+    static AtlStrings() { *(char*)EmptyText = '\0'; }
+}

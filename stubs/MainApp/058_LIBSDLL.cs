@@ -16,6 +16,11 @@ using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using CQuickPickDlg = libs::CQuickPickDlg;
 using COvrdBandCallbackWrapper = libs::COvrdBandCallbackWrapper;
+using CWHFuseType = libs::CWHFuseType;
+using FuseTypeVector = libs::FuseTypeVector;
+using CWHLvcbType = libs::CWHLvcbType;
+using CWHCableType = libs::CWHCableType;
+using CWHSwitchType = libs::CWHSwitchType;
 
 namespace MainApp
 {
@@ -31,6 +36,10 @@ namespace MainApp
         /// libsdll normalize &lt;cables.xlsx&gt;: every cell of the first sheet through DataNormalizer.GetValue,
         /// columns "Conductor Type", "Installation" and "Shield" by their library column.
         /// libsdll help &lt;id&gt;: the override-band help callback for the command id.
+        /// libsdll WHQPCable|WHQPFuse|WHQPLvcb|WHQPSwitch &lt;items.csv&gt; [pickRow]: the quick pick on native warehouse
+        /// records (cable: ID,Source,kV,Conductor,Size,Type,Insulation,Freq; fuse: ID,Mfr,Model,Size,Type,kVmax,IntkA,ContAmp; breaker: ID,Mfr,Model,Size,Type,Pole,kVmax,IntkA;
+        /// switch: ID,Type,Mfr,Model,kV,IntkA,ContAmp) for an element holding the first; the picked row is
+        /// selected and written back into the element's record.
         /// </summary>
         public static int libsdll(string[] args)
         {
@@ -45,6 +54,10 @@ namespace MainApp
                 case "RelayQuickPickGridView": return LibsRelayGrid(args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
                 case "normalize": return LibsNormalize(args[1]);
                 case "help": return LibsHelp(uint.Parse(args[1]));
+                case "WHQPCable":
+                case "WHQPFuse":
+                case "WHQPLvcb":
+                case "WHQPSwitch": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
             }
             Console.WriteLine("unknown dialog " + args[0]);
             return 1;
@@ -151,6 +164,84 @@ namespace MainApp
                 for (int c = 0; c < head.LastCellNum; c++)
                     cells.Add(DataNormalizer.GetValue(LibsColumnId(fmt.FormatCellValue(head.GetCell(c))), fmt.FormatCellValue(row.GetCell(c))));
                 Console.WriteLine(string.Join(" | ", cells));
+            }
+            return 0;
+        }
+
+        /// <summary>Byte offsets of the text fields of the native warehouse records, in csv column order.</summary>
+        static readonly Dictionary<string, int[]> QuickPickOffsets = new Dictionary<string, int[]>
+        {
+            { "WHQPCable", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPFuse", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPLvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPSwitch", new[] { 12, 44, 48, 52, 56, 60, 64 } },
+        };
+
+        static unsafe string NativeRecord(byte* rec, int[] offsets)
+        {
+            return string.Join(",", offsets.Select(o => new string(AtlStrings.Get(*(int*)(rec + o)))));
+        }
+
+        /// <summary>The quick-pick dialog of the given name on a record vector (first, last, end) and the element's record.</summary>
+        static unsafe Form NewQuickPick(string name, WHAccItem* acc, CLibDialog* host, byte* element, byte** vec)
+        {
+            switch (name)
+            {
+                case "WHQPLvcb":
+                    WHQPLvcb lvcb = new WHQPLvcb(acc);
+                    lvcb.HookHost(host);
+                    lvcb.HookType((CWHLvcbType*)element, (libs::fvl*)vec);
+                    return lvcb;
+                case "WHQPCable":
+                    WHQPCable cable = new WHQPCable(acc);
+                    cable.HookHost(host);
+                    cable.HookType((CWHCableType*)element, (libs::CableTypeVector*)vec);
+                    return cable;
+                case "WHQPSwitch":
+                    WHQPSwitch sw = new WHQPSwitch(acc);
+                    sw.HookHost(host);
+                    sw.HookType((CWHSwitchType*)element, (libs::fvk*)vec);
+                    return sw;
+            }
+            WHQPFuse fuse = new WHQPFuse(acc);
+            fuse.HookHost(host);
+            fuse.HookType((CWHFuseType*)element, (FuseTypeVector*)vec);
+            return fuse;
+        }
+
+        static unsafe int LibsQuickPick(string name, string path, int pick)
+        {
+            int[] offsets = QuickPickOffsets[name];
+            string[] header;
+            List<string[]> rows = ReadCsv(path, out header);
+            int size = name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
+            List<IntPtr> blocks = new List<IntPtr>();
+            Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
+            byte* recs = (byte*)alloc(size * rows.Count);
+            for (int r = 0; r < rows.Count; r++)
+                for (int c = 0; c < offsets.Length; c++)
+                    *(int*)(recs + r * size + offsets[c]) = AtlStrings.Add(c < rows[r].Length ? rows[r][c] : "");
+            byte* element = (byte*)alloc(size);
+            Buffer.MemoryCopy(recs, element, size, size);
+            byte** vec = (byte**)alloc(3 * sizeof(IntPtr));
+            vec[0] = recs;
+            vec[1] = vec[2] = recs + size * rows.Count;
+            Form dlg = NewQuickPick(name, (WHAccItem*)alloc(sizeof(WHAccItem)), (CLibDialog*)alloc(sizeof(CLibDialog)), element, vec);
+            try
+            {
+                dlg.Show();
+                Application.DoEvents();
+                DataGridView grid = AllControls(dlg).OfType<DataGridView>().First();
+                Console.WriteLine("rows: " + grid.Rows.Count + ", current: " + grid.CurrentRow.Index);
+                grid.CurrentCell = grid.Rows[pick].Cells[0];
+                AllControls(dlg).OfType<Button>().First(b => b.Name == "buttonOK").PerformClick();
+                Console.WriteLine("DialogResult: " + dlg.DialogResult);
+                Console.WriteLine("element: " + NativeRecord(element, offsets));
+            }
+            finally
+            {
+                dlg.Dispose();
+                blocks.ForEach(Marshal.FreeHGlobal);
             }
             return 0;
         }

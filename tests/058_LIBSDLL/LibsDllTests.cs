@@ -123,6 +123,18 @@ public class LibsDllTests
     }
 
     [Fact]
+    public void FuseQuickPickJob_ListsTheWarehouseAndWritesThePickedRecordIntoTheElement()
+    {
+        string csv = TempFile("fuses.csv");
+        File.WriteAllText(csv, "ID,Mfr,Model,Size,Type,kVmax,IntkA,ContAmp\n" +
+            "F-1,Alpha,K,100,Current Limiting,15,50,100\nF-2,Beta,T,65,Expulsion,27,12,65\n");
+        string output = Run("WHQPFuse", csv, "1");
+        Assert.Contains("rows: 2, current: 0", output);
+        Assert.Contains("DialogResult: OK", output);
+        Assert.Contains("element: F-2,Beta,T,65,Expulsion,27,12,65", output);
+    }
+
+    [Fact]
     public void CableProps_RefuseASecondCableOfTheSameSize()
     {
         CablePropManager mgr = new CablePropManager();

@@ -14,6 +14,11 @@ namespace LIBSDLL
 		{
 			m_hWnd = hWnd;
 		}
+		/// <summary>The handle as the int read from a native CWnd.</summary>
+		public unsafe LibDlgHostWindow(int hWnd)
+		{
+			m_hWnd = (HWND__*)hWnd;
+		}
 		public virtual unsafe System.IntPtr Handle
 		{
 			get

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using MelraTo;
 using ATL;
-using MFCMIFC80;
 using Microsoft.VisualC;
 
 namespace LIBSDLL
