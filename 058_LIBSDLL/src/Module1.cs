@@ -116,6 +116,15 @@ public unsafe struct FuseTypeVector
 	public CWHFuseType* _Myend;
 }
 
+/// <summary>Native vector of warehouse high-voltage breaker records (first, last, end of storage).</summary>
+[StructLayout(LayoutKind.Sequential)]
+public unsafe struct fvm
+{
+	public CWHHvcbType* _Myfirst;
+	public CWHHvcbType* _Mylast;
+	public CWHHvcbType* _Myend;
+}
+
 /// <summary>Native vector of warehouse low-voltage breaker records (first, last, end of storage).</summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct fvl

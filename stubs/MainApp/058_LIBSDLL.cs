@@ -20,6 +20,7 @@ using CWHFuseType = libs::CWHFuseType;
 using FuseTypeVector = libs::FuseTypeVector;
 using CWHLvcbType = libs::CWHLvcbType;
 using CWHCableType = libs::CWHCableType;
+using CWHHvcbType = libs::CWHHvcbType;
 using CWHSwitchType = libs::CWHSwitchType;
 
 namespace MainApp
@@ -36,8 +37,9 @@ namespace MainApp
         /// libsdll normalize &lt;cables.xlsx&gt;: every cell of the first sheet through DataNormalizer.GetValue,
         /// columns "Conductor Type", "Installation" and "Shield" by their library column.
         /// libsdll help &lt;id&gt;: the override-band help callback for the command id.
-        /// libsdll WHQPCable|WHQPFuse|WHQPLvcb|WHQPSwitch &lt;items.csv&gt; [pickRow]: the quick pick on native warehouse
-        /// records (cable: ID,Source,kV,Conductor,Size,Type,Insulation,Freq; fuse: ID,Mfr,Model,Size,Type,kVmax,IntkA,ContAmp; breaker: ID,Mfr,Model,Size,Type,Pole,kVmax,IntkA;
+        /// libsdll WHQPCable|WHQPFuse|WHQPHvcb|WHQPLvcb|WHQPSwitch &lt;items.csv&gt; [pickRow]: the quick pick on native warehouse
+        /// records (cable: ID,Source,kV,Conductor,Size,Type,Insulation,Freq; fuse: ID,Mfr,Model,Size,Type,kVmax,IntkA,ContAmp;
+        /// high-voltage breaker: ID,Mfr,Model,Type,kV,IntkA,kArms,kApeak,Amp; breaker: ID,Mfr,Model,Size,Type,Pole,kVmax,IntkA;
         /// switch: ID,Type,Mfr,Model,kV,IntkA,ContAmp) for an element holding the first; the picked row is
         /// selected and written back into the element's record.
         /// </summary>
@@ -56,6 +58,7 @@ namespace MainApp
                 case "help": return LibsHelp(uint.Parse(args[1]));
                 case "WHQPCable":
                 case "WHQPFuse":
+                case "WHQPHvcb":
                 case "WHQPLvcb":
                 case "WHQPSwitch": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
             }
@@ -173,6 +176,7 @@ namespace MainApp
         {
             { "WHQPCable", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
             { "WHQPFuse", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPHvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56, 60 } },
             { "WHQPLvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
             { "WHQPSwitch", new[] { 12, 44, 48, 52, 56, 60, 64 } },
         };
@@ -197,6 +201,11 @@ namespace MainApp
                     cable.HookHost(host);
                     cable.HookType((CWHCableType*)element, (libs::CableTypeVector*)vec);
                     return cable;
+                case "WHQPHvcb":
+                    WHQPHvcb hvcb = new WHQPHvcb(acc);
+                    hvcb.HookHost(host);
+                    hvcb.HookType((CWHHvcbType*)element, (libs::fvm*)vec);
+                    return hvcb;
                 case "WHQPSwitch":
                     WHQPSwitch sw = new WHQPSwitch(acc);
                     sw.HookHost(host);
@@ -214,7 +223,7 @@ namespace MainApp
             int[] offsets = QuickPickOffsets[name];
             string[] header;
             List<string[]> rows = ReadCsv(path, out header);
-            int size = name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
+            int size = name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPHvcb" ? sizeof(CWHHvcbType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
             List<IntPtr> blocks = new List<IntPtr>();
             Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
             byte* recs = (byte*)alloc(size * rows.Count);

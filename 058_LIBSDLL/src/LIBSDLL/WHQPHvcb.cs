@@ -1,8 +1,6 @@
 namespace LIBSDLL
 {
-    using LIBSDLL.Properties;
     using Microsoft.VisualC;
-    using LordelinDllInterface;
     using MelraTo;
     using System;
     using System.ComponentModel;
