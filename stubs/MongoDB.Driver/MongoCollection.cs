@@ -8,7 +8,7 @@ using MongoDB.Bson.Serialization;
 
 namespace MongoDB.Driver
 {
-    public class WriteConcernResult
+    public partial class WriteConcernResult
     {
         public long DocumentsAffected { get; internal set; }
         public bool UpdatedExisting { get; internal set; }
@@ -16,7 +16,7 @@ namespace MongoDB.Driver
 
     public enum UpdateFlags { None = 0, Upsert = 1, Multi = 2 }
 
-    public class MongoCollection<TDefault> where TDefault : BsonDocument
+    public partial class MongoCollection<TDefault> where TDefault : BsonDocument
     {
         private readonly MongoDatabase m_database;
         private readonly string m_file;
@@ -102,12 +102,12 @@ namespace MongoDB.Driver
 
         public TDefault FindOne(IMongoQuery query)
         {
-            return (TDefault)Load().FirstOrDefault(d => query.Matches(d));
+            return Find(query).FirstOrDefault();
         }
 
-        public IEnumerable<TDefault> FindAll()
+        public MongoCursor<TDefault> FindAll()
         {
-            return Load().Cast<TDefault>().ToList();
+            return new MongoCursor<TDefault>(Load(), null);
         }
     }
 }

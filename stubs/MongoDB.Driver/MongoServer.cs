@@ -26,7 +26,7 @@ namespace MongoDB.Driver
         }
     }
 
-    public class MongoServer
+    public partial class MongoServer
     {
         public MongoServer(string connectionString)
         {
@@ -55,7 +55,7 @@ namespace MongoDB.Driver
         }
     }
 
-    public class MongoDatabase
+    public partial class MongoDatabase
     {
         internal MongoDatabase(MongoServer server, string name)
         {

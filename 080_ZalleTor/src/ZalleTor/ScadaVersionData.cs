@@ -314,7 +314,7 @@ namespace ZalleTor
             foreach(BsonValue measurementValue in measurements) 
             {
                 BsonDocument measurement = measurementValue.AsBsonDocument;
-                foreach (BsonElement measurementElement in measurement.Elements)
+                foreach (BsonElement measurementElement in measurement.Elements.ToList())
                 {
                     string fieldName = measurementElement.Name;
                     if (fieldName == FieldName_id) { }
@@ -326,7 +326,7 @@ namespace ZalleTor
                             // Trimming happens before the check, so "  [[x]] " still resolves; a
                             // string that is not a bare [[name]] is written back trimmed but
                             // otherwise unchanged.
-                            measurementElement.Value = FixupExpression(valueValue.AsString.Trim(), varDict, errors, elementName);
+                            measurement[fieldName] = FixupExpression(valueValue.AsString.Trim(), varDict, errors, elementName);
                         }
                     }
                 }

@@ -20,7 +20,7 @@ namespace MongoDB.Driver
 
 namespace MongoDB.Driver.Builders
 {
-    public static class Query
+    public static partial class Query
     {
         private class Eq : IMongoQuery
         {
@@ -30,7 +30,7 @@ namespace MongoDB.Driver.Builders
             public bool Matches(BsonDocument d)
             {
                 BsonValue v;
-                if (!d.TryGetValue(Name, out v))
+                if (!TryGetPath(d, Name, out v))
                     return Value == BsonNull.Value;
                 if (v.IsBsonArray && !Value.IsBsonArray)
                     return v.AsBsonArray.Contains(Value);
