@@ -81,6 +81,43 @@ public class ScadaIntegrationTests : IDisposable
         Assert.Empty(lib.GetMeterTags());
     }
 
+    private static BsonDocument Id(string version, string name)
+    {
+        return new BsonDocument { { "version", version }, { "name", name } };
+    }
+
+    private static BsonDocument Action(string version, string name)
+    {
+        return new BsonDocument { { "_id", Id(version, name) }, { "name", name }, { "category", "Alarm" }, { "message", "high" },
+            { "priority", 2 }, { "sms", "" }, { "email", "ops@example.org" }, { "audible", "" } };
+    }
+
+    // Connecting to a committed version with alarm groups reaches WPF's Color (state and alarm
+    // range colours), which Mono lacks: the test starts behind it, at the loaders connect calls.
+    [Fact]
+    public void AlarmNotificationsAndActionsLoadFromAVersion()
+    {
+        var lib = Connect();
+        var data = new ScadaVersionData();
+        data.notificationGroups.Add(new BsonDocument { { "_id", Id("A", "Ops") },
+            { "notificationItems", new BsonArray { new BsonDocument { { "name", "op" }, { "email", "ops@example.org" }, { "sms", "" } } } } });
+        data.alarmActions.Add(Action("A", "Hi"));
+        Assert.Equal("", lib.SaveDocumentsForVersion("A", data, "alarms"));
+
+        var manager = new AlarmManager(null);
+        Assert.Equal("", lib.CreateAlarmNotifications(manager, "A"));
+        Assert.Equal("", lib.CreateAlarmActions(manager, "A"));
+        // a measurement with no alarm association raises nothing
+        Assert.False(manager.AlarmCheck("Meter1", "amp", 1, 2, false));
+
+        // two actions of one name: the load stops with the error
+        var dup = Action("A", "Hi");
+        dup["_id"] = Id("A", "Hi2");
+        data.alarmActions.Add(dup);
+        Assert.Equal("", lib.SaveDocumentsForVersion("A", data, "dup"));
+        Assert.NotEqual("", lib.CreateAlarmActions(new AlarmManager(null), "A"));
+    }
+
     [Fact]
     public void DictionaryAndManufacturersRoundTrip()
     {
