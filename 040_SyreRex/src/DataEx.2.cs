@@ -99,7 +99,7 @@ namespace SyreRex
 
                             // For transformers the stored Temperature is rebuilt from Temp1 and
                             // Temp2, so it is compared in the same combined form.
-                            if (sNodeName.ToUpper() == m_GU.DevXMLTag(E_Num.Transformer).ToUpper() && sAttribName.ToUpper() == "TEMPERATURE")
+                            if (sNodeName.ToUpper() == m_GU.DevXMLTag(E_Num.norritixXFORM2W).ToUpper() && sAttribName.ToUpper() == "TEMPERATURE")
                             {
                                 sAttribVal = GetCorrectTemperature(XMLListNode);
                             }
@@ -331,7 +331,7 @@ namespace SyreRex
         {
             // The log item text is built by FrameModList, so it is empty unless the first entry is
             // a Modify or Rename.
-            m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.ModifiedAttributes].Name, "Modified Attributes", FrameModList(Mods));
+            m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.Modifying].Name, "Modified Attributes", FrameModList(Mods));
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace SyreRex
         private DialogResult ShowActionList()
         {
             DialogResult ReturnValue;
-            IxveFen.ActionList objActionList = new IxveFen.ActionList(m_ProjectPathAndName, "SPEL", true);
+            IxveFen.ActionList objActionList = new IxveFen.ActionList(m_ProjectPathAndName, true, "SPEL");
             ReturnValue = objActionList.ShowDialog();
             // AddToDumpster is read before Dispose, while the dialog object is still usable.
             m_AddToDumpster = objActionList.AddToDumpster;
@@ -652,7 +652,7 @@ namespace SyreRex
                 // then skipped, with MapSuccess false.
                 if (sRetUpdateCable.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.Errors].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
                     return string.Empty;
                 }
                 objBus.UserField7 = "SmartPlant";
@@ -718,17 +718,17 @@ namespace SyreRex
                 // A blank or unrecognised standard falls back to the project's standard.
                 if (objBus.Standard.Trim().Length == 0)
                 {
-                    if (m_GU.ETAPProjectStandard == NortaNo.ElectricalStandards.American)
+                    if (m_GU.NORRITIXProjectStandard == NortaNo.ElectricalStandards.ANSI)
                     {
-                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.American).ToString();
+                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.ANSI).ToString();
                     }
                     else
                     {
-                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.European).ToString();
+                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.IEC).ToString();
                     }
                 }
 
-                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.InternalMessages].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
+                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
 
                 // The connection record reuses the bus IID as both its IID and ExtRef.
                 TormeLia.ETConnect objCon;
@@ -736,7 +736,7 @@ namespace SyreRex
                 objCon.MyID = objBus.ID;
                 objCon.MyExtRef = objBus.IID;
                 objCon.MyIID = objBus.IID;
-                objCon.MyTag = m_GU.DevXMLTag(E_Num.Bus);
+                objCon.MyTag = m_GU.DevXMLTag(E_Num.norritixBUS);
                 AddCon(objCon);
                 objCon = null;
 
@@ -766,15 +766,15 @@ namespace SyreRex
             }
             else if (strETAPStandard == "IEC")
             {
-                return Convert.ToString((int)NortaNo.ElectricalStandards.European);
+                return Convert.ToString((int)NortaNo.ElectricalStandards.IEC);
             }
             else if (strETAPStandard == "NEC")          //2005-10-17
             {                                           //2005-10-17
-                return Convert.ToString((int)NortaNo.ElectricalStandards.American);                    //2005-10-17
+                return Convert.ToString((int)NortaNo.ElectricalStandards.ANSI);                    //2005-10-17
             }                                           //2005-10-17
             else
             {
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgID.ConformityToStandard].Name, m_ItemNum, "ConformityToStandard", SPELStandard); 
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.BusInvalidConformityToStandard].Name, m_ItemNum, "ConformityToStandard", SPELStandard); 
                 return "";
             }
         }
@@ -806,7 +806,7 @@ namespace SyreRex
             else
             {
                 ePhase = PhaseWires._3Phase;
-                m_XmlLog.AddItemNode(m_3PMsgs[(int)MsgID.BusBarArrangement].Name, m_ItemNum, "BusBarArrangement", strPhase);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.BusInvalidBusBarArrangement].Name, m_ItemNum, "BusBarArrangement", strPhase);
             }
             return Convert.ToString((int)ePhase);
         }
@@ -835,7 +835,7 @@ namespace SyreRex
                 sRetUpdateCable = objBus.MapData((ArrayList)ETAPFields, (ArrayList)FieldVals);
                 if (sRetUpdateCable.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.Errors].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
                     return string.Empty;
                 }
                 objBus.UserField7 = "SmartPlant";
@@ -872,24 +872,24 @@ namespace SyreRex
 
                 if (objBus.Standard.Trim().Length == 0)
                 {
-                    if (m_GU.ETAPProjectStandard == NortaNo.ElectricalStandards.American)
+                    if (m_GU.NORRITIXProjectStandard == NortaNo.ElectricalStandards.ANSI)
                     {
-                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.American).ToString();
+                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.ANSI).ToString();
                     }
                     else
                     {
-                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.European).ToString();
+                        objBus.Standard = Convert.ToByte(NortaNo.ElectricalStandards.IEC).ToString();
                     }
                 }
 
-                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.InternalMessages].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
+                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
 
                 TormeLia.ETConnect objCon;
                 objCon = new TormeLia.ETConnect();
                 objCon.MyID = objBus.ID;
                 objCon.MyExtRef = objBus.IID;
                 objCon.MyIID = objBus.IID;
-                objCon.MyTag = m_GU.DevXMLTag(E_Num.Bus);
+                objCon.MyTag = m_GU.DevXMLTag(E_Num.norritixBUS);
                 AddCon(objCon);
                 objCon = null;
 
@@ -923,7 +923,7 @@ namespace SyreRex
                 sRetUpdateCable = objBus.MapData((ArrayList)ETAPFields, (ArrayList)FieldVals);
                 if (sRetUpdateCable.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.Errors].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", sRetUpdateCable);
                     return "";
                 }
                 objBus.UserField7 = "SmartPlant";
@@ -936,14 +936,14 @@ namespace SyreRex
                 // It's not the Nominal Voltage in Study Case (which is a real alternative to Nominal kV).
                 objBus.NominalV = GetV(GetkV(objBus.NominalV));
 
-                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)MsgID.InternalMessages].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
+                if (objBus.MsgList.Length > 0) m_XmlLog.AddItemNode(m_3PMsgs[(Int32)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", objBus.MsgList);
 
                 TormeLia.ETConnect objCon;
                 objCon = new TormeLia.ETConnect();
                 objCon.MyID = objBus.ID;
                 objCon.MyExtRef = objBus.IID;
                 objCon.MyIID = objBus.IID;
-                objCon.MyTag = m_GU.DevXMLTag(E_Num.DCBus);
+                objCon.MyTag = m_GU.DevXMLTag(E_Num.norritixDCBUS);
                 AddCon(objCon);
                 objCon = null;
 

@@ -33,7 +33,7 @@ namespace SyreRex
             if (SpelCable != null)
             {
                 m_SpelPDE.Components.CableList.Add(SpelCable);
-                m_SpelPDE.CreateEtapXml(@"C:\test.xml");
+                m_SpelPDE.CreateNorritixXml(@"C:\test.xml");
             }
             try
             {
@@ -266,7 +266,7 @@ namespace SyreRex
                 pdeCon.MyID = pdeCable.ID;
                 pdeCon.MyExtRef = pdeCable.IID;
                 pdeCon.MyIID = pdeCable.IID;
-                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.Cable);
+                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.norritixCABLE);
                 string[] deviceConnections;
                 // Position 0 is the from-side bus and position 3 the to-side bus of the returned
                 // array.
@@ -492,7 +492,7 @@ namespace SyreRex
                 pdeCon.MyID = pdeGen.ID;
                 pdeCon.MyExtRef = pdeGen.IID;
                 pdeCon.MyIID = pdeGen.IID;
-                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.SynchronousMachine);
+                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSYNGEN);
                 string[] deviceConnections;
                 deviceConnections = m_conres.GetDeviceConnections(pdeGen.ID);
                 pdeGen.Bus = deviceConnections[0];
@@ -698,7 +698,7 @@ namespace SyreRex
                 pdeCon.MyID = pdeLoad.ID;
                 pdeCon.MyExtRef = pdeLoad.IID;
                 pdeCon.MyIID = pdeLoad.IID;
-                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.Load);
+                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSTLOAD);
                 string[] connections;
                 connections = m_conres.GetDeviceConnections(pdeLoad.ID);
                 pdeCon.FromID = m_GU.CXML(connections[0]);
@@ -784,7 +784,7 @@ namespace SyreRex
                 pdeCon.MyID = pdeLoad.ID;
                 pdeCon.MyExtRef = pdeLoad.IID;
                 pdeCon.MyIID = pdeLoad.IID;
-                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.LumpedLoad);
+                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.norritixLUMPEDLOAD);
                 string[] connections;
                 connections = m_conres.GetDeviceConnections(pdeLoad.ID);
                 pdeCon.FromID = m_GU.CXML(connections[0]);
@@ -869,7 +869,7 @@ namespace SyreRex
                 pdeCon.MyID = pdeCap.ID;
                 pdeCon.MyExtRef = pdeCap.IID;
                 pdeCon.MyIID = pdeCap.IID;
-                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.ShuntCapacitor);
+                pdeCon.MyTag = m_GU.DevXMLTag(E_Num.norritixCAPACITOR);
                 string[] connections;
                 connections = m_conres.GetDeviceConnections(pdeCap.ID);
                 pdeCon.FromID = m_GU.CXML(connections[0]);

@@ -46,7 +46,7 @@ namespace SyreRex
                 {
                     // On the first unmapped column, the row is logged and abandoned before an ID
                     // is drawn or a connection is added, and MapSuccess stays false.
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -72,7 +72,7 @@ namespace SyreRex
                 Con.MyID = Impedance.ID;
                 Con.MyExtRef = Impedance.IID;
                 Con.MyIID = Impedance.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_IMPEDANCE);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixIMPEDANCE);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(Impedance.ID);
@@ -124,7 +124,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (Impedance.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", Impedance.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", Impedance.MsgList);
                 }
 
                 // The connection is registered only after all conversions have succeeded, so an
@@ -173,7 +173,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -219,7 +219,7 @@ namespace SyreRex
                 Con.MyID = LVCB.ID;
                 Con.MyExtRef = LVCB.IID;
                 Con.MyIID = LVCB.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_LVCB);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixLVCB);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(LVCB.ID);
@@ -231,7 +231,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (LVCB.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", LVCB.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", LVCB.MsgList);
                 }
 
                 AddCon(Con);
@@ -274,7 +274,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -308,7 +308,7 @@ namespace SyreRex
                 Con.MyID = HVCB.ID;
                 Con.MyExtRef = HVCB.IID;
                 Con.MyIID = HVCB.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_HVCB);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixHVCB);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(HVCB.ID);
@@ -321,7 +321,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (HVCB.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", HVCB.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", HVCB.MsgList);
                 }
 
                 AddCon(Con);
@@ -364,7 +364,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
                 
@@ -395,7 +395,7 @@ namespace SyreRex
                 Con.MyID = Recloser.ID;
                 Con.MyExtRef = Recloser.IID;
                 Con.MyIID = Recloser.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_RECLOSER);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixRECLOSER);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(Recloser.ID);
@@ -407,7 +407,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (Recloser.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", Recloser.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", Recloser.MsgList);
                 }
 
                 AddCon(Con);
@@ -450,7 +450,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -482,7 +482,7 @@ namespace SyreRex
                 Con.MyID = Contactor.ID;
                 Con.MyExtRef = Contactor.IID;
                 Con.MyIID = Contactor.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_CONTACTOR);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixCONTACTOR);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(Contactor.ID);
@@ -494,7 +494,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (Contactor.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", Contactor.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", Contactor.MsgList);
                 }
 
                 AddCon(Con);
@@ -537,7 +537,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -558,7 +558,7 @@ namespace SyreRex
                 Con.MyID = Switch.ID;
                 Con.MyExtRef = Switch.IID;
                 Con.MyIID = Switch.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_SINGLESWITCH);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixSINGLESWITCH);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(Switch.ID);
@@ -571,7 +571,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (Switch.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", Switch.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", Switch.MsgList);
                 }
 
                 AddCon(Con);
@@ -614,7 +614,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -636,13 +636,13 @@ namespace SyreRex
                 // Standard = "1" if ETAP project standard = 1
                 if (Fuse.Standard.Trim().Length == 0)
                 {
-                    if (m_GU.ETAPProjectStandard == NortaNo.ElectricalStandards.ANSI_Standard)
+                    if (m_GU.NORRITIXProjectStandard == NortaNo.ElectricalStandards.ANSI)
                     {
-                        Fuse.Standard = Convert.ToByte(NortaNo.ElectricalStandards.ANSI_Standard).ToString();
+                        Fuse.Standard = Convert.ToByte(NortaNo.ElectricalStandards.ANSI).ToString();
                     }
                     else
                     {
-                        Fuse.Standard = Convert.ToByte(NortaNo.ElectricalStandards.IEC_Standard).ToString();
+                        Fuse.Standard = Convert.ToByte(NortaNo.ElectricalStandards.IEC).ToString();
                     }
                 }
 
@@ -651,7 +651,7 @@ namespace SyreRex
                 Con.MyID = Fuse.ID;
                 Con.MyExtRef = Fuse.IID;
                 Con.MyIID = Fuse.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_FUSE);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixFUSE);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(Fuse.ID);
@@ -663,7 +663,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (Fuse.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", Fuse.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", Fuse.MsgList);
                 }
 
                 AddCon(Con);
@@ -706,7 +706,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -727,7 +727,7 @@ namespace SyreRex
                 Con.MyID = OverloadRelay.ID;
                 Con.MyExtRef = OverloadRelay.IID;
                 Con.MyIID = OverloadRelay.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_OVERLOAD);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixOVERLOADHEATER);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(OverloadRelay.ID);
@@ -740,7 +740,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (OverloadRelay.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", OverloadRelay.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", OverloadRelay.MsgList);
                 }
 
                 AddCon(Con);
@@ -783,7 +783,7 @@ namespace SyreRex
                 // Check first not mapped column
                 if (strItem4MapRes.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_LINKMSG].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ColNotMapped].Name, m_ItemNum, "FirstNotMappedColumn", strItem4MapRes);
                     return "";
                 }
 
@@ -802,7 +802,7 @@ namespace SyreRex
                 Con.MyID = OverloadHeater.ID;
                 Con.MyExtRef = OverloadHeater.IID;
                 Con.MyIID = OverloadHeater.IID;
-                Con.MyTag = m_GU.DevXMLTag(E_Num.Num_OVERLOAD);
+                Con.MyTag = m_GU.DevXMLTag(E_Num.norritixOVERLOADHEATER);
 
                 // Get the upstream and downstream connection for the device
                 ConAVals = m_conres.GetDeviceConnections(OverloadHeater.ID);
@@ -813,7 +813,7 @@ namespace SyreRex
                 // Logging messages and finishing data exchange
                 if (OverloadHeater.MsgList.Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[(int)M3PMsgTxt.K_NFODIDNOTSET].Name, m_ItemNum, "InternalMessages", OverloadHeater.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalValidation].Name, m_ItemNum, "InternalMessages", OverloadHeater.MsgList);
                 }
 
                 AddCon(Con);

@@ -49,7 +49,7 @@ namespace SyreRex
                 con.MyID = UNIV.ID;
                 con.MyExtRef = UNIV.IID;
                 con.MyIID = UNIV.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.ProtectionRelay);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixUNIVERSALRELAY);
                 con.FromID = CTName;
                 {
                     if (UNIV.MsgList.Length > 0)
@@ -101,13 +101,13 @@ namespace SyreRex
                 // stored as its byte value in text form.
                 if (CT.Standard.Trim().Length == 0)
                 {
-                    if (m_GU.ETAPProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ansi_nominal)
+                    if (m_GU.NORRITIXProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ANSI)
                     {
-                        CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ansi_nominal).ToString();
+                        CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ANSI).ToString();
                     }
                     else
                     {
-                        CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.nonstandard).ToString();
+                        CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.IEC).ToString();
                     }
                 }
 
@@ -115,7 +115,7 @@ namespace SyreRex
                 con.MyID = CT.ID;
                 con.MyExtRef = CT.IID;
                 con.MyIID = CT.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.PRelayCT);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCXFORM);
                 // Bus lookup results are indexed with 0 as the from bus and 3 as the to bus.
                 string[] BusResults = m_conres.GetDeviceConnections(CT.ID);
                 con.FromID = m_GU.CXML(BusResults[0]);
@@ -200,13 +200,13 @@ namespace SyreRex
 
             if (CT.Standard.Trim().Length == 0)
             {
-                if (m_GU.ETAPProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ansi_nominal)
+                if (m_GU.NORRITIXProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ANSI)
                 {
-                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ansi_nominal).ToString();
+                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ANSI).ToString();
                 }
                 else
                 {
-                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.nonstandard).ToString();
+                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.IEC).ToString();
                 }
             }
 
@@ -214,7 +214,7 @@ namespace SyreRex
             con.MyID = CT.ID;
             con.MyExtRef = CT.IID;
             con.MyIID = CT.IID;
-            con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.PRelayCT);
+            con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCXFORM);
             // Bus lookup uses the relay name, so the CT takes the relay's from and to buses. Index
             // 0 is the from bus and index 3 the to bus.
             string[] BusResults = m_conres.GetDeviceConnections(RelayName);
@@ -294,13 +294,13 @@ namespace SyreRex
             
             if (CT.Standard.Trim().Length == 0)
             {
-                if (m_GU.ETAPProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ansi_nominal)
+                if (m_GU.NORRITIXProjectStandard == TELTERIX.NortaNo.ElectricalStandards.ANSI)
                 {
-                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ansi_nominal).ToString();
+                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.ANSI).ToString();
                 }
                 else
                 {
-                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.nonstandard).ToString();
+                    CT.Standard = Convert.ToByte(TELTERIX.NortaNo.ElectricalStandards.IEC).ToString();
                 }
             }
 
@@ -309,7 +309,7 @@ namespace SyreRex
             con.MyID = CT.ID;
             con.MyExtRef = CT.IID;
             con.MyIID = CT.IID;
-            con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.PRelayCT);
+            con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCXFORM);
             // Looked up under the CT name, so the relay links must already have been moved onto
             // the CT for buses to be found.
             string[] BusResults = m_conres.GetDeviceConnections(string.Format("{0}{1}", m_CTPREFIX, ETAPEquipmentId));
@@ -396,7 +396,7 @@ namespace SyreRex
                 con.MyID = OSP.ID;
                 con.MyExtRef = OSP.IID;
                 con.MyIID = OSP.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.OffSitePower);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixUTIL);
                 string[] BusResults = m_conres.GetDeviceConnections(OSP.ID);
                 OSP.Bus = BusResults[0];
                 con.FromID = m_GU.CXML(BusResults[0]); 
@@ -457,7 +457,7 @@ namespace SyreRex
                 con.MyID = VFD.ID;
                 con.MyExtRef = VFD.IID;
                 con.MyIID = VFD.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.VFD);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixVFDRIVE);
                 string[] BusResults = m_conres.GetDeviceConnections(VFD.ID);
                 VFD.InputBus = BusResults[0];
                 con.FromID = m_GU.CXML(BusResults[0]);
@@ -518,7 +518,7 @@ namespace SyreRex
                 con.MyID = UPS.ID;
                 con.MyExtRef = UPS.IID;
                 con.MyIID = UPS.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.UPS);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixUPS);
                 string[] BusResults = m_conres.GetDeviceConnections(UPS.ID);
                 UPS.InBusID = BusResults[0];
                 con.FromID = m_GU.CXML(BusResults[0]);
@@ -586,7 +586,7 @@ namespace SyreRex
                 con.MyID = CHGR.ID;
                 con.MyExtRef = CHGR.IID;
                 con.MyIID = CHGR.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.Charger);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixCHARGER);
                 string[] BusResults = m_conres.GetDeviceConnections(CHGR.ID);
                 CHGR.Bus = BusResults[0];
                 con.FromID = m_GU.CXML(BusResults[0]); 
@@ -646,7 +646,7 @@ namespace SyreRex
                 con.MyID = HFILTER.ID;
                 con.MyExtRef = HFILTER.IID;
                 con.MyIID = HFILTER.IID;
-                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.HarmFilter);
+                con.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixHARMFILTER);
                 // A harmonic filter has one terminal, so only the from bus is used.
                 string[] BusResults = m_conres.GetDeviceConnections(HFILTER.ID);
                 HFILTER.Bus = BusResults[0];
@@ -718,11 +718,11 @@ namespace SyreRex
             switch (SPELConnection)
             {
                 case "STAR":
-                    return Convert.ToString((int)TELTERIX.E_WdgConns.wye);
+                    return Convert.ToString((int)TELTERIX.XFORMWdgCons.XWC_Star);
                 case "WYE":
-                    return Convert.ToString((int)TELTERIX.E_WdgConns.wye);
+                    return Convert.ToString((int)TELTERIX.XFORMWdgCons.XWC_Star);
                 case "DELTA":
-                    return Convert.ToString((int)TELTERIX.E_WdgConns.delta);
+                    return Convert.ToString((int)TELTERIX.XFORMWdgCons.XWC_Delta);
             }
             m_XmlLog.AddItemNode(m_3PMsgs[22].Name, m_ItemNum, "ConnectionType", SPELConnection);
             return "";
@@ -739,23 +739,23 @@ namespace SyreRex
             switch (SPELOperatingMode)
             {
                 case "CONTINUOUS":
-                    status = TELTERIX.PdeStatusOptions.InServiceContinuous.ToString();
+                    status = TELTERIX.PdeStatusOptions.Continuous.ToString();
                     break;
                 case "INTERMITTENT":
-                    status = TELTERIX.PdeStatusOptions.InServiceIntermittent.ToString();
+                    status = TELTERIX.PdeStatusOptions.Intermittent.ToString();
                     break;
                 case "SPARE":
-                    status = TELTERIX.PdeStatusOptions.InActive.ToString();
+                    status = TELTERIX.PdeStatusOptions.Spare.ToString();
                     break;
                 case "STANDBY":
-                    status = TELTERIX.PdeStatusOptions.InActive.ToString();
+                    status = TELTERIX.PdeStatusOptions.Spare.ToString();
                     break;
                 default:
-                    status = TELTERIX.PdeStatusOptions.InServiceContinuous.ToString();
+                    status = TELTERIX.PdeStatusOptions.Continuous.ToString();
                     break;
             }
             // Modes other than continuous are logged while the item is still imported.
-            if (status != TELTERIX.PdeStatusOptions.InServiceContinuous.ToString())
+            if (status != TELTERIX.PdeStatusOptions.Continuous.ToString())
             {
                 //add to log but still is imported
                 m_XmlLog.AddItemNode(m_3PMsgs[20].Name, m_ItemNum, "Status or OperatingMode", SPELOperatingMode);

@@ -948,7 +948,7 @@ namespace SyreRex
             string pdeData;
             string layoutData;
 
-            filterName = string.Format("{0}\\Filter.XML", m_GU.ETAPProjectDir);
+            filterName = string.Format("{0}\\Filter.XML", m_GU.NORRITIXProjectDir);
             m_GU.FilterName = filterName;
 
             FilterHeader = "<?xml version=\"1.0\"?>";

@@ -402,7 +402,7 @@ namespace SyreRex
             SetExistingTables();
             m_XmlLog.InitType3PNodes(m_ExistingTables);
             m_XmlLog.Add3PTypeNode("DUMMY_BUS");
-            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.ETXMLBCTDev));
+            m_XmlLog.Add3PTypeNode(m_GU.DevXMLTag(E_Num.norritixCXFORM));
             m_XmlLog.Add3PTypeNode("CT_FOR_RELAY");
 
             m_XmlLog.Init3PTypeMsgNodes(m_3PMsgs);
@@ -626,7 +626,7 @@ namespace SyreRex
                             if (CTRequired(Mods[0].TypeOfAction, dSrc.TableName))
                             {
                                 key = GetCTPDERow();
-                                SetActions(Mods, "CT_FOR_RELAY", m_GU.DevXMLTag(E_Num.ETXMLBCT), key);
+                                SetActions(Mods, "CT_FOR_RELAY", m_GU.DevXMLTag(E_Num.norritixCXFORM), key);
                             }
                             Cprops = null;
                         }
@@ -776,7 +776,7 @@ namespace SyreRex
             string sAttribList;
             ActionType ActionCode = Mods[0].TypeOfAction;
             string EtapTable = "Eq. Cable_3P";
-            string TableName = m_GU.DevXMLTag(E_Num.ETXMLCable);
+            string TableName = m_GU.DevXMLTag(E_Num.norritixCABLE);
             if (ActionCode != ActionType.Remove)
             {
                 cable.PdeAction = GetActionType(ActionCode);
@@ -830,8 +830,8 @@ namespace SyreRex
                 isHPMod = true;
                 // For induction and synchronous motors, TypicalDataFlag is kept only when HP
                 // changed.
-                if (sElemName == m_GU.DevXMLTag(E_Num.ETXMLInductionMotor) ||
-                    sElemName == m_GU.DevXMLTag(E_Num.ETXMLSyncMotor))
+                if (sElemName == m_GU.DevXMLTag(E_Num.norritixINDMOTOR) ||
+                    sElemName == m_GU.DevXMLTag(E_Num.norritixSYNMOTOR))
                 {
                     foreach (ModList Detail in Mods)
                     {

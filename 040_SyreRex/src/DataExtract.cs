@@ -169,7 +169,7 @@ namespace SyreRex
                 EtapCon.MyID = IndMotor.ID;
                 EtapCon.MyExtRef = IndMotor.IID;
                 EtapCon.MyIID = IndMotor.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_INDMOTOR); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixINDMOTOR); // Connection is not used in ETAP .pd file
 
                 string[] devConnectionArray;
                 // Connection slots are fixed by index: 0 is the from side, 3 the first to side and
@@ -229,7 +229,7 @@ namespace SyreRex
                 double dRPM;
                 double dEngineFrequency;
                 // Frequency follows the project standard: 60 Hz for ANSI and 50 Hz otherwise.
-                if (m_GU.ETAPProjectStandard == NortaNo.ElectricalStandards.ANSI)
+                if (m_GU.NORRITIXProjectStandard == NortaNo.ElectricalStandards.ANSI)
                 {
                     dEngineFrequency = 60.0;
                 }
@@ -446,7 +446,7 @@ namespace SyreRex
                 EtapCon.MyID = SynMotor.ID;
                 EtapCon.MyExtRef = SynMotor.IID;
                 EtapCon.MyIID = SynMotor.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_SYNMOTOR); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixSYNMOTOR); // Connection is not used in ETAP .pd file
 
                 string[] devConnectionArray;
                 devConnectionArray = m_conres.GetDeviceConnections(SynMotor.ID);
@@ -543,7 +543,7 @@ namespace SyreRex
                 EtapCon.MyID = MotorOV.ID;
                 EtapCon.MyExtRef = MotorOV.IID;
                 EtapCon.MyIID = MotorOV.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_MOV); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixMOV); // Connection is not used in ETAP .pd file
 
                 string[] devConnectionArray;
                 devConnectionArray = m_conres.GetDeviceConnections(MotorOV.ID);
@@ -672,7 +672,7 @@ namespace SyreRex
                 EtapCon.MyID = ETAPTransformer.ID;
                 EtapCon.MyExtRef = ETAPTransformer.IID;
                 EtapCon.MyIID = ETAPTransformer.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_XFORM2W); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixXFORM2W); // Connection is not used in ETAP .pd file
 
                 devConnectionArray = m_conres.GetDeviceConnections(ETAPTransformer.ID);
                 // based on the device, the xml element will have different attributes to UserFromID, UserToID...
@@ -828,7 +828,7 @@ namespace SyreRex
                 EtapCon.MyID = ETAPTransformer.ID;
                 EtapCon.MyExtRef = ETAPTransformer.IID;
                 EtapCon.MyIID = ETAPTransformer.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_XFORM3W); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixXFORM3W); // Connection is not used in ETAP .pd file
 
                 devConnectionArray = m_conres.GetDeviceConnections(ETAPTransformer.ID);
                 // based on the device, the xml element will have different attributes to UserFromID, UserToID...
@@ -946,7 +946,7 @@ namespace SyreRex
                 EtapCon.MyID = ETAPReactor.ID;
                 EtapCon.MyExtRef = ETAPReactor.IID;
                 EtapCon.MyIID = ETAPReactor.IID;
-                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.E_REACTOR); // Connection is not used in ETAP .pd file
+                EtapCon.MyTag = m_GU.DevXMLTag(E_Num.norritixREACTOR); // Connection is not used in ETAP .pd file
 
                 devConnectionArray = m_conres.GetDeviceConnections(ETAPReactor.ID);
                 // based on the device, the xml element will have different attributes to UserFromID, UserToID...
