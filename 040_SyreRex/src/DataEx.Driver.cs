@@ -74,7 +74,7 @@ namespace SyreRex
         protected TalviRix.PDE m_SpelPDE = new TalviRix.PDE();
         protected StreamWriter m_swPDC;
         protected StreamWriter m_swLog;
-        protected StringBuilder m_ComponentCmds = new StringBuilder("<COMPONENTS>");
+        protected StringBuilder m_ComponentCmds = new StringBuilder();
         protected StringBuilder m_ChangeCmds = new StringBuilder("<CHANGES>");
         protected StringBuilder m_LayoutCmds = new StringBuilder();
         protected StringBuilder m_RefCmds = new StringBuilder();
@@ -93,6 +93,7 @@ namespace SyreRex
             {
                 Data_EX.ProcessArgs(args);
                 Data_EX.OpenProject();
+                Data_EX.StartPDE();
                 Data_EX.Get3PData();
                 Data_EX.ShowDataSync();
                 Data_EX.PerformImport();
@@ -149,6 +150,16 @@ namespace SyreRex
             UpdateTableInDataSet(m_sFieldMap);
             UpdateTableInDataSet(m_sTableMap);
             UpdateTableInDataSet(m_sActionList);
+        }
+
+        /// <summary>
+        /// The exchange file the import writes (ProjectName_PDC.XML beside the project); its header
+        /// and COMPONENTS tag are written on opening, WriteClosingPDEInfo closes it.
+        /// </summary>
+        private void StartPDE()
+        {
+            m_GU.DataName = Path.Combine(Path.GetDirectoryName(m_ProjectPathAndName), Path.GetFileNameWithoutExtension(m_ProjectPathAndName) + "_PDC.XML");
+            m_swPDC = m_GU.DataSW;
         }
 
         /// <summary>Indices into the bus list that ETConResolver.GetDeviceConnections returns.</summary>
@@ -295,13 +306,19 @@ namespace SyreRex
         {
             string cons = string.Empty;
             string fromPS = m_XmlDocFromPS == null ? string.Empty : m_XmlDocFromPS.OuterXml;
-            ETConnect.ConnectActs = new ArrayList();
+            // ListModifications has written the device actions; only the connection actions follow.
+            m_Actions = new ArrayList();
             ETConnect.MakeConnections(ref m_ConList, ref m_GU, ref cons, fromPS, ref m_RefCmds, out m_htDirProps);
             if (m_htDirProps == null) m_htDirProps = new Hashtable();
-            for (int i = 0; i < ETConnect.ConnectActs.Count; i++)
+            // Each device's connections are numbered from 0 (shown as "Connector 1", "Connector 2"...).
+            Dictionary<string, int> connNo = new Dictionary<string, int>();
+            foreach (ETConnectAct a in ETConnect.ConnectActs)
             {
-                ETConnectAct act = (ETConnectAct)ETConnect.ConnectActs[i];
-                AddConnectionAction(ref act, i);
+                ETConnectAct act = a;
+                int n;
+                connNo.TryGetValue(act.ID ?? "", out n);
+                connNo[act.ID ?? ""] = n + 1;
+                AddConnectionAction(ref act, n);
             }
             WriteActionsToDB();
         }

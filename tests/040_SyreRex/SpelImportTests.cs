@@ -24,6 +24,8 @@ public class SpelImportTests
         {
             typeof(DataEx).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, args);
         }
+        public void Project(string mdb) { m_ProjectPathAndName = mdb; }
+        public void Component(string row) { m_ComponentCmds.Append(row); }
         public void ResolveDummyBuses() { m_conres.UpdateConnections(); m_dtDBuses = m_conres.DummyBuses; }
     }
 
@@ -100,5 +102,27 @@ public class SpelImportTests
         // The first device's kV and phase stay.
         Assert.Equal("0.48", imp.Resolver.DummyBuses.Rows[0]["kV"]);
         Assert.Equal("3", imp.Resolver.DummyBuses.Rows[0]["Phase"]);
+    }
+
+    [Fact]
+    public void ExchangeFile_IsWrittenBesideTheProject_AsOneDocument()
+    {
+        string dir = TempDir();
+        try
+        {
+            Importer imp = new Importer();
+            imp.Project(Path.Combine(dir, "Proj.mdb"));
+            imp.Run("StartPDE");
+            imp.Component("<BUS ID=\"B-1\"/>");
+            imp.Run("WriteClosingPDEInfo", "<CONNECTIONS><CONNECT FromID=\"B-1\" To1ID=\"C-1\"/></CONNECTIONS>");
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(dir, "Proj_PDC.XML"));
+            Assert.Equal("PDE", doc.DocumentElement.Name);
+            Assert.NotNull(doc.SelectSingleNode("/PDE/COMPONENTS/BUS[@ID='B-1']"));
+            Assert.NotNull(doc.SelectSingleNode("/PDE/CONNECTIONS/CONNECT[@To1ID='C-1']"));
+            Assert.NotNull(doc.SelectSingleNode("/PDE/CHANGES"));
+        }
+        finally { Directory.Delete(dir, true); }
     }
 }
