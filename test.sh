@@ -3,7 +3,11 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-dotnet build build.proj -nologo -clp:ErrorsOnly -m
+# one solution of every joined project, so that NuGet restores the whole graph once
+mkdir -p out
+dotnet new sln -n all -o out --format sln --force >/dev/null
+dotnet sln out/all.sln add $(ls */*.csproj stubs/*/*.csproj tests/*/*.csproj) >/dev/null
+dotnet build out/all.sln -nologo -clp:ErrorsOnly -m
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 mapfile -t dlls < <(ls out/*.Tests/*.Tests.dll)
 rc=0
