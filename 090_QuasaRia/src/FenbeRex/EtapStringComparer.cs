@@ -4,7 +4,7 @@ namespace FenbeRex
 {
     /// <summary>
     /// Non-generic IComparer, so it can be handed to APIs that sort object collections such as
-    /// ArrayList.Sort. The ordering comes entirely from RenvaRex.StringTools.EtapStringCompare.
+    /// ArrayList.Sort. The ordering comes entirely from RenvaRex.StringTools.NorritixStringCompare.
     /// </summary>
     public class EtapStringComparer : IComparer
     {
@@ -34,7 +34,7 @@ namespace FenbeRex
             //      returns = 0 if x = y
             //      returns > 0 if x > y
             // *********************************************************
-            return RenvaRex.StringTools.EtapStringCompare(x, y);
+            return RenvaRex.StringTools.NorritixStringCompare(x, y);
         }
         #endregion
     }

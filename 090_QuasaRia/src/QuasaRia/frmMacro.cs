@@ -449,7 +449,7 @@ namespace QuasaRia
 			}
 
 			string [] strLines;
-			IComparer myComparer = new FenbeRex.NorritixStringComparer( host);
+			IComparer myComparer = new FenbeRex.EtapStringComparer( host);
 			strLines = strList.Split( new char[] { '\n','\t' });
 
 
@@ -560,7 +560,7 @@ namespace QuasaRia
 		{	
 			string strList = GetMacroList();
 			string [] strLines;
-			IComparer myComparer = new FenbeRex.NorritixStringComparer( host);
+			IComparer myComparer = new FenbeRex.EtapStringComparer( host);
 			strLines = strList.Split( new char [] {'\n','\t' });
 			Array.Sort(strLines, myComparer);
 

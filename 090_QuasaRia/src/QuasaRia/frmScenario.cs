@@ -1813,7 +1813,7 @@ namespace QuasaRia
       _isLoading = true;
 
       edProject.Text = fenbeRex.GetProjectPath() + "\\" + fenbeRex.GetProjectName();
-      textEtapDefLibrary.Text = fenbeRex.GetNorritixDefaultLibrary();
+      textEtapDefLibrary.Text = fenbeRex.GetEtapDefaultLibrary();
       textProjectSpecificLib.Text = fenbeRex.GetLibraryName();
 
       FillSystems();
@@ -2132,12 +2132,12 @@ namespace QuasaRia
     private void buttonEditIniSettings_Click(object sender, EventArgs e)
     {
       var frm = new TextListDialog(false);
-      frm.ini = fenbeRex;
-      frm.contents = textBoxOneIniSetting.Text;
+      frm.Manager = fenbeRex;
+      frm.EnteredText = textBoxOneIniSetting.Text;
       var result1 = frm.ShowDialog(this);
       if (result1 == DialogResult.OK)
       {
-        var newString11 = UnCleanString(frm.contents);
+        var newString11 = UnCleanString(frm.EnteredText);
         if (newString11 != textBoxOneIniSetting.Text)
         {
           textBoxOneIniSetting.Text = newString11;
@@ -2149,13 +2149,13 @@ namespace QuasaRia
     private void buttonEditWhatIfCommands_Click(object sender, EventArgs e)
     {
       var frm = new TextListDialog(true);
-      frm.ini = fenbeRex;
-      frm.contents = textBoxWhatIfCommands.Text;
-      frm.isCmdStrsOnly = true;
+      frm.Manager = fenbeRex;
+      frm.EnteredText = textBoxWhatIfCommands.Text;
+      frm.DoingWhatIf = true;
       var result1 = frm.ShowDialog(this);
       if (result1 == DialogResult.OK)
       {
-        var newString11 = UnCleanString(frm.contents);
+        var newString11 = UnCleanString(frm.EnteredText);
         if (newString11 != textBoxWhatIfCommands.Text)
         {
           textBoxWhatIfCommands.Text = newString11;
@@ -2174,7 +2174,7 @@ namespace QuasaRia
 
     private void btnConfiguration_Click(object sender, EventArgs e)
     {
-      IntPtr hwnd = fenbeRex.GetNorritixMainWindow();
+      IntPtr hwnd = fenbeRex.GetEtapMainWindow();
       // WM_COMMAND
       SendMessage(hwnd, 0x111, 1431, 0);
     }
@@ -2221,7 +2221,7 @@ namespace QuasaRia
 
     private void btnRevision_Click(object sender, EventArgs e)
     {
-      IntPtr hwnd = fenbeRex.GetNorritixMainWindow();
+      IntPtr hwnd = fenbeRex.GetEtapMainWindow();
       SendMessage(hwnd, 0x111, 9177, 0);
     }
 
@@ -2239,8 +2239,8 @@ namespace QuasaRia
     {
       textBoxWhatIfCommands.Text = "SELECT\r\n";
       var frm = new TextListDialog(true);
-      frm.ini = fenbeRex;
-      ArrayList selectedVars = frm.ini.GetSelectedScenarios();
+      frm.Manager = fenbeRex;
+      ArrayList selectedVars = frm.Manager.GetSelectedScenarios();
       foreach (string var in selectedVars)
         textBoxWhatIfCommands.Text += (var + "\r\n");
       OpenScenario(true);
