@@ -271,7 +271,7 @@ namespace MainApp
 
         /// <summary>
         /// Presses the given controls one after the other on the topmost open form, a step every
-        /// 300 ms once the form is shown; "name=value" picks a combo item or sets a text, "grid@row,col"
+        /// 300 ms once the form is shown and the last step has settled (a second); "name=value" picks a combo item or sets a text, "grid@row,col"
         /// clicks a grid cell. A click
         /// that opens a modal dialog hands the next step to it.
         /// </summary>
@@ -298,7 +298,7 @@ namespace MainApp
                         f.Close();
                     return;
                 }
-                if (steps.Count == 0)
+                if (steps.Count == 0 || idle < 0)
                     return;
                 string step = steps.Peek();
                 string[] nameValue = step.Split(new char[] { '=' }, 2);
@@ -310,7 +310,7 @@ namespace MainApp
                     if (grid == null)
                         return;
                     steps.Dequeue();
-                    idle = 0;
+                    idle = -3;
                     Console.WriteLine("click " + step + " on " + top.Name);
                     string[] rc = cell[1].Split(',');
                     System.Drawing.Rectangle r = grid.GetCellBounds(int.Parse(rc[0]), int.Parse(rc[1]));
@@ -325,11 +325,13 @@ namespace MainApp
                 if (c == null)
                     return;
                 steps.Dequeue();
-                idle = 0;
+                idle = -3;
                 Console.WriteLine("click " + step + " on " + top.Name);
                 // Clicked after the tick returns: a modal dialog it opens must not hold the timer.
                 top.BeginInvoke((MethodInvoker)delegate
                 {
+                    try
+                    {
                     if (nameValue.Length > 1 && c is ListControl)
                         ((ListControl)c).SelectedIndex = c is ComboBox ? ((ComboBox)c).Items.IndexOf(nameValue[1]) : ((ListBox)c).Items.IndexOf(nameValue[1]);
                     else if (nameValue.Length > 1)
@@ -338,6 +340,11 @@ namespace MainApp
                         ((Button)c).PerformClick();
                     else if (c is CheckBox)
                         ((CheckBox)c).Checked = !((CheckBox)c).Checked;
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine(step + ": " + e);
+                    }
                 });
             };
             timer.Start();

@@ -198,7 +198,7 @@ namespace QuasaRia
 			{
 				return null;
 			}
-			dataGridWizard.EndEdit(null, dataGridWizard.CurrentRowIndex, false);
+			BindingContext[dataGridWizard.DataSource, dataGridWizard.DataMember].EndCurrentEdit();
 			wizardSet.AcceptChanges();
 			return fileManager.SaveWizard(wizardPath, name, ref wizardTable);
 		}
@@ -494,6 +494,7 @@ namespace QuasaRia
 		private void InitializeComponent()
 		{
 			SuspendLayout();
+			Name = "frmWizard";
 			Text = "Study Wizard";
 			ClientSize = new System.Drawing.Size(640, 400);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
