@@ -182,8 +182,12 @@ namespace QuasaRia.Tests
         [Fact]
         public void ConvertVerifyAndExport_WriteTheirLogs_AndRenameTheRevision()
         {
+            string file = Path.Combine(dir, "Demo.scenarios.xml");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<Mode>Load Flow</Mode><Config>Normal</Config><StudyCase>LF</StudyCase><Revision>Base</Revision><Output>LFReport</Output><ActionTool>Load Flow</ActionTool><Compare>True</Compare><Compare_benchmark>",
+                "<Mode>STUDY_SHORTCIRCUIT ANSI ARC-FLASH</Mode><Config>Normal</Config><StudyCase>SC1</StudyCase><Revision>Base</Revision><Output>LFReport</Output><ActionTool>Load Flow</ActionTool><Compare>True</Compare><Compare_benchmark>"));
             Assert.Equal(0, Run("convert"));
-            Assert.True(File.Exists(Path.Combine(dir, "Demo-ScenariosConvert.log")));
+            Assert.Contains("<StudyCase>A_SC1</StudyCase>", File.ReadAllText(file));
+            Assert.Contains("new AF study name in scenario 'A_SC1'", File.ReadAllText(Path.Combine(dir, "Demo-ScenariosConvert.log")));
             Assert.Equal(0, Run("verify"));
             Assert.True(File.Exists(Path.Combine(dir, "Demo-ScenariosVerify.log")));
             Assert.Equal(0, Run("export", "Base", "Rev9"));

@@ -799,7 +799,7 @@ namespace FenbeRex
         public bool ConvertScenarioFile()
         {
             bool retVal = false;
-            String scenarioFilepath = GetProjectPath() + "\\" + GetProjectName() + ".Scenarios.XML";
+            String scenarioFilepath = GetProjectPath() + "\\" + GetProjectName() + ".scenarios.xml";
             String convertedScLogFilepath = GetProjectPath() + "\\" + GetProjectName() + "-ScenariosConvert.log";
 
 
@@ -822,7 +822,7 @@ namespace FenbeRex
         public bool VerifyScenarioFile()
         {
             bool retVal = false;
-            String scenarioFilepath = GetProjectPath() + "\\" + GetProjectName() + ".Scenarios.XML";
+            String scenarioFilepath = GetProjectPath() + "\\" + GetProjectName() + ".scenarios.xml";
             String scLogFilepath = GetProjectPath() + "\\" + GetProjectName() + "-ScenariosVerify.log";
 
 
