@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using Syncfusion.XlsIO;
 using TormeLia;
 using TELTERIX;
-using TELTERIX.Declarations;
-using TELTERIX.Connectivity;
-using TELTERIX.Application;
 using TalviRix;
 using static IxnoVex.Helper;
 namespace IxnoVex

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EDevice;
-using ETAPX_Component;
 using System.Collections;
 using System.Windows.Forms;
 
@@ -10,9 +8,6 @@ namespace IxnoVex
 {
     public partial class DataEx
     {
-        Hashtable m_DevPinsDev = null;
-        Hashtable m_ComponentToClass = null;
-        Hashtable m_CTCompToClass = null;
 
         /// <summary>
         /// This method processes the Type1 dev which has 1 primary winding and 1 secondary winding Connections for two pin devices.

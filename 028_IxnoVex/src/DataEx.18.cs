@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using DataExchange;
 using TalviRix;
 
 namespace IxnoVex

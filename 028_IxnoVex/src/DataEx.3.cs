@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Linq;
 
-using ETDBAccess;
-using TELTERIX64;
 using TormeLia;
 
 

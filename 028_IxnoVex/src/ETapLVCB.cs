@@ -7,7 +7,7 @@ namespace IxnoVex
     /// Each TripProperty entry maps an element to a pair of (target field name, value). The target
     /// field name comes from Helper.EtapLVCBXmlElem_Dict.
     /// </summary>
-    public class ETapLVCB : IEtapProtDevBase, IEtapProtDev, ICloneable
+    public class ETapLVCB : INorritixProtDevBase, INorritixProtDev, ICloneable
     {
         private string m_DeviceID;
         private string m_TripDevType;
@@ -21,34 +21,34 @@ namespace IxnoVex
         public string KV { get; set; }
         public string Interuptin { get; set; }
         public string TccID { get; set; }
-        public Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>> TripProperty { get; set; }
+        public Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>> TripProperty { get; set; }
         /// <summary>
         /// This map holds the maximum string length of each target table field. Elements not listed
         /// here are exported untrimmed. Nothing in this class changes the map, so a clone shares
         /// it.
         /// </summary>
-        private Dictionary<EtapLVCBXmlElem, int> m_EtapTableFieldLen = new Dictionary<EtapLVCBXmlElem, int>()
+        private Dictionary<NorritixLVCBXmlElem, int> m_EtapTableFieldLen = new Dictionary<NorritixLVCBXmlElem, int>()
         {
-            {EtapLVCBXmlElem.SstPhLTPickup_Label, 25},
-            {EtapLVCBXmlElem.SstPhLTBand_Label, 25},
-            {EtapLVCBXmlElem.SstPhSTPickup_Label, 25},
-            {EtapLVCBXmlElem.SstPhSTBand_Label, 25},
-            {EtapLVCBXmlElem.SstPhInstPickup_Label, 25},
-            {EtapLVCBXmlElem.SstGrdPickup_Label,25},
-            {EtapLVCBXmlElem.SstGrdBand_Label, 25},
-            {EtapLVCBXmlElem.McpPickupRange, 25},
-            {EtapLVCBXmlElem.McpPickup_Label, 25},
-            {EtapLVCBXmlElem.ElectroMechSTPickup_Label, 25},
-            {EtapLVCBXmlElem.ElectroMechSTBand_Label, 25},
-            {EtapLVCBXmlElem.ElectroMechLTPickup_Label, 25},
-            {EtapLVCBXmlElem.ElectroMechSTHBand_Label, 25},
-            {EtapLVCBXmlElem.ElectroMechInstPickup_Label,25},
-            {EtapLVCBXmlElem.ElectroMechLTBand_Label, 25},
-            {EtapLVCBXmlElem.ThermalMagMagTrip_Label, 25},
-            {EtapLVCBXmlElem.SstPhLTPickup_Tag, 25},
-            {EtapLVCBXmlElem.SstPhLTBand_Tag, 25},
-            {EtapLVCBXmlElem.SstGrdI2t,5},
-            {EtapLVCBXmlElem.SstPhSTI2t,5},
+            {NorritixLVCBXmlElem.SstPhLTPickup_Label, 25},
+            {NorritixLVCBXmlElem.SstPhLTBand_Label, 25},
+            {NorritixLVCBXmlElem.SstPhSTPickup_Label, 25},
+            {NorritixLVCBXmlElem.SstPhSTBand_Label, 25},
+            {NorritixLVCBXmlElem.SstPhInstPickup_Label, 25},
+            {NorritixLVCBXmlElem.SstGrdPickup_Label,25},
+            {NorritixLVCBXmlElem.SstGrdBand_Label, 25},
+            {NorritixLVCBXmlElem.McpPickupRange, 25},
+            {NorritixLVCBXmlElem.McpPickup_Label, 25},
+            {NorritixLVCBXmlElem.ElectroMechSTPickup_Label, 25},
+            {NorritixLVCBXmlElem.ElectroMechSTBand_Label, 25},
+            {NorritixLVCBXmlElem.ElectroMechLTPickup_Label, 25},
+            {NorritixLVCBXmlElem.ElectroMechSTHBand_Label, 25},
+            {NorritixLVCBXmlElem.ElectroMechInstPickup_Label,25},
+            {NorritixLVCBXmlElem.ElectroMechLTBand_Label, 25},
+            {NorritixLVCBXmlElem.ThermalMagMagTrip_Label, 25},
+            {NorritixLVCBXmlElem.SstPhLTPickup_Tag, 25},
+            {NorritixLVCBXmlElem.SstPhLTBand_Tag, 25},
+            {NorritixLVCBXmlElem.SstGrdI2t,5},
+            {NorritixLVCBXmlElem.SstPhSTI2t,5},
         };
 
         public ETapLVCB()
@@ -57,10 +57,10 @@ namespace IxnoVex
             // These lines must run after SetTripProperty, which would otherwise replace these
             // values. They give the four solid-state functions the value "1" and their export
             // name, so they are always exported.
-            TripProperty[EtapLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLT], "1");
-            TripProperty[EtapLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhST], "1");
-            TripProperty[EtapLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInst], "1");
-            TripProperty[EtapLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrd], "1");
+            TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], "1");
+            TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], "1");
+            TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], "1");
+            TripProperty[NorritixLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrd], "1");
         }
 
         public void SetTripProperty()
@@ -69,68 +69,68 @@ namespace IxnoVex
             // skips null keys, so a setting is exported only after something stores it with its
             // mapped field name. This call replaces the whole dictionary, so calling it again
             // discards all stored settings, including the "1" flags set by the constructor.
-            TripProperty = new Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>>();
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLT, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInst, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInstPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInstPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhST, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTI2t, new KeyValuePair<string, string>());
+            TripProperty = new Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>>();
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLT, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInst, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInstPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInstPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhST, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTI2t, new KeyValuePair<string, string>());
 
-            TripProperty.Add(EtapLVCBXmlElem.SstGrd, new KeyValuePair<string, string>());            
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdI2t, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagGrdPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagGrdTimeDelay, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrd, new KeyValuePair<string, string>());            
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdI2t, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagGrdPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagGrdTimeDelay, new KeyValuePair<string, string>());
 
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagMagTrip, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagMagTrip_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagThermalTrip, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagMagTrip, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagMagTrip_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagThermalTrip, new KeyValuePair<string, string>());
 
-            TripProperty.Add(EtapLVCBXmlElem.McpPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.McpPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.McpPickupRange, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickupRange, new KeyValuePair<string, string>());
 
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInst, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInstPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInstPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLT, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechST, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTHBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTHBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInst, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInstPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInstPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLT, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechST, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTHBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTHBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTPickup_Label, new KeyValuePair<string, string>());
             
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceMfr, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceModel, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceSizeID, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceTypeName, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceMfr, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceModel, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceSizeID, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceTypeName, new KeyValuePair<string, string>());
         }
 
-        public string GetKeyValuePairValue(EtapLVCBXmlElem elem)
+        public string GetKeyValuePairValue(NorritixLVCBXmlElem elem)
         {
             // This throws KeyNotFoundException for any elem that SetTripProperty did not add and
             // no setter has stored. An added slot that was never set returns null.
             return TripProperty[elem].Value;
         }
-        public string GetKeyValuePairKey(EtapLVCBXmlElem elem)
+        public string GetKeyValuePairKey(NorritixLVCBXmlElem elem)
         {
             return TripProperty[elem].Key;
         }
@@ -145,14 +145,14 @@ namespace IxnoVex
             // property to null therefore does not remove the setting from the export.
             if (value != null)
             {
-                this.TripProperty[EtapLVCBXmlElem.TripDeviceMfr] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceMfr], value);
+                this.TripProperty[NorritixLVCBXmlElem.TripDeviceMfr] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceMfr], value);
             }
         }
         private void SetTripDevModel(string value)
         {
             if (value != null)
             {
-                this.TripProperty[EtapLVCBXmlElem.TripDeviceModel] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceModel], value);
+                this.TripProperty[NorritixLVCBXmlElem.TripDeviceModel] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceModel], value);
             }
         }
         private void SetTripDevSize(string value)
@@ -160,7 +160,7 @@ namespace IxnoVex
             if(value != null)
             {
                 // TripID is stored under TripDeviceSizeID, not under an ID field.
-                this.TripProperty[EtapLVCBXmlElem.TripDeviceSizeID] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceSizeID], value);
+                this.TripProperty[NorritixLVCBXmlElem.TripDeviceSizeID] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceSizeID], value);
             }
         }
 
@@ -171,7 +171,7 @@ namespace IxnoVex
                 // SstRatingPlug is not pre-added by SetTripProperty. The indexer adds it on first
                 // assignment, so GetKeyValuePairValue(SstRatingPlug) throws KeyNotFoundException
                 // until TripRatingPlug has been set to a non-null value.
-                this.TripProperty[EtapLVCBXmlElem.SstRatingPlug] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstRatingPlug], value);
+                this.TripProperty[NorritixLVCBXmlElem.SstRatingPlug] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstRatingPlug], value);
             }
         }
         
@@ -179,7 +179,7 @@ namespace IxnoVex
         {
             if(value != null)
             {
-                this.TripProperty[EtapLVCBXmlElem.TripDeviceTypeName] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceTypeName], value);
+                this.TripProperty[NorritixLVCBXmlElem.TripDeviceTypeName] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceTypeName], value);
             }
         }
 
@@ -294,7 +294,7 @@ namespace IxnoVex
             {
                 // This is a reverse lookup from the field name back to the element, so that
                 // element's length limit can be found.
-                EtapLVCBXmlElem elem = Helper.EtapLVCBXmlElem_Dict.FindKeyFromValue(keyValuePair.Key);
+                NorritixLVCBXmlElem elem = Helper.EtapLVCBXmlElem_Dict.FindKeyFromValue(keyValuePair.Key);
                 // Elements without a listed length are passed through at any length.
                 if (m_EtapTableFieldLen.ContainsKey(elem))
                 {
@@ -335,7 +335,7 @@ namespace IxnoVex
             // throwing.
             lvcb.TripProperty = this.TripProperty == null
                 ? null
-                : new Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>>(this.TripProperty);
+                : new Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>>(this.TripProperty);
         }
     }
 }

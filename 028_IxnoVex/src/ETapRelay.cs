@@ -14,7 +14,7 @@ namespace IxnoVex
     /// reachable from a serialized field must also be serializable, or the clone throws.
     /// </summary>
     [Serializable]
-    public class ETapRelay : IEtapProtDevBase, ICloneable
+    public class ETapRelay : INorritixProtDevBase, ICloneable
     {
         #region Public Properties
 

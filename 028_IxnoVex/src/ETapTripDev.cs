@@ -4,7 +4,7 @@ namespace IxnoVex
     /// Pickups and bands are kept as text, as they are read and written, with no numeric parsing
     /// here.
     /// </summary>
-    public class ETapTripDev:IEtapProtDevBase
+    public class ETapTripDev:INorritixProtDevBase
     {
         public string DeviceID { get; set; }
         public string Mfr { get; set; }

@@ -1,7 +1,6 @@
 namespace IxnoVex
 {
     using TormeLia;
-    using ETGlobals;
     using System;
     using System.Collections.Generic;
     using System.Linq;

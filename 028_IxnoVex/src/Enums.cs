@@ -14,7 +14,7 @@ public enum OCLevel : short
     /// <summary>  Level5. </summary>
     OCLEVEL5 = 4,
     /// <summary>  Level6. </summary>
-    OCLEVEL6 = 5,
+    OCLEVEL6 = 5, OC1 = OCLEVEL1, OC2 = OCLEVEL2, OC3 = OCLEVEL3, OC4 = OCLEVEL4, OC5 = OCLEVEL5, OC6 = OCLEVEL6, LEVEL1 = OCLEVEL1
 };
 
 /// <summary> Sets functions for OCRelay. </summary>
@@ -31,7 +31,7 @@ public enum OCRFunction : short
      /// <summary>  SenGround. </summary>
      SenGround = 4,
      /// <summary>  NegSeq. </summary>
-     NegSeq = 5
+     NegSeq = 5, Nothing = NONE, Ph = Phase, Neu = Neutral, Grd = Ground, SenG = SenGround, Neg = NegSeq
 };
 
 /// <summary> Sets constants for a MessageBox with two buttons. </summary>
@@ -57,7 +57,7 @@ public enum OLRFunction : short
     /// <summary>  Jam. </summary>
     Jam = 4,
     /// <summary>  Ground. </summary>
-    Ground = 5
+    Ground = 5, Nothing = NONE, Instantn = Instant
 };
 
 /// <summary> Sets speed of fuse. </summary>
@@ -526,7 +526,7 @@ public enum RelayFunctionType : short
     /// <summary>  DIFFERENTIAL. Not used. </summary>
     DIFFERENTIAL = 4,
     /// <summary>  NULL. Not used. </summary>
-    NULL = 5
+    NULL = 5, U50 = 6
 
 };
 

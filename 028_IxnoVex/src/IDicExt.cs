@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 namespace IxnoVex
 {
-    public static class IDictionaryExtensions
+    public static partial class IDictionaryExtensions
     {
         public static bool ContainsCaseInsensitive(this string source, string value)
         {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Specialized;
-using IxnoVex.EZModuleProcessor;
 
-using EtapModules;
 using DraleLix;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;

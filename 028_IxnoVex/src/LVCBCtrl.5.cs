@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using DraleLix = OpenTypeLibrary.COMAccessor.ETAPLibraryAccessor;
-using ETAPData = OpenTypeLibrary.LibraryAccessor.LibraryData;
 
 using Syncfusion.Windows.Forms.Grid;
 

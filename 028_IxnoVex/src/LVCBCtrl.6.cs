@@ -647,15 +647,5 @@ namespace IxnoVex
             this.gridControl1.Model[1, 6].Text = this.m_ezLVCB.etLvcb.ansiCurrent;
         }
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            // components holds designer-created parts and is null when the designer added none.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -5,11 +5,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Specialized;
 using Syncfusion.Windows.Forms.Grid;
-using ETDrawingGL;
 using System.Drawing;
 using Syncfusion.Windows.Forms;
 using TormeLia;
-using ETData;
 
 namespace IxnoVex
 {
@@ -26,7 +24,6 @@ namespace IxnoVex
         private HashSet<string> lvcbMappedAlready = new HashSet<string>();
         private Stack<object> previous = new Stack<object>();
 
-        private System.ComponentModel.IContainer components;
         private GroupBox gbLVCBPTWData;
         private GroupBox gbLVCBNorritixData;
         private DataGridView dgvLVCBEZ;

@@ -1,24 +1,14 @@
 namespace IxnoVex
 {
-    using IxnoVex.Properties;
     using DraleLix;
-    using DraleLix.DefaultExceptionHandler;
-    using DraleLix.Enumerations;
-    using DraleLix.Enums;
-    using DraleLix.EnumUserDefined;
-    using DraleLix.Interfaces;
-    using DraleLix.Interfaces.Relay;
-    using DraleLix.Singletons;
-    using ProtoDevice;
-    using RDSProgramEnums;
     using Syncfusion.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
     using System;
     using System.Collections.Generic;
     using System.Collections.Specialized;
+    using StringCollection = System.Collections.Specialized.StringCollection;
     using System.Linq;
     using System.Windows.Forms;
-    using AssemblyHandler = Data.Relay.AssemblyHandler;
 
     public partial class RelayCtrl : System.Windows.Forms.UserControl
     {
@@ -192,7 +182,7 @@ namespace IxnoVex
                 {
                     bool chkval = true;
                     this.chkOLThermal.Checked = chkval;
-                    this.gbOLThermal.Enabled = chkval;
+                    this.gbThermal.Enabled = chkval;
 
                     foreach (IOLCurveType olCurveType in cu.Thermal.CurveTypeList)
                     {
@@ -565,16 +555,16 @@ namespace IxnoVex
                                 selectedVRatio = relayAutoMapping.GetOCCurveType(this.m_ezRelay.OCLevelCurInt, this.m_ezRelay.FunctionOCR);
                             }
 
-                            this.cmbOCCurveType1.DataSource = null;
-                            this.cmbOCCurveType1.DataSource = cu1;
+                            this.cmbOCCurveType.DataSource = null;
+                            this.cmbOCCurveType.DataSource = cu1;
                             if (selectedVRatio != string.Empty)
                             {
-                                this.cmbOCCurveType1.SelectedItem = selectedVRatio;
+                                this.cmbOCCurveType.SelectedItem = selectedVRatio;
                             }
 
-                            if (cmbOCCurveType1.SelectedItem != null)
+                            if (cmbOCCurveType.SelectedItem != null)
                             {
-                                olCurveType = cu.OverCurrent.CurveTypeList.FirstOrDefault(r => r.CurveName == this.cmbOCCurveType1.SelectedItem.ToString());
+                                olCurveType = cu.OverCurrent.CurveTypeList.FirstOrDefault(r => r.CurveName == this.cmbOCCurveType.SelectedItem.ToString());
                                 foreach (PickupRangePickup ipk in olCurveType.PickupClass)
                                 {
                                     rnge1.Add(ipk.PickupRange.RangeText);
@@ -591,10 +581,10 @@ namespace IxnoVex
                             // If the stored range is not in the list, the combo keeps whatever it
                             // already had selected.
                             this.cmbOCPkupRange1.SelectedItem = selectedVRatio;
-                            if (this.cmbOCPkupRange1.SelectedItem != null && this.cmbOCCurveType1.SelectedItem != null)
+                            if (this.cmbOCPkupRange1.SelectedItem != null && this.cmbOCCurveType.SelectedItem != null)
                             {
                                 string selectedVRange = this.cmbOCPkupRange1.SelectedItem.ToString();
-                                olCurveType = cu.OverCurrent.CurveTypeList.FirstOrDefault(r => r.CurveName == this.cmbOCCurveType1.SelectedItem.ToString());
+                                olCurveType = cu.OverCurrent.CurveTypeList.FirstOrDefault(r => r.CurveName == this.cmbOCCurveType.SelectedItem.ToString());
                                 IPickupRangePickup ipk = olCurveType.PickupClass.FirstOrDefault(r => r.PickupRange.RangeText == selectedVRange);
                                 if (this.m_ezRelay != null)
                                 {

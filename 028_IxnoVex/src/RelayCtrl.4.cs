@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using OneWorld.LibAccess.Access;
 using DraleLix;
 using System.Collections.Generic;
 using System.Linq;

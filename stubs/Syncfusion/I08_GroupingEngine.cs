@@ -77,10 +77,10 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public delegate void GridRowColSizeEventHandler(object sender, GridRowColSizeEventArgs e);
 
-    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard }
+    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard, FlatTopBottom }
     public enum GridBorderWeight { ExtraThin, Thin, Medium, Thick, ExtraThick }
 
-    public class GridBorder
+    public partial class GridBorder
     {
         public GridBorder(GridBorderStyle style, Color color) : this(style, color, GridBorderWeight.Thin) { }
         public GridBorder(GridBorderStyle style, Color color, GridBorderWeight weight) { Style = style; Color = color; Weight = weight; }

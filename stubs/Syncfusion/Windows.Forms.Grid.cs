@@ -31,7 +31,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridVerticalAlignment { Top, Middle, Bottom }
     public enum GridQueryBounds { Width, Height }
 
-    public class GridFontInfo
+    public partial class GridFontInfo
     {
         public float Size { get; set; } = 8.25f;
         public bool Bold { get; set; }
@@ -96,10 +96,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public int Step { get; set; } = 1;
     }
 
-    public class StringCollection : List<string> { }
+    public partial class StringCollection : List<string> { }
 
     /// <summary>A range of cells; the grids refresh whole rows.</summary>
-    public class GridRangeInfo
+    public partial class GridRangeInfo
     {
         public int Top { get; private set; }
         public int Bottom { get; private set; }
@@ -276,7 +276,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridListControlGrid Grid { get; private set; }
     }
 
-    public class GridModelOptions
+    public partial class GridModelOptions
     {
         public bool ColHeaders { get; set; } = true;
         public bool DisplayHorzLines { get; set; } = true;

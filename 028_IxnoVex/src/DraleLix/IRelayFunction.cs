@@ -11,12 +11,12 @@ namespace DraleLix
     /// Empty marker interfaces that let a single FunctionOCR be typed as any one element in
     /// OCLevels.
     /// </summary>
-    public interface IRelayPhase : IOverCurrent {};
-    public interface IRelayGround : IOverCurrent {};
-    public interface IRelayNeutral: IOverCurrent {};
-    public interface IRelayNegGround : IOverCurrent {};
-    public interface IRelaySeqGround : IOverCurrent {};
-    public interface IRelayOLGround : IOLThermal {};
+    public interface IRelayPhase : IOCRFunction {};
+    public interface IRelayGround : IOCRFunction {};
+    public interface IRelayNeutral: IOCRFunction {};
+    public interface IRelayNegGround : IOCRFunction {};
+    public interface IRelaySeqGround : IOCRFunction {};
+    public interface IRelayOLGround : IOLRFunction {};
 
     /// <summary>
     /// Overcurrent relay function. The Is flags say whether each part is in use, independent of
@@ -24,21 +24,21 @@ namespace DraleLix
     /// </summary>
     public interface IOCRFunction
     {
-        bool IsOverCurrent { get; } //function maybe disable
-        bool IsInstantn { get; }
+        bool IsOverCurrent { get; set; } //function maybe disable
+        bool IsInstantn { get; set; }
         IOverCurrent OverCurrent { get; }
         IInstantn Instantn { get; }
     }
-    public interface IRelayOLInstns : IOLInstantn { };
-    public interface IRelayOLThermal: IOLThermal { };
+    public interface IRelayOLInstns : IOLRFunction { };
+    public interface IRelayOLThermal: IOLRFunction { };
 
     /// <summary>
     /// Overload relay function, mirroring IOCRFunction with thermal in place of time overcurrent.
     /// </summary>
     public interface IOLRFunction
     {
-        bool IsThermal { get; } //function maybe disable
-        bool IsInstantn { get; }
+        bool IsThermal { get; set; } //function maybe disable
+        bool IsInstantn { get; set; }
         IOLThermal Thermal { get; }
         IOLInstantn Instantn { get; }
     }

@@ -8,7 +8,7 @@ namespace VelneNia
     /// FuseProperty and rebuild the header string, so each property's value and its library entry
     /// stay in step.
     /// </summary>
-    public class ETapFuse : IEtapProtDev, IEtapProtDevBase, ICloneable
+    public class ETapFuse : INorritixProtDev, INorritixProtDevBase, ICloneable
     {
         /// <summary>
         /// Kolonn AK4
@@ -256,7 +256,7 @@ namespace VelneNia
         /// Gets or sets the fuse property.
         /// </summary>
         /// <value>The fuse property.</value>
-        public Dictionary<ETAPFuseXmlProp, KeyValuePair<string, string>> FuseProperty { get; set; }
+        public Dictionary<NORRITIXFuseXmlProp, KeyValuePair<string, string>> FuseProperty { get; set; }
 
         /// <summary>
         /// Konstruktør Initialiserer Fuse Dictionary
@@ -273,26 +273,26 @@ namespace VelneNia
         {
             // Every entry starts as a default pair with a null key. A null key marks "not set",
             // and both GetFusePropertyValue and GetXmlPropValueDict skip such entries.
-            FuseProperty = new Dictionary<ETAPFuseXmlProp, KeyValuePair<string, string>>();
+            FuseProperty = new Dictionary<NORRITIXFuseXmlProp, KeyValuePair<string, string>>();
 
-            FuseProperty.Add(ETAPFuseXmlProp.LibHeaderData, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCMelt, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.ClearingMaxVoltageIndex, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingMfr, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingMaxVoltageIndex, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingModel, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCClearIEC, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingSizeID, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingSpeedID, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCMeltIEC, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.SymbolType, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCClear, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.LibHeaderData, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCMelt, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.ClearingMaxVoltageIndex, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingMfr, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingMaxVoltageIndex, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingModel, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCClearIEC, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingSizeID, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingSpeedID, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCMeltIEC, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.SymbolType, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCClear, new KeyValuePair<string,string>());
             // Standard is not pre-added here. It appears only once SetStd has written it through
             // the indexer, so readers check ContainsKey first.
-            FuseProperty.Add(ETAPFuseXmlProp.MeltingStd, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCMeltStartVoltage, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.TCCMeltEndVoltage, new KeyValuePair<string,string>());
-            FuseProperty.Add(ETAPFuseXmlProp.Breaking, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.MeltingStd, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCMeltStartVoltage, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.TCCMeltEndVoltage, new KeyValuePair<string,string>());
+            FuseProperty.Add(NORRITIXFuseXmlProp.Breaking, new KeyValuePair<string,string>());
 
         }
 
@@ -316,7 +316,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.MeltingMfr] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingMfr], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingMfr] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingMfr], value);
                 SetLibHeaderData();
             }
 
@@ -326,7 +326,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.MeltingModel] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingModel], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingModel] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingModel], value);
                 SetLibHeaderData();
             }
         }
@@ -336,7 +336,7 @@ namespace VelneNia
             if (value != null)
             {
                 // Any text other than the IEC name, including a different letter case, gives "0".
-                FuseProperty[ETAPFuseXmlProp.Standard] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.Standard],
+                FuseProperty[NORRITIXFuseXmlProp.Standard] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.Standard],
                     value.Equals(Standard.IEC.ToString("G")) ? "1" : "0");
                 SetLibHeaderData();
             }
@@ -346,7 +346,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.SymbolType] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.SymbolType], value);
+                FuseProperty[NORRITIXFuseXmlProp.SymbolType] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.SymbolType], value);
                 SetLibHeaderData();
             }
         }
@@ -357,8 +357,8 @@ namespace VelneNia
             {
                 // The same text is written to both entries. A later KV assignment overwrites both
                 // together.
-                FuseProperty[ETAPFuseXmlProp.MeltingMaxVoltageIndex] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingMaxVoltageIndex], value);
-                FuseProperty[ETAPFuseXmlProp.ClearingMaxVoltageIndex] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.ClearingMaxVoltageIndex], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingMaxVoltageIndex] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingMaxVoltageIndex], value);
+                FuseProperty[NORRITIXFuseXmlProp.ClearingMaxVoltageIndex] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.ClearingMaxVoltageIndex], value);
                 SetLibHeaderData();
             }
         }
@@ -367,7 +367,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.MeltingSizeID] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingSizeID], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingSizeID] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingSizeID], value);
                 SetLibHeaderData();
             }
         }
@@ -375,7 +375,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.MeltingSpeedID] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingSpeedID], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingSpeedID] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingSpeedID], value);
                 SetLibHeaderData();
             }
         }
@@ -384,7 +384,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.MeltingStd] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingStd], value);
+                FuseProperty[NORRITIXFuseXmlProp.MeltingStd] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingStd], value);
                 SetLibHeaderData();
             }
 
@@ -396,7 +396,7 @@ namespace VelneNia
             {
                 // This setter and the three after it (TRV, Breaking, Interrupting) are only partly
                 // alike: only SetInterrupting rebuilds the header.
-                FuseProperty[ETAPFuseXmlProp.TCCMeltStartVoltage] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.TCCMeltStartVoltage], value);
+                FuseProperty[NORRITIXFuseXmlProp.TCCMeltStartVoltage] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.TCCMeltStartVoltage], value);
             }
         }
 
@@ -404,7 +404,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.TCCMeltEndVoltage] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.TCCMeltEndVoltage], value);
+                FuseProperty[NORRITIXFuseXmlProp.TCCMeltEndVoltage] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.TCCMeltEndVoltage], value);
             }
 
         }
@@ -413,7 +413,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.Breaking] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.Breaking], value);
+                FuseProperty[NORRITIXFuseXmlProp.Breaking] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.Breaking], value);
             }
 
         }
@@ -422,7 +422,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                FuseProperty[ETAPFuseXmlProp.TCCClear] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.TCCClear], value);
+                FuseProperty[NORRITIXFuseXmlProp.TCCClear] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.TCCClear], value);
                 SetLibHeaderData();
             }
         }
@@ -436,7 +436,7 @@ namespace VelneNia
             // fields assigned so far. Acdc has no setter hook, so changing Acdc does not refresh
             // the header until another property is set.
             string headerData = this.Std + "|" + this.Acdc + "|" + this.Mfr + "|" + this.Model + "|" + this.KV + "|" + this.Speed + "|" + this.size;
-            FuseProperty[ETAPFuseXmlProp.LibHeaderData] = new KeyValuePair<string, string>(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.LibHeaderData],
+            FuseProperty[NORRITIXFuseXmlProp.LibHeaderData] = new KeyValuePair<string, string>(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.LibHeaderData],
                                                                 headerData);
         }
 
@@ -445,7 +445,7 @@ namespace VelneNia
         /// </summary>
         /// <param name="fuseProp">The fuse prop.</param>
         /// <returns></returns>
-        public string GetFusePropertyValue(ETAPFuseXmlProp fuseProp)
+        public string GetFusePropertyValue(NORRITIXFuseXmlProp fuseProp)
         {
             // An empty string is returned for an entry that was never set (null key).
             string value = string.Empty;
@@ -483,11 +483,11 @@ namespace VelneNia
                     // The max-voltage entry may be renamed to "Voltage" when the stored standard
                     // matches IEC. Its value is always replaced by KVFuseProp, whatever the
                     // standard.
-                    if(key.Equals(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingMaxVoltageIndex]))
+                    if(key.Equals(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingMaxVoltageIndex]))
                     {
-                        if(this.FuseProperty.ContainsKey(ETAPFuseXmlProp.Standard))
+                        if(this.FuseProperty.ContainsKey(NORRITIXFuseXmlProp.Standard))
                         {
-                            KeyValuePair<string, string> pair = this.FuseProperty[ETAPFuseXmlProp.Standard];
+                            KeyValuePair<string, string> pair = this.FuseProperty[NORRITIXFuseXmlProp.Standard];
                             // The comparison uses the enum's numeric text ("D" format), while
                             // SetStd stored "1" or "0". The two only match when IEC's numeric
                             // value has that same text.
@@ -501,11 +501,11 @@ namespace VelneNia
 
                     // This is the same standard test as above, here renaming the MeltingStd entry
                     // to "IECCurrent"; its value is kept.
-                    if(key.Equals(DataExHelper.EtapFuseXmlProp_Dict[ETAPFuseXmlProp.MeltingStd]))
+                    if(key.Equals(IxnoVex.Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.MeltingStd]))
                     {
-                        if (this.FuseProperty.ContainsKey(ETAPFuseXmlProp.Standard))
+                        if (this.FuseProperty.ContainsKey(NORRITIXFuseXmlProp.Standard))
                         {
-                            if (this.FuseProperty[ETAPFuseXmlProp.Standard].Value == Standard.IEC.ToString("D"))
+                            if (this.FuseProperty[NORRITIXFuseXmlProp.Standard].Value == Standard.IEC.ToString("D"))
                             {
                                 key = "IECCurrent";
                             }

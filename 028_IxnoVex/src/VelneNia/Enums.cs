@@ -55,7 +55,7 @@ namespace VelneNia
     public enum FunctionType : short
     {
         PHASE = 1,
-        GROUND
+        GROUND, Protection
     }
     /// <summary>
     /// I2T_NONE is -1, so the "no I2t" value differs from the default 0, which is I2T_IN.
@@ -193,7 +193,7 @@ namespace VelneNia
         SIZE,
         TCCNO,
         INTERRUPTIN,
-        IMAGE
+        IMAGE, NADDRESS
     }
     /// <summary>
     /// Here IMAGE comes right after NULL as 1, unlike FuseCol; the last member, SETTINGGFINST, is
@@ -228,7 +228,7 @@ namespace VelneNia
         SETTINGINSTDELAY,
         SETTINGGFPU,
         SETTINGGFD,
-        SETTINGGFINST
+        SETTINGGFINST, KEY, TYPE
     }
 
     /// <summary>
@@ -293,7 +293,7 @@ namespace VelneNia
         LTD_MCP,                 //LVCB
         LTD_SolidState,          //SST
         LTD_ElectroMechanical,     //EM
-        NONE
+        NONE, SST, TM, NonSST, ELECTRONIC, MICROPROCESSOR, THERMALMAGNETIC, VOLTAGEACTUATED
     }
     public enum LVCBType : int
     {
@@ -377,7 +377,10 @@ namespace VelneNia
     public enum NORRITIXFuseXmlProp : short
     {
         None = 0, SymbolType, ID, MAXkV, LibHeaderData, LibMaxkV,
-        Manufacturer, Model, SizeID, Speed, Standard, Interrupting, Continous, ElectricalStandard, TRV, TestPF, Breaking
+        Manufacturer, Model, SizeID, Speed, Standard, Interrupting, Continous, ElectricalStandard, TRV, TestPF, Breaking,
+        MeltingMfr, MeltingModel, MeltingSizeID, MeltingSpeedID, MeltingStd, MeltingMaxVoltageIndex, ClearingMaxVoltageIndex,
+        TCCMelt, TCCClear, TCCMeltIEC, TCCClearIEC, TCCMeltStartVoltage, TCCMeltEndVoltage,
+        cSymbolType, cLibHeaderData, cMaxKV, cMfrName, cModelNumber, cSizeName, cSpeed, cInterrupting, cContinuous, cTCCID, cMfrTCCID, cModelTCCID, cTCCCName
     };
     /// <summary>
     /// Both enums use the default int type with explicit 0 and 1 values.
