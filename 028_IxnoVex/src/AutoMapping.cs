@@ -11,12 +11,12 @@ namespace IxnoVex
     {
         public AutoMapping()
         {
-            EtapLibData = new ETAPData();
+            EtapLibData = new NORRITIXData();
         }
         /// <summary>
         /// ezFuse becomes protDev, the primary device the mapping applies to.
         /// </summary>
-        public AutoMapping(IDevice ezFuse, ETAPData etapData)
+        public AutoMapping(IDevice ezFuse, NORRITIXData etapData)
         {
             EtapLibData = etapData;
             protDev = ezFuse;
@@ -28,7 +28,8 @@ namespace IxnoVex
         /// <summary>
         /// library data characteristics
         /// </summary>
-        public ETAPData EtapLibData { get; set; }
+        public NORRITIXData EtapLibData { get; set; }
+        public NORRITIXData NorritixLibData { get { return EtapLibData; } set { EtapLibData = value; } }
 
 #region Public methods
 

@@ -206,7 +206,7 @@ namespace IxnoVex
                 connect.MyID = ezUPS.etUPS.ID;
                 connect.MyExtRef = ezUPS.etUPS.IID;
                 connect.MyIID = ezUPS.etUPS.IID;
-                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.UPS);
+                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixUPS);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;
@@ -412,7 +412,7 @@ namespace IxnoVex
                 connect.MyID = ezSwitch.etSwitch.ID;
                 connect.MyExtRef = ezSwitch.etSwitch.IID;
                 connect.MyIID = ezSwitch.etSwitch.IID;
-                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.SINGLESWITCH);
+                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixSINGLESWITCH);
                 m_ConnectionList.Add(connect);
                 connect = null;
             }
@@ -591,7 +591,7 @@ namespace IxnoVex
                 connect.MyID = dtSwitch.ID;
                 connect.MyExtRef = dtSwitch.IID;
                 connect.MyIID = dtSwitch.IID;
-                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.DOUBLESWITCH);
+                connect.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixDOUBLESWITCH);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;

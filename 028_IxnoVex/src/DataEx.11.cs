@@ -860,9 +860,9 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                         }
                     }
                 }
-                DictionaryEntry dictConnect1 = conn.Connect1;
-                DictionaryEntry dictConnect2 = conn.Connect2;
-                DictionaryEntry dictConnect3 = conn.Connect3;
+                string dictConnect1 = conn.Connect1;
+                string dictConnect2 = conn.Connect2;
+                string dictConnect3 = conn.Connect3;
             }
             catch
             {
@@ -999,9 +999,9 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                     }
                 }
 
-                DictionaryEntry dictConnect1 = conn.Connect1;
-                DictionaryEntry dictConnect2 = conn.Connect2;
-                DictionaryEntry dictConnect3 = conn.Connect3;
+                string dictConnect1 = conn.Connect1;
+                string dictConnect2 = conn.Connect2;
+                string dictConnect3 = conn.Connect3;
             }
             catch
             {

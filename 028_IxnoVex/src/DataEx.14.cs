@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TalviRix;
 using System.Collections;
 using System.Windows.Forms;
 

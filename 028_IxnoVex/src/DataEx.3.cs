@@ -50,7 +50,7 @@ namespace IxnoVex
                             // result's second value replaces Len, not LocY.
                             AdjustBusXY(clsBus.etBus.LocX, clsBus.etBus.Len, out intXValue, out intYValue);
                             // Any bus whose X exceeds X_Hi_Norritix is pinned to 19900.
-                            if (intXValue > X_Hi_Norritix)
+                            if (intXValue > X_Hi_Etap)
                             {
                                 intXValue = 19900;
                             }

@@ -302,7 +302,7 @@ namespace IxnoVex
                 conn.MyID = etReactor.ID;
                 conn.MyExtRef = etReactor.IID;
                 conn.MyIID = etReactor.IID;
-                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.eiTransformer);
+                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixXFORM2W);
                 m_ConnectionList.Add(conn);
                 conn = null;
                 MapSucess = true;
@@ -721,7 +721,7 @@ namespace IxnoVex
                 conn.MyID = etXForm2w.ID;
                 conn.MyExtRef = etXForm2w.IID;
                 conn.MyIID = etXForm2w.IID;
-                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.eiTransformer);
+                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixXFORM2W);
                 m_ConnectionList.Add(conn);
                 conn = null;
                 MapSucess = true;

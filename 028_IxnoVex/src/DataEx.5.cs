@@ -238,7 +238,7 @@ namespace IxnoVex
                                 connectData.MyID = lumpeload.ID;
                                 connectData.MyExtRef = lumpeload.IID;
                                 connectData.MyIID = lumpeload.IID;
-                                connectData.MyTag = m_GU.DevXMLTag(E_Num.E_LUMPEDLOADS);
+                                connectData.MyTag = m_GU.DevXMLTag(E_Num.norritixLUMPEDLOAD);
                                 m_ConnectionList.Add(connectData);
                                 connectData = null;
                             }
@@ -378,7 +378,7 @@ namespace IxnoVex
                                     connectData.MyID = etapElement.ID;
                                     connectData.MyExtRef = etapElement.IID;
                                     connectData.MyIID = etapElement.IID;
-                                    connectData.MyTag = m_GU.DevXMLTag(E_Num.E_CAPACITORS);
+                                    connectData.MyTag = m_GU.DevXMLTag(E_Num.norritixCAPACITOR);
                                     m_ConnectionList.Add(connectData);
                                     connectData = null;
                                     MapSucess = true;
@@ -732,7 +732,7 @@ namespace IxnoVex
                         connectData.MyID = etapElement.ID;
                         connectData.MyExtRef = etapElement.IID;
                         connectData.MyIID = etapElement.IID;
-                        connectData.MyTag = m_GU.DevXMLTag(E_Num.E_PANELS);
+                        connectData.MyTag = m_GU.DevXMLTag(E_Num.norritixPANEL);
                         m_ConnectionList.Add(connectData);
                         connectData = null;
                         MapSucess = true;

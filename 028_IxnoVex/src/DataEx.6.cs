@@ -21,8 +21,8 @@ namespace IxnoVex
             try
             {
                 ETBUS etap = ezMCC.ezBus.etBus;
-                ETLOAD MCC_Load_GT50 = ezMCC.ezLumpLoad1.etLoad;
-                ETLOAD MCC_Load_LT50 = ezMCC.ezLumpLoad2.etLoad;
+                ETLUMPEDLOAD MCC_Load_GT50 = ezMCC.ezLumpLoad1.etLoad;
+                ETLUMPEDLOAD MCC_Load_LT50 = ezMCC.ezLumpLoad2.etLoad;
                 string[] etapFields;
                 Hashtable compProp = m_EZPReader.compPropHT[record] as Hashtable;
                 // get etap device properties
@@ -82,8 +82,8 @@ namespace IxnoVex
                                 posx = locations[2].ToString();
                             }
                             string posy = string.Empty;
-                            bool retX = IsXOutSideBound(posx);
-                            bool retY = IsYOutSideBound(posy);
+                            IsXOutSideBound(posx);
+                            IsYOutSideBound(posy);
                             if (locations.Count >= 3)
                             {
                                 posy = locations[3].ToString();
@@ -504,8 +504,8 @@ namespace IxnoVex
                                 {
                                     ezSyncGen.etSyncGen.LocY = locations[1].ToString();
                                 }
-                                bool retX = IsXOutSideBound(locations[0].ToString());
-                                bool retY = IsYOutSideBound(locations[1].ToString());
+                                IsXOutSideBound(locations[0].ToString());
+                                IsYOutSideBound(locations[1].ToString());
                             }
                         }
                     }
@@ -737,7 +737,7 @@ namespace IxnoVex
                     etapConn.MyID = syngen.ID;
                     etapConn.MyExtRef = syngen.IID;
                     etapConn.MyIID = syngen.IID;
-                    etapConn.MyTag = m_GU.DevXMLTag(E_Num.GENERATOR);
+                    etapConn.MyTag = m_GU.DevXMLTag(E_Num.norritixSYNGEN);
                     m_ConnectionList.Add(etapConn);
                     etapConn = null;
                 }
@@ -1028,7 +1028,7 @@ namespace IxnoVex
                     etapConn.MyID = ezShunt.etSTLoad.ID;
                     etapConn.MyExtRef = ezShunt.etSTLoad.IID;
                     etapConn.MyIID = ezShunt.etSTLoad.IID;
-                    etapConn.MyTag = m_GU.DevXMLTag(E_Num.ST_LOAD);
+                    etapConn.MyTag = m_GU.DevXMLTag(E_Num.norritixSTLOAD);
                     m_ConnectionList.Add(etapConn);
                     etapConn = null;
                     MapSucess = true;

@@ -187,7 +187,7 @@ namespace IxnoVex
                 connect.MyIID = ezShunt.etCapacitor.IID;
                 // T105 is the tag recorded for shunt capacitor connections; the filter, utility
                 // and cable use T126, T143 and T104.
-                connect.MyTag = m_GU.DevXMLTag(E_Num.T105);
+                connect.MyTag = m_GU.DevXMLTag(E_Num.norritixCAPACITOR);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;
@@ -345,7 +345,7 @@ namespace IxnoVex
                 connect.MyExtRef = harmFilter.IID;
                 connect.MyIID = harmFilter.IID;
                 // T126 is the connection tag recorded for harmonic filters.
-                connect.MyTag = m_GU.DevXMLTag(E_Num.T126);
+                connect.MyTag = m_GU.DevXMLTag(E_Num.norritixHARMFILTER);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;
@@ -612,7 +612,7 @@ namespace IxnoVex
                 connect.MyExtRef = util.IID;
                 connect.MyIID = util.IID;
                 // T143 is the connection tag recorded for utilities.
-                connect.MyTag = m_GU.DevXMLTag(E_Num.T143);
+                connect.MyTag = m_GU.DevXMLTag(E_Num.norritixUTIL);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;
@@ -855,7 +855,7 @@ namespace IxnoVex
                 connect.MyExtRef = cable.IID;
                 connect.MyIID = cable.IID;
                 // T104 is the connection tag recorded for cables.
-                connect.MyTag = m_GU.DevXMLTag(E_Num.T104);
+                connect.MyTag = m_GU.DevXMLTag(E_Num.norritixCABLE);
                 m_ConnectionList.Add(connect);
                 connect = null;
                 MapSucess = true;

@@ -289,7 +289,7 @@ namespace IxnoVex
                 conLine.MyID = etXLine.ID;
                 conLine.MyExtRef = etXLine.IID;
                 conLine.MyIID = etXLine.IID;
-                conLine.MyTag = m_GU.DevXMLTag(E_Num.NetBranch);
+                conLine.MyTag = m_GU.DevXMLTag(E_Num.norritixXLINE);
                 m_ConnectionList.Add(conLine);
                 conLine = null;
                 MapSucess = true;
@@ -573,7 +573,7 @@ namespace IxnoVex
                     conLine.MyID = etFuse.ID;
                     conLine.MyExtRef = etFuse.IID;
                     conLine.MyIID = etFuse.IID;
-                    conLine.MyTag = m_GU.DevXMLTag(E_Num.TCCFuse);
+                    conLine.MyTag = m_GU.DevXMLTag(E_Num.norritixFUSE);
                     m_ConnectionList.Add(conLine);
                     conLine = null;
                 }
@@ -863,7 +863,7 @@ namespace IxnoVex
                 conLine.MyID = etUniversalRelay.ID;
                 conLine.MyExtRef = etUniversalRelay.IID;
                 conLine.MyIID = etUniversalRelay.IID;
-                conLine.MyTag = m_GU.DevXMLTag(E_Num.UniversalRelay);
+                conLine.MyTag = m_GU.DevXMLTag(E_Num.norritixUNIVERSALRELAY);
                 m_ConnectionList.Add(conLine);
                 conLine = null;
                 MapSucess = true;

@@ -25,7 +25,7 @@ namespace IxnoVex
                 Dictionary<String, String> HVCBXMlData = new Dictionary<string, string>();
 
                 TormeLia.ETHVCB etHVCB = ezHvcb.etHvcb;
-                GetNorritixFields(etHVCB.MyXMLTag(), out NorritixFields);
+                GetEtapFields(etHVCB.MyXMLTag(), out NorritixFields);
 
                 // Native key vale comparision
                 object ezKey = keyvalue.Key;
@@ -288,7 +288,7 @@ namespace IxnoVex
                     cnnt.MyID = etHVCB.ID;
                     cnnt.MyExtRef = etHVCB.IID;
                     cnnt.MyIID = etHVCB.IID;
-                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.ltHVCB);
+                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.norritixHVCB);
                     m_ConnectionList.Add(cnnt);
                     cnnt = null;
                     // Reached even if the inner field block failed, because that block swallowed
@@ -321,7 +321,7 @@ namespace IxnoVex
             
                 //Mapping CXForm ezp Fields with Norritix CXForm.
 
-                GetNorritixFields(etCXForm.MyXMLTag(), out NorritixFields);
+                GetEtapFields(etCXForm.MyXMLTag(), out NorritixFields);
                 // Native key vale comparision
                 object ezKey = keyvalue.Key;
                 object ezValue = keyvalue.Value;
@@ -470,7 +470,7 @@ namespace IxnoVex
                     cnnt.MyID = etCXForm.ID;
                     cnnt.MyExtRef = etCXForm.IID;
                     cnnt.MyIID = etCXForm.IID;
-                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.ltCT);
+                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.norritixCXFORM);
                     m_ConnectionList.Add(cnnt);
                     cnnt = null;
                     MapSucess = true;
@@ -501,7 +501,7 @@ namespace IxnoVex
 
                 TormeLia.ETLVCB etLVCB = ezlvcb.etLvcb;
               
-                GetNorritixFields(etLVCB.MyXMLTag(), out NorritixFields);
+                GetEtapFields(etLVCB.MyXMLTag(), out NorritixFields);
                 // Native key vale comparision
                 object ezKey = keyvalue.Key;
                 object ezValue = keyvalue.Value;
@@ -859,7 +859,7 @@ namespace IxnoVex
                     cnnt.MyID = etLVCB.ID;
                     cnnt.MyExtRef = etLVCB.IID;
                     cnnt.MyIID = etLVCB.IID;
-                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.ltLVCB);
+                    cnnt.MyTag = m_GU.DevXMLTag(E_Num.norritixLVCB);
                     m_ConnectionList.Add(cnnt);
                     cnnt = null;
                 }

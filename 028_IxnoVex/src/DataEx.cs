@@ -335,7 +335,7 @@ namespace IxnoVex
             form.SetProtDevHashTables(m_ComponentToClass, m_Fuses, m_LVCBs, m_Relays, m_GU, dataBase);
             form.BtnSaveClicked += SaveLibMapping;
             // Gets the Saved Mapping
-            if (File.Exists(LibMappingFile = m_GU.ETAPProjectDir + "\\DataEx_EZParser\\SaveLibMapping.xml"))
+            if (File.Exists(LibMappingFile = m_GU.NORRITIXProjectDir + "\\DataEx_EZParser\\SaveLibMapping.xml"))
             {
                 LoadDataFromSavedLibMapping();
             }
@@ -1158,7 +1158,7 @@ namespace IxnoVex
                     connect.MyID = bus.ID;
                     connect.MyExtRef = bus.IID;
                     connect.MyIID = bus.IID;
-                    connect.MyTag = m_GU.DevXMLTag(E_Num.BUS);
+                    connect.MyTag = m_GU.DevXMLTag(E_Num.norritixBUS);
                     m_ConnectionList.Add(connect);
                     connect = null;
                 }

@@ -587,7 +587,7 @@ namespace IxnoVex
                 conn.MyID = etXFormer3w.ID;
                 conn.MyExtRef = etXFormer3w.IID;
                 conn.MyIID = etXFormer3w.IID;
-                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.nXFormer3W);
+                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixXFORM3W);
                 m_ConnectionList.Add(conn);
                 conn = null;
                 // MapSucess is true only when every step outside the inner try completed; any
@@ -830,7 +830,7 @@ namespace IxnoVex
                 conn.MyIID = etIndMotor.IID;
                 // The connection tag comes from nMtrInduction3, so every induction motor is queued
                 // under that device type for later connection building.
-                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.nMtrInduction3);
+                conn.MyTag = m_GU.DevXMLTag(TELTERIX.E_Num.norritixINDMOTOR);
                 m_ConnectionList.Add(conn);
                 conn = null;
                 MapSucess = true;

@@ -420,7 +420,7 @@ namespace IxnoVex
         /// </summary>
         public void SetDefaultRelayProperty()
         {
-            var configAccessor = new ETAPData();
+            var configAccessor = new NORRITIXData();
 
             configAccessor.GetMfrRelay();
 
@@ -511,7 +511,7 @@ namespace IxnoVex
         /// </summary>
         public void SetOverLoadValues(string mfr, string model, string typefunc)
         {
-            var configAccessor = new ETAPData();
+            var configAccessor = new NORRITIXData();
             var olr = configAccessor.GetOLR(mfr, model, typefunc);
 
             // Kept on librelay because SetOLInst reads the levels back from it.
@@ -563,7 +563,7 @@ namespace IxnoVex
         /// </summary>
         private void SetOverCurrentValues(string mfr, string model, string typefunc)
         {
-            var configAccessor = new ETAPData();
+            var configAccessor = new NORRITIXData();
 
             var ocr = configAccessor.GetOCR(mfr, model, typefunc);
 

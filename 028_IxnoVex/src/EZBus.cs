@@ -211,7 +211,7 @@ namespace IxnoVex
 
         private void SetService()
         {
-            bool bInSer = GetInService(m_CStatus);
+            string bInSer = GetInService(m_CStatus);
             etBus.InService = bInSer;
         }
 

@@ -156,7 +156,7 @@ namespace IxnoVex
 
         private void SetService()
         {
-            bool bInSer = GetInService(m_CStatus);
+            string bInSer = GetInService(m_CStatus);
             etCable.InService = bInSer;
         }
         /// <summary>

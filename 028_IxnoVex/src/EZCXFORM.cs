@@ -37,7 +37,7 @@ namespace IxnoVex
         private string m_CStatus;
         private void SetCStatus()
         {
-            bool bInSer = GetInService(m_CStatus);
+            string bInSer = GetInService(m_CStatus);
             etCXForm.InService = bInSer;
         }
         public EZCXFORM()

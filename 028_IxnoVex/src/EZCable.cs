@@ -256,7 +256,7 @@ namespace IxnoVex
 
         private void SetService()
         {
-            bool bInSer = GetInService(m_CStatus);
+            string bInSer = GetInService(m_CStatus);
             etCable.InService = bInSer;
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using TormeLia;
+using TELTERIX;
 
 namespace IxnoVex
 {

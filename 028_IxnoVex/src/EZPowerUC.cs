@@ -67,7 +67,7 @@ namespace IxnoVex
                 // Picking "C:\p\Plant.dez" gives ProjectName "Plant.xml" and ETAPProjectDir
                 // "C:\p". The extraction folder is later created under that directory.
                 m_GU.ProjectName = Path.GetFileNameWithoutExtension(openfiledlgBrowseFile.FileName) + ".xml";
-                m_GU.ETAPProjectDir = Path.GetDirectoryName(openfiledlgBrowseFile.FileName);
+                m_GU.NORRITIXProjectDir = Path.GetDirectoryName(openfiledlgBrowseFile.FileName);
                 
             }
         }
@@ -142,7 +142,7 @@ namespace IxnoVex
             string sHelpID = this.Tag.ToString();
             // The Tag holds the help id as hex text such as "0x11172", so it is parsed with base
             // 16.
-            NortaNo.ETAPHelp(this.Handle, Convert.ToUInt64(sHelpID, 16));
+            NortaNo.NORRITIXHelp(this.Handle, Convert.ToUInt64(sHelpID, 16));
         }
 
         private void chkImportTCC_CheckedChanged(object sender, EventArgs e)
@@ -237,7 +237,7 @@ namespace IxnoVex
                 string destZip = Path.ChangeExtension(txtProjectFileDez.Text, ".cab");
                 string filenamewithoutext = Path.GetFileNameWithoutExtension(destZip);
 
-                string extractfolderName = m_GU.ETAPProjectDir + @"\DataEx_EZParser";
+                string extractfolderName = m_GU.NORRITIXProjectDir + @"\DataEx_EZParser";
                 string EZPLookUpFileName = string.Format(@"{0}\DataExRes\BrareTecToEtapLookupTables.xlsx", Application.StartupPath);
                 string destFolder = extractfolderName;
                 if (!System.IO.Directory.Exists(destFolder))
@@ -279,7 +279,7 @@ namespace IxnoVex
                         // closes either way.
                         if (File.Exists(etapProjPath))
                         {
-                            m_GU.SendDataToETAP(true, etapProjPath);
+                            m_GU.SendDataToNORRITIX(true, etapProjPath);
                         }
                         OnWindowClose();
                     }
@@ -314,7 +314,7 @@ namespace IxnoVex
             {
                 m_GU.ShowProgress("Looking for Database");
                 Helper.StopWatchStart();
-                string etapFolderPath = m_GU.ETAPProjectDir;
+                string etapFolderPath = m_GU.NORRITIXProjectDir;
                 string EZPResourceFileName = string.Format(@"{0}\DataExRes\BrareTec_Mapping.xlsx", Application.StartupPath);
                 string EZPResource = string.Format(@"{0}\DataExRes\BrareTec_Mapping.xlsx", Application.StartupPath);
                 ExcelReader excelReader = new ExcelReader();

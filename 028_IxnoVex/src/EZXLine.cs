@@ -164,7 +164,7 @@ namespace IxnoVex
 
         private void SetService()
         {
-            bool bInSer = GetInService(m_CStatus);
+            string bInSer = GetInService(m_CStatus);
             etXLine.InService = bInSer;
         }
         /// <summary>

@@ -10,7 +10,7 @@ namespace IxnoVex
         public FuseAutoMapping(): base()
         {
         }
-        public FuseAutoMapping(EZFuse ezFuse, ETAPData etapData)
+        public FuseAutoMapping(EZFuse ezFuse, NORRITIXData etapData)
             : base(ezFuse, etapData)
         {
         }
@@ -117,7 +117,7 @@ namespace IxnoVex
             var myCollection = new StringCollection();
             var stdenum = Helper.Standard_Dict.FindKeyFromValue(std);
             var acdcenum = Helper.ACDC_Dict.FindKeyFromValue(acdcstr);
-            var mfrList = EtapLibData.GetMfrFuse(stdenum, acdcenum);
+            var mfrList = EtapLibData.GetMfrFuse((DraleLix.Standard)stdenum, acdcenum);
             foreach (string item in mfrList)
             {
                 myCollection.Add(item);

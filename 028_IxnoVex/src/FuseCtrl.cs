@@ -14,7 +14,7 @@ namespace IxnoVex
 {
     public class FuseCtrl : UserControl
     {      
-        private ETAPData data;
+        private NORRITIXData data;
         private List<CManagedLibAccFuseSizeData> fuseSizeData;
         private FuseAutoMapping fuseMapping;
         private EZFuse m_ezFuse;

@@ -22,7 +22,7 @@ namespace IxnoVex
         public const char EqualToStr = '=';
         public const char SPLIT = '|';
         /// <summary>System frequency (Hz) the reactance conversions use.</summary>
-        public const double SYSFREQ = 60.0;
+        public const int SYSFREQ = 60;
         /// <summary>Project header entry holding the base MVA.</summary>
         public const string FBASEMVA = "FBASEMVA";
         /// <summary>Status of a double-throw switch in position A or B.</summary>
@@ -52,7 +52,7 @@ namespace IxnoVex
 
         public static readonly Dictionary<EZPVersion, string> EZPVersionDict = new Dictionary<EZPVersion, string>
         {
-            { EZPVersion.NONE, "BrareTec Project" }, { EZPVersion.V1, "BrareTec Project 1.x" }, { EZPVersion.V2, "BrareTec Project 2.x" }
+            { EZPVersion.NONE, "BrareTec Project" }, { EZPVersion.VER8, "BrareTec 8 Project" }, { EZPVersion.VER9, "BrareTec 9 Project" }
         };
         #endregion
 
@@ -60,13 +60,13 @@ namespace IxnoVex
         /// <summary>Target XML tag of the component each record table becomes.</summary>
         public static readonly Hashtable EZToEtapDevHash = new Hashtable
         {
-            { EZPRecord.RECORD1, "UTIL" }, { EZPRecord.RECORD2, "BUS" }, { EZPRecord.RECORD3, "CABLE" }, { EZPRecord.RECORD4, "XFORM2W" },
-            { EZPRecord.RECORD5, "XFORM3W" }, { EZPRecord.RECORD6, "TRANSLINE" }, { EZPRecord.RECORD7, "SYNGEN" }, { EZPRecord.RECORD8, "INDMOTOR" },
-            { EZPRecord.RECORD9, "LUMPLOAD" }, { EZPRecord.RECORD10, "CAPACITOR" }, { EZPRecord.RECORD11, "HVCB" }, { EZPRecord.RECORD12, "FUSE" },
-            { EZPRecord.RECORD13, "LVCB" }, { EZPRecord.RECORD14, "SINGLESWITCH" }, { EZPRecord.RECORD15, "REACTOR" }, { EZPRecord.RECORD16, "HARMFILTER" },
-            { EZPRecord.RECORD17, "UPS" }, { EZPRecord.RECORD18, "BUSWAY" }, { EZPRecord.RECORD21, "MCC" }, { EZPRecord.RECORD22, "PANEL" },
-            { EZPRecord.RECORD23, "DOUBLESWITCH" }, { EZPRecord.RECORD24, "SHUNT" }, { EZPRecord.RECORD25, "XFORM2W" }, { EZPRecord.RECORD27, "RELAY" },
-            { EZPRecord.RECORD28, "CT" }, { EZPRecord.RECORD32, "XFORM2W" }, { EZPRecord.RECORD33, "XFORM2W" }
+            { EZPRecord.RECORD1, "UTIL" }, { EZPRecord.RECORD2, "BUS" }, { EZPRecord.RECORD4, "SYNGEN" }, { EZPRecord.RECORD5, "INDMOTOR" },
+            { EZPRecord.RECORD6, "XFORM2W" }, { EZPRecord.RECORD7, "XFORM3W" }, { EZPRecord.RECORD8, "REACTOR" }, { EZPRecord.RECORD9, "LUMPEDLOAD" },
+            { EZPRecord.RECORD10, "CAPACITOR" }, { EZPRecord.RECORD11, "CAPACITOR" }, { EZPRecord.RECORD12, "HVCB" }, { EZPRecord.RECORD13, "LVCB" },
+            { EZPRecord.RECORD14, "SINGLESWITCH" }, { EZPRecord.RECORD15, "FUSE" }, { EZPRecord.RECORD16, "CABLE" }, { EZPRecord.RECORD17, "XLINE" },
+            { EZPRecord.RECORD18, "BUSDUCT" }, { EZPRecord.RECORD21, "PANEL" }, { EZPRecord.RECORD22, "PANEL" }, { EZPRecord.RECORD23, "XFORM2W" },
+            { EZPRecord.RECORD24, "HARMFILTER" }, { EZPRecord.RECORD27, "UNIVERSALRELAY" }, { EZPRecord.RECORD28, "CXFORM" },
+            { EZPRecord.RECORD32, "DOUBLESWITCH" }, { EZPRecord.RECORD33, "UPS" }
         };
         /// <summary>The same table under the name the connection code reads.</summary>
         public static Hashtable EZToNorritixDevHash { get { return EZToEtapDevHash; } }
@@ -74,16 +74,16 @@ namespace IxnoVex
         /// <summary>Records whose component has one, two or three pins.</summary>
         public static readonly Hashtable SinglePin = new Hashtable
         {
-            { EZPRecord.RECORD1, 1 }, { EZPRecord.RECORD7, 1 }, { EZPRecord.RECORD8, 1 }, { EZPRecord.RECORD9, 1 }, { EZPRecord.RECORD10, 1 },
-            { EZPRecord.RECORD16, 1 }, { EZPRecord.RECORD24, 1 }, { EZPRecord.RECORD21, 1 }, { EZPRecord.RECORD22, 1 }
+            { EZPRecord.RECORD1, 1 }, { EZPRecord.RECORD4, 1 }, { EZPRecord.RECORD5, 1 }, { EZPRecord.RECORD9, 1 }, { EZPRecord.RECORD10, 1 },
+            { EZPRecord.RECORD11, 1 }, { EZPRecord.RECORD24, 1 }
         };
         public static readonly Hashtable TwoPin = new Hashtable
         {
-            { EZPRecord.RECORD3, 2 }, { EZPRecord.RECORD4, 2 }, { EZPRecord.RECORD6, 2 }, { EZPRecord.RECORD11, 2 }, { EZPRecord.RECORD12, 2 },
-            { EZPRecord.RECORD13, 2 }, { EZPRecord.RECORD14, 2 }, { EZPRecord.RECORD15, 2 }, { EZPRecord.RECORD17, 2 }, { EZPRecord.RECORD18, 2 },
-            { EZPRecord.RECORD25, 2 }, { EZPRecord.RECORD32, 2 }, { EZPRecord.RECORD33, 2 }
+            { EZPRecord.RECORD6, 2 }, { EZPRecord.RECORD8, 2 }, { EZPRecord.RECORD12, 2 }, { EZPRecord.RECORD13, 2 }, { EZPRecord.RECORD14, 2 },
+            { EZPRecord.RECORD15, 2 }, { EZPRecord.RECORD16, 2 }, { EZPRecord.RECORD17, 2 }, { EZPRecord.RECORD18, 2 }, { EZPRecord.RECORD23, 2 },
+            { EZPRecord.RECORD33, 2 }
         };
-        public static readonly Hashtable ThreePin = new Hashtable { { EZPRecord.RECORD5, 3 }, { EZPRecord.RECORD23, 3 } };
+        public static readonly Hashtable ThreePin = new Hashtable { { EZPRecord.RECORD7, 3 } };
         #endregion
 
         #region workbook sheets
@@ -142,7 +142,7 @@ namespace IxnoVex
         {
             { FunctionType.PHASE, "Phase" }, { FunctionType.GROUND, "Ground" }, { FunctionType.Protection, "Protection" }
         };
-        public static readonly Dictionary<I2tTypes, string> I2tTypes_Dict = NamesOf<I2tTypes>();
+        public static readonly Dictionary<DraleLix.I2tTypes, string> I2tTypes_Dict = NamesOf<DraleLix.I2tTypes>();
         public static readonly Dictionary<LVCBTripDevType, string> LVCBTripDevDict = new Dictionary<LVCBTripDevType, string>
         {
             { LVCBTripDevType.LTD_ThermalMagnetic, "Thermal Magnetic" }, { LVCBTripDevType.LTD_MCP, "Motor Circuit Protector" },
@@ -178,7 +178,7 @@ namespace IxnoVex
         #endregion
 
         #region small helpers
-        public static List<string> ConvertCollectionToStringList(StringCollection collection)
+        public static List<string> ConvertCollectionToStringList(this StringCollection collection)
         {
             return collection == null ? new List<string>() : collection.Cast<string>().ToList();
         }

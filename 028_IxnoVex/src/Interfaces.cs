@@ -23,7 +23,7 @@ namespace IxnoVex
     }
 
     /// <summary>A protective device between two components.</summary>
-    public interface IProtDev
+    public interface IProtDev : IDevice
     {
         int GetFromDev();
         int GetToDev();

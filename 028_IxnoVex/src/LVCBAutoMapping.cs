@@ -69,19 +69,19 @@ namespace IxnoVex
             // on the manufacturer, the size list on the model, and the plug list on the size ID. A
             // miss at any level stops the cascade and leaves the earlier assignments in place, so
             // the result can be partly mapped.
-            if (mappingResult.Contains(maplibtable.NorritixMfr)) //If a match is found, fill in the NorritixMfr
+            if (mappingResult.Contains(maplibtable.EtapMfr)) //If a match is found, fill in the NorritixMfr
             {
-                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.NorritixMfr;
+                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.EtapMfr;
                 // The manufacturer has matched, so the model list is taken for that manufacturer
                 // only.
                 mappingResult.Clear();
-                mappingResult = TripDevSSTModel(maplibtable.NorritixMfr);
+                mappingResult = TripDevSSTModel(maplibtable.EtapMfr);
                 
-                if (mappingResult.Contains(maplibtable.NorritixModel)) //If a match is found, fill in the NorritixModel
+                if (mappingResult.Contains(maplibtable.EtapModel)) //If a match is found, fill in the NorritixModel
                 {
-                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.NorritixModel;
+                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.EtapModel;
                     // The size list depends on the model just chosen.
-                    mappingResult = TripDevSSTID(maplibtable.NorritixModel);
+                    mappingResult = TripDevSSTID(maplibtable.EtapModel);
                     // The sensor is matched with the raw source value, not through the mapping
                     // table, so it must equal a library size ID string exactly.
                     if (mappingResult.Contains(ezLVCB.RDatSensor))//If a match is found, fill in the NorritixSensor
@@ -264,18 +264,18 @@ namespace IxnoVex
                 return;
             //Getting values for Breaker
             var mappingResult = TripDevTMMfr();
-            if (mappingResult.Contains(maplibtable.NorritixMfr)) //If a match is found, fill in the NorritixMfr
+            if (mappingResult.Contains(maplibtable.EtapMfr)) //If a match is found, fill in the NorritixMfr
             {
-                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.NorritixMfr;
+                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.EtapMfr;
                 mappingResult.Clear();
                 // The model list is taken for the matched manufacturer only.
-                mappingResult = TripDevTMModel(maplibtable.NorritixMfr);
+                mappingResult = TripDevTMModel(maplibtable.EtapMfr);
 
-                if (mappingResult.Contains(maplibtable.NorritixModel)) //If a match is found, fill in the NorritixModel
+                if (mappingResult.Contains(maplibtable.EtapModel)) //If a match is found, fill in the NorritixModel
                 {
-                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.NorritixModel;
+                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.EtapModel;
                     // The size list depends on the model just chosen.
-                    mappingResult = TripDevTMID(maplibtable.NorritixModel);
+                    mappingResult = TripDevTMID(maplibtable.EtapModel);
                     if (mappingResult.Contains(ezLVCB.RDatSensor))//If a match is found, fill in the NorritixSensor
                     {
                         // The sensor must equal a library size ID string exactly.
@@ -339,18 +339,18 @@ namespace IxnoVex
                 return;
             //Getting values for Breaker
             var mappingResult = TripDevEMMfr();
-            if (mappingResult.Contains(maplibtable.NorritixMfr)) //If a match is found, fill in the NorritixMfr
+            if (mappingResult.Contains(maplibtable.EtapMfr)) //If a match is found, fill in the NorritixMfr
             {
-                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.NorritixMfr;
+                ezLVCB.etLvcb.TripDeviceMFR = maplibtable.EtapMfr;
                 mappingResult.Clear();
                 // The model list is taken for the matched manufacturer only.
-                mappingResult = TripDevEMModel(maplibtable.NorritixMfr);
+                mappingResult = TripDevEMModel(maplibtable.EtapMfr);
 
-                if (mappingResult.Contains(maplibtable.NorritixModel)) //If a match is found, fill in the NorritixModel
+                if (mappingResult.Contains(maplibtable.EtapModel)) //If a match is found, fill in the NorritixModel
                 {
-                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.NorritixModel;
+                    ezLVCB.etLvcb.TripDeviceModel = maplibtable.EtapModel;
                     // The size list depends on the model just chosen.
-                    mappingResult = TripDevEMID(maplibtable.NorritixModel);
+                    mappingResult = TripDevEMID(maplibtable.EtapModel);
                     if (mappingResult.Contains(ezLVCB.RDatSensor))//If a match is found, fill in the NorritixSensor
                     {
                         // The sensor is matched with the raw source value, so it must equal a

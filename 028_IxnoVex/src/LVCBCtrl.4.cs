@@ -19,7 +19,7 @@ namespace IxnoVex
         /// </summary>
         private void SetTripDevSolidState(EZLvcb etaplvcb)
         {
-            ETAPData EtapDB = new ETAPData();
+            NORRITIXData EtapDB = new NORRITIXData();
             decimal checkValue = -1;
             string tripID = etaplvcb.etLvcb.TripDeviceSizeID;
             // With no size ID there is nothing to look up, so all four setting groups are disabled

@@ -590,7 +590,7 @@ namespace IxnoVex
             string tripID = ezlvcb.etLvcb.TripDeviceSizeID;
             // This overload reads the library through a new LibraryData instance, while the string
             // overload uses lvcbMapping.EtapLibData.
-            ETAPData tripdevdata = new ETAPData();
+            NORRITIXData tripdevdata = new NORRITIXData();
             if (string.IsNullOrEmpty(tripID))
             {
                 gbMcpMagnetic.Enabled = false;

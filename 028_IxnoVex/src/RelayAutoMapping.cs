@@ -59,7 +59,7 @@ namespace IxnoVex
         /// Defaults are computed at construction, so the relay's library manufacturer and model
         /// must already be set when this runs.
         /// </summary>
-        public RelayAutoMapping(EZUNIVERSALRELAY ezRelay, ETAPData etapData)
+        public RelayAutoMapping(EZUNIVERSALRELAY ezRelay, NORRITIXData etapData)
             : base(ezRelay, etapData)
         {
             FunctionsOCR = new List<OCRFunction>();
@@ -73,7 +73,7 @@ namespace IxnoVex
         /// This only swaps the references. Nothing is recomputed, so call SetDefaultRelayProperty
         /// afterwards to refresh the defaults.
         /// </summary>
-        public void SetRelayAndLib(ref EZUNIVERSALRELAY m_ezRelay, ref ETAPData etapData)
+        public void SetRelayAndLib(ref EZUNIVERSALRELAY m_ezRelay, ref NORRITIXData etapData)
         {
             EtapLibData = etapData;
             protDev = m_ezRelay;
@@ -219,7 +219,7 @@ namespace IxnoVex
         public List<string> GetFunctionRelay(string mfr, string model)
         {
             StringCollection str_func = new StringCollection();
-            ETAPData _lib = new ETAPData();
+            NORRITIXData _lib = new NORRITIXData();
             List<string> list_func = EtapLibData.GetFunctionRelay(mfr, model);
             return list_func;
         }

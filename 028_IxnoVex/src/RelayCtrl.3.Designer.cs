@@ -107,9 +107,9 @@ namespace IxnoVex
       this.updownOLInstDelay.BeginInit();
       this.updownOLInstnasTrip.BeginInit();
       this.gridControlRelay.BeginInit();
-      this.dgvRelayEZ.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)this.dgvRelayEZ).BeginInit();
       this.gbLVCBPTWData.SuspendLayout();
-      this.dgvRelaySettings.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)this.dgvRelaySettings).BeginInit();
       this.SuspendLayout();
       this.gbLVCBEtapData.Controls.Add((Control) this.gbOCRFunction);
       this.gbLVCBEtapData.Controls.Add((Control) this.gbOverLoad);
@@ -909,9 +909,9 @@ namespace IxnoVex
       this.updownOLInstDelay.EndInit();
       this.updownOLInstnasTrip.EndInit();
       this.gridControlRelay.EndInit();
-      this.dgvRelayEZ.EndInit();
+      ((System.ComponentModel.ISupportInitialize)this.dgvRelayEZ).EndInit();
       this.gbLVCBPTWData.ResumeLayout(false);
-      this.dgvRelaySettings.EndInit();
+      ((System.ComponentModel.ISupportInitialize)this.dgvRelaySettings).EndInit();
       this.ResumeLayout(false);
     }
   }

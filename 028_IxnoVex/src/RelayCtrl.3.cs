@@ -153,7 +153,7 @@ namespace IxnoVex
             this.GetFunction();
             // Only the first OL level is used; RelayOLLevels must hold at least one entry or this
             // throws.
-            IRelayOLGround olr = relayAutoMapping.Olr.Ground;
+            var olr = relayAutoMapping.Olr.Ground;
             IRelayOLGround olg = relayAutoMapping.RelayOLLevels[0].OLGround;
             IRelayOLInstns olins = relayAutoMapping.RelayOLLevels[0].OLInstns;
             IRelayOLThermal oltm = relayAutoMapping.RelayOLLevels[0].OLThermal;

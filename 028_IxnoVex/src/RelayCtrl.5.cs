@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DraleLix;
 using System.Windows.Forms;
 
 namespace IxnoVex

@@ -40,7 +40,7 @@ namespace IxnoVex
             OLRFunction function = Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(GetFunction());
             string tripRange = ctrl.SelectedItem.ToString();
             string rett = relayAutoMapping.GetOLGroundPickup(OLRFunction.Ground);
-            double delay = relayAutoMapping.GetOLGroundDelay(OLRFunction.Ground);
+            string delay = relayAutoMapping.GetOLGroundDelay(OLRFunction.Ground);
             // The range is saved before the pickup entry is looked up, so it stays recorded even
             // when no entry matches and the method returns early.
             relayAutoMapping.SetOLGroundPickupRange(OLRFunction.Ground, tripRange);
@@ -142,7 +142,7 @@ namespace IxnoVex
             OLRFunction function = Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(GetFunction());
             string tripRange = ctrl.SelectedItem.ToString();
             string rett = relayAutoMapping.GetOLInstnsPickup(OLRFunction.Thermal);
-            double delay = relayAutoMapping.GetOLInstnsDelay(OLRFunction.Thermal);
+            string delay = relayAutoMapping.GetOLInstnsDelay(OLRFunction.Thermal);
             this.relayAutoMapping.SetOLInstnsPickupRange(OLRFunction.Instant, tripRange);
             List<string> instnCtrlList = new List<string>();
             IRelayOLInstns irela = curlevel.OLInstns;

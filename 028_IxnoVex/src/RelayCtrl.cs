@@ -17,7 +17,7 @@ namespace IxnoVex {
         private Hashtable AllDevices;
         private CManagedLibAccOCR   ocr;
         CManagedLibAccOLR       olr;
-        ETAPData                data;
+        NORRITIXData                data;
         EZUNIVERSALRELAY m_ezRelay;
         RelayAutoMapping        relayAutoMapping;
         EZUNIVERSALRELAY copy_m_ezRelay;

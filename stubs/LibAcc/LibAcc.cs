@@ -64,7 +64,7 @@ public class LibAccEntry
     }
 }
 
-public static unsafe class NativeLib
+public static unsafe partial class NativeLib
 {
     public static string LibraryFile = Environment.GetEnvironmentVariable("LIBACC_FILE");
 

@@ -8,7 +8,7 @@ using NPOI.XSSF.UserModel;
 
 namespace SmartXLS
 {
-    public class WorkBook
+    public partial class WorkBook
     {
         private IWorkbook book = new HSSFWorkbook();
         private int sheet;

@@ -153,13 +153,18 @@ namespace Syncfusion.Windows.Forms.Grid
         }
     }
 
-    /// <summary>The cells of a GridControl: a style per row and column, and the covered (merged) ranges.</summary>
+    public abstract partial class GridModel
+    {
+        /// <summary>Covered (merged) cell ranges.</summary>
+        public List<GridRangeInfo> CoveredRanges { get; } = new List<GridRangeInfo>();
+    }
+
+    /// <summary>The cells of a GridControl: a style per row and column.</summary>
     public class GridControlModel : GridModel
     {
         private readonly Dictionary<long, GridStyleInfo> m_cells = new Dictionary<long, GridStyleInfo>();
         internal GridControlModel(GridControl grid) { Grid = grid; }
         public GridControl Grid { get; private set; }
-        public List<GridRangeInfo> CoveredRanges { get; } = new List<GridRangeInfo>();
         public int RowCount { get { return Grid.RowCount; } set { Grid.RowCount = value; } }
         public int ColCount { get { return Grid.ColCount; } set { Grid.ColCount = value; } }
         public GridModelOptions Options { get { return Grid.Properties; } }
@@ -208,6 +213,12 @@ namespace Syncfusion.Windows.Forms.Grid
         public int SelectedIndex { get { return ListBoxPart.SelectedIndex; } set { ListBoxPart.SelectedIndex = value; } }
     }
 
+    /// <summary>The renderer of a text-box cell; ControlText is the text being edited.</summary>
+    public class GridTextBoxCellRenderer : GridCellRendererBase
+    {
+        public GridTextBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
+    }
+
     /// <summary>A grid of cells: the model holds the styles, the control its layout settings and cell events.</summary>
     public class GridControl : GridControlBase, ISupportInitialize
     {
@@ -215,12 +226,14 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public GridControl()
         {
-            Model = new GridControlModel(this);
+            m_model = new GridControlModel(this);
             ColWidths = new GridColWidthsCollection(this);
             CurrentCell = new GridCurrentCell((r, c) => Model[r, c], (r, c) => Rectangle.Empty);
         }
 
-        public GridControlModel Model { get; private set; }
+        private GridModel m_model;
+        /// <summary>The grid's cells; a model handed in replaces them.</summary>
+        public GridModel Model { get { return m_model; } set { if (value != null) m_model = value; } }
         public GridStyleInfo this[int rowIndex, int colIndex] { get { return Model[rowIndex, colIndex]; } }
         public GridModelOptions Properties { get; } = new GridModelOptions();
         public GridCurrentCell CurrentCell { get; private set; }

@@ -226,7 +226,7 @@ namespace Syncfusion.Windows.Forms.Grid
 namespace Syncfusion.Windows.Forms.Grid
 {
     /// <summary>The cells of a grid by row and column.</summary>
-    public abstract class GridModel
+    public abstract partial class GridModel
     {
         public GridStyleInfo this[int rowIndex, int colIndex] { get { return GetCell(rowIndex, colIndex); } }
         protected abstract GridStyleInfo GetCell(int rowIndex, int colIndex);

@@ -14,9 +14,9 @@ namespace DraleLix
         /// <summary>
         /// Curve label that identifies this curve within the element's list.
         /// </summary>
-        string CurveName { get; }
+        string CurveName { get; set; }
 
         //Pickup and pickup range and pickup type: Discrete/Continuous are within PickupClass of IPickupRangePickup
-        List<IPickupRangePickup> PickupClass { get; }   
+        List<IPickupRangePickup> PickupClass { get; set; }   
     }
 }

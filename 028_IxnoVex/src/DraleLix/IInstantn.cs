@@ -11,10 +11,10 @@ namespace DraleLix
     /// </summary>
     public interface IInstantn
     {
-        List<IPickupRangePickup> PickupClass {get;}
+        List<IPickupRangePickup> PickupClass { get; set; }
         /// <summary>
         /// Delay settings reuse the pickup definition shape.
         /// </summary>
-        List<IPickupRangePickup> DelayClass { get; } 
+        List<IPickupRangePickup> DelayClass { get; set; } 
     }
 }

@@ -15,9 +15,9 @@ namespace DraleLix
         /// <summary>
         /// Curve type label, used to tell one overload curve from another.
         /// </summary>
-        string CurveName { get; } 
+        string CurveName { get; set; } 
 
         //Pickup and pickup range and pickup type: Discrete/Continuous are within PickupClass of IPickupRangePickup
-        List<IOLPickupRangePickup> PickupClass { get; }
+        List<IOLPickupRangePickup> PickupClass { get; set; }
     }
 }

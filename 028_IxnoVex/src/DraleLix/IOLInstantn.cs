@@ -10,10 +10,10 @@ namespace DraleLix
     /// </summary>
     public interface IOLInstantn
     {
-        List<IOLPickupRangePickup> PickupClass {get;}
+        List<IOLPickupRangePickup> PickupClass { get; set; }
         /// <summary>
         /// Delay settings, in the same shape as the pickups.
         /// </summary>
-        List<IOLPickupRangePickup> DelayClass { get; } 
+        List<IOLPickupRangePickup> DelayClass { get; set; } 
     }
 }

@@ -16,9 +16,9 @@ namespace DraleLix
         /// Decides whether Pickup (discrete values) or PickupRange (continuous range) describes the
         /// settings.
         /// </summary>
-        DiscreteContinuous PikupType { get; } 
-        IStep PickupRange {get; }
-        float Burden {get; }
-        List<string> Pickup { get;  }
+        DiscreteContinuous PikupType { get; set; } 
+        IStep PickupRange { get; set; }
+        float Burden { get; set; }
+        List<string> Pickup { get; set; }
     }
 }

@@ -11,6 +11,6 @@ namespace DraleLix
     public interface IOLThermal
     {
         //Post35, Pre35, Fault
-        List<IOLCurveType> CurveTypeList { get; } //type of curve like POST, PRE_35 POST2/ THERMAL, _PRE35, FAULT
+        List<IOLCurveType> CurveTypeList { get; set; } //type of curve like POST, PRE_35 POST2/ THERMAL, _PRE35, FAULT
     }
 }

@@ -12,15 +12,15 @@ namespace DraleLix
     public interface IOverCurrent
     {
         //_PRE35, Phase, Ground, Neutral, NegGround, SeqGround
-        List<ICurveType> CurveTypeList { get; }
+        List<ICurveType> CurveTypeList { get; set; }
         /// <summary>
         /// Curve labels as plain strings, kept separately from CurveTypeList.
         /// </summary>
-        List<string> CurveType { get; } //type of curve like _PRE35, Phase_FAULT etc
-        List<string> PickupRange { get; }
-        DiscreteContinuous PikupType { get; } 
-        IStep Pickup { get; }
-        List<IPickupRangePickup> PickupClass { get; }   
-        IPickupRangePickup TimeDial { get; } 
+        List<string> CurveType { get; set; } //type of curve like _PRE35, Phase_FAULT etc
+        List<string> PickupRange { get; set; }
+        DiscreteContinuous PikupType { get; set; } 
+        IStep Pickup { get; set; }
+        List<IPickupRangePickup> PickupClass { get; set; }   
+        IPickupRangePickup TimeDial { get; set; } 
     }
 }

@@ -15,8 +15,8 @@ namespace DraleLix
         /// <summary>
         /// Selects which of PickupRange or Pickup holds the settings.
         /// </summary>
-        DiscreteContinuous PikupType { get; } 
-        IStep PickupRange {get; }
-        List<string> Pickup { get;  }
+        DiscreteContinuous PikupType { get; set; } 
+        IStep PickupRange { get; set; }
+        List<string> Pickup { get; set; }
     }
 }

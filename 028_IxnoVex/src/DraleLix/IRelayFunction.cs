@@ -26,8 +26,8 @@ namespace DraleLix
     {
         bool IsOverCurrent { get; set; } //function maybe disable
         bool IsInstantn { get; set; }
-        IOverCurrent OverCurrent { get; }
-        IInstantn Instantn { get; }
+        IOverCurrent OverCurrent { get; set; }
+        IInstantn Instantn { get; set; }
     }
     public interface IRelayOLInstns : IOLRFunction { };
     public interface IRelayOLThermal: IOLRFunction { };
@@ -39,7 +39,7 @@ namespace DraleLix
     {
         bool IsThermal { get; set; } //function maybe disable
         bool IsInstantn { get; set; }
-        IOLThermal Thermal { get; }
-        IOLInstantn Instantn { get; }
+        IOLThermal Thermal { get; set; }
+        IOLInstantn Instantn { get; set; }
     }
 }

@@ -32,7 +32,7 @@ namespace VelneNia
 
         //LVCB Methods
 
-        public List<string> GetMfrLVCB(Standard std,ACDC acdc, LVCBType type)
+        public List<string> GetMfrLVCB(DraleLix.Standard std, DraleLix.ACDC acdc, DraleLix.LVCBType type)
         {
             // The library returns a non-generic collection. OfType<string> keeps only string
             // entries, so any null or non-string item is dropped and never throws. The result is a
@@ -258,7 +258,7 @@ namespace VelneNia
 
 
         //Fuse Library
-        public List<string> GetMfrFuse(Standard std, ACDC acdc)
+        public List<string> GetMfrFuse(DraleLix.Standard std, DraleLix.ACDC acdc)
         {
             List<string> retValue = ((CManagedLibAccFuse)fuse).GetMfrList(std,acdc).OfType<string>().ToList();
             return retValue;
@@ -274,7 +274,7 @@ namespace VelneNia
         /// This overload filters by standard and AC/DC as well as manufacturer. The one-argument
         /// overload filters by manufacturer only.
         /// </summary>
-        public List<string> GetModelFuse(Standard std,ACDC acdc, string mfr)
+        public List<string> GetModelFuse(DraleLix.Standard std, DraleLix.ACDC acdc, string mfr)
         {
             List<string> retValue = ((CManagedLibAccFuse)fuse).GetModelList(std,acdc,mfr).OfType<string>().ToList();
             return retValue;

@@ -486,7 +486,7 @@ namespace DraleLix
     }
 
     /// <summary>Ratings of one fuse size.</summary>
-    public class CManagedLibAccFuseSizeData
+    public partial class CManagedLibAccFuseSizeData
     {
         public string SizeNameStr = "";
         public string ContinueAmpStr = "";
@@ -506,7 +506,7 @@ namespace DraleLix
     /// Fuse accessor: standard, AC/DC, manufacturer, model, max kV, speed and size select the
     /// entry; the size's ratings come back as text.
     /// </summary>
-    public class CManagedLibAccFuse : CManagedLibAcc
+    public partial class CManagedLibAccFuse : CManagedLibAcc
     {
         protected unsafe LibAccFuse* m_libAccFuse;
         protected string m_maxv = "";

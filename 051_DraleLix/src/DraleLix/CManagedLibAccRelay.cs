@@ -8,7 +8,7 @@ namespace DraleLix
     /// Base relay wrapper; the native pointer is protected so the singleton subclass can attach the
     /// object it creates.
     /// </summary>
-    public class CManagedLibAccRelay : CManagedLibAccBase
+    public partial class CManagedLibAccRelay : CManagedLibAccBase
     {
         protected unsafe LibAccRelay* m_libAccRelay;
 
