@@ -10,8 +10,8 @@ using TELTERIX;
 namespace IxnoVex
 {
     /// <summary>
-    /// One TCC (time-current plot) of the .dez project: its name and the addresses ("table|address") of the
-    /// devices plotted on it, with the shift factor of each.
+    /// One TCC (time-current plot) of the .dez project: its name and the addresses of the devices plotted on it
+    /// (the keys of the import's component table), with the shift factor of each.
     /// </summary>
     public class EZPTcc
     {
@@ -21,7 +21,7 @@ namespace IxnoVex
 
     /// <summary>
     /// Reads the TCCs from the project's EZP.t file: an XML part holding
-    /// &lt;TCCS&gt;&lt;TCC NAME=".."&gt;&lt;DEVICE TABLE=".." ADDRESS=".." SHIFT=".."/&gt;..&lt;/TCC&gt;&lt;/TCCS&gt;.
+    /// &lt;TCCS&gt;&lt;TCC NAME=".."&gt;&lt;DEVICE ADDRESS=".." SHIFT=".."/&gt;..&lt;/TCC&gt;&lt;/TCCS&gt;.
     /// </summary>
     public class EZPTccReader
     {
@@ -58,8 +58,7 @@ namespace IxnoVex
                 foreach (XmlElement dev in tccNode.SelectNodes("DEVICE"))
                 {
                     string shift = dev.GetAttribute("SHIFT");
-                    tcc.Devices.Add(new KeyValuePair<string, string>(dev.GetAttribute("TABLE") + Helper.Pipe + dev.GetAttribute("ADDRESS"),
-                        shift.Length == 0 ? "1" : shift));
+                    tcc.Devices.Add(new KeyValuePair<string, string>(dev.GetAttribute("ADDRESS"), shift.Length == 0 ? "1" : shift));
                 }
                 tccs.Add(tcc);
             }

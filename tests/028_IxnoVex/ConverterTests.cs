@@ -90,11 +90,11 @@ namespace IxnoVex.Tests
         public void Tcc_BecomesAStarViewOfTheImportedDevices()
         {
             string file = Path.Combine(m_dir, "EZP.t");
-            File.WriteAllText(file, "<TCCS><TCC NAME=\"Main\"><DEVICE TABLE=\"15\" ADDRESS=\"7\" SHIFT=\"1\"/><DEVICE TABLE=\"15\" ADDRESS=\"99\"/></TCC></TCCS>");
+            File.WriteAllText(file, "<TCCS><TCC NAME=\"Main\"><DEVICE ADDRESS=\"7\" SHIFT=\"1\"/><DEVICE ADDRESS=\"99\"/></TCC></TCCS>");
             List<EZPTcc> tccs;
             Assert.True(new EZPTccReader(file).GetTCCXMLCompundFileReader(out tccs));
             var fuse = new EZFuse { nName = "F1", nAddress = "7", nTable = 15 };
-            string star = new TCCEZPToEtap(tccs, new Hashtable { { "15|7", fuse } }).GetEZPToEtapTCC().ToString();
+            string star = new TCCEZPToEtap(tccs, new Hashtable { { "7", fuse } }).GetEZPToEtapTCC().ToString();
             Assert.Contains("STARVIEW", star);
             Assert.Contains("F1", star);
             Assert.False(new EZPTccReader(Path.Combine(m_dir, "none.t")).GetTCCXMLCompundFileReader(out tccs));
