@@ -64,12 +64,5 @@ namespace MainApp
             else host.Close();
             return rc;
         }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            Control[] found = parent.Controls.Find(name, true);
-            if (found.Length == 0 || !(found[0] is T)) throw new InvalidOperationException("no control " + name);
-            return (T)found[0];
-        }
     }
 }

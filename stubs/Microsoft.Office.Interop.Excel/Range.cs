@@ -12,7 +12,7 @@ using NPOI.SS.Util;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Range : IEnumerable
+    public partial class Range : IEnumerable
     {
         internal const int MaxRows = 65536, MaxCols = 256;
         internal readonly Worksheet Ws;
@@ -57,6 +57,7 @@ namespace Microsoft.Office.Interop.Excel
                 bool noRow = RowIndex == null || RowIndex == Type.Missing;
                 bool noCol = ColumnIndex == null || ColumnIndex == Type.Missing;
                 if (noRow && noCol) return this;
+                if (noCol && (ByColumn || RowIndex is string)) return Lines(RowIndex);
                 if (noRow)
                 {
                     int c = C1 + ColumnNumber(ColumnIndex) - 1;
@@ -67,6 +68,7 @@ namespace Microsoft.Office.Interop.Excel
                 int cc = C1 + ColumnNumber(ColumnIndex) - 1;
                 return new Range(Ws, r, cc, r, cc);
             }
+            set { ((Range)this[RowIndex, ColumnIndex]).Value2 = value; }
         }
 
         public string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, XlReferenceStyle ReferenceStyle = XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)
@@ -361,7 +363,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Font
+    public partial class Font
     {
         private readonly Range m_Range;
         private readonly int m_Start, m_Length;

@@ -1,4 +1,5 @@
-// Stand-in of Syncfusion.XlsIO (the spreadsheet engine): opens a workbook file through NPOI and reads cell values. Called members only.
+// Stand-in of Syncfusion.XlsIO (the spreadsheet engine): opens a workbook file through NPOI, walks its worksheets and reads
+// cell values (raw, or as text with formulas evaluated), with the rows and columns of each sheet's used range. Called members only.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,6 +8,8 @@ using NPOI.SS.UserModel;
 
 namespace Syncfusion.XlsIO
 {
+    public enum ExcelVersion { Excel97to2003, Excel2007, Excel2010, Excel2013 }
+
     public class ExcelEngine : IDisposable
     {
         public IApplication Excel { get; } = new ExcelApplication();
@@ -15,6 +18,7 @@ namespace Syncfusion.XlsIO
 
     public interface IApplication
     {
+        ExcelVersion DefaultVersion { get; set; }
         IWorkbooks Workbooks { get; }
     }
 
@@ -42,6 +46,10 @@ namespace Syncfusion.XlsIO
     {
         string Name { get; }
         IRange UsedRange { get; }
+        /// <summary>One range a row, from row 1 to the last used row.</summary>
+        IRange[] Rows { get; }
+        /// <summary>One range a column, from column 1 to the last used column of any row.</summary>
+        IRange[] Columns { get; }
         IRange this[int row, int column] { get; }
     }
 
@@ -61,6 +69,7 @@ namespace Syncfusion.XlsIO
     internal class ExcelApplication : IApplication, IWorkbooks
     {
         public IWorkbooks Workbooks => this;
+        public ExcelVersion DefaultVersion { get; set; }
 
         public IWorkbook Open(string fileName)
         {
@@ -77,7 +86,7 @@ namespace Syncfusion.XlsIO
         public ExcelWorkbook(NPOI.SS.UserModel.IWorkbook book)
         {
             this.book = book;
-            for (int i = 0; i < book.NumberOfSheets; i++) sheets.Add(new ExcelWorksheet(book.GetSheetAt(i)));
+            for (int i = 0; i < book.NumberOfSheets; i++) sheets.Add(new ExcelWorksheet(book.GetSheetAt(i), book));
         }
 
         public IWorksheets Worksheets => this;
@@ -92,8 +101,36 @@ namespace Syncfusion.XlsIO
     internal class ExcelWorksheet : IWorksheet
     {
         internal readonly ISheet Sheet;
-        public ExcelWorksheet(ISheet sheet) { Sheet = sheet; }
+        internal readonly IFormulaEvaluator Evaluator;
+        public ExcelWorksheet(ISheet sheet, NPOI.SS.UserModel.IWorkbook book) { Sheet = sheet; Evaluator = book.GetCreationHelper().CreateFormulaEvaluator(); }
         public string Name => Sheet.SheetName;
+
+        public IRange[] Rows
+        {
+            get
+            {
+                int last = Sheet.PhysicalNumberOfRows == 0 ? 0 : Sheet.LastRowNum + 1;
+                IRange[] rows = new IRange[last];
+                for (int r = 0; r < last; r++) rows[r] = this[r + 1, 1];
+                return rows;
+            }
+        }
+
+        public IRange[] Columns
+        {
+            get
+            {
+                int last = 0;
+                for (int r = Sheet.FirstRowNum; r <= Sheet.LastRowNum; r++)
+                {
+                    IRow row = Sheet.GetRow(r);
+                    if (row != null && row.LastCellNum > last) last = row.LastCellNum;
+                }
+                IRange[] cols = new IRange[last];
+                for (int c = 0; c < last; c++) cols[c] = this[1, c + 1];
+                return cols;
+            }
+        }
 
         /// <summary>From row and column 1 to the last filled row and column, 1-based like the engine.</summary>
         public IRange UsedRange
@@ -170,7 +207,8 @@ namespace Syncfusion.XlsIO
             }
         }
 
-        public string Value => Value2?.ToString() ?? string.Empty;
+        /// <summary>The cell as text, formulas evaluated.</summary>
+        public string Value => Cell == null ? string.Empty : new DataFormatter().FormatCellValue(Cell, sheet.Evaluator);
         public string Text => Cell == null ? string.Empty : new DataFormatter().FormatCellValue(Cell);
         public string DisplayText => Text;
 

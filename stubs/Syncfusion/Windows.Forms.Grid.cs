@@ -25,7 +25,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     public enum GridShowButtons { Hide, Show, ShowCurrentCell, ShowCurrentRow }
-    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete }
+    public enum GridDropDownStyle { Editable, Exclusive, AutoComplete, Resizable }
     public enum GridComboSelectionOptions { None, AutoComplete, AutoSuggest, Both }
     public enum GridHorizontalAlignment { Left, Center, Right }
     public enum GridVerticalAlignment { Top, Middle, Bottom }
@@ -66,7 +66,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public StringCollection ChoiceList { get; set; } = new StringCollection();
+        public System.Collections.Specialized.StringCollection ChoiceList { get; set; } = new System.Collections.Specialized.StringCollection();
         public GridDropDownStyle DropDownStyle { get; set; }
         public GridComboSelectionOptions AutoCompleteInEditMode { get; set; }
         public GridHorizontalAlignment HorizontalAlignment { get; set; }
@@ -89,14 +89,12 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public enum GridImageSizeMode { Normal, CenterImage, StretchImage, ZoomImage }
 
-    public class GridNumericUpDownCellInfo
+    public partial class GridNumericUpDownCellInfo
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 1;
     }
-
-    public partial class StringCollection : List<string> { }
 
     /// <summary>A range of cells; the grids refresh whole rows.</summary>
     public partial class GridRangeInfo
@@ -138,6 +136,10 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Cancel { get; set; }
     }
 
+}
+
+namespace Syncfusion.Windows.Forms
+{
     public enum PopupCloseType { Done, Canceled, Deactivated }
 
     public class PopupClosedEventArgs : EventArgs
@@ -145,8 +147,12 @@ namespace Syncfusion.Windows.Forms.Grid
         public PopupClosedEventArgs(PopupCloseType type) { PopupCloseType = type; }
         public PopupCloseType PopupCloseType { get; private set; }
     }
+}
 
-    public enum GridResizeCellsReason { MouseDown, MouseMove, MouseUp, DoubleClick, QueryAllowed }
+namespace Syncfusion.Windows.Forms.Grid
+{
+
+    public enum GridResizeCellsReason { MouseDown, MouseMove, MouseUp, DoubleClick, QueryAllowed, ResizeDirectly, AutoFitCell }
 
     public class GridResizingColumnsEventArgs : EventArgs
     {
@@ -180,7 +186,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The current cell of a grid: its position, its drop-down and the renderer of its cell type.</summary>
-    public class GridCurrentCell
+    public partial class GridCurrentCell
     {
         private readonly Func<int, int, GridStyleInfo> m_style;
         private readonly Func<int, int, Rectangle> m_bounds;
@@ -213,7 +219,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     m_rendererType = style.CellType;
                     m_renderer = style.CellType == GridCellTypeName.GridListControl
                         ? new GridDropDownGridListControlCellRenderer(null, null)
-                        : new GridCellRendererBase(null, null);
+                        : style.CellType == GridCellTypeName.ComboBox ? new GridComboBoxCellRenderer(null, null) : new GridTextBoxCellRenderer(null, null);
                 }
                 m_renderer.CurrentStyle = style;
                 m_renderer.Bounds = m_bounds;
@@ -234,7 +240,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>A cell type: how its cells are sized and which renderer draws them.</summary>
-    public abstract class GridCellModelBase
+    public abstract partial class GridCellModelBase
     {
         protected GridCellModelBase(GridModel grid) { Grid = grid; }
         public GridModel Grid { get; private set; }
@@ -251,9 +257,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridGenericControlCellRenderer(control, this); }
     }
 
-    public class GridControlBase : Control { }
+    public partial class GridControlBase : Syncfusion.Windows.Forms.ScrollControl { }
 
-    public class GridCellRendererBase
+    public partial class GridCellRendererBase
     {
         public GridCellRendererBase(GridControlBase control, GridCellModelBase model) { Grid = control; Model = model; }
         public GridControlBase Grid { get; private set; }

@@ -22,7 +22,7 @@ public class MergeSyncTests : IDisposable
         "<BUS ID='Bus2' IID='2' OtiGUID='g-bus2' PdeAction='None' Len='1' kV='13.8' />" +
         "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='None' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='None' Len='100' />" +
-        "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
+        "</LAYOUT><DUMPSTERS><LUMPLOAD ID='Load1' IID='20' OtiGUID='g-l1' kVA='10' /></DUMPSTERS><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus2' ToIID='2' ToExtRef='' ToPin='0' />" +
         "</CONNECTIONS>{0}</PDE>";
@@ -33,7 +33,7 @@ public class MergeSyncTests : IDisposable
         "<BUS ID='Bus3' IID='4' OtiGUID='g-bus3' PdeAction='Add' Len='1' kV='0.48' />" +
         "<BUS ID='Bus4' IID='5' OtiGUID='g-bus4' PdeAction='Delete' Len='1' kV='13.8' />" +
         "<CABLE ID='Cable1' IID='3' OtiGUID='g-cab1' PdeAction='Modify' Len='250' />" +
-        "</LAYOUT><DUMPSTERS /><CONNECTIONS>" +
+        "</LAYOUT><DUMPSTERS><LUMPLOAD ID='Load1' IID='20' OtiGUID='g-l1' kVA='20' /></DUMPSTERS><CONNECTIONS>" +
         "<CONNECT FromElement='BUS' FromID='Bus1' FromIID='1' FromExtRef='' FromPin='0' ToElement='CABLE' ToID='Cable1' ToIID='3' ToExtRef='' ToPin='0' />" +
         "<CONNECT FromElement='CABLE' FromID='Cable1' FromIID='3' FromExtRef='' FromPin='1' ToElement='BUS' ToID='Bus3' ToIID='4' ToExtRef='' ToPin='0' />" +
         "</CONNECTIONS>{0}</PDE>";
@@ -82,6 +82,13 @@ public class MergeSyncTests : IDisposable
         return done();
     }
 
+    // A failed assertion must not leave the wizard open for the next test (Application.OpenForms).
+    static void Close(Form form)
+    {
+        if (!form.IsDisposed) form.Close();
+        form.Dispose();
+    }
+
     static XmlDocument LoadMerged(string path)
     {
         XmlDocument doc = new XmlDocument();
@@ -94,13 +101,14 @@ public class MergeSyncTests : IDisposable
     public void LoadReviewAndWrite_MergesAcceptedChanges()
     {
         MergeSync ms = new MergeSync(Args(), true, false);
-        using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
         {
             WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
             wiz.Show();
             Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
             DataTable changes = wiz.m_SyncCtrl.Changes;
-            Assert.Equal(new[] { "Bus2 Modify", "Bus3 Add", "Bus4 Delete", "Cable1 Modify" },
+            Assert.Equal(new[] { "Bus2 Modify", "Bus3 Add", "Bus4 Delete", "Cable1 Modify", "Load1 Delete" },
                 changes.Rows.Cast<DataRow>().Select(r => r["ID"] + " " + r["Action"]).OrderBy(x => x).ToArray());
             foreach (DataRow row in changes.Rows)
                 if ((string)row["ID"] == "Cable1") row["Accept"] = false;
@@ -112,6 +120,7 @@ public class MergeSyncTests : IDisposable
             Assert.True(wiz.m_SyncCtrl.htDeletedElements.ContainsKey("5"));
             Assert.False(wiz.m_SyncCtrl.MergeResultMapping["3"].AcceptResult);
         }
+        finally { Close(wiz); }
         XmlDocument merged = LoadMerged(ms.MergedXmlPathAndName);
         Assert.Equal("1", merged.DocumentElement.GetAttribute("Merge"));
         Assert.Equal("Add", ((XmlElement)merged.SelectSingleNode("//LAYOUT/BUS[@ID='Bus3']")).GetAttribute("PdeAction"));
@@ -128,7 +137,8 @@ public class MergeSyncTests : IDisposable
     {
         Write(true);
         MergeSync ms = new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false);
-        using (MergeSyncWizard wiz = new MergeSyncWizard(ms))
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
         {
             WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
             TCCMergeControl tcc = Field<TCCMergeControl>(wiz, "m_TCCMergeCtrl");
@@ -143,6 +153,7 @@ public class MergeSyncTests : IDisposable
             Assert.True(Pump(() => wiz.IsDisposed || !wiz.Visible), "closed after the TCCs");
             Assert.True(ms.Completed);
         }
+        finally { Close(wiz); }
         XmlDocument merged = LoadMerged(MergedPath);
         Assert.Equal("222", ((XmlElement)merged.SelectSingleNode("//TCCS/TCC[@OtiGUID='t-1']")).GetAttribute("Checksum"));
         Assert.Equal(1, merged.SelectNodes("//TCCS/TCC").Count);
@@ -175,5 +186,15 @@ public class MergeSyncTests : IDisposable
         Assert.NotNull(seen);
         Assert.False(buttonShown);
         Assert.False(File.Exists(MergedPath));
+    }
+
+    // The TCC page is offered only for TCCs in either export together with an .ota data file.
+    [Fact]
+    public void ContainsTCCs_NeedsTccsAndOtaDataFile()
+    {
+        Assert.False(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false).ContainsTCCs());
+        Write(true);
+        Assert.True(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.ota")), true, false).ContainsTCCs());
+        Assert.False(new MergeSync(Args("-s" + Path.Combine(m_Dir, "Proj.mdb")), true, false).ContainsTCCs());
     }
 }

@@ -1,4 +1,4 @@
-using Syncfusion.GridHelperClasses;
+using RenvaRex;
 
 namespace FenbeRex
 {
@@ -8,7 +8,7 @@ namespace FenbeRex
 
 		public string FaultLabel;
 
-        public LorraTix.DBID FaultBusId;
+        public RenvaRex.DBID FaultBusId;
 
         public int StartTap;
 
