@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using DraleLix = OpenTypeLibrary.COMAccessor.ETAPLibraryAccessor;
-using ETAPData = OpenTypeLibrary.LibraryAccessor.LibraryData;
 
 using Syncfusion.Windows.Forms.Grid;
 
@@ -592,7 +590,7 @@ namespace IxnoVex
             string tripID = ezlvcb.etLvcb.TripDeviceSizeID;
             // This overload reads the library through a new LibraryData instance, while the string
             // overload uses lvcbMapping.EtapLibData.
-            ETAPData tripdevdata = new ETAPData();
+            NORRITIXData tripdevdata = new NORRITIXData();
             if (string.IsNullOrEmpty(tripID))
             {
                 gbMcpMagnetic.Enabled = false;

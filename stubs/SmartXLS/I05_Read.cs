@@ -16,6 +16,8 @@ namespace SmartXLS
             sheet = 0;
         }
 
+        public void read(string fileName) { readXLSX(fileName); }
+
         public string getSheetName(int index)
         {
             return book.GetSheetName(index);

@@ -82,7 +82,7 @@ namespace Syncfusion.Grouping
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridShowCurrentCellBorder { AlwaysVisible, GrayWhenLostFocus, HideAlways, WhenGridActive, ThickBorder }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, GrayWhenLostFocus, HideAlways, WhenGridActive, ThickBorder, Flat }
     public enum GridScrollbarMode { Automatic, Enabled, Disabled, Shared }
 
     [Flags]
@@ -538,7 +538,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridTextBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
     }
 
-    public class GridComboBoxCellRenderer : GridCellRendererBase
+    public partial class GridComboBoxCellRenderer : GridCellRendererBase
     {
         public GridComboBoxCellRenderer(GridControlBase control, GridCellModelBase model) : base(control, model) { }
     }

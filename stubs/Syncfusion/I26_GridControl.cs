@@ -33,7 +33,7 @@ namespace Syncfusion.Windows.Forms.Grid
     [Flags]
     public enum GridResizeCellsBehavior { None = 0, ResizeSingle = 1, ResizeAll = 2, InsideGrid = 4, OutlineHeaders = 8, OutlineBounds = 16, OutlineSelection = 32, AllowDragOutside = 64, IgnoreHeaders = 128 }
     [Flags]
-    public enum GridSerializeCellsBehavior { None = 0, SerializeIntoCode = 1, IncludeHiddenColumns = 2 }
+    public enum GridSerializeCellsBehavior { None = 0, SerializeIntoCode = 1, IncludeHiddenColumns = 2, SerializeColWidth = 4, SerializeAsRangeStylesIntoCode = 8, SerializeInWideTableFormat = 16 }
     [Flags]
     public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, DragColumnHeader = 4, SelectCells = 8, OleDropTarget = 16, All = 255 }
     public enum GridResizeToFitOptions { None, IncludeHeaders, NoShrinkSize }
@@ -394,7 +394,7 @@ namespace Syncfusion.Windows.Forms.Grid
             AllowDrop = true;
         }
 
-        private readonly GridModel m_model;
+        private GridModel m_model;
         private readonly GridCurrentCell m_currentCell;
         protected override GridModel GetModel() { return m_model; }
         protected override GridCurrentCell GetCurrentCell() { return m_currentCell; }
