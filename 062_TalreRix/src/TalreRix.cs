@@ -652,6 +652,52 @@ namespace TalreRix
                 }
             }
 
+            // Write the changed entries to the host's ini file, each under its own section.
+            string iniFile = (null != m_Callback) ? m_Callback.GetDalvivanIniFileName() : null;
+            if (string.IsNullOrEmpty(iniFile))
+                return;
+            ArrayList lines = File.Exists(iniFile) ? new ArrayList(File.ReadAllLines(iniFile)) : new ArrayList();
+            IDictionaryEnumerator he = hash.GetEnumerator();
+            while (he.MoveNext())
+            {
+                TalreRixData cd = m_ConfigIniData[he.Key] as TalreRixData;
+                SetIniValue(lines, cd.Section, (string)he.Key, Convert.ToString(he.Value));
+            }
+            File.WriteAllLines(iniFile, (string[])lines.ToArray(typeof(string)));
+
+        }
+
+        private static void SetIniValue(ArrayList lines, string section, string key, string value)
+        {
+            int i = 0, insertAt = -1;
+            for (; i < lines.Count; ++i)
+            {
+                string line = ((string)lines[i]).Trim();
+                if (line.StartsWith("["))
+                {
+                    if (insertAt >= 0)
+                        break;
+                    if (string.Compare(line, "[" + section + "]", true) == 0)
+                        insertAt = i + 1;
+                }
+                else if (insertAt >= 0 && line.Contains("=") &&
+                         string.Compare(line.Substring(0, line.IndexOf('=')).Trim(), key, true) == 0)
+                {
+                    lines[i] = key + "=" + value;
+                    return;
+                }
+            }
+            if (insertAt < 0)
+            {
+                lines.Add("[" + section + "]");
+                lines.Add(key + "=" + value);
+            }
+            else
+            {
+                // after the section's last non-blank line
+                while (i > insertAt && ((string)lines[i - 1]).Trim().Length == 0) --i;
+                lines.Insert(i, key + "=" + value);
+            }
         }
 
         private static void InitStandardColorsMap()

@@ -35,24 +35,24 @@ namespace TalreRix
                 // Each named setting type is stored under a standard .NET type, so Type.GetType
                 // can resolve it, and is shown through its own converter.
                 m_sTypeName = "System.Int32";
-                this.m_ConverterType = typeof(TalreRix.NetworkPinsConverter);
+                this.m_ConverterType = typeof(global::TalreRix.NetworkPinsConverter);
             }
             else if (_TypeName == "TalreRixData.IECMeshMethod")
             {
                 m_sTypeName = "System.Int32";
-                m_ConverterType = typeof(TalreRix.IECMeshMethodConverter);
+                m_ConverterType = typeof(global::TalreRix.IECMeshMethodConverter);
             }
             else if (_TypeName == "TalreRixData.AutoStarEvaluationSymbolTheme")
             {
                 m_sTypeName = "System.Int32";
-                m_ConverterType = typeof(TalreRix.AutoStarEvaluationSymbolThemeConverter);
+                m_ConverterType = typeof(global::TalreRix.AutoStarEvaluationSymbolThemeConverter);
             }
             else if (_TypeName == "TalreRixData.EnglishMetric")
             {
                 // EnglishMetric is an enum for value 0 or 1 but the editor uses descriptions
                 // viable values for description are English and Metric.
                 m_sTypeName = "System.String";
-                m_ConverterType = typeof(TalreRix.EnglishMetricConverter);
+                m_ConverterType = typeof(global::TalreRix.EnglishMetricConverter);
             }
             else if (_TypeName == "TalreRixData.FileLocation")
             {
@@ -61,17 +61,17 @@ namespace TalreRix
                 /// for string to select from list of options that do sensible things
                 /// once selected
                 m_sTypeName = "System.String";
-                m_ConverterType = typeof(TalreRix.FileLocationConverter);
+                m_ConverterType = typeof(global::TalreRix.FileLocationConverter);
             }
             else if (_TypeName == "TalreRixData.ReportFormat")
             {
                 m_sTypeName = "System.String";
-                m_ConverterType = typeof(TalreRix.ReportFormatConverter);
+                m_ConverterType = typeof(global::TalreRix.ReportFormatConverter);
             }
             else if (_TypeName == "TalreRixData.Typeface")
             {
                 m_sTypeName = "System.String";
-                m_ConverterType = typeof(TalreRix.TypefaceConverter);
+                m_ConverterType = typeof(global::TalreRix.TypefaceConverter);
             }
             else if (_TypeName == "TalreRixData.FileBrowse")     // aka with browse
             {
@@ -88,24 +88,24 @@ namespace TalreRix
             else if (_TypeName == "TalreRixData.AutoStarBusLevel")
             {
                 m_sTypeName = "System.Int32";
-                m_ConverterType = typeof(TalreRix.AutoStarBusLevel);
+                m_ConverterType = typeof(global::TalreRix.AutoStarBusLevel);
             }
             else if (_TypeName == "TalreRixData.AutoStarBusLevelsAwayForThroughFault")
             {
                 m_sTypeName = "System.Int32";
-                m_ConverterType = typeof(TalreRix.AutoStarBusLevelsAwayForThroughFault);
+                m_ConverterType = typeof(global::TalreRix.AutoStarBusLevelsAwayForThroughFault);
             }
             else if (_TypeName == "TalreRixData.AutoStarMaxNumberOfUpstreamContributingBranches")
             {
                 m_sTypeName = "System.Int32";
-                m_ConverterType = typeof(TalreRix.AutoStarMaxNumberOfUpstreamContributingBranches);
+                m_ConverterType = typeof(global::TalreRix.AutoStarMaxNumberOfUpstreamContributingBranches);
             }
             // For Bool 
             else if (_TypeName == "System.Boolean")
             {
                 /// wop need to override because otherwise boolean with false as default
                 /// becomes blank
-                m_ConverterType = typeof(TalreRix.LordelinBooleanConverter);
+                m_ConverterType = typeof(global::TalreRix.LordelinBooleanConverter);
             }
 
             else if (_TypeName == "TalreRixData.UseETAPCableLibraryBaseAmpacityForNECStandard")
