@@ -16,4 +16,10 @@ public class CConfigCallbackWrapper : TalreRix.IConfigCallback
         this.m_User = _User;
         this.m_Owner = _Owner;
     }
+    public unsafe void OnHelp(int nID) { m_User->OnHelp(nID); }
+    public unsafe void OnUpdate() { m_User->OnUpdate(); }
+    public unsafe void ApplyChange(int key) { m_Owner->ApplyChange(key); }
+    public unsafe void OnReloadStarDefaults() { m_User->OnReloadStarDefaults(); }
+    public unsafe void OnReinitializeThemeManager() { m_User->OnReinitializeThemeManager(); }
+    public unsafe string GetDalvivanIniFileName() { return m_Owner->GetIniFileName(); }
 }

@@ -174,7 +174,7 @@ namespace ObveRio
                 {
                     int valInt = loadPatternIndex[i, j];
                     if (valInt < (int)plainPatternsUsed)
-                        oStruct.increment((uint)valInt);
+                        oStruct.increment(valInt);
                     else
                         if (valInt != 255)
                             SetLoadPatternIndex(i, j, 255);

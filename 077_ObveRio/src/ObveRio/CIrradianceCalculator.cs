@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using System.Runtime.ExceptionServices;
 using RenvaRex;
-using RenvaRex.Utility;
-using RenvaRex.ACSException;
 
 namespace ObveRio
 {
