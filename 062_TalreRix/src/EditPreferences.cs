@@ -24,7 +24,7 @@ namespace TalreRix
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
             m_OK = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 260, Top = 6 };
             m_Cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 345, Top = 6 };
-            m_Apply = new Button { Text = "Apply", Left = 430, Top = 6 };
+            m_Apply = new Button { Name = "btnApply", Text = "Apply", Left = 430, Top = 6 };
             m_Apply.Click += delegate { m_Owner.Apply(); };
             buttons.Controls.AddRange(new Control[] { m_OK, m_Cancel, m_Apply });
             Controls.Add(m_Grid);

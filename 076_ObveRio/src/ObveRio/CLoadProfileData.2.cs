@@ -64,8 +64,9 @@ namespace ObveRio
             {
                 for (int d = 0; d < 7; d++)
                 {
+                    // inherited entries are left out: a reader gets them from the entries before
                     string name = GetLoadPattern(m, d);
-                    if (string.IsNullOrEmpty(name))
+                    if (string.IsNullOrEmpty(name) || IsLoadPatternInherited(m, d))
                         continue;
                     writer.WriteStartElement(xmlTagLoadPattern);
                     writer.WriteAttributeString(xmlAttrMonth, m.ToString(inv));
@@ -78,8 +79,8 @@ namespace ObveRio
                 writer.WriteAttributeString(xmlAttrWeekday, loadVariationWeekdays[m].ToString(inv));
                 writer.WriteAttributeString(xmlAttrWeekend, loadVariationWeekends[m].ToString(inv));
                 writer.WriteEndElement();
-                WriteMonthPattern(writer, xmlTagTempPattern, m, GetTempPattern(m));
-                WriteMonthPattern(writer, xmlTagHumidPattern, m, GetHumidPattern(m));
+                WriteMonthPattern(writer, xmlTagTempPattern, m, IsTempPatternInherited(m) ? null : GetTempPattern(m));
+                WriteMonthPattern(writer, xmlTagHumidPattern, m, IsHumidPatternInherited(m) ? null : GetHumidPattern(m));
                 writer.WriteStartElement(xmlTagWeatherVariation);
                 writer.WriteAttributeString(xmlAttrMonth, m.ToString(inv));
                 writer.WriteAttributeString(xmlAttrValue, weatherVariation[m].ToString(inv));
