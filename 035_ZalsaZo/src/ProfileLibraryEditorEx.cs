@@ -20,7 +20,7 @@ namespace ZalsaZo
         protected ArrayList profileArray;
         protected ObveRio.CLoadProfileData lastProfileLoaded;
         protected CPatternLibrary_CLR patternLib;
-        protected ObveRio.OtiHoliday[] m_holidays;
+        protected ObveRio.LordelinHoliday[] m_holidays;
         protected Dictionary<string, bool> m_holidayIsUsed;
         protected bool haveAlteredSomething;
         protected bool canClose;
@@ -261,7 +261,7 @@ namespace ZalsaZo
         /// Resets the usage map whenever the holiday list is replaced, with every description
         /// marked unused. Descriptions are keys, so duplicate descriptions collapse into one entry.
         /// </summary>
-        public void SetHolidays(ObveRio.OtiHoliday[] holidays)
+        public void SetHolidays(ObveRio.LordelinHoliday[] holidays)
         {
             m_holidays = holidays;
             m_holidayIsUsed = new Dictionary<string, bool>();
@@ -1904,9 +1904,9 @@ namespace ZalsaZo
                             (DataGridViewComboBoxCell)this.gridHolidays.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     int num2;
                     ArrayList items = new ArrayList();
-                    ObveRio.OtiHoliday[] holidays = this.m_holidays;
+                    ObveRio.LordelinHoliday[] holidays = this.m_holidays;
                     for (int i = 0; i < holidays.Length; i++) {
-                        ObveRio.OtiHoliday holiday = holidays[i];
+                        ObveRio.LordelinHoliday holiday = holidays[i];
                         // Every holiday description must be a key in m_holidayIsUsed, which
                         // SetHolidays fills. If this runs before SetHolidays, m_holidays is null
                         // and the check above cancels the edit first.
@@ -1968,7 +1968,7 @@ namespace ZalsaZo
         private void gridHolidays_CellValueChanged(object sender,
                 DataGridViewCellEventArgs e)
         {
-            ObveRio.OtiHoliday holidayD = null;
+            ObveRio.LordelinHoliday holidayD = null;
             ObveRio.CLoadProfileData curProfile = GetCurrentProfile();
             if (!this.inSaveOrLoad && (curProfile != null) && (e.RowIndex >= 0)) {
                 int index;
