@@ -10,7 +10,8 @@ namespace ObveRio
         /// <summary>Makes this profile a copy of src (arrays and lists copied, not shared).</summary>
         public void Copy(CLoadProfileData src)
         {
-            dbid = src.dbid;
+            dbid = new RenvaRex.DBID();
+            dbid.Copy(src.dbid);
             profileName = src.profileName;
             description = src.description;
             flags = src.flags;
