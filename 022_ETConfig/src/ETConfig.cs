@@ -1,11 +1,8 @@
 namespace ETConfig
 {
-    using Lordelin.UaToolkit.Client;
     using SelriRel;
     using SelroVan;
     using JalroRen;
-    using JalroRen.UAConfiguration;
-    using JalroRen.UAProxies;
     using Syncfusion.Windows.Forms.Tools;
     using System;
     using System.Collections;

@@ -11,9 +11,6 @@ using Syncfusion.Windows.Forms.Tools;
 
 using Opc.Ua;
 
-using PP.OPCRI;
-using PP;
-using UAToolkit;
 
 using SelroVan;
 

@@ -8,21 +8,16 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 
 using System.Configuration;  // for AppSettingsReader
-using OpenLogicConfiguration;
-using OpenLogicSQLUtils;  // for sql_library_net
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 
 using System.Xml.XPath;
 
-using OpenLogicLog;
 using Opc.Ua.Configuration;
 using Syncfusion.Windows.Forms.Tools;   // for IntegerTextBox
 using System.Runtime.CompilerServices;
 
-using OtiMongodbManaged;
-using OpenLogicMemoryDB;
 
 namespace ETConfig
 {

@@ -11,10 +11,6 @@ using Syncfusion.Windows.Forms.Tools;
 using Opc.Ua;
 using Opc.Ua.Client;
 using Opc.Ua.Configuration;
-using PCG;
-using PCGInterval;
-using JALROREN;
-using Lordelin.OpcUa.Common.Utils;
 using SelriRel;
 
 namespace ETConfig

@@ -10,13 +10,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using Opc.Ua;
 using Opc.Ua.Client;
-using Syncfusion.Windows.Forms.SkinManager;
 
-using SiUAToolkitNodeSet;
-using SiUAToolkitConfigurationService;
 
 using JalroRen;
-using PMDataLib;
 using SelroVan;
 
 namespace ETConfig

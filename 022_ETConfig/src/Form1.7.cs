@@ -15,15 +15,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 
 using Microsoft.Win32;
-using OPCSecurity;
-using OPCAutomation;
 
-using OTIPM;
-using PSModels;
-using PSCommon;
-using Otis;
 
-using SQLUtilities;
 
 using Opc.Ua;
 using Opc.Ua.Configuration;

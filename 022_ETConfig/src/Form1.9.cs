@@ -1,11 +1,7 @@
-using ConfigQueries;
-using Microsoft.Win32.TaskScheduler;
 using Opc.Ua;
 using Opc.Ua.Client;
 using Opc.Ua.Configuration;
-using Opc.Ua.Server;
 using SelriRel;
-using LordelinUaShared;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
