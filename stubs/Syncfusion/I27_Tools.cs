@@ -10,6 +10,9 @@ namespace Syncfusion.Windows.Forms
 {
     public enum FolderBrowserFolder { Desktop, MyComputer, Personal }
 
+    [Flags]
+    public enum FolderBrowserStyles { None = 0, RestrictToFilesystem = 1, NewDialogStyle = 0x40, ShowTextBox = 0x10 }
+
     public class FolderBrowser : Component
     {
         public FolderBrowser() { }
@@ -18,6 +21,7 @@ namespace Syncfusion.Windows.Forms
         public string SelectLocation { get; set; }
         public string DirectoryPath { get; set; }
         public string Description { get; set; }
+        public FolderBrowserStyles Style { get; set; }
 
         public DialogResult ShowDialog(IWin32Window owner)
         {
@@ -34,7 +38,7 @@ namespace Syncfusion.Windows.Forms
 
 namespace Syncfusion.Windows.Forms.Tools
 {
-    public enum ButtonTypes { Normal, Browse, Check, Custom, Down, Left, Redo, Right, Split, Undo, Up }
+    public enum ButtonTypes { Normal, Browse, Navigational, Check, Custom, Down, Left, Redo, Right, Split, Undo, Up }
 
     public class ButtonEditChildButton : Button
     {
@@ -77,6 +81,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
     public class NumericUpDownExt : NumericUpDown, ISupportInitialize
     {
+        public int MaxLength { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
