@@ -85,7 +85,7 @@ namespace ETTrend
 
                 SetNewLocation(toLocation);
                 // The chart is redrawn even when the move was rejected.
-                this.parent.OtiChart.Invalidate();
+                this.parent.LordelinChart.Invalidate();
             }
         }
 

@@ -77,7 +77,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public delegate void GridRowColSizeEventHandler(object sender, GridRowColSizeEventArgs e);
 
-    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard }
+    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard, XPThin }
     public enum GridBorderWeight { ExtraThin, Thin, Medium, Thick, ExtraThick }
 
     public partial class GridBorder
