@@ -99,7 +99,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public class GridBaseStylesMap : List<GridBaseStyle>
     {
-        public GridBaseStyle this[string name] { get { return Find(b => b.Name == name); } }
+        public GridBaseStyle this[string name] { get { GridBaseStyle s = Find(b => b.Name == name); if (s == null && (name == "Header" || name == "Standard")) Add(s = new GridBaseStyle(name, true)); return s; } }
     }
 
     /// <summary>A cell stored by the designer.</summary>

@@ -1,0 +1,195 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Syncfusion.Windows.Forms.Chart;
+using Xunit;
+
+namespace ETTrend.Tests
+{
+    /// <summary>
+    /// The tree as the program builds it, with the answers of the SQL Server (which ends at
+    /// SqlClient) given in the XML that DataAccess returns.
+    /// </summary>
+    class TreeBehindSql : TreeView
+    {
+        public const string TagsXml = "<Tags><Tag TAGID='11' Datasource='Substation A' DBID='82220001,1' VarName='P_FEEDER1' VarType='D' />"
+            + "<Tag TAGID='12' Datasource='Substation A' DBID='82220001,1' VarName='Q_FEEDER1' VarType='D' /></Tags>";
+        public static string DataXml = "";
+
+        public TreeBehindSql() : base("", false) { }
+
+        public override void LoadDataSources()
+        {
+            CreateAllTagsNodes(TagsXml);
+            forecastedDataSourcesString = "<Types />";
+        }
+
+        public override Hashtable GetTrendData(System.Windows.Forms.TreeNode treeNode)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(DataXml);
+            return FillHashtablewithData(doc);
+        }
+
+        public System.Windows.Forms.TreeView Tree { get { return (System.Windows.Forms.TreeView)typeof(TreeView).GetField("treeView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); } }
+        public void NewTrend() { CreateNewNode(); }
+        public void Open() { OpenTrend(); }
+        public void Delete() { DeleteNode(); }
+        public Hashtable OpenTrends { get { return (Hashtable)typeof(TreeView).GetField("openTrendsList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); } }
+    }
+
+    public class TrendTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "ETTrend.Tests." + Guid.NewGuid().ToString("N"));
+        readonly string oldDir = Environment.CurrentDirectory;
+
+        public TrendTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDir;
+            Directory.Delete(dir, true);
+        }
+
+        static System.Windows.Forms.TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (System.Windows.Forms.TreeNode n in nodes)
+            {
+                if (n.Text == text) return n;
+                System.Windows.Forms.TreeNode found = Find(n.Nodes, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void NewTrendWithADroppedTagIsSavedToTrendsXml()
+        {
+            TreeBehindSql tree = new TreeBehindSql();
+            try
+            {
+                tree.Show();
+                System.Windows.Forms.TreeView tv = tree.Tree;
+                System.Windows.Forms.TreeNode source = Find(tv.Nodes, "Substation A");
+                Assert.NotNull(source);
+                tv.SelectedNode = tv.Nodes[0];
+                tree.NewTrend();
+                tv.SelectedNode.EndEdit(false);
+                Assert.Equal("Trend1", tv.SelectedNode.Text);
+                tree.AddDroppedNode("Trend1", source);
+                tree.SaveTrends(tv.Nodes[0].Nodes);
+
+                XmlDocument saved = new XmlDocument();
+                saved.Load(Path.Combine(dir, "Trends.xml"));
+                XmlNode trend = saved.SelectSingleNode("/Trends/Trend[@Name='Trend1']");
+                Assert.NotNull(trend);
+                Assert.Equal(2, trend.SelectNodes(".//Tag").Count);
+            }
+            finally
+            {
+                tree.Dispose();
+            }
+
+            // A second start reads the trend back.
+            TreeBehindSql again = new TreeBehindSql();
+            try
+            {
+                Assert.NotNull(Find(again.Tree.Nodes[0].Nodes, "Trend1"));
+            }
+            finally
+            {
+                again.Dispose();
+            }
+        }
+    
+        /// <summary>
+        /// Opening a trend plots each tag of the data answer as a series with its points.
+        /// </summary>
+        [Fact]
+        public void OpenedTrendPlotsTheTagValues()
+        {
+            DateTime now = DateTime.UtcNow;
+            string data = "";
+            for (int h = 3; h >= 1; h--)
+                data += "<Data Date='" + now.AddHours(-h).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' Value='" + (10 * h) + "' />";
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + data + "</Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                tree.Show();
+                System.Windows.Forms.TreeView tv = tree.Tree;
+                tv.SelectedNode = tv.Nodes[0];
+                tree.NewTrend();
+                tv.SelectedNode.EndEdit(false);
+                tree.AddDroppedNode("Trend1", Find(tv.Nodes, "Substation A"));
+                tv.SelectedNode = Find(tv.Nodes[0].Nodes, "Trend1");
+                tree.Open();
+                trend = (TrendView)tree.OpenTrends.Values.Cast<object>().Single();
+                ChartSeriesCollection series = trend.LordelinChart.Model.Series;
+                Assert.Equal(1, series.Count);
+                Assert.Contains("P_FEEDER1", series[0].Name);
+                double[] ys = Enumerable.Range(0, series[0].Points.Count).Select(i => series[0].Points[i].YValues[0]).ToArray();
+                // Drawn as steps: each value holds until the next one.
+                Assert.Equal(new double[] { 30, 20, 10 }, ys.Where((y, i) => y > 0 && (i == 0 || ys[i - 1] != y)).ToArray());
+                Assert.True(trend.LordelinChart.PrimaryXAxis.Range.Max >= DateTime.Now.AddHours(-1).ToOADate());
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
+    
+        /// <summary>
+        /// SaveTrend writes the trend's options to Name.trd; a new view of that trend reads them
+        /// back.
+        /// </summary>
+        [Fact]
+        public void SavedTrendOptionsReload()
+        {
+            XmlDocument tags = new XmlDocument();
+            tags.LoadXml("<Tags><Tag Name='P_FEEDER1' Alias='Feeder 1 MW' /></Tags>");
+            XmlNodeList tagList = tags.DocumentElement.SelectNodes("Tag");
+            LFTrendView first = new LFTrendView("Load", ".", tagList);
+            try
+            {
+                TrendsOptions options = new TrendsOptions();
+                options.TrendColor = System.Drawing.Color.FromArgb(255, 10, 20, 30);
+                options.TrendLineWidth = 3;
+                first.TrendsOptions.Add("Load-P_FEEDER1", options);
+                first.GridsOptions.Display = false;
+                first.SaveTrend("Load", (int)DataModel.Weekly, true, false);
+            }
+            finally
+            {
+                first.Dispose();
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "Load.trd")));
+            LFTrendView second = new LFTrendView("Load", ".", tagList);
+            try
+            {
+                Assert.Equal((int)DataModel.Weekly, second.DataModel);
+                Assert.True(second.IsMultiAxesOn);
+                Assert.False(second.IsDisplayPointMarkers);
+                Assert.False(second.GridsOptions.Display);
+                TrendsOptions reloaded = (TrendsOptions)second.TrendsOptions["Load-P_FEEDER1"];
+                Assert.Equal(3f, reloaded.TrendLineWidth);
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb(), reloaded.TrendColor.ToArgb());
+            }
+            finally
+            {
+                second.Dispose();
+            }
+        }
+    }
+}
