@@ -191,5 +191,52 @@ namespace ETTrend.Tests
                 second.Dispose();
             }
         }
+    
+        /// <summary>
+        /// The standard toolbar's "Show Table" button lists the plotted values in the grid below
+        /// the chart, and "Grid" turns the chart grid off in the trend's options.
+        /// </summary>
+        [Fact]
+        public void ToolbarShowsTheValueTableAndTogglesTheGrid()
+        {
+            DateTime now = DateTime.UtcNow;
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + "<Data Date='" + now.AddHours(-2).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' Value='42.5' />"
+                + "</Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                tree.Show();
+                System.Windows.Forms.TreeView tv = tree.Tree;
+                tv.SelectedNode = tv.Nodes[0];
+                tree.NewTrend();
+                tv.SelectedNode.EndEdit(false);
+                tree.AddDroppedNode("Trend1", Find(tv.Nodes, "Substation A"));
+                tv.SelectedNode = Find(tv.Nodes[0].Nodes, "Trend1");
+                tree.Open();
+                trend = (TrendView)tree.OpenTrends.Values.Cast<object>().Single();
+                ToolStrip ts = (ToolStrip)typeof(TrendView).GetField("ts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+                Syncfusion.Windows.Forms.Grid.GridControl grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(TrendView).GetField("gridControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+
+                ts.Items[8].PerformClick();
+                Assert.True(grid.Visible);
+                bool found = false;
+                for (int r = 0; r <= grid.RowCount; r++)
+                    for (int c = 0; c <= grid.ColCount; c++)
+                        found |= Convert.ToString(grid[r, c].CellValue, System.Globalization.CultureInfo.InvariantCulture) == "42.5";
+                Assert.True(found);
+
+                Assert.True(trend.ETTrendView.GridsOptions.Display);
+                ts.Items[6].PerformClick();
+                Assert.False(trend.ETTrendView.GridsOptions.Display);
+                Assert.False(trend.LordelinChart.PrimaryYAxis.DrawGrid);
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
     }
 }
