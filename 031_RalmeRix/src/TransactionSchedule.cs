@@ -1479,7 +1479,7 @@ namespace RalmeRix
             }
         }
 
-        private void gridControlOther_CurrentCellCloseDropDown(object sender, PopupClosedEventArgs e)
+        private void gridControlOther_CurrentCellCloseDropDown(object sender, Syncfusion.Windows.Forms.PopupClosedEventArgs e)
         {
             GridControl gridControl = sender as GridControl;
             if (null != gridControl)

@@ -25,11 +25,6 @@ namespace Syncfusion.Drawing
     }
 }
 
-namespace Syncfusion.Windows.Forms
-{
-    public delegate void PopupClosedEventHandler(object sender, Syncfusion.Windows.Forms.Grid.PopupClosedEventArgs e);
-}
-
 namespace Syncfusion.Windows.Forms.Grid
 {
     [Flags]
@@ -68,10 +63,8 @@ namespace Syncfusion.Windows.Forms.Grid
     public partial class GridStyleInfo
     {
         public string BaseStyle { get; set; }
-        public BrushInfo Interior { get; set; }
         public StringTrimming Trimming { get; set; }
         public GridCurrencyEditInfo CurrencyEdit { get; set; } = new GridCurrencyEditInfo();
-        public bool Clickable { get; set; } = true;
         public int MaxLength { get; set; }
         public Image Image { get; set; }
         public bool HasTag { get { return Tag != null; } }
@@ -152,7 +145,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public partial class GridCurrentCell
     {
         public bool IsEditing { get; set; }
-        public bool Deactivate(bool discardChanges) { IsEditing = false; IsDroppedDown = false; return true; }
+        public bool Deactivate(bool discardChanges) { IsEditing = false; IsDroppedDown = false; RowIndex = -1; ColIndex = -1; return true; }
     }
 
     public partial class GridModelOptions
@@ -164,8 +157,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public class GridSelections
     {
-        private readonly GridControlBase m_grid;
-        internal GridSelections(GridControlBase grid) { m_grid = grid; }
+        private readonly GridControl m_grid;
+        internal GridSelections(GridControl grid) { m_grid = grid; }
         public GridRangeInfoList Ranges { get; } = new GridRangeInfoList();
         public void Add(GridRangeInfo range) { Ranges.Add(range); m_grid.RaiseSelectionChanged(range); }
         public void Clear() { Ranges.Clear(); m_grid.RaiseSelectionChanged(null); }
@@ -178,7 +171,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>Sizes of rows or columns by index, with a default for those never set.</summary>
-    public class GridRowColSizes
+    public partial class GridRowColSizes
     {
         private readonly Dictionary<int, int> m_sizes = new Dictionary<int, int>();
         private readonly Func<int> m_default;
@@ -189,7 +182,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public int this[int index]
         {
-            get { int s; return m_sizes.TryGetValue(index, out s) ? s : m_default(); }
+            get { int s; return m_sizes.TryGetValue(index, out s) ? s : m_size != null ? m_size(index) : m_default(); }
             set { m_sizes[index] = value; if (m_changed != null) m_changed(index); }
         }
         /// <summary>Total size of indexes from..to (inclusive), hidden ones counting 0.</summary>
@@ -241,10 +234,10 @@ namespace Syncfusion.Windows.Forms.Grid
     /// <summary>Row or column operations of a grid's model.</summary>
     public partial class GridModelRowColOperations
     {
-        private readonly GridControlBase m_grid;
+        private readonly GridControl m_grid;
         private readonly bool m_rows;
         public GridModelRowColOperations() { }
-        internal GridModelRowColOperations(GridControlBase grid, bool rows) { m_grid = grid; m_rows = rows; }
+        internal GridModelRowColOperations(GridControl grid, bool rows) { m_grid = grid; m_rows = rows; }
         public GridHiddenIndexes Hidden { get { return m_rows ? m_grid.HideRows : m_grid.HideCols; } }
         public GridRowColSizes Size { get { return m_rows ? m_grid.RowHeights : m_grid.ColWidths; } }
         /// <summary>Removes rows from..to and moves the rows below up.</summary>
@@ -266,8 +259,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public class GridData
     {
-        private readonly GridControlBase m_grid;
-        internal GridData(GridControlBase grid) { m_grid = grid; }
+        private readonly GridControl m_grid;
+        internal GridData(GridControl grid) { m_grid = grid; }
         /// <summary>Sorts the rows below the headers by the values of one column.</summary>
         public void SortByColumn(int col, ListSortDirection direction) { m_grid.SortRows(col, direction); }
     }
@@ -336,20 +329,25 @@ namespace Syncfusion.Windows.Forms.Grid
             return e.Handled;
         }
 
-        internal GridControlBase Control;
-        public int RowCount { get { return Control.RowCount; } set { Control.RowCount = value; } }
-        public int ColCount { get { return Control.ColCount; } set { Control.ColCount = value; } }
-        public GridRowColSizes RowHeights { get { return Control.RowHeights; } }
-        public GridRowColSizes ColWidths { get { return Control.ColWidths; } }
-        public GridModelRowColOperations Rows { get { return Control.Rows; } }
-        public GridModelRowColOperations Cols { get { return Control.Cols; } }
-        public GridModelOptions Options { get { return Control.Properties; } }
+        /// <summary>The cell grid whose cells this model holds; a model of another grid (the grouping grid's table) has none and keeps its own sizes and options.</summary>
+        internal GridControl Control;
+        private readonly GridRowColSizes m_rowHeights = new GridRowColSizes(i => 17);
+        private readonly GridModelRowColOperations m_rows = new GridModelRowColOperations(), m_cols = new GridModelRowColOperations();
+        private readonly GridModelOptions m_options = new GridModelOptions();
+        public virtual int RowCount { get { return Control.RowCount; } set { Control.RowCount = value; } }
+        public virtual int ColCount { get { return Control.ColCount; } set { Control.ColCount = value; } }
+        public GridRowColSizes RowHeights { get { return Control != null ? Control.RowHeights : m_rowHeights; } }
+        public GridRowColSizes ColWidths { get { return Control != null ? Control.ColWidths : new GridRowColSizes(GetColWidth); } }
+        public GridModelRowColOperations Rows { get { return Control != null ? Control.Rows : m_rows; } }
+        public GridModelRowColOperations Cols { get { return Control != null ? Control.Cols : m_cols; } }
+        public GridModelOptions Options { get { return Control != null ? Control.Properties : m_options; } }
     }
 
     internal sealed class GridControlModel : GridModel
     {
-        internal GridControlModel(GridControlBase control) { Control = control; }
+        internal GridControlModel(GridControl control) { Control = control; }
         protected override GridStyleInfo GetCell(int rowIndex, int colIndex) { return Control[rowIndex, colIndex]; }
+        protected override GridControlBase GetActiveGridView() { return Control; }
     }
 
     /// <summary>A header cell type that sorts its column when clicked.</summary>
@@ -359,17 +357,26 @@ namespace Syncfusion.Windows.Forms.Grid
         public override GridCellRendererBase CreateRenderer(GridControlBase control) { return new GridCellRendererBase(control, this); }
     }
 
-    public partial class GridControlBase : ISupportInitialize
+    public partial class GridControlBase
+    {
+        public static bool UseOldHiddenScrollLogic { get; set; }
+        private Rectangle? m_gridBounds;
+        /// <summary>Where the cells are drawn; until set, the client area.</summary>
+        public Rectangle GridBounds { get { return m_gridBounds ?? ClientRectangle; } set { m_gridBounds = value; } }
+        /// <summary>Draws the grid into g as its painting does.</summary>
+        public virtual void DrawGrid(Graphics g) { OnPaint(new PaintEventArgs(g, new Rectangle(Point.Empty, GridBounds.Size))); }
+    }
+
+    /// <summary>The cell grid of the forms: its cells, sizes and selections are its own.</summary>
+    public partial class GridControl : ISupportInitialize
     {
         private readonly Dictionary<long, GridStyleInfo> m_cells = new Dictionary<long, GridStyleInfo>();
         private readonly HashSet<int> m_hiddenRows, m_hiddenCols;
         private int m_rowCount, m_colCount, m_invalidateSuspended, m_changeEventsSuspended;
 
-        public static bool UseOldHiddenScrollLogic { get; set; }
-
-        public GridControlBase()
+        public GridControl()
         {
-            Model = new GridControlModel(this);
+            m_model = new GridControlModel(this);
             RowHeights = new GridRowColSizes(() => DefaultRowHeight, null);
             ColWidths = new GridRowColSizes(() => DefaultColWidth, i => { if (ColWidthsChanged != null) ColWidthsChanged(this, new GridRowColSizeChangedEventArgs(i, i)); });
             ColWidths.Indexes = r => Range(r.Left, Math.Min(r.Right, ColCount));
@@ -381,13 +388,16 @@ namespace Syncfusion.Windows.Forms.Grid
             Rows = new GridModelRowColOperations(this, true);
             Cols = new GridModelRowColOperations(this, false);
             Selections = new GridSelections(this);
-            CurrentCell = new GridCurrentCell((r, c) => this[r, c], (r, c) => CellBounds(r, c));
+            m_currentCell = new GridCurrentCell((r, c) => this[r, c], (r, c) => CellBounds(r, c)) { Grid = this };
             Data = new GridData(this);
             GridBounds = Rectangle.Empty;
             AllowDrop = true;
         }
 
-        public GridModel Model { get; private set; }
+        private readonly GridModel m_model;
+        private readonly GridCurrentCell m_currentCell;
+        protected override GridModel GetModel() { return m_model; }
+        protected override GridCurrentCell GetCurrentCell() { return m_currentCell; }
         public Dictionary<string, GridCellModelBase> CellModels { get { return Model.CellModels; } }
         public GridStyleInfoByIndex RowStyles { get; } = new GridStyleInfoByIndex();
         public GridStyleInfoByIndex ColStyles { get; } = new GridStyleInfoByIndex();
@@ -399,7 +409,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridModelRowColOperations Rows { get; private set; }
         public GridModelRowColOperations Cols { get; private set; }
         public GridSelections Selections { get; private set; }
-        public GridCurrentCell CurrentCell { get; private set; }
         public GridData Data { get; private set; }
         public GridCommandStack CommandStack { get; } = new GridCommandStack();
         public GridModelOptions Properties { get; } = new GridModelOptions();
@@ -407,7 +416,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public List<GridRangeInfo> CoveredRanges { get; } = new List<GridRangeInfo>();
         public int DefaultColWidth { get; set; } = 64;
         public int DefaultRowHeight { get; set; } = 17;
-        public Rectangle GridBounds { get; set; }
         public int LeftColIndex { get; set; } = 1;
         public GridSelectionFlags AllowSelection { get; set; }
         public GridClickedOnDisabledCellBehavior ClickedOnDisabledCellBehavior { get; set; }
@@ -425,7 +433,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool UseRightToLeftCompatibleTextBox { get; set; }
         public bool HorizontalThumbTrack { get; set; }
         public bool VerticalThumbTrack { get; set; }
-        public BorderStyle BorderStyle { get; set; }
 
         public event GridSelectionChangedEventHandler SelectionChanged;
         public event GridCellsChangedEventHandler CellsChanged;
@@ -625,7 +632,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>Draws every visible cell as a rectangle with its fill and text.</summary>
-        public void DrawGrid(Graphics g)
+        public override void DrawGrid(Graphics g)
         {
             int y = GridBounds.Y;
             for (int r = 0; r <= RowCount; r++)
@@ -704,7 +711,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>The grid control of the forms.</summary>
-    public class GridControl : GridControlBase { }
+    public partial class GridControl : GridControlBase { }
 
     /// <summary>Prints a grid: each page draws the grid through DrawGrid.</summary>
     public class GridPrintDocument : PrintDocument

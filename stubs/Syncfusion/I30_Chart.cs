@@ -24,6 +24,21 @@ namespace Syncfusion.Windows.Forms.Chart
     public enum ChartPlacement { Inside, Outside }
     public enum ChartLegendRepresentationType { None, Rectangle, RectShape, SeriesType, Line }
 
+    public class ChartMargins
+    {
+        public ChartMargins(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+    }
+
+    public class ChartTitle
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+    }
+
     public class ChartPoint
     {
         public ChartPoint() { YValues = new double[] { 0 }; }
@@ -202,6 +217,8 @@ namespace Syncfusion.Windows.Forms.Chart
         public int SmallTicksPerInterval { get; set; }
         public float TitleSpacing { get; set; }
         public double ZoomFactor { get; set; } = 1;
+        public double Crossing { get; set; }
+        public bool Margin { get; set; }
         public double ZoomPosition { get; set; }
         public bool DrawGrid { get; set; } = true;
         public bool OpposedPosition { get; set; }
@@ -293,6 +310,8 @@ namespace Syncfusion.Windows.Forms.Chart
         public Rectangle Bounds { get { return owner.PlotBounds; } }
         public Color BackColor { get; set; } = Color.White;
         public BrushInfo BackInterior { get; set; }
+        public Point CursorLocation { get; set; }
+        public bool CursorReDraw { get; set; }
 
         public ChartPoint GetValueByPoint(Point pt)
         {
@@ -315,6 +334,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public ChartLineInfo Border { get; } = new ChartLineInfo();
         public BrushInfo BackInterior { get; set; }
         public Color BackColor { get; set; } = Color.White;
+        public Point Location { get; set; }
     }
 
     public class ChartZooming
@@ -360,6 +380,10 @@ namespace Syncfusion.Windows.Forms.Chart
         public bool ShowLegend { get { return Legend.Visible; } set { Legend.Visible = value; } }
         public BrushInfo ChartInterior { get; set; }
         public BrushInfo BackInterior { get; set; }
+        public ChartMargins ChartAreaMargins { get; set; } = new ChartMargins(10, 10, 10, 10);
+        public ChartTitle Title { get; } = new ChartTitle();
+        public bool IsWindowLess { get; set; }
+        public object Localize { get; set; }
 
         public event ChartRegionMouseEventHandler ChartRegionMouseMove;
         public event ChartRegionMouseEventHandler ChartRegionMouseDown;

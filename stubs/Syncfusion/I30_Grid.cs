@@ -6,8 +6,6 @@ using System.Drawing;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridCellActivateAction { None, SetCurrent, SelectAll, ClickOnCell, DblClickOnCell, PositionCaret }
-
     public partial class GridModelOptions
     {
         public Color GridLineColor { get; set; } = Color.LightGray;
