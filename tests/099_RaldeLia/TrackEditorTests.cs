@@ -167,6 +167,36 @@ namespace RaldeLia.Tests
         }
 
         [Fact]
+        public void StationMapping_EachImportedStationIsSetInEveryTrip()
+        {
+            TrackStore.Register();
+            const uint current = 0;
+            // the state an import of 2 trips x 2 stations leaves (the import itself needs a WPF owner)
+            for (int trip = 0; trip < 2; trip++)
+            {
+                DatabaseTrainAssign.InsertTrainTrip(current, -1, new TrainAssign("T" + trip, trip), true);
+                DatabaseTrainAssign.InsertTrainStop(current, trip, new TrainStop(1, trip, new TimeSpan(8, 0, 0), new TimeSpan(8, 1, 0), 1, ""));
+                DatabaseTrainAssign.InsertTrainStop(current, trip, new TrainStop(1, trip, new TimeSpan(9, 0, 0), new TimeSpan(9, 1, 0), 1, ""));
+            }
+            DatabaseMain main = DatabaseMain.Instance;
+            main.Stations.Clear();
+            main.Stations.Add(new Station("A", 1));
+            main.Stations.Add(new Station("B", 2));
+            typeof(DatabaseMain).GetField("m_trainStopsInTimetable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, 4);
+            main.FirstTrainStopInXlsIndex = 0;
+
+            new DatabaseStationsMapping().SaveMappedStations(new List<StationMapping>
+            {
+                new StationMapping(main.Stations[0], new Station("North", 21), true),
+                new StationMapping(main.Stations[1], new Station("South", 22), true),
+            });
+
+            for (int trip = 0; trip < 2; trip++)
+                Assert.Equal(new[] { 21, 22 }, DatabaseTrainAssign.SelectTrainStops(current, trip).Select(s => s.StationDBID));
+            Assert.Equal(new TimeSpan(9, 1, 0), DatabaseTrainAssign.SelectTrainStops(current, 1)[1].DepartureTime);
+        }
+
+        [Fact]
         public void XlsImport_TimesConvertForTheDatabase()
         {
             DatabaseMain main = DatabaseMain.Instance;
