@@ -1269,12 +1269,12 @@ internal partial class Module1
         NativeLayouts._Nonscalar_ptr_iterator_tag _Tag = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
         return Module1.rdh(_First, _Last, _Dest, _Al, null, _Tag);
     }
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("LfraNative", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void delete(void* p0);
     /// <summary>
     /// Native handler called by every allocator above when a count is too large or allocation
     /// fails.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+    [DllImport("LfraNative", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void soz();
 }

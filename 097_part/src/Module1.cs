@@ -664,7 +664,7 @@ internal partial class Module1 {
     return (XamlCanvasData.CommandData*)*(int*)self;
   }
   internal static unsafe global::std.bs* agi(global::std.bs* self) {
-    *(int*)self = (int)((nint)*(int*)self + 16);
+    *(int*)self = (int)((nint)(*(int*)self) + 16);
     return self;
   }
   internal static unsafe bool agj(global::std.bf* self, global::std.bf* _Right) {

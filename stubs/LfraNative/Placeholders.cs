@@ -1,0 +1,357 @@
+// Placeholder layouts of native types (stand-in; generated from the module's uses, no native code runs here).
+public partial struct AFRABusArcFlash { }
+public partial struct AFRAPDArcFlash { }
+public partial struct AFSQOPViewerData { }
+public partial struct AFSeqOpReportData { }
+public partial struct AFX_EXCEPTION_LINK { }
+public partial struct CArcFlashReportAnalyzerDlg
+{
+    public partial struct CustomLabelFindWordHWndPara { }
+    public partial struct SelectedCell { }
+    public partial struct delegate_proxy_type { }
+}
+public partial struct CArchive { }
+public partial struct CAtlStringMgr { }
+public partial struct CBitmapButton { }
+public partial struct CComBSTR { }
+public partial struct CComCriticalSection { }
+public partial struct CComVariant { }
+public partial struct CDataExchange { }
+public partial struct CDialog { }
+public partial struct CDumpContext { }
+public partial struct CFileTimeSpan { }
+public partial struct CHandle { }
+public partial struct CLFRADBI { }
+public partial struct CMenu { }
+public partial struct CNilStringData { }
+public partial struct CObject { }
+public partial struct COleControlSiteOrWnd { }
+public partial struct COleDispatchDriver { }
+public partial struct COleVariant { }
+public partial struct CPoint { }
+public partial struct CRect { }
+public partial struct CTime { }
+public partial struct CWinFormsEventsHelper { }
+public partial struct CWnd { }
+public partial struct FixedBlock16Part09 { }
+public partial struct FixedBlock16Part10 { }
+public partial struct FixedBlock16Part100 { }
+public partial struct FixedBlock16Part101 { }
+public partial struct FixedBlock16Part103 { }
+public partial struct FixedBlock16Part16 { }
+public partial struct FixedBlock16Part23 { }
+public partial struct FixedBlock16Part26 { }
+public partial struct FixedBlock16Part28 { }
+public partial struct FixedBlock16Part29 { }
+public partial struct FixedBlock16Part31 { }
+public partial struct FixedBlock16Part33 { }
+public partial struct FixedBlock16Part34 { }
+public partial struct FixedBlock16Part38 { }
+public partial struct FixedBlock16Part40 { }
+public partial struct FixedBlock16Part41 { }
+public partial struct FixedBlock16Part42 { }
+public partial struct FixedBlock16Part47 { }
+public partial struct FixedBlock16Part48 { }
+public partial struct FixedBlock16Part53 { }
+public partial struct FixedBlock16Part54 { }
+public partial struct FixedBlock16Part56 { }
+public partial struct FixedBlock16Part58 { }
+public partial struct FixedBlock16Part59 { }
+public partial struct FixedBlock16Part63 { }
+public partial struct FixedBlock16Part65 { }
+public partial struct FixedBlock16Part66 { }
+public partial struct FixedBlock16Part67 { }
+public partial struct FixedBlock16Part72 { }
+public partial struct FixedBlock16Part73 { }
+public partial struct FixedBlock16Part78 { }
+public partial struct FixedBlock16Part79 { }
+public partial struct FixedBlock16Part83 { }
+public partial struct FixedBlock16Part85 { }
+public partial struct FixedBlock16Part86 { }
+public partial struct FixedBlock16Part87 { }
+public partial struct FixedBlock16Part92 { }
+public partial struct FixedBlock16Part93 { }
+public partial struct FixedBlock16Part99 { }
+public partial struct HWND__ { }
+public partial struct IAccessor { }
+public partial struct IArcFlashSeqOpView { }
+public partial struct IAtlStringMgr { }
+public partial struct IColumnsInfo { }
+public partial struct ICommand { }
+public partial struct ICommandProperties { }
+public partial struct ICommandText { }
+public partial struct ICommandWithParameters { }
+public partial struct IDBCreateCommand { }
+public partial struct IDBCreateSession { }
+public partial struct IDBInitialize { }
+public partial struct IDBProperties { }
+public partial struct IMultipleResults { }
+public partial struct IOpenRowset { }
+public partial struct IRowset { }
+public partial struct IRowsetChange { }
+public partial struct ISessionProperties { }
+public partial struct IUnknown { }
+public partial struct IXMLDOMDocument { }
+public partial struct IXMLDOMElement { }
+public partial struct IXMLDOMNode { }
+public partial struct LFLoadSourceDataStru { }
+public partial struct LFRABusDataStru { }
+public partial struct LFRACableLineDataStru { }
+public partial struct LFRACellData { }
+public partial struct LFRAEqCableDataStru { }
+public partial struct LFRAGeneralData { }
+public partial struct LFRAImpedanceDataStru { }
+public partial struct LFRALFSumLossStru { }
+public partial struct LFRALoadSourceEqDataStru { }
+public partial struct LFRAReactorDataStru { }
+public partial struct LFRASVCDataStru { }
+public partial struct LFRAStudyCaseData { }
+public partial struct LFRAXfmr2DataStru { }
+public partial struct LFRAXfmr3DataStru { }
+public partial struct SELECTED_CELL { }
+public partial struct STUDY_REPORT { }
+public partial struct WokrPermitElemStru { }
+public partial struct _RTL_CRITICAL_SECTION { }
+public partial struct aie { }
+public partial struct aig { }
+public partial struct aii { }
+public partial struct aik { }
+public partial struct aim { }
+public partial struct aio { }
+public partial struct aiq { }
+public partial struct ais { }
+public partial struct aiu { }
+public partial struct aiw { }
+public partial struct aiy { }
+public partial struct aja { }
+public partial struct ajc { }
+public partial struct aje { }
+public partial struct ajg { }
+public partial struct aji { }
+public partial struct ajk { }
+public partial struct ajm { }
+public partial struct ajo { }
+public partial struct ajq { }
+public partial struct ajs { }
+public partial struct aju { }
+public partial struct ajw { }
+public partial struct bmc { }
+public partial struct bmd { }
+public partial struct bme { }
+public partial struct bmf { }
+public partial struct bmg { }
+public partial struct bmh { }
+public partial struct bmi { }
+public partial struct bmj { }
+public partial struct bmk { }
+public partial struct cu { }
+public partial struct hj { }
+public partial struct hl { }
+public partial struct hn { }
+public partial struct hp { }
+public partial struct hq { }
+public partial struct hs { }
+public partial struct ht { }
+public partial struct il { }
+public partial struct im { }
+public partial struct io { }
+public partial struct ip { }
+public partial struct ja { }
+public partial struct jb { }
+public partial struct jc { }
+public partial struct jd { }
+public partial struct jk { }
+public partial struct jl { }
+public partial struct jm { }
+public partial struct jn { }
+public partial struct jq { }
+public partial struct kb { }
+public partial struct kc { }
+public partial struct lj { }
+public partial struct ox { }
+public partial struct oy { }
+public partial struct oz { }
+public partial struct pa { }
+public partial struct pb { }
+public partial struct pc { }
+public partial struct pd { }
+public partial struct pe { }
+public partial struct qf { }
+public partial struct tagDBBINDING { }
+public partial struct tagDBPARAMINFO { }
+public partial struct tagPOINT { }
+public partial struct tagRECT { }
+public partial struct tagVARIANT { }
+public partial struct wt { }
+namespace ATL
+{
+    public partial struct AtlBgi { }
+    public partial struct AtlBgq { }
+    public partial struct AtlBhr { }
+    public partial struct AtlBht { }
+    public partial struct AtlBhw { }
+    public partial struct AtlBie { }
+    public partial struct AtlBit { }
+    public partial struct AtlBjc { }
+    public partial struct AtlBje { }
+    public partial struct AtlBjk { }
+    public partial struct AtlBjm { }
+    public partial struct AtlBjq { }
+    public partial struct BibHandle { }
+    public partial struct BigHandle { }
+    public partial struct BipHandle { }
+    public partial struct BixHandle { }
+    public partial struct BjaHandle { }
+    public partial struct CAccessorBase { }
+    public partial struct CAtlException { }
+    public partial struct CComBSTR { }
+    public partial struct CDBPropIDSet { }
+    public partial struct CDBPropSet { }
+    public partial struct CDataSource { }
+    public partial struct CDynamicAccessor { }
+    public partial struct CNoMultipleResults { }
+    public partial struct CSession { }
+    public partial struct RowsetBhv { }
+    public partial struct RowsetBkh { }
+    public partial struct RowsetBkn { }
+    public partial struct RowsetBkr { }
+    public partial struct RowsetBku { }
+    public partial struct RowsetBla { }
+    public partial struct RowsetBld { }
+    public partial struct RowsetBlg { }
+    public partial struct RowsetBlj { }
+    public partial struct RowsetBlm { }
+    public partial struct RowsetBlp { }
+    public partial struct RowsetBlv { }
+    public partial struct RowsetBly { }
+    public partial struct RowsetBmb { }
+    public partial struct RowsetCounterBjv { }
+    public partial struct RowsetCounterBjy { }
+    public partial struct RowsetCounterBkb { }
+    public partial struct RowsetCounterBke { }
+    public partial struct bfz { }
+    public partial struct bgc { }
+    public partial struct bgg { }
+    public partial struct bgh { }
+    public partial struct bgm { }
+    public partial struct bgo { }
+    public partial struct bgr { }
+    public partial struct bgs { }
+    public partial struct bgt { }
+    public partial struct bgw { }
+    public partial struct bgx { }
+    public partial struct bgy { }
+    public partial struct bha { }
+    public partial struct bhs { }
+    public partial struct bhu { }
+    public partial struct bhx { }
+    public partial struct bif { }
+    public partial struct biq { }
+    public partial struct biu { }
+    public partial struct bjb { }
+    public partial struct bjd { }
+    public partial struct bjf { }
+    public partial struct bjl { }
+    public partial struct bjn { }
+    public partial struct bjr { }
+    public partial struct bnb { }
+    public partial struct bnc { }
+    public partial struct bnd { }
+    public partial struct bne { }
+    public partial struct bnf { }
+    public partial struct bng { }
+    public partial struct bnh { }
+    public partial struct bni { }
+    public partial struct bnj { }
+    public partial struct bnk { }
+    public partial struct bnl { }
+    public partial struct bnm { }
+    public partial struct bnn { }
+    public partial struct bno { }
+    public partial struct bnp { }
+    public partial struct bnq { }
+    public partial struct bnr { }
+    public partial struct bqv { }
+    public partial struct bsh { }
+    public partial struct bsi { }
+    public partial struct bsj { }
+}
+namespace MSXML2
+{
+    public static class NamespaceAnchor { }
+}
+namespace MelraTo
+{
+    public partial struct AFRACategoryCtrl { }
+    public partial struct AFRAReportCtrl { }
+    public partial struct AFRAResultCtrl { }
+    public partial struct AFRASelectionCtrl { }
+}
+namespace Microsoft.VisualC.MFC
+{
+    public static class NamespaceAnchor { }
+}
+namespace NativeLayouts
+{
+    public partial struct BkjIterator { }
+    public partial struct BkkValue { }
+    public partial struct BkwIterator { }
+    public partial struct BkxValue { }
+    public partial struct BlrIterator { }
+    public partial struct BlsValue { }
+    public partial struct BpmNode { }
+    public partial struct BpuNode { }
+    public partial struct BqeNode { }
+    public partial struct BqyNode { }
+    public partial struct BusDataAllocator { }
+    public partial struct CableLineDataAllocator { }
+    public partial struct CableLineIterator { }
+    public partial struct CableLineRange { }
+    public partial struct CableLineRebindAllocator { }
+    public partial struct EqCableIterator { }
+    public partial struct EqCableRange { }
+    public partial struct EqCableRebindAllocator { }
+    public partial struct FixedBlock16Part17 { }
+    public partial struct FixedBlock16Part18 { }
+    public partial struct FixedBlock16Part19 { }
+    public partial struct FixedBlock16Part20 { }
+    public partial struct FixedBlock8Part22 { }
+    public partial struct FixedBlock8Part23 { }
+    public partial struct FixedBlock8Part24 { }
+    public partial struct ImpedanceDataAllocator { }
+    public partial struct ImpedanceIterator { }
+    public partial struct ImpedanceRange { }
+    public partial struct ImpedanceRebindAllocator { }
+    public partial struct KeyValue { }
+    public partial struct ListNodeRebindAllocator { }
+    public partial struct LoadSourceRange { }
+    public partial struct LoadSourceRebindAllocator { }
+    public partial struct MapNodeRebindAllocator { }
+    public partial struct ReactorDataAllocator { }
+    public partial struct ReactorIterator { }
+    public partial struct ReactorRange { }
+    public partial struct ReactorRebindAllocator { }
+    public partial struct SetNodeRebindAllocator { }
+    public partial struct SvcRange { }
+    public partial struct SvcRebindAllocator { }
+    public partial struct UeTarget { }
+    public partial struct Xfmr2DataAllocator { }
+    public partial struct Xfmr2DataRebindAllocator { }
+    public partial struct Xfmr2Iterator { }
+    public partial struct Xfmr2Range { }
+    public partial struct Xfmr3Cursor { }
+    public partial struct Xfmr3DataAllocator { }
+    public partial struct Xfmr3DataRebindAllocator { }
+    public partial struct Xfmr3Iterator { }
+    public partial struct Xfmr3Range { }
+    public partial struct _Nonscalar_ptr_iterator_tag { }
+    public partial struct bff { }
+    public partial struct bfg { }
+    public partial struct bfh { }
+    public partial struct bfn { }
+    public partial struct bhb { }
+    public partial struct bhc { }
+    public partial struct bhd { }
+    public partial struct uc { }
+    public partial struct xr { }
+}

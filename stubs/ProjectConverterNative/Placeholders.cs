@@ -1,0 +1,210 @@
+// Placeholder layouts of native types (stand-in; generated from the module's uses, no native code runs here).
+public partial struct AFX_MSGMAP { }
+public partial struct CArchive { }
+public partial struct CComponentMinimumInfo { }
+public partial struct CCxNetworkBuffer { }
+public partial struct CDataExchange { }
+public partial struct CDialog { }
+public partial struct CDumpContext { }
+public partial struct CFusePropPage { }
+public partial struct CLVCBPropPage { }
+public partial struct CListCtrl { }
+public partial struct CMappingDbHelper { }
+public partial struct CNordevanPDPropPage { }
+public partial struct CNordevanProtectiveUtil
+{
+    public partial struct CNordevanPDFuse { }
+    public partial struct CNordevanPDLVCB { }
+    public partial struct CNordevanPDOverload { }
+    public partial struct CNordevanPDRelay { }
+    public partial struct CSetting { }
+}
+public partial struct CNordevanTabFileParser
+{
+    public partial struct CTabLineInfo { }
+}
+public partial struct CNordevanTccToNorritixStarView { }
+public partial struct CNordevanToNorritixDlg { }
+public partial struct CNordevanToNorritixMapAnnotation { }
+public partial struct CNordevanToNorritixMapAutoSwitch { }
+public partial struct CNordevanToNorritixMapBase { }
+public partial struct CNordevanToNorritixMapBattery { }
+public partial struct CNordevanToNorritixMapBus { }
+public partial struct CNordevanToNorritixMapCable { }
+public partial struct CNordevanToNorritixMapDCBus { }
+public partial struct CNordevanToNorritixMapDCCapacitor { }
+public partial struct CNordevanToNorritixMapDCDCConv { }
+public partial struct CNordevanToNorritixMapDCLoad { }
+public partial struct CNordevanToNorritixMapDCMotor { }
+public partial struct CNordevanToNorritixMapFilter { }
+public partial struct CNordevanToNorritixMapInductMotor { }
+public partial struct CNordevanToNorritixMapInverter { }
+public partial struct CNordevanToNorritixMapLoadNonMotor { }
+public partial struct CNordevanToNorritixMapMeter { }
+public partial struct CNordevanToNorritixMapMotorController { }
+public partial struct CNordevanToNorritixMapPi { }
+public partial struct CNordevanToNorritixMapProtective { }
+public partial struct CNordevanToNorritixMapRectifier { }
+public partial struct CNordevanToNorritixMapSchedule { }
+public partial struct CNordevanToNorritixMapSynchGenerator { }
+public partial struct CNordevanToNorritixMapSynchMotor { }
+public partial struct CNordevanToNorritixMapTrain { }
+public partial struct CNordevanToNorritixMapUPS { }
+public partial struct CNordevanToNorritixMapUtility { }
+public partial struct CNordevanToNorritixMapVarComp { }
+public partial struct CNordevanToNorritixMapXformer2 { }
+public partial struct CNordevanToNorritixMapXformer3 { }
+public partial struct CNordevanToNorritixMapXline { }
+public partial struct CObject { }
+public partial struct CPOETObjectIdxParser
+{
+    public partial struct TypeValName
+    {
+        public partial struct Parameter { }
+    }
+}
+public partial struct CProgressCtrl { }
+public partial struct CRect { }
+public partial struct CRelayPropPage { }
+public partial struct CRuntimeClass { }
+public partial struct CWinApp { }
+public partial struct CWnd { }
+public partial struct CZennoNiaApp { }
+public partial struct HWND__ { }
+public partial struct IRowset { }
+public partial struct IUnknown { }
+public partial struct PDMappingItem { }
+public partial struct __POSITION { }
+public partial struct ce { }
+public partial struct ga { }
+public partial struct gn { }
+public partial struct tagDBBINDING { }
+public partial struct tagDBOBJECT { }
+public partial struct tagDBPROPSET { }
+public partial struct tagNMHDR { }
+public partial struct tagVARIANT { }
+namespace ATL
+{
+    public partial struct CAccessorBase { }
+    public partial struct CComBSTR { }
+    public partial struct CDBPropSet { }
+    public partial struct CDynamicAccessor { }
+    public partial struct ad { }
+    public partial struct aq { }
+    public partial struct at { }
+    public partial struct au { }
+    public partial struct bb { }
+    public partial struct bc { }
+    public partial struct bd { }
+    public partial struct be { }
+    public partial struct bi { }
+    public partial struct bj { }
+    public partial struct bo { }
+    public partial struct bp { }
+    public partial struct bq { }
+    public partial struct br { }
+    public partial struct bs { }
+    public partial struct bt { }
+    public partial struct bu { }
+    public partial struct bv { }
+    public partial struct bx { }
+    public partial struct bz { }
+    public partial struct ca { }
+    public partial struct cb { }
+    public partial struct co { }
+    public partial struct cp { }
+    public partial struct cr { }
+}
+namespace std
+{
+    public partial struct _Container_base0 { }
+    public partial struct _Nonscalar_ptr_iterator_tag { }
+    public partial struct _Scalar_ptr_iterator_tag { }
+    public partial struct ag { }
+    public partial struct bf { }
+    public partial struct bg { }
+    public partial struct bh { }
+    public partial struct bn { }
+    public partial struct bw { }
+    public partial struct cf { }
+    public partial struct ci { }
+    public partial struct cj { }
+    public partial struct cm { }
+    public partial struct fi { }
+    public partial struct fj { }
+    public partial struct fm { }
+    public partial struct fn { }
+    public partial struct forward_iterator_tag { }
+    public partial struct fq { }
+    public partial struct fr { }
+    public partial struct fs { }
+    public partial struct ft { }
+    public partial struct fu { }
+    public partial struct fv { }
+    public partial struct fw { }
+    public partial struct fx { }
+    public partial struct fy { }
+    public partial struct fz { }
+    public partial struct gb { }
+    public partial struct ge { }
+    public partial struct gf { }
+    public partial struct gg { }
+    public partial struct gj { }
+    public partial struct go { }
+    public partial struct gp { }
+    public partial struct gq { }
+    public partial struct gr { }
+    public partial struct gu { }
+    public partial struct gv { }
+    public partial struct gw { }
+    public partial struct gz { }
+    public partial struct hb { }
+    public partial struct hd { }
+    public partial struct ht { }
+    public partial struct ie { }
+    public partial struct ih { }
+    public partial struct ij { }
+    public partial struct ik { }
+    public partial struct il { }
+    public partial struct im { }
+    public partial struct io { }
+    public partial struct ip { }
+    public partial struct it { }
+    public partial struct iu { }
+    public partial struct iv { }
+    public partial struct iw { }
+    public partial struct ix { }
+    public partial struct iy { }
+    public partial struct iz { }
+    public partial struct ja { }
+    public partial struct jb { }
+    public partial struct jd { }
+    public partial struct je { }
+    public partial struct jg { }
+    public partial struct jh { }
+    public partial struct ji { }
+    public partial struct jj { }
+    public partial struct jo { }
+    public partial struct jr { }
+    public partial struct jt { }
+    public partial struct ju { }
+    public partial struct jv { }
+    public partial struct kv { }
+    public partial struct kw { }
+    public partial struct kx { }
+    public partial struct ky { }
+    public partial struct li { }
+    public partial struct ne { }
+    public partial struct ng { }
+    public partial struct nh { }
+    public partial struct nl { }
+    public partial struct ns { }
+    public partial struct nx { }
+    public partial struct nz { }
+    public partial struct oa { }
+    public partial struct oc { }
+    public partial struct od { }
+    public partial struct og { }
+    public partial struct oi { }
+    public partial struct random_access_iterator_tag { }
+}
