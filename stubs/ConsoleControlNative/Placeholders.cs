@@ -1,0 +1,392 @@
+// Placeholder layouts of native types (stand-in; generated from the module's uses, no native code runs here).
+public partial struct BSDeviceType { }
+public partial struct CADeviceType { }
+public partial struct CANSITestStandard { }
+public partial struct CAllConsolesState { }
+public partial struct CAmMeterFullScale { }
+public partial struct CArchive { }
+public partial struct CBRIECStepsUnit { }
+public partial struct CBRIECTkrValue { }
+public partial struct CBaseTemperature { }
+public partial struct CBitSet { }
+public partial struct CBracingASymmRMSValues { }
+public partial struct CBracingSymmRMSValues { }
+public partial struct CBritishSCDeviceRating { }
+public partial struct CBritishStandards { }
+public partial struct CBusDuctMaterial { }
+public partial struct CBusDuctType { }
+public partial struct CCSDDeviceTypeNames { }
+public partial struct CCSDSolenoidDuty { }
+public partial struct CCableArmorTypeEx { }
+public partial struct CCableEndConnectionType { }
+public partial struct CCableJacketType { }
+public partial struct CCableNoOfTraysOptions { }
+public partial struct CCableRCDGroundBS7671_17OperatingCurrentValues { }
+public partial struct CCableSheathType { }
+public partial struct CCableShieldingType { }
+public partial struct CCableType { }
+public partial struct CCapPerPlateFullScale { }
+public partial struct CColorType { }
+public partial struct CConditinalEnumeratedNumbers { }
+public partial struct CConditinalEnumeratedProperty { }
+public partial struct CConduitCircuitLevel { }
+public partial struct CConduitSize { }
+public partial struct CConduitSizeUnit { }
+public partial struct CConduitType { }
+public partial struct CConfigurationValues { }
+public partial struct CConsoleControl { }
+public partial struct CConsoleControl_data { }
+public partial struct CContactorDropoutTimeValues { }
+public partial struct CContactorInterrupingValues { }
+public partial struct CContactorType { }
+public partial struct CCoordinate { }
+public partial struct CCoordinateRect { }
+public partial struct CCriticalSection { }
+public partial struct CCycles { }
+public partial struct CDBExchange
+{
+    public partial struct PORT_TYPE { }
+}
+public partial struct CDCCBANSIRatedVs { }
+public partial struct CDCCBAmps { }
+public partial struct CDCCBIECRatedVs { }
+public partial struct CDCCBMaxVs { }
+public partial struct CDCCBRatedVs { }
+public partial struct CDCCBSuggestedIECServiceBreakingValues { }
+public partial struct CDCCBSuggestedIECUltimateBreakingValues { }
+public partial struct CDCCBkAs { }
+public partial struct CDCFUSEAmps { }
+public partial struct CDCFUSEkAs { }
+public partial struct CDWordArray { }
+public partial struct CDefaultBase { }
+public partial struct CDefaultCDKey { }
+public partial struct CDefaultColor { }
+public partial struct CDefaultF { }
+public partial struct CDefaultFRanged { }
+public partial struct CDefaultI { }
+public partial struct CDefaultIRanged { }
+public partial struct CDefaultJRanged { }
+public partial struct CDefaultKeyPath { }
+public partial struct CDefaultLicPath { }
+public partial struct CDefaultPen { }
+public partial struct CDefaultS { }
+public partial struct CDefaultSToolEntry { }
+public partial struct CDefaultValues { }
+public partial struct CDefault_CDKey { }
+public partial struct CDeviceActionValues { }
+public partial struct CDeviceType { }
+public partial struct CDirectBuriedFillType { }
+public partial struct CDoubleSwitchStatusValues { }
+public partial struct CDoubleValue { }
+public partial struct CDuctBankFillType { }
+public partial struct CDumpContext { }
+public partial struct CEnumeratedProperty { }
+public partial struct CFireBarrierMaterial { }
+public partial struct CFirstPoleToClear { }
+public partial struct CFrequencyFullScale { }
+public partial struct CFuseAppValues { }
+public partial struct CFuseClassValues { }
+public partial struct CFuseConstructionValues { }
+public partial struct CFuseSpeedValues { }
+public partial struct CFuseSuggestedANSICurrentValues { }
+public partial struct CFuseSuggestedANSIInterruptingValues { }
+public partial struct CFuseSuggestedANSITestPFValues { }
+public partial struct CFuseSuggestedANSIVoltageValues { }
+public partial struct CFuseSuggestedIECBreakingValues { }
+public partial struct CFuseSuggestedIECCurrentValues { }
+public partial struct CFuseSuggestedIECTestPFValues { }
+public partial struct CFuseSuggestedIECVoltageValues { }
+public partial struct CFuseSuggestedVoltageValues { }
+public partial struct CFuseTypeValues { }
+public partial struct CGISCoordinates { }
+public partial struct CGISPoints { }
+public partial struct CGroundSwitchStatusValues { }
+public partial struct CHFType { }
+public partial struct CHVBRAnsiConstPortingT { }
+public partial struct CHVBRLibSuggestedANSICloseLatchCrestValues { }
+public partial struct CHVBRLibSuggestedANSICloseLatchRmsValues { }
+public partial struct CHVBRSuggestedANSICloseAndLatchValues { }
+public partial struct CHVBRSuggestedANSICurrentValues { }
+public partial struct CHVBRSuggestedANSIInterruptingValues { }
+public partial struct CHVBRSuggestedANSIMaxInterruptingValues { }
+public partial struct CHVBRSuggestedANSIVoltageValues { }
+public partial struct CHVBRSuggestedAnsiCrestClosingLatchingValues { }
+public partial struct CHVBRSuggestedAnsiMaxIntValues { }
+public partial struct CHVBRSuggestedAnsiRMSClosingLatchingValues { }
+public partial struct CHVBRSuggestedAnsiRatedIntValues { }
+public partial struct CHVBRSuggestedIECACBreakingValues { }
+public partial struct CHVBRSuggestedIECCurrentValues { }
+public partial struct CHVBRSuggestedIECVoltageValues { }
+public partial struct CHarmonicPulseNum { }
+public partial struct CInrushMultiplierEnumValues { }
+public partial struct CInverterCtrlType { }
+public partial struct CKFactor { }
+public partial struct CLVBRSuggestedANSIBracingValues { }
+public partial struct CLVBRSuggestedANSICurrentValues { }
+public partial struct CLVBRSuggestedANSICurrentValuesNew { }
+public partial struct CLVBRSuggestedANSIInterrupingValues { }
+public partial struct CLVBRSuggestedANSIIntrWithoutInstValues { }
+public partial struct CLVBRSuggestedANSITestPFValues { }
+public partial struct CLVBRSuggestedANSIVoltageValues { }
+public partial struct CLVBRSuggestedFusedValues { }
+public partial struct CLVBRSuggestedIECBreakingValues { }
+public partial struct CLVBRSuggestedIECCurrentValues { }
+public partial struct CLVBRSuggestedIECMakingValues { }
+public partial struct CLVBRSuggestedIECServiceBreakingValues { }
+public partial struct CLVBRSuggestedIECUltimateBreakingValues { }
+public partial struct CLVBRSuggestedIECVoltageValues { }
+public partial struct CLVFuseClassValues { }
+public partial struct CLengthUnits { }
+public partial struct CLineToGroundConnection { }
+public partial struct CLumpLoadType { }
+public partial struct CMCLib { }
+public partial struct CMFCToolBarComboBoxButton { }
+public partial struct CMOVStatusValues { }
+public partial struct CMUVPointer { }
+public partial struct CMVABase { }
+public partial struct CMVFuseClassValues { }
+public partial struct CMetricEnglishLengthUnits { }
+public partial struct CMetricEnglishVelocityUnits { }
+public partial struct CMotorPhaseABConnectionValues { }
+public partial struct CMotorPhaseBCConnectionValues { }
+public partial struct CMotorPhaseCAConnectionValues { }
+public partial struct CMotorPhaseConnectionValues { }
+public partial struct CMotorStatusValues { }
+public partial struct CMultiUnitValue { }
+public partial struct CNEC436P6FullLoadCurrent { }
+public partial struct CNumberOfPhaseValues { }
+public partial struct CONSOLE_STATE { }
+public partial struct CObArray { }
+public partial struct CObject { }
+public partial struct COleVariant { }
+public partial struct COnLineInfo { }
+public partial struct COtiRecordset { }
+public partial struct CPDStatusValues { }
+public partial struct CPTPrimaryKV { }
+public partial struct CPTSecondaryV { }
+public partial struct CPanelEnclosure { }
+public partial struct CPanelEnclosureIEC { }
+public partial struct CPanelFeed { }
+public partial struct CPanelMounting { }
+public partial struct CPhaseValues { }
+public partial struct CPoint { }
+public partial struct CPowerFactorFullScale { }
+public partial struct CProtectMultiplierNums { }
+public partial struct CRecloserFirstPoleToClear { }
+public partial struct CRecloserSuggestedANSICurrentValues { }
+public partial struct CRecloserSuggestedANSIInterrupingValues { }
+public partial struct CRecloserSuggestedANSIVoltageValues { }
+public partial struct CRecloserSuggestedAnsiCrestClosingLatchingValues { }
+public partial struct CRecloserSuggestedAnsiRMSClosingLatchingValues { }
+public partial struct CRecloserSuggestedIECBreakingValues { }
+public partial struct CRecloserSuggestedIECCurrentValues { }
+public partial struct CRecloserSuggestedIECMakingValues { }
+public partial struct CRecloserSuggestedIECVoltageValues { }
+public partial struct CRecloserSuggestedInterruptBreakTime { }
+public partial struct CRecloserSuggestedIntervalValues { }
+public partial struct CRecloserSuggestedOperationValues { }
+public partial struct CRecloserSuggestedResetTimeValues { }
+public partial struct CRecloserSuggestedTccGroupValues { }
+public partial struct CRecloserSuggestedTestXOverRValues { }
+public partial struct CRecloserSuggestedTripLockoutValues { }
+public partial struct CRecordsetProxy { }
+public partial struct CRegistry { }
+public partial struct CRelayDirectionValues { }
+public partial struct CRelayPolarValues { }
+public partial struct CSP3WireConnectionValues { }
+public partial struct CSoilType { }
+public partial struct CSourcePhaseValues { }
+public partial struct CSourceStatusValues { }
+public partial struct CSpecifiedSinglePhaseValues { }
+public partial struct CStartingCtrlType { }
+public partial struct CStaticLoadType { }
+public partial struct CStudyTypes { }
+public partial struct CSuggestedANSIInterruptTimeValues { }
+public partial struct CSuggestedFireProtectionThicknessValues { }
+public partial struct CSuggestedGroundingValues { }
+public partial struct CSuggestedGroundingValuesExp { }
+public partial struct CSuggestedGroundingValuesZzXfmr { }
+public partial struct CSuggestedIECBreakTimeValues { }
+public partial struct CSuggestedIECTimeDelayValues { }
+public partial struct CSuggestedIECTrValues { }
+public partial struct CSwitchCurrent { }
+public partial struct CSwitchInterruptingValues { }
+public partial struct CSwitchVoltageDC { }
+public partial struct CSwitchVoltageKV { }
+public partial struct CTDLFDeviceType { }
+public partial struct CTimeIECTCValue { }
+public partial struct CTractionDayList { }
+public partial struct CTractionDeviceType { }
+public partial struct CTractionTimeStepList { }
+public partial struct CTranslatableEnumProperty { }
+public partial struct CUndergroundSoilType { }
+public partial struct CUnitsStruc { }
+public partial struct CUserDefineMUVBase { }
+public partial struct CUserEnumeratedNumbers { }
+public partial struct CUserEnumeratedProperty { }
+public partial struct CVIHDLimit { }
+public partial struct CVTHDLimit { }
+public partial struct CVarExchange { }
+public partial struct CVoltMeterFullScale { }
+public partial struct CWattMeterFullScale { }
+public partial struct CWinApp { }
+public partial struct CWnd { }
+public partial struct CWordArray { }
+public partial struct CXFMR2CoreTypeValues { }
+public partial struct CXFMR2SubTypeValues { }
+public partial struct CXFMR2SuggestedClassValues { }
+public partial struct CXFMR2SuggestedIECTemperatureValues { }
+public partial struct CXFMR2SuggestedInsulationLevels { }
+public partial struct CXFMR2SuggestedTypeValues { }
+public partial struct CXFMR2TypeValues { }
+public partial struct CXFMR3CoreTypeValues { }
+public partial struct CXFMR3SuggestedClassValues { }
+public partial struct CableAccess { }
+public partial struct CableInfo { }
+public partial struct DBIDRef { }
+public partial struct DBLink { }
+public partial struct DBProp { }
+public partial struct DCBusMethodType { }
+public partial struct DCCBTripDevice { }
+public partial struct GetModulesStateReply { }
+public partial struct HABranchType { }
+public partial struct HADeviceType { }
+public partial struct HAFactor { }
+public partial struct HERNO { }
+public partial struct HINSTANCE__ { }
+public partial struct HKEY__ { }
+public partial struct HWND__ { }
+public partial struct IAtlStringMgr { }
+public partial struct IdLink { }
+public partial struct IdList_Base { }
+public partial struct InsData
+{
+    public enum SERVICE_STATE { }
+}
+public partial struct LOAD_CATS { }
+public partial struct LordelinDBID { }
+public partial struct LordelinEvent { }
+public partial struct LordelinEventLink_Base { }
+public partial struct Notifier { }
+public partial struct OCRTripDeviceType { }
+public partial struct OtiArchive { }
+public partial struct OtiDBID { }
+public partial struct RADeviceType { }
+public partial struct RAPlotDeviceType { }
+public partial struct ReplyMsg { }
+public partial struct RequestMsg { }
+public partial struct RevQuery { }
+public enum SERVER_STATE { }
+public partial struct SFDeviceType { }
+public partial struct SHeapSync { }
+public partial struct SMutex { }
+public partial struct SSync { }
+public partial struct TDLFDeviceType { }
+public partial struct TSDeviceType { }
+public partial struct TSMachineType { }
+public partial struct TractionDeviceType { }
+public partial struct WideData192 { }
+public partial struct _RTL_CRITICAL_SECTION { }
+public partial struct _SYSTEMTIME { }
+public partial struct _TREEITEM { }
+public partial struct cu { }
+public partial struct cw { }
+public partial struct dn { }
+public partial struct fp { }
+public partial struct ga { }
+public partial struct gc { }
+public partial struct gm { }
+public partial struct jb { }
+public partial struct jc { }
+public partial struct jd { }
+public partial struct je { }
+public partial struct jf { }
+public partial struct jg { }
+public partial struct jh { }
+public partial struct jk { }
+public partial struct jl { }
+public partial struct jm { }
+public partial struct jp { }
+public partial struct js { }
+public partial struct jt { }
+public partial struct ju { }
+public partial struct jx { }
+public partial struct ka { }
+public partial struct kb { }
+public partial struct kc { }
+public partial struct kf { }
+public partial struct kg { }
+public partial struct kh { }
+public partial struct ki { }
+public partial struct kj { }
+public partial struct kv { }
+public partial struct less_CString { }
+public partial struct less_LPCTSTR { }
+public partial struct tagRECT { }
+public partial struct tagVARIANT { }
+public partial struct type_info { }
+namespace ATL
+{
+    public partial struct CAtlBaseModule { }
+    public partial struct CAtlStringMgr { }
+    public partial struct CAtlTransactionManager { }
+    public partial struct CComBSTR { }
+    public partial struct CComCriticalSection { }
+    public partial struct CComVariant { }
+    public partial struct CFileTimeSpan { }
+    public partial struct CHandle { }
+    public partial struct CNilStringData { }
+    public partial struct CRegKey { }
+    public partial struct CTime { }
+    public partial struct CWin32Heap { }
+    public partial struct IAtlStringMgr { }
+    public partial struct _ATL_WIN_MODULE70 { }
+    public partial struct dn { }
+    public partial struct gl { }
+}
+namespace PowerStation
+{
+    public partial struct CRegKey { }
+    public partial struct CRegValue { }
+}
+namespace std
+{
+    public partial struct _Container_base0 { }
+    public partial struct _Container_base12 { }
+    public partial struct _Ignore { }
+    public partial struct _Iterator_base0 { }
+    public partial struct _Iterator_base12 { }
+    public partial struct _Ref_count_base { }
+    public partial struct _Scalar_ptr_iterator_tag { }
+    public partial struct _System_error { }
+    public partial struct _Wrap_int { }
+    public partial struct aak { }
+    public partial struct aam { }
+    public partial struct abh { }
+    public partial struct ake { }
+    public partial struct akf { }
+    public partial struct akg { }
+    public partial struct akh { }
+    public partial struct aki { }
+    public partial struct akj { }
+    public partial struct app { }
+    public partial struct error_category { }
+    public partial struct error_code { }
+    public partial struct error_condition { }
+    public partial struct exception { }
+    public partial struct exception_ptr { }
+    public partial struct fo { }
+    public partial struct gb { }
+    public partial struct ios_base
+    {
+        public partial struct failure { }
+    }
+    public partial struct ix { }
+    public partial struct jb { }
+    public partial struct runtime_error { }
+    public partial struct system_error { }
+    public partial struct yg { }
+    public partial struct yl { }
+    public partial struct ym { }
+    public partial struct yr { }
+}
