@@ -1308,15 +1308,6 @@ internal unsafe partial class Module1
         return (*(int*)self & 0xFF0000) != 0;
     }
 
-    /// <summary>
-    /// Only the low 16 bits are returned, so flags and change marks never leak into the state
-    /// value.
-    /// </summary>
-    internal static InsData.SERVICE_STATE GetServiceState(InsData* self)
-    {
-        return (InsData.SERVICE_STATE)(*(uint*)self & 0xFFFF);
-    }
-
     internal static bool IsServiceState(InsData* self, InsData.SERVICE_STATE st)
     {
         return (*(uint*)self & 0xFFFF) == (uint)st;

@@ -47,3 +47,18 @@ namespace ConsoleControlNative
         }
     }
 }
+
+/// <summary>A service's insert data: its state word (low 16 bits the state, as the Win32 service states).</summary>
+public partial struct InsData
+{
+    public enum SERVICE_STATE
+    {
+        SERVICE_STOPPED = 1,
+        SERVICE_START_PENDING = 2,
+        SERVICE_STOP_PENDING = 3,
+        SERVICE_RUNNING = 4,
+        SERVICE_CONTINUE_PENDING = 5,
+        SERVICE_PAUSE_PENDING = 6,
+        SERVICE_PAUSED = 7
+    }
+}

@@ -1,10 +1,27 @@
 // Placeholder layouts of native types (stand-in; generated from the module's uses, no native code runs here).
+public partial struct AllocatorJk { }
+public partial struct AllocatorJm { }
+public partial struct AllocatorJs { }
+public partial struct AllocatorJu { }
+public partial struct AllocatorKa { }
+public partial struct AllocatorKc { }
+public partial struct AllocatorKw { }
+public partial struct AllocatorKz { }
 public partial struct BSDeviceType { }
+public partial struct ByteBuffer { }
+public partial struct CABACCVEC { }
 public partial struct CADeviceType { }
 public partial struct CANSITestStandard { }
+public partial struct CAccelerationResistanceUnits { }
 public partial struct CAllConsolesState { }
 public partial struct CAmMeterFullScale { }
+public partial struct CAmpereUnits { }
+public partial struct CAmpsMultPcntUnits { }
+public partial struct CAmpsMultUnits { }
+public partial struct CAnnualOutrageDurationUnits { }
+public partial struct CArcFlashBoundaryUnits { }
 public partial struct CArchive { }
+public partial struct CAverageOutageDurationUnits { }
 public partial struct CBRIECStepsUnit { }
 public partial struct CBRIECTkrValue { }
 public partial struct CBaseTemperature { }
@@ -41,7 +58,13 @@ public partial struct CContactorInterrupingValues { }
 public partial struct CContactorType { }
 public partial struct CCoordinate { }
 public partial struct CCoordinateRect { }
+public partial struct CCostUnit { }
 public partial struct CCriticalSection { }
+public partial struct CCurrentAngleUnits { }
+public partial struct CCurrentDistortionUnit { }
+public partial struct CCurrentUnits { }
+public partial struct CCurrentUnitsEx { }
+public partial struct CCurveResistanceUnits { }
 public partial struct CCycles { }
 public partial struct CDBExchange
 {
@@ -80,10 +103,14 @@ public partial struct CDoubleSwitchStatusValues { }
 public partial struct CDoubleValue { }
 public partial struct CDuctBankFillType { }
 public partial struct CDumpContext { }
+public partial struct CECOSTUnits { }
+public partial struct CElevationUnits { }
 public partial struct CEnumeratedProperty { }
 public partial struct CFireBarrierMaterial { }
 public partial struct CFirstPoleToClear { }
 public partial struct CFrequencyFullScale { }
+public partial struct CFrequencyUnits { }
+public partial struct CFtMtrsUnits { }
 public partial struct CFuseAppValues { }
 public partial struct CFuseClassValues { }
 public partial struct CFuseConstructionValues { }
@@ -100,6 +127,7 @@ public partial struct CFuseSuggestedVoltageValues { }
 public partial struct CFuseTypeValues { }
 public partial struct CGISCoordinates { }
 public partial struct CGISPoints { }
+public partial struct CGenFieldVoltageUnit { }
 public partial struct CGroundSwitchStatusValues { }
 public partial struct CHFType { }
 public partial struct CHVBRAnsiConstPortingT { }
@@ -118,9 +146,16 @@ public partial struct CHVBRSuggestedIECACBreakingValues { }
 public partial struct CHVBRSuggestedIECCurrentValues { }
 public partial struct CHVBRSuggestedIECVoltageValues { }
 public partial struct CHarmonicPulseNum { }
+public partial struct CIEARUnits { }
+public partial struct CImpedanceUnits { }
+public partial struct CInchCmUnits { }
+public partial struct CInchMmUnits { }
+public partial struct CIncidentEnergyUnits { }
+public partial struct CInertiaUnits { }
 public partial struct CInrushMultiplierEnumValues { }
 public partial struct CInverterCtrlType { }
 public partial struct CKFactor { }
+public partial struct CLLengthUnits { }
 public partial struct CLVBRSuggestedANSIBracingValues { }
 public partial struct CLVBRSuggestedANSICurrentValues { }
 public partial struct CLVBRSuggestedANSICurrentValuesNew { }
@@ -138,6 +173,9 @@ public partial struct CLVBRSuggestedIECVoltageValues { }
 public partial struct CLVFuseClassValues { }
 public partial struct CLengthUnits { }
 public partial struct CLineToGroundConnection { }
+public partial struct CLinearSpeedUnits { }
+public partial struct CLoadingUnit { }
+public partial struct CLocationDistanceUnits { }
 public partial struct CLumpLoadType { }
 public partial struct CMCLib { }
 public partial struct CMFCToolBarComboBoxButton { }
@@ -147,13 +185,17 @@ public partial struct CMVABase { }
 public partial struct CMVFuseClassValues { }
 public partial struct CMetricEnglishLengthUnits { }
 public partial struct CMetricEnglishVelocityUnits { }
+public partial struct CMileKmUnits { }
+public partial struct CMilsMmUnits { }
 public partial struct CMotorPhaseABConnectionValues { }
 public partial struct CMotorPhaseBCConnectionValues { }
 public partial struct CMotorPhaseCAConnectionValues { }
 public partial struct CMotorPhaseConnectionValues { }
 public partial struct CMotorStatusValues { }
+public partial struct CMultAmpUnits { }
 public partial struct CMultiUnitValue { }
 public partial struct CNEC436P6FullLoadCurrent { }
+public partial struct CNetAccelerationUnits { }
 public partial struct CNumberOfPhaseValues { }
 public partial struct CONSOLE_STATE { }
 public partial struct CObArray { }
@@ -168,10 +210,13 @@ public partial struct CPanelEnclosure { }
 public partial struct CPanelEnclosureIEC { }
 public partial struct CPanelFeed { }
 public partial struct CPanelMounting { }
+public partial struct CPercentMultAmpUnits { }
 public partial struct CPhaseValues { }
 public partial struct CPoint { }
 public partial struct CPowerFactorFullScale { }
+public partial struct CPowerFactorUnit { }
 public partial struct CProtectMultiplierNums { }
+public partial struct CRHOUnits { }
 public partial struct CRecloserFirstPoleToClear { }
 public partial struct CRecloserSuggestedANSICurrentValues { }
 public partial struct CRecloserSuggestedANSIInterrupingValues { }
@@ -193,13 +238,19 @@ public partial struct CRecordsetProxy { }
 public partial struct CRegistry { }
 public partial struct CRelayDirectionValues { }
 public partial struct CRelayPolarValues { }
+public partial struct CRollingResistanceUnits { }
 public partial struct CSP3WireConnectionValues { }
+public partial struct CSecCycleUnits { }
 public partial struct CSoilType { }
+public partial struct CSolutionPrecisionUnits { }
 public partial struct CSourcePhaseValues { }
 public partial struct CSourceStatusValues { }
 public partial struct CSpecifiedSinglePhaseValues { }
+public partial struct CSpeedUnits { }
 public partial struct CStartingCtrlType { }
 public partial struct CStaticLoadType { }
+public partial struct CStringKey { }
+public partial struct CStringValue { }
 public partial struct CStudyTypes { }
 public partial struct CSuggestedANSIInterruptTimeValues { }
 public partial struct CSuggestedFireProtectionThicknessValues { }
@@ -214,24 +265,42 @@ public partial struct CSwitchInterruptingValues { }
 public partial struct CSwitchVoltageDC { }
 public partial struct CSwitchVoltageKV { }
 public partial struct CTDLFDeviceType { }
+public partial struct CTIFUnit { }
+public partial struct CThermalAdjustableUnits { }
+public partial struct CThermalEnergyUnits { }
 public partial struct CTimeIECTCValue { }
+public partial struct CTimeUnits { }
+public partial struct CTorqueUnits { }
 public partial struct CTractionDayList { }
 public partial struct CTractionDeviceType { }
 public partial struct CTractionTimeStepList { }
+public partial struct CTractiveEffortUnits { }
 public partial struct CTranslatableEnumProperty { }
 public partial struct CUndergroundSoilType { }
+public partial struct CUnitCategories { }
+public partial struct CUnits { }
+public partial struct CUnitsLengthInchMeter { }
 public partial struct CUnitsStruc { }
 public partial struct CUserDefineMUVBase { }
 public partial struct CUserEnumeratedNumbers { }
 public partial struct CUserEnumeratedProperty { }
+public partial struct CVAOhmUnits { }
+public partial struct CVARUnits { }
+public partial struct CVARhUnits { }
 public partial struct CVIHDLimit { }
 public partial struct CVTHDLimit { }
 public partial struct CVarExchange { }
 public partial struct CVoltMeterFullScale { }
+public partial struct CVoltageAngleUnits { }
+public partial struct CVoltageDistortionUnit { }
+public partial struct CVoltageUnits { }
+public partial struct CVoltageUnitsEx { }
+public partial struct CVoltsMultPcntUnits { }
 public partial struct CWattMeterFullScale { }
 public partial struct CWinApp { }
 public partial struct CWnd { }
 public partial struct CWordArray { }
+public partial struct CWorkDistanceUnits { }
 public partial struct CXFMR2CoreTypeValues { }
 public partial struct CXFMR2SubTypeValues { }
 public partial struct CXFMR2SuggestedClassValues { }
@@ -243,11 +312,20 @@ public partial struct CXFMR3CoreTypeValues { }
 public partial struct CXFMR3SuggestedClassValues { }
 public partial struct CableAccess { }
 public partial struct CableInfo { }
+public partial struct ClbkgUnits { }
+public partial struct ComBstr { }
+public partial struct ConsoleDataHandle { }
+public partial struct ConsoleStateIterBase { }
+public partial struct ConsoleStateVector { }
 public partial struct DBIDRef { }
 public partial struct DBLink { }
 public partial struct DBProp { }
 public partial struct DCBusMethodType { }
 public partial struct DCCBTripDevice { }
+public partial struct EntryNode { }
+public partial struct FpHolder { }
+public partial struct FunctionObject { }
+public partial struct GaHolder { }
 public partial struct GetModulesStateReply { }
 public partial struct HABranchType { }
 public partial struct HADeviceType { }
@@ -256,23 +334,42 @@ public partial struct HERNO { }
 public partial struct HINSTANCE__ { }
 public partial struct HKEY__ { }
 public partial struct HWND__ { }
+public partial struct HeavyProp { }
 public partial struct IAtlStringMgr { }
 public partial struct IdLink { }
 public partial struct IdList_Base { }
-public partial struct InsData
-{
-    public enum SERVICE_STATE { }
-}
+public partial struct InsData { }
+public partial struct IntAllocator { }
+public partial struct IntAllocatorRebind { }
+public partial struct IntBufferAllocator { }
+public partial struct IteratorJl { }
+public partial struct IteratorJt { }
+public partial struct KbHolder { }
+public partial struct KgHolder { }
+public partial struct KiHolder { }
 public partial struct LOAD_CATS { }
+public partial struct ListHead { }
+public partial struct ListIterator { }
+public partial struct ListNodeSet { }
 public partial struct LordelinDBID { }
 public partial struct LordelinEvent { }
 public partial struct LordelinEventLink_Base { }
+public partial struct NORRITIX_Translate { }
+public partial struct NativeBlock16C { }
+public partial struct NativeBlock24E { }
+public partial struct NativeBlock24F { }
+public partial struct NativeBlock24O { }
 public partial struct Notifier { }
 public partial struct OCRTripDeviceType { }
+public partial struct OTIRULE_INDEX { }
 public partial struct OtiArchive { }
 public partial struct OtiDBID { }
+public partial struct OtiField { }
+public partial struct OtiProperty { }
+public partial struct OtiVariant { }
 public partial struct RADeviceType { }
 public partial struct RAPlotDeviceType { }
+public partial struct ReleasableGm { }
 public partial struct ReplyMsg { }
 public partial struct RequestMsg { }
 public partial struct RevQuery { }
@@ -281,10 +378,15 @@ public partial struct SFDeviceType { }
 public partial struct SHeapSync { }
 public partial struct SMutex { }
 public partial struct SSync { }
+public partial struct StorageJg { }
+public partial struct StorageJh { }
+public partial struct StreamBufHolder { }
 public partial struct TDLFDeviceType { }
 public partial struct TSDeviceType { }
 public partial struct TSMachineType { }
 public partial struct TractionDeviceType { }
+public partial struct TreeHead { }
+public partial struct ValueAttrBase { }
 public partial struct WideData192 { }
 public partial struct _RTL_CRITICAL_SECTION { }
 public partial struct _SYSTEMTIME { }
@@ -337,9 +439,33 @@ namespace ATL
     public partial struct CHandle { }
     public partial struct CNilStringData { }
     public partial struct CRegKey { }
+    public partial struct CStringKey { }
     public partial struct CTime { }
     public partial struct CWin32Heap { }
     public partial struct IAtlStringMgr { }
+    public partial struct TraceCategoryType01 { }
+    public partial struct TraceCategoryType02 { }
+    public partial struct TraceCategoryType03 { }
+    public partial struct TraceCategoryType04 { }
+    public partial struct TraceCategoryType05 { }
+    public partial struct TraceCategoryType06 { }
+    public partial struct TraceCategoryType07 { }
+    public partial struct TraceCategoryType08 { }
+    public partial struct TraceCategoryType09 { }
+    public partial struct TraceCategoryType10 { }
+    public partial struct TraceCategoryType11 { }
+    public partial struct TraceCategoryType12 { }
+    public partial struct TraceCategoryType13 { }
+    public partial struct TraceCategoryType14 { }
+    public partial struct TraceCategoryType15 { }
+    public partial struct TraceCategoryType16 { }
+    public partial struct TraceCategoryType17 { }
+    public partial struct TraceCategoryType18 { }
+    public partial struct TraceCategoryType19 { }
+    public partial struct TraceCategoryType20 { }
+    public partial struct TraceCategoryType21 { }
+    public partial struct TraceCategoryType22 { }
+    public partial struct TraceCategoryType23 { }
     public partial struct _ATL_WIN_MODULE70 { }
     public partial struct dn { }
     public partial struct gl { }
@@ -349,13 +475,20 @@ namespace PowerStation
     public partial struct CRegKey { }
     public partial struct CRegValue { }
 }
+namespace TALROREN
+{
+    public partial struct CConsoleControl { }
+    public partial struct CConsoleControl_data { }
+}
 namespace std
 {
+    public partial struct FieldMap { }
     public partial struct _Container_base0 { }
     public partial struct _Container_base12 { }
     public partial struct _Ignore { }
     public partial struct _Iterator_base0 { }
     public partial struct _Iterator_base12 { }
+    public partial struct _Nonscalar_ptr_iterator_tag { }
     public partial struct _Ref_count_base { }
     public partial struct _Scalar_ptr_iterator_tag { }
     public partial struct _System_error { }
