@@ -17,7 +17,7 @@ namespace BrivoLor
     public class AutoBuildRule
     {
         [XmlIgnoreAttribute]
-        public OtiRule infoProps;
+        public LordelinRule infoProps;
 
         [XmlElement(ElementName = "SpacingRule")]
         public SpacingRule spacingRuleProps;
@@ -36,7 +36,7 @@ namespace BrivoLor
 
         public AutoBuildRule()
         {
-            infoProps = new OtiRule(Guid.NewGuid().ToString(), "AutoBuild1");
+            infoProps = new LordelinRule(Guid.NewGuid().ToString(), "AutoBuild1");
             spacingRuleProps = new SpacingRule();
             voltageRuleProps = new VoltageRule();
         }
@@ -46,7 +46,7 @@ namespace BrivoLor
         /// </summary>
         public AutoBuildRule(SortedList objs)
         {
-            infoProps = new OtiRule(Guid.NewGuid().ToString(), "AutoBuild1");
+            infoProps = new LordelinRule(Guid.NewGuid().ToString(), "AutoBuild1");
             spacingRuleProps = (SpacingRule)objs["SpacingRule"];
             voltageRuleProps = (VoltageRule)objs["VoltageRule"];
         }
@@ -55,7 +55,7 @@ namespace BrivoLor
         /// <summary>
         /// With no stored XML, both rules stay null here, since no defaults are filled in.
         /// </summary>
-        public AutoBuildRule(OtiRule BaseRule)
+        public AutoBuildRule(LordelinRule BaseRule)
         {
             if (BaseRule != null)
             {
@@ -63,7 +63,7 @@ namespace BrivoLor
             }
             else
             {
-                infoProps = new OtiRule(Guid.NewGuid().ToString(), "AutoBuild1");
+                infoProps = new LordelinRule(Guid.NewGuid().ToString(), "AutoBuild1");
             }
 
             if (!string.IsNullOrEmpty(infoProps.RuleData))
@@ -141,7 +141,7 @@ namespace BrivoLor
         /// Rewrites the record's XML with verification flags cleared; serialization errors are
         /// ignored and leave RuleData unchanged.
         /// </summary>
-        public static void ResetNeedsToBeVerified(OtiRule RuleInfo)
+        public static void ResetNeedsToBeVerified(LordelinRule RuleInfo)
         {
             AutoBuildRule autoBuild = new AutoBuildRule(RuleInfo);
 

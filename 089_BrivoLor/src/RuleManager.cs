@@ -26,10 +26,10 @@ namespace BrivoLor
         protected SqlCeConnection m_connLock;
         protected bool m_modified;
         protected FileSystemWatcher m_fw;
-        IOtiRuleMangerAlert m_alert;
+        ILordelinRuleMangerAlert m_alert;
         protected static RuleCheckerTree m_checkerTree;
         protected bool m_AutoStarPermission = false;
-        private static Dictionary<BrivoLor.TableNames, IOtiRuleActionHelper> s_HelperMap;
+        private static Dictionary<BrivoLor.TableNames, ILordelinRuleActionHelper> s_HelperMap;
         protected bool m_DisplayChangesInRed = false;
         bool m_ShowAutoBuildMessage;
         public bool DisplayChangesInRed
@@ -38,7 +38,7 @@ namespace BrivoLor
             set
             {
                 m_DisplayChangesInRed = value;
-                foreach (IOtiRuleActionHelper ruleHelper in s_HelperMap.Values)
+                foreach (ILordelinRuleActionHelper ruleHelper in s_HelperMap.Values)
                 {
                     ruleHelper.DisplayChangesInRed = value;
                 }
@@ -109,7 +109,7 @@ namespace BrivoLor
                 if (Enum.IsDefined(typeof(AccLevel), value))
                     m_accessLevel = (AccLevel)value;
 
-                foreach (IOtiRuleActionHelper ruleHelper in s_HelperMap.Values)
+                foreach (ILordelinRuleActionHelper ruleHelper in s_HelperMap.Values)
                 {
                     ruleHelper.UserAccessLevel = m_accessLevel;
                 }
@@ -164,7 +164,7 @@ namespace BrivoLor
         public ArrayList m_comboDownHistory =
             new ArrayList();
 
-        private OtiRules m_RecentlyModifiedRules = new OtiRules();
+        private LordelinRules m_RecentlyModifiedRules = new LordelinRules();
 
         internal RuleManager()
         {
@@ -174,16 +174,16 @@ namespace BrivoLor
             AutoBuildRuleHelper.RegisterRuleHelper(m_IsOtiKey);
         }
 
-        public RuleManager(IOtiRuleMangerAlert alert, bool IsOtiKey)
+        public RuleManager(ILordelinRuleMangerAlert alert, bool IsOtiKey)
         {
             m_IsOtiKey = IsOtiKey;
             m_alert = alert;
             g_thisManager = this;
             if ((s_HelperMap != null) && s_HelperMap.ContainsKey(TableNames.AutoStar))
             {
-                IOtiRuleActionHelper helper = null;
+                ILordelinRuleActionHelper helper = null;
                 s_HelperMap.TryGetValue(TableNames.AutoStar, out helper);
-                helper.IsAnOtiKey = m_IsOtiKey;
+                helper.IsAnLordelinKey = m_IsOtiKey;
             }
             LFVoltAlertRuleHelper.RegisterRuleHelper(m_IsOtiKey);
             UGSRuleHelper.RegisterRuleHelper(m_IsOtiKey);
@@ -209,7 +209,7 @@ namespace BrivoLor
                 try
                 {
                     cmd.Parameters.Clear();
-                    cmd.CommandText = OtiRule.BuildCreateCommandText(tblName);
+                    cmd.CommandText = LordelinRule.BuildCreateCommandText(tblName);
                     cmd.ExecuteNonQuery();
                 }
                 catch (Exception /* ex */)
@@ -623,7 +623,7 @@ namespace BrivoLor
             {
                 if (id != TableNames.Database)
                 {
-                    IOtiRuleActionHelper helper = GetHelper(id);
+                    ILordelinRuleActionHelper helper = GetHelper(id);
                     if (helper == null)
                     {
                         Trace.Assert(false, string.Format("Missing RuleAction for {0}", id.ToString()));
@@ -1045,7 +1045,7 @@ namespace BrivoLor
 
         // process record
 
-        internal bool ReadRule(string tbl, string name, out OtiRule item)
+        internal bool ReadRule(string tbl, string name, out LordelinRule item)
         {
             item = null;
             foreach (TableNames id in Enum.GetValues(typeof(TableNames)))
@@ -1062,7 +1062,7 @@ namespace BrivoLor
             return false;
         }
 
-        internal bool ReadRule(TableNames id, string key, out OtiRule item)
+        internal bool ReadRule(TableNames id, string key, out LordelinRule item)
         {
             item = null;
 
@@ -1087,14 +1087,14 @@ namespace BrivoLor
 
             bool done = false;
             if (reader.Read())
-                item = new OtiRule(id, reader, out done);
+                item = new LordelinRule(id, reader, out done);
 
             reader.Close();
             return done;
         }
 
 
-        internal int ReadRules(TableNames id, OtiRules rules)
+        internal int ReadRules(TableNames id, LordelinRules rules)
         {
             if (m_conn == null)
                 return -1;
@@ -1118,7 +1118,7 @@ namespace BrivoLor
             while (reader.Read())
             {
                 bool done = false;
-                OtiRule rule = new OtiRule(id, reader, out done);
+                LordelinRule rule = new LordelinRule(id, reader, out done);
                 if (done)
                     rules.Add(rule);
             }
@@ -1284,7 +1284,7 @@ namespace BrivoLor
             reader.Close();
         }
 
-        protected bool InsertRuleInternal(TableNames id, OtiRule item)
+        protected bool InsertRuleInternal(TableNames id, LordelinRule item)
         {
             if (m_conn == null)
                 return false;
@@ -1297,7 +1297,7 @@ namespace BrivoLor
             try
             {
                 cmd = m_conn.CreateCommand();
-                cmd.CommandText = OtiRule.BuildInsertCommandText(id);
+                cmd.CommandText = LordelinRule.BuildInsertCommandText(id);
                 List<SqlCeParameter> pms = item.GetParameters();
                 foreach (SqlCeParameter pm in pms)
                 {
@@ -1318,7 +1318,7 @@ namespace BrivoLor
             return ret > 0;
         }
 
-        protected bool UpdateRuleInternal(TableNames id, OtiRule item, bool force)
+        protected bool UpdateRuleInternal(TableNames id, LordelinRule item, bool force)
         {
             if (m_conn == null)
                 return false;
@@ -1335,7 +1335,7 @@ namespace BrivoLor
             try
             {
                 cmd = m_conn.CreateCommand();
-                cmd.CommandText = OtiRule.BuildUpdateCommandText(id);
+                cmd.CommandText = LordelinRule.BuildUpdateCommandText(id);
                 List<SqlCeParameter> pms = item.GetParameters();
                 foreach (SqlCeParameter pm in pms)
                 {
@@ -1365,7 +1365,7 @@ namespace BrivoLor
             if (string.IsNullOrEmpty(kGUID))
                 return CheckDatabaseInfo(id);
 
-            OtiRule item = null;
+            LordelinRule item = null;
             if (!ReadRule(id, kGUID, out item))
                 return false;
 
@@ -1375,7 +1375,7 @@ namespace BrivoLor
             item.NeedToBeVerified = 0;
             item.CheckedBy = UserName;
 
-            IOtiRuleActionHelper helper = GetHelper(id);
+            ILordelinRuleActionHelper helper = GetHelper(id);
             if (helper != null)
                 helper.ResetNeedsToBeVerified(item);
 
@@ -1386,7 +1386,7 @@ namespace BrivoLor
         /// Like UpdateRule but always writes, even when the item reports no change; merge uses it
         /// so copied rules always land.
         /// </summary>
-        int UpdateRuleEx(TableNames id, OtiRule item)
+        int UpdateRuleEx(TableNames id, LordelinRule item)
         {
             if (m_conn == null)
                 return -1;
@@ -1409,7 +1409,7 @@ namespace BrivoLor
             return 0;
         }
 
-        protected int UpdateRule(TableNames id, OtiRule item)
+        protected int UpdateRule(TableNames id, LordelinRule item)
         {
             if (m_conn == null)
                 return -1;
@@ -1436,7 +1436,7 @@ namespace BrivoLor
         /// Updates rules whose key is already stored and inserts the rest. Returns how many
         /// succeeded, and failures are not reported one by one.
         /// </summary>
-        protected int UpdateRules(TableNames id, OtiRules rules)
+        protected int UpdateRules(TableNames id, LordelinRules rules)
         {
             if (m_conn == null)
                 return -1;
@@ -1447,7 +1447,7 @@ namespace BrivoLor
             Dictionary<string, string> kGUID = new Dictionary<string, string>();
             GetRecordsMap(id, kGUID);
             int ret = 0;
-            foreach (OtiRule item in rules)
+            foreach (LordelinRule item in rules)
             {
                 string key = item.KGUID;
                 string value = "";
@@ -1466,7 +1466,7 @@ namespace BrivoLor
             return ret;
         }
 
-        protected bool DeleteRule(TableNames id, OtiRule item)
+        protected bool DeleteRule(TableNames id, LordelinRule item)
         {
             if (m_conn == null)
                 return false;
@@ -1524,7 +1524,7 @@ namespace BrivoLor
             return ret > 0;
         }
 
-        protected bool DeleteRuleInternal(TableNames id, OtiRule item)
+        protected bool DeleteRuleInternal(TableNames id, LordelinRule item)
         {
             return DeleteRuleInternal(id, item.KGUID);
         }
@@ -1683,7 +1683,7 @@ namespace BrivoLor
                 }
                 index++;
                 TableNames tblName = path[kGUID];
-                OtiRule item = null;
+                LordelinRule item = null;
                 if (source.ReadRule(tblName, kGUID, out item))
                 {
                     if (rpt != null)
@@ -1728,7 +1728,7 @@ namespace BrivoLor
                     }
                     else
                     {
-                        OtiRule update = new OtiRule(curKey, item);
+                        LordelinRule update = new LordelinRule(curKey, item);
                         if (target.UpdateRuleEx(tblName, update) < 0)
                         {
                             sw.WriteLine("Failed to update {0} of {1} to {2}", update.Name, tblName, target.FileName);
@@ -1904,7 +1904,7 @@ namespace BrivoLor
         /// Only one checker tree is shared per process, and Terminate disposes it. A later host
         /// argument is ignored once the tree exists.
         /// </summary>
-        public static RuleCheckerTree DoChecker(IOtiRuleCheckerAlert host)
+        public static RuleCheckerTree DoChecker(ILordelinRuleCheckerAlert host)
         {
             if (g_thisManager == null)
                 return null;
@@ -1919,7 +1919,7 @@ namespace BrivoLor
 
         public bool IsRuleRecentlyModified(string RuleName)
         {
-            foreach (OtiRule rule in m_RecentlyModifiedRules)
+            foreach (LordelinRule rule in m_RecentlyModifiedRules)
             {
                 if (rule.Name == RuleName)
                     return true;
@@ -1930,13 +1930,13 @@ namespace BrivoLor
         /// <summary>
         /// A rule matches only when both key and name agree.
         /// </summary>
-        bool FindRule(OtiRules rules, string RuleGUID, string RuleName)
+        bool FindRule(LordelinRules rules, string RuleGUID, string RuleName)
         {
             var rulesEnum = rules.GetEnumerator();
             if (rulesEnum != null)
                 while (rulesEnum.MoveNext())
                 {
-                    OtiRule rule = rulesEnum.Current as OtiRule;
+                    LordelinRule rule = rulesEnum.Current as LordelinRule;
                     if ((RuleGUID == rule.KGUID) && (RuleName == rule.Name))
                         return true;
                 }
@@ -1946,7 +1946,7 @@ namespace BrivoLor
 
         public bool IsRuleValid(TableNames id, string RuleGUID, string RuleName)
         {
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
 
             if (FindRule(rules, RuleGUID, RuleName))
@@ -1955,16 +1955,16 @@ namespace BrivoLor
             return false;
         }
 
-        public bool GetFirstRule(TableNames id, OtiRule firstRule)
+        public bool GetFirstRule(TableNames id, LordelinRule firstRule)
         {
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
 
             var rulesEnum = rules.GetEnumerator();
             if (rulesEnum != null)
                 while (rulesEnum.MoveNext())
                 {
-                    OtiRule rule = rulesEnum.Current as OtiRule;
+                    LordelinRule rule = rulesEnum.Current as LordelinRule;
 
                     firstRule.Copy(rule);
                     return true;
@@ -1979,14 +1979,14 @@ namespace BrivoLor
         /// </summary>
         public bool AddAutoBuildVoltage(float kV, string RuleGUID, string RuleName)
         {
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(TableNames.AutoBuild, rules);
 
             var rulesEnum = rules.GetEnumerator();
             if (rulesEnum != null)
                 while (rulesEnum.MoveNext())
                 {
-                    OtiRule rule = rulesEnum.Current as OtiRule;
+                    LordelinRule rule = rulesEnum.Current as LordelinRule;
 
                     if ((RuleGUID == rule.KGUID) && (RuleName == rule.Name))
                     {
@@ -2014,7 +2014,7 @@ namespace BrivoLor
         /// <param name="melnetorRules">input: selected rules; output: same as input</param>
         /// <param name="host">its parent form</param>
         /// <returns></returns>
-        public int DoRuleEditing(TableNames id, OtiRules melnetorRules, IWin32Window host)
+        public int DoRuleEditing(TableNames id, LordelinRules melnetorRules, IWin32Window host)
         {
             if (host == null)
                 return -1;
@@ -2024,18 +2024,18 @@ namespace BrivoLor
             view.AccessLevel = m_accessLevel;
 
             // populate rules
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
             view.Rules = rules;
 
             // user input
             view.ShowDialog(host);
             rules = view.Rules;
-            OtiRules dumpster = view.Dumpster;
+            LordelinRules dumpster = view.Dumpster;
 
             // save the rules
             UpdateRules(id, rules);
-            foreach (OtiRule recyled in dumpster)
+            foreach (LordelinRule recyled in dumpster)
             {
                 if (TestRecord(id, recyled.KGUID))
                     DeleteRule(id, recyled);
@@ -2053,19 +2053,19 @@ namespace BrivoLor
             return ret;
         }
 
-        public void DoOneRuleEditing(TableNames id, OtiRule melnetorRule, IWin32Window host)
+        public void DoOneRuleEditing(TableNames id, LordelinRule melnetorRule, IWin32Window host)
         {
             if (host == null)
                 return;
 
-            OtiRules origRules = new OtiRules();
+            LordelinRules origRules = new LordelinRules();
             origRules.Add(melnetorRule);
 
             RuleSelectView view = new RuleSelectView(id, origRules);
             view.UserName = m_userName;
             view.AccessLevel = m_accessLevel;
 
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
             view.Rules = rules;
 
@@ -2079,19 +2079,19 @@ namespace BrivoLor
             view.Dispose();
         }
 
-        public bool DoOneRulePageEditing(TableNames id, OtiRule melnetorRule, int pageDisplayIndex, IWin32Window host)
+        public bool DoOneRulePageEditing(TableNames id, LordelinRule melnetorRule, int pageDisplayIndex, IWin32Window host)
         {
             if (host == null)
                 return false;
 
-            OtiRules origRules = new OtiRules();
+            LordelinRules origRules = new LordelinRules();
             origRules.Add(melnetorRule);
 
             RuleSelectView view = new RuleSelectView(id, origRules);
             view.UserName = m_userName;
             view.AccessLevel = m_accessLevel;
 
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
             view.Rules = rules;
 
@@ -2111,7 +2111,7 @@ namespace BrivoLor
         /// When the item has no key, it is found by name among live rules. Note that item is
         /// replaced by the read and is null on failure.
         /// </summary>
-        public bool RulePick(TableNames id, ref OtiRule item)
+        public bool RulePick(TableNames id, ref LordelinRule item)
         {
             // read back if incomplete
             string key = item.KGUID;
@@ -2131,14 +2131,14 @@ namespace BrivoLor
             return ret;
         }
 
-        public bool QuickPick(TableNames id, ref OtiRule item, OtiRules melnetorRules, IWin32Window host)
+        public bool QuickPick(TableNames id, ref LordelinRule item, LordelinRules melnetorRules, IWin32Window host)
         {
             if (!IsOpen)
                 return false;
 
             RuleQuickPick pick = new RuleQuickPick(id, melnetorRules);
 
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
             pick.Rules = rules;
             pick.CurrentRule = item;
@@ -2156,16 +2156,16 @@ namespace BrivoLor
         /// The first helper registered for an id wins; later ones are ignored. Both constructors
         /// re-register, which relies on this.
         /// </summary>
-        public static void RegisterHelper(TableNames id, IOtiRuleActionHelper Helper)
+        public static void RegisterHelper(TableNames id, ILordelinRuleActionHelper Helper)
         {
             if (s_HelperMap == null)
-                s_HelperMap = new Dictionary<TableNames, IOtiRuleActionHelper>();
+                s_HelperMap = new Dictionary<TableNames, ILordelinRuleActionHelper>();
 
             if (!s_HelperMap.ContainsKey(id))
                 s_HelperMap.Add(id, Helper);
         }
 
-        public void DoRule_GUIs(TableNames id, OtiRules getRules, IWin32Window host)
+        public void DoRule_GUIs(TableNames id, LordelinRules getRules, IWin32Window host)
         {
             if (host == null)
                 return;
@@ -2176,9 +2176,9 @@ namespace BrivoLor
             }
         }
 
-        public static IOtiRuleActionHelper GetHelper(TableNames id)
+        public static ILordelinRuleActionHelper GetHelper(TableNames id)
         {
-            IOtiRuleActionHelper helper = null;
+            ILordelinRuleActionHelper helper = null;
             if ((s_HelperMap != null) && s_HelperMap.TryGetValue(id, out helper))
                 return helper;
             return null;
@@ -2224,7 +2224,7 @@ namespace BrivoLor
         }
 
         // return index: 
-        public static int AddRow(TableNames id, DataGridView Grid, OtiRule Rule, bool Check)
+        public static int AddRow(TableNames id, DataGridView Grid, LordelinRule Rule, bool Check)
         {
             int index = -1;
             ArrayList values = new ArrayList();
@@ -2312,9 +2312,9 @@ namespace BrivoLor
         {
             names = new Dictionary<string, string>();
 
-            OtiRules rules = new OtiRules();
+            LordelinRules rules = new LordelinRules();
             ReadRules(id, rules);
-            foreach (OtiRule rule in rules)
+            foreach (LordelinRule rule in rules)
             {
                 // Add throws on a duplicate rule name, which includes purged rows that share a
                 // name.
@@ -2322,13 +2322,13 @@ namespace BrivoLor
             }
         }
 
-        public bool DoOneRuleView(TableNames id, OtiRule melnetorRule, IWin32Window host)
+        public bool DoOneRuleView(TableNames id, LordelinRule melnetorRule, IWin32Window host)
         {
             if (host == null)
                 return false;
 
             // The indexer throws when no helper is registered for id.
-            IOtiRuleActionHelper actions = s_HelperMap[id];
+            ILordelinRuleActionHelper actions = s_HelperMap[id];
             actions.ViewRule(melnetorRule, host);
 
             return true;

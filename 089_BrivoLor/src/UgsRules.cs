@@ -18,7 +18,7 @@ namespace BrivoLor
     public class UgsRules
     {
         [XmlIgnoreAttribute]
-        public OtiRule infoProps;
+        public LordelinRule infoProps;
 
         [XmlElement(ElementName = "ConduitSizeRule")]
         public ConduitSizeRule csRuleProps;
@@ -36,12 +36,12 @@ namespace BrivoLor
 
         public UgsRules()
         {
-            infoProps = new OtiRule(Guid.NewGuid().ToString(), "Ugs1");
+            infoProps = new LordelinRule(Guid.NewGuid().ToString(), "Ugs1");
         }
 
         public UgsRules(SortedList objs)
         {
-            infoProps = new OtiRule(Guid.NewGuid().ToString(), "Ugs1");
+            infoProps = new LordelinRule(Guid.NewGuid().ToString(), "Ugs1");
             csRuleProps = (ConduitSizeRule)objs["ConduitSizeRule"];
             clRuleProps = (CircuitLevelRule)objs["CircuitLevelRule"];
         }
@@ -50,7 +50,7 @@ namespace BrivoLor
         /// Loads the rule set stored as XML in the record, or builds defaults when the record holds
         /// no XML yet.
         /// </summary>
-        public UgsRules(OtiRule BaseRule)
+        public UgsRules(LordelinRule BaseRule)
         {
             if (BaseRule != null)
             {
@@ -58,7 +58,7 @@ namespace BrivoLor
             }
             else
             {
-                infoProps = new OtiRule(Guid.NewGuid().ToString(), "Ugs1");
+                infoProps = new LordelinRule(Guid.NewGuid().ToString(), "Ugs1");
             }
 
             if (!string.IsNullOrEmpty(infoProps.RuleData))
@@ -173,7 +173,7 @@ namespace BrivoLor
         /// <summary>
         /// Rewrites the record's XML with every verification flag cleared; null rules are skipped.
         /// </summary>
-        public static void ResetNeedsToBeVerified(OtiRule RuleInfo)
+        public static void ResetNeedsToBeVerified(LordelinRule RuleInfo)
         {
 
             UgsRules ugs = new UgsRules(RuleInfo);

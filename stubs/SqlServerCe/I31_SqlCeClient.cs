@@ -208,7 +208,7 @@ namespace System.Data.SqlServerCe
         protected override DbParameter CreateDbParameter() { return new SqliteParameter(); }
     }
 
-    public sealed class SqlCeParameterCollection : DbParameterCollection
+    public sealed partial class SqlCeParameterCollection : DbParameterCollection
     {
         readonly SqliteParameterCollection inner;
 
