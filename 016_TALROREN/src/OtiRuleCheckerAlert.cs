@@ -1,7 +1,7 @@
 using BrivoLor;
 using System;
 
-unsafe class OtiRuleCheckerAlert : IOtiRuleCheckerAlert
+unsafe class OtiRuleCheckerAlert : ILordelinRuleCheckerAlert
 {
     private HWND__* m_hWnd;
 
@@ -14,5 +14,10 @@ unsafe class OtiRuleCheckerAlert : IOtiRuleCheckerAlert
     {
         // Hands the stored native window handle to managed callers as an IntPtr.
         get { return (IntPtr)(void*)m_hWnd; }
+    }
+
+    public virtual void SelectedNodeInfo(RuleCheckerInfo info)
+    {
+        // The checker's selection goes to the native window's handler, which is absent here.
     }
 }

@@ -742,14 +742,12 @@ namespace MSXML {
     /// Description for XMLDOMDocumentEvents_ondataavailableEventHandler
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void XMLDOMDocumentEvents_ondataavailableEventHandler();
     
     /// <summary>
     /// Description for XMLDOMDocumentEvents_onreadystatechangeEventHandler
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void XMLDOMDocumentEvents_onreadystatechangeEventHandler();
     
     /// <summary>
