@@ -1,5 +1,6 @@
-// Stand-in of the functions and data that 003_part's Module1 calls and that no folder holds (arc-flash result analyzer): C runtime
-// and Win32 functions are the system libraries' own (DllImport); new/delete use the unmanaged heap; the
+// Stand-in of the functions and data that 003_part's Module1 calls and that no folder holds (arc-flash result analyzer):
+// the simple C runtime functions managed in their plain meaning, the rest of the C runtime and Win32 from the
+// system libraries (DllImport); new/delete use the unmanaged heap; the
 // module's own natives (obfuscated names) are placeholders that do nothing and return the default.
 using ATL;
 using Microsoft.VisualC.MFC;

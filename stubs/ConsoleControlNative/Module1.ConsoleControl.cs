@@ -1,7 +1,7 @@
 // Stand-in of the functions and data that 016's Module1 and TALROREN classes call and that no folder holds:
 // the online system (its information block, the light update pto, the database request ptt, the state texts
-// and the permission lists; kept in OnlineSystem), the ATL string's character buffer (pte); C runtime and
-// Win32 functions are the system libraries' own (DllImport); new/delete use the unmanaged heap; the
+// and the permission lists; kept in OnlineSystem), the ATL string's character buffer (pte); the simple C runtime functions
+// managed, the rest of the C runtime and Win32 from the system libraries (DllImport); new/delete use the unmanaged heap; the
 // module's own natives (obfuscated names) are placeholders that do nothing and return the default.
 using System;
 using System.Runtime.InteropServices;

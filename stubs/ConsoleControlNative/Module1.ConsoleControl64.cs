@@ -1,6 +1,6 @@
 // Stand-in of the functions and data that 017's Module1 (the 64-bit build of 016) calls and that no folder
-// holds: the ATL string's character buffer (GetStringChars); C runtime and Win32 functions are the system
-// libraries' own (DllImport); new/delete use the unmanaged heap; the module's own natives (obfuscated
+// holds: the ATL string's character buffer (GetStringChars); the simple C runtime functions managed, the rest of the
+// C runtime and Win32 from the system libraries (DllImport); new/delete use the unmanaged heap; the module's own natives (obfuscated
 // names) are placeholders that do nothing and return the default.
 using System;
 using System.Runtime.InteropServices;

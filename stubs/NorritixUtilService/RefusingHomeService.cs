@@ -9,7 +9,7 @@ using System.Threading;
 
 namespace NorritixUtilService
 {
-    public sealed class RefusingHomeService : IDisposable
+    public sealed partial class RefusingHomeService : IDisposable
     {
         private const string Fault =
             "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
@@ -47,6 +47,7 @@ namespace NorritixUtilService
                 try { ctx = m_Listener.GetContext(); }
                 catch (Exception) { return; }
                 Interlocked.Increment(ref Refused);
+                LastRequest = new System.IO.StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 byte[] body = Encoding.UTF8.GetBytes(Fault);
                 ctx.Response.StatusCode = 500;
                 ctx.Response.ContentType = "text/xml; charset=utf-8";

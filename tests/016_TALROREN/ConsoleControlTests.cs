@@ -121,6 +121,7 @@ public class ConsoleControlTests
             }
             Assert.Equal(-1, Module1.DoCallHomeService((dn*)cells[0], (dn*)cells[1], (dn*)cells[2], (dn*)cells[3], 2));
             Assert.Equal(1, service.Refused);
+            Assert.Contains(">2|alice|alice@example.com<", service.LastRequest);
         }
     }
 }
