@@ -1875,7 +1875,7 @@ namespace ETConfig
                         return;
                 }
 
-                if (cs.dcom.SetIdentityForAllOtiOpc)
+                if (cs.dcom.SetIdentityForAllLordelinOpc)
                 {
                     msgSink.AddMessageToLog($"Applying DCOM identity '{identityString}' for OTI OPC components:");
 

@@ -91,7 +91,7 @@ namespace Opc.Ua
     public enum MessageSecurityMode { Invalid = 0, None = 1, Sign = 2, SignAndEncrypt = 3 }
 
     [DataContract(Namespace = Namespaces.OpcUaXsd)]
-    public class EndpointDescription
+    public partial class EndpointDescription
     {
         public EndpointDescription() { }
         public EndpointDescription(string url) { EndpointUrl = url; }
@@ -118,7 +118,7 @@ namespace Opc.Ua
         [DataMember(Order = 2)] public bool UpdateBeforeConnect { get; set; }
         [DataMember(Order = 3)] public List<XmlElement> Extensions { get; set; }
 
-        public Uri EndpointUrl { get { return Description == null ? null : new Uri(Description.EndpointUrl); } }
+        public Uri EndpointUrl { get { return Description == null ? null : new Uri(Description.EndpointUrl); } set { Description.EndpointUrl = value.ToString(); } }
 
         private static XmlQualifiedName NameOf<T>(XmlQualifiedName name)
         {

@@ -142,7 +142,7 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     /// <summary>A text box holding a whole number between MinValue and MaxValue.</summary>
-    public class IntegerTextBox : TextBox, ISupportInitialize
+    public partial class IntegerTextBox : TextBox, ISupportInitialize
     {
         private long m_value;
         public long IntegerValue
@@ -166,7 +166,7 @@ namespace Syncfusion.Windows.Forms.Tools
     }
 
     /// <summary>A text box holding a number between MinValue and MaxValue; DoubleValueChanged follows each change.</summary>
-    public class DoubleTextBox : TextBox, ISupportInitialize
+    public partial class DoubleTextBox : TextBox, ISupportInitialize
     {
         private double m_value;
         public double DoubleValue

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+using static ETConfig.Tests.Driver;
+
+namespace ETConfig.Tests
+{
+    public class ConfigSetTests
+    {
+        static object RunMain(params string[] args)
+        {
+            MethodInfo main = typeof(Form1).Assembly.GetType("ETConfig.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            return main.Invoke(null, new object[] { args });
+        }
+
+        static ConfigSet Read(string xml)
+        {
+            using (var r = new StreamReader(xml)) return (ConfigSet)new XmlSerializer(typeof(ConfigSet)).Deserialize(r);
+        }
+
+        // Job 1: Main on a new cfg.xml and a folder makes the Demo configuration for that folder;
+        // Copy... names a copy in FormNewConfig; closing writes the set, and the next start reads it
+        // back and chooses the last used configuration again.
+        [Fact]
+        public void Main_CopyConfig_SavedOnClose_ReadAgainAtNextStart()
+        {
+            string dir = NewDir(), xml = Path.Combine(dir, "cfg.xml");
+            string[] first = null, second = null;
+            object second_selected = null;
+            OnSta(() =>
+            {
+                using (When<FormNewConfig>(d => { d.ConfigName = "Copy A"; Call(d, "buttonOK_Click", d, EventArgs.Empty); }))
+                using (When<Form1>(f =>
+                {
+                    Click(f, "buttonCopyCurrentConfig_Click");
+                    first = Get<ComboBox>(f, "comboBoxCurrentConfig").Items.Cast<string>().ToArray();
+                    f.Close();
+                }))
+                    RunMain(xml, dir);
+            });
+            Assert.Contains("Copy A", first);
+            ConfigSet saved = Read(xml);
+            Assert.Equal("Copy A", saved.lastSelectedConfig);
+            ConfigState copy = saved.FindByName("Copy A");
+            ConfigState demo = saved.FindByName("Demo");
+            Assert.Equal(StringUtils.CleanDir(dir), demo.localPath);
+            Assert.Equal(demo.localPath, copy.localPath);
+            Assert.Equal(demo.servers[0].snapshotDB, copy.servers[0].snapshotDB);
+            Assert.True(copy.DirMatches(StringUtils.CleanDir(dir), Environment.MachineName));
+
+            OnSta(() =>
+            {
+                using (When<Form1>(f =>
+                {
+                    second = Get<ComboBox>(f, "comboBoxCurrentConfig").Items.Cast<string>().ToArray();
+                    second_selected = Get<ComboBox>(f, "comboBoxCurrentConfig").SelectedItem;
+                    f.Close();
+                }))
+                    RunMain(dir, xml);
+            });
+            Assert.Equal(first.OrderBy(x => x), second.OrderBy(x => x));
+            Assert.Equal("Copy A", second_selected);
+        }
+    }
+}

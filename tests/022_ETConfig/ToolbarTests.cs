@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+using static ETConfig.Tests.Driver;
+
+namespace ETConfig.Tests
+{
+    public class ToolbarTests
+    {
+        // Job 6: a button added on the Online Toolbar page, with Overwrite ticked, is written by Apply
+        // into OnlineViewer\OnlineToolbar.xaml beside the OPC demo data.
+        [Fact]
+        public void ToolbarButton_Apply_WritesOnlineToolbarXaml()
+        {
+            string dir = NewDir();
+            string xaml = null;
+            ApplyTests.WithEnv(dir, () => OnSta(() =>
+            {
+                Form1 f = Open(Path.Combine(dir, "cfg.xml"), dir);
+                try
+                {
+                    TabControl tabs = Get<TabControl>(f, "tabControl1");
+                    tabs.SelectedTab = Get<TabPage>(f, "tabPage_OnlineToolbar");
+                    Application.DoEvents();
+                    SqlPaths(f, dir);
+                    Click(f, "button_add_Click");
+                    OnlineToolbarData b = (OnlineToolbarData)Get<BindingSource>(f, "OLBinding")[0];
+                    b.ButtonPosition = "button3";
+                    b.DisplayName = "Trend";
+                    b.Tooltip = "Open the trend";
+                    b.Command = "pscmd_shellexecute";
+                    b.AdditionalParam = "EtTrend.exe";
+                    Get<CheckBox>(f, "checkbox_overwrite").Checked = true;
+                    // the OPC demo data file as set on the system page, in this machine's form
+                    Get<ConfigState>(f, "currentConfigState").opcDemoTxt = Path.Combine(dir, "Example-RT", "Example-RTDemoData.txt");
+                    Click(f, "buttonApply_Click");
+                    string opcDemo = Get<ConfigState>(f, "currentConfigState").opcDemoTxt;
+                    xaml = Path.GetDirectoryName(opcDemo) + "\\OnlineViewer\\OnlineToolbar.xaml";
+                    Assert.Contains("Processing " + xaml, Log(f));
+                }
+                finally { f.Close(); }
+            }));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(xaml);
+            XmlElement button = (XmlElement)doc.SelectSingleNode("//*[@CommandText='pscmd_shellexecute']");
+            Assert.NotNull(button);
+            Assert.Contains("Trend", button.OuterXml);
+            Assert.Contains("EtTrend.exe", button.OuterXml);
+        }
+    }
+}
