@@ -107,7 +107,8 @@ namespace Opc.Ua
         void Close();
     }
 
-    /// <summary>A folder store: public certificates in certs\ (.der), private keys beside them in private\ (.pfx of the same name).</summary>
+    /// <summary>A folder store: public certificates in certs\ (.der), private keys beside them in private\ (.pfx of the same name).
+    /// (Mono cannot set a certificate's FriendlyName, so the file name is not handed on as one.)</summary>
     internal class DirectoryCertificateStore : ICertificateStore
     {
         private readonly string m_certs, m_private;
@@ -139,7 +140,6 @@ namespace Opc.Ua
                     X509Certificate2 withKey = new X509Certificate2(File.ReadAllBytes(pfx), "", X509KeyStorageFlags.Exportable);
                     if (withKey.Thumbprint == cert.Thumbprint) cert = withKey;
                 }
-                cert.FriendlyName = name;
                 yield return new KeyValuePair<string, X509Certificate2>(file, cert);
             }
         }

@@ -25,7 +25,8 @@ namespace ETConfig.Tests
         }
 
         // Job 2: Verify finds no issue in the folder's configuration; Apply processes the folder (a
-        // Logs folder is made, the toolbar is skipped, the event-logging collection is set); the
+        // Logs folder and the online toolbar are made, playback settings go to the registry, the
+        // event-logging collection is set); the
         // program's .exe.config in the folder is rewritten with the configuration's server and databases.
         [Fact]
         public void VerifyApply_FolderProcessed_ExeConfigRewritten()
@@ -55,7 +56,8 @@ namespace ETConfig.Tests
                 finally { f.Close(); }
             }));
             Assert.Contains("Processing config: Demo", log);
-            Assert.Contains("Skipping OnlineToolbar.xaml process", log);
+            Assert.Contains("Applying Playback settings to registry on machine '" + Environment.MachineName + "'", log);
+            Assert.True(File.Exists(Path.Combine(dir, "Example-RT", "OnlineViewer", "OnlineToolbar.xaml")));
             Assert.Contains("Using events colection(s) for Event Logging.", log);
             Assert.True(Directory.Exists(Path.Combine(dir, "Logs")));
             Configuration c = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = exe + ".config" }, ConfigurationUserLevel.None);

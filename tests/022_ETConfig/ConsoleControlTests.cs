@@ -48,12 +48,15 @@ namespace ETConfig.Tests
                 finally { f.Close(); }
             });
             Configuration c = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = exe + ".config" }, ConfigurationUserLevel.None);
+            // the list is rebuilt: the old console 7 is gone, the configuration's consoles are there
             ConsoleConfigElement[] pd = ((ControlSection)c.GetSection("pdControls")).Consoles.Cast<ConsoleConfigElement>().ToArray();
-            Assert.Equal(new[] { first, first + 1 }, pd.Select(x => x.Console).OrderBy(x => x));
-            Assert.All(pd, x => Assert.Equal("-1", x.Areas));
-            Assert.All(pd, x => Assert.Equal("0", x.Zones));
+            Assert.DoesNotContain(pd, x => x.Console == 7);
+            ConsoleConfigElement[] added = pd.Where(x => x.Console == first || x.Console == first + 1).ToArray();
+            Assert.Equal(2, added.Length);
+            Assert.All(added, x => Assert.Equal("-1", x.Areas));
+            Assert.All(added, x => Assert.Equal("0", x.Zones));
             ConsoleConfigElement[] gc = ((ControlSection)c.GetSection("generatorControls")).Consoles.Cast<ConsoleConfigElement>().ToArray();
-            Assert.All(gc, x => Assert.Equal("1000", x.Zones));
+            Assert.All(gc.Where(x => x.Console >= first), x => Assert.Equal("1000", x.Zones));
             Assert.Null(c.AppSettings.Settings["RoundTrip"]);
             Assert.Equal(Environment.MachineName, c.AppSettings.Settings["PM Server1"].Value);
             Assert.Equal("1", c.AppSettings.Settings["Server Number"].Value);

@@ -29,8 +29,30 @@ namespace ETConfig.Tests
             t.Start();
             bool done = t.Join(120000);
             Environment.CurrentDirectory = cwd;     // Form1_Load enters the initial folder
-            if (!done) throw new Exception("blocked (message box?)");
+            if (!done) throw new Exception("blocked: " + CloseAll());
             if (err != null) throw new Exception("failed on the UI thread", err);
+        }
+
+        /// <summary>Names (and the message of) the forms left open by a blocked step, and closes them.</summary>
+        static string CloseAll()
+        {
+            string seen = "";
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                try
+                {
+                    f.Invoke((Action)(() =>
+                    {
+                        seen += f.GetType().Name + " '" + f.Text + "'";
+                        foreach (FieldInfo fi in f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)))
+                            seen += " " + fi.GetValue(f);
+                        seen += "; ";
+                        if (!(f is Form1)) f.Close();
+                    }));
+                }
+                catch (Exception) { }
+            }
+            return seen;
         }
 
         static MemberInfo Member(Type t, string name)
@@ -106,15 +128,17 @@ namespace ETConfig.Tests
             if (f is Form1) Get<TextBox>(f, "textBox_UAServerName").Text = Path.GetTempPath();
         }
 
-        /// <summary>The SQL data and logs paths the user sets on the system page (Verify asks for both).</summary>
+        /// <summary>The SQL data and logs paths and the playback SQL data path the user sets on the system page (Verify asks for them).</summary>
         public static void SqlPaths(Form1 f, string dir)
         {
             string data = Path.Combine(dir, "sqldata"), logs = Path.Combine(dir, "sqllogs");
             Get<Control>(f, "buttonEditSqlDataPath").Text = data;
             Get<Control>(f, "buttonEditSqlLogsDataPath").Text = logs;
+            Get<Control>(f, "buttonEditPBSqlDataPath").Text = data;
             ConfigState cs = Get<ConfigState>(f, "currentConfigState");
             cs.sqlDataPath = data;
             cs.sqlLogsDataPath = logs;
+            cs.playback.SqlDataPath = data;
         }
 
         public static string Log(Form1 f) { return Get<TextBox>(f, "textBoxResults").Text + "\n" + Get<TextBox>(f, "textBoxResults2").Text; }

@@ -26,12 +26,15 @@ namespace ETConfig.Tests
                     Application.DoEvents();
                     SqlPaths(f, dir);
                     Click(f, "button_add_Click");
-                    OnlineToolbarData b = (OnlineToolbarData)Get<BindingSource>(f, "OLBinding")[0];
+                    BindingSource buttons = Get<BindingSource>(f, "OLBinding");
+                    OnlineToolbarData b = (OnlineToolbarData)buttons[buttons.Count - 1];
                     b.ButtonPosition = "button3";
                     b.DisplayName = "Trend";
                     b.Tooltip = "Open the trend";
                     b.Command = "pscmd_shellexecute";
                     b.AdditionalParam = "EtTrend.exe";
+                    Get<ComboBox>(f, "comboBox_column").SelectedItem = "11";
+                    Get<ComboBox>(f, "comboBox_row").SelectedItem = "2";
                     Get<CheckBox>(f, "checkbox_overwrite").Checked = true;
                     // the OPC demo data file as set on the system page, in this machine's form
                     Get<ConfigState>(f, "currentConfigState").opcDemoTxt = Path.Combine(dir, "Example-RT", "Example-RTDemoData.txt");
@@ -45,9 +48,11 @@ namespace ETConfig.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(xaml);
             XmlElement button = (XmlElement)doc.SelectSingleNode("//*[@CommandText='pscmd_shellexecute']");
-            Assert.NotNull(button);
+            Assert.True(button != null, doc.OuterXml);
             Assert.Contains("Trend", button.OuterXml);
             Assert.Contains("EtTrend.exe", button.OuterXml);
+            Assert.Equal("0", button.GetAttribute("Grid.Row"));     // button3: top row, second column
+            Assert.Equal("1", button.GetAttribute("Grid.Column"));
         }
     }
 }
