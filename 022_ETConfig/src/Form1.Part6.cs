@@ -304,11 +304,11 @@ namespace ETConfig
             // 
             // splitContainer5
             // 
-            this.splitContainer5.SplitterDistance = 345;
             this.splitContainer5.Location = new System.Drawing.Point(0, 30);
             this.splitContainer5.Name = "splitContainer5";
             this.splitContainer5.Size = new System.Drawing.Size(694, 520);
             this.splitContainer5.TabIndex = 1;
+            this.splitContainer5.SplitterDistance = 345;
             this.checkBoxSyncReadCache.Location = new System.Drawing.Point(6, 362);
             this.groupBoxScanRates.Controls.Add(this.label57);
             this.groupBoxScanRates.Controls.Add(this.integerTextBoxPMServerScanRate);
