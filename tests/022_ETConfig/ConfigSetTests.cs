@@ -65,5 +65,37 @@ namespace ETConfig.Tests
             Assert.Equal(first.OrderBy(x => x), second.OrderBy(x => x));
             Assert.Equal("Copy A", second_selected);
         }
+    
+        // Copy...: a name already in the set (any case) or a blank one keeps the dialog open;
+        // Cancel then adds nothing.
+        [Fact]
+        public void CopyConfig_TakenOrBlankNameRefused_CancelAddsNothing()
+        {
+            string dir = NewDir();
+            bool stayedOpen = false;
+            int before = 0, after = 0;
+            OnSta(() =>
+            {
+                Form1 f = Open(Path.Combine(dir, "cfg.xml"), dir);
+                try
+                {
+                    before = Get<ConfigSet>(f, "configSet").GetItemNames().Length;
+                    using (When<FormNewConfig>(d =>
+                    {
+                        d.ConfigName = "demo";
+                        Call(d, "buttonOK_Click", d, EventArgs.Empty);
+                        d.ConfigName = "  ";
+                        Call(d, "buttonOK_Click", d, EventArgs.Empty);
+                        stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
+                        d.DialogResult = DialogResult.Cancel;
+                    }))
+                        Click(f, "buttonCopyCurrentConfig_Click");
+                    after = Get<ConfigSet>(f, "configSet").GetItemNames().Length;
+                }
+                finally { f.Close(); }
+            });
+            Assert.True(stayedOpen);
+            Assert.Equal(before, after);
+        }
     }
 }
