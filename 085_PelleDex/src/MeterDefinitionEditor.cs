@@ -8,7 +8,7 @@ using System.Collections.Specialized;
 
 namespace PelleDex
 {
-    public class MeterDefinitionEditor : Form
+    public partial class MeterDefinitionEditor : Form
     {
         /// <summary>
         /// Lets the item-check handlers queue ApplyAllFilter through BeginInvoke.

@@ -155,7 +155,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public class GridRangeInfoList : List<GridRangeInfo> { }
 
-    public class GridSelections
+    public partial class GridSelections
     {
         private readonly GridControl m_grid;
         internal GridSelections(GridControl grid) { m_grid = grid; }
@@ -257,7 +257,7 @@ namespace Syncfusion.Windows.Forms.Grid
         internal Dictionary<int, GridStyleInfo> Map { get { return m_styles; } }
     }
 
-    public class GridData
+    public partial class GridData
     {
         private readonly GridControl m_grid;
         internal GridData(GridControl grid) { m_grid = grid; }
