@@ -27,14 +27,31 @@ namespace MainApp
                 case "holiday": if (args.Length >= 4) return ObveRioHost.Holiday(args); break;
                 case "irradiance": if (args.Length >= 4) return ObveRioHost.Irradiance(args); break;
                 case "cable-size": if (args.Length >= 4) return ObveRioHost.CableSize(args[1], args[2], args[3]); break;
+                case "projectlog": if (args.Length >= 3) return ObveRioHost.ProjectLog(args[1], args[2]); break;
             }
-            Console.WriteLine("usage: MainApp obverio profile <grid.txt> <out.xml> | holiday <month> <weekday 0-6> <nth> [<year> <month> <day>] | irradiance <lat> <lon> <zoneId> [<yyyy-MM-dd HH:mm>] [all] | cable-size <table> <key> <column>");
+            Console.WriteLine("usage: MainApp obverio profile <grid.txt> <out.xml> | holiday <month> <weekday 0-6> <nth> [<year> <month> <day>] | irradiance <lat> <lon> <zoneId> [<yyyy-MM-dd HH:mm>] [all] | cable-size <table> <key> <column> | projectlog <mongodb://conn> <project.prj>");
             return 1;
         }
     }
 
     public static class ObveRioHost
     {
+        /// <summary>
+        /// The host's project log: Manage4 starts the Mongo logger on the connection, the host
+        /// opens and logs the project, Manage4 closes the log; prints the stored events.
+        /// </summary>
+        public static int ProjectLog(string connection, string project)
+        {
+            SelriRel.NorritixProjectLogger logger = Manage4.StartMongoLog(connection);
+            Console.WriteLine("open: \"{0}\"", logger.OpenProject(project, "engineer", "admin"));
+            Console.WriteLine("log: \"{0}\"", logger.LogProject());
+            string database = logger.DatabaseName, collection = logger.CollectionName;
+            Console.WriteLine("closed: {0}", Manage4.CloseMongoLog(logger) == null);
+            foreach (MongoDB.Bson.BsonDocument e in new MongoDB.Driver.MongoClient(connection).GetServer().GetDatabase(database).GetCollection(collection).FindAll())
+                Console.WriteLine("{0}/{1}: {2}", e["Cat"], e["SubCat"], e["Msg"]);
+            return 0;
+        }
+
         /// <summary>
         /// grid.txt: 12 lines (months) of 7 pattern names (Sunday..Saturday), "-" for none;
         /// "old>new" sets old first and then new, which leaves old unused.

@@ -5,6 +5,7 @@ using DebugOutputControl;
 using NorritixCommon;
 using SelriRel;
 using System.Data.Odbc;
+using System.Windows.Forms;
 using ZalleTor;
 
 namespace ObveRio

@@ -32,6 +32,26 @@ namespace SelriRel
             logger = new NorritixEventLogging();
         }
 
+        /// <summary>
+        /// A logger connected to the event log database at connectionString. The driver connects
+        /// on first use, so the connect timeout is not waited for here.
+        /// </summary>
+        public NorritixProjectLogger(string connectionString, int connectTimeoutSeconds)
+            : this()
+        {
+            InitializeConnection(connectionString);
+        }
+
+        /// <summary>Writes the close record of a project that is still open.</summary>
+        public void Dispose()
+        {
+            lock (objLock)
+            {
+                if (!projectClosed)
+                    CloseProject_Locked();
+            }
+        }
+
         public string DatabaseName
         {
             get { return logger.DatabaseName; }
