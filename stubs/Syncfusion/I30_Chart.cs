@@ -14,7 +14,7 @@ namespace Syncfusion.Windows.Forms.Chart
 {
     public enum ChartSeriesType { Line, Spline, Scatter, Column }
     public enum ScatterConnectType { None, Line, Spline }
-    public enum ChartValueType { Double, DateTime }
+    public enum ChartValueType { Double, DateTime, Custom }
     public enum ChartAxisRangeType { Auto, Set }
     public enum ChartDateTimeIntervalType { Auto, Seconds, Minutes, Hours, Days, Weeks, Months, Years }
     public enum ChartAxesLayoutMode { Stacking, SideBySide }
@@ -33,7 +33,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public int Bottom { get; set; }
     }
 
-    public class ChartTitle
+    public partial class ChartTitle
     {
         public string Name { get; set; }
         public string Text { get; set; }
@@ -80,7 +80,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public float Width { get; set; } = 1;
     }
 
-    public class ChartStyleInfo
+    public partial class ChartStyleInfo
     {
         public ChartLineInfo Border { get; } = new ChartLineInfo();
         public BrushInfo Interior { get; set; }
@@ -100,7 +100,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public Size Size { get; set; } = new Size(5, 5);
     }
 
-    public class ChartSeries
+    public partial class ChartSeries
     {
         internal readonly List<ChartPoint> OwnPoints = new List<ChartPoint>();
         public ChartSeries() { Points = new ChartPointIndexer(this); Style = new ChartStyleInfo(); }
@@ -173,7 +173,7 @@ namespace Syncfusion.Windows.Forms.Chart
     }
     public delegate void ChartFormatAxisLabelEventHandler(object sender, ChartFormatAxisLabelEventArgs e);
 
-    public class ChartAxis
+    public partial class ChartAxis
     {
         private MinMaxInfo range = new MinMaxInfo(0, 1, 0.2);
         private ChartDateTimeRange dateTimeRange;
@@ -300,7 +300,7 @@ namespace Syncfusion.Windows.Forms.Chart
         public string Description { get; internal set; }
     }
 
-    public class ChartArea
+    public partial class ChartArea
     {
         private readonly ChartControl owner;
         internal ChartArea(ChartControl c) { owner = c; }
@@ -324,7 +324,7 @@ namespace Syncfusion.Windows.Forms.Chart
         }
     }
 
-    public class ChartLegend
+    public partial class ChartLegend
     {
         public bool Visible { get; set; } = true;
         public int RowsCount { get; set; }
