@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace ZalsaZo
+{
+    /// <summary>
+    /// File dialogs of the pattern and profile libraries for XML files (and, for export, Excel
+    /// files, which the caller tells by the name's extension).
+    /// </summary>
+    public static unsafe class XMLFileDialogs
+    {
+        public const string Filter = "XML files (*.xml)|*.xml|Excel files (*.xls;*.xlsx)|*.xls;*.xlsx|All files (*.*)|*.*";
+
+        public static SaveFileDialog CreateSaveFileDialog(IOTIHelpInterface* helpInterface)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = Filter;
+            dialog.DefaultExt = "xml";
+            dialog.AddExtension = true;
+            dialog.OverwritePrompt = true;
+            return dialog;
+        }
+
+        public static OpenFileDialog CreateOpenFileDialog(IOTIHelpInterface* helpInterface)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = Filter;
+            dialog.CheckFileExists = true;
+            return dialog;
+        }
+    }
+}
