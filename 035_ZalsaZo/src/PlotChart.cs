@@ -12,7 +12,7 @@ namespace ZalsaZo {
     /// <summary>
     /// Form that plots a load profile or a growth profile.
     /// </summary>
-    public class PlotChart : Form {
+    public partial class PlotChart : Form {
         private ChartControl m_chartControl;
 
         // Growth chart

@@ -27,5 +27,12 @@ namespace ZalsaZo
             dialog.CheckFileExists = true;
             return dialog;
         }
+
+        /// <summary>Tells the user that a file is not the XML it should be, and where.</summary>
+        public static void ShowXmlException(System.Xml.XmlException error, string fileName, IOTIHelpInterface* helpInterface)
+        {
+            MessageBox.Show(string.Format("{0}\n\n{1} (line {2}, position {3})", fileName, error.Message, error.LineNumber, error.LinePosition),
+                "XML file error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 }

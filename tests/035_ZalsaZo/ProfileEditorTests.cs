@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using ObveRio;
+using Xunit;
+using ZalsaZo;
+
+namespace ZalsaZo.Tests
+{
+    public class ProfileEditorTests : IDisposable
+    {
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "zalsazo-" + Guid.NewGuid().ToString("N"));
+        public ProfileEditorTests() { Directory.CreateDirectory(m_dir); }
+        public void Dispose() { try { Directory.Delete(m_dir, true); } catch (IOException) { } }
+
+        private static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+
+        // Job 7: a profile exported as XML is imported into the profile editor (behind its open
+        // dialog), shown in the month and weather grids, edited and saved back into the profile.
+        [Fact]
+        public void ImportedProfileIsShownEditedAndSaved()
+        {
+            CLoadProfileData source = new CLoadProfileData();
+            source.SzalsaZoName("Residential");
+            source.SetDescription("homes");
+            for (int m = 0; m < 12; m++)
+                for (int d = 0; d < 7; d++)
+                    source.SetLoadPattern(m, d, d >= 5 ? "Weekend" : "Base");
+            source.SetLoadVariation(3, true, 12.5f);
+            source.SetTempPattern(0, "Winter");
+            string file = Path.Combine(m_dir, "profiles.xml");
+            using (XmlTextWriter writer = new XmlTextWriter(file, Encoding.UTF8))
+            {
+                writer.WriteStartElement("ProfileData");
+                source.Optimize();
+                source.WriteXml(writer);
+                writer.WriteEndElement();
+            }
+
+            ProfileLibraryEditorEx dlg = new ProfileLibraryEditorEx();
+            try
+            {
+                dlg.SetData(new ArrayList());
+                dlg.Show();
+                typeof(ProfileLibraryEditorEx).GetMethod("ImportXmlFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { file });
+                DataGridView sectors = Find<DataGridView>(dlg, "gridSector");
+                Assert.Equal("Residential", sectors.Rows[0].Cells[0].Value);
+                CLoadProfileData shown = dlg.LastProfileSelected();
+                Assert.NotNull(shown);
+                Assert.Equal("Base", shown.GetLoadPattern(6, 2));
+                Assert.Equal(12.5f, shown.GetLoadVariation(3, true));
+
+                DataGridView months = Find<DataGridView>(dlg, "gridSingleYear");
+                DataGridView weather = Find<DataGridView>(dlg, "gridWeather");
+                DataGridViewRow july = null;
+                foreach (DataGridViewRow r in months.Rows) if ((int)r.Cells[10].Value == 6) july = r;
+                Assert.Equal("Weekend", july.Cells[7].Value);
+                DataGridViewRow january = null;
+                foreach (DataGridViewRow r in weather.Rows) if ((int)r.Cells[4].Value == 0) january = r;
+                Assert.Equal("Winter", january.Cells[1].Value);
+
+                // An edit of the July Monday cell is saved into the profile.
+                july.Cells[1].Value = "Summer";
+                july.Cells[1].Style = months.DefaultCellStyle;
+                typeof(ProfileLibraryEditorEx).GetMethod("SaveValuesIntoProfile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, null);
+                Assert.Equal("Summer", shown.GetLoadPattern(6, 0));
+                Assert.True(dlg.HaveAlteredSomething());
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+    }
+}
