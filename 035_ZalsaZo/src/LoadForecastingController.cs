@@ -237,6 +237,12 @@ namespace ZalsaZo
 
 		private void WeatherButton_Click(object sender, System.EventArgs e)
 		{
+			unsafe
+			{
+				Weather weather = new Weather(new LoadForecastingInputs(), m_metersList, m_metersCount, m_lfInterface);
+				weather.HelpInterface(helpInterface);
+				weather.ShowDialog(this);
+			}
 		}
 
 		private void OptionsButton_Click(object sender, System.EventArgs e)
