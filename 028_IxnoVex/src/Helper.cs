@@ -149,7 +149,8 @@ namespace IxnoVex
             { LVCBTripDevType.LTD_SolidState, "Solid State" }, { LVCBTripDevType.LTD_ElectroMechanical, "Electro-Mechanical" }, { LVCBTripDevType.NONE, "" },
             { LVCBTripDevType.SST, "SST" }, { LVCBTripDevType.TM, "TM" }, { LVCBTripDevType.NonSST, "Non-SST" },
             { LVCBTripDevType.ELECTRONIC, "Electronic" }, { LVCBTripDevType.MICROPROCESSOR, "Microprocessor" },
-            { LVCBTripDevType.THERMALMAGNETIC, "Thermal Magnetic" }, { LVCBTripDevType.VOLTAGEACTUATED, "Voltage Actuated" }
+            { LVCBTripDevType.THERMALMAGNETIC, "Thermal Magnetic" }, { LVCBTripDevType.VOLTAGEACTUATED, "Voltage Actuated" },
+            { LVCBTripDevType.LT, "LT" }, { LVCBTripDevType.LTIS_SolidState, "LTIS Solid State" }
         };
         /// <summary>XML attribute names of the fuse, breaker and relay library entries (the enum names; "c" names drop the "c").</summary>
         public static readonly Dictionary<NORRITIXFuseXmlProp, string> NorritixFuseXmlProp_Dict =

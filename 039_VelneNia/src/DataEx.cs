@@ -12,12 +12,7 @@ using text = System.Text;
 using sysForm = System.Windows.Forms;
 using sysWin = System.Windows;
 
-using ETGlobalData;
-using ETGlobalData.Device;
-using ETGlobalData.ColSearches;
-using norritix = LibACC;
 
-using protDevUpd;
 
 namespace VelneNia
 {

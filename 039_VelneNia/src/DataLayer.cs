@@ -9,7 +9,6 @@ using resource = System.Resources;
 using drawing = System.Drawing;
 using globalization = System.Globalization;
 
-using protDevUpd;
 
 namespace VelneNia
 {

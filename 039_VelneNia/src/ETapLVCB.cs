@@ -8,7 +8,7 @@ namespace VelneNia
     /// in TripProperty under library element names, and label-type values are shortened to the
     /// library's field lengths when exported.
     /// </summary>
-    public  class ETapLVCB : IEtapProtDevBase, IEtapProtDev, ICloneable
+    public  class ETapLVCB : INorritixProtDevBase, INorritixProtDev, ICloneable
     {
         public string Std { get; set; }
         public string Acdc { get; set; }
@@ -123,34 +123,34 @@ namespace VelneNia
 		public DevMapped DeviceMapped { get; set; }
 		public string LVCBTripType { get; set; }
 
-		public Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>> TripProperty { get; set; }
+		public Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>> TripProperty { get; set; }
 
         /// <summary>
         /// Maximum character counts for library fields. Labels and tags allow 25 characters, the
         /// two I2t fields allow 5. Elements not listed here are exported at full length.
         /// </summary>
-        private Dictionary<EtapLVCBXmlElem, int> m_EtapTableFieldLen = new Dictionary<EtapLVCBXmlElem, int>()
+        private Dictionary<NorritixLVCBXmlElem, int> m_EtapTableFieldLen = new Dictionary<NorritixLVCBXmlElem, int>()
         {
-            { EtapLVCBXmlElem.SstPhLTPickup_Label, 25 },
-            { EtapLVCBXmlElem.SstPhLTBand_Label, 25 },
-            { EtapLVCBXmlElem.SstPhSTPickup_Label, 25 },
-            { EtapLVCBXmlElem.SstPhSTBand_Label, 25 },
-            { EtapLVCBXmlElem.SstPhInstPickup_Label, 25 },
-            { EtapLVCBXmlElem.SstGrdPickup_Label, 25 },
-            { EtapLVCBXmlElem.SstGrdBand_Label, 25 },
-            { EtapLVCBXmlElem.McpPickupRange, 25 },
-            { EtapLVCBXmlElem.McpPickup_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechSTPickup_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechSTBand_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechLTPickup_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechSTHBand_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechInstPickup_Label, 25 },
-            { EtapLVCBXmlElem.ElectroMechLTBand_Label, 25 },
-            { EtapLVCBXmlElem.ThermalMagMagTrip_Label, 25 },
-            { EtapLVCBXmlElem.SstPhLTPickup_Tag, 25 },
-            { EtapLVCBXmlElem.SstPhLTBand_Tag, 25 },
-            { EtapLVCBXmlElem.SstGrdI2t, 5 },
-            { EtapLVCBXmlElem.SstPhSTI2t, 5 }
+            { NorritixLVCBXmlElem.SstPhLTPickup_Label, 25 },
+            { NorritixLVCBXmlElem.SstPhLTBand_Label, 25 },
+            { NorritixLVCBXmlElem.SstPhSTPickup_Label, 25 },
+            { NorritixLVCBXmlElem.SstPhSTBand_Label, 25 },
+            { NorritixLVCBXmlElem.SstPhInstPickup_Label, 25 },
+            { NorritixLVCBXmlElem.SstGrdPickup_Label, 25 },
+            { NorritixLVCBXmlElem.SstGrdBand_Label, 25 },
+            { NorritixLVCBXmlElem.McpPickupRange, 25 },
+            { NorritixLVCBXmlElem.McpPickup_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechSTPickup_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechSTBand_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechLTPickup_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechSTHBand_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechInstPickup_Label, 25 },
+            { NorritixLVCBXmlElem.ElectroMechLTBand_Label, 25 },
+            { NorritixLVCBXmlElem.ThermalMagMagTrip_Label, 25 },
+            { NorritixLVCBXmlElem.SstPhLTPickup_Tag, 25 },
+            { NorritixLVCBXmlElem.SstPhLTBand_Tag, 25 },
+            { NorritixLVCBXmlElem.SstGrdI2t, 5 },
+            { NorritixLVCBXmlElem.SstPhSTI2t, 5 }
         };
 
 		public ETapLVCB()
@@ -160,13 +160,13 @@ namespace VelneNia
             SetTripProperty();
             // These seven section switches start as "1". Their non-null keys mean they are always
             // exported, even when no other trip value is set.
-            TripProperty[EtapLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLT], "1");
-            TripProperty[EtapLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhST], "1");
-            TripProperty[EtapLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInst], "1");
-            TripProperty[EtapLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrd], "1");
-            TripProperty[EtapLVCBXmlElem.ElectroMechInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechInst], "1");
-            TripProperty[EtapLVCBXmlElem.ElectroMechLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechLT], "1");
-            TripProperty[EtapLVCBXmlElem.ElectroMechST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechST], "1"); 
+            TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], "1");
+            TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], "1");
+            TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], "1");
+            TripProperty[NorritixLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrd], "1");
+            TripProperty[NorritixLVCBXmlElem.ElectroMechInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechInst], "1");
+            TripProperty[NorritixLVCBXmlElem.ElectroMechLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechLT], "1");
+            TripProperty[NorritixLVCBXmlElem.ElectroMechST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechST], "1"); 
 
 		}
 
@@ -174,69 +174,69 @@ namespace VelneNia
         {
             // Calling this again discards every value set so far, including the constructor's "1"
             // switches.
-            TripProperty = new Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>>();
+            TripProperty = new Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>>();
 
             // All entries start with a null key, meaning "not set", and GetXmlPropValueDict skips
             // them.
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLT, new KeyValuePair<string,string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhLTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInst, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInstPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhInstPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhST, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstPhSTI2t, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrd, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdI2t, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.SstGrdPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagGrdPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagGrdTimeDelay, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagMagTrip, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagMagTrip_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ThermalMagThermalTrip, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.McpPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.McpPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.McpPickupRange, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInst, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInstPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechInstPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLT, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechLTPickup_Label, new KeyValuePair<string, string>()); 
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechST, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTHBand, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTHBand_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTPickup, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.ElectroMechSTPickup_Label, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceMfr, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceModel, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceSizeID, new KeyValuePair<string, string>());
-            TripProperty.Add(EtapLVCBXmlElem.TripDeviceTypeName, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLT, new KeyValuePair<string,string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhLTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInst, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInstPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhInstPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhST, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstPhSTI2t, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrd, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdI2t, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.SstGrdPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagGrdPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagGrdTimeDelay, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagMagTrip, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagMagTrip_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ThermalMagThermalTrip, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.McpPickupRange, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInst, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInstPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechInstPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLT, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechLTPickup_Label, new KeyValuePair<string, string>()); 
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechST, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTHBand, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTHBand_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTPickup, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.ElectroMechSTPickup_Label, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceMfr, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceModel, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceSizeID, new KeyValuePair<string, string>());
+            TripProperty.Add(NorritixLVCBXmlElem.TripDeviceTypeName, new KeyValuePair<string, string>());
 
 
         }
 
-        public  string GetKeyValuePairValue(EtapLVCBXmlElem elem)
+        public  string GetKeyValuePairValue(NorritixLVCBXmlElem elem)
         {
             // Returns null for an entry that was never set. Throws KeyNotFoundException for an
             // element that was never added.
             return TripProperty[elem].Value;
         }
 
-        public string GetKeyValuePairKey(EtapLVCBXmlElem elem)
+        public string GetKeyValuePairKey(NorritixLVCBXmlElem elem)
         {
             return TripProperty[elem].Key;
         }
@@ -250,7 +250,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                TripProperty[EtapLVCBXmlElem.TripDeviceMfr] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceMfr], value);
+                TripProperty[NorritixLVCBXmlElem.TripDeviceMfr] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceMfr], value);
             }
 
         }
@@ -259,7 +259,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                TripProperty[EtapLVCBXmlElem.TripDeviceModel] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceModel], value);
+                TripProperty[NorritixLVCBXmlElem.TripDeviceModel] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceModel], value);
             }
 
         }
@@ -268,7 +268,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                TripProperty[EtapLVCBXmlElem.TripDeviceSizeID] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceSizeID], value);
+                TripProperty[NorritixLVCBXmlElem.TripDeviceSizeID] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceSizeID], value);
             }
 
         }
@@ -277,7 +277,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                TripProperty[EtapLVCBXmlElem.SstRatingPlug] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstRatingPlug], value);
+                TripProperty[NorritixLVCBXmlElem.SstRatingPlug] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstRatingPlug], value);
             }
 
         }
@@ -286,7 +286,7 @@ namespace VelneNia
         {
             if (value != null)
             {
-                TripProperty[EtapLVCBXmlElem.TripDeviceTypeName] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.TripDeviceTypeName], value);
+                TripProperty[NorritixLVCBXmlElem.TripDeviceTypeName] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.TripDeviceTypeName], value);
             }
 
         }
@@ -329,7 +329,7 @@ namespace VelneNia
             {
                 // This is a reverse lookup from the library name to the enum, done so the length
                 // table, which is keyed by enum, can be used.
-                EtapLVCBXmlElem e = DataExHelper.EtapLVCBXmlElem_Dict.FindKeyFromValue(keyValuePair.Key);
+                NorritixLVCBXmlElem e = Helper.EtapLVCBXmlElem_Dict.FindKeyFromValue(keyValuePair.Key);
                 if (m_EtapTableFieldLen.ContainsKey(e))
                 {
                     int len = m_EtapTableFieldLen[e];
@@ -377,7 +377,7 @@ namespace VelneNia
             // references.
             lvcb.TripProperty = this.TripProperty == null
                 ? null
-                : new Dictionary<EtapLVCBXmlElem, KeyValuePair<string, string>>(this.TripProperty);
+                : new Dictionary<NorritixLVCBXmlElem, KeyValuePair<string, string>>(this.TripProperty);
         }
         #endregion
 

@@ -5,7 +5,7 @@ namespace VelneNia
 	/// <summary>
 	/// This Class Contains the Trip Device Properties.
 	/// </summary>
-    public class ETapTripDev : IEtapProtDevBase
+    public class ETapTripDev : INorritixProtDevBase
 	{
 		/// <summary>
 		/// This Property provides the TripDevice Id.

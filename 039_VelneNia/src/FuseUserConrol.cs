@@ -17,7 +17,7 @@ namespace VelneNia
         #region Member
         public DataEx dataEx;
         private DataSet dataset;
-        private ETAPData data;
+        private NORRITIXData data;
         private List<ISkmProtDevice> SkmFusesForFunc;
         private List<ISkmProtDevice> AllSkmFuses;
         private List<CManagedLibAccFuseSizeData> fuseSizeData;
@@ -67,7 +67,7 @@ namespace VelneNia
             m_FullyMapped_Dict = new Dictionary<string, string>();
             m_PartiallyMapped_Dict = new Dictionary<string, string>();
             m_NotMapped_Dict = new Dictionary<string, string>();
-            data = new ETAPData();
+            data = new NORRITIXData();
             dataset = new DataSet();
             SetEventhandlers();
             SetDataGrid();
@@ -261,9 +261,9 @@ namespace VelneNia
         private StringCollection ManufacturerChoiceList(string std, string acdcstr)
         {
             StringCollection list = new StringCollection();
-            Standard standard = IDictionaryExtensions.FindKeyFromValue<Standard, string>(DataExHelper.Standard_Dict, std);
-            ACDC acdc = IDictionaryExtensions.FindKeyFromValue<ACDC, string>(DataExHelper.ACDC_Dict, acdcstr);
-            List<string> mfrlist = data.GetMfrFuse(standard, acdc);
+            Standard standard = IxnoVex.IDictionaryExtensions.FindKeyFromValue<Standard, string>(DataExHelper.Standard_Dict, std);
+            ACDC acdc = IxnoVex.IDictionaryExtensions.FindKeyFromValue<ACDC, string>(DataExHelper.ACDC_Dict, acdcstr);
+            List<string> mfrlist = data.GetMfrFuse((DraleLix.Standard)standard, (DraleLix.ACDC)acdc);
 
             foreach (string mfr in mfrlist)
             {
@@ -277,7 +277,7 @@ namespace VelneNia
             list = ManufacturerChoiceList(std, acdcstr);
             // Unlike the lists below, this always resets the manufacturer to the first choice.
             gridControlFuse.Model[3, 3].ChoiceList = list;
-            List<string> mylist = DataExHelper.ConvertCollectionToStringList(list);
+            List<string> mylist = Helper.ConvertCollectionToStringList(list);
             gridControlFuse.Model[3, 3].Text = mylist.FirstOrDefault();
             return list;
         }
@@ -294,9 +294,9 @@ namespace VelneNia
         private StringCollection ModelChoiceList(string std, string acdcstr, string mfr)
         {
             StringCollection list = new StringCollection();
-            Standard standard = IDictionaryExtensions.FindKeyFromValue<Standard, string>(DataExHelper.Standard_Dict, std);
-            ACDC acdc = IDictionaryExtensions.FindKeyFromValue<ACDC, string>(DataExHelper.ACDC_Dict, acdcstr);
-            List<string> mlist = data.GetModelFuse(standard, acdc, mfr);
+            Standard standard = IxnoVex.IDictionaryExtensions.FindKeyFromValue<Standard, string>(DataExHelper.Standard_Dict, std);
+            ACDC acdc = IxnoVex.IDictionaryExtensions.FindKeyFromValue<ACDC, string>(DataExHelper.ACDC_Dict, acdcstr);
+            List<string> mlist = data.GetModelFuse((DraleLix.Standard)standard, (DraleLix.ACDC)acdc, mfr);
             foreach (string model in mlist)
             {
                 list.Add(model);
@@ -307,7 +307,7 @@ namespace VelneNia
         {
             StringCollection list = new StringCollection();
             list = ModelChoiceList(mfr);
-            List<string> mylist = DataExHelper.ConvertCollectionToStringList(list);
+            List<string> mylist = Helper.ConvertCollectionToStringList(list);
             string blank = GetModel();
             gridControlFuse.Model[3, 4].ChoiceList = list;
             // Keeps the current model when the new list still offers it. Otherwise the first model
@@ -330,7 +330,7 @@ namespace VelneNia
         {
             StringCollection list = new StringCollection();
             list = KVChoiceList(model);
-            List<string> mylist = DataExHelper.ConvertCollectionToStringList(list);
+            List<string> mylist = Helper.ConvertCollectionToStringList(list);
             string blank = GetKV();
 
             gridControlFuse.Model[3, 5].ChoiceList = list;
@@ -348,7 +348,7 @@ namespace VelneNia
         {
             StringCollection list = new StringCollection();
             list = SpeedChoiceList(kvmax);
-            List<string> mylist = DataExHelper.ConvertCollectionToStringList(list);
+            List<string> mylist = Helper.ConvertCollectionToStringList(list);
             string blank = GetSpeed();
 
             gridControlFuse.Model[3, 6].ChoiceList = list;
@@ -444,7 +444,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string devid = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.COMPID)].Value.ToString();
+            string devid = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.COMPID)].Value.ToString();
             return devid;
         }
         private string GetPtwMfr()
@@ -453,7 +453,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string mfr = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.MFR)].Value.ToString();
+            string mfr = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.MFR)].Value.ToString();
             return mfr;
         }
         private string GetPtwOccurID()
@@ -471,7 +471,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string model = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
+            string model = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
             return model;
         }
         private string GetPtwModelType()
@@ -480,7 +480,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string mfr = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
+            string mfr = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
             return mfr;
         }
         /// <summary>
@@ -502,7 +502,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string model = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
+            string model = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.TYPE)].Value.ToString();
             return GetPtwModelOnly(model);
         }
         private string GetPtwFunction()
@@ -520,7 +520,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string desc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.DESC)].Value.ToString();
+            string desc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.DESC)].Value.ToString();
             return desc;
         }
         private string GetPtwVoltage()
@@ -529,7 +529,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string volt = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.VOLT)].Value.ToString();
+            string volt = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.VOLT)].Value.ToString();
             return volt;
         }
         private string GetPtwContAmp()
@@ -538,7 +538,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string tcc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.SIZE)].Value.ToString();
+            string tcc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.SIZE)].Value.ToString();
             return tcc;
         }
         private string GetPtwInterrpting()
@@ -547,7 +547,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string tcc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.INTERRUPTIN)].Value.ToString();
+            string tcc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.INTERRUPTIN)].Value.ToString();
             return tcc;
         }
 
@@ -585,7 +585,7 @@ namespace VelneNia
             {
                 return speed;
             }
-            string ptwdesc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.DESC)].Value.ToString();
+            string ptwdesc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.DESC)].Value.ToString();
             speed = GetPtwSpeed(ptwdesc);
             return speed;
         }
@@ -595,7 +595,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string tcc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.SIZE)].Value.ToString();
+            string tcc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.SIZE)].Value.ToString();
             return tcc;
         }
         private string GetPtwTCCNo()
@@ -604,7 +604,7 @@ namespace VelneNia
             {
                 return null;
             }
-            string tcc = dgvFusePTW.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.TCCNO)].Value.ToString();
+            string tcc = dgvFusePTW.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.TCCNO)].Value.ToString();
             return tcc;
         }
         private Standard GetPTWStandard(string ptwdesc)
@@ -624,7 +624,7 @@ namespace VelneNia
             {
                 return Standard.ANSI;
             }
-            string ptwdesc = datagridview.SelectedRows[0].Cells[DataExHelper.GetFuseCol(FuseCol.DESC)].Value.ToString();
+            string ptwdesc = datagridview.SelectedRows[0].Cells[Helper.GetFuseCol(FuseCol.DESC)].Value.ToString();
             return GetPTWStandard(ptwdesc);
         }
         private string GetStandard()
@@ -857,7 +857,7 @@ namespace VelneNia
             else
             {
                 m_GU.ShowProgress("Reading From XML File");
-                MappedFuseDevReader reader = new MappedFuseDevReader(xmlMapped, skmPrjName);
+                MappedRelayDevReader reader = new MappedRelayDevReader(xmlMapped, skmPrjName);
                 try
                 {
                     if (reader.ReadXmlToDict())
@@ -904,14 +904,14 @@ namespace VelneNia
         {
             bool iscontain = false;
             etapModel = string.Empty;
-            if (DataExHelper.SKMToETAPFuseModel_Dict.ContainsKey(modeldesc))
+            if (DataExHelper.SKMToNORRITIXFuseModelExcel_Dict.ContainsKey(modeldesc))
             {
-                etapModel = DataExHelper.SKMToETAPFuseModel_Dict[modeldesc];
+                etapModel = DataExHelper.SKMToNORRITIXFuseModelExcel_Dict[modeldesc];
                 iscontain = true;
             }
-            else if (DataExHelper.SKMToETAPFuseModel_Dict.ContainsKey(model))
+            else if (DataExHelper.SKMToNORRITIXFuseModelExcel_Dict.ContainsKey(model))
             {
-                etapModel = DataExHelper.SKMToETAPFuseModel_Dict[model];
+                etapModel = DataExHelper.SKMToNORRITIXFuseModelExcel_Dict[model];
                 iscontain = true;
             }
             else
@@ -920,9 +920,9 @@ namespace VelneNia
                 if (mdesc.Count() > 0)
                 {
                     etapModel = mdesc[0];
-                    if (DataExHelper.SKMToETAPFuseModel_Dict.ContainsKey(etapModel))
+                    if (DataExHelper.SKMToNORRITIXFuseModelExcel_Dict.ContainsKey(etapModel))
                     {
-                        etapModel = DataExHelper.SKMToETAPFuseModel_Dict[etapModel];
+                        etapModel = DataExHelper.SKMToNORRITIXFuseModelExcel_Dict[etapModel];
                         iscontain = true;
                     }
                 }
@@ -982,12 +982,12 @@ namespace VelneNia
                     // manufacturer key equals the imported manufacturer wins. Example: if the
                     // model key matches at 2 and 5 but only 5 has the right manufacturer, the
                     // search resumes at 3 and stops at 5.
-                    for (int i = 0; (i = DataExHelper.SKMToETAPFuseModel_DictWithDuplicates.FindIndex(i, x => x.Key.Trim().Equals(fusemodeldesc))) != -1; ++i)
+                    for (int i = 0; (i = DataExHelper.SKMToNORRITIXFuseModelExcel_DictWithDuplicates.FindIndex(i, x => x.Key.Trim().Equals(fusemodeldesc))) != -1; ++i)
                     {
-                        if (DataExHelper.SKMToETAPFuseMfr_DictWithDuplicates[i].Key.Trim().Equals(mfr.Trim()))
+                        if (DataExHelper.SKMToNORRITIXFuseMfrExcel_DictWithDuplicates[i].Key.Trim().Equals(mfr.Trim()))
                         {
-                            etapmfrstr1 = DataExHelper.SKMToETAPFuseMfr_DictWithDuplicates[i].Value.Trim();
-                            etapModstr1 = DataExHelper.SKMToETAPFuseModel_DictWithDuplicates[i].Value.Trim();
+                            etapmfrstr1 = DataExHelper.SKMToNORRITIXFuseMfrExcel_DictWithDuplicates[i].Value.Trim();
+                            etapModstr1 = DataExHelper.SKMToNORRITIXFuseModelExcel_DictWithDuplicates[i].Value.Trim();
                             isfound = true;
                             break;
                         }
@@ -997,12 +997,12 @@ namespace VelneNia
                         // This second pass is reached only when the combined "type*desc" key found
                         // nothing. It repeats the search with the bare type as the key, for the
                         // same manufacturer.
-                        for (int i = 0; (i = DataExHelper.SKMToETAPFuseModel_DictWithDuplicates.FindIndex(i, x => x.Key.Trim().Equals(fusetype))) != -1; ++i)
+                        for (int i = 0; (i = DataExHelper.SKMToNORRITIXFuseModelExcel_DictWithDuplicates.FindIndex(i, x => x.Key.Trim().Equals(fusetype))) != -1; ++i)
                         {
-                            if (DataExHelper.SKMToETAPFuseMfr_DictWithDuplicates[i].Key.Trim().Equals(mfr.Trim()))
+                            if (DataExHelper.SKMToNORRITIXFuseMfrExcel_DictWithDuplicates[i].Key.Trim().Equals(mfr.Trim()))
                             {
-                                etapmfrstr1 = DataExHelper.SKMToETAPFuseMfr_DictWithDuplicates[i].Value.Trim();
-                                etapModstr1 = DataExHelper.SKMToETAPFuseModel_DictWithDuplicates[i].Value.Trim();
+                                etapmfrstr1 = DataExHelper.SKMToNORRITIXFuseMfrExcel_DictWithDuplicates[i].Value.Trim();
+                                etapModstr1 = DataExHelper.SKMToNORRITIXFuseModelExcel_DictWithDuplicates[i].Value.Trim();
                                 break;
                             }
                         }
@@ -1014,7 +1014,7 @@ namespace VelneNia
                 }
                 // Only manufacturers with an entry in SKMToETAPFuseMfr_Dict are auto-mapped. All
                 // others become NotMapped, with the project's standard.
-                if (DataExHelper.SKMToETAPFuseMfr_Dict.ContainsKey(mfr))
+                if (DataExHelper.SKMToNORRITIXFuseMfrExcel_Dict.ContainsKey(mfr))
                 {
 
                     // ANSI is tried first. IEC is used only when the ANSI lists lack the mapped
@@ -1223,26 +1223,26 @@ namespace VelneNia
                     // This resets the manufacturer to the first choice. The stored manufacturer is
                     // written back right after.
                     SetManufacturerChoiceList(GetStandard(), GetACDC());
-                    fuse.Mfr = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Manufacturer);
+                    fuse.Mfr = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Manufacturer);
                     SetManufacturer(fuse.Mfr);
                     SetModelChoiceList(fuse.Mfr);
-                    fuse.Model = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Model);
+                    fuse.Model = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Model);
                     SetModel(fuse.Model);
                     SetKVChoiceList(fuse.Model);
-                    fuse.KV = fuse.GetFusePropertyValue(ETAPFuseXmlProp.MAXkV);
+                    fuse.KV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MAXkV);
                     SetKV(fuse.KV);
                     SetSpeedChoiceList(fuse.KV);
-                    fuse.Speed = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Speed);
+                    fuse.Speed = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Speed);
                     SetSpeed(fuse.Speed);
                     SetSizeChoiceList(fuse.Speed);
-                    fuse.size = fuse.GetFusePropertyValue(ETAPFuseXmlProp.SizeID);
+                    fuse.size = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.SizeID);
                     SetSize(fuse.size);
-                    fuse.ContAmps = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Continous);
+                    fuse.ContAmps = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Continous);
                     SetContAmp(fuse.ContAmps);
-                    fuse.Interuptin = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Interrupting);
-                    fuse.TestPF = fuse.GetFusePropertyValue(ETAPFuseXmlProp.TestPF);
-                    fuse.TRV = fuse.GetFusePropertyValue(ETAPFuseXmlProp.TRV);
-                    fuse.Breaking = fuse.GetFusePropertyValue(ETAPFuseXmlProp.Breaking);
+                    fuse.Interuptin = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Interrupting);
+                    fuse.TestPF = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TestPF);
+                    fuse.TRV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TRV);
+                    fuse.Breaking = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Breaking);
                     // Fills Interrupting and Test PF for ANSI, or Breaking and TRV for IEC.
                     SetStdInformationFuse(fuse);
                     // An edited fuse-property kV is shown only when one was stored. Otherwise the
@@ -1363,7 +1363,7 @@ namespace VelneNia
         }
         private string GetColName(FuseCol fusecol)
         {
-            return DataExHelper.GetFuseCol(fusecol);
+            return Helper.GetFuseCol(fusecol);
         }
         private string GetXmlElemName(FuseCol fusecol)
         {
@@ -1371,9 +1371,9 @@ namespace VelneNia
             DataExHelper.GetFuseXmlElem(firstEnum);
             return DataExHelper.GetFuseXmlElem(firstEnum);
         }
-        private void LoadEtapData(SkmEtapProtDev data)
+        private void LoadEtapData(SklordeLinProtDev data)
         {
-            SetTccG(data.EtapFuseLibData);
+            SetTccG(data.NorritixFuseLibData);
             string[] libheaderdata = data.LibHeaderData.Trim().Split('|');
             if (!DataExHelper.CheckLibHeader(libheaderdata))
             {
@@ -1392,7 +1392,7 @@ namespace VelneNia
             props[4, 3].Text = libheaderdata.Count() > 5 ? libheaderdata[5] : string.Empty;
             fuse[3, 5].ChoiceList = SetSizeChoiceList(GetSpeed(), string.Empty, string.Empty);
             fuse[3, 5].Text = libheaderdata.Count() > 6 ? libheaderdata[6] : string.Empty;
-            string[] libData = data.EtapFuseLibData.Trim().Split('|');
+            string[] libData = data.NorritixFuseLibData.Trim().Split('|');
             props[3, 3].Text = libData.Count() > 0 ? libData[0] : string.Empty;
             props[5, 3].Text = libData.Count() > 1 ? libData[1] : string.Empty;
             props[6, 3].Text = libData.Count() > 2 ? libData[2] : string.Empty;

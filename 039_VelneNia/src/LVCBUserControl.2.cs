@@ -16,7 +16,7 @@ namespace VelneNia
         /// must exist in the library. The model key "model*description" must resolve. The ID is
         /// then chosen by exact or nearest frame rating.
         /// </summary>
-        public NorriTixLVCB SetThermalMegneticValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        public ETapLVCB SetThermalMegneticValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             #region Trip Device - Type-Thermal-Magnetic
 
@@ -99,7 +99,7 @@ namespace VelneNia
         /// missing from the import table gives NotMapped. A manufacturer in the table but missing
         /// from the library list gives PartiallyMapped.
         /// </summary>
-        public NorriTixLVCB SetMCPValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        public ETapLVCB SetMCPValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             #region Trip Device - Type-Motor Circuit Protector
 
@@ -165,7 +165,7 @@ namespace VelneNia
         /// ID, then, when the IDs are not plain numbers, the nearest of the numbers extracted from
         /// the ID text.
         /// </summary>
-        private void TripIDClosestValue(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        private void TripIDClosestValue(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             StringCollection trpIdColSST = TripDevSSTID(etaplvcbtemp.TripModel);
             //Trip Device ID          
@@ -263,7 +263,7 @@ namespace VelneNia
         /// lookups mirror TripIDClosestValue: first plain numbers, then numbers extracted from
         /// text.
         /// </summary>
-        private void TripRatingPlugClosest(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        private void TripRatingPlugClosest(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             StringCollection trpRtPlgColSST = TripDevSSTRatigPlug(etaplvcbtemp.TripID);
             bool isSucessRtPlg = true;
@@ -523,7 +523,7 @@ namespace VelneNia
         {
             // Clears the trip-device display before anything else, so a selection that returns
             // early leaves nothing from the previous row on screen.
-            NorritixDataNotFound();
+            EtapDataNotFound();
             DataGridView datagridView = sender as DataGridView;
             if (datagridView.SelectedRows == null || cmbFunctionType.SelectedValue == null)
                 return;
@@ -738,7 +738,7 @@ namespace VelneNia
                     var etaplvcb = m_Mapping_Dict[m_ptwlvcb];
                     // The control keeps a separate cloned instance in m_etaplvcb. The Set calls
                     // below read from the stored entry.
-                    m_etaplvcb = (NorriTixLVCB)etaplvcb.Clone();
+                    m_etaplvcb = (ETapLVCB)etaplvcb.Clone();
                     selectedPTWLVCB = m_Mapping_Dict.FindKeyFromValue(etaplvcb);
                     SetAcDc(etaplvcb.Acdc);
                     SetStandard(etaplvcb.Std);
@@ -753,7 +753,7 @@ namespace VelneNia
                     {
                         // The stored trip-device text is turned back into its enum to choose which
                         // set of controls to fill.
-                        var trpdevtype = DataExHelper.LVCBTripDevDict.FindKeyFromValue(etaplvcb.TripDevType);
+                        var trpdevtype = Helper.LVCBTripDevDict.FindKeyFromValue(etaplvcb.TripDevType);
                         switch (trpdevtype)
                         {
                             case LVCBTripDevType.LTD_ElectroMechanical:
@@ -762,8 +762,8 @@ namespace VelneNia
                                 SetTripDevEMID(etaplvcb.TripModel, etaplvcb.TripID);
                                 if (etaplvcb.TripFunction != null)
                                 {
-                                    SetTripDevEMFunction(DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
-                                    SetTripDevEMFunction(DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
+                                    SetTripDevEMFunction(Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
+                                    SetTripDevEMFunction(Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
                                     SetEMFunctionGB(etaplvcb);
                                 }
                                 break;
@@ -773,8 +773,8 @@ namespace VelneNia
                                 SetTripDevMCPID(etaplvcb.TripModel, etaplvcb.TripID);
                                 if (etaplvcb.TripFunction != null)
                                 {
-                                    SetTripDevMCPFunction(@DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
-                                    SetMCPFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction), etaplvcb);
+                                    SetTripDevMCPFunction(@Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
+                                    SetMCPFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction), etaplvcb);
         }
         break;
                             case LVCBTripDevType.LTD_SolidState:
@@ -797,8 +797,8 @@ namespace VelneNia
                                 SetTripDevTMID(etaplvcb.TripModel, etaplvcb.TripID);
                                 if (etaplvcb.TripFunction != null)
                                 {
-                                    SetTripDevTMFunction(DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
-                                    SetTMFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction), etaplvcb);
+                                    SetTripDevTMFunction(Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction));
+                                    SetTMFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(etaplvcb.TripFunction), etaplvcb);
                                 }
                                 break;
                             default:
@@ -814,9 +814,9 @@ namespace VelneNia
         /// </summary>
         private FunctionType GetFunctionType(string tripFunc)
         {
-            if (DataExHelper.FunctionType_Dict.ContainsValue(tripFunc))
+            if (Helper.FunctionType_Dict.ContainsValue(tripFunc))
             {
-                return DataExHelper.FunctionType_Dict.FindKeyFromValue(tripFunc);
+                return Helper.FunctionType_Dict.FindKeyFromValue(tripFunc);
             }
             else
             {

@@ -1,4 +1,3 @@
-using SkmDataParserLib;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System;
@@ -69,7 +68,7 @@ namespace VelneNia
                                     // A type text with no match in LVCBTripDevDict falls through
                                     // to the default case: the type is stored but nothing else is
                                     // refreshed.
-                                    LVCBTripDevType tripType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(value);
+                                    LVCBTripDevType tripType = Helper.LVCBTripDevDict.FindKeyFromValue(value);
                                     switch (tripType)
                                     {
                                         //SST
@@ -105,7 +104,7 @@ namespace VelneNia
                                     {
 
                                         etaplvcb.TripMfr = value;
-                                        LVCBTripDevType tripType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
+                                        LVCBTripDevType tripType = Helper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
                                         switch (tripType)
                                         {
                                             //SST
@@ -142,7 +141,7 @@ namespace VelneNia
                                 {
                                     etaplvcb.TripModel = value;
 
-                                    LVCBTripDevType tripType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
+                                    LVCBTripDevType tripType = Helper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
                                     switch (tripType)
                                     {
                                         //SST
@@ -178,7 +177,7 @@ namespace VelneNia
                                 {
                                     etaplvcb.TripID = value;
 
-                                    LVCBTripDevType tripType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
+                                    LVCBTripDevType tripType = Helper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
                                     switch (tripType)
                                     {
                                         //SST
@@ -220,7 +219,7 @@ namespace VelneNia
                                 {
                                     etaplvcb.TripFunction = value;
 
-                                    LVCBTripDevType tripType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
+                                    LVCBTripDevType tripType = Helper.LVCBTripDevDict.FindKeyFromValue(GetTripType());
                                     switch (tripType)
                                     {
                                         //SST
@@ -230,24 +229,24 @@ namespace VelneNia
                                                 // FunctionType so the matching group box can be
                                                 // shown. SST is the only family with a separate
                                                 // ground panel.
-                                                SetSSTFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(value));
+                                                SetSSTFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(value));
                                                 break;
                                             }
                                         case LVCBTripDevType.LTD_ThermalMagnetic:
                                             {
-                                                SetTMFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(value));
+                                                SetTMFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(value));
                                                 break;
                                             }
                                         case LVCBTripDevType.LTD_ElectroMechanical:
                                             {
-                                                SetEMFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(value));
+                                                SetEMFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(value));
                                                 break;
                                             }
                                         case LVCBTripDevType.LTD_MCP:
                                             {
                                                 // MCP settings are loaded by size, so the current
                                                 // size is passed along with the function.
-                                                SetMCPFunctionGB(DataExHelper.FunctionType_Dict.FindKeyFromValue(value), GetTripID());
+                                                SetMCPFunctionGB(Helper.FunctionType_Dict.FindKeyFromValue(value), GetTripID());
                                                 break;
                                             }
                                         default:
@@ -323,7 +322,7 @@ namespace VelneNia
         public StringCollection TripDevSSTMfr()
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetMfrTripSST();
             return stringColl;
         }
@@ -348,7 +347,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevSSTMfr();
             gridControlTripDev.Model[3, 2].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 2].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 2].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             // The ContainsKey guard lets this run while no mapping exists yet. In that case only
             // the grid changes.
@@ -359,13 +358,13 @@ namespace VelneNia
         }
 
         /// <summary>
-        /// Each call makes a new ETAPData and queries the library again. Nothing is cached between
+        /// Each call makes a new NORRITIXData and queries the library again. Nothing is cached between
         /// dropdown changes.
         /// </summary>
         public StringCollection TripDevSSTModel(string mfr)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetModelTripSST(mfr);
             return stringColl;
         }
@@ -378,7 +377,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevSSTModel(mfr);
             gridControlTripDev.Model[3, 3].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 3].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 3].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
                 m_Mapping_Dict[selectedPTWLVCB].TripModel = gridControlTripDev.Model[3, 3].Text;
@@ -401,7 +400,7 @@ namespace VelneNia
         public StringCollection TripDevSSTID(string model)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetSizeTripSST(model);
             return stringColl;
         }
@@ -422,7 +421,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevSSTID(model);
             gridControlTripDev.Model[3, 4].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 4].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 4].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
@@ -433,7 +432,7 @@ namespace VelneNia
         public StringCollection TripDevSSTRatigPlug(string id)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetRatingTripSST(id);
             return stringColl;
         }
@@ -471,7 +470,7 @@ namespace VelneNia
         /// </summary>
         public void SetTripDevSSTFunction(FunctionType functype)
         {
-            gridControlTripDev.Model[3, 6].Text = DataExHelper.FunctionType_Dict[functype];
+            gridControlTripDev.Model[3, 6].Text = Helper.FunctionType_Dict[functype];
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
@@ -572,7 +571,7 @@ namespace VelneNia
         public StringCollection TripDevEMMfr()
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetMfrTripEM();
             return stringColl;
         }
@@ -581,7 +580,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevEMMfr();
             gridControlTripDev.Model[3, 2].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 2].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 2].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripMfr = gridControlTripDev.Model[3, 2].Text;
@@ -590,7 +589,7 @@ namespace VelneNia
         public StringCollection TripDevEMModel(string mfr)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetModelTripEM(mfr);
             return stringColl;
         }
@@ -599,7 +598,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevEMModel(mfr);
             gridControlTripDev.Model[3, 3].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 3].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 3].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripModel = gridControlTripDev.Model[3, 3].Text;
         }
@@ -615,7 +614,7 @@ namespace VelneNia
         public StringCollection TripDevEMID(string model)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetSizeTripEM(model);
             return stringColl;
         }
@@ -624,7 +623,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevEMID(model);
             gridControlTripDev.Model[3, 4].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 4].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 4].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripID = gridControlTripDev.Model[3, 4].Text;
         }
@@ -642,7 +641,7 @@ namespace VelneNia
         /// </summary>
         public void SetTripDevEMFunction(FunctionType functype)
         {
-            gridControlTripDev.Model[3, 6].Text = DataExHelper.FunctionType_Dict[FunctionType.PHASE];
+            gridControlTripDev.Model[3, 6].Text = Helper.FunctionType_Dict[FunctionType.PHASE];
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripFunction = gridControlTripDev.Model[3, 6].Text;
         }
@@ -714,7 +713,7 @@ namespace VelneNia
         public StringCollection TripDevMCPMfr()
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetMfrTripMCP();
             return stringColl;
         }
@@ -731,7 +730,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevMCPMfr();
             gridControlTripDev.Model[3, 2].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 2].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 2].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
@@ -750,7 +749,7 @@ namespace VelneNia
         public StringCollection TripDevMCPModel(string mfr)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetModelTripMCP(mfr);
             return stringColl;
         }
@@ -759,7 +758,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevMCPModel(mfr);
             gridControlTripDev.Model[3, 3].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 3].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 3].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripModel = gridControlTripDev.Model[3, 3].Text;
@@ -768,7 +767,7 @@ namespace VelneNia
         public StringCollection TripDevMCPID(string model)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetSizeTripMCP(model);
             return stringColl;
         }
@@ -785,7 +784,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevMCPID(model);
             gridControlTripDev.Model[3, 4].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 4].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 4].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripID = gridControlTripDev.Model[3, 4].Text;
@@ -796,7 +795,7 @@ namespace VelneNia
         /// </summary>
         public void SetTripDevMCPFunction(FunctionType functype)
         {
-            gridControlTripDev.Model[3, 6].Text = DataExHelper.FunctionType_Dict[FunctionType.PHASE];
+            gridControlTripDev.Model[3, 6].Text = Helper.FunctionType_Dict[FunctionType.PHASE];
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripFunction = gridControlTripDev.Model[3, 6].Text;
@@ -869,7 +868,7 @@ namespace VelneNia
         public StringCollection TripDevTMMfr()
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetMfrTripTM();
             return stringColl;
         }
@@ -882,7 +881,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevTMMfr();
             gridControlTripDev.Model[3, 2].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 2].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 2].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripMfr = gridControlTripDev.Model[3, 2].Text;
@@ -903,7 +902,7 @@ namespace VelneNia
         public StringCollection TripDevTMModel(string mfr)
         {
             StringCollection stringColl = new StringCollection();
-            ETAPData etapdata = new ETAPData();
+            NORRITIXData etapdata = new NORRITIXData();
             stringColl = etapdata.GetModelTripTM(mfr);
             return stringColl;
         }
@@ -916,7 +915,7 @@ namespace VelneNia
         {
             StringCollection stringColl = TripDevTMModel(mfr);
             gridControlTripDev.Model[3, 3].ChoiceList = stringColl;
-            gridControlTripDev.Model[3, 3].Text = DataExHelper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
+            gridControlTripDev.Model[3, 3].Text = Helper.ConvertCollectionToStringList(stringColl).FirstOrDefault();
 
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
                 m_Mapping_Dict[selectedPTWLVCB].TripModel = gridControlTripDev.Model[3, 3].Text;

@@ -70,7 +70,7 @@ namespace VelneNia
             // The function cell always shows the phase function, because phase is the only choice
             // offered in SetGridTripDevice. The text is then copied into the mapping of the
             // selected breaker, if it has one.
-            gridControlTripDev.Model[3, 6].Text = DataExHelper.FunctionType_Dict[FunctionType.PHASE];
+            gridControlTripDev.Model[3, 6].Text = Helper.FunctionType_Dict[FunctionType.PHASE];
          
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
@@ -104,7 +104,7 @@ namespace VelneNia
             }
         }
 
-        public void SetTMFunctionGB(FunctionType functype, NorriTixLVCB etaplvcb)
+        public void SetTMFunctionGB(FunctionType functype, ETapLVCB etaplvcb)
         {
             SetTripDevThermalMagnetic(etaplvcb);
             if (functype == FunctionType.PHASE)
@@ -267,9 +267,14 @@ namespace VelneNia
         }
         #endregion
 
-        private string GetColName(FuseCol fusecol)
+        private string GetColName(LVCBCol col)
         {
-            return DataExHelper.GetFuseCol(fusecol);
+            return Helper.GetLVCBCol(col);
+        }
+
+        private string GetXmlElemName(LVCBCol col)
+        {
+            return DataExHelper.GetLVCBXmlElem(col);
         }
 
         #region SetDataGrid
@@ -344,7 +349,7 @@ namespace VelneNia
             tripDev.CellType = "ComboBox";
             // The trip device types offered are LT, LTD solid state, LTIS solid state and none.
             // SetTripDeviceType offers the same list, and the two must be kept in step.
-            tripDev.ChoiceList = new StringCollection() { DataExHelper.LVCBTripDevDict[LVCBTripDevType.LT], DataExHelper.LVCBTripDevDict[LVCBTripDevType.LTD_SolidState], DataExHelper.LVCBTripDevDict[LVCBTripDevType.LTIS_SolidState],DataExHelper.LVCBTripDevDict[LVCBTripDevType.NONE] };
+            tripDev.ChoiceList = new StringCollection() { Helper.LVCBTripDevDict[LVCBTripDevType.LT], Helper.LVCBTripDevDict[LVCBTripDevType.LTD_SolidState], Helper.LVCBTripDevDict[LVCBTripDevType.LTIS_SolidState],Helper.LVCBTripDevDict[LVCBTripDevType.NONE] };
             tripDev.DropDownStyle = GridDropDownStyle.Exclusive;
 
             tripDev = tripdevModel[3, 2];
@@ -373,7 +378,7 @@ namespace VelneNia
 
             tripDev = tripdevModel[3, 6];
             tripDev.CellType = "ComboBox";
-            tripDev.ChoiceList = new StringCollection() { DataExHelper.FunctionType_Dict[FunctionType.PHASE] };
+            tripDev.ChoiceList = new StringCollection() { Helper.FunctionType_Dict[FunctionType.PHASE] };
             tripDev.DropDownStyle = GridDropDownStyle.Exclusive;
         }
         #endregion
@@ -448,7 +453,7 @@ namespace VelneNia
             tripDev = gridControlTripDev[3, 1];
             
             tripDev.CellType = "ComboBox";
-            tripDev.ChoiceList = new StringCollection() { DataExHelper.LVCBTripDevDict[LVCBTripDevType.LT], DataExHelper.LVCBTripDevDict[LVCBTripDevType.LTD_SolidState], DataExHelper.LVCBTripDevDict[LVCBTripDevType.LTIS_SolidState],DataExHelper.LVCBTripDevDict[LVCBTripDevType.NONE] };
+            tripDev.ChoiceList = new StringCollection() { Helper.LVCBTripDevDict[LVCBTripDevType.LT], Helper.LVCBTripDevDict[LVCBTripDevType.LTD_SolidState], Helper.LVCBTripDevDict[LVCBTripDevType.LTIS_SolidState],Helper.LVCBTripDevDict[LVCBTripDevType.NONE] };
            // An imported trip type not in the list is ignored, and the cell keeps its previous
            // text.
            if( tripDev.ChoiceList.Contains(triptype))
@@ -505,7 +510,7 @@ namespace VelneNia
                 return null;
             }
 
-            string devid = dgvLVCBPTW.SelectedRows[0].Cells[DataExHelper.GetLvcbCol(LVCBCol.LVCBID)].Value.ToString();
+            string devid = dgvLVCBPTW.SelectedRows[0].Cells[Helper.GetLVCBCol(LVCBCol.LVCBID)].Value.ToString();
             return devid;
         }
         #endregion
@@ -518,7 +523,7 @@ namespace VelneNia
                 return null;
             }
 
-            string ptwmfr = dgvLVCBPTW.SelectedRows[0].Cells[DataExHelper.GetLvcbCol(LVCBCol.MFR)].Value.ToString();
+            string ptwmfr = dgvLVCBPTW.SelectedRows[0].Cells[Helper.GetLVCBCol(LVCBCol.MFR)].Value.ToString();
             return ptwmfr;
         }
         #endregion
@@ -531,7 +536,7 @@ namespace VelneNia
                 return null;
             }
 
-            string ptwmodel = dgvLVCBPTW.SelectedRows[0].Cells[DataExHelper.GetLvcbCol(LVCBCol.MODEL)].Value.ToString();
+            string ptwmodel = dgvLVCBPTW.SelectedRows[0].Cells[Helper.GetLVCBCol(LVCBCol.MODEL)].Value.ToString();
             return ptwmodel;
         }
         #endregion
@@ -745,7 +750,7 @@ namespace VelneNia
         /// instantaneous or ground lookups returns null, nothing is written and the mapped status
         /// is left as it was.
         /// </summary>
-        private NorriTixLVCB TripDevSolidState(NorriTixLVCB etaplvcb, PTWLVCB ptwlvcb)
+        private ETapLVCB TripDevSolidState(ETapLVCB etaplvcb, PTWLVCB ptwlvcb)
         {
             var tripID =  etaplvcb.TripID;
             var obETAPDATA = new NORRITIXData();
@@ -776,10 +781,10 @@ namespace VelneNia
                 // The four availability flags are written first, as "1" or "0", before any
                 // setting, so the flags are present even when a section below is skipped because
                 // it is not available.
-                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], TrueFalseValue(sstlt.Avail));
-                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], TrueFalseValue(sstst.Avail));
-                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], TrueFalseValue(sstinst.Avail));
-                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrd], TrueFalseValue(sstgrd.Avail));
+                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], TrueFalseValue(sstlt.Avail));
+                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], TrueFalseValue(sstst.Avail));
+                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], TrueFalseValue(sstinst.Avail));
+                etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrd], TrueFalseValue(sstgrd.Avail));
 
                 // Every device starts as fully mapped. Each discrete pickup or band setting below
                 // downgrades it to partially mapped, because the imported value is replaced by the
@@ -795,7 +800,7 @@ namespace VelneNia
                 {
                     if (sstlt.PkupType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTPickup] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup], ptwlvcb.LTPU);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup], ptwlvcb.LTPU);
                     }
                     else
                     {
@@ -805,18 +810,18 @@ namespace VelneNia
                         // the _Label key, so the continuous and discrete forms sit in separate
                         // entries of TripProperty.
                         var cValue = DataExHelper.GetNearestValueFromList(sstlt.PkupsLabelList.ConvertCollectionToStringList(), ptwlvcb.LTPU);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup], cValue);
                     }
 
                     if (sstlt.BandType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTBand] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand], ptwlvcb.LTD);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand], ptwlvcb.LTD);
                     }
                     else
                     {
                         etaplvcb.DeviceMapped = DevMapped.PartiallyMapped;
                         var cValue = DataExHelper.GetNearestValueFromList(sstlt.BandsLabelList.ConvertCollectionToStringList(), ptwlvcb.LTD);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTBand_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhLTBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand], cValue);
                     }
                 }
                 #endregion
@@ -827,32 +832,32 @@ namespace VelneNia
                 {
                     if (sstst.PkupType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTPickup] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup], ptwlvcb.STPU);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup], ptwlvcb.STPU);
                     }
                     else
                     {
                         etaplvcb.DeviceMapped = DevMapped.PartiallyMapped;
                         var cValue = DataExHelper.GetNearestValueFromList(sstst.PkupsLabelList.ConvertCollectionToStringList(), ptwlvcb.STPU);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup_Label], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup_Label], cValue);
                     }
 
 
                     if (sstst.BandType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTBand] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand], ptwlvcb.STD);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand], ptwlvcb.STD);
                     }
                     else
                     {
                         etaplvcb.DeviceMapped = DevMapped.PartiallyMapped;
                         var cValue = DataExHelper.GetNearestValueFromList(sstst.BandsLabelList.ConvertCollectionToStringList(), ptwlvcb.STD);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTBand_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand_Label], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand_Label], cValue);
                     }
 
                     // The I2t value is copied only when the short-time curve supports I2t. It does
                     // not change the mapped status.
                     if (sstst.I2t)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTI2t] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTI2t], ptwlvcb.STL2T);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhSTI2t] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTI2t], ptwlvcb.STL2T);
                     }
                 }
 
@@ -864,13 +869,13 @@ namespace VelneNia
                 {
                     if (sstinst.PkupType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInstPickup] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup], ptwlvcb.INST);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInstPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup], ptwlvcb.INST);
                     }
                     else
                     {
                         etaplvcb.DeviceMapped = DevMapped.PartiallyMapped;
                         var cValue = DataExHelper.GetNearestValueFromList(sstinst.PkupsLabelList.ConvertCollectionToStringList(), ptwlvcb.INST);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInstPickup_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstPhInstPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup], cValue);
                     }
                 }
 
@@ -883,18 +888,18 @@ namespace VelneNia
 
                     if (sstgrd.PkupType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdPickup] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup],ptwlvcb.GFPU);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup],ptwlvcb.GFPU);
                     }
                     else
                     {
                         etaplvcb.DeviceMapped = DevMapped.PartiallyMapped;
                         var cValue = DataExHelper.GetNearestValueFromList(sstgrd.PkupsLabelList.ConvertCollectionToStringList(), ptwlvcb.GFPU);
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdPickup_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup_Label], cValue);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup_Label], cValue);
                     }
 
                     if (sstgrd.BandType == DiscreteContinuous.Continuous)
                     {
-                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdBand] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand], ptwlvcb.GFD);
+                        etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand], ptwlvcb.GFD);
                     }
                     else
                     {
@@ -903,7 +908,7 @@ namespace VelneNia
                         // unchanged, unlike the other discrete branches.
                         if (sstgrd.BandsLabelList.Contains(ptwlvcb.GFD))
                         {
-                            etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdBand_Label] = new KeyValuePair<string, string>(DataExHelper.NorritixLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand_Label], ptwlvcb.GFD);
+                            etaplvcb.TripProperty[NorritixLVCBXmlElem.SstGrdBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand_Label], ptwlvcb.GFD);
                         }
                     }
                 }

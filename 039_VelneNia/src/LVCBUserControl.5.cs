@@ -1,10 +1,5 @@
 namespace VelneNia
 {
-    using DataExtractor.Libs.DBLib;
-    using PowerTrendWindows.Libs.PTWAcc;
-    using PowerTrendWindows.Libs.PTWGrid;
-    using PowerTrendWindows.Libs.PTWValidData;
-    using SkmDataParserLib;
     using Syncfusion.Windows.Forms.Grid;
     using System;
     using System.Collections.Generic;
@@ -389,7 +384,7 @@ namespace VelneNia
             private void chkEmSt_CheckedChanged(object sender, EventArgs e)
             {
                 // Depend on the value of [checked] - set groupbox's controls' enable property
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbEmSt);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbEmSt);
             }
 
             /// <summary>
@@ -400,7 +395,7 @@ namespace VelneNia
             private void chkINSTN_CheckedChanged(object sender, EventArgs e)
             {
                 // Depend on the value of [checked] - set groupbox's controls' enable property
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHINSTN);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHINSTN);
             }
 
             /// <summary>
@@ -411,7 +406,7 @@ namespace VelneNia
             private void chkLongTime_CheckedChanged(object sender, EventArgs e)
             {
                 //group the control
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHLT);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHLT);
             }
 
             /// <summary>
@@ -423,7 +418,7 @@ namespace VelneNia
             {
                 // Every check handler routes through ManageCheckGroupBox. Because the sender is
                 // cast with "as", the handler must only be attached to a CheckBox.
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbEmInsts);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbEmInsts);
             }
 
             /// <summary>
@@ -433,7 +428,7 @@ namespace VelneNia
             /// <param name="e"></param>
             private void chkEmLt_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbEmLt);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbEmLt);
             }
 
             /// <summary>
@@ -443,7 +438,7 @@ namespace VelneNia
             /// <param name="e"></param>
             private void chkShortTime_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHST);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbSSTPHST);
             }
 
             /// <summary>
@@ -453,22 +448,22 @@ namespace VelneNia
             /// <param name="e"></param>
             private void chkSstGrd_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbSstGrdTime);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbSstGrdTime);
             }
 
             #region TM TM section
             //MCP->TRIP SETTING->MAGNETIC
             private void chkMcpMagnetic_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbMcpMagnetic);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbMcpMagnetic);
             }
             private void chkTMThermal_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbTMThermal);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbTMThermal);
             }
             private void chkTmMagnetic_CheckedChanged(object sender, EventArgs e)
             {
-                DataExHelper.ManageCheckGroupBox((sender as CheckBox), gbTmMagnetic);
+                Helper.ManageCheckGroupBox((sender as CheckBox), gbTmMagnetic);
             }
         #endregion
         #endregion Check event
@@ -492,12 +487,12 @@ namespace VelneNia
                 // The indexer adds or replaces the entry, so a repeated change overwrites the
                 // earlier value. Decimal.ToString follows the current culture, so the stored text
                 // depends on the machine's decimal separator, for example "1.5" or "1,5".
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLTPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup], num.Value.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup], num.Value.ToString());
                 // The pickup is always written together with the LT enabled flag, taken from the
                 // current state of the check box. The pickup and the flag therefore stay in step
                 // even when the box was toggled without any value changing.
                 short LT = GetShortValueFromStr(this.chkLongTime.Checked.ToString());
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLT], LT.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], LT.ToString());
             }
         }
 
@@ -515,9 +510,9 @@ namespace VelneNia
                 {
                     // The label text is stored as shown in the list, not as an index, and it
                     // carries the LT enabled flag with it, as the spinner handler does.
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup_Label], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup_Label], ckb.SelectedItem.ToString());
                     short LT = GetShortValueFromStr(this.chkLongTime.Checked.ToString());
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLT], LT.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], LT.ToString());
                 }
             }
         }
@@ -534,7 +529,7 @@ namespace VelneNia
             {
                 // Band changes store only the value. The LT flag is refreshed only when the LT
                 // pickup value or its label changes.
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLTBand] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand], num.Value.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLTBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand], num.Value.ToString());
             }
         }
 
@@ -548,11 +543,11 @@ namespace VelneNia
             //m_Mapping_Dict update
             if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
             {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhSTPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup], num.Value.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhSTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup], num.Value.ToString());
                 // The ST pickup carries the ST enabled flag, taken from chkShortTime at the time
                 // of the edit.
                 short ST = GetShortValueFromStr(this.chkShortTime.Checked.ToString());
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhST], ST.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], ST.ToString());
             }
         }
 
@@ -566,7 +561,7 @@ namespace VelneNia
             //m_Mapping_Dict update
             if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
             {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhSTBand] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand], num.Value.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhSTBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand], num.Value.ToString());
             }
         }
 
@@ -580,10 +575,10 @@ namespace VelneNia
             //m_Mapping_Dict update
             if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
             {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhInstPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup], num.Value.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhInstPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup], num.Value.ToString());
                 // The instantaneous pickup carries the INST flag from chkINSTN.
                 short INST = GetShortValueFromStr(this.chkINSTN.Checked.ToString());
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInst], INST.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], INST.ToString());
             }
         }
 
@@ -595,7 +590,7 @@ namespace VelneNia
             {
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLTBand_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand_Label], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLTBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand_Label], ckb.SelectedItem.ToString());
                 }
             }
         }
@@ -607,9 +602,9 @@ namespace VelneNia
             {
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhSTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup_Label], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhSTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup_Label], ckb.SelectedItem.ToString());
                     short ST = GetShortValueFromStr(this.chkShortTime.Checked.ToString());
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhST], ST.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], ST.ToString());
                 }
             }
         }
@@ -621,7 +616,7 @@ namespace VelneNia
             {
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhSTBand_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand_Label], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhSTBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand_Label], ckb.SelectedItem.ToString());
                 }
             }
         }
@@ -633,9 +628,9 @@ namespace VelneNia
             {
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhInstPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup_Label], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhInstPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup_Label], ckb.SelectedItem.ToString());
                     short INST = GetShortValueFromStr(this.chkINSTN.Checked.ToString());
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInst], INST.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], INST.ToString());
                 }
             }
         }
@@ -652,7 +647,7 @@ namespace VelneNia
                 {
                     // Only the key of the selected breaker changes; the entries of other breakers
                     // are left as they are.
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ThermalMagThermalTrip] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagThermalTrip], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ThermalMagThermalTrip] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagThermalTrip], ckb.SelectedItem.ToString());
                 }
             }
         }
@@ -667,7 +662,7 @@ namespace VelneNia
                     // This writes the same key, ThermalMagMagTrip, as
                     // txtTmMagneticTrip_TextChanged. Whichever of the two fires last decides the
                     // stored value.
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ThermalMagMagTrip] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagMagTrip], ckb.SelectedItem.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ThermalMagMagTrip] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagMagTrip], ckb.SelectedItem.ToString());
                 }
             }
         }
@@ -682,7 +677,7 @@ namespace VelneNia
             {
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ThermalMagMagTrip] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagMagTrip], tb.Text.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ThermalMagMagTrip] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagMagTrip], tb.Text.ToString());
                 }
             }
         }
@@ -701,7 +696,7 @@ namespace VelneNia
                 {
                     // The electro-mechanical handlers store only the value. Unlike the SST
                     // handlers, they write no enabled flag alongside it.
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechLTPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechLTPickup], num.Value.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechLTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechLTPickup], num.Value.ToString());
                 }
             }
 
@@ -715,7 +710,7 @@ namespace VelneNia
                 //m_Mapping_Dict update
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechSTPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechSTPickup], num.Value.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechSTPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechSTPickup], num.Value.ToString());
                 }
             }
 
@@ -729,7 +724,7 @@ namespace VelneNia
                 //m_Mapping_Dict update
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechSTBand] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechSTBand], num.Value.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechSTBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechSTBand], num.Value.ToString());
                 }
             }
 
@@ -743,7 +738,7 @@ namespace VelneNia
                 //m_Mapping_Dict update
                 if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                 {
-                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechInstPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechInstPickup], num.Value.ToString());
+                    m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechInstPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechInstPickup], num.Value.ToString());
                 }
             }
 
@@ -756,7 +751,7 @@ namespace VelneNia
                     {
                         // The label is stored as the item's ToString text, so the list items must
                         // render the exact text the target expects.
-                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechLTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechLTPickup_Label], cb.SelectedItem.ToString());
+                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechLTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechLTPickup_Label], cb.SelectedItem.ToString());
                     }
                 }
             }
@@ -768,7 +763,7 @@ namespace VelneNia
                 {
                     if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                     {
-                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechLTBand_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechLTBand_Label], cb.SelectedItem.ToString());
+                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechLTBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechLTBand_Label], cb.SelectedItem.ToString());
                     }
                 }
             }
@@ -780,7 +775,7 @@ namespace VelneNia
                 {
                     if (m_Mapping_Dict.ContainsKey(this.selectedPTWLVCB))
                     {
-                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechSTPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechSTPickup_Label], cb.SelectedItem.ToString());
+                        m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechSTPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechSTPickup_Label], cb.SelectedItem.ToString());
                     }
                 }
             }

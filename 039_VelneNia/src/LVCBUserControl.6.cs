@@ -12,12 +12,6 @@ using System.Linq;
 #region Comments Using Directives
 
 // INCLUDED NAMESPACES FROM ETAP API...
-using ETAP.PowerSystem;
-using ETAP.DataEx;
-using ETAPDataEx.LVCBData;
-using Controls;
-using Common.LVCBData;
-using SKMDataParser.Common.LVCBData;
 
 #endregion
 
@@ -34,7 +28,7 @@ namespace VelneNia
                 // Each TripProperty entry is keyed by the element enum and pairs that element's
                 // name from EtapLVCBXmlElem_Dict with the chosen value, replacing any earlier
                 // value.
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechSTBand_Label] = new KeyValuePair <string,string> (DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechSTBand_Label],cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechSTBand_Label] = new KeyValuePair <string,string> (Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechSTBand_Label],cmb.SelectedItem.ToString());
 
             }
         }
@@ -43,7 +37,7 @@ namespace VelneNia
             ComboBox cmb = sender as ComboBox;
             if (cmb.SelectedItem != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechInstPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechInstPickup_Label], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechInstPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechInstPickup_Label], cmb.SelectedItem.ToString());
 
             }
         }
@@ -52,7 +46,7 @@ namespace VelneNia
             ComboBox cmb = sender as ComboBox;
             if (cmb.SelectedItem != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.McpPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.McpPickup], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.McpPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.McpPickup], cmb.SelectedItem.ToString());
 
             }
         }
@@ -63,7 +57,7 @@ namespace VelneNia
             {
                 // Only a key release updates the mapping. Text set from code, such as the clamp in
                 // Validating, does not raise KeyUp.
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.McpPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.McpPickup], txt.Text.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.McpPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.McpPickup], txt.Text.ToString());
 
             }
         }
@@ -130,7 +124,7 @@ namespace VelneNia
             if (cmb.SelectedItem != null && selectedPTWLVCB != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
                 // GetItemText stores the displayed text. This differs from SelectedItem.ToString()
                 // used elsewhere when items are bound objects with a DisplayMember.
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhSTI2t] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTI2t], cmb.GetItemText(cmb.SelectedItem));
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhSTI2t] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTI2t], cmb.GetItemText(cmb.SelectedItem));
             }
         }
 
@@ -203,14 +197,14 @@ namespace VelneNia
         private void cmbSstGrbL2t_SelectionChangeCommitted(object sender, EventArgs e) {
             ComboBox cmb = sender as ComboBox;
             if (cmb.SelectedItem != null && selectedPTWLVCB != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrdI2t] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdI2t], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrdI2t] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdI2t], cmb.SelectedItem.ToString());
             }
         }
 
         private void cmbEmStL2t_SelectionChangeCommitted(object sender, EventArgs e) {
             ComboBox cmb = sender as ComboBox;
             if (cmb.SelectedItem != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechSTL2T] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechSTL2T], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechSTL2T] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechSTL2T], cmb.SelectedItem.ToString());
             }
         }
 
@@ -219,21 +213,21 @@ namespace VelneNia
                 // Solid-state enable flags are stored as the Int16 from GetShortValueFromStr. The
                 // electromechanical flags below store the "True"/"False" text instead.
                 Int16 i = GetShortValueFromStr(chkLongTime.Checked.ToString());
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLT], i.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLT], i.ToString());
             }
         }
 
         private void chkShortTime_Click(object sender, EventArgs e) {
             if (chkShortTime != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
                 Int16 i = GetShortValueFromStr(chkShortTime.Checked.ToString());
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhST], i.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhST], i.ToString());
             }
         }
 
         private void chkINSTN_Click(object sender, EventArgs e) {
             if (chkINSTN != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
                 Int16 i = GetShortValueFromStr(chkINSTN.Checked.ToString());
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInst], i.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstPhInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInst], i.ToString());
             }
         }
 
@@ -247,26 +241,26 @@ namespace VelneNia
         private void chkEmLt_Click(object sender, EventArgs e) {
             if (chkEmLt != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
 
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechLT] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechLT], chkEmLt.Checked.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechLT] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechLT], chkEmLt.Checked.ToString());
             }
         }
 
         private void chkEmSt_Click(object sender, EventArgs e) {
             if (chkEmSt != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {                
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechST] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechST], chkEmSt.Checked.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechST] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechST], chkEmSt.Checked.ToString());
             }
         }
 
         private void chkEmInsts_Click(object sender, EventArgs e) {
             if (chkEmInsts != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.ElectroMechInst] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ElectroMechInst], chkEmInsts.Checked.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.ElectroMechInst] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ElectroMechInst], chkEmInsts.Checked.ToString());
             }
         }
 
         private void chkSstGrd_Click(object sender, EventArgs e) {
             if (chkSstGrd != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrd], chkSstGrd.Checked.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrd] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrd], chkSstGrd.Checked.ToString());
             }
         }
 
@@ -277,7 +271,7 @@ namespace VelneNia
                 return;
             }
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrdPickup] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdPickup], n.Value.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrdPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup], n.Value.ToString());
         }
 
         private void updownSstGrdBand_ValueChanged(object sender, EventArgs e) {
@@ -287,7 +281,7 @@ namespace VelneNia
                 return;
             }
             if (m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
-                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrdBand] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdBand], n.Value.ToString());
+                this.m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrdBand] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand], n.Value.ToString());
         }
 
         private void cmbSstGrdBand_SelectionChangeCommitted(object sender, EventArgs e) {
@@ -295,14 +289,14 @@ namespace VelneNia
             // The _Label element stores the combo text, while the numeric band from the up-down
             // control goes under SstGrdBand.
             if (cmb.SelectedItem != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrdBand_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdBand_Label], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrdBand_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand_Label], cmb.SelectedItem.ToString());
             }
         }
 
         private void cmbSstGrdPk_SelectionChangeCommitted(object sender, EventArgs e) {
             ComboBox cmb = sender as ComboBox;
             if (cmb.SelectedItem != null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB)) {
-                m_Mapping_Dict[selectedPTWLVCB].TripProperty[EtapLVCBXmlElem.SstGrdPickup_Label] = new KeyValuePair<string, string>(DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdPickup_Label], cmb.SelectedItem.ToString());
+                m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.SstGrdPickup_Label] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup_Label], cmb.SelectedItem.ToString());
             }
         }
 

@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using VelneNia.LibAcc;
-using VelneNia.AutoETNordevanPTW;
-using Syncfusion.Grid;
 using Syncfusion.Windows.Forms.Grid;
-using NordevanDataParserLib;
 
 namespace VelneNia
 {
@@ -56,7 +52,7 @@ namespace VelneNia
             this.label8 = new System.Windows.Forms.Label();
             this.gridControlLVCB = new Syncfusion.Windows.Forms.Grid.GridControl();
             this.gridControlTripDev = new Syncfusion.Windows.Forms.Grid.GridControl();
-            this.gbEtapData = new System.Windows.Forms.GroupBox();
+            this.gbNorritixData = new System.Windows.Forms.GroupBox();
             this.gbTripSettingEM = new System.Windows.Forms.GroupBox();
             this.gbEmInsts = new System.Windows.Forms.GroupBox();
             this.updownEmINSTNPk = new System.Windows.Forms.NumericUpDown();
@@ -142,7 +138,7 @@ namespace VelneNia
             ((System.ComponentModel.ISupportInitialize)(this.dataSet1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlLVCB)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTripDev)).BeginInit();
-            this.gbEtapData.SuspendLayout();
+            this.gbNorritixData.SuspendLayout();
             this.gbTripSettingEM.SuspendLayout();
             this.gbEmInsts.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.updownEmINSTNPk)).BeginInit();
@@ -572,40 +568,40 @@ namespace VelneNia
             this.gridControlTripDev.ThemesEnabled = true;
             this.gridControlTripDev.CurrentCellCloseDropDown += new Syncfusion.Windows.Forms.PopupClosedEventHandler(this.gridControlTripDev_CurrentCellCloseDropDown);
             // 
-            // gbEtapData
+            // gbNorritixData
             // 
-            this.gbEtapData.Controls.Add(this.gbTripSettingEM);
-            this.gbEtapData.Controls.Add(this.gbTripSettingTM);
-            this.gbEtapData.Controls.Add(this.gptripSettingMCP);
-            this.gbEtapData.Controls.Add(this.gbSSTGrn);
-            this.gbEtapData.Controls.Add(this.gbSstPh);
-            this.gbEtapData.Controls.Add(this.gridControlTripDev);
-            this.gbEtapData.Controls.Add(this.gridControlLVCB);
-            this.gbEtapData.Controls.Add(this.label8);
-            this.gbEtapData.Controls.Add(this.label7);
-            this.gbEtapData.Controls.Add(this.cmbSizeLVCB);
-            this.gbEtapData.Controls.Add(this.label6);
-            this.gbEtapData.Controls.Add(this.cmbKVLVCB);
-            this.gbEtapData.Controls.Add(this.label5);
-            this.gbEtapData.Controls.Add(this.cmbModel);
-            this.gbEtapData.Controls.Add(this.label4);
-            this.gbEtapData.Controls.Add(this.cmbMfr);
-            this.gbEtapData.Controls.Add(this.label3);
-            this.gbEtapData.Controls.Add(this.cmbType);
-            this.gbEtapData.Controls.Add(this.label2);
-            this.gbEtapData.Controls.Add(this.cmbAcDc);
-            this.gbEtapData.Controls.Add(this.label43);
-            this.gbEtapData.Controls.Add(this.cmbStandard);
-            this.gbEtapData.ForeColor = System.Drawing.Color.Black;
-            this.gbEtapData.Location = new System.Drawing.Point(10, 290);
-            this.gbEtapData.Margin = new System.Windows.Forms.Padding(2);
-            this.gbEtapData.Name = "gbEtapData";
-            this.gbEtapData.Padding = new System.Windows.Forms.Padding(2);
-            this.gbEtapData.Size = new System.Drawing.Size(851, 970);
-            this.gbEtapData.TabIndex = 4;
-            this.gbEtapData.TabStop = false;
-            this.gbEtapData.Text = "ETAP Data";
-            this.toolTip1.SetToolTip(this.gbEtapData, "Etap Auto –mapped data that also allows user to change fields.");
+            this.gbNorritixData.Controls.Add(this.gbTripSettingEM);
+            this.gbNorritixData.Controls.Add(this.gbTripSettingTM);
+            this.gbNorritixData.Controls.Add(this.gptripSettingMCP);
+            this.gbNorritixData.Controls.Add(this.gbSSTGrn);
+            this.gbNorritixData.Controls.Add(this.gbSstPh);
+            this.gbNorritixData.Controls.Add(this.gridControlTripDev);
+            this.gbNorritixData.Controls.Add(this.gridControlLVCB);
+            this.gbNorritixData.Controls.Add(this.label8);
+            this.gbNorritixData.Controls.Add(this.label7);
+            this.gbNorritixData.Controls.Add(this.cmbSizeLVCB);
+            this.gbNorritixData.Controls.Add(this.label6);
+            this.gbNorritixData.Controls.Add(this.cmbKVLVCB);
+            this.gbNorritixData.Controls.Add(this.label5);
+            this.gbNorritixData.Controls.Add(this.cmbModel);
+            this.gbNorritixData.Controls.Add(this.label4);
+            this.gbNorritixData.Controls.Add(this.cmbMfr);
+            this.gbNorritixData.Controls.Add(this.label3);
+            this.gbNorritixData.Controls.Add(this.cmbType);
+            this.gbNorritixData.Controls.Add(this.label2);
+            this.gbNorritixData.Controls.Add(this.cmbAcDc);
+            this.gbNorritixData.Controls.Add(this.label43);
+            this.gbNorritixData.Controls.Add(this.cmbStandard);
+            this.gbNorritixData.ForeColor = System.Drawing.Color.Black;
+            this.gbNorritixData.Location = new System.Drawing.Point(10, 290);
+            this.gbNorritixData.Margin = new System.Windows.Forms.Padding(2);
+            this.gbNorritixData.Name = "gbNorritixData";
+            this.gbNorritixData.Padding = new System.Windows.Forms.Padding(2);
+            this.gbNorritixData.Size = new System.Drawing.Size(851, 970);
+            this.gbNorritixData.TabIndex = 4;
+            this.gbNorritixData.TabStop = false;
+            this.gbNorritixData.Text = "ETAP Data";
+            this.toolTip1.SetToolTip(this.gbNorritixData, "Etap Auto –mapped data that also allows user to change fields.");
             // 
             // gbTripSettingEM
             // 
@@ -1467,7 +1463,7 @@ namespace VelneNia
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.gbEtapData);
+            this.Controls.Add(this.gbNorritixData);
             this.Controls.Add(this.groupBox1);
             this.Name = "LVCBUserControl";
             this.Size = new System.Drawing.Size(875, 1283);
@@ -1478,8 +1474,8 @@ namespace VelneNia
             ((System.ComponentModel.ISupportInitialize)(this.dataSet1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlLVCB)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTripDev)).EndInit();
-            this.gbEtapData.ResumeLayout(false);
-            this.gbEtapData.PerformLayout();
+            this.gbNorritixData.ResumeLayout(false);
+            this.gbNorritixData.PerformLayout();
             this.gbTripSettingEM.ResumeLayout(false);
             this.gbEmInsts.ResumeLayout(false);
             this.gbEmInsts.PerformLayout();

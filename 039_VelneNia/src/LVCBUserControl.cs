@@ -7,10 +7,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using DraleLix;
-using NorriTixLibRelay;
 using TELTERIX;
 
-using SKMDataParser;
 
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
@@ -30,14 +28,14 @@ namespace VelneNia
         /// </summary>        
         public DataEx dataEx;
         DataSet dataset;
-        public Dictionary<PTWLVCB, NorriTixLVCB> LVCBMapping_Dict
+        public Dictionary<PTWLVCB, ETapLVCB> LVCBMapping_Dict
         {
             get
             {
                 return m_Mapping_Dict;
             }
         }    
-        Dictionary<PTWLVCB, NorriTixLVCB> m_Mapping_Dict;
+        Dictionary<PTWLVCB, ETapLVCB> m_Mapping_Dict;
         List<ISkmProtDevice> AllSkmLVCBS;
         List<ISkmProtDevice> SkmLvcbsForFunc;
         string xmlpath;
@@ -48,7 +46,7 @@ namespace VelneNia
                 return m_ptwlvcb;
             }
         }
-        public NorriTixLVCB NorritixLVCB
+        public ETapLVCB NorritixLVCB
         {
             get
             {
@@ -56,13 +54,13 @@ namespace VelneNia
             }
         }
         PTWLVCB selectedPTWLVCB;
-        NorritixLVCBTrip liblvcb;
+        NorriTixLibRelay.NorritixLVCBTrip liblvcb;
         public CManagedLibAccTripSS TripSS;
         public CManagedLibAccTripMCP TripMCP;
         public CManagedLibAccTripTM TripTM;
         public CManagedLibAccTripEM TripEM;
         PTWLVCB m_ptwlvcb;
-        NorriTixLVCB m_etaplvcb;
+        ETapLVCB m_etaplvcb;
         bool m_Asc = true;
         public bool IsAnsiProject
         {
@@ -193,7 +191,7 @@ namespace VelneNia
             SkmLvcbsForFunc = new List<ISkmProtDevice>();
             AllSkmLVCBS = new List<ISkmProtDevice>();
             dataset = new DataSet();
-            liblvcb = new NorritixLVCBTrip();
+            liblvcb = new NorriTixLibRelay.NorritixLVCBTrip();
             TripSS = new CManagedLibAccTripSS();
             TripMCP = new CManagedLibAccTripMCP();
             TripTM = new CManagedLibAccTripTM();
@@ -201,7 +199,7 @@ namespace VelneNia
             // The dictionary is keyed through PTWLVCBEqualityComparer, so ContainsKey and Add go
             // by that comparer's equality and not by object reference. Every duplicate check in
             // this control depends on it.
-            m_Mapping_Dict = new Dictionary<PTWLVCB, NorriTixLVCB>(new PTWLVCBEqualityComparer());
+            m_Mapping_Dict = new Dictionary<PTWLVCB, ETapLVCB>(new PTWLVCBEqualityComparer());
             SetEventHandlers();
             SetDataGrid();
             SetGridTripDevice();
@@ -226,7 +224,7 @@ namespace VelneNia
             gbSSTGrn.Location = new System.Drawing.Point(4, 139);
             gptripSettingMCP.Location = new System.Drawing.Point(4, 139);
             m_ptwlvcb = new PTWLVCB();
-            m_etaplvcb = new NorriTixLVCB();
+            m_etaplvcb = new ETapLVCB();
         }
         #endregion
 
@@ -258,13 +256,13 @@ namespace VelneNia
             else
             {
                 m_GU.ShowProgress("Reading From XML File");
-                MappedLVCBDevReader lvcbDevReader = new MappedLVCBDevReader(xmlMapped, skmProjName);
+                MappedRelayDevReader lvcbDevReader = new MappedRelayDevReader(xmlMapped, skmProjName);
                 // If the saved file cannot be read into a dictionary, this falls back to
                 // auto-matching, so a damaged file costs the saved choices but still fills the
                 // map.
                 if (lvcbDevReader.ReadXmlToDict())
                 {
-                    foreach (KeyValuePair<PTWLVCB, NorriTixLVCB> kvp in lvcbDevReader.LVCBDict)
+                    foreach (KeyValuePair<PTWLVCB, ETapLVCB> kvp in lvcbDevReader.LVCBDict)
                     {
                         // Keys already present are kept and the saved entry is dropped.
                         if (!m_Mapping_Dict.ContainsKey(kvp.Key))
@@ -543,7 +541,7 @@ namespace VelneNia
                 ptwlvcbtemp.STPU = stpu; //Short Time Pickup                       
                 ptwlvcbtemp.STL2T = std_l2t;
 
-                NorriTixLVCB lvcbetaptemp = new NorriTixLVCB();
+                ETapLVCB lvcbetaptemp = new ETapLVCB();
                 lvcbetaptemp.Std = std;
                 lvcbetaptemp.Acdc = acdc;
                 lvcbetaptemp.DeviceID = item.DeviceID;
@@ -598,14 +596,14 @@ namespace VelneNia
         }
         #endregion
 
-        #region SetSolidStateValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        #region SetSolidStateValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         /// <summary>
-        /// SetSolidStateValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        /// SetSolidStateValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         /// </summary>
         /// <param name="etaplvcbtemp">etaplvcbtemp</param>
         /// <param name="ptwlvcbtemp">ptwlvcbtemp</param>
         /// <returns></returns>
-        public NorriTixLVCB SetSolidStateValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        public ETapLVCB SetSolidStateValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             // The status starts as not mapped and is raised only after the manufacturer is found
             // in both the conversion table and the library list.
@@ -654,14 +652,14 @@ namespace VelneNia
         }
         #endregion
 
-        #region SetElectroMechanicalValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        #region SetElectroMechanicalValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         /// <summary>
-        /// SetElectroMechanicalValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        /// SetElectroMechanicalValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         /// </summary>
         /// <param name="etaplvcbtemp">etaplvcbtemp</param>
         /// <param name="ptwlvcbtemp">ptwlvcbtemp</param>
         /// <returns></returns>
-        public NorriTixLVCB SetElectroMechanicalValueInDict(NorriTixLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
+        public ETapLVCB SetElectroMechanicalValueInDict(ETapLVCB etaplvcbtemp, PTWLVCB ptwlvcbtemp)
         {
             // This first value is a placeholder. It is replaced by the electro-mechanical ID list
             // only after a model match, and it is otherwise unused.

@@ -202,7 +202,7 @@ namespace VelneNia
                     {
                         string name = reader.Name;
                         string val = reader.Value;
-                        ETAPFuseXmlProp etapProp = DataExHelper.EtapFuseXmlProp_Dict.FindKeyFromValue<ETAPFuseXmlProp, string>(name);
+                        NORRITIXFuseXmlProp etapProp = Helper.NorritixFuseXmlProp_Dict.FindKeyFromValue<NORRITIXFuseXmlProp, string>(name);
                         if (etap.FuseProperty.ContainsKey(etapProp))
                         {
                             etap.FuseProperty[etapProp] = new KeyValuePair<string, string>(name, val);
@@ -278,7 +278,7 @@ namespace VelneNia
                         {
                             if (childNodeElem.Name == ctrl.Value)
                             {
-                                OLRFunction olrNode = DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(childNodeElem.Name);
+                                OLRFunction olrNode = Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(childNodeElem.Name);
                                 switch (olrNode)
                                 {
                                     case OLRFunction.Ground:
@@ -326,7 +326,7 @@ namespace VelneNia
                                 olrRelayPropDict.ThermalOLRelay = overcurrent;
                                 olrRelayPropDict.GroundOLRelay = ground;
                                 olrRelayPropDict.InstantOLRelay = instant;
-                                OLRelayPropDict.Add(DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(childNodeElem.Name), olrRelayPropDict);
+                                OLRelayPropDict.Add(Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(childNodeElem.Name), olrRelayPropDict);
                             }
                         }
                         _OLRLevelProperty.Add(OLRelayPropDict);
@@ -393,7 +393,7 @@ namespace VelneNia
                                 ocrCurrDelayProp.InstantRelay = instance;
                                 ocrCurrDelayProp.OverCurRelay = overcurrent;
                                 // Two children with the same Name in one OCLevel make Add throw.
-                                OCRelayPropDict.Add(DataExHelper.OCRFunction_Dict.FindKeyFromValue<OCRFunction, string>(strValue), ocrCurrDelayProp);
+                                OCRelayPropDict.Add(Helper.OCRFunction_Dict.FindKeyFromValue<OCRFunction, string>(strValue), ocrCurrDelayProp);
                             }
                         }
                         _OCRLevelProperty.Add(OCRelayPropDict);

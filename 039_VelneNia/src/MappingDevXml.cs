@@ -119,10 +119,10 @@ namespace VelneNia
                 // write 0 and 1 and skip 3.
                 for (int index = 0; index < etpsFuse.FuseProperty.Count; index++)
                 {
-                    if (etpsFuse.FuseProperty.ContainsKey((ETAPFuseXmlProp)index))
+                    if (etpsFuse.FuseProperty.ContainsKey((NORRITIXFuseXmlProp)index))
                     {
-                        string xmlKey = etpsFuse.FuseProperty[(ETAPFuseXmlProp)index].Key;
-                        string xmlValue = etpsFuse.FuseProperty[(ETAPFuseXmlProp)index].Value;
+                        string xmlKey = etpsFuse.FuseProperty[(NORRITIXFuseXmlProp)index].Key;
+                        string xmlValue = etpsFuse.FuseProperty[(NORRITIXFuseXmlProp)index].Value;
                         // Entries with a null key are skipped because an attribute needs a name. A
                         // null value is written as an empty string instead. Two entries with the
                         // same key would make the writer throw for a duplicate attribute.
@@ -187,10 +187,10 @@ namespace VelneNia
                 // keys skipped, null values written as empty.
                 for (int index = 0; index < etpsLvcb.TripProperty.Count; index++)
                 {
-                    if (etpsLvcb.TripProperty.ContainsKey((EtapLVCBXmlElem)index))
+                    if (etpsLvcb.TripProperty.ContainsKey((NorritixLVCBXmlElem)index))
                     {
-                        string xmlKey = etpsLvcb.TripProperty[(EtapLVCBXmlElem)index].Key;
-                        string xmlValue = etpsLvcb.TripProperty[(EtapLVCBXmlElem)index].Value;
+                        string xmlKey = etpsLvcb.TripProperty[(NorritixLVCBXmlElem)index].Key;
+                        string xmlValue = etpsLvcb.TripProperty[(NorritixLVCBXmlElem)index].Value;
                         if (xmlKey != null)
                         {
                             if (xmlValue == null)
@@ -255,7 +255,7 @@ namespace VelneNia
                         var fuctionKey = kvpOcr.Key;
                         // The dictionary indexer throws KeyNotFoundException if a function has no
                         // entry in OCRFunction_Dict, and that aborts the whole save.
-                        string funcName = DataExHelper.OCRFunction_Dict[fuctionKey];
+                        string funcName = Helper.OCRFunction_Dict[fuctionKey];
                         var eap = kvpOcr.Value;
                         writer.WriteStartElement("OCRFunction");                     //            <OCRFunction  
                         writer.WriteAttributeString("Name", funcName);
@@ -300,7 +300,7 @@ namespace VelneNia
                             var key = kvpOlr.Key;
                             // This throws if a function has no entry in OLRFunction_Dict, which
                             // ends the save part-way.
-                            string funcName = DataExHelper.OLRFunction_Dict[key];
+                            string funcName = Helper.OLRFunction_Dict[key];
 
                             var eap = kvpOlr.Value;
                             writer.WriteStartElement("OLRFunction");                //            <OLRFunction  

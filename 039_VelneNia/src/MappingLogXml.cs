@@ -264,8 +264,8 @@ namespace VelneNia
                 // settings are compared. The entry must be present under TripDeviceTypeName for
                 // every partially mapped LVCB, or the lookup fails and the text file is left
                 // incomplete.
-                KeyValuePair<string, string> ScAdjDevType_kvp = etapValue.TripProperty[EtapLVCBXmlElem.TripDeviceTypeName];
-                LVCBTripDevType ScAdjDevType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(ScAdjDevType_kvp.Value);
+                KeyValuePair<string, string> ScAdjDevType_kvp = etapValue.TripProperty[NorritixLVCBXmlElem.TripDeviceTypeName];
+                LVCBTripDevType ScAdjDevType = Helper.LVCBTripDevDict.FindKeyFromValue(ScAdjDevType_kvp.Value);
 
                 // Each trip device type has its own set of comparisons. A type that is not listed
                 // here adds no trip tags, so such a breaker shows only its ID and any frame, model
@@ -274,38 +274,38 @@ namespace VelneNia
                 {
                     case LVCBTripDevType.LTD_SolidState:
                         {
-                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup))
+                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "LTPU"));
                             }
-                            if (ptwKey.LTD != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand))
+                            if (ptwKey.LTD != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand))
                             {
                                 sb.Append(string.Format("{0}\t", "LTD"));
                             }
-                            if (ptwKey.STPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup))
+                            if (ptwKey.STPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "STPU"));
                             }
-                            if (ptwKey.STD != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand))
+                            if (ptwKey.STD != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand))
                             {
                                 sb.Append(string.Format("{0}\t", "STD"));
                             }
-                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup))
+                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "INST"));
                             }
                             // INSTDelay, GFPU and GFD are compared against the key half of the
                             // ETap entry, returned by GetKeyValuePairKey. The settings above are
                             // compared against the value half.
-                            if (ptwKey.INSTDelay != etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstPhLTPickup_Label))
+                            if (ptwKey.INSTDelay != etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstPhLTPickup_Label))
                             {
                                 sb.Append(string.Format("{0}\t", "INSTD"));
                             }
-                            if (ptwKey.GFPU != etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstGrdPickup))
+                            if (ptwKey.GFPU != etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstGrdPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "GFPU"));
                             }
-                            if (ptwKey.GFD != etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstGrdBand_Label))
+                            if (ptwKey.GFD != etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstGrdBand_Label))
                             {
                                 sb.Append(string.Format("{0}\t", "GFD"));
                             }
@@ -315,27 +315,27 @@ namespace VelneNia
                     // settings.
                     case LVCBTripDevType.LTD_ElectroMechanical:
                         {
-                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup))
+                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "LTPU"));
                             }
-                            if (ptwKey.LTD != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand))
+                            if (ptwKey.LTD != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand))
                             {
                                 sb.Append(string.Format("{0}\t", "LTD"));
                             }
-                            if (ptwKey.STPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup))
+                            if (ptwKey.STPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "STPU"));
                             }
-                            if (ptwKey.STD != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand))
+                            if (ptwKey.STD != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand))
                             {
                                 sb.Append(string.Format("{0}\t", "STD"));
                             }
-                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup))
+                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "INST"));
                             }
-                            if (ptwKey.INSTDelay != etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstPhLTPickup_Label))
+                            if (ptwKey.INSTDelay != etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstPhLTPickup_Label))
                             {
                                 sb.Append(string.Format("{0}\t", "INSTD"));
                             }
@@ -345,7 +345,7 @@ namespace VelneNia
                     // PTW long-time pickup field and reported under the LTPU tag.
                     case LVCBTripDevType.LTD_MCP:
                         {
-                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.McpPickup))
+                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.McpPickup))
                             {
                                 sb.Append(string.Format("{0}\t", "LTPU"));
                             }
@@ -355,11 +355,11 @@ namespace VelneNia
                     // the magnetic trip against INST.
                     case LVCBTripDevType.LTD_ThermalMagnetic:
                         {
-                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagThermalTrip))
+                            if (ptwKey.LTPU != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagThermalTrip))
                             {
                                 sb.Append(string.Format("{0}\t", "LTPU"));
                             }
-                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagMagTrip))
+                            if (ptwKey.INST != etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagMagTrip))
                             {
                                 sb.Append(string.Format("{0}\t", "INST"));
                             }
@@ -734,8 +734,8 @@ namespace VelneNia
                 // The trip device type must be present in TripProperty here as well. If the lookup
                 // fails, the LVCB element and all enclosing elements are left unclosed and the
                 // file is unusable.
-                KeyValuePair<string, string> ScAdjDevType_kvp = etapValue.TripProperty[EtapLVCBXmlElem.TripDeviceTypeName];
-                LVCBTripDevType ScAdjDevType = DataExHelper.LVCBTripDevDict.FindKeyFromValue(ScAdjDevType_kvp.Value);
+                KeyValuePair<string, string> ScAdjDevType_kvp = etapValue.TripProperty[NorritixLVCBXmlElem.TripDeviceTypeName];
+                LVCBTripDevType ScAdjDevType = Helper.LVCBTripDevDict.FindKeyFromValue(ScAdjDevType_kvp.Value);
 
                 // Trip settings that differ are written as Value_Old (PTW) and Value_New (ETap).
                 // This is different from the Value/Value1 pair used for the fixed settings above.
@@ -753,68 +753,68 @@ namespace VelneNia
                                 writer.WriteStartElement("Property");
                                 // Property names come from EtapLVCBXmlElem_Dict, so renaming an
                                 // entry there changes the attribute names in this report.
-                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup))
+                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.LTPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.LTD == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand))
+                                if (ptwKey.LTD == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand]);
                                     writer.WriteAttributeString("Value", ptwKey.LTD);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTD);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.STPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup))
+                                if (ptwKey.STPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.STPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.STPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.STD == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand))
+                                if (ptwKey.STD == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand]);
                                     writer.WriteAttributeString("Value", ptwKey.STD);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.STD);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup))
+                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.INST);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.INST);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
@@ -822,46 +822,46 @@ namespace VelneNia
                                 // label entry rather than from EtapLVCBXmlElem_Dict. The matched
                                 // and unmatched forms of this Property can therefore carry
                                 // different names.
-                                if (ptwKey.INSTDelay == etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstPhLTPickup_Label))
+                                if (ptwKey.INSTDelay == etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstPhLTPickup_Label))
                                 {
-                                    writer.WriteAttributeString("Name", etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstPhLTPickup_Label));
+                                    writer.WriteAttributeString("Name", etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstPhLTPickup_Label));
                                     writer.WriteAttributeString("Value", ptwKey.INSTDelay);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup_Label]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup_Label]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.INSTDelay);
                                     // The comparison above reads the key of the label entry, but
                                     // Value_New is taken from its value.
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup_Label));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup_Label));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
                                 // GFPU is matched against the key of the ETap ground pickup entry,
                                 // while Value_New reports that entry's value.
-                                if (ptwKey.GFPU == etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstGrdPickup))
+                                if (ptwKey.GFPU == etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstGrdPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.GFPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.GFPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstGrdPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.GFD == etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstGrdBand_Label))
+                                if (ptwKey.GFD == etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstGrdBand_Label))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdBand_Label]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand_Label]);
                                     writer.WriteAttributeString("Value", ptwKey.GFD);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstGrdBand_Label]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstGrdBand_Label]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.GFD);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstGrdBand_Label));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdBand_Label));
                                 }
                                 writer.WriteEndElement();
 
@@ -875,81 +875,81 @@ namespace VelneNia
                             foreach (KeyValuePair<string, string> schemeltTrip in etapValue.TripProperty.Values)
                             {
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup))
+                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.LTPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.LTD == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand))
+                                if (ptwKey.LTD == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand]);
                                     writer.WriteAttributeString("Value", ptwKey.LTD);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTBand]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTD);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTBand));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.STPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup))
+                                if (ptwKey.STPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.STPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.STPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.STD == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand))
+                                if (ptwKey.STD == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand]);
                                     writer.WriteAttributeString("Value", ptwKey.STD);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhSTBand]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhSTBand]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.STD);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhSTBand));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup))
+                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.INST);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhInstPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhInstPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.INST);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhInstPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.INSTDelay == etapValue.GetKeyValuePairKey(EtapLVCBXmlElem.SstPhLTPickup_Label))
+                                if (ptwKey.INSTDelay == etapValue.GetKeyValuePairKey(NorritixLVCBXmlElem.SstPhLTPickup_Label))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup_Label]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup_Label]);
                                     writer.WriteAttributeString("Value", ptwKey.INSTDelay);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.SstPhLTPickup_Label]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.SstPhLTPickup_Label]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.INSTDelay);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.SstPhLTPickup_Label));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup_Label));
                                 }
                                 writer.WriteEndElement();
                             }
@@ -960,9 +960,9 @@ namespace VelneNia
                             foreach (KeyValuePair<string, string> schemeltTrip in etapValue.TripProperty.Values)
                             {
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.McpPickup))
+                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.McpPickup))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.McpPickup]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.McpPickup]);
                                     writer.WriteAttributeString("Value", ptwKey.LTPU);
                                 }
                                 else
@@ -970,9 +970,9 @@ namespace VelneNia
                                     // The unmatched branch uses Name_Old instead of Name. A reader
                                     // that looks up Properties by Name will not find this setting
                                     // when it differs.
-                                    writer.WriteAttributeString("Name_Old", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.McpPickup]);
+                                    writer.WriteAttributeString("Name_Old", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.McpPickup]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.McpPickup));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.McpPickup));
                                 }
                                 writer.WriteEndElement();
                             }
@@ -985,29 +985,29 @@ namespace VelneNia
                             foreach (KeyValuePair<string, string> schemeltTrip in etapValue.TripProperty.Values)
                             {
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagThermalTrip))
+                                if (ptwKey.LTPU == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagThermalTrip))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagThermalTrip]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagThermalTrip]);
                                     writer.WriteAttributeString("Value", ptwKey.LTPU);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name_Old", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagThermalTrip]);
+                                    writer.WriteAttributeString("Name_Old", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagThermalTrip]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.LTPU);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagThermalTrip));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagThermalTrip));
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("Property");
-                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagMagTrip))
+                                if (ptwKey.INST == etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagMagTrip))
                                 {
-                                    writer.WriteAttributeString("Name", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagMagTrip]);
+                                    writer.WriteAttributeString("Name", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagMagTrip]);
                                     writer.WriteAttributeString("Value", ptwKey.INST);
                                 }
                                 else
                                 {
-                                    writer.WriteAttributeString("Name_Old", DataExHelper.EtapLVCBXmlElem_Dict[EtapLVCBXmlElem.ThermalMagMagTrip]);
+                                    writer.WriteAttributeString("Name_Old", Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.ThermalMagMagTrip]);
                                     writer.WriteAttributeString("Value_Old", ptwKey.INST);
-                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(EtapLVCBXmlElem.ThermalMagMagTrip));
+                                    writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagMagTrip));
                                 }
                                 writer.WriteEndElement();
                             }

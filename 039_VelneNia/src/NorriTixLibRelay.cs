@@ -198,10 +198,10 @@ namespace VelneNia
                     // assignment matches. Items that do not match are simply dropped.
                     PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                    if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_P) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                    if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_P) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                     {
                         // The range is copied field by field into a Steps object, so later edits
                         // to the settings never touch the library record.
@@ -236,10 +236,10 @@ namespace VelneNia
                     {
                         PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                        if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_P) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                        if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_P) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                         {
                             Steps steptatb = new Steps();
                             steptatb.min = item.PkupsRange.Min;
@@ -311,10 +311,10 @@ namespace VelneNia
                         // instead.
                         foreach (IRelayPickupOC51Info item1 in item.PickUpOCCurve51)
                         {
-                            if (item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_P) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
+                            if (item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_P) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
                             {
                                 PickupRangePickup pkupRangePkup = new PickupRangePickup();    //PickupClass
 
@@ -362,10 +362,10 @@ namespace VelneNia
 
                     // The plain ASN_50 and ASN_51 assignments are not accepted for ground, unlike
                     // for phase, neutral and negative sequence.
-                    if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                    if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                     {
                         Steps steptatb = new Steps();
                         steptatb.min = item.TmDelaysRange.Min;
@@ -393,10 +393,10 @@ namespace VelneNia
                     {
                         PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                        if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                        if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                         {
                             Steps steptatb = new Steps();
                             steptatb.min = item.PkupsRange.Min;
@@ -458,10 +458,10 @@ namespace VelneNia
 
                         foreach (IRelayPickupOC51Info item1 in item.PickUpOCCurve51)
                         {
-                            if (item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
+                            if (item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
                             {
                                 PickupRangePickup pkupRangePkup = new PickupRangePickup();    //PickupClass
 
@@ -507,10 +507,10 @@ namespace VelneNia
                 {
                     PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                    if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_N) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                    if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_N) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                     {
                         Steps steptatb = new Steps();
                         steptatb.min = item.TmDelaysRange.Min;
@@ -538,10 +538,10 @@ namespace VelneNia
                     {
                         PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                        if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_N) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                        if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_N) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                         {
                             Steps steptatb = new Steps();
                             steptatb.min = item.PkupsRange.Min;
@@ -604,10 +604,10 @@ namespace VelneNia
 
                         foreach (IRelayPickupOC51Info item1 in item.PickUpOCCurve51)
                         {
-                            if (item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_N) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
+                            if (item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_N) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G_SG))
                             {
                                 PickupRangePickup pkupRangePkup = new PickupRangePickup();    //PickupClass
                                 pkupRangePkup.PikupType = item1.PkupType;
@@ -655,9 +655,9 @@ namespace VelneNia
                 {
                     PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                    if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_SG) )
+                    if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_SG) )
                     {
                         Steps steptatb = new Steps();
                         steptatb.min = item.TmDelaysRange.Min;
@@ -685,9 +685,9 @@ namespace VelneNia
                     {
                         PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                        if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_SG) )
+                        if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_SG) )
                         {
                             Steps steptatb = new Steps();
                             steptatb.min = item.PkupsRange.Min;
@@ -748,9 +748,9 @@ namespace VelneNia
 
                         foreach (IRelayPickupOC51Info item1 in item.PickUpOCCurve51)
                         {
-                            if (item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G_SG) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_SG) )
+                            if (item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G_SG) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_G_SG) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_SG) )
                             {
                                 PickupRangePickup pkupRangePkup = new PickupRangePickup();    //PickupClass
                                 pkupRangePkup.PikupType = item1.PkupType;
@@ -798,10 +798,10 @@ namespace VelneNia
                 {
                     PickupRangePickup pkupRangePkup = new PickupRangePickup();
 
-                    if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_Q) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                        item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
+                    if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_Q) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                        item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG) )
                     {
                         Steps steptatb = new Steps();
                         steptatb.min = item.TmDelaysRange.Min;
@@ -829,10 +829,10 @@ namespace VelneNia
                     {
                         PickupRangePickup pkupRangePkup = new PickupRangePickup();
                         
-                        if (item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_Q) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G) ||
-                            item.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_50_G_SG))
+                        if (item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_Q) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G) ||
+                            item.Assign == Helper.GetAssignFunc(AssignFunc.ASN_50_G_SG))
                         {
                             Steps steptatb = new Steps();
                             steptatb.min = item.PkupsRange.Min;
@@ -894,10 +894,10 @@ namespace VelneNia
 
                         foreach (IRelayPickupOC51Info item1 in item.PickUpOCCurve51)
                         {
-                            if (item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_Q) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G) ||
-                            item1.Assign == DataExHelper.GetAssignFunc(AssignFunc.ASN_51_G_SG) )
+                            if (item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_Q) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G) ||
+                            item1.Assign == Helper.GetAssignFunc(AssignFunc.ASN_51_G_SG) )
                             {
                                 PickupRangePickup pkupRangePkup = new PickupRangePickup();    //PickupClass
                                 pkupRangePkup.PikupType = item1.PkupType;

@@ -19,14 +19,14 @@ namespace VelneNia
     }
     public class EtapXmlToCol
     {
-        public Dictionary<EtapLVCBXmlElem, string> m_XmlElemValue_Dict;
+        public Dictionary<NorritixLVCBXmlElem, string> m_XmlElemValue_Dict;
         /// <summary>
         /// Pre-fills one empty entry per enum value, so an indexer read never misses a defined key.
         /// </summary>
         public EtapXmlToCol()
         {
-            m_XmlElemValue_Dict = new Dictionary<EtapLVCBXmlElem, string>();
-            foreach (EtapLVCBXmlElem val in Enum.GetValues(typeof(EtapLVCBXmlElem)))
+            m_XmlElemValue_Dict = new Dictionary<NorritixLVCBXmlElem, string>();
+            foreach (NorritixLVCBXmlElem val in Enum.GetValues(typeof(NorritixLVCBXmlElem)))
             {
                 m_XmlElemValue_Dict.Add(val, string.Empty);
             }

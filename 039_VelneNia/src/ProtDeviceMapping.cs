@@ -404,7 +404,7 @@ namespace VelneNia
                 {
                     case 0:
                         //UF
-                        this.copyNorritixObj = this.fuseUC.NorritixFuse;
+                        this.copyNorritixObj = this.fuseUC.EtapFuse;
                         this.copyPtwObj = this.fuseUC.PtwFuse;
                         break;
                     case 1:
@@ -431,21 +431,21 @@ namespace VelneNia
             {
                 // The fuse data is passed as copied, without cloning, unlike the LVCB and relay
                 // branches.
-                this.fuseUC.Paste((PTWFuse)this.copyPtwObj, (NorriTixFuse)copyNorritixObj);
+                this.fuseUC.Paste((PTWFuse)this.copyPtwObj, (ETapFuse)copyNorritixObj);
 
             }
             if (this.copyPtwObj is PTWLVCB)
             {
-                NorriTixLVCB Norritix = (NorriTixLVCB)copyNorritixObj;
+                ETapLVCB Norritix = (ETapLVCB)copyNorritixObj;
                 //Clone copied object before repeatedly pasting else the current LVCB mapping will not update on subsequent pastes.
-                NorriTixLVCB clonedObj = (NorriTixLVCB)Norritix.Clone();
+                ETapLVCB clonedObj = (ETapLVCB)Norritix.Clone();
                 this.lvcbUC.Paste((PTWLVCB)this.copyPtwObj, clonedObj);
             }
             if (this.copyPtwObj is PTWRelay)
             {
-                NorriTixRelay Norritix = (NorriTixRelay)copyNorritixObj;
+                ETapRelay Norritix = (ETapRelay)copyNorritixObj;
                 //Clone copied object before repeatedly pasting else the current Relay mapping will not update on subsequent pastes.
-                NorriTixRelay clonedObj = (NorriTixRelay)Norritix.Clone();
+                ETapRelay clonedObj = (ETapRelay)Norritix.Clone();
                 this.relayUC.Paste((PTWRelay)this.copyPtwObj, clonedObj);
             }
 

@@ -37,11 +37,11 @@ namespace VelneNia
             // the cell.
             StringCollection OLFunctionList = new StringCollection();
             if (olr.fnGrd)
-                OLFunctionList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Ground));
+                OLFunctionList.Add(Helper.GetOLRFunctionType(OLRFunction.Ground));
             if (olr.fnInst)
-                OLFunctionList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Instant));
+                OLFunctionList.Add(Helper.GetOLRFunctionType(OLRFunction.Instant));
             if (olr.fnThermal)
-                OLFunctionList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Thermal));
+                OLFunctionList.Add(Helper.GetOLRFunctionType(OLRFunction.Thermal));
 
             // Grid cell row 3, column 5 holds the overload function choice. GetFunction() is
             // expected to return its text when SetOLInst() runs below.
@@ -64,7 +64,7 @@ namespace VelneNia
         /// Entry point that takes an existing relay record. The panel itself is drawn by
         /// SetOLInst1.
         /// </summary>
-        public void SetOLInst(NorriTixRelay relay)
+        public void SetOLInst(ETapRelay relay)
         {
             string mfr, model, typefunc, functionOC;
 
@@ -85,7 +85,7 @@ namespace VelneNia
         /// Overcurrent counterpart that takes a relay record. SetOCInst1 runs only when
         /// GetOcLevel() gives a level number.
         /// </summary>
-        public void SetOCInst(NorriTixRelay relay)
+        public void SetOCInst(ETapRelay relay)
         {
             string mfr, model, typefunc, functionOC;
 
@@ -131,7 +131,7 @@ namespace VelneNia
             function = GetFunction();
 
            // Lookup is by value, so the displayed text must match a dictionary value exactly.
-           olrfunc = IDictionaryExtensions.FindKeyFromValue(DataExHelper.OLRFunction_Dict, function);
+           olrfunc = IxnoVex.IDictionaryExtensions.FindKeyFromValue(Helper.OLRFunction_Dict, function);
             
 
             SetOLInst(olrfunc);
@@ -159,7 +159,7 @@ namespace VelneNia
             if (nOCLevel != -1)
             {
                 OCLevels ol = vOCLevels[nOCLevel];
-                SetOCInst(OCRFunction.Instant);
+                SetOCInst1(m_CurEtapRelay);
             }
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             bool b = false;
                             // A mapped relay with no overload levels stored is treated as enabled.
                             // Otherwise the stored flag for this function decides.
@@ -240,7 +240,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             CurveSelection = ep.GetOLThermalCurveTye(OLRFunction.Thermal);
                         }
                         #endregion
@@ -270,7 +270,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             // CurveSelection is reused here to hold the stored pickup range rather
                             // than a curve name.
                             CurveSelection = ep.GetOLThermalPickupRange(OLRFunction.Thermal);
@@ -295,7 +295,7 @@ namespace VelneNia
                             #region Map
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                                 CurveSelection = ep.GetOLThermalPickup(OLRFunction.Thermal);
                             }
                             #endregion
@@ -350,7 +350,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             bool b = false;
                             if (ep.RelayOLLevelProperty.Count == 0)
                             {
@@ -378,7 +378,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             CurveSelection = ep.GetOLGroundPickupRange(OLRFunction.Ground);
                         }
                         #endregion
@@ -394,7 +394,7 @@ namespace VelneNia
                             #region Map
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                                 CurveSelection = ep.GetOLGroundPickup(OLRFunction.Ground);
                             }
                             #endregion
@@ -431,7 +431,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             CurveSelection = ep.GetOLGroundDelay(OLRFunction.Ground);
                         }
                         #endregion
@@ -477,7 +477,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             bool b = false;
                             if (ep.RelayOLLevelProperty.Count == 0)
                             {
@@ -501,7 +501,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             CurveSelection = ep.GetOLInstnsPickupRange(OLRFunction.Instant);
                         }
                         #endregion
@@ -517,7 +517,7 @@ namespace VelneNia
                             #region Map
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                                 CurveSelection = ep.GetOLInstnsPickup(OLRFunction.Instant);
                             }
                             #endregion
@@ -553,7 +553,7 @@ namespace VelneNia
                         #region Map
                         if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                         {
-                            NorriTixRelay ep = m_Mapping_Dict[m_PtwRelay];
+                            ETapRelay ep = m_Mapping_Dict[m_PtwRelay];
                             CurveSelection = ep.GetOLInstnsDelay(OLRFunction.Instant);
                         }
                         #endregion

@@ -35,7 +35,7 @@ namespace VelneNia
                 // The level text is turned back into its dictionary key, and that key is used as a
                 // position in RelayOCLevels. The library list order must therefore match the
                 // dictionary keys, e.g. key 2 selects okrelevels[2].
-                Int16 val = (Int16)DataExHelper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
+                Int16 val = (Int16)Helper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
 
                 // Parsing the Int16's own text always succeeds, so levelind ends up equal to val.
                 // The -1 starting value survives only when there is no level text.
@@ -99,7 +99,7 @@ namespace VelneNia
 
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                 ss = etrelay.GetOCCurveType(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
                             }
 
@@ -130,7 +130,7 @@ namespace VelneNia
 
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                 ss = etrelay.GetOCPickupRange(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
                             }
 
@@ -153,7 +153,7 @@ namespace VelneNia
 
                                 if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                                 {
-                                    NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                    ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                     ss = etrelay.GetOCPickup(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
                                 }
 
@@ -204,7 +204,7 @@ namespace VelneNia
 
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                 ss = etrelay.GetOCTimeDial(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
                             }
 
@@ -257,7 +257,7 @@ namespace VelneNia
 
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                 // The pickup range and pickup value are both read up front,
                                 // because the pickup controls are filled only after the range
                                 // selection is known.
@@ -308,7 +308,7 @@ namespace VelneNia
 
                             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                             {
-                                NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                 // pickrange is reused here for the stored delay range, and later
                                 // for the delay value itself.
                                 pickrange = etrelay.GetInstnDelayRange(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
@@ -332,7 +332,7 @@ namespace VelneNia
 
                                 if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                                 {
-                                    NorriTixRelay etrelay = m_Mapping_Dict[m_PtwRelay];
+                                    ETapRelay etrelay = m_Mapping_Dict[m_PtwRelay];
                                     // The delay value replaces the delay range text in pickrange
                                     // before being parsed or selected below.
                                     pickrange = etrelay.GetInstnDelay(etrelay.OCLevelCurInt,etrelay.FunctionOCR);
@@ -391,7 +391,7 @@ namespace VelneNia
         /// first overload level. The stored values come from the passed relay, but they are read
         /// only when m_PtwRelay is in the mapping.
         /// </summary>
-        public void SetOLInst1(NorriTixRelay relay)
+        public void SetOLInst1(ETapRelay relay)
         {
 
 

@@ -1,7 +1,6 @@
 namespace VelneNia {
     using DraleLix;
 
-    using PJ.Ins.IEC61850.DataProviders.Extensions;
 
     using System;
     using System.Collections.Generic;
@@ -41,7 +40,7 @@ namespace VelneNia {
                 // directly as an index into RelayOCLevels. The enum's numeric order must therefore
                 // match the order of the library's level list. For example, if OC1 is 0, it
                 // selects listocs[0].
-                int dextest = (short)DataExHelper.OCLevel_Dict.FindKeyFromValue<OCLevel, string>(this.GetOcLevel());
+                int dextest = (short)Helper.OCLevel_Dict.FindKeyFromValue<OCLevel, string>(this.GetOcLevel());
                 int.TryParse(dextest.ToString(), out ocLevel_key);
                 if (ocLevel_key != -1)
                 {
@@ -521,20 +520,20 @@ namespace VelneNia {
 
                             string str = GetTypeFunc();
 
-                            RelayFunctionType func = DataExHelper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(str);
+                            RelayFunctionType func = Helper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(str);
 
                             switch (func)
                             {
                                 case RelayFunctionType.OVERCURRENT:
                                     {
-                                        this.SetOCInst(DataExHelper.OCRFunction_Dict.FindKeyFromValue<OCRFunction, string>(cell_Combo.ControlText));
+                                        this.SetOCInst(Helper.OCRFunction_Dict.FindKeyFromValue<OCRFunction, string>(cell_Combo.ControlText));
                                         this.SetCurrentValue();
                                         break;
                                     }
                                 case RelayFunctionType.OVERLOAD:
                                 case RelayFunctionType.OVERLOADINLINE:
                                     {
-                                        this.SetOLInst(DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(cell_Combo.ControlText));
+                                        this.SetOLInst(Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(cell_Combo.ControlText));
                                         this.SetCurrentValue();
                                         break;
                                     }
@@ -571,7 +570,7 @@ namespace VelneNia {
 
                 string str_func = GetTypeFunc();
 
-                RelayFunctionType func = DataExHelper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(str_func);
+                RelayFunctionType func = Helper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(str_func);
 
                 switch (func)
                 {
@@ -614,7 +613,7 @@ namespace VelneNia {
                             relay.FunctionOL = GetFunction();
                             // Only the flag for the selected overload element is pushed to the
                             // view. The other overload elements are left untouched.
-                            OLRFunction olr = DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(relay.FunctionOL);
+                            OLRFunction olr = Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(relay.FunctionOL);
                             switch (olr)
                             {
                                 case OLRFunction.Instant:
@@ -679,14 +678,14 @@ namespace VelneNia {
                 // fields this screen shows.
                 m_EtapRelay.SetDefaultRelayProperty();
 
-                if (RelayFunctionType.OVERCURRENT == DataExHelper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction))
+                if (RelayFunctionType.OVERCURRENT == Helper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction))
                 {
 
                     OCRFunction function_ = m_EtapRelay.FunctionOCR;
 
                     // A new overcurrent entry always starts at level OC1, whatever level was shown
                     // before.
-                    m_EtapRelay.OCLevelStr = DataExHelper.OCLevel_Dict[OCLevel.OC1];
+                    m_EtapRelay.OCLevelStr = Helper.OCLevel_Dict[OCLevel.OC1];
                 
                     // Every setter uses the same level and function pair, so the values land in
                     // one level/function slot of the entry.
@@ -711,12 +710,12 @@ namespace VelneNia {
                     m_EtapRelay.SetInstnBool(m_EtapRelay.OCLevelCurInt, function_, this.GetIsInstnt());
 
                 }
-                else if (RelayFunctionType.OVERLOAD == DataExHelper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction)
-                    || RelayFunctionType.OVERLOADINLINE == DataExHelper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction))
+                else if (RelayFunctionType.OVERLOAD == Helper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction)
+                    || RelayFunctionType.OVERLOADINLINE == Helper.RelayFunctionType_Dict.FindKeyFromValue<RelayFunctionType, string>(m_EtapRelay.TypeFunction))
                 {
                     // FunctionOL here is whatever SetDefaultRelayProperty left on the new object.
                     // It is not the grid's function cell.
-                    OLRFunction olr = DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(m_EtapRelay.FunctionOL);
+                    OLRFunction olr = Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(m_EtapRelay.FunctionOL);
 
                     SetGroupBox(m_EtapRelay.FunctionOL);
 

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TELTERIX;
 using DraleLix;
-using SkmDataParserLib;
 using System.IO;
 
 namespace VelneNia
@@ -96,8 +95,8 @@ namespace VelneNia
                     // The CT values are copied onto the key only after the lookup has succeeded.
                     m_PtwRelay.PtwRelayCTPrim = row.ItemArray[5].ToString();
                     m_PtwRelay.PtwRelayCTSec = row.ItemArray[6].ToString();
-                    NorriTixRelay m_NORRITIXRelay = m_Mapping_Dict[m_PtwRelay];
-                    m_CurNorritixRelay = m_NORRITIXRelay;
+                    ETapRelay m_NORRITIXRelay = m_Mapping_Dict[m_PtwRelay];
+                    m_CurEtapRelay = m_NORRITIXRelay;
 
                     // Choice lists are filled in dependency order: manufacturer, then models of
                     // that manufacturer, then types of that model. Each list must exist before its
@@ -129,13 +128,13 @@ namespace VelneNia
                         return;
 
                     if (RelayFunctionType.OVERCURRENT ==
-                        DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction))
+                        Helper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction))
                     {
                         // The default enum value means no OC function has been chosen, so the
                         // curve, pickup and delay fields stay as ResetNorritixData left them.
                         if (m_NORRITIXRelay.FunctionOCR != default(OCRFunction))
                         {
-                            SetFunction(DataExHelper.OCRFunction_Dict[m_NORRITIXRelay.FunctionOCR]);
+                            SetFunction(Helper.OCRFunction_Dict[m_NORRITIXRelay.FunctionOCR]);
                             OCRFunction ocrfunc = m_NORRITIXRelay.FunctionOCR;
                             if (m_NORRITIXRelay.FunctionOCR != default(OCRFunction))
                             {
@@ -159,13 +158,13 @@ namespace VelneNia
                         }
                     }
                     else if (
-                        RelayFunctionType.OVERLOAD == DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction) ||
-                        RelayFunctionType.OVERLOADINLINE == DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction)
+                        RelayFunctionType.OVERLOAD == Helper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction) ||
+                        RelayFunctionType.OVERLOADINLINE == Helper.RelayFunctionType_Dict.FindKeyFromValue(m_NORRITIXRelay.TypeFunction)
                         )
                     {
                         if (m_NORRITIXRelay.FunctionOLR != default(OLRFunction))
                         {
-                            SetFunction(DataExHelper.OLRFunction_Dict[m_NORRITIXRelay.FunctionOLR]);
+                            SetFunction(Helper.OLRFunction_Dict[m_NORRITIXRelay.FunctionOLR]);
                             if (m_NORRITIXRelay.FunctionOLR != default(OLRFunction))
                             {
                                 OLRFunction olrfunc = m_NORRITIXRelay.FunctionOLR;
@@ -173,8 +172,8 @@ namespace VelneNia
                                 // The enum is mapped to its display text and back again. This
                                 // yields the same value only while OLRFunction_Dict maps each enum
                                 // value to a distinct string.
-                                string olrFuncStr = DataExHelper.OLRFunction_Dict[m_NORRITIXRelay.FunctionOLR];
-                                OLRFunction olFunc = DataExHelper.OLRFunction_Dict.FindKeyFromValue(olrFuncStr);
+                                string olrFuncStr = Helper.OLRFunction_Dict[m_NORRITIXRelay.FunctionOLR];
+                                OLRFunction olFunc = Helper.OLRFunction_Dict.FindKeyFromValue(olrFuncStr);
                                 switch (olFunc)
                                 {
                                     case OLRFunction.Ground:
@@ -227,9 +226,9 @@ namespace VelneNia
             // A function name that is not in RelayFunctionType_Dict returns NULL and leaves the
             // group box visibility unchanged.
             RelayFunctionType relayType = RelayFunctionType.NULL;
-            if (DataExHelper.RelayFunctionType_Dict.ContainsValue(funcType))
+            if (Helper.RelayFunctionType_Dict.ContainsValue(funcType))
             {
-                relayType = DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(funcType);
+                relayType = Helper.RelayFunctionType_Dict.FindKeyFromValue(funcType);
 
                 switch (relayType)
                 {
@@ -420,7 +419,7 @@ namespace VelneNia
                 ptwRelay.PtwRelayCTPrim = relayctprim;
                 ptwRelay.PtwRelayCTSec = relayctsec;
 
-                NorriTixRelay norritixRelay = new NorriTixRelay();
+                ETapRelay norritixRelay = new ETapRelay();
                 norritixRelay.DeviceMapped = DevMapped.NotMapped;
                 // A relay becomes PartiallyMapped only when its manufacturer maps to an entry in
                 // the library's manufacturer list. Otherwise it stays NotMapped, with no model and
@@ -556,7 +555,7 @@ namespace VelneNia
             // play no part in matching keys.
             if (m_Mapping_Dict.ContainsKey(ptwRelay))
             {
-                NorriTixRelay norritixRelay = m_Mapping_Dict[ptwRelay];
+                ETapRelay norritixRelay = m_Mapping_Dict[ptwRelay];
                 switch (norritixRelay.DeviceMapped)
                 {
                     case DevMapped.FullyMapped:
@@ -589,7 +588,7 @@ namespace VelneNia
             Bitmap btmap = VelneNia.Properties.Resources.EmptyIcon;
             if (m_Mapping_Dict.ContainsKey(ptwRelay))
             {
-                NorriTixRelay norritixRelay = m_Mapping_Dict[ptwRelay];
+                ETapRelay norritixRelay = m_Mapping_Dict[ptwRelay];
                 btmap = DataExHelper.GetMappedImage(norritixRelay.DeviceMapped);
             }
             return btmap;
@@ -629,7 +628,7 @@ namespace VelneNia
         /// <returns>Returns string representation of RelayCol enum</returns>
         private string GetColName(RelayCol col)
         {
-            return DataExHelper.GetRelayCol(col);
+            return Helper.GetRelayCol(col);
         }
 
         /// <summary>
@@ -739,7 +738,7 @@ namespace VelneNia
         /// <param name="e"></param>
         private void Event_OverCurrentChakedChanged(object sender, EventArgs e)
         {
-            DataExHelper.ManageCheckGroupBox(chkOverCurrent, gpOverCurrent);
+            Helper.ManageCheckGroupBox(chkOverCurrent, gpOverCurrent);
         }
 
         /// <summary>
@@ -749,7 +748,7 @@ namespace VelneNia
         /// <param name="e"></param>
         private void Event_InstantCheckedChanged(object sender, EventArgs e)
         {
-            DataExHelper.ManageCheckGroupBox(chkInstantn, gpInstantan);
+            Helper.ManageCheckGroupBox(chkInstantn, gpInstantan);
         }
 
         private void cmbOCCurveType_SelectedIndexChanged(object sender, EventArgs e)
@@ -800,12 +799,12 @@ namespace VelneNia
             if (cmbSender.SelectedItem == null) return;
             if (ocr == null) return;
             string curvename = cmbSender.SelectedItem.ToString();
-            OCRFunction ocrfunc = DataExHelper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
-            OCLevel currlvlstr = DataExHelper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
+            OCRFunction ocrfunc = Helper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
+            OCLevel currlvlstr = Helper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
             // The OC level enum value, cast to short, is used as the index into the library
             // relay's level list.
             var occlevels = librelay.RelayOCLevels[(short)currlvlstr];
-            var funStr = DataExHelper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
+            var funStr = Helper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
 
             // The new curve name is stored in the mapping before the pickup ranges are rebuilt.
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))

@@ -21,11 +21,11 @@ namespace VelneNia
         /// current relay already has an entry, so edits to an unmapped relay change the controls
         /// but are not stored.
         /// </summary>
-        private Dictionary<PTWRelay, NorriTixRelay> m_Mapping_Dict;
+        private Dictionary<PTWRelay, ETapRelay> m_Mapping_Dict;
 
         private PTWRelay m_PtwRelay;
 
-        private NorriTixRelay m_NorritixRelay;
+        private ETapRelay m_NorritixRelay;
 
         /// <summary>
         /// Range handlers return at once while this is null, so no library lookup runs before a
@@ -127,12 +127,12 @@ namespace VelneNia
 
             // The level and function come from the current selections on the form, not from the
             // stored mapping, so they must be set before a range is committed.
-            OCLevel oclevel = DataExHelper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
+            OCLevel oclevel = Helper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
             // The OC level enum value, cast to short, is the index into the library relay's level
             // table.
             OCLevels oclevels = librelay.RelayOCLevels[(short)oclevel];
 
-            OCRFunction func = DataExHelper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
+            OCRFunction func = Helper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
             // The text property and the per-level, per-function setter are both written, so the
             // flat field and the stored setting stay in step.
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
@@ -239,10 +239,10 @@ namespace VelneNia
                 m_Mapping_Dict[m_PtwRelay] = m_NorritixRelay;
             }
 
-            OCLevel oclevel = DataExHelper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
+            OCLevel oclevel = Helper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
             OCLevels oclevels = librelay.RelayOCLevels[(short)oclevel];
 
-            OCRFunction func = DataExHelper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
+            OCRFunction func = Helper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
             // re- poulate pickup
             List<string> avl_values = new List<string>();
             IInstantn instn_element = null;
@@ -305,7 +305,7 @@ namespace VelneNia
                 if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                 {
                     m_Mapping_Dict[m_PtwRelay].OCPickup = cmbOCPickUp1.SelectedItem.ToString();
-                    NorriTixRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
+                    ETapRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
                     etaprelay.SetOCPickup(etaprelay.OCLevelCurInt, etaprelay.FunctionOCR, cmbOCPickUp1.SelectedItem.ToString());
                     m_Mapping_Dict[m_PtwRelay] = etaprelay;
                 }
@@ -323,7 +323,7 @@ namespace VelneNia
                 if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
                 {
                     m_Mapping_Dict[m_PtwRelay].OCTimeDial = cmbOCPickUpTimeDial1.SelectedItem.ToString();
-                    NorriTixRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
+                    ETapRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
                     etaprelay.SetOCTimeDial(etaprelay.OCLevelCurInt, etaprelay.FunctionOCR, cmbOCPickUpTimeDial1.SelectedItem.ToString());
                     m_Mapping_Dict[m_PtwRelay] = etaprelay;
                 }
@@ -337,7 +337,7 @@ namespace VelneNia
                 if (cmbInstnsPickUp1.SelectedItem != null)
                 {
                     m_Mapping_Dict[m_PtwRelay].InstPickUp = cmbInstnsPickUp1.SelectedItem.ToString();
-                    NorriTixRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
+                    ETapRelay etaprelay = m_Mapping_Dict[m_PtwRelay];
                     etaprelay.SetInstnPickup(etaprelay.OCLevelCurInt, etaprelay.FunctionOCR, cmbInstnsPickUp1.SelectedItem.ToString());
                     m_Mapping_Dict[m_PtwRelay] = etaprelay;
                 }
@@ -373,12 +373,12 @@ namespace VelneNia
                 m_Mapping_Dict[m_PtwRelay] = m_NorritixRelay;
             }
 
-            OCLevel oclevel = DataExHelper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
+            OCLevel oclevel = Helper.OCLevel_Dict.FindKeyFromValue(GetOcLevel());
             OCLevels oclevels = librelay.RelayOCLevels[(short)oclevel];
 
 
 
-            OCRFunction func = DataExHelper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
+            OCRFunction func = Helper.OCRFunction_Dict.FindKeyFromValue(GetFunction());
             // re- poulate pickup
             List<string> avl_values = new List<string>();
             IInstantn instn_element = null;
@@ -459,7 +459,7 @@ namespace VelneNia
         /// Applies one target relay's settings to every selected grid row. Does nothing when no row
         /// is selected.
         /// </summary>
-        public void Paste(PTWRelay ptw_fuse, NorriTixRelay norritix_fuse)
+        public void Paste(PTWRelay ptw_fuse, ETapRelay norritix_fuse)
         {
             if (dgvRelayPTW == null || dgvRelayPTW.SelectedRows == null || dgvRelayPTW.SelectedRows.Count == 0)
             {
@@ -486,7 +486,7 @@ namespace VelneNia
                 ptw_relay.PtwModelType = skmfunction.ProtFunction.property[GetXmlElemName(RelayCol.TYPE)];
                 // Each row gets its own clone, so later edits to one pasted relay do not change
                 // the others or the source.
-                var etaprelay = (NorriTixRelay)norritix_fuse.Clone();
+                var etaprelay = (ETapRelay)norritix_fuse.Clone();
 
                 ptw_relay.OccurID = relayindex.ToString();
                 // The key is a newly built PTWRelay, so it replaces an existing entry only if
@@ -531,13 +531,13 @@ namespace VelneNia
             }
             string curvename = ((ComboBox)sender).SelectedItem.ToString();
 
-            OLRFunction func = DataExHelper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
+            OLRFunction func = Helper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
             // Overload settings always come from the first level. The overload library has no
             // level choice.
             OCLevel oclevel = OCLevel.OCLEVEL1;
             OCLevels oclevels = librelay.RelayOLLevels[(short)oclevel];
 
-            func = DataExHelper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
+            func = Helper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
             {
                 m_NorritixRelay = m_Mapping_Dict[m_PtwRelay];
@@ -636,7 +636,7 @@ namespace VelneNia
             OCLevel oclevel = OCLevel.OCLEVEL1;
             OCLevels oclevels = librelay.RelayOLLevels[(short)oclevel];
 
-            OLRFunction func = DataExHelper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
+            OLRFunction func = Helper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
             {
                 m_NorritixRelay = m_Mapping_Dict[m_PtwRelay];
@@ -698,7 +698,7 @@ namespace VelneNia
             OCLevel oclevel = OCLevel.OCLEVEL1;
             OCLevels oclevels = librelay.RelayOLLevels[(short)oclevel];
 
-            OLRFunction func = DataExHelper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
+            OLRFunction func = Helper.OLRFunction_Dict.FindKeyFromValue(GetFunction());
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
             {
                 m_NorritixRelay = m_Mapping_Dict[m_PtwRelay];
@@ -811,17 +811,17 @@ namespace VelneNia
         /// </summary>
         private void chkOLThermal_CheckedChanged(object sender, EventArgs e)
         {
-            DataExHelper.ManageCheckGroupBox(chkOLThermal, gbThermal);
+            Helper.ManageCheckGroupBox(chkOLThermal, gbThermal);
         }
 
         private void chkOLInstns_CheckedChanged(object sender, EventArgs e)
         {
-            DataExHelper.ManageCheckGroupBox(chkOLInstns, gbOLInstns);
+            Helper.ManageCheckGroupBox(chkOLInstns, gbOLInstns);
         }
 
         private void chkOLGround_CheckedChanged(object sender, EventArgs e)
         {
-            DataExHelper.ManageCheckGroupBox(chkOLGround, gbOLGround);
+            Helper.ManageCheckGroupBox(chkOLGround, gbOLGround);
         }
     }
 }

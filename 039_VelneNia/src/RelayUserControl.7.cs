@@ -25,7 +25,7 @@ namespace VelneNia
             var curlevel = OCLevel.OCLEVEL1;
             var olLevels = librelay.RelayOLLevels[(int)curlevel];
             var curFunction =
-                DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(GetFunction());
+                Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(GetFunction());
             if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
             {
                 m_NorritixRelay = m_Mapping_Dict[m_PtwRelay];
@@ -229,7 +229,7 @@ namespace VelneNia
                 // and nothing is stored.
                 if (mapping.FunctionOL == null) return;
                 var curfunction =
-                    DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
+                    Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
                 if (curfunction == OLRFunction.Thermal)
                 {
                     mapping.SetOLThermalBool(OLRFunction.Thermal, chkOLThermal.Checked);
@@ -251,7 +251,7 @@ namespace VelneNia
                 var mapping = m_Mapping_Dict[m_PtwRelay];
                 if (mapping.FunctionOL == null) return;
                 var curfunction =
-                    DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
+                    Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
                 if (curfunction == OLRFunction.Instant)
                 {
                     mapping.SetOLInstantBool(OLRFunction.Instant, chkOLInstns.Checked);
@@ -272,7 +272,7 @@ namespace VelneNia
                 var mapping = m_Mapping_Dict[m_PtwRelay];
                 if (mapping.FunctionOL == null) return;
                 var curfunction = 
-                    DataExHelper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
+                    Helper.OLRFunction_Dict.FindKeyFromValue<OLRFunction, string>(mapping.FunctionOL);
                 if (curfunction == OLRFunction.Ground)
                 {
                     mapping.SetOLGroundBool(OLRFunction.Ground, chkOLGround.Checked);

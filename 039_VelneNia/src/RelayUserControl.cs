@@ -4,9 +4,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using TELTERIX;
-using ETGU;
-using SKMParserLib;
-using SkmDataParserLib;
 using Syncfusion.Windows.Forms.Grid;
 using DraleLix;
 
@@ -18,16 +15,11 @@ namespace VelneNia
     {
         #region Fields
 
-        private List<ISkmProtDevice> SkmRelaysForFunc;
         private List<ISkmProtDevice> AllSkmRelays;
 
-        private Dictionary<PTWRelay, ETapRelay> m_Mapping_Dict;
-        private PTWRelay m_PtwRelay;
         private ETapRelay m_EtapRelay;
         private ETapRelay m_CurEtapRelay;
-        private CManagedLibAccOCR ocr;
         private CManagedLibAccOLR olr;
-        private ETapLibRelay librelay;
         private NortaNo m_GU;
         private string xmlpath = string.Empty;
         private string xmlMapped;
@@ -36,11 +28,9 @@ namespace VelneNia
         #region Controls
 
         private System.ComponentModel.IContainer components;
-        public DataGridView dgvRelayPTW;
         public GroupBox groupBox1;
         private DataGridView dgvRelaySettings;
         public Label label1;
-        public ComboBox cmbFunctionType;
         private System.Data.DataSet dataSet1;
         private Label label13;
         private ComboBox cmbINSDelay;
@@ -75,52 +65,31 @@ namespace VelneNia
         private GroupBox gpOverCurrent;
         private CheckBox chkOverCurrent;
         private Label label16;
-        private ComboBox cmbOCCurveType;
         private GroupBox gpInstantan;
-        private ComboBox cmbInstnDelay;
         private Label label23;
         private ComboBox cmbInstnDelayRange;
         private Label label20;
-        private ComboBox cmbInstnsPickUp1;
         private Label label21;
         private ComboBox cmbInstnPickupRange1;
         private Label label22;
         private CheckBox chkInstantn;
-        private ComboBox cmbOCPickUp1;
-        private ComboBox cmbOCPickUpTimeDial1;
         private Label label19;
         private Label label18;
         private ComboBox cmbOCPkupRange1;
         private Label label17;
-        private NumericUpDown updownInstnDelay;
-        private NumericUpDown updownInstnsPickUp1;
-        private NumericUpDown updownOCPickUp1;
         private NumericUpDown updownOCPickUpTimeDial1;
-        private GroupBox gbThermal;
         private NumericUpDown numericUpDown1;
-        private NumericUpDown updownThermalTrip;
-        private ComboBox cmbThermalTrip;
         private ComboBox comboBox2;
         private Label label24;
         private Label lblThermalTrip;
-        private ComboBox cmbThermalTripRange;
         private Label lblThermalTripRange;
-        private ComboBox cmbThermalCurveType;
         private Label lblThermalCurveType;
-        private CheckBox chkOLThermal;
-        private GroupBox gbOLGround;
-        private NumericUpDown updownOLGroundDelay;
-        private NumericUpDown updownOLGroundTrip;
-        private ComboBox cmbOLGroundDelay;
         private Label label29;
         private ComboBox comboBox8;
         private Label label30;
-        private ComboBox cmbOLGroundTrip;
         private Label lblOLGroundTrip;
         private ComboBox cmbOLGroundTripRange;
         private Label lblOLGroundTripRange;
-        private CheckBox chkOLGround;
-        private GroupBox gbOLInstns;
         private NumericUpDown updownOLInstDelay;
         private NumericUpDown updownOLInstnasTrip;
         private ComboBox cmbOLInstDelay;
@@ -131,7 +100,6 @@ namespace VelneNia
         private Label lblOLInstnsTrip;
         private ComboBox cmbOLInstnTripRange;
         private Label lblOLInstnaTripRange;
-        private CheckBox chkOLInstns;
         private GroupBox gbOverLoad;
         private ToolTip toolTip1;
 
@@ -146,10 +114,6 @@ namespace VelneNia
             get { return m_Mapping_Dict; }
         }
 
-        public PTWRelay PtwRelay
-        {
-            get { return m_PtwRelay; }
-        }
 
         public ETapRelay EtapRelay
         {
@@ -176,7 +140,7 @@ namespace VelneNia
             m_Mapping_Dict = new Dictionary<PTWRelay, ETapRelay>(new PTWRelayEqualityComparer());
             ocr = new CManagedLibAccOCR();
             olr = new CManagedLibAccOLR();
-            librelay = new ETapLibRelay();
+            librelay = new NorriTixLibRelay();
             SkmRelaysForFunc = new List<ISkmProtDevice>();
             AllSkmRelays = new List<ISkmProtDevice>();
         }
@@ -195,7 +159,7 @@ namespace VelneNia
         {
             dgvRelayPTW.SelectionChanged += Event_SelectionChanged_GridView;
 
-            Load += RelayETAPDataUC_Load;
+            Load += RelayNORRITIXDataUC_Load;
         }
         /// <summary>
         /// Row 1 is a title spanning columns 1 to 7, row 2 holds read-only captions, and row 3
@@ -570,7 +534,7 @@ namespace VelneNia
         private List<string> MfrChoiceList()
         {
             var choicelist = new StringCollection();
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
             return ef.GetMfrRelay();
         }
 
@@ -583,7 +547,7 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
             var mfrlist = ef.GetMfrRelay();
             foreach (var mfritem in mfrlist)
             {
@@ -605,7 +569,7 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
             var mfrlist = ef.GetMfrRelay();
             foreach (var mfritem in mfrlist)
             {
@@ -631,7 +595,7 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
             return ef.GetModelRelay(mfr);
 
 
@@ -645,7 +609,7 @@ namespace VelneNia
         private StringCollection SetModelChoiceList(string mfr)
         {
             var choicelist = new StringCollection();
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
 
             var modellist = ef.GetModelRelay(mfr);
 
@@ -671,7 +635,7 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
             return ef.GetFunctionRelay(mfr, model);
         }
         /// <summary>
@@ -682,7 +646,7 @@ namespace VelneNia
         private StringCollection SetTypeChoiceList(string mfr, string model)
         {
             var choicelist = new StringCollection();
-            var ef = new ETAPData();
+            var ef = new NORRITIXData();
 
             var typelist = ef.GetFunctionRelay(mfr, model);
 
@@ -707,7 +671,7 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var oclist = new ETAPData();
+            var oclist = new NORRITIXData();
             // The library returns a count of OC levels, not names; level names come from mapping
             // each index 0 to count minus 1 through OCLevel_Dict. For example, a count of 3 gives
             // the names for indexes 0, 1 and 2.
@@ -715,7 +679,7 @@ namespace VelneNia
             
             for (var i = 0; i < oclevel; i++)
             {
-                choicelist.Add(DataExHelper.OCLevel_Dict[((OCLevel)(short)i)]);
+                choicelist.Add(Helper.OCLevel_Dict[((OCLevel)(short)i)]);
             }
 
             return choicelist.OfType<string>().ToList();
@@ -731,10 +695,10 @@ namespace VelneNia
         {
             var choicelist = new StringCollection();
 
-            var oclist = new ETAPData();
+            var oclist = new NORRITIXData();
 
             // Only overcurrent relays have OC levels; any other type gets an empty OC level list.
-            if (DataExHelper.RelayFunctionType_Dict[(RelayFunctionType.OVERCURRENT)] == typefunc)
+            if (Helper.RelayFunctionType_Dict[(RelayFunctionType.OVERCURRENT)] == typefunc)
             {
                 var oclistDB = oclist.GetOCLevelRelay(mfr, model, typefunc);
 
@@ -757,7 +721,7 @@ namespace VelneNia
             var choicelist = new StringCollection();
             for (var i = 0; i < oclevel; i++)
             {
-                choicelist.Add(DataExHelper.OCLevel_Dict[((OCLevel)(short)i)]);
+                choicelist.Add(Helper.OCLevel_Dict[((OCLevel)(short)i)]);
             }
             gridControlRelay[3, 4].ChoiceList = choicelist;
 
@@ -770,7 +734,7 @@ namespace VelneNia
             var typeChoice = GetTypeFunc();
             // The displayed type text is mapped back to the enum, so the text in the type cell
             // must match a value in RelayFunctionType_Dict.
-            var type = DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(typeChoice);
+            var type = Helper.RelayFunctionType_Dict.FindKeyFromValue(typeChoice);
             switch (type)
             {
                 case RelayFunctionType.DIFFERENTIAL:
@@ -804,7 +768,7 @@ namespace VelneNia
         private void SetFunctionChoiceList(string mfr, string model, string typefunc)
         {
             var typeChoice = GetTypeFunc();
-            var type = DataExHelper.RelayFunctionType_Dict.FindKeyFromValue(typeChoice);
+            var type = Helper.RelayFunctionType_Dict.FindKeyFromValue(typeChoice);
             switch (type)
             {
                 case RelayFunctionType.OVERCURRENT:
@@ -1024,7 +988,7 @@ namespace VelneNia
         }
         private void SetOverCurrentValues(ETapRelay relay)
         {
-            var syncETAPData = new ETAPData();
+            var syncETAPData = new NORRITIXData();
             // The OCR and OLR library records are both loaded whatever the type and stored on
             // librelay so later setters work from the same records.
             ocr = syncETAPData.GetOCR(relay.Mfr, relay.Model, relay.TypeFunction);
@@ -1036,22 +1000,22 @@ namespace VelneNia
             // Any of the time-overcurrent or instantaneous phase elements makes the Phase function
             // available.
             if (ocr.fn51T || ocr.fn51VC || ocr.fn51VR || ocr.fn50)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Phase));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Phase));
             if (ocr.fnG)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Ground));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Ground));
             if (ocr.fnN)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Neutral));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Neutral));
             if (ocr.fnSG)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.SenGround));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.SenGround));
             if (ocr.fnNgS)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.NegSeq));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.NegSeq));
             gridControlRelay[3, 5].ChoiceList = choiceList;
 
             // The imported relay's function is only selected when the library model supports it;
             // otherwise the function cell keeps its previous text.
-            if (choiceList.Contains(DataExHelper.OCRFunction_Dict[relay.FunctionOCR]))
+            if (choiceList.Contains(Helper.OCRFunction_Dict[relay.FunctionOCR]))
             {
-                gridControlRelay[3, 5].Text = DataExHelper.OCRFunction_Dict[relay.FunctionOCR];
+                gridControlRelay[3, 5].Text = Helper.OCRFunction_Dict[relay.FunctionOCR];
             }
 
             // Instantaneous and overcurrent settings are filled from the imported relay after the
@@ -1061,7 +1025,7 @@ namespace VelneNia
         }
         private void SetOverCurrentValues(string mfr, string model, string typefunc)
         {
-            var syncETAPData = new ETAPData();
+            var syncETAPData = new NORRITIXData();
             ocr = syncETAPData.GetOCR(mfr, model, typefunc);
             olr = syncETAPData.GetOLR(mfr, model, typefunc);
             librelay.Ocr = ocr;
@@ -1069,15 +1033,15 @@ namespace VelneNia
 
             var choiceList = new StringCollection();
             if (ocr.fn51T || ocr.fn51VC || ocr.fn51VR || ocr.fn50)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Phase));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Phase));
             if (ocr.fnG)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Ground));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Ground));
             if (ocr.fnN)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.Neutral));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.Neutral));
             if (ocr.fnSG)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.SenGround));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.SenGround));
             if (ocr.fnNgS)
-                choiceList.Add(DataExHelper.GetOCRFunctionType(OCRFunction.NegSeq));
+                choiceList.Add(Helper.GetOCRFunctionType(OCRFunction.NegSeq));
             gridControlRelay[3, 5].ChoiceList = choiceList;
 
             // When the user changes the selection, the function resets to the first supported one,
@@ -1089,7 +1053,7 @@ namespace VelneNia
 
         private void SetOverLoadValues(ETapRelay relay)
         {
-            var syncETAPData = new ETAPData();
+            var syncETAPData = new NORRITIXData();
             ocr = syncETAPData.GetOCR(relay.Mfr, relay.Model, relay.TypeFunction);
             olr = syncETAPData.GetOLR(relay.Mfr, relay.Model, relay.TypeFunction);
             librelay.Ocr = ocr;
@@ -1098,11 +1062,11 @@ namespace VelneNia
             // The order Ground, Instant, Thermal decides which overload function becomes the
             // default selection.
             if (olr.fnGrd)
-                choiceList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Ground));
+                choiceList.Add(Helper.GetOLRFunctionType(OLRFunction.Ground));
             if (olr.fnInst)
-                choiceList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Instant));
+                choiceList.Add(Helper.GetOLRFunctionType(OLRFunction.Instant));
             if (olr.fnThermal)
-                choiceList.Add(DataExHelper.GetOLRFunctionType(OLRFunction.Thermal));
+                choiceList.Add(Helper.GetOLRFunctionType(OLRFunction.Thermal));
             gridControlRelay[3, 5].ChoiceList = choiceList;
             gridControlRelay[3, 5].Text = choiceList.OfType<string>().FirstOrDefault();
             SetOLInst(relay);

@@ -7,7 +7,6 @@ using sysForm = System.Windows.Forms;
 using resource = System.Resources;
 using drawing = System.Drawing;
 
-using protDevUpd;
 
 namespace VelneNia
 {

@@ -36,7 +36,7 @@ namespace VelneNia
         public static extern int SkmSetProtectiveDeviceMapping([MarshalAs(UnmanagedType.LPWStr)] string pszSqlCePath);
 
         [DllImport("SkmDataParserLib.dll")]
-        public static extern int SkmGenerateEtapXmls([MarshalAs(UnmanagedType.LPWStr)] string pszMainXmlPath, [MarshalAs(UnmanagedType.LPWStr)] string pszStarXmlPath);
+        public static extern int SkmGenerateNorritixXmls([MarshalAs(UnmanagedType.LPWStr)] string pszMainXmlPath, [MarshalAs(UnmanagedType.LPWStr)] string pszStarXmlPath);
 
         /// <summary>
         /// Both bools marshal as 4-byte Win32 BOOL by default.

@@ -29,22 +29,6 @@ namespace VelneNia
 
 
     /// <summary>
-    /// A named protection function. Both tables are created empty, so readers can add to them
-    /// without null checks.
-    /// </summary>
-    public class ProtFunction
-    {
-        public string name;
-        public Dictionary<string, string> property;
-        public Dictionary<string, string> settings;
-        public ProtFunction()
-        {
-            this.property = new Dictionary<string, string>();
-            this.settings = new Dictionary<string, string>();
-        }
-    }
-
-    /// <summary>
     /// Relay as described by the source tool. PtwModelType is not set by the constructor, yet the
     /// comparer dereferences it.
     /// </summary>

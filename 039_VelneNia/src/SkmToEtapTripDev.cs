@@ -6,12 +6,12 @@ namespace VelneNia
     public class SkmToEtapTripDev
     {
         public string SkmTripTypeName;
-        public LVCBTripDevType EtapTripDevType;
+        public LVCBTripDevType NorritixTripDevType;
 
         public SkmToEtapTripDev(string skmtriptype, LVCBTripDevType etaptriptype)
         {
             SkmTripTypeName = skmtriptype;
-            EtapTripDevType = etaptriptype;
+            NorritixTripDevType = etaptriptype;
 
         }
     }

@@ -809,8 +809,17 @@ namespace VelneNia
             }
         }
 
+        /// <summary>
+        /// Copies the mapping database template (DataExRes next to the plug-in) into the project folder as
+        /// TDB_&lt;project&gt;_SkmToNorritix.mdb; without an installed template there is nothing to copy.
+        /// </summary>
         private void CopyDataBase()
         {
+            string template = string.Format(@"{0}\DataExRes\{1}", Application.StartupPath, dataEx.dataBaseName);
+            if (File.Exists(template))
+            {
+                File.Copy(template, string.Format(@"{0}\TDB_{1}_SkmToNorritix.mdb", m_ProjectPath, m_ProjectName));
+            }
         }
 
         private void Event_lsDrawFile_MouseMove(object sender, MouseEventArgs e)

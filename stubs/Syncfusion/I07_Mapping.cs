@@ -82,14 +82,14 @@ namespace Syncfusion.Grouping
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridShowCurrentCellBorder { AlwaysVisible, GrayWhenLostFocus, HideAlways, WhenGridActive, ThickBorder, Flat }
+    public enum GridShowCurrentCellBorder { AlwaysVisible, GrayWhenLostFocus, HideAlways, WhenGridActive, ThickBorder, Flat, VisibleWhenGridFocused, Persistent }
     public enum GridScrollbarMode { Automatic, Enabled, Disabled, Shared }
 
     [Flags]
     public enum GridCellActivateAction
     {
         None = 0, SetCurrent = 1, SelectAll = 2, PositionCaret = 4, ClickOnCell = 8, DblClickOnCell = 16,
-        ClickOnCellWithoutCaptureMouse = 32, PreventLeftMouseDownActivate = 64
+        ClickOnCellWithoutCaptureMouse = 32, PreventLeftMouseDownActivate = 64, SingleClick = 128
     }
 
     public class GridResizingRowsEventArgs : EventArgs

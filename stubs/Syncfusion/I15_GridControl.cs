@@ -18,7 +18,7 @@ namespace Syncfusion.Windows.Forms
 
 namespace Syncfusion.Windows.Forms.Grid
 {
-    public enum GridRefreshCurrentCellBehavior { None, RefreshCell, RefreshRow, RefreshNewCurrentCell }
+    public enum GridRefreshCurrentCellBehavior { None, RefreshCell, RefreshRow, RefreshNewCurrentCell, ReadFromCells, Multiple }
     [Flags]
     public enum BehaviorFlags
     {

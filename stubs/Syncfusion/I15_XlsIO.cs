@@ -42,7 +42,7 @@ namespace Syncfusion.XlsIO
         IWorksheet this[string name] { get; }
     }
 
-    public interface IWorksheet
+    public partial interface IWorksheet
     {
         string Name { get; }
         IRange UsedRange { get; }

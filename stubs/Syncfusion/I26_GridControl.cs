@@ -33,7 +33,7 @@ namespace Syncfusion.Windows.Forms.Grid
     [Flags]
     public enum GridResizeCellsBehavior { None = 0, ResizeSingle = 1, ResizeAll = 2, InsideGrid = 4, OutlineHeaders = 8, OutlineBounds = 16, OutlineSelection = 32, AllowDragOutside = 64, IgnoreHeaders = 128 }
     [Flags]
-    public enum GridSerializeCellsBehavior { None = 0, SerializeIntoCode = 1, IncludeHiddenColumns = 2, SerializeColWidth = 4, SerializeAsRangeStylesIntoCode = 8, SerializeInWideTableFormat = 16 }
+    public enum GridSerializeCellsBehavior { None = 0, SerializeIntoCode = 1, IncludeHiddenColumns = 2, SerializeColWidth = 4, SerializeAsRangeStylesIntoCode = 8, SerializeInWideTableFormat = 16, IncludeValues = 32, SerializeAllAsRows = 64 }
     [Flags]
     public enum GridControllerOptions { None = 0, ClickCells = 1, DragSelectRowOrColumn = 2, DragColumnHeader = 4, SelectCells = 8, OleDropTarget = 16, All = 255 }
     public enum GridResizeToFitOptions { None, IncludeHeaders, NoShrinkSize }

@@ -87,39 +87,6 @@ namespace VelneNia
         LVCBMCPMFR,
         LVCBMCPMODEL
     };
-    public enum OCLevel : short
-    {
-        OCLEVEL1 = 0,
-        OCLEVEL2,
-        OCLEVEL3,
-        OCLEVEL4,
-        OCLEVEL5,
-        OCLEVEL6
-    }
-    /// <summary>
-    /// SenGround and NegSeq follow Ground implicitly, giving 4 and 5.
-    /// </summary>
-    public enum OCRFunction : short
-    {
-        NONE = 0,
-        Phase = 1,
-        Neutral = 2,
-        Ground = 3,
-        SenGround,
-        NegSeq
-    }
-    /// <summary>
-    /// NONE is 0 and the named functions take explicit values 1 to 5.
-    /// </summary>
-    public enum OLRFunction : short
-    {
-        NONE = 0,
-        Thermal = 1,
-        Accelrtn = 2,
-        Instant = 3,
-        Jam = 4,
-        Ground = 5,
-    }
 
     /// <summary>
     /// Numbering starts at 1, so 0 is not a valid device kind.
@@ -131,17 +98,6 @@ namespace VelneNia
         RELAY = 3
     }
     /// <summary>
-    /// NULL is a real member with value 5, so it is distinct from the default 0.
-    /// </summary>
-    public enum RelayFunctionType : short
-    {
-        OVERCURRENT = 1,
-        OVERLOAD,
-        OVERLOADINLINE,
-        DIFFERENTIAL,
-        NULL
-    }
-    /// <summary>
     /// Values 0 to 4 follow declaration order; reordering changes every stored value.
     /// </summary>
     public enum SKMProtDevType : short
@@ -150,7 +106,7 @@ namespace VelneNia
         PTW_GROUNDFAULTFBREAKER,
         PTW_THERMALMAGNETICBREAKER,
         PTW_POWERCIRCUITBREAKER,
-        PTW_MOTORCIRCUITPROTECTOR
+        PTW_MOTORCIRCUITPROTECTOR, UNKNOWN
     }
 
     public enum SKMVERSION : short
@@ -159,23 +115,6 @@ namespace VelneNia
         SKM60,
         SKM65,
         SKM70
-    }
-    public enum PTWFuseSpeed : short
-    {
-        None = 0,
-        StandardSpeed,
-        TimeLag,
-        Slow,
-        Fast,
-        UniversalSpeed,
-        QRSpeed,
-        NSpeed,
-        KSpeed,
-        TSpeed,
-        CoordinatingSpeed,
-        SlowSpeed,
-        VerySlowSpeed,
-        SloFast
     }
     /// <summary>
     /// NULL takes 0, so the first real column, COMPID, is 1 and IMAGE is 11.
@@ -228,35 +167,9 @@ namespace VelneNia
         SETTINGINSTDELAY,
         SETTINGGFPU,
         SETTINGGFD,
-        SETTINGGFINST, KEY, TYPE
+        SETTINGGFINST, KEY, TYPE, ICON, SERIALNO, MAPPED
     }
 
-    /// <summary>
-    /// Same leading layout as LVCBCol, NULL then IMAGE as 1; SETTINGGFINST is 18.
-    /// </summary>
-    public enum RelayCol : short
-    {
-        NULL = 0,
-        IMAGE,
-        RELAYID,
-        MFR,
-        MODEL,
-        TYPE,
-        DESC,
-        VOLT,
-        CTPRIM,
-        CTSEC,
-        TCCNO,
-        DEVICESUBTYPE,
-        SETTINGLTPU,
-        SETTINGLTD,
-        SETTINGINST,
-        SETTINGINSTDELAY,
-        SETTINGGFPU,
-        SETTINGGFD,
-        SETTINGGFINST
-
-    }
     /// <summary>
     /// Values run from 0, so they line up with zero-based column indexes 0 to 6.
     /// </summary>
@@ -293,7 +206,7 @@ namespace VelneNia
         LTD_MCP,                 //LVCB
         LTD_SolidState,          //SST
         LTD_ElectroMechanical,     //EM
-        NONE, SST, TM, NonSST, ELECTRONIC, MICROPROCESSOR, THERMALMAGNETIC, VOLTAGEACTUATED
+        NONE, SST, TM, NonSST, ELECTRONIC, MICROPROCESSOR, THERMALMAGNETIC, VOLTAGEACTUATED, LT, LTIS_SolidState
     }
     public enum LVCBType : int
     {

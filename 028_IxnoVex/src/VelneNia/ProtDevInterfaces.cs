@@ -72,17 +72,6 @@ namespace VelneNia
         string TripFunction { get; set; }
     }
     #endregion
-    #region IPickupRangePickup
-    /// <summary>
-    /// PikupType tells whether PickupRange or the discrete Pickup list holds the settings.
-    /// </summary>
-    public interface IPickupRangePickup
-    {
-        DiscreteContinuous PikupType { get; set; }
-        IStep PickupRange { get; set; }
-        List<string> Pickup { get; set; }
-    }
-    #endregion
     #region ITripLTSST
     /// <summary>
     /// Each Is flag shows whether the pickup and band strings after it apply.

@@ -1,8 +1,20 @@
+using System.Collections.Generic;
+
 namespace VelneNia
 {
-    /// <summary>Part of a protective-device function entry: its name, a property or its settings.</summary>
-    public enum ProtFunction : short
+    /// <summary>
+    /// A named protection function. Both tables are created empty, so readers can add to them
+    /// without null checks.
+    /// </summary>
+    public class ProtFunction
     {
-        name, property, settings
+        public string name;
+        public Dictionary<string, string> property;
+        public Dictionary<string, string> settings;
+        public ProtFunction()
+        {
+            this.property = new Dictionary<string, string>();
+            this.settings = new Dictionary<string, string>();
+        }
     }
 }
