@@ -857,7 +857,7 @@ namespace VelneNia
             else
             {
                 m_GU.ShowProgress("Reading From XML File");
-                MappedRelayDevReader reader = new MappedRelayDevReader(xmlMapped, skmPrjName);
+                MappedFuseDevReader reader = new MappedFuseDevReader(xmlMapped, skmPrjName);
                 try
                 {
                     if (reader.ReadXmlToDict())
@@ -1223,25 +1223,25 @@ namespace VelneNia
                     // This resets the manufacturer to the first choice. The stored manufacturer is
                     // written back right after.
                     SetManufacturerChoiceList(GetStandard(), GetACDC());
-                    fuse.Mfr = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Manufacturer);
+                    fuse.Mfr = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingMfr);
                     SetManufacturer(fuse.Mfr);
                     SetModelChoiceList(fuse.Mfr);
-                    fuse.Model = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Model);
+                    fuse.Model = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingModel);
                     SetModel(fuse.Model);
                     SetKVChoiceList(fuse.Model);
-                    fuse.KV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MAXkV);
+                    fuse.KV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingMaxVoltageIndex);
                     SetKV(fuse.KV);
                     SetSpeedChoiceList(fuse.KV);
-                    fuse.Speed = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Speed);
+                    fuse.Speed = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingSpeedID);
                     SetSpeed(fuse.Speed);
                     SetSizeChoiceList(fuse.Speed);
-                    fuse.size = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.SizeID);
+                    fuse.size = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingSizeID);
                     SetSize(fuse.size);
-                    fuse.ContAmps = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Continous);
+                    fuse.ContAmps = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingStd);
                     SetContAmp(fuse.ContAmps);
-                    fuse.Interuptin = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Interrupting);
-                    fuse.TestPF = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TestPF);
-                    fuse.TRV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TRV);
+                    fuse.Interuptin = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TCCClear);
+                    fuse.TestPF = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TCCMeltStartVoltage);
+                    fuse.TRV = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.TCCMeltEndVoltage);
                     fuse.Breaking = fuse.GetFusePropertyValue(NORRITIXFuseXmlProp.Breaking);
                     // Fills Interrupting and Test PF for ANSI, or Breaking and TRV for IEC.
                     SetStdInformationFuse(fuse);

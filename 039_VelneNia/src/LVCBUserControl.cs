@@ -256,7 +256,7 @@ namespace VelneNia
             else
             {
                 m_GU.ShowProgress("Reading From XML File");
-                MappedRelayDevReader lvcbDevReader = new MappedRelayDevReader(xmlMapped, skmProjName);
+                MappedLVCBDevReader lvcbDevReader = new MappedLVCBDevReader(xmlMapped, skmProjName);
                 // If the saved file cannot be read into a dictionary, this falls back to
                 // auto-matching, so a damaged file costs the saved choices but still fills the
                 // map.

@@ -113,11 +113,9 @@ namespace VelneNia
                 writer.WriteAttributeString("KVFuseProp", etpsFuse.KVFuseProp);
                 #region FuseProperty
                 writer.WriteStartElement("FuseProperty");                  //                <FuseProperty>
-                // The loop walks enum values 0 to Count-1 and looks each one up, rather than
-                // enumerating the dictionary. This gives a fixed attribute order, but it assumes
-                // the keys are the low enum values. For example, keys {0,1,3} with Count 3 would
-                // write 0 and 1 and skip 3.
-                for (int index = 0; index < etpsFuse.FuseProperty.Count; index++)
+                // The loop walks the keys the fuse holds (its library properties sit at enum values
+                // past the count, so walking 0 to Count-1 would miss them).
+                foreach (NORRITIXFuseXmlProp index in new List<NORRITIXFuseXmlProp>(etpsFuse.FuseProperty.Keys))
                 {
                     if (etpsFuse.FuseProperty.ContainsKey((NORRITIXFuseXmlProp)index))
                     {

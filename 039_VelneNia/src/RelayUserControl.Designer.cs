@@ -93,6 +93,7 @@ namespace VelneNia
       this.cmbFunctionType = new ComboBox();
       this.gbPTWRelayData = new GroupBox();
       this.dgvRelaySettings = new DataGridView();
+      this.toolTip1 = new ToolTip(this.components);
       this.gbEtapRelayData.SuspendLayout();
       this.gbOCRFunction.SuspendLayout();
       this.gpInstantan.SuspendLayout();
@@ -124,8 +125,8 @@ namespace VelneNia
       this.gbEtapRelayData.Size = new Size(878, 578);
       this.gbEtapRelayData.TabIndex = 3;
       this.gbEtapRelayData.TabStop = false;
-      this.gbEtapRelayData.Text = "Etap Data";
-      this.toolTip1.SetToolTip((Control) this.gbEtapRelayData, "Etap mapped data that also allows user to change Protective Device’s settings.");
+      this.gbEtapRelayData.Text = "Library Data";
+      this.toolTip1.SetToolTip((Control) this.gbEtapRelayData, "Library mapped data that also allows user to change Protective Device’s settings.");
       this.gbOCRFunction.BackColor = SystemColors.Window;
       this.gbOCRFunction.Controls.Add((Control) this.gpInstantan);
       this.gbOCRFunction.Controls.Add((Control) this.gpOverCurrent);

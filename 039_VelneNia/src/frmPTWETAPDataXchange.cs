@@ -221,6 +221,7 @@ namespace VelneNia
 
         private void SetLibFilePath()
         {
+            dataEx.m_LibFilePath = m_LibFilePath;
         }
 
         private void SetCompositeNetwork()
@@ -939,8 +940,20 @@ namespace VelneNia
             }
         }
 
+        /// <summary>
+        /// Lists the breaker and relay setting elements of the library XML (the given file, else the chosen
+        /// library file) into DataExHelper.LVCBLibValues and RelayLibValues; without a library file there is
+        /// nothing to list.
+        /// </summary>
         private void CreateLVCBDictionary(string path)
         {
+            string libXml = string.IsNullOrEmpty(path) ? m_LibFilePath : path;
+            if (string.IsNullOrEmpty(libXml) || !File.Exists(libXml))
+            {
+                return;
+            }
+            new LVCBDictionary(libXml).ReadToDictionary();
+            new RelayDictionary(libXml).ReadToDictionary();
         }
 
         private void btnLibFile_Click(object sender, EventArgs e)

@@ -76,7 +76,7 @@ namespace Syncfusion.Windows.Forms.Grid
 namespace Syncfusion.Windows.Forms
 {
     /// <summary>Look of a control's scroll bars.</summary>
-    public enum OfficeScrollBars { None, Office2007, Office2010, Metro, Standard }
+    public enum OfficeScrollBars { Default, None, Office2007, Office2010, Metro, Standard }
 }
 
 namespace Syncfusion.Windows.Forms.Grid

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VelneNia;
+using Xunit;
+
+namespace VelneNia.Tests
+{
+    public class ConverterTests : IDisposable
+    {
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "velnenia_" + Guid.NewGuid().ToString("N"));
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public ConverterTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            File.WriteAllText(Path.Combine(m_dir, "OBJECTS.IDX"), "idx");
+            File.WriteAllText(Path.Combine(m_dir, "Plant.prj"), "project");
+            File.WriteAllBytes(Path.Combine(m_dir, "Small.drw"), new byte[100]);
+            File.WriteAllBytes(Path.Combine(m_dir, "Large.drw"), new byte[300]);
+        }
+
+        public void Dispose() { try { Directory.Delete(m_dir, true); } catch { } }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The converter as DoConversion.Convert makes it (the arguments go to the utilities' ProcessArgs); its version
+        /// check, which refuses when another process of the same name runs, is left out.
+        /// </summary>
+        private frmPTWETAPDataXchange OpenConverter()
+        {
+            var uc = new frmPTWETAPDataXchange();
+            uc.Args = new List<string> { "-d" + m_dir, "-nPlant.xml", "-x", "-h0", "-b", "-cSKM70", "-p" };
+            uc.GU.ProcessArgs(uc.Args.ToArray());
+            uc.SkmVersionStr = "SKM70";
+            return uc;
+        }
+
+        /// <summary>What the project browse does with the chosen file: OBJECTS.IDX and the folder's drawings, the largest the main one.</summary>
+        private void ChooseProject(frmPTWETAPDataXchange uc)
+        {
+            string prj = Path.Combine(m_dir, "Plant.prj");
+            Type t = typeof(frmPTWETAPDataXchange);
+            uc.SkmProjectIDXFile = (string)t.GetMethod("GetIdxFile", Any).Invoke(uc, new object[] { prj });
+            uc.SkmProjectFilePath = prj;
+            uc.GU.ProjectName = "Plant.xml";
+            uc.GU.NORRITIXProjectDir = m_dir;
+            t.GetField("m_ProjectPath", Any).SetValue(uc, m_dir);
+            var lv = Find<ListView>(uc, "lvDrawFile");
+            foreach (string drw in (List<string>)t.GetMethod("GetDRWFile", Any).Invoke(uc, new object[] { prj }))
+            {
+                var item = new ListViewItem();
+                item.SubItems.Add(drw);
+                lv.Items.Add(item);
+            }
+            uc.SkmMainDrawFilePath = lv.Items[0].SubItems[1].Text;
+        }
+
+        [Fact]
+        public void Import_ParserWritesTheMainAndStarXmlWithTheMainDrawing()
+        {
+            var uc = OpenConverter();
+            var host = new Form();
+            try
+            {
+                host.Controls.Add(uc);
+                host.Show();
+                ChooseProject(uc);
+                Find<CheckBox>(uc, "chkTccToStar").Checked = true;
+                // The job ends when the plug-in closes the main window through Win32 (GetParent).
+                var end = Assert.ThrowsAny<Exception>(() => Find<Button>(uc, "btnImport").PerformClick());
+                Assert.Contains("GetParent", end.Message);
+            }
+            finally
+            {
+                host.Close();
+                host.Dispose();
+            }
+            string main = File.ReadAllText(Path.Combine(m_dir, "Plant_NORRITIX.xml"));
+            Assert.Contains("Plant.prj", main);
+            Assert.Contains("tccImport=\"1\"", main);
+            // Every listed drawing goes to the parser, the largest as the main one.
+            Assert.Contains("Large.drw\" main=\"1\"", main);
+            Assert.Contains("Small.drw\" main=\"0\"", main);
+            Assert.True(File.Exists(Path.Combine(m_dir, "PlantStar.xml")));
+        }
+
+        [Fact]
+        public void Import_WithoutMainDrawingOrAutoLayout_ChecksInputFirst()
+        {
+            var uc = OpenConverter();
+            // No project chosen: Import stops at the input check, before the parser is handed anything.
+            Find<Button>(uc, "btnImport").PerformClick();
+            Assert.False(File.Exists(Path.Combine(m_dir, "Plant_NORRITIX.xml")));
+            uc.Dispose();
+        }
+
+        /// <summary>One fuse of the parser's device list, with every column the fuse tab reads.</summary>
+        private string WriteProtXml()
+        {
+            string path = Path.Combine(m_dir, "ptwprot.xml");
+            var props = new Dictionary<string, string>
+            {
+                { "COMPID", "F1" }, { "MFR", "Acme" }, { "MODEL", "CLE" }, { "TYPE", "Fuse" }, { "DESC", "Time Lag 600V" },
+                { "VOLT", "600 V" }, { "KVMAX", "0.6" }, { "SIZE", "100A" }, { "TCCNO", "1" }, { "INTERRUPTIN", "200 kA" },
+                { "IMAGE", "" }, { "NADDRESS", "1" }, { "NULL", "" }
+            };
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><ProtectiveDevices><FUSE name=\"F1\" function=\"Fuse1\">" +
+                string.Concat(props.Select(p => "<Property key=\"" + p.Key + "\" value=\"" + p.Value + "\"/>")) +
+                "</FUSE></ProtectiveDevices>");
+            return path;
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void MappingDialog_ListsTheParsersDevicesSavesTheMappingAndImports()
+        {
+            string prot = WriteProtXml();
+            string saved = Path.Combine(m_dir, "SaveMappingData.xml");
+            var gu = new TELTERIX.NortaNo();
+            var dataEx = new DataEx { m_ProjectPath = m_dir, m_GU = gu };
+            string lookups = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataExRes", "SkmToNorritixLookupTables.xlsx");
+            var dlg = new ProtDeviceMapping(prot, lookups, dataEx, gu, saved, "Plant", "") { SaveMappingDataFile = saved };
+            try
+            {
+                // Load reads the lookups, fills the three tabs and writes the log; it ends by opening the log with the
+                // shell (a Win32 call here).
+                var end = Assert.Throws<TargetInvocationException>(() =>
+                    typeof(ProtDeviceMapping).GetMethod("Event_ProtDeviceMapping_Load", Any).Invoke(dlg, new object[] { dlg, EventArgs.Empty }));
+                Assert.IsType<System.ComponentModel.Win32Exception>(end.InnerException);
+                var fuses = dlg.fuseUC.FuseMapping_Dict;
+                Assert.Equal("F1", Assert.Single(fuses).Key.PtwDevName);
+                Assert.Contains("F1", File.ReadAllText(Path.Combine(m_dir, "LogFile.txt")));
+
+                // Save, then OK (the dialog is not shown, so its buttons' handlers are called as the clicks would).
+                Click(dlg, "Event_btnSave_Click");
+                Assert.Contains("PtwDevName=\"F1\"", File.ReadAllText(saved));
+                Click(dlg, "btnOK_Click");
+                Assert.True(dlg.IsImport);
+            }
+            finally
+            {
+                gu.HideProgress();
+                dlg.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MappingFile_IsReadBackForItsProjectOnly()
+        {
+            string path = Path.Combine(m_dir, "SaveMappingData.xml");
+            var ptw = new PTWFuse { PtwDevID = "F1", PtwDevName = "F1", PtwMfr = "Acme", PtwModel = "CLE", PtwFunction = "Fuse1", PtwType = "Fuse" };
+            var lib = new ETapFuse { Mfr = "LibMaker", Model = "LibModel" };
+            lib.DeviceMapped = DevMapped.FullyMapped;
+            new MappingDevXml(path, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(
+                new Dictionary<PTWFuse, ETapFuse> { { ptw, lib } }, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+
+            var reader = new MappedFuseDevReader(path, "Plant");
+            Assert.True(reader.ReadXmlToDict());
+            var pair = Assert.Single(reader.FuseDict);
+            Assert.Equal("F1", pair.Key.PtwDevName);
+            // The library maker and model come back as the fuse's library properties, which the fuse tab shows.
+            Assert.Equal("LibMaker", pair.Value.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingMfr));
+            Assert.Equal("LibModel", pair.Value.GetFusePropertyValue(NORRITIXFuseXmlProp.MeltingModel));
+            Assert.Equal(DevMapped.FullyMapped, pair.Value.DeviceMapped);
+            // A mapping saved for another project is not taken.
+            Assert.False(new MappedFuseDevReader(path, "Other").ReadXmlToDict());
+        }
+
+        [Fact]
+        public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
+        {
+            string path = Path.Combine(m_dir, "lib.xml");
+            File.WriteAllText(path, "<Lib><Sst1/><Mcp1/><Other/><ThermalMag1/><Jam1/><Grd1/></Lib>");
+            var lvcb = DataExHelper.LVCBLibValues;
+            var relay = DataExHelper.RelayLibValues;
+            try
+            {
+                DataExHelper.LVCBLibValues = new Dictionary<int, string>();
+                DataExHelper.RelayLibValues = new Dictionary<int, string>();
+                new LVCBDictionary(path).ReadToDictionary();
+                new RelayDictionary(path).ReadToDictionary();
+                Assert.Equal(new[] { "Sst1", "Mcp1", "ThermalMag1" }, DataExHelper.LVCBLibValues.OrderBy(p => p.Key).Select(p => p.Value));
+                Assert.Equal(new[] { "Jam1", "Grd1" }, DataExHelper.RelayLibValues.OrderBy(p => p.Key).Select(p => p.Value));
+            }
+            finally
+            {
+                DataExHelper.LVCBLibValues = lvcb;
+                DataExHelper.RelayLibValues = relay;
+            }
+        }
+
+        [Fact]
+        public void Cancel_ClosesTheHostWindowThroughWin32()
+        {
+            var uc = OpenConverter();
+            try
+            {
+                var end = Assert.ThrowsAny<Exception>(() => Find<Button>(uc, "btnCancel").PerformClick());
+                Assert.Contains("GetParent", end.Message);
+            }
+            finally
+            {
+                uc.Dispose();
+            }
+        }
+    }
+}
