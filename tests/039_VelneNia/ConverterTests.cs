@@ -93,7 +93,7 @@ namespace VelneNia.Tests
         }
 
         [Fact]
-        public void Import_WithoutMainDrawingOrAutoLayout_ChecksInputFirst()
+        public void Import_WithoutAProject_StopsAtTheInputCheck()
         {
             var uc = OpenConverter();
             // No project chosen: Import stops at the input check, before the parser is handed anything.
