@@ -3,10 +3,17 @@
    settings the converter hands over (project, version, drawings, options, mapping workbook) and writes the files
    the converter reads next: an empty protective-device list, and a main XML (plus a TCC/star XML when TCC import is
    on) that record those settings. Paths arrive as UTF-16 Windows paths; backslashes become slashes. */
-#include <stdio.h>
-#include <stdlib.h>
-#include <string.h>
-#include <stdint.h>
+/* No C library headers are needed to build it (only a compiler): the few stdio calls are declared here and bound
+   to the C library the loading process (Mono) already has. */
+typedef struct _IO_FILE FILE;
+extern FILE *fopen(const char *path, const char *mode);
+extern int fclose(FILE *f);
+extern int fputs(const char *s, FILE *f);
+extern int fputc(int c, FILE *f);
+extern int fprintf(FILE *f, const char *format, ...);
+typedef unsigned short uint16_t;
+typedef unsigned int uint32_t;
+typedef __SIZE_TYPE__ size_t;
 
 #define MAXPATH 4096
 #define MAXDRW 256
