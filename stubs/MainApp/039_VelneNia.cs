@@ -25,7 +25,7 @@ namespace MainApp
         {
             if (args.Length < 4)
             {
-                Console.WriteLine("usage: MainApp velnenia <projDir> <projName> <xmlFromHost> <version> [project:<file>|tcc|autolayout|composite|import|libmap|map:save|map:copy|map:paste|map:next|map:tab=N|map:ok|map:cancel|cancel|help|show]...");
+                Console.WriteLine("usage: MainApp velnenia <projDir> <projName> <xmlFromHost> <version> [lib:<xml>|project:<file>|tcc|autolayout|composite|import|libmap|map:save|map:copy|map:paste|map:next|map:tab=N|map:ok|map:cancel|cancel|help|show]...");
                 return 1;
             }
             // The main program reports an exception that escapes a window's event and goes on.
