@@ -113,16 +113,14 @@ namespace VelneNia
                 writer.WriteAttributeString("KVFuseProp", etpsFuse.KVFuseProp);
                 #region FuseProperty
                 writer.WriteStartElement("FuseProperty");                  //                <FuseProperty>
-                // The loop walks enum values 0 to Count-1 and looks each one up, rather than
-                // enumerating the dictionary. This gives a fixed attribute order, but it assumes
-                // the keys are the low enum values. For example, keys {0,1,3} with Count 3 would
-                // write 0 and 1 and skip 3.
-                for (int index = 0; index < etpsFuse.FuseProperty.Count; index++)
+                // The loop walks the keys the fuse holds (its library properties sit at enum values
+                // past the count, so walking 0 to Count-1 would miss them).
+                foreach (NORRITIXFuseXmlProp index in new List<NORRITIXFuseXmlProp>(etpsFuse.FuseProperty.Keys))
                 {
-                    if (etpsFuse.FuseProperty.ContainsKey((ETAPFuseXmlProp)index))
+                    if (etpsFuse.FuseProperty.ContainsKey((NORRITIXFuseXmlProp)index))
                     {
-                        string xmlKey = etpsFuse.FuseProperty[(ETAPFuseXmlProp)index].Key;
-                        string xmlValue = etpsFuse.FuseProperty[(ETAPFuseXmlProp)index].Value;
+                        string xmlKey = etpsFuse.FuseProperty[(NORRITIXFuseXmlProp)index].Key;
+                        string xmlValue = etpsFuse.FuseProperty[(NORRITIXFuseXmlProp)index].Value;
                         // Entries with a null key are skipped because an attribute needs a name. A
                         // null value is written as an empty string instead. Two entries with the
                         // same key would make the writer throw for a duplicate attribute.
@@ -187,10 +185,10 @@ namespace VelneNia
                 // keys skipped, null values written as empty.
                 for (int index = 0; index < etpsLvcb.TripProperty.Count; index++)
                 {
-                    if (etpsLvcb.TripProperty.ContainsKey((EtapLVCBXmlElem)index))
+                    if (etpsLvcb.TripProperty.ContainsKey((NorritixLVCBXmlElem)index))
                     {
-                        string xmlKey = etpsLvcb.TripProperty[(EtapLVCBXmlElem)index].Key;
-                        string xmlValue = etpsLvcb.TripProperty[(EtapLVCBXmlElem)index].Value;
+                        string xmlKey = etpsLvcb.TripProperty[(NorritixLVCBXmlElem)index].Key;
+                        string xmlValue = etpsLvcb.TripProperty[(NorritixLVCBXmlElem)index].Value;
                         if (xmlKey != null)
                         {
                             if (xmlValue == null)
@@ -255,7 +253,7 @@ namespace VelneNia
                         var fuctionKey = kvpOcr.Key;
                         // The dictionary indexer throws KeyNotFoundException if a function has no
                         // entry in OCRFunction_Dict, and that aborts the whole save.
-                        string funcName = DataExHelper.OCRFunction_Dict[fuctionKey];
+                        string funcName = Helper.OCRFunction_Dict[fuctionKey];
                         var eap = kvpOcr.Value;
                         writer.WriteStartElement("OCRFunction");                     //            <OCRFunction  
                         writer.WriteAttributeString("Name", funcName);
@@ -300,7 +298,7 @@ namespace VelneNia
                             var key = kvpOlr.Key;
                             // This throws if a function has no entry in OLRFunction_Dict, which
                             // ends the save part-way.
-                            string funcName = DataExHelper.OLRFunction_Dict[key];
+                            string funcName = Helper.OLRFunction_Dict[key];
 
                             var eap = kvpOlr.Value;
                             writer.WriteStartElement("OLRFunction");                //            <OLRFunction  

@@ -221,6 +221,7 @@ namespace VelneNia
 
         private void SetLibFilePath()
         {
+            dataEx.m_LibFilePath = m_LibFilePath;
         }
 
         private void SetCompositeNetwork()
@@ -809,8 +810,17 @@ namespace VelneNia
             }
         }
 
+        /// <summary>
+        /// Copies the mapping database template (DataExRes next to the plug-in) into the project folder as
+        /// TDB_&lt;project&gt;_SkmToNorritix.mdb; without an installed template there is nothing to copy.
+        /// </summary>
         private void CopyDataBase()
         {
+            string template = string.Format(@"{0}\DataExRes\{1}", Application.StartupPath, dataEx.dataBaseName);
+            if (File.Exists(template))
+            {
+                File.Copy(template, string.Format(@"{0}\TDB_{1}_SkmToNorritix.mdb", m_ProjectPath, m_ProjectName));
+            }
         }
 
         private void Event_lsDrawFile_MouseMove(object sender, MouseEventArgs e)
@@ -930,8 +940,20 @@ namespace VelneNia
             }
         }
 
+        /// <summary>
+        /// Lists the breaker and relay setting elements of the library XML (the given file, else the chosen
+        /// library file) into DataExHelper.LVCBLibValues and RelayLibValues; without a library file there is
+        /// nothing to list.
+        /// </summary>
         private void CreateLVCBDictionary(string path)
         {
+            string libXml = string.IsNullOrEmpty(path) ? m_LibFilePath : path;
+            if (string.IsNullOrEmpty(libXml) || !File.Exists(libXml))
+            {
+                return;
+            }
+            new LVCBDictionary(libXml).ReadToDictionary();
+            new RelayDictionary(libXml).ReadToDictionary();
         }
 
         private void btnLibFile_Click(object sender, EventArgs e)
