@@ -235,6 +235,11 @@ namespace Opc.Ua
             X509Name subject = new X509Name(String.Join(",", Utils.ParseDistinguishedName(subjectName)));
 
             SecureRandom random = new SecureRandom();
+            X509Certificate2 certificate;
+            // Mono's own PKCS#12 export drops some keys (a few in a hundred): such a key is made again,
+            // so that the store's .pfx reloads with it.
+            do
+            {
             RsaKeyPairGenerator keys = new RsaKeyPairGenerator();
             keys.Init(new KeyGenerationParameters(random, keySize));
             AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
@@ -263,7 +268,9 @@ namespace Opc.Ua
                 p12.Save(ms, (password ?? "").ToCharArray(), random);
                 pfx = ms.ToArray();
             }
-            X509Certificate2 certificate = new X509Certificate2(pfx, password ?? "", X509KeyStorageFlags.Exportable);
+            certificate = new X509Certificate2(pfx, password ?? "", X509KeyStorageFlags.Exportable);
+            }
+            while (!new X509Certificate2(certificate.Export(X509ContentType.Pfx, ""), "", X509KeyStorageFlags.Exportable).HasPrivateKey);
 
             if (!String.IsNullOrEmpty(storePath))
                 using (ICertificateStore store = new CertificateStoreIdentifier { StoreType = storeType, StorePath = storePath }.OpenStore())
