@@ -49,7 +49,7 @@ namespace Syncfusion.Windows.Forms
 
 namespace Syncfusion.Grouping
 {
-    public class SortColumnDescriptor
+    public partial class SortColumnDescriptor
     {
         public SortColumnDescriptor(string name) { Name = name; }
         public string Name { get; private set; }
@@ -462,7 +462,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridTextAlign { Default, Left, Right, Center }
     public enum GridSetCurrentCellOptions { None = 0, SetFocus = 1, ScrollInView = 2, BeginEndUpdate = 4 }
 
-    public class GridMarginsInfo
+    public partial class GridMarginsInfo
     {
         public int Left { get; set; }
         public int Right { get; set; }

@@ -76,7 +76,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public delegate void GridRowColSizeEventHandler(object sender, GridRowColSizeEventArgs e);
 
-    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard, FlatTopBottom, XPThin }
+    public enum GridBorderStyle { None, Solid, Dotted, Dashed, DashDot, DashDotDot, Standard, FlatTopBottom, XPThin, Dot }
     public enum GridBorderWeight { ExtraThin, Thin, Medium, Thick, ExtraThick }
 
     public partial class GridBorder

@@ -22,12 +22,12 @@ namespace Syncfusion.XlsIO
         IWorkbooks Workbooks { get; }
     }
 
-    public interface IWorkbooks
+    public partial interface IWorkbooks
     {
         IWorkbook Open(string fileName);
     }
 
-    public interface IWorkbook
+    public partial interface IWorkbook
     {
         IWorksheets Worksheets { get; }
         void Close(bool saveChanges);
@@ -42,9 +42,9 @@ namespace Syncfusion.XlsIO
         IWorksheet this[string name] { get; }
     }
 
-    public interface IWorksheet
+    public partial interface IWorksheet
     {
-        string Name { get; }
+        string Name { get; set; }
         IRange UsedRange { get; }
         /// <summary>One range a row, from row 1 to the last used row.</summary>
         IRange[] Rows { get; }
@@ -53,7 +53,7 @@ namespace Syncfusion.XlsIO
         IRange this[int row, int column] { get; }
     }
 
-    public interface IRange : IEnumerable<IRange>
+    public partial interface IRange : IEnumerable<IRange>
     {
         int Row { get; }
         int Column { get; }
@@ -62,11 +62,11 @@ namespace Syncfusion.XlsIO
         IRange this[int row, int column] { get; }
         object Value2 { get; }
         string Value { get; }
-        string Text { get; }
+        string Text { get; set; }
         string DisplayText { get; }
     }
 
-    internal class ExcelApplication : IApplication, IWorkbooks
+    internal partial class ExcelApplication : IApplication, IWorkbooks
     {
         public IWorkbooks Workbooks => this;
         public ExcelVersion DefaultVersion { get; set; }
@@ -78,7 +78,7 @@ namespace Syncfusion.XlsIO
         }
     }
 
-    internal class ExcelWorkbook : IWorkbook, IWorksheets
+    internal partial class ExcelWorkbook : IWorkbook, IWorksheets
     {
         private readonly NPOI.SS.UserModel.IWorkbook book;
         private readonly List<IWorksheet> sheets = new List<IWorksheet>();
@@ -98,12 +98,12 @@ namespace Syncfusion.XlsIO
         public void Close() => book.Close();
     }
 
-    internal class ExcelWorksheet : IWorksheet
+    internal partial class ExcelWorksheet : IWorksheet
     {
         internal readonly ISheet Sheet;
         internal readonly IFormulaEvaluator Evaluator;
         public ExcelWorksheet(ISheet sheet, NPOI.SS.UserModel.IWorkbook book) { Sheet = sheet; Evaluator = book.GetCreationHelper().CreateFormulaEvaluator(); }
-        public string Name => Sheet.SheetName;
+        public string Name { get { return Sheet.SheetName; } set { Sheet.Workbook.SetSheetName(Sheet.Workbook.GetSheetIndex(Sheet), value); } }
 
         public IRange[] Rows
         {
@@ -152,7 +152,7 @@ namespace Syncfusion.XlsIO
         public IRange this[int row, int column] => new ExcelRange(this, row, column, row, column);
     }
 
-    internal class ExcelRange : IRange
+    internal partial class ExcelRange : IRange
     {
         private readonly ExcelWorksheet sheet;
         private readonly int row, col, lastRow, lastCol;
@@ -209,7 +209,7 @@ namespace Syncfusion.XlsIO
 
         /// <summary>The cell as text, formulas evaluated.</summary>
         public string Value => Cell == null ? string.Empty : new DataFormatter().FormatCellValue(Cell, sheet.Evaluator);
-        public string Text => Cell == null ? string.Empty : new DataFormatter().FormatCellValue(Cell);
+        public string Text { get { return Cell == null ? string.Empty : new DataFormatter().FormatCellValue(Cell); } set { WritableCell.SetCellValue(value); } }
         public string DisplayText => Text;
 
         public IEnumerator<IRange> GetEnumerator()

@@ -714,7 +714,7 @@ namespace Syncfusion.Windows.Forms.Grid
     public partial class GridControl : GridControlBase { }
 
     /// <summary>Prints a grid: each page draws the grid through DrawGrid.</summary>
-    public class GridPrintDocument : PrintDocument
+    public partial class GridPrintDocument : PrintDocument
     {
         private readonly GridControlBase m_grid;
         public GridPrintDocument(GridControlBase grid, bool printPreview) { m_grid = grid; }

@@ -17,7 +17,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public enum GridTableCellType
     {
         AlternateRecordFieldCell, CaptionCell, ColumnHeaderCell, GroupCaptionCell, GroupCaptionSummaryCell,
-        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText, EmptyCell
+        RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText, EmptyCell,
+        FilterRowRecordFieldCell, AlternateRecordRowHeaderCell
     }
 
     public partial class GridTableCellStyleInfoIdentity
@@ -47,8 +48,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     {
         public GridColumnDescriptor(string name) { Name = name; MappingName = name; HeaderText = name; }
         public string Name { get; set; }
-        public string MappingName { get; set; }
-        public string HeaderText { get; set; }
+        public string MappingName { get { return m_mappingName; } set { m_mappingName = value; if (string.IsNullOrEmpty(Name)) Name = value; } }
+        public string HeaderText { get { return m_headerText ?? MappingName; } set { m_headerText = value; } }
         public int Width { get; set; } = 70;
         public bool Visible { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -56,7 +57,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     }
 
     /// <summary>Column descriptors by name; a descriptor is made the first time its name is asked for.</summary>
-    public class GridColumnDescriptorCollection : IEnumerable<GridColumnDescriptor>
+    public partial class GridColumnDescriptorCollection : IEnumerable<GridColumnDescriptor>
     {
         private readonly List<GridColumnDescriptor> m_list = new List<GridColumnDescriptor>();
         public GridColumnDescriptor this[string name]
@@ -105,6 +106,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 Columns.Add(c.ColumnName);
                 VisibleColumns.Add(c.ColumnName);
             }
+            VisibleColumns.FromSource = true;
         }
     }
 
@@ -368,7 +370,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public GridGroupingControl()
         {
             Table = new GridTable(this);
-            Table.DataSourceProvider = () => m_dataSource as DataTable;
+            Table.DataSourceProvider = () => DataSource as DataTable;
             Table.SortedColumnsProvider = () => TableDescriptor.SortedColumns;
             Table.GroupedColumnsProvider = () => TableDescriptor.GroupedColumns;
             Table.AllowRemoveProvider = () => TableDescriptor.AllowRemove;
@@ -380,11 +382,11 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
         public object DataSource
         {
-            get { return m_dataSource; }
+            get { return m_dataSource is DataSet && DataMember != null ? ((DataSet)m_dataSource).Tables[DataMember] : m_dataSource; }
             set
             {
                 m_dataSource = value is DataView ? ((DataView)value).Table : value;
-                TableDescriptor.Bind(m_dataSource as DataTable);
+                TableDescriptor.Bind(DataSource as DataTable);
             }
         }
 
@@ -460,6 +462,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 column.Appearance.AnyRecordFieldCell.CopyTo(style);
                 style.TableCellIdentity = id;
                 style.CellValue = ((Record)element).GetValue(column.MappingName) ?? DBNull.Value;
+                TableDescriptor.ApplyConditionalFormats((Record)element, style);
                 DataTable source = ((Record)element).Row.Table;
                 if (source.Columns.Contains(column.MappingName)) style.CellValueType = source.Columns[column.MappingName].DataType;
             }
