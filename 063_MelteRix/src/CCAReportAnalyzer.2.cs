@@ -7,12 +7,9 @@ using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
-using LORDELINSupport;
-using LORDELIN.Utility.Additions;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 using MelteRix;
-using LORDELINStudyCaseMetaDataAccess;
 using System.Linq;
 
 namespace MelteRix

@@ -1,5 +1,4 @@
 using RenvaRex;
-using RenvaRex64;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;

@@ -14,8 +14,6 @@ using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Drawing;
 
 using RenvaRex;
-using LORDELIN_SystemCommon;
-using LORDELINProxySign;
 
 namespace MelteRix
 {

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace Syncfusion.Grouping
 {
-    public enum DisplayElementKind { None, Caption, ColumnHeader, Record, RecordPreviewRow, Summary, Group }
+    public enum DisplayElementKind { None, Caption, ColumnHeader, Record, RecordPreviewRow, Summary, Group, StackedHeader }
 
     /// <summary>An entry the table shows: a record, a group or a caption.</summary>
     public partial class Element

@@ -17,7 +17,7 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 
 namespace Syncfusion.Collections
 {
-    public class ListPropertyChangedEventArgs : EventArgs
+    public partial class ListPropertyChangedEventArgs : EventArgs
     {
         public ListPropertyChangedEventArgs(object item) { Item = item; }
         public object Item { get; private set; }
@@ -859,9 +859,16 @@ namespace Syncfusion.Grouping
     {
         private Element[] m_leading;
         /// <summary>
-        /// The rows above the records: display row 0 is the caption and row 1 the column header, so
+        /// The rows above the records: display row 0 is the caption, then one row a stacked header
+        /// row (see StackedHeaderRowsProvider), then the column header; without stacked headers
         /// the first record is display row 2.
         /// </summary>
-        internal Element[] LeadingRows() { return m_leading ?? (m_leading = new Element[] { new CaptionRow(this), new ColumnHeaderRow(this) }); }
+        internal Element[] LeadingRows()
+        {
+            int stacked = StackedHeaderRowsProvider == null ? 0 : StackedHeaderRowsProvider();
+            if (m_leading == null || m_leading.Length != stacked + 2)
+                m_leading = new Element[] { new CaptionRow(this) }.Concat(Enumerable.Range(0, stacked).Select(i => (Element)new StackedHeaderRow(this))).Concat(new Element[] { new ColumnHeaderRow(this) }).ToArray();
+            return m_leading;
+        }
     }
 }

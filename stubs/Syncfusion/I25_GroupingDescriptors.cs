@@ -145,7 +145,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public string Name { get; set; }
     }
 
-    public class GridStackedHeaderDescriptor
+    public partial class GridStackedHeaderDescriptor
     {
         public GridStackedHeaderDescriptor(string name, string headerText, GridStackedHeaderVisibleColumnDescriptor[] columns)
         {
@@ -156,7 +156,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public List<GridStackedHeaderVisibleColumnDescriptor> VisibleColumns { get; private set; }
     }
 
-    public class GridStackedHeaderRowDescriptor
+    public partial class GridStackedHeaderRowDescriptor
     {
         public string Name { get; set; }
         public GridTableCellAppearance Appearance { get; } = new GridTableCellAppearance();

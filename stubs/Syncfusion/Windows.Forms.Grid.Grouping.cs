@@ -18,7 +18,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     {
         AlternateRecordFieldCell, CaptionCell, ColumnHeaderCell, GroupCaptionCell, GroupCaptionSummaryCell,
         RecordFieldCell, RecordRowHeaderCell, RowHeader, TopLeftCornerCell, CaptionText, EmptyCell,
-        FilterRowRecordFieldCell, AlternateRecordRowHeaderCell
+        FilterRowRecordFieldCell, AlternateRecordRowHeaderCell, StackedHeaderCell
     }
 
     public partial class GridTableCellStyleInfoIdentity
@@ -374,6 +374,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             Table.SortedColumnsProvider = () => TableDescriptor.SortedColumns;
             Table.GroupedColumnsProvider = () => TableDescriptor.GroupedColumns;
             Table.AllowRemoveProvider = () => TableDescriptor.AllowRemove;
+            Table.StackedHeaderRowsProvider = () => TableDescriptor.StackedHeaderRows.Count;
             Table.RecordValueChanged += (s, e) => { if (RecordValueChanged != null) RecordValueChanged(this, e); };
             TableModel = new GridTableModel(this);
             TableControl = new GridTableControl(this) { Dock = DockStyle.Fill };
@@ -385,6 +386,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             get { return m_dataSource is DataSet && DataMember != null ? ((DataSet)m_dataSource).Tables[DataMember] : m_dataSource; }
             set
             {
+                // the same source again keeps the descriptor (its visible columns) as it is
+                if (value != null && ReferenceEquals(value is DataView ? ((DataView)value).Table : value, m_dataSource)) return;
                 m_dataSource = value is DataView ? ((DataView)value).Table : value;
                 TableDescriptor.Bind(DataSource as DataTable);
             }
@@ -441,6 +444,8 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 id.TableCellType = GridTableCellType.ColumnHeaderCell;
                 if (column != null) style.CellValue = column.HeaderText;
             }
+            else if (element.Kind == DisplayElementKind.StackedHeader)
+                id.TableCellType = GridTableCellType.StackedHeaderCell;
             else if (element.Kind == DisplayElementKind.Caption && !(element is Group))
                 id.TableCellType = GridTableCellType.CaptionCell;
             else if (element is Group)

@@ -44,7 +44,9 @@ namespace Syncfusion.Windows.Forms.Grid
     public partial class GridStyleInfo
     {
         public string CellType { get; set; } = GridCellTypeName.TextBox;
-        public object CellValue { get; set; }
+        /// <summary>The value; setting it replaces any text set before, as the text shows the value.</summary>
+        public object CellValue { get { return m_cellValue; } set { m_cellValue = value; m_text = null; } }
+        private object m_cellValue;
         public Type CellValueType { get; set; }
         public string Text
         {
