@@ -1,0 +1,152 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+
+namespace LorraTix
+{
+    /// <summary>
+    /// The label of a graph element: the format lines shown in it (tags such as a setting name,
+    /// filled in by the label templates), its font and what it shows. The ID line and the lines
+    /// forced on every label have properties of their own.
+    /// </summary>
+    [Serializable]
+    public class CLabelProperties : ICloneable
+    {
+        [XmlIgnore]
+        internal float m_Version = CGraphElementProperties.s_CurrentVersion;
+        [XmlArray("Formats"), XmlArrayItem("Format", typeof(string))]
+        public ArrayList m_FormatText = new ArrayList();
+        [XmlElement("Font")]
+        public CFontProperties m_Font = new CFontProperties("Arial", 8.0f);
+        [XmlElement("SolidBackground")]
+        public bool m_SolidBackground = false;
+        [XmlElement("Enabled")]
+        public bool m_Enabled = true;
+        [XmlElement("ShowSetting")]
+        public bool m_ShowSetting = true;
+        [XmlElement("ShowID")]
+        public bool m_ShowID = true;
+        [XmlElement("EnableArrow")]
+        public bool m_EnableArrow = true;
+        [XmlElement("ID")]
+        public CLabelProperties m_IDProperties;
+        [XmlElement("Forced")]
+        public CLabelProperties m_ForcedProperties;
+
+        public CLabelProperties() : this(true)
+        {
+        }
+
+        /// <param name="withParts">false for the ID and forced parts, which have none of their own</param>
+        public CLabelProperties(bool withParts)
+        {
+            if (withParts)
+            {
+                m_IDProperties = new CLabelProperties(false);
+                m_ForcedProperties = new CLabelProperties(false);
+            }
+        }
+
+        [XmlAttribute("Version")]
+        public float Version
+        {
+            get { return Math.Max(m_Version, CGraphElementProperties.s_CurrentVersion); }
+            set { m_Version = value; }
+        }
+
+        [XmlIgnore]
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set { m_Enabled = value; }
+        }
+
+        [XmlIgnore]
+        public bool ShowSetting
+        {
+            get { return m_ShowSetting; }
+            set { m_ShowSetting = value; }
+        }
+
+        [XmlIgnore]
+        public bool ShowID
+        {
+            get { return m_ShowID; }
+            set { m_ShowID = value; }
+        }
+
+        [XmlIgnore]
+        public bool EnableArrow
+        {
+            get { return m_EnableArrow; }
+            set { m_EnableArrow = value; }
+        }
+
+        public void SetFormatText(string[] formats)
+        {
+            m_FormatText = new ArrayList(null == formats ? new string[0] : formats);
+        }
+
+        public void SetIDFormatText(string[] formats)
+        {
+            m_IDProperties.SetFormatText(formats);
+        }
+
+        public string[] GetIDFormatText()
+        {
+            return m_IDProperties.m_FormatText.ToArray(typeof(string)) as string[];
+        }
+
+        /// <summary>the label's format lines joined line by line</summary>
+        public string GetLabelText()
+        {
+            return string.Join(Environment.NewLine, m_FormatText.ToArray(typeof(string)) as string[]);
+        }
+
+        /// <summary>adds the format lines not yet in the label</summary>
+        public void Add(string[] formats)
+        {
+            foreach (string format in formats)
+            {
+                if (!m_FormatText.Contains(format))
+                {
+                    m_FormatText.Add(format);
+                }
+            }
+        }
+
+        /// <summary>adds the format lines of both lists not yet in the label</summary>
+        public void Add(string[] formats, string[] moreFormats)
+        {
+            Add(formats);
+            Add(moreFormats);
+        }
+
+        /// <summary>takes every setting of other (deep)</summary>
+        public void Copy(CLabelProperties other)
+        {
+            if (ReferenceEquals(this, other)) return;
+            CLabelProperties copy = other.Clone() as CLabelProperties;
+            m_Version = copy.m_Version;
+            m_FormatText = copy.m_FormatText;
+            m_Font = copy.m_Font;
+            m_SolidBackground = copy.m_SolidBackground;
+            m_Enabled = copy.m_Enabled;
+            m_ShowSetting = copy.m_ShowSetting;
+            m_ShowID = copy.m_ShowID;
+            m_EnableArrow = copy.m_EnableArrow;
+            m_IDProperties = copy.m_IDProperties;
+            m_ForcedProperties = copy.m_ForcedProperties;
+        }
+
+        public object Clone()
+        {
+            CLabelProperties copy = MemberwiseClone() as CLabelProperties;
+            copy.m_FormatText = new ArrayList(m_FormatText);
+            copy.m_Font = m_Font.Clone() as CFontProperties;
+            if (null != m_IDProperties) copy.m_IDProperties = m_IDProperties.Clone() as CLabelProperties;
+            if (null != m_ForcedProperties) copy.m_ForcedProperties = m_ForcedProperties.Clone() as CLabelProperties;
+            return copy;
+        }
+    }
+}
