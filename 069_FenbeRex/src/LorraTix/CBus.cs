@@ -415,7 +415,7 @@ namespace LorraTix
 
             // Exactly five children means the set was saved before the two arcing-current arrows
             // existed, so slots 5 and 6 are filled from the prototype.
-            if (Props.ChildCount() == 5)
+            if (Props.ChildCount == 5)
             {
                 CGraphElementProperties gepNewCLDData = AnyChildPresentAndEnabled().GetChild(5).Clone() as CGraphElementProperties;
                 Props.DefaultChildren(gepNewCLDData, 5);
@@ -1458,7 +1458,7 @@ namespace LorraTix
             if (null != gep)
             {
                 // Only the curve...
-                if (2 <= gep.ChildCount())
+                if (2 <= gep.ChildCount)
                 {
                     CArcFlashCurve.UpgradeLabelProperties(gep.GetChild(0), ref Dirty);
                     CArcFlashCurve.UpgradeLabelProperties(gep.GetChild(1), ref Dirty);

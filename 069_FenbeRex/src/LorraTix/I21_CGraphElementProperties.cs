@@ -17,21 +17,20 @@ namespace LorraTix
     /// m_ExtraProps.
     /// </summary>
     [Serializable]
-    public class CGraphElementProperties : ICloneable
+    public partial class CGraphElementProperties : ICloneable
     {
         [XmlIgnore]
         internal static readonly float s_CurrentVersion = CGraphProperties.s_CurrentVersion;
 
         [XmlIgnore]
         public float m_Version = s_CurrentVersion;
-        [XmlElement("DeviceName")]
-        public string DeviceKey = string.Empty;
         [XmlElement("DisplayName")]
         public string m_DisplayName = string.Empty;
         [XmlIgnore]
         public Type m_ElementType;
+        /// <summary>an element's DBID, or the device name for the defaults of a device kind</summary>
         [XmlIgnore]
-        public DBID m_DBID = DBID.DefaultDBID;
+        public object m_DBID = RenvaRex.DBID.DefaultDBID;
         [XmlElement("Label")]
         public CLabelProperties m_LabelProperties = new CLabelProperties();
         [XmlElement("LinePen")]
@@ -76,7 +75,7 @@ namespace LorraTix
         /// <param name="idFormats">the format lines of the label's ID part</param>
         public CGraphElementProperties(string name, string displayName, CGraphElementColorsTableEntry colors, string[] labelFormats, string[] idFormats, Type elementType)
         {
-            DeviceKey = name;
+            m_DBID = name;
             m_DisplayName = displayName;
             m_ElementType = elementType;
             ColorTableEntry = colors;
@@ -86,7 +85,7 @@ namespace LorraTix
 
         public CGraphElementProperties(string name, Color lineColor, LORDELINLineStyleEnum style, float width, string[] labelFormats, Type elementType)
         {
-            DeviceKey = name;
+            m_DBID = name;
             m_DisplayName = name;
             m_ElementType = elementType;
             m_LinePenProperties = new CPenProperties(lineColor, style, width);
@@ -95,7 +94,7 @@ namespace LorraTix
 
         public CGraphElementProperties(string name, string displayName, Color lineColor, Color fillColor, string[] labelFormats, Type elementType)
         {
-            DeviceKey = name;
+            m_DBID = name;
             m_DisplayName = displayName;
             m_ElementType = elementType;
             m_LinePenProperties = new CPenProperties(lineColor, LORDELINLineStyleEnum.Solid, 1.0f);
@@ -118,11 +117,20 @@ namespace LorraTix
             set { m_ElementType = null == value ? null : typeof(CGraphElementProperties).Assembly.GetType(value); }
         }
 
-        [XmlAttribute("DBID")]
+        /// <summary>the key for the XML form: "gid,iid" for a DBID, else the device name after "name:"</summary>
+        [XmlAttribute("Key")]
         public string DBIDText
         {
-            get { return m_DBID.gid + "," + m_DBID.iid; }
-            set { m_DBID = DBID.Parse(value); }
+            get { RenvaRex.DBID id = m_DBID as RenvaRex.DBID; return null != id ? id.gid + "," + id.iid : "name:" + m_DBID; }
+            set { m_DBID = value.StartsWith("name:") ? (object)value.Substring(5) : RenvaRex.DBID.Parse(value); }
+        }
+
+        /// <summary>the device name of a device kind's defaults</summary>
+        [XmlIgnore]
+        public string DeviceKey
+        {
+            get { return m_DBID as string ?? string.Empty; }
+            set { m_DBID = value; }
         }
 
         #region children
@@ -254,7 +262,8 @@ namespace LorraTix
         public object Clone()
         {
             CGraphElementProperties copy = MemberwiseClone() as CGraphElementProperties;
-            copy.m_DBID = new DBID(m_DBID.gid, m_DBID.iid);
+            RenvaRex.DBID id = m_DBID as RenvaRex.DBID;
+            if (null != id) copy.m_DBID = new RenvaRex.DBID(id.gid, id.iid);
             copy.m_LabelProperties = m_LabelProperties.Clone() as CLabelProperties;
             copy.m_LinePenProperties = m_LinePenProperties.Clone() as CPenProperties;
             copy.m_FillBrushProperties = m_FillBrushProperties.Clone() as CBrushProperties;
