@@ -16,6 +16,9 @@ namespace LorraTix
         internal float m_Version = CGraphElementProperties.s_CurrentVersion;
         [XmlArray("Formats"), XmlArrayItem("Format", typeof(string))]
         public ArrayList m_FormatText = new ArrayList();
+        /// <summary>the format lines that are kept but not shown</summary>
+        [XmlArray("Hidden"), XmlArrayItem("Format", typeof(string))]
+        public ArrayList m_HiddenFormats = new ArrayList();
         [XmlElement("Font")]
         public CFontProperties m_Font = new CFontProperties("Arial", 8.0f);
         [XmlElement("SolidBackground")]
@@ -97,10 +100,109 @@ namespace LorraTix
             return m_IDProperties.m_FormatText.ToArray(typeof(string)) as string[];
         }
 
-        /// <summary>the label's format lines joined line by line</summary>
+        /// <summary>the label's shown format lines joined line by line</summary>
         public string GetLabelText()
         {
-            return string.Join(Environment.NewLine, m_FormatText.ToArray(typeof(string)) as string[]);
+            ArrayList shown = new ArrayList();
+            foreach (string format in m_FormatText)
+            {
+                if (!m_HiddenFormats.Contains(format)) shown.Add(format);
+            }
+            return string.Join(Environment.NewLine, shown.ToArray(typeof(string)) as string[]);
+        }
+
+        /// <summary>adds the lines of all not yet in the label, shown only when in enabled; true when lines were added</summary>
+        public bool Union(string[] all, string[] enabled)
+        {
+            bool changed = false;
+            foreach (string format in all)
+            {
+                if (m_FormatText.Contains(format)) continue;
+                m_FormatText.Add(format);
+                if (Array.IndexOf(enabled, format) < 0) m_HiddenFormats.Add(format);
+                changed = true;
+            }
+            return changed;
+        }
+
+        /// <summary>adds the lines of both lists not yet in the label, shown; true when lines were added</summary>
+        public bool MergeTags(string[] formats, string[] moreFormats)
+        {
+            int count = m_FormatText.Count;
+            Add(formats, moreFormats);
+            return count != m_FormatText.Count;
+        }
+
+        public bool AddFormats(string[] formats, string[] moreFormats) { return MergeTags(formats, moreFormats); }
+
+        /// <summary>an empty label gets the lines of labels, shown when in defaults; true when filled</summary>
+        public bool FillDefaultLabel(string[] labels, string[] defaults)
+        {
+            if (0 < m_FormatText.Count) return false;
+            return Union(labels, defaults);
+        }
+
+        /// <summary>a label that still holds exactly the lines of previous gets the lines of current instead</summary>
+        public bool ReplaceFormats(string[] previous, string[] current)
+        {
+            if (m_FormatText.Count != previous.Length) return false;
+            for (int i = 0; i < previous.Length; i++)
+            {
+                if (!previous[i].Equals(m_FormatText[i])) return false;
+            }
+            SetFormatText(current);
+            m_HiddenFormats.Clear();
+            return true;
+        }
+
+        public bool ReplaceFormatStrings(string[] previous, string[] current) { return ReplaceFormats(previous, current); }
+
+        /// <summary>replaces the tag text oldTag by newTag in every line; true when a line changed</summary>
+        public bool Replace(string oldTag, string newTag)
+        {
+            bool changed = false;
+            for (int i = 0; i < m_FormatText.Count; i++)
+            {
+                string format = (string)m_FormatText[i];
+                if (format.Contains(oldTag))
+                {
+                    m_FormatText[i] = format.Replace(oldTag, newTag);
+                    changed = true;
+                }
+            }
+            for (int i = 0; i < m_HiddenFormats.Count; i++)
+            {
+                m_HiddenFormats[i] = ((string)m_HiddenFormats[i]).Replace(oldTag, newTag);
+            }
+            return changed;
+        }
+
+        /// <summary>removes the lines of remove that are not also in keep; true when lines were removed</summary>
+        public bool RemoveLabels(string[] remove, string[] keep)
+        {
+            bool changed = false;
+            foreach (string format in remove)
+            {
+                if (Array.IndexOf(keep, format) >= 0 || !m_FormatText.Contains(format)) continue;
+                m_FormatText.Remove(format);
+                m_HiddenFormats.Remove(format);
+                changed = true;
+            }
+            return changed;
+        }
+
+        /// <summary>each line of all is shown when in visible and hidden otherwise; true when one changed</summary>
+        public bool SetAllVisibilityStatus(string[] all, string[] visible)
+        {
+            bool changed = false;
+            foreach (string format in all)
+            {
+                bool hide = Array.IndexOf(visible, format) < 0;
+                if (hide == m_HiddenFormats.Contains(format)) continue;
+                if (hide) m_HiddenFormats.Add(format); else m_HiddenFormats.Remove(format);
+                changed = true;
+            }
+            return changed;
         }
 
         /// <summary>adds the format lines not yet in the label</summary>
@@ -129,6 +231,7 @@ namespace LorraTix
             CLabelProperties copy = other.Clone() as CLabelProperties;
             m_Version = copy.m_Version;
             m_FormatText = copy.m_FormatText;
+            m_HiddenFormats = copy.m_HiddenFormats;
             m_Font = copy.m_Font;
             m_SolidBackground = copy.m_SolidBackground;
             m_Enabled = copy.m_Enabled;
@@ -143,6 +246,7 @@ namespace LorraTix
         {
             CLabelProperties copy = MemberwiseClone() as CLabelProperties;
             copy.m_FormatText = new ArrayList(m_FormatText);
+            copy.m_HiddenFormats = new ArrayList(m_HiddenFormats);
             copy.m_Font = m_Font.Clone() as CFontProperties;
             if (null != m_IDProperties) copy.m_IDProperties = m_IDProperties.Clone() as CLabelProperties;
             if (null != m_ForcedProperties) copy.m_ForcedProperties = m_ForcedProperties.Clone() as CLabelProperties;

@@ -218,7 +218,7 @@ namespace LorraTix
             { // pickup lower than minimum rule limit
                 Result = new LoadResult(Load.Top, Pd,
                         "PickupLimit", RuleResultStatus.Alert,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[4], //Pickup is less than the minimum required setting
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)4], //Pickup is less than the minimum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMin, BaseLable, MinSettingPercent));
             }
@@ -226,7 +226,7 @@ namespace LorraTix
             {// pickup not in minimum-maximum allowed range
                 Result = new LoadResult(Load.Top, Pd, "PickupLimit",
                     RuleResultStatus.Alert,
-                    String.Format(ZoneEvaluationVisitor.AlertMessage[5], // Pickup is greater than the maximum required setting
+                    String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)5], // Pickup is greater than the maximum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMax, BaseLable, MaxSettingPercent));
                 // IsSet is raised only when the maximum is exceeded. Value already holds the
@@ -237,14 +237,14 @@ namespace LorraTix
             {
                 Result = new LoadResult(Load.Top, Pd, "PickupLimit",
                     RuleResultStatus.Warning,
-                    String.Format(ZoneEvaluationVisitor.AlertMessage[65],
+                    String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)65],
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMax, BaseLable, MaxSettingPercent));
             }
             else
             { // pickup in range
                 Result = new LoadResult(Load.Top, Pd, "PickupLimit", RuleResultStatus.Passed,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[8],
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)8],
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMin, BaseLable, FenbeRex.ValueFormatter.FormatNumber(MinSettingPercent), sMax, FenbeRex.ValueFormatter.FormatNumber(MaxSettingPercent)));
             }
@@ -434,7 +434,7 @@ namespace LorraTix
                     {
                         this.Minimum = 1; // the minimum must not exceed the maximum, so it is forced down
                         GeneralResult gr = new GeneralResult(Params.GroupZone, Params.DamageCurve as FenbeRex.MotorStartingElement,
-                                   RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[122]);
+                                   RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)122]);
                         Params.DamageCurve.Output(gr, 4, Params.ReportDatabase);
                     }
                     this.Maximum = ruleMax;
@@ -507,7 +507,7 @@ namespace LorraTix
             { // pickup lower than minimum rule limit
                 Result = new MotorResult(Motor, Pd,
                         "PickupLimit", RuleResultStatus.Alert,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[4], //Pickup is less than the minimum required setting
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)4], //Pickup is less than the minimum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMin, BaseLable, MinSettingPercent));
             }
@@ -515,7 +515,7 @@ namespace LorraTix
             {// pickup not in minimum-maximum allowed range
                 Result = new MotorResult(Motor, Pd, "PickupLimit",
                     RuleResultStatus.Alert,
-                    String.Format(ZoneEvaluationVisitor.AlertMessage[5], // Pickup is greater than the maximum required setting
+                    String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)5], // Pickup is greater than the maximum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMax, BaseLable, MaxSettingAmpsToShow));
                 flaParams.IsSet = true;
@@ -524,21 +524,21 @@ namespace LorraTix
             {
                 Result = new MotorResult(Motor, Pd, "PickupLimit",
                     RuleResultStatus.Warning,
-                    String.Format(ZoneEvaluationVisitor.AlertMessage[65],
+                    String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)65],
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMax, BaseLable, MaxSettingAmpsToShow));
             }
             else if (!UseMaxLimits)
             { // pickup in range
                 Result = new MotorResult(Motor, Pd, "PickupLimit", RuleResultStatus.Passed,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[8],
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)8],
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMin, BaseLable, FenbeRex.ValueFormatter.FormatNumber(MinSettingPercent), sMax, FenbeRex.ValueFormatter.FormatNumber(MaxSettingPercent)));
             }
             else
             {
                 Result = new MotorResult(Motor, Pd, "PickupLimit", RuleResultStatus.Passed,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[25], // Pickup is less than the maximum required setting
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)25], // Pickup is less than the maximum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)),
                             sMin, FenbeRex.ValueFormatter.FormatNumber(MaxRuleAmps)));
             }
@@ -742,26 +742,26 @@ namespace LorraTix
                     && Pd.AutoStarPdType != ProtectionDeviceType.MCP)
                 {
                     Result = new CableResult(Cable, Pd, Direction, "PickupLimit", RuleResultStatus.Alert,
-                            String.Format(ZoneEvaluationVisitor.AlertMessage[7],
+                            String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)7],
                                 PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)), sMax, BaseLable, MaxSettingPercent));
                 }
                 else
                 {
                     Result = new CableResult(Cable, Pd, Direction, "PickupLimit", RuleResultStatus.Alert,
-                            String.Format(ZoneEvaluationVisitor.AlertMessage[5],
+                            String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)5],
                                 PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)), sMax, BaseLable, MaxSettingPercent));
                 }
             }
             else if (!UseMaximumLimits)
             {
                 Result = new CableResult(Cable, Pd, Direction, "PickupLimit", RuleResultStatus.Passed,
-                    String.Format(ZoneEvaluationVisitor.AlertMessage[131], // Pickup is less than the maximum required setting
+                    String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)131], // Pickup is less than the maximum required setting
                         PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)), sMax, MaxSettingPercent));
             }
             else
             { // pickup in range
                 Result = new CableResult(Cable, Pd, Direction, "PickupLimit", RuleResultStatus.Passed,
-                        String.Format(ZoneEvaluationVisitor.AlertMessage[130],// Pickup is less than the maximum required setting
+                        String.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)130],// Pickup is less than the maximum required setting
                             PickupDescription(Pd), FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(OriginalSettingAmps, Pd)), sMax, MaxSettingPercent));
             }
             return Result;

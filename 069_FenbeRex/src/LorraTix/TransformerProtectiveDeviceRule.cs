@@ -221,7 +221,7 @@ namespace LorraTix
 					// but evaluation still goes on.
 					if (MaxLimitLocation != string.Empty)
 					{
-						GeneralResult result = new GeneralResult(Params.GroupZone, Transformer, RuleResultStatus.Warning, string.Format(ZoneEvaluationVisitor.AlertMessage[123], MaxLimitLocation));
+						GeneralResult result = new GeneralResult(Params.GroupZone, Transformer, RuleResultStatus.Warning, string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)123], MaxLimitLocation));
                         Transformer.Output(result, 4, Params.ReportDatabase);
 					}
 					if (!CMathLib.ValidLogFloat(fNetPickupkA))
@@ -230,17 +230,17 @@ namespace LorraTix
 						// message. No range check runs for them.
 						if (fNetPickupkA == -2f)
 						{
-							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[108]);
+							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)108]);
 							return Result;
 						}
 						else if (fNetPickupkA == -3f)
 						{
-							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[21]);
+							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)21]);
 							return Result;
 						}
 						else if (fNetPickupkA == -4f)
 						{
-							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[109]);
+							ProtectionResult Result = new TransformerResult(Transformer, Params.PickupCurve, Location, "PickupLimit", RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)109]);
 							return Result;
 						}
 						// Any other invalid limit removes the upper bound, so only the minimum can
@@ -274,7 +274,7 @@ namespace LorraTix
 						}
 						if (bChanged)
 						{
-							GeneralResult result = new GeneralResult(Params.GroupZone, Transformer, RuleResultStatus.Warning, string.Format(ZoneEvaluationVisitor.AlertMessage[30]));
+							GeneralResult result = new GeneralResult(Params.GroupZone, Transformer, RuleResultStatus.Warning, string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)30]));
                             Transformer.Output(result, 4, Params.ReportDatabase);
 						}
 					}
@@ -386,7 +386,7 @@ namespace LorraTix
 			if (!CMathLib.FloatGE(SavedPicupEnd, SavedStart))
 			{
 				Result = MakeResult(bBus, DamgeElement, Pd, Location, ResourceText.GetText("LordelinGr_PickupLimit"), RuleResultStatus.Alert,
-					string.Format(ZoneEvaluationVisitor.AlertMessage[4],
+					string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)4],
 					ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 					StarkA, SettingName, SettingPercent));
 			}
@@ -395,13 +395,13 @@ namespace LorraTix
 				string Message = string.Empty;
 				if (DisplayNECMessage)
 				{
-					Message = string.Format(ZoneEvaluationVisitor.AlertMessage[22],
+					Message = string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)22],
 									   ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 									   StarkB, SettingPercentMax);
 				}
 				else
 				{
-					Message = string.Format(ZoneEvaluationVisitor.AlertMessage[5],
+					Message = string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)5],
 									   ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 									   StarkB, SettingName, SettingPercentMax);
 				}
@@ -417,14 +417,14 @@ namespace LorraTix
 				if (bUsedNextHigher)
 				{
 					Result = MakeResult(bBus, DamgeElement, Pd, Location, ResourceText.GetText("LordelinGr_PickupLimit"), RuleResultStatus.Warning,
-						string.Format(ZoneEvaluationVisitor.AlertMessage[65],
+						string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)65],
 						ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 						StarkB, SettingName, SettingPercentMax));
 				}
 				else if (UseMaxLimit)
 				{
 					Result = MakeResult(bBus, DamgeElement, Pd, Location, ResourceText.GetText("LordelinGr_PickupLimit"), RuleResultStatus.Passed,
-					string.Format(ZoneEvaluationVisitor.AlertMessage[23],
+					string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)23],
 					ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 					StarkB, ValueFormatter.FormatNumber(SettingPercentMax)
 					));
@@ -432,7 +432,7 @@ namespace LorraTix
 				else
 				{
 					Result = MakeResult(bBus, DamgeElement, Pd, Location, ResourceText.GetText("LordelinGr_PickupLimit"), RuleResultStatus.Passed,
-					string.Format(ZoneEvaluationVisitor.AlertMessage[8],
+					string.Format(ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)8],
 					ProtectiveDeviceRule.PickupDescription(Pd), ValueFormatter.FormatNumber(UnscaleAmps(SavedPicupEnd, Pd)),
 					StarkA, SettingName, ValueFormatter.FormatNumber(SettingPercent),
 					StarkB, ValueFormatter.FormatNumber(SettingPercentMax)

@@ -265,7 +265,7 @@ namespace LorraTix
             // Missing protection only raises an alert, so this method always returns true.
             if ((null == PdVisitor))
             {
-                GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[36]);
+                GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)36]);
                 Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
             }
             return true;
