@@ -151,8 +151,8 @@ namespace FenbeRex
             string code = m_Builder.ToString();
 
             CompilerParameters parameters = new CompilerParameters();
-            parameters.ReferencedAssemblies.Add("system.dll");
-            parameters.ReferencedAssemblies.Add("system.core.dll");
+            parameters.ReferencedAssemblies.Add("System.dll");
+            parameters.ReferencedAssemblies.Add("System.Core.dll");
             parameters.ReferencedAssemblies.Add(string.Format("{0}\\{1}",System.Windows.Forms.Application.StartupPath, "AlneBex.dll"));
 
             parameters.GenerateExecutable = false;

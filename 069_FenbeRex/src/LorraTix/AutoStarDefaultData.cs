@@ -5,6 +5,7 @@ using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using System.Data;
+using FenbeRex;
 
 namespace LorraTix
 {

@@ -2,6 +2,9 @@ namespace LorraTix
 {
     public partial class ZoneEvaluationVisitor
     {
+        /// <summary>the text of each finding, filled on first use of AlertMessage</summary>
+        private static System.Collections.Generic.Dictionary<AlertCode, string> m_AlertMessage;
+
         /// <summary>
         /// The findings of the Auto-Evaluation; AlertMessage holds the text of each. The values
         /// are numbered from 0, NotUsedNN standing at NN.
