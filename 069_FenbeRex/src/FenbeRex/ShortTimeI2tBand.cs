@@ -1,7 +1,6 @@
 using System;
 
 using LorraTix;
-using LorraTix.TccDifferences;
 
 namespace FenbeRex
 {

@@ -1,5 +1,4 @@
 using System;
-using LorraTix.Graphutils.ArchDraw;
 using LorraTix;
 using BrivoLor;
 

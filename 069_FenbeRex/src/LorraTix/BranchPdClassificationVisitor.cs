@@ -1,4 +1,3 @@
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix

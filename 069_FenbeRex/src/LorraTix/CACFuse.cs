@@ -1,8 +1,6 @@
 using System.Drawing.Drawing2D;
 
 using RenvaRex;
-using RenvaRex.LordelinCore;
-using RenvaRex.Sheridan;
 
 using BrivoLor;
 using BrivoLor.Database.Model;

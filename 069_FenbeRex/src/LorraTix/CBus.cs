@@ -3,9 +3,7 @@ using System;
 using System.Drawing;
 using System.Collections;
 
-using FenbeRex.CATalog;
 using FenbeRex;
-using LorraTix.ObjectModel;
 using System.Windows.Forms;
 
 namespace LorraTix

@@ -4,9 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Data.SqlServerCe;
 
 using RenvaRex;
-using RenvaRex.LordelinCore;
-using RenvaRex.ConvertedCPP.StdLib;
-using RenvaRex.Sheridan;
 using BrivoLor;
 using BrivoLor.Database.Model;
 

@@ -1,4 +1,3 @@
-using LorraTix.Graphutils.ArchDraw;
 using LorraTix;
 namespace LorraTix
 {

@@ -1,5 +1,4 @@
 using LorraTix;
-using LorraTix.Graphutils.ArchDraw;
 namespace LorraTix
 {
     public class CSynchronousMotor : FenbeRex.MotorStartingElement

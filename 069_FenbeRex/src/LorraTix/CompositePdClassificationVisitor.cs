@@ -1,7 +1,6 @@
 using RenvaRex;
 using System;
 using System.Collections.Generic;
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix

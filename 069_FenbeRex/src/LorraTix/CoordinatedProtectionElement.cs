@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Design;
-using GridProperties;
 using LorraTix;
 using RenvaRex;
 namespace LorraTix

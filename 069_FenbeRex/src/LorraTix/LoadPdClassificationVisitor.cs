@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix

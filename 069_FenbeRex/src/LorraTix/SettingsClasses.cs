@@ -7,7 +7,6 @@ using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using LorraTix;
 using BrivoLor;
-using Syncfusion.GridHelperClasses.Windows;
 using System.Globalization;
 using System.Data;
 using Syncfusion.Grouping;

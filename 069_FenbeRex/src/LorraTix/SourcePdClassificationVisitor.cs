@@ -1,5 +1,4 @@
 using System;
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix

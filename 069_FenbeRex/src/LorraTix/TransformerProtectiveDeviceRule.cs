@@ -5,8 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using LorraTix;
-using LorraTix.Reports;
-using LorraTix.IO;
 
 using FenbeRex;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix

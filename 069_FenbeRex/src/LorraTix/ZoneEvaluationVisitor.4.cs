@@ -6,10 +6,8 @@ using System.Data;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
-using DBIdSet = OTI.OtiDBIDList.DBIDSet;
-using ProtectionResult = FenbeRex.ProtectionResult;
-using RuleResultStatus = BrivoLor.RuleResultStatus;
-using Recordset = OTI.OtiLinkComma.OtiLinkData.RecordSet;
+using ProtectionResult = LorraTix.ProtectionResult;
+using RuleResultStatus = LorraTix.RuleResultStatus;
 using System.Linq;
 
 namespace LorraTix
@@ -247,13 +245,13 @@ namespace LorraTix
                                     if (m_ZoneVisitor.DamageElement.AutoStarDamageElementType == AutoStarElementType.Cable)
                                     {
                                         r = MakeResult(actualElement, Location,
-                                            FenbeRex.ResourceText.GetText("OtiGr_Status"), BrivoLor.RuleResultStatus.Warning,
+                                            FenbeRex.ResourceText.GetText("OtiGr_Status"), RuleResultStatus.Warning,
                                             AlertMessage[AlertCode.ContactorOperates]);
                                     }
                                     else
                                     {
                                         r = MakeResult(actualElement, Location,
-                                            FenbeRex.ResourceText.GetText("OtiGr_DamageCurve"), BrivoLor.RuleResultStatus.Warning,
+                                            FenbeRex.ResourceText.GetText("OtiGr_DamageCurve"), RuleResultStatus.Warning,
                                             AlertMessage[AlertCode.ContactorOperates]);
                                     }
 
