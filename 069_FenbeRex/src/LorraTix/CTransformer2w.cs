@@ -6,7 +6,7 @@ using FenbeRex;
 
 namespace LorraTix
 {
-    public class CTransformer2w : CTransformer
+    public partial class CTransformer2w : CTransformer
     {
         public const string Alias = "XFORM2W";
         internal static readonly string DefaultDeviceName = "2W Transformer Damage Curve";
