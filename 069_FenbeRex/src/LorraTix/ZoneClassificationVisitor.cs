@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LorraTix.BaseLibrary.Visitor;
 using FenbeRex;
 
 namespace LorraTix
@@ -265,7 +264,7 @@ namespace LorraTix
             // Missing protection only raises an alert, so this method always returns true.
             if ((null == PdVisitor))
             {
-                GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[36]);
+                GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)36]);
                 Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
             }
             return true;
