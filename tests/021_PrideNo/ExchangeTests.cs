@@ -63,14 +63,14 @@ public class ExchangeTests : IDisposable
         return file;
     }
 
-    private DataEx StartAsMain(string map)
+    private DataEx StartAsMain(string map, string direction = "-e1")
     {
         // Main after the licence check: the arguments, then the project's GIS database.
         DataEx ex = new DataEx();
         // The storage file (-s) holds the area to read; with no points the whole map is read.
         string storage = Path.Combine(m_dir, "storage.xml");
         File.WriteAllText(storage, "<Storage/>");
-        ex.ProcessArgs(new[] { "-s" + storage, "-d" + m_dir, "-nFeeder", "-h0", "-i" + Path.Combine(m_dir, "Feeder.mdb"), "-f" + map, "-mLayers", "-gElectricNet", "-e1" });
+        ex.ProcessArgs(new[] { "-s" + storage, "-d" + m_dir, "-nFeeder", "-h0", "-i" + Path.Combine(m_dir, "Feeder.mdb"), "-f" + map, "-mLayers", "-gElectricNet", direction });
         ETMongoDB mongo = new ETMongoDB((string)Field(typeof(DataEx), "m_Details").GetType().GetField("ProjectPath").GetValue(Field(typeof(DataEx), "m_Details")), "Feeder");
         Assert.True(mongo.StartMongo());
         mongo.DopDatabase();
@@ -195,5 +195,34 @@ public class ExchangeTests : IDisposable
         Assert.Contains("NominalkV=\"12.47\"", row);
         Assert.Contains("OneLineDWG=\"Electric Junction\"", row);
         Assert.Equal("Phase_ABC", ((System.Collections.Hashtable)Field(ex, "m_htETAPIDPhaseList"))["1_1"]);
+    }
+
+    [Fact]
+    public void Export_ExistingProjectIsExportedOnlyWithACheckedOutLicence_MapFileMadeWritable()
+    {
+        // Main's export re-check: the refused licence leaves nothing checked out, so an export
+        // stops with "ETAPPDEExportLicense".
+        string error = "";
+        typeof(DataEx).GetMethod("CheckOutLic", Any).Invoke(null, new object[] { ESRI.ArcGIS.ProductCode.Desktop, error });
+        object licence = Field(typeof(DataEx), "m_LicenseInitializer");
+        Assert.NotEqual(ESRI.ArcGIS.esriSystem.esriLicenseStatus.esriLicenseCheckedOut,
+            licence.GetType().GetProperty("ESRILicenseStatus").GetValue(licence));
+
+        // Behind it: -e0 on a project whose exchange file exists is an export of that project.
+        File.WriteAllText(Path.Combine(m_dir, "Feeder.mdb"), "");
+        string map = WriteMap();
+        File.SetAttributes(map, FileAttributes.ReadOnly);
+        DataEx ex = StartAsMain(map, "-e0");
+        Assert.False((bool)Field(typeof(DataEx), "m_IsNewProject"));
+        Assert.True(ex.ETAPPDEExport);
+
+        // OpenProject reads the project through Jet, then loads the map: an export first makes
+        // the map file writable, so the features can be stored back.
+        SetField(ex, "m_XmlLog", new TELTERIX.ETXmlLog());
+        Call(ex, "InitDataFile");
+        Assert.Equal(0, (int)(File.GetAttributes(map) & FileAttributes.ReadOnly));
+        Assert.Equal(100d, Convert.ToDouble(Field(ex, "maxXExtent")));
+        // An export builds no action list from the incoming rows.
+        Assert.Empty((Array)Call(ex, "DetermineAction", "<BUS ID=\"J1\"/>"));
     }
 }
