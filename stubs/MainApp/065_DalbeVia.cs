@@ -1,6 +1,7 @@
 // Host side of 065_DalbeVia (distribution object editor panel): the verb "dalbevia" builds the
 // object tree and the property table from two CSV files, with a plain editor callback that prints
-// what the panel reports, then selects a node, edits a property and reads the dirty ones back.
+// what the panel reports, then selects a node, edits a property and reads the dirty ones back,
+// switches the warehouse panel and clicks the buttons.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -96,9 +97,15 @@ namespace MainApp
             editor.UpdatePropDataRow(edit);
             Console.WriteLine("all properties: " + string.Join(", ", editor.GetPropData(false).Cast<DalbeViaEditorPropData>().Select(p => p.strName + "=" + p.strValue)));
             Console.WriteLine("dirty properties: " + string.Join(", ", editor.GetPropData(true).Cast<DalbeViaEditorPropData>().Select(p => p.strName + "=" + p.strValue)));
+            editor.ShowWarehousePanel(false);
+            Console.WriteLine("warehouse grid shown: " + editor.m_WarehouseDataGrid.Visible);
             editor.ShowWarehousePanel(true);
             editor.ExpandLineGroundWarehouse();
-            editor.SetButtonVisibility(true, false);
+            Console.WriteLine("warehouse grid shown: " + editor.m_WarehouseDataGrid.Visible);
+            editor.SetButtonVisibility(true, true);
+            foreach (Button button in new[] { editor.m_BtnPropEditor, editor.m_BtnUpdateLength, editor.m_BtnWarehouse,
+                editor.m_BtnGrdWarehouse, editor.m_BtnImpWarehouse, editor.m_BtnConfigWarehouse })
+                button.PerformClick();
             Console.WriteLine("OID: " + editor.GetOID());
             form.Close();
             foreach (string line in host.Log)
