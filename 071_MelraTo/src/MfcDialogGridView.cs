@@ -86,14 +86,13 @@ namespace MelraTo
 			set { base.m_hParent = new IntPtr(value); }
 		}
 
-		/// <summary>Adds a row holding value (one entry a column) at index, or at the end when index is -1.</summary>
+		/// <summary>Adds a row holding value (one cell value a column, as the overrides prepare them) at index, or at the end when index is -1.</summary>
 		public virtual void AddRowValue(int index, object[] value)
 		{
 			if (index < 0 || index >= this.Rows.Count)
-				index = this.Rows.Add();
+				this.Rows.Add(value);
 			else
-				this.Rows.Insert(index, 1);
-			this.SetRowValue(index, value);
+				this.Rows.Insert(index, value);
 		}
 
 		public virtual void RemoveRow(int index)

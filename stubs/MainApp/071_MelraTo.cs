@@ -36,7 +36,8 @@ namespace MainApp
         /// melrato &lt;Control&gt; &lt;rows.csv&gt;: ExDataGridView (rows: sort, hide, filter),
         /// PanelEqvLoad / PhaseAdapterEqvLoad (Name,Percent: DDX_DataExchange in and out after an edit),
         /// CLoadGenCategoryGridCtrl (any columns: SetData/GetData), MotorThermalCurvePointsGrid
-        /// (time TAB current lines: paste), CFilterComboBox (first column: items, unchecks the first).
+        /// (time TAB current lines: paste), CFilterComboBox (first column: items, unchecks the first);
+        /// the editor grids and panes of S065_MelraToEditors.cs.
         /// </summary>
         public static int melrato(string[] args)
         {
@@ -54,6 +55,8 @@ namespace MainApp
                 case "MotorThermalCurvePointsGrid": return MelraToCurve(args[1]);
                 case "CFilterComboBox": return MelraToFilterCombo(args[1]);
             }
+            int editorResult = MelraToEditors(args[0], args[1]);
+            if (editorResult >= 0) return editorResult;
             Console.WriteLine("unknown control " + args[0]);
             return 1;
         }
