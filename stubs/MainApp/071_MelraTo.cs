@@ -43,7 +43,7 @@ namespace MainApp
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("usage: MainApp melrato <ExDataGridView|PanelEqvLoad|PhaseAdapterEqvLoad|CLoadGenCategoryGridCtrl|MotorThermalCurvePointsGrid|CFilterComboBox> <rows.csv>");
+                Console.WriteLine("usage: MainApp melrato <ExDataGridView|PanelEqvLoad|PhaseAdapterEqvLoad|CLoadGenCategoryGridCtrl|MotorThermalCurvePointsGrid|CFilterComboBox|CableProtectionSCCurrentGrid|VFDStartingFrequency|WTGenPQCurvePointsGrid|UREditOutputGrid|AFRAResultCtrl|WattMeterOnline|LordelinDataTbl> <rows.csv>");
                 return 1;
             }
             switch (args[0])
