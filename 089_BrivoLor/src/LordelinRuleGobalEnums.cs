@@ -115,10 +115,6 @@ namespace BrivoLor
     /// Used in table lookup before find the table since it could be any one of these
     /// </summary>
     Unknown,
-    /// <summary>
-    /// The whole rule book: its row in RuleInfo is named "Database" and it is no rule table
-    /// </summary>
-    Database = Unknown,
       /// <summary>
       /// LORDELIN rule manager supports auotsource rule stuff
       /// </summary>

@@ -360,7 +360,7 @@ namespace BrivoLor
             foreach (TableNames id in Enum.GetValues(typeof(TableNames)))
             {
                 string name = id.ToString();
-                if (id == TableNames.Database)
+                if (id == TableNames.Unknown)
                     name = "Database";
                 if (name == tbName)
                     return GetDatabaseInfo(id, ref info);
@@ -378,7 +378,7 @@ namespace BrivoLor
             try
             {
                 cmd = m_conn.CreateCommand();
-                if (tbName == TableNames.Database)
+                if (tbName == TableNames.Unknown)
                     cmd.CommandText = "SELECT * FROM [RuleInfo] WHERE [Table]='Database'";
                 else
                     cmd.CommandText = string.Format("SELECT * FROM [RuleInfo] WHERE [Table]='{0}'", tbName);
@@ -392,7 +392,7 @@ namespace BrivoLor
             bool done = false;
             if (reader.Read())
             {
-                if (tbName == TableNames.Database)
+                if (tbName == TableNames.Unknown)
                     info.Name = FileNameShort;
                 else
                     info.Name = reader["Table"].ToString();
@@ -429,7 +429,7 @@ namespace BrivoLor
                 return false;
 
             string tblName = tbName.ToString();
-            if (tbName == TableNames.Database)
+            if (tbName == TableNames.Unknown)
                 tblName = "Database";
 
             RuleDatabaseInfo info = new RuleDatabaseInfo();
@@ -621,7 +621,7 @@ namespace BrivoLor
 
             foreach (TableNames id in Enum.GetValues(typeof(TableNames)))
             {
-                if (id != TableNames.Database)
+                if (id != TableNames.Unknown)
                 {
                     ILordelinRuleActionHelper helper = GetHelper(id);
                     if (helper == null)
@@ -1546,7 +1546,7 @@ namespace BrivoLor
 
         public int PurgeRules(TableNames id)
         {
-            if (id == TableNames.Database)
+            if (id == TableNames.Unknown)
                 return -2;
 
             if (m_conn == null)
@@ -1619,7 +1619,7 @@ namespace BrivoLor
 
             foreach (TableNames id in Enum.GetValues(type))
             {
-                if (id == TableNames.Database)
+                if (id == TableNames.Unknown)
                     continue;
 
                 count = PurgeRules(id);

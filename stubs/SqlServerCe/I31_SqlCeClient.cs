@@ -101,7 +101,7 @@ namespace System.Data.SqlServerCe
         public void Dispose() { }
     }
 
-    public sealed class SqlCeConnection : DbConnection
+    public sealed partial class SqlCeConnection : DbConnection
     {
         internal readonly SqliteConnection Inner = new SqliteConnection();
         string connectionString = "";
@@ -112,7 +112,7 @@ namespace System.Data.SqlServerCe
         public override string ConnectionString
         {
             get { return connectionString; }
-            set { connectionString = value ?? ""; Inner.ConnectionString = SqlCeDialect.ToSqlite(connectionString); }
+            set { connectionString = value ?? ""; Inner.ConnectionString = SqlCeDialect.ToSqlite(connectionString) + ExclusiveOptions(); }
         }
 
         public override string Database { get { return ""; } }
@@ -127,6 +127,7 @@ namespace System.Data.SqlServerCe
             try
             {
                 Inner.Open();
+                TakeExclusive();
             }
             catch (SqliteException ex)
             {
@@ -134,7 +135,7 @@ namespace System.Data.SqlServerCe
             }
         }
 
-        public override void Close() { Inner.Close(); }
+        public override void Close() { ReleaseStatements(); Inner.Close(); }
         public override void ChangeDatabase(string databaseName) { }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(isolationLevel); }
         public new SqlCeCommand CreateCommand() { return new SqlCeCommand(null, this); }
@@ -167,7 +168,7 @@ namespace System.Data.SqlServerCe
         public new SqlCeConnection Connection
         {
             get { return connection; }
-            set { connection = value; Inner.Connection = value == null ? null : value.Inner; }
+            set { connection = value; Inner.Connection = value == null ? null : value.Inner; if (value != null) value.Track(Inner); }
         }
 
         protected override DbConnection DbConnection
