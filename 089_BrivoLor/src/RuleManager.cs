@@ -2287,7 +2287,11 @@ namespace BrivoLor
                 }
             }
             
-            index = Grid.Rows.Add(values.ToArray());
+            // the row gets its values before it joins the grid, so the grid's selection
+            // handlers never see a row without its key
+            DataGridViewRow addedRow = new DataGridViewRow();
+            addedRow.CreateCells(Grid, values.ToArray());
+            index = Grid.Rows.Add(addedRow);
             if (Check == true)
             {
                 Grid.Rows[Grid.RowCount - 1].Selected = true;

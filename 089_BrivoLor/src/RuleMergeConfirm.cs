@@ -122,10 +122,11 @@ namespace BrivoLor
             for (Int32 i = 0; i < m_tableNamesCount; i++)
             {
                 // The loop reads entry i + 1, so the first enum entry is never listed, and
-                // LFVoltAlert is left out as well. nodeCount grows only for tables that get added,
-                // so the source tree under Nodes[0] must hold its table nodes in this same enum
-                // order, without these two entries.
-                if ((TableNames)Enum.GetValues(typeof(TableNames)).GetValue(i + 1) != TableNames.LFVoltAlert)
+                // LFVoltAlert is left out as well, and AutoStar too when the merge dialog left it
+                // out. nodeCount grows only for tables that get added, so the source tree under
+                // Nodes[0] must hold its table nodes in this same enum order.
+                if ((RuleManager.ThisRulebookManager.AutoStarPermission || (i + 1) != 1)
+                    && (TableNames)Enum.GetValues(typeof(TableNames)).GetValue(i + 1) != TableNames.LFVoltAlert)
                 {
                     // Set table name of TreeViewNode
                     String nodeValue = Enum.GetValues(typeof(TableNames)).GetValue(i + 1).ToString();

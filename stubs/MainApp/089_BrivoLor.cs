@@ -29,7 +29,19 @@ namespace MainApp
         public void OnFileDeleted(string name, string fullpath) { Write("file deleted: " + fullpath); }
         public void OnFileRenamed(string name, string oldname, string fullpath, string oldpath) { Write("file renamed: " + oldpath + " -> " + fullpath); }
         public string GetFormatedDateString(DateTime Date) { return Date.ToString("yyyy-MM-dd HH:mm:ss"); }
-        public IntPtr Mainfrm { get { return IntPtr.Zero; } }
+
+        // the main program's frame, a hidden window here: the checker tree is shown owned by it
+        private Form frame;
+        private IntPtr Frame
+        {
+            get
+            {
+                if (frame == null)
+                    frame = new Form { Text = "Rule book host", ShowInTaskbar = false };
+                return frame.Handle;
+            }
+        }
+        public IntPtr Mainfrm { get { return Frame; } }
         public IntPtr Handle { get { return IntPtr.Zero; } }
 
         public void SelectedNodeInfo(RuleCheckerInfo info)
@@ -37,7 +49,7 @@ namespace MainApp
             Write(string.Format("checker: {0} altered by {1} {2}, checked by {3} {4}, checked {5}", info.Name, info.AlteredBy,
                 GetFormatedDateString(info.AlteredTime), info.CheckedBy, GetFormatedDateString(info.CheckedTime), info.CheckedFlag));
         }
-        public IntPtr CheckerWnd { get { return IntPtr.Zero; } }
+        public IntPtr CheckerWnd { get { return Frame; } }
 
         public void UpdateStatusText(string Text) { if (!string.IsNullOrEmpty(Text)) Write("status: " + Text); }
         public string GetProjectUserName() { return User; }
@@ -97,7 +109,7 @@ namespace MainApp
         /// <summary>
         /// rulemanager &lt;file.rul&gt; &lt;command&gt; [args] [--user NAME] [--level N]:
         /// create | info | edit TABLE | editrule TABLE NAME [PAGE] | view TABLE NAME | pick TABLE NAME |
-        /// quickpick TABLE [NAME] | merge SOURCE.rul | mergedlg | check [all] | purge [TABLE] | voltage NAME KV.
+        /// quickpick TABLE [NAME] | merge SOURCE.rul | mergedlg [TARGET.rul...] | check [all] | purge [TABLE] | voltage NAME KV.
         /// TABLE is AutoStar, LFVoltAlert, UGS or AutoBuild; the level is an AccLevel number
         /// (default 2, project editor).
         /// </summary>
@@ -199,6 +211,10 @@ namespace MainApp
                     }
                     case "mergedlg":
                     {
+                        // the rule books named after the command are the host's recent files,
+                        // offered as merge targets
+                        for (int i = 2; i < a.Count; i++)
+                            manager.m_comboDownHistory.Add(WindowsPath(a[i]));
                         string target = null;
                         bool merged = RuleManager.DoFileMerge(ref target, host);
                         host.Write("merge: " + (merged ? "done" : "not done") + (target == null ? "" : ", load " + target));

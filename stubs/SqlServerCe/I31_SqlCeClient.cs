@@ -73,7 +73,7 @@ namespace System.Data.SqlServerCe
                 sb.Append(c);
             }
             string s = Regex.Replace(sb.ToString(), @"\binformation_schema\.tables\b", Tables, RegexOptions.IgnoreCase);
-            return Regex.Replace(s, @"\binformation_schema\.indexes\b", Indexes, RegexOptions.IgnoreCase);
+            return SqlCeDateLiterals.ToIso(Regex.Replace(s, @"\binformation_schema\.indexes\b", Indexes, RegexOptions.IgnoreCase));
         }
     }
 
