@@ -350,6 +350,55 @@ public class RuleManagerTests
     }
 
     [Fact]
+    public void AutoBuildEditor_OpensOnPage_WritesSettings_ViewerIsReadOnly()
+    {
+        string dir = NewDir();
+        string file = Book(dir, "autobuild.rul", R(TableNames.AutoBuild, "B1"));
+        string output = null;
+        int page = -1;
+        Drive(() => output = Run(file, "editrule", "AutoBuild", "B1", "1"),
+            On<AutoBuildRuleBookEditor>(f =>
+            {
+                TabControl tabs = f.Controls.OfType<TabControl>().First();
+                page = tabs.SelectedIndex;
+                DataGridView grid = tabs.TabPages[1].Controls.OfType<DataGridView>().First();
+                grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "VoltageRule.filter.kV").Cells[1].Value = "13.8";
+                f.Controls.OfType<Panel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }));
+        Assert.Equal(1, page);
+        Assert.Contains("edited: True", output);
+        Assert.Contains("kV=\"13.8\"", Read(file, TableNames.AutoBuild, "B1").RuleData);
+
+        bool okEnabled = true;
+        Drive(() => output = Run(file, "view", "AutoBuild", "B1"),
+            On<AutoBuildRuleBookEditor>(f =>
+            {
+                Button[] buttons = f.Controls.OfType<Panel>().First().Controls.OfType<Button>().ToArray();
+                okEnabled = buttons.First(b => b.Text == "OK").Enabled;
+                buttons.First(b => b.Text == "Close").PerformClick();
+            }));
+        Assert.False(okEnabled);
+    }
+
+    [Fact]
+    public void AccessControlList_CheckerLevelMakesControlsDisplayOnly()
+    {
+        var text = new LordelinTextBox();
+        var button = new LordelinButton();
+        var controls = new AccessControlList { text, button };
+        controls.ImplementAccessLevel((int)AccLevel.USER_PROJECT_EDITOR, false);
+        Assert.False(text.DisplayOnly);
+        controls.ImplementAccessLevel((int)AccLevel.USER_CHECKER, false);
+        Assert.True(text.DisplayOnly);
+        Assert.True(button.DisplayChanges);
+        button.Changed = true;
+        Assert.Equal(button.VerifyColor, button.ForeColor);
+        controls.ImplementAccessLevel(15, false);
+        Assert.True(text.CheckerMode);
+        Assert.Same(button, controls[(ILordelinUserControl)button]);
+    }
+
+    [Fact]
     public void UgsRules_ConduitSizeRuleAlone_CircuitLevelsOtherwise_SizesRoundTrip()
     {
         // rule data is written with a rule book manager in place, as the program has one
