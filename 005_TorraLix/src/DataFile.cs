@@ -569,7 +569,7 @@ namespace TorraLix
             cmbValues.ValueListItems.Add(string.Empty);
             col.ValueList = cmbValues;
 
-            col = ugWorksheets.DisplayLayout.Bands[0].Columns[WSColumns.DefaultETAPElement.ToString()];
+            col = ugWorksheets.DisplayLayout.Bands[0].Columns[WSColumns.DefaultNORRITIXElement.ToString()];
             col.Header.Caption = "Default\n Type";
             col.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             Infragistics.Win.ValueList defETAPTypeValues = new Infragistics.Win.ValueList();
@@ -767,7 +767,7 @@ namespace TorraLix
             string tag = this.Tag.ToString();
             // The help ID is kept in Tag as a hexadecimal string. Convert.ToUInt64 with base 16
             // accepts the leading 0x.
-            TELTERIX.NortaNo.ETAPHelp(this.Handle, (UInt64)Convert.ToUInt64(tag, 16));
+            TELTERIX.NortaNo.NORRITIXHelp(this.Handle, (UInt64)Convert.ToUInt64(tag, 16));
         }
 
         private void btnReset_Click(object sender, System.EventArgs e)
@@ -953,7 +953,7 @@ namespace TorraLix
         private bool ActivateElementTypeButton(Infragistics.Win.UltraWinGrid.UltraGridCell buttonCell)
         {
             string wsType = m_GU.stringReader(buttonCell.Row.Cells[WSColumns.WorksheetType.ToString()].Value);
-            string defElemType = m_GU.stringReader(buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Value);
+            string defElemType = m_GU.stringReader(buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Value);
             bool skipWS = m_GU.boolReader(buttonCell.Row.Cells[WSColumns.SkipDataImport.ToString()].Value);
             if (skipWS)
             {
@@ -973,8 +973,8 @@ namespace TorraLix
             {
                 buttonCell.Value = "n/a";
                 buttonCell.Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
-                buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Value = "n/a";
-                buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
+                buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Value = "n/a";
+                buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
                 return false;
             }
 
@@ -984,10 +984,10 @@ namespace TorraLix
 
             //If the Element Type was not set, reset it to the default type
             if (defElemType == "n/a" || defElemType == string.Empty)
-                buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Value = m_GU.DevName(TELTERIX.E_Num.eeVBB);
+                buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Value = m_GU.DevName(TELTERIX.E_Num.eeVBB);
             else
-                buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Value = defElemType;
-            buttonCell.Row.Cells[WSColumns.DefaultETAPElement.ToString()].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
+                buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Value = defElemType;
+            buttonCell.Row.Cells[WSColumns.DefaultNORRITIXElement.ToString()].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
             return true;
         }
 

@@ -3,6 +3,7 @@ namespace TorraLix
     using TELTERIX;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -74,7 +75,7 @@ namespace TorraLix
             this.ugElementTypes.DisplayLayout.Bands[0].Columns[ETLogicCols.ColNum.ToString()].Hidden = true;
             this.ugElementTypes.DisplayLayout.Bands[0].Columns[ETLogicCols.WorksheetName.ToString()].Hidden = true;
             this.ugElementTypes.DisplayLayout.Bands[0].Columns[ETLogicCols.InternalType.ToString()].Hidden = true;
-            this.ugElementTypes.DisplayLayout.Bands[0].Columns[ETLogicCols.ETAPElement.ToString()].Hidden = true;
+            this.ugElementTypes.DisplayLayout.Bands[0].Columns[ETLogicCols.NORRITIXElement.ToString()].Hidden = true;
             this.ugElementTypes.DisplayLayout.Bands[0].Groups.Clear();
             this.ugElementTypes.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
             // Grouping by LogicID makes each ID one group-by row whose children are the conditions
@@ -341,7 +342,7 @@ namespace TorraLix
             row.BeginEdit();
             row[ETLogicCols.WorksheetName.ToString()] = this.m_wsName;
             row[ETLogicCols.InternalType.ToString()] = this.m_wsType;
-            row[ETLogicCols.ETAPElement.ToString()] = this.cboElement.Text;
+            row[ETLogicCols.NORRITIXElement.ToString()] = this.cboElement.Text;
             row[ETLogicCols.LogicID.ToString()] = this.getLogicID();
             row.EndEdit();
             this.m_dtETLogic.Rows.Add(row);
@@ -399,7 +400,7 @@ namespace TorraLix
             // This filter mirrors the grid filter in setFilterConditions, so IDs are numbered per
             // worksheet, type and element. The literal column names must match the ETLogicCols
             // names.
-            string str = string.Format("WorksheetName='{0}' AND InternalType='{1}' AND ETAPElement='{2}'", escapeFilterValue(this.m_wsName), escapeFilterValue(this.m_wsType), escapeFilterValue(this.cboElement.Text));
+            string str = string.Format("WorksheetName='{0}' AND InternalType='{1}' AND NORRITIXElement='{2}'", escapeFilterValue(this.m_wsName), escapeFilterValue(this.m_wsType), escapeFilterValue(this.cboElement.Text));
             object itemValue = this.m_dtETLogic.Compute("Max(LogicID)", str);
             // Example: existing IDs 1 and 3 for this combination give 4.
             num = this.m_GU.intReader(itemValue) + 1;
@@ -472,10 +473,10 @@ namespace TorraLix
         {
             // AllRowsInBand filters data rows across every group, not group by group.
             this.ugElementTypes.DisplayLayout.Bands[0].Override.RowFilterMode = RowFilterMode.AllRowsInBand;
-            this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.ETAPElement.ToString()].FilterConditions.Clear();
+            this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.NORRITIXElement.ToString()].FilterConditions.Clear();
             this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.WorksheetName.ToString()].FilterConditions.Add(FilterComparisionOperator.Equals, this.m_wsName);
             this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.InternalType.ToString()].FilterConditions.Add(FilterComparisionOperator.Equals, this.m_wsType);
-            this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.ETAPElement.ToString()].FilterConditions.Add(FilterComparisionOperator.Equals, this.cboElement.Text);
+            this.ugElementTypes.DisplayLayout.Bands[0].ColumnFilters[ETLogicCols.NORRITIXElement.ToString()].FilterConditions.Add(FilterComparisionOperator.Equals, this.cboElement.Text);
         }
 
         private void ugElementTypes_BeforeCellUpdate(object sender, Infragistics.Win.UltraWinGrid.BeforeCellUpdateEventArgs e)
@@ -505,7 +506,7 @@ namespace TorraLix
         {
             string tag = base.Tag.ToString();
             // Tag must stay a hexadecimal string; base-16 parsing accepts the 0x prefix.
-            NortaNo.ETAPHelp(base.Handle, Convert.ToUInt64(tag, 0x10));
+            NortaNo.NORRITIXHelp(base.Handle, Convert.ToUInt64(tag, 0x10));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using ETDataX;
 using System.Collections;
 using TELTERIX;
 using TormeLia;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Data;
 using System.Collections.Generic;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TorraLix
 {
@@ -803,7 +805,7 @@ namespace TorraLix
                 string devName = m_GU.stringReader(drTable[TableMapColumns.NORRITIXTable.ToString()]);
                 string tableName3P = m_GU.stringReader(drTable[TableMapColumns.Table3P.ToString()]);
                 // Only tables mapped to the bus element are read.
-                if (devName == string.Empty || devName != m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.BUSnum)))
+                if (devName == string.Empty || devName != m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.norritixBUS)))
                     continue;
 
                 ArrayList _NewMappedFields;

@@ -1,6 +1,7 @@
 #region UsingDirectives
 
 using System;
+using ETDataX;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -44,7 +45,7 @@ namespace TorraLix
             FillBusNames(dtTableMap);
             foreach (DataRow r in dtTableMap.Rows)
             {
-                string strETAPTable = m_GU.stringReader(r[TableMapColumns.ETAPTable.ToString()]);
+                string strETAPTable = m_GU.stringReader(r[TableMapColumns.NORRITIXTable.ToString()]);
                 string strTable3P = m_GU.stringReader(r[TableMapColumns.Table3P.ToString()]);
                 // Comparison ignores case and spaces, so "Induction Machine" and
                 // "INDUCTIONMACHINE" both become "Induction Motor".
@@ -109,13 +110,13 @@ namespace TorraLix
                     // The item number comes from the first common field and the GUID from the
                     // OtiGUID common field; both must exist as columns in the mapped data.
                     m_ItemNum = m_GU.stringReader(r1[NameCleaner(m_CFs[0].ExactName)]);
-                    m_ItemGUID = m_GU.stringReader(r1[NameCleaner(m_CFs[(int)XchgParamCFs.CFT.OtiGUID].ExactName)]);
+                    m_ItemGUID = m_GU.stringReader(r1[NameCleaner(m_CFs[(int)CFNs.LordelinGUID].ExactName)]);
 
                     // Rows with a blank item number are logged with their sheet row number and
                     // produce no action.
                     if (m_ItemNum.Trim() == string.Empty)
                     {
-                        m_XmlLog.AddItemNode(m_XLDataEMs[(int)XchgParamEM3.UnMappedXL3P1ColRows].Name,
+                        m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.BlankID].Name,
                                              string.Format("Row Number = {0}", r1[CFNs.RowNum.ToString()]),
                                              "",
                                              "");
@@ -171,7 +172,7 @@ namespace TorraLix
                         string sAttribList = etElement.PDERowExchange;
                         // MyXMLTag is compared against the upper-cased tag, so it must return the
                         // tag in upper case for 2-winding transformers to be handled.
-                        if (etElement.MyXMLTag() == m_GU.DevXMLTag(E_Num.Transformer2W).ToUpper())
+                        if (etElement.MyXMLTag() == m_GU.DevXMLTag(E_Num.norritixXFORM2W).ToUpper())
                         {
                             sAttribList = HandleXFMR2WAnsi(etElement.PDERowExchange);
                         }
@@ -208,7 +209,7 @@ namespace TorraLix
                     // new ETCommonProps to store spFdrList[i] values 
                     // create an xml node and compare with pde returned prop values
                     m_ItemNum = (string)spFdrList[i];
-                    ETCommonProps wrapElem = new ETCommonProps(m_GU.DevXMLTag(E_Num.ElmPhaseAdapter));
+                    ETCommonProps wrapElem = new ETCommonProps(m_GU.DevXMLTag(E_Num.PhaseAdapter));
 
                     // Property 5025 receives the adapter ID; wrapElem.ID is read back from it
                     // below.
@@ -222,11 +223,11 @@ namespace TorraLix
 
                     // create a pde action for this generated prop values
                     XmlElement newNode;
-                    newNode = (XmlElement)xDoc.CreateNode(XmlNodeType.Element, m_GU.DevXMLTag(E_Num.ElmPhaseAdapter), "");
+                    newNode = (XmlElement)xDoc.CreateNode(XmlNodeType.Element, m_GU.DevXMLTag(E_Num.PhaseAdapter), "");
                     newNode.SetAttribute("ID", wrapElem.ID);
-                    if (wrapElem.OtiGUID != null)
+                    if (wrapElem.LordelinGUID != null)
                     {
-                        newNode.SetAttribute("OtiGUID", wrapElem.OtiGUID);
+                        newNode.SetAttribute("OtiGUID", wrapElem.LordelinGUID);
                     }
                     xDoc.ChildNodes[0].AppendChild(newNode);
 
@@ -234,7 +235,7 @@ namespace TorraLix
 
                     // Phase adapters use a fixed sheet table name since they come from no
                     // worksheet.
-                    SetActions(myMods, "Phase Adapter_3P", m_GU.DevXMLTag(E_Num.ElmPhaseAdapter), ref wrapElem);
+                    SetActions(myMods, "Phase Adapter_3P", m_GU.DevXMLTag(E_Num.PhaseAdapter), ref wrapElem);
                     // Points the adapter's first connection at the adapter's IID; only the first
                     // connection with a matching ID is updated.
                     foreach (ETConnect etCon in addConList)
@@ -378,11 +379,11 @@ namespace TorraLix
             ArrayList removeColList = new ArrayList();
 
             string fieldName;
-            bool OtiGUIDColExists = m_GU.boolReader(m_wsIntRow[WSInternalColumns.OtiGUIDColExists.ToString()]);
+            bool OtiGUIDColExists = m_GU.boolReader(m_wsIntRow[WSInternalColumns.LordelinGUIDColExists.ToString()]);
 
             // Sheets with a GUID column use its exact name; otherwise the field description is
             // used as the column name.
-            fieldName = OtiGUIDColExists ? m_CFs[(int)XchgParamCFs.CFT.OtiGUID].ExactName : m_CFs[(int)XchgParamCFs.CFT.OtiGUID].FieldDes;
+            fieldName = OtiGUIDColExists ? m_CFs[(int)CFNs.LordelinGUID].ExactName : m_CFs[(int)CFNs.LordelinGUID].FieldDes;
 
             foreach (DataColumn col in dtContainer.Columns)
             {
@@ -407,7 +408,7 @@ namespace TorraLix
         {
             // The table name is placed inside a filter literal, so a name containing an apostrophe
             // breaks the Select expression.
-            string filter3Sheet = string.Format("[WSorTAble3P] = '{0}' AND LEN(TRIM(ISNULL([ETAPField],''))) > 0", TableName);
+            string filter3Sheet = string.Format("[WSorTAble3P] = '{0}' AND LEN(TRIM(ISNULL([NORRITIXField],''))) > 0", TableName);
 
             StringBuilder ETAPField3PMappedFields = new StringBuilder();
 
@@ -422,8 +423,8 @@ namespace TorraLix
                 return string.Empty;
             }
 
-            bool OtiGUIDColExists = m_GU.boolReader(m_wsIntRow[WSInternalColumns.OtiGUIDColExists.ToString()]);
-            string fieldName = OtiGUIDColExists ? m_CFs[(int)XchgParamCFs.CFT.OtiGUID].ExactName : m_CFs[(int)XchgParamCFs.CFT.OtiGUID].FieldDes;
+            bool OtiGUIDColExists = m_GU.boolReader(m_wsIntRow[WSInternalColumns.LordelinGUIDColExists.ToString()]);
+            string fieldName = OtiGUIDColExists ? m_CFs[(int)CFNs.LordelinGUID].ExactName : m_CFs[(int)CFNs.LordelinGUID].FieldDes;
 
             bool Contains3PFieldOtiGuid = false;
             if (m_htETAPFieldColCaptions == null)
@@ -432,7 +433,7 @@ namespace TorraLix
             }
             foreach (DataRow r_f in dr_s)
             {
-                string etapField = m_GU.stringReader(r_f[FieldMapColumns.ETAPField.ToString()]);
+                string etapField = m_GU.stringReader(r_f[FieldMapColumns.NORRITIXField.ToString()]);
                 string field3P = NameCleaner(m_GU.stringReader(r_f[FieldMapColumns.Field3P.ToString()]));
 
                 // An ETAP field mapped from several sheet columns keeps all captions joined by
@@ -455,7 +456,7 @@ namespace TorraLix
             if (!Contains3PFieldOtiGuid)
             {
                 ETAPField3PMappedFields.AppendFormat("|[{0}]", fieldName);
-                string otiGuidField = m_CFs[(int)XchgParamCFs.CFT.OtiGUID].FieldDes;
+                string otiGuidField = m_CFs[(int)CFNs.LordelinGUID].FieldDes;
                 etapFields.Add(otiGuidField);
                 m_htETAPFieldColCaptions.Add(otiGuidField, fieldName);
             }
@@ -538,7 +539,7 @@ namespace TorraLix
 
                 // Rebuilt after PdeAction and InService are set so the XML carries those values.
                 pdeAttribs = ETAPElement.PDERowExchange;
-                if (ETAPElement.MyXMLTag() == m_GU.DevXMLTag(E_Num.Transformer2W).ToUpper())
+                if (ETAPElement.MyXMLTag() == m_GU.DevXMLTag(E_Num.norritixXFORM2W).ToUpper())
                 {
                     pdeAttribs = HandleXFMR2WAnsi(ETAPElement.PDERowExchange);
                 }
@@ -596,7 +597,7 @@ namespace TorraLix
                     aRow.BeginEdit();
                     aRow[ActionListColumns.ItemNo.ToString()] = modId;
                     aRow[ActionListColumns.ElementType.ToString()] = TableName.Replace("'", "''");
-                    aRow[ActionListColumns.ETAPType.ToString()] = etapType;
+                    aRow[ActionListColumns.NORRITIXType.ToString()] = etapType;
                     aRow[ActionListColumns.ActionType.ToString()] = sAction.Replace("'", "''");
                     aRow[ActionListColumns.UserName.ToString()] = userName.Replace("'", "''");
                     aRow[ActionListColumns.Accept.ToString()] = AcceptAction(ActionNo);
@@ -681,13 +682,13 @@ namespace TorraLix
                         spFeederList.Add(insSPFdrID);
                         ETConnect etSF = new ETConnect();
                         etSF.MyID = insSPFdrID;
-                        etSF.MyTag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etSF.MyTag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                         etSF.FromID = etCon.FromID;
                         etSF.FromTag = etCon.FromTag;
                         addConList.Add(etSF);
                         // Change the start of the original etCon to the start of the spFeeder
                         etCon.FromID = insSPFdrID;
-                        etCon.FromTag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etCon.FromTag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                     }
                 }
 
@@ -699,13 +700,13 @@ namespace TorraLix
                         spFeederList.Add(insSPFdrID);
                         ETConnect etSF = new ETConnect();
                         etSF.MyID = insSPFdrID;
-                        etSF.MyTag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etSF.MyTag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                         etSF.FromID = etCon.To1ID;
                         etSF.FromTag = etCon.To1Tag;
                         addConList.Add(etSF);
                         // Change the start of the original etCon to the start of the spFeeder
                         etCon.To1ID = insSPFdrID;
-                        etCon.To1Tag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etCon.To1Tag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                     }
                 }
 
@@ -717,13 +718,13 @@ namespace TorraLix
                         spFeederList.Add(insSPFdrID);
                         ETConnect etSF = new ETConnect();
                         etSF.MyID = insSPFdrID;
-                        etSF.MyTag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etSF.MyTag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                         etSF.FromID = etCon.To2ID;
                         etSF.FromTag = etCon.To2Tag;
                         addConList.Add(etSF);
                         // Change the start of the original etCon to the start of the spFeeder
                         etCon.To2ID = insSPFdrID;
-                        etCon.To2Tag = m_GU.DevXMLTag(E_Num.ElmPhaseAdapter);
+                        etCon.To2Tag = m_GU.DevXMLTag(E_Num.PhaseAdapter);
                     }
                 }
             }
@@ -1037,7 +1038,7 @@ namespace TorraLix
                                 ETAPVal = psRow.Value;
                                 // Transformer temperature is read through GetCorrectTemperature
                                 // instead of the raw attribute.
-                                if (vmXmlTag.ToUpper() == m_GU.DevXMLTag(E_Num.Transformer2W).ToUpper() && ETAPes_PropName.ToUpper() == "TEMPERATURE")
+                                if (vmXmlTag.ToUpper() == m_GU.DevXMLTag(E_Num.norritixXFORM2W).ToUpper() && ETAPes_PropName.ToUpper() == "TEMPERATURE")
                                 {
                                     ETAPVal = GetCorrectTemperature(matchNode);
                                 }

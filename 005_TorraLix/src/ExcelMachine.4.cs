@@ -1,4 +1,5 @@
 using System;
+using ETDataX;
 using System.Collections;
 using System.Data;
 using System.Runtime.InteropServices;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.IO;
 using System.Text;
 using System.Xml;
+using Excel = Microsoft.Office.Interop.Excel;
 using TormeLia;
 using TELTERIX;
 using Infragistics.Win.UltraWinGrid;
@@ -28,7 +30,7 @@ namespace TorraLix
 				if(!busNames.Contains(de.Value))
 				{
 					busNames.Add(de.Value);
-					ETCommonProps prop = new ETCommonProps(m_GU.DevXMLTag(E_Num.BUS));
+					ETCommonProps prop = new ETCommonProps(m_GU.DevXMLTag(E_Num.norritixBUS));
 					m_ItemNum = m_GU.stringReader(de.Value);
 
                     //mark all busses as free format autocreated...
@@ -47,7 +49,7 @@ namespace TorraLix
                     ModList[] mod = DetermineAction(xactn);
                     
                     //set action flags(app, ws)...
-                    SetActions(mod, "WorksheetBus", m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.BUS)), ref prop);
+                    SetActions(mod, "WorksheetBus", m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.norritixBUS)), ref prop);
 
                     prop = null;
                 }
@@ -363,7 +365,7 @@ namespace TorraLix
             ETCABLE cable;
             // A cable filter is written only when the map did not already include cables, so the
             // cable section is never written twice.
-            if (!ar.Contains(m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.CABLE))))
+            if (!ar.Contains(m_GU.DevNameFromTag(m_GU.DevXMLTag(E_Num.norritixCABLE))))
             {
                 cable = new ETCABLE();
                 writer.WriteLine(cable.FilterText);

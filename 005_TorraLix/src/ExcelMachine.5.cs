@@ -766,13 +766,13 @@ namespace TorraLix
             if (conNodes == null)
             {
                 msgTag = (int)E_Warn.MissingConnections;
-                m_XmlLog.AddRemarkNode(m_GenEMs[msgTag].Name,m_GenEMs[msgTag].Des, DocLevel.ProjectHeader);
+                m_XmlLog.AddRemarkNode(m_GenEMs[msgTag].Name,m_GenEMs[msgTag].Des, DocLevel.Root);
                 return;
             }
             else if (conNodes.ChildNodes.Count == 0)
             {
                 msgTag = (int)E_Warn.MissingConnectedDevices;
-                m_XmlLog.AddRemarkNode(m_GenEMs[msgTag].Name,m_GenEMs[msgTag].Des, DocLevel.ProjectHeader);
+                m_XmlLog.AddRemarkNode(m_GenEMs[msgTag].Name,m_GenEMs[msgTag].Des, DocLevel.Root);
                 return;
             }
 
@@ -918,14 +918,14 @@ namespace TorraLix
 
             // Only fuses, induction motors, synchronous motors and static loads are exported. Each
             // type that has nodes writes its own workbook.
-            for (E_Num e = E_Num.DataXExcelStdItemsType; e < E_Num.VoltageRegulatorStd; e++)
+            for (E_Num e = E_Num.FIRST_ELEMENT; e < E_Num.LAST_ELEMENT; e++)
             {
                 switch(e)
                 {
-                    case E_Num.FuseStd:
-                    case E_Num.InductionMotorStd:
-                    case E_Num.SynchronousMotorStd:
-                    case E_Num.StaticLoadStd:
+                    case E_Num.norritixFUSE:
+                    case E_Num.norritixINDMOTOR:
+                    case E_Num.norritixSYNMOTOR:
+                    case E_Num.norritixSTLOAD:
                         break;
                     default:
                         continue;

@@ -3,6 +3,7 @@ namespace TorraLix
     using Infragistics.Win.UltraWinGrid;
     using Microsoft.Win32;
     using System;
+    using ETDataX;
     using System.Collections;
     using System.Collections.Generic;
     using System.Data;
@@ -14,7 +15,8 @@ namespace TorraLix
     using System.Xml;
     using TormeLia;
     using TELTERIX;
-    using Excel;
+    using Excel = Microsoft.Office.Interop.Excel;
+    using Microsoft.Office.Interop.Excel;
 
     public partial class ExcelMachine : DataEx
     {

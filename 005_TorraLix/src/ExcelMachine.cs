@@ -1,4 +1,5 @@
 using System;
+using ETDataX;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -87,7 +88,7 @@ namespace TorraLix
                 // Without a mapped ID column the last data row cannot be found, so the gap is
                 // logged and the last row is left as it was.
                 if (colName == String.Empty)
-                    m_XmlLog.AddItemNode(m_XLDataEMs[(int)EDMs.MissingIDCol].Name, "All Items",
+                    m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.IDFieldNotMapped].Name, "All Items",
                                            string.Empty, string.Empty);
                 else
                     UpdateLastRow(colName, false);

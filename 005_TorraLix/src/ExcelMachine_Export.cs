@@ -1,4 +1,5 @@
 using System ;
+using ETDataX;
 using System.Collections ;
 using System.Collections.Generic;
 using System.Globalization ;
@@ -228,7 +229,7 @@ namespace TorraLix
 
             if ( projNodes.Count == 0 ) {
                 logIndex = ( int )E_EXMsg.DataDetail_1P01 ;
-                m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, m_GenEMs[logIndex].Des, DocLevel.ET ) ;
+                m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, m_GenEMs[logIndex].Des, DocLevel.ElementType ) ;
                 return ;
             }
 
@@ -261,7 +262,7 @@ namespace TorraLix
                 }
                 if ( ! found ) {
                     logIndex   = ( int )E_EXMsg.AttNotFoundInXMLFile_1P03 ;
-                    m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des,attrName) , DocLevel.ET ) ;
+                    m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des,attrName) , DocLevel.ElementType ) ;
 
                     // The message text is written into the cell itself, so the report shows which
                     // attribute was missing.
@@ -366,7 +367,7 @@ namespace TorraLix
                     {
                         CloseDataFile();
                         logIndex = (int)E_EXMsg.InvalidWorksheet_1P06;
-                        m_XmlLog.AddRemarkNode(m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des, DataEx.m_ExcelFile), DocLevel.ET);
+                        m_XmlLog.AddRemarkNode(m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des, DataEx.m_ExcelFile), DocLevel.ElementType);
                         throw new ApplicationException("ProcessAborted");
                     }
                 }
@@ -390,7 +391,7 @@ namespace TorraLix
                     indParam = getParamIndex( tag, true);
                     if ( indParam == -1 ) {
                         logIndex = ( int )E_EXMsg.BadParameterInConfigurationFile_1P02 ;
-                        m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format( m_GenEMs[logIndex].Des, tag) , DocLevel.ET ) ;
+                        m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format( m_GenEMs[logIndex].Des, tag) , DocLevel.ElementType ) ;
                     } else {
                         m_htFixedParamsName_Value.Add( tag, m_GU.stringReader( m_arInData[indParam, 2]));
                     }
@@ -572,7 +573,7 @@ namespace TorraLix
                     // to match existing rows and to lock the column. Without it, the sheet is
                     // logged and skipped.
                     if ( String.Compare( m_GU.stringReader( arTmpltData[1, idCol]), "[OtiGUID]", true) != 0 ) {
-                        this.m_XmlLog.AddItemNode( this.m_XLDataEMs[(int)E_DXMsg.BadiOTIDColumn_2P01].Name, "All Items",
+                        this.m_XmlLog.AddItemNode( this.m_XLDataEMs[(int)XLDataEMs.MissingLordelinGUIDColumn].Name, "All Items",
                             "Expected GUID Column", getColChar( idCol ) ) ;
                             
                         ReleaseMem( destRange ) ;

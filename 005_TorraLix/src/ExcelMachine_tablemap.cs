@@ -7,8 +7,7 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using Interop.Excel;
-using ETLog;
+using ETDataX;
 namespace TorraLix
 {
     public partial class ExcelMachine : DataEx
@@ -762,8 +761,8 @@ namespace TorraLix
             dtWSInt.Columns[WSInternalColumns.IsHiddenCol.ToString()].DataType = typeof(bool[]);
             dtWSInt.Columns[WSInternalColumns.ComCols.ToString()].DataType = typeof(object[]);
             dtWSInt.Columns[WSInternalColumns.IsHiddenRow.ToString()].DataType = typeof(bool[]);
-            dtWSInt.Columns[WSInternalColumns.RowNum_OtiGUID.ToString()].DataType = typeof(object);
-            dtWSInt.Columns[WSInternalColumns.OtiGUIDColExists.ToString()].DataType = typeof(bool);
+            dtWSInt.Columns[WSInternalColumns.RowNum_LordelinGUID.ToString()].DataType = typeof(object);
+            dtWSInt.Columns[WSInternalColumns.LordelinGUIDColExists.ToString()].DataType = typeof(bool);
             m_dsXchgParams.Tables.Add(dtWSInt);
             m_dsXchgParams.AcceptChanges();
 
@@ -865,8 +864,8 @@ namespace TorraLix
                 m_wsIntRow[WSInternalColumns.LastRow.ToString()] = lastRowNum = GetLastRowNum(out isHiddenRowArr);
                 m_wsIntRow[WSInternalColumns.IsHiddenRow.ToString()] = isHiddenRowArr;
                 m_wsIntRow[WSInternalColumns.ElementTypes.ToString()] = new string[0];
-                m_wsIntRow[WSInternalColumns.OtiGUIDColExists.ToString()] = hasOtiGUIDCol;
-                m_wsIntRow[WSInternalColumns.RowNum_OtiGUID.ToString()] = getRowNum_OtiGUID();
+                m_wsIntRow[WSInternalColumns.LordelinGUIDColExists.ToString()] = hasOtiGUIDCol;
+                m_wsIntRow[WSInternalColumns.RowNum_LordelinGUID.ToString()] = getRowNum_LordelinGUID();
 
                 // -1 means no last row was found. In that case the used range is read instead, or
                 // an empty 0x0 array if the sheet has no values.
@@ -935,7 +934,7 @@ namespace TorraLix
                 // found.
                 if (updateExistingGUIDs == true)
                 {
-                    m_wsIntRow[WSInternalColumns.RowNum_OtiGUID.ToString()] = getRowNum_OtiGUID();
+                    m_wsIntRow[WSInternalColumns.RowNum_LordelinGUID.ToString()] = getRowNum_LordelinGUID();
                 }
             }
             m_wsIntRow.EndEdit();

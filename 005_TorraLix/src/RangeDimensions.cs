@@ -1,5 +1,4 @@
 using IxveFen;
-using ETGenericLookup2;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Windows.Forms;

@@ -141,6 +141,11 @@ namespace TELTERIX
         DTYPE_SWITCH = -2,
 
         // Tags the ArcGIS exchange (021) names that no device number has, outside the device range.
-        R_ArcGIS = 300, O_ArcGIS, AUTO, SPLTPH, PhaseAdapter, enumLDF, enumDistSubstationBus
+        R_ArcGIS = 300, O_ArcGIS, AUTO, SPLTPH, PhaseAdapter, enumLDF, enumDistSubstationBus,
+
+        // Tags the Excel exchange (005) names that no device number has, outside the device range.
+        eeVBB = 400, eeSTAR, eeTD, eeMotorParameter, eeMOC, eeDCMotorParam, eeDCMOC, EL_OLV, EL_MO, EL_BREAKER_FA, EL_BRANCH,
+        ETRacewayDuct, Branch, BranchX, Wire, OneWinding, TwoWinding, PTInductive, FuseSingle, FuseMulti, Generator, Indicator,
+        Lightning, OneWindingReactor, TwoWindingCapacitor, TwoWindingReactor
     };
 }

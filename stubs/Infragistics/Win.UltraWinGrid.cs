@@ -27,13 +27,13 @@ namespace Infragistics.Win.UltraWinGrid
         public string Caption { get; set; }
     }
 
-    public class UltraGridOverride
+    public partial class UltraGridOverride
     {
         public AllowColSizing AllowColSizing { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
     }
 
-    public class UltraGridColumn : KeyedSubObjectBase
+    public partial class UltraGridColumn : KeyedSubObjectBase
     {
         internal UltraGridColumn(UltraGridBand band, string key) { Band = band; Key = key; Header = new ColumnHeader { Caption = key }; }
         public UltraGridBand Band { get; private set; }
@@ -45,11 +45,13 @@ namespace Infragistics.Win.UltraWinGrid
         public int Width { get; set; } = 100;
     }
 
-    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    public partial class ColumnsCollection : IEnumerable<UltraGridColumn>
     {
         private readonly List<UltraGridColumn> m_columns = new List<UltraGridColumn>();
+        private readonly UltraGridBand m_band;
         internal ColumnsCollection(UltraGridBand band, DataTable table)
         {
+            m_band = band;
             foreach (DataColumn c in table.Columns) m_columns.Add(new UltraGridColumn(band, c.ColumnName));
         }
         public int Count { get { return m_columns.Count; } }
@@ -71,7 +73,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A level of the hierarchy: the bound table (index 0) or the child table of a relation.</summary>
-    public class UltraGridBand : KeyedSubObjectBase
+    public partial class UltraGridBand : KeyedSubObjectBase
     {
         internal UltraGridBand(int index, DataTable table, DataRelation relation, UltraGridBand parent)
         {
@@ -100,7 +102,7 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class UltraGridLayout
+    public partial class UltraGridLayout
     {
         internal UltraGridLayout() { Bands = new BandsCollection(); Override = new UltraGridOverride(); ValueLists = new ValueListsCollection(this); }
         public BandsCollection Bands { get; private set; }
@@ -109,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool AutoFitColumns { get; set; }
     }
 
-    public class UltraGridCell
+    public partial class UltraGridCell
     {
         internal string EditText;
         internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; OriginalValue = Value; }
@@ -121,11 +123,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                DataRow r = Row.ListObject;
+                DataRow r = Row.Source;
+                if (!Column.IsBound) return UnboundValue;
                 if (r.RowState == DataRowState.Deleted || r.RowState == DataRowState.Detached) return null;
                 return r[Column.Key];
             }
-            set { Row.ListObject[Column.Key] = value ?? DBNull.Value; }
+            set { if (!Column.IsBound) UnboundValue = value; else Row.Source[Column.Key] = value ?? DBNull.Value; }
         }
         /// <summary>The text shown: the text being typed while an edit is under way, else the value's (or its value-list item's) text.</summary>
         public string Text
@@ -170,7 +173,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The rows under one parent row (or the top rows): the live, non-deleted DataRows.</summary>
-    public class RowsCollection : IEnumerable<UltraGridRow>
+    public partial class RowsCollection : IEnumerable<UltraGridRow>
     {
         private readonly UltraGrid m_grid;
         private readonly UltraGridBand m_band;
@@ -179,7 +182,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal List<UltraGridRow> List()
         {
             if (m_band == null) return new List<UltraGridRow>();
-            IEnumerable<DataRow> rows = m_parent == null ? m_band.Table.Rows.Cast<DataRow>() : m_parent.ListObject.GetChildRows(m_band.Relation);
+            IEnumerable<DataRow> rows = m_parent == null ? m_band.Table.Rows.Cast<DataRow>() : m_parent.Source.GetChildRows(m_band.Relation);
             return rows.Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached)
                        .Select(r => m_grid.RowOf(r, m_band, m_parent, this)).ToList();
         }
@@ -202,21 +205,22 @@ namespace Infragistics.Win.UltraWinGrid
                 if (recursive) foreach (RowsCollection c in r.ChildRows()) c.ExpandAll(true);
             }
         }
-        public IEnumerator<UltraGridRow> GetEnumerator() { return List().GetEnumerator(); }
+        public RowEnumerator GetEnumerator() { return new RowEnumerator(List()); }
+        IEnumerator<UltraGridRow> IEnumerable<UltraGridRow>.GetEnumerator() { return GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class SelectedRowsCollection : List<UltraGridRow> { }
 
-    public class UltraGridRow
+    public partial class UltraGridRow
     {
         internal UltraGridRow(UltraGrid grid, DataRow row, UltraGridBand band, UltraGridRow parent, RowsCollection collection)
         {
-            Grid = grid; ListObject = row; Band = band; ParentRow = parent; ParentCollection = collection;
+            Grid = grid; Source = row; Band = band; ParentRow = parent; ParentCollection = collection;
             Cells = new CellsCollection(this);
         }
         internal UltraGrid Grid { get; private set; }
-        public DataRow ListObject { get; private set; }
+        internal DataRow Source { get; private set; }
         public UltraGridBand Band { get; private set; }
         public UltraGridRow ParentRow { get; private set; }
         public RowsCollection ParentCollection { get; internal set; }
@@ -337,7 +341,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// The grid. DataSource takes a DataTable, or a DataSet (its first table is bound); the
     /// relations under the bound table become the child bands.
     /// </summary>
-    public class UltraGrid : Control, ISupportInitialize
+    public partial class UltraGrid : Control, ISupportInitialize
     {
         private object m_dataSource;
         private UltraGridRow m_activeRow;
@@ -495,7 +499,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridRow r in rows)
             {
                 if (r == m_activeRow) ActiveRow = null;
-                r.ListObject.Delete();
+                r.Source.Delete();
             }
             if (AfterRowsDeleted != null) AfterRowsDeleted(this, EventArgs.Empty);
             return true;

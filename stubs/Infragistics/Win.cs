@@ -26,7 +26,7 @@ namespace Infragistics.Win
 {
     public enum ValueListSortStyle { None, Ascending, Descending }
 
-    public class Appearance
+    public partial class Appearance
     {
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }

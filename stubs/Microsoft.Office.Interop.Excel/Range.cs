@@ -50,6 +50,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range EntireRow { get { return new Range(Ws, R1, 1, R2, MaxCols); } }
 
         /// <summary>The cell at [row, column] counted from this range's top left; a missing row gives whole columns.</summary>
+        [System.Runtime.CompilerServices.IndexerName("Entry")]
         public object this[object RowIndex, object ColumnIndex = null]
         {
             get
