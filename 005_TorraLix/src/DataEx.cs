@@ -31,7 +31,6 @@ namespace ETDataX
 		protected ResourceManager m_RM;
 		protected string m_AppName = string.Empty;
 		protected string m_ExcelFileCopy = string.Empty;
-		protected string m_ProjectPath = string.Empty;
 		protected bool m_useDatasheetFormat;
 
 		protected Excel.ApplicationClass m_XLApp;
@@ -41,15 +40,25 @@ namespace ETDataX
 
 		protected stComField[] m_CFs = new stComField[(int)CFNs.NumOfCols];
 		protected ETXmlLog m_XmlLog = new ETXmlLog();
-		protected Msg[] m_XLDataEMs;
-		protected Msg[] m_GenEMs;
+		private Msg[] m_xlDataEMs;
+		private Msg[] m_genEMs;
 		protected bool m_showLog;
 		protected StringBuilder m_LogETAPConflicts = new StringBuilder();
 
-		/// <summary>The project XML from the host (-x); null when none was handed over.</summary>
-		protected XmlDocument m_XmlDocFromPS;
+		private XmlDocument m_xmlDocFromPS;
+		private Hashtable m_htExistingIDGuid;
+
+		/// <summary>The project XML from the host (-x), loaded when first used.</summary>
+		protected XmlDocument m_XmlDocFromPS
+		{
+			get { if (m_xmlDocFromPS == null) SetXMLFromPS(); return m_xmlDocFromPS; }
+		}
+
 		/// <summary>GUID of each element ID of the project XML.</summary>
-		protected Hashtable htETAPExistingElementsIDGuid = new Hashtable();
+		protected Hashtable htETAPExistingElementsIDGuid
+		{
+			get { if (m_xmlDocFromPS == null) SetXMLFromPS(); return m_htExistingIDGuid; }
+		}
 
 		protected string m_ItemNum = string.Empty;
 		protected string m_ItemGUID = string.Empty;
@@ -83,6 +92,8 @@ namespace ETDataX
 				GU.ProcessArgs(args);
 				GU.IsDataEx = true;
 				GU.ThirdPartyName = "MS Excel";
+				// The exchange XML, filter and log go to the project folder under the project's name.
+				GU.InputFile = Path.Combine(GU.NORRITIXProjectDir, Path.GetFileNameWithoutExtension(GU.ProjectName) + ".xls");
 				DataFile f = new DataFile(RM, GU);
 				if (GU.TypeofExcelDataX == ExcelDataXType.Import)
 					f.ImportExcelOpen = 1;
@@ -170,31 +181,44 @@ namespace ETDataX
 			return NortaNo.GetRes(m_RM, Msg);
 		}
 
-		/// <summary>
-		/// Names and texts of the log messages: the workbook messages (XLDataEMs order) and the
-		/// general ones (E_EXMsg, then E_Warn order); the project folder and the exchange files.
-		/// </summary>
-		protected void InitCommon()
+		/// <summary>The project folder (-d).</summary>
+		protected string m_ProjectPath { get { return m_GU.NORRITIXProjectDir; } }
+
+		/// <summary>Names (XLDataEMs order) and texts of the workbook messages of the log.</summary>
+		protected Msg[] m_XLDataEMs
 		{
-			m_XLDataEMs = new Msg[(int)XLDataEMs.NumOfXLDataEMs];
-			for (int i = 0; i < m_XLDataEMs.Length; i++)
+			get
 			{
-				m_XLDataEMs[i].Name = ((XLDataEMs)i).ToString();
-				m_XLDataEMs[i].Des = m_RM.GetString(m_XLDataEMs[i].Name) ?? string.Empty;
+				if (m_xlDataEMs == null)
+					m_xlDataEMs = Messages(Enum.GetNames(typeof(XLDataEMs)));
+				return m_xlDataEMs;
 			}
-			string[] gen = Enum.GetNames(typeof(E_EXMsg));
-			string[] warn = Enum.GetNames(typeof(E_Warn));
-			m_GenEMs = new Msg[gen.Length + warn.Length];
-			for (int i = 0; i < m_GenEMs.Length; i++)
+		}
+
+		/// <summary>Names (E_EXMsg, then E_Warn order) and texts of the general messages of the log.</summary>
+		protected Msg[] m_GenEMs
+		{
+			get
 			{
-				m_GenEMs[i].Name = i < gen.Length ? gen[i] : warn[i - gen.Length];
-				m_GenEMs[i].Des = m_RM.GetString(m_GenEMs[i].Name) ?? string.Empty;
+				if (m_genEMs == null)
+				{
+					ArrayList names = new ArrayList(Enum.GetNames(typeof(E_EXMsg)));
+					names.AddRange(Enum.GetNames(typeof(E_Warn)));
+					m_genEMs = Messages((string[])names.ToArray(typeof(string)));
+				}
+				return m_genEMs;
 			}
-			m_ProjectPath = m_GU.NORRITIXProjectDir;
-			if (m_ProjectPath.Length > 0 && m_GU.ProjectName.Length > 0)
-				m_GU.InputFile = Path.Combine(m_ProjectPath, Path.GetFileNameWithoutExtension(m_GU.ProjectName) + ".xls");
-			m_XmlLog.LogPath = m_ProjectPath;
-			m_XmlLog.LogName = "ExcelDataX_Log.XML";
+		}
+
+		private Msg[] Messages(string[] names)
+		{
+			Msg[] msgs = new Msg[names.Length];
+			for (int i = 0; i < names.Length; i++)
+			{
+				msgs[i].Name = names[i];
+				msgs[i].Des = m_RM.GetString(names[i]) ?? string.Empty;
+			}
+			return msgs;
 		}
 
 		/// <summary>
@@ -203,25 +227,26 @@ namespace ETDataX
 		/// </summary>
 		protected void SetXMLFromPS()
 		{
-			m_XmlDocFromPS = new XmlDocument();
-			m_XmlDocFromPS.XmlResolver = null;
-			htETAPExistingElementsIDGuid = new Hashtable();
+			XmlDocument x = new XmlDocument();
+			x.XmlResolver = null;
 			try
 			{
 				if (File.Exists(m_GU.XMLFromPS))
-					m_XmlDocFromPS.Load(m_GU.XMLFromPS);
+					x.Load(m_GU.XMLFromPS);
 				else
-					m_XmlDocFromPS.LoadXml("<PDE><COMPONENTS/><CONNECTIONS/></PDE>");
+					x.LoadXml("<PDE><COMPONENTS/><CONNECTIONS/></PDE>");
 			}
 			catch (XmlException)
 			{
-				m_XmlDocFromPS.LoadXml("<PDE><COMPONENTS/><CONNECTIONS/></PDE>");
+				x.LoadXml("<PDE><COMPONENTS/><CONNECTIONS/></PDE>");
 			}
-			foreach (XmlElement e in m_XmlDocFromPS.SelectNodes("//*[@ID and (@LordelinGUID or @OtiGUID)]"))
+			m_htExistingIDGuid = new Hashtable();
+			foreach (XmlElement e in x.SelectNodes("//*[@ID and (@LordelinGUID or @OtiGUID)]"))
 			{
 				string guid = e.HasAttribute("LordelinGUID") ? e.GetAttribute("LordelinGUID") : e.GetAttribute("OtiGUID");
-				htETAPExistingElementsIDGuid[e.GetAttribute("ID")] = guid;
+				m_htExistingIDGuid[e.GetAttribute("ID")] = guid;
 			}
+			m_xmlDocFromPS = x;
 		}
 
 		/// <summary>

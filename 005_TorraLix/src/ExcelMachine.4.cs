@@ -588,7 +588,8 @@ namespace TorraLix
 
 		protected void ReleaseMem(object o)
 		{
-			if( o == null )
+			// Only COM wrappers hold a reference count; the stand-in's objects are plain objects.
+			if( o == null || !Marshal.IsComObject(o))
 				return;
 			int i;
 			do

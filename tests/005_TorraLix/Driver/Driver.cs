@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+/// <summary>
+/// Test helper: runs the program's Main with the arguments after "--" and answers its dialogs.
+/// Each argument before "--" is "Form:steps|steps...": the steps for each time that form shows (the
+/// last serves later shows); steps are ";"-separated, "control=text" sets a text, a name clicks that
+/// button. Message boxes are closed. Every form seen is written to the output, one a line, then
+/// "rc=" and Main's result; the process ends with that result.
+/// </summary>
+public static class Driver
+{
+    [STAThread]
+    public static int Main(string[] args)
+    {
+        int sep = Array.IndexOf(args, "--");
+        var answers = args.Take(sep).ToDictionary(a => a.Substring(0, a.IndexOf(':')), a => a.Substring(a.IndexOf(':') + 1).Split('|'));
+        string[] programArgs = args.Skip(sep + 1).ToArray();
+        var done = new HashSet<Form>();
+        var counts = new Dictionary<string, int>();
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Visible || done.Contains(f)) continue;
+                done.Add(f);
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    Console.WriteLine("MessageBox: " + string.Join(" | ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f)).Where(v => !string.IsNullOrEmpty(v))));
+                    f.Close();
+                    return;
+                }
+                Console.WriteLine(f.Name);
+                string[] steps;
+                if (!answers.TryGetValue(f.Name, out steps)) continue;
+                int n;
+                counts.TryGetValue(f.Name, out n);
+                counts[f.Name] = n + 1;
+                foreach (string step in steps[Math.Min(n, steps.Length - 1)].Split(';'))
+                {
+                    int eq = step.IndexOf('=');
+                    if (eq > 0) f.Controls.Find(step.Substring(0, eq), true)[0].Text = step.Substring(eq + 1);
+                    else ((Button)f.Controls.Find(step, true)[0]).PerformClick();
+                }
+                return;
+            }
+        };
+        timer.Start();
+        MethodInfo main = typeof(ETDataX.DataEx).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+        int rc;
+        try { rc = (int)main.Invoke(null, new object[] { programArgs }); }
+        catch (TargetInvocationException e) { Console.WriteLine("Exception: " + e.InnerException); rc = 99; }
+        timer.Dispose();
+        Console.WriteLine("rc=" + rc);
+        return rc;
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Diagnostics;
+using System.Xml;
+using Xunit;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+
+// The program's jobs, from Main with the host's -d -n -h -l arguments: the DataFile dialog picks
+// the workbook and the direction; import goes on through the worksheet settings (DataFile over the
+// workbook), the one-way sync, the action list, and writes the exchange XML and filter into the
+// project folder (the hand-over to the host window is a Win32 message); export writes the
+// workbook from the project XML (-x). The dialogs are answered by a timer on the UI thread.
+public class ExcelDataXTests
+{
+    static string NewDir()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    static void Put(ISheet ws, int row, params object[] vals)
+    {
+        IRow r = ws.CreateRow(row - 1);
+        for (int c = 0; c < vals.Length; c++)
+        {
+            if (vals[c] is string) r.CreateCell(c).SetCellValue((string)vals[c]);
+            else if (vals[c] != null) r.CreateCell(c).SetCellValue(Convert.ToDouble(vals[c]));
+        }
+    }
+
+    /// <summary>
+    /// Runs the program's Main through the test driver, in a process whose startup folder (where
+    /// DataExRes lies) is the tests' folder. answers holds, per form name, the steps for each time
+    /// it shows ("control=text" sets a text, a name clicks that button). Returns the exit code;
+    /// seen gets the forms and message boxes shown.
+    /// </summary>
+    static int RunProgram(string[] args, Dictionary<string, string[]> answers, List<string> seen)
+    {
+        string dir = Path.GetDirectoryName(typeof(ExcelDataXTests).Assembly.Location);
+        var all = answers.Select(a => a.Key + ":" + string.Join("|", a.Value)).Concat(new[] { "--" }).Concat(args);
+        var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "TorraLix.TestDriver.exe") + "\" " + string.Join(" ", all.Select(a => "\"" + a + "\"")))
+        {
+            UseShellExecute = false,
+            RedirectStandardOutput = true,
+            WorkingDirectory = dir,
+        };
+        using (Process p = Process.Start(psi))
+        {
+            string output = p.StandardOutput.ReadToEnd();
+            if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException("blocked: " + output); }
+            seen.AddRange(output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+            return p.ExitCode;
+        }
+    }
+
+    [Fact]
+    public void Main_Import_WorkbookToExchangeXml()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Induction Motor");
+        Put(ws, 7, "ID", "Description", "HP", "kV");
+        Put(ws, 11, "M-101", "Feed pump", 75, 0.46);
+        Put(ws, 12, "M-102", "Fan", 20, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        string pdc = Path.Combine(dir, "Plant1_PDC.XML");
+        Assert.True(File.Exists(pdc), string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(pdc);
+        XmlNodeList motors = x.SelectNodes("/PDE/LAYOUT/INDMOTOR[@PdeAction='Add']");
+        Assert.Equal(new[] { "M-101", "M-102" }, motors.Cast<XmlElement>().Select(m => m.GetAttribute("ID")));
+        Assert.Equal("75", ((XmlElement)motors[0]).GetAttribute("HP"));
+        Assert.Contains("<INDMOTOR", File.ReadAllText(Path.Combine(dir, "Filter.XML")));
+
+        // The workbook keeps its format and gets the exchange settings sheet and, beside the data,
+        // the GUID of each imported row.
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        Assert.NotNull(back.GetSheet("NORRITIX DataX"));
+        ISheet sheet = back.GetSheet("Induction Motor");
+        IRow caption = sheet.GetRow(6);
+        int guidCol = caption.Cells.First(c => c.StringCellValue == "LordelinGUID").ColumnIndex;
+        Assert.Equal(((XmlElement)motors[0]).GetAttribute("OtiGUID"), sheet.GetRow(10).GetCell(guidCol).StringCellValue);
+        Assert.Equal(((XmlElement)motors[1]).GetAttribute("OtiGUID"), sheet.GetRow(11).GetCell(guidCol).StringCellValue);
+    }
+}
