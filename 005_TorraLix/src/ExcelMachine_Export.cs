@@ -229,7 +229,7 @@ namespace TorraLix
 
             if ( projNodes.Count == 0 ) {
                 logIndex = ( int )E_EXMsg.DataDetail_1P01 ;
-                m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, m_GenEMs[logIndex].Des, DocLevel.ElementType ) ;
+                m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, m_GenEMs[logIndex].Des, DocLevel.NORRITIXElementType ) ;
                 return ;
             }
 
@@ -262,7 +262,7 @@ namespace TorraLix
                 }
                 if ( ! found ) {
                     logIndex   = ( int )E_EXMsg.AttNotFoundInXMLFile_1P03 ;
-                    m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des,attrName) , DocLevel.ElementType ) ;
+                    m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des,attrName) , DocLevel.NORRITIXElementType ) ;
 
                     // The message text is written into the cell itself, so the report shows which
                     // attribute was missing.
@@ -367,7 +367,7 @@ namespace TorraLix
                     {
                         CloseDataFile();
                         logIndex = (int)E_EXMsg.InvalidWorksheet_1P06;
-                        m_XmlLog.AddRemarkNode(m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des, DataEx.m_ExcelFile), DocLevel.ElementType);
+                        m_XmlLog.AddRemarkNode(m_GenEMs[logIndex].Name, string.Format(m_GenEMs[logIndex].Des, DataEx.m_ExcelFile), DocLevel.NORRITIXElementType);
                         throw new ApplicationException("ProcessAborted");
                     }
                 }
@@ -391,7 +391,7 @@ namespace TorraLix
                     indParam = getParamIndex( tag, true);
                     if ( indParam == -1 ) {
                         logIndex = ( int )E_EXMsg.BadParameterInConfigurationFile_1P02 ;
-                        m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format( m_GenEMs[logIndex].Des, tag) , DocLevel.ElementType ) ;
+                        m_XmlLog.AddRemarkNode( m_GenEMs[logIndex].Name, string.Format( m_GenEMs[logIndex].Des, tag) , DocLevel.NORRITIXElementType ) ;
                     } else {
                         m_htFixedParamsName_Value.Add( tag, m_GU.stringReader( m_arInData[indParam, 2]));
                     }

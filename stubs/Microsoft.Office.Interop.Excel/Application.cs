@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Worksheets { get { return ActiveWorkbook == null ? null : ActiveWorkbook.Worksheets; } }
         /// <summary>The object-model version this stand-in follows (Excel 2010).</summary>
         public string Version { get { return "14.0"; } }
-        public bool Visible { get; set; }
+        public bool Visible { get { return m_Visible; } set { m_Visible = value; if (value && !Shown.Contains(this)) Shown.Add(this); } }
         public bool DisplayAlerts { get; set; } = true;
         public void Quit() { m_Workbooks.Clear(); }
     }

@@ -1,8 +1,10 @@
 // I12 additions to the Excel stand-in (Excel data exchange, 005): a cell by get_Item, clearing
 // values or values and formats, copying a range and pasting its values or formats, the merged area
 // of a cell, hyperlinks to a place in the workbook, activating a sheet, and the application's
-// remote-request switch, window place and arrangement (there are no windows: these are kept).
+// remote-request switch, window place and arrangement (there are no windows: these are kept), and
+// the sessions made visible, which stay open for the user.
 using System;
+using System.Collections.Generic;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 
@@ -15,6 +17,12 @@ namespace Microsoft.Office.Interop.Excel
 
     public partial class Application
     {
+        private bool m_Visible;
+        /// <summary>
+        /// The Excel sessions made visible in this process, latest last: what a user would see left
+        /// open on the screen when a program hands its workbooks over to the user.
+        /// </summary>
+        public static readonly List<Application> Shown = new List<Application>();
         /// <summary>The range last copied, which PasteSpecial pastes.</summary>
         internal Range CopiedRange;
         public bool IgnoreRemoteRequests { get; set; }

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Xml;
 using Xunit;
 using NPOI.SS.UserModel;
+using Excel = Microsoft.Office.Interop.Excel;
 using NPOI.XSSF.UserModel;
 
 // The program's jobs, from Main with the host's -d -n -h -l arguments: the DataFile dialog picks
@@ -97,5 +98,74 @@ public class ExcelDataXTests
         int guidCol = caption.Cells.First(c => c.StringCellValue == "LordelinGUID").ColumnIndex;
         Assert.Equal(((XmlElement)motors[0]).GetAttribute("OtiGUID"), sheet.GetRow(10).GetCell(guidCol).StringCellValue);
         Assert.Equal(((XmlElement)motors[1]).GetAttribute("OtiGUID"), sheet.GetRow(11).GetCell(guidCol).StringCellValue);
+    }
+
+    /// <summary>Runs the driver's Main in this process, on an STA thread; returns its result.</summary>
+    static int RunInProcess(string[] driverArgs, List<string> seen)
+    {
+        int rc = -1;
+        Exception err = null;
+        var output = new StringWriter();
+        TextWriter was = Console.Out;
+        var t = new System.Threading.Thread(() =>
+        {
+            try { rc = Driver.Main(driverArgs); }
+            catch (Exception e) { err = e; }
+        });
+        t.IsBackground = true;
+        t.SetApartmentState(System.Threading.ApartmentState.STA);
+        Console.SetOut(output);
+        try
+        {
+            t.Start();
+            Assert.True(t.Join(120000), "blocked: " + output);
+        }
+        finally { Console.SetOut(was); }
+        seen.AddRange(output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+        if (err != null) throw new Exception("failed after " + string.Join(", ", seen), err);
+        return rc;
+    }
+
+    [Fact]
+    public void Main_ExportTabular_ProjectXmlIntoExistingReport()
+    {
+        string dir = NewDir();
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS>" +
+            "<INDMOTOR ID=\"M-2\" IID=\"5\" HP=\"30\" OtiGUID=\"g-2\"/>" +
+            "<INDMOTOR ID=\"M-1\" IID=\"4\" HP=\"75\" OtiGUID=\"g-1\"/>" +
+            "<BUS ID=\"B-1\" IID=\"3\" NominalkV=\"0.48\" OtiGUID=\"g-3\"/>" +
+            "</COMPONENTS><CONNECTIONS/></PDE>");
+        string book = Path.Combine(dir, "report.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet meta = wb.CreateSheet("MetaData");
+        Put(meta, 1, "Export parameters");
+        Put(meta, 5, "Address_DataTypes", "A1");
+        Put(meta, 6, "Address_ProjectInfo", "A1:B2");
+        Put(meta, 7, "Device1_WorksheetName", "Motors");
+        Put(meta, 8, "Device1_XmlTag", "INDMOTOR");
+        Put(meta, 9, "Device1_DataAddress", "A3:C3");
+        wb.CreateSheet("FormulaHelper");
+        ISheet motors = wb.CreateSheet("Motors");
+        Put(motors, 2, "Motor", "HP", "GUID");
+        Put(motors, 3, "[ID]", "[HP]", "[OtiGUID]");
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        int shownBefore = Excel.Application.Shown.Count;
+        int rc = RunInProcess(new[] { "DataFile:rbExportExisting;rbTabular;txtDataFile=" + book + ";btnOK", "MessageBox:Yes", "--",
+            "-d" + dir, "-nPlant1.netprj", "-h1", "-lExportDataTables", "-x" + xml }, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+
+        // The report is left open in Excel for the user: one row per motor under the template row.
+        Assert.Equal(shownBefore + 1, Excel.Application.Shown.Count);
+        Excel.Application app = Excel.Application.Shown.Last();
+        var report = (Excel.Worksheet)app.Workbooks[1].Worksheets["Motors"];
+        var rows = (object[,])report.get_Range("A4", "C5").Value2;
+        Assert.Equal("M-1", rows[1, 1]);
+        Assert.Equal("75", Convert.ToString(rows[1, 2]));
+        Assert.Equal("g-1", rows[1, 3]);
+        Assert.Equal("M-2", rows[2, 1]);
+        Assert.Equal("g-2", rows[2, 3]);
     }
 }

@@ -8,8 +8,9 @@ using System.Windows.Forms;
 /// Test helper: runs the program's Main with the arguments after "--" and answers its dialogs.
 /// Each argument before "--" is "Form:steps|steps...": the steps for each time that form shows (the
 /// last serves later shows); steps are ";"-separated, "control=text" sets a text, a name clicks that
-/// button. Message boxes are closed. Every form seen is written to the output, one a line, then
-/// "rc=" and Main's result; the process ends with that result.
+/// button, checks that radio button or check box. Message boxes close with the answer given for
+/// "MessageBox" (a DialogResult name), else they are just closed. Every form seen is written to the
+/// output, one a line, then "rc=" and Main's result; the process ends with that result.
 /// </summary>
 public static class Driver
 {
@@ -32,7 +33,9 @@ public static class Driver
                 {
                     Console.WriteLine("MessageBox: " + string.Join(" | ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                         .Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f)).Where(v => !string.IsNullOrEmpty(v))));
-                    f.Close();
+                    string[] reply;
+                    if (answers.TryGetValue("MessageBox", out reply)) f.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), reply[0]);
+                    else f.Close();
                     return;
                 }
                 Console.WriteLine(f.Name);
@@ -44,8 +47,11 @@ public static class Driver
                 foreach (string step in steps[Math.Min(n, steps.Length - 1)].Split(';'))
                 {
                     int eq = step.IndexOf('=');
-                    if (eq > 0) f.Controls.Find(step.Substring(0, eq), true)[0].Text = step.Substring(eq + 1);
-                    else ((Button)f.Controls.Find(step, true)[0]).PerformClick();
+                    Control c = f.Controls.Find(eq > 0 ? step.Substring(0, eq) : step, true)[0];
+                    if (eq > 0) c.Text = step.Substring(eq + 1);
+                    else if (c is RadioButton) ((RadioButton)c).Checked = true;
+                    else if (c is CheckBox) ((CheckBox)c).Checked = true;
+                    else ((Button)c).PerformClick();
                 }
                 return;
             }
