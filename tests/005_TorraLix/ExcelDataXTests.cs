@@ -168,4 +168,80 @@ public class ExcelDataXTests
         Assert.Equal("M-2", rows[2, 1]);
         Assert.Equal("g-2", rows[2, 3]);
     }
+
+    /// <summary>
+    /// Import again after the host took the first import: the project XML (-x) holds the motors
+    /// with the GUIDs written into the workbook. A changed rating becomes a Modify of that motor,
+    /// an unchanged motor no action, a new row an Add.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_ChangedRowModifiesUnchangedRowIsLeft()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Induction Motor");
+        Put(ws, 7, "ID", "Description", "HP", "kV", "LordelinGUID");
+        Put(ws, 11, "M-101", "Feed pump", 90, 0.46, "g-101");
+        Put(ws, 12, "M-102", "Fan", 20, 0.46, "g-102");
+        Put(ws, 13, "M-103", "Mixer", 15, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS>" +
+            "<INDMOTOR ID=\"M-101\" IID=\"7\" HP=\"75\" KV=\"0.46\" Description=\"Feed pump\" OtiGUID=\"g-101\"/>" +
+            "<INDMOTOR ID=\"M-102\" IID=\"8\" HP=\"20\" KV=\"0.46\" Description=\"Fan\" OtiGUID=\"g-102\"/>" +
+            "</COMPONENTS><CONNECTIONS/></PDE>");
+
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport", "-x" + xml }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        string pdc = File.ReadAllText(Path.Combine(dir, "Plant1_PDC.XML"));
+        var x = new XmlDocument();
+        x.LoadXml(pdc);
+        XmlElement changed = (XmlElement)x.SelectSingleNode("/PDE/CHANGES/INDMOTOR");
+        Assert.True(changed != null, pdc);
+        Assert.Equal("Modify", changed.GetAttribute("PdeAction"));
+        Assert.Equal("g-101", changed.GetAttribute("OtiGUID"));
+        Assert.Equal("90", changed.GetAttribute("HP"));
+        Assert.False(changed.HasAttribute("Description"));
+        Assert.Single(x.SelectNodes("/PDE/CHANGES/*"));
+        Assert.Equal(new[] { "M-103" }, x.SelectNodes("/PDE/LAYOUT/INDMOTOR[@PdeAction='Add']").Cast<XmlElement>().Select(e => e.GetAttribute("ID")));
+    }
+
+    /// <summary>
+    /// A Load MCC worksheet holds several element types: the rules of ExcelFreeFormatRules.xml
+    /// make a row with HP a motor and a row with kW a static load.
+    /// </summary>
+    [Fact]
+    public void Main_Import_MultiElementSheet_RowTypeByRules()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "mcc.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Load MCC");
+        Put(ws, 7, "ID", "Description", "HP", "kW", "kV");
+        Put(ws, 11, "P-1", "Pump", 50, null, 0.46);
+        Put(ws, 12, "H-1", "Heater", 0, 12, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.Equal("P-1", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR")).GetAttribute("ID"));
+        Assert.Equal("H-1", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/STLOAD")).GetAttribute("ID"));
+    }
 }
