@@ -291,12 +291,16 @@ namespace ETDataX
 
 		/// <summary>
 		/// A worksheet bus: the IID of the project bus of that ID, else a new one; exists tells
-		/// whether the project has it.
+		/// whether the project has it. The bus joins the connection list, where the elements of
+		/// its worksheet find it.
 		/// </summary>
 		protected void UpdateBus(ref ETCommonProps Bus, out bool Exists)
 		{
 			Exists = FindInProject(Bus.MyXMLTag(), Bus.ID) != null;
 			SetIID(Bus);
+			ETConnect con = new ETConnect();
+			con.MyID = Bus.ID; con.MyIID = Bus.IID; con.MyExtRef = Bus.ExtRef; con.MyTag = Bus.MyXMLTag();
+			m_ConList.Add(con);
 		}
 
 		/// <summary>

@@ -243,5 +243,62 @@ public class ExcelDataXTests
         x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
         Assert.Equal("P-1", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR")).GetAttribute("ID"));
         Assert.Equal("H-1", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/STLOAD")).GetAttribute("ID"));
+        // Both hang on the bus made for the worksheet.
+        Assert.NotNull(x.SelectSingleNode("/PDE/LAYOUT/BUS[@ID='Load MCC']"));
+        Assert.Equal(new[] { "H-1", "P-1" }, x.SelectNodes("/PDE/CONNECTIONS/CONNECT[@ToElement='BUS' and @ToID='Load MCC']")
+            .Cast<XmlElement>().Select(c => c.GetAttribute("FromID")).OrderBy(i => i));
+    }
+
+    static TorraLix.ExcelMachine ExportMachine(string dir)
+    {
+        var GU = new TELTERIX.NortaNo();
+        GU.ProcessArgs(new[] { "-d" + dir, "-nPlant1.netprj", "-h1" });
+        var RM = new System.Resources.ResourceManager("TorraLix.TorraLix", typeof(TorraLix.ExcelMachine).Assembly);
+        return new TorraLix.ExcelMachine(RM, GU, string.Empty, false);
+    }
+
+    /// <summary>The voltage of a worksheet: a value with or without unit, or a cell with its unit.</summary>
+    [Fact]
+    public void WorksheetVoltage_ValueUnitOrCell()
+    {
+        TorraLix.ExcelMachine xl = ExportMachine(NewDir());
+        string val, unit, msg;
+        Assert.True(xl.IsValidVoltageValue("0.48 kV", out val, out unit, out msg));
+        Assert.Equal(new[] { "0.48", "kV", "" }, new[] { val, unit, msg });
+        Assert.True(xl.IsValidVoltageValue("480v", out val, out unit, out msg));
+        Assert.Equal(new[] { "480", "Volts" }, new[] { val, unit });
+        Assert.True(xl.IsValidVoltageValue("13.8", out val, out unit, out msg));
+        Assert.Equal("NoUnits", unit);
+        Assert.NotEqual("", msg);
+        Assert.True(xl.IsValidVoltageValue("c5 (kv)", out val, out unit, out msg));
+        Assert.Equal(new[] { "C5", "CellAddress|kV" }, new[] { val, unit });
+        Assert.False(xl.IsValidVoltageValue("C5 (A)", out val, out unit, out msg));
+        Assert.Contains("C5 (A)", msg);
+        Assert.True(xl.IsValidVoltageValue("", out val, out unit, out msg, true));
+        Assert.False(xl.IsValidVoltageValue("", out val, out unit, out msg, false));
+        Assert.False(xl.IsValidVoltageValue("high", out val, out unit, out msg));
+    }
+
+    /// <summary>Cell and range addresses of the worksheet settings, and column letters.</summary>
+    [Fact]
+    public void Addresses_CellsRangesAndColumnLetters()
+    {
+        TorraLix.ExcelMachine xl = ExportMachine(NewDir());
+        Assert.Equal(new[] { "A", "Z", "AA", "AZ", "IV" }, new[] { 1, 26, 27, 52, 256 }.Select(xl.getColChar));
+        Assert.Equal("", xl.getColChar(0));
+        int col, row;
+        Assert.True(xl.IsValidA1StyleReference("ab12", out col, out row));
+        Assert.Equal(new[] { 28, 12 }, new[] { col, row });
+        Assert.False(xl.IsValidA1StyleReference("A0", out col, out row));
+        Assert.False(xl.IsValidA1StyleReference("7B", out col, out row));
+        Assert.False(xl.IsValidA1StyleReference("ABC1", out col, out row));
+
+        var dims = new TorraLix.RangeDimensions(true);
+        xl.getRowAndColFromRange("B7:D9", ref dims);
+        Assert.Equal(new[] { 2, 7, 4, 9 }, new[] { dims.StartColumn, dims.StartRow, dims.EndColumn, dims.EndRow });
+        Assert.Equal("B7:D9", xl.getRangeFromRowAndCol(dims));
+        dims = new TorraLix.RangeDimensions(true);
+        xl.getRowAndColFromRange("11", ref dims);
+        Assert.Equal(TorraLix.CellAddressState.OK_OnlyRow, dims.StartDimState);
     }
 }
