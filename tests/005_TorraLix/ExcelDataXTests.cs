@@ -51,9 +51,12 @@ public class ExcelDataXTests
         };
         using (Process p = Process.Start(psi))
         {
-            string output = p.StandardOutput.ReadToEnd();
+            var output = new System.Text.StringBuilder();
+            p.OutputDataReceived += (o, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+            p.BeginOutputReadLine();
             if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException("blocked: " + output); }
-            seen.AddRange(output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
+            p.WaitForExit();
+            lock (output) seen.AddRange(output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
             return p.ExitCode;
         }
     }
@@ -300,5 +303,37 @@ public class ExcelDataXTests
         dims = new TorraLix.RangeDimensions(true);
         xl.getRowAndColFromRange("11", ref dims);
         Assert.Equal(TorraLix.CellAddressState.OK_OnlyRow, dims.StartDimState);
+    }
+
+    /// <summary>
+    /// Reset in the file dialog deletes the exchange settings sheet of the workbook (after the
+    /// user confirms) and ends the run without an exchange; the data sheets stay.
+    /// </summary>
+    [Fact]
+    public void Main_Reset_DeletesExchangeSettingsSheet()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        Put(wb.CreateSheet("Induction Motor"), 7, "ID", "HP");
+        ISheet dataX = wb.CreateSheet("NORRITIX DataX");
+        Put(dataX, 1, "NORRITIX Free Format Microsoft Excel Data Exchange");
+        Put(dataX, 3, "Meta Data Start Row", 5, "Meta Data End Row", 4);
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnReset" },
+            ["MessageBox"] = new[] { "Yes" },
+        };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen);
+        Assert.True(rc == 1, string.Join(", ", seen));
+        Assert.Contains(seen, l => l.Contains("were reset"));
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        Assert.Null(back.GetSheet("NORRITIX DataX"));
+        Assert.NotNull(back.GetSheet("Induction Motor"));
+        Assert.False(File.Exists(Path.Combine(dir, "Plant1_PDC.XML")));
     }
 }

@@ -44,18 +44,19 @@ public static class Driver
                 int n;
                 counts.TryGetValue(f.Name, out n);
                 counts[f.Name] = n + 1;
-                foreach (string step in steps[Math.Min(n, steps.Length - 1)].Split(';'))
+                string[] todo = steps[Math.Min(n, steps.Length - 1)].Split(';');
+                // The steps run after this tick: a click may open a modal dialog whose loop must
+                // see the timer again.
+                f.BeginInvoke(new Action(() =>
                 {
-                    int eq = step.IndexOf('=');
-                    Control c = f.Controls.Find(eq > 0 ? step.Substring(0, eq) : step, true)[0];
-                    if (eq > 0) c.Text = step.Substring(eq + 1);
-                    else if (c is RadioButton) ((RadioButton)c).Checked = true;
-                    else if (c is CheckBox) ((CheckBox)c).Checked = true;
-                    else ((Button)c).PerformClick();
-                }
+                    try { Steps(f, todo); }
+                    catch (Exception ex) { Console.WriteLine("Exception: " + ex); }
+                }));
                 return;
             }
         };
+        // An exception in a dialog's handler is written out; the dialog stays, so the run times out.
+        Application.ThreadException += (s, e) => Console.WriteLine("Exception: " + e.Exception);
         timer.Start();
         MethodInfo main = typeof(ETDataX.DataEx).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
         int rc;
@@ -64,5 +65,18 @@ public static class Driver
         timer.Dispose();
         Console.WriteLine("rc=" + rc);
         return rc;
+    }
+
+    private static void Steps(Form f, string[] todo)
+    {
+        foreach (string step in todo)
+        {
+            int eq = step.IndexOf('=');
+            Control c = f.Controls.Find(eq > 0 ? step.Substring(0, eq) : step, true)[0];
+            if (eq > 0) c.Text = step.Substring(eq + 1);
+            else if (c is RadioButton) ((RadioButton)c).Checked = true;
+            else if (c is CheckBox) ((CheckBox)c).Checked = true;
+            else ((Button)c).PerformClick();
+        }
     }
 }
