@@ -375,6 +375,7 @@ namespace Infragistics.Win.UltraWinGrid
                 m_activeRow = null; m_activeCell = null;
                 AddBand(table ?? new DataTable(), null, null);
                 Rows = new RowsCollection(this, DisplayLayout.Bands[0], null);
+                InitializeBinding();
             }
         }
 
