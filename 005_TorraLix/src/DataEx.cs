@@ -265,7 +265,8 @@ namespace ETDataX
 		/// <summary>
 		/// Completes an element read from a row: the item number as ID when no ID was mapped, the
 		/// IID of the project element of that ID (else a new unique number), the GUID of the row,
-		/// and a connection to the bus of its worksheet. A row without ID is not applied.
+		/// the worksheet's voltage where the row gives no kV, and a connection to the bus of its
+		/// worksheet. A row without ID is not applied.
 		/// </summary>
 		protected void UpdateElementProps(ref ETCommonProps Element, ref DataRow Row, string NORRITIXTable, string Table3P,
 			MotorRatingUnitOptions RatingOption, out bool ApplyPDE, out string XmlAttribString)
@@ -276,6 +277,11 @@ namespace ETDataX
 			SetIID(Element);
 			if (m_ItemGUID.Length > 0)
 				Element.LordelinGUID = m_ItemGUID;
+			// The voltage set for the worksheet (in kV) is the kV of a load whose row gives none.
+			bool isComProp = false;
+			int kV = Element.PropIndex("KV", ref isComProp);
+			if (m_defaultkV.Length > 0 && kV >= 0 && !isComProp && string.IsNullOrEmpty(Element.GetPropVal(kV)))
+				Element.SetPropVal(kV, m_defaultkV);
 			ApplyPDE = Element.ID.Length > 0;
 			string bus = m_GU.stringReader(m_htTableNameConBus[Table3P]);
 			string busTag = m_GU.DevXMLTag(E_Num.norritixBUS);
