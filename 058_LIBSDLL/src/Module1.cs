@@ -101,7 +101,7 @@ namespace ATL
 
 	/// <summary>The same ATL string of a 32-bit record, under the name some callers use.</summary>
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ja
+	internal partial struct ja
 	{
 		public int m_nHandle;
 	}

@@ -78,7 +78,7 @@ public class CLibExchangeExcel
 
 /// <summary>Native view of the low-voltage breaker library: the messages it posts to the main window.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct CLvcbrLibraryView
+public partial struct CLvcbrLibraryView
 {
     public enum Messages : uint
     {

@@ -60,7 +60,13 @@ namespace MainApp
                 case "WHQPFuse":
                 case "WHQPHvcb":
                 case "WHQPLvcb":
-                case "WHQPSwitch": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
+                case "WHQPSwitch":
+                case "WHQPLineCfg":
+                case "WHQPLineGrd":
+                case "WHQPLinePhase":
+                case "WHQPLineZ":
+                case "WHQPTrain":
+                case "WHQPXfmr": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
             }
             Console.WriteLine("unknown dialog " + args[0]);
             return 1;
@@ -179,6 +185,12 @@ namespace MainApp
             { "WHQPHvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56, 60 } },
             { "WHQPLvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
             { "WHQPSwitch", new[] { 12, 44, 48, 52, 56, 60, 64 } },
+            { "WHQPLineCfg", new[] { 12, 64, 68, 72, 76 } },
+            { "WHQPLineGrd", new[] { 12, 32, 44, 36, 40, 48 } },
+            { "WHQPLinePhase", new[] { 12, 32, 44, 36, 40, 48 } },
+            { "WHQPLineZ", new[] { 12, 32, 36, 40, 44, 48, 52, 56, 60, 64, 68 } },
+            { "WHQPTrain", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPXfmr", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
         };
 
         static unsafe string NativeRecord(byte* rec, int[] offsets)
@@ -211,6 +223,36 @@ namespace MainApp
                     sw.HookHost(host);
                     sw.HookType((CWHSwitchType*)element, (libs::fvk*)vec);
                     return sw;
+                case "WHQPLineCfg":
+                    WHQPLineCfg cfg = new WHQPLineCfg(acc);
+                    cfg.HookHost(host);
+                    cfg.HookType((libs::CWHLineCfgType*)element, (libs::fsz*)vec);
+                    return cfg;
+                case "WHQPLineGrd":
+                    WHQPLineGrd grd = new WHQPLineGrd(acc);
+                    grd.HookHost(host);
+                    grd.HookType((libs::CWHLineGrdType*)element, (libs::fsy*)vec);
+                    return grd;
+                case "WHQPLinePhase":
+                    WHQPLinePhase ph = new WHQPLinePhase(acc);
+                    ph.HookHost(host);
+                    ph.HookType((libs::CWHLinePhaseType*)element, (libs::fsx*)vec);
+                    return ph;
+                case "WHQPLineZ":
+                    WHQPLineZ lz = new WHQPLineZ(acc);
+                    lz.HookHost(host);
+                    lz.HookType((libs::CWHLineZType*)element, (libs::fvo*)vec);
+                    return lz;
+                case "WHQPTrain":
+                    WHQPTrain train = new WHQPTrain(acc);
+                    train.HookHost(host);
+                    train.HookType((libs::CWHTrainType*)element, (libs::fvp*)vec);
+                    return train;
+                case "WHQPXfmr":
+                    WHQPXfmr xfmr = new WHQPXfmr(acc);
+                    xfmr.HookHost(host);
+                    xfmr.HookType((libs::CWHXfmrType*)element, (libs::fvn*)vec);
+                    return xfmr;
             }
             WHQPFuse fuse = new WHQPFuse(acc);
             fuse.HookHost(host);
@@ -223,7 +265,7 @@ namespace MainApp
             int[] offsets = QuickPickOffsets[name];
             string[] header;
             List<string[]> rows = ReadCsv(path, out header);
-            int size = name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPHvcb" ? sizeof(CWHHvcbType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
+            int size = name == "WHQPLineCfg" ? sizeof(libs::CWHLineCfgType) : name == "WHQPLineGrd" ? sizeof(libs::CWHLineGrdType) : name == "WHQPLinePhase" ? sizeof(libs::CWHLinePhaseType) : name == "WHQPLineZ" ? sizeof(libs::CWHLineZType) : name == "WHQPTrain" ? sizeof(libs::CWHTrainType) : name == "WHQPXfmr" ? sizeof(libs::CWHXfmrType) : name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPHvcb" ? sizeof(CWHHvcbType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
             List<IntPtr> blocks = new List<IntPtr>();
             Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
             byte* recs = (byte*)alloc(size * rows.Count);

@@ -142,4 +142,47 @@ public class LibsDllTests
         Assert.Null(mgr.AddCableProp(new CableProp { CableSize = "4/0 " }));
         Assert.Equal(1u, mgr.GetPropsCount());
     }
+
+    [Fact]
+    public unsafe void LibraryViewBridge_SelectsOnADoubleClickInTheFirstTwoColumnsAndHoldsBackBackspace()
+    {
+        CLvcbrLibraryView* view = (CLvcbrLibraryView*)Marshal.AllocHGlobal(sizeof(CLvcbrLibraryView));
+        try
+        {
+            libs::CWrapLvcbrLibraryView bridge = new libs::CWrapLvcbrLibraryView(view);
+            NativeEvents.Last = null;
+            bridge.OnLfDblClickDatatbl(0, 3, 2, 0, null);
+            Assert.Null(NativeEvents.Last);
+            bridge.OnLfDblClickDatatbl(0, 3, 1, 0, null);
+            Assert.Equal("SendSelectClickMessage()", NativeEvents.Last);
+            NativeEvents.Last = null;
+            short key = 8;
+            bridge.OnEditKeyPressDatatbl(&key);
+            Assert.Null(NativeEvents.Last);
+            key = 65;
+            bridge.OnEditKeyPressDatatbl(&key);
+            Assert.Equal("OnKeyPressDatatbl(65)", NativeEvents.Last);
+        }
+        finally { Marshal.FreeHGlobal((IntPtr)view); }
+    }
+
+    [Fact]
+    public unsafe void TripPageBridge_PostsTheLookupOnlyForColumnTwoWithLookupOnAndAnEditableMode()
+    {
+        CTripTMParams* page = (CTripTMParams*)Marshal.AllocHGlobal(sizeof(CTripTMParams));
+        try
+        {
+            *page = default(CTripTMParams);
+            page->m_bEnableLookup = true;
+            page->m_nAccessMode = 5;
+            libs::CWrapTripTMParams bridge = new libs::CWrapTripTMParams(page);
+            bridge.OnLfClickDatatbl(0, 1, 2, 0, null);
+            page->m_nAccessMode = 0;
+            bridge.OnLfClickDatatbl(0, 1, 1, 0, null);
+            bridge.OnLfClickDatatbl(0, -1, 2, 0, null);
+            Exception posted = Record.Exception(() => bridge.OnLfClickDatatbl(0, 1, 2, 0, null));
+            Assert.True(posted is DllNotFoundException || posted is EntryPointNotFoundException, "the lookup post ends at user32");
+        }
+        finally { Marshal.FreeHGlobal((IntPtr)page); }
+    }
 }

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using Microsoft.VisualC;
-using OtiEng.VBTools.Library;
 using MelraTo;
 
 namespace LIBSDLL

@@ -5,10 +5,9 @@ using System.Runtime;
 
 using System.Runtime.CompilerServices;
 using CyneLin;
-using OtiGlobal;
 using MelraTo;
 using System.Drawing;
-using static LIBSDLL.Module1;
+using static Module1;
 using ObveRio;
 
 namespace LIBSDLL

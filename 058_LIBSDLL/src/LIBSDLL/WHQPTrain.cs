@@ -1,7 +1,6 @@
 namespace LIBSDLL
 {
     using MelraTo;
-    using Syncfusion.Styles;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;
