@@ -88,8 +88,8 @@ public partial struct CLvcbrLibraryView
 }
 
 /// <summary>Native library dialog that hosts a warehouse page (a CWnd: HWND at offset 32).</summary>
-[StructLayout(LayoutKind.Explicit, Size = 64)]
-public struct CLibDialog
+[StructLayout(LayoutKind.Explicit, Size = 640)]
+public partial struct CLibDialog
 {
     [FieldOffset(32)] public int m_hWnd;
 }

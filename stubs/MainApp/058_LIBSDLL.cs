@@ -47,7 +47,7 @@ namespace MainApp
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("usage: MainApp libsdll <CableSelectorCtrl|RelayQuickPickGridView|normalize|help> <input> [args]");
+                Console.WriteLine("usage: MainApp libsdll <CableSelectorCtrl|RelayQuickPickGridView|WHQP*|WTG*|normalize|help> <input> [args]");
                 return 1;
             }
             switch (args[0])
@@ -56,6 +56,9 @@ namespace MainApp
                 case "RelayQuickPickGridView": return LibsRelayGrid(args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
                 case "normalize": return LibsNormalize(args[1]);
                 case "help": return LibsHelp(uint.Parse(args[1]));
+                case "WTGDynCKT":
+                case "WTGOtherType1":
+                case "WTGPitchType12": return LibsWindTurbine(args[0], int.Parse(args[1]), args.Length > 2 ? args[2] : "1.5");
                 case "WHQPCable":
                 case "WHQPFuse":
                 case "WHQPHvcb":
@@ -292,6 +295,74 @@ namespace MainApp
             finally
             {
                 dlg.Dispose();
+                blocks.ForEach(Marshal.FreeHGlobal);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Opens a wind-turbine generator dialog on a made library dialog: the accessor holds one manufacturer and one
+        /// model record (marked), the size record carries <paramref name="sizeId"/>; a value is typed into the first
+        /// box and the box left, then Help and Cancel are pressed.
+        /// </summary>
+        static unsafe int LibsWindTurbine(string name, int sizeId, string value)
+        {
+            List<IntPtr> blocks = new List<IntPtr>();
+            Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
+            CLibDialog* host = (CLibDialog*)alloc(sizeof(CLibDialog));
+            System.Drawing.Bitmap enabled = new System.Drawing.Bitmap(16, 16), disabled = new System.Drawing.Bitmap(16, 16);
+            host->m_utility.m_hbmEnabled = enabled.GetHbitmap();
+            host->m_utility.m_hbmDisabled = disabled.GetHbitmap();
+            LibAccWTGenEx* acc = (LibAccWTGenEx*)alloc(sizeof(LibAccWTGenEx));
+            acc->m_pMfrs = alloc(sizeof(libs::CWindTbGenMfrType));
+            acc->m_pModels = alloc(sizeof(libs::CWindTbGenModelType));
+            *(int*)acc->m_pMfrs = 11;
+            *(int*)acc->m_pModels = 22;
+            libs::CWindTbGenMfrType* mfr = (libs::CWindTbGenMfrType*)alloc(sizeof(libs::CWindTbGenMfrType));
+            libs::CWindTbGenModelType* model = (libs::CWindTbGenModelType*)alloc(sizeof(libs::CWindTbGenModelType));
+            libs::CWindTbGenModelType* size = (libs::CWindTbGenModelType*)alloc(sizeof(libs::CWindTbGenModelType));
+            *(int*)((byte*)size + 16) = sizeId;
+            Form dlg;
+            switch (name)
+            {
+                case "WTGDynCKT":
+                    WTGDynCKT dyn = new WTGDynCKT { m_pLibAcc = acc };
+                    dyn.HookHost(host); dyn.HookMfr(mfr); dyn.HookModel(model); dyn.HookSize(size);
+                    dlg = dyn;
+                    break;
+                case "WTGOtherType1":
+                    WTGOtherType1 other = new WTGOtherType1 { m_pLibAcc = acc };
+                    other.HookHost(host); other.HookMfr(mfr); other.HookModel(model); other.HookSize(size);
+                    dlg = other;
+                    break;
+                default:
+                    WTGPitchType12 pitch = new WTGPitchType12();
+                    pitch.HookHost(host); pitch.HookMfr(mfr); pitch.HookModel(model); pitch.HookSize(size);
+                    dlg = pitch;
+                    break;
+            }
+            try
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Console.WriteLine("window published: " + (host->m_hWnd == dlg.Handle.ToInt32()) + ", size id: " + host->m_nSizeId + ", manufacturer read: " + *(int*)mfr + ", model read: " + *(int*)model);
+                MelraTo.NumericTextBox box = AllControls(dlg).OfType<MelraTo.NumericTextBox>().OrderBy(b => b.TabIndex).First();
+                box.Focus();
+                box.Text = value;
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                Console.WriteLine(box.Name + " = " + box.Text + ", library modified: " + host->m_bModified);
+                Func<string, Button> button = n => (Button)dlg.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg);
+                NativeEvents.Last = null;
+                button("m_buttonHelp").PerformClick();
+                Console.WriteLine("help: " + NativeEvents.Last);
+                button("m_buttonCancel").PerformClick();
+                Console.WriteLine("after Cancel, window published: " + (host->m_hWnd != 0));
+            }
+            finally
+            {
+                dlg.Dispose();
+                enabled.Dispose();
+                disabled.Dispose();
                 blocks.ForEach(Marshal.FreeHGlobal);
             }
             return 0;

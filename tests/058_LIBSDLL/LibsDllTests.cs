@@ -185,4 +185,14 @@ public class LibsDllTests
         }
         finally { Marshal.FreeHGlobal((IntPtr)page); }
     }
+
+    [Fact]
+    public void WindTurbineDialogJob_PublishesItsWindowReadsTheLibraryAndMarksItModifiedOnAnEdit()
+    {
+        string output = Run("WTGDynCKT", "7", "2.5");
+        Assert.Contains("window published: True, size id: 7, manufacturer read: 11, model read: 22", output);
+        Assert.Contains("numericTextBoxXs = 2.5, library modified: True", output);
+        Assert.Contains("help: eoxs(", output);
+        Assert.Contains("after Cancel, window published: False", output);
+    }
 }

@@ -163,7 +163,7 @@ namespace LIBSDLL
 			int result;
 			// The owner handle is read from offset 32 of the parent, so pParent must be non-null
 			// and already have its window.
-			if (base.ShowDialog(new LibDlgHostWindow(*(IntPtr*)((long)pParent + 32L))) != DialogResult.OK)
+			if (base.ShowDialog(new LibDlgHostWindow(*(int*)((long)pParent + 32L))) != DialogResult.OK)
 			{
 				// Returns 1 only for OK. Any other close, including the title-bar close, returns
 				// 2, matching the Win32 IDOK and IDCANCEL values.
