@@ -78,7 +78,7 @@ public class CLibExchangeExcel
 
 /// <summary>Native view of the low-voltage breaker library: the messages it posts to the main window.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct CLvcbrLibraryView
+public partial struct CLvcbrLibraryView
 {
     public enum Messages : uint
     {
@@ -88,8 +88,8 @@ public struct CLvcbrLibraryView
 }
 
 /// <summary>Native library dialog that hosts a warehouse page (a CWnd: HWND at offset 32).</summary>
-[StructLayout(LayoutKind.Explicit, Size = 64)]
-public struct CLibDialog
+[StructLayout(LayoutKind.Explicit, Size = 640)]
+public partial struct CLibDialog
 {
     [FieldOffset(32)] public int m_hWnd;
 }

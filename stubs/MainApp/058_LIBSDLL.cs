@@ -47,7 +47,7 @@ namespace MainApp
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("usage: MainApp libsdll <CableSelectorCtrl|RelayQuickPickGridView|normalize|help> <input> [args]");
+                Console.WriteLine("usage: MainApp libsdll <CableSelectorCtrl|RelayQuickPickGridView|WHQP*|WTG*|normalize|help> <input> [args]");
                 return 1;
             }
             switch (args[0])
@@ -56,11 +56,20 @@ namespace MainApp
                 case "RelayQuickPickGridView": return LibsRelayGrid(args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
                 case "normalize": return LibsNormalize(args[1]);
                 case "help": return LibsHelp(uint.Parse(args[1]));
+                case "WTGDynCKT":
+                case "WTGOtherType1":
+                case "WTGPitchType12": return LibsWindTurbine(args[0], int.Parse(args[1]), args.Length > 2 ? args[2] : "1.5");
                 case "WHQPCable":
                 case "WHQPFuse":
                 case "WHQPHvcb":
                 case "WHQPLvcb":
-                case "WHQPSwitch": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
+                case "WHQPSwitch":
+                case "WHQPLineCfg":
+                case "WHQPLineGrd":
+                case "WHQPLinePhase":
+                case "WHQPLineZ":
+                case "WHQPTrain":
+                case "WHQPXfmr": return LibsQuickPick(args[0], args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
             }
             Console.WriteLine("unknown dialog " + args[0]);
             return 1;
@@ -179,6 +188,12 @@ namespace MainApp
             { "WHQPHvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56, 60 } },
             { "WHQPLvcb", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
             { "WHQPSwitch", new[] { 12, 44, 48, 52, 56, 60, 64 } },
+            { "WHQPLineCfg", new[] { 12, 64, 68, 72, 76 } },
+            { "WHQPLineGrd", new[] { 12, 32, 44, 36, 40, 48 } },
+            { "WHQPLinePhase", new[] { 12, 32, 44, 36, 40, 48 } },
+            { "WHQPLineZ", new[] { 12, 32, 36, 40, 44, 48, 52, 56, 60, 64, 68 } },
+            { "WHQPTrain", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
+            { "WHQPXfmr", new[] { 12, 32, 36, 40, 44, 48, 52, 56 } },
         };
 
         static unsafe string NativeRecord(byte* rec, int[] offsets)
@@ -211,6 +226,36 @@ namespace MainApp
                     sw.HookHost(host);
                     sw.HookType((CWHSwitchType*)element, (libs::fvk*)vec);
                     return sw;
+                case "WHQPLineCfg":
+                    WHQPLineCfg cfg = new WHQPLineCfg(acc);
+                    cfg.HookHost(host);
+                    cfg.HookType((libs::CWHLineCfgType*)element, (libs::fsz*)vec);
+                    return cfg;
+                case "WHQPLineGrd":
+                    WHQPLineGrd grd = new WHQPLineGrd(acc);
+                    grd.HookHost(host);
+                    grd.HookType((libs::CWHLineGrdType*)element, (libs::fsy*)vec);
+                    return grd;
+                case "WHQPLinePhase":
+                    WHQPLinePhase ph = new WHQPLinePhase(acc);
+                    ph.HookHost(host);
+                    ph.HookType((libs::CWHLinePhaseType*)element, (libs::fsx*)vec);
+                    return ph;
+                case "WHQPLineZ":
+                    WHQPLineZ lz = new WHQPLineZ(acc);
+                    lz.HookHost(host);
+                    lz.HookType((libs::CWHLineZType*)element, (libs::fvo*)vec);
+                    return lz;
+                case "WHQPTrain":
+                    WHQPTrain train = new WHQPTrain(acc);
+                    train.HookHost(host);
+                    train.HookType((libs::CWHTrainType*)element, (libs::fvp*)vec);
+                    return train;
+                case "WHQPXfmr":
+                    WHQPXfmr xfmr = new WHQPXfmr(acc);
+                    xfmr.HookHost(host);
+                    xfmr.HookType((libs::CWHXfmrType*)element, (libs::fvn*)vec);
+                    return xfmr;
             }
             WHQPFuse fuse = new WHQPFuse(acc);
             fuse.HookHost(host);
@@ -223,7 +268,7 @@ namespace MainApp
             int[] offsets = QuickPickOffsets[name];
             string[] header;
             List<string[]> rows = ReadCsv(path, out header);
-            int size = name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPHvcb" ? sizeof(CWHHvcbType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
+            int size = name == "WHQPLineCfg" ? sizeof(libs::CWHLineCfgType) : name == "WHQPLineGrd" ? sizeof(libs::CWHLineGrdType) : name == "WHQPLinePhase" ? sizeof(libs::CWHLinePhaseType) : name == "WHQPLineZ" ? sizeof(libs::CWHLineZType) : name == "WHQPTrain" ? sizeof(libs::CWHTrainType) : name == "WHQPXfmr" ? sizeof(libs::CWHXfmrType) : name == "WHQPCable" ? sizeof(CWHCableType) : name == "WHQPHvcb" ? sizeof(CWHHvcbType) : name == "WHQPLvcb" ? sizeof(CWHLvcbType) : name == "WHQPSwitch" ? sizeof(CWHSwitchType) : sizeof(CWHFuseType);
             List<IntPtr> blocks = new List<IntPtr>();
             Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
             byte* recs = (byte*)alloc(size * rows.Count);
@@ -250,6 +295,74 @@ namespace MainApp
             finally
             {
                 dlg.Dispose();
+                blocks.ForEach(Marshal.FreeHGlobal);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Opens a wind-turbine generator dialog on a made library dialog: the accessor holds one manufacturer and one
+        /// model record (marked), the size record carries <paramref name="sizeId"/>; a value is typed into the first
+        /// box and the box left, then Help and Cancel are pressed.
+        /// </summary>
+        static unsafe int LibsWindTurbine(string name, int sizeId, string value)
+        {
+            List<IntPtr> blocks = new List<IntPtr>();
+            Func<int, IntPtr> alloc = n => { IntPtr p = Marshal.AllocHGlobal(n); blocks.Add(p); for (int i = 0; i < n; i++) ((byte*)p)[i] = 0; return p; };
+            CLibDialog* host = (CLibDialog*)alloc(sizeof(CLibDialog));
+            System.Drawing.Bitmap enabled = new System.Drawing.Bitmap(16, 16), disabled = new System.Drawing.Bitmap(16, 16);
+            host->m_utility.m_hbmEnabled = enabled.GetHbitmap();
+            host->m_utility.m_hbmDisabled = disabled.GetHbitmap();
+            LibAccWTGenEx* acc = (LibAccWTGenEx*)alloc(sizeof(LibAccWTGenEx));
+            acc->m_pMfrs = alloc(sizeof(libs::CWindTbGenMfrType));
+            acc->m_pModels = alloc(sizeof(libs::CWindTbGenModelType));
+            *(int*)acc->m_pMfrs = 11;
+            *(int*)acc->m_pModels = 22;
+            libs::CWindTbGenMfrType* mfr = (libs::CWindTbGenMfrType*)alloc(sizeof(libs::CWindTbGenMfrType));
+            libs::CWindTbGenModelType* model = (libs::CWindTbGenModelType*)alloc(sizeof(libs::CWindTbGenModelType));
+            libs::CWindTbGenModelType* size = (libs::CWindTbGenModelType*)alloc(sizeof(libs::CWindTbGenModelType));
+            *(int*)((byte*)size + 16) = sizeId;
+            Form dlg;
+            switch (name)
+            {
+                case "WTGDynCKT":
+                    WTGDynCKT dyn = new WTGDynCKT { m_pLibAcc = acc };
+                    dyn.HookHost(host); dyn.HookMfr(mfr); dyn.HookModel(model); dyn.HookSize(size);
+                    dlg = dyn;
+                    break;
+                case "WTGOtherType1":
+                    WTGOtherType1 other = new WTGOtherType1 { m_pLibAcc = acc };
+                    other.HookHost(host); other.HookMfr(mfr); other.HookModel(model); other.HookSize(size);
+                    dlg = other;
+                    break;
+                default:
+                    WTGPitchType12 pitch = new WTGPitchType12();
+                    pitch.HookHost(host); pitch.HookMfr(mfr); pitch.HookModel(model); pitch.HookSize(size);
+                    dlg = pitch;
+                    break;
+            }
+            try
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Console.WriteLine("window published: " + (host->m_hWnd == dlg.Handle.ToInt32()) + ", size id: " + host->m_nSizeId + ", manufacturer read: " + *(int*)mfr + ", model read: " + *(int*)model);
+                MelraTo.NumericTextBox box = AllControls(dlg).OfType<MelraTo.NumericTextBox>().OrderBy(b => b.TabIndex).First();
+                box.Focus();
+                box.Text = value;
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                Console.WriteLine(box.Name + " = " + box.Text + ", library modified: " + host->m_bModified);
+                Func<string, Button> button = n => (Button)dlg.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg);
+                NativeEvents.Last = null;
+                button("m_buttonHelp").PerformClick();
+                Console.WriteLine("help: " + NativeEvents.Last);
+                button("m_buttonCancel").PerformClick();
+                Console.WriteLine("after Cancel, window published: " + (host->m_hWnd != 0));
+            }
+            finally
+            {
+                dlg.Dispose();
+                enabled.Dispose();
+                disabled.Dispose();
                 blocks.ForEach(Marshal.FreeHGlobal);
             }
             return 0;
