@@ -24,9 +24,11 @@ namespace MainApp
         /// </summary>
         public static int dalvivan(string[] args)
         {
+            if (args.Length >= 2 && args[0] == "interlock")
+                return Interlock(args);
             if (args.Length < 2 || (args[0] != "so" && args[0] != "fmsr"))
             {
-                Console.WriteLine("usage: MainApp dalvivan so|fmsr <results.txt> (scda, cables, datablock and interlock stay out of the build)");
+                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock <results.txt> [acknowledge|override|cancel] (scda, cables and datablock stay out of the build)");
                 return 1;
             }
             if (args[0] == "fmsr")

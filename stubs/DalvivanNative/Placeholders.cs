@@ -1,0 +1,3 @@
+// Placeholder layouts of native types of the DALVIVAN module (stand-in; opaque, no native code runs here).
+public partial struct NorritixNativeHandle { }
+public partial struct ActionSet { }
