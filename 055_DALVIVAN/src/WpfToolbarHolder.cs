@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Interop;
-using OTI_Ctl64_forWPF;       
 using ZalbeTec;       
 
 
@@ -18,7 +17,7 @@ public class WpfToolbarHolder
 
   public HwndSource m_hwndSource;
 
-  public OtiRTUserControl m_wpfToolbar;
+  public LordelinRTUserControl m_wpfToolbar;
 
   /// <summary>
   /// One shared holder reachable from anywhere in the process.
@@ -29,7 +28,7 @@ public class WpfToolbarHolder
   /// <summary>
   /// Pairs the WPF toolbar with the HwndSource that hosts it, so both are reachable together.
   /// </summary>
-  public WpfToolbarHolder(HwndSource hwndSource, OtiRTUserControl wpfToolbar)
+  public WpfToolbarHolder(HwndSource hwndSource, LordelinRTUserControl wpfToolbar)
   {
     m_hwndSource = hwndSource;
     m_wpfToolbar = wpfToolbar;

@@ -2,6 +2,7 @@ namespace DALVIVAN
 {
 	using Microsoft.VisualC;
 	using MelraTo;
+	using FenbeRex;
 	using System;
 	using System.CodeDom.Compiler;
 	using System.Collections.Generic;
