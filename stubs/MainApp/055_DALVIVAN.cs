@@ -1,6 +1,7 @@
 // Host stand-in for 055 (DALVIVAN, the managed forms of the main application's mixed-mode
 // module): plays the native side, which creates the forms, feeds them its results and shows them.
-// Of the forms, the switching-optimization and FMSR viewers are built; the others stay out (see README).
+// Of the forms, the switching-optimization and FMSR viewers, the interlock form and the datablock
+// editor are built (055_DALVIVAN_Interlock.cs, 055_DALVIVAN_Datablock.cs); the others stay out (see README).
 using System;
 using System.Globalization;
 using System.IO;
@@ -26,9 +27,11 @@ namespace MainApp
         {
             if (args.Length >= 2 && args[0] == "interlock")
                 return Interlock(args);
+            if (args.Length >= 2 && args[0] == "datablock")
+                return Datablock(args);
             if (args.Length < 2 || (args[0] != "so" && args[0] != "fmsr"))
             {
-                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock <results.txt> [acknowledge|override|cancel] (scda, cables and datablock stay out of the build)");
+                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock <input.txt> [acknowledge|override|cancel|preview.png] (scda and cables stay out of the build)");
                 return 1;
             }
             if (args[0] == "fmsr")
