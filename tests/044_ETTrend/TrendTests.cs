@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using System.Drawing;
 using Syncfusion.Windows.Forms.Chart;
 using Xunit;
 
@@ -238,5 +239,118 @@ namespace ETTrend.Tests
                 tree.Dispose();
             }
         }
-    }
+    
+        static string At(DateTime t) { return t.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+
+        static double[] Values(ChartSeries s) { return Enumerable.Range(0, s.Points.Count).Select(i => s.Points[i].YValues[0]).ToArray(); }
+
+        static TrendView OpenTrend(TreeBehindSql tree)
+        {
+            tree.Show();
+            System.Windows.Forms.TreeView tv = tree.Tree;
+            tv.SelectedNode = tv.Nodes[0];
+            tree.NewTrend();
+            tv.SelectedNode.EndEdit(false);
+            tree.AddDroppedNode("Trend1", Find(tv.Nodes, "Substation A"));
+            tv.SelectedNode = Find(tv.Nodes[0].Nodes, "Trend1");
+            tree.Open();
+            return (TrendView)tree.OpenTrends.Values.Cast<object>().Single();
+        }
+
+        /// <summary>
+        /// One cycle of the update worker (as its thread runs it once the interval has passed):
+        /// it reads the trend's tag XML, writes it back and has the view redraw, so a point that
+        /// has reached the tag XML since the trend opened shows in the series.
+        /// </summary>
+        [Fact]
+        public void UpdateWorkerCycleRedrawsTheRefreshedTagData()
+        {
+            DateTime now = DateTime.UtcNow;
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + "<Data Date='" + At(now.AddHours(-3)) + "' Value='10' /></Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                trend = OpenTrend(tree);
+                Assert.DoesNotContain(77d, Values(trend.LordelinChart.Model.Series[0]));
+                string key = trend.oneWeekDataPoints.Keys.Cast<string>().Single();
+                trend.oneWeekDataPoints[key] = ((string)trend.oneWeekDataPoints[key]).Replace("</Tag>", "<Data Date='" + At(now.AddHours(-1)) + "' Value='77' /></Tag>");
+
+                trend.updateInterval = 0;
+                UpdateTrendThread thread = (UpdateTrendThread)typeof(TrendView).GetField("updateThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+                System.Threading.ManualResetEvent stop = new System.Threading.ManualResetEvent(true), stopped = new System.Threading.ManualResetEvent(false);
+                new UpdateThreadWorker(stop, stopped, thread).Run();
+
+                Assert.True(stopped.WaitOne(0));
+                Assert.Contains(77d, Values(trend.LordelinChart.Model.Series[0]));
+                Assert.Contains("Value=\"77\"", (string)trend.oneWeekDataPoints[key]);
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
+
+        static void Mouse(Control c, string what, MouseButtons b, int x, int y)
+        {
+            typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(b, 1, x, y, 0) });
+        }
+
+        /// <summary>
+        /// Chart commands: Zoom In and a dragged rectangle narrow the time axis, Zoom Out
+        /// restores it; Cross Hair and a click place a cross-hair; the markers button drops the
+        /// point symbols.
+        /// </summary>
+        [Fact]
+        public void ChartCommandsZoomPlaceCrossHairsAndToggleMarkers()
+        {
+            DateTime now = DateTime.UtcNow;
+            string data = "";
+            for (int h = 6; h >= 1; h--)
+                data += "<Data Date='" + At(now.AddHours(-h)) + "' Value='" + (10 * h) + "' />";
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + data + "</Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                trend = OpenTrend(tree);
+                ChartControl chart = trend.LordelinChart;
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(TrendView).GetField("chartContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+                ToolStrip ts = (ToolStrip)typeof(TrendView).GetField("ts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+                Rectangle plot = chart.ChartArea.RenderBounds;
+                double min = chart.PrimaryXAxis.Range.Min, max = chart.PrimaryXAxis.Range.Max;
+
+                menu.Items[2].PerformClick();
+                int x0 = plot.Left + plot.Width / 4, x1 = plot.Left + plot.Width / 2, y0 = plot.Top + plot.Height / 4, y1 = plot.Top + plot.Height / 2;
+                Mouse(chart, "MouseDown", MouseButtons.Left, x0, y0);
+                Mouse(chart, "MouseMove", MouseButtons.Left, x1, y1);
+                Mouse(chart, "MouseUp", MouseButtons.Left, x1, y1);
+                Assert.True(chart.PrimaryXAxis.Range.Min > min && chart.PrimaryXAxis.Range.Max < max);
+                Assert.True(chart.PrimaryXAxis.Range.Max - chart.PrimaryXAxis.Range.Min < (max - min) / 2);
+                menu.Items[3].PerformClick();
+                Assert.Equal(min, chart.PrimaryXAxis.Range.Min, 6);
+                Assert.Equal(max, chart.PrimaryXAxis.Range.Max, 6);
+
+                Hashtable crossHairs = (Hashtable)typeof(TrendView).GetField("crossHairTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trend);
+                menu.Items[1].PerformClick();
+                Mouse(chart, "MouseDown", MouseButtons.Left, x1, y1);
+                Mouse(chart, "MouseUp", MouseButtons.Left, x1, y1);
+                CrossHair ch = (CrossHair)crossHairs.Values.Cast<object>().Single();
+                Assert.InRange(ch.CrossHairXValue, DateTime.FromOADate(min), DateTime.FromOADate(max));
+
+                Assert.Equal(ChartSymbolShape.Circle, chart.Model.Series[0].Style.Symbol.Shape);
+                ts.Items[11].PerformClick();
+                Assert.False(trend.ETTrendView.IsDisplayPointMarkers);
+                Assert.Equal(ChartSymbolShape.None, chart.Model.Series[0].Style.Symbol.Shape);
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
+}
 }
