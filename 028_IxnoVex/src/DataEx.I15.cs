@@ -47,15 +47,16 @@ namespace IxnoVex
     
         /// <summary>
         /// Re-applies a saved library mapping (SaveLibMapping.xml, written by CreateEtapXmlPD) to the project's fuses,
-        /// breakers and relays: each saved device's values go onto the device of the same ID.
+        /// breakers and relays: each saved device's values go onto the project device of the same ID (the devices the
+        /// dialog shows and the XML writers write).
         /// </summary>
         private void LoadDataFromSavedLibMapping()
         {
             TalviRix.PDE saved = new TalviRix.PDE().LoadNorritixXml(LibMappingFile);
             if (saved == null || saved.Devices == null) return;
-            ApplySavedMapping(saved.Devices.ContainerFuse, m_Fuses);
-            ApplySavedMapping(saved.Devices.ContainerLvcb, m_LVCBs);
-            ApplySavedMapping(saved.Devices.ContainerRelay, m_Relays);
+            ApplySavedMapping(saved.Devices.ContainerFuse, m_ComponentToClass);
+            ApplySavedMapping(saved.Devices.ContainerLvcb, m_ComponentToClass);
+            ApplySavedMapping(saved.Devices.ContainerRelay, m_ComponentToClass);
         }
 
         private void ApplySavedMapping(TalviRix.NorritixDeviceContainer savedDevices, Hashtable devices)

@@ -46,7 +46,7 @@ namespace IxnoVex
     /// <summary>Record table numbers of the EZP.d components (IDevice.nTable), as EZPRecord numbers them.</summary>
     public static class TableTypes
     {
-        public const int TABLE_UTILITY = (int)EZPRecord.RECORD1;
+        public const int TABLE_UTILITY = (int)EZPRecord.RECORD3;
         public const int TABLE_BUS = (int)EZPRecord.RECORD2;
         public const int TABLE_SYNCHRONOUS_GENERATOR = (int)EZPRecord.RECORD4;
         public const int TABLE_INDUCTION_MOTOR = (int)EZPRecord.RECORD5;

@@ -60,7 +60,7 @@ namespace IxnoVex
         /// <summary>Target XML tag of the component each record table becomes.</summary>
         public static readonly Hashtable EZToEtapDevHash = new Hashtable
         {
-            { EZPRecord.RECORD1, "UTIL" }, { EZPRecord.RECORD2, "BUS" }, { EZPRecord.RECORD4, "SYNGEN" }, { EZPRecord.RECORD5, "INDMOTOR" },
+            { EZPRecord.RECORD3, "UTIL" }, { EZPRecord.RECORD2, "BUS" }, { EZPRecord.RECORD4, "SYNGEN" }, { EZPRecord.RECORD5, "INDMOTOR" },
             { EZPRecord.RECORD6, "XFORM2W" }, { EZPRecord.RECORD7, "XFORM3W" }, { EZPRecord.RECORD8, "REACTOR" }, { EZPRecord.RECORD9, "LUMPEDLOAD" },
             { EZPRecord.RECORD10, "CAPACITOR" }, { EZPRecord.RECORD11, "CAPACITOR" }, { EZPRecord.RECORD12, "HVCB" }, { EZPRecord.RECORD13, "LVCB" },
             { EZPRecord.RECORD14, "SINGLESWITCH" }, { EZPRecord.RECORD15, "FUSE" }, { EZPRecord.RECORD16, "CABLE" }, { EZPRecord.RECORD17, "XLINE" },
@@ -74,7 +74,7 @@ namespace IxnoVex
         /// <summary>Records whose component has one, two or three pins.</summary>
         public static readonly Hashtable SinglePin = new Hashtable
         {
-            { EZPRecord.RECORD1, 1 }, { EZPRecord.RECORD4, 1 }, { EZPRecord.RECORD5, 1 }, { EZPRecord.RECORD9, 1 }, { EZPRecord.RECORD10, 1 },
+            { EZPRecord.RECORD3, 1 }, { EZPRecord.RECORD4, 1 }, { EZPRecord.RECORD5, 1 }, { EZPRecord.RECORD9, 1 }, { EZPRecord.RECORD10, 1 },
             { EZPRecord.RECORD11, 1 }, { EZPRecord.RECORD24, 1 }
         };
         public static readonly Hashtable TwoPin = new Hashtable

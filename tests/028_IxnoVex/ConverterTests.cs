@@ -27,6 +27,41 @@ namespace IxnoVex.Tests
             "</PlotDef>"
         };
 
+        // The fields each protective-device record carries (a real EZP.d record lists them all).
+        private static readonly string[] ProtDevFields = ("CSTATUS CNORMALSTATE S_MFR_ID S_TYPE_ID S_STYLE_ID S_MAX_KV ICOORVOLT SCOORDSIZE R_EXT_TRIP_AMPS RINTKA "
+            + "RXRRATIO CCLASS R_CONT_CURRENT R_DAT_PLUG R_DAT_SENSOR R_INT_KA SMFRID STYPEID S_TRIP_MFR S_TRIP_STYLE S_TRIP_TYPE CStandard CTRIPPCB "
+            + "C_DAT_STPU_I2T R_DAT_GFPICKUP R_DAT_INST R_DAT_LTPU_LTBAND R_DAT_LTPU_SETTING R_DAT_STPU_PICKUP SDATGFDELAY S_DAT_STPU_DELAY").Split(' ').Select(f => f + "=0").ToArray();
+
+        // A utility on Bus1, a breaker from Bus1 to Bus2, a cable from Bus2 to Bus3 and a fuse from Bus3 to Bus2.
+        private static readonly string[] Connected = new[]
+        {
+            "<PlotDef>", "Plant study", "</PlotDef>",
+            "<RECORD2>", "nTable=2", "nAddress=1", "nName=Bus1", "PARENTADDR=0", "RBASEKV=13.8", "<ENDRECORD>",
+            "<RECORD2>", "2", "2", "Bus2", "0", "0.48", "<ENDRECORD>",
+            "<RECORD2>", "2", "4", "Bus3", "0", "0.48", "<ENDRECORD>",
+            "<RECORD3>", "nTable=3", "nAddress=10", "nName=Util1", "PARENTADDR=0", "ATOBUSREC=1", "ATOBRKR=0", "<ENDRECORD>",
+            "<RECORD16>", "nTable=16", "nAddress=3", "nName=Cable1", "AFROMBUSREC=2", "ATOBUSREC=4", "AFROMBRKR=0", "ATOBRKR=0", "<ENDRECORD>",
+            "<RECORD13>", "nTable=13", "nAddress=5", "nName=CB1", "PARENTADDR=0", "AFROMBUSREC=1", "ATOBUSREC=2" }
+            .Concat(ProtDevFields).Concat(new[] { "<ENDRECORD>",
+            "<RECORD15>", "nTable=15", "nAddress=6", "nName=F1", "PARENTADDR=0", "AFROMBUSREC=4", "ATOBUSREC=2" })
+            .Concat(ProtDevFields).Concat(new[] { "<ENDRECORD>", "</PlotDef>" }).ToArray();
+
+        /// <summary>Runs the host with the plug-in's verb on the project folder; returns what it printed.</summary>
+        private string RunHost(params string[] calls)
+        {
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            var psi = new System.Diagnostics.ProcessStartInfo("mono",
+                "\"" + host + "\" ixnovex \"" + m_dir + "\" Plant.xml \"\" 9 " + string.Join(" ", calls.Select(c => "\"" + c + "\"")))
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_dir };
+            using (var p = System.Diagnostics.Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(120000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                Assert.Equal(0, p.ExitCode);
+                return read.Result;
+            }
+        }
+
         /// <summary>A cabinet holding the files uncompressed (the layout the cabinet format gives for stored data).</summary>
         private static void WriteCab(string path, string name, byte[] data)
         {
@@ -43,31 +78,105 @@ namespace IxnoVex.Tests
         }
 
         [Fact]
-        public void Import_ExpandsTheProjectAndWritesItsComponents()
+        public void Import_ExpandsTheProjectAndWritesItsComponentsAndConnections()
         {
             string dez = Path.Combine(m_dir, "Plant.dez");
-            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", Project) + "\n"));
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", Connected) + "\n"));
 
             // The host program is started as the main application starts the plug-in: its own folder holds the
             // lookup workbooks (DataExRes) the control reads on load.
-            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
-            var psi = new System.Diagnostics.ProcessStartInfo("mono",
-                "\"" + host + "\" ixnovex \"" + m_dir + "\" Plant.xml \"\" 9 \"file:" + dez + "\" import")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_dir };
-            using (var p = System.Diagnostics.Process.Start(psi))
-            {
-                var read = p.StandardOutput.ReadToEndAsync();
-                if (!p.WaitForExit(120000)) { p.Kill(); Assert.True(false, "host did not end"); }
-                string output = read.Result;
-                Assert.Equal(0, p.ExitCode);
-                // The end of the job is the plug-in's Win32 call that closes the main window.
-                Assert.Contains("GetParent", output);
-            }
+            string output = RunHost("file:" + dez, "import");
+            // The end of the job is the plug-in's Win32 call that closes the main window.
+            Assert.Contains("GetParent", output);
             string xml = File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml"));
             // Bus kV comes through the BUS sheet of the lookup workbook (NominalkV <- RBASEKV).
             Assert.Contains("<BUS Len=\"0\" Node=\"0\" NominalkV=\"13.8\"", xml);
             Assert.Contains("ID=\"Bus2\"", xml);
             Assert.Contains("<CABLE ", xml);
+            Assert.Contains("ID=\"Util1\"", xml);
+            // The connection step joins the utility, the breaker's two sides and the cable's two sides to their buses.
+            Assert.Contains("<CONNECT FromElement=\"UTIL\"  FromExtRef=\"10\" FromIID=\"10\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
+            Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"2\"", xml);
+            Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
+            Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"2\"", xml);
+            Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"4\"", xml);
+        }
+
+        /// <summary>
+        /// Lib Map opens the mapping dialog with the project's fuses and breakers; Save writes SaveLibMapping.xml,
+        /// OK writes the project XML, Cancel writes none; the saved mapping is applied on the next run.
+        /// </summary>
+        [Fact]
+        public void LibMap_SavesTheMappingAndAppliesItOnTheNextRun()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", Connected) + "\n"));
+            string saved = Path.Combine(m_dir, "DataEx_EZParser", "SaveLibMapping.xml");
+            string xml = Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml");
+
+            RunHost("file:" + dez, "libmap", "map:save", "map:cancel");
+            Assert.False(File.Exists(xml));
+            string mapping = File.ReadAllText(saved);
+            Assert.Contains("<Fuses><FUSE ", mapping);
+            Assert.Contains("ID=\"F1\"", mapping);
+            Assert.Contains("ID=\"CB1\"", mapping);
+
+            // The user's choice kept in the saved mapping (a library manufacturer for F1).
+            File.WriteAllText(saved, mapping.Replace("Manufacturer=\"0\"", "Manufacturer=\"Acme\""));
+            RunHost("file:" + dez, "libmap", "map:tab=1", "map:row=0", "map:ok");
+            Assert.Matches("<FUSE [^>]*Manufacturer=\"Acme\"[^>]*ID=\"F1\"", File.ReadAllText(xml));
+            Assert.Matches("<FUSE [^>]*Manufacturer=\"Acme\"[^>]*ID=\"F1\"", File.ReadAllText(saved));
+        }
+
+        /// <summary>
+        /// The fuse tab maps a fuse through the library-mapping rows to the device library (051): the matching entry's
+        /// model, nearest kV, speed, first size and its ratings; selecting the fuse lists the library's choices.
+        /// </summary>
+        [Fact]
+        public void FuseTab_MapsThroughTheLibraryAndListsItsChoices()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[]
+            {
+                "[Fuse|ANSI|AC|Acme|K1|4.8|Fast|5]",
+                "[Fuse|ANSI|AC|Acme|K1|15|Fast|10]", "interruptingka=50", "contamp=10", "tccmelt=M10",
+                "[Fuse|ANSI|AC|Acme|K1|15|Fast|20]", "interruptingka=63",
+                "[Fuse|ANSI|AC|Best|B2|0.6|Slow|30]"
+            });
+            NativeLib.LibraryFile = lib;
+            var oldTable = Helper.FuseLibTable;
+            Helper.FuseLibTable = new List<FuseEZPToEtapTable> { new FuseEZPToEtapTable { EzpMfr = "7", EzpType = "2", EzpStyle = "9", EtapMfr = "Acme", EtapModel = "K1", EtapKV = "13.8" } };
+            var fuse = new EZFuse { nName = "F1", nAddress = "6", nTable = 15, S_Mfr_ID = "7", S_TYPE_ID = "2", S_STYLE_ID = "9" };
+            var devices = new Hashtable { { "6", fuse } };
+            var form = new System.Windows.Forms.Form();
+            try
+            {
+                var ctrl = new FuseCtrl();
+                form.Controls.Add(ctrl);
+                form.Show();
+                ctrl.SetFuseCtrl(devices, new Hashtable { { "6", fuse } });
+                Assert.Equal("Acme", fuse.etFuse.Manufacturer);
+                Assert.Equal("K1", fuse.etFuse.Model);
+                Assert.Equal("15", fuse.etFuse.MaxkV);
+                Assert.Equal("Fast", fuse.etFuse.Speed);
+                Assert.Equal("10", fuse.etFuse.SizeID);
+                Assert.Equal("50", fuse.etFuse.Interrupting);
+                Assert.Equal("M10", fuse.TCCMel);
+
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FuseCtrl).GetField("gridControlFuse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                var rows = (System.Windows.Forms.DataGridView)typeof(FuseCtrl).GetField("dgvFuseEZ", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                Assert.Equal(new[] { "Acme", "Best" }, grid.Model[3, 3].ChoiceList.Cast<string>());
+                Assert.Equal("Acme", grid.Model[3, 3].Text);
+                Assert.Equal(new[] { "4.8", "15" }, grid.Model[3, 5].ChoiceList.Cast<string>());
+                Assert.Equal("15", grid.Model[3, 5].Text);
+            }
+            finally
+            {
+                form.Dispose();
+                Helper.FuseLibTable = oldTable;
+            }
         }
 
         [Fact]
