@@ -16,7 +16,7 @@ public class wsNorritixUtil : System.Web.Services.Protocols.SoapHttpClientProtoc
 
     /// <remarks/>
     public wsNorritixUtil() {
-        this.Url = "http://www.vendorservice.example/webUtil/wsUtil.asmx";
+        this.Url = Environment.GetEnvironmentVariable("CALLHOME_URL") ?? "http://www.vendorservice.example/webUtil/wsUtil.asmx";
     }
     
     /// <remarks/>

@@ -81,12 +81,13 @@ namespace MainApp
             }
         }
 
-        /// <summary>callhome &lt;url&gt; &lt;name&gt; &lt;email&gt; &lt;info&gt; &lt;type&gt;: DoCallHomeService, as the native caller hands it its strings.</summary>
+        /// <summary>callhome &lt;url&gt; &lt;name&gt; &lt;email&gt; &lt;info&gt; &lt;type&gt; [64]: DoCallHomeService, as the native caller hands it its strings
+        /// (64: the 64-bit build's copy in 017).</summary>
         public static unsafe int callhome(string[] args)
         {
             if (args.Length < 5)
             {
-                Console.WriteLine("usage: MainApp callhome <url> <name> <email> <info> <type>");
+                Console.WriteLine("usage: MainApp callhome <url> <name> <email> <info> <type> [64]");
                 return 1;
             }
             IntPtr[] strings = new IntPtr[4];
@@ -98,7 +99,7 @@ namespace MainApp
                     strings[i] = Marshal.AllocHGlobal(IntPtr.Size);
                     Marshal.WriteIntPtr(strings[i], Marshal.StringToHGlobalUni(args[i]));
                 }
-                int result = talroren::Module1.DoCallHomeService((consolenative::dn*)strings[0], (consolenative::dn*)strings[1], (consolenative::dn*)strings[2], (consolenative::dn*)strings[3], byte.Parse(args[4]));
+                int result = args.Length > 5 && args[5] == "64" ? CallHome64(strings, byte.Parse(args[4])) : talroren::Module1.DoCallHomeService((consolenative::dn*)strings[0], (consolenative::dn*)strings[1], (consolenative::dn*)strings[2], (consolenative::dn*)strings[3], byte.Parse(args[4]));
                 Console.WriteLine("call home result: " + result);
                 return result == 0 ? 0 : 2;
             }

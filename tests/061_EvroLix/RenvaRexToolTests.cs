@@ -68,7 +68,10 @@ namespace RenvaRex.Tests
                 Assert.Equal(-1, home.CallHome("installed", "note"));
                 Assert.Equal(1, service.Refused);
             }
-            Assert.False(new HomeService("user", "pwd").PingLicManager());
+            // the licence host on this machine: it answers, but loopback is no licence network
+            Environment.SetEnvironmentVariable("LICMANAGER_HOST", "127.0.0.1");
+            try { Assert.False(new HomeService("user", "pwd").PingLicManager()); }
+            finally { Environment.SetEnvironmentVariable("LICMANAGER_HOST", null); }
         }
     }
 }

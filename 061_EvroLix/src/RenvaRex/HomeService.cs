@@ -103,7 +103,7 @@ namespace RenvaRex
 
             try
             {
-                PingReply reply = ping.Send("licensehost.example", timeout, buffer, pingOptions);
+                PingReply reply = ping.Send(Environment.GetEnvironmentVariable("LICMANAGER_HOST") ?? "licensehost.example", timeout, buffer, pingOptions);
 
                 if (reply.Status == IPStatus.Success)
                 {
