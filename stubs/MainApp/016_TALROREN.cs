@@ -90,6 +90,9 @@ namespace MainApp
                 Console.WriteLine("usage: MainApp callhome <url> <name> <email> <info> <type> [64]");
                 return 1;
             }
+            // the host's settings point the code's fixed hosts at this machine unless they are given
+            if (Environment.GetEnvironmentVariable("LICMANAGER_HOST") == null) Environment.SetEnvironmentVariable("LICMANAGER_HOST", "127.0.0.1");
+            if (Environment.GetEnvironmentVariable("CALLHOME_URL") == null) Environment.SetEnvironmentVariable("CALLHOME_URL", args[0]);
             IntPtr[] strings = new IntPtr[4];
             try
             {
