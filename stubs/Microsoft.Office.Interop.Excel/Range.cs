@@ -195,11 +195,19 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>"=..." for a formula cell, else the value as text.</summary>
+        /// <summary>"=..." for a formula cell, else the value as text; a 1-based [row, column] array for several cells.</summary>
         public object Formula
         {
             get
             {
+                if (R1 != R2 || C1 != C2)
+                {
+                    object[,] a = (object[,])Array.CreateInstance(typeof(object), new[] { R2 - R1 + 1, C2 - C1 + 1 }, new[] { 1, 1 });
+                    for (int r = R1; r <= R2; r++)
+                        for (int c = C1; c <= C2; c++)
+                            a[r - R1 + 1, c - C1 + 1] = new Range(Ws, r, c, r, c).Formula;
+                    return a;
+                }
                 ICell cell = Cell(R1, C1, false);
                 if (cell == null) return "";
                 if (cell.CellType == CellType.Formula) return "=" + cell.CellFormula;

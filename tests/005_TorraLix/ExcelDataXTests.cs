@@ -336,4 +336,63 @@ public class ExcelDataXTests
         Assert.NotNull(back.GetSheet("Induction Motor"));
         Assert.False(File.Exists(Path.Combine(dir, "Plant1_PDC.XML")));
     }
+
+    /// <summary>
+    /// Export to a new workbook runs from the templates under the program's folder
+    /// (ExcelTemplates\ExportFormats): the project XML (-x) and the driver's copy of the workbook
+    /// that is left open in Excel, read back.
+    /// </summary>
+    static IWorkbook RunExport(string dir, string steps, string kind, string shownName, List<string> seen)
+    {
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><PROJECTINFO ProjectTitle=\"Plant One\" Location=\"Site A\"/><COMPONENTS>" +
+            "<INDMOTOR ID=\"M-2\" IID=\"5\" HP=\"30\" KV=\"0.46\" OtiGUID=\"g-2\"/>" +
+            "<INDMOTOR ID=\"M-1\" IID=\"4\" HP=\"75\" KV=\"0.46\" Description=\"Feed pump\" OtiGUID=\"g-1\"/>" +
+            "<BUS ID=\"B-1\" IID=\"3\" NominalkV=\"0.48\" OtiGUID=\"g-3\"/>" +
+            "</COMPONENTS><CONNECTIONS/></PDE>");
+        var answers = new Dictionary<string, string[]> { ["DataFile"] = new[] { steps } };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-l" + kind, "-x" + xml }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        string shown = Path.Combine(dir, "ExcelExport", shownName);
+        Assert.True(seen.Contains("Shown: " + shown), string.Join(", ", seen));
+        using (var fs = File.OpenRead(shown)) return WorkbookFactory.Create(fs);
+    }
+
+    [Fact]
+    public void Main_ExportDatasheet_SheetPerDeviceFromTemplate()
+    {
+        string dir = NewDir();
+        var seen = new List<string>();
+        IWorkbook wb = RunExport(dir, "btnOK", "ExportDatasheet", "INDMOTOR.shown.xls", seen);
+        // Only motors are in the XML among the datasheet types: one workbook, one sheet a motor.
+        Assert.Single(seen, l => l.StartsWith("Shown: "));
+        ISheet m1 = wb.GetSheet("M-1");
+        Assert.Equal("M-1", m1.GetRow(1).GetCell(2).StringCellValue);
+        Assert.Equal("Feed pump", m1.GetRow(2).GetCell(2).StringCellValue);
+        Assert.Equal(75, m1.GetRow(3).GetCell(2).NumericCellValue);
+        Assert.Equal("g-1", m1.GetRow(5).GetCell(2).StringCellValue);
+        Assert.Equal(30, wb.GetSheet("M-2").GetRow(3).GetCell(2).NumericCellValue);
+        Assert.True(wb.IsSheetHidden(wb.GetSheetIndex("Template")));
+        Assert.Equal("Plant One", wb.GetSheet("FormulaHelper").GetRow(0).GetCell(1).StringCellValue);
+        // The contents list each motor sheet, linked to it.
+        ISheet contents = wb.GetSheet("Contents");
+        Assert.Equal("'M-1'!C2", contents.GetRow(1).GetCell(0).CellFormula);
+        Assert.Equal("'M-2'!A1", contents.GetRow(2).GetCell(0).Hyperlink.Address);
+    }
+
+    [Fact]
+    public void Main_ExportTabular_NewReportFromTemplate()
+    {
+        string dir = NewDir();
+        var seen = new List<string>();
+        IWorkbook wb = RunExport(dir, "rbTabular;btnOK", "ExportDataTables", "TabularDataReport.shown.xls", seen);
+        ISheet motors = wb.GetSheet("Induction Motors");
+        Assert.Equal(new[] { "M-1", "M-2" }, new[] { 3, 4 }.Select(r => motors.GetRow(r).GetCell(0).StringCellValue));
+        Assert.Equal(75, motors.GetRow(3).GetCell(1).NumericCellValue);
+        Assert.Equal("g-2", motors.GetRow(4).GetCell(3).StringCellValue);
+        Assert.Equal("B-1", wb.GetSheet("Buses").GetRow(3).GetCell(0).StringCellValue);
+        // A type the XML lacks keeps its sheet, hidden.
+        Assert.True(wb.IsSheetHidden(wb.GetSheetIndex("Static Loads")));
+        Assert.Equal("Plant One", wb.GetSheet("FormulaHelper").GetRow(0).GetCell(1).StringCellValue);
+    }
 }

@@ -63,6 +63,15 @@ public static class Driver
         try { rc = (int)main.Invoke(null, new object[] { programArgs }); }
         catch (TargetInvocationException e) { Console.WriteLine("Exception: " + e.InnerException); rc = 99; }
         timer.Dispose();
+        // The workbooks left open in Excel for the user are saved beside their files as
+        // <name>.shown.<ext>, so a test in another process can read them.
+        foreach (Microsoft.Office.Interop.Excel.Application app in Microsoft.Office.Interop.Excel.Application.Shown)
+            foreach (Microsoft.Office.Interop.Excel.Workbook wb in app.Workbooks)
+            {
+                string shown = System.IO.Path.ChangeExtension(wb.FullName, ".shown" + System.IO.Path.GetExtension(wb.FullName));
+                wb.SaveAs(shown);
+                Console.WriteLine("Shown: " + shown);
+            }
         Console.WriteLine("rc=" + rc);
         return rc;
     }
