@@ -55,6 +55,7 @@ namespace MainApp
                 case "CableSelectorCtrl": return LibsCableSelector(args[1], args.Length > 2 ? args[2] : null, args.Length > 3 ? int.Parse(args[3]) : 0);
                 case "RelayQuickPickGridView": return LibsRelayGrid(args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
                 case "normalize": return LibsNormalize(args[1]);
+                case "LineCfgProp": return LibsLineCfgProp(args[1], args.Skip(2).ToArray());
                 case "help": return LibsHelp(uint.Parse(args[1]));
                 case "WTGDynCKT":
                 case "WTGOtherType1":

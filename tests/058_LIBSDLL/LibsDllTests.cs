@@ -195,4 +195,48 @@ public class LibsDllTests
         Assert.Contains("help: eoxs(", output);
         Assert.Contains("after Cancel, window published: False", output);
     }
+    [Fact]
+    public void LineCfgSheetJob_ShowsTheRecordAndRecalculatesSpacingsAndGmdFromTheCoordinates()
+    {
+        string txt = TempFile("linecfg.txt");
+        File.WriteAllText(txt, "ID=LC-GEN\nTypeEnum=ThreePhGenLine\nType=General\nPhase=3 Phase\nNumGrounding=1\nXa=0\nXb=4\nXc=8\nYa=30\nYb=30\nYc=30\n");
+        string output = Run("LineCfgProp", txt, "SpacingAB=9", "Xc=12");
+        Assert.Contains("sheet of LC-GEN:", output);
+        Assert.Contains("[Y Values] Yc = 30", output);
+        Assert.Contains("SpacingAB: read-only", output);
+        string after = output.Substring(output.IndexOf("after the edits:"));
+        Assert.Contains("SpacingBC = 8 (read-only)", after);
+        Assert.Contains("SpacingCA = 12 (read-only)", after);
+        Assert.Contains("GMD = 7.2684", after);
+        Assert.Contains("modified: True", after);
+
+        output = Run("LineCfgProp", txt, "Phase=1 Phase");
+        after = output.Substring(output.IndexOf("after the edits:"));
+        Assert.Contains("[X Values] X1 = 0", after);
+        Assert.Contains("Spacing1N = 0 (read-only)", after);
+        Assert.DoesNotContain("Xc =", after);
+    }
+
+    [Fact]
+    public unsafe void LineCfgSheet_SpacedLineTakesGmdFromItsSpacingsAndPlacesItsEarthWires()
+    {
+        IntPtr rec = Marshal.AllocHGlobal(sizeof(libs::CWHLineCfgType));
+        try
+        {
+            for (int i = 0; i < sizeof(libs::CWHLineCfgType); i++) ((byte*)rec)[i] = 0;
+            Verbs.FillLineCfgRecord((byte*)rec, new[] { "ID=LC-PARA", "TypeEnum=ThreePhParaLine", "Phase=3 Phase", "NumGrounding=2" });
+            LineCfgProp sheet = new LineCfgProp((libs::CWHLineCfgType*)rec);
+            Assert.False(sheet.IsModified());
+            sheet.SpacingAB = 2; sheet.SpacingBC = 4; sheet.SpacingCA = 8;
+            Assert.Equal(4.0, sheet.GMD, 4);
+            sheet.Height = 40; sheet.DistanceCG = 5; sheet.DistanceGG = 10;
+            Assert.Equal(new float[] { 40, 45, -5, 45, 5 }, new[] { sheet.Yb, sheet.Yg1, sheet.Xg1, sheet.Yg2, sheet.Xg2 });
+            sheet.NumGrounding = "1";
+            Assert.Equal(new float[] { 45, 0, 0, 0 }, new[] { sheet.Yg1, sheet.Xg1, sheet.Yg2, sheet.Xg2 });
+            sheet.Restore();
+            Assert.Equal(0f, sheet.SpacingAB);
+            Assert.Equal("2", sheet.NumGrounding);
+        }
+        finally { Marshal.FreeHGlobal(rec); }
+    }
 }
