@@ -95,6 +95,87 @@ namespace MainApp
             return 0;
         }
 
+        static readonly string[] LineConductorTexts = { "Source", "Size", "CondType", "Code", "BaseFreq", "Unit", "BaseTempT1", "BaseTempT2", "GMR", "RaT1", "RaT2", "OD", "Comment" };
+
+        /// <summary>
+        /// libsdll LineZProp &lt;linez.txt&gt; [Name=value ...]: the line impedance sheet on a record (lines ID, Option,
+        /// PhaseID, GrdID, CfgID, Phase, Frequency, Temperature) whose phase conductor, ground conductor and
+        /// configuration come from one-record warehouse maps (lines "phase:Name=value" and "grd:Name=value" with
+        /// ID and Source .. Comment, "cfg:Name=value" as for LineCfgProp); edits and output as for LineCfgProp.
+        /// </summary>
+        static unsafe int LibsLineZProp(string path, string[] edits)
+        {
+            string[] lines = File.ReadAllLines(path);
+            Func<string, string[]> part = prefix => lines.Where(l => l.StartsWith(prefix)).Select(l => l.Substring(prefix.Length)).ToArray();
+            IntPtr block = Marshal.AllocHGlobal(2048);
+            Form form = new Form();
+            try
+            {
+                byte* b = (byte*)block;
+                for (int i = 0; i < 2048; i++) b[i] = 0;
+                byte* z = b, ph = b + 256, grd = b + 384, cfg = b + 512;
+                libs::std.fcc* phMap = (libs::std.fcc*)(b + 1024);
+                libs::std.fcd* grdMap = (libs::std.fcd*)(b + 1056);
+                libs::std.fci* cfgMap = (libs::std.fci*)(b + 1088);
+                phMap->_Myfirst = (libs::CWHLinePhaseType*)ph; phMap->_Mylast = phMap->_Myfirst + 1;
+                grdMap->_Myfirst = (libs::CWHLineGrdType*)grd; grdMap->_Mylast = grdMap->_Myfirst + 1;
+                cfgMap->_Myfirst = (CWHLineCfgType*)cfg; cfgMap->_Mylast = cfgMap->_Myfirst + 1;
+                FillLineCfgRecord(cfg, part("cfg:"));
+                foreach (var rec in new[] { new { Rec = (IntPtr)ph, Lines = part("phase:") }, new { Rec = (IntPtr)grd, Lines = part("grd:") } })
+                    foreach (string line in rec.Lines)
+                    {
+                        string name = line.Substring(0, line.IndexOf('=')), value = line.Substring(line.IndexOf('=') + 1);
+                        int off = name == "ID" ? 12 : 32 + 4 * Array.IndexOf(LineConductorTexts, name);
+                        *(int*)((byte*)rec.Rec + off) = AtlStrings.Add(value);
+                    }
+                string[] texts = { "ID", "", "", "", "", "", "Option", "PhaseID", "GrdID", "CfgID", "Phase" };
+                foreach (string line in lines.Where(l => !l.Contains(":") && l.Contains("=")))
+                {
+                    string name = line.Substring(0, line.IndexOf('=')), value = line.Substring(line.IndexOf('=') + 1);
+                    if (name == "Frequency") *(float*)(z + 72) = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                    else if (name == "Temperature") *(float*)(z + 76) = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                    else *(int*)(z + (name == "ID" ? 12 : 8 + 4 * Array.IndexOf(texts, name))) = AtlStrings.Add(value);
+                }
+                LineZProp.g_pLinePhaseMap = phMap;
+                LineZProp.g_pLineGrdMap = grdMap;
+                LineZProp.g_pLineCfgdMap = cfgMap;
+                LineZProp sheet = new LineZProp((libs::CWHLineZType*)z);
+                PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.SelectedObject = sheet;
+                Application.DoEvents();
+                Console.WriteLine("sheet of " + sheet.GetWarehouseID() + ":");
+                PrintSheet(sheet);
+                foreach (string edit in edits)
+                {
+                    string name = edit.Substring(0, edit.IndexOf('=')), value = edit.Substring(edit.IndexOf('=') + 1);
+                    PropertyDescriptor pd = TypeDescriptor.GetProperties(grid.SelectedObject)[name];
+                    if (pd == null) { Console.WriteLine(name + ": not shown"); continue; }
+                    if (pd.IsReadOnly) { Console.WriteLine(name + ": read-only"); continue; }
+                    pd.SetValue(sheet, pd.Converter.ConvertFromInvariantString(value));
+                    Console.WriteLine("set " + name + " = " + value);
+                }
+                grid.Refresh();
+                Application.DoEvents();
+                if (edits.Length > 0)
+                {
+                    Console.WriteLine("after the edits:");
+                    PrintSheet(sheet);
+                }
+                Console.WriteLine("modified: " + sheet.IsModified());
+            }
+            finally
+            {
+                LineZProp.g_pLinePhaseMap = null;
+                LineZProp.g_pLineGrdMap = null;
+                LineZProp.g_pLineCfgdMap = null;
+                form.Dispose();
+                Marshal.FreeHGlobal(block);
+            }
+            return 0;
+        }
+
         static void PrintSheet(object sheet)
         {
             foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(sheet))

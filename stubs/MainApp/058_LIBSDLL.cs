@@ -56,6 +56,7 @@ namespace MainApp
                 case "RelayQuickPickGridView": return LibsRelayGrid(args[1], args.Length > 2 ? int.Parse(args[2]) : 0);
                 case "normalize": return LibsNormalize(args[1]);
                 case "LineCfgProp": return LibsLineCfgProp(args[1], args.Skip(2).ToArray());
+                case "LineZProp": return LibsLineZProp(args[1], args.Skip(2).ToArray());
                 case "help": return LibsHelp(uint.Parse(args[1]));
                 case "WTGDynCKT":
                 case "WTGOtherType1":

@@ -239,4 +239,29 @@ public class LibsDllTests
         }
         finally { Marshal.FreeHGlobal(rec); }
     }
+    [Fact]
+    public void LineZSheetJob_LoadsTheNamedConductorsAndConfigurationAndCalculatesThePhaseImpedances()
+    {
+        string txt = TempFile("linez.txt");
+        File.WriteAllText(txt, "ID=LZ-1\nOption=User-Defined\nPhaseID=P-336\nGrdID=G-40\nCfgID=LC-1\nPhase=1 Phase\nFrequency=60\nTemperature=25\n" +
+            "phase:ID=P-336\nphase:Source=ACSR\nphase:GMR=0.0244\nphase:RaT1=0.306\nphase:OD=0.721\n" +
+            "grd:ID=G-40\ngrd:GMR=0.00814\ngrd:RaT1=0.592\ngrd:OD=0.563\n" +
+            "cfg:ID=LC-1\ncfg:TypeEnum=ThreePhGenLine\ncfg:Phase=3 Phase\ncfg:NumNeutral=1\ncfg:NumGrounding=0\n" +
+            "cfg:Xa=0\ncfg:Xb=2.5\ncfg:Xc=7\ncfg:Xn=4\ncfg:Ya=29\ncfg:Yb=29\ncfg:Yc=29\ncfg:Yn=25\n");
+        string output = Run("LineZProp", txt, "Raa=0.5", "Option=Calculated", "Xaa=1");
+        Assert.Contains("sheet of LZ-1:", output);
+        Assert.Contains("[Line Impedance] Raa = 0\n", output);
+        Assert.Contains("set Raa = 0.5", output);
+        Assert.Contains("Xaa: read-only", output);
+        string after = output.Substring(output.IndexOf("after the edits:"));
+        // the configuration's phase count wins over the record's; the 4-wire line's Kron-reduced matrices
+        Assert.Contains("Phase = 3 Phase (read-only)", after);
+        Assert.Contains("LinePhaseSource = ACSR (read-only)", after);
+        Assert.Contains("CfgXn = 4 (read-only)", after);
+        Assert.Contains("Raa = 0.45755", after);
+        Assert.Contains("Xab = 0.50168", after);
+        Assert.Contains("Rca = 0.15348", after);
+        Assert.Contains("Yaa = 5.6711", after);
+        Assert.Contains("Yab = -1.8362", after);
+    }
 }
