@@ -195,4 +195,73 @@ public class LibsDllTests
         Assert.Contains("help: eoxs(", output);
         Assert.Contains("after Cancel, window published: False", output);
     }
+    [Fact]
+    public void LineCfgSheetJob_ShowsTheRecordAndRecalculatesSpacingsAndGmdFromTheCoordinates()
+    {
+        string txt = TempFile("linecfg.txt");
+        File.WriteAllText(txt, "ID=LC-GEN\nTypeEnum=ThreePhGenLine\nType=General\nPhase=3 Phase\nNumGrounding=1\nXa=0\nXb=4\nXc=8\nYa=30\nYb=30\nYc=30\n");
+        string output = Run("LineCfgProp", txt, "SpacingAB=9", "Xc=12");
+        Assert.Contains("sheet of LC-GEN:", output);
+        Assert.Contains("[Y Values] Yc = 30", output);
+        Assert.Contains("SpacingAB: read-only", output);
+        string after = output.Substring(output.IndexOf("after the edits:"));
+        Assert.Contains("SpacingBC = 8 (read-only)", after);
+        Assert.Contains("SpacingCA = 12 (read-only)", after);
+        Assert.Contains("GMD = 7.2684", after);
+        Assert.Contains("modified: True", after);
+
+        output = Run("LineCfgProp", txt, "Phase=1 Phase");
+        after = output.Substring(output.IndexOf("after the edits:"));
+        Assert.Contains("[X Values] X1 = 0", after);
+        Assert.Contains("Spacing1N = 0 (read-only)", after);
+        Assert.DoesNotContain("Xc =", after);
+    }
+
+    [Fact]
+    public unsafe void LineCfgSheet_SpacedLineTakesGmdFromItsSpacingsAndPlacesItsEarthWires()
+    {
+        IntPtr rec = Marshal.AllocHGlobal(sizeof(libs::CWHLineCfgType));
+        try
+        {
+            for (int i = 0; i < sizeof(libs::CWHLineCfgType); i++) ((byte*)rec)[i] = 0;
+            Verbs.FillLineCfgRecord((byte*)rec, new[] { "ID=LC-PARA", "TypeEnum=ThreePhParaLine", "Phase=3 Phase", "NumGrounding=2" });
+            LineCfgProp sheet = new LineCfgProp((libs::CWHLineCfgType*)rec);
+            Assert.False(sheet.IsModified());
+            sheet.SpacingAB = 2; sheet.SpacingBC = 4; sheet.SpacingCA = 8;
+            Assert.Equal(4.0, sheet.GMD, 4);
+            sheet.Height = 40; sheet.DistanceCG = 5; sheet.DistanceGG = 10;
+            Assert.Equal(new float[] { 40, 45, -5, 45, 5 }, new[] { sheet.Yb, sheet.Yg1, sheet.Xg1, sheet.Yg2, sheet.Xg2 });
+            sheet.NumGrounding = "1";
+            Assert.Equal(new float[] { 45, 0, 0, 0 }, new[] { sheet.Yg1, sheet.Xg1, sheet.Yg2, sheet.Xg2 });
+            sheet.Restore();
+            Assert.Equal(0f, sheet.SpacingAB);
+            Assert.Equal("2", sheet.NumGrounding);
+        }
+        finally { Marshal.FreeHGlobal(rec); }
+    }
+    [Fact]
+    public void LineZSheetJob_LoadsTheNamedConductorsAndConfigurationAndCalculatesThePhaseImpedances()
+    {
+        string txt = TempFile("linez.txt");
+        File.WriteAllText(txt, "ID=LZ-1\nOption=User-Defined\nPhaseID=P-336\nGrdID=G-40\nCfgID=LC-1\nPhase=1 Phase\nFrequency=60\nTemperature=25\n" +
+            "phase:ID=P-336\nphase:Source=ACSR\nphase:GMR=0.0244\nphase:RaT1=0.306\nphase:OD=0.721\n" +
+            "grd:ID=G-40\ngrd:GMR=0.00814\ngrd:RaT1=0.592\ngrd:OD=0.563\n" +
+            "cfg:ID=LC-1\ncfg:TypeEnum=ThreePhGenLine\ncfg:Phase=3 Phase\ncfg:NumNeutral=1\ncfg:NumGrounding=0\n" +
+            "cfg:Xa=0\ncfg:Xb=2.5\ncfg:Xc=7\ncfg:Xn=4\ncfg:Ya=29\ncfg:Yb=29\ncfg:Yc=29\ncfg:Yn=25\n");
+        string output = Run("LineZProp", txt, "Raa=0.5", "Option=Calculated", "Xaa=1");
+        Assert.Contains("sheet of LZ-1:", output);
+        Assert.Contains("[Line Impedance] Raa = 0\n", output);
+        Assert.Contains("set Raa = 0.5", output);
+        Assert.Contains("Xaa: read-only", output);
+        string after = output.Substring(output.IndexOf("after the edits:"));
+        // the configuration's phase count wins over the record's; the 4-wire line's Kron-reduced matrices
+        Assert.Contains("Phase = 3 Phase (read-only)", after);
+        Assert.Contains("LinePhaseSource = ACSR (read-only)", after);
+        Assert.Contains("CfgXn = 4 (read-only)", after);
+        Assert.Contains("Raa = 0.45755", after);
+        Assert.Contains("Xab = 0.50168", after);
+        Assert.Contains("Rca = 0.15348", after);
+        Assert.Contains("Yaa = 5.6711", after);
+        Assert.Contains("Yab = -1.8362", after);
+    }
 }
