@@ -57,7 +57,10 @@ public class ExcelDataXTests
             if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException("blocked: " + output); }
             p.WaitForExit();
             lock (output) seen.AddRange(output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()));
-            return p.ExitCode;
+            // Main's result as the driver printed it: Mono may still fail while it shuts the
+            // WinForms threads down, after Main has returned
+            string rc = seen.LastOrDefault(l => l.StartsWith("rc="));
+            return rc != null ? int.Parse(rc.Substring(3)) : p.ExitCode;
         }
     }
 
