@@ -87,12 +87,13 @@ namespace ETTrend
         }
 
         /// <summary>
-        /// Selects the options of the named trend on the trend page.
+        /// Selects the options of the named trend on the trend page: a full series name, or the tag
+        /// name a series carries in its Tag.
         /// </summary>
         public void ShowSeriesNameNode(string seriesName)
         {
             foreach (object item in trendList.Items)
-                if (seriesName != null && seriesName.StartsWith((string)item))
+                if (seriesName != null && (seriesName.StartsWith((string)item) || ((string)item).EndsWith("-" + seriesName)))
                 {
                     trendList.SelectedItem = item;
                     return;

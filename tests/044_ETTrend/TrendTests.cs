@@ -352,5 +352,125 @@ namespace ETTrend.Tests
                 tree.Dispose();
             }
         }
+        static object Call(TrendView t, string name) { return typeof(TrendView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, null); }
+
+        static PropertyGrid GridOn(PlotOptions dlg, string page)
+        {
+            TabPage tab = ((TabControl)dlg.Controls[0]).TabPages.Cast<TabPage>().Single(p => p.Text == page);
+            return tab.Controls.OfType<PropertyGrid>().Single();
+        }
+
+        static void Edit(PropertyGrid pg, string property, object value)
+        {
+            System.ComponentModel.TypeDescriptor.GetProperties(pg.SelectedObject)[property].SetValue(pg.SelectedObject, value);
+        }
+
+        /// <summary>
+        /// Plot Options as DoPlotOption opens it (not modally here): edits on its axis, trend and
+        /// grid pages and OK are applied to the chart by SetupChartOptions.
+        /// </summary>
+        [Fact]
+        public void PlotOptionsOkAppliesAxisTrendAndGridOptionsToTheChart()
+        {
+            DateTime now = DateTime.UtcNow;
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='12' Name='Q_FEEDER1' Type='D' ForecastType='Real'>"
+                + "<Data Date='" + At(now.AddHours(-3)) + "' Value='10' /><Data Date='" + At(now.AddHours(-1)) + "' Value='20' /></Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            PlotOptions dlg = null;
+            try
+            {
+                trend = OpenTrend(tree);
+                ChartControl chart = trend.LordelinChart;
+                ChartSeries series = chart.Model.Series[0];
+                Call(trend, "UpdateTrendViewToPlotOptions");
+                dlg = new PlotOptions(trend, trend.ETTrendView.YAxisCollection);
+                dlg.Show();
+
+                dlg.ShowPage(PlotOptions.PlotOptionPages.AxisPage);
+                PropertyGrid axes = GridOn(dlg, "Axes");
+                Assert.Same(trend.ETTrendView.AxesOptions, axes.SelectedObject);
+                Edit(axes, "XAxisColor", Color.Red);
+                Edit(axes, "YAxisTickAuto", false);
+                Edit(axes, "YAxisTickStepByText", "7");
+
+                dlg.ShowPage(PlotOptions.PlotOptionPages.TrendPage);
+                dlg.ShowSeriesNameNode(series.Tag.ToString());
+                PropertyGrid trends = GridOn(dlg, "Trends");
+                Assert.NotNull(trends.SelectedObject);
+                Edit(trends, "TrendColor", Color.FromArgb(255, 1, 2, 3));
+                Edit(trends, "TrendLineWidth", 4f);
+
+                dlg.ShowPage(PlotOptions.PlotOptionPages.GridPage);
+                PropertyGrid grid = GridOn(dlg, "Grid");
+                Edit(grid, "Display", false);
+                Edit(grid, "MajorGridColor", Color.Blue);
+
+                dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Call(trend, "SetupChartOptions");
+
+                Assert.Equal(Color.Red.ToArgb(), chart.PrimaryXAxis.ForeColor.ToArgb());
+                Assert.Equal(7, chart.PrimaryYAxis.SmallTicksPerInterval);
+                Assert.Equal(Color.FromArgb(255, 1, 2, 3).ToArgb(), series.Style.Interior.BackColor.ToArgb());
+                Assert.Equal(4f, series.Style.Border.Width);
+                Assert.False(chart.PrimaryXAxis.DrawGrid);
+                Assert.False(chart.PrimaryYAxis.DrawGrid);
+                Assert.Equal(Color.Blue.ToArgb(), chart.PrimaryXAxis.GridLineType.ForeColor.ToArgb());
+            }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Print preview's document draws the chart, scaled, inside the page margins.
+        /// </summary>
+        [Fact]
+        public void PrintPreviewDocumentDrawsTheChartOnAPage()
+        {
+            DateTime now = DateTime.UtcNow;
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + "<Data Date='" + At(now.AddHours(-3)) + "' Value='10' /><Data Date='" + At(now.AddHours(-1)) + "' Value='20' /></Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                trend = OpenTrend(tree);
+                using (System.Drawing.Printing.PrintDocument doc = (System.Drawing.Printing.PrintDocument)Call(trend, "CreatePrintDocument"))
+                {
+                    // No printer here for a preview controller, so the page is raised as the
+                    // controller would, onto a page-sized bitmap.
+                    Bitmap page = new Bitmap(1100, 850);
+                    using (Graphics g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        System.Drawing.Printing.PrintPageEventArgs pe = new System.Drawing.Printing.PrintPageEventArgs(g,
+                            new Rectangle(100, 100, 900, 650), new Rectangle(0, 0, 1100, 850), doc.DefaultPageSettings);
+                        typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(doc, new object[] { pe });
+                        Assert.False(pe.HasMorePages);
+                    }
+                    bool drawn = false;
+                    for (int x = 0; x < page.Width; x += 4)
+                        for (int y = 0; y < page.Height; y += 4)
+                            if (page.GetPixel(x, y).ToArgb() != Color.White.ToArgb())
+                            {
+                                drawn = true;
+                                Assert.InRange(x, 100, 1000);
+                                Assert.InRange(y, 100, 750);
+                            }
+                    Assert.True(drawn);
+                    page.Dispose();
+                }
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
 }
 }
