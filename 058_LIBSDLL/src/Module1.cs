@@ -65,7 +65,7 @@ internal static unsafe partial class Module1
 }
 
 /// <summary>The module's native string helpers.</summary>
-internal static unsafe class NativeModule
+internal static unsafe partial class NativeModule
 {
 	/// <summary>Text of an ATL string.</summary>
 	internal static char* GetCString(ATL.CStringA* s)

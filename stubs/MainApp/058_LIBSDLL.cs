@@ -57,6 +57,8 @@ namespace MainApp
                 case "normalize": return LibsNormalize(args[1]);
                 case "LineCfgProp": return LibsLineCfgProp(args[1], args.Skip(2).ToArray());
                 case "LineZProp": return LibsLineZProp(args[1], args.Skip(2).ToArray());
+                case "TrainProp":
+                case "SwitchProp": return LibsTrainSwitchProp(args[0], args[1], args.Skip(2).ToArray());
                 case "help": return LibsHelp(uint.Parse(args[1]));
                 case "WTGDynCKT":
                 case "WTGOtherType1":

@@ -264,4 +264,22 @@ public class LibsDllTests
         Assert.Contains("Yaa = 5.6711", after);
         Assert.Contains("Yab = -1.8362", after);
     }
+
+    [Fact]
+    public void SwitchSheetJob_LoadsTheRecordsRatingsAndRestoreUndoesAnEdit()
+    {
+        string txt = TempFile("switch.txt");
+        File.WriteAllText(txt, "ID=SW-15\nType=Load Break\nMfr=Acme\nRatedkV=15\nIntrkA=12.5\nContAmp=600\nMaxkV=15.5\n");
+        string output = Run("SwitchProp", txt, "ContAmp=1200");
+        Assert.Contains("sheet of SW-15:", output);
+        Assert.Contains("[Header] Type = Load Break", output);
+        Assert.Contains("IntrkA = 12.5", output);
+        Assert.Contains("MaxkV = 15.5", output);
+        string after = output.Substring(output.IndexOf("after the edits:"));
+        Assert.Contains("ContAmp = 1200", after.Substring(0, after.IndexOf("restored:")));
+        Assert.Contains("modified: True", after);
+        string restored = output.Substring(output.IndexOf("restored:"));
+        Assert.Contains("ContAmp = 600", restored);
+        Assert.Contains("modified: False", restored);
+    }
 }
