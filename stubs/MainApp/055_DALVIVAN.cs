@@ -1,7 +1,8 @@
 // Host stand-in for 055 (DALVIVAN, the managed forms of the main application's mixed-mode
 // module): plays the native side, which creates the forms, feeds them its results and shows them.
 // Of the forms, the switching-optimization and FMSR viewers, the interlock form and the datablock
-// editor are built (055_DALVIVAN_Interlock.cs, 055_DALVIVAN_Datablock.cs); the others stay out (see README).
+// editor and the cable manager are built (055_DALVIVAN_Interlock.cs, 055_DALVIVAN_Datablock.cs,
+// 055_DALVIVAN_Cables.cs); the others stay out (see README).
 using System;
 using System.Globalization;
 using System.IO;
@@ -29,9 +30,11 @@ namespace MainApp
                 return Interlock(args);
             if (args.Length >= 2 && args[0] == "datablock")
                 return Datablock(args);
+            if (args.Length >= 2 && args[0] == "cables")
+                return Cables(args);
             if (args.Length < 2 || (args[0] != "so" && args[0] != "fmsr"))
             {
-                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock <input.txt> [acknowledge|override|cancel|preview.png] (scda and cables stay out of the build)");
+                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock|cables <input.txt> [acknowledge|override|cancel|preview.png] (scda stays out of the build)");
                 return 1;
             }
             if (args[0] == "fmsr")

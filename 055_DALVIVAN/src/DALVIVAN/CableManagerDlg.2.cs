@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using MelraTo;
-using MelraTo.Dialogs;
 using ZalbeTec;
-using MelraTo.OtiSearch;
-using MelraTo.OtiDataGridViewServices;
 using Syncfusion.Windows.Forms.Tools;
 
 

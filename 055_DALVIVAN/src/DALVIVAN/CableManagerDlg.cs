@@ -421,7 +421,7 @@ namespace DALVIVAN {
         private float MagentaThreshold;
         private bool IsRedEnabled;
         private bool IsMagentaEnabled;
-        private unsafe FenbeRex.EtapNativeHandle* JvHandle;
+        private unsafe FenbeRex.NorritixNativeHandle* JvHandle;
         private List<int> SelectedRowIds;
         private bool IsReportPending;
         private bool[] RowFlags;
