@@ -121,6 +121,7 @@ namespace IxnoVex
                     case LibraryTable.RELAY:
                         relayDT = ExcelSheetToLibDataTableSmart(worksheetString);
                         Helper.RelayLibTable = LibRelayToClass(relayDT);
+                        foreach (var r in Helper.RelayLibTable) Helper.SKMToETAPRelayMfrExcel_Dict[r.EzpMfr] = r.EtapMfr;
                         break;
                 }
             }

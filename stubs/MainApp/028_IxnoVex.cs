@@ -95,8 +95,8 @@ namespace MainApp
                         else if (call.StartsWith("tab=")) tabs.SelectedIndex = int.Parse(call.Substring(4));
                         else if (call.StartsWith("row="))
                         {
-                            // The device list of the open tab (the first grid of its control), as a click on the row selects it.
-                            var grid = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<DataGridView>(AllControls(tabs.SelectedTab)));
+                            // The device list of the open tab (its dgv...EZ grid), as a click on the row selects it.
+                            var grid = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<DataGridView>(AllControls(tabs.SelectedTab)), g => g.Name.EndsWith("EZ"));
                             int row = int.Parse(call.Substring(4));
                             grid.ClearSelection();
                             grid.CurrentCell = grid.Rows[row].Cells[0];

@@ -63,17 +63,23 @@ namespace IxnoVex.Tests
         }
 
         /// <summary>A cabinet holding the files uncompressed (the layout the cabinet format gives for stored data).</summary>
-        private static void WriteCab(string path, string name, byte[] data)
+        private static void WriteCab(string path, string name, byte[] data, string name2 = null, byte[] data2 = null)
         {
-            byte[] n = Encoding.ASCII.GetBytes(name + "\0");
-            int coffFiles = 36 + 8, coffData = coffFiles + 16 + n.Length, total = coffData + 8 + data.Length;
+            var files = name2 == null ? new[] { Tuple.Create(name, data) } : new[] { Tuple.Create(name, data), Tuple.Create(name2, data2) };
+            int coffFiles = 36 + 8, coffData = coffFiles + files.Sum(f => 17 + f.Item1.Length), size = files.Sum(f => f.Item2.Length), total = coffData + 8 + size;
             using (var w = new BinaryWriter(File.Create(path)))
             {
                 w.Write(Encoding.ASCII.GetBytes("MSCF")); w.Write(0); w.Write(total); w.Write(0); w.Write(coffFiles); w.Write(0);
-                w.Write((byte)3); w.Write((byte)1); w.Write((short)1); w.Write((short)1); w.Write((short)0); w.Write((short)1); w.Write((short)0);
+                w.Write((byte)3); w.Write((byte)1); w.Write((short)1); w.Write((short)files.Length); w.Write((short)0); w.Write((short)1); w.Write((short)0);
                 w.Write(coffData); w.Write((short)1); w.Write((short)0);
-                w.Write(data.Length); w.Write(0); w.Write((short)0); w.Write((short)0x5821); w.Write((short)0); w.Write((short)0x20); w.Write(n);
-                w.Write(0); w.Write((short)data.Length); w.Write((short)data.Length); w.Write(data);
+                int offset = 0;
+                foreach (var f in files)
+                {
+                    w.Write(f.Item2.Length); w.Write(offset); w.Write((short)0); w.Write((short)0x5821); w.Write((short)0); w.Write((short)0x20); w.Write(Encoding.ASCII.GetBytes(f.Item1 + "\0"));
+                    offset += f.Item2.Length;
+                }
+                w.Write(0); w.Write((short)size); w.Write((short)size);
+                foreach (var f in files) w.Write(f.Item2);
             }
         }
 
@@ -100,6 +106,20 @@ namespace IxnoVex.Tests
             Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
             Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"2\"", xml);
             Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"4\"", xml);
+        }
+
+        /// <summary>With Import TCC ticked and EZP.t in the project, the import writes each TCC as a star view of its devices.</summary>
+        [Fact]
+        public void ImportTcc_WritesTheProjectsTccsOnlyWhenTicked()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", Connected) + "\n"),
+                "EZP.t", Encoding.ASCII.GetBytes("<TCCS><TCC NAME=\"Main\"><DEVICE ADDRESS=\"6\" SHIFT=\"1\"/></TCC></TCCS>"));
+            string xml = Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml");
+            RunHost("file:" + dez, "import");
+            Assert.DoesNotContain("STARVIEW", File.ReadAllText(xml));
+            RunHost("file:" + dez, "tcc", "import");
+            Assert.Contains("<STARVIEW ID=\"Main\" SelectList=\"F1\"", File.ReadAllText(xml));
         }
 
         /// <summary>
@@ -176,6 +196,69 @@ namespace IxnoVex.Tests
             {
                 form.Dispose();
                 Helper.FuseLibTable = oldTable;
+            }
+        }
+
+        /// <summary>
+        /// The relay tab maps a relay through the RELAY sheet of the library-mapping workbook (project manufacturer to
+        /// the library's) to the device library (051); selecting the relay reads its levels, pickups, delays and curves.
+        /// </summary>
+        [Fact]
+        public void RelayTab_MapsThroughTheLibMappingSheetAndReadsTheLibraryEntry()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[]
+            {
+                "[Relay|Acme|R1]", "functions=50,51T", "ioc.1.assign=ASN_P", "ioc.1.range=1,20,0.5", "delay.1.assign=ASN_P", "delay.1.range=0,1,0.01",
+                "toc.1.assign=ASN_P", "toc.1.range=0.5,12,0.1", "tmdial.range=0.5,11,0.1", "curve.1.name=Very Inverse", "curve.1.func=51",
+                "[Relay|Best|B7]", "functions=51T"
+            });
+            NativeLib.LibraryFile = lib;
+            // A copy of the shipped mapping workbook with one RELAY row (below the sheet's three heading rows).
+            string book = Path.Combine(m_dir, "libmap.xlsx");
+            NPOI.XSSF.UserModel.XSSFWorkbook wb;
+            using (var fs = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataExRes", "BrareTec_Lib_Mapping.xlsx")))
+                wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+            var sheet = wb.GetSheet("RELAY");
+            for (int r = 0; r <= 3; r++)
+            {
+                var row = sheet.GetRow(r) ?? sheet.CreateRow(r);
+                string[] cells = r < 3 ? new[] { "h", "h", "h", "h", "h", "h" } : new[] { "4", "R1", "", "Acme", "R1", "" };
+                for (int c = 0; c < cells.Length; c++) if (r == 3 || row.GetCell(c) == null) row.CreateCell(c).SetCellValue(cells[c]);
+            }
+            using (var fs = File.Create(book)) wb.Write(fs);
+            var oldTable = Helper.RelayLibTable;
+            var oldDict = new Dictionary<string, string>(Helper.SKMToETAPRelayMfrExcel_Dict);
+            var form = new System.Windows.Forms.Form();
+            try
+            {
+                new ExcelReader().ReadExcelToLibMapSmart(book, null);
+                var relay = new EZUNIVERSALRELAY { nName = "R1", nAddress = "8", SMfrID = "4", STypeID = "R1" };
+                var ctrl = new RelayCtrl();
+                form.Controls.Add(ctrl);
+                form.Show();
+                ctrl.SetRelayCtrl(new Hashtable { { "8", relay } }, new Hashtable { { "8", relay } });
+                Assert.Equal("Acme", relay.etUniversalRelay.Manufacturer);
+                Assert.Equal("R1", relay.etUniversalRelay.Model);
+
+                var rows = (System.Windows.Forms.DataGridView)typeof(RelayCtrl).GetField("dgvRelayEZ", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                rows.ClearSelection();
+                rows.Rows[0].Selected = true;
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(RelayCtrl).GetField("gridControlRelay", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                Assert.Equal(new[] { "Acme", "Best" }, grid.Model[3, (int)PropertyType.Manufracturer].ChoiceList.Cast<string>());
+                Assert.Equal("Acme", grid.Model[3, (int)PropertyType.Manufracturer].Text);
+                // The library's one OC level, its curve (GetCurveCollection) and phase instantaneous pickup range (GetIOCPkups).
+                Assert.Equal("OC1", grid.Model[3, (int)PropertyType.OCLevel].Text);
+                Func<string, System.Windows.Forms.ComboBox> combo = n => (System.Windows.Forms.ComboBox)typeof(RelayCtrl).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                Assert.Equal(new object[] { "Very Inverse" }, combo("cmbOCCurveType").Items.Cast<object>());
+                Assert.Equal(new object[] { "1 - 20" }, combo("cmbInstnPickupRange1").Items.Cast<object>());
+            }
+            finally
+            {
+                form.Dispose();
+                Helper.RelayLibTable = oldTable;
+                Helper.SKMToETAPRelayMfrExcel_Dict.Clear();
+                foreach (var kv in oldDict) Helper.SKMToETAPRelayMfrExcel_Dict[kv.Key] = kv.Value;
             }
         }
 
