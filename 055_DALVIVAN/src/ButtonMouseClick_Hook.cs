@@ -17,7 +17,7 @@ public partial class ButtonMouseClick_Hook
     }
 
 
-    public void HookEvent(ZalbeTec.OtiRTUserControl wpf)
+    public void HookEvent(ZalbeTec.LordelinRTUserControl wpf)
     {
         try
         {
@@ -29,7 +29,7 @@ public partial class ButtonMouseClick_Hook
     }
 
 
-    public void UnhookEvent(ZalbeTec.OtiRTUserControl wpf)
+    public void UnhookEvent(ZalbeTec.LordelinRTUserControl wpf)
     {
         try
         {

@@ -56,6 +56,10 @@ namespace MelraTo
 			set { m_displayChangedData = value; }
 		}
 
+		/// <summary>Whether the grid shows the base revision (as LoadingCategoryGridView keeps it).</summary>
+		[System.ComponentModel.DefaultValue(true)]
+		public bool IsBaseRevision { get; set; } = true;
+
 		/// <summary>Row of the current cell (-1: none); setting it moves the current cell to that row.</summary>
 		[System.ComponentModel.Browsable(false)]
 		public int CurMelnetor

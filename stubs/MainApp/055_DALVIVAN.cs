@@ -32,9 +32,11 @@ namespace MainApp
                 return Datablock(args);
             if (args.Length >= 2 && args[0] == "cables")
                 return Cables(args);
+            if (args.Length >= 2 && args[0] == "sliding")
+                return Sliding(args);
             if (args.Length < 2 || (args[0] != "so" && args[0] != "fmsr"))
             {
-                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock|cables <input.txt> [acknowledge|override|cancel|preview.png] (scda stays out of the build)");
+                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock|cables|sliding <input.txt> [acknowledge|override|cancel|preview.png] (scda stays out of the build)");
                 return 1;
             }
             if (args[0] == "fmsr")

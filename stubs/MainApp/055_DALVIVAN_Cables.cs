@@ -17,13 +17,25 @@ namespace MainApp
         /// dalvivan cables cables.txt: a line "tab N" selects the tab (CableManagerTabPages, 0-8);
         /// each line "row" then tab-separated NAME=value cells (NAME a CableManagerTblColumns value)
         /// is one cable. Prints the tab's visible columns, a cell marked [red], [back red] or
-        /// [magenta] where the rules colour it.
+        /// [magenta] where the rules colour it. Lines "red N" and "magenta N" switch on tab 4's alerts
+        /// at threshold N, as the user does in the alert boxes. With "export out.xlsx" after the input
+        /// the dialog then exports its cable schedule and the sheets written are listed.
         /// </summary>
         private static int Cables(string[] args)
         {
             using (CableManagerDlg dlg = new CableManagerDlg())
             {
                 Console.Write(RunCableManager(dlg, File.ReadAllLines(args[1])));
+                if (args.Length >= 4 && args[2] == "export")
+                {
+                    dlg.ExportCableSchedule(args[3]);
+                    using (FileStream stream = File.OpenRead(args[3]))
+                    {
+                        NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                        for (int i = 0; i < book.NumberOfSheets; i++)
+                            Console.WriteLine("sheet " + book.GetSheetName(i) + ": " + (book.GetSheetAt(i).LastRowNum + 1) + " rows");
+                    }
+                }
             }
             return 0;
         }
@@ -38,6 +50,11 @@ namespace MainApp
                 string[] f = line.Split('\t');
                 if (f[0] == "tab")
                     tab = int.Parse(f[1]);
+                else if (f[0] == "red" || f[0] == "magenta")
+                {
+                    dlg.Controls.Find(f[0] == "red" ? "DetailsTextBox1" : "DetailsTextBox2", true)[0].Text = f[1];
+                    ((CheckBox)dlg.Controls.Find(f[0] == "red" ? "OptionCheck10" : "OptionCheck11", true)[0]).Checked = true;
+                }
                 else if (f[0] == "row")
                 {
                     DataRow row = table.NewRow();

@@ -58,6 +58,7 @@ namespace DALVIVAN
                 this.CableTable.Columns.Add(name, typeof(string));
             this.CableTable.Columns[(int)CableManagerTblColumns.COLUMN_CMC_IID].DataType = typeof(uint);
             this.CableTable.Columns[49].DataType = typeof(bool);
+            this.CableTable.Columns[49].DefaultValue = false;
             this.CableBindingSource = new BindingSource(this.components);
             this.CableBindingSource.DataSource = this.CableTable;
             this.CableGrid = new CCableManagerDataGridView();
@@ -226,8 +227,20 @@ namespace DALVIVAN
             this.InfoLabel1 = new Label { Name = "InfoLabel1", AutoSize = true, Dock = DockStyle.Left };
             this.ActionButton11 = new Button { Name = "ActionButton11", Dock = DockStyle.Left };
             this.DetailsGroupBox = new GroupBox { Name = "DetailsGroupBox", Dock = DockStyle.Bottom, Height = 40 };
+            // Tab 4's alert settings: red and magenta, each an enable box and a threshold.
+            this.OptionCheck10 = new CheckBox { Name = "OptionCheck10", Text = "Red", Dock = DockStyle.Left };
+            this.DetailsTextBox1 = new TextBox { Name = "DetailsTextBox1", Dock = DockStyle.Left };
+            this.OptionCheck11 = new CheckBox { Name = "OptionCheck11", Text = "Magenta", Dock = DockStyle.Left };
+            this.DetailsTextBox2 = new TextBox { Name = "DetailsTextBox2", Dock = DockStyle.Left };
+            this.DetailsGroupBox.Controls.AddRange(new Control[] { this.DetailsTextBox2, this.OptionCheck11, this.DetailsTextBox1, this.OptionCheck10 });
+            this.OptionCheck10.CheckedChanged += new EventHandler(this.AmpacityAlert_Changed);
+            this.OptionCheck11.CheckedChanged += new EventHandler(this.AmpacityAlert_Changed);
+            this.DetailsTextBox1.TextChanged += new EventHandler(this.AmpacityAlert_Changed);
+            this.DetailsTextBox2.TextChanged += new EventHandler(this.AmpacityAlert_Changed);
+            this.ActionButton1 = new Button { Name = "ActionButton1", Text = "Export", Dock = DockStyle.Left };
+            this.ActionButton1.Click += new EventHandler(this.ActionButton1_Click);
             Panel top = new Panel { Dock = DockStyle.Top, Height = 24 };
-            top.Controls.AddRange(new Control[] { this.ActionButton11, this.SelectionCombo1, this.InfoLabel1, this.lblMode, this.pboxEditMode, this.chkEditMode });
+            top.Controls.AddRange(new Control[] { this.ActionButton1, this.ActionButton11, this.SelectionCombo1, this.InfoLabel1, this.lblMode, this.pboxEditMode, this.chkEditMode });
             this.Controls.Add(this.MainTabControl);
             this.Controls.Add(top);
             this.Controls.Add(this.DetailsGroupBox);

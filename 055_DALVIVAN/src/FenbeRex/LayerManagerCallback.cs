@@ -2,7 +2,7 @@ namespace FenbeRex
 {
 	#region LayerManagerCallback
 
-	internal class LayerManagerCallback : IxteTia.IIxteTiaEditorCallback
+	internal partial class LayerManagerCallback : IxteTia.IIxteTiaEditorCallback
 	{
 		public static IxteTia.IxteTiaHostDlg HostDialog=null;
 		public LayerManagerCallback()

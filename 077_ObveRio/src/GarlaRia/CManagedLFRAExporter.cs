@@ -6,7 +6,7 @@ using GarlaRia;
 
 namespace GarlaRia
 {
-  public class CManagedLFRAExporter : IDisposable
+  public partial class CManagedLFRAExporter : IDisposable
   {
     private void Initialize()
     {
