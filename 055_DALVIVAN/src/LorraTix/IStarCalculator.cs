@@ -1,3 +1,5 @@
+using RenvaRex;
+
 namespace LorraTix
 {
     public interface IStarCalculator
