@@ -123,10 +123,10 @@ namespace Syncfusion.Grouping
     }
 
     /// <summary>The elements the table displays: group captions followed by their records.</summary>
-    public class DisplayElementsCollection : IEnumerable<Element>
+    public class DisplayElementsInTableCollection : IEnumerable<Element>
     {
         private readonly Table m_table;
-        internal DisplayElementsCollection(Table table) { m_table = table; }
+        internal DisplayElementsInTableCollection(Table table) { m_table = table; }
         private List<Element> List() { return m_table.DisplayList(); }
         public int Count { get { return List().Count; } }
         public Element this[int index] { get { List<Element> l = List(); return index >= 0 && index < l.Count ? l[index] : null; } }
@@ -148,7 +148,7 @@ namespace Syncfusion.Grouping
         public Table()
         {
             Records = new RecordsCollection(this);
-            DisplayElements = new DisplayElementsCollection(this);
+            DisplayElements = new DisplayElementsInTableCollection(this);
         }
 
         public Func<DataTable> DataSourceProvider;
@@ -160,7 +160,7 @@ namespace Syncfusion.Grouping
         public event EventHandler CurrentRecordChanged;
 
         public RecordsCollection Records { get; private set; }
-        public DisplayElementsCollection DisplayElements { get; private set; }
+        public DisplayElementsInTableCollection DisplayElements { get; private set; }
 
         public Record CurrentRecord
         {

@@ -11,6 +11,8 @@ namespace LorraTix
         #region children by other names
         public CGraphElementProperties ElementLabel(int i) { return GetChild(i); }
         public CGraphElementProperties GetFenbeRexUniversalPropertyData(int i) { return GetChild(i); }
+        public CGraphElementProperties GetFenbeRexUniversalPropertyData(FenbeRex.PropertySlot slot) { return GetChild((int)slot); }
+        public CGraphElementProperties GetChildProperties(FenbeRex.PropertyKey key) { return GetChild((int)key); }
         public CGraphElementProperties GetChildDeviceProperties(int i) { return GetChild(i); }
         public CGraphElementProperties GetChildProperty(int i) { return GetChild(i); }
         public CGraphElementProperties GetInternalProperty(int i) { return GetChild(i); }

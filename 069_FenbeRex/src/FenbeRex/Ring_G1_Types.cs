@@ -1,0 +1,384 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using LorraTix;
+
+namespace FenbeRex
+{
+    /// <summary>
+    /// Scale of an axis: values spaced linearly or by their logarithm.
+    /// </summary>
+    [Serializable]
+    public enum AxisMode
+    {
+        Linear,
+        Log,
+    }
+
+    /// <summary>
+    /// What an element's automatic voltage shift is taken from: the kind of element decides which
+    /// side of it (power, secondary, starting, protected zone) gives the shift voltage.
+    /// </summary>
+    [Serializable]
+    public enum AutoShiftUsageKind
+    {
+        NotDefined,
+        AutoShiftOnly,
+        AutoShiftKV,
+        Power,
+        Secondary,
+        CanFrom,
+        GFD_ASU_STARTING,
+        ProtectiveZone,
+        istShiftForFault,
+    }
+
+    /// <summary>
+    /// Where a point of an integrated curve lies on its segment.
+    /// </summary>
+    public enum EndpointType
+    {
+        Start,
+        End,
+        Intersection,
+    }
+
+    /// <summary>
+    /// Index of a child element's properties in the properties of a universal relay (the order of
+    /// its property table; no caller names a slot).
+    /// </summary>
+    public enum PropertySlot
+    {
+    }
+
+    /// <summary>
+    /// Index of the child of a trip curve whose properties are asked for (no caller names one).
+    /// </summary>
+    public enum PropertyKey
+    {
+    }
+
+    /// <summary>
+    /// Marks a property that a property grid shows as an empty row (a spacer between groups).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+    public sealed class BlankPropertyAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// Block of grid cells: the columns From..To of every row from FirstRow down.
+    /// </summary>
+    public class CellRange
+    {
+        private readonly int m_FromColumn;
+        private readonly int m_ToColumn;
+        private readonly int m_FirstRow;
+
+        public CellRange(int FromColumn, int ToColumn, int FirstRow)
+        {
+            m_FromColumn = FromColumn;
+            m_ToColumn = ToColumn;
+            m_FirstRow = FirstRow;
+        }
+
+        /// <summary>
+        /// true when the cell at Column, Row lies in the range
+        /// </summary>
+        internal bool a(int Column, int Row)
+        {
+            return 0 <= m_FromColumn && m_FromColumn <= Column && Column <= m_ToColumn && m_FirstRow <= Row;
+        }
+    }
+
+    /// <summary>
+    /// Lines of a legend block made from format texts: each "{Tag}" in a line is replaced by the
+    /// project value of the owner, and a line can be hidden by naming a tag it holds.
+    /// </summary>
+    public class ForcedStringSet
+    {
+        private readonly CTagTextProperties m_Properties;
+        private readonly Dictionary<string, bool> m_Selection = new Dictionary<string, bool>();
+        private IProjectNode m_Owner;
+        private string[] m_Lines;
+
+        public ForcedStringSet(CTagTextProperties Properties)
+        {
+            m_Properties = Properties;
+        }
+
+        public Font Font
+        {
+            get { return null == m_Properties || null == m_Properties.m_Font ? new Font("Arial", 8.0f) : m_Properties.m_Font.GetFont(); }
+        }
+
+        public void SetOwner(IProjectNode Owner)
+        {
+            m_Owner = Owner;
+            m_Lines = null;
+        }
+
+        /// <summary>
+        /// Shows or hides the lines that hold {Tag}.
+        /// </summary>
+        public void SetSelection(string Tag, bool Visible)
+        {
+            m_Selection[Tag] = Visible;
+            m_Lines = null;
+        }
+
+        /// <summary>
+        /// A template or project value changed: the lines are made again when next read.
+        /// </summary>
+        public void OnTemplatesChanged(object sender, string Tag, object Value)
+        {
+            m_Lines = null;
+        }
+
+        public string[] FormatTextLines
+        {
+            get
+            {
+                if (null == m_Lines)
+                {
+                    List<string> lines = new List<string>();
+                    if (null != m_Properties && null != m_Properties.m_FormatText)
+                    {
+                        foreach (object o in m_Properties.m_FormatText)
+                        {
+                            string line = o as string;
+                            if (null != line && IsSelected(line))
+                            {
+                                lines.Add(Expand(line));
+                            }
+                        }
+                    }
+                    m_Lines = lines.ToArray();
+                }
+                return m_Lines;
+            }
+        }
+
+        /// <summary>
+        /// Size of the lines drawn with the font in the given width.
+        /// </summary>
+        public SizeF MeasureDisplay(Graphics g, float Width, StringFormat Format)
+        {
+            string[] lines = FormatTextLines;
+            if (0 == lines.Length)
+            {
+                return SizeF.Empty;
+            }
+            using (Font font = Font)
+            {
+                return g.MeasureString(string.Join("\n", lines), font, (int)Math.Max(1f, Width), Format);
+            }
+        }
+
+        private bool IsSelected(string Line)
+        {
+            foreach (KeyValuePair<string, bool> pair in m_Selection)
+            {
+                if (!pair.Value && Line.Contains("{" + pair.Key + "}"))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private string Expand(string Line)
+        {
+            StringBuilder text = new StringBuilder();
+            int start = 0;
+            while (start < Line.Length)
+            {
+                int open = Line.IndexOf('{', start);
+                int close = open < 0 ? -1 : Line.IndexOf('}', open + 1);
+                if (open < 0 || close < 0)
+                {
+                    text.Append(Line, start, Line.Length - start);
+                    break;
+                }
+                text.Append(Line, start, open - start);
+                string tag = Line.Substring(open + 1, close - open - 1);
+                string value = null == m_Owner ? null : m_Owner.GetProjectValue(tag);
+                text.Append(null == value ? string.Empty : value);
+                start = close + 1;
+            }
+            return text.ToString();
+        }
+    }
+
+    /// <summary>
+    /// Combo box of an editor panel that shows a changed value in the verify colour.
+    /// </summary>
+    public class ChangeTrackingComboBox : ComboBox, IEditorPanel
+    {
+        private bool m_Changed;
+        private bool m_DisplayChanges;
+        private bool m_DisplayOnly;
+        private Color m_VerifyColor = Color.Red;
+        private Color m_NormalColor = SystemColors.WindowText;
+        private Color m_NormalBackColor = SystemColors.Window;
+
+        public int[] Permissions { get; set; }
+        public bool CheckerMode { get; set; }
+
+        public Color VerifyColor
+        {
+            get { return m_VerifyColor; }
+            set { m_VerifyColor = value; ApplyColors(); }
+        }
+
+        public Color NormalColor
+        {
+            get { return m_NormalColor; }
+            set { m_NormalColor = value; ApplyColors(); }
+        }
+
+        public Color NormalBackColor
+        {
+            get { return m_NormalBackColor; }
+            set { m_NormalBackColor = value; ApplyColors(); }
+        }
+
+        public bool DisplayOnly
+        {
+            get { return m_DisplayOnly; }
+            set { m_DisplayOnly = value; Enabled = !value; }
+        }
+
+        public bool DisplayChanges
+        {
+            get { return m_DisplayChanges; }
+            set { m_DisplayChanges = value; ApplyColors(); }
+        }
+
+        public bool Changed
+        {
+            get { return m_Changed; }
+            set { m_Changed = value; ApplyColors(); }
+        }
+
+        public void SetEnvironment(int[] Permissions, bool CheckerMode, bool DisplayChanges)
+        {
+            this.Permissions = Permissions;
+            this.CheckerMode = CheckerMode;
+            this.DisplayChanges = DisplayChanges;
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { ApplyColors(); }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            m_Changed = true;
+            ApplyColors();
+            base.OnSelectedIndexChanged(e);
+        }
+
+        private void ApplyColors()
+        {
+            ForeColor = m_Changed && m_DisplayChanges ? m_VerifyColor : m_NormalColor;
+            BackColor = m_NormalBackColor;
+        }
+    }
+
+    /// <summary>
+    /// Grid column whose cells hold a check box followed by a text (the id of the row).
+    /// </summary>
+    public class CheckBoxTextColumn : DataGridViewCheckBoxColumn
+    {
+        public CheckBoxTextColumn()
+        {
+            CellTemplate = new CheckBoxTextCell();
+        }
+    }
+
+    /// <summary>
+    /// Check box cell that draws its text beside the box; a disabled cell can't be checked.
+    /// </summary>
+    public class CheckBoxTextCell : DataGridViewCheckBoxCell
+    {
+        private bool m_Enabled = true;
+
+        public string Text { get; set; }
+
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set { m_Enabled = value; ReadOnly = !value; }
+        }
+
+        public override object Clone()
+        {
+            CheckBoxTextCell cell = (CheckBoxTextCell)base.Clone();
+            cell.Text = Text;
+            cell.m_Enabled = m_Enabled;
+            return cell;
+        }
+
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
+            DataGridViewElementStates elementState, object value, object formattedValue, string errorText,
+            DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText,
+                cellStyle, advancedBorderStyle, paintParts);
+            if (!string.IsNullOrEmpty(Text))
+            {
+                Rectangle box = new Rectangle(cellBounds.X + 20, cellBounds.Y, Math.Max(0, cellBounds.Width - 20), cellBounds.Height);
+                TextRenderer.DrawText(graphics, Text, cellStyle.Font, box, m_Enabled ? cellStyle.ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            }
+        }
+    }
+}
+
+namespace LorraTix
+{
+    /// <summary>
+    /// Trip output of a universal relay: the curves (times per fault point) of one group.
+    /// </summary>
+    public class CurveGroup
+    {
+        public List<CurvePoint> Curves = new List<CurvePoint>();
+
+        internal List<CurvePoint> cqs
+        {
+            get { return Curves; }
+        }
+    }
+
+    /// <summary>
+    /// Index of a child element's properties in the properties of an inline overload relay.
+    /// </summary>
+    public enum PropertyIndex
+    {
+        OverLoadPhase = 0,
+        OverLoadGround,
+        Jam,
+        OverLoadAccel,
+        FaultArrow3Phase,
+        FaultArrowLG,
+        FaultArrow3PhaseMin,
+        FaultArrowLGMin,
+    }
+
+    /// <summary>
+    /// Child elements of a generator whose default properties are loaded one by one.
+    /// </summary>
+    public enum ElementSlot
+    {
+        SlopeLine = 0,
+        TotalDecrement,
+        AcDecrement,
+        FlaMarker,
+        StatorDamageCurve,
+        ExcitationPoint,
+    }
+}

@@ -1,0 +1,474 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using FenbeRex;
+using RenvaRex;
+
+namespace LorraTix
+{
+    /// <summary>
+    /// The members of the graph element that the graph (IGraphElement) calls and that the
+    /// element kinds override: painting, size handles, value ranges, fault and kV data, and the
+    /// curve lists. The base gives the behaviour of a plain element drawn from its path.
+    /// </summary>
+    public abstract partial class CGraphElement
+    {
+        private CoordinationFaultEnum m_FaultType = CoordinationFaultEnum.Phase;
+
+        #region IGraphElement
+
+        /// <summary>
+        /// Short name of the element (the one shown in lists and messages).
+        /// </summary>
+        public virtual string GetElementName()
+        {
+            return Name;
+        }
+
+        /// <summary>
+        /// The parts painted with the element; a plain element has none.
+        /// </summary>
+        public virtual IGraphElement[] GetSubElements()
+        {
+            return new IGraphElement[0];
+        }
+
+        /// <summary>
+        /// The size handle at pt, or null.
+        /// </summary>
+        public virtual SizeHandleControl GetHitTestSizeHandle(Point pt)
+        {
+            if (null != m_SizeHandles && m_Selected)
+            {
+                foreach (SizeHandleControl handle in m_SizeHandles)
+                {
+                    if (null != handle && handle.HitTest(pt))
+                    {
+                        return handle;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Asks the graph to repaint.
+        /// </summary>
+        public virtual void Invalidate()
+        {
+            if (null != m_Owner)
+            {
+                m_Owner.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Draws the element's path with its pen (the selection pen when selected) and, when
+        /// selected, its size handles.
+        /// </summary>
+        public virtual void OnPaint(Size ptOffset, Graphics g)
+        {
+            if (!Enabled || null == m_Path || 0 == m_Path.PointCount || IsObscured)
+            {
+                return;
+            }
+            Pen pen = m_Selected && null != m_SelectLinePen ? m_SelectLinePen : m_LinePen;
+            if (null != pen)
+            {
+                g.DrawPath(pen, m_Path);
+            }
+            if (m_Selected && null != m_SizeHandles)
+            {
+                foreach (SizeHandleControl handle in m_SizeHandles)
+                {
+                    if (null != handle)
+                    {
+                        handle.OnPaint(ptOffset, g);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Paints the label of the element in the given order (front or back).
+        /// </summary>
+        public virtual void OnPaintLabel(Size ptOffset, Graphics g, LabelDisplayOrder Order)
+        {
+            OnPaintLabelBackground(ptOffset, g, Order);
+            OnPaintLabelForeground(ptOffset, g, Order, g);
+        }
+
+        public virtual void OnPaintLabelBackground(Size ptOffset, Graphics g, LabelDisplayOrder Order)
+        {
+            if (null != m_Label && IsLabelPainted(Order))
+            {
+                m_Label.OnPaintLabelBackground(ptOffset, g, Order);
+            }
+        }
+
+        public virtual void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics measure)
+        {
+            if (null != m_Label && IsLabelPainted(Order))
+            {
+                m_Label.OnPaintLabelForeground(ptOffset, g, Order, measure);
+            }
+        }
+
+        private bool IsLabelPainted(LabelDisplayOrder Order)
+        {
+            return Enabled && IsElementVisible && (LabelDisplayOrder.Default == Order || (LabelDisplayOrder.Front == Order) == ShowLabelInFront);
+        }
+
+        #endregion IGraphElement
+
+        #region Children and curves
+
+        /// <summary>
+        /// The child element with the given index name; a plain element has no children.
+        /// </summary>
+        internal virtual CGraphElement GetItem(string Index)
+        {
+            return (0 == Index.Length || Index == GetIndex()) ? this : null;
+        }
+
+        internal virtual CGraphElement GetFirstChild()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Name of the element among the children of its owner.
+        /// </summary>
+        internal virtual string GetIndex()
+        {
+            return Name;
+        }
+
+        /// <summary>
+        /// Adds the curves of the element (this one, when it is a data curve).
+        /// </summary>
+        internal virtual void GetElementCurves(ArrayList List)
+        {
+            if (IsDataCurve())
+            {
+                List.Add(this);
+            }
+        }
+
+        /// <summary>
+        /// Adds the curves that are enabled and shown.
+        /// </summary>
+        internal virtual void GetEnabledCurves(ArrayList List)
+        {
+            if (IsDataCurve() && Enabled && IsElementVisible)
+            {
+                List.Add(this);
+            }
+        }
+
+        /// <summary>
+        /// Adds the trip curves that Auto-Evaluation reads; a plain element has none.
+        /// </summary>
+        internal virtual void GetAutoStarTripElements(List<IAutoStarPdCurve> List)
+        {
+            IAutoStarPdCurve curve = this as IAutoStarPdCurve;
+            if (null != curve && Enabled)
+            {
+                List.Add(curve);
+            }
+        }
+
+        internal virtual void GetAutoStarTripElements(ArrayList List)
+        {
+            IAutoStarPdCurve curve = this as IAutoStarPdCurve;
+            if (null != curve && Enabled)
+            {
+                List.Add(curve);
+            }
+        }
+
+        internal virtual void InitializeSubElements()
+        {
+        }
+
+        /// <summary>
+        /// A copy of the element given other properties.
+        /// </summary>
+        internal virtual object Clone(CGraphElementProperties Props)
+        {
+            CGraphElement copy = Clone() as CGraphElement;
+            if (null != copy && null != Props)
+            {
+                copy.ApplyProperties(Props);
+            }
+            return copy;
+        }
+
+        #endregion Children and curves
+
+        #region Geometry
+
+        /// <summary>
+        /// Works out the element's path for the current axes; a plain element keeps its path and
+        /// only updates the graphics points from it.
+        /// </summary>
+        internal virtual void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+        {
+            if (null != XAxis && null != YAxis)
+            {
+                UpdateGraphicsCurve(ptOffset);
+            }
+        }
+
+        /// <summary>
+        /// The points of the element between two points: the straight segment.
+        /// </summary>
+        internal virtual PointF[] CalculateDataPoints(PointF ptStart, PointF ptEnd)
+        {
+            return new PointF[] { ptStart, ptEnd };
+        }
+
+        /// <summary>
+        /// Bounding box of the element's path.
+        /// </summary>
+        public virtual RectangleF Bounds
+        {
+            get { return null == m_Path || 0 == m_Path.PointCount ? RectangleF.Empty : m_Path.GetBounds(); }
+        }
+
+        /// <summary>
+        /// Area that labels keep clear of: the shown path.
+        /// </summary>
+        internal virtual Region GetRegionToExclude()
+        {
+            Region region = new Region();
+            region.MakeEmpty();
+            if (null != m_Path && 0 < m_Path.PointCount && IsElementVisible)
+            {
+                region.Union(m_Path);
+            }
+            return region;
+        }
+
+        /// <summary>
+        /// The path used for selecting the element: its own path.
+        /// </summary>
+        internal virtual void UpdateSelectPath()
+        {
+            m_SelectPath = m_Path;
+        }
+
+        /// <summary>
+        /// Location of the first size handle: the middle of the path.
+        /// </summary>
+        internal virtual Point CalculateSizeHandleLocation()
+        {
+            if (null == m_Path || 0 == m_Path.PointCount)
+            {
+                return Point.Empty;
+            }
+            PointF[] points = m_Path.PathPoints;
+            PointF middle = points[points.Length / 2];
+            return Point.Round(middle);
+        }
+
+        internal virtual void UpdateSizeHandleLocations(Size ptOffset)
+        {
+            if (null != m_SizeHandles && 0 < m_SizeHandles.Length && null != m_SizeHandles[0])
+            {
+                Point location = CalculateSizeHandleLocation();
+                if (Point.Empty != location)
+                {
+                    m_SizeHandles[0].UpdateLocation(location);
+                }
+            }
+        }
+
+        /// <summary>
+        /// true when the size selected differs from the original one.
+        /// </summary>
+        internal virtual bool SelectedNotOriginal(int nSelected, int nOriginal)
+        {
+            return nSelected != nOriginal;
+        }
+
+        #endregion Geometry
+
+        #region Values
+
+        internal virtual float GetMaxYValue(float XValue)
+        {
+            return GetYValue(XValue);
+        }
+
+        internal virtual float GetMinYValue(float XValue)
+        {
+            return GetYValue(XValue);
+        }
+
+        internal virtual float GetMaxYValue(float XValue, ref string Modifier, ref string Condition)
+        {
+            return GetMaxYValue(XValue);
+        }
+
+        internal virtual float GetMinYValue(float XValue, ref string Modifier, ref string Condition)
+        {
+            return GetMinYValue(XValue);
+        }
+
+        internal virtual float GetMaxDataYValue(float XValue)
+        {
+            return GetMaxYValue(XValue);
+        }
+
+        internal virtual float GetMinDataYValue(float XValue)
+        {
+            return GetMinYValue(XValue);
+        }
+
+        internal virtual float GetMaxMeasureYValue(float XValue)
+        {
+            return GetMaxYValue(XValue);
+        }
+
+        internal virtual float GetMinMeasureYValue(float XValue)
+        {
+            return GetMinYValue(XValue);
+        }
+
+        internal virtual float GetCurveMinimumXValue()
+        {
+            return MinimumXValue;
+        }
+
+        // The graphics values are the plotted ones (after shifting); a plain element plots its data.
+        internal virtual float GetMaxGraphicsXValue(float YValue) { return GetXValue(YValue); }
+        internal virtual float GetMinGraphicsXValue(float YValue) { return GetXValue(YValue); }
+        internal virtual float GetMaxGraphicsYValue(float XValue) { return GetMaxYValue(XValue); }
+        internal virtual float GetMinGraphicsYValue(float XValue) { return GetMinYValue(XValue); }
+
+        /// <summary>
+        /// Adds the X values of the plotted points that lie between MinVal and MaxVal.
+        /// </summary>
+        internal virtual void GetGraphicsXValuesInRange(float MinVal, float MaxVal, HashSet<float> XValues)
+        {
+            if (null == m_GraphicsCurve)
+            {
+                return;
+            }
+            foreach (PointF pt in m_GraphicsCurve)
+            {
+                if (MinVal <= pt.X && pt.X <= MaxVal)
+                {
+                    XValues.Add(pt.X);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Operating time of the element for the given curve and fault point; a plain element
+        /// does not trip.
+        /// </summary>
+        internal virtual float GetOperatingTime(int Index1, int Index2)
+        {
+            return UnknownValue;
+        }
+
+        /// <summary>
+        /// true when the curve is extended past its last point.
+        /// </summary>
+        internal virtual bool ExtrapolateCurve
+        {
+            get { return false; }
+            set { }
+        }
+
+        #endregion Values
+
+        #region System data
+
+        /// <summary>
+        /// Base voltage of the element in kV (held in volts).
+        /// </summary>
+        public virtual float BasekV
+        {
+            get { return m_BaseV / 1000.0f; }
+            set { m_BaseV = 0 < value ? value * 1000.0f : value; }
+        }
+
+        /// <summary>
+        /// kV the element is plotted at, and the bus that gives it.
+        /// </summary>
+        internal virtual float GetPlotkV(out DBID BusDbid)
+        {
+            BusDbid = DBID;
+            return BasekV;
+        }
+
+        /// <summary>
+        /// Fault (phase or ground) the element's curve is for.
+        /// </summary>
+        internal virtual CoordinationFaultEnum FaultType
+        {
+            get { return m_FaultType; }
+            set { m_FaultType = value; }
+        }
+
+        public virtual string FaultCalculationType
+        {
+            get { return m_FaultCalculationType; }
+            set { m_FaultCalculationType = null == value ? string.Empty : value; }
+        }
+
+        public virtual string FDRTag
+        {
+            get { return m_FDRTag; }
+            set { m_FDRTag = null == value ? string.Empty : value; }
+        }
+
+        /// <summary>
+        /// Reads the fault currents of the element again; a plain element keeps its
+        /// short-circuit current.
+        /// </summary>
+        internal virtual void UpdateShortCircuitValues()
+        {
+        }
+
+        /// <summary>
+        /// Cable currents the element is checked against (full-load and I2t); none by default.
+        /// </summary>
+        internal virtual float CableIn
+        {
+            get { return UnknownValue; }
+        }
+
+        internal virtual float CableI2
+        {
+            get { return UnknownValue; }
+        }
+
+        public virtual ProtectionDeviceType AutoStarPdType
+        {
+            get { return m_AutoStarPdType; }
+            set { m_AutoStarPdType = value; }
+        }
+
+        public virtual DamageElementType AutoStarDamageElementType
+        {
+            get { return m_AutoStarDamageElementType; }
+            set { m_AutoStarDamageElementType = value; }
+        }
+
+        /// <summary>
+        /// Refreshes the label texts after a change of the element.
+        /// </summary>
+        public virtual void UpdateLabelState()
+        {
+            UpdateLabelValues(this);
+        }
+
+        #endregion System data
+    }
+}
