@@ -5,7 +5,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-	public class ExtrapolatedChainLine : ChainElement
+	public class ExtrapolatedChainLine : CurveHandleProvider
 	{
 		protected PointF m_DefaultChainEndpoint = PointF.Empty;
 		protected PointF StartpointOffset = PointF.Empty;

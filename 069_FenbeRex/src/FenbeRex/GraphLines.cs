@@ -5,7 +5,7 @@ namespace FenbeRex
 
 	using LorraTix;
 
-	public class ChainElement : CrossingCurveElement
+	public partial class ChainElement : CrossingCurveElement
 	{
 		public ChainElement(CGraphElementProperties Properties)
 			: base(Properties)

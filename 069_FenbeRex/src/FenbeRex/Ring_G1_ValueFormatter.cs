@@ -1,0 +1,750 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using LorraTix;
+using RenvaRex;
+
+namespace FenbeRex
+{
+    /// <summary>
+    /// The graph base, instance half: the graph holds its components (axes, grid, legend) and its
+    /// elements (curves, labels, cursors), paints them in that order, finds the element under the
+    /// mouse, scales the axes to the curves (autoscale) and zooms. CTCCGraph and RxcGraph build
+    /// their axes between ConstructGraph(true) and ConstructGraph(false).
+    /// </summary>
+    public partial class ValueFormatter
+    {
+        /// <summary>File name of the TCC plot defaults in the module's folder.</summary>
+        internal const string DefaultTCCPropertiesFileName = "TCCGraphDefaults.xml";
+
+        /// <summary>The one-line host (project data) and the application host.</summary>
+        protected IOneLineHost etap;
+        protected IAppHost et_object;
+
+        protected CGraphProperties m_GraphProps;
+        protected CoordinationFaultEnum m_FaultType = CoordinationFaultEnum.Phase;
+        protected KeyPressEventHandler keyPressUsed;
+        protected ContextMenu _ContextMenu;
+
+        /// <summary>
+        /// true while the graph itself changes size (painting must not resize it again).
+        /// </summary>
+        protected bool NoResizesAssociatedWithPaint;
+
+        /// <summary>Components: axes, grid, legend (in the order they were added).</summary>
+        internal readonly List<IGraphElement> _Components = new List<IGraphElement>();
+
+        /// <summary>Elements: curves, labels and cursors (CGraphElement), in paint order.</summary>
+        internal readonly ArrayList _AllElements = new ArrayList();
+
+        /// <summary>Elements kept selected across reloads (star graphs).</summary>
+        internal readonly ArrayList _SelectedElements = new ArrayList();
+
+        /// <summary>Curves that take part in autoscaling.</summary>
+        internal readonly ArrayList _AutoScaleCurves = new ArrayList();
+
+        /// <summary>The element under the mouse when the last button went down.</summary>
+        protected IGraphElement TrueMouseElement;
+
+        private bool m_Constructing;
+        private bool m_CombinedCurves;
+        private bool m_CombinedCurvesEnable = true;
+        private bool m_Zooming;
+        private Point m_ZoomStart;
+        private Rectangle m_ZoomRectangle = Rectangle.Empty;
+
+        public ValueFormatter()
+            : this(null, null)
+        {
+        }
+
+        public ValueFormatter(IOneLineHost OwnerCallbacks, IAppHost StaticCallbacks)
+        {
+            etap = OwnerCallbacks;
+            et_object = StaticCallbacks;
+            m_GraphProps = CGraphProperties.Create();
+            _ContextMenu = new ContextMenu();
+            ContextMenu = _ContextMenu;
+            keyPressUsed = new KeyPressEventHandler(OnGraphKeyPress);
+            KeyPress += keyPressUsed;
+            MouseDown += new MouseEventHandler(OnGraphMouseDown);
+            MouseMove += new MouseEventHandler(OnGraphMouseMove);
+            MouseUp += new MouseEventHandler(OnGraphMouseUp);
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        #region Construction
+
+        /// <summary>
+        /// Brackets the setup of the graph: true before the components are made (layout and
+        /// painting wait), false after (defaults applied, layout done).
+        /// </summary>
+        protected void ConstructGraph(bool Starting)
+        {
+            m_Constructing = Starting;
+            if (Starting)
+            {
+                SuspendLayout();
+                return;
+            }
+            ApplyDefaults();
+            UpdateAxisLayout();
+            ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Adds a component or element to the graph; the graph owns and paints it.
+        /// </summary>
+        public void AddGraphElement(IGraphElement Element)
+        {
+            if (null == Element)
+            {
+                return;
+            }
+            IOwnedGraphElement owned = Element as IOwnedGraphElement;
+            if (null != owned)
+            {
+                owned.Owner = this;
+            }
+            CGraphElement element = Element as CGraphElement;
+            if (null != element)
+            {
+                if (!_AllElements.Contains(element))
+                {
+                    element.Owner = this;
+                    _AllElements.Add(element);
+                    if (element.IsDataCurve())
+                    {
+                        _AutoScaleCurves.Add(element);
+                    }
+                }
+            }
+            else if (!_Components.Contains(Element))
+            {
+                _Components.Add(Element);
+            }
+            if (!m_Constructing)
+            {
+                UpdateAxisLayout();
+                Invalidate();
+            }
+        }
+
+        public void AddGraphElement(IGraphElement[] Elements)
+        {
+            foreach (IGraphElement element in Elements)
+            {
+                AddGraphElement(element);
+            }
+        }
+
+        /// <summary>
+        /// Takes an element off the graph (and off the selection and autoscale lists).
+        /// </summary>
+        public void RemoveGraphElement(CGraphElement Element, bool Refresh)
+        {
+            _AllElements.Remove(Element);
+            _AutoScaleCurves.Remove(Element);
+            _SelectedElements.Remove(Element);
+            if (TrueMouseElement == Element)
+            {
+                TrueMouseElement = null;
+            }
+            if (Refresh)
+            {
+                RefreshGraph();
+            }
+        }
+
+        /// <summary>
+        /// The elements on the graph.
+        /// </summary>
+        public CGraphElement[] GetGraphElements()
+        {
+            return (CGraphElement[])_AllElements.ToArray(typeof(CGraphElement));
+        }
+
+        /// <summary>
+        /// A new local id for an element that the project doesn't know.
+        /// </summary>
+        internal DBID NewDBID()
+        {
+            return new DBID(DBID.DefaultDBID.gid, m_GraphProps.m_NextLocalIID++);
+        }
+
+        #endregion Construction
+
+        #region Axes
+
+        public HorizontalAxisBase GetXAxis()
+        {
+            foreach (IGraphElement component in _Components)
+            {
+                HorizontalAxisBase axis = component as HorizontalAxisBase;
+                if (null != axis && axis is HorizontalFarLabelAxis)
+                {
+                    return axis;
+                }
+            }
+            return null;
+        }
+
+        public VerticalAxisBase GetYAxis()
+        {
+            foreach (IGraphElement component in _Components)
+            {
+                VerticalAxisBase axis = component as VerticalAxisBase;
+                if (null != axis)
+                {
+                    return axis;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The horizontal axes after the main one (other voltage bases).
+        /// </summary>
+        public Axis[] GetExtraAxes()
+        {
+            List<Axis> extra = new List<Axis>();
+            HorizontalAxisBase main = GetXAxis();
+            foreach (IGraphElement component in _Components)
+            {
+                HorizontalFarLabelAxis axis = component as HorizontalFarLabelAxis;
+                if (null != axis && axis != main)
+                {
+                    extra.Add(axis);
+                }
+            }
+            return extra.ToArray();
+        }
+
+        /// <summary>
+        /// The data area (grid) the curves are drawn in.
+        /// </summary>
+        public CGrid DataArea
+        {
+            get
+            {
+                foreach (IGraphElement component in _Components)
+                {
+                    CGrid grid = component as CGrid;
+                    if (null != grid)
+                    {
+                        return grid;
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Lays the components out around the data area; the graph keeps them where they were put.
+        /// </summary>
+        protected virtual void UpdateAxisLayout()
+        {
+            CGrid grid = DataArea;
+            if (null != grid)
+            {
+                m_CachedAxisLayout = grid.Bounds;
+            }
+        }
+
+        /// <summary>Bounds of the data area at the last layout.</summary>
+        protected Rectangle m_CachedAxisLayout = Rectangle.Empty;
+
+        #endregion Axes
+
+        #region Properties
+
+        public virtual bool AllowNegativeNumbers
+        {
+            get { return true; }
+        }
+
+        public virtual CoordinationFaultEnum FaultType
+        {
+            get { return m_FaultType; }
+            set { m_FaultType = value; }
+        }
+
+        public virtual bool CombinedCurves
+        {
+            get { return m_CombinedCurves; }
+            set { m_CombinedCurves = value; RefreshGraph(); }
+        }
+
+        public virtual bool CombinedCurvesEnable
+        {
+            get { return m_CombinedCurvesEnable; }
+            set { m_CombinedCurvesEnable = value; }
+        }
+
+        public CGraphProperties GetGraphProperties()
+        {
+            return m_GraphProps;
+        }
+
+        /// <summary>
+        /// Key under which the plot's properties are saved; a plain graph saves none.
+        /// </summary>
+        public virtual string GetGraphPropertiesLoadKey()
+        {
+            return string.Empty;
+        }
+
+        public virtual CGraphProperties GetSavedGraphProperties()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Sets the graph's properties to the defaults of its kind.
+        /// </summary>
+        public virtual void ApplyDefaults()
+        {
+        }
+
+        /// <summary>
+        /// Applies changed graph properties to the components and elements.
+        /// </summary>
+        public virtual void ApplyPropertyChanges()
+        {
+            foreach (CGraphElement element in _AllElements)
+            {
+                element.ApplyPropertyChanges();
+            }
+            UpdateAxisLayout();
+            RefreshGraph();
+        }
+
+        /// <summary>
+        /// The base kV of the axes from the reference bus; a plain graph keeps its axes.
+        /// </summary>
+        public virtual void InitializeBaseVoltage()
+        {
+        }
+
+        internal virtual void DoReferenceVoltageList()
+        {
+        }
+
+        #endregion Properties
+
+        #region Editing
+
+        public virtual void Edit()
+        {
+            EditProperties();
+        }
+
+        public virtual void EditProperties()
+        {
+        }
+
+        public virtual void EditPlotOptions(string PlotOptionPath)
+        {
+        }
+
+        public virtual void DisplayDeviceDisplayEditor(CGraphElement Element)
+        {
+        }
+
+        /// <summary>
+        /// The graph is closing: the cursors and windows in progress stop.
+        /// </summary>
+        public virtual void OnClosing()
+        {
+            CancelState();
+        }
+
+        /// <summary>
+        /// Drops the elements added by the user (measurements, cursors).
+        /// </summary>
+        internal virtual void Clear()
+        {
+            for (int i = _AllElements.Count - 1; i >= 0; --i)
+            {
+                RemoveGraphElement((CGraphElement)_AllElements[i], false);
+            }
+            RefreshGraph();
+        }
+
+        internal virtual void ClearIntegratedData()
+        {
+        }
+
+        public virtual void ConnectUserCurves()
+        {
+        }
+
+        public virtual void ConnectMeasurementGraphElements()
+        {
+        }
+
+        public virtual int AddXMLElements(string str, bool Init)
+        {
+            return 0;
+        }
+
+        #endregion Editing
+
+        #region Painting
+
+        /// <summary>
+        /// Paints the components, then the elements (fills, curves, labels behind then in front),
+        /// then what the graph kind adds on top.
+        /// </summary>
+        public virtual void OnPaint(Size ptOffset, Graphics g)
+        {
+            foreach (IGraphElement component in _Components)
+            {
+                if (component.IsElementVisible)
+                {
+                    component.OnPaint(ptOffset, g);
+                }
+            }
+            CGrid grid = DataArea;
+            Region oldClip = g.Clip.Clone();
+            if (null != grid)
+            {
+                g.SetClip(grid.Bounds);
+            }
+            foreach (CGraphElement element in _AllElements)
+            {
+                if (element.Enabled)
+                {
+                    element.OnPaint(ptOffset, g);
+                }
+            }
+            g.Clip = oldClip;
+            foreach (CGraphElement element in _AllElements)
+            {
+                if (element.Enabled)
+                {
+                    element.OnPaintLabel(ptOffset, g, LabelDisplayOrder.Back);
+                }
+            }
+            foreach (CGraphElement element in _AllElements)
+            {
+                if (element.Enabled)
+                {
+                    element.OnPaintLabel(ptOffset, g, LabelDisplayOrder.Front);
+                }
+            }
+            PaintAdditionalElements(ptOffset, g);
+            if (m_Zooming && !m_ZoomRectangle.IsEmpty)
+            {
+                using (Pen pen = new Pen(Color.Black) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+                {
+                    g.DrawRectangle(pen, m_ZoomRectangle);
+                }
+            }
+        }
+
+        internal virtual void PaintAdditionalElements(Size ptOffset, Graphics g)
+        {
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            OnPaint(Size.Empty, e.Graphics);
+        }
+
+        /// <summary>
+        /// Works the elements out again and repaints.
+        /// </summary>
+        public void RefreshGraph()
+        {
+            foreach (CGraphElement element in _AllElements)
+            {
+                element.OnLayoutChanged();
+            }
+            Invalidate();
+        }
+
+        protected virtual bool NoHorizontalResize()
+        {
+            return false;
+        }
+
+        #endregion Painting
+
+        #region Mouse and zoom
+
+        /// <summary>
+        /// The element at pt: elements in front first, then the components.
+        /// </summary>
+        public IGraphElement HitTest(Point pt)
+        {
+            for (int i = _AllElements.Count - 1; i >= 0; --i)
+            {
+                CGraphElement element = (CGraphElement)_AllElements[i];
+                if (element.Enabled)
+                {
+                    IGraphElement hit = element.HitTest(pt);
+                    if (null != hit)
+                    {
+                        return hit;
+                    }
+                }
+            }
+            foreach (IGraphElement component in _Components)
+            {
+                IGraphElement hit = component.HitTest(pt);
+                if (null != hit)
+                {
+                    return hit;
+                }
+            }
+            return null;
+        }
+
+        private void OnGraphMouseDown(object sender, MouseEventArgs e) { CAlneBex_MouseDown(sender, e); }
+        private void OnGraphMouseMove(object sender, MouseEventArgs e) { CAlneBex_MouseMove(sender, e); }
+        private void OnGraphMouseUp(object sender, MouseEventArgs e) { CAlneBex_MouseUp(sender, e); }
+
+        /// <summary>
+        /// Button down: starts the zoom window when one is asked for, else selects the element.
+        /// </summary>
+        internal virtual void CAlneBex_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (m_Zooming)
+            {
+                m_ZoomStart = e.Location;
+                m_ZoomRectangle = new Rectangle(e.Location, Size.Empty);
+                return;
+            }
+            TrueMouseElement = HitTest(e.Location);
+            foreach (CGraphElement element in _AllElements)
+            {
+                element.Selected = element == TrueMouseElement;
+            }
+            Invalidate();
+        }
+
+        protected virtual void CAlneBex_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (m_Zooming && MouseButtons.Left == e.Button)
+            {
+                m_ZoomRectangle = Rectangle.FromLTRB(Math.Min(m_ZoomStart.X, e.X), Math.Min(m_ZoomStart.Y, e.Y),
+                    Math.Max(m_ZoomStart.X, e.X), Math.Max(m_ZoomStart.Y, e.Y));
+                Invalidate();
+            }
+        }
+
+        protected virtual void CAlneBex_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (m_Zooming && !m_ZoomRectangle.IsEmpty)
+            {
+                ZoomTo(m_ZoomRectangle);
+                CloseZoomWindow();
+            }
+        }
+
+        /// <summary>
+        /// Sets the axes to the values under the rectangle (form coordinates).
+        /// </summary>
+        protected void ZoomTo(Rectangle Window)
+        {
+            HorizontalAxisBase x = GetXAxis();
+            VerticalAxisBase y = GetYAxis();
+            CGrid grid = DataArea;
+            if (null == x || null == y || null == grid || Window.Width < 2 || Window.Height < 2)
+            {
+                return;
+            }
+            float x1 = x.ConvertToUser(Window.Left - grid.Left);
+            float x2 = x.ConvertToUser(Window.Right - grid.Left);
+            float y1 = y.ConvertToUser(Window.Bottom - grid.Top);
+            float y2 = y.ConvertToUser(Window.Top - grid.Top);
+            x.SetRange(Math.Min(x1, x2), Math.Max(x1, x2));
+            y.SetRange(Math.Min(y1, y2), Math.Max(y1, y2));
+            RefreshGraph();
+        }
+
+        public virtual void StartZoomWindow()
+        {
+            m_Zooming = true;
+            m_ZoomRectangle = Rectangle.Empty;
+            Cursor = Cursors.Cross;
+        }
+
+        public virtual bool CloseZoomWindow()
+        {
+            bool wasZooming = m_Zooming;
+            m_Zooming = false;
+            m_ZoomRectangle = Rectangle.Empty;
+            Cursor = Cursors.Default;
+            Invalidate();
+            return wasZooming;
+        }
+
+        public virtual void CancelZoomWindow()
+        {
+            CloseZoomWindow();
+        }
+
+        public virtual void CancelTimeDifference()
+        {
+        }
+
+        public virtual void CancelCrosshairCursor()
+        {
+        }
+
+        /// <summary>
+        /// Stops whatever cursor or window is in progress.
+        /// </summary>
+        internal virtual void CancelState()
+        {
+            CancelZoomWindow();
+            CancelTimeDifference();
+            CancelCrosshairCursor();
+        }
+
+        /// <summary>
+        /// Scales both axes about their middle by Ratio (2 shows half the range).
+        /// </summary>
+        public virtual void AdjustGraphScaleRatio(double Ratio)
+        {
+            if (Ratio <= 0)
+            {
+                return;
+            }
+            Axis[] axes = new Axis[] { GetXAxis(), GetYAxis() };
+            foreach (Axis axis in axes)
+            {
+                if (null == axis)
+                {
+                    continue;
+                }
+                double min = axis.GetBackBrush(); // the minimum (GetBackAlpha gives the maximum)
+                double max = axis.GetBackAlpha();
+                if (0 < min && 0 < max)
+                {
+                    double middle = Math.Sqrt(min * max);
+                    double half = Math.Pow(max / min, 0.5 / Ratio);
+                    axis.SetRange((float)(middle / half), (float)(middle * half));
+                }
+                else
+                {
+                    double middle = (min + max) / 2;
+                    double half = (max - min) / 2 / Ratio;
+                    axis.SetRange((float)(middle - half), (float)(middle + half));
+                }
+            }
+            RefreshGraph();
+        }
+
+        private void OnGraphKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ('+' == e.KeyChar)
+            {
+                AdjustGraphScaleRatio(2.0);
+            }
+            else if ('-' == e.KeyChar)
+            {
+                AdjustGraphScaleRatio(0.5);
+            }
+        }
+
+        #endregion Mouse and zoom
+
+        #region Autoscale
+
+        /// <summary>
+        /// Scales the axes to the curves that take part in autoscaling.
+        /// </summary>
+        public virtual void DoAutoScale()
+        {
+            float currentMultiplier;
+            float plotVoltage;
+            DBID busDbid;
+            CalculateAutoScale(out currentMultiplier, out plotVoltage, out busDbid);
+
+            float minX = float.MaxValue, maxX = float.MinValue, minY = float.MaxValue, maxY = float.MinValue;
+            foreach (CGraphElement curve in _AutoScaleCurves)
+            {
+                if (!curve.Enabled || !curve.IncludeVoltageForAutoScale())
+                {
+                    continue;
+                }
+                Extend(ref minX, ref maxX, curve.AutoScaleMinimumXValue, curve.AutoScaleMaximumXValue);
+                Extend(ref minY, ref maxY, curve.AutoScaleMinimumYValue, curve.AutoScaleMaximumYValue);
+            }
+            HorizontalAxisBase x = GetXAxis();
+            VerticalAxisBase y = GetYAxis();
+            if (null != x && minX < maxX)
+            {
+                x.SetRange(DecadeBelow(minX), DecadeAbove(maxX));
+            }
+            if (null != y && minY < maxY)
+            {
+                y.SetRange(DecadeBelow(minY), DecadeAbove(maxY));
+            }
+            RefreshGraph();
+        }
+
+        private static void Extend(ref float min, ref float max, float low, float high)
+        {
+            if (CMathLib.ValidLogFloat(low)) min = Math.Min(min, low);
+            if (CMathLib.ValidLogFloat(high)) max = Math.Max(max, high);
+        }
+
+        private static float DecadeBelow(float value)
+        {
+            return (float)Math.Pow(10, Math.Floor(Math.Log10(value)));
+        }
+
+        private static float DecadeAbove(float value)
+        {
+            return (float)Math.Pow(10, Math.Ceiling(Math.Log10(value)));
+        }
+
+        /// <summary>
+        /// The current multiplier, plot voltage and reference bus of the autoscale: unity and
+        /// the graph's base voltage for a plain graph.
+        /// </summary>
+        public virtual void CalculateAutoScale(out float CurrentMultiplier, out float PlotVoltage, out DBID AutoScaleBusDbid)
+        {
+            CurrentMultiplier = 1.0f;
+            PlotVoltage = CGraphElement.UnknownValue;
+            AutoScaleBusDbid = DBID.DefaultDBID;
+        }
+
+        /// <summary>
+        /// The plot kV that Auto-Evaluation sets; none on a plain graph.
+        /// </summary>
+        internal virtual float AutoStarPlotkV
+        {
+            get { return CGraphElement.UnknownValue; }
+            set { }
+        }
+
+        #endregion Autoscale
+
+        #region Defaults file
+
+        /// <summary>
+        /// Path of the TCC plot defaults: in the module's folder the host names, else beside the
+        /// program.
+        /// </summary>
+        public static string GetDefaultTCCPropertiesPath(IAppHost cb)
+        {
+            string folder = null == cb ? null : cb.GetAlneBexFolder();
+            if (string.IsNullOrEmpty(folder))
+            {
+                folder = AppDomain.CurrentDomain.BaseDirectory;
+            }
+            return Path.Combine(folder, DefaultTCCPropertiesFileName);
+        }
+
+        #endregion Defaults file
+    }
+}
