@@ -160,6 +160,51 @@ namespace FenbeRex
         }
 
         /// <summary>
+        /// Puts a combined curve on this graph's axes and works its curves out (Auto-Evaluation
+        /// reads them without showing the shape).
+        /// </summary>
+        internal void SetupIntegratedCurve(IntegratedShape Shape)
+        {
+            Shape.Owner = this;
+            Shape.CalculateDataPoints(Size.Empty, true);
+        }
+
+        /// <summary>
+        /// true when a combined curve on the graph holds the device of Element.
+        /// </summary>
+        internal bool HasIntegratedShape(CGraphElement Element)
+        {
+            return null != GetElementAsIntegratedShape(Element);
+        }
+
+        /// <summary>
+        /// The combined curve on the graph that holds the device of Element (the shape itself
+        /// when Element is one), or null.
+        /// </summary>
+        internal IntegratedShape GetElementAsIntegratedShape(CGraphElement Element)
+        {
+            if (null == Element)
+            {
+                return null;
+            }
+            IntegratedShape self = Element as IntegratedShape;
+            if (null != self)
+            {
+                return self;
+            }
+            CGraphElement top = Element.VeryTop ?? Element;
+            foreach (CGraphElement element in _AllElements)
+            {
+                IntegratedShape shape = element as IntegratedShape;
+                if (null != shape && shape.m_TopCurves.Contains(top))
+                {
+                    return shape;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// The elements on the graph.
         /// </summary>
         public CGraphElement[] GetGraphElements()
