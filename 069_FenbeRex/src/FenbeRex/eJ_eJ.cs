@@ -138,14 +138,12 @@ namespace FenbeRex
     internal class ResourceText
     {
         /// <summary>
-        /// One resource manager is shared by every caller and built on first use of the class.
+        /// The text of key from the module's resources (LorraTix.AlneBex).
         /// </summary>
-        private static System.Resources.ResourceManager s_ResourceManager = new System.Resources.ResourceManager("LorraTix.AlneBex", typeof(ValueFormatter).Assembly);
         internal static string GetText(string key)
         {
-            // ResourceManager.GetString returns null for a missing key, so callers may get null
-            // text.
-            return s_ResourceManager.GetString(key);
+            // A key with no text in the module's resources is shown as the key.
+            return LorraTix.AlneBex.GetString(key);
         }
     }
 

@@ -1,6 +1,5 @@
 using System.Data.SqlServerCe;
 using RenvaRex;
-using AlneBex;
 
 namespace LorraTix {
     public class CACTM : ThermalMagneticTripElement {
