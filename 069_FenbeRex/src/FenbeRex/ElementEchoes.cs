@@ -4,7 +4,7 @@ using RenvaRex;
 
 namespace FenbeRex {
 	public class MinimumCurrentCurve : AdjustableTripUnit {
-		public MinimumCurrentCurve(ThermalMagneticTripElement ParentTM, ElementHost ParentElement) : base(ParentTM, ParentElement) {
+		public MinimumCurrentCurve(ThermalMagneticTripElement ParentTM, TripCurvePair ParentElement) : base(ParentTM, ParentElement) {
 
 		}
 

@@ -30,7 +30,7 @@ namespace FenbeRex
 		private static readonly float OutlineRadius = 4;
 		private static readonly float PointDiameter = PointRadius + PointRadius;
 		private static readonly float OutlineDiameter = OutlineRadius + OutlineRadius;
-		private CMathLib.uc curveSolver;
+		private CMathLib.Evaluate curveSolver;
 		private static readonly float SelectRadius = 5;
 		private static readonly float SelectDiameter = SelectRadius + SelectRadius;
 		public InrushCurveElement(CGraphElementProperties Properties, CTransformer Parent) : base(Properties, Parent)
@@ -163,7 +163,7 @@ namespace FenbeRex
 							{
 								// The solver is made once and kept; it maps current to time
 								// through CalculateTime.
-								curveSolver = new CMathLib.uc(CalculateTime);
+								curveSolver = new CMathLib.Evaluate(CalculateTime);
 							}
 							// Sampled from 1.3×ZBaseFLA up to the current the curve reaches at t =
 							// 0.001.

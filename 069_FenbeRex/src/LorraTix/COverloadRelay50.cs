@@ -14,7 +14,7 @@ using RenvaRex;
         protected static CGraphElementProperties s_DefaultProperty = null;
         internal static readonly string[] s_DelayUnit = new string[] { ResourceText.GetText("Seconds"), ResourceText.GetText("Cycles") };
 
-        protected fL m_Relay50;
+        protected FenbeRex.InstantaneousElement m_Relay50;
         protected COverloadRelay m_OverloadRelay;
 
         public COverloadRelay50(CUniversalRelay ParentRelay, URSubFunctionEnum SubFunction) : base(ParentRelay.GetSubFunctionProperties(SubFunction), SubFunction)
@@ -561,8 +561,8 @@ using RenvaRex;
         {
             // The delay element is built on the instantaneous element, so the instantaneous one
             // must be assigned first; each setter also adds the element as a child.
-            this.Relay50Instantaneous = new fL(this, new RefreshRequestHandler(this.StartSelectInstantaneous));
-            this.Relay50Delay = new fM(this.Relay50Instantaneous, new RefreshRequestHandler(this.StartSelectDelay));
+            this.Relay50Instantaneous = new FenbeRex.InstantaneousElement(this, new RefreshRequestHandler(this.StartSelectInstantaneous));
+            this.Relay50Delay = new FenbeRex.DelayElement(this.Relay50Instantaneous, new RefreshRequestHandler(this.StartSelectDelay));
             this.m_AutoStarPdType = ProtectionDeviceType.OLRInst;
             this.Relay50Instantaneous.AutoStarPdType = ProtectionDeviceType.OLRInst;
             this.Relay50Delay.AutoStarPdType = ProtectionDeviceType.OLRInst;
@@ -706,7 +706,7 @@ using RenvaRex;
             base.OnPaint(ptOffset, g);
         }
 
-        public fL Relay50Instantaneous
+        public FenbeRex.InstantaneousElement Relay50Instantaneous
         {
             get
             {
@@ -745,11 +745,11 @@ using RenvaRex;
             }
         }
 
-        public fM Relay50Delay
+        public FenbeRex.DelayElement Relay50Delay
         {
             get
             {
-                return (fM) this.m_Relay50.a();
+                return (FenbeRex.DelayElement) this.m_Relay50.a();
             }
             set
             {

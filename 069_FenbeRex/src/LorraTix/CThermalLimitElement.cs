@@ -11,7 +11,7 @@ namespace LorraTix
 
 	public class CThermalLimitElement : SmoothCurve
 	{
-		public CThermalLimitElement(string Name, string DisplayName, ETAPSCErrorHandler Marker, Color LineColor, CGraphElementProperties Properties, MotorStartingElement Parent)
+		public CThermalLimitElement(string Name, string DisplayName, int Marker, Color LineColor, CGraphElementProperties Properties, MotorStartingElement Parent)
 			: base(Properties)
 		{
 			m_FillPath = new GraphicsPath();
