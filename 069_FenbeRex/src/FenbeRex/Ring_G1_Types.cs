@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using LorraTix;
 
@@ -95,17 +94,15 @@ namespace FenbeRex
     }
 
     /// <summary>
-    /// Lines of a legend block made from format texts: each "{Tag}" in a line is replaced by the
-    /// project value of the owner, and a line can be hidden by naming a tag it holds.
+    /// Lines of a legend block made from its format texts: the "{Name}" templates are filled from
+    /// the owner's properties, and the lines of a tag switched off are hidden.
     /// </summary>
-    public class ForcedStringSet
+    public class ForcedStringSet : EquationSetBase
     {
         private readonly CTagTextProperties m_Properties;
-        private readonly Dictionary<string, bool> m_Selection = new Dictionary<string, bool>();
-        private IProjectNode m_Owner;
-        private string[] m_Lines;
 
         public ForcedStringSet(CTagTextProperties Properties)
+            : base(null == Properties || null == Properties.m_FormatText ? new ArrayList() : Properties.m_FormatText)
         {
             m_Properties = Properties;
         }
@@ -115,51 +112,34 @@ namespace FenbeRex
             get { return null == m_Properties || null == m_Properties.m_Font ? new Font("Arial", 8.0f) : m_Properties.m_Font.GetFont(); }
         }
 
+        /// <summary>
+        /// The element or graph whose properties fill the templates.
+        /// </summary>
         public void SetOwner(IProjectNode Owner)
         {
-            m_Owner = Owner;
-            m_Lines = null;
+            SetSource(Owner);
+            Rebuild();
         }
 
         /// <summary>
-        /// Shows or hides the lines that hold {Tag}.
+        /// Shows or hides the lines of a tag.
         /// </summary>
         public void SetSelection(string Tag, bool Visible)
         {
-            m_Selection[Tag] = Visible;
-            m_Lines = null;
+            SetTagAndUpdate(Tag, Visible);
         }
 
         /// <summary>
-        /// A template or project value changed: the lines are made again when next read.
+        /// A value the templates name changed: the lines show the new value.
         /// </summary>
         public void OnTemplatesChanged(object sender, string Tag, object Value)
         {
-            m_Lines = null;
+            SetPropertyValue(Tag, Value);
         }
 
         public string[] FormatTextLines
         {
-            get
-            {
-                if (null == m_Lines)
-                {
-                    List<string> lines = new List<string>();
-                    if (null != m_Properties && null != m_Properties.m_FormatText)
-                    {
-                        foreach (object o in m_Properties.m_FormatText)
-                        {
-                            string line = o as string;
-                            if (null != line && IsSelected(line))
-                            {
-                                lines.Add(Expand(line));
-                            }
-                        }
-                    }
-                    m_Lines = lines.ToArray();
-                }
-                return m_Lines;
-            }
+            get { return DisplayStrings ?? new string[0]; }
         }
 
         /// <summary>
@@ -176,40 +156,6 @@ namespace FenbeRex
             {
                 return g.MeasureString(string.Join("\n", lines), font, (int)Math.Max(1f, Width), Format);
             }
-        }
-
-        private bool IsSelected(string Line)
-        {
-            foreach (KeyValuePair<string, bool> pair in m_Selection)
-            {
-                if (!pair.Value && Line.Contains("{" + pair.Key + "}"))
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        private string Expand(string Line)
-        {
-            StringBuilder text = new StringBuilder();
-            int start = 0;
-            while (start < Line.Length)
-            {
-                int open = Line.IndexOf('{', start);
-                int close = open < 0 ? -1 : Line.IndexOf('}', open + 1);
-                if (open < 0 || close < 0)
-                {
-                    text.Append(Line, start, Line.Length - start);
-                    break;
-                }
-                text.Append(Line, start, open - start);
-                string tag = Line.Substring(open + 1, close - open - 1);
-                string value = null == m_Owner ? null : m_Owner.GetProjectValue(tag);
-                text.Append(null == value ? string.Empty : value);
-                start = close + 1;
-            }
-            return text.ToString();
         }
     }
 

@@ -431,9 +431,55 @@ namespace FenbeRex
         {
         }
 
+        /// <summary>
+        /// Adds the elements the host describes in XML: each child of the root is an element
+        /// named by its class (e.g. &lt;CFuse ID="F1" .../&gt;), made with its default properties
+        /// and given the node's attributes. Init (the first load) scales the axes to the new
+        /// curves. Returns the number of elements added.
+        /// </summary>
         public virtual int AddXMLElements(string str, bool Init)
         {
-            return 0;
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.LoadXml(str);
+            int added = 0;
+            foreach (System.Xml.XmlNode node in document.DocumentElement.ChildNodes)
+            {
+                System.Xml.XmlElement xml = node as System.Xml.XmlElement;
+                CGraphElement element = null == xml ? null : CreateElement(xml.Name);
+                if (null != element && element.ApplyXMLAttributes(xml, etap))
+                {
+                    AddGraphElement(element);
+                    ++added;
+                }
+            }
+            if (Init && 0 < added)
+            {
+                DoAutoScale();
+            }
+            return added;
+        }
+
+        /// <summary>
+        /// A new element of the named class (LorraTix or FenbeRex) with that class's default
+        /// properties, or null for a name that is no element.
+        /// </summary>
+        internal static CGraphElement CreateElement(string ClassName)
+        {
+            System.Reflection.Assembly assembly = typeof(CGraphElement).Assembly;
+            Type type = assembly.GetType("LorraTix." + ClassName) ?? assembly.GetType("FenbeRex." + ClassName);
+            if (null == type || type.IsAbstract || !typeof(CGraphElement).IsAssignableFrom(type))
+            {
+                return null;
+            }
+            System.Reflection.MethodInfo defaults = type.GetMethod("GetProgrammedDefaultProperties",
+                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static,
+                null, Type.EmptyTypes, null);
+            CGraphElementProperties properties = null == defaults ? null : defaults.Invoke(null, null) as CGraphElementProperties;
+            properties = null == properties ? CGraphProperties.DefaultGraphElementProperty(ClassName) : (CGraphElementProperties)properties.Clone();
+            System.Reflection.ConstructorInfo constructor = type.GetConstructor(
+                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
+                null, new Type[] { typeof(CGraphElementProperties) }, null);
+            return null == constructor ? null : (CGraphElement)constructor.Invoke(new object[] { properties });
         }
 
         #endregion Editing
@@ -555,14 +601,12 @@ namespace FenbeRex
         private void OnGraphMouseUp(object sender, MouseEventArgs e) { CAlneBex_MouseUp(sender, e); }
 
         /// <summary>
-        /// Button down: starts the zoom window when one is asked for, else selects the element.
+        /// Button down: selects the element under the mouse (none while a zoom window is open).
         /// </summary>
         internal virtual void CAlneBex_MouseDown(object sender, MouseEventArgs e)
         {
             if (m_Zooming)
             {
-                m_ZoomStart = e.Location;
-                m_ZoomRectangle = new Rectangle(e.Location, Size.Empty);
                 return;
             }
             TrueMouseElement = HitTest(e.Location);
@@ -575,6 +619,29 @@ namespace FenbeRex
 
         protected virtual void CAlneBex_MouseMove(object sender, MouseEventArgs e)
         {
+        }
+
+        protected virtual void CAlneBex_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Zoom window: the button goes down at one corner.
+        /// </summary>
+        protected void ZoomMouseDown(MouseEventArgs e)
+        {
+            if (m_Zooming && MouseButtons.Left == e.Button)
+            {
+                m_ZoomStart = e.Location;
+                m_ZoomRectangle = new Rectangle(e.Location, Size.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Zoom window: the rectangle follows the mouse while the button is down.
+        /// </summary>
+        protected void ZoomMouseMove(MouseEventArgs e)
+        {
             if (m_Zooming && MouseButtons.Left == e.Button)
             {
                 m_ZoomRectangle = Rectangle.FromLTRB(Math.Min(m_ZoomStart.X, e.X), Math.Min(m_ZoomStart.Y, e.Y),
@@ -583,7 +650,10 @@ namespace FenbeRex
             }
         }
 
-        protected virtual void CAlneBex_MouseUp(object sender, MouseEventArgs e)
+        /// <summary>
+        /// Zoom window: the button goes up at the other corner and the axes take the rectangle.
+        /// </summary>
+        protected void ZoomMouseUp(MouseEventArgs e)
         {
             if (m_Zooming && !m_ZoomRectangle.IsEmpty)
             {

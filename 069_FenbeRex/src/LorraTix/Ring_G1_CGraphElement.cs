@@ -470,5 +470,39 @@ namespace LorraTix
         }
 
         #endregion System data
+
+        #region Host XML
+
+        /// <summary>
+        /// Applies the attributes of the host's XML for this element: the required ones (ID and
+        /// the element's settings), then the ordered ones, then the library data when the
+        /// settings ask for it and the one-line data of the host. false when a required
+        /// attribute is missing.
+        /// </summary>
+        internal bool ApplyXMLAttributes(System.Xml.XmlElement Node, IOneLineHost Host)
+        {
+            Hashtable attrs = new Hashtable();
+            foreach (System.Xml.XmlAttribute attribute in Node.Attributes)
+            {
+                attrs[attribute.Name] = attribute.Value;
+            }
+            bool needLibraryData;
+            if (!ApplyRequiredAttributes(attrs, out needLibraryData))
+            {
+                return false;
+            }
+            ApplyOrderedAttributes(attrs);
+            if (null != Host)
+            {
+                if (needLibraryData)
+                {
+                    ApplyLibraryData(Host);
+                }
+                ApplyOLElementData(Host);
+            }
+            return true;
+        }
+
+        #endregion Host XML
     }
 }
