@@ -213,6 +213,21 @@ namespace LorraTix
             set { SetFont(value); }
         }
 
+        /// <summary>size in points</summary>
+        [XmlIgnore]
+        public float Size
+        {
+            get { return m_Size; }
+            set { m_Size = value; }
+        }
+
+        [XmlIgnore]
+        public FontStyle Style
+        {
+            get { return m_Style; }
+            set { m_Style = value; }
+        }
+
         public object Clone() { return MemberwiseClone(); }
     }
 }
