@@ -10,7 +10,7 @@ namespace FenbeRex
 	/// Composite curve element whose painting, labels, hit tests, axis ranges, voltage and
 	/// resize-by-selection are forwarded to the children kept in childElements2.
 	/// </summary>
-	public class ElementBase : GraphElementGroup
+	public partial class ElementBase : GraphElementGroup
 	{
 		internal GraphElementValueGetter elementValueGetter = null;
 		internal GraphElementValueSetter elementValueSetter = null;

@@ -343,6 +343,20 @@ namespace LorraTix
             return MinimumXValue;
         }
 
+        /// <summary>
+        /// Plotted current at a time and plotted time at a current; a plain element plots its data.
+        /// </summary>
+        internal virtual float GetGraphicsXValue(float YValue) { return GetXValue(YValue); }
+        internal virtual float GetGraphicsYValue(float XValue) { return GetYValue(XValue); }
+
+        /// <summary>
+        /// The shift factor the curve is drawn with.
+        /// </summary>
+        internal virtual float CalculatedShiftFactor
+        {
+            get { return AutoShiftFactor; }
+        }
+
         // The graphics values are the plotted ones (after shifting); a plain element plots its data.
         internal virtual float GetMaxGraphicsXValue(float YValue) { return GetXValue(YValue); }
         internal virtual float GetMinGraphicsXValue(float YValue) { return GetXValue(YValue); }
