@@ -301,6 +301,32 @@ namespace LorraTix
     }
 
     /// <summary>
+    /// One output of a universal relay's trip group: the device it trips, the fault it is for (a
+    /// CoordinationFaultEnum value; Count for none) and the operating time read from the study.
+    /// </summary>
+    public class CurvePoint
+    {
+        public RenvaRex.DBID DeviceId = RenvaRex.DBID.DefaultDBID;
+        public int FaultType = (int)CoordinationFaultEnum.Phase;
+        public float OperatingTime;
+
+        internal RenvaRex.DBID a
+        {
+            get { return DeviceId; }
+        }
+
+        internal int cqo
+        {
+            get { return FaultType; }
+        }
+
+        internal float cqp
+        {
+            get { return OperatingTime; }
+        }
+    }
+
+    /// <summary>
     /// Index of a child element's properties in the properties of an inline overload relay.
     /// </summary>
     public enum PropertyIndex
