@@ -49,6 +49,26 @@ namespace FenbeRex
         /// <summary>The element under the mouse when the last button went down.</summary>
         protected IGraphElement TrueMouseElement;
 
+        /// <summary>The selected elements.</summary>
+        protected readonly SelectedElementList _SelectedElementList = new SelectedElementList();
+
+        /// <summary>
+        /// Cursor state: 0 none, 1 time difference waiting for its second curve, 2 time
+        /// difference waiting for its first curve, 3 crosshair being placed.
+        /// </summary>
+        protected int _TimeDifferenceState;
+
+        /// <summary>The crosshair being placed.</summary>
+        protected Crosshair Crosser;
+
+        /// <summary>The two curves of a time difference and where they were picked.</summary>
+        protected CGraphElement _CloseTime;
+        protected CGraphElement _FarTime;
+        protected Point _CloseTimePoint;
+        protected Point _FarTimePoint;
+
+        private bool m_PropertyFormAutoUpdate = true;
+
         private bool m_Constructing;
         private bool m_CombinedCurves;
         private bool m_CombinedCurvesEnable = true;
@@ -610,9 +630,22 @@ namespace FenbeRex
                 return;
             }
             TrueMouseElement = HitTest(e.Location);
-            foreach (CGraphElement element in _AllElements)
+            if (null == TrueMouseElement)
             {
-                element.Selected = element == TrueMouseElement;
+                CancelSelection();
+            }
+            else if (0 != (Control.ModifierKeys & Keys.Control))
+            {
+                if (!_SelectedElementList.Contains(TrueMouseElement))
+                {
+                    _SelectedElementList.Add(TrueMouseElement);
+                }
+                _SelectedElementList.UpdateSelection();
+            }
+            else
+            {
+                _SelectedElementList.SelectOnly(TrueMouseElement);
+                _SelectedElementList.UpdateSelection();
             }
             Invalidate();
         }
@@ -705,12 +738,57 @@ namespace FenbeRex
             CloseZoomWindow();
         }
 
+        /// <summary>
+        /// Stops a time difference in progress (the picked curves are dropped).
+        /// </summary>
         public virtual void CancelTimeDifference()
         {
+            if (1 == _TimeDifferenceState || 2 == _TimeDifferenceState)
+            {
+                _TimeDifferenceState = 0;
+                Cursor = Cursors.Default;
+            }
+            _CloseTime = null;
+            _FarTime = null;
+            DoPropertyFormAutoUpdate(true);
         }
 
+        /// <summary>
+        /// Stops placing a crosshair (one already placed stays on the graph).
+        /// </summary>
         public virtual void CancelCrosshairCursor()
         {
+            if (3 == _TimeDifferenceState)
+            {
+                _TimeDifferenceState = 0;
+                Cursor = Cursors.Default;
+            }
+            Crosser = null;
+            DoPropertyFormAutoUpdate(true);
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Deselects every element.
+        /// </summary>
+        public void CancelSelection()
+        {
+            _SelectedElementList.ClearSelection();
+            TrueMouseElement = null;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Whether the property list follows the selection (off while a cursor is placed).
+        /// </summary>
+        protected void DoPropertyFormAutoUpdate(bool AutoUpdate)
+        {
+            m_PropertyFormAutoUpdate = AutoUpdate;
+        }
+
+        public bool PropertyFormAutoUpdate
+        {
+            get { return m_PropertyFormAutoUpdate; }
         }
 
         /// <summary>

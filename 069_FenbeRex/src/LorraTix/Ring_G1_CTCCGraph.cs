@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using FenbeRex;
 
@@ -9,14 +10,74 @@ namespace LorraTix
     /// </summary>
     public partial class CTCCGraph
     {
+        /// <summary>
+        /// Zoom window: a corner. Time difference: the first, then the second curve picked (the
+        /// measurement is added then). Crosshair: placed where the button goes down.
+        /// </summary>
         private void CTCCGraph_MouseDown(object sender, MouseEventArgs e)
         {
             ZoomMouseDown(e);
+            if (MouseButtons.Left != e.Button)
+            {
+                return;
+            }
+            CGraphElement curve = HitTest(e.Location) as CGraphElement;
+            switch (_TimeDifferenceState)
+            {
+                case 2:
+                    if (null != curve && curve.IsDataCurve())
+                    {
+                        _CloseTime = curve;
+                        _CloseTimePoint = e.Location;
+                        _TimeDifferenceState = 1;
+                    }
+                    break;
+                case 1:
+                    if (null != curve && curve.IsDataCurve() && curve != _CloseTime)
+                    {
+                        _FarTime = curve;
+                        _FarTimePoint = e.Location;
+                        AddTimeDifference();
+                    }
+                    break;
+                case 3:
+                    if (null != Crosser)
+                    {
+                        Crosser.CurrentValue = ToUserPoint(e.Location);
+                        AddCrosshair();
+                        _TimeDifferenceState = 0;
+                        Cursor = Cursors.Default;
+                    }
+                    break;
+            }
         }
 
+        /// <summary>
+        /// Zoom window: the rectangle follows. Crosshair: it follows the mouse.
+        /// </summary>
         private void CTCCGraph_MouseMove(object sender, MouseEventArgs e)
         {
             ZoomMouseMove(e);
+            if (3 == _TimeDifferenceState && null != Crosser)
+            {
+                Crosser.CurrentValue = ToUserPoint(e.Location);
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// The current and time at a point of the control.
+        /// </summary>
+        private PointF ToUserPoint(Point Location)
+        {
+            CGrid grid = DataArea;
+            HorizontalAxisBase x = GetXAxis();
+            VerticalAxisBase y = GetYAxis();
+            if (null == grid || null == x || null == y)
+            {
+                return PointF.Empty;
+            }
+            return new PointF(x.ConvertToUser(Location.X - grid.Left), y.ConvertToUser(Location.Y - grid.Top));
         }
 
         private void CTCCGraph_MouseUp(object sender, MouseEventArgs e)
