@@ -8,13 +8,11 @@ using LorraTix;
 namespace FenbeRex
 {
     /// <summary>
-    /// Scale of an axis: values spaced linearly or by their logarithm.
+    /// Mode an axis is drawn in, set with or without a zone mapping; no caller names a mode.
     /// </summary>
     [Serializable]
     public enum AxisMode
     {
-        Linear,
-        Log,
     }
 
     /// <summary>
