@@ -421,6 +421,12 @@ namespace LorraTix
             return BasekV;
         }
 
+        internal float GetPlotkV()
+        {
+            DBID busDbid;
+            return GetPlotkV(out busDbid);
+        }
+
         /// <summary>
         /// Fault (phase or ground) the element's curve is for.
         /// </summary>
