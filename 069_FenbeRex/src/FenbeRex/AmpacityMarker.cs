@@ -20,9 +20,9 @@ namespace FenbeRex
 			InitializeComponent();
 			ownerLine = Parent;
 			Label = new PositionedLabel2(this);
-			Label.LabelLeft(0);
+			Label.ZoneIndex = 0;
 			LinePen = m_Properties.a();
-			avs = new FloatFactory(GetAmpacityValue);
+			ValueProvider = new FloatFactory(GetAmpacityValue);
 			// Registers itself as a child of the line during construction, so the line does not
 			// add it again.
 			Parent.Add(this);
@@ -131,20 +131,20 @@ namespace FenbeRex
 
 		protected void SetCurveModeTwo()
 		{
-			avp = 2;
-			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.b), new GraphElementValueSetter(AmpacityMarkerBase.b), new GraphElementClickHandler(this.b));
+			ActiveTick = 2;
+			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.MiddleTick), new GraphElementValueSetter(AmpacityMarkerBase.MiddleTick), new GraphElementClickHandler(this.MiddleTick));
 		}
 
 		protected void SetCurveModeThree()
 		{
-			avp = 3;
-			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.a), new GraphElementValueSetter(AmpacityMarkerBase.a), new GraphElementClickHandler(this.a));
+			ActiveTick = 3;
+			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.BottomTick), new GraphElementValueSetter(AmpacityMarkerBase.BottomTick), new GraphElementClickHandler(this.BottomTick));
 		}
 
 		protected void SetCurveModeOne()
 		{
-			avp = 1;
-			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.c), new GraphElementValueSetter(AmpacityMarkerBase.c), new GraphElementClickHandler(this.c));
+			ActiveTick = 1;
+			ownerLine.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.TopTick), new GraphElementValueSetter(AmpacityMarkerBase.TopTick), new GraphElementClickHandler(this.TopTick));
 		}
 
 		internal static void UpgradeAmpacityLabelProperties(LorraTix.CGraphElementProperties gelementproperties, ref bool flag)

@@ -1003,7 +1003,7 @@ namespace FenbeRex
 
             if (Label != null)
             {
-                nLabelIndex = Label.a();
+                nLabelIndex = Label.ZoneIndex;
             }
 
             // This element

@@ -24,7 +24,7 @@ namespace FenbeRex
 			maxRatio = 1.3F;
 			InitializeComponent();
 			Label = new ElementLabel(this);
-			Label.SetType(0);
+			Label.ZoneIndex = 0;
 			FirstDataPoint = new PointF(100.0f, 900.0f);
 			LastDataPoint = new PointF(100.0f, 600.0f);
 			if (null == Properties.m_ExtraProps)Properties.m_ExtraProps = new Hashtable();

@@ -22,7 +22,7 @@ namespace FenbeRex
         {
             UpdatePhysicalLoc();
 
-            Point pt = this.LabelLocation();
+            Point pt = this.LabelLocation;
 
             // This Graphics is created from the owner's handle and is not disposed here.
             Graphics g = Graphics.FromHwnd(OwnerElement.Owner.Handle);

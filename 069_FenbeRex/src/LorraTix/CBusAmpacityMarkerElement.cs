@@ -22,7 +22,7 @@ namespace LorraTix
             InitializeComponent();
             m_ParentBus = Parent;
             Label = new FenbeRex.PositionedLabel2(this);
-            Label.LabelLeft(0);
+            Label.ZoneIndex = 0;
             LinePen = m_Properties.CreatePen();
 
             // The value is read from the bus at each request, so the marker follows later changes

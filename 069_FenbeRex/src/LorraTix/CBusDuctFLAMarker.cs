@@ -34,7 +34,7 @@ namespace LorraTix
          
          
          Label = new OwnerLabel(this);
-         Label.LabelLeft(0);
+         Label.ZoneIndex = 0;
          LinePen = m_Properties.Get_Pen();
       
    }      

@@ -15,11 +15,11 @@ namespace LorraTix
             InitializeComponent();
             m_ParentCable = Parent;
             Label = new FenbeRex.PositionedLabel2( this );
-            Label.LabelLeft = 0;
+            Label.ZoneIndex = 0;
             LinePen = m_Properties.a();
             // The factory is bound to AllowableAmpacity, so the marker reads the parent's current
             // ampacity rather than a stored copy.
-            avs = new FenbeRex.FloatFactory( this.AllowableAmpacity );
+            ValueProvider = new FenbeRex.FloatFactory( this.AllowableAmpacity );
             // Registers with the parent only after the label, pen and value source are set up.
             Parent.Add( this );
         }
@@ -154,22 +154,22 @@ namespace LorraTix
         // Moving functions
         protected void StartMoveTick()
         {
-            this.avp = 2;
-            // Each handle sets avp, then gives the parent this marker's own getter, setter and
+            this.ActiveTick = 2;
+            // Each handle sets ActiveTick, then gives the parent this marker's own getter, setter and
             // point reader, so the parent's drag code edits the marker through those delegates.
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.b ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.b ), new FenbeRex.GraphElementClickHandler( this.b ) );
+            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementClickHandler( this.MiddleTick ) );
         } // StartMoveTick
 
         protected void StartMoveTickBottom()
         {
-            this.avp = 3;
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.a ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.a ), new FenbeRex.GraphElementClickHandler( this.a ) );
+            this.ActiveTick = 3;
+            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementClickHandler( this.BottomTick ) );
         } // StartMoveTickBottom
 
         protected void StartMoveTickTop()
         {
-            this.avp = 1;
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.c ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.c ), new FenbeRex.GraphElementClickHandler( this.c ) );
+            this.ActiveTick = 1;
+            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementClickHandler( this.TopTick ) );
         }
         #endregion // StartMove memebers
 

@@ -137,7 +137,7 @@ namespace LorraTix
         protected virtual void InitializeLabel()
         {
             Label = new ArrowLabel(this);
-            Label.LabelLeft(2);
+            Label.ZoneIndex = 2;
         }
         internal override void ApplyDataUpdates()
         {

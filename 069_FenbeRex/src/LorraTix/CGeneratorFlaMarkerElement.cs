@@ -21,7 +21,7 @@ namespace LorraTix
             InitializeComponent();
             m_ParentGenerator = Parent;
             Label = new PositionedLabel2(this);
-            Label.LabelLeft(0);
+            Label.ZoneIndex = 0;
             LinePen = m_Properties.GetPen();
             // The marker's kV factory returns FLA, so the base places the marker at the full-load
             // current instead of at a voltage.
@@ -152,29 +152,29 @@ namespace LorraTix
         {
             // The tick position must be set before RegisterGetkV so the generator's getter and
             // setter act on the tick being dragged.
-            m_iTickPos = 2;
+            ActiveTick = 2;
             m_ParentGenerator.RegisterGetkV(this,
-                new GraphElementValueGetter(AmpacityMarkerBase.MiddleTickValue),
-                new GraphElementValueSetter(AmpacityMarkerBase.MiddleTickValue),
-                new GraphElementClickHandler(MiddleTickClick));
+                new GraphElementValueGetter(AmpacityMarkerBase.MiddleTick),
+                new GraphElementValueSetter(AmpacityMarkerBase.MiddleTick),
+                new GraphElementClickHandler(MiddleTick));
         }
 
         protected void StartMoveTickBottom()
         {
-            m_iTickPos = 3;
+            ActiveTick = 3;
             m_ParentGenerator.RegisterGetkV(this,
-                new GraphElementValueGetter(AmpacityMarkerBase.BottomTickValue),
-                new GraphElementValueSetter(AmpacityMarkerBase.BottomTickValue),
-                new GraphElementClickHandler(BottomTickClick));
+                new GraphElementValueGetter(AmpacityMarkerBase.BottomTick),
+                new GraphElementValueSetter(AmpacityMarkerBase.BottomTick),
+                new GraphElementClickHandler(BottomTick));
         }
 
         protected void StartMoveTickTop()
         {
-            m_iTickPos = 1;
+            ActiveTick = 1;
             m_ParentGenerator.RegisterGetkV(this,
-                new GraphElementValueGetter(AmpacityMarkerBase.TopTickValue),
-                new GraphElementValueSetter(AmpacityMarkerBase.TopTickValue),
-                new GraphElementClickHandler(TopTickClick));
+                new GraphElementValueGetter(AmpacityMarkerBase.TopTick),
+                new GraphElementValueSetter(AmpacityMarkerBase.TopTick),
+                new GraphElementClickHandler(TopTick));
         }
 
         #endregion Protected methods

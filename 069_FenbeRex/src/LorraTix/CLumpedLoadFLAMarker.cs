@@ -19,10 +19,10 @@ namespace LorraTix
 
             m_Parent = Parent;
 
-            avs = new FloatFactory(GetOwnerFLA);
+            ValueProvider = new FloatFactory(GetOwnerFLA);
 
             Label = new FullLoadAmpsLabel(this);
-            Label.LabelLeft(0);
+            Label.ZoneIndex = 0;
 
             // set pen
             LinePen = m_Properties.a();
@@ -157,22 +157,22 @@ namespace LorraTix
         // this function starts a move of the top tick
         protected void StartMoveTickTop()
         {
-            avp = 1;
-            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.c), new GraphElementValueSetter(AmpacityMarkerBase.c), new GraphElementClickHandler(this.c));
+            ActiveTick = 1;
+            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.TopTick), new GraphElementValueSetter(AmpacityMarkerBase.TopTick), new GraphElementClickHandler(this.TopTick));
         }
 
         // this function starts a move of the bottom tick
         protected void StartMoveTickBottom()
         {
-            avp = 3;
-            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.a), new GraphElementValueSetter(AmpacityMarkerBase.a), new GraphElementClickHandler(this.a));
+            ActiveTick = 3;
+            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.BottomTick), new GraphElementValueSetter(AmpacityMarkerBase.BottomTick), new GraphElementClickHandler(this.BottomTick));
         }
 
         // this function starts a move of the tick
         protected void StartMoveTick()
         {
-            avp = 2;
-            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.b), new GraphElementValueSetter(AmpacityMarkerBase.b), new GraphElementClickHandler(this.b));
+            ActiveTick = 2;
+            m_Parent.InitializeSelectionSizes(this, new GraphElementValueGetter(AmpacityMarkerBase.MiddleTick), new GraphElementValueSetter(AmpacityMarkerBase.MiddleTick), new GraphElementClickHandler(this.MiddleTick));
         }
         #endregion
 

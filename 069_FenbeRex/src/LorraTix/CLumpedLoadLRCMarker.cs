@@ -33,9 +33,9 @@ namespace LorraTix
 			m_RelativeBottom = 1f;
 			m_Parent = Parent;
 			Label = new LockedRotorLabel(this);
-			Label.LabelLeft(2);
+			Label.ZoneIndex = 2;
 			LinePen = m_Properties.ResetDefaultColor();
-			m_GermaneVal = new FloatFactory(GetLockedRotorAmps);
+			ValueProvider = new FloatFactory(GetLockedRotorAmps);
 			Parent.Add(this);
 		}
 

@@ -167,12 +167,12 @@ namespace LorraTix
             // step with the Add calls above.
             this.m_FaultArrow3Phase = new CFaultArrow(this, this.a(9), "3P", CoordinationFaultEnum.Phase, 0);
             this.m_FaultArrowLGPh = new CFaultArrow(this, this.a(10), "LG", CoordinationFaultEnum.Ground, 0);
-            this.m_FaultArrowLGGrd = new CFaultArrow(this, this.a(11), "LG", CoordinationFaultEnum.Ground, 1);
-            this.m_FaultArrowLGSenG = new CFaultArrow(this, this.a(12), "LG", CoordinationFaultEnum.Ground, 2);
+            this.m_FaultArrowLGGrd = new CFaultArrow(this, this.a(11), "LG", CoordinationFaultEnum.Ground, FaultArrowKind.Ground);
+            this.m_FaultArrowLGSenG = new CFaultArrow(this, this.a(12), "LG", CoordinationFaultEnum.Ground, FaultArrowKind.SensitiveGround);
             this.m_FaultArrow3PhaseMin = new CFaultArrow(this, this.a(13), "3P (Min)", CoordinationFaultEnum.Phase, 0, 0);
             this.m_FaultArrowLGPhMin = new CFaultArrow(this, this.a(14), "LG (Min)", CoordinationFaultEnum.Ground, 0, 0);
-            this.m_FaultArrowLGGrdMin = new CFaultArrow(this, this.a(15), "LG (Min)", CoordinationFaultEnum.Ground, 1, 0);
-            this.m_FaultArrowLGSenGMin = new CFaultArrow(this, this.a(0x10), "LG (Min)", CoordinationFaultEnum.Ground, 2, 0);
+            this.m_FaultArrowLGGrdMin = new CFaultArrow(this, this.a(15), "LG (Min)", CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0);
+            this.m_FaultArrowLGSenGMin = new CFaultArrow(this, this.a(0x10), "LG (Min)", CoordinationFaultEnum.Ground, FaultArrowKind.SensitiveGround, 0);
             // Marks the four minimum-fault arrows through a(1), which sets them apart from the
             // maximum arrows built with the same fault type.
             this.m_FaultArrow3PhaseMin.a(1);

@@ -316,9 +316,9 @@ namespace LorraTix
                     m_ContextMenuItemShowLabelInFront.Enabled = m_Label.Enabled;
 
 					m_ContextMenuItemShowLabel.Checked = m_Label.Enabled;
-					m_ContextMenuItemShowArrow.Checked = m_Label.c();
+					m_ContextMenuItemShowArrow.Checked = m_Label.ArrowEnabled();
 					m_ContextMenuItemShowBorder.Checked = m_Label.DrawBackground;
-					m_ContextMenuItemShowLabelInFront.Checked = m_Label.f();
+					m_ContextMenuItemShowLabelInFront.Checked = m_Label.IsFront();
 				}
 				else
 				{

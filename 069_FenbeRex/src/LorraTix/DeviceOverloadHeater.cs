@@ -96,9 +96,9 @@ namespace LorraTix
 			Label = new FenbeRex.OverloadHeaterLabel(this);
 
             FaultArrow3PhaseCurve = new CFaultArrow(this, a(0), "3P", CoordinationFaultEnum.Phase, 0);
-            FaultArrowLGCurve = new CFaultArrow(this, a(1), "LG", CoordinationFaultEnum.Ground, 1);
+            FaultArrowLGCurve = new CFaultArrow(this, a(1), "LG", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground);
             FaultArrow3PhaseMinCurve = new CFaultArrow(this, a(2), "3P (Min)", CoordinationFaultEnum.Phase, 0, 0);
-            FaultArrowLGMinCurve = new CFaultArrow(this, a(3), "LG (Min)", CoordinationFaultEnum.Ground, 1, 0);
+            FaultArrowLGMinCurve = new CFaultArrow(this, a(3), "LG (Min)", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground, 0);
             FaultArrows = new CFaultArrow[] { FaultArrow3PhaseCurve, FaultArrowLGCurve, FaultArrow3PhaseMinCurve, FaultArrowLGMinCurve };
 
 			((CFaultArrow)FaultArrow3PhaseMinCurve).a(1);

@@ -74,11 +74,11 @@ using RenvaRex;
             this.m_OLRelay.AccelElement = this.m_OLAccelRelay;
 
             m_FaultArrow3Phase = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrow3Phase), "3P", CoordinationFaultEnum.Phase, 0);
-            m_FaultArrowLG = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrowLG), "LG", CoordinationFaultEnum.Ground, 1);
+            m_FaultArrowLG = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrowLG), "LG", CoordinationFaultEnum.Ground, FaultArrowKind.Ground);
             // Minimum arrows take an extra trailing 0 argument. SelectionIndexOffset 1 keeps them
             // apart from the maximum arrow of the same fault kind.
             m_FaultArrow3PhaseMin = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrow3PhaseMin), "3P (Min)", CoordinationFaultEnum.Phase, 0, 0);
-            m_FaultArrowLGMin = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrowLGMin), "LG (Min)", CoordinationFaultEnum.Ground, 1, 0);
+            m_FaultArrowLGMin = new CFaultArrow(this, GetPropertiesByIndex(PropertyIndex.FaultArrowLGMin), "LG (Min)", CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0);
             m_FaultArrow3PhaseMin.SelectionIndexOffset = 1;
             m_FaultArrowLGMin.SelectionIndexOffset = 1;
 

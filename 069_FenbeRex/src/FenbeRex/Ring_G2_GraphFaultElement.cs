@@ -1,0 +1,148 @@
+using System;
+using System.Drawing;
+
+using LorraTix;
+
+namespace FenbeRex
+{
+    /// <summary>
+    /// Vertical line at a fixed current (LocalScaledCurrentValue): a pickup, a motor's FLA line,
+    /// a fault current. It runs from the top of the Y axis down to the graph's minimum time;
+    /// intercepts with other curves are found by double dispatch, as for the horizontal
+    /// <see cref="ConstantCurrentLine"/>.
+    /// </summary>
+    public class GraphFaultElement : CurveElement2
+    {
+        public GraphFaultElement(CGraphElementProperties Properties)
+            : base(Properties)
+        {
+        }
+
+        internal void CopyFrom(GraphFaultElement Other)
+        {
+            base.CopyFrom((CurveElement2)Other);
+        }
+
+        internal override void Copy(CGraphElement Other)
+        {
+            if (Other is GraphFaultElement)
+                this.CopyFrom((GraphFaultElement)Other);
+            else
+                base.Copy(Other);
+        }
+
+        /// <summary>Points are the two ends when both lie on this current; otherwise none.</summary>
+        internal override PointF[] CalculateDataPoints(PointF ptStart, PointF ptEnd)
+        {
+            if (CMathLib.FloatEqual(ptStart.X, this.LocalScaledCurrentValue) && CMathLib.FloatEqual(ptEnd.X, this.LocalScaledCurrentValue))
+                return new PointF[] { ptStart, ptEnd };
+            return null;
+        }
+
+        internal override PointF DefaultChainStartpoint
+        {
+            get
+            {
+                PointF ptStart = base.DefaultChainStartpoint;
+                if (ptStart.IsEmpty)
+                    ptStart = new PointF(this.LocalScaledCurrentValue, this.YAxisMaxGraphValue);
+                return ptStart;
+            }
+        }
+
+        internal override PointF DefaultChainEndpoint
+        {
+            get
+            {
+                PointF ptEnd = base.DefaultChainEndpoint;
+                if (ptEnd.IsEmpty)
+                    ptEnd = new PointF(this.LocalScaledCurrentValue, CGraphElement.s_MinimumYValue);
+                return ptEnd;
+            }
+        }
+
+        /// <summary>Hands the work to the other curve's overload for a vertical line.</summary>
+        internal override bool CalculateIntercept(CurveElement2 Other, ref PointF pt)
+        {
+            return Other.CalculateIntercept(this, ref pt);
+        }
+
+        /// <summary>A horizontal line always meets this one at this current and its own time.</summary>
+        internal override bool CalculateIntercept(ConstantCurrentLine Other, ref PointF pt)
+        {
+            pt = new PointF(this.LocalScaledCurrentValue, Other.LocalScaledCurrentValue);
+            return true;
+        }
+
+        /// <summary>Two vertical lines never cross.</summary>
+        internal override bool CalculateIntercept(GraphFaultElement Other, ref PointF pt)
+        {
+            return false;
+        }
+
+        internal override bool Definite()
+        {
+            return true;
+        }
+
+        internal override bool IsValidPoint(PointF pt)
+        {
+            return CMathLib.FloatEqual(pt.X, this.LocalScaledCurrentValue);
+        }
+
+        /// <summary>The line stands at one current, so X is fixed; any Y on it is valid.</summary>
+        internal override float MaximumXValue
+        {
+            get { return this.LocalScaledCurrentValue; }
+        }
+
+        internal override float MinimumXValue
+        {
+            get { return this.LocalScaledCurrentValue; }
+        }
+
+        internal override GraphFaultElement GetNextEnabledPickup()
+        {
+            if (AvailableAndEnabledFlag())
+                return this;
+            return base.GetNextEnabledPickup();
+        }
+
+        internal override GraphFaultElement GetPreviousEnabledPickup()
+        {
+            if (AvailableAndEnabledFlag())
+                return this;
+            return base.GetPreviousEnabledPickup();
+        }
+    }
+
+    /// <summary>
+    /// A horizontal (definite-time) band that links a curve of a chain to the band after it.
+    /// The curve it belongs to hands it its disabled state through <see cref="a"/>; while
+    /// disabled it sets no definite time, and the chain looks past it.
+    /// </summary>
+    public class BandLinkController : ConstantCurrentLine
+    {
+        private bool m_LinkDisabled;
+
+        public BandLinkController(CGraphElementProperties Properties)
+            : base(Properties)
+        {
+        }
+
+        /// <summary>Takes the disabled state of the curve the link belongs to.</summary>
+        internal void a(bool Disabled)
+        {
+            if (m_LinkDisabled != Disabled)
+            {
+                m_LinkDisabled = Disabled;
+                OnLayoutChanged();
+            }
+        }
+
+        internal override bool Definite()
+        {
+            return !m_LinkDisabled && base.Definite();
+        }
+    }
+}
