@@ -227,7 +227,7 @@ namespace FenbeRex
 
                 if (forcedStrings != null)
                 {
-                    forcedStrings.PropertyValueChanged(Originator, PropertyName, PropertyValue);
+                    forcedStrings.OnTemplatesChanged(Originator, PropertyName, PropertyValue);
                 }
             }
         }

@@ -672,32 +672,32 @@ namespace FenbeRex
         {
             if (rowMgr != null)
             {
-                rowMgr.SetSelection("ProjectTitle",
+                rowMgr.SetTagStatus("ProjectTitle",
                     properties.m_ShowProjectTitle);
-                rowMgr.SetSelection("Site",
+                rowMgr.SetTagStatus("Site",
                     properties.m_ShowLocation);
-                rowMgr.SetSelection("Contract",
+                rowMgr.SetTagStatus("Contract",
                     properties.m_ShowContract);
-                rowMgr.SetSelection("Engineer",
+                rowMgr.SetTagStatus("Engineer",
                     properties.m_ShowEngineer);
-                rowMgr.SetSelection("ProjectFile",
+                rowMgr.SetTagStatus("ProjectFile",
                     properties.m_ShowFilename);
-                rowMgr.SetSelection("STARName",
+                rowMgr.SetTagStatus("STARName",
                     properties.m_ShowName);
-                rowMgr.SetSelection("Date",
+                rowMgr.SetTagStatus("Date",
                     properties.m_ShowDateRev);
-                rowMgr.SetSelection("Rev",
+                rowMgr.SetTagStatus("Rev",
                     properties.m_ShowDateRev);
-                rowMgr.SetSelection("SerialNumber",
+                rowMgr.SetTagStatus("SerialNumber",
                     properties.m_ShowSerialNumber);
-                rowMgr.SetSelection("CurrentRevisionLevel",
+                rowMgr.SetTagStatus("CurrentRevisionLevel",
                     properties.m_ShowRevision);
-                rowMgr.SetSelection("Circuit",
+                rowMgr.SetTagStatus("Circuit",
                     properties.m_ShowCircuit);
-                rowMgr.SetSelection("Fault",
+                rowMgr.SetTagStatus("Fault",
                     properties.m_ShowFault);
-                rowMgr.SetSelection("ProjectRemarks", properties.m_ShowProjectRemarks);
-                rowMgr.SetSelection("StudyRemarks", properties.m_ShowStudyRemarks);
+                rowMgr.SetTagStatus("ProjectRemarks", properties.m_ShowProjectRemarks);
+                rowMgr.SetTagStatus("StudyRemarks", properties.m_ShowStudyRemarks);
                 rowMgr.FlagVisibilityAsDirty();
             }
         }

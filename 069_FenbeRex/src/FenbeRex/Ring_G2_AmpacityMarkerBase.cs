@@ -143,7 +143,7 @@ namespace FenbeRex
                 return;
             float[] ticks = new float[] { TopVal, Middle, Bottom };
             for (int i = 0; i < 3; i++)
-                m_SizeHandles[i].SetPosition(TickPoint(ticks[i]));
+                m_SizeHandles[i].UpdateLocation(TickPoint(ticks[i]));
         }
         #endregion
     }

@@ -11,7 +11,7 @@ namespace FenbeRex
     /// intercepts with other curves are found by double dispatch, as for the horizontal
     /// <see cref="ConstantCurrentLine"/>.
     /// </summary>
-    public class GraphFaultElement : CurveElement2
+    public class GraphFaultElement : CurveHandleProvider
     {
         public GraphFaultElement(CGraphElementProperties Properties)
             : base(Properties)

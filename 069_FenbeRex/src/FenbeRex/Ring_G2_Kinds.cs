@@ -30,11 +30,12 @@ namespace FenbeRex
         Asymmetrical3PhaseFaultArrowsOffset = Asymmetrical,
     }
 
-    /// <summary>How an element is drawn: normally, or as selected.</summary>
+    /// <summary>How an element is drawn: normally, as selected, or while a size is being chosen.</summary>
     public enum SelectionState
     {
         sdsdNormal = 0,
         sdsdSelected = 1,
+        sdsdSizing = 2,
     }
 
     /// <summary>The generator load before the fault, for the decrement curves (index of their load-condition text).</summary>

@@ -101,7 +101,7 @@ namespace FenbeRex
                 if (IdLabels != null)
                     IdLabels.m_ForcedProperties = value.m_IDProperties;
                 if (SettingLabels != null)
-                    SettingLabels.m_ForcedProperties = value;
+                    SettingLabels.m_SettingProperties = value;
             }
         }
 
@@ -127,7 +127,7 @@ namespace FenbeRex
             if (IdLabels != null)
                 IdLabels.m_ForcedProperties = LabelProperties.m_IDProperties;
             if (SettingLabels != null)
-                SettingLabels.m_ForcedProperties = LabelProperties;
+                SettingLabels.m_SettingProperties = LabelProperties;
             UpdatePhysicalLoc();
         }
 
@@ -303,9 +303,9 @@ namespace FenbeRex
         internal virtual void PropertyValueChanged(object Originator, string PropertyName, object PropertyValue)
         {
             if (IdLabels != null)
-                IdLabels.PropertyValueChanged(Originator, PropertyName, PropertyValue);
+                IdLabels.OnTemplatesChanged(Originator, PropertyName, PropertyValue);
             if (SettingLabels != null)
-                SettingLabels.PropertyValueChanged(Originator, PropertyName, PropertyValue);
+                SettingLabels.OnTemplatesChanged(Originator, PropertyName, PropertyValue);
             OnLayoutChanged();
         }
 
@@ -318,12 +318,6 @@ namespace FenbeRex
         internal PropertyChangedHandler GetPropertyValueChanged()
         {
             return new PropertyChangedHandler(this.OnPropertyValueChanged);
-        }
-
-        /// <summary>Same handler, for a copy that follows the original's property changes.</summary>
-        internal PropertyChangedHandler GetLabelEventHandler()
-        {
-            return GetPropertyValueChanged();
         }
 
         /// <summary>Refreshes the label after its strings changed: new size, same anchor.</summary>

@@ -29,7 +29,7 @@ namespace LorraTix
          
          // The ampacity value is read from the parent bus duct on each call, so the marker always
          // follows the parent's FLA rather than m_FLA.
-         m_AmpacityValueGetter = new FloatFactory(GetParentFla);
+         ValueProvider = new FloatFactory(GetParentFla);
          Parent.Add(this);
          
          
@@ -129,8 +129,8 @@ namespace LorraTix
       protected void StartMoveTick()
          {
             // Index 2 marks the middle move handle.
-            m_OwnerHandlerIndex = 2;
-            m_ParentElementSpecialHandling.StartMoveTheGraph(this, new GraphElementValueGetter (GetTopTickCoordinate), new GraphElementValueSetter (GetTopTickCoordinate), new GraphElementClickHandler (GetName));
+            ActiveTick = 2;
+            m_ParentElementSpecialHandling.InitializeSelectionSizes(this, new GraphElementValueGetter (AmpacityMarkerBase.MiddleTick), new GraphElementValueSetter (AmpacityMarkerBase.MiddleTick), new GraphElementClickHandler (MiddleTick));
          }
       
       
@@ -139,8 +139,8 @@ namespace LorraTix
       protected void StartMoveTickBottom()
          {
          // Index 3 marks the bottom resize handle.
-         m_OwnerHandlerIndex = 3;
-         m_ParentElementSpecialHandling.StartMoveTheGraph(this, new GraphElementValueGetter (GetBottomTickCoordinate), new GraphElementValueSetter (GetBottomTickCoordinate), new GraphElementClickHandler (GetBottomName));
+         ActiveTick = 3;
+         m_ParentElementSpecialHandling.InitializeSelectionSizes(this, new GraphElementValueGetter (AmpacityMarkerBase.BottomTick), new GraphElementValueSetter (AmpacityMarkerBase.BottomTick), new GraphElementClickHandler (BottomTick));
          }
       
       
@@ -149,8 +149,8 @@ namespace LorraTix
       protected void StartMoveTickTop()
          {
          // Index 1 marks the top resize handle.
-         m_OwnerHandlerIndex = 1;
-         m_ParentElementSpecialHandling.StartMoveTheGraph(this, new GraphElementValueGetter (GetTopTopTickCoordinate), new GraphElementValueSetter (GetTopTopTickCoordinate), new GraphElementClickHandler (GetTopTopName));
+         ActiveTick = 1;
+         m_ParentElementSpecialHandling.InitializeSelectionSizes(this, new GraphElementValueGetter (AmpacityMarkerBase.TopTick), new GraphElementValueSetter (AmpacityMarkerBase.TopTick), new GraphElementClickHandler (TopTick));
          }
       
       #endregion

@@ -156,7 +156,7 @@ namespace LorraTix
                     if (5.03009f > this.m_Properties.m_LabelProperties.m_Version)
                     {
                         this.m_Properties.m_LabelProperties.ShowSetting = false;
-                        this.m_Properties.m_LabelProperties.SetIDFormatText(ArrowLabel.FormatIndexThenValue);
+                        this.m_Properties.m_LabelProperties.SetIDFormatText(ArrowLabel.GetIdTemplates());
                         this.m_Properties.m_LabelProperties.m_IDProperties.m_Font = new CFontProperties("Arial", 6f, FontStyle.Underline);
                         this.m_Properties.m_LabelProperties.m_Font = new CFontProperties("Arial", 5.4f);
                     }
@@ -167,7 +167,7 @@ namespace LorraTix
 
                     if (6.01003f > this.m_Properties.m_LabelProperties.m_Version)
                     {
-                        this.m_Properties.m_LabelProperties.ChangeAvailableLabels(ArrowLabel.GetAvailableIndexNames(), ArrowLabel.GetAvailableValueFormats());
+                        this.m_Properties.m_LabelProperties.ChangeAvailableLabels(ArrowLabel.GetIdTemplates(), ArrowLabel.GetAllTemplates());
                     }
                     // This check reads the element version, not the label version.
                     if (7.08014f > this.m_Properties.m_Version)
@@ -379,7 +379,7 @@ namespace LorraTix
                     CFaultArrow.DefaultDisplayName,
                     Color.Black,
                     Color.Maroon,
-                    ArrowLabel.GetAvailableIDFormats(), ArrowLabel.GetAvailableValueFormats(),
+                    ArrowLabel.GetIdTemplates(), ArrowLabel.GetAllTemplates(),
                     typeof(CFaultArrow));
                 s_DefaultProperty.m_LabelProperties.m_IDProperties.m_Font = new CFontProperties("Arial", 6f, FontStyle.Underline);
                 s_DefaultProperty.m_LabelProperties.m_Font = new CFontProperties("Arial", 5.4f);
@@ -416,7 +416,7 @@ namespace LorraTix
         {
             if (m_SizeHandles != null && 0 < m_SizeHandles.Length)
             {
-                return ((CFaultArrow)Element).m_SizeHandles[0].GetPosition();
+                return ((CFaultArrow)Element).m_SizeHandles[0].GetLocation();
             }
             return default(Point);
         }
@@ -794,7 +794,7 @@ namespace LorraTix
             // Handles move only when nothing blocks the element.
             if (null == Obstruction && null != m_SizeHandles && 0 < m_SizeHandles.Length)
             {
-                m_SizeHandles[0].SetPosition(CalculateSizeHandleLocation());
+                m_SizeHandles[0].UpdateLocation(CalculateSizeHandleLocation());
                 UpdateSizeHandlesVisible();
             }
 		}
@@ -900,8 +900,8 @@ namespace LorraTix
             {
                 if (null != props.m_LabelProperties)
                 {
-                    props.m_LabelProperties.ChangeAvailableLabels(ArrowLabel.GetAvailableIndexNames(), ArrowLabel.GetAvailableValueFormats());
-                    props.m_LabelProperties.SetIDFormatText(ArrowLabel.FormatIndexThenValue);
+                    props.m_LabelProperties.ChangeAvailableLabels(ArrowLabel.GetIdTemplates(), ArrowLabel.GetAllTemplates());
+                    props.m_LabelProperties.SetIDFormatText(ArrowLabel.GetIdTemplates());
                     props.m_LabelProperties.ShowSetting = false;
                     props.m_LabelProperties.m_IDProperties.m_Font = new CFontProperties("Arial", 6f, FontStyle.Underline);
                     props.m_LabelProperties.m_Font = new CFontProperties("Arial", 5.4f);

@@ -99,9 +99,9 @@ using RenvaRex;
 		protected virtual void InitializeFaultArrows ()
 		{
 			FaultArrow3PhaseCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 0 ), ResourceText.GetText( "P1" ), CoordinationFaultEnum.Phase, 0 );
-			FaultArrowLGCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 1 ), ResourceText.GetText("LG"), CoordinationFaultEnum.Ground, 1 );
+			FaultArrowLGCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 1 ), ResourceText.GetText("LG"), CoordinationFaultEnum.Ground, FaultArrowKind.Ground );
 			FaultArrow3PhaseMinCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 2 ), ResourceText.GetText("P_Min"), CoordinationFaultEnum.Phase, 0, 0 );
-			FaultArrowLGMinCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 3 ), ResourceText.GetText("LG_Min"), CoordinationFaultEnum.Ground, 1, 0 );
+			FaultArrowLGMinCurve = new CFaultArrow ( this, m_Properties.ElementLabel ( 3 ), ResourceText.GetText("LG_Min"), CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0 );
 			FaultArrows = new CFaultArrow [] { FaultArrow3PhaseCurve, FaultArrowLGCurve, FaultArrow3PhaseMinCurve, FaultArrowLGMinCurve };
 			FaultArrow3PhaseMinCurve.Available = true;
 			FaultArrowLGMinCurve.Available = true;

@@ -25,7 +25,7 @@ namespace LorraTix
             LinePen = m_Properties.GetPen();
             // The marker's kV factory returns FLA, so the base places the marker at the full-load
             // current instead of at a voltage.
-            m_eGetkV = new FloatFactory(GetFlaValue);
+            ValueProvider = new FloatFactory(GetFlaValue);
             Parent.Add(this);
         }
 
@@ -153,7 +153,7 @@ namespace LorraTix
             // The tick position must be set before RegisterGetkV so the generator's getter and
             // setter act on the tick being dragged.
             ActiveTick = 2;
-            m_ParentGenerator.RegisterGetkV(this,
+            m_ParentGenerator.InitializeSelectionSizes(this,
                 new GraphElementValueGetter(AmpacityMarkerBase.MiddleTick),
                 new GraphElementValueSetter(AmpacityMarkerBase.MiddleTick),
                 new GraphElementClickHandler(MiddleTick));
@@ -162,7 +162,7 @@ namespace LorraTix
         protected void StartMoveTickBottom()
         {
             ActiveTick = 3;
-            m_ParentGenerator.RegisterGetkV(this,
+            m_ParentGenerator.InitializeSelectionSizes(this,
                 new GraphElementValueGetter(AmpacityMarkerBase.BottomTick),
                 new GraphElementValueSetter(AmpacityMarkerBase.BottomTick),
                 new GraphElementClickHandler(BottomTick));
@@ -171,7 +171,7 @@ namespace LorraTix
         protected void StartMoveTickTop()
         {
             ActiveTick = 1;
-            m_ParentGenerator.RegisterGetkV(this,
+            m_ParentGenerator.InitializeSelectionSizes(this,
                 new GraphElementValueGetter(AmpacityMarkerBase.TopTick),
                 new GraphElementValueSetter(AmpacityMarkerBase.TopTick),
                 new GraphElementClickHandler(TopTick));

@@ -127,14 +127,14 @@ namespace LorraTix
                 // We're either selecting now or not selecting.
                 if (value)
                 {
-                    SelectionDrawState = 2;
+                    SelectionDrawState = SelectionState.sdsdSizing;
                     m_nTrySize = m_nCurrentSize;
                     m_SelectingSize = value;
                 }
                 else
                 {
                     if (Selected)
-                        SelectionDrawState = 1;
+                        SelectionDrawState = SelectionState.sdsdSelected;
                     else
                         SelectionDrawState = 0;
 
@@ -228,7 +228,7 @@ namespace LorraTix
             if (m_Label != null)
                 m_Label.Selected = Value;
             if (m_Selected)
-                SelectionDrawState = 1;
+                SelectionDrawState = SelectionState.sdsdSelected;
             else
                 SelectionDrawState = 0;
 
@@ -985,7 +985,7 @@ namespace LorraTix
         internal virtual void ConnectLabelHandler(CGraphElement Original)
         {
             if (Original != null && Original.m_Label != null)
-                m_PropertyValueChanged += Original.m_Label.GetLabelEventHandler();
+                m_PropertyValueChanged += Original.m_Label.GetPropertyValueChanged();
         }
 
 
@@ -1020,7 +1020,7 @@ namespace LorraTix
         internal virtual void DisconnectLabelHandler(CGraphElement Original)
         {
             if (Original != null && Original.m_Label != null)
-                m_PropertyValueChanged -= Original.m_Label.GetLabelEventHandler();
+                m_PropertyValueChanged -= Original.m_Label.GetPropertyValueChanged();
         }
 
 

@@ -173,25 +173,25 @@ namespace LorraTix
 		}
 
 		/// <summary>
-		/// Each StartMove variant records which part is moving before handing the matching get/set
+		/// Each StartMove variant records which tick is moving (ActiveTick) before handing the matching get/set
 		/// and format callbacks to the parent.
 		/// </summary>
 		protected void StartMoveTick()
 		{
-			m_Relative = eTrendCaptionType.kRelativeMiddle;
-			m_Parent.InitializeSelectionSizes(this, GetTickTrendValue, SetTickTrendValue, new GraphElementClickHandler(Tick_FormatFunction));
+			ActiveTick = 2;
+			m_Parent.InitializeSelectionSizes(this, AmpacityMarkerBase.MiddleTick, AmpacityMarkerBase.MiddleTick, new GraphElementClickHandler(MiddleTick));
 		}
 
 		protected void StartMoveTickBottom()
 		{
-			m_Relative = eTrendCaptionType.kRelativeBottom;
-			m_Parent.InitializeSelectionSizes(this, GetBottomTrendValue, SetBottomTrendValue, new GraphElementClickHandler(Bottom_FormatFunction));
+			ActiveTick = 3;
+			m_Parent.InitializeSelectionSizes(this, AmpacityMarkerBase.BottomTick, AmpacityMarkerBase.BottomTick, new GraphElementClickHandler(BottomTick));
 		}
 
 		protected void StartMoveTickTop()
 		{
-			m_Relative = eTrendCaptionType.kRelativeTop;
-			m_Parent.InitializeSelectionSizes(this, GetTopTrendValue, SetTopTrendValue, new GraphElementClickHandler(Top_FormatFunction));
+			ActiveTick = 1;
+			m_Parent.InitializeSelectionSizes(this, AmpacityMarkerBase.TopTick, AmpacityMarkerBase.TopTick, new GraphElementClickHandler(TopTick));
 		}
 
 		public override string GetDefaultTabForMismatchedkVWarningMessage()

@@ -54,14 +54,14 @@ namespace LorraTix
 
         /// <summary>"Sym" or "Asym" (nothing for user-defined currents), shown in the label.</summary>
         [Editable]
-        public string FaultValueTypeString
+        public virtual string FaultValueTypeString
         {
             get { return FaultSymmetryLabels[(int)m_FaultValueType]; }
         }
 
         /// <summary>Phase, ground or sensitive ground: the relay element the arrow is for.</summary>
         [Editable]
-        public string FaultTypeString
+        public virtual string FaultCalculationType
         {
             get { return FaultArrowKind.Undefined == m_FaultArrowType ? string.Empty : FaultTypeLabels[(int)m_FaultArrowType]; }
         }
