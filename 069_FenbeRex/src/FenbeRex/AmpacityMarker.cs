@@ -101,7 +101,7 @@ namespace FenbeRex
 			{
 				// Depends on CTransmissionLine.DefaultColorTable, which is null until the line
 				// defaults have been built.
-				defaultAmpacityProperties = new CGraphElementProperties(AmpacityMarkerIndexName, AmpacityMarkerDeviceName, CTransmissionLine.DefaultColorTable, PropertyFactory.c(), PropertyFactory.b(), typeof (AmpacityMarker));
+				defaultAmpacityProperties = new CGraphElementProperties(AmpacityMarkerIndexName, AmpacityMarkerDeviceName, CTransmissionLine.DefaultColorTable, PropertyFactory.GetAmpacityFormats(), PropertyFactory.GetIdAmpacityHeaders(), typeof (AmpacityMarker));
                 defaultAmpacityProperties.c(false);
                 defaultAmpacityProperties.h(false); // make maximun label size dimensions unavailable
 			}

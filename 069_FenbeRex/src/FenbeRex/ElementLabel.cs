@@ -39,6 +39,14 @@ namespace FenbeRex
 		}
 		#endregion Construction
 
+		/// <summary>
+		/// Places the label by the given position relative to its element, as a PositionedLabel does.
+		/// </summary>
+		internal void SetDefaultLabelPosition(LorraTix.LabelPositionEnum Position)
+		{
+			LabelPlacer = PositionedLabel.GetPlacement(Position);
+		}
+
 		#region Basic
 		internal static string[] LayoutMode()
 		{

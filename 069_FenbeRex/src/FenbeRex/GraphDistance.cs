@@ -183,7 +183,7 @@ namespace FenbeRex
 		{
 			// Values step by 0.01 between the bounds; the bound setters here ignore what is
 			// assigned, so the range comes from the base getters.
-			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, null);
+			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, (float[])null);
 			RelayElement.BeginValueSelection(
 				ls,
 				this,
@@ -409,7 +409,7 @@ namespace FenbeRex
 		// Custom sizing methods
 		internal void ConfigureSizeHandles()
 		{
-			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, null);
+			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, (float[])null);
 			RelayElement.BeginValueSelection(
 				ls,
 				this,

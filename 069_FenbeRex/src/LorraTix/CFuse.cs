@@ -1046,7 +1046,7 @@ using RenvaRex;
 								}
                     );
 
-                cachedProperties = new CGraphElementProperties(FuseDeviceName, LocalizedFuseName, defaultColorsTableEntry, FuseLabel.StaticDefaultProperties(), typeof(CFuse));
+                cachedProperties = new CGraphElementProperties(FuseDeviceName, LocalizedFuseName, defaultColorsTableEntry, FuseLabel.LayoutMode(), typeof(CFuse));
                 cachedProperties.Initialize(false);
 
                 // Create the Device Arrows labels

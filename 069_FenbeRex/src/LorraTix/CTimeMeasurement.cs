@@ -252,9 +252,9 @@ using RenvaRex;
                         this.m_ContextMenuItemShowBorder.Enabled = this.m_Label.Enabled;
                         this.m_ContextMenuItemShowLabelInFront.Enabled = this.m_Label.Enabled;
                         base.m_ContextMenuItemShowLabel.Checked = this.m_Label.Enabled;
-                        base.m_ContextMenuItemShowArrow.Checked = this.m_Label.ArrowEnabled;
+                        base.m_ContextMenuItemShowArrow.Checked = this.m_Label.ArrowEnabled();
                         this.m_ContextMenuItemShowBorder.Checked = this.m_Label.DrawBackground;
-                        this.m_ContextMenuItemShowLabelInFront.Checked = this.m_Label.IsFront;
+                        this.m_ContextMenuItemShowLabelInFront.Checked = this.m_Label.IsFront();
                     }
                     else
                     {
@@ -665,7 +665,7 @@ using RenvaRex;
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(DeviceName2, DisplayName, Color.Maroon, LORDELINLineStyleEnum.Dash, 0.7f, new string[0], TimeDifferenceLabel.DefaultProperty(), typeof(CTimeMeasurement));
+                s_DefaultProperty = new CGraphElementProperties(DeviceName2, DisplayName, Color.Maroon, LORDELINLineStyleEnum.Dash, 0.7f, new string[0], TimeDifferenceLabel.LayoutMode(), typeof(CTimeMeasurement));
             }
             return s_DefaultProperty;
         }

@@ -465,10 +465,10 @@ namespace LorraTix
                     typeof(CTransmissionLine));
                 // Conductor line default properties
                 CGraphElementProperties cCtorDefProp = new CGraphElementProperties(CableDeviceNames[0], CableDisplayNames[0], DefaultColorTable,
-                    PropertyFactory.ejl(), typeof(CTLineCable));
+                    PropertyFactory.GetFunctionLabelFormats(), typeof(CTLineCable));
                 // Ground wire default properties
                 CGraphElementProperties cGndDefProp = new CGraphElementProperties(CableDeviceNames[1], CableDisplayNames[1], DefaultColorTable,
-                    PropertyFactory.ejl(), typeof(CTLineCable));
+                    PropertyFactory.GetFunctionLabelFormats(), typeof(CTLineCable));
 
                 // The order of the k calls fixes the child slots: 0 conductor, 1 ground wire, 2
                 // ampacity marker, 3 impedance line.
@@ -479,7 +479,7 @@ namespace LorraTix
                 s_DefaultProperty.k(cGndDefProp);
 
                 CGraphElementProperties defoptlable = new CGraphElementProperties(AmpacityMarker.AmpacityMarkerIndexName, AmpacityMarker.AmpacityMarkerDeviceName, DefaultColorTable,
-                    PropertyFactory.c(), PropertyFactory.b(), typeof(AmpacityMarker));
+                    PropertyFactory.GetAmpacityFormats(), PropertyFactory.GetIdAmpacityHeaders(), typeof(AmpacityMarker));
                 defoptlable.h(false);
                 s_DefaultProperty.k(defoptlable);
 

@@ -173,12 +173,12 @@ namespace LorraTix
             this.m_FaultArrowLGPhMin = new CFaultArrow(this, this.a(14), "LG (Min)", CoordinationFaultEnum.Ground, 0, 0);
             this.m_FaultArrowLGGrdMin = new CFaultArrow(this, this.a(15), "LG (Min)", CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0);
             this.m_FaultArrowLGSenGMin = new CFaultArrow(this, this.a(0x10), "LG (Min)", CoordinationFaultEnum.Ground, FaultArrowKind.SensitiveGround, 0);
-            // Marks the four minimum-fault arrows through a(1), which sets them apart from the
+            // Marks the four minimum-fault arrows through SelectionIndexOffset = 1, which sets them apart from the
             // maximum arrows built with the same fault type.
-            this.m_FaultArrow3PhaseMin.a(1);
-            this.m_FaultArrowLGPhMin.a(1);
-            this.m_FaultArrowLGGrdMin.a(1);
-            this.m_FaultArrowLGSenGMin.a(1);
+            this.m_FaultArrow3PhaseMin.SelectionIndexOffset = 1;
+            this.m_FaultArrowLGPhMin.SelectionIndexOffset = 1;
+            this.m_FaultArrowLGGrdMin.SelectionIndexOffset = 1;
+            this.m_FaultArrowLGSenGMin.SelectionIndexOffset = 1;
             this.m_FaultArrows = new CFaultArrow[] { this.m_FaultArrow3Phase, this.m_FaultArrowLGPh, this.m_FaultArrowLGGrd, this.m_FaultArrowLGSenG, this.m_FaultArrow3PhaseMin, this.m_FaultArrowLGPhMin, this.m_FaultArrowLGGrdMin, this.m_FaultArrowLGSenGMin };
             this.m_DistanceRelay = new DistanceRelay(Properties.ely(0x11), this);
         }

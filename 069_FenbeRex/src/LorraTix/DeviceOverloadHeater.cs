@@ -101,8 +101,8 @@ namespace LorraTix
             FaultArrowLGMinCurve = new CFaultArrow(this, a(3), "LG (Min)", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground, 0);
             FaultArrows = new CFaultArrow[] { FaultArrow3PhaseCurve, FaultArrowLGCurve, FaultArrow3PhaseMinCurve, FaultArrowLGMinCurve };
 
-			((CFaultArrow)FaultArrow3PhaseMinCurve).a(1);
-            ((CFaultArrow)FaultArrowLGMinCurve).a(1);
+			((CFaultArrow)FaultArrow3PhaseMinCurve).SelectionIndexOffset = 1;
+            ((CFaultArrow)FaultArrowLGMinCurve).SelectionIndexOffset = 1;
 		}
 
 		#endregion

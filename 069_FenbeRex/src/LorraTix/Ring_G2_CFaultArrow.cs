@@ -41,6 +41,17 @@ namespace LorraTix
         {
         }
 
+        public CFaultArrow(GraphElementGroup Owner, CGraphElementProperties Properties, string FaultID, CoordinationFaultEnum TripFaultType, FaultArrowKind FaultArrowType)
+            : this(Owner, Properties, FaultID, TripFaultType, FaultArrowType, ArrowLocationKind.First)
+        {
+        }
+
+        /// <summary>
+        /// 1 for the arrows of the minimum fault currents, 0 for the maximum ones: the minimum
+        /// arrows come after the maximum ones of the same kind in their element's list.
+        /// </summary>
+        internal int SelectionIndexOffset;
+
         /// <summary>The head stands 10% under the top of the Y axis until the user moves it.</summary>
         internal float DefaultArrowHead
         {

@@ -1,0 +1,20 @@
+using LorraTix;
+
+namespace FenbeRex
+{
+    /// <summary>The rest of the zone reach line: its reach, which is its zone's reach in the relay.</summary>
+    public partial class ZoneReachLine
+    {
+        internal float ReachValue
+        {
+            get { return ZoneValue; }
+            set { ZoneValue = value; }
+        }
+    }
+
+    /// <summary>The rest of the distance relay element: the direction it looks in.</summary>
+    public partial class DistanceRelayElement
+    {
+        protected RelayDirection m_Direction;
+    }
+}
