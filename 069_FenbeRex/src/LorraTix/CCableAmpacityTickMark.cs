@@ -195,13 +195,13 @@ namespace LorraTix
 
         public override string GetDefaultTabForMismatchedkVWarningMessage()
         {
-            return FenbeRex.ResourceStrings.a( "LordelinGr_Edit_tab_Protection" );
+            return FenbeRex.ResourceText.GetText( "LordelinGr_Edit_tab_Protection" );
         }
         #endregion //Override OLData
 
         protected CCable m_ParentCable;
 
-        static internal readonly string AmpacityMarkerName = FenbeRex.ResourceStrings.a( "LordelinGr_Ampacity_Marker" );
+        static internal readonly string AmpacityMarkerName = FenbeRex.ResourceText.GetText( "LordelinGr_Ampacity_Marker" );
         static internal readonly string AmpacityMarkerDefaultName = "Ampacity Marker";
         /// <summary>
         /// Null until GetProgrammedDefaultProperties first runs.

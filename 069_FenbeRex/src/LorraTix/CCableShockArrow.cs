@@ -166,7 +166,7 @@ namespace LorraTix
 
 		internal override string GetIndex()
 		{
-			return base.GetCurrentUnit();
+			return base.GetIndex();
 		}
 
 		public override string ID
