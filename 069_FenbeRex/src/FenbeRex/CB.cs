@@ -381,9 +381,9 @@ namespace FenbeRex
 			// defaults cannot be cloned.
 			if (GEP == null)
 				GEP = this.GetChildProperties(2).Clone() as CGraphElementProperties;
-			this.m_FaultArrowLG = new FaultArrowElement(this, GEP, "Fault", CoordinationFaultEnum.Ground, 1);
+			this.m_FaultArrowLG = new FaultArrowElement(this, GEP, "Fault", CoordinationFaultEnum.Ground, FaultArrowKind.Ground);
 			this.m_FaultArrowPhMin = new FaultArrowElement(this, GEP, "Fault", CoordinationFaultEnum.Phase, 0, 0);
-			this.m_FaultArrowLGMin = new FaultArrowElement(this, GEP, "Fault", CoordinationFaultEnum.Ground, 1, 0);
+			this.m_FaultArrowLGMin = new FaultArrowElement(this, GEP, "Fault", CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0);
 			// This order is the order in which the TripType setters put arrows back as the last
 			// children.
 			this.m_FaultArrows = new CFaultArrow[] {m_FaultArrowPh, m_FaultArrowLG, m_FaultArrowPhMin, m_FaultArrowLGMin};
@@ -452,7 +452,7 @@ namespace FenbeRex
 			if (p != null && 12.502f > p.m_Version)
 			{
 				CGraphElementProperties pProtLevel = p.GetChild(2);
-				FaultArrowElement.UpgradeLegacyProperties(pProtLevel, ref bRet);
+				FaultArrowElement.MigrateLegacyArrowFlags(pProtLevel, ref bRet);
 			}
 		}
 
@@ -485,7 +485,7 @@ namespace FenbeRex
 				else if (Props.m_ElementType == typeof(CFaultArrow))
 				{
 					Props.m_ElementType = typeof(FaultArrowElement);
-					Props.m_LabelProperties.Update(ArrowLabel.GetLabelNames(), FaultLabelValues.GetDefaultValues());
+					Props.m_LabelProperties.Update(ArrowLabel.GetAllTemplates(), FaultLabelValues.GetDefaultValues());
 				}
 				else if (Props.m_ElementType == typeof(CLVCB))
 					Props.m_ElementType = typeof(DcCircuitBreaker);		// ours

@@ -104,7 +104,7 @@ namespace LorraTix
                   if (childProps.m_ElementType == typeof(CFaultArrow))
                   {
                      childProps.m_ElementType = typeof(FenbeRex.FaultArrowElement);
-                     childProps.m_LabelProperties.ReplaceLabelStrings(FenbeRex.ArrowLabel.GetDefaultLabelStrings(), FenbeRex.FaultLabelValues.GetDefaultValues());
+                     childProps.m_LabelProperties.ReplaceLabelStrings(FenbeRex.ArrowLabel.GetAllTemplates(), FenbeRex.FaultLabelValues.GetDefaultValues());
                   }
                }
             }
