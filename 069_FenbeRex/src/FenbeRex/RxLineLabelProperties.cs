@@ -12,7 +12,7 @@ namespace FenbeRex
         internal static string[] LayoutMode()
         {
             // Two layout entries: a standard factory entry and the localized length text.
-            return new string[] { PropertyFactory.bgh, lengthText };
+            return new string[] { PropertyFactory.CableLabelTemplate, lengthText };
         }
 
         private static string lengthText = ResourceText.GetText("LordelinGr_Length_Length");

@@ -54,7 +54,7 @@ namespace FenbeRex
         {
             get
             {
-                return (Measurement.b()); 
+                return (Measurement.GetScaledXValue()); 
             }
 
             set

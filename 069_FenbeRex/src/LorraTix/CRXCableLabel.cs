@@ -32,8 +32,8 @@ namespace LorraTix
         internal static string[] GetDefaultFormatStrings()
         {
             return new string[]{	// Default label formats
-								   FormatStringTable.bfw,
-                                   FormatStringTable.bgb,
+								   FormatStringTable.PhaseConductorTemplate,
+                                   FormatStringTable.TemperatureLabel,
                                     Length
 							   };
         }
