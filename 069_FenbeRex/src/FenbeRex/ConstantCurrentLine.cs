@@ -127,24 +127,24 @@ namespace FenbeRex
 
 				#region Detemine Line Segment Min and Max
 
-				fX1Min = Other.FirstGraphicsPoint().X * fScale2;
-				fX1Max = Other.LastGraphicsPoint().X * fScale2;
+				fX1Min = Other.FirstGraphicsPoint.X * fScale2;
+				fX1Max = Other.LastGraphicsPoint.X * fScale2;
 
 				#endregion
 
 				#region Check for Line Intercept
 
-				if(LorraTix.CMathLib.FloatGE(this.FirstGraphicsPoint().X * fScale1, fX1Min) 
-					&& LorraTix.CMathLib.FloatLE(this.FirstGraphicsPoint().X * fScale1, fX1Max))
-					alIntercepts.Add(this.FirstGraphicsPoint().X * fScale1);
-				if(LorraTix.CMathLib.FloatGE(this.LastGraphicsPoint().X * fScale1, fX1Min) 
-					&& LorraTix.CMathLib.FloatLE(this.LastGraphicsPoint().X * fScale1, fX1Max))
-					alIntercepts.Add(this.LastGraphicsPoint().X * fScale1);
-				if(LorraTix.CMathLib.FloatGE(fX1Min, this.FirstGraphicsPoint().X * fScale1) 
-					&& LorraTix.CMathLib.FloatLE(fX1Min, this.LastGraphicsPoint().X * fScale1))
+				if(LorraTix.CMathLib.FloatGE(this.FirstGraphicsPoint.X * fScale1, fX1Min) 
+					&& LorraTix.CMathLib.FloatLE(this.FirstGraphicsPoint.X * fScale1, fX1Max))
+					alIntercepts.Add(this.FirstGraphicsPoint.X * fScale1);
+				if(LorraTix.CMathLib.FloatGE(this.LastGraphicsPoint.X * fScale1, fX1Min) 
+					&& LorraTix.CMathLib.FloatLE(this.LastGraphicsPoint.X * fScale1, fX1Max))
+					alIntercepts.Add(this.LastGraphicsPoint.X * fScale1);
+				if(LorraTix.CMathLib.FloatGE(fX1Min, this.FirstGraphicsPoint.X * fScale1) 
+					&& LorraTix.CMathLib.FloatLE(fX1Min, this.LastGraphicsPoint.X * fScale1))
 					alIntercepts.Add(fX1Min);
-				if(LorraTix.CMathLib.FloatGE(fX1Max, this.FirstGraphicsPoint().X * fScale1) 
-					&& LorraTix.CMathLib.FloatLE(fX1Max, this.LastGraphicsPoint().X * fScale1))
+				if(LorraTix.CMathLib.FloatGE(fX1Max, this.FirstGraphicsPoint.X * fScale1) 
+					&& LorraTix.CMathLib.FloatLE(fX1Max, this.LastGraphicsPoint.X * fScale1))
 					alIntercepts.Add(fX1Max);
 
 				// Verify that we found intercepts.
@@ -185,10 +185,10 @@ namespace FenbeRex
 			float fX = Other.LocalScaledCurrentValue * fScale2 * Other.CalculatedShiftFactor;
 			float fY = this.LocalScaledCurrentValue;
 
-			if(LorraTix.CMathLib.FloatGE(fX, this.FirstGraphicsPoint().X * fScale1)
-				&& LorraTix.CMathLib.FloatLE(fX, this.LastGraphicsPoint().X * fScale1)
-				&& LorraTix.CMathLib.FloatGE(fY, Math.Min(Other.FirstGraphicsPoint().Y, Other.LastGraphicsPoint().Y))
-				&& LorraTix.CMathLib.FloatLE(fY, Math.Max(Other.FirstGraphicsPoint().Y, Other.LastGraphicsPoint().Y)))
+			if(LorraTix.CMathLib.FloatGE(fX, this.FirstGraphicsPoint.X * fScale1)
+				&& LorraTix.CMathLib.FloatLE(fX, this.LastGraphicsPoint.X * fScale1)
+				&& LorraTix.CMathLib.FloatGE(fY, Math.Min(Other.FirstGraphicsPoint.Y, Other.LastGraphicsPoint.Y))
+				&& LorraTix.CMathLib.FloatLE(fY, Math.Max(Other.FirstGraphicsPoint.Y, Other.LastGraphicsPoint.Y)))
 			{
 				ptIntercept = new System.Drawing.PointF(fX, fY);
 				ptaIntercepts = new System.Drawing.PointF[]{ptIntercept};
@@ -212,7 +212,7 @@ namespace FenbeRex
 
 			// The Y test uses endpoint rounding so a line sitting exactly at the curve's end still
 			// intersects it.
-			if(LorraTix.CMathLib.ValueInRange(fY, Other.FirstGraphicsPoint().Y, Other.LastGraphicsPoint().Y, LorraTix.CGraphElement.nEndpointRoundingDigits))
+			if(LorraTix.CMathLib.ValueInRange(fY, Other.FirstGraphicsPoint.Y, Other.LastGraphicsPoint.Y, LorraTix.CGraphElement.nEndpointRoundingDigits))
 			{
 				// Determine X value InterCept
 				fX = LorraTix.CMathLib.LinearInterpolateYLog(fY, Other.PointsForIntegration) * fScale2;
@@ -220,7 +220,7 @@ namespace FenbeRex
 				// no intercept.
 				if(LorraTix.CMathLib.ValidLogFloat(fX))
 				{
-					if(LorraTix.CMathLib.ValueInRange(fX, this.FirstGraphicsPoint().X * fScale1, this.LastGraphicsPoint().X * fScale1, LorraTix.CGraphElement.nEndpointRoundingDigits))
+					if(LorraTix.CMathLib.ValueInRange(fX, this.FirstGraphicsPoint.X * fScale1, this.LastGraphicsPoint.X * fScale1, LorraTix.CGraphElement.nEndpointRoundingDigits))
 					{
 						ptIntercept = new System.Drawing.PointF(fX, fY);
 						ptaIntercepts = new System.Drawing.PointF[]{ptIntercept};
@@ -244,13 +244,13 @@ namespace FenbeRex
 			#endregion
 
 			// Same test as for the clipped curve, but without endpoint rounding digits.
-			if(LorraTix.CMathLib.ValueInRange(fY, Other.FirstGraphicsPoint().Y, Other.LastGraphicsPoint().Y)) 
+			if(LorraTix.CMathLib.ValueInRange(fY, Other.FirstGraphicsPoint.Y, Other.LastGraphicsPoint.Y)) 
 			{
 				// Determine X value InterCept
 				fX = LorraTix.CMathLib.LinearInterpolateYLog(fY, Other.PointsForIntegration) * fScale2;
 				if(LorraTix.CMathLib.ValidLogFloat(fX))
 				{
-					if(LorraTix.CMathLib.ValueInRange(fX, this.FirstGraphicsPoint().X * fScale1, this.LastGraphicsPoint().X * fScale1))
+					if(LorraTix.CMathLib.ValueInRange(fX, this.FirstGraphicsPoint.X * fScale1, this.LastGraphicsPoint.X * fScale1))
 					{
 						ptIntercept = new System.Drawing.PointF(fX, fY);
 						ptaIntercepts = new System.Drawing.PointF[]{ptIntercept};
