@@ -535,7 +535,7 @@ namespace FenbeRex
  
 		// +++
 		// Construction
-		public DistanceRelayElement(RelayDirection Direction,
+		public DistanceRelayElement(RelayDirectionEnum Direction,
 			ProtectionRelay Relay,
 			ProtectedLine Line)
 			: base(CGraphProperties.DefaultGraphElementProperty(DefaultTypeName))
@@ -600,11 +600,11 @@ namespace FenbeRex
  
 		// +++
 		// Private stuff
-		internal RelayDirection GetDirection()
+		internal RelayDirectionEnum GetDirection()
 		{
 			return m_Direction;
 		}
-		internal void SetDirection(RelayDirection direction)
+		internal void SetDirection(RelayDirectionEnum direction)
 		{
 			m_Direction = direction;
 		}

@@ -950,7 +950,7 @@ namespace FenbeRex
         /**
         * Retrieve motor starting damage curve current unit.
         */
-        public CurrentUnit CurrentUnit
+        public CurrentUnitsEnum CurrentUnit
         {
             get
             {

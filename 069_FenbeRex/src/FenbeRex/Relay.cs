@@ -31,14 +31,14 @@ namespace FenbeRex
 			// StartAngle is shared with MaxPickup, so the initial pickup value is 90.
 			StartAngle = 90.0f;
 			DefaultAngle = 90.0f;
-			cur_RelayType = RelayDirection.Forward;
+			cur_RelayType = RelayDirectionEnum.Forward;
 		}
 
 		public ArcRelay ()
 		{
 			StartAngle = 90.0f;
 			DefaultAngle = 90.0f;
-			cur_RelayType = RelayDirection.Forward;
+			cur_RelayType = RelayDirectionEnum.Forward;
 		}
 
 		internal override object Clone ()
@@ -158,7 +158,7 @@ namespace FenbeRex
 			}
 		}
 
-		internal RelayDirection RelayType {
+		internal RelayDirectionEnum RelayType {
 			get {
 				return cur_RelayType;
 			}

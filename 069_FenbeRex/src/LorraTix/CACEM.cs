@@ -8,7 +8,7 @@ namespace LorraTix
 		{
 		}
 
-		public CACEM(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType)
+		public CACEM(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType)
 			: base(OwnerElement, TripFaultType)
 		{
 		}

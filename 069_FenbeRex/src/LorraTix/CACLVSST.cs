@@ -8,7 +8,7 @@ namespace LorraTix
         {
         }
 
-        public CACLVSST(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType)
+        public CACLVSST(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType)
             : base(OwnerElement, TripFaultType)
         {
         }

@@ -6,7 +6,7 @@ namespace LorraTix {
     public class CACTM : ThermalMagneticTripElement {
         public CACTM() {
         }
-        public CACTM(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
+        public CACTM(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
         }
         public CACTM(CGraphElementProperties Properties, CLabelProperties LabelProperties, CoordinationFaultEnum TripFaultType) : base(Properties, LabelProperties, TripFaultType) {
         }

@@ -8,7 +8,7 @@ namespace LorraTix
 		{
 		}
 
-		public CDCEM(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType)
+		public CDCEM(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType)
 			: base(OwnerElement, TripFaultType)
 		{
 		}

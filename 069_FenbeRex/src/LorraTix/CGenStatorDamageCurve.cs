@@ -214,7 +214,7 @@ namespace LorraTix
             }
         }
 
-        internal CurrentUnit CurrentUnit
+        internal CurrentUnitsEnum CurrentUnit
         {
             get
             {

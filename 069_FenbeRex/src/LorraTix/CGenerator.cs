@@ -161,7 +161,7 @@ using RenvaRex;
                 base.Copy(Other);
         }
 
-        public FenbeRex.CurrentUnit CurrentUnit
+        public CurrentUnitsEnum CurrentUnit
         {
             get
             {

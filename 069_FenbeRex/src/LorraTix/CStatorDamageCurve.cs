@@ -270,11 +270,11 @@ namespace LorraTix
             get { return m_BaseV / 1000; }
             set { m_BaseV = value * 1000; }
         }
-        internal CurrentUnit GetCurrentUnit()
+        internal CurrentUnitsEnum GetCurrentUnit()
         {
             return this.m_currentUnit;
         }
-        internal void SetCurrentUnit(CurrentUnit value)
+        internal void SetCurrentUnit(CurrentUnitsEnum value)
         {
             this.m_currentUnit = value;
         }

@@ -669,7 +669,7 @@ namespace LorraTix
 
         #region Specialized2WProperties - for tqb_cxfmr table
         [PropertyFlag]
-        public eTransformerType CoreType
+        public TransformerTypeEnum CoreType
         {
             get { return m_CoreType; }
             set { m_CoreType = value; }

@@ -53,7 +53,7 @@ namespace LorraTix
         {
             OnDataChanged();            
         }
-        public RelayKind RelayType
+        public RelayType RelayType
         {
             get { return m_RelayType; }
             set { m_RelayType = value; }

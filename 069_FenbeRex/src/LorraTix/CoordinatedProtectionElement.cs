@@ -23,7 +23,7 @@ namespace LorraTix
         //	<param name="void">none</param>		
         public CoordinatedProtectionElement() : base() { }
         #endregion
-        #region public CoordinatedProtectionElement (LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType)
+        #region public CoordinatedProtectionElement (CLVCB OwnerElement, CoordinationFaultEnum TripFaultType)
         //	<summary>
         //	CoordinatedProtectionElement - Constructor
         //	</summary>		
@@ -31,9 +31,9 @@ namespace LorraTix
         //	CoordinatedProtectionElement - Performs the following functions:
         //	    1.  Initializes class variables
         //	</remarks>
-        //	<param name="LowVoltageBreaker"> Owner element</param>
+        //	<param name="CLVCB"> Owner element</param>
         //	<param name="CoordinationFaultEnum"> Trip Fault Type</param>        
-        public CoordinatedProtectionElement(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) { }
+        public CoordinatedProtectionElement(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) { }
         #endregion
         #region public CoordinatedProtectionElement (CGraphElementProperties Properties, CLabelProperties LabelProperties, CoordinationFaultEnum TripFaultType)
         //	<summary>

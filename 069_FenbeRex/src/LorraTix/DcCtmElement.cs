@@ -6,7 +6,7 @@ namespace LorraTix {
 	public class DcCtmElement : ThermalMagneticTripElement {
 		public DcCtmElement() {
 		}
-		public DcCtmElement(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
+		public DcCtmElement(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
 		}
 		public DcCtmElement(CGraphElementProperties Properties, CLabelProperties LabelProperties, CoordinationFaultEnum TripFaultType) : base(Properties, LabelProperties, TripFaultType) {
 		}

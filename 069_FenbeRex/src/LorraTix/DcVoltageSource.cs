@@ -9,7 +9,7 @@ namespace LorraTix
         {
         }
 
-        public DcVoltageSource(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType)
+        public DcVoltageSource(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType)
             : base(OwnerElement, TripFaultType)
         {
         }

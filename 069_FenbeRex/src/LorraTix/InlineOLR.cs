@@ -2261,7 +2261,7 @@ using RenvaRex;
             }
         }
 
-        public RelayKind RelayType
+        public RelayType RelayType
         {
             get
             {

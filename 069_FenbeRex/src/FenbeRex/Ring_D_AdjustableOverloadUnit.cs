@@ -1,0 +1,24 @@
+using LorraTix;
+
+namespace FenbeRex
+{
+	/// <summary>
+	/// A curve of a trip device's overload (long-time) part that follows its parent element.
+	/// </summary>
+	public class AdjustableOverloadUnit : CurveElement2
+	{
+		protected CompositeGraphElement parentShape;
+		protected CGraphElement parentElement;
+
+		public AdjustableOverloadUnit(CompositeGraphElement ParentShape, CGraphElement ParentElement)
+			: base(ParentShape.Properties)
+		{
+			parentShape = ParentShape;
+			parentElement = ParentElement;
+		}
+
+		internal CGraphElement ParentElement { get { return parentElement; } }
+
+		internal virtual CompositeGraphElement Parent { get { return parentShape; } }
+	}
+}

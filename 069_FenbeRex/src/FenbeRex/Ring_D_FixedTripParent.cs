@@ -1,0 +1,16 @@
+using LorraTix;
+
+namespace FenbeRex
+{
+	/// <summary>
+	/// The fixed (thermal) trip curve of a thermal-magnetic trip element: the parent of the trip
+	/// and overload units whose results are reported against the trip element.
+	/// </summary>
+	public class FixedTripParent : TripPickupCurve
+	{
+		public FixedTripParent(ThermalMagneticTripElement ParentTM)
+			: base(ParentTM)
+		{
+		}
+	}
+}
