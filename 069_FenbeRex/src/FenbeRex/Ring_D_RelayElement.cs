@@ -113,9 +113,6 @@ namespace FenbeRex
 		protected float m_CTSecondary = UnknownValue;
 		protected float m_PTPrimary = UnknownValue;
 		protected float m_PTSecondary = UnknownValue;
-		protected string m_IBaseAmps = string.Empty;
-		protected string m_IBaseRange = string.Empty;
-		protected float m_IBaseSetting = UnknownValue;
 		protected string m_TripUnit = string.Empty;
 		protected DBID m_BranchConnectDbid;
 		protected bool m_ShowTestResults;
@@ -136,9 +133,6 @@ namespace FenbeRex
 			m_CTSecondary = Other.m_CTSecondary;
 			m_PTPrimary = Other.m_PTPrimary;
 			m_PTSecondary = Other.m_PTSecondary;
-			m_IBaseAmps = Other.m_IBaseAmps;
-			m_IBaseRange = Other.m_IBaseRange;
-			m_IBaseSetting = Other.m_IBaseSetting;
 			m_TripUnit = Other.m_TripUnit;
 			m_BranchConnectDbid = Other.m_BranchConnectDbid;
 		}
@@ -205,39 +199,6 @@ namespace FenbeRex
 		{
 			get { return m_PTSecondary; }
 			set { m_PTSecondary = value; }
-		}
-
-		[Editable]
-		public virtual string IBaseAmps
-		{
-			get { return m_IBaseAmps; }
-			set { m_IBaseAmps = value ?? string.Empty; }
-		}
-
-		[Editable]
-		public virtual string IBaseRange
-		{
-			get { return m_IBaseRange; }
-			set { m_IBaseRange = value ?? string.Empty; }
-		}
-
-		[Editable]
-		public virtual float IBaseSetting
-		{
-			get { return m_IBaseSetting; }
-			set { m_IBaseSetting = value; }
-		}
-
-		/// <summary>The base current in primary amps: the setting times the CT ratio.</summary>
-		public virtual float IBasePrimaryAmps
-		{
-			get
-			{
-				float ratio = CTRatio;
-				if (CMathLib.ValidLogFloat(m_IBaseSetting) && CMathLib.ValidLogFloat(ratio))
-					return m_IBaseSetting * ratio;
-				return UnknownValue;
-			}
 		}
 
 		public virtual DBID BranchConnectDbid
@@ -331,5 +292,263 @@ namespace FenbeRex
 				}
 			}
 		}
+
+		#region Fault currents
+
+		protected float m_TotalSym3PhasekA = UnknownValue;
+		protected float m_TotalAsym3PhasekA = UnknownValue;
+		protected float m_TotalSymLGkA = UnknownValue;
+		protected float m_TotalAsymLGkA = UnknownValue;
+
+		public virtual float TotalSym3PhasekA
+		{
+			get { return m_TotalSym3PhasekA; }
+			set { m_TotalSym3PhasekA = value; }
+		}
+
+		public virtual float TotalAsym3PhasekA
+		{
+			get { return m_TotalAsym3PhasekA; }
+			set { m_TotalAsym3PhasekA = value; }
+		}
+
+		public virtual float TotalSymLGkA
+		{
+			get { return m_TotalSymLGkA; }
+			set { m_TotalSymLGkA = value; }
+		}
+
+		public virtual float TotalAsymLGkA
+		{
+			get { return m_TotalAsymLGkA; }
+			set { m_TotalAsymLGkA = value; }
+		}
+
+		/// <summary>Whether the relay answers a kind of fault: it does while it is shown.</summary>
+		internal virtual bool FaultEnabled(FaultArrowKind FaultType)
+		{
+			return PresentAndEnabled(this);
+		}
+
+		#endregion
+
+		#region Names
+
+		/// <summary>
+		/// The suffix of the relay ID that names the sub-function: none for phase, else a dash and
+		/// the short name (a neutral relay is "-N").
+		/// </summary>
+		public virtual string RelayIDSuffix
+		{
+			get
+			{
+				int i = (int)SubFunction;
+				if (i <= (int)URSubFunctionEnum.Phase || i >= cmd.Length)
+					return string.Empty;
+				return "-" + cmd[i];
+			}
+		}
+
+		/// <summary>The relay's full ID (ID and suffix), which marks its part of a test description.</summary>
+		internal string e()
+		{
+			return RelayID + RelayIDSuffix;
+		}
+
+		/// <summary>The sub-function's name in log messages.</summary>
+		internal virtual string GetLogElementSubName()
+		{
+			return GetSubFunctionText(SubFunction);
+		}
+
+		/// <summary>The suffix a level adds to the relay label; a relay without levels has none.</summary>
+		internal virtual string GetLabelSuffix()
+		{
+			return string.Empty;
+		}
+
+		/// <summary>The edit path of an overload relay sub-function.</summary>
+		internal string OLREditPath(string SubFunctionName)
+		{
+			return string.Format(s_XmlFormatEditTabSubFunc, ResourceText.GetText("OtiGr_Edit_tab_OLR"), SubFunctionName);
+		}
+
+		/// <summary>The overload relay tab, where its messages lead.</summary>
+		internal string OLRTab
+		{
+			get { return string.Format(s_XmlFormatEditTab, ResourceText.GetText("OtiGr_Edit_tab_OLR")); }
+		}
+
+		/// <summary>A relay of one sub-function only (its top is itself).</summary>
+		internal virtual bool SingleFunctionRelay()
+		{
+			return null == Top || ReferenceEquals(Top, this);
+		}
+
+		/// <summary>The relay's own enabled state, whether or not it is shown on the plot.</summary>
+		internal bool BaseEnabledIgnoreShow()
+		{
+			return PresentAndEnabledFlag(this);
+		}
+
+		#endregion
+
+		#region CT
+
+		/// <summary>The attribute names of a CT's primary and secondary ratings in the host.</summary>
+		internal static readonly string cmh = "PrimaryAmps";
+		internal static readonly string cmi = "SecondaryAmps";
+
+		/// <summary>
+		/// Whether a CT feeding the input gives usable ratings (both above zero); a CT without
+		/// them is logged against the input.
+		/// </summary>
+		internal bool a(string InputName, DBID CT)
+		{
+			if (0f < GetProjectValue(CT, cmh, 0f) && 0f < GetProjectValue(CT, cmi, 0f))
+				return true;
+			LogExternalTemporary(string.Format(ResourceText.GetText("LordelinGr_0_not_specified"), InputName), CT,
+				string.Format(s_XmlFormatEditTab, ResourceText.GetText("LordelinGr_Edit_tab_Rating")));
+			return false;
+		}
+
+		/// <summary>Takes this relay's CT ratio from the CT feeding the named input.</summary>
+		internal void ApplyCTInfo(string InputName, DBID CT)
+		{
+			if (a(InputName, CT))
+			{
+				CTPrimary = GetProjectValue(CT, cmh, 0f);
+				CTSecondary = GetProjectValue(CT, cmi, 0f);
+				m_CTDBID = CT;
+			}
+		}
+
+		/// <summary>The base scale of the relay's settings: its CT ratio, 1 while it has none.</summary>
+		internal float c()
+		{
+			float ratio = CTRatio;
+			return CMathLib.ValidLogFloat(ratio) ? ratio : 1.0f;
+		}
+
+		protected DBID m_PTDBID;
+
+		internal void SetPTDBID(DBID PT)
+		{
+			m_PTDBID = PT;
+		}
+
+		/// <summary>Copies the protective-device settings of another relay: its base copy and relay settings.</summary>
+		internal void CGraphProtectiveDevice_Copy(RelayElement Other)
+		{
+			base.Copy(Other);
+			a(Other);
+			m_TotalSym3PhasekA = Other.m_TotalSym3PhasekA;
+			m_TotalAsym3PhasekA = Other.m_TotalAsym3PhasekA;
+			m_TotalSymLGkA = Other.m_TotalSymLGkA;
+			m_TotalAsymLGkA = Other.m_TotalAsymLGkA;
+		}
+
+		#endregion
+
+		#region Size selection
+
+		/// <summary>The active instantaneous range index; -1 while none is active.</summary>
+		protected internal int m_nActiveInstantaneousRange = -1;
+
+		/// <summary>The element whose setting is being stepped through.</summary>
+		internal CGraphElement TopThisSizeHandler;
+		/// <summary>Reads the setting from an element.</summary>
+		internal GraphElementValueGetter OTISizeHandlerInner;
+		/// <summary>Writes the setting to an element.</summary>
+		internal GraphElementValueSetter ValueSizeHandlerCurrent;
+		/// <summary>The range the setting steps through.</summary>
+		internal ParameterRange ValueSizeHandlerLarge;
+
+		internal CGraphElement cmu { get { return TopThisSizeHandler; } }
+		internal GraphElementValueGetter cms { get { return OTISizeHandlerInner; } }
+		internal GraphElementValueSetter cmt { get { return ValueSizeHandlerCurrent; } }
+
+		/// <summary>
+		/// Starts stepping a setting of Element through Range: one copy of the top relay a range
+		/// value, each with Element's counterpart set to that value, so moving picks a copy; the
+		/// current size is the copy whose value equals Element's.
+		/// </summary>
+		internal void OnSelectSize(ParameterRange Range, CGraphElement Element, GraphElementValueGetter Getter, GraphElementValueSetter Setter, GraphElementClickHandler Click)
+		{
+			RelayElement top = Top as RelayElement ?? this;
+			top.TopThisSizeHandler = Element;
+			top.OTISizeHandlerInner = Getter;
+			top.ValueSizeHandlerCurrent = Setter;
+			top.ValueSizeHandlerLarge = Range;
+			ValueSizeHandlerCurrent = Setter;
+			if (null == Range || null == Element)
+				return;
+			float[] values = Range.Values;
+			if (null == values || 0 == values.Length)
+				return;
+			int index = top.IndexOf(Element);
+			object current = Getter(Element);
+			CGraphElement[] sizes = new CGraphElement[values.Length];
+			int currentSize = values.Length - 1;
+			for (int i = 0; i < values.Length; i++)
+			{
+				RelayElement copy = (RelayElement)top.Clone();
+				CGraphElement child = copy.ChildAt(index);
+				if (null != child)
+				{
+					Setter(child, values[i]);
+					copy.m_ptFastHitTest = Click(child, System.Drawing.Point.Empty);
+				}
+				sizes[i] = copy;
+				if (null != current && CMathLib.Equal(System.Convert.ToSingle(current), values[i]))
+					currentSize = i;
+			}
+			top.SelectionSizes = sizes;
+			Element.SelectionSizes = sizes;
+			top.m_nCurrentSize = currentSize;
+			Element.nCurrentSize = currentSize;
+			top.nTrySize = currentSize;
+			top.Moving = true;
+		}
+
+		#endregion
+
+		#region Relay tests
+
+		protected ArrayList m_TestResultIDs = new ArrayList();
+		protected ArrayList m_TestResults = new ArrayList();
+
+		/// <summary>The IDs of the relay tests drawn with this relay.</summary>
+		internal ArrayList a()
+		{
+			return m_TestResultIDs;
+		}
+
+		/// <summary>
+		/// Draws the results of the given relay tests with this relay: one curve a test, its
+		/// points read from the test database.
+		/// </summary>
+		internal void SetTestResultCurves(MasterDatabase Database, ArrayList TestIDs)
+		{
+			m_TestResults.Clear();
+			m_TestResultIDs = new ArrayList();
+			if (null == TestIDs)
+				return;
+			foreach (object id in TestIDs)
+			{
+				int testID = System.Convert.ToInt32(id);
+				m_TestResultIDs.Add(testID);
+				if (null == Database)
+					continue;
+				ArrayList points = Database.LoadTestData(testID);
+				CRelayTestResults curve = new CRelayTestResults();
+				curve.SetMaximumData((System.Drawing.PointF[])points.ToArray(typeof(System.Drawing.PointF)));
+				curve.SetOwner(this);
+				m_TestResults.Add(curve);
+			}
+			Invalidate();
+		}
+
+		#endregion
 	}
 }

@@ -22,7 +22,7 @@ namespace LorraTix
         {
             // The copy takes the new properties but keeps this source's trip fault type, then
             // Initialize receives this instance.
-            CACLVSST R = new CACLVSST(Props, mTripFaultType);
+            CACLVSST R = new CACLVSST(Props, m_TripFaultType);
             R.Initialize(this);
             return R;
         }

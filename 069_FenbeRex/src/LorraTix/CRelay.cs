@@ -12,7 +12,7 @@ namespace LorraTix
 	/// <summary>
 	/// summary description for CRelay.
 	/// </summary>
-	public class CRelay :
+	public partial class CRelay :
 	    FenbeRex.RelayElement
 	    , FenbeRex.IRelaySettings
         , FenbeRex.IRelayTestTarget

@@ -33,7 +33,7 @@ namespace LorraTix
         internal override VoltageSourceBase Clone(CGraphElementProperties Props)
         {
             // The copy is bound to the new properties and keeps this trip fault type.
-            DcVoltageSource R = new DcVoltageSource(Props, mTripFaultType);
+            DcVoltageSource R = new DcVoltageSource(Props, m_TripFaultType);
             R.Initialize(this);
             return R;
         }

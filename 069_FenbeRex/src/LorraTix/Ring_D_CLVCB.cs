@@ -54,6 +54,19 @@ namespace LorraTix
 			set { m_TripType = value; }
 		}
 
+		/// <summary>The phase fault current the breaker shows: calculated or user-defined.</summary>
+		[Editable]
+		public override float DisplayedPhasekA
+		{
+			get { return PhasekA; }
+		}
+
+		/// <summary>Reads the breaker's short-circuit values from the project again.</summary>
+		protected override void UpdateShortCircuit()
+		{
+			UpdateShortCircuitValues();
+		}
+
 		internal override ITripDevice PhTripDevice
 		{
 			get { return m_PhTripDevice; }

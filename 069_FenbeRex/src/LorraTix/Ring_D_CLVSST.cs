@@ -17,6 +17,9 @@ namespace LorraTix
 
 		internal static readonly string s_DeviceName = "LV Solid State Trip";
 
+		protected float m_LongTimeBand = CGraphElement.UnknownValue;
+		protected string m_LongTimeBandName = string.Empty;
+
 		public CLVSST()
 			: this(CGraphProperties.DefaultGraphElementProperty(s_DeviceName), CoordinationFaultEnum.Phase)
 		{
@@ -31,6 +34,35 @@ namespace LorraTix
 		public CLVSST(CGraphElementProperties Properties, CoordinationFaultEnum TripFaultType)
 			: base(Properties, TripFaultType)
 		{
+		}
+	
+		/// <summary>The long-time band (time setting of the long-time delay).</summary>
+		public override float LongTimeBand
+		{
+			get { return m_LongTimeBand; }
+			set
+			{
+				m_LongTimeBand = value;
+				CalculateDataPoints(StdOffset, true);
+				RaisePropertyValueChangedEvent("LongTimeBand", m_LongTimeBand);
+			}
+		}
+
+		/// <summary>The name of the long-time band setting, as the library lists it.</summary>
+		public override string LongTimeBandName
+		{
+			get { return m_LongTimeBandName; }
+			set { m_LongTimeBandName = value ?? string.Empty; }
+		}
+
+		/// <summary>The long-time band is dragged at the long-time curve's handle.</summary>
+		internal override System.Drawing.Point CalculateLongTimeBandSizeHandleLocation()
+		{
+			if (null != LongTimeElement && LongTimeElement.Enabled)
+			{
+				return LongTimeElement.CalculateSizeHandleLocation();
+			}
+			return System.Drawing.Point.Empty;
 		}
 	}
 }

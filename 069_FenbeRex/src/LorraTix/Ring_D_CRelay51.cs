@@ -23,6 +23,12 @@ namespace LorraTix
 				SetOwner(Owner);
 			}
 		}
+
+		/// <summary>The overcurrent relay this curve belongs to.</summary>
+		internal CRelay OwnerRelay
+		{
+			get { return m_OwnerRelay; }
+		}
 	}
 
 	/// <summary>
@@ -45,7 +51,7 @@ namespace LorraTix
 		protected CRelay51 m_Relay51;
 
 		public CRelay51VR(CRelay51 Relay51)
-			: base(Relay51.m_OwnerRelay, Relay51.Properties, null, null)
+			: base(Relay51.OwnerRelay, Relay51.Properties, null, null)
 		{
 			m_Relay51 = Relay51;
 		}

@@ -7,8 +7,6 @@ namespace LorraTix
 	/// </summary>
 	public class ProtectionElement : ProtectiveDeviceElement
 	{
-		protected CoordinationFaultEnum bkk;
-
 		public ProtectionElement()
 			: this(CGraphProperties.DefaultGraphElementProperty(CMCP.s_DeviceName), null, CoordinationFaultEnum.Phase)
 		{
@@ -23,7 +21,6 @@ namespace LorraTix
 		public ProtectionElement(CGraphElementProperties Properties, CLabelProperties LabelProperties, CoordinationFaultEnum TripFaultType)
 			: base(ITripDevice.LVCBProperties(Properties, TripFaultType), TripFaultType)
 		{
-			bkk = TripFaultType;
 		}
 	}
 }
