@@ -431,6 +431,14 @@ namespace FenbeRex
 		}
 
 		protected DBID m_PTDBID;
+		protected CoordinationFaultEnum m_CTFaultType = CoordinationFaultEnum.Phase;
+
+		/// <summary>The fault type of the CT that feeds the relay (a phase relay on a ground CT answers ground faults).</summary>
+		public virtual CoordinationFaultEnum CTFaultType
+		{
+			get { return m_CTFaultType; }
+			set { m_CTFaultType = value; }
+		}
 
 		internal void SetPTDBID(DBID PT)
 		{

@@ -1,15 +1,27 @@
+using System.Drawing;
 using FenbeRex;
 
 namespace LorraTix
 {
 	/// <summary>
 	/// The instantaneous (50) pickup of an overcurrent relay: a constant current line at the
-	/// instantaneous setting, with an optional definite delay.
+	/// instantaneous setting, with an optional definite delay (seconds or cycles) and delay
+	/// points; the owner relay is told when the user drags the pickup.
 	/// </summary>
 	public partial class CRelay50 : ConstantCurrentLine
 	{
 		protected IRelaySettings m_Settings;
 		protected RefreshRequestHandler m_InstantaneousDelegate;
+		protected float m_Instantaneous = UnknownValue;
+		protected float m_Delay;
+		protected OCRDelayUnitsEnum m_DelayUnits;
+		protected bool m_DelayAvailable;
+		protected bool m_DelayPointsFormBand;
+		protected float m_AdditionalDelay;
+		protected CGraphElement m_Relay50Delay;
+		protected PointF[] m_MinDelayPoints;
+		protected PointF[] m_MaxDelayPoints;
+		protected string m_OCLevel = string.Empty;
 
 		public CRelay50(IRelaySettings Settings, CGraphElementProperties Properties, RefreshRequestHandler InstantaneousDelegate)
 			: base(Properties)
@@ -21,6 +33,168 @@ namespace LorraTix
 			{
 				SetOwner(owner);
 			}
+		}
+
+		/// <summary>The settings of the relay this pickup belongs to.</summary>
+		internal IRelaySettings a()
+		{
+			return m_Settings;
+		}
+
+		/// <summary>The instantaneous pickup.</summary>
+		public virtual float Instantaneous
+		{
+			get { return m_Instantaneous; }
+			set
+			{
+				if (m_Instantaneous != value)
+				{
+					m_Instantaneous = value;
+					OnDataChanged();
+				}
+			}
+		}
+
+		/// <summary>The definite delay, in DelayUnits.</summary>
+		public virtual float Delay
+		{
+			get { return m_Delay; }
+			set
+			{
+				if (m_Delay != value)
+				{
+					m_Delay = value;
+					OnDataChanged();
+				}
+			}
+		}
+
+		public OCRDelayUnitsEnum DelayUnits
+		{
+			get { return m_DelayUnits; }
+			set { m_DelayUnits = value; }
+		}
+
+		public bool DelayAvailable
+		{
+			get { return m_DelayAvailable; }
+			set { m_DelayAvailable = value; }
+		}
+
+		/// <summary>The delay points bound a band (minimum and maximum) rather than one curve.</summary>
+		public bool DelayPointsFormBand
+		{
+			get { return m_DelayPointsFormBand; }
+			set { m_DelayPointsFormBand = value; }
+		}
+
+		/// <summary>A delay added to the trip, in DelayUnits.</summary>
+		public float AdditionalDelay
+		{
+			get { return m_AdditionalDelay; }
+			set { m_AdditionalDelay = value; }
+		}
+
+		/// <summary>The added delay in seconds (cycles at the graph's frequency, 60 Hz without one).</summary>
+		internal float AdditionalDelaySeconds
+		{
+			get { return ToSeconds(m_AdditionalDelay); }
+		}
+
+		/// <summary>The delay in seconds.</summary>
+		internal float DelaySeconds
+		{
+			get { return ToSeconds(m_Delay); }
+		}
+
+		private float ToSeconds(float Value)
+		{
+			if (OCRDelayUnitsEnum.Seconds == m_DelayUnits)
+				return Value;
+			float f = (null == Owner) ? 0f : (float)Owner.SystemFrequency;
+			return Value / ((0f < f) ? f : 60f);
+		}
+
+		/// <summary>The delay curve drawn from this pickup.</summary>
+		internal CGraphElement Relay50Delay
+		{
+			get { return m_Relay50Delay; }
+			set { m_Relay50Delay = value; }
+		}
+
+		/// <summary>Sets the minimum and maximum delay points (time against current).</summary>
+		internal void SetDelayPoints(PointF[] MinPoints, PointF[] MaxPoints)
+		{
+			m_MinDelayPoints = MinPoints;
+			m_MaxDelayPoints = MaxPoints;
+			OnDataChanged();
+		}
+
+		/// <summary>The delay is shown: it is available and non-zero.</summary>
+		internal bool c()
+		{
+			return m_DelayAvailable && !d();
+		}
+
+		/// <summary>The delay is zero.</summary>
+		internal bool d()
+		{
+			return CMathLib.FloatEqual(0f, m_Delay);
+		}
+
+		/// <summary>Whether the pickup line is drawn.</summary>
+		internal bool ShowCurve
+		{
+			get { return Enabled; }
+			set { Enabled = value; }
+		}
+
+		public string OCLevel
+		{
+			get { return m_OCLevel; }
+			set { m_OCLevel = value ?? string.Empty; }
+		}
+
+		/// <summary>The pickup in primary amps on the plot's axis; -1 while it is off.</summary>
+		public virtual float PrimaryAmps
+		{
+			get { return Enabled ? NominalToAxis(m_Instantaneous) : -1f; }
+		}
+
+		/// <summary>The trip current in amps (the pickup scaled).</summary>
+		public virtual float Amps
+		{
+			get { return m_Instantaneous * ScaleFactor; }
+		}
+
+		public string RelayID
+		{
+			get { RelayElement r = m_Settings as RelayElement; return null == r ? ID : r.RelayID; }
+		}
+
+		public string RelayIDSuffix
+		{
+			get { RelayElement r = m_Settings as RelayElement; return null == r ? string.Empty : r.RelayIDSuffix; }
+		}
+
+		public virtual string RelayTestSuffix
+		{
+			get { return "50"; }
+		}
+
+		public string RelayTestID
+		{
+			get { return RelayID + RelayIDSuffix + "-" + RelayTestSuffix; }
+		}
+
+		internal string TripElement
+		{
+			get { return RelayID + RelayIDSuffix + " 50"; }
+		}
+
+		public virtual CoordinationDeviceType PdType
+		{
+			get { return CoordinationDeviceType.RelayElectronic; }
 		}
 	}
 }

@@ -3,19 +3,28 @@ using FenbeRex;
 namespace LorraTix
 {
 	/// <summary>
-	/// The inverse-time (51) curve of an overcurrent relay: its pickup and time dial follow the
-	/// owner relay's settings; the owner is told when the user drags either.
+	/// The inverse-time (51) curve of an overcurrent or overload relay: its pickup and time dial,
+	/// the active pickup range, and the relay-test names; the owner relay is told when the user
+	/// drags the pickup or the time dial (the delegates start that sizing).
 	/// </summary>
 	public partial class CRelay51 : CurveElement2
 	{
-		protected CRelay m_OwnerRelay;
+		protected RelayElement m_OwnerRelay;
+		protected RelayElement m_ParentRelay;
 		protected RefreshRequestHandler m_PickupDelegate;
 		protected RefreshRequestHandler m_TimeDialDelegate;
+		protected float m_Pickup = UnknownValue;
+		protected float m_TimeDial = UnknownValue;
+		protected int m_nActivePickupRange = -1;
+		protected bool m_ContinuationDefinite;
+		protected CurrentMultiplierEnum m_CurrentMultiplier = CurrentMultiplierEnum.Pickup;
+		protected string m_OCLevel = string.Empty;
 
-		public CRelay51(CRelay Owner, CGraphElementProperties Properties, RefreshRequestHandler PickupDelegate, RefreshRequestHandler TimeDialDelegate)
+		public CRelay51(RelayElement Owner, CGraphElementProperties Properties, RefreshRequestHandler PickupDelegate, RefreshRequestHandler TimeDialDelegate)
 			: base(Properties)
 		{
 			m_OwnerRelay = Owner;
+			m_ParentRelay = Owner;
 			m_PickupDelegate = PickupDelegate;
 			m_TimeDialDelegate = TimeDialDelegate;
 			if (null != Owner)
@@ -24,11 +33,162 @@ namespace LorraTix
 			}
 		}
 
-		/// <summary>The overcurrent relay this curve belongs to.</summary>
-		internal CRelay OwnerRelay
+		public CRelay51(RelayElement Owner, RefreshRequestHandler PickupDelegate, RefreshRequestHandler TimeDialDelegate)
+			: this(Owner, Owner.Properties, PickupDelegate, TimeDialDelegate)
+		{
+		}
+
+		/// <summary>The relay this curve belongs to.</summary>
+		internal RelayElement OwnerRelay
 		{
 			get { return m_OwnerRelay; }
 		}
+
+		/// <summary>The pickup, in the units of the current multiplier.</summary>
+		public virtual float Pickup
+		{
+			get { return m_Pickup; }
+			set
+			{
+				if (m_Pickup != value)
+				{
+					m_Pickup = value;
+					OnDataChanged();
+				}
+			}
+		}
+
+		/// <summary>Sets the pickup without the change being reported.</summary>
+		internal void SetPickup(float Value)
+		{
+			m_Pickup = Value;
+		}
+
+		public virtual float TimeDial
+		{
+			get { return m_TimeDial; }
+			set
+			{
+				if (m_TimeDial != value)
+				{
+					m_TimeDial = value;
+					OnDataChanged();
+				}
+			}
+		}
+
+		/// <summary>The pickup in amps: the pickup times the curve's scale (CT ratio and multiplier).</summary>
+		internal virtual float GetPickupAmps()
+		{
+			return Pickup * ScaleFactor;
+		}
+
+		/// <summary>The pickup in primary amps on the plot's axis; -1 while the curve is off.</summary>
+		public virtual float PrimaryAmps
+		{
+			get { return Enabled ? NominalToAxis(Pickup) : -1f; }
+		}
+
+		internal virtual int nActivePickupRange
+		{
+			get { return m_nActivePickupRange; }
+			set { m_nActivePickupRange = value; }
+		}
+
+		internal CurrentMultiplierEnum CurrentMultiplierType
+		{
+			get { return m_CurrentMultiplier; }
+			set { m_CurrentMultiplier = value; }
+		}
+
+		internal CurrentMultiplierEnum CurrentMultiplier
+		{
+			get { return m_CurrentMultiplier; }
+			set { m_CurrentMultiplier = value; }
+		}
+
+		/// <summary>Beyond the curve's last point the trip time stays definite.</summary>
+		public bool ContinuationDefinite
+		{
+			get { return m_ContinuationDefinite; }
+			set { m_ContinuationDefinite = value; }
+		}
+
+		/// <summary>The overcurrent level this curve draws.</summary>
+		public string OCLevel
+		{
+			get { return m_OCLevel; }
+			set { m_OCLevel = value ?? string.Empty; }
+		}
+
+		/// <summary>The relay's ID (the owner's) and its sub-function suffix.</summary>
+		public string RelayID
+		{
+			get { return null == m_OwnerRelay ? ID : m_OwnerRelay.RelayID; }
+		}
+
+		public string RelayIDSuffix
+		{
+			get { return null == m_OwnerRelay ? string.Empty : m_OwnerRelay.RelayIDSuffix; }
+		}
+
+		/// <summary>The suffix of this curve's relay tests.</summary>
+		public virtual string RelayTestSuffix
+		{
+			get { return "51"; }
+		}
+
+		/// <summary>The ID of this curve in relay tests: the relay's full ID and the suffix.</summary>
+		public string RelayTestID
+		{
+			get { return RelayID + RelayIDSuffix + "-" + RelayTestSuffix; }
+		}
+
+		/// <summary>The trip element named in results: the relay's ID and the function.</summary>
+		internal string TripElement
+		{
+			get { return RelayID + RelayIDSuffix + " 51"; }
+		}
+
+		internal virtual string GetLogElementSubName()
+		{
+			return null == m_OwnerRelay ? "51" : m_OwnerRelay.GetLogElementSubName() + " 51";
+		}
+
+		/// <summary>A voltage-restrained curve of the same relay supersedes this one while it is on.</summary>
+		protected virtual bool SupercededBy51VR()
+		{
+			CRelay relay = m_OwnerRelay as CRelay;
+			return null != relay && relay.Show51VR;
+		}
+
+		/// <summary>Applies a new minimum multiple: the pickup follows it.</summary>
+		internal virtual void UpdateMinMultiple(float Value)
+		{
+			SetPickup(Value);
+		}
+
+		/// <summary>The curve can be the top curve of its relay.</summary>
+		internal virtual bool ValidTopCurve()
+		{
+			return !SupercededBy51VR();
+		}
+
+		public virtual CoordinationDeviceType PdType
+		{
+			get { return CoordinationDeviceType.RelayElectronic; }
+		}
+
+		#region Voltage restrained / controlled values of the owner relay
+
+		public virtual float VCPickup { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? UnknownValue : r.VCPickup; } }
+		public virtual string VCPickupRangeName { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? string.Empty : r.VCPickupRangeName; } }
+		public virtual string VCPrimarykV { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? string.Empty : r.VCPrimarykV; } }
+		public virtual float VRPickup { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? UnknownValue : r.VRPickup; } }
+		public virtual string VRPickupRangeName { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? string.Empty : r.VRPickupRangeName; } }
+		public virtual string VRPrimarykV { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? string.Empty : r.VRPrimarykV; } }
+
+		#endregion
 	}
 
 	/// <summary>
@@ -40,11 +200,16 @@ namespace LorraTix
 			: base(Owner, Properties, PickupDelegate, TimeDialDelegate)
 		{
 		}
+
+		public override string RelayTestSuffix
+		{
+			get { return "ST"; }
+		}
 	}
 
 	/// <summary>
-	/// The voltage-restrained 51 curve: the 51 curve of the same relay with its pickup scaled by
-	/// the restraint voltage.
+	/// The voltage-restrained 51 curve: the 51 curve of the same relay, its pickup scaled by the
+	/// restraint voltage.
 	/// </summary>
 	public partial class CRelay51VR : CRelay51
 	{
@@ -55,10 +220,32 @@ namespace LorraTix
 		{
 			m_Relay51 = Relay51;
 		}
+
+		public override float Pickup
+		{
+			get { return m_Relay51.Pickup; }
+			set { m_Relay51.Pickup = value; }
+		}
+
+		public override float TimeDial
+		{
+			get { return m_Relay51.TimeDial; }
+			set { m_Relay51.TimeDial = value; }
+		}
+
+		public override string RelayTestSuffix
+		{
+			get { return "51VR"; }
+		}
+
+		protected override bool SupercededBy51VR()
+		{
+			return false;
+		}
 	}
 
 	/// <summary>
-	/// The voltage-controlled 51 curve: the relay's 51 curve, active with the controlled pickup
+	/// The voltage-controlled 51 curve: the relay's 51 curve with the controlled pickup, active
 	/// when the voltage falls below its setting.
 	/// </summary>
 	public partial class CRelay51VC : CRelay51
@@ -66,6 +253,29 @@ namespace LorraTix
 		public CRelay51VC(CRelay Owner)
 			: base(Owner, Owner.Relay51.Properties, null, null)
 		{
+		}
+
+		public override float Pickup
+		{
+			get { return ((CRelay)m_OwnerRelay).Relay51VCPickup; }
+			set { ((CRelay)m_OwnerRelay).Relay51VCPickup = value; }
+		}
+
+		public override float TimeDial
+		{
+			get { return ((CRelay)m_OwnerRelay).Relay51.TimeDial; }
+			set { ((CRelay)m_OwnerRelay).Relay51.TimeDial = value; }
+		}
+
+		/// <summary>The sub-function name in labels and logs.</summary>
+		internal string SubFunctionName
+		{
+			get { return "51VC"; }
+		}
+
+		public override string RelayTestSuffix
+		{
+			get { return "51VC"; }
 		}
 	}
 }

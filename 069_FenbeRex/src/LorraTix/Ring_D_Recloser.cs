@@ -3,35 +3,195 @@ using FenbeRex;
 namespace LorraTix
 {
 	/// <summary>
-	/// A recloser controller: its levels (operations), each drawn by RecloserRelay curves.
+	/// A recloser controller: its levels (the operation sequence), each drawn by recloser relays,
+	/// and the controller settings the host gives (type, coordination, enforcement). The
+	/// "in current units" setters write a setting to every level, as a hydraulic (simple)
+	/// controller's one coil sets all its levels.
 	/// </summary>
 	public partial class CompositeRecloserRelay : RelayElement
 	{
+		/// <summary>The label tags underlined on the controller's curves.</summary>
+		internal static readonly string[] s_UnderlineStrings = new string[] { "LevelName" };
+
+		protected System.Collections.Generic.List<RecloserLevel> m_Levels = new System.Collections.Generic.List<RecloserLevel>();
+		protected ControllerTypeEnum m_ControllerType = ControllerTypeEnum.Unknown;
+		protected string m_ControllerMFR = string.Empty;
+		protected string m_ControllerModel = string.Empty;
+		protected CoordinationTypeEnum m_CoordinationType = CoordinationTypeEnum.None;
+		protected int m_ApplyCurveType;
+		protected bool m_CalculationOnly;
+		protected bool m_EnforceHC;
+		protected bool m_EnforceTOC;
+		protected bool m_TotalTime;
+		protected float m_CurrentValue = UnknownValue;
+		protected string m_RecloserIDSuffix = string.Empty;
+
 		public CompositeRecloserRelay(CGraphElementProperties Properties)
 			: base(Properties, URSubFunctionEnum.Phase)
 		{
 		}
-	}
 
-	/// <summary>
-	/// One level (operation sequence entry) of a recloser controller.
-	/// </summary>
-	public partial class RecloserLevel
-	{
-		public enum RecloserUnitsEnum
+		/// <summary>The query-type index of a curve time unit (seconds 0, cycles 1).</summary>
+		internal static int ConvertUnitsToQueryType(RecloserLevel.RecloserUnitsEnum Units)
 		{
-			Seconds,
-			Cycles
+			return (int)Units;
 		}
 
-		protected CompositeRecloserRelay m_OwnerElement;
-
-		public RecloserLevel(CompositeRecloserRelay OwnerElement)
+		/// <summary>Adds a level at the end of the sequence.</summary>
+		internal RecloserLevel AddLevel()
 		{
-			m_OwnerElement = OwnerElement;
+			RecloserLevel level = new RecloserLevel(this, m_Levels.Count);
+			m_Levels.Add(level);
+			return level;
 		}
 
-		internal CompositeRecloserRelay OwnerElement { get { return m_OwnerElement; } }
+		internal RecloserLevel GetLevel(int i)
+		{
+			return (0 <= i && i < m_Levels.Count) ? m_Levels[i] : null;
+		}
+
+		internal int Levels
+		{
+			get { return m_Levels.Count; }
+		}
+
+		/// <summary>The operations of the whole sequence: the sum over the levels.</summary>
+		internal int Operations
+		{
+			get
+			{
+				int n = 0;
+				foreach (RecloserLevel level in m_Levels)
+					n += level.Operations;
+				return n;
+			}
+		}
+
+		internal ControllerTypeEnum ControllerType
+		{
+			get { return m_ControllerType; }
+			set
+			{
+				m_ControllerType = value;
+				foreach (RecloserLevel level in m_Levels)
+					level.ControllerType = value;
+			}
+		}
+
+		internal string ControllerTypeString
+		{
+			get { return ControllerTypeEnum.Unknown == m_ControllerType ? string.Empty : m_ControllerType.ToString(); }
+		}
+
+		internal string ControllerMFR
+		{
+			get { return m_ControllerMFR; }
+			set { m_ControllerMFR = value ?? string.Empty; }
+		}
+
+		internal string ControllerModel
+		{
+			get { return m_ControllerModel; }
+			set { m_ControllerModel = value ?? string.Empty; }
+		}
+
+		internal CoordinationTypeEnum CoordinationType
+		{
+			get { return m_CoordinationType; }
+			set { m_CoordinationType = value; }
+		}
+
+		/// <summary>0 when user-defined coordination scales the curves, else the curve type applied.</summary>
+		internal int ApplyCurveType
+		{
+			get { return m_ApplyCurveType; }
+			set { m_ApplyCurveType = value; }
+		}
+
+		internal bool CalculationOnly
+		{
+			get { return m_CalculationOnly; }
+			set { m_CalculationOnly = value; }
+		}
+
+		internal bool EnforceHC
+		{
+			get { return m_EnforceHC; }
+			set { m_EnforceHC = value; }
+		}
+
+		internal bool EnforceTOC
+		{
+			get { return m_EnforceTOC; }
+			set { m_EnforceTOC = value; }
+		}
+
+		/// <summary>A cumulative sequence drawn as the total time of all operations.</summary>
+		internal bool TotalTime
+		{
+			get { return m_TotalTime; }
+			set { m_TotalTime = value; }
+		}
+
+		/// <summary>The current at which the coordination (K factor) is computed.</summary>
+		internal float CurrentValue
+		{
+			get { return m_CurrentValue; }
+			set { m_CurrentValue = value; }
+		}
+
+		internal string RecloserID
+		{
+			get { return RelayID; }
+		}
+
+		internal string RecloserIDSuffix
+		{
+			get { return m_RecloserIDSuffix; }
+			set { m_RecloserIDSuffix = value ?? string.Empty; }
+		}
+
+		internal void SetTripValue(float Value)
+		{
+			foreach (RecloserLevel level in m_Levels)
+				level.Trip = Value;
+			OnLevelSettingChanged();
+		}
+
+		internal void SetAltTripValue(float Value)
+		{
+			foreach (RecloserLevel level in m_Levels)
+				level.AltTrip = Value;
+			OnLevelSettingChanged();
+		}
+
+		internal void SetMrtInCurrentUnits(float Value)
+		{
+			foreach (RecloserLevel level in m_Levels)
+				level.MRTValue = level.CleanMRTValue(Value);
+			OnLevelSettingChanged();
+		}
+
+		internal void SetHighCurrentInCurrentUnits(float Value)
+		{
+			foreach (RecloserLevel level in m_Levels)
+				level.PrimaryAmpsHC = Value;
+			OnLevelSettingChanged();
+		}
+
+		internal void SetDelayInCurrentUnits(float Value)
+		{
+			foreach (RecloserLevel level in m_Levels)
+				level.MinimumResponseTime = Value;
+			OnLevelSettingChanged();
+		}
+
+		/// <summary>Redraws the levels after a setting common to all of them changed.</summary>
+		private void OnLevelSettingChanged()
+		{
+			CalculateDataPoints(StdOffset, true);
+			OnDataChanged();
+		}
 	}
 
 	/// <summary>
