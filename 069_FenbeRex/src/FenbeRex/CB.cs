@@ -46,7 +46,7 @@ namespace FenbeRex
 				else if (Props.m_ElementType == typeof(CLVSST))
 					Props.m_ElementType = typeof(CACLVSST);
 				else if (Props.m_ElementType == typeof(CMCP))
-					Props.m_ElementType = typeof(CACMCP);
+					Props.m_ElementType = typeof(CoordinatedProtectionElement);
 				else if (Props.m_ElementType == typeof(ThermalMagneticTripElement))
 					Props.m_ElementType = typeof(CACTM);
 				else if (Props.m_ElementType == typeof(LVSSTMaintenance))
@@ -120,7 +120,7 @@ namespace FenbeRex
 						case CLVCB.CBTripTypeEnum.MotorCircuitProtector:
 							this.m_Properties = Owner.GetGraphProperties().GetDefaultGraphElementProperty(CMCP.s_DeviceName);
 							this.m_Properties.DBID = id;
-							this.PhTripDevice = new CACMCP(this, CoordinationFaultEnum.Phase);
+							this.PhTripDevice = new CoordinatedProtectionElement(this, CoordinationFaultEnum.Phase);
 							this.GrdTripDevice = null;
 							break;
 						default:
@@ -184,15 +184,15 @@ namespace FenbeRex
 						case CBTripTypeEnum.SolidStateTrip:
 							this.m_Properties = Owner.GetGraphProperties().GetDefaultGraphElementProperty(CLVSST.s_DeviceName);
 							this.m_Properties.DBID = id;
-							this.PhTripDevice = new CDCLVSST(this, CoordinationFaultEnum.Phase);
-							this.GrdTripDevice = new CDCLVSST(this, CoordinationFaultEnum.Ground);
+							this.PhTripDevice = new DcVoltageSource(this, CoordinationFaultEnum.Phase);
+							this.GrdTripDevice = new DcVoltageSource(this, CoordinationFaultEnum.Ground);
 							AddMaintenanceElement(new LVSSTDCMaintenance(this, CLVSST.Maints.ShortTime));
 							AppendMaintenanceElement(new LVSSTDCMaintenance(this, CLVSST.Maints.Instantaneous));
 							break;
 						case CBTripTypeEnum.ThermalMagnetic:
 							this.m_Properties = Owner.GetGraphProperties().GetDefaultGraphElementProperty(ThermalMagneticTripElement.s_DeviceName);
 							this.m_Properties.DBID = id;
-							this.PhTripDevice = new CDCTM(this, CoordinationFaultEnum.Phase);
+							this.PhTripDevice = new DcCtmElement(this, CoordinationFaultEnum.Phase);
 							this.GrdTripDevice = null;
 							break;
 						case CBTripTypeEnum.ElectroMechanical:
@@ -204,7 +204,7 @@ namespace FenbeRex
 						case CBTripTypeEnum.MotorCircuitProtector:
 							this.m_Properties = Owner.GetGraphProperties().GetDefaultGraphElementProperty(CMCP.s_DeviceName);
 							this.m_Properties.DBID = id;
-							this.PhTripDevice = new CDCMCP(this, CoordinationFaultEnum.Phase);
+							this.PhTripDevice = new CoordinatedProtectionElement(this, CoordinationFaultEnum.Phase);
 							this.GrdTripDevice = null;
 							break;
 						default:
@@ -475,11 +475,11 @@ namespace FenbeRex
 				if (Props.m_ElementType == typeof(ElectroMechanicalTrip))
 					Props.m_ElementType = typeof(CDCEM);
 				else if (Props.m_ElementType == typeof(CLVSST))
-					Props.m_ElementType = typeof(CDCLVSST);
+					Props.m_ElementType = typeof(DcVoltageSource);
 				else if (Props.m_ElementType == typeof(CMCP))
-					Props.m_ElementType = typeof(CDCMCP);
+					Props.m_ElementType = typeof(CoordinatedProtectionElement);
 				else if (Props.m_ElementType == typeof(ThermalMagneticTripElement))
-					Props.m_ElementType = typeof(CDCTM);
+					Props.m_ElementType = typeof(DcCtmElement);
 				else if (Props.m_ElementType == typeof(LVSSTMaintenance))
 					Props.m_ElementType = typeof(LVSSTDCMaintenance);
 				else if (Props.m_ElementType == typeof(CFaultArrow))

@@ -21,11 +21,36 @@ namespace LorraTix
 		}
 
 		internal static readonly string s_DeviceName = "LV Circuit Breaker";
+		internal static readonly string s_ElementType = s_DeviceName;
+		internal static readonly string s_ElementTypeDisplay = ResourceText.GetText("LV_Circuit_Breaker");
 
 		protected CBTripTypeEnum m_TripType = CBTripTypeEnum.Unknown;
 		protected LVCBVoltageEnum m_ACDC;
 		protected ITripDevice m_PhTripDevice;
 		protected ITripDevice m_GrdTripDevice;
+		protected System.Collections.ArrayList m_Maintenance = new System.Collections.ArrayList();
+
+		protected CFaultArrow[] m_FaultArrows = new CFaultArrow[0];
+		protected CFaultArrow m_FaultArrowPh;
+		protected CFaultArrow m_FaultArrowLG;
+		protected CFaultArrow m_FaultArrowPhMin;
+		protected CFaultArrow m_FaultArrowLGMin;
+
+		protected float m_TotalAsymPhasekA = UnknownValue;
+		protected float m_TotalAsymLGkA = UnknownValue;
+		protected float m_TotalSymPhasekA = UnknownValue;
+		protected float m_TotalSymLGkA = UnknownValue;
+		protected float m_TotalSymPhasekAMin = UnknownValue;
+		protected float m_TotalSymLGkAMin = UnknownValue;
+		protected float m_UDBasekV = UnknownValue;
+		protected float m_UDPhasekA = UnknownValue;
+		protected float m_UDGroundkA = UnknownValue;
+		protected float m_UDPhasekAMin = UnknownValue;
+		protected float m_UDGroundkAMin = UnknownValue;
+
+		protected int m_ElectricalStandard = -1;
+		protected string m_TripDeviceSizeID = string.Empty;
+		protected string m_LibHeaderData = string.Empty;
 
 		public CLVCB()
 			: this(LVCBVoltageEnum.AC)
@@ -77,6 +102,133 @@ namespace LorraTix
 		{
 			get { return m_GrdTripDevice; }
 			set { m_GrdTripDevice = value; }
+		}
+
+		/// <summary>AC or DC breaker.</summary>
+		internal virtual LVCBVoltageEnum ACDC
+		{
+			get { return m_ACDC; }
+			set { m_ACDC = value; }
+		}
+
+		/// <summary>The library record of the breaker, as the host hands it in.</summary>
+		public virtual string LibHeaderData
+		{
+			get { return m_LibHeaderData; }
+			set { m_LibHeaderData = value ?? string.Empty; }
+		}
+
+		/// <summary>The electrical standard of the breaker (StandardEnum value, -1 unknown).</summary>
+		public int ElectricalStandard
+		{
+			get { return m_ElectricalStandard; }
+			set { m_ElectricalStandard = value; }
+		}
+
+		public string TripDeviceSizeID
+		{
+			get { return m_TripDeviceSizeID; }
+			set { m_TripDeviceSizeID = value ?? string.Empty; }
+		}
+
+		/// <summary>The thermal-magnetic phase trip, when the breaker has one.</summary>
+		private ThermalMagneticTripElement ThermalMagnetic
+		{
+			get { return m_PhTripDevice as ThermalMagneticTripElement; }
+		}
+
+		/// <summary>The magnetic trip of the thermal-magnetic phase trip; -1 without one.</summary>
+		public float ThermalMagMagTrip
+		{
+			get { return null == ThermalMagnetic ? -1f : ThermalMagnetic.MagneticTrip; }
+			set { if (null != ThermalMagnetic) ThermalMagnetic.MagneticTrip = value; }
+		}
+
+		public string ThermalMagMagTrip_Label
+		{
+			get { return null == ThermalMagnetic ? string.Empty : ThermalMagnetic.MagneticTripName; }
+			set { if (null != ThermalMagnetic) ThermalMagnetic.MagneticTripName = value; }
+		}
+
+		/// <summary>The thermal trip of the thermal-magnetic phase trip; -1 without one.</summary>
+		public float ThermalMagThermalTrip
+		{
+			get { return null == ThermalMagnetic ? -1f : ThermalMagnetic.Trip; }
+			set { if (null != ThermalMagnetic) ThermalMagnetic.Trip = value; }
+		}
+
+		/// <summary>The properties of the breaker's child at Index (trip devices, then fault arrows).</summary>
+		internal CGraphElementProperties GetChildProperties(int Index)
+		{
+			return (0 <= Index && Index < m_Properties.ChildCount) ? m_Properties.GetChild(Index) : null;
+		}
+
+		/// <summary>Starts the maintenance elements anew with Element.</summary>
+		internal void AddMaintenanceElement(CGraphElement Element)
+		{
+			m_Maintenance.Clear();
+			AppendMaintenanceElement(Element);
+		}
+
+		/// <summary>Adds a maintenance element after those already there.</summary>
+		internal void AppendMaintenanceElement(CGraphElement Element)
+		{
+			if (null != Element)
+			{
+				Element.SetOwner(this);
+				m_Maintenance.Add(Element);
+			}
+		}
+
+		/// <summary>The first maintenance element, or null.</summary>
+		internal CGraphElement a()
+		{
+			return 0 < m_Maintenance.Count ? (CGraphElement)m_Maintenance[0] : null;
+		}
+
+		/// <summary>The second maintenance element, or null.</summary>
+		internal CGraphElement b()
+		{
+			return 1 < m_Maintenance.Count ? (CGraphElement)m_Maintenance[1] : null;
+		}
+
+		/// <summary>A copy of this breaker built on Props, with this breaker's settings.</summary>
+		internal virtual object Clone(CGraphElementProperties Props)
+		{
+			CLVCB retval = new CLVCB(Props, m_ACDC);
+			retval.CopyFrom(this);
+			return retval;
+		}
+
+		/// <summary>Takes the breaker settings and fault values of Other.</summary>
+		internal void CopyFrom(CLVCB Other)
+		{
+			base.CopyFrom(Other);
+			m_ACDC = Other.m_ACDC;
+			m_TripType = Other.m_TripType;
+			m_TotalAsymPhasekA = Other.m_TotalAsymPhasekA;
+			m_TotalAsymLGkA = Other.m_TotalAsymLGkA;
+			m_TotalSymPhasekA = Other.m_TotalSymPhasekA;
+			m_TotalSymLGkA = Other.m_TotalSymLGkA;
+			m_TotalSymPhasekAMin = Other.m_TotalSymPhasekAMin;
+			m_TotalSymLGkAMin = Other.m_TotalSymLGkAMin;
+			m_UDBasekV = Other.m_UDBasekV;
+			m_UDPhasekA = Other.m_UDPhasekA;
+			m_UDGroundkA = Other.m_UDGroundkA;
+			m_UDPhasekAMin = Other.m_UDPhasekAMin;
+			m_UDGroundkAMin = Other.m_UDGroundkAMin;
+			m_ElectricalStandard = Other.m_ElectricalStandard;
+			m_TripDeviceSizeID = Other.m_TripDeviceSizeID;
+			m_LibHeaderData = Other.m_LibHeaderData;
+		}
+
+		/// <summary>
+		/// How far the fault arrows' properties sit from where the default properties have them;
+		/// a breaker laid out as its defaults has none.
+		/// </summary>
+		internal virtual int FaultArrowDefaultPropertyOffset(CGraphElementProperties DefaultProps)
+		{
+			return 0;
 		}
 	}
 }
