@@ -10,7 +10,7 @@ using RenvaRex;
 
     using FenbeRex;
 
-    public class InlineOLR : RelayElement, ICurrentValues
+    public partial class InlineOLR : RelayElement, ICurrentValues
     {
         protected RelayElement[] m_Relays;
         public const string Alias = "OVERLOADHEATER";

@@ -1,3 +1,6 @@
+using RenvaRex;
+using FenbeRex;
+
 namespace LorraTix
 {
 	public partial class CUniversalRelay
@@ -34,6 +37,233 @@ namespace LorraTix
 		{
 			get { return m_CurrentSummer; }
 			set { m_CurrentSummer = value; }
+		}
+
+		protected int m_PTInputs;
+
+		/// <summary>The number of voltage (PT) inputs wired to the relay.</summary>
+		public int PTInputs
+		{
+			get { return m_PTInputs; }
+			set { m_PTInputs = value; }
+		}
+
+		internal uint CTPhaseGID
+		{
+			get { return null == m_CTPhaseDBID ? 0u : m_CTPhaseDBID.gid; }
+		}
+
+		/// <summary>A phase CT is wired (directly, or as the single input).</summary>
+		private bool IsPhaseInputSet
+		{
+			get
+			{
+				if (1 == CTInputs)
+					return null != m_CTInputDBID && m_CTInputDBID.IsValid();
+				return null != m_CTPhaseDBID && m_CTPhaseDBID.IsValid();
+			}
+		}
+
+		/// <summary>The host ID of the CTInput device; setting it points the CTInput DBID at it.</summary>
+		public uint CTInputIID
+		{
+			get { return m_CTInputIID; }
+			set
+			{
+				m_CTInputIID = value;
+				if (null != m_CTInputDBID)
+					m_CTInputDBID.iid = value;
+			}
+		}
+
+		internal float GetUserCTInputPrim() { return m_CTInputPrim; }
+		internal float GetUserCTInputSec() { return m_CTInputSec; }
+
+		/// <summary>The host ID of the CTPhase device; setting it points the CTPhase DBID at it.</summary>
+		public uint CTPhaseIID
+		{
+			get { return m_CTPhaseIID; }
+			set
+			{
+				m_CTPhaseIID = value;
+				if (null != m_CTPhaseDBID)
+					m_CTPhaseDBID.iid = value;
+			}
+		}
+
+		internal float GetUserCTPhasePrim() { return m_CTPhasePrim; }
+		internal float GetUserCTPhaseSec() { return m_CTPhaseSec; }
+
+		/// <summary>The host ID of the CTGround device; setting it points the CTGround DBID at it.</summary>
+		public uint CTGroundIID
+		{
+			get { return m_CTGroundIID; }
+			set
+			{
+				m_CTGroundIID = value;
+				if (null != m_CTGroundDBID)
+					m_CTGroundDBID.iid = value;
+			}
+		}
+
+		internal float GetUserCTGroundPrim() { return m_CTGroundPrim; }
+		internal float GetUserCTGroundSec() { return m_CTGroundSec; }
+
+		/// <summary>The host ID of the CTSenGrd device; setting it points the CTSenGrd DBID at it.</summary>
+		public uint CTSenGrdIID
+		{
+			get { return m_CTSenGrdIID; }
+			set
+			{
+				m_CTSenGrdIID = value;
+				if (null != m_CTSenGrdDBID)
+					m_CTSenGrdDBID.iid = value;
+			}
+		}
+
+		internal float GetUserCTSenGrdPrim() { return m_CTSenGrdPrim; }
+		internal float GetUserCTSenGrdSec() { return m_CTSenGrdSec; }
+
+		/// <summary>The host ID of the PTInput device; setting it points the PTInput DBID at it.</summary>
+		public uint PTInputIID
+		{
+			get { return m_PTInputIID; }
+			set
+			{
+				m_PTInputIID = value;
+				if (null != m_PTInputDBID)
+					m_PTInputDBID.iid = value;
+			}
+		}
+
+		internal float GetUserPTInputPrim() { return m_PTInputPrim; }
+		internal float GetUserPTInputSec() { return m_PTInputSec; }
+
+		/// <summary>The host ID of the PTPhase device; setting it points the PTPhase DBID at it.</summary>
+		public uint PTPhaseIID
+		{
+			get { return m_PTPhaseIID; }
+			set
+			{
+				m_PTPhaseIID = value;
+				if (null != m_PTPhaseDBID)
+					m_PTPhaseDBID.iid = value;
+			}
+		}
+
+		internal float GetUserPTPhasePrim() { return m_PTPhasePrim; }
+		internal float GetUserPTPhaseSec() { return m_PTPhaseSec; }
+
+		/// <summary>The host ID of the PTSync device; setting it points the PTSync DBID at it.</summary>
+		public uint PTSyncIID
+		{
+			get { return m_PTSyncIID; }
+			set
+			{
+				m_PTSyncIID = value;
+				if (null != m_PTSyncDBID)
+					m_PTSyncDBID.iid = value;
+			}
+		}
+
+		internal float GetUserPTSyncPrim() { return m_PTSyncPrim; }
+		internal float GetUserPTSyncSec() { return m_PTSyncSec; }
+
+		/// <summary>Where CT and PT messages lead: the relay's input tab.</summary>
+		internal string IntroLogReference()
+		{
+			return string.Format(s_XmlFormatEditTab, ResourceText.GetText("LordelinGr_Edit_tab_Input"));
+		}
+
+		/// <summary>
+		/// The CT that feeds a sub-function: the single input CT when the relay has one input,
+		/// else the ground CT for ground, the sensitive ground CT for sensitive ground, and the
+		/// phase CT for the others.
+		/// </summary>
+		internal DBID GetDBID(URSubFunctionEnum SubFunction)
+		{
+			if (1 == CTInputs)
+				return m_CTInputDBID;
+			switch (SubFunction)
+			{
+				case URSubFunctionEnum.Ground:
+				case URSubFunctionEnum.OverloadGround:
+					return m_CTGroundDBID;
+				case URSubFunctionEnum.SensitiveGround:
+					return m_CTSenGrdDBID;
+				default:
+					return m_CTPhaseDBID;
+			}
+		}
+
+		/// <summary>The CT ratio's primary amps of the CT feeding a sub-function.</summary>
+		internal float GetCTPrimary(URSubFunctionEnum SubFunction)
+		{
+			if (1 == CTInputs)
+				return m_CTInputPrim;
+			switch (SubFunction)
+			{
+				case URSubFunctionEnum.Ground:
+				case URSubFunctionEnum.OverloadGround:
+					return m_CTGroundPrim;
+				case URSubFunctionEnum.SensitiveGround:
+					return m_CTSenGrdPrim;
+				default:
+					return m_CTPhasePrim;
+			}
+		}
+
+		internal float GetCTSecondary(URSubFunctionEnum SubFunction)
+		{
+			if (1 == CTInputs)
+				return m_CTInputSec;
+			switch (SubFunction)
+			{
+				case URSubFunctionEnum.Ground:
+				case URSubFunctionEnum.OverloadGround:
+					return m_CTGroundSec;
+				case URSubFunctionEnum.SensitiveGround:
+					return m_CTSenGrdSec;
+				default:
+					return m_CTPhaseSec;
+			}
+		}
+
+		/// <summary>The PT ratio's primary volts: the single input PT, else the phase PT.</summary>
+		internal float GetPTPrimary(URSubFunctionEnum SubFunction)
+		{
+			return (1 == PTInputs) ? m_PTInputPrim : m_PTPhasePrim;
+		}
+
+		internal float GetPTSecondary(URSubFunctionEnum SubFunction)
+		{
+			return (1 == PTInputs) ? m_PTInputSec : m_PTPhaseSec;
+		}
+
+		/// <summary>The attribute names of a PT's primary and secondary volts in the host.</summary>
+		internal static readonly string s_PTPrimaryKey = "PrimaryVolts";
+		internal static readonly string s_PTSecondaryKey = "SecondaryVolts";
+
+		/// <summary>Takes the ratio of the PT wired to the named input (Input, Phase or Sync).</summary>
+		internal void ApplyPTInfo(string InputName, DBID PT)
+		{
+			float primary = GetProjectValue(PT, s_PTPrimaryKey, 0f);
+			float secondary = GetProjectValue(PT, s_PTSecondaryKey, 0f);
+			switch (InputName)
+			{
+				case "Input":
+					m_PTInputPrim = primary;
+					m_PTInputSec = secondary;
+					break;
+				case "Phase":
+					m_PTPhasePrim = primary;
+					m_PTPhaseSec = secondary;
+					break;
+				case "Sync":
+					m_PTSyncPrim = primary;
+					m_PTSyncSec = secondary;
+					break;
+			}
 		}
 	}
 }

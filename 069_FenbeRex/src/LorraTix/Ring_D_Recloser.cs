@@ -215,6 +215,11 @@ namespace LorraTix
 	/// </summary>
 	public partial class RecloserCurve : CRelay51
 	{
+		internal static readonly string s_SubElementName = "Recloser Curve";
+		internal static readonly string s_RelayTypeString = ResourceText.GetText("LordelinGr_Recloser_Curve");
+		internal static readonly string s_InverseElementName = "Inverse";
+		internal static readonly string s_InverseElementLabel = ResourceText.GetText("LordelinGr_Inverse");
+
 		public RecloserCurve(RecloserRelay Owner, CGraphElementProperties Properties, RefreshRequestHandler PickupDelegate, RefreshRequestHandler TimeDialDelegate, string RelayTypeString)
 			: base(Owner, Properties, PickupDelegate, TimeDialDelegate)
 		{
@@ -237,8 +242,43 @@ namespace LorraTix
 	/// </summary>
 	public partial class RecloserHC : CRelay50
 	{
+		internal static readonly string s_SubElementName = "High Current";
+		internal static readonly string s_RelayTypeString = ResourceText.GetText("LordelinGr_High_Current");
+		internal static readonly string s_RelayName = "HighCurrent";
+		internal static readonly string s_RelayLabel = ResourceText.GetText("LordelinGr_High_Current_Trip");
+
 		public RecloserHC(RecloserRelay Owner, CGraphElementProperties Properties, RefreshRequestHandler InstantaneousDelegate)
 			: base(Owner, Properties, InstantaneousDelegate)
+		{
+		}
+	}
+
+	/// <summary>The high-current trip of a recloser coordination relay.</summary>
+	public partial class RecloserCoordinationHC : RecloserHC
+	{
+		public RecloserCoordinationHC(RecloserCoordinationRelay Owner, CGraphElementProperties Properties, RefreshRequestHandler InstantaneousDelegate)
+			: base(Owner, Properties, InstantaneousDelegate)
+		{
+		}
+	}
+
+	/// <summary>The total clearing curve of a recloser's operation sequence.</summary>
+	public partial class RecloserTotalCurve : CRelay51
+	{
+		internal static readonly string TotalTocName = ResourceText.GetText("LordelinGr_Total_TOC");
+		internal static readonly string TotalTocLabelText = "Total TOC";
+
+		public RecloserTotalCurve(RecloserTotalRelay Owner, CGraphElementProperties Properties)
+			: base(Owner, Properties, null, null)
+		{
+		}
+	}
+
+	/// <summary>The high-current trip of a recloser's total clearing relay.</summary>
+	public partial class RecloserTotalHC : CRelay50
+	{
+		public RecloserTotalHC(RecloserTotalRelay Owner, CGraphElementProperties Properties)
+			: base(Owner, Properties, null)
 		{
 		}
 	}

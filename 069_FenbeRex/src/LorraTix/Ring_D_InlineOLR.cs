@@ -1,0 +1,7 @@
+namespace LorraTix
+{
+	public partial class InlineOLR
+	{
+		protected FenbeRex.RelayType m_RelayType = FenbeRex.RelayType.Overload;
+	}
+}
