@@ -259,12 +259,12 @@ namespace FenbeRex
 			}
 		}
 
-		/// <summary>The relay-test targets of this relay, by ID.</summary>
-		internal virtual Hashtable GetRelayTests()
+		/// <summary>The relay tests stored in the test database for this relay and sub-function.</summary>
+		internal virtual Hashtable GetRelayTests(MasterDatabase Master)
 		{
-			Hashtable tests = new Hashtable();
-			AddARTTSCurves(tests);
-			return tests;
+			if (null == Master)
+				return null;
+			return Master.LoadTests(null, IID, string.Empty, RelayTestDatabase.ToSubFunctionMap(SubFunction));
 		}
 
 		/// <summary>The edit tab of an overload relay function.</summary>
@@ -558,5 +558,28 @@ namespace FenbeRex
 		}
 
 		#endregion
+
+		/// <summary>The kind of protective device in coordination results.</summary>
+		public virtual CoordinationDeviceType PdType
+		{
+			get { return CoordinationDeviceType.RelayElectronic; }
+		}
+
+		/// <summary>The three-phase fault current the relay sees, in kA.</summary>
+		public virtual float PhasekA
+		{
+			get { return m_TotalSym3PhasekA; }
+		}
+
+		/// <summary>The line-to-ground fault current the relay sees, in kA.</summary>
+		public virtual float LGkA
+		{
+			get { return m_TotalSymLGkA; }
+		}
+
+		/// <summary>Underlines the label texts the relay marks; a plain relay marks none.</summary>
+		protected virtual void UpdateLabelUnderlineText()
+		{
+		}
 	}
 }

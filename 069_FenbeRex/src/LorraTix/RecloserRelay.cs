@@ -11,7 +11,7 @@ namespace LorraTix
     /// <summary>
     /// Recloser Trip Element
     /// </summary>
-    public class RecloserRelay : CRelay
+    public partial class RecloserRelay : CRelay
     {
         #region public static strings
 

@@ -244,5 +244,16 @@ namespace LorraTix
 		}
 
 		#endregion
+
+		/// <summary>Brings saved default properties of a sub-function up to date, level by level.</summary>
+		internal static void UpdateDefaultProperty(CGraphElementProperties Props, ref bool Changed)
+		{
+			if (null == Props)
+				return;
+			for (int i = 0; i < Props.ChildCount; i++)
+			{
+				CRelay.UpdateDefaultProperty(Props.GetChild(i), ref Changed);
+			}
+		}
 	}
 }

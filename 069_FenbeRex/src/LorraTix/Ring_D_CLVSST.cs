@@ -64,5 +64,33 @@ namespace LorraTix
 			}
 			return System.Drawing.Point.Empty;
 		}
+
+		protected float m_Ithr = UnknownValue;
+		protected float m_RatingPlug = UnknownValue;
+		protected float m_Sensor = UnknownValue;
+
+		/// <summary>The instantaneous threshold current in kA.</summary>
+		[Editable]
+		public float Ithr
+		{
+			get { return m_Ithr; }
+			set { m_Ithr = value; }
+		}
+
+		/// <summary>The rating plug in amps.</summary>
+		[Editable]
+		public float RatingPlug
+		{
+			get { return m_RatingPlug; }
+			set { m_RatingPlug = value; }
+		}
+
+		/// <summary>The sensor rating in amps.</summary>
+		[Editable]
+		public float Sensor
+		{
+			get { return m_Sensor; }
+			set { m_Sensor = value; }
+		}
 	}
 }

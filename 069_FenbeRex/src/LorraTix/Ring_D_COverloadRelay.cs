@@ -345,6 +345,77 @@ namespace LorraTix
 			set { m_UserDefinedLRC = value; }
 		}
 
+
+		#region Load
+
+		protected RenvaRex.DBID m_LoadDBID = new RenvaRex.DBID();
+
+		/// <summary>
+		/// Finds the load the relay's CT protects; with full load amps taken from the load, the
+		/// relay takes the load's FLA.
+		/// </summary>
+		internal virtual void UpdateLoad(IOneLineHost StarOwner)
+		{
+			if (null == StarOwner)
+				return;
+			RenvaRex.DBID load = new RenvaRex.DBID();
+			StarOwner.GetOLRLoad(CTDBID, ref load);
+			m_LoadDBID = load;
+			m_LoadIID = load.iid;
+			m_LoadGID = load.gid;
+			if (m_FLAType && load.IsExplicit())
+				FullLoadAmps = StarOwner.GetFLA(load);
+		}
+
+		/// <summary>
+		/// Checks that a load is connected and selected. When every curve depends on the full
+		/// load amps the relay is made unavailable and the check fails; otherwise only FLAisOK
+		/// is cleared.
+		/// </summary>
+		internal virtual bool ValidateLoad(bool AllFLACurves, ref bool FLAisOK)
+		{
+			string message = null;
+			if (null == CTDBID || !CTDBID.IsExplicit())
+				message = ResourceText.GetText("A_load_is_not_connected_to_the_OLR");
+			else if (0 == m_LoadIID)
+				message = ResourceText.GetText("A_load_has_not_been_selected_for_the_OLR");
+			if (null == message)
+				return true;
+			Log(message, OLRTab);
+			if (AllFLACurves)
+			{
+				Available = false;
+				return false;
+			}
+			FLAisOK = false;
+			return true;
+		}
+
+		/// <summary>Takes the selected device's FLA, LRC and service factor from the host.</summary>
+		internal void UpdateDeviceParameter(IOneLineHost Project)
+		{
+			if (null == Project)
+				return;
+			string devID = string.Empty;
+			float fla = UnknownValue, lrc = UnknownValue, sf = UnknownValue;
+			RenvaRex.DBID device = new RenvaRex.DBID();
+			Project.UpdateSelectedDeviceParameter(DBID, ref devID, ref fla, ref lrc, ref sf, ref device);
+			if (m_FLAType && CMathLib.ValidLogFloat(fla))
+				FullLoadAmps = fla;
+			if (CMathLib.ValidLogFloat(lrc))
+				LRC = lrc;
+			if (CMathLib.ValidLogFloat(sf))
+				SF = sf;
+			if (null != device && device.IsExplicit())
+			{
+				m_LoadDBID = device;
+				m_LoadIID = device.iid;
+				m_LoadGID = device.gid;
+			}
+		}
+
+		#endregion
+
 		#endregion
 	}
 

@@ -189,6 +189,45 @@ namespace LorraTix
 		public virtual string VRPrimarykV { get { CRelay r = m_OwnerRelay as CRelay; return null == r ? string.Empty : r.VRPrimarykV; } }
 
 		#endregion
+
+		/// <summary>Takes the settings of another curve of the same kind.</summary>
+		internal void a(CRelay51 Other)
+		{
+			Copy(Other);
+			m_Pickup = Other.m_Pickup;
+			m_TimeDial = Other.m_TimeDial;
+			m_nActivePickupRange = Other.m_nActivePickupRange;
+			m_ContinuationDefinite = Other.m_ContinuationDefinite;
+			m_CurrentMultiplier = Other.m_CurrentMultiplier;
+			m_OCLevel = Other.m_OCLevel;
+		}
+
+		/// <summary>
+		/// Sets what the pickup multiplies and the scale that turns the pickup into primary amps:
+		/// the CT ratio for a pickup in secondary amps, the full load amps for multiples of FLA,
+		/// the base current for multiples of IBase, and 1 for a pickup in primary amps.
+		/// </summary>
+		internal void UpdateMultipliers(CurrentMultiplierEnum Multiplier)
+		{
+			m_CurrentMultiplier = Multiplier;
+			float scale = 1f;
+			switch (Multiplier)
+			{
+				case CurrentMultiplierEnum.CTSec:
+					if (null != m_OwnerRelay)
+						scale = m_OwnerRelay.c();
+					break;
+				case CurrentMultiplierEnum.FLA:
+					scale = FullLoadAmps;
+					break;
+				case CurrentMultiplierEnum.IBase:
+					scale = IBasePrimaryAmps;
+					break;
+			}
+			if (CMathLib.ValidLogFloat(scale))
+				ScaleFactor = scale;
+		}
+
 	}
 
 	/// <summary>

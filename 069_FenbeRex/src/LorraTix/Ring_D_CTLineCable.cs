@@ -17,5 +17,22 @@ namespace LorraTix
 		}
 
 		internal CoordinationFaultEnum ConductorFaultType { get { return m_ConductorFaultType; } }
+
+		protected string m_LibHeaderData = string.Empty;
+
+		/// <summary>The conductor's library record, as the host hands it in.</summary>
+		public string LibHeaderData
+		{
+			get { return m_LibHeaderData; }
+			set { m_LibHeaderData = value ?? string.Empty; }
+		}
+
+		/// <summary>Takes the settings of the same conductor of another line.</summary>
+		internal void a(CTLineCable Other)
+		{
+			Copy(Other);
+			m_ConductorFaultType = Other.m_ConductorFaultType;
+			m_LibHeaderData = Other.m_LibHeaderData;
+		}
 	}
 }

@@ -265,5 +265,11 @@ namespace LorraTix
 					break;
 			}
 		}
+
+		/// <summary>The overload relay of the universal relay.</summary>
+		internal COverloadRelay OverloadRelay
+		{
+			get { return m_OLRelay; }
+		}
 	}
 }

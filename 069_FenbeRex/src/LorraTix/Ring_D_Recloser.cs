@@ -231,6 +231,12 @@ namespace LorraTix
 	/// </summary>
 	public partial class RecloserCoordinationCurve : RecloserCurve
 	{
+		/// <summary>The recloser level this coordination curve belongs to.</summary>
+		internal RecloserLevel ParentLevel
+		{
+			get { RecloserRelay r = m_OwnerRelay as RecloserRelay; return null == r ? null : r.ParentLevel; }
+		}
+
 		public RecloserCoordinationCurve(RecloserCoordinationRelay Owner, CGraphElementProperties Properties, RefreshRequestHandler PickupDelegate, RefreshRequestHandler TimeDialDelegate, string RelayTypeString)
 			: base(Owner, Properties, PickupDelegate, TimeDialDelegate, RelayTypeString)
 		{
