@@ -3,7 +3,7 @@ using LorraTix;	//CLVSST
 
 namespace FenbeRex
 {
-	public class InstantaneousPickupElement2 : CVarDef
+	public class InstantaneousPickupElement2 : PickupElement
 	{
 		private float instantaneousFactor = -1f;
 
@@ -16,7 +16,7 @@ namespace FenbeRex
 		internal override object Clone()
 		{
 			InstantaneousPickupElement2 element = new InstantaneousPickupElement2(null);
-			element.CopyFrom((CVarDef)this);
+			element.CopyFrom((PickupElement)this);
 			return element;
 		}
 

@@ -8,7 +8,7 @@ namespace FenbeRex
 	/// Pickup element whose minimum and maximum trip limits are TripCurveBand instances; subclasses
 	/// swap the band type by overriding CreateTripLimits.
 	/// </summary>
-	public class TripCurveElement3 : CVarDef
+	public class TripCurveElement3 : PickupElement
 		{
 		public TripCurveElement3( ProtectionCoordinationElement ParentSST ) : base(ParentSST)
 			{
@@ -56,14 +56,14 @@ namespace FenbeRex
 		protected	bool		isLatched;
 		protected	bool		isChained;
 		protected	BandLinkController	chainTarget;
-		protected	CVarDef		pickupOwner;
+		protected	PickupElement		pickupOwner;
 		/// <summary>
 		/// Not copied by CopyFrom, so a copy keeps its own flag.
 		/// </summary>
 		private		bool		isCopy;
 		protected	bool		visibleOverride	= true;
 
-		public TripCurveBand( CompositeGraphElement ParentShape, CVarDef PickupElement ) : base(ParentShape,PickupElement)
+		public TripCurveBand( CompositeGraphElement ParentShape, PickupElement PickupElement ) : base(ParentShape,PickupElement)
 			{
 			m_CanCombine = true;
 			pickupOwner = PickupElement;
