@@ -18,7 +18,12 @@ namespace FenbeRex
 		protected PointF[] m_MaximumData = new PointF[0];
 
 		protected TripPointsCurve(CompositeGraphElement Owner)
-			: base(Owner.Properties)
+			: this(Owner, Owner.Properties)
+		{
+		}
+
+		protected TripPointsCurve(CompositeGraphElement Owner, CGraphElementProperties Properties)
+			: base(Properties)
 		{
 			m_Owner = Owner;
 			m_MinimumCurve = new AdjustableTripUnit(Owner, this);

@@ -168,23 +168,36 @@ namespace FenbeRex
 	}
 
 	/// <summary>
-	/// The delay of a recloser's high-current (50) element: the relay's curve equation, shifted
-	/// so that the curve reads time from current and current from time.
+	/// The delay of a recloser's high-current (50) element: the relay's curve equation, read as
+	/// time from current and current from time.
 	/// </summary>
 	public class HcDelayElement : DelayCurveElement
 	{
-		protected RecloserRelay dsg;
+		protected RecloserRelay parentRelay;
+		protected RecloserLevel dsg;
 
 		internal HcDelayElement(RecloserRelay Parent, CGraphElementProperties Properties, RefreshRequestHandler DelayDelegate)
 			: base((CGraphElement)Parent, Properties, DelayDelegate)
 		{
-			dsg = Parent;
+			parentRelay = Parent;
+			dsg = Parent.ParentLevel;
 		}
 
-		/// <summary>Time at a current (nominal) from the relay's equation, else the definite delay.</summary>
+		internal RecloserRelay ParentRelay
+		{
+			get { return parentRelay; }
+		}
+
+		/// <summary>The equation of the relay's curve; null when the relay has none.</summary>
+		internal CurveEquation Equation
+		{
+			get { return null == parentRelay ? null : parentRelay.Equation; }
+		}
+
+		/// <summary>Time at a current (nominal) from the equation, else the definite delay.</summary>
 		internal override float b(float Current)
 		{
-			CurveEquation equation = (null == dsg) ? null : dsg.Equation;
+			CurveEquation equation = Equation;
 			if (null != equation && CMathLib.ValidLogFloat(Current))
 			{
 				return equation.Evaluate(Current);
@@ -195,7 +208,7 @@ namespace FenbeRex
 		/// <summary>The current (nominal) at which the equation reaches Time (bisection in log x).</summary>
 		internal override float a(float Time)
 		{
-			CurveEquation equation = (null == dsg) ? null : dsg.Equation;
+			CurveEquation equation = Equation;
 			if (null == equation || !CMathLib.ValidLogFloat(Time))
 			{
 				return base.a(Time);
@@ -219,21 +232,53 @@ namespace FenbeRex
 	}
 
 	/// <summary>
-	/// The delay of a relay's 50 element given as points; it coordinates as the 50 element.
+	/// The delay of a relay's 50 element given as a minimum and a maximum list of points; it
+	/// coordinates as the 50 element.
 	/// </summary>
-	public class DelayPointsElement : DelayCurveElement
+	public class DelayPointsElement : TripPointsCurve, IAutoStarCoordinationPd
 	{
-		protected CRelay m_Relay;
+		protected CGraphElement m_Instantaneous;
+		protected RefreshRequestHandler m_DelayDelegate;
 
 		internal DelayPointsElement(CRelay Relay, CRelay50 Parent, CGraphElementProperties Properties, RefreshRequestHandler DelayDelegate)
-			: base(Parent, Properties, DelayDelegate)
+			: base(Relay, Properties)
 		{
-			m_Relay = Relay;
+			m_Instantaneous = Parent;
+			m_DelayDelegate = DelayDelegate;
+		}
+
+		internal override object Clone()
+		{
+			return null;
+		}
+
+		/// <summary>True when the points give a band (a minimum and a maximum that differ) to fill.</summary>
+		internal bool a()
+		{
+			return 0 < m_MinimumData.Length && 0 < m_MaximumData.Length && !CMathLib.FloatEqual(m_MinimumData, m_MaximumData);
+		}
+
+		internal override CGraphElement OwnerElement
+		{
+			set
+			{
+				base.OwnerElement = value;
+				m_SizeHandles = new SizeHandleControl[] { new VerticalResizeHandle(m_Owner, m_DelayDelegate) };
+			}
 		}
 
 		internal IAutoStarCoordinationPd GetFirstCoordinatedDevice()
 		{
-			return GetFuse();
+			return m_Instantaneous as IAutoStarCoordinationPd;
+		}
+
+		public CoordinationDeviceType PdType
+		{
+			get
+			{
+				IAutoStarCoordinationPd pd = GetFirstCoordinatedDevice();
+				return null == pd ? CoordinationDeviceType.RelayElectronic : pd.PdType;
+			}
 		}
 	}
 

@@ -129,6 +129,18 @@ namespace FenbeRex
 			get { return m_UseSimpleHandle; }
 		}
 
+		/// <summary>Lower limit of the pickup: the setting of the minimum trip band.</summary>
+		internal float MinimumPickup
+		{
+			get { return null == m_MinimumTrip ? CGraphElement.UnknownValue : m_MinimumTrip.Pickup; }
+		}
+
+		/// <summary>Upper limit of the pickup: the setting of the maximum trip band.</summary>
+		internal float MaximumPickup
+		{
+			get { return null == m_MaximumTrip ? CGraphElement.UnknownValue : m_MaximumTrip.Pickup; }
+		}
+
 		/// <summary>The current at which the pickup trips at the latest.</summary>
 		internal virtual float TripLimit
 		{

@@ -230,24 +230,24 @@ namespace LorraTix
 		[Browsable(false)]
 		public CUserCurveData Data { get { return data; } }
 
-		public virtual string ID { get { return data.ID; } set { data.ID = value; } }
-		public virtual string Category { get { return data.Category; } set { data.Category = value; } }
-		public virtual string Name { get { return data.Name; } set { data.Name = value; } }
-		public virtual UserUnitsEnum Units { get { return data.Units; } set { data.Units = value; } }
-		public virtual float Pickup_Amps { get { return data.Pickup_Amps; } set { data.Pickup_Amps = value; } }
-		public virtual float Base_kV { get { return data.Base_kV; } set { data.Base_kV = value; } }
-		public virtual float Fault_kA { get { return data.Fault_kA; } set { data.Fault_kA = value; } }
-		public virtual bool Show_Fault_Arrow { get { return data.Show_Fault_Arrow; } set { data.Show_Fault_Arrow = value; } }
-		public virtual UserCurveStyleEnum Curve_Style { get { return data.Curve_Style; } set { data.Curve_Style = value; } }
-		public virtual float Percent_Tol_Min { get { return data.Percent_Tol_Min; } set { data.Percent_Tol_Min = value; } }
-		public virtual float Percent_Tol_Max { get { return data.Percent_Tol_Max; } set { data.Percent_Tol_Max = value; } }
+		public string ID { get { return data.ID; } set { data.ID = value; } }
+		public string Category { get { return data.Category; } set { data.Category = value; } }
+		public string Name { get { return data.Name; } set { data.Name = value; } }
+		public UserUnitsEnum Units { get { return data.Units; } set { data.Units = value; } }
+		public float Pickup_Amps { get { return data.Pickup_Amps; } set { data.Pickup_Amps = value; } }
+		public float Base_kV { get { return data.Base_kV; } set { data.Base_kV = value; } }
+		public float Fault_kA { get { return data.Fault_kA; } set { data.Fault_kA = value; } }
+		public bool Show_Fault_Arrow { get { return data.Show_Fault_Arrow; } set { data.Show_Fault_Arrow = value; } }
+		public UserCurveStyleEnum Curve_Style { get { return data.Curve_Style; } set { data.Curve_Style = value; } }
+		public float Percent_Tol_Min { get { return data.Percent_Tol_Min; } set { data.Percent_Tol_Min = value; } }
+		public float Percent_Tol_Max { get { return data.Percent_Tol_Max; } set { data.Percent_Tol_Max = value; } }
 		[Editor(typeof(CurvePointsEditor), typeof(UITypeEditor))]
-		public virtual PointF[] Curve_Points_1 { get { return data.Curve_Points_1; } set { data.Curve_Points_1 = value; } }
+		public PointF[] Curve_Points_1 { get { return data.Curve_Points_1; } set { data.Curve_Points_1 = value; } }
 		[Editor(typeof(CurvePointsEditor), typeof(UITypeEditor))]
-		public virtual PointF[] Curve_Points_2 { get { return data.Curve_Points_2; } set { data.Curve_Points_2 = value; } }
-		public virtual string Description { get { return data.Description; } set { data.Description = value; } }
-		public virtual string Reference { get { return data.Reference; } set { data.Reference = value; } }
-		public virtual string Link { get { return data.Link; } set { data.Link = value; } }
+		public PointF[] Curve_Points_2 { get { return data.Curve_Points_2; } set { data.Curve_Points_2 = value; } }
+		public string Description { get { return data.Description; } set { data.Description = value; } }
+		public string Reference { get { return data.Reference; } set { data.Reference = value; } }
+		public string Link { get { return data.Link; } set { data.Link = value; } }
 	}
 
 	/// <summary>The user curve data shown read-only in the property grid.</summary>
