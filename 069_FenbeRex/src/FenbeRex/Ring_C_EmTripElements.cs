@@ -51,8 +51,8 @@ namespace FenbeRex
 		/// <summary>Builds the two pickup lines; both hang on the primary size handle.</summary>
 		internal virtual void InitializeCurves()
 		{
-			UpperCurve = new ChainPickup(GetPrimarySizeHandle(), this);
-			LowerCurve = new ChainPickup(GetPrimarySizeHandle(), this);
+			UpperCurve = new AdjustableOverloadUnit(GetPrimarySizeHandle(), this);
+			LowerCurve = new AdjustableOverloadUnit(GetPrimarySizeHandle(), this);
 		}
 
 		internal CompositeGraphElement GetPrimarySizeHandle()
@@ -690,8 +690,8 @@ namespace FenbeRex
 	/// </summary>
 	public class ShortTimeDelayElement : EmTripElement
 	{
-		protected CurveElement2 m_MinimumDelay;
-		protected CurveElement2 m_MaximumDelay;
+		protected AdjustableTripUnit m_MinimumDelay;
+		protected AdjustableTripUnit m_MaximumDelay;
 		protected VoidHandler m_Notify;
 		protected IFloatSetting[] m_Delays;
 		protected float m_Delay = CGraphElement.UnknownValue;
@@ -701,8 +701,8 @@ namespace FenbeRex
 			: base(ParentEM)
 		{
 			m_Notify = Notify;
-			m_MinimumDelay = new ChainPickup(ParentEM, this);
-			m_MaximumDelay = new ChainPickup(ParentEM, this);
+			m_MinimumDelay = new AdjustableTripUnit(ParentEM, this);
+			m_MaximumDelay = new AdjustableTripUnit(ParentEM, this);
 		}
 
 		internal override void Copy(CGraphElement Other)
@@ -806,7 +806,7 @@ namespace FenbeRex
 			return LongTimeCurveElement.AverageHandle(m_MinimumDelay, m_MaximumDelay);
 		}
 
-		/// <summary>The two lines stand at the tolerance limits of the delay time.</summary>
+		/// <summary>Two flat lines at the tolerance limits of the delay time.</summary>
 		internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
 		{
 			ElementBlocker blocker = Blocker;
@@ -820,8 +820,10 @@ namespace FenbeRex
 			{
 				delay = m_Delays[0];
 			}
-			m_MinimumDelay.CurrentValue = (null == delay) ? m_Delay : delay.GetMinimumValue(m_Delay);
-			m_MaximumDelay.CurrentValue = (null == delay) ? m_Delay : delay.GetMaximumValue(m_Delay);
+			float minimum = (null == delay) ? m_Delay : delay.GetMinimumValue(m_Delay);
+			float maximum = (null == delay) ? m_Delay : delay.GetMaximumValue(m_Delay);
+			m_MinimumDelay.SetData(MagneticDelayCurve.ClearingLine(new PointF(100.0f, minimum), 0.0f, ScaleFactor));
+			m_MaximumDelay.SetData(MagneticDelayCurve.ClearingLine(new PointF(100.0f, maximum), 0.0f, ScaleFactor));
 		}
 
 		private IFloatSetting Find(string Name, float Value)
@@ -929,7 +931,12 @@ namespace FenbeRex
 		protected float m_OuterOffset;
 
 		protected SmoothingElementBase(CompositeGraphElement Owner, TripCurvePair Pickup, TripCurvePair Delay)
-			: base(Owner.Properties)
+			: this(Owner, Pickup, Delay, Owner.Properties)
+		{
+		}
+
+		protected SmoothingElementBase(CompositeGraphElement Owner, TripCurvePair Pickup, TripCurvePair Delay, CGraphElementProperties Properties)
+			: base(Properties)
 		{
 			m_Owner = Owner;
 			m_Pickup = Pickup;

@@ -6,10 +6,49 @@ using LorraTix;
 namespace FenbeRex
 {
 	/// <summary>
+	/// A trip region whose currents are given in units of one of the trip's multipliers.
+	/// </summary>
+	public abstract class TripPickupCurve : TripCurvePair
+	{
+		protected MultiplierEnum m_Multiplier = MultiplierEnum.Trip;
+
+		protected TripPickupCurve(CGraphElementProperties Properties)
+			: base(Properties)
+		{
+		}
+
+		internal MultiplierEnum Multiplier()
+		{
+			return m_Multiplier;
+		}
+
+		internal void SetMultiplier(MultiplierEnum Value)
+		{
+			m_Multiplier = Value;
+		}
+
+		internal void CopyMultiplierFrom(TripPickupCurve Other)
+		{
+			base.Copy(Other);
+			m_Multiplier = Other.m_Multiplier;
+		}
+
+		internal override void Copy(CGraphElement Other)
+		{
+			if (Other is TripPickupCurve)
+			{
+				CopyMultiplierFrom((TripPickupCurve)Other);
+				return;
+			}
+			base.Copy(Other);
+		}
+	}
+
+	/// <summary>
 	/// A trip region given as a minimum and a maximum list of points, scaled in current by the
 	/// element's scale factor.
 	/// </summary>
-	public abstract class TripPointsCurve : TripCurvePair
+	public abstract class TripPointsCurve : TripPickupCurve
 	{
 		protected CompositeGraphElement m_Owner;
 		protected AdjustableTripUnit m_MinimumCurve;
@@ -32,7 +71,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(TripPointsCurve Other)
 		{
-			base.Copy(Other);
+			CopyMultiplierFrom(Other);
 			m_MinimumData = Other.m_MinimumData;
 			m_MaximumData = Other.m_MaximumData;
 		}

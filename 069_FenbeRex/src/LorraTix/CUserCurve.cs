@@ -65,10 +65,10 @@ namespace LorraTix
         internal override void InitializeElements()
         {
             MinimumCurve = new CurvePointSeries(Properties);
-            MinimumCurve.UseCurve(true);
+            MinimumCurve.UseCurve = true;
             MinimumCurve.OwnerElement = this;
             MaximumCurve = new CurvePointSeries(Properties);
-            MaximumCurve.UseCurve(true);
+            MaximumCurve.UseCurve = true;
             MaximumCurve.OwnerElement = this;
         }
 

@@ -40,3 +40,40 @@ namespace LorraTix
 		}
 	}
 }
+
+namespace LorraTix
+{
+	/// <summary>
+	/// The phase damage curve of a cable; it also carries the conductor temperature the curve is
+	/// drawn for.
+	/// </summary>
+	public class CCableDamageCurvePhase : CCableDamageCurve
+	{
+		private float conductorTemp = CGraphElement.UnknownValue;
+
+		public CCableDamageCurvePhase()
+		{
+		}
+
+		public CCableDamageCurvePhase(CGraphElementProperties Properties)
+			: base(Properties)
+		{
+		}
+
+		internal override object Clone()
+		{
+			CCableDamageCurvePhase copy = new CCableDamageCurvePhase((CGraphElementProperties)Properties.Clone());
+			copy.CopyFrom(this);
+			copy.conductorTemp = conductorTemp;
+			return copy;
+		}
+
+		/// <summary>Conductor temperature of the cable; UnknownValue when not given.</summary>
+		[Editable]
+		public float ConductorTemp
+		{
+			get { return conductorTemp; }
+			set { conductorTemp = value; }
+		}
+	}
+}
