@@ -11,7 +11,7 @@ namespace LorraTix
     /// definition by category and name. It also refuses to let focus leave the grid while the
     /// curve's ID clashes with another curve in the owner graph.
     /// </summary>
-    public class EditPreferences : System.Windows.Forms.Form
+    public partial class EditPreferences : System.Windows.Forms.Form
     {
  
         protected FenbeRex.IOneLineHost m_OwnerCallbacks;	// Class for callback functions from owner graph
