@@ -470,7 +470,7 @@ namespace FenbeRex
 			// Clone shares the curve array, and DeepClone copies it. Both carry over the floor,
 			// but not LimitX, which stays at its default until the limit is recalculated.
 			CurrentUnitsCurve Obj = new CurrentUnitsCurve(Name, DefaultValueDelegate,
-				Curves(), Units);
+				Curves, Units);
 			Obj.FillIdentity(this);
 			Obj.SetAlternate(GetAlternate());
 			Obj.MinimumYValue = MinimumYValue;
@@ -606,7 +606,7 @@ namespace FenbeRex
 			}
 
 			ArrayList Output = new ArrayList();
-			PointF[] Data = curves[bracketIndices[0]].AdjustedPoints();
+			PointF[] Data = curves[bracketIndices[0]].AdjustedPoints;
 
 			for (int i = 0; i < Data.Length; i++)
 			{
@@ -700,7 +700,7 @@ namespace FenbeRex
 				// bound is never below MinimumX, and the upper bound is the last data point.
 				if (LorraTix.CurrentUnitsEnum.Multiples == Units && 1 == bracketIndices.Length)
 				{
-					PointF[] Data = curves[bracketIndices[0]].AdjustedPoints();
+					PointF[] Data = curves[bracketIndices[0]].AdjustedPoints;
 					if (0 < Data.Length)
 					{
 						return System.Math.Max(Data[0].X, MinimumX);
@@ -721,7 +721,7 @@ namespace FenbeRex
 			{
 				if (LorraTix.CurrentUnitsEnum.Multiples == Units && 1 == bracketIndices.Length)
 				{
-					PointF[] Data = curves[bracketIndices[0]].AdjustedPoints();
+					PointF[] Data = curves[bracketIndices[0]].AdjustedPoints;
 					if (0 < Data.Length)
 					{
 						return Data[Data.Length - 1].X;
@@ -757,7 +757,7 @@ namespace FenbeRex
 			if (0f < MinimumYValue)
 			{
 				LimitX = LorraTix.CMathLib.LinearInterpolateYLog(MinimumYValue,
-					curves[bracketIndices[0]].AdjustedPoints());
+					curves[bracketIndices[0]].AdjustedPoints);
 
 				if (MinXValue > LimitX)
 				{

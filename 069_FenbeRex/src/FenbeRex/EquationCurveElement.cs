@@ -348,11 +348,11 @@ namespace FenbeRex
      // Clipped or obscured curves keep only the chain start point.
      if(m_IsClipped || IsObscured)
      {
-      DataPoints(new PointF[]{ChainStartValue});
+      DataPoints = new PointF[]{ChainStartValue};
      }
      else
      {
-      DataPoints(CalculateDataPoints(ChainStartValue, ChainEndValue));
+      DataPoints = CalculateDataPoints(ChainStartValue, ChainEndValue);
      }
     }
     else
@@ -819,14 +819,14 @@ namespace FenbeRex
   {
    if(null != PowerPart)
    {
-    PowerPart.LimitMultiple(Value);
+    PowerPart.LimitMultiple = Value;
    }
   }
   internal float GetLimitMultiple()
   {
    if(null != PowerPart)
    {
-    return PowerPart.LimitMultiple();
+    return PowerPart.LimitMultiple;
    }
    return UnknownValue;
   }

@@ -56,13 +56,13 @@ namespace FenbeRex
 
 					if (CMathLib.ValidLogFloat(curveY) && CMathLib.ValidLogFloat(relayY) && CMathLib.FloatGE(relayY, curveY))
 					{
-						curve.SmoothingRadius = relayY;
+						curve.SmoothingRadius(relayY);
 						float curveX = curve.GetXValue(relayY);
 						float distance = curve.GetLogDistanceToCurve(upperCurve, new PointF(curveX, relayY));
 						if (0f < distance)
 							relayY *= distance;
 
-						upperCurve.SmoothingRadius = relayY;
+						upperCurve.SmoothingRadius(relayY);
 						return true;
 					}
 
@@ -80,7 +80,7 @@ namespace FenbeRex
 
 						if (CMathLib.ValidLogFloat(curveY) && CMathLib.ValidLogFloat(relayY) && CMathLib.FloatGE(relayY, curveY))
 						{
-							upperCurve.SmoothingRadius = relayY;
+							upperCurve.SmoothingRadius(relayY);
 							return true;
 						}
 					}

@@ -42,11 +42,11 @@ using RenvaRex;
             : base(Properties)
         {
             MinimumTripCurve = new SplineCurveElement(Properties);
-            MinimumTripCurve.UseCurve(true);
+            MinimumTripCurve.UseCurve = true;
             MinimumTripCurve.OwnerElement = this;
 
             MaximumTripCurve = new SplineCurveElement(Properties);
-            MaximumTripCurve.UseCurve(true);
+            MaximumTripCurve.UseCurve = true;
             MaximumTripCurve.OwnerElement = this;
         }
 
@@ -1498,8 +1498,8 @@ using RenvaRex;
 
         public void SetTripCurvesFlag(bool pFlag)
         {
-            this.MinimumTripCurve.UseCurve(pFlag);
-            this.MaximumTripCurve.UseCurve(pFlag);
+            this.MinimumTripCurve.UseCurve = pFlag;
+            this.MaximumTripCurve.UseCurve = pFlag;
         }
 
         internal override void SetAutoStarShiftFactor(float DownstreamAmps, float Amps3I0, float AmpsPh)

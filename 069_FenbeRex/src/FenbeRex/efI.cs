@@ -104,7 +104,7 @@ namespace FenbeRex
                 ChainStartValue = FirstDataPoint = new PointF(LocalScaledCurrentValue, GetYAxisMaxValue());
                 // The end point depends on ExtrapolateCurve, so it can leave the vertical line.
                 ChainEndValue = LastDataPoint = DefaultChainEndpoint;
-                DataPoints(new PointF[] { FirstDataPoint, LastDataPoint });
+                DataPoints = new PointF[] { FirstDataPoint, LastDataPoint };
                 // The path is rebuilt after DataPoints so it reflects the new end points.
                 UpdatePath(ptOffset, true);
             }

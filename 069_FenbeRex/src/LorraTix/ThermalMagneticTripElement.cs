@@ -1249,9 +1249,9 @@ namespace LorraTix
 						// Otherwise the clamp level is the Y of the previous band's last data
 						// point, used only if the band has more than one point. With no previous
 						// band, or a single-point band, nothing is clamped.
-						if (1 < d.DataPoints().Length)
+						if (1 < d.DataPoints.Length)
 						{
-							y = d.DataPoints()[d.DataPoints().Length - 1].Y;
+							y = d.DataPoints[d.DataPoints.Length - 1].Y;
 							flag = true;
 						}
 					}
