@@ -9,7 +9,7 @@ using FenbeRex;
 namespace LorraTix
 {
 
-	public class CThermalLimitElement : SmoothCurve
+	public partial class CThermalLimitElement : SmoothCurve
 	{
 		public CThermalLimitElement(string Name, string DisplayName, ETAPSCErrorHandler Marker, Color LineColor, CGraphElementProperties Properties, MotorStartingElement Parent)
 			: base(Properties)
