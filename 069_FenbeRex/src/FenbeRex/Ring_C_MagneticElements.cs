@@ -6,15 +6,28 @@ using LorraTix;
 namespace FenbeRex
 {
 	/// <summary>
-	/// A trip region whose currents are given in units of one of the trip's multipliers.
+	/// A trip region whose currents are given in units of one of the owning trip's multipliers.
 	/// </summary>
 	public abstract class TripPickupCurve : TripCurvePair
 	{
+		protected CompositeGraphElement m_Owner;
 		protected MultiplierEnum m_Multiplier = MultiplierEnum.Trip;
 
-		protected TripPickupCurve(CGraphElementProperties Properties)
+		protected TripPickupCurve(CompositeGraphElement Owner, CGraphElementProperties Properties)
 			: base(Properties)
 		{
+			m_Owner = Owner;
+		}
+
+		internal override CompositeGraphElement Parent
+		{
+			get { return m_Owner; }
+		}
+
+		/// <summary>The thermal-magnetic trip the region belongs to; null for another owner.</summary>
+		internal ThermalMagneticTripElement OwnerTrip()
+		{
+			return m_Owner as ThermalMagneticTripElement;
 		}
 
 		internal MultiplierEnum Multiplier()
@@ -25,6 +38,16 @@ namespace FenbeRex
 		internal void SetMultiplier(MultiplierEnum Value)
 		{
 			m_Multiplier = Value;
+		}
+
+		/// <summary>The scale is the owning trip's multiplier of the region's kind.</summary>
+		internal void UpdateScaleFactor()
+		{
+			ITripDevice device = (object)m_Owner as ITripDevice;
+			if (null != device)
+			{
+				ScaleFactor = device.GetMultiplier(m_Multiplier);
+			}
 		}
 
 		internal void CopyMultiplierFrom(TripPickupCurve Other)
@@ -50,7 +73,6 @@ namespace FenbeRex
 	/// </summary>
 	public abstract class TripPointsCurve : TripPickupCurve
 	{
-		protected CompositeGraphElement m_Owner;
 		protected AdjustableTripUnit m_MinimumCurve;
 		protected AdjustableTripUnit m_MaximumCurve;
 		protected PointF[] m_MinimumData = new PointF[0];
@@ -62,9 +84,8 @@ namespace FenbeRex
 		}
 
 		protected TripPointsCurve(CompositeGraphElement Owner, CGraphElementProperties Properties)
-			: base(Properties)
+			: base(Owner, Properties)
 		{
-			m_Owner = Owner;
 			m_MinimumCurve = new AdjustableTripUnit(Owner, this);
 			m_MaximumCurve = new AdjustableTripUnit(Owner, this);
 		}
@@ -84,11 +105,6 @@ namespace FenbeRex
 				return;
 			}
 			base.Copy(Other);
-		}
-
-		internal override CompositeGraphElement Parent
-		{
-			get { return m_Owner; }
 		}
 
 		internal override CurveElement2 MinimumTrip
@@ -152,18 +168,16 @@ namespace FenbeRex
 	/// The magnetic clearing band of a thermal-magnetic trip: a line on log-log axes through the
 	/// maximum clearing time point with the given slope.
 	/// </summary>
-	public class MagneticDelayCurve : TripCurvePair
+	public class MagneticDelayCurve : TripPickupCurve
 	{
-		protected ThermalMagneticTripElement m_Owner;
 		protected AdjustableTripUnit m_MinimumCurve;
 		protected AdjustableTripUnit m_MaximumCurve;
 		protected PointF m_MaximumClearingTime = new PointF(100.0f, CGraphElement.UnknownValue);
 		protected float m_Slope;
 
 		public MagneticDelayCurve(ThermalMagneticTripElement Owner)
-			: base(Owner.Properties)
+			: base(Owner, Owner.Properties)
 		{
-			m_Owner = Owner;
 			m_MinimumCurve = new AdjustableTripUnit(Owner, this);
 			m_MaximumCurve = new AdjustableTripUnit(Owner, this);
 		}
@@ -175,7 +189,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(MagneticDelayCurve Other)
 		{
-			base.Copy(Other);
+			CopyMultiplierFrom(Other);
 			m_MaximumClearingTime = Other.m_MaximumClearingTime;
 			m_Slope = Other.m_Slope;
 		}
@@ -188,11 +202,6 @@ namespace FenbeRex
 				return;
 			}
 			base.Copy(Other);
-		}
-
-		internal override CompositeGraphElement Parent
-		{
-			get { return m_Owner; }
 		}
 
 		internal override CurveElement2 MinimumTrip
