@@ -2,7 +2,6 @@ using System.Drawing.Drawing2D;
 
 using RenvaRex;
 using BrivoLor;
-using BrivoLor.Database.Model;
 
 namespace FenbeRex
 {

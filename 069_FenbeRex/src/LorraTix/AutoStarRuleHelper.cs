@@ -36,7 +36,7 @@ namespace LorraTix
             s_StaticCallbacks = StaticCallbacks;
             if (s_SingletonHelper != null)
             {
-                RuleManager.RegisterHelper(TableNames.LocalProtectionRB, s_SingletonHelper);
+                RuleManager.RegisterHelper(TableNames.AutoStar, s_SingletonHelper);
             }
             return (null != s_SingletonHelper);
         }
@@ -60,7 +60,7 @@ namespace LorraTix
             if (RuleMngr != null)
             {
                 LordelinRule Rule = new LordelinRule(RulebookKey, RulebookName);
-                if (RuleMngr.RulePick(TableNames.LocalProtectionRB, ref Rule))
+                if (RuleMngr.RulePick(TableNames.AutoStar, ref Rule))
                 {
                     return Rule;
                 }
@@ -266,9 +266,9 @@ namespace LorraTix
             {
                 try
                 {
-                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] DROP COLUMN [Type]", TableNames.LocalProtectionRB);
+                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] DROP COLUMN [Type]", TableNames.AutoStar);
                     SqlCmd.ExecuteNonQuery();
-                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] ADD COLUMN [ViewerData] [ntext] NULL", TableNames.LocalProtectionRB);
+                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] ADD COLUMN [ViewerData] [ntext] NULL", TableNames.AutoStar);
                     SqlCmd.ExecuteNonQuery();
                 }
                 catch(System.Exception ex)
@@ -286,7 +286,7 @@ namespace LorraTix
                 // The parameters are added to the same command, so this step must stay the last
                 // one run on it.
                 SqlCmd.Parameters.AddWithValue("@version", TableVersion());
-                SqlCmd.Parameters.AddWithValue("@table", TableNames.LocalProtectionRB.ToString());
+                SqlCmd.Parameters.AddWithValue("@table", TableNames.AutoStar.ToString());
                 SqlCmd.ExecuteNonQuery();
                 SqlConn.Close();
             }

@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using RenvaRex;
 
 using BrivoLor;
-using BrivoLor.Database.Model;
 
 using Syncfusion.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Data.SqlServerCe;
 
 using RenvaRex;
 using BrivoLor;
-using BrivoLor.Database.Model;
 
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Grouping;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using LorraTix;
 using FenbeRex;
-using BrivoLor.ConfigManager;
 using BrivoLor;
 
 namespace LorraTix
