@@ -22,7 +22,7 @@ namespace FenbeRex
         public virtual void VisitLoad(CLumpedLoad Load) { }
         public virtual void VisitLoad(CStaticLoad Load) { }
 
-        public virtual void VisitMotorBase(MotorStartingElement Motor) { }
+        protected virtual void VisitMotorBase(MotorStartingElement Motor) { }
         public virtual void VisitMotor(CInductionMotor Motor) { }
         public virtual void VisitMotor(CSynchronousMotor Motor) { }
         public virtual void VisitMotor(CMotorCurveElement MotorCurve) { }

@@ -174,7 +174,7 @@ namespace LorraTix
         /// </summary>
         public void SetCollection(PathPdCollection PC)
         {
-            m_Pds = PC.ProtectiveDevices;
+            m_Pds = PC.ProtectiveDevices();
             m_PdCollection = PC;
         }
     }

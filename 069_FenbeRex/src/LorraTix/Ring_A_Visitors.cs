@@ -50,7 +50,7 @@ namespace LorraTix
         readonly int m_Index;
         readonly AutoPathSourceDirection m_Direction;
         readonly bool m_IsTie;
-        public List<CGraphElement> ProtectiveDevices;
+        readonly List<CGraphElement> m_ProtectiveDevices;
         public List<CGraphElement> OverLoadPdList = new List<CGraphElement>();
         public List<CGraphElement> ShortCircuitPdList = new List<CGraphElement>();
         public List<CGraphElement> OverloadShortCircuitPdList = new List<CGraphElement>();
@@ -58,12 +58,18 @@ namespace LorraTix
         public PathPdCollection(int Index, List<CGraphElement> Pds, AutoPathSourceDirection Direction, bool IsTie)
         {
             m_Index = Index;
-            ProtectiveDevices = Pds ?? new List<CGraphElement>();
+            m_ProtectiveDevices = Pds ?? new List<CGraphElement>();
             m_Direction = Direction;
             m_IsTie = IsTie;
         }
 
         public int Index { get { return m_Index; } }
+
+        /// <summary>Every device of the path, in path order.</summary>
+        public List<CGraphElement> ProtectiveDevices()
+        {
+            return m_ProtectiveDevices;
+        }
         public AutoPathSourceDirection PdDirection { get { return m_Direction; } }
 
         public AutoPathSourceDirection SourceDirection()
@@ -80,12 +86,66 @@ namespace LorraTix
         public List<CGraphElement> OtherProtectiveDevices()
         {
             List<CGraphElement> others = new List<CGraphElement>();
-            foreach (CGraphElement pd in ProtectiveDevices)
+            foreach (CGraphElement pd in m_ProtectiveDevices)
             {
                 if (!OverLoadPdList.Contains(pd) && !ShortCircuitPdList.Contains(pd) && !OverloadShortCircuitPdList.Contains(pd))
                     others.Add(pd);
             }
             return others;
+        }
+
+        /// <summary>A device that protects against overload and short circuit alike.</summary>
+        public void AddOlScPd(IAutoStarPdCurve Pd)
+        {
+            CGraphElement el = Pd as CGraphElement;
+            if (el == null)
+                return;
+            OverloadShortCircuitPdList.Add(el);
+            OverLoadPdList.Add(el);
+            ShortCircuitPdList.Add(el);
+        }
+
+        static List<IAutoStarPdCurve> Curves(IEnumerable<CGraphElement> Pds, ICollection<IAutoStarPdCurve> Except)
+        {
+            List<IAutoStarPdCurve> curves = new List<IAutoStarPdCurve>();
+            foreach (CGraphElement el in Pds)
+            {
+                IAutoStarPdCurve pd = el as IAutoStarPdCurve;
+                if (pd != null && !curves.Contains(pd) && (Except == null || !Except.Contains(pd)))
+                    curves.Add(pd);
+            }
+            return curves;
+        }
+
+        /// <summary>The overload devices of the path.</summary>
+        public List<IAutoStarPdCurve> b()
+        {
+            return Curves(OverLoadPdList, null);
+        }
+
+        /// <summary>The short-circuit devices of the path that b() does not hold.</summary>
+        public List<IAutoStarPdCurve> a()
+        {
+            return Curves(ShortCircuitPdList, b());
+        }
+
+        /// <summary>The overload devices when the path leads to the source, else none.</summary>
+        public List<IAutoStarPdCurve> GetSources()
+        {
+            return m_Direction == AutoPathSourceDirection.Upstream ? b() : new List<IAutoStarPdCurve>();
+        }
+
+        /// <summary>The overload devices when the path leads to the loads, else none.</summary>
+        public List<IAutoStarPdCurve> GetLoads()
+        {
+            return m_Direction == AutoPathSourceDirection.Downstream ? b() : new List<IAutoStarPdCurve>();
+        }
+
+        /// <summary>The overload devices of a path that leads neither way (the branch's own devices).</summary>
+        public List<IAutoStarPdCurve> GetBranch()
+        {
+            return m_Direction != AutoPathSourceDirection.Upstream && m_Direction != AutoPathSourceDirection.Downstream
+                ? b() : new List<IAutoStarPdCurve>();
         }
 
         public void Clear()
@@ -157,13 +217,10 @@ namespace LorraTix
         /// <summary>A device counts for overload and for short circuit alike.</summary>
         protected virtual void AddOlScPd(IAutoStarPdCurve Pd)
         {
-            CGraphElement el = Pd as CGraphElement;
             m_OlSc.Add(Pd);
             if (!m_ProcessedPds.Contains(Pd))
                 m_ProcessedPds.Add(Pd);
-            m_PdCollection.OverloadShortCircuitPdList.Add(el);
-            m_PdCollection.OverLoadPdList.Add(el);
-            m_PdCollection.ShortCircuitPdList.Add(el);
+            m_PdCollection.AddOlScPd(Pd);
         }
 
         internal virtual void ClearDisabledElements()

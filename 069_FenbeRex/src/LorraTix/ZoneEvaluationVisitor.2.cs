@@ -574,7 +574,7 @@ using RenvaRex;
                                         // A downstream tie with no protective device shows no
                                         // boundary, so the walk continues into the adjacent bus.
                                         // The same BusInfo gathers devices from both buses.
-                                        if (pdvisitor.GetPdCollection(i).ProtectiveDevices.Count == 0)
+                                        if (pdvisitor.GetPdCollection(i).ProtectiveDevices().Count == 0)
                                         {
                                             AutoStarGroupZone grpZone = null;
                                             Zone.AdjacentZones.TryGetValue(Zone.Connected[i].AdjacentElementKey.ID, out grpZone);
@@ -696,7 +696,7 @@ using RenvaRex;
             {
                 // Each feeder path is checked on its own. A warning can be added once per feeder
                 // path.
-                CheckLVCBRatingSensor(info.Bus, elem.ProtectiveDevices, BCA, FenbeRex.ResourceText.GetText("LordelinGr_Feeder"));
+                CheckLVCBRatingSensor(info.Bus, elem.ProtectiveDevices(), BCA, FenbeRex.ResourceText.GetText("LordelinGr_Feeder"));
             }
         }
     }
