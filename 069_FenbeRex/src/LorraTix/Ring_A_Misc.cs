@@ -166,6 +166,22 @@ namespace LorraTix
             get { return 0 < m_Sources.Count ? m_Sources[0] : Maxpd; }
         }
 
+        // The names the older callers read the same findings by.
+        /// <summary>The device that violates (or comes within the margin of) the base curve.</summary>
+        public CGraphElement MaxElement { get { return Maxpd; } }
+        public CGraphElement PdCurveMinValueViolation { get { return Maxpd; } }
+        /// <summary>The device to the right of the base curve (an inrush point left uncleared).</summary>
+        public CGraphElement RightPD { get { return Maxpd; } }
+        /// <summary>The device the crossing is reported against.</summary>
+        public CGraphElement MinElement { get { return ViolationSources; } }
+        public CGraphElement PdCurveMaxValueViolation { get { return ViolationSources; } }
+        /// <summary>The curve crosses the base curve: shifted fully off it.</summary>
+        public bool FullShift { get { return Violation; } }
+        public bool AddViolationNoteLabels { get { return Violation; } }
+        /// <summary>The curve only comes within the margin of the base curve.</summary>
+        public bool IsMCCB { get { return Warning; } }
+        public bool AddMarginNoteLabels { get { return Warning; } }
+
         /// <summary>Records the source of Segment as the violator; Margin tells that only the
         /// margin was violated. The base IDs not yet met become NotFoundSources.</summary>
         internal void FindViolatorDevice(IntegratedShape Integ, IntegratedCurve TestCurve, IntegratedCurveSegment Segment,

@@ -33,6 +33,7 @@ namespace LorraTix
     public class BusRule : DamageRuleBase
     {
         ArrayList m_TieGroundProtectionRules = new ArrayList();
+        float ltPercent = 1;
 
         public BusRule()
             : base()
@@ -45,6 +46,14 @@ namespace LorraTix
         {
             get { return m_TieGroundProtectionRules; }
             set { m_TieGroundProtectionRules = value; }
+        }
+
+        /// <summary>Share of the bus continuous rating the summed pickups are held to (0.75 = 75 %).</summary>
+        [XmlAttribute("LtPercent")]
+        public float LtPercent
+        {
+            get { return ltPercent; }
+            set { ltPercent = value; }
         }
     }
 
@@ -90,6 +99,17 @@ namespace LorraTix
         {
             get { return reportCableValue; }
             set { reportCableValue = value; }
+        }
+
+        /// <summary>The rated amps of the cable the base setting names (its allowable ampacity).</summary>
+        public float GetRatedAmps(FenbeRex.CableElement Cable)
+        {
+            switch ((SettingAsPercentTypeCable)BaseSetting)
+            {
+                case SettingAsPercentTypeCable.AllowableAmp:
+                default:
+                    return Cable.AmpacityAllowable;
+            }
         }
 
         [XmlAttribute("UseMaximumLimits")]

@@ -167,6 +167,8 @@ namespace LorraTix
         protected List<IAutoStarPdCurve> m_ProcessedPds = new List<IAutoStarPdCurve>();
         protected List<CGraphElement> m_DisabledElements = new List<CGraphElement>();
         bool m_EvaluatingPDUsingXFormRules;
+        /// <summary>The rule found for each device, kept once looked up.</summary>
+        protected Dictionary<IAutoStarPdCurve, ProtectiveDeviceRule> m_RuleDictionary = new Dictionary<IAutoStarPdCurve, ProtectiveDeviceRule>();
 
         public PdClassificationVisitor(ZoneClassificationVisitor Other, AutoStarRuleBase ZoneRule)
             : base(Other.Rules, Other.StudyPrm)
@@ -237,10 +239,28 @@ namespace LorraTix
         {
             if (m_ZoneRule == null || Pd == null)
                 return null;
+            ProtectiveDeviceRule rule;
+            if (m_RuleDictionary.TryGetValue(Pd, out rule))
+                return rule;
             CGraphElement el = Pd as CGraphElement;
             if (el != null && el.Graph != null && el.Graph.FaultType == CoordinationFaultEnum.Ground)
-                return m_ZoneRule.GetGroundProtectionRule(Pd.AutoStarPdType);
-            return m_ZoneRule.GetProtectionRule(Pd.AutoStarPdType);
+                rule = m_ZoneRule.GetGroundProtectionRule(Pd.AutoStarPdType);
+            else
+                rule = m_ZoneRule.GetProtectionRule(Pd.AutoStarPdType);
+            if (rule != null)
+                m_RuleDictionary[Pd] = rule;
+            return rule;
+        }
+
+        /// <summary>Takes over the rules another visitor found (its own entries win).</summary>
+        public void MergeRuleDictionary(PdClassificationVisitor Other)
+        {
+            if (Other == null || Other == this)
+                return;
+            foreach (KeyValuePair<IAutoStarPdCurve, ProtectiveDeviceRule> entry in Other.m_RuleDictionary)
+            {
+                m_RuleDictionary[entry.Key] = entry.Value;
+            }
         }
     }
 

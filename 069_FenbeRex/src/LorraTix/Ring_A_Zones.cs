@@ -126,6 +126,18 @@ namespace LorraTix
             }
         }
 
+        /// <summary>The element is left out of the evaluation of the zone.</summary>
+        public void SkipElement(AutoStarPathElement El)
+        {
+            if (El != null)
+                m_SkippedElements.Add(El);
+        }
+
+        public void SkipElement(DBID Dbid)
+        {
+            SkipElement(Find(Dbid));
+        }
+
         public void RemoveElement(AutoStarPathElement El)
         {
             if (El != null && m_Elements.Remove(El))

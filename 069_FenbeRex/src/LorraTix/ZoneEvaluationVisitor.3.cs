@@ -24,7 +24,7 @@ namespace LorraTix
             GeneralResult OutOfDamageEvaluationScope;
             // An unrated bus, or one whose continuous amps is not a valid log value, gets a
             // warning and is not evaluated further.
-            if (Bus.RatingTypeEnum == AmpRatingEnum.NotRated || !CMathLib.ValidLogFloat(Bus.ContinuousAmp))
+            if (Bus.RatingTypeEnum == BusRatingType.BUS_RATING_TYPE_NONE || !CMathLib.ValidLogFloat(Bus.ContinuousAmp))
             {
                 OutOfDamageEvaluationScope = new GeneralResult(m_Zone, Bus, RuleResultStatus.Warning, AlertMessage[AlertCode.BusNotEvaluated]);
                 Bus.Output(OutOfDamageEvaluationScope, 4, m_ReportDB);

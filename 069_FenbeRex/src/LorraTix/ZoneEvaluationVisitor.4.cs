@@ -242,7 +242,7 @@ namespace LorraTix
                                 {
 
                                     ProtectionResult r = null;
-                                    if (m_ZoneVisitor.DamageElement.AutoStarDamageElementType == AutoStarElementType.Cable)
+                                    if (m_ZoneVisitor.DamageElement.AutoStarDamageElementType == DamageElementType.Cable)
                                     {
                                         r = MakeResult(actualElement, Location,
                                             FenbeRex.ResourceText.GetText("OtiGr_Status"), RuleResultStatus.Warning,
