@@ -41,7 +41,8 @@ namespace LorraTix
             DeviceType = RuleBookDeviceType.Bus;
         }
 
-        [XmlArray("TieGroundProtection")]
+        [XmlArray("TieGroundProtectionRules")]
+        [XmlArrayItem("DeviceRule", typeof(GroundProtectiveDeviceRule))]
         public ArrayList TieGroundProtectionRules
         {
             get { return m_TieGroundProtectionRules; }
@@ -159,7 +160,8 @@ namespace LorraTix
         {
         }
 
-        [XmlArray("CoordinatingDevices")]
+        [XmlArray("CoordinatingDevicesRules")]
+        [XmlArrayItem("CoordinatingDevicesRule", typeof(CoordinatingDevicesRule))]
         public ArrayList CoordinatingDevicesRules
         {
             get { return m_CoordinatingDevicesRules; }

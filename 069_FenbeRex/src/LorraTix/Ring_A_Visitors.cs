@@ -63,6 +63,12 @@ namespace LorraTix
             m_IsTie = IsTie;
         }
 
+        /// <summary>The devices of a zone taken as one path of no direction.</summary>
+        public PathPdCollection(List<CGraphElement> Pds)
+            : this(0, Pds, AutoPathSourceDirection.Unknown, false)
+        {
+        }
+
         public int Index { get { return m_Index; } }
 
         /// <summary>Every device of the path, in path order.</summary>

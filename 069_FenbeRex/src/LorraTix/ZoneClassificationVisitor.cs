@@ -9,7 +9,7 @@ namespace LorraTix
     /// Walks a zone's elements, records the damage element and rule, and picks the device
     /// classifier. It also gathers the devices into lists by path and direction.
     /// </summary>
-    public class ZoneClassificationVisitor : BaseAutoStarVisitor
+    public partial class ZoneClassificationVisitor : BaseAutoStarVisitor
     {
         /// <summary>
         /// m_PdLists, m_Directions and m_Ties are parallel: StartPdList appends to all three at
@@ -242,19 +242,19 @@ namespace LorraTix
             if ((null == DamageElement) && Zone.Element.Checked)
             {
                 GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Warning, ZoneNoCurve);
-                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
+                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
                 return false;
             }
             else if (!(DamageElement.Enabled) && Zone.Element.Checked)
             {
                 GeneralResult r = new GeneralResult(Zone, DamageElement, RuleResultStatus.Warning, ZoneNoCurve);
-                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
+                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
                 return false;
             }
             else if ((Zone.Element.ElementType == ElementType.Transformer) && (!((CTransformer)DamageElement).PlotDamage))
             {
                 GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Warning, ZoneNoCurve);
-                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
+                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
             }
             return true;
         }
@@ -265,7 +265,7 @@ namespace LorraTix
             if ((null == PdVisitor))
             {
                 GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Alert, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)36]);
-                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.PDZone, ReportDB);
+                Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
             }
             return true;
         }
