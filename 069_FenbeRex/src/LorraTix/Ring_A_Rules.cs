@@ -234,4 +234,15 @@ namespace LorraTix
             set { enforceInstCurrentRatioValue = value; }
         }
     }
+
+    /// <summary>The settings of a transformer rule whose change a rule book check marks; the same
+    /// bits as the DeviceBits of the same names.</summary>
+    public enum TransformerRuleSettings
+    {
+        UseMaxLimitType = DeviceBits.LimitsDropDown,
+        UseMaxLimit = DeviceBits.UseMaxLimits,
+        EnforceInrushTolerance = DeviceBits.EnforceInrushProtection,
+        InrushMinToleranceNum = DeviceBits.InrushMinTolerance,
+        CheckOverload = DeviceBits.CheckOverload,
+    }
 }
