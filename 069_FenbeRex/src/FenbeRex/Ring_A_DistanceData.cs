@@ -11,10 +11,19 @@ namespace FenbeRex
         public float Delay;
         /// <summary>Pickup in percent of the line (80 = 0.8 of its impedance).</summary>
         public float ypickup;
+
+        public ZoneData() { }
+
+        public ZoneData(float Reach, float Delay)
+        {
+            this.Reach = Reach;
+            this.Delay = Delay;
+        }
     }
 
     /// <summary>The line a distance relay protects; the graph elements of the relay carry it along.</summary>
     public class ProtectedLine
     {
+        public string Name = string.Empty;
     }
 }

@@ -34,37 +34,4 @@ namespace FenbeRex
         bool Selected { get; set; }
     }
 
-    /// <summary>One protection zone of a distance relay: its reach and its time delay.</summary>
-    public class ZoneData
-    {
-        public float Reach;
-        public float Delay;
-
-        public ZoneData(float Reach, float Delay)
-        {
-            this.Reach = Reach;
-            this.Delay = Delay;
-        }
-    }
-
-    /// <summary>
-    /// A distance relay as its zone lines see it: its name, where it sits on the line, which way
-    /// it looks and its zones.
-    /// </summary>
-    public class ProtectionRelay : SelectableRelay
-    {
-        public string Name = string.Empty;
-        public bool IsForward = true;
-        /// <summary>Where the relay sits along its line, in the units of the line's axis.</summary>
-        public float Position;
-        public ZoneData[] Zones = new ZoneData[0];
-
-        public bool Selected { get; set; }
-    }
-
-    /// <summary>The line a distance relay protects.</summary>
-    public class ProtectedLine
-    {
-        public string Name = string.Empty;
-    }
 }

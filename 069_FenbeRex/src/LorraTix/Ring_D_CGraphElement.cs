@@ -73,17 +73,5 @@ namespace LorraTix
 			get { return m_IBasePrimaryAmps; }
 			set { m_IBasePrimaryAmps = value; }
 		}
-
-		/// <summary>Nominal current (In) of the device protecting a cable; none by default.</summary>
-		internal virtual float CableIn
-		{
-			get { return UnknownValue; }
-		}
-
-		/// <summary>Conventional tripping current (I2) of the device protecting a cable; none by default.</summary>
-		internal virtual float CableI2
-		{
-			get { return UnknownValue; }
-		}
 	}
 }
