@@ -16,7 +16,7 @@ namespace FenbeRex
     /// clipped at its clipping current and intersected with other elements.
     /// </summary>
     /// <seealso cref="LorraTix.CGraphElement"></seealso>
-    public class CurveElement2 : CGraphElement
+    public partial class CurveElement2 : CGraphElement
     {
         #region Members
         /// <summary>Our original points</summary>

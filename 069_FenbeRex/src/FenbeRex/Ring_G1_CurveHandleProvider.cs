@@ -26,7 +26,7 @@ namespace FenbeRex
         /// <summary>
         /// The value the line takes when its handle is dragged to pt; the base keeps the value.
         /// </summary>
-        internal virtual float GetAdjustmentValue(PointF pt)
+        internal override float GetAdjustmentValue(PointF pt)
         {
             return CurrentValue;
         }
