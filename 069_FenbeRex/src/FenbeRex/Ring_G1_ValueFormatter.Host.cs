@@ -14,6 +14,12 @@ namespace FenbeRex
         /// <summary>The calculation the curves are drawn for (standard, arc flash, Auto-Evaluation...).</summary>
         internal CalculationMode m_CalculationMode = CalculationMode.Standard;
 
+        /// <summary>The Auto-Evaluation graph this graph works for, if any.</summary>
+        internal ValueFormatter m_AutoStarGraph;
+
+        /// <summary>Whether the data points of the curves are drawn (all graphs).</summary>
+        internal static bool ShowPointsFlag;
+
         internal CalculationMode CalcMode
         {
             get { return m_CalculationMode; }
@@ -37,6 +43,12 @@ namespace FenbeRex
         }
 
         public IOneLineHost NorritixInterface
+        {
+            get { return etap; }
+        }
+
+        /// <summary>The host's alert log (messages of the elements, by level and category).</summary>
+        public IOneLineHost AlertLog
         {
             get { return etap; }
         }

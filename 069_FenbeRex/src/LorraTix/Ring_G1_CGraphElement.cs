@@ -347,6 +347,13 @@ namespace LorraTix
         /// Plotted current at a time and plotted time at a current; a plain element plots its data.
         /// </summary>
         internal virtual float GetGraphicsXValue(float YValue) { return GetXValue(YValue); }
+
+        /// <summary>
+        /// Current at a time and time at a current without the element's limits (clipping,
+        /// short-circuit current); a plain element has none.
+        /// </summary>
+        internal virtual float GetUnconstrainedXValue(float YValue) { return GetXValue(YValue); }
+        internal virtual float GetUnconstrainedYValue(float XValue) { return GetYValue(XValue); }
         internal virtual float GetGraphicsYValue(float XValue) { return GetYValue(XValue); }
 
         /// <summary>
@@ -419,6 +426,27 @@ namespace LorraTix
         {
             BusDbid = DBID;
             return BasekV;
+        }
+
+        /// <summary>
+        /// The connection the fault current through the device is read for: the device itself.
+        /// </summary>
+        public virtual DBID BranchConnectDbid
+        {
+            get { return DBID; }
+        }
+
+        /// <summary>
+        /// true when the element's graph only calculates (a report or evaluation), so nothing of
+        /// it is shown.
+        /// </summary>
+        internal bool CalculationOnly
+        {
+            get
+            {
+                ValueFormatter graph = this.Graph;
+                return null != graph && CalculationMode.Standard != graph.m_CalculationMode;
+            }
         }
 
         internal float GetPlotkV()
