@@ -81,6 +81,99 @@ namespace FenbeRex
         }
 
         /// <summary>
+        /// The graph's current axis and time axis.
+        /// </summary>
+        public HorizontalAxisBase XAxis
+        {
+            get { return GetXAxis(); }
+        }
+
+        public VerticalAxisBase YAxis
+        {
+            get { return GetYAxis(); }
+        }
+
+        /// <summary>
+        /// Where the axes are on the control.
+        /// </summary>
+        public Rectangle XAxisPosition
+        {
+            get { HorizontalAxisBase axis = GetXAxis(); return null == axis ? Rectangle.Empty : axis.Bounds; }
+        }
+
+        public Rectangle YAxisPosition
+        {
+            get { VerticalAxisBase axis = GetYAxis(); return null == axis ? Rectangle.Empty : axis.Bounds; }
+        }
+
+        /// <summary>
+        /// Whether the curves are shifted automatically to the plot voltage.
+        /// </summary>
+        public bool AutoShift
+        {
+            get { return null != m_GraphProps && m_GraphProps.GetAutoShift(); }
+        }
+
+        /// <summary>
+        /// true when the graph applies changed settings itself; a graph of the host's devices
+        /// hands them to the host (ChangeGraphElement).
+        /// </summary>
+        public virtual bool HandlesPropertyChanges()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A setting of a device changed on the graph (a handle was dragged): the host gets the
+        /// change as its XML command; the device then reads its data again.
+        /// </summary>
+        public bool ChangeGraphElement(string Xml, CGraphElement Top)
+        {
+            return null != etap && etap.NotifyPropertyChanges(Xml);
+        }
+
+        /// <summary>
+        /// A setting changed on a graph that applies the changes itself: the value goes to the
+        /// project by the device's id.
+        /// </summary>
+        public virtual void NotifyToptPropertyValueChanged(CGraphElement Element, string PropertyName, object PropertyValue)
+        {
+            if (null != etap && null != Element && null != PropertyValue)
+            {
+                etap.SetDBValue(Element.Top.DBID, PropertyName, PropertyValue.ToString());
+            }
+        }
+
+        public virtual void NotifyToptPropertyValueChanged(CGraphElement Element, string[] PropertyNames, object[] PropertyValues)
+        {
+            for (int i = 0; i < PropertyNames.Length && i < PropertyValues.Length; i++)
+            {
+                NotifyToptPropertyValueChanged(Element, PropertyNames[i], PropertyValues[i]);
+            }
+        }
+
+        /// <summary>
+        /// Takes a combined curve off the graph.
+        /// </summary>
+        internal void DeleteIntegratedShape(IntegratedShape Shape)
+        {
+            if (null != Shape)
+            {
+                RemoveGraphElement(Shape, true);
+            }
+        }
+
+        /// <summary>
+        /// Lets a long calculation go on: the window's messages are handled, and it stops when
+        /// the graph closes.
+        /// </summary>
+        internal bool ContinueProcessing()
+        {
+            Application.DoEvents();
+            return !IsDisposing();
+        }
+
+        /// <summary>
         /// true while the graph is being disposed (the elements stop asking it for values).
         /// </summary>
         public bool IsDisposing()
