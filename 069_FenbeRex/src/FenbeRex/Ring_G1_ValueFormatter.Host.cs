@@ -81,6 +81,25 @@ namespace FenbeRex
         }
 
         /// <summary>
+        /// The graph that draws (this one), its current-axis data (whether the base values are
+        /// set) and its plot voltage.
+        /// </summary>
+        internal ValueFormatter Graphical()
+        {
+            return this;
+        }
+
+        internal CAxisProperties GetMetaGraphInfo()
+        {
+            return m_GraphProps.m_XAxisProps;
+        }
+
+        internal float GetPhaseBaseVoltage()
+        {
+            return GetBaseVoltage();
+        }
+
+        /// <summary>
         /// The graph's current axis and time axis.
         /// </summary>
         public HorizontalAxisBase XAxis

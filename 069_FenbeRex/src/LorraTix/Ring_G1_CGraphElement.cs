@@ -420,6 +420,45 @@ namespace LorraTix
         }
 
         /// <summary>
+        /// The voltage (volts) assigned to the element, that its currents are given at.
+        /// </summary>
+        internal virtual float PhaseBaseVoltage
+        {
+            get { return m_BaseV; }
+        }
+
+        /// <summary>
+        /// The voltage (volts) of the graph's current axis the element is drawn on.
+        /// </summary>
+        internal float GetXAxisVoltage()
+        {
+            Axis axis = XAxis as Axis;
+            return null == axis ? UnknownValue : axis.GetBaseValue();
+        }
+
+        /// <summary>
+        /// kV a device's currents are referred to: the user-defined kV when set, else its base
+        /// kV, else the base kV the host gives for its id.
+        /// </summary>
+        internal float GetDeviceReferencekV(DBID DeviceId, float BasekV, float UDBasekV)
+        {
+            if (CMathLib.ValidLogFloat(UDBasekV))
+            {
+                return UDBasekV;
+            }
+            if (CMathLib.ValidLogFloat(BasekV))
+            {
+                return BasekV;
+            }
+            ValueFormatter graph = Graph;
+            if (null != graph && null != graph.Host && null != DeviceId && DeviceId.IsExplicit())
+            {
+                return graph.Host.GetBasekV(DeviceId);
+            }
+            return UnknownValue;
+        }
+
+        /// <summary>
         /// kV the element is plotted at, and the bus that gives it.
         /// </summary>
         internal virtual float GetPlotkV(out DBID BusDbid)
