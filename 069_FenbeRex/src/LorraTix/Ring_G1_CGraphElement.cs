@@ -428,15 +428,6 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// The voltage (volts) of the graph's current axis the element is drawn on.
-        /// </summary>
-        internal float GetXAxisVoltage()
-        {
-            Axis axis = XAxis as Axis;
-            return null == axis ? UnknownValue : axis.GetBaseValue();
-        }
-
-        /// <summary>
         /// kV a device's currents are referred to: the user-defined kV when set, else its base
         /// kV, else the base kV the host gives for its id.
         /// </summary>
