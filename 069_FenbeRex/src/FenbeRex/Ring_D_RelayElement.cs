@@ -581,5 +581,33 @@ namespace FenbeRex
 		protected virtual void UpdateLabelUnderlineText()
 		{
 		}
+
+		/// <summary>The name of the relay's part in messages: its sub-function.</summary>
+		internal virtual string GetElementSubName()
+		{
+			return GetSubFunctionText(SubFunction);
+		}
+
+		/// <summary>The relay test result curves drawn with the relay (its extra sub elements).</summary>
+		internal ArrayList cnn
+		{
+			get { return m_TestResults; }
+		}
+
+		/// <summary>The setting ranges among the library's range values, in their order.</summary>
+		internal RelayParameterRange[] eoy(ArrayList Values)
+		{
+			ArrayList ranges = new ArrayList();
+			if (null != Values)
+			{
+				foreach (object value in Values)
+				{
+					RelayParameterRange range = value as RelayParameterRange;
+					if (null != range)
+						ranges.Add(range);
+				}
+			}
+			return (RelayParameterRange[])ranges.ToArray(typeof(RelayParameterRange));
+		}
 	}
 }

@@ -95,13 +95,43 @@ namespace LorraTix
 		internal override ITripDevice PhTripDevice
 		{
 			get { return m_PhTripDevice; }
-			set { m_PhTripDevice = value; }
+			set
+			{
+				SetCurve(m_PhTripDevice, value);
+				m_PhTripDevice = value;
+			}
 		}
 
 		internal override ITripDevice GrdTripDevice
 		{
 			get { return m_GrdTripDevice; }
-			set { m_GrdTripDevice = value; }
+			set
+			{
+				SetCurve(m_GrdTripDevice, value);
+				m_GrdTripDevice = value;
+			}
+		}
+
+		/// <summary>The breaker's trip devices, phase first, as they are set.</summary>
+		protected System.Collections.ArrayList m_Curves = new System.Collections.ArrayList();
+		/// <summary>The short-time delayed and ground delayed elements, where the breaker has them.</summary>
+		protected CGraphElement m_ShortDelayed;
+		protected CGraphElement m_GroundDelayed;
+
+		private void SetCurve(ITripDevice Old, ITripDevice New)
+		{
+			int i = (null == Old) ? -1 : m_Curves.IndexOf(Old);
+			if (null == New)
+			{
+				if (0 <= i)
+					m_Curves.RemoveAt(i);
+				return;
+			}
+			New.SetOwner(this);
+			if (0 <= i)
+				m_Curves[i] = New;
+			else
+				m_Curves.Add(New);
 		}
 
 		/// <summary>AC or DC breaker.</summary>
@@ -229,6 +259,57 @@ namespace LorraTix
 		internal virtual int FaultArrowDefaultPropertyOffset(CGraphElementProperties DefaultProps)
 		{
 			return 0;
+		}
+
+		protected string m_TripDeviceTypeName = string.Empty;
+		protected string m_TripDeviceMFR = string.Empty;
+		protected string m_TripDeviceModel = string.Empty;
+		protected string m_MaxkV = string.Empty;
+
+		/// <summary>The library's trip device type, manufacturer and model.</summary>
+		public string TripDeviceTypeName
+		{
+			get { return m_TripDeviceTypeName; }
+			set { m_TripDeviceTypeName = value ?? string.Empty; }
+		}
+
+		public string TripDeviceMFR
+		{
+			get { return m_TripDeviceMFR; }
+			set { m_TripDeviceMFR = value ?? string.Empty; }
+		}
+
+		public string TripDeviceModel
+		{
+			get { return m_TripDeviceModel; }
+			set { m_TripDeviceModel = value ?? string.Empty; }
+		}
+
+		/// <summary>The breaker's maximum kV, as the library gives it.</summary>
+		public string MaxkV
+		{
+			get { return m_MaxkV; }
+			set { m_MaxkV = value ?? string.Empty; }
+		}
+
+		/// <summary>Forgets the library trip device (type, manufacturer, model and size).</summary>
+		internal void ClearTripDevice()
+		{
+			m_TripDeviceTypeName = string.Empty;
+			m_TripDeviceMFR = string.Empty;
+			m_TripDeviceModel = string.Empty;
+			m_TripDeviceSizeID = string.Empty;
+		}
+
+		/// <summary>The measurement limits of the breaker itself, without a trip device's.</summary>
+		internal float BaseMaximumMeasurementXValue()
+		{
+			return base.MaximumMeasurementXValue;
+		}
+
+		internal float BaseMinimumMeasurementXValue()
+		{
+			return base.MinimumMeasurementXValue;
 		}
 	}
 }

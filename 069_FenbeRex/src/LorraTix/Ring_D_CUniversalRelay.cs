@@ -16,9 +16,22 @@ namespace LorraTix
 
 		/// <summary>
 		/// The host attribute prefixes of the five overcurrent sub-functions, in m_Relays order
-		/// (phase, neutral, ground, sensitive ground, negative sequence).
+		/// (phase, neutral, ground, sensitive ground, negative sequence), as in Ph51Pkup1.
 		/// </summary>
-		protected static readonly string[] m_Labels = new string[] { "Ph", "Neu", "Grd", "SenGrd", "Neg" };
+		protected static readonly string[] m_Labels = new string[] { "Ph", "Neu", "Grd", "SenG", "Neg" };
+
+		/// <summary>The host attributes each overcurrent level has, after the sub-function prefix.</summary>
+		protected static readonly string[] LevelKeySuffixes = new string[] {
+			"51Curve", "51Pkup", "51TmDial", "50Curve", "50Pkup", "50TmDial",
+			"67Direction", "67Directional", "67MaxTqAngle", "67Polar" };
+
+		/// <summary>The host range attributes each overcurrent level has, after the sub-function prefix.</summary>
+		protected static readonly string[] LevelRangeKeySuffixes = new string[] {
+			"51PkupRange", "50Instant", "50PkupRange", "50TmDialRange" };
+
+		/// <summary>The host range attributes of the overload functions.</summary>
+		protected static readonly string[] OverloadRangeKeys = new string[] {
+			"ThermalTripRange", "AccelerationTripRange", "InstantaneousTripRange", "JamTripRange", "GroundTripRange" };
 
 		protected FenbeRex.RelayType m_RelayType = FenbeRex.RelayType.Overcurrent;
 
