@@ -7,7 +7,7 @@ using RenvaRex;
     using System.Drawing;
     using System.Text;
 
-    public class COverloadRelay50 : RelayElement, IRelaySettings, IAutoStarPdCurve, IAutoStarCoordinationPd
+    public partial class COverloadRelay50 : RelayElement, IRelaySettings, IAutoStarPdCurve, IAutoStarCoordinationPd
     {
         internal static readonly string s_DeviceName = "Relay 50";
         internal static readonly string s_DeviceDisplayName = ResourceText.GetText("Relay");
