@@ -45,6 +45,12 @@ namespace FenbeRex
             return EvaluateExpression(x);
         }
 
+        /// <summary>The equation text.</summary>
+        public override string ToString()
+        {
+            return cgq;
+        }
+
         /// <summary>
         /// true when the equation is evaluated below the lowest multiple too (no exponential
         /// range check).

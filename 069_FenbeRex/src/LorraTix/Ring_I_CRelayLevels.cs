@@ -31,5 +31,38 @@ namespace LorraTix
             IRelayTestTarget target = m_OwnerRelay as IRelayTestTarget;
             return null == target ? null : target.CreateARTTSDB();
         }
+
+        /// <summary>The pickup in amps (what Auto-Evaluation compares).</summary>
+        public virtual float Amps
+        {
+            get { return GetPickupAmps(); }
+        }
+
+        /// <summary>The minimum fault (kA) of the relay the curve belongs to; -1 when it has none.</summary>
+        public virtual float MinFaultkA
+        {
+            get
+            {
+                IAutoStarPdCurve relay = m_OwnerRelay as IAutoStarPdCurve;
+                return null == relay || ReferenceEquals(relay, this) ? -1.0f : relay.MinFaultkA;
+            }
+        }
+
+        /// <summary>The setting nearest to Value; a curve with a continuous pickup takes Value.</summary>
+        public virtual float NearestPickup(float Value)
+        {
+            return Value;
+        }
+
+        /// <summary>The next pickup step up; a continuous pickup has none.</summary>
+        public virtual float NextGreaterPickup()
+        {
+            return UnknownValue;
+        }
+
+        public virtual float NextLowerPickup()
+        {
+            return UnknownValue;
+        }
     }
 }
