@@ -61,5 +61,11 @@ namespace FenbeRex
         {
             get { return false; }
         }
+
+        /// <summary>The value the line stands at, scaled to the axes (NominalToAxis).</summary>
+        internal virtual float LocalScaledCurrentValue
+        {
+            get { return NominalToAxis(CurrentValue); }
+        }
     }
 }

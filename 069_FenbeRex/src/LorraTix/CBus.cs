@@ -878,16 +878,16 @@ namespace LorraTix
                 DefaultColorsTableEntry = new CGraphElementColorsTableEntry(
                     CBus.BusDeviceName,
                     new CGraphElementColorFillProperty[] {
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Sienna, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Blue, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Black, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Green, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.DarkGoldenrod, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Firebrick, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Turquoise, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Olive, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.Orange, OTILineStyleEnum.Solid, 1f),
-                            new CGraphElementColorFillProperty(System.Drawing.Color.OrangeRed, OTILineStyleEnum.Solid, 1f)
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Sienna, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Blue, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Black, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Green, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.DarkGoldenrod, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Firebrick, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Turquoise, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Olive, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.Orange, LORDELINLineStyleEnum.Solid, 1f),
+                            new CGraphElementColorFillProperty(System.Drawing.Color.OrangeRed, LORDELINLineStyleEnum.Solid, 1f)
                     }
                 );
 

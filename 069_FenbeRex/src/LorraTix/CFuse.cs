@@ -1032,16 +1032,16 @@ using RenvaRex;
             {
                 // Create the table values
                 defaultColorsTableEntry = new CGraphElementColorsTableEntry(FuseDeviceName, new CGraphElementColorFillProperty[]{
-								new CGraphElementColorFillProperty(Color.Blue, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent25),
-									new CGraphElementColorFillProperty(Color.Maroon, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Maroon, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
-									new CGraphElementColorFillProperty(Color.Navy, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Navy, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent30),
-									new CGraphElementColorFillProperty(Color.Black, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkGray, Color.White, System.Drawing.Drawing2D.HatchStyle.DarkDownwardDiagonal),
-									new CGraphElementColorFillProperty(Color.Purple, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Plum, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
-									new CGraphElementColorFillProperty(Color.Navy, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Navy, Color.LightYellow, System.Drawing.Drawing2D.HatchStyle.LightVertical),
-									new CGraphElementColorFillProperty(Color.Black, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkRed, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
-									new CGraphElementColorFillProperty(Color.Green, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.Green, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent25),
-									new CGraphElementColorFillProperty(Color.DarkOliveGreen, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkOliveGreen, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
-									new CGraphElementColorFillProperty(Color.Maroon, LORDELINEnums.LORDELINLineStyleEnum.Solid , 1.0f, Color.White, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.LargeConfetti)
+								new CGraphElementColorFillProperty(Color.Blue, LORDELINLineStyleEnum.Solid , 1.0f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent25),
+									new CGraphElementColorFillProperty(Color.Maroon, LORDELINLineStyleEnum.Solid , 1.0f, Color.Maroon, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
+									new CGraphElementColorFillProperty(Color.Navy, LORDELINLineStyleEnum.Solid , 1.0f, Color.Navy, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent30),
+									new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkGray, Color.White, System.Drawing.Drawing2D.HatchStyle.DarkDownwardDiagonal),
+									new CGraphElementColorFillProperty(Color.Purple, LORDELINLineStyleEnum.Solid , 1.0f, Color.Plum, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
+									new CGraphElementColorFillProperty(Color.Navy, LORDELINLineStyleEnum.Solid , 1.0f, Color.Navy, Color.LightYellow, System.Drawing.Drawing2D.HatchStyle.LightVertical),
+									new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkRed, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
+									new CGraphElementColorFillProperty(Color.Green, LORDELINLineStyleEnum.Solid , 1.0f, Color.Green, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent25),
+									new CGraphElementColorFillProperty(Color.DarkOliveGreen, LORDELINLineStyleEnum.Solid , 1.0f, Color.DarkOliveGreen, Color.White, System.Drawing.Drawing2D.HatchStyle.Percent50),
+									new CGraphElementColorFillProperty(Color.Maroon, LORDELINLineStyleEnum.Solid , 1.0f, Color.White, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.LargeConfetti)
 
 								}
                     );

@@ -342,9 +342,9 @@ namespace LorraTix
                                                             new CGraphElementColorFillProperty(Color.Green),
                                                             new CGraphElementColorFillProperty(Color.Blue),
                                                             new CGraphElementColorFillProperty(Color.Black),
-                                                            new CGraphElementColorFillProperty(Color.Black,OTILineStyleEnum.Dash, 1),
-                                                            new CGraphElementColorFillProperty(Color.Maroon,OTILineStyleEnum.Dash, 1),
-                                                            new CGraphElementColorFillProperty(Color.Fuchsia,OTILineStyleEnum.Dash, 1),
+                                                            new CGraphElementColorFillProperty(Color.Black,LORDELINLineStyleEnum.Dash, 1),
+                                                            new CGraphElementColorFillProperty(Color.Maroon,LORDELINLineStyleEnum.Dash, 1),
+                                                            new CGraphElementColorFillProperty(Color.Fuchsia,LORDELINLineStyleEnum.Dash, 1),
                                                             new CGraphElementColorFillProperty(Color.Olive),
                                                             new CGraphElementColorFillProperty(Color.Orange),
                                                             new CGraphElementColorFillProperty(Color.Turquoise)

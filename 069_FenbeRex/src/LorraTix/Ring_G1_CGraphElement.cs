@@ -70,25 +70,7 @@ namespace LorraTix
         /// </summary>
         public virtual void OnPaint(Size ptOffset, Graphics g)
         {
-            if (!Enabled || null == m_Path || 0 == m_Path.PointCount || IsObscured)
-            {
-                return;
-            }
-            Pen pen = m_Selected && null != m_SelectLinePen ? m_SelectLinePen : m_LinePen;
-            if (null != pen)
-            {
-                g.DrawPath(pen, m_Path);
-            }
-            if (m_Selected && null != m_SizeHandles)
-            {
-                foreach (SizeHandleControl handle in m_SizeHandles)
-                {
-                    if (null != handle)
-                    {
-                        handle.OnPaint(ptOffset, g);
-                    }
-                }
-            }
+            BaseOnPaint(ptOffset, g);
         }
 
         /// <summary>
@@ -454,8 +436,7 @@ namespace LorraTix
         /// </summary>
         internal virtual float GetPlotkV(out DBID BusDbid)
         {
-            BusDbid = DBID;
-            return BasekV;
+            return BaseGetPlotkV(out BusDbid);
         }
 
         /// <summary>

@@ -123,5 +123,92 @@ namespace LorraTix
             UpdateShortCircuitValues();
             Invalidate();
         }
+
+        /// <summary>
+        /// The blocker that holds back the calculation of the data points while a change is made
+        /// in several steps: the element's own, else its owner's (a blocked owner blocks its
+        /// parts). Setting it sets the element's own.
+        /// </summary>
+        internal ElementBlocker Blocker
+        {
+            get
+            {
+                if (null != m_BlockCalculateDataPoints)
+                    return m_BlockCalculateDataPoints;
+                return null == m_OwnerElement || ReferenceEquals(m_OwnerElement, this) ? null : m_OwnerElement.Blocker;
+            }
+            set { m_BlockCalculateDataPoints = value; }
+        }
+
+        /// <summary>Reasons (bits) why the element's labels are disabled.</summary>
+        protected DisableFlag m_DisabledBy;
+
+        /// <summary>Adds a reason why the labels are disabled (this element only).</summary>
+        internal void BaseSetDisabledBy(DisableFlag Flag)
+        {
+            m_DisabledBy |= Flag;
+        }
+
+        /// <summary>Removes a reason why the labels are disabled (this element only).</summary>
+        internal void BaseClearDisabledBy(DisableFlag Flag)
+        {
+            m_DisabledBy &= ~Flag;
+        }
+
+        /// <summary>
+        /// The plain element's drawing: its path with its pen (the selection pen when selected)
+        /// and, when selected, its size handles.
+        /// </summary>
+        internal void BaseOnPaint(Size ptOffset, Graphics g)
+        {
+            if (!Enabled || null == m_Path || 0 == m_Path.PointCount || IsObscured)
+            {
+                return;
+            }
+            Pen pen = m_Selected && null != m_SelectLinePen ? m_SelectLinePen : m_LinePen;
+            if (null != pen)
+            {
+                g.DrawPath(pen, m_Path);
+            }
+            if (m_Selected && null != m_SizeHandles)
+            {
+                foreach (SizeHandleControl handle in m_SizeHandles)
+                {
+                    if (null != handle)
+                    {
+                        handle.OnPaint(ptOffset, g);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The plain element's plot kV: its base kV, given by the element itself.</summary>
+        internal float BaseGetPlotkV(out DBID BusDbid)
+        {
+            BusDbid = DBID;
+            return BasekV;
+        }
+
+        /// <summary>
+        /// Logs an enabled curve of this element that can't be seen on the plot.
+        /// </summary>
+        internal void BaseLogInvisibleCurves()
+        {
+            if (Available && Enabled && !IsElementVisible)
+            {
+                LogTemporary(string.Format(ResourceText.GetText("Curve_0_is_not_visible"), GetElementName()));
+            }
+        }
+
+        /// <summary>
+        /// Logs a shown curve of this element that the clipping current cuts off entirely.
+        /// </summary>
+        internal void BaseLogCompletelyClippedCurves()
+        {
+            if (Available && Enabled && IsElementVisible && IsClipped && (null == m_GraphicsCurve || 0 == m_GraphicsCurve.Length))
+            {
+                LogTemporary(string.Format(ResourceText.GetText("Curve_0_is_completely_clipped"), GetElementName()));
+            }
+        }
     }
 }

@@ -360,16 +360,16 @@ namespace LorraTix
 			{
 				LorraTix.ThermalMagneticTripElement.s_ColorSequence = new CGraphElementColorsTableEntry(LorraTix.ThermalMagneticTripElement.s_DeviceName, new CGraphElementColorFillProperty[]
 				{
-					new CGraphElementColorFillProperty(Color.Black, OTILineStyleEnum.Solid, 1f, Color.Black, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Teal, OTILineStyleEnum.Solid, 1f, Color.Teal, Color.OldLace, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.DarkRed, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Gray, OTILineStyleEnum.Solid, 1f, Color.Maroon, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Black, OTILineStyleEnum.Solid, 1f, Color.DarkGreen, Color.LightGreen, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
-					new CGraphElementColorFillProperty(Color.Cyan, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.Aqua, System.Drawing.Drawing2D.HatchStyle.Percent25),
-					new CGraphElementColorFillProperty(Color.Blue, OTILineStyleEnum.Solid, 1f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
-					new CGraphElementColorFillProperty(Color.Fuchsia, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.Fuchsia, System.Drawing.Drawing2D.HatchStyle.Percent25),
-					new CGraphElementColorFillProperty(Color.OliveDrab, OTILineStyleEnum.Solid, 1f, Color.DarkSlateGray, Color.OliveDrab, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.OrangeRed, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.OrangeRed, System.Drawing.Drawing2D.HatchStyle.Percent20)
+					new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid, 1f, Color.Black, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Teal, LORDELINLineStyleEnum.Solid, 1f, Color.Teal, Color.OldLace, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.DarkRed, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Gray, LORDELINLineStyleEnum.Solid, 1f, Color.Maroon, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid, 1f, Color.DarkGreen, Color.LightGreen, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
+					new CGraphElementColorFillProperty(Color.Cyan, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.Aqua, System.Drawing.Drawing2D.HatchStyle.Percent25),
+					new CGraphElementColorFillProperty(Color.Blue, LORDELINLineStyleEnum.Solid, 1f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
+					new CGraphElementColorFillProperty(Color.Fuchsia, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.Fuchsia, System.Drawing.Drawing2D.HatchStyle.Percent25),
+					new CGraphElementColorFillProperty(Color.OliveDrab, LORDELINLineStyleEnum.Solid, 1f, Color.DarkSlateGray, Color.OliveDrab, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.OrangeRed, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.OrangeRed, System.Drawing.Drawing2D.HatchStyle.Percent20)
 				});
 				LorraTix.ThermalMagneticTripElement.s_DefaultProperty = new CGraphElementProperties(LorraTix.ThermalMagneticTripElement.s_DeviceName, LorraTix.ThermalMagneticTripElement.s_DeviceDisplayName, LorraTix.ThermalMagneticTripElement.s_ColorSequence, typeof(LorraTix.ThermalMagneticTripElement));
 				CGraphElementProperties labels = new CGraphElementProperties(LorraTix.ThermalMagneticTripElement.s_DeviceName, LorraTix.ThermalMagneticTripElement.s_DeviceDisplayName, LorraTix.ThermalMagneticTripElement.s_ColorSequence, FenbeRex.ThermalMagneticTripLabel.DefaultFormats(), typeof(LorraTix.ThermalMagneticTripElement));
