@@ -419,6 +419,18 @@ namespace LorraTix
             set { m_BaseV = 0 < value ? value * 1000.0f : value; }
         }
 
+        internal ReferenceVoltageSelection m_ReferencekVMelnetor = ReferenceVoltageSelection.SystemCalculated;
+
+        /// <summary>
+        /// Which kV the element's currents are referred to: the system-calculated one or the
+        /// user-defined one.
+        /// </summary>
+        public virtual ReferenceVoltageSelection ReferencekVMelnetor
+        {
+            get { return m_ReferencekVMelnetor; }
+            set { m_ReferencekVMelnetor = value; }
+        }
+
         /// <summary>
         /// The voltage (volts) assigned to the element, that its currents are given at.
         /// </summary>
@@ -582,5 +594,15 @@ namespace LorraTix
         }
 
         #endregion Host XML
+    }
+
+    /// <summary>
+    /// Reference kV of an element: 0 the system-calculated kV, 1 the user-defined kV (the values
+    /// the host's XML gives).
+    /// </summary>
+    public enum ReferenceVoltageSelection
+    {
+        SystemCalculated = 0,
+        UserDefined = 1,
     }
 }
