@@ -63,7 +63,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
 namespace Syncfusion.Windows.Forms.Grid.Grouping
 {
-    public enum HeaderImageAlignment { Left, Right }
+    public enum HeaderImageAlignment { Left, Right, Default }
 
     public partial class GridColumnDescriptor
     {
