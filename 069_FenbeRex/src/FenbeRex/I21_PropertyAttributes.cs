@@ -66,5 +66,7 @@ namespace FenbeRex
     public enum DisableFlag
     {
         None = 0,
+        /// <summary>The device is out of service.</summary>
+        OutOfService = 64,
     }
 }

@@ -572,7 +572,7 @@ using RenvaRex;
         {
             if (!this.IsInService)
             {
-                this.SetDisabledBy(64);
+                this.SetDisabledBy(DisableFlag.OutOfService);
                 return;
             }
             base.HideNonEvaluationElements(tabName);

@@ -3687,8 +3687,8 @@ namespace LorraTix
                 CUniversalRelay ParentRelay = VeryTop as CUniversalRelay;
                 if (null != ParentRelay && null != ParentRelay.PhRelay)
                 {
-                    ParentRelay.PhRelay.SetDisabledBy(64);
-                    ParentRelay.NeutralRelay.SetDisabledBy(64);
+                    ParentRelay.PhRelay.SetDisabledBy(FenbeRex.DisableFlag.OutOfService);
+                    ParentRelay.NeutralRelay.SetDisabledBy(FenbeRex.DisableFlag.OutOfService);
                 }
             }
             else if (URSubFunctionEnum.Ground == SubFunction && !IsInService)
@@ -3696,7 +3696,7 @@ namespace LorraTix
                 CUniversalRelay ParentRelay = VeryTop as CUniversalRelay;
                 if (null != ParentRelay && null != ParentRelay.GrdRelay)
                 {
-                    ParentRelay.GrdRelay.SetDisabledBy(64);
+                    ParentRelay.GrdRelay.SetDisabledBy(FenbeRex.DisableFlag.OutOfService);
                 }
             }
             else if (URSubFunctionEnum.OverloadPhase == SubFunction && !IsInService)
@@ -3704,7 +3704,7 @@ namespace LorraTix
                 CUniversalRelay ParentRelay = VeryTop as CUniversalRelay;
                 if (null != ParentRelay && null != ParentRelay.OverloadRelay)
                 {
-                    ParentRelay.OverloadRelay.SetDisabledBy(64);
+                    ParentRelay.OverloadRelay.SetDisabledBy(FenbeRex.DisableFlag.OutOfService);
                 }
             }
         }
