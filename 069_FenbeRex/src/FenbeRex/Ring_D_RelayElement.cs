@@ -583,7 +583,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The name of the relay's part in messages: its sub-function.</summary>
-		internal virtual string GetElementSubName()
+		internal override string GetElementSubName()
 		{
 			return GetSubFunctionText(SubFunction);
 		}

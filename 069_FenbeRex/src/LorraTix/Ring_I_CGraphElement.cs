@@ -86,7 +86,46 @@ namespace LorraTix
         /// <summary>The key of the element's fault current in the sequence-of-operation results.</summary>
         internal virtual string GetSfaFaultCurrentIndex()
         {
-            return null == DBID ? string.Empty : DBID.ToString();
+            return GetFaultCurrentIndex();
+        }
+
+        /// <summary>
+        /// The key of a fault current through a device: the device, its CT, the kind of fault
+        /// and the device's index at the CT.
+        /// </summary>
+        internal static string GetFaultCurrentIndex(DBID Dbid, DBID CTDbid, FaultTypeEnum FaultType, int Index)
+        {
+            return string.Format("{0}:{1}:{2}:{3}", Dbid, CTDbid, (int)FaultType, Index);
+        }
+
+        /// <summary>The key of the fault current through this element (the trip ID of its results).</summary>
+        internal string GetFaultCurrentIndex()
+        {
+            return GetFaultCurrentIndex(DBID, null, GetDeviceFaultType(), -1);
+        }
+
+        /// <summary>
+        /// The name of the element within the device it belongs to (e.g. a relay's "51"); a
+        /// device on its own has none.
+        /// </summary>
+        internal virtual string GetElementSubName()
+        {
+            return null == m_OwnerElement ? string.Empty : GetElementName();
+        }
+
+        /// <summary>The phase connection the host gives the element.</summary>
+        protected PhaseKind m_PhaseType;
+
+        /// <summary>Whether the element's properties show it on the plot.</summary>
+        internal virtual bool Show()
+        {
+            return BaseShow();
+        }
+
+        /// <summary>The plain element's rule: shown in the graph and visible by its properties.</summary>
+        internal bool BaseShow()
+        {
+            return null == m_Properties || (m_Properties.m_ShowInGraph && m_Properties.Visible);
         }
 
         /// <summary>The curve the crosshair follows when this element is picked.</summary>
