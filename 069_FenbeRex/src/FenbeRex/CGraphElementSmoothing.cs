@@ -283,7 +283,7 @@ namespace FenbeRex
 
                             if (Prev.IsObscured)
                             {
-                                if ((Prev = Prev.PreviousBand()) == null)
+                                if ((Prev = Prev.PreviousBand) == null)
                                     return false;
 
                                 if (Prev.CalculateIntercept(nextElement, ref interceptPoint) == false)
@@ -291,7 +291,7 @@ namespace FenbeRex
                             }
 
                             Prev.SetLastPoint(interceptPoint);
-                            nextElement.ChainStart(interceptPoint);
+                            nextElement.ChainStart = interceptPoint;
                             return false;
                         }
 
@@ -347,14 +347,14 @@ namespace FenbeRex
 
                     // Tell the next element the start point is the new calculated point -- Unless the curve creates a loop
                     if (nextElement.IsValidPoint(ChainEndValue))
-                        nextElement.ChainStart(ChainEndValue);
+                        nextElement.ChainStart = ChainEndValue;
                     else
                     {   // Move this element beyong point
-                        nextElement.ChainStart(nextElement.GetPointBefore());
+                        nextElement.ChainStart = nextElement.GetPointBefore();
 
-                        CurveElement2 NextNextCurve = nextElement.NextBand();
+                        CurveElement2 NextNextCurve = nextElement.NextBand;
                         if (NextNextCurve != null)
-                            NextNextCurve.ChainStart(ChainEndValue);
+                            NextNextCurve.ChainStart = ChainEndValue;
                     }
 
                     // Repaint the path
@@ -383,8 +383,8 @@ namespace FenbeRex
                 float Limit = Math.Min(ClippingCurrent, nextElement.SmoothingLimit);
                 // When the arc end runs past the next curve's point before, the arc reaches into
                 // the band after it, so that band's limit also applies.
-                if ((ChainEndValue.X > nextElement.GetPointBefore().X) && (nextElement.NextBand() != null))
-                    Limit = Math.Min(Limit, nextElement.NextBand().SmoothingLimit);
+                if ((ChainEndValue.X > nextElement.GetPointBefore().X) && (nextElement.NextBand != null))
+                    Limit = Math.Min(Limit, nextElement.NextBand.SmoothingLimit);
                 return Limit;
             }
         }

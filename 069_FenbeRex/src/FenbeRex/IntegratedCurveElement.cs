@@ -175,16 +175,16 @@ namespace FenbeRex
             if (0<n ) 
             {
                 previous = this[n-1];
-                previous.NextBand(NewElement);
+                previous.NextBand = NewElement;
             }
-            NewElement.PreviousBand(previous);
+            NewElement.PreviousBand = previous;
             CurveElement2 next = null;
             if (n<this.Size()-1 ) 
             {
                 next = this[n+1];
-                next.PreviousBand(NewElement);
+                next.PreviousBand = NewElement;
             }
-            NewElement.NextBand(next);
+            NewElement.NextBand = next;
         }
 		internal void InsertElement(int i, CurveElement2 Node)
 		{
@@ -314,7 +314,7 @@ namespace FenbeRex
             ArrayList arrayDPts = new ArrayList();
             foreach (CurveElement2 curve in this.childElements)
             {
-                curve.ResetPending(false);
+                curve.ResetPending = false;
                 // Converts the child's kV scaling to this chart's voltage. For example, ScalingkV
                 // 13.8 on a 480 V axis gives 13.8 / 0.48 = 28.75.
                 float ScalingFactor = curve.ScalingkV / (XVoltage/1000F);
@@ -343,8 +343,8 @@ namespace FenbeRex
                     // first element, which marks it as a start.
                     if (prev == null || !curve.ConnectToPreviousWithLine)
                     {
-                        PointF pt = curve.FirstGraphicsPoint();
-                        PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.FirstGraphicsPoint().Y);
+                        PointF pt = curve.FirstGraphicsPoint;
+                        PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.FirstGraphicsPoint.Y);
                         arrayDPts.Add(new CurvePoint(ptGraphicsPt, curve, null, arrayDPts.Count));
                     }
                     // look for intersections
@@ -357,8 +357,8 @@ namespace FenbeRex
                         {
                             if (prev==otherCurve && curve.ConnectToPreviousWithLine)
                             {
-                                PointF ptCurrent = curve.FirstGraphicsPoint();
-                                PointF ptBranch = otherCurve.LastGraphicsPoint();
+                                PointF ptCurrent = curve.FirstGraphicsPoint;
+                                PointF ptBranch = otherCurve.LastGraphicsPoint;
                                 PointF ptX; // convert to X voltage of this chart
                                 // A connecting line starts at the branch's last point unless the
                                 // two points coincide or are invalid; then the curve's own first
@@ -402,8 +402,8 @@ namespace FenbeRex
                     // line and joins the combined data.
                     if (null==next || !next.ConnectToPreviousWithLine || !next.AppendToIntegratedData() )
                     {
-                        PointF pt = curve.LastGraphicsPoint();
-                        PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.LastGraphicsPoint().Y);
+                        PointF pt = curve.LastGraphicsPoint;
+                        PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.LastGraphicsPoint.Y);
                         arrayDPts.Add(new CurvePoint(ptGraphicsPt, null, curve, arrayDPts.Count));
                     }
                     else if (!this.childElements.Contains(next))
@@ -422,8 +422,8 @@ namespace FenbeRex
                         }
                         if (next == null)
                         {
-                            PointF pt = curve.LastGraphicsPoint();
-                            PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.LastGraphicsPoint().Y);
+                            PointF pt = curve.LastGraphicsPoint;
+                            PointF ptGraphicsPt = new PointF(pt.X*ScalingFactor, curve.LastGraphicsPoint.Y);
                             arrayDPts.Add(new CurvePoint(ptGraphicsPt, null, curve, arrayDPts.Count));
                         }
                     }
@@ -481,13 +481,13 @@ namespace FenbeRex
                     // A start point is discarded when another curve from the same first point ends
                     // at the same X but lower.
                     if (pt!=vdStart && null!=pt.FirstElement &&
-                            null!=vdStart.FirstElement && pt.FirstElement.FirstPoint() == vdStart.FirstElement.FirstPoint())
+                            null!=vdStart.FirstElement && pt.FirstElement.FirstPoint == vdStart.FirstElement.FirstPoint)
                     {
-                        PointF p = pt.FirstElement.LastPoint();
-                        if (CMathLib.FloatEqual(p.X, vdStart.FirstElement.LastPoint().X))
+                        PointF p = pt.FirstElement.LastPoint;
+                        if (CMathLib.FloatEqual(p.X, vdStart.FirstElement.LastPoint.X))
                         {
-                            PointF p2 = pt.FirstElement.LastPoint();
-							if (!CMathLib.FloatGE(p2.Y, vdStart.FirstElement.LastPoint().Y))
+                            PointF p2 = pt.FirstElement.LastPoint;
+							if (!CMathLib.FloatGE(p2.Y, vdStart.FirstElement.LastPoint.Y))
                             {
                                 vdStart = null;
                                 break;
@@ -554,7 +554,7 @@ namespace FenbeRex
                         bool bCloseSegments = false;
                         PointF[] drawPts = (PointF[])arrayDataSegmentPts.Clone();
                         GraphicsPath path = new GraphicsPath();
-                        curve.ResetPending(true);
+                        curve.ResetPending = true;
                         curve.BuildPath(StdOffset, false, arrayDataSegmentPts, ref drawPts, path, false);
                         // If a new segment starts where the last one ended, the duplicate joint is
                         // removed and the paths are closed together. Otherwise the index where a
@@ -849,28 +849,28 @@ namespace FenbeRex
                         {
                             scale += 0.01F;
                             float x = this.Position.X * scale;
-                            if (x > this.FirstElement.LastGraphicsPoint().X * factor1)
+                            if (x > this.FirstElement.LastGraphicsPoint.X * factor1)
                             {
-                                x = this.FirstElement.LastGraphicsPoint().X * factor1;
+                                x = this.FirstElement.LastGraphicsPoint.X * factor1;
                             }
-                            if (x > this.SecondElement.LastGraphicsPoint().X * factor2)
+                            if (x > this.SecondElement.LastGraphicsPoint.X * factor2)
                             {
-                                x = this.SecondElement.LastGraphicsPoint().X * factor2;
+                                x = this.SecondElement.LastGraphicsPoint.X * factor2;
                             }
                             float y1 = this.FirstElement.GetMinGraphicsYValue(x / factor1);
                             if (!CMathLib.ValidLogFloat(y1) && !this.FirstElement.IsFixedToAxis())
                             {
-                                if (CMathLib.FloatEqual(this.FirstElement.LastGraphicsPoint().X * factor1, this.Position.X))
+                                if (CMathLib.FloatEqual(this.FirstElement.LastGraphicsPoint.X * factor1, this.Position.X))
                                 {
-                                    y1 = this.FirstElement.LastGraphicsPoint().Y;
+                                    y1 = this.FirstElement.LastGraphicsPoint.Y;
                                 }
                             }
                             float y2 = this.SecondElement.GetMinGraphicsYValue(x / factor2);
                             if (!CMathLib.ValidLogFloat(y2) && !this.SecondElement.IsFixedToAxis())
                             {
-                                if (CMathLib.FloatEqual(this.SecondElement.LastGraphicsPoint().X * factor2, this.Position.X))
+                                if (CMathLib.FloatEqual(this.SecondElement.LastGraphicsPoint.X * factor2, this.Position.X))
                                 {
-                                    y2 = this.SecondElement.LastGraphicsPoint().Y;
+                                    y2 = this.SecondElement.LastGraphicsPoint.Y;
                                 }
                             }
                             if (!CMathLib.ValidLogFloat(y1))
@@ -882,13 +882,13 @@ namespace FenbeRex
                                 // Setting i to 6 ends the stepping loop after this pass once
                                 // neither curve has a valid value.
                                 i = 6;
-                                if (CMathLib.FloatEqual(this.FirstElement.LastGraphicsPoint().X * factor1, this.Position.X))
+                                if (CMathLib.FloatEqual(this.FirstElement.LastGraphicsPoint.X * factor1, this.Position.X))
                                 {
-                                    y1 = this.FirstElement.LastGraphicsPoint().Y;
+                                    y1 = this.FirstElement.LastGraphicsPoint.Y;
                                 }
-                                if (CMathLib.FloatEqual(this.SecondElement.LastGraphicsPoint().X * factor2, this.Position.X))
+                                if (CMathLib.FloatEqual(this.SecondElement.LastGraphicsPoint.X * factor2, this.Position.X))
                                 {
-                                    y2 = this.SecondElement.LastGraphicsPoint().Y;
+                                    y2 = this.SecondElement.LastGraphicsPoint.Y;
                                 }
                             }
                             else if (!CMathLib.ValidLogFloat(y2))

@@ -41,7 +41,7 @@ namespace FenbeRex
 
             // The stored Origin and Total are not passed in directly. The points come from
             // FirstDataPoint and LastDataPoint.
-            this.DataPoints(new PointF[] { FirstDataPoint, LastDataPoint });
+            this.DataPoints = new PointF[] { FirstDataPoint, LastDataPoint };
         }
 
         #endregion Initializers

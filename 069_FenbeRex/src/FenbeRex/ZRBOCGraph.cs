@@ -146,10 +146,10 @@ namespace FenbeRex
             // 
             // m_RXC_Grid
             // 
-            grid.GridProperties(GraphDefaultSettings.m_GridProps);
+            grid.GridProperties = GraphDefaultSettings.m_GridProps;
             grid.Location = new System.Drawing.Point(40, 40);
             grid.Name = "m_RXC_Grid";
-            grid.GridSize(new System.Drawing.Size(360, 360));
+            grid.GridSize = new System.Drawing.Size(360, 360);
             grid.TabIndex = 4;
 
             // 

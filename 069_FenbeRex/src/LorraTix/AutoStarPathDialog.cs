@@ -71,7 +71,7 @@ namespace LorraTix
         private ImageList imageListToolStripButtons;
         private ErrorProvider m_ErrorProvider;
         private ToolStripButton toolStripButtonHighlightElements;
-        private Panel panel1;
+        private System.Windows.Forms.Panel panel1;
         private ComboBox m_VoltageComboBox;
         private Button m_CategorizeButton;
         private Label label2;
@@ -1655,7 +1655,7 @@ namespace LorraTix
             label1 = new Label();
             m_VoltageComboBox = new ComboBox();
             label2 = new Label();
-            panel1 = new Panel();
+            panel1 = new System.Windows.Forms.Panel();
             m_VoltageLabel = new Label();
             m_VoltageTextBox = new TextBox();
             toolTip1 = new ToolTip(components);

@@ -177,7 +177,7 @@ namespace LorraTix
         internal void SetCurveData(ArrayList Points, float IncidentEnergy, string Category)
         {
             // Points must all be PointF, or ToArray with typeof(PointF) throws.
-            this.DataPoints((PointF[])Points.ToArray(typeof(PointF)));
+            this.DataPoints = (PointF[])Points.ToArray(typeof(PointF));
             m_IncidentEnergy = IncidentEnergy;
             m_Category = Category;
             if (AllowLabelUpdate())

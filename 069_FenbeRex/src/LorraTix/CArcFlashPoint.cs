@@ -193,14 +193,14 @@ namespace LorraTix
                 return;
             }
 
-            this.DataPoints((PointF[])DataPoints.ToArray(typeof(System.Drawing.PointF)));
+            this.DataPoints = (PointF[])DataPoints.ToArray(typeof(System.Drawing.PointF));
 
-            if (null != this.DataPoints() && 0 < this.DataPoints().Length)
+            if (null != this.DataPoints && 0 < this.DataPoints.Length)
             {
                 // Only the first point is checked, because it is the one drawn. A value that
                 // cannot be placed on a log axis disables the point.
-                if (false == CMathLib.ValidLogFloat(this.DataPoints()[0].X) ||
-                    false == CMathLib.ValidLogFloat(this.DataPoints()[0].Y))
+                if (false == CMathLib.ValidLogFloat(this.DataPoints[0].X) ||
+                    false == CMathLib.ValidLogFloat(this.DataPoints[0].Y))
                 {
                     Enabled = false;
                 
@@ -248,9 +248,9 @@ namespace LorraTix
             {
                 // Formats the y value of the first point as a cycle time. With no points it
                 // returns an empty string.
-                if (this.DataPoints() != null && this.DataPoints().Length > 0)
+                if (this.DataPoints != null && this.DataPoints.Length > 0)
                 {
-                    return ValueFormatter.FormatCycleTime(this.DataPoints()[0].Y);
+                    return ValueFormatter.FormatCycleTime(this.DataPoints[0].Y);
                 }
                 else
                 {

@@ -459,11 +459,11 @@ namespace LorraTix
 		}
 		internal Font LabelFont()
 		{
-			return m_LabelFont.Font();
+			return m_LabelFont.Font;
 		}
 		internal void LabelFont(Font value)
 		{
-			m_LabelFont.Font(value);
+			m_LabelFont.Font = value;
 		}
 		[XmlAttribute("ScaleFactor")]
 		public float ScaleFactorXML 
@@ -485,11 +485,11 @@ namespace LorraTix
 		}
 		internal Font TicNumberFont()
 		{
-			return m_TicNumberFont.Font();
+			return m_TicNumberFont.Font;
 		}
 		internal void TicNumberFont(Font value)
 		{
-			m_TicNumberFont.Font(value);
+			m_TicNumberFont.Font = value;
 		}
 		#endregion
 	}

@@ -99,8 +99,8 @@ namespace LorraTix
                     if (RawDataPoints != null && 1 < RawDataPoints.Length)
                     {
                         pt = CMathLib.ValueInRangeAtFraction(RawDataPoints,
-                                    new PointF(Graph.XAxis().MinValue(), Graph.YAxis().MinValue()),
-                                    new PointF(Graph.XAxis().MaxValue(), Graph.YAxis().MaxValue()), 0.6f);
+                                    new PointF(Graph.XAxis.MinValue(), Graph.YAxis.MinValue()),
+                                    new PointF(Graph.XAxis.MaxValue(), Graph.YAxis.MaxValue()), 0.6f);
                     }
                 }
                 //Offset x because labels are centered and we want the text outside of the grid
@@ -190,7 +190,7 @@ namespace LorraTix
         #region External
         internal void LoadDataPoints(ArrayList pts, bool sourceCalculated)
         {
-            DataPoints((PointF[])pts.ToArray(typeof(PointF)));
+            DataPoints = (PointF[])pts.ToArray(typeof(PointF));
             m_Calculated = sourceCalculated;
             m_Available = 1 < pts.Count;
         }

@@ -32,7 +32,7 @@ namespace LorraTix
 
         public void SetDataFromResults(ArrayList DataPoints)
         {
-            this.DataPoints((PointF[])DataPoints.ToArray(typeof(System.Drawing.PointF)));
+            this.DataPoints = (PointF[])DataPoints.ToArray(typeof(System.Drawing.PointF));
         }
 
         #endregion
@@ -154,7 +154,7 @@ namespace LorraTix
 
         public void SetImpedance(System.Drawing.PointF Origin, System.Drawing.PointF Total)
         {
-            this.DataPoints(new PointF[] { Origin, Total });
+            this.DataPoints = new PointF[] { Origin, Total };
         }
 
         /// <summary>

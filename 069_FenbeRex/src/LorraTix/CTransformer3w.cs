@@ -775,11 +775,11 @@ using RenvaRex;
                 // read ratings and impedance selected by FaultSide.
                 this.CalculateDataPoints(StdOffset, false);
                 float primVal, secVal;
-                PointF OverLap = FindLowestDamageCurve().m_Curve.FirstPoint();
+                PointF OverLap = FindLowestDamageCurve().m_Curve.FirstPoint;
                 primVal = OverLap.X;
                 FaultSide = FaultSideB;
                 this.CalculateDataPoints(StdOffset, false);
-                secVal = FindLowestDamageCurve().m_Curve.FirstPoint().X;
+                secVal = FindLowestDamageCurve().m_Curve.FirstPoint.X;
                 if (CMathLib.FloatLE(primVal, secVal, 2))
                     FaultSide = FaultSideA;
             }
@@ -793,9 +793,9 @@ using RenvaRex;
             {
                 if (CGraphElement.PresentAndEnabled(curve))
                 {
-                    if (lowestCurve > curve.m_Curve.FirstPoint().X)
+                    if (lowestCurve > curve.m_Curve.FirstPoint.X)
                     {
-                        lowestCurve = curve.m_Curve.FirstPoint().X;
+                        lowestCurve = curve.m_Curve.FirstPoint.X;
                         OverLap = curve;
                     }
                 }

@@ -39,7 +39,7 @@ using FenbeRex;
 			InitializeComponent();
 
 			m_Curve = new DamageCurveElement(m_Properties, this);
-			m_Curve.UseCurve(true);
+			m_Curve.UseCurve = true;
 			m_Lines = new DamageCurveElement(m_Properties, this);
 
 			if(Parent is CTransformer2w) Label = new Transformer2wLabel(this);

@@ -510,7 +510,7 @@ namespace LorraTix
                     {
                         // Graphics X is rescaled by the ratio of phase base voltages, e.g. 100 at
                         // 4.16 kV on a 12.47 kV curve becomes about 33.4.
-                        float num2 = current.LastGraphicsPoint().X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
+                        float num2 = current.LastGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
                         if (num2 > num && CMathLib.ValidLogFloat(num2))
                         {
                             num = num2;
@@ -534,7 +534,7 @@ namespace LorraTix
                 {
                     if (current.Visible && !(current.Source is ExtrapolateRelayInverseCurve) && !(current.Source is CRelay51ExtrapolateLine))
                     {
-                        float num2 = current.FirstGraphicsPoint().X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
+                        float num2 = current.FirstGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
                         if (num2 < num && CMathLib.ValidLogFloat(num2))
                         {
                             num = num2;
@@ -917,7 +917,7 @@ namespace LorraTix
             IntegratedCurveSegment result;
             foreach (IntegratedCurveSegment current in this.m_Curves)
             {
-                if (CMathLib.ValueInRange(X, current.FirstGraphicsPoint().X, current.LastGraphicsPoint().X, 3))
+                if (CMathLib.ValueInRange(X, current.FirstGraphicsPoint.X, current.LastGraphicsPoint.X, 3))
                 {
                     result = current;
                     return result;
@@ -935,7 +935,7 @@ namespace LorraTix
                 if (current.IncludeForCoordination())
                 {
                     float num = X * AtBaseVoltage / current.Source.PhaseBaseVoltage;
-                    if (CMathLib.ValueInRange(num, current.FirstGraphicsPoint().X, current.LastGraphicsPoint().X, 3))
+                    if (CMathLib.ValueInRange(num, current.FirstGraphicsPoint.X, current.LastGraphicsPoint.X, 3))
                     {
                         result = current;
                         return result;
@@ -1007,16 +1007,16 @@ namespace LorraTix
                     if (i < this.Segments.Count - 1)
                     {
                         IntegratedCurveSegment integratedCurveSegment2 = this.Segments[i + 1];
-                        PointF pointF = integratedCurveSegment.LastPoint();
-                        if (CMathLib.FloatGE(pointF.X, integratedCurveSegment2.FirstPoint().X))
+                        PointF pointF = integratedCurveSegment.LastPoint;
+                        if (CMathLib.FloatGE(pointF.X, integratedCurveSegment2.FirstPoint.X))
                         {
                             continue;
                         }
                     }
-                    PointF pointF2 = integratedCurveSegment.LastPoint();
+                    PointF pointF2 = integratedCurveSegment.LastPoint;
                     if (!CMathLib.FloatEqual(pointF2.X, integratedCurveSegment.ClipCurrent) && !CMathLib.FloatEqual(integratedCurveSegment.ClipCurrent, float.MaxValue))
                     {
-                        if (!CMathLib.FloatLE(integratedCurveSegment.LastPoint().Y, 0.01f))
+                        if (!CMathLib.FloatLE(integratedCurveSegment.LastPoint.Y, 0.01f))
                         {
                             ProblemCurves[integratedCurveSegment.Source] = ZoneEvaluationVisitor.AlertCode.NotContinuous;
                         }

@@ -1102,13 +1102,13 @@ using RenvaRex;
               CGraphElementProperties scps = GetPropertiesForNode(CurrentNode, true);
               if (scps.m_IsFilledShape)
               {
-                e.Graphics.FillRectangle(m_DeviceColorOrder[e.Index].m_FillBrushProperties.Brush(), geom);
-                e.Graphics.DrawRectangle(m_DeviceColorOrder[e.Index].m_LinePenProperties.Pen(), geom);
+                e.Graphics.FillRectangle(m_DeviceColorOrder[e.Index].m_FillBrushProperties.Brush, geom);
+                e.Graphics.DrawRectangle(m_DeviceColorOrder[e.Index].m_LinePenProperties.Pen, geom);
               }
               else
               {
                 float y = geom.Top + geom.Height/2.0f;
-                e.Graphics.DrawLine(m_DeviceColorOrder[e.Index].m_LinePenProperties.Pen(), 
+                e.Graphics.DrawLine(m_DeviceColorOrder[e.Index].m_LinePenProperties.Pen, 
                   geom.Left + 2, y, geom.Right - 2, y);
               }
 

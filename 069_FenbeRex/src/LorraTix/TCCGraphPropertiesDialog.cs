@@ -381,7 +381,7 @@ namespace LorraTix
 
 		private CheckBox showLabelCheck;
 
-		private Panel axisPanel;
+		private System.Windows.Forms.Panel axisPanel;
 
 		private CheckBox deviceColorCheck;
 

@@ -1228,12 +1228,12 @@ namespace LorraTix
 			// Otherwise the override line is left untouched.
 			if (CMathLib.FloatGE(ChainEndpoint.Y, ChainStartpoint.Y))
 			{
-				FenbeRex.CurveElement2 d = Line.PreviousBand();
+				FenbeRex.CurveElement2 d = Line.PreviousBand;
 				bool flag = false;
 				float y = 0f;
 				if (d != null)
 				{
-					PointF pointF = Line.ChainStart();
+					PointF pointF = Line.ChainStart;
 					// When the chain start lies on the previous band's last point, the chain is
 					// snapped to that point. That point's Y also becomes the clamp level for the
 					// override line.
@@ -1256,15 +1256,15 @@ namespace LorraTix
 						}
 					}
 				}
-				if (flag && Line.DataPoints() != null && 0 < Line.DataPoints().Length)
+				if (flag && Line.DataPoints != null && 0 < Line.DataPoints.Length)
 				{
-					for (int i = 0; i < Line.DataPoints().Length; i++)
+					for (int i = 0; i < Line.DataPoints.Length; i++)
 					{
 						// Every override point at or beyond the chain end's Y is pulled back to
 						// the clamp level. The array is changed in place.
-						if (CMathLib.FloatGE(Line.DataPoints()[i].Y, ChainEndpoint.Y))
+						if (CMathLib.FloatGE(Line.DataPoints[i].Y, ChainEndpoint.Y))
 						{
-							Line.DataPoints()[i].Y = y;
+							Line.DataPoints[i].Y = y;
 						}
 					}
 				}
