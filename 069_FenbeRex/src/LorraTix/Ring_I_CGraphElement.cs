@@ -249,5 +249,27 @@ namespace LorraTix
                 LogTemporary(string.Format(ResourceText.GetText("Curve_0_is_completely_clipped"), GetElementName()));
             }
         }
+
+        /// <summary>
+        /// A number the project holds for Dbid under TagName; Default when there is no host or
+        /// no such value.
+        /// </summary>
+        internal float GetProjectValue(DBID Dbid, string TagName, float Default)
+        {
+            string text = GetProjectValue(Dbid, TagName);
+            float value;
+            if (float.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+                return value;
+            return Default;
+        }
+
+        /// <summary>The text the project holds for Dbid under TagName; empty when there is none.</summary>
+        internal string GetProjectValue(DBID Dbid, string TagName)
+        {
+            string value;
+            if (null != Owner && null != Owner.ape && Owner.ape.GetDBValue(Dbid, TagName, this, out value) && null != value)
+                return value;
+            return string.Empty;
+        }
     }
 }
