@@ -67,5 +67,69 @@ namespace FenbeRex
         {
             get { return NominalToAxis(CurrentValue); }
         }
+
+        /// <summary>The data points of the curve.</summary>
+        internal PointF[] Data
+        {
+            get { return DataPoints; }
+        }
+
+        /// <summary>The element this one is chained to before it (enabled or not).</summary>
+        internal CurveElement2 Previous
+        {
+            get { return PreviousBandRef; }
+        }
+
+        /// <summary>The element chained after this one (enabled or not).</summary>
+        internal CurveElement2 Next
+        {
+            get { return NextBandRef; }
+        }
+
+        internal PointF Last
+        {
+            get { return LastPoint; }
+        }
+
+        internal PointF GetLastPoint()
+        {
+            return LastPoint;
+        }
+
+        /// <summary>
+        /// The first data point past the start of the chain: where an arc that joins the previous
+        /// curve to this one may end at the latest.
+        /// </summary>
+        internal PointF GetPointBefore()
+        {
+            PointF[] points = DataPoints;
+            if (null != points)
+            {
+                foreach (PointF pt in points)
+                {
+                    if (pt.X > ChainStartValue.X)
+                        return pt;
+                }
+            }
+            return LastPoint;
+        }
+
+        /// <summary>
+        /// The last data point before the end of the chain: where an arc that joins this curve to
+        /// the next one may begin at the earliest.
+        /// </summary>
+        internal PointF GetPointAfter()
+        {
+            PointF[] points = DataPoints;
+            if (null != points)
+            {
+                for (int i = points.Length - 1; i >= 0; --i)
+                {
+                    if (points[i].X < ChainEndValue.X)
+                        return points[i];
+                }
+            }
+            return FirstPoint;
+        }
     }
 }
