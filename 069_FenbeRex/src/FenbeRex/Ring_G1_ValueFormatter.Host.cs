@@ -31,6 +31,30 @@ namespace FenbeRex
             return m_CalculationMode;
         }
 
+        // The same under the short names some callers use.
+        internal CalculationMode ari
+        {
+            get { return m_CalculationMode; }
+            set { m_CalculationMode = value; }
+        }
+
+        internal CalculationMode m()
+        {
+            return m_CalculationMode;
+        }
+
+        /// <summary>The one-line host (bus ids, phase types, ids by name).</summary>
+        internal IOneLineHost ape
+        {
+            get { return etap; }
+        }
+
+        /// <summary>The graph's properties.</summary>
+        internal CGraphProperties ah()
+        {
+            return m_GraphProps;
+        }
+
         /// <summary>The one-line host: project data, connections and URL tokens.</summary>
         public IOneLineHost Host
         {
