@@ -196,5 +196,82 @@ namespace LorraTix
 		{
 			get { return CoordinationDeviceType.RelayElectronic; }
 		}
+
+		protected RelayParameterRange[] m_InstantaneousRanges;
+		protected RelayParameterRange[] m_DelayRanges;
+		protected int m_nActiveInstantaneousRange = -1;
+		protected int m_nActiveDelayRange = -1;
+
+		/// <summary>Sets the instantaneous pickup ranges the library gives.</summary>
+		internal void a(RelayParameterRange[] Ranges)
+		{
+			m_InstantaneousRanges = Ranges;
+			m_nActiveInstantaneousRange = -1;
+		}
+
+		/// <summary>Sets the delay ranges the library gives.</summary>
+		internal void b(RelayParameterRange[] Ranges)
+		{
+			m_DelayRanges = Ranges;
+			m_nActiveDelayRange = -1;
+		}
+
+		/// <summary>The index of the instantaneous range with this name; -1 when there is none.</summary>
+		internal int a(string RangeName)
+		{
+			return IndexOfRange(m_InstantaneousRanges, RangeName);
+		}
+
+		/// <summary>Makes the instantaneous range at Index the active one (-1 for none).</summary>
+		internal void a(int Index)
+		{
+			m_nActiveInstantaneousRange = ValidIndex(m_InstantaneousRanges, Index);
+		}
+
+		/// <summary>The index of the delay range with this name; -1 when there is none.</summary>
+		internal int b(string RangeName)
+		{
+			return IndexOfRange(m_DelayRanges, RangeName);
+		}
+
+		/// <summary>Makes the delay range at Index the active one (-1 for none).</summary>
+		internal void b(int Index)
+		{
+			m_nActiveDelayRange = ValidIndex(m_DelayRanges, Index);
+		}
+
+		/// <summary>The name of the instantaneous range at Index; empty when there is none.</summary>
+		internal string epg(int Index)
+		{
+			return (0 <= ValidIndex(m_InstantaneousRanges, Index)) ? m_InstantaneousRanges[Index].DisplayName : string.Empty;
+		}
+
+		internal int nActiveInstantaneousRange
+		{
+			get { return m_nActiveInstantaneousRange; }
+		}
+
+		internal int nActiveDelayRange
+		{
+			get { return m_nActiveDelayRange; }
+		}
+
+		private static int IndexOfRange(RelayParameterRange[] Ranges, string RangeName)
+		{
+			if (null != Ranges && null != RangeName)
+			{
+				for (int i = 0; i < Ranges.Length; i++)
+				{
+					if (null != Ranges[i] && (RangeName == Ranges[i].DisplayName || RangeName == Ranges[i].InvariantName))
+						return i;
+				}
+			}
+			return -1;
+		}
+
+		private static int ValidIndex(RelayParameterRange[] Ranges, int Index)
+		{
+			return (null != Ranges && 0 <= Index && Index < Ranges.Length && null != Ranges[Index]) ? Index : -1;
+		}
 	}
 }

@@ -228,6 +228,74 @@ namespace LorraTix
 				ScaleFactor = scale;
 		}
 
+
+		protected RelayParameterRange[] m_PickupRanges;
+		protected ParameterRange m_TimeDialRange;
+		protected bool m_Show = true;
+
+		/// <summary>Sets the pickup ranges the library gives; the first becomes the active one.</summary>
+		internal void a(RelayParameterRange[] Ranges)
+		{
+			m_PickupRanges = Ranges;
+			m_nActivePickupRange = (null != Ranges && 0 < Ranges.Length) ? 0 : -1;
+		}
+
+		internal RelayParameterRange[] PickupRanges
+		{
+			get { return m_PickupRanges; }
+		}
+
+		/// <summary>Sets the pickup ranges from the library's range list.</summary>
+		internal void SetValidPickupRanges(System.Collections.ArrayList Values)
+		{
+			a(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.eoy(Values));
+		}
+
+		/// <summary>The index of the pickup range with this name; -1 when there is none.</summary>
+		internal int a(string RangeName)
+		{
+			if (null != m_PickupRanges && null != RangeName)
+			{
+				for (int i = 0; i < m_PickupRanges.Length; i++)
+				{
+					if (null != m_PickupRanges[i]
+						&& (RangeName == m_PickupRanges[i].DisplayName || RangeName == m_PickupRanges[i].InvariantName))
+						return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>The name of the pickup range at Index; empty when there is none.</summary>
+		internal string a(int Index)
+		{
+			if (null != m_PickupRanges && 0 <= Index && Index < m_PickupRanges.Length && null != m_PickupRanges[Index])
+				return m_PickupRanges[Index].DisplayName;
+			return string.Empty;
+		}
+
+		/// <summary>The time dial range.</summary>
+		internal ParameterRange a()
+		{
+			return m_TimeDialRange;
+		}
+
+		internal void a(ParameterRange Range)
+		{
+			m_TimeDialRange = Range;
+		}
+
+		/// <summary>Shows or hides the curve (the relay's show setting for this function).</summary>
+		internal void a(bool Show)
+		{
+			m_Show = Show;
+		}
+
+		/// <summary>Whether the curve is to be shown.</summary>
+		internal bool d()
+		{
+			return m_Show;
+		}
 	}
 
 	/// <summary>
