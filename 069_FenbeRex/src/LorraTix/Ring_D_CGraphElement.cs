@@ -85,5 +85,12 @@ namespace LorraTix
 		{
 			get { return UnknownValue; }
 		}
+
+		/// <summary>The kind of protective device the auto-evaluation takes the element for.</summary>
+		public virtual ProtectionDeviceType AutoStarPdType
+		{
+			get { return m_AutoStarPdType; }
+			set { m_AutoStarPdType = value; }
+		}
 	}
 }

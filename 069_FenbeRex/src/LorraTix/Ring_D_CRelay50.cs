@@ -8,7 +8,7 @@ namespace LorraTix
 	/// instantaneous setting, with an optional definite delay (seconds or cycles) and delay
 	/// points; the owner relay is told when the user drags the pickup.
 	/// </summary>
-	public partial class CRelay50 : ConstantCurrentLine
+	public partial class CRelay50 : ConstantCurrentLine, IAutoStarPdCurve
 	{
 		protected IRelaySettings m_Settings;
 		protected RefreshRequestHandler m_InstantaneousDelegate;
@@ -272,6 +272,32 @@ namespace LorraTix
 		private static int ValidIndex(RelayParameterRange[] Ranges, int Index)
 		{
 			return (null != Ranges && 0 <= Index && Index < Ranges.Length && null != Ranges[Index]) ? Index : -1;
+		}
+
+		private float[] ActiveInstantaneousValues
+		{
+			get { return (0 <= m_nActiveInstantaneousRange) ? m_InstantaneousRanges[m_nActiveInstantaneousRange].Values : null; }
+		}
+
+		/// <summary>The minimum fault current of the universal relay on top; -1 without one.</summary>
+		public float MinFaultkA
+		{
+			get { return CRelay51.MinFaultkAOf(VeryTop); }
+		}
+
+		public float NearestPickup(float Value)
+		{
+			return CRelay51.Nearest(ActiveInstantaneousValues, Value);
+		}
+
+		public float NextGreaterPickup()
+		{
+			return CRelay51.Step(ActiveInstantaneousValues, m_Instantaneous, true);
+		}
+
+		public float NextLowerPickup()
+		{
+			return CRelay51.Step(ActiveInstantaneousValues, m_Instantaneous, false);
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace LorraTix
 	/// the active pickup range, and the relay-test names; the owner relay is told when the user
 	/// drags the pickup or the time dial (the delegates start that sizing).
 	/// </summary>
-	public partial class CRelay51 : CurveElement2
+	public partial class CRelay51 : CurveElement2, IAutoStarPdCurve
 	{
 		protected RelayElement m_OwnerRelay;
 		protected RelayElement m_ParentRelay;
@@ -295,6 +295,79 @@ namespace LorraTix
 		internal bool d()
 		{
 			return m_Show;
+		}
+		#region IAutoStarPdCurve
+
+		/// <summary>The minimum fault current of the universal relay on top; -1 without one.</summary>
+		public float MinFaultkA
+		{
+			get { return MinFaultkAOf(VeryTop); }
+		}
+
+		internal static float MinFaultkAOf(CGraphElement VeryTop)
+		{
+			CUniversalRelay top = VeryTop as CUniversalRelay;
+			return null == top ? -1f : top.GetMinFaultkA();
+		}
+
+		/// <summary>The setting of Values nearest to Value; Value itself without settings.</summary>
+		internal static float Nearest(float[] Values, float Value)
+		{
+			if (null == Values || 0 == Values.Length)
+				return Value;
+			float best = Values[0];
+			foreach (float v in Values)
+				if (System.Math.Abs(v - Value) < System.Math.Abs(best - Value))
+					best = v;
+			return best;
+		}
+
+		/// <summary>The next setting of Values above (Up) or below Current; UnknownValue at the end.</summary>
+		internal static float Step(float[] Values, float Current, bool Up)
+		{
+			float found = CGraphElement.UnknownValue;
+			if (null == Values)
+				return found;
+			foreach (float v in Values)
+			{
+				if (Up && v > Current && (found == CGraphElement.UnknownValue || v < found))
+					found = v;
+				if (!Up && v < Current && (found == CGraphElement.UnknownValue || v > found))
+					found = v;
+			}
+			return found;
+		}
+
+		#endregion
+
+		private float[] ActivePickupValues
+		{
+			get
+			{
+				return (null != m_PickupRanges && 0 <= m_nActivePickupRange && m_nActivePickupRange < m_PickupRanges.Length && null != m_PickupRanges[m_nActivePickupRange])
+					? m_PickupRanges[m_nActivePickupRange].Values : null;
+			}
+		}
+
+		/// <summary>The pickup in amps.</summary>
+		public float Amps
+		{
+			get { return GetPickupAmps(); }
+		}
+
+		public float NearestPickup(float Value)
+		{
+			return Nearest(ActivePickupValues, Value);
+		}
+
+		public float NextGreaterPickup()
+		{
+			return Step(ActivePickupValues, Pickup, true);
+		}
+
+		public float NextLowerPickup()
+		{
+			return Step(ActivePickupValues, Pickup, false);
 		}
 	}
 

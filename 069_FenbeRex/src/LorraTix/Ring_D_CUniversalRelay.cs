@@ -284,5 +284,16 @@ namespace LorraTix
 		{
 			get { return m_OLRelay; }
 		}
+
+		/// <summary>
+		/// The minimum fault current in kA the relay answers: phase unless the relay's fault type
+		/// is ground, calculated or user-defined as the system calculation is on.
+		/// </summary>
+		internal float GetMinFaultkA()
+		{
+			if (CoordinationFaultEnum.Ground != FaultType)
+				return SystemCalculated ? TotalSym3PhasekAPhMin : UDPhasekAPhMin;
+			return SystemCalculated ? TotalSymLGkAGrdMin : UDGroundkAGrdMin;
+		}
 	}
 }
