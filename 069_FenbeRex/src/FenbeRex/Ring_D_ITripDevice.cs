@@ -109,5 +109,34 @@ namespace FenbeRex
 		{
 			get { return UnknownValue; }
 		}
+
+		/// <summary>Takes the settings and fault type of another trip device.</summary>
+		internal void a(ITripDevice Other)
+		{
+			CopyFrom(Other);
+			m_TripFaultType = Other.m_TripFaultType;
+		}
+
+		/// <summary>The fault-type part of the device's host attribute names: Ph or Grd.</summary>
+		internal string a()
+		{
+			return (CoordinationFaultEnum.Ground == m_TripFaultType) ? "Grd" : "Ph";
+		}
+
+		/// <summary>
+		/// The multiplier a library text names, by number or by name; an unknown text gives Trip.
+		/// </summary>
+		internal MultiplierEnum a(string Text)
+		{
+			int n;
+			MultiplierEnum multiplier;
+			if (null == Text)
+				return MultiplierEnum.Trip;
+			if (int.TryParse(Text.Trim(), out n))
+				return (MultiplierEnum)n;
+			if (Enum.TryParse<MultiplierEnum>(Text.Trim(), true, out multiplier))
+				return multiplier;
+			return MultiplierEnum.Trip;
+		}
 	}
 }
