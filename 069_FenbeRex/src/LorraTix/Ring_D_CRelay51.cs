@@ -3,11 +3,12 @@ using FenbeRex;
 namespace LorraTix
 {
 	/// <summary>
-	/// The inverse-time (51) curve of an overcurrent or overload relay: its pickup and time dial,
+	/// The inverse-time (51) curve of an overcurrent or overload relay, drawn from its curve
+	/// equation: its pickup and time dial,
 	/// the active pickup range, and the relay-test names; the owner relay is told when the user
 	/// drags the pickup or the time dial (the delegates start that sizing).
 	/// </summary>
-	public partial class CRelay51 : CurveElement2, IAutoStarPdCurve
+	public partial class CRelay51 : EquationCurve2, IAutoStarPdCurve
 	{
 		protected RelayElement m_OwnerRelay;
 		protected RelayElement m_ParentRelay;
