@@ -370,6 +370,29 @@ namespace LorraTix
 		{
 			return Step(ActivePickupValues, Pickup, false);
 		}
+
+		/// <summary>
+		/// The multiple of pickup an inverse curve starts from when the library gives none: just
+		/// above pickup (1.1), where inverse-time characteristics begin to be defined.
+		/// </summary>
+		internal static readonly float DefaultMinMultiple = 1.1f;
+
+		/// <summary>The top of the time axis (seconds) when nothing gives a curve's highest time.</summary>
+		internal static readonly float DefaultYAxisMaximum = 1000f;
+
+		protected float m_MinimumMultiple = DefaultMinMultiple;
+
+		/// <summary>The multiple of pickup the curve starts from.</summary>
+		internal float MinimumMultiple
+		{
+			get { return m_MinimumMultiple; }
+			set { m_MinimumMultiple = value; }
+		}
+
+		internal float c()
+		{
+			return m_MinimumMultiple;
+		}
 	}
 
 	/// <summary>
