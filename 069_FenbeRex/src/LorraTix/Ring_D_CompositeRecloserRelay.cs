@@ -199,6 +199,12 @@ namespace LorraTix
 	/// </summary>
 	public partial class RecloserClearingRelay : RecloserRelay
 	{
+		/// <summary>The minimum response time of the relay's level, in seconds.</summary>
+		internal float GetMRT()
+		{
+			return null == ParentLevel ? 0f : ParentLevel.MRTSeconds;
+		}
+
 		public RecloserClearingRelay(CGraphElementProperties Properties, URSubFunctionEnum SubFunction, string DisplayName)
 			: base(Properties, SubFunction, DisplayName)
 		{

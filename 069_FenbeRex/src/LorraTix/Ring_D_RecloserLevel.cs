@@ -150,6 +150,19 @@ namespace LorraTix
 			}
 		}
 
+		/// <summary>The minimum response time in seconds (0 while it is not set).</summary>
+		internal float MRTSeconds
+		{
+			get
+			{
+				if (!CMathLib.ValidLogFloat(m_MRTValue))
+					return 0f;
+				if (RecloserUnitsEnum.Cycles == m_MRTUnits)
+					return m_MRTValue / SystemFrequency(null == m_OwnerElement ? null : m_OwnerElement.Owner);
+				return m_MRTValue;
+			}
+		}
+
 		/// <summary>
 		/// A time in seconds expressed in Units: seconds as they are, cycles at the graph's system
 		/// frequency (60 Hz without a graph).
