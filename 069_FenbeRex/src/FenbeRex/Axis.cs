@@ -1118,7 +1118,7 @@ public abstract partial class Axis : GraphComponent
         // The measured width includes one extra character, so labels keep a small gap. A label
         // that would overlap one already drawn is skipped, so earlier tics win.
         SizeF size = g.MeasureString(szOutString + "+",
-                                    Properties.m_TicNumberFont.GetF(),
+                                    Properties.m_TicNumberFont.GetFont(),
                                     ptOrigin, rasRas);
 
         RectangleF RFTics = new RectangleF(ptOrigin, size);
@@ -1126,7 +1126,7 @@ public abstract partial class Axis : GraphComponent
         if (!LabelSpans.IsVisible(RFTics))
         {
             g.DrawString(szOutString,
-                            Properties.m_TicNumberFont.GetF(),
+                            Properties.m_TicNumberFont.GetFont(),
                             TicBrush, ptOrigin, rasRas);
             LabelSpans.Union(RFTics);
         }
@@ -1425,21 +1425,21 @@ public abstract partial class Axis : GraphComponent
 
     public Font GetAxisFont()
     {
-        return Properties.m_LabelFont.GetF();
+        return Properties.m_LabelFont.GetFont();
     }
 
     public void SetAxisFont(Font pFont)
     {
         if (PrimaryAxis == null)
         {
-            Properties.m_LabelFont.SetF(pFont);
+            Properties.m_LabelFont.SetFont(pFont);
             if (SlaveAxes != null)
             {
                 foreach (Axis pAxis in SlaveAxes)
                 {
                     if (!pAxis.GetUsesPrimaryProperties())
                     {
-                        pAxis.Properties.m_LabelFont.SetF(pFont);
+                        pAxis.Properties.m_LabelFont.SetFont(pFont);
                     }
                 }
             }
@@ -1452,21 +1452,21 @@ public abstract partial class Axis : GraphComponent
 
     public Font GetTicLabelFont()
     {
-        return Properties.m_TicNumberFont.GetF();
+        return Properties.m_TicNumberFont.GetFont();
     }
 
     public void SetTicLabelFont(Font pFont)
     {
         if (PrimaryAxis == null)
         {
-            Properties.m_TicNumberFont.SetF(pFont);
+            Properties.m_TicNumberFont.SetFont(pFont);
             if (SlaveAxes != null)
             {
                 foreach (Axis pAxis in SlaveAxes)
                 {
                     if (!pAxis.GetUsesPrimaryProperties())
                     {
-                        pAxis.Properties.m_TicNumberFont.SetF(pFont);
+                        pAxis.Properties.m_TicNumberFont.SetFont(pFont);
                     }
                 }
             }
@@ -2027,7 +2027,7 @@ public abstract partial class Axis : GraphComponent
         startPoint += offset;
         endPoint += offset;
 
-        Font drawFont = Properties.m_TicNumberFont.GetF();
+        Font drawFont = Properties.m_TicNumberFont.GetFont();
         g.DrawLine(AxisPen, startPoint, endPoint);
 
         StringFormat rightRightRight = new StringFormat();
@@ -2113,7 +2113,7 @@ public abstract partial class Axis : GraphComponent
                 g.Transform = flipRightText;
             }
             g.DrawString(Properties.m_AxisLabel,
-                            Properties.m_LabelFont.GetF(),
+                            Properties.m_LabelFont.GetFont(),
                             LabelBrush,
                             ptLabelPos, centerLeftRight);
             if (null != oldWorldMat)

@@ -39,9 +39,9 @@ namespace FenbeRex
 			ref Point ptLabelPos)
 		{
 			// The font height is multiplied by 0, so every label offset is a fixed 5 px.
-			ptLabelOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.m_Font.Height) + 5);
-			ptFirstOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.m_Font.Height) + 5);
-			ptLastOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.m_Font.Height) + 5);
+			ptLabelOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.Font.Height) + 5);
+			ptFirstOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.Font.Height) + 5);
+			ptLastOffset = new Size(0, (int)(0.0*this.Properties.m_TicNumberFont.Font.Height) + 5);
 			// The title drops 36 px to clear the tick labels beneath it.
 			ptLabelPos.Y  += 36;
 		}

@@ -55,11 +55,11 @@ namespace FenbeRex
 			ref Size ptLastOffset,
 			ref Point ptLabelPos)
 		{
-			ptLabelOffset = new Size(0, (int)(0.5*this.Properties.m_TicNumberFont.m_Font.Height) + 3);
-			ptFirstOffset = new Size(3, (int)(0.5*this.Properties.m_TicNumberFont.m_Font.Height) + 3);
-			ptLastOffset = new Size(0, (int)(0.5*this.Properties.m_TicNumberFont.m_Font.Height) + 3);
-			ptLabelPos.X  -= (int)(1.2*this.Properties.m_LabelFont.m_Font.Height);
-			ptLabelPos.Y += (int)(1.0*this.Properties.m_LabelFont.m_Font.Height);
+			ptLabelOffset = new Size(0, (int)(0.5*this.Properties.m_TicNumberFont.Font.Height) + 3);
+			ptFirstOffset = new Size(3, (int)(0.5*this.Properties.m_TicNumberFont.Font.Height) + 3);
+			ptLastOffset = new Size(0, (int)(0.5*this.Properties.m_TicNumberFont.Font.Height) + 3);
+			ptLabelPos.X  -= (int)(1.2*this.Properties.m_LabelFont.Font.Height);
+			ptLabelPos.Y += (int)(1.0*this.Properties.m_LabelFont.Font.Height);
 		}
 
         public override void OnLayoutChanged()

@@ -44,9 +44,9 @@ namespace FenbeRex
 			ref Point ptLabelPos)
 		{
 			// Shifts labels up by 1.2 font heights so they clear the line.
-			ptLabelOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.m_Font.Height));
-			ptFirstOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.m_Font.Height));
-			ptLastOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.m_Font.Height));
+			ptLabelOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.Font.Height));
+			ptFirstOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.Font.Height));
+			ptLastOffset = new Size(0, (int)(-1.2*this.Properties.m_TicNumberFont.Font.Height));
 			ptLabelPos.Y  += 2;
 		}
 		

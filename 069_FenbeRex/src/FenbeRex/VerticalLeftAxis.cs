@@ -52,9 +52,9 @@ namespace FenbeRex
 		{
 			// Labels are raised half a font height to center them on the tick. The first and last
 			// labels use different lifts to stay inside the axis ends.
-			ptLabelOffset = new Size(-3, (int)(-0.5* this.Properties.m_TicNumberFont.m_Font.Height));
-			ptFirstOffset = new Size(-3, (int)(-0.8* this.Properties.m_TicNumberFont.m_Font.Height));
-			ptLastOffset = new Size(-3, (int)(-0.0 * this.Properties.m_TicNumberFont.m_Font.Height));
+			ptLabelOffset = new Size(-3, (int)(-0.5* this.Properties.m_TicNumberFont.Font.Height));
+			ptFirstOffset = new Size(-3, (int)(-0.8* this.Properties.m_TicNumberFont.Font.Height));
+			ptLastOffset = new Size(-3, (int)(-0.0 * this.Properties.m_TicNumberFont.Font.Height));
 			ptLabelPos.X  += 2;
 		}
 		

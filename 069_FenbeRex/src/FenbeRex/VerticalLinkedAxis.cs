@@ -51,10 +51,10 @@ namespace FenbeRex
 			ref Size ptLastOffset,
 			ref Point ptLabelPos)
 		{
-			ptLabelOffset = new Size(10, (int)(-0.5*this.Properties.m_TicNumberFont.m_Font.Height));
-			ptFirstOffset = new Size(10, (int)(-1.0*this.Properties.m_TicNumberFont.m_Font.Height));
-			ptLastOffset = new Size(10, (int)(0.3*this.Properties.m_TicNumberFont.m_Font.Height));
-			ptLabelPos.X  += (int)(0.9*this.Properties.m_LabelFont.m_Font.Height);
+			ptLabelOffset = new Size(10, (int)(-0.5*this.Properties.m_TicNumberFont.Font.Height));
+			ptFirstOffset = new Size(10, (int)(-1.0*this.Properties.m_TicNumberFont.Font.Height));
+			ptLastOffset = new Size(10, (int)(0.3*this.Properties.m_TicNumberFont.Font.Height));
+			ptLabelPos.X  += (int)(0.9*this.Properties.m_LabelFont.Font.Height);
 		}
 		
 		public override void OnLayoutChanged()

@@ -40,9 +40,9 @@ namespace FenbeRex
 			ref Size ptLastOffset,
 			ref Point ptLabelPos)
 		{
-			ptLabelOffset = new Size(7, (int)(-0.5* this.Properties.m_TicNumberFont.m_Font.Height));
-            ptFirstOffset = new Size(7, (int)(-0.8* this.Properties.m_TicNumberFont.m_Font.Height));
-            ptLastOffset = new Size(7, (int)(-0.0 * this.Properties.m_TicNumberFont.m_Font.Height));
+			ptLabelOffset = new Size(7, (int)(-0.5* this.Properties.m_TicNumberFont.Font.Height));
+            ptFirstOffset = new Size(7, (int)(-0.8* this.Properties.m_TicNumberFont.Font.Height));
+            ptLastOffset = new Size(7, (int)(-0.0 * this.Properties.m_TicNumberFont.Font.Height));
 			// The title moves 38 px right to clear the tick labels.
 			ptLabelPos.X  += 3 + 35;
 		}

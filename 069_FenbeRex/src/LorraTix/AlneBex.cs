@@ -9,7 +9,7 @@ namespace LorraTix
 	using System.Xml.Serialization;
 
 	[Serializable]
-	public class CTransparentColor : FenbeRex.CurveValue, ICloneable, IComparable, ISerializable
+	public partial class CTransparentColor : FenbeRex.CurveValue, ICloneable, IComparable, ISerializable
 	{
 		protected static readonly float s_CurrentVersion = CGraphProperties.s_CurrentVersion; // initialize to LorraTix current version
 
