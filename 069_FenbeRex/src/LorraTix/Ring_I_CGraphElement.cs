@@ -271,5 +271,50 @@ namespace LorraTix
                 return value;
             return string.Empty;
         }
+
+        /// <summary>
+        /// XValue held within the element's data (MinimumDataXValue..MaximumDataXValue); a value
+        /// beyond the data is read at its end and Modifier tells which way it was held.
+        /// </summary>
+        internal float GetLimitedXValue(float XValue, ref string Modifier)
+        {
+            float minX = MinimumDataXValue;
+            float maxX = MaximumDataXValue;
+            if (CMathLib.ValidLogFloat(maxX) && !CMathLib.FloatLE(XValue, maxX, nEndpointRoundingDigits))
+            {
+                Modifier = s_GreaterModifier;
+                return maxX;
+            }
+            if (CMathLib.ValidLogFloat(minX) && !CMathLib.FloatGE(XValue, minX, nEndpointRoundingDigits))
+            {
+                Modifier = s_LessModifier;
+                return minX;
+            }
+            return XValue;
+        }
+
+        /// <summary>
+        /// Adds the band a click on Line selects (the line widened by the selection pen) to the
+        /// select path.
+        /// </summary>
+        internal void AddLineToSelectPath(System.Drawing.Drawing2D.GraphicsPath Line)
+        {
+            if (null == Line || 0 == Line.PointCount)
+                return;
+            if (null == m_SelectPath || ReferenceEquals(m_SelectPath, Line))
+                m_SelectPath = new System.Drawing.Drawing2D.GraphicsPath();
+            using (System.Drawing.Drawing2D.GraphicsPath band = (System.Drawing.Drawing2D.GraphicsPath)Line.Clone())
+            {
+                try
+                {
+                    band.Widen(s_WidenPen);
+                }
+                catch (System.OutOfMemoryException)
+                {
+                    // A path with no extent can't be widened: the line itself is added.
+                }
+                m_SelectPath.AddPath(band, false);
+            }
+        }
     }
 }
