@@ -316,5 +316,17 @@ namespace LorraTix
                 m_SelectPath.AddPath(band, false);
             }
         }
+
+        /// <summary>The curve's own time at XValue, before bands and modifiers.</summary>
+        internal virtual float GetBaseYValue(float XValue)
+        {
+            return GetYValue(XValue);
+        }
+
+        /// <summary>true when the element sits in a single-phase system (its fault arrows are 1P).</summary>
+        internal bool SinglePhase
+        {
+            get { return PhaseKind.SinglePhase == PhaseType; }
+        }
     }
 }
