@@ -118,7 +118,8 @@ namespace FenbeRex
 		/// <summary>The current (nominal) at which the delay line starts, whatever the time.</summary>
 		internal virtual float a(float Time)
 		{
-			return null == m_Instantaneous ? CGraphElement.UnknownValue : m_Instantaneous.CurrentValue;
+			CurveElement2 line = m_Instantaneous as CurveElement2;
+			return null == line ? CGraphElement.UnknownValue : line.CurrentValue;
 		}
 
 		/// <summary>The protective device the delay stands for.</summary>
@@ -154,7 +155,8 @@ namespace FenbeRex
 				return;
 			}
 			float time = b(CGraphElement.UnknownValue);
-			float start = (null == m_Instantaneous) ? CGraphElement.UnknownValue : m_Instantaneous.LocalScaledCurrentValue;
+			CurveElement2 line = m_Instantaneous as CurveElement2;
+			float start = (null == line) ? CGraphElement.UnknownValue : line.LocalScaledCurrentValue;
 			if (!CMathLib.ValidLogFloat(time) || !CMathLib.ValidLogFloat(start))
 			{
 				DataPoints = new PointF[0];
