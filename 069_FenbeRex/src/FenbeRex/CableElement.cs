@@ -551,7 +551,7 @@ namespace FenbeRex
                     {
                         if ( null != Graph )
                         {
-                            PhaseKind phase = Graph.ape.GetPhaseType( KeyBusDbids[ i ] );
+                            PhaseKind phase = (PhaseKind)Graph.ape.GetPhaseType( KeyBusDbids[ i ] );
                             // Phase conversion applies only to valid values, and only when a Graph
                             // is present.
                             Graph.a( ref fkV, phase, this.PhaseType );

@@ -344,7 +344,7 @@ namespace LorraTix
 			{
 				// The phase type is looked up by this element's DBID. With a null owner the
 				// current phase type is kept.
-				this.m_PhaseType = StarOwner.GetPhaseType(this.DBID);
+				this.m_PhaseType = (FenbeRex.PhaseKind)StarOwner.GetPhaseType(this.DBID);
 			}
 		}
 

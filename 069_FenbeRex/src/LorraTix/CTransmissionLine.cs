@@ -200,7 +200,7 @@ namespace LorraTix
 			if (StarOwner != null) 
 			{
 				Success = true;
-				PhaseType = StarOwner.GetPhaseType(this.DBID);
+				PhaseType = (FenbeRex.PhaseKind)StarOwner.GetPhaseType(this.DBID);
 				// A line with no ground wires still loads but is reported, pointing the user to
 				// the configuration tab.
 				if (GroundWireNumber == 0)

@@ -356,8 +356,8 @@ namespace LorraTix
 
 				if (NoDownstream3I0)
 				{
-					IntegUpStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
-					IntegDownStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegUpStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegDownStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 				}
 				else
 				{
@@ -457,10 +457,10 @@ namespace LorraTix
 
 				if (NoDownstream3I0)
 				{
-					IntegUpStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegUpStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 					// Here the chosen downstream device is disabled, not the whole downstream
 					// shape.
-					DownStreamPdOuter.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					DownStreamPdOuter.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 				}
 				else
 				{
