@@ -628,7 +628,7 @@ public abstract partial class Axis : GraphComponent
 
     public void SetBaseValue(float value)
     {
-        Properties.BaseValue = value;
+        Properties.BaseValue(value);
         UpdateMasterScaling();
     }
 
@@ -1504,7 +1504,7 @@ public abstract partial class Axis : GraphComponent
 
     public void SetScaleFactor(float value)
     {
-        Properties.ScaleFactor = value;
+        Properties.ScaleFactor(value);
         UpdateMasterScaling();
     }
 

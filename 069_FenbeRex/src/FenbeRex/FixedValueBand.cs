@@ -41,8 +41,8 @@ namespace FenbeRex
                 // Setting a fixed value clears the equation and modified modes.
                 isEquationDriven = false;
                 isModified = false;
-                ((LineEquationElement)minimumTripElement).SmoothingRadius = value;
-                ((LineEquationElement)maximumTripElement).SmoothingRadius = value;
+                ((LineEquationElement)minimumTripElement).SmoothingRadius(value);
+                ((LineEquationElement)maximumTripElement).SmoothingRadius(value);
                 }
             }
         }

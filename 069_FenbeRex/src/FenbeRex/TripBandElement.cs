@@ -79,8 +79,8 @@ namespace FenbeRex
 				if(hasBands && CMathLib.ValidArrayIndex(bandArray, value))
 					{
 					PointF ptNominal = bandArray[value].NominalValue;
-					((LineEquationElement)minimumTripElement).SmoothingRadius = bandArray[value].GetMinimumValue(ptNominal);
-					((LineEquationElement)maximumTripElement).SmoothingRadius = bandArray[value].GetMaximumValue(ptNominal);
+					((LineEquationElement)minimumTripElement).SmoothingRadius(bandArray[value].GetMinimumValue(ptNominal));
+					((LineEquationElement)maximumTripElement).SmoothingRadius(bandArray[value].GetMaximumValue(ptNominal));
 					}
 				}
 			}
@@ -448,22 +448,22 @@ namespace FenbeRex
 			base.ResetFlags();
 
 			ResetTripLimits();
-			minimumTripElement.UseCurve = false;
-			maximumTripElement.UseCurve = false;
-			minimumTripElement.SmoothingRadius = CGraphElement.UnknownValue;
-			maximumTripElement.SmoothingRadius = CGraphElement.UnknownValue;
+			minimumTripElement.UseCurve(false);
+			maximumTripElement.UseCurve(false);
+			minimumTripElement.SmoothingRadius(CGraphElement.UnknownValue);
+			maximumTripElement.SmoothingRadius(CGraphElement.UnknownValue);
 			}
 
 		internal void SetLimits( float fValue )
 			{
-			((LineEquationElement)minimumTripElement).SmoothingRadius = fValue;
-			((LineEquationElement)maximumTripElement).SmoothingRadius = fValue;
+			((LineEquationElement)minimumTripElement).SmoothingRadius(fValue);
+			((LineEquationElement)maximumTripElement).SmoothingRadius(fValue);
 			}
 
 		internal void SetMinMax( float fMinimum, float fMaximum )
 			{
-			((LineEquationElement)minimumTripElement).SmoothingRadius = fMinimum;
-			((LineEquationElement)maximumTripElement).SmoothingRadius = fMaximum;
+			((LineEquationElement)minimumTripElement).SmoothingRadius(fMinimum);
+			((LineEquationElement)maximumTripElement).SmoothingRadius(fMaximum);
 			}
 
 		internal ParameterRange ValueConverter

@@ -177,7 +177,7 @@ namespace FenbeRex
 				isChained = value;
 				EquationCurveElement next = NextBandRef as EquationCurveElement;
 				if(next != null)
-					next.UseCurve = value;
+					next.UseCurve(value);
 				}
 			}
 

@@ -52,7 +52,7 @@ namespace LorraTix
          }
          // Set after the base values are copied, since the multiplier is derived from the X axis
          // base value.
-         m_GraphProps.m_XAxisProps.ScaleFactor = CalculateCurrentMultiplier();
+         m_GraphProps.m_XAxisProps.ScaleFactor(CalculateCurrentMultiplier());
 
          m_AutoStarTop = new FenbeRex.TitledHorizontalAxis();
          m_AutoStarTop.SetGridProperties(m_TopAxis.GetGridProperties());
@@ -180,7 +180,7 @@ namespace LorraTix
 
             // update the graph
             SetAutoShift(GetGraphProperties().GetAutoShift());
-            m_GraphProps.m_XAxisProps.ScaleFactor = CalculateCurrentMultiplier();
+            m_GraphProps.m_XAxisProps.ScaleFactor(CalculateCurrentMultiplier());
             if (AllowLabelMove && !autoAdjustLabelMove)
                DoForceLabelPositionUpdate();
             else

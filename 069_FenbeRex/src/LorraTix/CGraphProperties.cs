@@ -756,13 +756,13 @@ namespace LorraTix
         }
         internal void SetAxisColor(Color value)
         {
-            m_XAxisProps.ForeColor = value;
-            m_YAxisProps.ForeColor = value;
+            m_XAxisProps.ForeColor(value);
+            m_YAxisProps.ForeColor(value);
             foreach(CAxisProperties axis in m_ExtraAxisProps)
             {
                 if(null != axis)
                 {
-                    axis.ForeColor = value;
+                    axis.ForeColor(value);
                 }
             }
         }

@@ -80,9 +80,9 @@ namespace LorraTix
 			m_Curve = new CrossingCurveElement(Properties);
 			m_StartingDeviceCurve = new ChainElement(Properties);
 			m_Smooth1 = new SmoothingArcElement(m_FLALine, m_StartingTimeLine, Properties);
-			m_Smooth1.SmoothingRadius = 1.05f;
+			m_Smooth1.SmoothingRadius(1.05f);
 			m_Smooth2 = new SmoothingArcElement(m_StartingTimeLine, m_LRALine, Properties);
-			m_Smooth2.SmoothingRadius = 1.2f;
+			m_Smooth2.SmoothingRadius(1.2f);
 			Add(m_FLALine);
 			Add(m_Smooth1);
 			Add(m_StartingTimeLine);
@@ -249,8 +249,8 @@ namespace LorraTix
 
 				if (!m_UseMsCurve)
 				{
-					m_Smooth1.SmoothingRadius = 1 + 0.025f * LockRotorAmps / FullLoadAmps;
-					m_Smooth2.SmoothingRadius = 1 + 0.05f * LockRotorAmps / FullLoadAmps;
+					m_Smooth1.SmoothingRadius(1 + 0.025f * LockRotorAmps / FullLoadAmps);
+					m_Smooth2.SmoothingRadius(1 + 0.05f * LockRotorAmps / FullLoadAmps);
 				}
 				base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
 				UpdatePath(ptOffset, true);

@@ -298,8 +298,8 @@ namespace LorraTix
 
 		internal static void ApplyAxisScaleProperties(float scaleFactor, float baseValue, CAxisProperties props)
 		{
-			props.ScaleFactor = scaleFactor;
-			props.BaseValue = baseValue;
+			props.ScaleFactor(scaleFactor);
+			props.BaseValue(baseValue);
 		}
 
 		public override bool AllowNegativeNumbers
@@ -341,7 +341,7 @@ namespace LorraTix
 			props.m_XAxisProps.m_AxisMinValue	= 0.5f;
 			props.m_XAxisProps.m_nDigits = 4;
 			props.m_XAxisProps.m_TicStyle = AxisTicStyleEnum.Inside;
-			props.m_XAxisProps.BaseValue = -1.0f;
+			props.m_XAxisProps.BaseValue(-1.0f);
             // A clone of the X axis properties is appended on every call. The extra axis at index
             // 0 comes from the first call.
             props.m_ExtraAxisProps.Add(props.m_XAxisProps.Clone());
@@ -1014,7 +1014,7 @@ namespace LorraTix
 					if(CMathLib.ValidLogFloat(busKV))
 					{
 						// The reference kV is stored in volts as the X axis base value.
-						m_GraphProps.m_XAxisProps.BaseValue = busKV*1000.0f;
+						m_GraphProps.m_XAxisProps.BaseValue(busKV*1000.0f);
 						rval = true;
 					}
 				}
@@ -1044,8 +1044,8 @@ namespace LorraTix
 				if( false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.ScaleFactor, Multiplier) ||
 					false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.BaseValue, ReferenceVoltage))
 				{
-					m_GraphProps.m_XAxisProps.ScaleFactor = Multiplier;
-					m_GraphProps.m_XAxisProps.BaseValue = ReferenceVoltage;
+					m_GraphProps.m_XAxisProps.ScaleFactor(Multiplier);
+					m_GraphProps.m_XAxisProps.BaseValue(ReferenceVoltage);
 					OnLayoutChanged( true );
 
 					if(null != m_ZoomPainter)
