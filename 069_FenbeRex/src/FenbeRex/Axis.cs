@@ -612,7 +612,7 @@ public abstract partial class Axis : GraphComponent
     {
         if (0 < Properties.BaseValue)
         {
-            return Properties.BaseValue;
+            return Properties.BaseValue();
         }
         if (BaseValueGetter != null)
         {
@@ -1499,7 +1499,7 @@ public abstract partial class Axis : GraphComponent
 
     public float GetScaleFactor()
     {
-        return Properties.ScaleFactor;
+        return Properties.ScaleFactor();
     }
 
     public void SetScaleFactor(float value)
@@ -1732,9 +1732,9 @@ public abstract partial class Axis : GraphComponent
 
     protected void InitializePens()
     {
-        AxisPen = new Pen(Properties.ForeColor, 0);
-        TicBrush = new SolidBrush(Properties.ForeColor);
-        LabelBrush = new SolidBrush(Properties.LabelColor);
+        AxisPen = new Pen(Properties.ForeColor(), 0);
+        TicBrush = new SolidBrush(Properties.ForeColor());
+        LabelBrush = new SolidBrush(Properties.LabelColor());
     }
 
     /// <summary>

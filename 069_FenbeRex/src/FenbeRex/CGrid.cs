@@ -29,7 +29,7 @@ namespace FenbeRex
 		public CGrid()
 		{			
 			base.SetProperties(gridProperties);
-			ForeColor = gridProperties.MinorPenColor;
+			ForeColor = gridProperties.MinorPenColor();
 			RebuildPens();
 		}
 
@@ -275,10 +275,10 @@ namespace FenbeRex
 
 		protected void RebuildPens()
 		{
-			minorPen = new Pen(gridProperties.MinorPenColor, gridProperties.m_MinorPenLineWidth);
+			minorPen = new Pen(gridProperties.MinorPenColor(), gridProperties.m_MinorPenLineWidth);
 			LorraTix.COTILineStyle.Apply(gridProperties.m_MinorPenStyle, minorPen);
 
-			majorPen = new Pen(gridProperties.MajorPenColor, gridProperties.m_MajorPenLineWidth);
+			majorPen = new Pen(gridProperties.MajorPenColor(), gridProperties.m_MajorPenLineWidth);
 			LorraTix.COTILineStyle.Apply(gridProperties.m_MajorPenStyle, majorPen);
 
 			backBrush = new SolidBrush(gridProperties.m_BackColor.a());

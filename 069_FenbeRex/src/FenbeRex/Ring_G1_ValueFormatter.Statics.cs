@@ -122,7 +122,7 @@ namespace FenbeRex
         /// </summary>
         public float GetBaseVoltage()
         {
-            float value = null == m_GraphProps ? 0 : m_GraphProps.m_XAxisProps.BaseValue;
+            float value = null == m_GraphProps ? 0 : m_GraphProps.m_XAxisProps.BaseValue();
             return 0 < value ? value : DefaultVoltage;
         }
     }

@@ -96,7 +96,7 @@ namespace FenbeRex
 			get
 				{
 				if(isEquationDriven)
-					return minimumTripElement.FirstPoint;
+					return minimumTripElement.FirstPoint();
 
 				if(hasBands)
 					{
@@ -206,7 +206,7 @@ namespace FenbeRex
 				if(isEquationDriven)
 					{
 					if(valueConverter != null)
-						return valueConverter.LabelOf(minimumTripElement.FirstPoint);
+						return valueConverter.LabelOf(minimumTripElement.FirstPoint());
 
 					return string.Empty;
 					}
@@ -277,7 +277,7 @@ namespace FenbeRex
 		internal float GetLimitsValue()
 			{
 			if(isEquationDriven)
-				return maximumTripElement.LastPoint;
+				return maximumTripElement.LastPoint();
 
 			return CGraphElement.UnknownValue;
 			}
@@ -430,7 +430,7 @@ namespace FenbeRex
 
 		internal bool MaximumCurveFlag
 			{
-			get { return maximumTripElement.LastGraphicsPoint; }
+			get { return maximumTripElement.LastGraphicsPoint(); }
 			}
 
 		internal override CurveElement2 MaximumTrip

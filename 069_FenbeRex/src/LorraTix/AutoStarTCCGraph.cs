@@ -288,7 +288,7 @@ namespace LorraTix
 
       protected float CalculateCurrentMultiplier()
       {
-         return CalculateCurrentMultiplier(m_GraphProps.m_XAxisProps.BaseValue);
+         return CalculateCurrentMultiplier(m_GraphProps.m_XAxisProps.BaseValue());
       }
       #endregion AutoScale
 

@@ -752,7 +752,7 @@ namespace LorraTix
         #region internal methods
         internal Color GetAxisColor()
         {
-            return m_XAxisProps.ForeColor;
+            return m_XAxisProps.ForeColor();
         }
         internal void SetAxisColor(Color value)
         {

@@ -110,7 +110,7 @@ namespace LorraTix
         /// </summary>
         private float GetExtraAxisBaseValue()
         {
-            float value = m_GraphProps.ExtraAxisProps(0).BaseValue;
+            float value = m_GraphProps.ExtraAxisProps(0).BaseValue();
             return 0 < value ? value : GetBaseVoltage();
         }
     }
