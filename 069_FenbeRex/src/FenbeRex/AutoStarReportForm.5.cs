@@ -3,6 +3,7 @@ namespace FenbeRex
 using RenvaRex;
     using LorraTix;
     using Syncfusion.Grouping;
+    using Table = Syncfusion.Grouping.Table;
     using Syncfusion.Windows.Forms;
     using Syncfusion.Windows.Forms.Grid;
     using Syncfusion.Windows.Forms.Grid.Grouping;

@@ -1040,7 +1040,7 @@ namespace LorraTix
 			{
 				PanelCB cb = this.GetCircuitElement(0) as PanelCB;
 				
-				if(this.PresentAndEnabled(cb))
+				if(PresentAndEnabled(cb))
 				{
 					return cb.ThermalMagMagTrip;
 				}
@@ -1062,7 +1062,7 @@ namespace LorraTix
 			get
 			{
 				PanelCB cb = this.GetCircuitElement(0) as PanelCB;
-				if(this.PresentAndEnabled(cb))
+				if(PresentAndEnabled(cb))
 				{
 					return cb.ThermalMagMagTrip_Label;
 				}
@@ -1084,7 +1084,7 @@ namespace LorraTix
 			get
 			{
 				PanelCB cb = this.GetCircuitElement(0) as PanelCB;
-				if(this.PresentAndEnabled(cb))
+				if(PresentAndEnabled(cb))
 				{
 					return cb.ThermalMagThermalTrip;
 				}
