@@ -53,6 +53,14 @@ namespace FenbeRex
         }
 
         /// <summary>
+        /// The trip device whose settings the element's handles read and set.
+        /// </summary>
+        internal new ElectroMechanicalTrip Top
+        {
+            get { return this.OwnerEm; }
+        }
+
+        /// <summary>
         /// Assigning ScaleFactor scales both curves of the pair.
         /// </summary>
         internal void ApplyMultiplier()
