@@ -256,7 +256,7 @@ namespace LorraTix
 		/// How far the fault arrows' properties sit from where the default properties have them;
 		/// a breaker laid out as its defaults has none.
 		/// </summary>
-		internal virtual int FaultArrowDefaultPropertyOffset(CGraphElementProperties DefaultProps)
+		internal override int FaultArrowDefaultPropertyOffset(CGraphElementProperties DefaultProps)
 		{
 			return 0;
 		}

@@ -328,5 +328,48 @@ namespace LorraTix
         {
             get { return PhaseKind.SinglePhase == PhaseType; }
         }
+
+        /// <summary>
+        /// How far the fault arrows' properties sit from where the device's default properties
+        /// have them; a plain element has none.
+        /// </summary>
+        internal virtual int FaultArrowDefaultPropertyOffset(CGraphElementProperties DefaultProps)
+        {
+            return 0;
+        }
+
+        /// <summary>Adds the element's select path to the select path of Top (the element it is drawn in).</summary>
+        internal virtual void AddToTopSelectPath(CGraphElement Top)
+        {
+            if (null == Top || null == m_SelectPath || 0 == m_SelectPath.PointCount || ReferenceEquals(Top, this))
+                return;
+            if (null == Top.m_SelectPath)
+                Top.m_SelectPath = new System.Drawing.Drawing2D.GraphicsPath();
+            Top.m_SelectPath.AddPath(m_SelectPath, false);
+        }
+
+        /// <summary>The coordination device the element stands for: itself or the nearest owner that is one.</summary>
+        internal IAutoStarCoordinationPd GetCoordinationPD()
+        {
+            for (CGraphElement element = this; null != element; element = element.m_OwnerElement)
+            {
+                IAutoStarCoordinationPd pd = element as IAutoStarCoordinationPd;
+                if (null != pd)
+                    return pd;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Turns the element's curve on for the Auto-Evaluation; false when the element has no
+        /// curve to show (not available).
+        /// </summary>
+        internal virtual bool EnableAutoStarCurve()
+        {
+            if (!Available)
+                return false;
+            Enabled = true;
+            return true;
+        }
     }
 }
