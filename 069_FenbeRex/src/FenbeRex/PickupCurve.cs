@@ -7,11 +7,11 @@ namespace FenbeRex
 		}
 		override internal object Clone()
 		{
-			ProtectionCoordinationElement genDev = blk as ProtectionCoordinationElement ;
+			ProtectionCoordinationElement genDev = parentShape as ProtectionCoordinationElement ;
 			// Without keep-lowest on the parent, the clone is a base band, not a PickupCurve.
 			if (genDev != null && genDev.UseKeepLowestCurve)
 			{
-				PickupCurve datacurve = new PickupCurve(blk as ProtectionCoordinationElement, pickupOwner);
+				PickupCurve datacurve = new PickupCurve(parentShape as ProtectionCoordinationElement, pickupOwner);
 				datacurve.CopyFrom(this);
 				return datacurve;
 			}

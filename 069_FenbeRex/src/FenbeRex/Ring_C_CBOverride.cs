@@ -209,7 +209,7 @@ namespace FenbeRex
 
 		internal override object Clone()
 		{
-			AlternateTripCurveBand band = new AlternateTripCurveBand(blk as CompositeGraphElement, pickupOwner);
+			AlternateTripCurveBand band = new AlternateTripCurveBand(parentShape, pickupOwner);
 			band.CopyFrom(this);
 			return band;
 		}

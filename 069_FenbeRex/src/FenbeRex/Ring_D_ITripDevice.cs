@@ -9,7 +9,7 @@ namespace FenbeRex
 	/// motor circuit protector): a composite of curves for one fault type, phase or ground, built
 	/// on that fault type's child of the breaker's properties.
 	/// </summary>
-	public abstract class ITripDevice : CompositeGraphElement
+	public abstract class ITripDevice : ElementCopyBase
 	{
 		protected CoordinationFaultEnum m_TripFaultType;
 
@@ -80,12 +80,6 @@ namespace FenbeRex
 		/// </summary>
 		internal virtual void VerifyCBOverridePoints(CBOverrideLine Line, ref PointF ChainStartpoint, ref PointF ChainEndpoint)
 		{
-		}
-
-		/// <summary>The trip current in amps; UnknownValue for a device without one.</summary>
-		public virtual float Amps
-		{
-			get { return UnknownValue; }
 		}
 
 		/// <summary>The setting nearest to Value; a device without discrete settings takes Value.</summary>

@@ -6,7 +6,7 @@ namespace FenbeRex
     /// Data that every trip device (thermal-magnetic, electro-mechanical) shares and copies
     /// first: its trip rating and the pickup amps the evaluation reads.
     /// </summary>
-    public abstract class ElementCopyBase : CGraphElement
+    public abstract class ElementCopyBase : CompositeGraphElement
     {
         private float m_Trip = UnknownValue;
 
