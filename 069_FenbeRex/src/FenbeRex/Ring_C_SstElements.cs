@@ -65,10 +65,8 @@ namespace FenbeRex
 	/// A pickup setting of a solid-state trip: a minimum and a maximum trip band, shown with one
 	/// handle when both bands can be dragged together.
 	/// </summary>
-	public abstract class PickupElement : dc
+	public abstract class PickupElement : di
 	{
-		protected TripCurveBand m_MinimumTrip;
-		protected TripCurveBand m_MaximumTrip;
 		protected bool m_UseSimpleHandle;
 
 		protected PickupElement(ProtectionCoordinationElement ParentSST)
@@ -92,16 +90,6 @@ namespace FenbeRex
 				return;
 			}
 			base.Copy(Other);
-		}
-
-		internal override CurveElement2 MinimumTrip
-		{
-			get { return m_MinimumTrip; }
-		}
-
-		internal override CurveElement2 MaximumTrip
-		{
-			get { return m_MaximumTrip; }
 		}
 
 		/// <summary>Limits the band from the neighbouring curves; false when no limit is set.</summary>

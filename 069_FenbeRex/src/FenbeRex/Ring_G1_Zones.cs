@@ -77,14 +77,24 @@ namespace FenbeRex
     /// Trip curve piece of a solid-state trip unit sized by its parent (short-time and
     /// instantaneous pickups): it carries the two bands that bracket it.
     /// </summary>
-    public class di : CVarDef
+    public abstract class di : dc
     {
-        protected TripCurveBand bxe;
-        protected TripCurveBand bxf;
+        protected TripCurveBand m_MinimumTrip;
+        protected TripCurveBand m_MaximumTrip;
 
-        public di(ProtectionCoordinationElement ParentSST)
+        protected di(ProtectionCoordinationElement ParentSST)
             : base(ParentSST)
         {
+        }
+
+        internal override CurveElement2 MinimumTrip
+        {
+            get { return m_MinimumTrip; }
+        }
+
+        internal override CurveElement2 MaximumTrip
+        {
+            get { return m_MaximumTrip; }
         }
     }
 }

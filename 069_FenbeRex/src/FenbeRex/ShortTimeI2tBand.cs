@@ -130,9 +130,9 @@ namespace FenbeRex
             {
                 // With I²t off and continuous selection, the handle sits midway between the
                 // horizontal band's min and max trip handles, or on whichever of them exists.
-                if(SSTShortTimeI2tEnum.NONE == bwu.ShortTimeI2tState && !DiscreteSelection)
+                if(SSTShortTimeI2tEnum.NONE == m_SSTtop.ShortTimeI2tState && !DiscreteSelection)
                 {
-                    TripBand horizontalBand= bwu.HorizontalBandElement;
+                    TripBand horizontalBand= m_SSTtop.HorizontalBandElement;
                     if(horizontalBand.Enabled && horizontalBand.IsElementVisible)
                     {
                         // Average MinimumTrip & MaximumTrip handle points
@@ -182,7 +182,7 @@ namespace FenbeRex
             {
                 base.OwnerElement= value;
                 // Setting the owner replaces the handles with a single vertical resize handle.
-                m_SizeHandles= new SizeHandleControl[]{new VerticalResizeHandle(bwu, new RefreshRequestHandler(bwu.eng))};
+                m_SizeHandles= new SizeHandleControl[]{new VerticalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.eng))};
             }
         }
     }

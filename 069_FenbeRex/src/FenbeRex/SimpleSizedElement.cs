@@ -8,8 +8,8 @@ namespace FenbeRex
 		public SimpleSizedElement(ProtectionCoordinationElement ParentSST)
 		: base(ParentSST)
 		{
-			bxe = new TripCurveBand(ParentSST, this);
-			bxf = new TripCurveBand(ParentSST, this);
+			m_MinimumTrip = new TripCurveBand(ParentSST, this);
+			m_MaximumTrip = new TripCurveBand(ParentSST, this);
 		}
 		internal override object Clone()
 		{
@@ -34,7 +34,7 @@ namespace FenbeRex
 			if (Block == null) {
 				// Sets the handle only when the index is within range of the array and the
 				// keep-lowest-curve mode is off.
-				if ((null != bxh) && (0 <= bxg) && (bxg < bxh.Length) && !bwu.IsKeepLowestCurveActive()) {
+				if ((null != bxh) && (0 <= bxg) && (bxg < bxh.Length) && !m_SSTtop.IsKeepLowestCurveActive()) {
 					SetSimpleHandle();
 				}
 			}
@@ -46,7 +46,7 @@ namespace FenbeRex
 				base.OwnerElement = value;
 				// Recreated on each owner change, so it holds a single horizontal handle.
 				m_SizeHandles = new SizeHandleControl[] {
-               new HorizontalResizeHandle(bwu, new RefreshRequestHandler(bwu.ene))
+               new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.ene))
             };
 			}
 		}
