@@ -4,13 +4,29 @@ namespace FenbeRex
 {
 	/// <summary>
 	/// The adjustable magnetic pickup of a thermal-magnetic trip element
-	/// (ProtectionDeviceType.TMAdjusted in the auto-evaluation).
+	/// (ProtectionDeviceType.TMAdjusted in the auto-evaluation). Its band lies
+	/// between a minimum and a maximum trip curve, as the magnetic delay's does.
 	/// </summary>
 	public class TmAdjustedPdCurve : TripPickupCurve
 	{
+		protected AdjustableTripUnit m_MinimumCurve;
+		protected AdjustableTripUnit m_MaximumCurve;
+
 		public TmAdjustedPdCurve(ThermalMagneticTripElement ParentTM)
-			: base(ParentTM)
+			: base(ParentTM, ParentTM.Properties)
 		{
+			m_MinimumCurve = new AdjustableTripUnit(ParentTM, this);
+			m_MaximumCurve = new AdjustableTripUnit(ParentTM, this);
+		}
+
+		internal override CurveElement2 MinimumTrip
+		{
+			get { return m_MinimumCurve; }
+		}
+
+		internal override CurveElement2 MaximumTrip
+		{
+			get { return m_MaximumCurve; }
 		}
 	}
 }

@@ -26,6 +26,19 @@ namespace LorraTix
         }
 
 
+        /// <summary>
+        /// Shows the rating tags of the label only when the breaker has the rating: the maximum kV
+        /// and the panel's short-circuit rating.
+        /// </summary>
+        public void UpdateRatingLabelState()
+        {
+            if (this.Label != null)
+            {
+                this.Label.SetTagStatus("MaxkV", 0 < this.MaxkV.Length);
+                this.Label.SetTagStatus("PanelSCRating", 0 < this.PanelSCRating);
+            }
+        }
+
         internal override void InitializeSubElements()
         {
             // The short-delay and ground sub-elements and the fault arrows are left empty, so only
