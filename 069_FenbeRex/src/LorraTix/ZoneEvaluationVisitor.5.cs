@@ -283,8 +283,8 @@ namespace LorraTix
 					{
 						return false;
 					}
-					float upAmpsScaled = ScaleAmpsToGraph(upRelay.Amps, upRelay);
-					float downAmpsScaled = ScaleAmpsToGraph(downRelay.Amps, downRelay);
+					float upAmpsScaled = ScaleAmpsToGraph(upRelay.Amps, (CGraphElement)upRelay);
+					float downAmpsScaled = ScaleAmpsToGraph(downRelay.Amps, (CGraphElement)downRelay);
 					float upkV = upRelay.AutoShiftIf * upRelay.AutoStarMessagekV;
 					float downkV = downRelay.AutoShiftIf * downRelay.AutoStarMessagekV;
 					// Ratio of upstream to downstream pickup with the upstream amps rescaled by
