@@ -28,6 +28,7 @@ namespace LorraTix
 			m_ParentRelay = Owner;
 			m_PickupDelegate = PickupDelegate;
 			m_TimeDialDelegate = TimeDialDelegate;
+			m_TripLine = new ExtrapolateRelayInverseCurve(Owner as IRelaySettings, Properties);
 			if (null != Owner)
 			{
 				SetOwner(Owner);

@@ -25,6 +25,14 @@ namespace LorraTix
 
     public partial class CRelay51
     {
+        /// <summary>The inverse-time trip line the element draws: its relay's curve equation.</summary>
+        protected ExtrapolateRelayInverseCurve m_TripLine;
+
+        internal ExtrapolateRelayInverseCurve TripLine
+        {
+            get { return m_TripLine; }
+        }
+
         /// <summary>Writes the relay test of the relay this curve belongs to (null: no relay test).</summary>
         public virtual TestSourceInfo CreateARTTSDB()
         {
