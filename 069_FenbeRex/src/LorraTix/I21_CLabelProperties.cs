@@ -10,7 +10,7 @@ namespace LorraTix
     /// forced on every label have properties of their own.
     /// </summary>
     [Serializable]
-    public class CLabelProperties : ICloneable
+    public partial class CLabelProperties : ICloneable
     {
         [XmlIgnore]
         internal float m_Version = CGraphElementProperties.s_CurrentVersion;
@@ -250,6 +250,8 @@ namespace LorraTix
             copy.m_Font = m_Font.Clone() as CFontProperties;
             if (null != m_IDProperties) copy.m_IDProperties = m_IDProperties.Clone() as CLabelProperties;
             if (null != m_ForcedProperties) copy.m_ForcedProperties = m_ForcedProperties.Clone() as CLabelProperties;
+            copy.m_BaseProperty = new CBaseLabelProperties();
+            copy.m_BaseProperty.Copy(m_BaseProperty);
             return copy;
         }
     }
