@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace LorraTix
 {
-	public class ThermalMagneticTripElement : FenbeRex.ProtectiveDeviceElement
+	public partial class ThermalMagneticTripElement : FenbeRex.ProtectiveDeviceElement
 	{
 		public ThermalMagneticTripElement()
 			: this(CGraphProperties.DefaultGraphElementProperty(LorraTix.ThermalMagneticTripElement.s_DeviceName), null, CoordinationFaultEnum.Phase)
