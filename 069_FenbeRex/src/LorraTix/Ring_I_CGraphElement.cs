@@ -371,5 +371,19 @@ namespace LorraTix
             Enabled = true;
             return true;
         }
+
+        /// <summary>
+        /// The tooltip with the details: the element's full name and the lines its label shows.
+        /// </summary>
+        internal virtual string ExtendedTooltip
+        {
+            get
+            {
+                string[] lines = null == m_Label ? null : m_Label.DisplayStrings;
+                if (null == lines || 0 == lines.Length)
+                    return GetElementFullName();
+                return GetElementFullName() + System.Environment.NewLine + string.Join(System.Environment.NewLine, lines);
+            }
+        }
     }
 }
