@@ -385,5 +385,17 @@ namespace LorraTix
                 return GetElementFullName() + System.Environment.NewLine + string.Join(System.Environment.NewLine, lines);
             }
         }
+
+        /// <summary>
+        /// The path of the element's node in the properties tree: the names of its top element
+        /// down to it, separated as the tree's node search splits them.
+        /// </summary>
+        internal string GetElementPath()
+        {
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            for (CGraphElement element = this; null != element; element = element.m_OwnerElement)
+                names.Insert(0, element.GetElementName());
+            return string.Join("\u0081", names.ToArray());
+        }
     }
 }
