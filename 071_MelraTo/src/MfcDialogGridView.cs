@@ -56,6 +56,10 @@ namespace MelraTo
 			set { m_displayChangedData = value; }
 		}
 
+		/// <summary>True: the project is on its base revision (set by the dialogs' designers; the dialog grid reads no revision).</summary>
+		[System.ComponentModel.DefaultValue(true)]
+		public bool IsBaseRevision { get; set; } = true;
+
 		/// <summary>Row of the current cell (-1: none); setting it moves the current cell to that row.</summary>
 		[System.ComponentModel.Browsable(false)]
 		public int CurMelnetor
