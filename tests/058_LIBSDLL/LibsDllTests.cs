@@ -282,4 +282,67 @@ public class LibsDllTests
         Assert.Contains("ContAmp = 600", restored);
         Assert.Contains("modified: False", restored);
     }
+
+    const string Warehouse = "[Cable]\nCABLE-WH1,ICEA,15,Copper,500,1/C,XLPE,60\nCABLE-WH3,IEC,0.6,Aluminum,240,3/C,PVC,50\n*ELEM,NEC,5,Copper,4/0,3/C,EPR,60\n" +
+        "[LinePhase]\nPH-1,Lib,336.4,ACSR,Linnet,60\n[LineGrd]\nGR-1,Lib,3/8,Steel,EHS,60\n[LineCfg]\nCFG-1,3 Phase,3,1,1\n" +
+        "[LineZ]\nLZ-1,Calculated,PH-1,GR-1,CFG-1,3\n[Fuse]\nCABLE-WH1,Alpha,K,100,Current Limiting,15,50,100\n" +
+        "[Elements]\nC1,Cable,FDR-1,1,Main,Cable,CABLE-WH1\nC2,Cable,FDR-1,2,Main,Cable,CABLE-WH3\nC3,Cable,FDR-2,1,Spare,Cable,CABLE-WH1\nF9,Fuse,FDR-2,1,Main,Fuse,CABLE-WH1\n";
+
+    static string RunWarehouse(string content, params string[] actions)
+    {
+        string txt = TempFile("warehouse.txt");
+        File.WriteAllText(txt, content);
+        string output = Run(new[] { "WarehouseParams", txt }.Concat(actions).ToArray());
+        Assert.DoesNotContain("script failed", output);
+        return output;
+    }
+
+    [Fact]
+    public void WarehouseJob_AddsRenamesEditsAndRemovesItemsAndReturnsTheChosenID()
+    {
+        string output = RunWarehouse(Warehouse, "init:Cable", "selection:CABLE-WH3", "add", "rename:CABLE-X", "edit:Size=750", "pick:CABLE-WH1", "remove", "pick:CABLE-X", "update");
+        Assert.Contains("opened on Cable, selected: CABLE-WH3", output);
+        Assert.Contains("add: Cable CABLE-WH1 CABLE-WH3 *CABLE-WH4", output);
+        Assert.Contains("DoModal: 1, chosen: CABLE-X", output);
+        string cables = output.Substring(output.IndexOf("[Cable] 2 item(s)"));
+        // the added item is the element's record under its new ID, then edited; the removed one is gone from the map
+        Assert.Contains("CABLE-X,NEC,5,Copper,750,3/C,EPR,60", cables);
+        Assert.DoesNotContain("CABLE-WH1,", cables.Substring(0, cables.IndexOf("[LineZ]")));
+    }
+
+    [Fact]
+    public void WarehouseNewIDs_FollowTheHighestNumberOfTheCategory()
+    {
+        string output = RunWarehouse("[Fuse]\nFUSE-WH2,A,K,1,T,1,1,1\nFUSE-WH10,A,K,1,T,1,1,1\nFUSE-WHX,A,K,1,T,1,1,1\n", "tab:Fuse", "add", "add", "close");
+        Assert.Contains("add: Fuse FUSE-WH2 FUSE-WH10 FUSE-WHX FUSE-WH11 *FUSE-WH12", output);
+        Assert.Contains("DoModal: 1, chosen: (none)", output);
+    }
+
+    [Fact]
+    public void WarehouseRename_RefusesATakenOrEmptyIDAndTheLineItemsFollowAConductorRename()
+    {
+        string output = RunWarehouse(Warehouse, "init:Cable", "selection:CABLE-WH1", "pick:CABLE-WH1", "rename:CABLE-WH3", "rename: ", "tab:LinePhase", "pick:PH-1", "rename:PH-9", "close");
+        Assert.Contains("rename:CABLE-WH3: Cable *CABLE-WH1 CABLE-WH3", output);
+        Assert.Contains("rename: : Cable *CABLE-WH1 CABLE-WH3", output);
+        Assert.Contains("DoModal: 1, chosen: CABLE-WH1", output);
+        Assert.Contains("LZ-1,Calculated,PH-9,GR-1,CFG-1,3", output);
+        Assert.Contains("  PH-9,Lib,336.4,ACSR,Linnet,60", output);
+    }
+
+    [Fact]
+    public void WarehouseRemove_ClearsTheLineItemsReferenceAndTheChosenItem()
+    {
+        string output = RunWarehouse(Warehouse, "init:LineGrd", "selection:GR-1", "remove", "tab:LineZ", "pick:LZ-1", "grd", "update");
+        Assert.Contains("remove: Line Ground \n", output.Replace("\r", ""));
+        Assert.Contains("LZ-1,Calculated,PH-1,,CFG-1,3", output);
+        Assert.Contains("DoModal: 1, chosen: (none)", output);
+    }
+
+    [Fact]
+    public void WarehouseExpand_ListsTheElementsOfTheCategoryThatUseTheItem()
+    {
+        string output = RunWarehouse(Warehouse, "pick:CABLE-WH1", "expand", "close");
+        Assert.Contains("expanded Cable CABLE-WH1: 2 element(s)\n  C1 | Cable | FDR-1 | 1 | Main\n  C3 | Cable | FDR-2 | 1 | Spare\n", output);
+        Assert.DoesNotContain("F9 |", output);
+    }
 }
