@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [UnsafeValueType]
 [NativeCppClass]
-public struct CWindTbGenMfrType
+public partial struct CWindTbGenMfrType
 {
 	public static unsafe void MarshalCopy(CWindTbGenMfrType* A_0, CWindTbGenMfrType* A_1)
 	{

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 772)]
 [NativeCppClass]
 [UnsafeValueType]
-public struct CWindTbGenModelType
+public partial struct CWindTbGenModelType
 {
 	public static unsafe void MarshalCopy(CWindTbGenModelType* A_0, CWindTbGenModelType* A_1)
 	{

@@ -35,6 +35,8 @@ public struct LibAccWTGen
 {
     public IntPtr m_pMfrs;
     public IntPtr m_pModels;
+    /// <summary>Number of model (size) records at m_pModels.</summary>
+    public int m_nModels;
 }
 
 /// <summary>The extended accessor the dialogs are handed (the same records).</summary>
@@ -43,4 +45,6 @@ public struct LibAccWTGenEx
 {
     public IntPtr m_pMfrs;
     public IntPtr m_pModels;
+    /// <summary>Number of model (size) records at m_pModels.</summary>
+    public int m_nModels;
 }

@@ -61,6 +61,7 @@ namespace MainApp
                 case "SwitchProp": return LibsTrainSwitchProp(args[0], args[1], args.Skip(2).ToArray());
                 case "help": return LibsHelp(uint.Parse(args[1]));
                 case "WarehouseParams": return LibsWarehouse(args[1], args.Skip(2).ToArray());
+                case "WTGParams2": return LibsWTGParams2(args[1], args.Length > 2 ? int.Parse(args[2]) : 0, args.Skip(3).ToArray());
                 case "WTGDynCKT":
                 case "WTGOtherType1":
                 case "WTGPitchType12": return LibsWindTurbine(args[0], int.Parse(args[1]), args.Length > 2 ? args[2] : "1.5");

@@ -107,6 +107,9 @@ namespace MainApp
             CLibDialog* host = (CLibDialog*)alloc(sizeof(CLibDialog));
             CWnd* parent = (CWnd*)alloc(sizeof(CWnd));
             WarehouseParams dlg = new WarehouseParams();
+            // the expand worker reports to the dialog's thread through the WinForms context, as in the host application
+            System.Threading.SynchronizationContext context0 = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 dlg.HookHost(host);
@@ -151,6 +154,7 @@ namespace MainApp
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context0);
                 dlg.Dispose();
                 foreach (IntPtr map in maps.Values)
                     Marshal.FreeHGlobal((IntPtr)(*(byte**)map));

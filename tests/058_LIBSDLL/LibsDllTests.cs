@@ -345,4 +345,34 @@ public class LibsDllTests
         Assert.Contains("expanded Cable CABLE-WH1: 2 element(s)\n  C1 | Cable | FDR-1 | 1 | Main\n  C3 | Cable | FDR-2 | 1 | Spare\n", output);
         Assert.DoesNotContain("F9 |", output);
     }
+
+    const string WindTurbines = "Model,Note,Type,Key,Locked,Rated_kW_tg,Rated_kV_tg,Freq_tg,CutInSpeed_ar,Kp_pc\n" +
+        "V-1500,first,Type 1,101,0,1500,0.69,60,3.5,10\nV-2000,second,Type 3,102,1,2000,0.69,60,4,12\n";
+
+    [Fact]
+    public void WindTurbineLibraryJob_ListsTheModelsHandsTheChosenSizeToTheHostAndWritesAnEdit()
+    {
+        string csv = TempFile("wtg.csv");
+        File.WriteAllText(csv, WindTurbines);
+        string output = Run("WTGParams2", csv, "102", "tab:2", "pick:101", "Rated_kW_tg=1750");
+        Assert.Contains("window published: True, size id: 102, manufacturer: WTG Mfr", output);
+        Assert.Contains("* WTG Mfr | V-2000 | second | 2000.000 | 0.690 | 60.00 |", output);
+        Assert.Contains("tab Pitch Control: Kdroop,Kp,Ki,Tpe,T1,T2,PiMax,PiMin,Kpp,Kip,Kpc,Kic,Tp,Pset,Wmax,Wmin,Pmax,Pmin,Pirate,Plmax,Plmin,Key", output);
+        Assert.Contains("picked V-1500, size id: 101, type: Type 1", output);
+        Assert.Contains("Rated_kW_tg=1750: typed, record 1750, shown 1750.000, modified: True", output);
+        Assert.Contains("after OK, window published: False, size id: 101", output);
+    }
+
+    [Fact]
+    public void WindTurbineLibrary_RefusesValuesOutOfRangeAndEditsOfLockedRowsOrOfAReadOnlyLibrary()
+    {
+        string csv = TempFile("wtg.csv");
+        File.WriteAllText(csv, WindTurbines);
+        string output = Run("WTGParams2", csv, "102", "pick:101", "Rated_kW_tg=99999999", "pick:102", "Rated_kW_tg=2100", "lock", "Rated_kW_tg=2100", "readonly", "Rated_kV_tg=13.8");
+        Assert.Contains("Rated_kW_tg=99999999: typed, record 1500, shown 1500.000, modified: False (Rated kW: 1E+08 is not a valid value)", output);
+        Assert.Contains("Rated_kW_tg=2100: refused, record 2000", output);
+        Assert.Contains("lock: locked 0, modified: True", output);
+        Assert.Contains("Rated_kW_tg=2100: typed, record 2100", output);
+        Assert.Contains("Rated_kV_tg=13.8: refused, record 0.69", output);
+    }
 }

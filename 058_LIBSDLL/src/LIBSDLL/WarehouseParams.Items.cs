@@ -833,6 +833,9 @@ public partial class WarehouseParams
 
 	private void bgWorkerExpand_ProgressChanged(object sender, ProgressChangedEventArgs e)
 	{
+		// a report that arrives after the worker has ended (the completion can overtake it) is stale
+		if (!bgWorkerExpand.IsBusy)
+			return;
 		int[] counts = (int[])e.UserState;
 		progressBarExpand.Value = Math.Min(100, e.ProgressPercentage);
 		label_progress.Text = "Collecting data (" + counts[0] + " / " + counts[1] + " rec.)...";
