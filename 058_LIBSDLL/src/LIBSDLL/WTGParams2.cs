@@ -275,7 +275,7 @@ namespace LIBSDLL
             get { return Module1.csbf((CLibUtility*)((byte*)m_pHost + HostUtilityOffset)); }
         }
 
-        private static unsafe string Text(byte* record, int offset)
+        private static unsafe string RecordText(byte* record, int offset)
         {
             return new string(AtlStrings.Get(*(int*)(record + offset)));
         }
@@ -299,7 +299,7 @@ namespace LIBSDLL
             CLibUtility* utility = (CLibUtility*)((byte*)m_pHost + HostUtilityOffset);
             m_unlocked = Image.FromHbitmap(new IntPtr(Module1.csbi(utility, true)));
             m_locked = Image.FromHbitmap(new IntPtr(Module1.csbi(utility, false)));
-            string mfr = Text((byte*)m_pMfrType, CWindTbGenMfrType.OffName);
+            string mfr = RecordText((byte*)m_pMfrType, CWindTbGenMfrType.OffName);
             m_textBoxMfr.Text = mfr;
             m_loading = true;
             m_dataTbl.Rows.Clear();
@@ -310,8 +310,8 @@ namespace LIBSDLL
                 byte* model = (byte*)m_pLibAcc->m_pModels + i * sizeof(CWindTbGenModelType);
                 object[] values = new object[m_dataTbl.ColumnCount];
                 values[m_mfr.Index] = mfr;
-                values[m_model.Index] = Text(model, CWindTbGenModelType.OffName);
-                values[m_Note.Index] = Text(model, CWindTbGenModelType.OffNote);
+                values[m_model.Index] = RecordText(model, CWindTbGenModelType.OffName);
+                values[m_Note.Index] = RecordText(model, CWindTbGenModelType.OffNote);
                 values[m_lock.Index] = *(int*)(model + CWindTbGenModelType.OffLocked) != 0 ? m_locked : m_unlocked;
                 for (int p = 0; p < parameters.Length; p++)
                     values[parameters[p].Index] = *(float*)(model + CWindTbGenModelType.OffParams + 4 * p);
@@ -470,8 +470,8 @@ namespace LIBSDLL
             if (m_loading || row == null || row.Tag == null)
                 return;
             byte* model = RowRecord(row.Index);
-            m_textBoxModel.Text = Text(model, CWindTbGenModelType.OffName);
-            m_textBoxWTGType.Text = Text(model, CWindTbGenModelType.OffType);
+            m_textBoxModel.Text = RecordText(model, CWindTbGenModelType.OffName);
+            m_textBoxWTGType.Text = RecordText(model, CWindTbGenModelType.OffType);
             Module1.csce(m_pHost, *(int*)(model + CWindTbGenModelType.OffKey));
         }
 
