@@ -1,8 +1,8 @@
 // Host stand-in for 055 (DALVIVAN, the managed forms of the main application's mixed-mode
 // module): plays the native side, which creates the forms, feeds them its results and shows them.
 // Of the forms, the switching-optimization and FMSR viewers, the interlock form and the datablock
-// editor and the cable manager are built (055_DALVIVAN_Interlock.cs, 055_DALVIVAN_Datablock.cs,
-// 055_DALVIVAN_Cables.cs); the others stay out (see README).
+// editor, the cable manager and the short-circuit duty analyzer are built (055_DALVIVAN_Interlock.cs,
+// 055_DALVIVAN_Datablock.cs, 055_DALVIVAN_Cables.cs, 055_DALVIVAN_SCDA.cs); the others stay out (see README).
 using System;
 using System.Globalization;
 using System.IO;
@@ -32,9 +32,11 @@ namespace MainApp
                 return Datablock(args);
             if (args.Length >= 2 && args[0] == "cables")
                 return Cables(args);
+            if (args.Length >= 2 && args[0] == "scda")
+                return Scda(args);
             if (args.Length < 2 || (args[0] != "so" && args[0] != "fmsr"))
             {
-                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock|cables <input.txt> [acknowledge|override|cancel|preview.png] (scda stays out of the build)");
+                Console.WriteLine("usage: MainApp dalvivan so|fmsr|interlock|datablock|cables <input.txt> [acknowledge|override|cancel|preview.png], or scda <report>... [iec] [1ph] [hvcb|lvcb|fuse|switch|gencb] [worst] [skip] [marginal=N] [critical=N]");
                 return 1;
             }
             if (args[0] == "fmsr")

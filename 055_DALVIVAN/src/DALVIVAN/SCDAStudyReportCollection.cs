@@ -3,11 +3,8 @@ using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using OTMISLib;
-using OTSTDDLLLib;
 using System.Windows.Threading;
 using System.Windows;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.ServiceModel;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -16,7 +13,6 @@ using System.Net.Sockets;
 using System.Windows.Documents;
 using System.Security.Cryptography;
 using Syncfusion.Grouping;
-using MbUnit.Framework;
 namespace DALVIVAN {
     /// <summary>Defines a strongly typed collection that contains SCDAStudyReport objects.</summary>
 

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using CyneLix;
 // Short Circuit Duty Analyzer modules
-using DalbeVia;
-using MelraTo64;
-using OTISCD;
 
 namespace DALVIVAN
 {

@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using QuadeVex;
 using RenvaRex;
-using OtiDistanceRelay64Managed;
 using MelraTo;
 using Microsoft.Win32;
 

@@ -122,22 +122,6 @@ namespace DALVIVAN
 		#endregion Constructors
 
 		#region Destructor
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			// Managed components are released only when disposing is true, which means an explicit
-			// Dispose call. When this runs from a finalizer, the other objects may already be
-			// finalized, so they are not touched.
-			if( disposing )
-			{
-				DisposeComponents();
-			}
-			// Runs whether or not disposing is true, so the base Form always gets to release its
-			// own resources, including the window handle.
-			base.Dispose( disposing );
-		}
 
 		private void DisposeComponents()
 		{

@@ -1,4 +1,3 @@
-using DALVIVAN.SCDASQLCEModel.DataEntities;
 using MelraTo;
 using Syncfusion.Windows.Forms.Grid;
 using System;
