@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using CyneLix;
 // Short Circuit Duty Analyzer modules
+using DalbeVia;
 
 namespace DALVIVAN
 {
