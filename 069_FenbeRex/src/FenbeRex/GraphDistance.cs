@@ -183,7 +183,7 @@ namespace FenbeRex
 		{
 			// Values step by 0.01 between the bounds; the bound setters here ignore what is
 			// assigned, so the range comes from the base getters.
-			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, null);
+			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, (float[])null);
 			RelayElement.BeginValueSelection(
 				ls,
 				this,
@@ -409,7 +409,7 @@ namespace FenbeRex
 		// Custom sizing methods
 		internal void ConfigureSizeHandles()
 		{
-			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, null);
+			ParameterRange ls = new ParameterRange(this.LowerBound, this.UpperBound, 0.01f, (float[])null);
 			RelayElement.BeginValueSelection(
 				ls,
 				this,
@@ -535,7 +535,7 @@ namespace FenbeRex
  
 		// +++
 		// Construction
-		public DistanceRelayElement(RelayDirection Direction,
+		public DistanceRelayElement(RelayDirectionEnum Direction,
 			ProtectionRelay Relay,
 			ProtectedLine Line)
 			: base(CGraphProperties.DefaultGraphElementProperty(DefaultTypeName))
@@ -600,11 +600,11 @@ namespace FenbeRex
  
 		// +++
 		// Private stuff
-		internal RelayDirection GetDirection()
+		internal RelayDirectionEnum GetDirection()
 		{
 			return m_Direction;
 		}
-		internal void SetDirection(RelayDirection direction)
+		internal void SetDirection(RelayDirectionEnum direction)
 		{
 			m_Direction = direction;
 		}

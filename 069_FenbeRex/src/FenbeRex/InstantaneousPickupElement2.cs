@@ -3,7 +3,7 @@ using LorraTix;	//CLVSST
 
 namespace FenbeRex
 {
-	public class InstantaneousPickupElement2 : CVarDef
+	public class InstantaneousPickupElement2 : PickupElement
 	{
 		private float instantaneousFactor = -1f;
 
@@ -16,7 +16,7 @@ namespace FenbeRex
 		internal override object Clone()
 		{
 			InstantaneousPickupElement2 element = new InstantaneousPickupElement2(null);
-			element.CopyFrom((CVarDef)this);
+			element.CopyFrom((PickupElement)this);
 			return element;
 		}
 
@@ -56,13 +56,13 @@ namespace FenbeRex
 
 					if (CMathLib.ValidLogFloat(curveY) && CMathLib.ValidLogFloat(relayY) && CMathLib.FloatGE(relayY, curveY))
 					{
-						curve.SmoothingRadius = relayY;
+						curve.SmoothingRadius(relayY);
 						float curveX = curve.GetXValue(relayY);
 						float distance = curve.GetLogDistanceToCurve(upperCurve, new PointF(curveX, relayY));
 						if (0f < distance)
 							relayY *= distance;
 
-						upperCurve.SmoothingRadius = relayY;
+						upperCurve.SmoothingRadius(relayY);
 						return true;
 					}
 
@@ -80,7 +80,7 @@ namespace FenbeRex
 
 						if (CMathLib.ValidLogFloat(curveY) && CMathLib.ValidLogFloat(relayY) && CMathLib.FloatGE(relayY, curveY))
 						{
-							upperCurve.SmoothingRadius = relayY;
+							upperCurve.SmoothingRadius(relayY);
 							return true;
 						}
 					}

@@ -79,8 +79,8 @@ namespace FenbeRex
 				if(hasBands && CMathLib.ValidArrayIndex(bandArray, value))
 					{
 					PointF ptNominal = bandArray[value].NominalValue;
-					((LineEquationElement)minimumTripElement).SmoothingRadius = bandArray[value].GetMinimumValue(ptNominal);
-					((LineEquationElement)maximumTripElement).SmoothingRadius = bandArray[value].GetMaximumValue(ptNominal);
+					((LineEquationElement)minimumTripElement).SmoothingRadius(bandArray[value].GetMinimumValue(ptNominal));
+					((LineEquationElement)maximumTripElement).SmoothingRadius(bandArray[value].GetMaximumValue(ptNominal));
 					}
 				}
 			}
@@ -96,7 +96,7 @@ namespace FenbeRex
 			get
 				{
 				if(isEquationDriven)
-					return minimumTripElement.FirstPoint;
+					return minimumTripElement.FirstPoint();
 
 				if(hasBands)
 					{
@@ -206,7 +206,7 @@ namespace FenbeRex
 				if(isEquationDriven)
 					{
 					if(valueConverter != null)
-						return valueConverter.LabelOf(minimumTripElement.FirstPoint);
+						return valueConverter.LabelOf(minimumTripElement.FirstPoint());
 
 					return string.Empty;
 					}
@@ -277,7 +277,7 @@ namespace FenbeRex
 		internal float GetLimitsValue()
 			{
 			if(isEquationDriven)
-				return maximumTripElement.LastPoint;
+				return maximumTripElement.LastPoint();
 
 			return CGraphElement.UnknownValue;
 			}
@@ -430,7 +430,7 @@ namespace FenbeRex
 
 		internal bool MaximumCurveFlag
 			{
-			get { return maximumTripElement.LastGraphicsPoint; }
+			get { return maximumTripElement.LastGraphicsPoint(); }
 			}
 
 		internal override CurveElement2 MaximumTrip
@@ -448,22 +448,22 @@ namespace FenbeRex
 			base.ResetFlags();
 
 			ResetTripLimits();
-			minimumTripElement.UseCurve = false;
-			maximumTripElement.UseCurve = false;
-			minimumTripElement.SmoothingRadius = CGraphElement.UnknownValue;
-			maximumTripElement.SmoothingRadius = CGraphElement.UnknownValue;
+			minimumTripElement.UseCurve(false);
+			maximumTripElement.UseCurve(false);
+			minimumTripElement.SmoothingRadius(CGraphElement.UnknownValue);
+			maximumTripElement.SmoothingRadius(CGraphElement.UnknownValue);
 			}
 
 		internal void SetLimits( float fValue )
 			{
-			((LineEquationElement)minimumTripElement).SmoothingRadius = fValue;
-			((LineEquationElement)maximumTripElement).SmoothingRadius = fValue;
+			((LineEquationElement)minimumTripElement).SmoothingRadius(fValue);
+			((LineEquationElement)maximumTripElement).SmoothingRadius(fValue);
 			}
 
 		internal void SetMinMax( float fMinimum, float fMaximum )
 			{
-			((LineEquationElement)minimumTripElement).SmoothingRadius = fMinimum;
-			((LineEquationElement)maximumTripElement).SmoothingRadius = fMaximum;
+			((LineEquationElement)minimumTripElement).SmoothingRadius(fMinimum);
+			((LineEquationElement)maximumTripElement).SmoothingRadius(fMaximum);
 			}
 
 		internal ParameterRange ValueConverter

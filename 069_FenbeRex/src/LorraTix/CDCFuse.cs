@@ -5,7 +5,6 @@ using System.Data.SqlServerCe;
 
 using RenvaRex;
 using BrivoLor;
-using BrivoLor.Database.Model;
 
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Grouping;
@@ -104,7 +103,7 @@ namespace LorraTix
                   if (childProps.m_ElementType == typeof(CFaultArrow))
                   {
                      childProps.m_ElementType = typeof(FenbeRex.FaultArrowElement);
-                     childProps.m_LabelProperties.ReplaceLabelStrings(FenbeRex.ArrowLabel.GetDefaultLabelStrings(), FenbeRex.FaultLabelValues.GetDefaultValues());
+                     childProps.m_LabelProperties.ReplaceLabelStrings(FenbeRex.ArrowLabel.GetAllTemplates(), FenbeRex.FaultLabelValues.GetDefaultValues());
                   }
                }
             }

@@ -1,12 +1,11 @@
 using System.Data.SqlServerCe;
 using RenvaRex;
-using AlneBex;
 
 namespace LorraTix {
 	public class DcCtmElement : ThermalMagneticTripElement {
 		public DcCtmElement() {
 		}
-		public DcCtmElement(LowVoltageBreaker OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
+		public DcCtmElement(CLVCB OwnerElement, CoordinationFaultEnum TripFaultType) : base(OwnerElement, TripFaultType) {
 		}
 		public DcCtmElement(CGraphElementProperties Properties, CLabelProperties LabelProperties, CoordinationFaultEnum TripFaultType) : base(Properties, LabelProperties, TripFaultType) {
 		}

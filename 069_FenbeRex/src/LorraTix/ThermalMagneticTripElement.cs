@@ -6,7 +6,7 @@ using System.Drawing;
 
 namespace LorraTix
 {
-	public class ThermalMagneticTripElement : FenbeRex.ProtectiveDeviceElement
+	public partial class ThermalMagneticTripElement : FenbeRex.ProtectiveDeviceElement
 	{
 		public ThermalMagneticTripElement()
 			: this(CGraphProperties.DefaultGraphElementProperty(LorraTix.ThermalMagneticTripElement.s_DeviceName), null, CoordinationFaultEnum.Phase)
@@ -360,16 +360,16 @@ namespace LorraTix
 			{
 				LorraTix.ThermalMagneticTripElement.s_ColorSequence = new CGraphElementColorsTableEntry(LorraTix.ThermalMagneticTripElement.s_DeviceName, new CGraphElementColorFillProperty[]
 				{
-					new CGraphElementColorFillProperty(Color.Black, OTILineStyleEnum.Solid, 1f, Color.Black, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Teal, OTILineStyleEnum.Solid, 1f, Color.Teal, Color.OldLace, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.DarkRed, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Gray, OTILineStyleEnum.Solid, 1f, Color.Maroon, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.Black, OTILineStyleEnum.Solid, 1f, Color.DarkGreen, Color.LightGreen, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
-					new CGraphElementColorFillProperty(Color.Cyan, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.Aqua, System.Drawing.Drawing2D.HatchStyle.Percent25),
-					new CGraphElementColorFillProperty(Color.Blue, OTILineStyleEnum.Solid, 1f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
-					new CGraphElementColorFillProperty(Color.Fuchsia, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.Fuchsia, System.Drawing.Drawing2D.HatchStyle.Percent25),
-					new CGraphElementColorFillProperty(Color.OliveDrab, OTILineStyleEnum.Solid, 1f, Color.DarkSlateGray, Color.OliveDrab, System.Drawing.Drawing2D.HatchStyle.Percent20),
-					new CGraphElementColorFillProperty(Color.OrangeRed, OTILineStyleEnum.Solid, 1f, Color.Navy, Color.OrangeRed, System.Drawing.Drawing2D.HatchStyle.Percent20)
+					new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid, 1f, Color.Black, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Teal, LORDELINLineStyleEnum.Solid, 1f, Color.Teal, Color.OldLace, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.DarkRed, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.IndianRed, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Gray, LORDELINLineStyleEnum.Solid, 1f, Color.Maroon, Color.LightGray, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.Black, LORDELINLineStyleEnum.Solid, 1f, Color.DarkGreen, Color.LightGreen, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
+					new CGraphElementColorFillProperty(Color.Cyan, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.Aqua, System.Drawing.Drawing2D.HatchStyle.Percent25),
+					new CGraphElementColorFillProperty(Color.Blue, LORDELINLineStyleEnum.Solid, 1f, Color.Blue, Color.White, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal),
+					new CGraphElementColorFillProperty(Color.Fuchsia, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.Fuchsia, System.Drawing.Drawing2D.HatchStyle.Percent25),
+					new CGraphElementColorFillProperty(Color.OliveDrab, LORDELINLineStyleEnum.Solid, 1f, Color.DarkSlateGray, Color.OliveDrab, System.Drawing.Drawing2D.HatchStyle.Percent20),
+					new CGraphElementColorFillProperty(Color.OrangeRed, LORDELINLineStyleEnum.Solid, 1f, Color.Navy, Color.OrangeRed, System.Drawing.Drawing2D.HatchStyle.Percent20)
 				});
 				LorraTix.ThermalMagneticTripElement.s_DefaultProperty = new CGraphElementProperties(LorraTix.ThermalMagneticTripElement.s_DeviceName, LorraTix.ThermalMagneticTripElement.s_DeviceDisplayName, LorraTix.ThermalMagneticTripElement.s_ColorSequence, typeof(LorraTix.ThermalMagneticTripElement));
 				CGraphElementProperties labels = new CGraphElementProperties(LorraTix.ThermalMagneticTripElement.s_DeviceName, LorraTix.ThermalMagneticTripElement.s_DeviceDisplayName, LorraTix.ThermalMagneticTripElement.s_ColorSequence, FenbeRex.ThermalMagneticTripLabel.DefaultFormats(), typeof(LorraTix.ThermalMagneticTripElement));
@@ -1228,12 +1228,12 @@ namespace LorraTix
 			// Otherwise the override line is left untouched.
 			if (CMathLib.FloatGE(ChainEndpoint.Y, ChainStartpoint.Y))
 			{
-				FenbeRex.CurveElement2 d = Line.PreviousBand();
+				FenbeRex.CurveElement2 d = Line.PreviousBand;
 				bool flag = false;
 				float y = 0f;
 				if (d != null)
 				{
-					PointF pointF = Line.ChainStart();
+					PointF pointF = Line.ChainStart;
 					// When the chain start lies on the previous band's last point, the chain is
 					// snapped to that point. That point's Y also becomes the clamp level for the
 					// override line.
@@ -1249,22 +1249,22 @@ namespace LorraTix
 						// Otherwise the clamp level is the Y of the previous band's last data
 						// point, used only if the band has more than one point. With no previous
 						// band, or a single-point band, nothing is clamped.
-						if (1 < d.DataPoints().Length)
+						if (1 < d.DataPoints.Length)
 						{
-							y = d.DataPoints()[d.DataPoints().Length - 1].Y;
+							y = d.DataPoints[d.DataPoints.Length - 1].Y;
 							flag = true;
 						}
 					}
 				}
-				if (flag && Line.DataPoints() != null && 0 < Line.DataPoints().Length)
+				if (flag && Line.DataPoints != null && 0 < Line.DataPoints.Length)
 				{
-					for (int i = 0; i < Line.DataPoints().Length; i++)
+					for (int i = 0; i < Line.DataPoints.Length; i++)
 					{
 						// Every override point at or beyond the chain end's Y is pulled back to
 						// the clamp level. The array is changed in place.
-						if (CMathLib.FloatGE(Line.DataPoints()[i].Y, ChainEndpoint.Y))
+						if (CMathLib.FloatGE(Line.DataPoints[i].Y, ChainEndpoint.Y))
 						{
-							Line.DataPoints()[i].Y = y;
+							Line.DataPoints[i].Y = y;
 						}
 					}
 				}

@@ -283,8 +283,8 @@ namespace LorraTix
 					{
 						return false;
 					}
-					float upAmpsScaled = ScaleAmpsToGraph(upRelay.Amps, upRelay);
-					float downAmpsScaled = ScaleAmpsToGraph(downRelay.Amps, downRelay);
+					float upAmpsScaled = ScaleAmpsToGraph(upRelay.Amps, (CGraphElement)upRelay);
+					float downAmpsScaled = ScaleAmpsToGraph(downRelay.Amps, (CGraphElement)downRelay);
 					float upkV = upRelay.AutoShiftIf * upRelay.AutoStarMessagekV;
 					float downkV = downRelay.AutoShiftIf * downRelay.AutoStarMessagekV;
 					// Ratio of upstream to downstream pickup with the upstream amps rescaled by
@@ -356,8 +356,8 @@ namespace LorraTix
 
 				if (NoDownstream3I0)
 				{
-					IntegUpStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
-					IntegDownStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegUpStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegDownStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 				}
 				else
 				{
@@ -457,10 +457,10 @@ namespace LorraTix
 
 				if (NoDownstream3I0)
 				{
-					IntegUpStream.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					IntegUpStream.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 					// Here the chosen downstream device is disabled, not the whole downstream
 					// shape.
-					DownStreamPdOuter.SetDisabledBy((int)CGraphicsDisabledBy.NoDownstream3I0);
+					DownStreamPdOuter.SetDisabledBy((FenbeRex.DisableFlag)CGraphicsDisabledBy.NoDownstream3I0);
 				}
 				else
 				{
