@@ -610,9 +610,9 @@ public abstract partial class Axis : GraphComponent
     /// </summary>
     public float GetBaseValue()
     {
-        if (0 < Properties.BaseValue)
+        if (0 < Properties.BaseValue())
         {
-            return Properties.BaseValue;
+            return Properties.BaseValue();
         }
         if (BaseValueGetter != null)
         {
@@ -628,7 +628,7 @@ public abstract partial class Axis : GraphComponent
 
     public void SetBaseValue(float value)
     {
-        Properties.BaseValue = value;
+        Properties.BaseValue(value);
         UpdateMasterScaling();
     }
 
@@ -1499,12 +1499,12 @@ public abstract partial class Axis : GraphComponent
 
     public float GetScaleFactor()
     {
-        return Properties.ScaleFactor;
+        return Properties.ScaleFactor();
     }
 
     public void SetScaleFactor(float value)
     {
-        Properties.ScaleFactor = value;
+        Properties.ScaleFactor(value);
         UpdateMasterScaling();
     }
 
@@ -1732,9 +1732,9 @@ public abstract partial class Axis : GraphComponent
 
     protected void InitializePens()
     {
-        AxisPen = new Pen(Properties.ForeColor, 0);
-        TicBrush = new SolidBrush(Properties.ForeColor);
-        LabelBrush = new SolidBrush(Properties.LabelColor);
+        AxisPen = new Pen(Properties.ForeColor(), 0);
+        TicBrush = new SolidBrush(Properties.ForeColor());
+        LabelBrush = new SolidBrush(Properties.LabelColor());
     }
 
     /// <summary>

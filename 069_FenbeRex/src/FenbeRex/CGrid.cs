@@ -10,7 +10,7 @@ namespace FenbeRex
 	/// Paint surface for the plot's background and grid lines. It reads the axes from its owner
 	/// when it has one. Standalone, it uses the fallback axes set through XAxis and YAxis.
 	/// </summary>
-	public class CGrid : GraphComponent
+	public partial class CGrid : GraphComponent
 	{
 		private System.ComponentModel.Container components;
 
@@ -29,7 +29,7 @@ namespace FenbeRex
 		public CGrid()
 		{			
 			base.SetProperties(gridProperties);
-			ForeColor = gridProperties.MinorPenColor;
+			ForeColor = gridProperties.MinorPenColor();
 			RebuildPens();
 		}
 
@@ -192,7 +192,7 @@ namespace FenbeRex
 		/// </summary>
 		public override void OnPaint(Size ptOffset, Graphics g)
 		{			
-			if(0 < gridProperties.m_BackColor.a())
+			if(0 < gridProperties.m_BackColor.GetAlpha())
 				g.FillRectangle(backBrush, this.Left + ptOffset.Width, 
 					this.Top + ptOffset.Height, 
 					this.GridWidth, this.GridHeight);
@@ -275,10 +275,10 @@ namespace FenbeRex
 
 		protected void RebuildPens()
 		{
-			minorPen = new Pen(gridProperties.MinorPenColor, gridProperties.m_MinorPenLineWidth);
+			minorPen = new Pen(gridProperties.MinorPenColor(), gridProperties.m_MinorPenLineWidth);
 			LorraTix.COTILineStyle.Apply(gridProperties.m_MinorPenStyle, minorPen);
 
-			majorPen = new Pen(gridProperties.MajorPenColor, gridProperties.m_MajorPenLineWidth);
+			majorPen = new Pen(gridProperties.MajorPenColor(), gridProperties.m_MajorPenLineWidth);
 			LorraTix.COTILineStyle.Apply(gridProperties.m_MajorPenStyle, majorPen);
 
 			backBrush = new SolidBrush(gridProperties.m_BackColor.a());

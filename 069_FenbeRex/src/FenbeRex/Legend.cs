@@ -291,7 +291,7 @@ namespace FenbeRex
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Far;
                 g.DrawString(tagText.FormatTextLines[0], tagFont,
-                    properties.ForeColor, rectf, sf);
+                    properties.CBrush, rectf, sf);
             }
             else
             {
@@ -318,7 +318,7 @@ namespace FenbeRex
             // .. then draw the boundary
             rect.Width -= 1; rect.Height -= 2;
             Rectangle bounds = Rectangle.Truncate(rect);
-            g.DrawRectangle(properties.ForeColor, bounds);
+            g.DrawRectangle(properties.CPen, bounds);
 
             if (null != leftText && null != titleText && null != rightText
                 && null != bottomText)
@@ -345,9 +345,9 @@ namespace FenbeRex
                     rect.Left + halfRestWidth + titleSize.Width,
                     rect.Top, halfRestWidth, titleSize.Height);
                 bounds = Rectangle.Truncate(rfDrawField);
-                g.DrawLine(properties.ForeColor, bounds.Left,
+                g.DrawLine(properties.CPen, bounds.Left,
                     bounds.Top, bounds.Left, bounds.Bottom);
-                g.DrawLine(properties.ForeColor, bounds.Left,
+                g.DrawLine(properties.CPen, bounds.Left,
                     bounds.Bottom, bounds.Right, bounds.Bottom);
                 // Shrunk by the margin on every side, so logos and text keep clear of the lines.
                 rfDrawField.Inflate(-InterspaceWidthHeight, -InterspaceWidthHeight);
@@ -356,9 +356,9 @@ namespace FenbeRex
                 RectangleF rfDrawTitle = new RectangleF(
                     rect.Left, rect.Top, halfRestWidth, titleSize.Height);
                 bounds = Rectangle.Truncate(rfDrawTitle);
-                g.DrawLine(properties.ForeColor, bounds.Left,
+                g.DrawLine(properties.CPen, bounds.Left,
                     bounds.Bottom, bounds.Right, bounds.Bottom);
-                g.DrawLine(properties.ForeColor, bounds.Right,
+                g.DrawLine(properties.CPen, bounds.Right,
                     bounds.Bottom, bounds.Right, bounds.Top);
                 rfDrawTitle.Inflate(-InterspaceWidthHeight, -InterspaceWidthHeight);
 
@@ -402,7 +402,7 @@ namespace FenbeRex
                     else
                     {
                         g.DrawString(properties.m_RightTitle, hdrFont,
-                            properties.ForeColor, rfDrawField, format);
+                            properties.CBrush, rfDrawField, format);
                     }
                 }
                 if (properties.m_ShowLeftTitle)
@@ -444,7 +444,7 @@ namespace FenbeRex
                     else
                     {
                         g.DrawString(properties.m_LeftTitle, hdrFont,
-                            properties.ForeColor, rfDrawTitle, format);
+                            properties.CBrush, rfDrawTitle, format);
                     }
                 }
 
@@ -457,7 +457,7 @@ namespace FenbeRex
                 if (0 < titleText.FormatTextLines.Length)
                 {
                     g.DrawString(titleText.FormatTextLines[0],
-                        titleFont, properties.ForeColor,
+                        titleFont, properties.CBrush,
                         targetTitleRect, format);
                 }
                 // formatHeader is reused for the row text. From here on it is left-aligned and
@@ -476,7 +476,7 @@ namespace FenbeRex
                     string[] reportStringList = leftText.FormatTextLines;
                     foreach (string s in reportStringList)
                     {
-                        g.DrawString(s, rowFont, properties.ForeColor,
+                        g.DrawString(s, rowFont, properties.CBrush,
                             rfDrawTitle, formatHeader);
                         rfDrawTitle.Location = new PointF(
                             rfDrawTitle.Left,
@@ -504,7 +504,7 @@ namespace FenbeRex
                     string[] stringList = rightText.FormatTextLines;
                     foreach (string s in stringList)
                     {
-                        g.DrawString(s, rowFont, properties.ForeColor,
+                        g.DrawString(s, rowFont, properties.CBrush,
                             rfDrawField, formatHeader);
                         rfDrawField.Location = new PointF(
                             rfDrawField.Left,
@@ -525,7 +525,7 @@ namespace FenbeRex
                 {
                     foreach (string s in bottomText.FormatTextLines)
                     {
-                        g.DrawString(s, rowFont, properties.ForeColor,
+                        g.DrawString(s, rowFont, properties.CBrush,
                             rfDrawTitle, format);
                         // Each note can wrap over several lines. The next note therefore moves
                         // down by the measured wrapped height, not by a single row.
@@ -609,7 +609,7 @@ namespace FenbeRex
             // The tag line is a fixed, small 5-point line built from its own format texts rather
             // than from the legend properties.
             tagtextproperties.m_Font.Size = 5f;
-            tagtextproperties.SetFormatText(CLegendProperties.GetNORRITIXVersionFormats());
+            tagtextproperties.SetFormatText(CLegendProperties.GetETAPVersionFormats());
             this.tagText = new ForcedStringSet(tagtextproperties);
 
             // Establish the events

@@ -9,7 +9,7 @@ namespace LorraTix
 	using System.Xml.Serialization;
 
 	[Serializable]
-	public class CTransparentColor : FenbeRex.CurveValue, ICloneable, IComparable, ISerializable
+	public partial class CTransparentColor : FenbeRex.CurveValue, ICloneable, IComparable, ISerializable
 	{
 		protected static readonly float s_CurrentVersion = CGraphProperties.s_CurrentVersion; // initialize to LorraTix current version
 
@@ -147,7 +147,7 @@ namespace LorraTix
 	}
 		
 	[Serializable]
-	public class CGraphElementColorsTableEntry : ISerializable
+	public partial class CGraphElementColorsTableEntry : ISerializable
 	{
 		protected static readonly float s_CurrentVersion = CGraphProperties.s_CurrentVersion; // initialize to LorraTix current version
 		/// <summary>
@@ -526,7 +526,7 @@ namespace LorraTix
 	}
 		
 	[Serializable]
-	public class CComponentProperties : ISerializable
+	public partial class CComponentProperties : ISerializable
 	{
 		[XmlIgnore()]
 		protected static readonly float s_CurrentVersion = CGraphProperties.s_CurrentVersion; // initialize to LorraTix current version

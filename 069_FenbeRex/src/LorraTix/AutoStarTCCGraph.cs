@@ -723,7 +723,7 @@ namespace LorraTix
                      // off.
                      if (StatusColumnClicked)
                      {
-                        m_GraphProps.m_XAxisProps.DisplaykV = DisplaykVEnum.UserDefined;
+                        m_GraphProps.m_XAxisProps.DisplaykV(DisplaykVEnum.UserDefined);
                         UpdateAxisLabel((FenbeRex.Axis)XMap);
 
                         m_MaximumCurrentArrow = new FenbeRex.COTIMaximumCurrentArrow();
@@ -737,7 +737,7 @@ namespace LorraTix
                      }
                      else
                      {
-                        m_GraphProps.m_XAxisProps.DisplaykV = DisplaykVEnum.UserDefined;
+                        m_GraphProps.m_XAxisProps.DisplaykV(DisplaykVEnum.UserDefined);
                         UpdateAxisLabel((FenbeRex.Axis)XMap);
                         m_AutoStarShift = false;
                      }
@@ -765,7 +765,7 @@ namespace LorraTix
 
             // Auto scale and the normal kV axis display are restored with the shift removed.
             m_GraphProps.AutoScale = true;
-            m_GraphProps.m_XAxisProps.DisplaykV = DisplaykVEnum.DisplaykV;
+            m_GraphProps.m_XAxisProps.DisplaykV(DisplaykVEnum.DisplaykV);
             UpdateAxisLabel((FenbeRex.Axis)XMap);
             if (m_MaximumCurrentArrow != null)
             {

@@ -752,17 +752,17 @@ namespace LorraTix
         #region internal methods
         internal Color GetAxisColor()
         {
-            return m_XAxisProps.ForeColor;
+            return m_XAxisProps.ForeColor();
         }
         internal void SetAxisColor(Color value)
         {
-            m_XAxisProps.ForeColor = value;
-            m_YAxisProps.ForeColor = value;
+            m_XAxisProps.ForeColor(value);
+            m_YAxisProps.ForeColor(value);
             foreach(CAxisProperties axis in m_ExtraAxisProps)
             {
                 if(null != axis)
                 {
-                    axis.ForeColor = value;
+                    axis.ForeColor(value);
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace LorraTix
 {
 
 	[Serializable]
-	public class CGridProperties: CComponentProperties
+	public partial class CGridProperties: CComponentProperties
 	{
 		#region Instance Variables...
 		[XmlAttribute("MajorPenStyle")]

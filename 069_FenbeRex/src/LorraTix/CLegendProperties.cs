@@ -10,7 +10,7 @@ namespace LorraTix
 	//-----------------------------------------------------------------------
 
 	[Serializable]
-		public class CLegendProperties : CComponentProperties
+		public partial class CLegendProperties : CComponentProperties
 	{
 		/// <summary>
 		/// Shared all-default instance that ConvertLegendStyles falls back on when it is given no

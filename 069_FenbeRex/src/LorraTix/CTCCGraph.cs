@@ -205,7 +205,7 @@ namespace LorraTix
 			}
 			else
 			{
-                DisplaykVEnum displayVoltageMode = axis.GetEffectiveProperties().DefaultUnit;
+                DisplaykVEnum displayVoltageMode = axis.GetEffectiveProperties().DisplaykV();
                 if (m_GraphProps.AutoScale)
                 {
                     // Under autoscale a user-defined unit still labels with the reference bus kV.
@@ -219,15 +219,15 @@ namespace LorraTix
                 string bus = String.Empty;
                 // A bus name is looked up only for an explicit bus DBID and a non-user-defined
                 // mode. An empty name drops the label to the user-defined form.
-                if (DisplaykVEnum.UserDefined != displayVoltageMode && axis.GetEffectiveProperties().DefaultUnit.IsExplicit())
+                if (DisplaykVEnum.UserDefined != displayVoltageMode && axis.GetEffectiveProperties().ReferenceBus().IsExplicit())
                 {
-                    bus = etap.GetElementName(axis.GetEffectiveProperties().DefaultUnit);
+                    bus = etap.GetElementName(axis.GetEffectiveProperties().ReferenceBus());
                 }
 
                 float busKV;
                 if (0 < bus.Length)
                 {
-                    busKV = GetReferenceVoltage(axis.GetEffectiveProperties().DefaultUnit);
+                    busKV = GetReferenceVoltage(axis.GetEffectiveProperties().ReferenceBus());
                     // A valid reference kV is turned into volts. An invalid value is stored
                     // unscaled as the axis base value.
                     if (CMathLib.ValidLogFloat(busKV))
@@ -248,7 +248,7 @@ namespace LorraTix
                     {
                         case DisplaykVEnum.DisplaykV:
                             str.AppendFormat(ampsX2, axis.GetScaleFactor(), bus);
-                            float nominalkV = etap.GetNominalkV(axis.GetEffectiveProperties().DefaultUnit);
+                            float nominalkV = etap.GetNominalkV(axis.GetEffectiveProperties().ReferenceBus());
                             // The base value is in volts, so dividing by 1000 shows it in kV.
                             str.AppendFormat(nom_kV_plot_kV, FenbeRex.ValueFormatter.TruncateReferencekV(nominalkV), FenbeRex.ValueFormatter.TruncateReferencekV(axis.GetBaseValue() / 1000.0f));
                             break;
@@ -267,7 +267,7 @@ namespace LorraTix
                     {
                         case DisplaykVEnum.DisplaykV:
                             str.AppendFormat(ampsX3, bus);
-                            float nominalkV = etap.GetNominalkV(axis.GetEffectiveProperties().DefaultUnit);
+                            float nominalkV = etap.GetNominalkV(axis.GetEffectiveProperties().ReferenceBus());
                             str.AppendFormat(nom_kV_plot_kV, FenbeRex.ValueFormatter.TruncateReferencekV(nominalkV), FenbeRex.ValueFormatter.TruncateReferencekV(axis.GetBaseValue() / 1000.0f));
                             break;
                         case DisplaykVEnum.DisplyNokV:
@@ -988,9 +988,9 @@ namespace LorraTix
 			{
 				// A non-star graph whose reference bus gives no valid kV falls back to a
 				// user-defined unit.
-				if(!IsStarGraph() && m_GraphProps.m_XAxisProps.DefaultUnit != DisplaykVEnum.UserDefined && !ReferenceVoltageBusCheck())
+				if(!IsStarGraph() && m_GraphProps.m_XAxisProps.DisplaykV() != DisplaykVEnum.UserDefined && !ReferenceVoltageBusCheck())
 				{
-					m_GraphProps.m_XAxisProps.DefaultUnit = DisplaykVEnum.UserDefined;
+					m_GraphProps.m_XAxisProps.DisplaykV(DisplaykVEnum.UserDefined);
 				}
 			}
 			catch
@@ -1005,9 +1005,9 @@ namespace LorraTix
 		protected bool ReferenceVoltageBusCheck()
 		{
 			bool rval = false;
-			if(m_GraphProps.m_XAxisProps.DefaultUnit != DisplaykVEnum.UserDefined)
+			if(m_GraphProps.m_XAxisProps.DisplaykV() != DisplaykVEnum.UserDefined)
 			{
-				DBID busID = m_GraphProps.m_XAxisProps.DefaultUnit;
+				DBID busID = m_GraphProps.m_XAxisProps.ReferenceBus();
 				if(busID.IsExplicit())
 				{
 					float busKV = GetReferenceVoltage(busID);
@@ -1037,7 +1037,7 @@ namespace LorraTix
 				DoBusCombinationIssue = false;
 				// The default unit is set to the autoscale bus even when the scale values are
 				// unchanged, and even when it is null.
-				m_GraphProps.m_XAxisProps.DefaultUnit = AutoScaleBus;
+				m_GraphProps.m_XAxisProps.ReferenceBus(AutoScaleBus);
 
 				// Layout is redone and the zoom times are recalculated only when the scale factor
 				// or base value really changed. This avoids a relayout on every call.

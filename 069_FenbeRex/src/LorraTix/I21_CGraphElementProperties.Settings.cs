@@ -132,8 +132,8 @@ namespace LorraTix
         [XmlIgnore] public bool DefaultShowID { set { m_LabelProperties.ShowID = value; } }
         [XmlIgnore] public bool DefaultShowSetting { set { m_LabelProperties.ShowSetting = value; } }
         [XmlIgnore] public bool DefaultSolidLabelBackground { set { m_LabelProperties.m_SolidBackground = value; } }
-        [XmlIgnore] public CFontProperties DefaultLabelSettingFont { set { m_LabelProperties.m_Font = value.Clone() as CFontProperties; } }
-        [XmlIgnore] public CFontProperties DefaultLabelIDFont { set { m_LabelProperties.m_IDProperties.m_Font = value.Clone() as CFontProperties; } }
+        [XmlIgnore] public Font DefaultLabelSettingFont { set { m_LabelProperties.m_Font = new CFontProperties(value); } }
+        [XmlIgnore] public Font DefaultLabelIDFont { set { m_LabelProperties.m_IDProperties.m_Font = new CFontProperties(value); } }
 
         /// <summary>a new font of the label's settings (the caller disposes it)</summary>
         public Font GetFont() { return m_LabelProperties.m_Font.GetFont(); }

@@ -177,7 +177,7 @@ namespace LorraTix
     /// Font of a label or axis: face, size in points, style.
     /// </summary>
     [Serializable]
-    public class CFontProperties : ICloneable
+    public partial class CFontProperties : ICloneable
     {
         [XmlAttribute("Name")] public string m_Name = "Arial";
         [XmlAttribute("Size")] public float m_Size = 8.0f;
