@@ -1041,11 +1041,11 @@ namespace LorraTix
 
 				// Layout is redone and the zoom times are recalculated only when the scale factor
 				// or base value really changed. This avoids a relayout on every call.
-				if( false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.ScaleFactor, Multiplier) ||
-					false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.BaseValue, ReferenceVoltage))
+				if( false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.ScaleFactor(), Multiplier) ||
+					false == CMathLib.FloatEqual(m_GraphProps.m_XAxisProps.BaseValue(), ReferenceVoltage))
 				{
-					m_GraphProps.m_XAxisProps.ScaleFactor = Multiplier;
-					m_GraphProps.m_XAxisProps.BaseValue = ReferenceVoltage;
+					m_GraphProps.m_XAxisProps.ScaleFactor(Multiplier);
+					m_GraphProps.m_XAxisProps.BaseValue(ReferenceVoltage);
 					OnLayoutChanged( true );
 
 					if(null != m_ZoomPainter)

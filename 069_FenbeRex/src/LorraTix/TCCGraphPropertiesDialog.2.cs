@@ -692,7 +692,7 @@ namespace LorraTix
             m_Properties.m_ConnectRelayDefiniteCurve = secondOptionCheck.Checked;
             m_Properties.m_ExtrapolateDefiniteDotted = limitCheckBox.Checked;
             m_Properties.m_ExtrapolateInverseDotted = inverseDottedCheck.Checked;
-            m_Properties.m_ExtrapolateCombinedCurve = extrapolateCombinedCheck.Checked;
+            m_Properties.m_ExtrapolateCombinedCurve = checkBox_ExtrapolateCombinedCurve.Checked;
 
             if (m_Graph != null)
             {

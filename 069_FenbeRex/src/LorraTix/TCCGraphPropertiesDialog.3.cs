@@ -166,24 +166,24 @@ using RenvaRex;
     internal void ApplyToElement(CGraphElementProperties pElemProperties)
     {
       // Elements in the common setting list are left alone unless the custom color box is checked.
-      if (pElemProperties.m_InEditableCommonSettingList && !deviceColorCheckBox.Checked)
+      if (pElemProperties.m_InEditableCommonSettingList && !checkBoxDeviceCustomAppearance.Checked)
       {
         return;
       }
 
       // An indeterminate custom color box means mixed values across elements, so nothing is
       // written.
-      if (CheckState.Indeterminate != deviceColorCheckBox.CheckState)
+      if (CheckState.Indeterminate != checkBoxDeviceCustomAppearance.CheckState)
       {
         // When the checked state itself changed, every style below is written even if it matches,
         // so the element takes the whole dialog state.
-        bool bCommonSettingsStateChanged = !(pElemProperties.GetCommonSettingState() == deviceColorCheckBox.CheckState);
+        bool bCommonSettingsStateChanged = !(pElemProperties.GetCommonSettingState() == checkBoxDeviceCustomAppearance.CheckState);
         if (bCommonSettingsStateChanged)
         {
-          pElemProperties.CustomizedColor = deviceColorCheckBox.Checked;
+          pElemProperties.CustomizedColor = checkBoxDeviceCustomAppearance.Checked;
         }
 
-        if (!deviceColorCheckBox.Checked)
+        if (!checkBoxDeviceCustomAppearance.Checked)
         {
           // Scheme index is written when the state changed, or when a scheme is selected and
           // either differs from the element or the element's index is the indeterminate marker.
@@ -286,52 +286,52 @@ using RenvaRex;
       {
         if (m_TopNode == CurrentNode)
         {
-          if (CheckState.Indeterminate != showLabelCheckBox.CheckState &&
-              showLabelCheckBox.CheckState != m_Properties.GetShowLabelState())
+          if (CheckState.Indeterminate != checkBoxLabelDisplay.CheckState &&
+              checkBoxLabelDisplay.CheckState != m_Properties.GetDefaultShowLabelState())
           {
-            m_Properties.SetShowLabel(showLabelCheckBox.Checked);
+            m_Properties.SetDefaultShowLabel(checkBoxLabelDisplay.Checked);
           }
 
-          if (CheckState.Indeterminate != showArrowCheckBox.CheckState &&
-              showArrowCheckBox.CheckState != m_Properties.GetShowArrowState())
+          if (CheckState.Indeterminate != checkBoxLabelShowArrow.CheckState &&
+              checkBoxLabelShowArrow.CheckState != m_Properties.GetDefaultShowLabelArrowState())
           {
-            m_Properties.SetShowArrow(showArrowCheckBox.Checked);
+            m_Properties.SetDefaultShowLabelArrow(checkBoxLabelShowArrow.Checked);
           }
 
-          if (CheckState.Indeterminate != showSettingCheckBox.CheckState &&
-              showSettingCheckBox.CheckState != m_Properties.GetShowSettingState())
+          if (CheckState.Indeterminate != checkBoxLabelSetting.CheckState &&
+              checkBoxLabelSetting.CheckState != m_Properties.GetDefaultShowSettingState())
           {
-            m_Properties.SetShowSetting(showSettingCheckBox.Checked);
+            m_Properties.SetDefaultShowSetting(checkBoxLabelSetting.Checked);
           }
 
-          if (CheckState.Indeterminate != showIdCheckBox.CheckState &&
-              showIdCheckBox.CheckState != m_Properties.GetShowIdState())
+          if (CheckState.Indeterminate != checkBoxLabelId.CheckState &&
+              checkBoxLabelId.CheckState != m_Properties.GetDefaultShowIDState())
           {
-            m_Properties.SetShowId(showIdCheckBox.Checked);
+            m_Properties.SetDefaultShowID(checkBoxLabelId.Checked);
           }
 
           // When both radios agree, which happens when both are cleared for a mixed order, the
           // order is left unchanged.
           if (labelFrontRadio.Checked != labelBackRadio.Checked)
           {
-            if (labelFrontRadio.Checked != (LabelDisplayOrder.Front == m_Properties.GetLabelDisplayOrder()) ||
-                CheckState.Indeterminate == m_Properties.GetLabelDisplayOrderState())
+            if (labelFrontRadio.Checked != (LabelDisplayOrder.Front == m_Properties.GetDefaultLabelDisplayOrder()) ||
+                CheckState.Indeterminate == m_Properties.GetDefaultLabelDisplayOrderState())
             {
               if (labelFrontRadio.Checked)
               {
-                m_Properties.SetLabelDisplayOrder(LabelDisplayOrder.Front);
+                m_Properties.SetDefaultLabelDisplayOrder(LabelDisplayOrder.Front);
               }
               else
               {
-                m_Properties.SetLabelDisplayOrder(LabelDisplayOrder.Back);
+                m_Properties.SetDefaultLabelDisplayOrder(LabelDisplayOrder.Back);
               }
             }
           }
 
-          if (CheckState.Indeterminate != solidBackgroundCheckBox.CheckState &&
-              solidBackgroundCheckBox.CheckState != m_Properties.GetSolidBackgroundState())
+          if (CheckState.Indeterminate != checkBoxDrawBackground.CheckState &&
+              checkBoxDrawBackground.CheckState != m_Properties.GetDefaultSolidLabelBackgroundState())
           {
-            m_Properties.SetSolidBackground(solidBackgroundCheckBox.Checked);
+            m_Properties.SetDefaultSolidLabelBackground(checkBoxDrawBackground.Checked);
           }
         }
         else
@@ -350,41 +350,41 @@ using RenvaRex;
             return;
           }
 
-          if (CheckState.Indeterminate != showLabelCheckBox.CheckState)
+          if (CheckState.Indeterminate != checkBoxLabelDisplay.CheckState)
           {
             // A setting is written only when it differs from the resolved value or the resolved
             // value is mixed, so an unchanged mixed group is not flattened by a plain apply.
-            if (showLabelCheckBox.Checked != searchProp.m_LabelProperties.Enabled ||
+            if (checkBoxLabelDisplay.Checked != searchProp.m_LabelProperties.Enabled ||
                 CheckState.Indeterminate == searchProp.GetShowLabelState())
             {
-              prop.SetShowLabel(showLabelCheckBox.Checked);
+              prop.SetShowLabel(checkBoxLabelDisplay.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != showArrowCheckBox.CheckState)
+          if (CheckState.Indeterminate != checkBoxLabelShowArrow.CheckState)
           {
-            if (showArrowCheckBox.Checked != searchProp.m_LabelProperties.EnableArrow ||
+            if (checkBoxLabelShowArrow.Checked != searchProp.m_LabelProperties.EnableArrow ||
                 CheckState.Indeterminate == searchProp.GetShowArrowState())
             {
-              prop.SetShowArrow(showArrowCheckBox.Checked);
+              prop.SetShowArrow(checkBoxLabelShowArrow.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != showSettingCheckBox.CheckState)
+          if (CheckState.Indeterminate != checkBoxLabelSetting.CheckState)
           {
-            if (showSettingCheckBox.Checked != searchProp.m_LabelProperties.ShowSetting ||
+            if (checkBoxLabelSetting.Checked != searchProp.m_LabelProperties.ShowSetting ||
                 CheckState.Indeterminate == searchProp.GetShowSettingState())
             {
-              prop.SetShowSetting(showSettingCheckBox.Checked);
+              prop.SetShowSetting(checkBoxLabelSetting.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != showIdCheckBox.CheckState)
+          if (CheckState.Indeterminate != checkBoxLabelId.CheckState)
           {
-            if (showIdCheckBox.Checked != searchProp.m_LabelProperties.ShowID ||
+            if (checkBoxLabelId.Checked != searchProp.m_LabelProperties.ShowID ||
                 CheckState.Indeterminate == searchProp.GetShowIdState())
             {
-              prop.SetShowId(showIdCheckBox.Checked);
+              prop.SetShowId(checkBoxLabelId.Checked);
             }
           }
 
@@ -404,12 +404,12 @@ using RenvaRex;
             }
           }
 
-          if (CheckState.Indeterminate != solidBackgroundCheckBox.CheckState)
+          if (CheckState.Indeterminate != checkBoxDrawBackground.CheckState)
           {
-            if (solidBackgroundCheckBox.Checked != prop.m_LabelProperties.m_SolidBackground ||
+            if (checkBoxDrawBackground.Checked != prop.m_LabelProperties.m_SolidBackground ||
                 CheckState.Indeterminate == searchProp.GetSolidBackgroundState())
             {
-              prop.SetSolidBackground(solidBackgroundCheckBox.Checked);
+              prop.SetSolidBackground(checkBoxDrawBackground.Checked);
             }
           }
 
@@ -667,14 +667,14 @@ using RenvaRex;
         {
           SetDeviceMode(false, true);
 
-          showLabelCheckBox.CheckState = m_Properties.GetShowLabelState();
-          showArrowCheckBox.CheckState = m_Properties.GetShowArrowState();
-          showSettingCheckBox.CheckState = m_Properties.GetShowSettingState();
-          solidBackgroundCheckBox.CheckState = m_Properties.GetSolidBackgroundState();
+          checkBoxLabelDisplay.CheckState = m_Properties.GetDefaultShowLabelState();
+          checkBoxLabelShowArrow.CheckState = m_Properties.GetDefaultShowLabelArrowState();
+          checkBoxLabelSetting.CheckState = m_Properties.GetDefaultShowSettingState();
+          checkBoxDrawBackground.CheckState = m_Properties.GetDefaultSolidLabelBackgroundState();
 
-          showSettingCheckBox.Enabled = true;
+          checkBoxLabelSetting.Enabled = true;
 
-          CheckState newTemp = m_Properties.GetLabelDisplayOrderState();
+          CheckState newTemp = m_Properties.GetDefaultLabelDisplayOrderState();
           // An indeterminate order leaves both radios cleared.
           labelFrontRadio.Checked = (CheckState.Checked == newTemp);
           labelBackRadio.Checked = (CheckState.Unchecked == newTemp);
@@ -690,14 +690,14 @@ using RenvaRex;
 
         SetDeviceMode(prop.m_UserAdjustable, !prop.m_InEditableCommonSettingList);
 
-        showLabelCheckBox.CheckState = prop.GetShowLabelState();
-        showArrowCheckBox.CheckState = prop.GetShowArrowState();
+        checkBoxLabelDisplay.CheckState = prop.GetShowLabelState();
+        checkBoxLabelShowArrow.CheckState = prop.GetShowArrowState();
 
-        showSettingCheckBox.CheckState = prop.GetShowSettingState();
-        showSettingCheckBox.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
+        checkBoxLabelSetting.CheckState = prop.GetShowSettingState();
+        checkBoxLabelSetting.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
 
-        showIdCheckBox.CheckState = prop.GetShowIdState();
-        showIdCheckBox.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
+        checkBoxLabelId.CheckState = prop.GetShowIdState();
+        checkBoxLabelId.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
 
         if (CheckState.Indeterminate == prop.GetLabelDisplayOrderState())
         {
@@ -713,7 +713,7 @@ using RenvaRex;
           labelBackRadio.Checked = true;
         }
 
-        solidBackgroundCheckBox.CheckState = prop.GetSolidBackgroundState();
+        checkBoxDrawBackground.CheckState = prop.GetSolidBackgroundState();
 
         // Time measurements, crosshairs and auto-shift arrows never show a factor field.
         bool bIsAutoShift = prop.m_ElementType != typeof(CTimeMeasurement) &&
@@ -761,16 +761,16 @@ using RenvaRex;
 
           if (null != m_DeviceColorOrder)
           {
-            deviceColorCheckBox.CheckState = prop.GetCommonSettingState();
-            deviceColorCheckBox.Visible = true;
+            checkBoxDeviceCustomAppearance.CheckState = prop.GetCommonSettingState();
+            checkBoxDeviceCustomAppearance.Visible = true;
 
             m_SelectedDeviceColorIndex = prop.GetDeviceColorIndex();
             patternListBox.Items.AddRange(m_DeviceColorOrder);
           }
           else
           {
-            deviceColorCheckBox.CheckState = prop.GetCommonSettingState();
-            deviceColorCheckBox.Visible = prop.m_InEditableCommonSettingList && prop.m_ElementType.BaseType != typeof(CTransformerDamageCurve);
+            checkBoxDeviceCustomAppearance.CheckState = prop.GetCommonSettingState();
+            checkBoxDeviceCustomAppearance.Visible = prop.m_InEditableCommonSettingList && prop.m_ElementType.BaseType != typeof(CTransformerDamageCurve);
           }
 
           LoadElementProperties(prop);
@@ -854,7 +854,7 @@ using RenvaRex;
         {
           CurrentNode = treeSelect;
           notAdjustableLabel.Visible = true;
-          showLabelCheckBox.Visible = true;
+          checkBoxLabelDisplay.Visible = true;
         }
 
         SetLabelControlsEnabled(!prop.m_IsGroupNode);
@@ -1003,7 +1003,7 @@ using RenvaRex;
       {
         CGraphElementProperties prop = GetPropertiesForNode(CurrentNode, true);
 
-        if (CheckState.Checked == deviceColorCheckBox.CheckState ||
+        if (CheckState.Checked == checkBoxDeviceCustomAppearance.CheckState ||
             prop.m_InEditableCommonSettingList ||
             (null == m_Graph) && (0 <= m_SelectedDeviceColorIndex))
         {
@@ -1012,7 +1012,7 @@ using RenvaRex;
           gridPen = new Pen(GetSelectedColor(lineColorPicker), width);
           COTILineStyle.Apply(ParseLineStyle(lineStyleComboBox.Text), gridPen);
 
-          if ((null == m_Graph) && (!deviceColorCheckBox.Checked)
+          if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
               && null != prop.m_DeviceColorSelectionSet &&
               !prop.m_InEditableCommonSettingList)
           {
@@ -1112,7 +1112,7 @@ using RenvaRex;
       {
         CGraphElementProperties prop = GetPropertiesForNode(CurrentNode, true);
 
-        if (CheckState.Checked == deviceColorCheckBox.CheckState ||
+        if (CheckState.Checked == checkBoxDeviceCustomAppearance.CheckState ||
            prop.m_InEditableCommonSettingList ||
            (null == m_Graph) && (0 <= m_SelectedDeviceColorIndex))
         {
@@ -1139,7 +1139,7 @@ using RenvaRex;
               new SolidBrush(GetSelectedColor(lineColorPicker));
           }
 
-          if ((null == m_Graph) && (!deviceColorCheckBox.Checked)
+          if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
               && null != prop.m_DeviceColorSelectionSet)
           {
             if (ReferenceEquals(prevBrush,
@@ -1239,13 +1239,13 @@ using RenvaRex;
       }
       else
       {
-        fontDialog.Font = m_Properties.GetFont();
+        fontDialog.Font = m_Properties.GetDefaultLabelSettingFont();
         fontDialog.MinSize = 0;
         fontDialog.MaxSize = 0;
 
         if (fontDialog.ShowDialog(this) == DialogResult.OK)
         {
-          m_Properties.SetFont(fontDialog.Font);
+          m_Properties.SetDefaultLabelSettingFont(fontDialog.Font);
         }
       }
     }
