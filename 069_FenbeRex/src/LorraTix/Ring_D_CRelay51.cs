@@ -3,11 +3,12 @@ using FenbeRex;
 namespace LorraTix
 {
 	/// <summary>
-	/// The inverse-time (51) curve of an overcurrent or overload relay: its pickup and time dial,
+	/// The inverse-time (51) curve of an overcurrent or overload relay, drawn from its curve
+	/// equation: its pickup and time dial,
 	/// the active pickup range, and the relay-test names; the owner relay is told when the user
 	/// drags the pickup or the time dial (the delegates start that sizing).
 	/// </summary>
-	public partial class CRelay51 : CurveElement2
+	public partial class CRelay51 : EquationCurve2, IAutoStarPdCurve
 	{
 		protected RelayElement m_OwnerRelay;
 		protected RelayElement m_ParentRelay;
@@ -228,6 +229,170 @@ namespace LorraTix
 				ScaleFactor = scale;
 		}
 
+
+		protected RelayParameterRange[] m_PickupRanges;
+		protected ParameterRange m_TimeDialRange;
+		protected bool m_Show = true;
+
+		/// <summary>Sets the pickup ranges the library gives; the first becomes the active one.</summary>
+		internal void a(RelayParameterRange[] Ranges)
+		{
+			m_PickupRanges = Ranges;
+			m_nActivePickupRange = (null != Ranges && 0 < Ranges.Length) ? 0 : -1;
+		}
+
+		internal RelayParameterRange[] PickupRanges
+		{
+			get { return m_PickupRanges; }
+		}
+
+		/// <summary>Sets the pickup ranges from the library's range list.</summary>
+		internal void SetValidPickupRanges(System.Collections.ArrayList Values)
+		{
+			a(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.eoy(Values));
+		}
+
+		/// <summary>The index of the pickup range with this name; -1 when there is none.</summary>
+		internal int a(string RangeName)
+		{
+			if (null != m_PickupRanges && null != RangeName)
+			{
+				for (int i = 0; i < m_PickupRanges.Length; i++)
+				{
+					if (null != m_PickupRanges[i]
+						&& (RangeName == m_PickupRanges[i].DisplayName || RangeName == m_PickupRanges[i].InvariantName))
+						return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>The name of the pickup range at Index; empty when there is none.</summary>
+		internal string a(int Index)
+		{
+			if (null != m_PickupRanges && 0 <= Index && Index < m_PickupRanges.Length && null != m_PickupRanges[Index])
+				return m_PickupRanges[Index].DisplayName;
+			return string.Empty;
+		}
+
+		/// <summary>The time dial range.</summary>
+		internal ParameterRange a()
+		{
+			return m_TimeDialRange;
+		}
+
+		internal void a(ParameterRange Range)
+		{
+			m_TimeDialRange = Range;
+		}
+
+		/// <summary>Shows or hides the curve (the relay's show setting for this function).</summary>
+		internal void a(bool Show)
+		{
+			m_Show = Show;
+		}
+
+		/// <summary>Whether the curve is to be shown.</summary>
+		internal bool d()
+		{
+			return m_Show;
+		}
+		#region IAutoStarPdCurve
+
+		/// <summary>The minimum fault current of the universal relay on top; -1 without one.</summary>
+		public float MinFaultkA
+		{
+			get { return MinFaultkAOf(VeryTop); }
+		}
+
+		internal static float MinFaultkAOf(CGraphElement VeryTop)
+		{
+			CUniversalRelay top = VeryTop as CUniversalRelay;
+			return null == top ? -1f : top.GetMinFaultkA();
+		}
+
+		/// <summary>The setting of Values nearest to Value; Value itself without settings.</summary>
+		internal static float Nearest(float[] Values, float Value)
+		{
+			if (null == Values || 0 == Values.Length)
+				return Value;
+			float best = Values[0];
+			foreach (float v in Values)
+				if (System.Math.Abs(v - Value) < System.Math.Abs(best - Value))
+					best = v;
+			return best;
+		}
+
+		/// <summary>The next setting of Values above (Up) or below Current; UnknownValue at the end.</summary>
+		internal static float Step(float[] Values, float Current, bool Up)
+		{
+			float found = CGraphElement.UnknownValue;
+			if (null == Values)
+				return found;
+			foreach (float v in Values)
+			{
+				if (Up && v > Current && (found == CGraphElement.UnknownValue || v < found))
+					found = v;
+				if (!Up && v < Current && (found == CGraphElement.UnknownValue || v > found))
+					found = v;
+			}
+			return found;
+		}
+
+		#endregion
+
+		private float[] ActivePickupValues
+		{
+			get
+			{
+				return (null != m_PickupRanges && 0 <= m_nActivePickupRange && m_nActivePickupRange < m_PickupRanges.Length && null != m_PickupRanges[m_nActivePickupRange])
+					? m_PickupRanges[m_nActivePickupRange].Values : null;
+			}
+		}
+
+		/// <summary>The pickup in amps.</summary>
+		public float Amps
+		{
+			get { return GetPickupAmps(); }
+		}
+
+		public float NearestPickup(float Value)
+		{
+			return Nearest(ActivePickupValues, Value);
+		}
+
+		public float NextGreaterPickup()
+		{
+			return Step(ActivePickupValues, Pickup, true);
+		}
+
+		public float NextLowerPickup()
+		{
+			return Step(ActivePickupValues, Pickup, false);
+		}
+
+		/// <summary>
+		/// The multiple of pickup an inverse curve starts from when the library gives none: just
+		/// above pickup (1.1), where inverse-time characteristics begin to be defined.
+		/// </summary>
+		internal static readonly float DefaultMinMultiple = 1.1f;
+
+		/// <summary>The top of the time axis (seconds) when nothing gives a curve's highest time.</summary>
+		internal static readonly float DefaultYAxisMaximum = 1000f;
+
+		protected float m_MinimumMultiple = DefaultMinMultiple;
+
+		/// <summary>The multiple of pickup the curve starts from.</summary>
+		internal float MinimumMultiple
+		{
+			get { return m_MinimumMultiple; }
+			set { m_MinimumMultiple = value; }
+		}
+
+		internal float c()
+		{
+			return m_MinimumMultiple;
+		}
 	}
 
 	/// <summary>
