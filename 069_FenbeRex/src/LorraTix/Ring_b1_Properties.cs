@@ -46,12 +46,8 @@ namespace LorraTix
         internal void b(Color c) { SetBaseColor(c); }
 
         [XmlIgnore]
-        public Color Color { get { return GetNamedColor(); } set { SetBaseColor(value); } }
-        [XmlIgnore]
         public Color DefaultColor { get { return GetNamedColor(); } set { SetBaseColor(value); } }
         internal void SetDefaultColor(Color c) { SetBaseColor(c); }
-        [XmlIgnore]
-        public int Alpha { get { return m_Alpha; } set { m_Alpha = value; } }
     }
 
     public partial class CComponentProperties

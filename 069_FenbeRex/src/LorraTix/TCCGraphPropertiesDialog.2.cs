@@ -31,7 +31,7 @@ namespace LorraTix
 
             // Without the key the distance relay group is hidden, together with everything below
             // it.
-            if ((!m_StaticCallbacks.HasLordelinKey()) && props.GroupName.ToUpper().Equals(distanceRelayLabel))
+            if ((!m_StaticCallbacks.HasOtiKey()) && props.GroupName.ToUpper().Equals(distanceRelayLabel))
             {
                 return;
             }
@@ -104,7 +104,7 @@ namespace LorraTix
             {
                 // Without the key, the ZSI, seen-impedance and element-characteristic curves are
                 // left out of the tree.
-                if ((!m_StaticCallbacks.HasLordelinKey()) && (
+                if ((!m_StaticCallbacks.HasOtiKey()) && (
                     e.Name.ToUpper().Equals(phaseZsiLabel) ||
                     e.Name.ToUpper().Equals(groundZsiLabel) ||
                     e.Name.ToUpper().Equals(seenImpedancesLabel) ||
@@ -164,7 +164,7 @@ namespace LorraTix
                 {
                     // These labels are compared with upper-cased group names, so they have to be
                     // stored in upper case for the match to work.
-                    if (!m_StaticCallbacks.HasLordelinKey())
+                    if (!m_StaticCallbacks.HasOtiKey())
                     {
                         if (p.GroupName.ToUpper().Equals(phaseZsiLabel)) continue;
 
