@@ -268,10 +268,10 @@ namespace LorraTix
 		internal void SetDeviceControlsEnabled( bool enable )
 		{
 			SetTabControlsEnabled(			gridTabPage,				enable );
-			SetTabControlsEnabled(			gridSampleTabPage,			enable );
+			SetTabControlsEnabled(			tabPageGrid,			enable );
 			SetTabControlsEnabled(			optionsTabPage,				enable );
 			SetTabControlsEnabled(			legendTitlesTabPage,		enable );
-            SetTabControlsEnabled( devicePreferencesTabPage, enable );
+            SetTabControlsEnabled( tabPagePreferences, enable );
 			SetTabControlsEnabled(			legendInfoTabPage,			enable );
 
 			settingsPanel.Enabled = enable;
@@ -301,17 +301,17 @@ namespace LorraTix
                 // Enable device selected Controls.
                 //
 
-				devicePreferencesTabPage.Controls.Remove( devicePreferencesGroup );
+				tabPagePreferences.Controls.Remove( devicePreferencesGroup );
 
 				
 				devicePreferencesGroup.Visible = true;
 				axisPanel.Visible = false;
 
 				// Only an OSII device shows the other preference controls.
-				SetTabControlsVisible( devicePreferencesTabPage, isOSII );
+				SetTabControlsVisible( tabPagePreferences, isOSII );
 		
 
-				devicePreferencesTabPage.Controls.Add( devicePreferencesGroup );
+				tabPagePreferences.Controls.Add( devicePreferencesGroup );
 			}
 			else
 			{
@@ -320,7 +320,7 @@ namespace LorraTix
 				//
                 SetTabControlsVisible(legendTitlesTabPage, false);
 				axisPanel.Visible = true;
-                SetTabControlsVisible( devicePreferencesTabPage, false);
+                SetTabControlsVisible( tabPagePreferences, false);
 
                 if (IsControllerReady())
 				{
@@ -499,13 +499,13 @@ namespace LorraTix
                 CTCCGraph.ApplyAxisScaleProperties(axisScale, leftValue * 1000f, m_Properties.m_XAxisProps);
             }
 
-            if (yAxisMaxCombo.SelectedItem != null)
+            if (comboBoxTimeScaleMax.SelectedItem != null)
             {
-                m_Properties.m_YAxisProps.m_AxisMaxValue = float.Parse(yAxisMaxCombo.SelectedItem.ToString());
+                m_Properties.m_YAxisProps.m_AxisMaxValue = float.Parse(comboBoxTimeScaleMax.SelectedItem.ToString());
             }
-            if (yAxisMinCombo.SelectedItem != null)
+            if (comboBoxTimeScaleMin.SelectedItem != null)
             {
-                m_Properties.m_YAxisProps.m_AxisMinValue = float.Parse(yAxisMinCombo.SelectedItem.ToString());
+                m_Properties.m_YAxisProps.m_AxisMinValue = float.Parse(comboBoxTimeScaleMin.SelectedItem.ToString());
             }
             // One tick per decade. For example, a maximum of 1000 and a minimum of 0.01 give log10
             // values of 3 and -2, so 5 ticks. A minimum of 0 or below makes Log10 give infinity or
@@ -574,7 +574,7 @@ namespace LorraTix
                 // parse that succeeded before the failure keeps its value.
                 try
                 {
-                    scale = float.Parse(extraAxisScaleCombo.SelectedItem.ToString());
+                    scale = float.Parse(comboBoxSecondaryCurrentMultiplier.SelectedItem.ToString());
                     voltage = float.Parse(offsetTextBox.Text) * 1000f;
                 }
                 catch
@@ -619,7 +619,7 @@ namespace LorraTix
                     }
                     else
                     {
-                        if (extraDisplayKvCheck.Checked)
+                        if (checkBoxDisplaySeckV.Checked)
                         {
                             extraAxis.DisplayMode(DisplaykVEnum.DisplaykV);
                         }
@@ -638,12 +638,12 @@ namespace LorraTix
                 extraAxis.MinorTicDisplayString = FenbeRex.MinorTicFormatter.Format(majorTicDisplayCombo.Text);
             }
 
-            m_Properties.m_GridProps.m_MajorPenStyle = ParseLineStyle(majorLineStyleCombo.Text);
-            m_Properties.m_GridProps.m_MinorPenStyle = ParseLineStyle(minorLineStyleCombo.Text);
+            m_Properties.m_GridProps.m_MajorPenStyle = ParseLineStyle(comboBoxGridMajorLineStyle.Text);
+            m_Properties.m_GridProps.m_MinorPenStyle = ParseLineStyle(comboBoxGridMinorLineStyle.Text);
             m_Properties.m_GridProps.SetMajorColor(GetSelectedColor(majorColorCombo));
             m_Properties.m_GridProps.SetMinorColor(GetSelectedColor(minorColorCombo));
-            m_Properties.m_GridProps.m_BackColor.SetColor(GetSelectedColor(gridBackColorCombo));
-            m_Properties.m_GridProps.m_BackColor.SetAlpha(gridBackAlphaControl.Value);
+            m_Properties.m_GridProps.m_BackColor.SetColor(GetSelectedColor(comboBoxGridBackgroundColor));
+            m_Properties.m_GridProps.m_BackColor.SetAlpha(trackBarGridBGAlpha.Value);
             m_Properties.m_GridProps.m_Visible = showGridLinesCheck.Checked;
             m_Properties.m_GridProps.m_DrawGridLinesOnTop = gridLinesOnTopCheck.Checked;
             m_Properties.m_GridProps.m_KeepSquare = keepSquareCheck.Checked;
@@ -915,27 +915,27 @@ namespace LorraTix
         private void ApplyMajorGridStyle()
         {
             object selectedColor = majorColorCombo.SelectedItem;
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(majorLineStyleCombo.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxGridMajorLineStyle.Text);
             // With nothing selected, neither the colour nor the line style is applied.
             if (selectedColor != null)
             {
                 m_Properties.m_GridProps.SetMajorColor((Color)selectedColor);
                 m_Properties.m_GridProps.m_MajorPenStyle = lineStyle;
                 m_SampleGrid.SetGridProperties(m_Properties.m_GridProps);
-                gridSampleTabPage.Invalidate();
+                tabPageGrid.Invalidate();
             }
         }
 
         private void ApplyMinorGridStyle()
         {
             object selectedColor = minorColorCombo.SelectedItem;
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(minorLineStyleCombo.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxGridMinorLineStyle.Text);
             if (selectedColor != null)
             {
                 m_Properties.m_GridProps.SetMinorColor((Color)selectedColor);
                 m_Properties.m_GridProps.m_MinorPenStyle = lineStyle;
                 m_SampleGrid.SetGridProperties(m_Properties.m_GridProps);
-                gridSampleTabPage.Invalidate();
+                tabPageGrid.Invalidate();
             }
         }
 
@@ -1100,12 +1100,12 @@ namespace LorraTix
                 }
 
 
-                hatchStyleCombo.Enabled = isLineColorable;
-                hatchBackColorCombo.Enabled = isLineColorable;
-                hatchForeColorCombo.Enabled = isLineColorable;
+                comboBoxDeviceFillStyle.Enabled = isLineColorable;
+                comboBoxDeviceFillColor.Enabled = isLineColorable;
+                comboBoxDeviceForegroundColor.Enabled = isLineColorable;
                 lineStyleCombo.Enabled = isColorable;
                 legendPreview.Enabled = isColorable;
-                lineColorCombo.Enabled = isColorable;
+                comboBoxDeviceLineColor.Enabled = isColorable;
 
 
                 //
@@ -1114,18 +1114,18 @@ namespace LorraTix
                 patternListBox.Visible = isOverRidden;
                 notSetColorLabel.Visible = isOverRidden;
 
-                hatchStyleCombo.Visible = isColorable;
-                hatchStyleLabel.Visible = isColorable;
-                hatchBackColorCombo.Visible = isColorable;
-                hatchBackColorLabel.Visible = isColorable;
-                hatchForeColorCombo.Visible = isColorable;
-                hatchForeColorLabel.Visible = isColorable;
+                comboBoxDeviceFillStyle.Visible = isColorable;
+                labelDeviceFillStyle.Visible = isColorable;
+                comboBoxDeviceFillColor.Visible = isColorable;
+                labelDeviceFillColor.Visible = isColorable;
+                comboBoxDeviceForegroundColor.Visible = isColorable;
+                labelDeviceForegroundColor.Visible = isColorable;
                 lineStyleCombo.Visible = isColorable;
                 lineStyleLabel.Visible = isColorable;
                 legendPreview.Visible = isColorable;
-                lineWidthLabel.Visible = isColorable;
-                lineColorCombo.Visible = isColorable;
-                lineColorLabel.Visible = isColorable;
+                labelDeviceLineWidth.Visible = isColorable;
+                comboBoxDeviceLineColor.Visible = isColorable;
+                labelDeviceLineColor.Visible = isColorable;
             }
 
             // CurrentNode is set to null while the controls are filled, and restored at the end.
@@ -1138,12 +1138,12 @@ namespace LorraTix
                 switch (isFill)
                 {
                     case CheckState.Indeterminate:
-                        hatchStyleCombo.SelectedItem = null;
+                        comboBoxDeviceFillStyle.SelectedItem = null;
                         break;
 
                     case CheckState.Checked:
                         // Index 0 is taken to be the solid-fill entry.
-                        hatchStyleCombo.SelectedIndex = 0;
+                        comboBoxDeviceFillStyle.SelectedIndex = 0;
                         break;
 
                     case CheckState.Unchecked:
@@ -1152,24 +1152,24 @@ namespace LorraTix
                         // A value of -1 means the elements differ, so no hatch style is selected.
                         if ( hatchStyle == (System.Drawing.Drawing2D.HatchStyle)(-1) )
                         {
-                            hatchStyleCombo.SelectedItem = null;
+                            comboBoxDeviceFillStyle.SelectedItem = null;
                         }
                         else
                         {
-                            hatchStyleCombo.Text = hatchStyle.ToString();
+                            comboBoxDeviceFillStyle.Text = hatchStyle.ToString();
                         }
 
                         break;
                 }        
 
-                SetSelectedColor(hatchBackColorCombo, props.GetGraphElementFillColor());
-                SetSelectedColor(hatchForeColorCombo, props.GetGraphElementHatchColor());
+                SetSelectedColor(comboBoxDeviceFillColor, props.GetGraphElementFillColor());
+                SetSelectedColor(comboBoxDeviceForegroundColor, props.GetGraphElementHatchColor());
             }
             else
             {
-                hatchStyleCombo.SelectedIndex = -1;
-                hatchBackColorCombo.SelectedIndex = -1;
-                hatchForeColorCombo.SelectedIndex = -1;
+                comboBoxDeviceFillStyle.SelectedIndex = -1;
+                comboBoxDeviceFillColor.SelectedIndex = -1;
+                comboBoxDeviceForegroundColor.SelectedIndex = -1;
             }
 
             LORDELINLineStyleEnum LineStyle = props.GetGraphElementLineStyle();
@@ -1186,7 +1186,7 @@ namespace LorraTix
             legendPreview.SetLineWidth(props.GetGraphElementLineWidth());
             legendPreview.SetLineStyle(props.GetGraphElementLineStyle());
 
-            SetSelectedColor(lineColorCombo, props.GetGraphElementLineColor());
+            SetSelectedColor(comboBoxDeviceLineColor, props.GetGraphElementLineColor());
 
             CurrentNode = savedNode;
         }

@@ -199,7 +199,7 @@ using RenvaRex;
           Color customColor = Color.Empty;
           if (pElemProperties.m_IsFilledShape)
           {
-            customColor = GetSelectedColorOrEmpty(fillForeColor);
+            customColor = GetSelectedColorOrEmpty(comboBoxDeviceForegroundColor);
             if (Color.Empty != customColor)
             {
               if (bCommonSettingsStateChanged ||
@@ -209,7 +209,7 @@ using RenvaRex;
               }
             }
 
-            customColor = GetSelectedColorOrEmpty(fillBackColor);
+            customColor = GetSelectedColorOrEmpty(comboBoxDeviceFillColor);
             if (Color.Empty != customColor)
             {
               if (bCommonSettingsStateChanged ||
@@ -219,11 +219,11 @@ using RenvaRex;
               }
             }
 
-            if (null != fillStyleComboBox.SelectedItem)
+            if (null != comboBoxDeviceFillStyle.SelectedItem)
             {
               // Index 0 of the fill style list is solid; any other entry is parsed as a HatchStyle
               // name.
-              bool isSolid = (0 == fillStyleComboBox.SelectedIndex);
+              bool isSolid = (0 == comboBoxDeviceFillStyle.SelectedIndex);
 
               // An element whose hatch state is not mixed is rewritten so its solid flag is made
               // definite.
@@ -236,7 +236,7 @@ using RenvaRex;
 
               if (!isSolid)
               {
-                HatchStyle hatch = ParseHatchStyle(fillStyleComboBox.Text);
+                HatchStyle hatch = ParseHatchStyle(comboBoxDeviceFillStyle.Text);
                 if (bCommonSettingsStateChanged || hatch != pElemProperties.GetHatchStyle())
                 {
                   pElemProperties.SetHatchStyle(hatch);
@@ -245,7 +245,7 @@ using RenvaRex;
             }
           }
 
-          customColor = GetSelectedColorOrEmpty(lineColorPicker);
+          customColor = GetSelectedColorOrEmpty(comboBoxDeviceLineColor);
           if (Color.Empty != customColor)
           {
             if (bCommonSettingsStateChanged ||
@@ -266,9 +266,9 @@ using RenvaRex;
           }
 
           // line style
-          if (null != lineStyleComboBox.SelectedItem)
+          if (null != comboBoxDeviceLineStyle.SelectedItem)
           {
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(lineStyleComboBox.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxDeviceLineStyle.Text);
 
             if (bCommonSettingsStateChanged ||
                 lineStyle != pElemProperties.GetLineStyle())
@@ -1009,8 +1009,8 @@ using RenvaRex;
         {
           Pen prevPen = gridPen;
           float width = legendPreview.GetValue();
-          gridPen = new Pen(GetSelectedColor(lineColorPicker), width);
-          COTILineStyle.Apply(ParseLineStyle(lineStyleComboBox.Text), gridPen);
+          gridPen = new Pen(GetSelectedColor(comboBoxDeviceLineColor), width);
+          COTILineStyle.Apply(ParseLineStyle(comboBoxDeviceLineStyle.Text), gridPen);
 
           if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
               && null != prop.m_DeviceColorSelectionSet &&
@@ -1120,23 +1120,23 @@ using RenvaRex;
 
           if (prop.m_IsFilledShape)
           {
-            if (0 == fillStyleComboBox.SelectedIndex)
+            if (0 == comboBoxDeviceFillStyle.SelectedIndex)
             {
               fillBrush =
-                new SolidBrush(GetSelectedColor(fillBackColor));
+                new SolidBrush(GetSelectedColor(comboBoxDeviceFillColor));
             }
             else
             {
               fillBrush =
-                new HatchBrush(ParseHatchStyle(fillStyleComboBox.Text),
-                GetSelectedColor(fillForeColor),
-                GetSelectedColor(fillBackColor));
+                new HatchBrush(ParseHatchStyle(comboBoxDeviceFillStyle.Text),
+                GetSelectedColor(comboBoxDeviceForegroundColor),
+                GetSelectedColor(comboBoxDeviceFillColor));
             }
           }
           else
           {
             fillBrush =
-              new SolidBrush(GetSelectedColor(lineColorPicker));
+              new SolidBrush(GetSelectedColor(comboBoxDeviceLineColor));
           }
 
           if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
@@ -1180,12 +1180,12 @@ using RenvaRex;
 
     private void ApplyGridBackColor()
     {
-      if (null != gridColorComboBox.SelectedItem)
+      if (null != comboBoxGridBackgroundColor.SelectedItem)
       {
         m_Properties.m_GridProps.m_BackColor.SetColor(
-          GetSelectedColor(gridColorComboBox));
+          GetSelectedColor(comboBoxGridBackgroundColor));
         m_Properties.m_GridProps.m_BackColor.SetAlpha(
-          gridOpacityControl.Value);
+          trackBarGridBGAlpha.Value);
 
         RefreshGrid();
       }
@@ -1282,7 +1282,7 @@ using RenvaRex;
 
     internal void ApplyAxisColor()
     {
-      Color ourColor = GetSelectedColor(axisColor);
+      Color ourColor = GetSelectedColor(comboBoxAxisLineColor);
 
       m_Properties.SetDefaultPreferencesColor(ourColor);
       m_Properties.m_XAxisProps.SetColor(ourColor);
@@ -1322,7 +1322,7 @@ using RenvaRex;
           if (0 < graphLocation.Length && Directory.Exists(graphLocation))
           {
             graphLocation += "\\";
-            fileOpenDialog.InitialDirectory = graphLocation;
+            openFileBrowseLogo.InitialDirectory = graphLocation;
           }
           else
           {
@@ -1332,16 +1332,16 @@ using RenvaRex;
 
         string oldTextPath = FenbeRex.FileAndPropertyHelper.ResolveFilePath(
           textBox.Text, graphLocation);
-        fileOpenDialog.FileName = oldTextPath;
+        openFileBrowseLogo.FileName = oldTextPath;
 
         if (DialogResult.OK ==
-            fileOpenDialog.ShowDialog())
+            openFileBrowseLogo.ShowDialog())
         {
           // Files are stored relative to the project folder when one exists, with escapes removed
           // and backslashes restored.
           if (0 < graphLocation.Length)
           {
-            Uri fileUri = new Uri(fileOpenDialog.FileName);
+            Uri fileUri = new Uri(openFileBrowseLogo.FileName);
             Uri dirUri = new Uri(graphLocation);
             Uri relOfFile = dirUri.MakeRelativeUri(fileUri);
             string sCheck = Uri.UnescapeDataString(relOfFile.ToString());
@@ -1350,7 +1350,7 @@ using RenvaRex;
           }
           else
           {
-            textBox.Text = fileOpenDialog.FileName;
+            textBox.Text = openFileBrowseLogo.FileName;
           }
         }
 

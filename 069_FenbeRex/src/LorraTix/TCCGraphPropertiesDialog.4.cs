@@ -54,7 +54,7 @@ using RenvaRex;
       // taken from resources is swapped to match the checked state.
       textBoxLegendRightField.Visible = checkBoxLegendFieldSwitchRight.Checked;
       labelLegendFieldRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
-      textBoxLegendRightTitle.Visible = !checkBoxLegendFieldSwitchRight.Checked;
+      textBoxLegendTitleRight.Visible = !checkBoxLegendFieldSwitchRight.Checked;
       if (checkBoxLegendFieldSwitchRight.Checked)
       {
         checkBoxLegendFieldSwitchRight.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
@@ -76,7 +76,7 @@ using RenvaRex;
       // This handler toggles the left side controls even though its name says right.
       textBoxLegendLeftField.Visible = checkBoxLegendFieldSwitchLeft.Checked;
       labelLegendFieldLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
-      textBoxLegendLeftTitle.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
+      textBoxLegendTitleLeft.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
       if (checkBoxLegendFieldSwitchLeft.Checked)
       {
         checkBoxLegendFieldSwitchLeft.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
@@ -166,7 +166,7 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowRightTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_RightTitleType &&
-          0 < textBoxLegendRightTitle.Text.Length)
+          0 < textBoxLegendTitleRight.Text.Length)
       {
         checkBoxLegendFieldRightTitle.Checked = true;
       }
@@ -183,7 +183,7 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowLeftTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_LeftTitleType &&
-          0 < textBoxLegendLeftTitle.Text.Length)
+          0 < textBoxLegendTitleLeft.Text.Length)
       {
         checkBoxLegendFieldLeftTitle.Checked = true;
       }

@@ -1,0 +1,47 @@
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace LorraTix
+{
+    public partial class CGraphElementColorsTableEntry
+    {
+        private static readonly CGraphElementColorsTableEntry s_DefaultInstance =
+            new CGraphElementColorsTableEntry(string.Empty, new CGraphElementColorFillProperty[0]);
+
+        /// <summary>an entry with no colour sequence: its pen and brush are the shared defaults</summary>
+        internal static CGraphElementColorsTableEntry GetDefaultInstance() { return s_DefaultInstance; }
+
+        internal Pen GetPen(int index) { return GetLinePen(index); }
+        internal void SetPen(int index, Pen pen) { SetLinePen(index, pen); }
+        internal Brush GetBrush(int index) { return GetFillBrush(index); }
+        internal void SetBrush(int index, Brush brush) { SetFillBrush(index, brush); }
+        internal Pen GetDevicePen() { return GetDefaultPenProperties().GetPen(); }
+        internal Brush GetDeviceBrush() { return GetDefaultBrushProperties().GetBrush(); }
+    }
+
+    public partial class CGraphElementProperties
+    {
+        /// <summary>the colour scheme the element's device colours come from</summary>
+        [XmlIgnore]
+        public CGraphElementColorsTableEntry m_DeviceColorSelectionSet
+        {
+            get { return ColorTableEntry; }
+            set { ColorTableEntry = value; }
+        }
+
+        /// <summary>the element's slot in its colour scheme; negative when none is assigned</summary>
+        internal int ElementColor() { return m_ColorSequenceIndex; }
+        internal void ElementColor(int index) { m_ColorSequenceIndex = index; }
+
+        /// <summary>takes the next colour of the scheme</summary>
+        internal void AssignDevicesColor()
+        {
+            if (null != ColorTableEntry && null != ColorTableEntry.m_DeviceColorSequence)
+                m_ColorSequenceIndex = ColorTableEntry.AdvanceColorIndex();
+        }
+
+        /// <summary>checked when the element has its own colours instead of the scheme's</summary>
+        internal CheckState GetCommonSettingState() { return CustomizedColor ? CheckState.Checked : CheckState.Unchecked; }
+    }
+}
