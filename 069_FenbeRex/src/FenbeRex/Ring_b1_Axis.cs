@@ -1,3 +1,6 @@
+using System.Collections;
+using System.Drawing;
+using BrivoLor;
 using LorraTix;
 
 namespace FenbeRex
@@ -31,5 +34,33 @@ namespace FenbeRex
         public float PixelToValue(float pixel) { return ConvertToUser(pixel); }
 
         public void SetAxisProperties(CAxisProperties properties) { SetProperties(properties); }
+
+        /// <summary>
+        /// Adds the minor tics of one step. where: 0 after the round tic at value, 1 the leading
+        /// tics below the first round tic (ReferenceMin), 2 the trailing tics after the last one.
+        /// minorTics lists the positions within a decade (multipliers on a log scale, tenths of a
+        /// spacing on a linear one); a tic is labelled when its whole multiplier is flagged in
+        /// the minor tic display flags. Only values inside min..max get a tic.
+        /// </summary>
+        protected void SetMinorticInfo(int where, double value, float[] minorTics, PointF majorPoint)
+        {
+            if (null == minorTics) return;
+            double origin = value;
+            if (1 == where)
+                origin = Properties.m_LogScale ? ReferenceMin / 10.0 : ReferenceMin - TicSpacing;
+            foreach (float m in minorTics)
+            {
+                float v = (float)(Properties.m_LogScale ? origin * m : origin + TicSpacing * m / 10.0);
+                if (SecondaryTics.ContainsKey(v) || !CMathLib.ValueInRange(v, GetBackBrush(), GetBackAlpha()))
+                    continue;
+                if (1 == where && v >= ReferenceMin) continue;
+                PointF location = GetAxisPoint(StartPoint(), v * GetScaleFactor());
+                int whole = (int)m;
+                BitArray flags = Properties.m_MinorTicDisplayFlags;
+                string text = (whole == m && null != flags && whole < flags.Length && flags[whole]) ? RoundAt(v) : string.Empty;
+                SecondaryTics.Add(v, new AxisTic(v, location, text));
+                MinorTicPositions.Add(location);
+            }
+        }
     }
 }

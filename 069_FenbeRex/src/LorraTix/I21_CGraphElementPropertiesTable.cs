@@ -167,6 +167,12 @@ namespace LorraTix
         }
 
         /// <summary>removes every entry whose DBID equals id (a wildcard gid matches any gid)</summary>
+        /// <summary>an element's key (a DBID) or a device name</summary>
+        public void RemoveEquivalent(object key)
+        {
+            if (key is DBID) RemoveEquivalent((DBID)key); else Remove(key);
+        }
+
         public void RemoveEquivalent(DBID id)
         {
             foreach (object key in m_GraphElementOrder.ToArray())

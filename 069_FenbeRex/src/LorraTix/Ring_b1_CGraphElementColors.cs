@@ -18,6 +18,12 @@ namespace LorraTix
         internal void SetBrush(int index, Brush brush) { SetFillBrush(index, brush); }
         internal Pen GetDevicePen() { return GetDefaultPenProperties().GetPen(); }
         internal Brush GetDeviceBrush() { return GetDefaultBrushProperties().GetBrush(); }
+
+        /// <summary>the device's colour sequence</summary>
+        [XmlIgnore]
+        internal CGraphElementColorFillProperty[] ColorFillProperties { get { return m_DeviceColorSequence; } }
+        internal void SetColorFillTableEntries(CGraphElementColorFillProperty[] value) { SetDeviceColorSequence(value); }
+        internal void UpdateColorList() { SyncColorFills(); }
     }
 
     public partial class CGraphElementProperties
