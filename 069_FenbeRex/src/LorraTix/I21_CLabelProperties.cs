@@ -10,7 +10,7 @@ namespace LorraTix
     /// forced on every label have properties of their own.
     /// </summary>
     [Serializable]
-    public class CLabelProperties : ICloneable
+    public partial class CLabelProperties : ICloneable
     {
         [XmlIgnore]
         internal float m_Version = CGraphElementProperties.s_CurrentVersion;
@@ -35,6 +35,12 @@ namespace LorraTix
         public CLabelProperties m_IDProperties;
         [XmlElement("Forced")]
         public CLabelProperties m_ForcedProperties;
+        /// <summary>where the label sits and how it is drawn (location, arrow, display order)</summary>
+        [XmlElement("Base")]
+        public CBaseLabelProperties m_BaseProperty = new CBaseLabelProperties();
+        /// <summary>the labels of the element's parts, gathered while the graph runs</summary>
+        [XmlIgnore]
+        public ArrayList m_LabelProperties = new ArrayList();
 
         public CLabelProperties() : this(true)
         {
@@ -240,6 +246,7 @@ namespace LorraTix
             m_EnableArrow = copy.m_EnableArrow;
             m_IDProperties = copy.m_IDProperties;
             m_ForcedProperties = copy.m_ForcedProperties;
+            m_BaseProperty = copy.m_BaseProperty;
         }
 
         public object Clone()
@@ -248,6 +255,8 @@ namespace LorraTix
             copy.m_FormatText = new ArrayList(m_FormatText);
             copy.m_HiddenFormats = new ArrayList(m_HiddenFormats);
             copy.m_Font = m_Font.Clone() as CFontProperties;
+            copy.m_BaseProperty = m_BaseProperty.CreateCopy();
+            copy.m_LabelProperties = new ArrayList();
             if (null != m_IDProperties) copy.m_IDProperties = m_IDProperties.Clone() as CLabelProperties;
             if (null != m_ForcedProperties) copy.m_ForcedProperties = m_ForcedProperties.Clone() as CLabelProperties;
             return copy;

@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+
+namespace LorraTix
+{
+    public partial class CLabelProperties
+    {
+        /// <summary>upgrades a label that still holds exactly the lines of previous to current; true when it changed</summary>
+        internal bool a(string[] previous, string[] current) { return ReplaceFormats(previous, current); }
+
+        internal bool a(ICollection previous, ICollection current)
+        {
+            string[] p = new string[previous.Count];
+            string[] c = new string[current.Count];
+            previous.CopyTo(p, 0);
+            current.CopyTo(c, 0);
+            return ReplaceFormats(p, c);
+        }
+
+        /// <summary>the label's ID text</summary>
+        internal string a() { return null == m_IDProperties ? string.Empty : m_IDProperties.GetLabelText(); }
+
+        /// <summary>carries the font and position of other (the defaults) forward</summary>
+        internal void b(CLabelProperties other)
+        {
+            m_Font.AssignFontSettings(other.m_Font);
+            m_BaseProperty.CopyLocationAndFlags(other.m_BaseProperty);
+        }
+    }
+}
