@@ -49,5 +49,23 @@ namespace LorraTix
 
         /// <summary>checked when the element has its own colours instead of the scheme's</summary>
         internal CheckState GetCommonSettingState() { return CustomizedColor ? CheckState.Checked : CheckState.Unchecked; }
+
+        // the label switch under the names of the upgrade paths of older settings
+        internal void SetShowLabelLegacy(bool show) { SetShowLabel(show); }
+        internal void BackwardCompatibleSetShowLabel(bool show) { SetShowLabel(show); }
+        internal bool GetLegacyShowLabels() { return GetShowLabel(); }
+        internal void SetLegacyShowLabels(bool show) { SetShowLabel(show); }
+
+        /// <summary>whether the element's label is drawn apart from its parent's</summary>
+        public bool m_IndependentLabel = false;
+        internal bool IsIndependentLabel() { return m_IndependentLabel; }
+        internal void SetIndependentLabel(bool value) { m_IndependentLabel = value; }
+
+        /// <summary>the label lines (tags) of the element</summary>
+        internal void SetLabelProperty(string[] tags) { m_LabelProperties.SetFormatText(tags); }
+        internal void SetLabelTags(string[] tags) { m_LabelProperties.SetFormatText(tags); }
+
+        /// <summary>the settings of part i (the label slots are the children)</summary>
+        internal CGraphElementProperties GetLabelProperties(int i) { return GetChild(i); }
     }
 }

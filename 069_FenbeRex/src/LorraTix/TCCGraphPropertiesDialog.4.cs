@@ -134,7 +134,7 @@ using RenvaRex;
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_RightTitleType &&
           0 < textBoxLegendRightField.Text.Length)
       {
-        checkBoxLegendFieldRightTitle.Checked = true;
+        checkBoxTitleRight.Checked = true;
       }
     }
 
@@ -151,7 +151,7 @@ using RenvaRex;
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_LeftTitleType &&
           0 < textBoxLegendLeftField.Text.Length)
       {
-        checkBoxLegendFieldLeftTitle.Checked = true;
+        checkBoxTitleLeft.Checked = true;
       }
     }
 
@@ -168,7 +168,7 @@ using RenvaRex;
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_RightTitleType &&
           0 < textBoxLegendTitleRight.Text.Length)
       {
-        checkBoxLegendFieldRightTitle.Checked = true;
+        checkBoxTitleRight.Checked = true;
       }
     }
 
@@ -185,7 +185,7 @@ using RenvaRex;
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_LeftTitleType &&
           0 < textBoxLegendTitleLeft.Text.Length)
       {
-        checkBoxLegendFieldLeftTitle.Checked = true;
+        checkBoxTitleLeft.Checked = true;
       }
     }
 
@@ -604,9 +604,9 @@ using RenvaRex;
     /// <param name="e">Event data.</param>
     private void OnTicksPerDecadeChanged(object sender, System.EventArgs e)
     {
-      if (comboBoxLogMinimumTicks.SelectedItem is int)
+      if (comboBoxTicksPerDecade.SelectedItem is int)
       {
-        m_Properties.m_GridProps.m_TicksPerDecade = (int) comboBoxLogMinimumTicks.SelectedItem;
+        m_Properties.m_GridProps.m_TicksPerDecade = (int) comboBoxTicksPerDecade.SelectedItem;
         RefreshGrid();
       }
     }
