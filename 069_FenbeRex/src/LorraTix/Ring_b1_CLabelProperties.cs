@@ -28,3 +28,27 @@ namespace LorraTix
         }
     }
 }
+
+namespace LorraTix
+{
+    public partial class CLabelProperties
+    {
+        /// <summary>a single label line</summary>
+        internal void SetLabelParameters(string format) { SetFormatText(new string[] { format }); }
+
+        /// <summary>drops the label's placement, so it is placed again from its default spot</summary>
+        internal void ResetPosition() { m_BaseProperty.m_LocationProperty = new CLocationProperty(); }
+        internal void ResetOffsets() { ResetPosition(); }
+        internal void elg() { ResetPosition(); }
+
+        /// <summary>the label of part i</summary>
+        internal CLabelProperties GetChild(int i)
+        {
+            return (0 <= i && i < m_LabelProperties.Count) ? m_LabelProperties[i] as CLabelProperties : null;
+        }
+
+        /// <summary>the shown text and its font, for measuring</summary>
+        internal string FormaterText { get { return GetLabelText(); } }
+        internal System.Drawing.Font FormatFont { get { return m_Font.m_Font; } }
+    }
+}
