@@ -7,7 +7,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-    public class GridPropertiesDialog : System.Windows.Forms.Form
+    public partial class GridPropertiesDialog : System.Windows.Forms.Form
     {
         private System.ComponentModel.Container components = null;
         private System.Windows.Forms.CheckBox checkBoxShowMinorGridX;

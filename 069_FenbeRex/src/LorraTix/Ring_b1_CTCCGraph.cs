@@ -33,6 +33,9 @@ namespace LorraTix
         public string Fault { get { return ProjectValue("Fault"); } }
         public string ProjectRemarks { get { return ProjectValue("ProjectRemarks"); } }
 
+        /// <summary>the edit rights of the host's mode at this graph's revision</summary>
+        internal AccessController aW() { return new AccessController(et_object, new CRevisionData(this)); }
+
         /// <summary>repaints the whole plot</summary>
         internal void Redraw() { Invalidate(); }
     }
