@@ -610,7 +610,7 @@ public abstract partial class Axis : GraphComponent
     /// </summary>
     public float GetBaseValue()
     {
-        if (0 < Properties.BaseValue)
+        if (0 < Properties.BaseValue())
         {
             return Properties.BaseValue();
         }

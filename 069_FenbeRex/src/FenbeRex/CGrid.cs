@@ -10,7 +10,7 @@ namespace FenbeRex
 	/// Paint surface for the plot's background and grid lines. It reads the axes from its owner
 	/// when it has one. Standalone, it uses the fallback axes set through XAxis and YAxis.
 	/// </summary>
-	public class CGrid : GraphComponent
+	public partial class CGrid : GraphComponent
 	{
 		private System.ComponentModel.Container components;
 
@@ -192,7 +192,7 @@ namespace FenbeRex
 		/// </summary>
 		public override void OnPaint(Size ptOffset, Graphics g)
 		{			
-			if(0 < gridProperties.m_BackColor.a())
+			if(0 < gridProperties.m_BackColor.GetAlpha())
 				g.FillRectangle(backBrush, this.Left + ptOffset.Width, 
 					this.Top + ptOffset.Height, 
 					this.GridWidth, this.GridHeight);

@@ -609,7 +609,7 @@ namespace FenbeRex
             // The tag line is a fixed, small 5-point line built from its own format texts rather
             // than from the legend properties.
             tagtextproperties.m_Font.Size = 5f;
-            tagtextproperties.SetFormatText(CLegendProperties.GetNORRITIXVersionFormats());
+            tagtextproperties.SetFormatText(CLegendProperties.GetETAPVersionFormats());
             this.tagText = new ForcedStringSet(tagtextproperties);
 
             // Establish the events

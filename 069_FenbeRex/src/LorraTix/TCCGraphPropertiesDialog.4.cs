@@ -54,7 +54,7 @@ using RenvaRex;
       // taken from resources is swapped to match the checked state.
       textBoxLegendRightField.Visible = checkBoxLegendFieldSwitchRight.Checked;
       labelLegendFieldRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
-      textBoxLegendRightTitle.Visible = !checkBoxLegendFieldSwitchRight.Checked;
+      textBoxLegendTitleRight.Visible = !checkBoxLegendFieldSwitchRight.Checked;
       if (checkBoxLegendFieldSwitchRight.Checked)
       {
         checkBoxLegendFieldSwitchRight.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
@@ -76,7 +76,7 @@ using RenvaRex;
       // This handler toggles the left side controls even though its name says right.
       textBoxLegendLeftField.Visible = checkBoxLegendFieldSwitchLeft.Checked;
       labelLegendFieldLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
-      textBoxLegendLeftTitle.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
+      textBoxLegendTitleLeft.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
       if (checkBoxLegendFieldSwitchLeft.Checked)
       {
         checkBoxLegendFieldSwitchLeft.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
@@ -134,7 +134,7 @@ using RenvaRex;
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_RightTitleType &&
           0 < textBoxLegendRightField.Text.Length)
       {
-        checkBoxLegendFieldRightTitle.Checked = true;
+        checkBoxTitleRight.Checked = true;
       }
     }
 
@@ -151,7 +151,7 @@ using RenvaRex;
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_LeftTitleType &&
           0 < textBoxLegendLeftField.Text.Length)
       {
-        checkBoxLegendFieldLeftTitle.Checked = true;
+        checkBoxTitleLeft.Checked = true;
       }
     }
 
@@ -166,9 +166,9 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowRightTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_RightTitleType &&
-          0 < textBoxLegendRightTitle.Text.Length)
+          0 < textBoxLegendTitleRight.Text.Length)
       {
-        checkBoxLegendFieldRightTitle.Checked = true;
+        checkBoxTitleRight.Checked = true;
       }
     }
 
@@ -183,9 +183,9 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowLeftTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_LeftTitleType &&
-          0 < textBoxLegendLeftTitle.Text.Length)
+          0 < textBoxLegendTitleLeft.Text.Length)
       {
-        checkBoxLegendFieldLeftTitle.Checked = true;
+        checkBoxTitleLeft.Checked = true;
       }
     }
 
@@ -604,9 +604,9 @@ using RenvaRex;
     /// <param name="e">Event data.</param>
     private void OnTicksPerDecadeChanged(object sender, System.EventArgs e)
     {
-      if (comboBoxLogMinimumTicks.SelectedItem is int)
+      if (comboBoxTicksPerDecade.SelectedItem is int)
       {
-        m_Properties.m_GridProps.m_TicksPerDecade = (int) comboBoxLogMinimumTicks.SelectedItem;
+        m_Properties.m_GridProps.m_TicksPerDecade = (int) comboBoxTicksPerDecade.SelectedItem;
         RefreshGrid();
       }
     }
