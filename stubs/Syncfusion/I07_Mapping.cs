@@ -92,13 +92,12 @@ namespace Syncfusion.Windows.Forms.Grid
         ClickOnCellWithoutCaptureMouse = 32, PreventLeftMouseDownActivate = 64, SingleClick = 128
     }
 
-    public class GridResizingRowsEventArgs : EventArgs
+    public class GridResizingRowsEventArgs : System.ComponentModel.CancelEventArgs
     {
         public GridResizingRowsEventArgs(int row, int height, GridResizeCellsReason reason) { Row = row; Height = height; Reason = reason; }
         public int Row { get; private set; }
         public int Height { get; set; }
         public GridResizeCellsReason Reason { get; private set; }
-        public bool Cancel { get; set; }
     }
     public delegate void GridResizingRowsEventHandler(object sender, GridResizingRowsEventArgs e);
     public delegate void GridResizingColumnsEventHandler(object sender, GridResizingColumnsEventArgs e);
@@ -518,7 +517,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridCurrentCellInfo CurrentCellInfo { get { GridControlBase view = ActiveGridView; return view == null || view.CurrentCell == null ? null : new GridCurrentCellInfo(view.CurrentCell); } }
     }
 
-    public class GridCurrentCellInfo
+    public partial class GridCurrentCellInfo
     {
         internal GridCurrentCellInfo(GridCurrentCell cell) { CellView = cell.Renderer; }
         public GridCellRendererBase CellView { get; private set; }

@@ -107,7 +107,7 @@ namespace Syncfusion.Windows.Forms.Grid
     }
 
     /// <summary>Arguments of the cell events the TableControl events wrap.</summary>
-    public class GridCellClickEventArgs : EventArgs
+    public partial class GridCellClickEventArgs : EventArgs
     {
         public GridCellClickEventArgs(int rowIndex, int colIndex, MouseEventArgs mouse) { RowIndex = rowIndex; ColIndex = colIndex; MouseEventArgs = mouse; }
         public int RowIndex { get; private set; }
@@ -130,12 +130,11 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Cancel { get; set; }
     }
 
-    public class GridCurrentCellErrorMessageEventArgs : EventArgs
+    public class GridCurrentCellErrorMessageEventArgs : System.ComponentModel.CancelEventArgs
     {
         public GridCurrentCellErrorMessageEventArgs(Exception exception, string text) { Exception = exception; Text = text; }
         public Exception Exception { get; private set; }
         public string Text { get; set; }
-        public bool Cancel { get; set; }
     }
 
 }

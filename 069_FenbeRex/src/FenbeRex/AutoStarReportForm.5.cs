@@ -14,6 +14,7 @@ using RenvaRex;
     using System.Data.SqlServerCe;
     using System.Drawing;
     using System.Windows.Forms;
+    using Table = Syncfusion.Grouping.Table;
 
     public partial class AutoStarReportForm : Form
     {

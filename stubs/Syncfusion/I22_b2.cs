@@ -1,0 +1,259 @@
+// Stand-in of the Syncfusion grouping grid and tree members the Auto-Evaluation report form, the
+// path dialog and the rule-book viewers (069) call: covered ranges, the display rows of a table,
+// current records, stacked headers, the cell events those forms handle, and the checked, selected
+// and active nodes of TreeViewAdv. Called members only.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid;
+using Syncfusion.Windows.Forms.Grid.Grouping;
+
+namespace Syncfusion.Grouping
+{
+    public partial class Element
+    {
+        /// <summary>True when the element is a record (not a caption, header or summary row).</summary>
+        public static bool IsRecord(Element element) { return element is Record; }
+    }
+
+    public partial class Record
+    {
+        /// <summary>Makes this record the current record of its table.</summary>
+        public void SetCurrent() { ParentTable.CurrentRecord = this; }
+    }
+
+    public partial class Table
+    {
+        /// <summary>The engine that holds the table's data source.</summary>
+        public TableEngine Engine { get { return new TableEngine(this); } }
+        public bool HasCurrentRecord { get { return CurrentRecord != null; } }
+    }
+
+    /// <summary>The data side of a table: the DataTable it shows.</summary>
+    public class TableEngine
+    {
+        private readonly Table m_table;
+        internal TableEngine(Table table) { m_table = table; }
+        public object DataSource { get { return m_table.DataSourceProvider == null ? null : m_table.DataSourceProvider(); } }
+    }
+
+    /// <summary>The table descriptor seen through its base type: the flags go to the grid's descriptor.</summary>
+    public class TableDescriptor
+    {
+        private readonly GridTableDescriptor m_descriptor;
+        private TableDescriptor(GridTableDescriptor descriptor) { m_descriptor = descriptor; }
+        public static explicit operator TableDescriptor(GridTableDescriptor descriptor) { return new TableDescriptor(descriptor); }
+        public bool AllowEdit { get { return m_descriptor.AllowEdit; } set { m_descriptor.AllowEdit = value; } }
+        public bool AllowNew { get { return m_descriptor.AllowNew; } set { m_descriptor.AllowNew = value; } }
+        public bool AllowRemove { get { return m_descriptor.AllowRemove; } set { m_descriptor.AllowRemove = value; } }
+    }
+
+    /// <summary>The display rows of a table, indexed by row.</summary>
+    public class RuntimeElementsInTableCollection
+    {
+        private readonly DisplayElementsInTableCollection m_elements;
+        private RuntimeElementsInTableCollection(DisplayElementsInTableCollection elements) { m_elements = elements; }
+        public static explicit operator RuntimeElementsInTableCollection(DisplayElementsInTableCollection elements) { return new RuntimeElementsInTableCollection(elements); }
+        public int Count { get { return m_elements.Count; } }
+        public Element this[int index] { get { return m_elements[index]; } }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid
+{
+    public enum AutoFitOptions { None, Both, Width, Height }
+
+    public partial class GridRangeInfo
+    {
+        /// <summary>No cells.</summary>
+        public static readonly GridRangeInfo Empty = new GridRangeInfo { Top = -1, Bottom = -1, Left = -1, Right = -1, m_empty = true };
+        private bool m_empty;
+        public bool IsEmpty { get { return m_empty; } }
+        /// <summary>True when every cell of range lies in this range.</summary>
+        public bool Contains(GridRangeInfo range) { return !range.IsEmpty && !IsEmpty && Contains(range.Top, range.Left) && Contains(range.Bottom, range.Right); }
+    }
+
+    public static class GridRangeInfoListExtensions
+    {
+        /// <summary>The covered range holding the cell, or GridRangeInfo.Empty.</summary>
+        public static GridRangeInfo FindRange(this List<GridRangeInfo> ranges, int rowIndex, int colIndex)
+        {
+            return ranges.FirstOrDefault(r => r != null && !r.IsEmpty && r.Contains(rowIndex, colIndex)) ?? GridRangeInfo.Empty;
+        }
+    }
+
+    public partial class GridRowColSizes
+    {
+        public int GetSize(int index) { return this[index]; }
+        public void SetSize(int index, int size) { this[index] = size; }
+    }
+
+    public partial class GridCurrentCellInfo
+    {
+        public int RowIndex { get { return CellView == null ? -1 : CellView.RowIndex; } }
+        public int ColIndex { get { return CellView == null ? -1 : CellView.ColIndex; } }
+    }
+
+    public partial class GridCurrentCell
+    {
+        /// <summary>Moves the current cell without activating its editor.</summary>
+        public void SetCurrentCellNoActivate(int rowIndex, int colIndex) { MoveTo(rowIndex, colIndex); }
+    }
+
+    public partial class GridStyleInfo
+    {
+        public CharacterCasing CharacterCasing { get; set; } = CharacterCasing.Normal;
+        public bool FloodCell { get; set; } = true;
+        public CultureInfo CultureInfo { get; set; } = CultureInfo.CurrentCulture;
+        public AutoFitOptions AutoFit { get; set; }
+    }
+
+    public partial class GridCellClickEventArgs
+    {
+        public static explicit operator GridCellCancelEventArgs(GridCellClickEventArgs e) { return new GridCellCancelEventArgs(e.RowIndex, e.ColIndex) { Cancel = e.Cancel }; }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Grid.Grouping
+{
+    /// <summary>The engine factory the report form installs: plain grid engines.</summary>
+    public class GroupingGridEngine : GridEngineFactoryBase
+    {
+        public override GridEngine CreateEngine() { return new GridEngine(); }
+    }
+
+    public partial class GridTableOptionsStyleInfo
+    {
+        public int RowHeaderWidth { get; set; } = 17;
+    }
+
+    public partial class GridColumnDescriptor
+    {
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public partial class GridTableCellAppearance
+    {
+        public GridTableCellStyleInfo RecordFieldCell { get { return AnyRecordFieldCell; } }
+    }
+
+    public partial class GridStackedHeaderDescriptor
+    {
+        public GridStackedHeaderDescriptor(string name, GridStackedHeaderVisibleColumnDescriptor[] columns) : this(name, name, columns) { }
+    }
+
+    public partial class GridTableCellStyleInfoIdentity
+    {
+        /// <summary>The stacked header the cell shows, if it is a stacked header cell.</summary>
+        public GridStackedHeaderDescriptor StackedHeader { get; set; }
+    }
+
+    public partial class GridTableControl
+    {
+        /// <summary>The first row shown.</summary>
+        public int TopRowIndex { get; set; }
+        public bool HasTable { get { return Table != null; } }
+    }
+
+    public partial class GridGroupingControl
+    {
+        public bool AllowSetCurrentRecordOnFocus { get; set; }
+        public event GridTableQueryCoveredRangeEventHandler QueryCoveredRange;
+        public event GridTableControlCellMouseEventHandler TableControlCellMouseHoverEnter;
+        public event GridTableControlCellMouseEventHandler TableControlCellMouseHoverLeave;
+        public event GridTableControlCellCursorEventHandler TableControlCellCursor;
+        public event GridTableControlCurrentCellMovedEventHandler TableControlCurrentCellMoved;
+
+        /// <summary>The range covering the cell as the QueryCoveredRange handlers give it, or the cell itself.</summary>
+        public GridRangeInfo RaiseQueryCoveredRange(int rowIndex, int colIndex)
+        {
+            GridTableQueryCoveredRangeEventArgs e = new GridTableQueryCoveredRangeEventArgs(Table, rowIndex, colIndex);
+            if (QueryCoveredRange != null) QueryCoveredRange(this, e);
+            return e.Handled && e.Range != null ? e.Range : GridRangeInfo.Cell(rowIndex, colIndex);
+        }
+        /// <summary>The mouse entered (enter true) or left a cell.</summary>
+        public void RaiseCellMouseHover(int rowIndex, int colIndex, MouseEventArgs mouse, bool enter)
+        {
+            GridTableControlCellMouseEventHandler h = enter ? TableControlCellMouseHoverEnter : TableControlCellMouseHoverLeave;
+            if (h != null) h(this, new GridTableControlCellMouseEventArgs(TableControl, new GridCellMouseEventArgs(rowIndex, colIndex, mouse)));
+        }
+        /// <summary>The cursor the handlers choose for a cell.</summary>
+        public Cursor RaiseCellCursor(int rowIndex, int colIndex)
+        {
+            GridQueryCellCursorEventArgs inner = new GridQueryCellCursorEventArgs(rowIndex, colIndex, Cursors.Default);
+            if (TableControlCellCursor != null) TableControlCellCursor(this, new GridTableControlCellCursorEventArgs(TableControl, inner));
+            return inner.Cursor;
+        }
+        public void RaiseCurrentCellMoved() { if (TableControlCurrentCellMoved != null) TableControlCurrentCellMoved(this, new GridTableControlCurrentCellMovedEventArgs(TableControl)); }
+    }
+}
+
+namespace Syncfusion.Windows.Forms.Tools
+{
+    public enum TreeNodeAdvSortType { Text, Tag, Custom }
+    public enum AccelerateScrollingBehavior { None, Immediate, Delayed }
+    public enum TreeSelectionMode { Single, MultiSelectAll, MultiSelectSameLevel }
+
+    public partial class TreeNodeAdv
+    {
+        internal bool m_isRoot;
+        public bool HasChildren { get { return Nodes.Count > 0; } }
+        public SortOrder SortOrder { get; set; } = SortOrder.Ascending;
+        public TreeNodeAdvSortType SortType { get; set; }
+        /// <summary>Sorts the child nodes (of the tree, for its Root) by text or tag in SortOrder; with the tree's SortWithChildNodes, their children too.</summary>
+        public void Sort()
+        {
+            TreeNodeAdvCollection nodes = m_isRoot ? TreeView.Nodes : Nodes;
+            Func<TreeNodeAdv, string> key = n => SortType == TreeNodeAdvSortType.Tag ? Convert.ToString(n.Tag, CultureInfo.CurrentCulture) : n.Text;
+            List<TreeNodeAdv> sorted = SortOrder == SortOrder.Descending
+                ? nodes.OrderByDescending(key, StringComparer.CurrentCulture).ToList()
+                : SortOrder == SortOrder.Ascending ? nodes.OrderBy(key, StringComparer.CurrentCulture).ToList() : nodes.ToList();
+            nodes.Clear();
+            nodes.AddRange(sorted.ToArray());
+            if (TreeView != null && TreeView.SortWithChildNodes)
+                foreach (TreeNodeAdv n in sorted) { n.SortOrder = SortOrder; n.SortType = SortType; n.Sort(); }
+        }
+    }
+
+    /// <summary>The checked nodes of a tree; clearing it unchecks them.</summary>
+    public class CheckedNodeCollection : List<TreeNodeAdv>
+    {
+        public new void Clear() { foreach (TreeNodeAdv n in this) n.Checked = false; base.Clear(); }
+    }
+
+    public partial class TreeViewAdv
+    {
+        private TreeNodeAdv m_root;
+        /// <summary>The hidden node that stands for the tree: sorting it sorts the top nodes.</summary>
+        public TreeNodeAdv Root { get { return m_root ?? (m_root = new TreeNodeAdv { m_isRoot = true, TreeView = this }); } }
+        public bool SortWithChildNodes { get; set; }
+        public AccelerateScrollingBehavior AccelerateScrolling { get; set; }
+        public TreeSelectionMode SelectionMode { get; set; }
+        public event TreeNodeAdvEventHandler AfterCheck;
+        /// <summary>The node with the focus: setting it selects it.</summary>
+        public TreeNodeAdv ActiveNode { get { return SelectedNode; } set { SelectedNode = value; } }
+        /// <summary>The selected nodes (the selected node alone).</summary>
+        public TreeNodeAdv[] SelectedNodes { get { return SelectedNode == null ? new TreeNodeAdv[0] : new[] { SelectedNode }; } }
+        /// <summary>The checked nodes, at any depth, in tree order.</summary>
+        public CheckedNodeCollection CheckedNodes
+        {
+            get
+            {
+                CheckedNodeCollection result = new CheckedNodeCollection();
+                Stack<TreeNodeAdv> todo = new Stack<TreeNodeAdv>(Nodes.Reverse());
+                while (todo.Count > 0)
+                {
+                    TreeNodeAdv n = todo.Pop();
+                    if (n.Checked) result.Add(n);
+                    foreach (TreeNodeAdv c in n.Nodes.Reverse()) todo.Push(c);
+                }
+                return result;
+            }
+        }
+        /// <summary>A node's check box changed: raises AfterCheck.</summary>
+        public void RaiseAfterCheck(TreeNodeAdv node) { if (AfterCheck != null) AfterCheck(this, new TreeNodeAdvEventArgs(node)); }
+    }
+}
