@@ -56,8 +56,8 @@ namespace LorraTix
         /// <summary>0 a range found by Update; 2 a margin segment, 3 a range bounded by both curves,
         /// 4 and 5 no range (no margin).</summary>
         public int Code;
-        public ProtectionDeviceType UpKey;
-        public ProtectionDeviceType DownKey;
+        public CoordinationDeviceType UpKey;
+        public CoordinationDeviceType DownKey;
         public ProtectionDeviceType UpstreamPDType;
         public ProtectionDeviceType DownstreamPDType;
         public AutoPathSourceDirection Direction = AutoPathSourceDirection.Unknown;

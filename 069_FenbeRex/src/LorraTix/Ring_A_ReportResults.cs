@@ -155,7 +155,7 @@ namespace LorraTix
         }
     }
 
-    public class LoadResult : ProtectionResult
+    public partial class LoadResult : ProtectionResult
     {
         public LoadResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }
@@ -199,7 +199,7 @@ namespace LorraTix
         }
     }
 
-    public class MotorResult : ProtectionResult
+    public partial class MotorResult : ProtectionResult
     {
         public MotorResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }
@@ -243,7 +243,7 @@ namespace LorraTix
         }
     }
 
-    public class GeneratorResult : ProtectionResult
+    public partial class GeneratorResult : ProtectionResult
     {
         public GeneratorResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }

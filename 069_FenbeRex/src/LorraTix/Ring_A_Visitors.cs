@@ -170,7 +170,7 @@ namespace LorraTix
         protected AutoStarRuleBase m_ZoneRule;
         protected PathPdCollection m_PdCollection;
         protected List<IAutoStarPdCurve> m_OlSc = new List<IAutoStarPdCurve>();
-        protected List<IAutoStarPdCurve> m_ProcessedPds = new List<IAutoStarPdCurve>();
+        protected List<CGraphElement> m_ProcessedPds = new List<CGraphElement>();
         protected List<CGraphElement> m_DisabledElements = new List<CGraphElement>();
         bool m_EvaluatingPDUsingXFormRules;
         /// <summary>The rule found for each device, kept once looked up.</summary>
@@ -196,7 +196,7 @@ namespace LorraTix
             set { m_EvaluatingPDUsingXFormRules = value; }
         }
 
-        public List<IAutoStarPdCurve> ProcessedPds { get { return m_ProcessedPds; } }
+        public List<CGraphElement> ProcessedPds { get { return m_ProcessedPds; } }
         public List<CGraphElement> DisabledElements { get { return m_DisabledElements; } }
 
         /// <summary>Sorts each in-service device of the current path: one with a rule in the zone
@@ -226,8 +226,8 @@ namespace LorraTix
         protected virtual void AddOlScPd(IAutoStarPdCurve Pd)
         {
             m_OlSc.Add(Pd);
-            if (!m_ProcessedPds.Contains(Pd))
-                m_ProcessedPds.Add(Pd);
+            if (!m_ProcessedPds.Contains(Pd as CGraphElement))
+                m_ProcessedPds.Add(Pd as CGraphElement);
             m_PdCollection.AddOlScPd(Pd);
         }
 
