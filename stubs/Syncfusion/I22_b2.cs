@@ -1,6 +1,6 @@
 // Stand-in of the Syncfusion grouping grid and tree members the Auto-Evaluation report form, the
 // path dialog and the rule-book viewers (069) call: covered ranges, the display rows of a table,
-// current records, stacked headers, the cell events those forms handle, and the checked, selected
+// current records, stacked headers, the raisers of the cell events those forms handle (declared in I069_GridGroupingEvents.cs), and the checked, selected
 // and active nodes of TreeViewAdv. Called members only.
 using System;
 using System.Collections.Generic;
@@ -105,7 +105,6 @@ namespace Syncfusion.Windows.Forms.Grid
 
     public partial class GridStyleInfo
     {
-        public CharacterCasing CharacterCasing { get; set; } = CharacterCasing.Normal;
         public bool FloodCell { get; set; } = true;
         public CultureInfo CultureInfo { get; set; } = CultureInfo.CurrentCulture;
         public AutoFitOptions AutoFit { get; set; }
@@ -123,11 +122,6 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public class GroupingGridEngine : GridEngineFactoryBase
     {
         public override GridEngine CreateEngine() { return new GridEngine(); }
-    }
-
-    public partial class GridTableOptionsStyleInfo
-    {
-        public int RowHeaderWidth { get; set; } = 17;
     }
 
     public partial class GridColumnDescriptor
@@ -161,11 +155,6 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public partial class GridGroupingControl
     {
         public bool AllowSetCurrentRecordOnFocus { get; set; }
-        public event GridTableQueryCoveredRangeEventHandler QueryCoveredRange;
-        public event GridTableControlCellMouseEventHandler TableControlCellMouseHoverEnter;
-        public event GridTableControlCellMouseEventHandler TableControlCellMouseHoverLeave;
-        public event GridTableControlCellCursorEventHandler TableControlCellCursor;
-        public event GridTableControlCurrentCellMovedEventHandler TableControlCurrentCellMoved;
 
         /// <summary>The range covering the cell as the QueryCoveredRange handlers give it, or the cell itself.</summary>
         public GridRangeInfo RaiseQueryCoveredRange(int rowIndex, int colIndex)
