@@ -17,6 +17,8 @@ namespace Syncfusion.Grouping
     {
         /// <summary>True when the element is a record (not a caption, header or summary row).</summary>
         public static bool IsRecord(Element element) { return element is Record; }
+        /// <summary>The row of the element in its table's display (see DisplayElements).</summary>
+        public int GetRowIndex() { return ParentTable == null ? -1 : ParentTable.DisplayElements.IndexOf(this); }
     }
 
     public partial class Record
