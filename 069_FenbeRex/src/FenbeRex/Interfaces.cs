@@ -7,7 +7,7 @@ namespace FenbeRex
     /// <summary>
     /// Interface for lumped static loads and motors
     /// </summary>
-    public interface IFlaSettable
+    public partial interface IFlaSettable
     {
         /// <summary>
         /// The full-load normal ampacity of that load. 

@@ -70,7 +70,7 @@ namespace LorraTix
     /// <summary>
     /// Equipment damage curve data: FLA and the kV that faults are referred to.
     /// </summary>
-    public interface IAutoStarDamageCurve
+    public partial interface IAutoStarDamageCurve
     {
         float FLA { get; }
         float NominalkV { get; }

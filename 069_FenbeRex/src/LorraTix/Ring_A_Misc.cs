@@ -49,7 +49,7 @@ namespace LorraTix
 
     /// <summary>The current range in which an upstream and a downstream device are compared, with
     /// the kind of finding (Code) and the devices' keys into the coordination rules.</summary>
-    public class CoordinationRange
+    public partial class CoordinationRange
     {
         public float Start;
         public float End;
@@ -58,8 +58,8 @@ namespace LorraTix
         public int Code;
         public CoordinationDeviceType UpKey;
         public CoordinationDeviceType DownKey;
-        public ProtectionDeviceType UpstreamPDType;
-        public ProtectionDeviceType DownstreamPDType;
+        public CoordinationDeviceType UpstreamPDType;
+        public CoordinationDeviceType DownstreamPDType;
         public AutoPathSourceDirection Direction = AutoPathSourceDirection.Unknown;
         public float DownLogicDecisionTime;
         /// <summary>1 when the downstream curve starts above the upstream one.</summary>
