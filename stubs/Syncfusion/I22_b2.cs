@@ -1,7 +1,6 @@
 // Stand-in of the Syncfusion grouping grid and tree members the Auto-Evaluation report form, the
 // path dialog and the rule-book viewers (069) call: covered ranges, the display rows of a table,
-// current records, stacked headers, the raisers of the cell events those forms handle (declared in I069_GridGroupingEvents.cs), and the checked, selected
-// and active nodes of TreeViewAdv. Called members only.
+// current records, stacked headers, the raisers of the cell events those forms handle (declared in I069_GridGroupingEvents.cs), and the raiser of TreeViewAdv's check event. Called members only.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -184,67 +183,9 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
 
 namespace Syncfusion.Windows.Forms.Tools
 {
-    public enum TreeNodeAdvSortType { Text, Tag, Custom }
-    public enum AccelerateScrollingBehavior { None, Immediate, Delayed }
-    public enum TreeSelectionMode { Single, MultiSelectAll, MultiSelectSameLevel }
-
-    public partial class TreeNodeAdv
-    {
-        internal bool m_isRoot;
-        public bool HasChildren { get { return Nodes.Count > 0; } }
-        public SortOrder SortOrder { get; set; } = SortOrder.Ascending;
-        public TreeNodeAdvSortType SortType { get; set; }
-        /// <summary>Sorts the child nodes (of the tree, for its Root) by text or tag in SortOrder; with the tree's SortWithChildNodes, their children too.</summary>
-        public void Sort()
-        {
-            TreeNodeAdvCollection nodes = m_isRoot ? TreeView.Nodes : Nodes;
-            Func<TreeNodeAdv, string> key = n => SortType == TreeNodeAdvSortType.Tag ? Convert.ToString(n.Tag, CultureInfo.CurrentCulture) : n.Text;
-            List<TreeNodeAdv> sorted = SortOrder == SortOrder.Descending
-                ? nodes.OrderByDescending(key, StringComparer.CurrentCulture).ToList()
-                : SortOrder == SortOrder.Ascending ? nodes.OrderBy(key, StringComparer.CurrentCulture).ToList() : nodes.ToList();
-            nodes.Clear();
-            nodes.AddRange(sorted.ToArray());
-            if (TreeView != null && TreeView.SortWithChildNodes)
-                foreach (TreeNodeAdv n in sorted) { n.SortOrder = SortOrder; n.SortType = SortType; n.Sort(); }
-        }
-    }
-
-    /// <summary>The checked nodes of a tree; clearing it unchecks them.</summary>
-    public class CheckedNodeCollection : List<TreeNodeAdv>
-    {
-        public new void Clear() { foreach (TreeNodeAdv n in this) n.Checked = false; base.Clear(); }
-    }
-
     public partial class TreeViewAdv
     {
-        private TreeNodeAdv m_root;
-        /// <summary>The hidden node that stands for the tree: sorting it sorts the top nodes.</summary>
-        public TreeNodeAdv Root { get { return m_root ?? (m_root = new TreeNodeAdv { m_isRoot = true, TreeView = this }); } }
-        public bool SortWithChildNodes { get; set; }
-        public AccelerateScrollingBehavior AccelerateScrolling { get; set; }
-        public TreeSelectionMode SelectionMode { get; set; }
-        public event TreeNodeAdvEventHandler AfterCheck;
-        /// <summary>The node with the focus: setting it selects it.</summary>
-        public TreeNodeAdv ActiveNode { get { return SelectedNode; } set { SelectedNode = value; } }
-        /// <summary>The selected nodes (the selected node alone).</summary>
-        public TreeNodeAdv[] SelectedNodes { get { return SelectedNode == null ? new TreeNodeAdv[0] : new[] { SelectedNode }; } }
-        /// <summary>The checked nodes, at any depth, in tree order.</summary>
-        public CheckedNodeCollection CheckedNodes
-        {
-            get
-            {
-                CheckedNodeCollection result = new CheckedNodeCollection();
-                Stack<TreeNodeAdv> todo = new Stack<TreeNodeAdv>(Nodes.Reverse());
-                while (todo.Count > 0)
-                {
-                    TreeNodeAdv n = todo.Pop();
-                    if (n.Checked) result.Add(n);
-                    foreach (TreeNodeAdv c in n.Nodes.Reverse()) todo.Push(c);
-                }
-                return result;
-            }
-        }
-        /// <summary>A node's check box changed: raises AfterCheck.</summary>
+        /// <summary>A node's check box changed: raises AfterCheck (declared in I069_TreeViewAdv.cs).</summary>
         public void RaiseAfterCheck(TreeNodeAdv node) { if (AfterCheck != null) AfterCheck(this, new TreeNodeAdvEventArgs(node)); }
     }
 }

@@ -15,7 +15,6 @@ using RenvaRex;
     using System.Data.SqlServerCe;
     using System.Drawing;
     using System.Windows.Forms;
-    using Table = Syncfusion.Grouping.Table;
 
     public partial class AutoStarReportForm : Form
     {
