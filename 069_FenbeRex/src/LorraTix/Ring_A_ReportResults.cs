@@ -27,7 +27,7 @@ namespace LorraTix
         }
     }
 
-    public class BusTable : List<BusResult>, IResultTable
+    public partial class BusTable : List<BusResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -76,7 +76,7 @@ namespace LorraTix
         }
     }
 
-    public class CableTable : List<CableResult>, IResultTable
+    public partial class CableTable : List<CableResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -125,7 +125,7 @@ namespace LorraTix
         }
     }
 
-    public class TransformerTable : List<TransformerResult>, IResultTable
+    public partial class TransformerTable : List<TransformerResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -169,7 +169,7 @@ namespace LorraTix
         }
     }
 
-    public class LoadTable : List<LoadResult>, IResultTable
+    public partial class LoadTable : List<LoadResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -213,7 +213,7 @@ namespace LorraTix
         }
     }
 
-    public class MotorTable : List<MotorResult>, IResultTable
+    public partial class MotorTable : List<MotorResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -257,7 +257,7 @@ namespace LorraTix
         }
     }
 
-    public class GeneratorTable : List<GeneratorResult>, IResultTable
+    public partial class GeneratorTable : List<GeneratorResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
