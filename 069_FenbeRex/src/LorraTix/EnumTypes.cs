@@ -759,6 +759,7 @@ namespace LorraTix
     [Serializable]
     public enum BusRatingType
     {
+        BUS_RATING_TYPE_NONE = -1,
         OTHER,
         MCC,
         SWITCH_GEAR,

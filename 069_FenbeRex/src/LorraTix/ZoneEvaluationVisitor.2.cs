@@ -103,7 +103,7 @@ using RenvaRex;
                 // raised only on a three-phase graph with no hot or cold locked-rotor curve and no
                 // stator curve. In that case the damage curve checked above was drawn without any
                 // of those user curves.
-                if (!(Motor.LockHot || Motor.LockCold || Motor.StatorCurve || (Motor.Graph.FaultType != CoordinationFaultEnum.ThreePhase)))
+                if (!(Motor.LockHot || Motor.LockCold || Motor.StatorCurve || (Motor.Graph.FaultType != CoordinationFaultEnum.Phase)))
                 {
                     // We were forced to draw a damage curve - the user may not be expecting this
                     GeneralResult note = new GeneralResult(m_Zone, Motor, RuleResultStatus.Warning, AlertMessage[AlertCode.MDR_NDC]);

@@ -50,13 +50,13 @@ namespace LorraTix
 				{
 					switch (zone.TransformerSide)
 					{
-						case (int)TransformerDamageSide.HighSide:
+						case (int)TransformerDamageSide.Primary:
 							Transformer.AutoStarPrimkV = referencekV;
 							break;
-						case (int)TransformerDamageSide.LowSide:
+						case (int)TransformerDamageSide.Secondary:
 							Transformer.AutoStarSeckV = referencekV;
 							break;
-						case (int)TransformerDamageSide.TertiarySide:
+						case (int)TransformerDamageSide.Tertiary:
 							Transformer.AutoStarTerkV = referencekV;
 							break;
 					}
