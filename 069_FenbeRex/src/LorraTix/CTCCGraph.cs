@@ -1420,6 +1420,8 @@ namespace LorraTix
 
 		public int TimeDifferenceState
 		{
+			// 1 or 2 while a time difference is being picked, else 0 (3 is the crosshair).
+			get { return (1 == _TimeDifferenceState || 2 == _TimeDifferenceState) ? _TimeDifferenceState : 0; }
 			set
 			{
 			}

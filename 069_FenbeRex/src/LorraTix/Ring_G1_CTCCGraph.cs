@@ -88,7 +88,7 @@ namespace LorraTix
         /// <summary>
         /// Escape stops the zoom window, the crosshair and the time difference in progress.
         /// </summary>
-        private void CTCCGraph_KeyDown(object sender, KeyEventArgs e)
+        internal void CTCCGraph_KeyDown(object sender, KeyEventArgs e)
         {
             if (Keys.Escape == e.KeyCode)
             {
