@@ -12,7 +12,7 @@ using System.Reflection;
 
 namespace LorraTix
 {
-   public class AutoStarTCCGraph : CTCCGraph
+   public partial class AutoStarTCCGraph : CTCCGraph
    {
         #region Constructor
 
