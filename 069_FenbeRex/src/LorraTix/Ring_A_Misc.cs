@@ -49,17 +49,17 @@ namespace LorraTix
 
     /// <summary>The current range in which an upstream and a downstream device are compared, with
     /// the kind of finding (Code) and the devices' keys into the coordination rules.</summary>
-    public class CoordinationRange
+    public partial class CoordinationRange
     {
         public float Start;
         public float End;
         /// <summary>0 a range found by Update; 2 a margin segment, 3 a range bounded by both curves,
         /// 4 and 5 no range (no margin).</summary>
         public int Code;
-        public ProtectionDeviceType UpKey;
-        public ProtectionDeviceType DownKey;
-        public ProtectionDeviceType UpstreamPDType;
-        public ProtectionDeviceType DownstreamPDType;
+        public CoordinationDeviceType UpKey;
+        public CoordinationDeviceType DownKey;
+        public CoordinationDeviceType UpstreamPDType;
+        public CoordinationDeviceType DownstreamPDType;
         public AutoPathSourceDirection Direction = AutoPathSourceDirection.Unknown;
         public float DownLogicDecisionTime;
         /// <summary>1 when the downstream curve starts above the upstream one.</summary>

@@ -27,7 +27,7 @@ namespace LorraTix
         }
     }
 
-    public class BusTable : List<BusResult>, IResultTable
+    public partial class BusTable : List<BusResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -76,7 +76,7 @@ namespace LorraTix
         }
     }
 
-    public class CableTable : List<CableResult>, IResultTable
+    public partial class CableTable : List<CableResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -125,7 +125,7 @@ namespace LorraTix
         }
     }
 
-    public class TransformerTable : List<TransformerResult>, IResultTable
+    public partial class TransformerTable : List<TransformerResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -155,7 +155,7 @@ namespace LorraTix
         }
     }
 
-    public class LoadResult : ProtectionResult
+    public partial class LoadResult : ProtectionResult
     {
         public LoadResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }
@@ -169,7 +169,7 @@ namespace LorraTix
         }
     }
 
-    public class LoadTable : List<LoadResult>, IResultTable
+    public partial class LoadTable : List<LoadResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -199,7 +199,7 @@ namespace LorraTix
         }
     }
 
-    public class MotorResult : ProtectionResult
+    public partial class MotorResult : ProtectionResult
     {
         public MotorResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }
@@ -213,7 +213,7 @@ namespace LorraTix
         }
     }
 
-    public class MotorTable : List<MotorResult>, IResultTable
+    public partial class MotorTable : List<MotorResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
@@ -243,7 +243,7 @@ namespace LorraTix
         }
     }
 
-    public class GeneratorResult : ProtectionResult
+    public partial class GeneratorResult : ProtectionResult
     {
         public GeneratorResult(CGraphElement Element, CGraphElement Pd, string ProtectionType, RuleResultStatus Status, string Condition)
             : base(Element, Pd, string.Empty, ProtectionType, Status, Condition) { }
@@ -257,7 +257,7 @@ namespace LorraTix
         }
     }
 
-    public class GeneratorTable : List<GeneratorResult>, IResultTable
+    public partial class GeneratorTable : List<GeneratorResult>, IResultTable
     {
         public void PopulateTable(AutoStarReportDB db)
         {
