@@ -306,7 +306,7 @@ namespace FenbeRex
 		}
 	} // class ArcRelay
 
-	public class ArcZone : ZoneElement2
+	public partial class ArcZone : ZoneElement2
 	{
 		protected ArcRelay OwnerRelay;
 		protected float[] ForwardAngles = new float[4];

@@ -9,7 +9,7 @@ namespace FenbeRex
     /// computed ones and the averaged ones that are drawn). The relay sets the parameters and
     /// each kind of zone works its points out in UpdateParameters.
     /// </summary>
-    public abstract class ZoneElement2 : CurveElement2
+    public abstract partial class ZoneElement2 : CurveElement2
     {
         internal int ZoneNo;
         internal float RatingRatio = 1.0f;

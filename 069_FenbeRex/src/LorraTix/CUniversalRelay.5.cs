@@ -1143,7 +1143,7 @@ namespace LorraTix
 
 			if (dbid.IsExplicit())
 			{
-				m_PhaseType = Graph.db.GetPhaseType(dbid);
+				m_PhaseType = (PhaseKind)Graph.db.GetPhaseType(dbid);
 			}
 
 			if (m_FaultArrow3Phase == null || m_FaultArrow3PhaseMin == null)

@@ -528,8 +528,7 @@ namespace LorraTix
             if ((1 == Phase.Count) && (Ground.Count == 0))
             {
                 this.SetInputConnection(Phase[0]);
-                // Each Set...Connection does nothing for a null argument, so when NullCurrentInput
-                // is null the earlier values stay in place.
+                // The unused slots are connected to NullCurrentInput, which clears them.
                 this.SetPhaseConnection(NullCurrentInput);
                 this.SetGroundConnection(NullCurrentInput);
                 this.SetSensitiveGroundConnection(NullCurrentInput);
