@@ -460,7 +460,7 @@ namespace LorraTix
             {
                 if (m_RelayST.ApplyOLElementData(StarOwner))
                 {
-                    if (m_RelayST.a().GetMultiplier() == RelayBaseEnum.x51Pickup.ToString()
+                    if (m_RelayST.PickupRange.GetMultiplier() == RelayBaseEnum.x51Pickup.ToString()
                         && -1.0f == f51Pickup)
                     {
                         m_RelayST.m_Available = false;
@@ -1052,15 +1052,15 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay50)
-                    return Relay50.a();
+                    return Relay50.DelayCurve;
                 return null;
             }
             set
             {
                 if (null != m_Relay50)
                 {
-                    AddOrReplace(value, Relay50.a());
-                    Relay50.a(value);
+                    AddOrReplace(value, Relay50.DelayCurve);
+                    Relay50.DelayCurve = value;
                 }
             }
         }
@@ -1070,15 +1070,15 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay50)
-                    return Relay50.a();
+                    return Relay50.DelayPoints;
                 return null;
             }
             set
             {
                 if (null != m_Relay50)
                 {
-                    AddOrReplace((FenbeRex.TripCurvePair)value, (FenbeRex.TripCurvePair)Relay50.a());
-                    Relay50.a(value);
+                    AddOrReplace((FenbeRex.TripCurvePair)value, (FenbeRex.TripCurvePair)Relay50.DelayPoints);
+                    Relay50.DelayPoints = value;
                     value.OwnerElement = this;
                 }
             }
@@ -1602,11 +1602,11 @@ namespace LorraTix
             if (BlockTocByIoc)
                 TestBlockTocRange(XValue, ref bBlockToc);
             float fyMax = base.GetMinYValue(XValue, ref Modifier, ref Condition);
-            if (null != m_Relay50 && m_Relay50.a())
+            if (null != m_Relay50 && m_Relay50.c())
             {
                 string DelayModifier = String.Empty;
                 float fxLimited = GetLimitedXValue(XValue, ref DelayModifier);
-                float fyMax50 = m_Relay50.a().GetMaxYValue(fxLimited, DelayModifier);
+                float fyMax50 = Relay50Delay.GetMaxYValue(fxLimited, DelayModifier);
                 if (CMathLib.ValidLogFloat(fyMax50) && fyMax < fyMax50)
                 {
                     fyMax = fyMax50;
@@ -1839,13 +1839,13 @@ namespace LorraTix
 				if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
 				{
 					if (null != m_Relay50)
-                        return m_Relay50.a();
+                        return m_Relay50.ActiveInstantaneousRange;
 				}
 				else
 				{
 
 					if (null != m_RelayST)
-                        return m_RelayST.a();
+                        return m_RelayST.ActivePickupRange;
 				}
 				return String.Empty;
 			}
@@ -1854,7 +1854,7 @@ namespace LorraTix
 				if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
 				{
 					if(null != m_Relay50 
-                        && m_Relay50.a() != value )
+                        && m_Relay50.ActiveInstantaneousRange != value )
 					{
 						int n = m_Relay50.a(value);
                         m_Relay50.a(n);
@@ -1863,7 +1863,7 @@ namespace LorraTix
 				else
 				{
 					if(null != m_RelayST
-                        && m_RelayST.a() != value )
+                        && m_RelayST.ActivePickupRange != value )
 					{
 						int n = m_RelayST.a(value);
                         m_RelayST.nActivePickupRange = n;
@@ -1880,7 +1880,7 @@ namespace LorraTix
 				if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
 				{
 					if (null != m_Relay50)
-						return m_Relay50.a();
+						return m_Relay50.nActiveInstantaneousRange;
 				}
 				else
 				{
@@ -1899,7 +1899,7 @@ namespace LorraTix
 				if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
 				{
 					if(null != m_Relay50
-                        && m_Relay50.a() != value)
+                        && m_Relay50.nActiveInstantaneousRange != value)
 					{
 						m_Relay50.a(value);
                         eChanged = m_Relay50;
@@ -1909,12 +1909,12 @@ namespace LorraTix
                                 "Instantaneous",
                                 Relay50.Instantaneous);
 
-                            if (Relay50.a() != null)
+                            if (Relay50.InstantaneousRange != null)
                             {
                                 m_Label.UpdateDisplayStrings(
-                                    "InstMinValue", Relay50.a().Minimum);
+                                    "InstMinValue", Relay50.InstantaneousRange.Minimum);
                                 m_Label.UpdateDisplayStrings(
-                                    "InstMaxValue", Relay50.a().Maximum);
+                                    "InstMaxValue", Relay50.InstantaneousRange.Maximum);
                             }
                         }
 					}
@@ -1950,7 +1950,7 @@ namespace LorraTix
                 if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
                 {
                     if (null != m_Relay50)
-                        return m_Relay50.b();
+                        return m_Relay50.ActiveDelayRange;
                 }
                 return String.Empty;
             }
@@ -1959,7 +1959,7 @@ namespace LorraTix
                 if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
                 {
                     if (null != m_Relay50 
-                        && m_Relay50.b() != value)
+                        && m_Relay50.ActiveDelayRange != value)
                     {
                         int n = m_Relay50.b(value);
                         m_Relay50.b(n);
@@ -1975,7 +1975,7 @@ namespace LorraTix
                 if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
                 {
                     if (null != m_Relay50)
-                        return m_Relay50.b();
+                        return m_Relay50.nActiveDelayRange;
                 }
                 return -1;
             }
@@ -1984,7 +1984,7 @@ namespace LorraTix
                 if (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType)
                 {
                     if (null != m_Relay50
-                         && Relay50.b() != value)
+                         && Relay50.nActiveDelayRange != value)
                     {
                         Relay50.b(value);
                     }
@@ -2044,12 +2044,12 @@ namespace LorraTix
             get
             {
                 return ( ( null != m_Relay50 ) && ShowInstantaneous &&
-                    m_Relay50.a() );
+                    m_Relay50.ShowDelayPoints );
             }
             set
             {
                 if ( null != m_Relay50 )
-                    m_Relay50.a( value );
+                    m_Relay50.ShowDelayPoints = value;
             }
         }
 
@@ -2086,7 +2086,7 @@ namespace LorraTix
 		{
 			get
 			{
-				return ((null != m_Relay50) && m_Relay50.b());
+				return ((null != m_Relay50) && m_Relay50.ShowCurve);
 			}
 			// The 50 element can be shown only while the type is Instantaneous. The owner is
 			// notified only on a real change, with a key such as "Neutral50_2" for index 1.
@@ -2096,9 +2096,9 @@ namespace LorraTix
                 {
                     bool Value = value
                         && (InstantaneousTypeEnum.Instantaneous == m_InstantaneousType);
-                    bool bChanged = Value != m_Relay50.b();
+                    bool bChanged = Value != m_Relay50.ShowCurve;
                     CGraphElement Top = this.Top;
-                    m_Relay50.b(Value);
+                    m_Relay50.ShowCurve = Value;
 
                     if (bChanged && (Top is CCompositeRelay))
                     {
@@ -2147,7 +2147,7 @@ namespace LorraTix
 					}
 				}
 				if (null != Relay50DelayPoints)
-					m_Relay50.a().SelectionDrawState = value;
+					Relay50DelayPoints.SelectionDrawState = value;
 			}
 		}
 
@@ -2345,11 +2345,11 @@ namespace LorraTix
 		internal override float GetMinYValue(float XValue)
 		{
             if ( null != m_Relay50
-                && m_Relay50.a()
+                && m_Relay50.c()
                 && FloatLE(m_Relay50.LocalScaledCurrentValue, XValue) )
             {
                 // check if minimum value collides with 50 delay
-                float fyMin50 = m_Relay50.a().GetMinYValue(XValue);
+                float fyMin50 = Relay50Delay.GetMinYValue(XValue);
                 if( CMathLib.ValidLogFloat( fyMin50 ) )
                 {
                     return fyMin50;
@@ -2444,7 +2444,7 @@ namespace LorraTix
 			{
 				if (null != m_Relay51)
 				{
-					return m_Relay51.a();
+					return m_Relay51.Equation as FenbeRex.CurveEquation;
 				}
 				return null;
 			}
@@ -2452,20 +2452,20 @@ namespace LorraTix
 			{
 				if (null != m_Relay51)
 				{
-					m_Relay51.a(value);
+					m_Relay51.Equation = value;
 					if (null == value)
 					{
 						m_CurveName = String.Empty;
 						if (null != m_Relay51VR)
 						{
-							m_Relay51VR.a(value);
+							m_Relay51VR.Equation = value;
 						}
 					}
 					else
 					{
 						if (null != m_Relay51VR)
 						{
-							m_Relay51VR.a(value.Clone() as FenbeRex.CurveEquation);
+							m_Relay51VR.Equation = value.Clone() as FenbeRex.CurveEquation;
 						}
 					}
 				}
@@ -2547,9 +2547,9 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay51
-                    && null != m_Relay51.a())
+                    && null != m_Relay51.PickupRange)
                 {
-                    return m_Relay51.a().Minimum;
+                    return m_Relay51.PickupRange.Minimum;
                 }
                 return -1.0f;
             }
@@ -2560,9 +2560,9 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay51
-                    && null != m_Relay51.a())
+                    && null != m_Relay51.PickupRange)
                 {
-                    return m_Relay51.a().Maximum;
+                    return m_Relay51.PickupRange.Maximum;
                 }
                 return -1.0f;
             }
@@ -2577,9 +2577,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_Relay51
-					&& null != m_Relay51.a())
+					&& null != m_Relay51.PickupRange)
 				{
-		            return m_Relay51.a().DisplayName;
+		            return m_Relay51.PickupRange.DisplayName;
 				}
 		        return String.Empty;
 		    }
@@ -2591,7 +2591,7 @@ namespace LorraTix
 			{
 				if (null != m_Relay51)
 				{
-					return Relay51.a();
+					return Relay51.PickupRange;
 				}
 				return null;
 			}
@@ -2603,7 +2603,7 @@ namespace LorraTix
 			{
 				if (null != m_RelayST)
 				{
-					return m_RelayST.a();
+					return m_RelayST.PickupRange;
 				}
 				return null;
 			}
@@ -2618,9 +2618,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_RelayST
-					&& null != m_RelayST.a())
+					&& null != m_RelayST.PickupRange)
 				{
-		            return m_RelayST.a().DisplayName;
+		            return m_RelayST.PickupRange.DisplayName;
 				}
 		        return String.Empty;
 		    }
@@ -2662,12 +2662,12 @@ namespace LorraTix
                     {
                         m_Label.UpdateDisplayStrings(
                             "Pickup", m_Relay51.Pickup);
-                        if (m_Relay51.a() != null)
+                        if (m_Relay51.PickupRange != null)
                         {
                             m_Label.UpdateDisplayStrings(
-                                "PickupMinValue", m_Relay51.a().Minimum);
+                                "PickupMinValue", m_Relay51.PickupRange.Minimum);
                             m_Label.UpdateDisplayStrings(
-                                "PickupMaxValue", m_Relay51.a().Maximum);
+                                "PickupMaxValue", m_Relay51.PickupRange.Maximum);
                         }
                     }
 				}
@@ -2680,7 +2680,7 @@ namespace LorraTix
             {
                 if (null != m_Relay51)
                 {
-                    return m_Relay51.a();
+                    return m_Relay51.ActivePickupRange;
                 }
                 return String.Empty;
             }
@@ -2688,7 +2688,7 @@ namespace LorraTix
             // below then applies it.
             set
             {
-                if (null != m_Relay51 && m_Relay51.a() != value)
+                if (null != m_Relay51 && m_Relay51.ActivePickupRange != value)
                 {
                     CGraphElement Top = this.Top;
                     if (Top is CCompositeRelay)
@@ -2997,7 +2997,7 @@ namespace LorraTix
 			{
 				if (null != m_RelayST)
 				{
-					m_RelayST.a(value);
+					m_RelayST.Equation = value;
 					if (null == value)
 					{
 						m_CurveNameST = String.Empty;
@@ -3008,7 +3008,7 @@ namespace LorraTix
 			{
 				if (null != m_RelayST)
 				{
-					return m_RelayST.a();
+					return m_RelayST.Equation as FenbeRex.CurveEquation;
 				}
 				return null;
 			}
@@ -3256,7 +3256,7 @@ namespace LorraTix
 			{
 				if (null != m_Relay50)
 				{
-			        return m_Relay50.a();
+			        return m_Relay50.InstantaneousRange;
 				}
 		        return null;
 		    }
@@ -3271,9 +3271,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_Relay50
-					&& null != m_Relay50.a())
+					&& null != m_Relay50.InstantaneousRange)
 				{
-		            return m_Relay50.a().DisplayName;
+		            return m_Relay50.InstantaneousRange.DisplayName;
 				}
 		        return String.Empty;
 		    }
@@ -3287,9 +3287,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_Relay50
-					&& null != m_Relay50.a())
+					&& null != m_Relay50.InstantaneousRange)
 				{
-		            return m_Relay50.a().Minimum;
+		            return m_Relay50.InstantaneousRange.Minimum;
 				}
 		        return -1.0f;
 		    }
@@ -3303,9 +3303,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_Relay50
-					&& null != m_Relay50.a())
+					&& null != m_Relay50.InstantaneousRange)
 				{
-		            return m_Relay50.a().Maximum;
+		            return m_Relay50.InstantaneousRange.Maximum;
 				}
 		        return -1.0f;
 		    }
@@ -3442,7 +3442,7 @@ namespace LorraTix
 			{
 				if (null != m_Relay50)
 				{
-					return m_Relay50.a();
+					return m_Relay50.DelayRange;
 				}
 				return null;
 			}
@@ -3595,9 +3595,9 @@ namespace LorraTix
 			get
 			{
 				if (null != m_Relay50
-					&& null != m_Relay50.a())
+					&& null != m_Relay50.DelayRange)
 				{
-		            return m_Relay50.a().DisplayName;
+		            return m_Relay50.DelayRange.DisplayName;
 				}
 		        return String.Empty;
 		    }
@@ -3730,7 +3730,7 @@ namespace LorraTix
             CRelay51 e51 = e as CRelay51 ;
             if( null != e51 )
             {
-                RangedElement = e51.a();
+                RangedElement = e51.RelaySettings;
             }
             else
             {
@@ -3753,7 +3753,7 @@ namespace LorraTix
             CRelay51 e51 = e as CRelay51 ;
             if( null != e51 )
             {
-                RangedElement = e51.a();
+                RangedElement = e51.RelaySettings;
             }
             else
             {
@@ -3818,14 +3818,14 @@ namespace LorraTix
         static protected object GetTimeDial( CGraphElement e )
         {
             CRelay51 e51 = (CRelay51)e;
-            FenbeRex.IRelaySettings Primary = e51.a();
+            FenbeRex.IRelaySettings Primary = e51.RelaySettings;
 		    return Primary.TimeDial;
         }
 
         static protected void SetTimeDial( CGraphElement e, object Value )
         {
             CRelay51 e51 = (CRelay51)e;
-            FenbeRex.IRelaySettings Primary = e51.a();
+            FenbeRex.IRelaySettings Primary = e51.RelaySettings;
 		    Primary.TimeDial = (float)Value;
         }
 
@@ -3890,7 +3890,7 @@ namespace LorraTix
             CRelay51 e51 = e as CRelay51 ;
             if( null != e51 )
             {
-                RangedElement = e51.a();
+                RangedElement = e51.RelaySettings;
             }
             else
             {
@@ -3909,7 +3909,7 @@ namespace LorraTix
             CRelay51 e51 = e as CRelay51 ;
             if( null != e51 )
             {
-                RangedElement = e51.a();
+                RangedElement = e51.RelaySettings;
             }
             else
             {
@@ -3951,14 +3951,14 @@ namespace LorraTix
         static protected object GetTimeDialST( CGraphElement e )
         {
             CRelay51 e51 = (CRelay51)e;
-            FenbeRex.IRelaySettings Primary = e51.a();
+            FenbeRex.IRelaySettings Primary = e51.RelaySettings;
 		    return Primary.Delay;
         }
 
         static protected void SetTimeDialST( CGraphElement e, object Value )
         {
             CRelay51 e51 = (CRelay51)e;
-            FenbeRex.IRelaySettings Primary = e51.a();
+            FenbeRex.IRelaySettings Primary = e51.RelaySettings;
 		    Primary.Delay = (float)Value;
         }
 
@@ -5249,7 +5249,7 @@ namespace LorraTix
         internal bool ZeroDelay()
         {
 		    return PresentAndEnabled( m_Relay50 )
-				    && ( ! m_Relay50.a() )
+				    && ( ! m_Relay50.ShowDelayPoints )
 				    && ( m_Relay50.d() );
         }
 

@@ -256,7 +256,7 @@ namespace LorraTix {
 
             InlineOverloadAccel tC;
             // The copy is attached to the same parent relay as this one.
-            tC = new InlineOverloadAccel(m_ParentOLR, C);
+            tC = new InlineOverloadAccel(m_OverloadRelay, C);
 
             tC.Copy(this);
             return tC;

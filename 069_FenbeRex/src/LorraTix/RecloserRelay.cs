@@ -1202,30 +1202,30 @@ namespace LorraTix
             // drag moves the element that is actually drawn.
             if (m_Relay51.TripLine.UsesCurve || Relay51.TripLine.ConnectToDefinite)
             {
-                RegisterHandle(PickupRange, m_Relay51, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
+                OnSelectSize(PickupRange, m_Relay51, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
                 return;
             }
-            RegisterHandle(PickupRange, m_Relay51.TripLine, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
+            OnSelectSize(PickupRange, m_Relay51.TripLine, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
         }
 
         internal void RegisterTimeDialHandle()
         {
-            RegisterHandle(TimeDialRange, Relay51, new GraphElementValueGetter(CRelay.GetTimeDial), new GraphElementValueSetter(SetTimeDial), new GraphElementClickHandler(CRelay.GetTimeDialHandleLocation));
+            OnSelectSize(TimeDialRange, Relay51, new GraphElementValueGetter(CRelay.GetTimeDial), new GraphElementValueSetter(SetTimeDial), new GraphElementClickHandler(CRelay.GetTimeDialHandleLocation));
         }
 
         internal void RegisterMrtHandle()
         {
-            RegisterHandle(MRTRange, MRTLimit, new GraphElementValueGetter(GetMinimumResponseTime), new GraphElementValueSetter(SetMinimumResponseTime), new GraphElementClickHandler(GetMRTLimitHandleLocation));
+            OnSelectSize(MRTRange, MRTLimit, new GraphElementValueGetter(GetMinimumResponseTime), new GraphElementValueSetter(SetMinimumResponseTime), new GraphElementClickHandler(GetMRTLimitHandleLocation));
         }
 
         internal void RegisterInstantaneousHandle()
         {
-            RegisterHandle(InstantaneousRange, Relay50, new GraphElementValueGetter(CRelay.GetInstantaneous), new GraphElementValueSetter(SetHighCurrent), new GraphElementClickHandler(CRelay.GetInstantaneousHandleLocation));
+            OnSelectSize(InstantaneousRange, Relay50, new GraphElementValueGetter(CRelay.GetInstantaneous), new GraphElementValueSetter(SetHighCurrent), new GraphElementClickHandler(CRelay.GetInstantaneousHandleLocation));
         }
 
         internal void RegisterDelayHandle()
         {
-            RegisterHandle(DelayRange, Relay50Delay, new GraphElementValueGetter(CRelay.GetDelay), new GraphElementValueSetter(RecloserRelay.SetHCDelay), new GraphElementClickHandler(CRelay.GetDelayHandleLocation));
+            OnSelectSize(DelayRange, Relay50Delay, new GraphElementValueGetter(CRelay.GetDelay), new GraphElementValueSetter(RecloserRelay.SetHCDelay), new GraphElementClickHandler(CRelay.GetDelayHandleLocation));
         }
 
         internal void SetAvailability(bool bOvercurrent, bool bHighCurrent)

@@ -41,11 +41,5 @@ namespace LorraTix
 		{
 			return GetDefaultProperties();
 		}
-
-		/// <summary>The relay is on a single-phase system (the phase type of its CTs).</summary>
-		internal bool SinglePhase
-		{
-			get { return PhaseKind.SinglePhase == m_PhaseType; }
-		}
 	}
 }

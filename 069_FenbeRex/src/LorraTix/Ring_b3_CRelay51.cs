@@ -1,0 +1,33 @@
+using FenbeRex;
+
+namespace LorraTix
+{
+	/// <summary>
+	/// The 51 curve's parts that its relay reads by name: the relay's settings (pickup and time
+	/// dial) and the active pickup range.
+	/// </summary>
+	public partial class CRelay51
+	{
+		/// <summary>The settings of the relay this curve belongs to.</summary>
+		internal IRelaySettings RelaySettings
+		{
+			get { return m_OwnerRelay as IRelaySettings; }
+		}
+
+		/// <summary>The active pickup range; null when none is active.</summary>
+		internal RelayParameterRange PickupRange
+		{
+			get
+			{
+				return (null != m_PickupRanges && 0 <= m_nActivePickupRange && m_nActivePickupRange < m_PickupRanges.Length)
+					? m_PickupRanges[m_nActivePickupRange] : null;
+			}
+		}
+
+		/// <summary>The name of the active pickup range; empty when none is active.</summary>
+		internal string ActivePickupRange
+		{
+			get { return a(m_nActivePickupRange); }
+		}
+	}
+}
