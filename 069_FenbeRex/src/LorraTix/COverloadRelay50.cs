@@ -197,7 +197,7 @@ using RenvaRex;
                 PointF defaultLabelPosition = base.DefaultLabelPosition;
                 // With the instantaneous curve shown, the sub-element's label position is used
                 // with X pushed out by 1.6; otherwise the base position is doubled on both axes.
-                if (((CRelay50) this.m_Relay50).b())
+                if (this.m_Relay50.ShowCurve)
                 {
                     defaultLabelPosition = this.m_Relay50.DefaultLabelPosition;
                     defaultLabelPosition.X *= 1.6f;
@@ -286,7 +286,7 @@ using RenvaRex;
         {
             get
             {
-                return ((CRelay50) this.m_Relay50).a();
+                return this.m_Relay50.DelayRange;
             }
             set
             {
@@ -396,7 +396,7 @@ using RenvaRex;
         {
             get
             {
-                return base.Enabled && ((CRelay50) this.m_Relay50).b();
+                return base.Enabled && this.m_Relay50.ShowCurve;
             }
         }
 
@@ -960,7 +960,7 @@ using RenvaRex;
             }
             set
             {
-                this.m_Relay50.c(value);
+                this.m_Relay50.DelayAvailable = value;
             }
         }
 
@@ -976,11 +976,11 @@ using RenvaRex;
         {
             get
             {
-                return ((CRelay50) this.m_Relay50).b();
+                return this.m_Relay50.ShowCurve;
             }
             set
             {
-                this.m_Relay50.b(value);
+                this.m_Relay50.ShowCurve = value;
             }
         }
 
@@ -1019,12 +1019,12 @@ using RenvaRex;
 
         internal void StartSelectDelay()
         {
-            this.a(this.DelayRange, this.Relay50Delay, new GraphElementValueGetter(COverloadRelay50.GetDelay), new GraphElementValueSetter(COverloadRelay50.SetDelay), new GraphElementClickHandler(COverloadRelay50.GetDelayHandleLocation));
+            OnSelectSize(this.DelayRange, this.Relay50Delay, new GraphElementValueGetter(COverloadRelay50.GetDelay), new GraphElementValueSetter(COverloadRelay50.SetDelay), new GraphElementClickHandler(COverloadRelay50.GetDelayHandleLocation));
         }
 
         internal void StartSelectInstantaneous()
         {
-            this.a(this.InstantaneousRange, this.m_Relay50, new GraphElementValueGetter(COverloadRelay50.GetInstantaneous), new GraphElementValueSetter(COverloadRelay50.SetInstantaneous), new GraphElementClickHandler(COverloadRelay50.GetInstantaneousHandleLocation));
+            OnSelectSize(this.InstantaneousRange, this.m_Relay50, new GraphElementValueGetter(COverloadRelay50.GetInstantaneous), new GraphElementValueSetter(COverloadRelay50.SetInstantaneous), new GraphElementClickHandler(COverloadRelay50.GetInstantaneousHandleLocation));
         }
 
         public override CGraphElement TopForAutoStar

@@ -290,7 +290,7 @@ namespace LorraTix
         internal void ReplaceAt(FenbeRex.CurveElement2 e, int n)
         {
             FenbeRex.LabelElement OldLabel = ChildAt(n - 1).Label;
-            this.a(n - 1, e);
+            SetChildAt(n - 1, e);
             if (null != m_Label)
             {
                 m_Label.ReplaceChild(OldLabel, e.Label);
@@ -331,7 +331,7 @@ namespace LorraTix
             int nIndex = IndexOf(Old);
             if (-1 < nIndex && childElements.Count > nIndex)
             {
-                this.a(nIndex - 1, e);
+                SetChildAt(nIndex - 1, e);
                 return;
             }
             Add(e);
@@ -403,9 +403,9 @@ namespace LorraTix
                     m_CurrentMultiplier = (CurrentMultiplierEnum)Enum.Parse(
                         typeof(CurrentMultiplierEnum), value.Replace(" ", ""), false);
                     if (null != m_Relay51)
-                        m_Relay51.a(m_CurrentMultiplier);
+                        m_Relay51.UpdateMultipliers(m_CurrentMultiplier);
                     if (null != m_RelayST)
-                        m_RelayST.a(m_CurrentMultiplier);
+                        m_RelayST.UpdateMultipliers(m_CurrentMultiplier);
                 }
                 catch
                 {
@@ -2346,7 +2346,7 @@ namespace LorraTix
 		{
             if ( null != m_Relay50
                 && m_Relay50.c()
-                && FloatLE(m_Relay50.LocalScaledCurrentValue, XValue) )
+                && CMathLib.FloatLE(m_Relay50.LocalScaledCurrentValue, XValue) )
             {
                 // check if minimum value collides with 50 delay
                 float fyMin50 = Relay50Delay.GetMinYValue(XValue);
@@ -3432,7 +3432,7 @@ namespace LorraTix
 			set
 			{
                 if( null != m_Relay50 )
-                    m_Relay50.c(value);
+                    m_Relay50.DelayAvailable = value;
 			}
 		}
 
@@ -4208,7 +4208,7 @@ namespace LorraTix
 				int index;
 				CCompositeRelay Top = this.Top as CCompositeRelay;
 				CRelay Relay;
-				if( this != Top && null != Top)
+				if( (CGraphElement)this != Top && null != Top)
 				{
 					// The index is one less than this level's position, so the search starts at
 					// the level before this one and goes down to 0.
@@ -4259,10 +4259,10 @@ namespace LorraTix
                 if (0 < m_StartPoints.Length
                     && 2 == m_StartPoints[0]
                     && 3 <= points.Count
-                    && FloatEqual(CurvePoints[1].Y, GetYAxisMaxValue() * .7f))
+                    && CMathLib.FloatEqual(CurvePoints[1].Y, GetYAxisMaxValue() * .7f))
                 {
                     points.RemoveAt(1);
-                    if (FloatGE(CurvePoints[0].X, CurvePoints[2].X))
+                    if (CMathLib.FloatGE(CurvePoints[0].X, CurvePoints[2].X))
                     {
                         points.RemoveAt(0);
                     }

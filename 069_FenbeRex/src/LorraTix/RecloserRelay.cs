@@ -707,7 +707,7 @@ namespace LorraTix
             }
             get
             {
-                return m_Relay51.Equation;
+                return m_Relay51.Equation as CurveEquation;
             }
         }
         internal override bool FaultEnabled(FaultArrowKind FaultType)
@@ -1159,7 +1159,7 @@ namespace LorraTix
         {
             // The delay element belongs to the high-current element, so SetHcElement must already
             // have run; InitializeSubElements keeps this order.
-            AddOrReplace(value, m_Relay50.Relay50Delay);
+            AddOrReplace(value, m_Relay50.DelayCurve);
             m_Relay50.Relay50Delay = value;
         }
         public override bool Show50
@@ -1277,7 +1277,7 @@ namespace LorraTix
                     cge.SetMrtInCurrentUnits((float)Value);
                     return;
                 }
-                chain.GetMinimumResponseTime().MRTValue = (float)Value;
+                chain.SetMrtValue((float)Value);
             }
         }
 

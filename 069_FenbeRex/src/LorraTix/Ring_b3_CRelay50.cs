@@ -74,5 +74,18 @@ namespace LorraTix
 			m_nActiveDelayRange = Other.m_nActiveDelayRange;
 			m_OCLevel = Other.m_OCLevel;
 		}
+
+		/// <summary>Sets the minimum and maximum delay points from lists of points.</summary>
+		internal void SetDelayPoints(System.Collections.ArrayList MinPoints, System.Collections.ArrayList MaxPoints)
+		{
+			SetDelayPoints(null == MinPoints ? null : (System.Drawing.PointF[])MinPoints.ToArray(typeof(System.Drawing.PointF)),
+				null == MaxPoints ? null : (System.Drawing.PointF[])MaxPoints.ToArray(typeof(System.Drawing.PointF)));
+		}
+
+		/// <summary>The instantaneous pickup ranges the library gives.</summary>
+		internal RelayParameterRange[] InstantaneousRanges
+		{
+			get { return m_InstantaneousRanges; }
+		}
 	}
 }

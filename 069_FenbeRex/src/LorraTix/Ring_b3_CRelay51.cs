@@ -29,5 +29,18 @@ namespace LorraTix
 		{
 			get { return a(m_nActivePickupRange); }
 		}
+
+		/// <summary>The current units of the curve's equation; Unknown when it gives none.</summary>
+		internal CurrentUnitsEnum epa()
+		{
+			CurrentUnitsCurve curve = Equation as CurrentUnitsCurve;
+			return null == curve ? CurrentUnitsEnum.Unknown : curve.Units;
+		}
+
+		/// <summary>Sets the pickup ranges; the first becomes the active one.</summary>
+		internal void SetValidPickupRanges(RelayParameterRange[] Values)
+		{
+			a(Values);
+		}
 	}
 }
