@@ -484,7 +484,7 @@ namespace LorraTix
         /// </summary>
         internal void ApplyDifferentialCTRatios()
         {
-            if ((this.CurrentSummer && (0 < this.a())) && (this.m_DifferentialCTs != null))
+            if ((this.CurrentSummer && (0 < this.GetDifferentialCTInputCount())) && (this.m_DifferentialCTs != null))
             {
                 float primary = 0f;
                 float secondary = 0f;

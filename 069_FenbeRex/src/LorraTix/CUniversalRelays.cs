@@ -151,7 +151,7 @@ namespace LorraTix
                     return this.ThroughFaultReferencekVGrd;
                 }
             }
-            float fkV = GetDeviceReferencekV(DistanceRelay.Grd, m_BasekVGrd, m_UDBasekVGrd);
+            float fkV = GetDeviceReferencekV(GetSubFunctionCTDBID(CurrentInput.Ground), m_BasekVGrd, m_UDBasekVGrd);
             return fkV;
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace LorraTix
                     return this.ThroughFaultReferencekVPh;
                 }
             }
-            float fkV = GetDeviceReferencekV(DistanceRelay.Ph, m_BasekVPh, m_UDBasekVPh);
+            float fkV = GetDeviceReferencekV(GetSubFunctionCTDBID(CurrentInput.Phase), m_BasekVPh, m_UDBasekVPh);
             return fkV;
         }
         /// <summary>
@@ -183,7 +183,7 @@ namespace LorraTix
                     return this.ThroughFaultReferencekVSenG;
                 }
             }
-            float fkV = GetDeviceReferencekV(DistanceRelay.SenGrd, m_BasekVSenG, m_UDBasekVSenG);
+            float fkV = GetDeviceReferencekV(GetSubFunctionCTDBID(CurrentInput.SensitiveGround), m_BasekVSenG, m_UDBasekVSenG);
             return fkV;
         }
         /// <summary>

@@ -2105,13 +2105,13 @@ using RenvaRex;
             CGraphElementProperties candidateProperty = null;
             if (m_Properties != null)
             {
-                candidateProperty = m_Properties.ely(candidate);
+                candidateProperty = m_Properties.ely((int)candidate);
             }
             // Valid XML file doesn't have the property.
             // global default property serves as this property
             if (candidateProperty == null)
             {
-                candidateProperty = DefaultProperties().ely(candidate);
+                candidateProperty = DefaultProperties().ely((int)candidate);
                 if (candidateProperty != null)
                 {
                     candidateProperty = candidateProperty.Clone() as CGraphElementProperties;

@@ -15,7 +15,7 @@ namespace LorraTix
     /// </summary>
     public abstract partial class CGraphElement
     {
-        private CoordinationFaultEnum m_FaultType = CoordinationFaultEnum.Phase;
+        protected CoordinationFaultEnum m_FaultType = CoordinationFaultEnum.Phase;
 
         #region IGraphElement
 

@@ -41,5 +41,11 @@ namespace LorraTix
 		{
 			return GetDefaultProperties();
 		}
+
+		/// <summary>The properties of the child at a slot of the relay's property table (a default copy when unsaved).</summary>
+		internal CGraphElementProperties a(int Slot)
+		{
+			return GetElementProperties((PropertySlot)Slot);
+		}
 	}
 }
