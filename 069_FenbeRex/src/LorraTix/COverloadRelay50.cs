@@ -749,11 +749,11 @@ using RenvaRex;
         {
             get
             {
-                return (FenbeRex.DelayElement) this.m_Relay50.a();
+                return (FenbeRex.DelayElement) this.m_Relay50.Relay50Delay;
             }
             set
             {
-                this.m_Relay50.a(value);
+                this.m_Relay50.Relay50Delay = value;
                 this.Add(value);
             }
         }

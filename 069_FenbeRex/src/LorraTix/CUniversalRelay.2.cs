@@ -212,7 +212,7 @@ namespace LorraTix
             }
 
             // PTs are read only while the phase relay is in service.
-            if (m_PhaseRelay.IsInService ())
+            if (m_PhaseRelay.IsInService)
             {
                 // The input is a 27/59 relay
                 if (PTInputs == 1)
@@ -318,7 +318,7 @@ namespace LorraTix
             // device IDs. In every other case the time is zeroed, so a stale value from an earlier
             // run never remains.
             foreach (CurveGroup RelaySet in TripGroups)
-                foreach (CurvePoint CurveData in RelaySet.Curves)
+                foreach (LorraTix.CurvePoint CurveData in RelaySet.Curves)
                     if (m_Owner != null && m_Owner.CalcMode == CalculationMode.SFA && CurveData.DeviceId.IsExplicit())
                     { 
                         // A negative operating time from the project is treated as "no phase

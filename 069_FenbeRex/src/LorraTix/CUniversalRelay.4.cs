@@ -858,7 +858,7 @@ namespace LorraTix
         {
             if (0 <= Index1 && Index1 < TripGroups.Count)
             {
-                List<CurvePoint> _lstCurves = TripGroups[Index1].cqs;
+                List<LorraTix.CurvePoint> _lstCurves = TripGroups[Index1].cqs;
                 if (0 <= Index2 && Index2 < _lstCurves.Count)
                 {
                     return _lstCurves[Index2].cqp;
@@ -918,7 +918,7 @@ namespace LorraTix
         {
             if (0 <= Index1 && TripGroups.Count > Index1)
             {
-                List<CurvePoint> _lstCurves = TripGroups[Index1].cqs;
+                List<LorraTix.CurvePoint> _lstCurves = TripGroups[Index1].cqs;
                 if (0 <= Index2 && _lstCurves.Count > Index2)
                 {
                     if (_lstCurves[Index2].a.IsExplicit() && 2 != _lstCurves[Index2].cqo)
@@ -945,7 +945,7 @@ namespace LorraTix
             }
             for (int i = 0; i < this.TripGroups.Count; i++)
             {
-                List<CurvePoint> _lstCurves = this.TripGroups[i].cqs;
+                List<LorraTix.CurvePoint> _lstCurves = this.TripGroups[i].cqs;
                 for (int j = 0; j < _lstCurves.Count; j++)
                 {
                     CurvePoint _curveRef = _lstCurves[j];
@@ -985,7 +985,7 @@ namespace LorraTix
         {
             for (int i = 0; i < this.TripGroups.Count; i++)
             {
-                List<CurvePoint> _lstCurves = this.TripGroups[i].cqs;
+                List<LorraTix.CurvePoint> _lstCurves = this.TripGroups[i].cqs;
                 for (int j = 0; j < _lstCurves.Count; j++)
                 {
                     System.Collections.ArrayList list = this.GetTripElements(i, j, ctdbid);
