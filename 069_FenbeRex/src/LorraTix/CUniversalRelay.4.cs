@@ -948,7 +948,7 @@ namespace LorraTix
                 List<LorraTix.CurvePoint> _lstCurves = this.TripGroups[i].cqs;
                 for (int j = 0; j < _lstCurves.Count; j++)
                 {
-                    CurvePoint _curveRef = _lstCurves[j];
+                    LorraTix.CurvePoint _curveRef = _lstCurves[j];
                     if (2 != _curveRef.cqo && _curveRef.a.IsExplicit())
                     {
                         System.Collections.ArrayList list = this.GetTripElements(i, j, null);
