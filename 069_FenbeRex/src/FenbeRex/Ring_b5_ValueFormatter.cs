@@ -1,0 +1,265 @@
+using System.Collections.Generic;
+using System.Drawing;
+using LorraTix;
+using RenvaRex;
+
+namespace FenbeRex
+{
+    /// <summary>
+    /// The graph base under the names the elements, cursors and evaluation read it by: the plot
+    /// settings, the calculation mode, the hosts, elements by id, and alerts written to the
+    /// evaluation report.
+    /// </summary>
+    public partial class ValueFormatter : IProjectNode
+    {
+        private AccessController m_AccessController;
+
+        #region Plot settings
+
+        /// <summary>The graph's plot settings (extrapolation, tooltips, test current, curve ids).</summary>
+        internal CGraphProperties ah() { return GetGraphProperties(); }
+        internal CGraphProperties GetSettings() { return GetGraphProperties(); }
+        internal CGraphProperties GetGraphSettings() { return GetGraphProperties(); }
+        internal CGraphProperties GetDisplayOptions() { return GetGraphProperties(); }
+        internal CGraphProperties OverloadAndJam() { return GetGraphProperties(); }
+
+        /// <summary>true when the curves are shown normalized (shifted to their fault current).</summary>
+        internal bool j() { return AutoShift; }
+
+        #endregion
+
+        #region Calculation mode
+
+        internal CalculationMode ari
+        {
+            get { return m_CalculationMode; }
+            set { m_CalculationMode = value; }
+        }
+
+        internal CalculationMode Mode
+        {
+            get { return m_CalculationMode; }
+        }
+
+        internal CalculationMode m() { return m_CalculationMode; }
+
+        /// <summary>
+        /// true while the graph only evaluates (no display): invisible curves are not logged and
+        /// no extrapolated relay lines are built.
+        /// </summary>
+        internal bool l() { return IsAutoStarMode(); }
+        internal bool ExecutionMode() { return l(); }
+
+        /// <summary>true while the graph sets several values at once (blocked elements wait).</summary>
+        internal bool atb() { return IsSettingValues(); }
+
+        internal bool PrinterGraph
+        {
+            get { return IsPrinting; }
+        }
+
+        #endregion
+
+        #region Hosts
+
+        internal IOneLineHost DirectStarData { get { return etap; } }
+        internal IOneLineHost star { get { return etap; } }
+        internal IOneLineHost Study { get { return etap; } }
+        internal IOneLineHost ProjectData { get { return etap; } }
+        internal IOneLineHost m_ProjectInfoManager { get { return etap; } }
+        internal IOneLineHost Notebook { get { return etap; } }
+        internal IAppHost DirectStarComm { get { return et_object; } }
+        internal IAppHost apf { get { return et_object; } }
+
+        internal string GetProjectPath()
+        {
+            return null == etap ? string.Empty : etap.GetProjectPath();
+        }
+
+        internal string STARName
+        {
+            get { return null == etap ? string.Empty : etap.GetSTARName(); }
+        }
+
+        /// <summary>The element's DBID as the project knows it now (a saved DBID may have moved).</summary>
+        internal DBID h(DBID SavedId)
+        {
+            if (null == etap || null == SavedId)
+            {
+                return SavedId;
+            }
+            return etap.GetCurrentDBID(SavedId);
+        }
+
+        /// <summary>
+        /// A project value of the graph changed: the graph is drawn again so that the labels
+        /// showing the tag read it anew; true when a project is there to give the value.
+        /// </summary>
+        internal bool m(string TagName)
+        {
+            Invalidate();
+            return null != etap && 0 < TagName.Length;
+        }
+
+        #region IProjectNode
+
+        /// <summary>The project value of the tag, or the tag name when the project has none.</summary>
+        public string GetProjectValue(string TagName)
+        {
+            string value;
+            if (null != etap && etap.GetProjectValue(TagName, this, out value))
+            {
+                return value;
+            }
+            return TagName;
+        }
+
+        public bool UpdateProjectValue(string TagName)
+        {
+            return m(TagName);
+        }
+
+        public bool Equals(IProjectNode Other)
+        {
+            return this == Other;
+        }
+
+        public bool IsRelatedTo(IProjectNode Other)
+        {
+            CGraphElement element = Other as CGraphElement;
+            return this == Other || (null != element && this == element.Owner);
+        }
+
+        public bool IsDisabled(string Tag)
+        {
+            return false;
+        }
+
+        /// <summary>The graph stands for the study: its id is the study's name.</summary>
+        public string ID
+        {
+            get { return STARName; }
+        }
+
+        #endregion
+
+        /// <summary>The access rights of the project at its revision level (made once).</summary>
+        internal AccessController ars
+        {
+            get { return m_AccessController; }
+        }
+
+        internal AccessController aW()
+        {
+            if (null == m_AccessController)
+            {
+                m_AccessController = new AccessController(et_object, null);
+            }
+            return m_AccessController;
+        }
+
+        /// <summary>The revision level changed: the rights are read again and the graph redrawn.</summary>
+        internal void ax()
+        {
+            if (null != m_AccessController)
+            {
+                m_AccessController.CurrentMode = AccessController.AccessMode.Unknown;
+            }
+            Invalidate();
+        }
+
+        #endregion
+
+        #region Elements
+
+        internal CGrid Q() { return DataArea; }
+        internal CGrid GetViewPort() { return DataArea; }
+        internal Size aj() { return GetPlotOffset(); }
+
+        internal void Add(CGraphElement Element)
+        {
+            AddGraphElement(Element);
+        }
+
+        internal void Remove(DBID Id, bool Refresh)
+        {
+            CGraphElement element = GetElementByDBID(Id);
+            if (null != element)
+            {
+                RemoveGraphElement(element, Refresh);
+            }
+        }
+
+        internal CGraphElement GetObject(DBID Id)
+        {
+            return GetElementByDBID(Id);
+        }
+
+        /// <summary>The top-level elements (the devices the host placed).</summary>
+        internal CGraphElement[] V()
+        {
+            return new List<CGraphElement>(m_TopLevelElements.Values).ToArray();
+        }
+
+        /// <summary>The element with the id, on the graph or among the parts of a device, or null.</summary>
+        internal CGraphElement GetGraphElement(string ID)
+        {
+            foreach (CGraphElement element in _AllElements)
+            {
+                if (element.ID == ID)
+                {
+                    return element;
+                }
+            }
+            foreach (CGraphElement element in _AllElements)
+            {
+                foreach (IGraphElement part in element.GetSubElements())
+                {
+                    CGraphElement child = part as CGraphElement;
+                    if (null != child && child.ID == ID)
+                    {
+                        return child;
+                    }
+                }
+            }
+            return null;
+        }
+
+        internal CGraphElement c_FindElementByID(string ID) { return GetGraphElement(ID); }
+        internal CGraphElement c(string ID) { return GetGraphElement(ID); }
+
+        #endregion
+
+        #region Evaluation report
+
+        /// <summary>
+        /// Writes a result to the evaluation report once and logs its message to the host
+        /// against the element when the result asks for it.
+        /// </summary>
+        internal int LogAlert(IReportItem Item, DBID Id, int Level, AutoStarReportDB ReportDB)
+        {
+            int result = 0;
+            if (null != ReportDB && !ReportDB.HasMessage(Item.Message, Item.GetType().Name))
+            {
+                result = Item.Write(ReportDB);
+            }
+            if (Item.Log && null != etap)
+            {
+                etap.Log(Item.Message, Id, Level);
+            }
+            return result;
+        }
+
+        internal int OutputNotes(IReportItem Item, DBID Id, int Level, AutoStarReportDB ReportDB)
+        {
+            return LogAlert(Item, Id, Level, ReportDB);
+        }
+
+        internal int ValidateError(IReportItem Item, DBID Id, int Level, AutoStarReportDB ReportDB)
+        {
+            return LogAlert(Item, Id, Level, ReportDB);
+        }
+
+        #endregion
+    }
+}
