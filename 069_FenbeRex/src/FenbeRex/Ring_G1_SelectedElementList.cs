@@ -7,7 +7,7 @@ namespace FenbeRex
     /// The elements selected on a graph, in the order they were picked; the last one is the one
     /// the editors open. UpdateSelection gives each listed element its selected state.
     /// </summary>
-    public class SelectedElementList : List<IGraphElement>
+    public partial class SelectedElementList : List<IGraphElement>
     {
         /// <summary>
         /// The element picked last, or null.

@@ -17,7 +17,6 @@ namespace FenbeRex
         #region Plot settings
 
         /// <summary>The graph's plot settings (extrapolation, tooltips, test current, curve ids).</summary>
-        internal CGraphProperties ah() { return GetGraphProperties(); }
         internal CGraphProperties GetSettings() { return GetGraphProperties(); }
         internal CGraphProperties GetGraphSettings() { return GetGraphProperties(); }
         internal CGraphProperties GetDisplayOptions() { return GetGraphProperties(); }
@@ -30,18 +29,10 @@ namespace FenbeRex
 
         #region Calculation mode
 
-        internal CalculationMode ari
-        {
-            get { return m_CalculationMode; }
-            set { m_CalculationMode = value; }
-        }
-
         internal CalculationMode Mode
         {
             get { return m_CalculationMode; }
         }
-
-        internal CalculationMode m() { return m_CalculationMode; }
 
         /// <summary>
         /// true while the graph only evaluates (no display): invisible curves are not logged and
@@ -227,6 +218,178 @@ namespace FenbeRex
 
         internal CGraphElement c_FindElementByID(string ID) { return GetGraphElement(ID); }
         internal CGraphElement c(string ID) { return GetGraphElement(ID); }
+
+        #endregion
+
+        #region Graph pieces and order
+
+        internal IOneLineHost m_LORDELINGdtm { get { return etap; } }
+        internal IAppHost m_LORDELINGstrm { get { return et_object; } }
+        internal IOneLineHost ParentView { get { return etap; } }
+        internal IOneLineHost m_Projects { get { return etap; } }
+
+        /// <summary>The selected elements (the last one added is the one the editors open).</summary>
+        internal SelectedElementList Selection { get { return _SelectedElementList; } }
+        internal SelectedElementList api { get { return _SelectedElementList; } }
+
+        /// <summary>The data area on the form.</summary>
+        internal Rectangle GraphPosition
+        {
+            get { return null == DataArea ? ClientRectangle : DataArea.Bounds; }
+        }
+
+        internal bool ArcFlashMode
+        {
+            get { return CalculationMode.ArcFlash == m_CalculationMode; }
+        }
+
+        /// <summary>Upper graphs of a device are shown (set by the graph that opens this one).</summary>
+        internal bool ShowVeryTopPhaseCurves { get; set; }
+
+        /// <summary>Each phase's fault current is shown at the device rather than one arrow.</summary>
+        internal bool ShowEachPhaseFaultAtTheDevice { get; set; }
+
+        /// <summary>The evaluation graph opened from this one (one at a time).</summary>
+        internal void SetAutoStarTCC(ValueFormatter Graph)
+        {
+            m_AutoStarGraph = Graph;
+        }
+
+        internal void ReleaseAutoStarTCC(ValueFormatter Graph)
+        {
+            if (m_AutoStarGraph == Graph)
+            {
+                m_AutoStarGraph = null;
+            }
+        }
+
+        /// <summary>true when the element is a part of a device (the device is what moves).</summary>
+        internal bool b(CGraphElement Element)
+        {
+            return Element.SelectTop() != Element;
+        }
+
+        internal IGraphElement c(CGraphElement Element)
+        {
+            return Element.SelectTop();
+        }
+
+        /// <summary>Brings the element to the front (painted last).</summary>
+        internal void d(CGraphElement Element)
+        {
+            if (_AllElements.Contains(Element))
+            {
+                _AllElements.Remove(Element);
+                _AllElements.Add(Element);
+                Invalidate();
+            }
+        }
+
+        /// <summary>Sends the element to the back (painted first).</summary>
+        internal void g(CGraphElement Element)
+        {
+            if (_AllElements.Contains(Element))
+            {
+                _AllElements.Remove(Element);
+                _AllElements.Insert(0, Element);
+                Invalidate();
+            }
+        }
+
+        /// <summary>A label was shown or hidden: the elements are laid out again.</summary>
+        internal void ak()
+        {
+            RefreshGraph();
+        }
+
+        internal void Redraw()
+        {
+            RefreshGraph();
+        }
+
+        internal void RedrawGraph()
+        {
+            RefreshGraph();
+        }
+
+        /// <summary>true when the element's device is on this graph and shown.</summary>
+        internal bool IsElementVisible(CGraphElement Element)
+        {
+            CGraphElement top = Element.SelectTop() as CGraphElement;
+            return _AllElements.Contains(null == top ? Element : top) && Element.Enabled;
+        }
+
+        /// <summary>true when no other curve on the graph has the id.</summary>
+        internal bool uniqueIDExcept(string ID, CGraphElement Except)
+        {
+            foreach (CGraphElement element in _AllElements)
+            {
+                if (element != Except && element.ID == ID)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        #endregion
+
+        #region Axes and grid (R-X diagram)
+
+        internal void AddXAxisView(HorizontalAxisBase Axis)
+        {
+            AddGraphElement(Axis);
+            Controls.Add(Axis);
+        }
+
+        internal void AddYAxisView(VerticalAxisBase Axis)
+        {
+            AddGraphElement(Axis);
+            Controls.Add(Axis);
+        }
+
+        internal void AddGrid(CGrid Grid)
+        {
+            AddGraphElement(Grid);
+            Controls.Add(Grid);
+        }
+
+        internal void SetShowGrid(bool Show)
+        {
+            if (null != DataArea)
+            {
+                DataArea.Visible = Show;
+            }
+        }
+
+        internal void SetPlotSize(Size PlotSize)
+        {
+            Size = PlotSize;
+            UpdateAxisLayout();
+            RefreshGraph();
+        }
+
+        #endregion
+
+        #region Project values
+
+        internal string ProjectTitle { get { return GetProjectValue("ProjectTitle"); } }
+        internal string ProjectFile { get { return GetProjectValue("ProjectFile"); } }
+        internal string ProjectRemarks { get { return GetProjectValue("ProjectRemarks"); } }
+        internal string Engineer { get { return GetProjectValue("Engineer"); } }
+        internal string Contract { get { return GetProjectValue("Contract"); } }
+        internal string CurrentRevisionLevel { get { return GetProjectValue("CurrentRevisionLevel"); } }
+
+        internal string SerialNumber
+        {
+            get { return null == etap ? string.Empty : etap.GetSerialNumber(); }
+        }
+
+        /// <summary>The kind of fault the graph shows.</summary>
+        internal string Fault
+        {
+            get { return FaultType.ToString(); }
+        }
 
         #endregion
 
