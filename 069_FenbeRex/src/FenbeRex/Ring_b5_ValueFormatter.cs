@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using LorraTix;
@@ -179,6 +180,18 @@ namespace FenbeRex
             {
                 RemoveGraphElement(element, Refresh);
             }
+        }
+
+        /// <summary>Puts a cursor or measurement on the graph.</summary>
+        internal void a(CGraphElement Element)
+        {
+            AddGraphElement(Element);
+        }
+
+        /// <summary>The element with the DBID, or null.</summary>
+        internal CGraphElement a(DBID Id)
+        {
+            return GetElementByDBID(Id);
         }
 
         internal CGraphElement GetObject(DBID Id)
@@ -389,6 +402,42 @@ namespace FenbeRex
         internal string Fault
         {
             get { return FaultType.ToString(); }
+        }
+
+        #endregion
+
+        #region Curves, defaults and deleting
+
+        /// <summary>The graph's own plot settings, which the defaults are applied to.</summary>
+        protected CGraphProperties GraphDefaultSettings { get { return m_GraphProps; } }
+
+        /// <summary>The curves and labels on the graph, in paint order.</summary>
+        protected ArrayList ElementList { get { return _AllElements; } }
+        protected ArrayList _SelectableCurves { get { return _AllElements; } }
+
+        /// <summary>true when the axes may follow the curves now.</summary>
+        protected virtual bool CanAutoScale()
+        {
+            return !IsAutoScaleSuppressed() && !m_Constructing;
+        }
+
+        /// <summary>Takes the element with the DBID off the selection and off the graph.</summary>
+        protected void DeleteSelectedGraphElement(DBID Id, bool Refresh)
+        {
+            CGraphElement element = GetElementByDBID(Id);
+            if (null != element)
+            {
+                element.Selected = false;
+                _SelectedElementList.Remove(element);
+                DeleteGraphElement(element, Refresh);
+            }
+        }
+
+        /// <summary>An axis label changed: the pieces are laid out around it again.</summary>
+        protected void ResetLabelPositions()
+        {
+            UpdateAxisLayout();
+            Invalidate();
         }
 
         #endregion

@@ -295,10 +295,10 @@ namespace FenbeRex
             base.UpdateAxisLayout();
 
             m_RXC_MidXAxis.Left = m_CachedAxisLayout.Left;
-            m_RXC_MidXAxis.Width = m_CachedAxisLayout.GetWidth();
+            m_RXC_MidXAxis.Width = m_CachedAxisLayout.Width;
 
             m_RXC_MidYAxis.Top = m_CachedAxisLayout.Top;
-            m_RXC_MidYAxis.Height = m_CachedAxisLayout.GetHeight();
+            m_RXC_MidYAxis.Height = m_CachedAxisLayout.Height;
 
             // The X mid axis is placed at the pixel where Y equals 0 and the Y mid axis where X
             // equals 0, so they cross at the origin; this must follow the size settings above it,

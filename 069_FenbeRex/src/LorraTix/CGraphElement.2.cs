@@ -526,8 +526,8 @@ namespace LorraTix
 		internal void AdjustDiscreteFastHitTestPoints( CGraphElement [] Copies )
 		{
 			Point PreviousPoint = Point.Empty;
-			Size Delta = Size.Empty;
-			Size TmpOffset = Size.Empty;
+			Size Delta = System.Drawing.Size.Empty;
+			Size TmpOffset = System.Drawing.Size.Empty;
 			Size[] Offsets = new Size[Copies.Length];
 			ArrayList FixupIndexes = new ArrayList();
 			bool NeedReDraw = false;
@@ -622,7 +622,7 @@ namespace LorraTix
 									// When the step is too small to spread the queue, this point
 									// is queued as well and the step is reset, so it counts as a
 									// duplicate.
-									Delta = Size.Empty;
+									Delta = System.Drawing.Size.Empty;
 									FixupIndexes.Add( i );
 									NeedReDraw = true;
 								}
