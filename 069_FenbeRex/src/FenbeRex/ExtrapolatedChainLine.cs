@@ -9,6 +9,7 @@ namespace FenbeRex
 	{
 		protected PointF m_DefaultChainEndpoint = PointF.Empty;
 		protected PointF StartpointOffset = PointF.Empty;
+		protected PointF EndpointOffset = PointF.Empty;
 
 		public ExtrapolatedChainLine(CGraphElementProperties Properties) : base(Properties)
 		{

@@ -11,7 +11,7 @@ namespace FenbeRex
     /// settings, the calculation mode, the hosts, elements by id, and alerts written to the
     /// evaluation report.
     /// </summary>
-    public partial class ValueFormatter : IProjectNode
+    public partial class ValueFormatter
     {
         private AccessController m_AccessController;
 
@@ -92,48 +92,6 @@ namespace FenbeRex
             Invalidate();
             return null != etap && 0 < TagName.Length;
         }
-
-        #region IProjectNode
-
-        /// <summary>The project value of the tag, or the tag name when the project has none.</summary>
-        public string GetProjectValue(string TagName)
-        {
-            string value;
-            if (null != etap && etap.GetProjectValue(TagName, this, out value))
-            {
-                return value;
-            }
-            return TagName;
-        }
-
-        public bool UpdateProjectValue(string TagName)
-        {
-            return m(TagName);
-        }
-
-        public bool Equals(IProjectNode Other)
-        {
-            return this == Other;
-        }
-
-        public bool IsRelatedTo(IProjectNode Other)
-        {
-            CGraphElement element = Other as CGraphElement;
-            return this == Other || (null != element && this == element.Owner);
-        }
-
-        public bool IsDisabled(string Tag)
-        {
-            return false;
-        }
-
-        /// <summary>The graph stands for the study: its id is the study's name.</summary>
-        public string ID
-        {
-            get { return STARName; }
-        }
-
-        #endregion
 
         /// <summary>The access rights of the project at its revision level (made once).</summary>
         internal AccessController ars

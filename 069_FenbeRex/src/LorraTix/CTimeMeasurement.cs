@@ -1117,7 +1117,7 @@ using RenvaRex;
 
         internal Point GetHandleLocation(CGraphElement e, Point loc)
         {
-            return ((CTimeMeasurement)e).m_HandleElement.CurrentPoint;
+            return ((CTimeMeasurement)e).m_HandleElement.CurrentPoint();
         }
 
         internal override bool IncludeVoltageForAutoScale()
