@@ -218,7 +218,7 @@ namespace FenbeRex
             minimumValue = CMathLib.MakePositive(ValueMin);
             // The nominal must be set before the label, which is formatted from NominalValue.
             nominalValue = maximumValue = CMathLib.MakePositive(ValueMax);
-            label = string.Format("{0}", NumberFormatter.a(NominalValue));
+            label = string.Format("{0}", ValueFormatter.a(NominalValue));
         }
         #region IFloatSetting Members
 
@@ -500,9 +500,9 @@ namespace FenbeRex
                 // The label follows the axis that has a step, with Y as the fallback.
                 if (stepPoint.X != 0)
                 {
-                    return string.Format("{0}", NumberFormatter.a(nominalPoint.X));
+                    return string.Format("{0}", ValueFormatter.a(nominalPoint.X));
                 }
-                return string.Format("{0}", NumberFormatter.a(nominalPoint.Y));
+                return string.Format("{0}", ValueFormatter.a(nominalPoint.Y));
             }
         }
 
@@ -669,9 +669,9 @@ namespace FenbeRex
             {
                 if (useX)
                 {
-                    return string.Format("{0}", NumberFormatter.a(nominalPoint.X));
+                    return string.Format("{0}", ValueFormatter.a(nominalPoint.X));
                 }
-                return string.Format("{0}", NumberFormatter.a(nominalPoint.Y));
+                return string.Format("{0}", ValueFormatter.a(nominalPoint.Y));
             }
         }
 
@@ -941,7 +941,7 @@ namespace FenbeRex
                 {
                     currentValue = options[selectedIndex].Round(Value);
                 }
-                currentText = string.Format("{0}", NumberFormatter.a(currentValue));
+                currentText = string.Format("{0}", ValueFormatter.a(currentValue));
             }
             else
             {
@@ -973,7 +973,7 @@ namespace FenbeRex
             if (HasValidSelection() && !options[selectedIndex].IsDiscrete())
             {
                 currentValue = options[selectedIndex].Limit(Value);
-                currentText = string.Format("{0}", NumberFormatter.a(currentValue));
+                currentText = string.Format("{0}", ValueFormatter.a(currentValue));
                 notifier();
                 return;
             }

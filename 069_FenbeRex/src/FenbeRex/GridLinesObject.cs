@@ -27,11 +27,11 @@ namespace FenbeRex
             // The setter copies into the dialog's own settings object, so edits reach the grid
             // only through the copy back on OK.
             dlg.GridProperties = this.GridProperties;
-            System.Windows.Forms.DialogResult dr = dlg.ShowDialog(this.parent_IGraph);
+            System.Windows.Forms.DialogResult dr = dlg.ShowDialog(this.owner);
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
                 this.GridProperties.CopyFrom(dlg.GridProperties);
-                this.parent_IGraph.OnLayoutChanged();
+                this.owner.OnLayoutChanged();
             }
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed here
             // whatever the result.
@@ -144,8 +144,8 @@ namespace FenbeRex
 
                 g.Clip = new Region(this.Bounds);
 
-                this.DrawRadialLines(ptOffset, g, this.parent_IGraph.GetXAxis(), this.parent_IGraph.GetYAxis());
-                this.DrawGridLines(ptOffset, g, this.parent_IGraph.GetXAxis(), this.parent_IGraph.GetYAxis());
+                this.DrawRadialLines(ptOffset, g, this.owner.GetXAxis(), this.owner.GetYAxis());
+                this.DrawGridLines(ptOffset, g, this.owner.GetXAxis(), this.owner.GetYAxis());
 
                 g.Clip = oldClip;
             }

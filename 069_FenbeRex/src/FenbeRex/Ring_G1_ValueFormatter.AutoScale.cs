@@ -37,7 +37,7 @@ namespace FenbeRex
             return m_LoadingProps;
         }
 
-        protected void OnLayoutChanged()
+        protected internal void OnLayoutChanged()
         {
             OnLayoutChanged(true);
         }
