@@ -15,5 +15,15 @@ namespace FenbeRex
         {
             get { return m_UpperBound; }
         }
+
+        /// <summary>The value the line stands at, as stored (UnknownValue until set).</summary>
+        internal float avl
+        {
+            get { return m_CurrentValue; }
+            set { m_CurrentValue = value; }
+        }
+
+        /// <summary>The unit the curve's currents are given in (amps unless the data says multiples).</summary>
+        protected LorraTix.CurrentUnitsEnum m_currentUnit = LorraTix.CurrentUnitsEnum.Amps;
     }
 }

@@ -49,5 +49,25 @@ namespace LorraTix
         {
             return RelayType.NotUsed;
         }
+
+        /// <summary>
+        /// Shows the size handles while the element is selected and may be adjusted; hides them
+        /// otherwise.
+        /// </summary>
+        internal void UpdateSizeHandlesVisible()
+        {
+            if (null == m_SizeHandles)
+            {
+                return;
+            }
+            bool show = m_Selected && IsElementAdjustable;
+            foreach (SizeHandleControl handle in m_SizeHandles)
+            {
+                if (null != handle)
+                {
+                    handle.Visible = show;
+                }
+            }
+        }
     }
 }
