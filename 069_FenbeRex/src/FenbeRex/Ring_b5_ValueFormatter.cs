@@ -400,6 +400,44 @@ namespace FenbeRex
 
         #endregion
 
+        #region Evaluation shapes, priority and applied properties
+
+        /// <summary>Puts a combined curve on the graph for an evaluation and works its curves out.</summary>
+        internal void AddToTCC(IntegratedShape Shape)
+        {
+            AddGraphElement(Shape);
+            SetupIntegratedCurve(Shape);
+        }
+
+        /// <summary>Takes the evaluation's combined curve off the graph again.</summary>
+        internal void RemoveFromTCC(IntegratedShape Shape)
+        {
+            RemoveGraphElement(Shape, false);
+        }
+
+        /// <summary>
+        /// true when First's device is in front of Second's (painted later), so its curve is the
+        /// one a measurement between the two refers to.
+        /// </summary>
+        internal bool HigherPriority(CGraphElement First, CGraphElement Second)
+        {
+            CGraphElement first = First.SelectTop() as CGraphElement ?? First;
+            CGraphElement second = Second.SelectTop() as CGraphElement ?? Second;
+            return _AllElements.IndexOf(first) > _AllElements.IndexOf(second);
+        }
+
+        /// <summary>The edited plot settings become the graph's and are applied.</summary>
+        internal void ApplyProperties(CGraphProperties Properties)
+        {
+            if (null != Properties)
+            {
+                m_GraphProps = Properties;
+            }
+            ApplyPropertyChanges();
+        }
+
+        #endregion
+
         #region Evaluation report
 
         /// <summary>
