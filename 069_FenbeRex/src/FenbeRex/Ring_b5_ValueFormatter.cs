@@ -426,6 +426,29 @@ namespace FenbeRex
             return _AllElements.IndexOf(first) > _AllElements.IndexOf(second);
         }
 
+        /// <summary>
+        /// true when an axis is logarithmic and yet set to allow values at or below zero (curves
+        /// left off such an axis are not reported as invisible).
+        /// </summary>
+        internal bool HasExplicitNonPositiveLogScale()
+        {
+            Axis[] axes = { GetXAxis(), GetYAxis() };
+            foreach (Axis axis in axes)
+            {
+                if (null != axis && axis.LogScale && axis.GetAllowNonPositive())
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The curve data form may be opened for a data curve (a graph kind may refuse it).</summary>
+        protected virtual bool IsShowLordelinValidateSupported()
+        {
+            return true;
+        }
+
         /// <summary>The edited plot settings become the graph's and are applied.</summary>
         internal void ApplyProperties(CGraphProperties Properties)
         {
