@@ -23,6 +23,22 @@ namespace FenbeRex
         internal CGraphProperties GetDisplayOptions() { return GetGraphProperties(); }
         internal CGraphProperties OverloadAndJam() { return GetGraphProperties(); }
 
+        /// <summary>true when the graph shows the coordination ranges (a plot setting).</summary>
+        internal bool au()
+        {
+            return null != m_GraphProps && m_GraphProps.m_ShowRange;
+        }
+
+        /// <summary>Shows or hides the coordination ranges and redraws.</summary>
+        internal void k(bool ShowRange)
+        {
+            if (null != m_GraphProps && m_GraphProps.m_ShowRange != ShowRange)
+            {
+                m_GraphProps.m_ShowRange = ShowRange;
+                Invalidate();
+            }
+        }
+
         /// <summary>true when the curves are shown normalized (shifted to their fault current).</summary>
         internal bool j() { return AutoShift; }
 
