@@ -76,6 +76,7 @@ namespace FenbeRex
         internal IOneLineHost ProjectData { get { return etap; } }
         internal IOneLineHost m_ProjectInfoManager { get { return etap; } }
         internal IOneLineHost Notebook { get { return etap; } }
+        internal IOneLineHost DataRetriever { get { return etap; } }
         internal IAppHost DirectStarComm { get { return et_object; } }
         internal IAppHost apf { get { return et_object; } }
 
