@@ -1,0 +1,29 @@
+namespace FenbeRex
+{
+    /// <summary>
+    /// The drag limits as they were set (before a line's own fallback), under the short names
+    /// the time measurement reads them by.
+    /// </summary>
+    public partial class CurveElement2
+    {
+        internal float avj
+        {
+            get { return m_LowerBound; }
+        }
+
+        internal float avk
+        {
+            get { return m_UpperBound; }
+        }
+
+        /// <summary>The value the line stands at, as stored (UnknownValue until set).</summary>
+        internal float avl
+        {
+            get { return m_CurrentValue; }
+            set { m_CurrentValue = value; }
+        }
+
+        /// <summary>The unit the curve's currents are given in (amps unless the data says multiples).</summary>
+        protected LorraTix.CurrentUnitsEnum m_currentUnit = LorraTix.CurrentUnitsEnum.Amps;
+    }
+}
