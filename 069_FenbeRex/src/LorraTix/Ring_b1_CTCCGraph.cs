@@ -40,16 +40,3 @@ namespace LorraTix
         internal void Redraw() { Invalidate(); }
     }
 }
-
-namespace FenbeRex
-{
-    public partial class ValueFormatter
-    {
-        /// <summary>takes over the edited plot settings and lays the graph out again</summary>
-        internal void ApplyProperties(LorraTix.CGraphProperties properties)
-        {
-            m_GraphProps.CopyAllFrom(properties);
-            OnLayoutChanged(true);
-        }
-    }
-}
