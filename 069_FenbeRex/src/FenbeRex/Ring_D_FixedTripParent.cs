@@ -6,7 +6,7 @@ namespace FenbeRex
 	/// The fixed (thermal) trip curve of a thermal-magnetic trip element: the parent of the trip
 	/// and overload units whose results are reported against the trip element.
 	/// </summary>
-	public class FixedTripParent : TripPickupCurve
+	public partial class FixedTripParent : TripPointsCurve
 	{
 		public FixedTripParent(ThermalMagneticTripElement ParentTM)
 			: base(ParentTM)

@@ -6,7 +6,7 @@ namespace FenbeRex
 	/// Base of the trip devices built of adjustable curve units (thermal-magnetic and
 	/// electro-mechanical trips).
 	/// </summary>
-	public abstract class ProtectiveDeviceElement : ITripDevice
+	public abstract partial class ProtectiveDeviceElement : ElementCopyBase, IHaveCBOverride
 	{
 		public ProtectiveDeviceElement(CGraphElementProperties Properties, CoordinationFaultEnum TripFaultType)
 			: base(Properties, TripFaultType)

@@ -6,12 +6,17 @@ namespace FenbeRex
     /// Data that every trip device (thermal-magnetic, electro-mechanical) shares and copies
     /// first: its trip rating and the pickup amps the evaluation reads.
     /// </summary>
-    public abstract class ElementCopyBase : CGraphElement
+    public abstract class ElementCopyBase : ITripDevice
     {
         private float m_Trip = UnknownValue;
 
         protected ElementCopyBase(CGraphElementProperties Properties)
-            : base(Properties)
+            : this(Properties, CoordinationFaultEnum.Phase)
+        {
+        }
+
+        protected ElementCopyBase(CGraphElementProperties Properties, CoordinationFaultEnum TripFaultType)
+            : base(Properties, TripFaultType)
         {
         }
 
@@ -27,7 +32,7 @@ namespace FenbeRex
         /// <summary>
         /// Pickup amps of the device: its trip rating unless the device knows better.
         /// </summary>
-        public virtual float Amps
+        public override float Amps
         {
             get { return Trip; }
         }

@@ -156,8 +156,8 @@ namespace LorraTix
                 // The override trip curve needs the override, and the override smoothing needs
                 // both.
                 m_CBOverride = new CircuitBreakerOverride(this);
-                m_TCCModeTrip = new OverrideTripCurve(this, m_CBOverride);
-                m_TCCModeTripHandling = new OverrideSmoothing(this, m_CBOverride, m_TCCModeTrip, this.Properties);
+                m_CBOverrideCurve = new OverrideTripCurve(this, m_CBOverride);
+                m_CBOverrideSmoothing = new OverrideSmoothing(this, m_CBOverride, m_CBOverrideCurve, this.Properties);
                 // The order of this array is the order in which the children are added to this
                 // element.
                 AddChildren(new TripCurvePair[]
@@ -171,8 +171,8 @@ namespace LorraTix
 					m_InstantaneousSmoothing, 
 					m_InstantaneousDelay,
                     m_CBOverride,
-                    m_TCCModeTripHandling,
-                    m_TCCModeTrip
+                    m_CBOverrideSmoothing,
+                    m_CBOverrideCurve
 				});
             }
             else
@@ -217,8 +217,8 @@ namespace LorraTix
             m_InstantaneousDelay.AutoStarPdType = ProtectionDeviceType.EMInst;
             // Circuit breaker override
             m_CBOverride.AutoStarPdType = ProtectionDeviceType.EMInst;
-            m_TCCModeTrip.AutoStarPdType = ProtectionDeviceType.EMInst;
-            m_TCCModeTripHandling.AutoStarPdType = ProtectionDeviceType.EMInst;
+            m_CBOverrideCurve.AutoStarPdType = ProtectionDeviceType.EMInst;
+            m_CBOverrideSmoothing.AutoStarPdType = ProtectionDeviceType.EMInst;
         }
 
         /// <summary>
@@ -282,8 +282,8 @@ namespace LorraTix
             this.m_TCCRevision = Other.m_TCCRevision;
             this.m_TCCNotes = Other.m_TCCNotes;
             ((IOverrideCopyable)m_CBOverride).Copy(Other.m_CBOverride);
-            m_TCCModeTrip.Copy(Other.m_TCCModeTrip);
-            m_TCCModeTripHandling.Copy(Other.m_TCCModeTripHandling);
+            m_CBOverrideCurve.Copy(Other.m_CBOverrideCurve);
+            m_CBOverrideSmoothing.Copy(Other.m_CBOverrideSmoothing);
 
             this.EndSettingValues();
         }
@@ -1513,8 +1513,8 @@ namespace LorraTix
                 }
                 else if (Pickup == m_CBOverride)
                 {
-                    m_TCCModeTripHandling.AddToIntegratedCurve(Shape);
-                    m_TCCModeTrip.AddToIntegratedCurve(Shape);
+                    m_CBOverrideSmoothing.AddToIntegratedCurve(Shape);
+                    m_CBOverrideCurve.AddToIntegratedCurve(Shape);
                 }
             }
         }

@@ -1214,12 +1214,12 @@ namespace LorraTix
 		{
 			get
 			{
-				if (string.IsNullOrEmpty(this.m_OverrideLabel))
+				if (string.IsNullOrEmpty(this.m_CBOverrideLabel))
 				{
 					// An empty or null label falls back to "CB Override".
 					return "CB Override";
 				}
-				return this.m_OverrideLabel;
+				return this.m_CBOverrideLabel;
 			}
 		}
 		internal override void VerifyCBOverridePoints(FenbeRex.CBOverrideLine Line, ref PointF ChainStartpoint, ref PointF ChainEndpoint)
