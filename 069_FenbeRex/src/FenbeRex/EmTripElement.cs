@@ -52,6 +52,12 @@ namespace FenbeRex
             return this.OwnerEm;
         }
 
+        /// <summary>The electro-mechanical trip this element belongs to.</summary>
+        internal new ElectroMechanicalTrip Top
+        {
+            get { return this.OwnerEm; }
+        }
+
         /// <summary>
         /// Assigning ScaleFactor scales both curves of the pair.
         /// </summary>

@@ -10,7 +10,7 @@ using FenbeRex;
 
 namespace LorraTix
 {
-	public abstract class CTransformer : ElementBase, IAutoStarDamageCurve, ExemptElement
+	public abstract partial class CTransformer : ElementBase, IAutoStarDamageCurve, ExemptElement
 	{
 		#region Variables, Constuctors, and Copy Function
 

@@ -9,7 +9,7 @@ using RenvaRex;
     #endregion
 
 
-    public class CTransformer3w : CTransformer
+    public partial class CTransformer3w : CTransformer
     {
         #region Constants
         public const string Alias = "XFORM3W";

@@ -328,7 +328,7 @@ namespace LorraTix
 		}
 		internal static CGraphElementProperties GetSavedProperties(CGraphProperties props, LorraTix.ThermalMagneticTripElement element)
 		{
-			int dBID = element.DBID;
+			DBID dBID = element.DBID;
 			// A saved entry whose ID does not match this element's DBID falls back to the
 			// defaults.
 			if (props != null && props.m_GraphElementProps != null && props.m_GraphElementProps.ContainsID(dBID))
@@ -713,7 +713,7 @@ namespace LorraTix
 		{
 			// The same multiplier is applied to thermal, magnetic and both delay curves so that
 			// their units stay consistent.
-			MultiplierEnum multiplier = ParseMultiplier(Multiplier);
+			MultiplierEnum multiplier = LorraTix.ElectroMechanicalTrip.GetMultiplier(Multiplier);
 			((FenbeRex.TripPickupCurve)this.m_Thermal).SetMultiplier(multiplier);
 			((FenbeRex.TripPickupCurve)this.m_MagneticPickup).SetMultiplier(multiplier);
 			((FenbeRex.TripPickupCurve)this.m_MagneticDelay).SetMultiplier(multiplier);
@@ -721,7 +721,7 @@ namespace LorraTix
 		}
 		public void SetMultiplier(int Multiplier)
 		{
-			MultiplierEnum multiplier = ParseMultiplier(Multiplier);
+			MultiplierEnum multiplier = LorraTix.ElectroMechanicalTrip.GetMultiplier(Multiplier);
 			((FenbeRex.TripPickupCurve)this.m_Thermal).SetMultiplier(multiplier);
 			((FenbeRex.TripPickupCurve)this.m_MagneticPickup).SetMultiplier(multiplier);
 			((FenbeRex.TripPickupCurve)this.m_MagneticDelay).SetMultiplier(multiplier);
