@@ -364,9 +364,9 @@ namespace FenbeRex
         {
             // Rounds the first computed point to whole pixels. Returns Point.Empty when no points
             // have been computed yet.
-            if ( ( null != this.auq ) && ( 0 < this.auq.Length ) )
+            if ( ( null != this.m_GraphicsCurve ) && ( 0 < this.m_GraphicsCurve.Length ) )
             {
-                return System.Drawing.Point.Round( this.auq[ 0 ] );
+                return System.Drawing.Point.Round( this.m_GraphicsCurve[ 0 ] );
             }
             return System.Drawing.Point.Empty;
         }
@@ -392,11 +392,11 @@ namespace FenbeRex
 
         internal System.Drawing.Point GetEndPoint()
         {
-            if ( ( null != this.auq ) && ( 0 < this.auq.Length ) )
+            if ( ( null != this.m_GraphicsCurve ) && ( 0 < this.m_GraphicsCurve.Length ) )
             {
                 // Uses the last computed point, so the bottom handle sits at the far end of the
                 // curve; Point.Empty when there are no points.
-                return System.Drawing.Point.Round( this.auq[ this.auq.Length - 1 ] );
+                return System.Drawing.Point.Round( this.m_GraphicsCurve[ this.m_GraphicsCurve.Length - 1 ] );
             }
             return System.Drawing.Point.Empty;
         }

@@ -179,7 +179,7 @@ namespace FenbeRex
             }
             NewElement.PreviousBand = previous;
             CurveElement2 next = null;
-            if (n<this.Size()-1 ) 
+            if (n<this.Count()-1 ) 
             {
                 next = this[n+1];
                 next.PreviousBand = NewElement;
@@ -208,7 +208,7 @@ namespace FenbeRex
 				if (0<n)
 				{
 					previous = this[n-1];
-					if (n<this.Size()-1)
+					if (n<this.Count()-1)
 					{
 						previous.NextBandRef = this[n+1];
 					}
@@ -218,7 +218,7 @@ namespace FenbeRex
 					}
 				}
 				CurveElement2 next = null;
-				if (n<this.Size()-1 ) 
+				if (n<this.Count()-1 ) 
 				{
 					next = this[n+1];					
 					if (0<n)
@@ -622,7 +622,7 @@ namespace FenbeRex
 						if (0<=numPoints)
 						{
 							// The test below inevitably catches segments from the same curve
-							if (CMathLib.FloatEqual(curve.m_GraphicsPoints[0], (PointF)drawPts[numPoints], nEndpointRoundingDigits ))
+							if (CMathLib.FloatEqual(curve.m_GraphicsCurve[0], (PointF)drawPts[numPoints], nEndpointRoundingDigits ))
 							{
 								// pts can be shorter than drawPts, so the index is checked before
 								// removing from it.
@@ -637,8 +637,8 @@ namespace FenbeRex
 								illCurveIdxs.Add(drawPts.Count);
 							}
 						}
-                        pts.AddRange(curve.m_Points);
-                        drawPts.AddRange(curve.m_GraphicsPoints);
+                        pts.AddRange(curve.DataPoints);
+                        drawPts.AddRange(curve.m_GraphicsCurve);
                     }
                 }
                 this.CurvePoints = GetPointArray(pts);
