@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace FenbeRex
 {
-    public class CurveElement3 : TripCurveElement
+    public partial class CurveElement3 : TripCurveElement
     {
         protected PointF[] CurvePoints;
         protected bool IsLoaded;

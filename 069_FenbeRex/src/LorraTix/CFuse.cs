@@ -213,7 +213,7 @@ using RenvaRex;
 			get
 			{
 				if ( CMathLib.ValidArrayIndex ( AvailableSizes, nCurrentSize ) && AvailableSizes [ nCurrentSize ] != null )
-					return AvailableSizes [ nCurrentSize ].RatedAmps;
+					return AvailableSizes [ nCurrentSize ].GetContinuousAmpNumber();
 				return CGraphElement.UnknownValue;
 			}
 		} // end of property Amps
@@ -1309,11 +1309,11 @@ using RenvaRex;
 
 			for ( int i = 0; i < m_AvailableSizes.Length; i++ )
 			{
-				fTemp1 = Math.Abs ( Value - m_AvailableSizes [ i ].RatedAmps );
+				fTemp1 = Math.Abs ( Value - m_AvailableSizes [ i ].GetContinuousAmpNumber() );
 				if ( fTemp1 < fNearest )
 				{
 					fNearest = fTemp1;
-					fResult = m_AvailableSizes [ i ].RatedAmps;
+					fResult = m_AvailableSizes [ i ].GetContinuousAmpNumber();
 				}
 			}
 			return fResult;
@@ -1327,7 +1327,7 @@ using RenvaRex;
 			int nNext = m_nCurrentSize + 1;
 			if ( CMathLib.ValidArrayIndex ( m_AvailableSizes, nNext ) )
 			{
-				return m_AvailableSizes[ nNext ].RatedAmps;
+				return m_AvailableSizes[ nNext ].GetContinuousAmpNumber();
 			}
 			return Amps;
 		}
@@ -1337,7 +1337,7 @@ using RenvaRex;
 			int nNext = m_nCurrentSize - 1;
 			if ( CMathLib.ValidArrayIndex ( m_AvailableSizes, nNext ) )
 			{
-				return m_AvailableSizes[ nNext ].RatedAmps;
+				return m_AvailableSizes[ nNext ].GetContinuousAmpNumber();
 			}
 			return Amps;
 		}

@@ -452,7 +452,7 @@ namespace LorraTix
         {
             CGraphElementProperties clone_props = (CGraphElementProperties)this.Properties.Clone();
             clone_props.m_DBID = CGraphElement.DefaultDBID;
-            PanelTM clone = new PanelTM(clone_props, clone_props.m_LabelProperties, this.m_FaultType);
+            PanelTM clone = new PanelTM(clone_props, clone_props.m_LabelProperties, this.m_TripFaultType);
             clone.CopyFrom(this);
             clone.Owner = this.Owner;
             return clone;
