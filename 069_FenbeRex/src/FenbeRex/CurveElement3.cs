@@ -77,10 +77,10 @@ namespace FenbeRex
         {
             PointF[] PointsArr = null;
 
-            ParameterHelper.ToPointArray(ArrList, out PointsArr);
+            ParameterHelper.ToSortedPositive(ArrList, out PointsArr);
             this.SetMinimumTripPoints(PointsArr);
 
-            ParameterHelper.ToPointArray(InterruptingArrList, out PointsArr);
+            ParameterHelper.ToSortedPositive(InterruptingArrList, out PointsArr);
             this.SetMaximumTripPoints(PointsArr);
         }
 
@@ -89,7 +89,7 @@ namespace FenbeRex
             return this.ContinuousAmpNumber;
         }
 
-        internal PointF[] GetPrimarySizeHandle()
+        internal new SizeHandleControl GetPrimarySizeHandle()
         {
             return base.GetPrimarySizeHandle();
         }
@@ -99,7 +99,7 @@ namespace FenbeRex
             base.SetMaximumTripPoints(value);
         }
 
-        internal PointF[] GetAverageFirstPointHandle()
+        internal new Point GetAverageFirstPointHandle()
         {
             return base.GetAverageFirstPointHandle();
         }
@@ -113,7 +113,7 @@ namespace FenbeRex
         {
             PointF[] PointsArr = null;
 
-            ParameterHelper.ToPointArray(ArrList, out PointsArr);
+            ParameterHelper.ToSortedPositive(ArrList, out PointsArr);
             this.SetCurvePoints(PointsArr);
         }
 

@@ -11,7 +11,7 @@ namespace LorraTix
     /// <summary>
     /// An Electromechanical trip or breaker.
     /// </summary>
-    public class ElectroMechanicalTrip : ProtectiveDeviceElement
+    public partial class ElectroMechanicalTrip : ProtectiveDeviceElement
     {
         /// <summary>
         /// Device name.
