@@ -878,14 +878,14 @@ using RenvaRex;
         {
             get
             {
-                return m_genTotalDecrementCurveElement.box * 100.0f;
+                return m_genTotalDecrementCurveElement.m_dxdu * 100.0f;
             }
 
             set
             {
                 // Percent is stored per unit on both curves, so 12 becomes 0.12.
-                m_genTotalDecrementCurveElement.box = value * .01f;
-                m_genACDecrementCurveElement.box = value * .01f;
+                m_genTotalDecrementCurveElement.m_dxdu = value * .01f;
+                m_genACDecrementCurveElement.m_dxdu = value * .01f;
             }
         }
 
