@@ -37,6 +37,7 @@ namespace FenbeRex
         public virtual void VisitLVCB(ThermalMagneticTripElement Breaker) { }
         public virtual void VisitLVCB(ElectroMechanicalTrip Breaker) { }
         public virtual void VisitOLH(COverloadHeater Heater) { }
+        public virtual void VisitFuse(CFuse Fuse) { }
 
         public virtual void VisitRelay(CRelay Relay) { }
         public virtual void VisitRelay(CUniversalRelay Relay) { }

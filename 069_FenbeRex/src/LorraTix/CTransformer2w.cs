@@ -288,11 +288,11 @@ namespace LorraTix
             {
                 if (direction == AutoPathSourceDirection.Upstream)
                 {
-                    // For ANSI upstream, Frequent and Occasional both use the main curve, and only
+                    // For ANSI upstream, Frequent and Infrequent both use the main curve, and only
                     // Both uses the infrequent main curve.
                     if (FaultFrequency == TransformerFaultFrequencyEnum.Frequent)
                         return m_MainCurve.m_Lines;
-                    else if (FaultFrequency == TransformerFaultFrequencyEnum.Occasional)
+                    else if (FaultFrequency == TransformerFaultFrequencyEnum.Infrequent)
                         return m_MainCurve.m_Lines;
                     else if (FaultFrequency == TransformerFaultFrequencyEnum.Both)
                         return m_MainCurveInfrequent.m_Lines;
@@ -980,7 +980,7 @@ namespace LorraTix
              {
                  // For IEC, the per-unit impedance is floored at Zmin. For example, 4 % gives 0.04
                  // unless Zmin is larger.
-                 if (m_Category == CategoryEnum.IEC)
+                 if (m_Standard == StandardEnum.IEC)
                  {
                      return Math.Max(m_PercentZ / 100.0f, Zmin);
                  }

@@ -30,6 +30,8 @@ namespace LorraTix
 
 	public partial class CTransformer2w
 	{
+		protected TransformerTypeEnum m_CoreType = TransformerTypeEnum.Undefined;
+
 		/// <summary>Puts a copy of the default child properties of slot Index into slot Index of Props.</summary>
 		internal static void ResetChildProperty(CGraphElementProperties Props, int Index)
 		{
