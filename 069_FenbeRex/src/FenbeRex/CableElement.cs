@@ -925,9 +925,9 @@ namespace FenbeRex
             // 2.5 mm² gives about 4934. An empty size sets -1 and clears the units.
             if ( 0 < this.SizeText.Length )
             {
-                // Any standard other than ANSI reads the size as mm². XmlConvert parses in
+                // Any standard other than English (ANSI) reads the size as mm². XmlConvert parses in
                 // invariant format, so "2.5" works and "2,5" fails.
-                if ( LorraTix.UnitsStandardEnum.ANSI != this.UnitsStandardValue )
+                if ( LorraTix.UnitsStandardEnum.English != this.UnitsStandardValue )
                 {   // Convert the mm² to kcmil
                     try
                     {

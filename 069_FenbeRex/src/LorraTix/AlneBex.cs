@@ -188,7 +188,7 @@ namespace LorraTix
 			m_Version = Other.m_Version;
 		}
 
-		public CGraphElementColorsTableEntry(string _DeviceName, CGraphElementColorFillProperty[] _DeviceColorSequence)
+		public CGraphElementColorsTableEntry(string _DeviceName, params CGraphElementColorFillProperty[] _DeviceColorSequence)
 		{
 			m_DeviceName = _DeviceName;
 			m_DeviceColorSequence = _DeviceColorSequence;

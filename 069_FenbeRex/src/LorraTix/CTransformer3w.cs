@@ -816,7 +816,7 @@ using RenvaRex;
             {
                 return false;
             }
-            if (windingtype == TransformerConnectionEnum.Wye && (groundingtype == TransformerGroundingEnum.Solid || groundingtype == TransformerGroundingEnum.Impedance) && (otherWindingType == TransformerConnectionEnum.Delta || otherWindingType == TransformerConnectionEnum.Wye && otherGroundingtype == TransformerGroundingEnum.Solid))
+            if (windingtype == TransformerConnectionEnum.Wye && (TransformerGroundingEnum.Open != groundingtype && TransformerGroundingEnum.Undefined != groundingtype) && (otherWindingType == TransformerConnectionEnum.Delta || otherWindingType == TransformerConnectionEnum.Wye && otherGroundingtype == TransformerGroundingEnum.Solid))
             {
                 return false;
             }
