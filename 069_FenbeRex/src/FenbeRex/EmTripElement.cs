@@ -52,7 +52,9 @@ namespace FenbeRex
             return this.OwnerEm;
         }
 
-        /// <summary>The electro-mechanical trip this element belongs to.</summary>
+        /// <summary>
+        /// The trip device whose settings the element's handles read and set.
+        /// </summary>
         internal new ElectroMechanicalTrip Top
         {
             get { return this.OwnerEm; }

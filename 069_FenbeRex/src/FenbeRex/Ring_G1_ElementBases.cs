@@ -6,17 +6,12 @@ namespace FenbeRex
     /// Data that every trip device (thermal-magnetic, electro-mechanical) shares and copies
     /// first: its trip rating and the pickup amps the evaluation reads.
     /// </summary>
-    public abstract class ElementCopyBase : ITripDevice
+    public abstract class ElementCopyBase : CompositeGraphElement
     {
         private float m_Trip = UnknownValue;
 
         protected ElementCopyBase(CGraphElementProperties Properties)
-            : this(Properties, CoordinationFaultEnum.Phase)
-        {
-        }
-
-        protected ElementCopyBase(CGraphElementProperties Properties, CoordinationFaultEnum TripFaultType)
-            : base(Properties, TripFaultType)
+            : base(Properties)
         {
         }
 
@@ -32,7 +27,7 @@ namespace FenbeRex
         /// <summary>
         /// Pickup amps of the device: its trip rating unless the device knows better.
         /// </summary>
-        public override float Amps
+        public virtual float Amps
         {
             get { return Trip; }
         }

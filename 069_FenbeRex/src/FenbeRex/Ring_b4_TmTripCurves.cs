@@ -145,24 +145,12 @@ namespace FenbeRex
 	public partial class TmAdjustedPdCurve
 	{
 		protected ValueSelector m_Pickup;
-		protected AdjustableTripUnit m_MinimumCurve;
-		protected AdjustableTripUnit m_MaximumCurve;
 		protected float m_FixedMinimum = UnknownValue;
 		protected float m_FixedMaximum = UnknownValue;
 
 		internal override object Clone()
 		{
 			return MemberwiseClone();
-		}
-
-		internal override CurveElement2 MinimumTrip
-		{
-			get { return m_MinimumCurve; }
-		}
-
-		internal override CurveElement2 MaximumTrip
-		{
-			get { return m_MaximumCurve; }
 		}
 
 		internal void CopyFrom(TmAdjustedPdCurve Other)
