@@ -364,9 +364,9 @@ namespace FenbeRex
         {
             // Rounds the first computed point to whole pixels. Returns Point.Empty when no points
             // have been computed yet.
-            if ( ( null != this.auq ) && ( 0 < this.auq.Length ) )
+            if ( ( null != this.m_GraphicsCurve ) && ( 0 < this.m_GraphicsCurve.Length ) )
             {
-                return System.Drawing.Point.Round( this.auq[ 0 ] );
+                return System.Drawing.Point.Round( this.m_GraphicsCurve[ 0 ] );
             }
             return System.Drawing.Point.Empty;
         }
@@ -392,11 +392,11 @@ namespace FenbeRex
 
         internal System.Drawing.Point GetEndPoint()
         {
-            if ( ( null != this.auq ) && ( 0 < this.auq.Length ) )
+            if ( ( null != this.m_GraphicsCurve ) && ( 0 < this.m_GraphicsCurve.Length ) )
             {
                 // Uses the last computed point, so the bottom handle sits at the far end of the
                 // curve; Point.Empty when there are no points.
-                return System.Drawing.Point.Round( this.auq[ this.auq.Length - 1 ] );
+                return System.Drawing.Point.Round( this.m_GraphicsCurve[ this.m_GraphicsCurve.Length - 1 ] );
             }
             return System.Drawing.Point.Empty;
         }
@@ -925,9 +925,9 @@ namespace FenbeRex
             // 2.5 mm² gives about 4934. An empty size sets -1 and clears the units.
             if ( 0 < this.SizeText.Length )
             {
-                // Any standard other than ANSI reads the size as mm². XmlConvert parses in
+                // Any standard other than English (ANSI) reads the size as mm². XmlConvert parses in
                 // invariant format, so "2.5" works and "2,5" fails.
-                if ( LorraTix.UnitsStandardEnum.ANSI != this.UnitsStandardValue )
+                if ( LorraTix.UnitsStandardEnum.English != this.UnitsStandardValue )
                 {   // Convert the mm² to kcmil
                     try
                     {

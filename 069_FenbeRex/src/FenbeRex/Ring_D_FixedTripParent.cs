@@ -7,26 +7,11 @@ namespace FenbeRex
 	/// and overload units whose results are reported against the trip element. Its region lies
 	/// between a minimum and a maximum trip curve, as the magnetic delay's does.
 	/// </summary>
-	public class FixedTripParent : TripPickupCurve
+	public partial class FixedTripParent : TripPointsCurve
 	{
-		protected AdjustableTripUnit m_MinimumCurve;
-		protected AdjustableTripUnit m_MaximumCurve;
-
 		public FixedTripParent(ThermalMagneticTripElement ParentTM)
 			: base(ParentTM, ParentTM.Properties)
 		{
-			m_MinimumCurve = new AdjustableTripUnit(ParentTM, this);
-			m_MaximumCurve = new AdjustableTripUnit(ParentTM, this);
-		}
-
-		internal override CurveElement2 MinimumTrip
-		{
-			get { return m_MinimumCurve; }
-		}
-
-		internal override CurveElement2 MaximumTrip
-		{
-			get { return m_MaximumCurve; }
 		}
 	}
 }
