@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using CyneLix;
 // Short Circuit Duty Analyzer modules
 using DalbeVia;
-using MelraTo64;
-using OTISCD;
 
 namespace DALVIVAN
 {

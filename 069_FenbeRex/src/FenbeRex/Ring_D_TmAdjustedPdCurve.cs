@@ -7,7 +7,7 @@ namespace FenbeRex
 	/// (ProtectionDeviceType.TMAdjusted in the auto-evaluation). Its band lies
 	/// between a minimum and a maximum trip curve, as the magnetic delay's does.
 	/// </summary>
-	public class TmAdjustedPdCurve : TripPickupCurve
+	public partial class TmAdjustedPdCurve : TripPickupCurve
 	{
 		protected AdjustableTripUnit m_MinimumCurve;
 		protected AdjustableTripUnit m_MaximumCurve;
@@ -15,6 +15,7 @@ namespace FenbeRex
 		public TmAdjustedPdCurve(ThermalMagneticTripElement ParentTM)
 			: base(ParentTM, ParentTM.Properties)
 		{
+			m_Pickup = new ValueSelector(new VoidHandler(PickupChanged), UnknownValue);
 			m_MinimumCurve = new AdjustableTripUnit(ParentTM, this);
 			m_MaximumCurve = new AdjustableTripUnit(ParentTM, this);
 		}

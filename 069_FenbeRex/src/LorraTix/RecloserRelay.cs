@@ -707,7 +707,7 @@ namespace LorraTix
             }
             get
             {
-                return m_Relay51.Equation;
+                return m_Relay51.Equation as CurveEquation;
             }
         }
         internal override bool FaultEnabled(FaultArrowKind FaultType)
@@ -1159,7 +1159,7 @@ namespace LorraTix
         {
             // The delay element belongs to the high-current element, so SetHcElement must already
             // have run; InitializeSubElements keeps this order.
-            AddOrReplace(value, m_Relay50.Relay50Delay);
+            AddOrReplace(value, m_Relay50.DelayCurve);
             m_Relay50.Relay50Delay = value;
         }
         public override bool Show50
@@ -1202,30 +1202,30 @@ namespace LorraTix
             // drag moves the element that is actually drawn.
             if (m_Relay51.TripLine.UsesCurve || Relay51.TripLine.ConnectToDefinite)
             {
-                RegisterHandle(PickupRange, m_Relay51, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
+                OnSelectSize(PickupRange, m_Relay51, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
                 return;
             }
-            RegisterHandle(PickupRange, m_Relay51.TripLine, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
+            OnSelectSize(PickupRange, m_Relay51.TripLine, new GraphElementValueGetter(CRelay.GetPickup), setter, new GraphElementClickHandler(CRelay.GetPickupHandleLocation));
         }
 
         internal void RegisterTimeDialHandle()
         {
-            RegisterHandle(TimeDialRange, Relay51, new GraphElementValueGetter(CRelay.GetTimeDial), new GraphElementValueSetter(SetTimeDial), new GraphElementClickHandler(CRelay.GetTimeDialHandleLocation));
+            OnSelectSize(TimeDialRange, Relay51, new GraphElementValueGetter(CRelay.GetTimeDial), new GraphElementValueSetter(SetTimeDial), new GraphElementClickHandler(CRelay.GetTimeDialHandleLocation));
         }
 
         internal void RegisterMrtHandle()
         {
-            RegisterHandle(MRTRange, MRTLimit, new GraphElementValueGetter(GetMinimumResponseTime), new GraphElementValueSetter(SetMinimumResponseTime), new GraphElementClickHandler(GetMRTLimitHandleLocation));
+            OnSelectSize(MRTRange, MRTLimit, new GraphElementValueGetter(GetMinimumResponseTime), new GraphElementValueSetter(SetMinimumResponseTime), new GraphElementClickHandler(GetMRTLimitHandleLocation));
         }
 
         internal void RegisterInstantaneousHandle()
         {
-            RegisterHandle(InstantaneousRange, Relay50, new GraphElementValueGetter(CRelay.GetInstantaneous), new GraphElementValueSetter(SetHighCurrent), new GraphElementClickHandler(CRelay.GetInstantaneousHandleLocation));
+            OnSelectSize(InstantaneousRange, Relay50, new GraphElementValueGetter(CRelay.GetInstantaneous), new GraphElementValueSetter(SetHighCurrent), new GraphElementClickHandler(CRelay.GetInstantaneousHandleLocation));
         }
 
         internal void RegisterDelayHandle()
         {
-            RegisterHandle(DelayRange, Relay50Delay, new GraphElementValueGetter(CRelay.GetDelay), new GraphElementValueSetter(RecloserRelay.SetHCDelay), new GraphElementClickHandler(CRelay.GetDelayHandleLocation));
+            OnSelectSize(DelayRange, Relay50Delay, new GraphElementValueGetter(CRelay.GetDelay), new GraphElementValueSetter(RecloserRelay.SetHCDelay), new GraphElementClickHandler(CRelay.GetDelayHandleLocation));
         }
 
         internal void SetAvailability(bool bOvercurrent, bool bHighCurrent)
@@ -1277,7 +1277,7 @@ namespace LorraTix
                     cge.SetMrtInCurrentUnits((float)Value);
                     return;
                 }
-                chain.GetMinimumResponseTime().MRTValue = (float)Value;
+                chain.SetMrtValue((float)Value);
             }
         }
 
