@@ -31,19 +31,6 @@ namespace LorraTix
             return MinimumXValue;
         }
 
-        /// <summary>
-        /// The element's place in the device tree: the names from the top device down to this
-        /// element, separated as a tree view path.
-        /// </summary>
-        internal string GetElementPath()
-        {
-            if (null != m_OwnerElement && this != m_OwnerElement)
-            {
-                return m_OwnerElement.GetElementPath() + "\\" + GetElementName();
-            }
-            return GetElementName();
-        }
-
         /// <summary>The relay kind of the element in a detailed time result (none for a plain element).</summary>
         internal virtual RelayType GetElementType()
         {
