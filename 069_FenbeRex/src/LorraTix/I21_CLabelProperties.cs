@@ -259,8 +259,6 @@ namespace LorraTix
             copy.m_LabelProperties = new ArrayList();
             if (null != m_IDProperties) copy.m_IDProperties = m_IDProperties.Clone() as CLabelProperties;
             if (null != m_ForcedProperties) copy.m_ForcedProperties = m_ForcedProperties.Clone() as CLabelProperties;
-            copy.m_BaseProperty = new CBaseLabelProperties();
-            copy.m_BaseProperty.Copy(m_BaseProperty);
             return copy;
         }
     }
