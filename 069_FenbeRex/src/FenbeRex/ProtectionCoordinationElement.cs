@@ -674,7 +674,7 @@ namespace FenbeRex
                 {
                     if (this.InstantaneousElement.DiscreteSelection)
                     {
-                        return ((di)this.InstantaneousElement).a();
+                        return ((di)this.InstantaneousElement).GetSelectedName();
                     }
                     return ValueFormatter.b(this.InstantaneousElement.a(this.InstantaneousElement.c(), ((di)this.InstantaneousElement).b())).ToString();
                 }
@@ -976,7 +976,7 @@ namespace FenbeRex
                 {
                     if (this.LongTimeElement.DiscreteSelection)
                     {
-                        return ((di)this.LongTimeElement).a();
+                        return ((di)this.LongTimeElement).GetSelectedName();
                     }
                     // A continuous pickup is shown as a formatted number computed from the current
                     // value.
@@ -1430,7 +1430,7 @@ namespace FenbeRex
                 {
                     if (this.ShortTimeElement.DiscreteSelection)
                     {
-                        return ((di)this.ShortTimeElement).a();
+                        return ((di)this.ShortTimeElement).GetSelectedName();
                     }
                     return ValueFormatter.b(this.ShortTimeElement.a(this.ShortTimeElement.c(), ((di)this.ShortTimeElement).b())).ToString();
                 }
@@ -1716,11 +1716,11 @@ namespace FenbeRex
         {
             if (this.ShortTimeElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.ShortTimeElement).a(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
+                this.SetNamedSelections(((di)this.ShortTimeElement).GetValidValues(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.ShortTimeElement).a(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
+                this.SetNamedSelections(((di)this.ShortTimeElement).GetValidValues(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
             }
         }
 
@@ -1728,11 +1728,11 @@ namespace FenbeRex
         {
             if (this.LongTimeElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.LongTimeElement).a(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
+                this.SetNamedSelections(((di)this.LongTimeElement).GetValidValues(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.LongTimeElement).a(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
+                this.SetNamedSelections(((di)this.LongTimeElement).GetValidValues(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
             }
         }
 
@@ -1779,11 +1779,11 @@ namespace FenbeRex
         {
             if (this.InstantaneousElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.InstantaneousElement).a(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
+                this.SetNamedSelections(((di)this.InstantaneousElement).GetValidValues(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.InstantaneousElement).a(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
+                this.SetNamedSelections(((di)this.InstantaneousElement).GetValidValues(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
             }
         }
 

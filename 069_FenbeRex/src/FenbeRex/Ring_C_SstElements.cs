@@ -7,7 +7,7 @@ namespace FenbeRex
 	/// Setting element of a solid-state trip (ProtectionCoordinationElement): it knows its
 	/// owning trip, set when the owner is assigned, and the multiplier its currents are scaled by.
 	/// </summary>
-	public abstract class dc : TripCurvePair
+	public abstract partial class dc : TripCurvePair
 	{
 		protected ProtectionCoordinationElement m_SSTtop;
 		protected MultiplierEnum m_MultiplierKind = MultiplierEnum.Trip;

@@ -77,7 +77,7 @@ namespace FenbeRex
     /// Trip curve piece of a solid-state trip unit sized by its parent (short-time and
     /// instantaneous pickups): it carries the two bands that bracket it.
     /// </summary>
-    public abstract class di : dc
+    public abstract partial class di : dc
     {
         protected TripCurveBand m_MinimumTrip;
         protected TripCurveBand m_MaximumTrip;
