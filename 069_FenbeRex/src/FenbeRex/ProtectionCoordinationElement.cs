@@ -8,7 +8,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-    public abstract class ProtectionCoordinationElement : ITripDevice, LorraTix.IAutoStarCoordinationPd
+    public abstract partial class ProtectionCoordinationElement : ITripDevice, LorraTix.IAutoStarCoordinationPd
     {
         public LorraTix.CoordinationDeviceType PdType
         {
@@ -1234,10 +1234,10 @@ namespace FenbeRex
                 ((dc)this.ShortTimeBandElement).a(LorraTix.MultiplierEnum.STPickup);
                 ((dc)this.HorizontalBandElement).a(LorraTix.MultiplierEnum.STPickup);
             }
-            else if (((dc)this.ShortTimeElement).a() != LorraTix.MultiplierEnum.InstPickup)
+            else if (((dc)this.ShortTimeElement).b() != LorraTix.MultiplierEnum.InstPickup)
             {
-                ((dc)this.ShortTimeBandElement).a(((dc)this.ShortTimeElement).a());
-                ((dc)this.HorizontalBandElement).a(((dc)this.ShortTimeElement).a());
+                ((dc)this.ShortTimeBandElement).a(((dc)this.ShortTimeElement).b());
+                ((dc)this.HorizontalBandElement).a(((dc)this.ShortTimeElement).b());
             }
             // The trip limits are switched on or off on every call, even when neither multiplier
             // branch ran.
