@@ -593,12 +593,12 @@ namespace FenbeRex
 
         internal float GetInstantaneousBand()
         {
-            return this.InstantaneousBandElement.a();
+            return this.InstantaneousBandElement.BandNominal;
         }
 
         internal void SetInstantaneousBand(float value)
         {
-            this.InstantaneousBandElement.a(value);
+            this.InstantaneousBandElement.BandNominal = value;
         }
 
         [Editable()]
@@ -1371,7 +1371,7 @@ namespace FenbeRex
                 {
                     this.ShortTimeBandElement.Enabled = this.ShowShortTime;
                 }
-                else if (!((TripBandElement)this.ShortTimeBandElement).a())
+                else if (!((TripBandElement)this.ShortTimeBandElement).HasAdjustableValues)
                 {
                     this.ShortTimeBandElement.Enabled = false;
                 }
@@ -1662,14 +1662,14 @@ namespace FenbeRex
             {
                 if (this.HorizontalBandElement.ContinuousSelection)
                 {
-                    this.HorizontalBandElement.a(value);
+                    this.HorizontalBandElement.BandNominal = value;
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("STBand", this.STBand); this.RaisePropertyValueChangedEvent("STBandName", this.STBandName);
                 }
             }
             get
             {
-                return ((dd)this.HorizontalBandElement).a();
+                return this.HorizontalBandElement.BandNominal;
             }
         }
 
@@ -1738,7 +1738,7 @@ namespace FenbeRex
 
         internal void StartSelectShortTimeBand()
         {
-            if (((TripBandElement)this.ShortTimeBandElement).a())
+            if (((TripBandElement)this.ShortTimeBandElement).HasAdjustableValues)
             {
                 if (this.ShortTimeBandElement.ContinuousSelection)
                 {
