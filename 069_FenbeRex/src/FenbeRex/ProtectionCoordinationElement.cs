@@ -1700,7 +1700,7 @@ namespace FenbeRex
             {
                 if (this.HorizontalBandElement.Enabled)
                 {
-                    return ((dd)this.HorizontalBandElement).a();
+                    return this.HorizontalBandElement.BandName;
                 }
                 return string.Empty;
             }
@@ -1755,7 +1755,7 @@ namespace FenbeRex
             }
             else if (this.ShortTimeI2tState == LorraTix.SSTShortTimeI2tEnum.IN)
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
             else
             {
@@ -1767,11 +1767,11 @@ namespace FenbeRex
         {
             if (this.HorizontalBandElement.ContinuousSelection)
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
             else
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
         }
 

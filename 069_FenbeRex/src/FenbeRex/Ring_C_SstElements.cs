@@ -154,7 +154,7 @@ namespace FenbeRex
 	/// The short-time horizontal (definite time) band of a solid-state trip: selected by name or
 	/// set by value together with the short-time band, dragged vertically.
 	/// </summary>
-	public class TripBand : TripBandElement
+	public partial class TripBand : TripBandElement
 	{
 		public TripBand(ProtectionCoordinationElement ParentSST)
 			: base(ParentSST)

@@ -110,3 +110,22 @@ namespace FenbeRex
 		}
 	}
 }
+
+namespace FenbeRex
+{
+	/// <summary>The valid values of the short-time horizontal band, offered when it is selected by name.</summary>
+	public partial class TripBand
+	{
+		protected IFloatSetting[] m_ValidValues;
+
+		internal void a(IFloatSetting[] Values)
+		{
+			m_ValidValues = Values;
+		}
+
+		internal IFloatSetting[] GetValidValues()
+		{
+			return m_ValidValues;
+		}
+	}
+}
