@@ -35,7 +35,7 @@ namespace FenbeRex
     /// The band of the instantaneous pickup of a solid-state trip: a trip band drawn below the
     /// pickup it belongs to.
     /// </summary>
-    public class dr : TripBandElement
+    public partial class dr : TripBandElement
     {
         protected InstantaneousPickupElement2 m_Pickup;
 

@@ -129,3 +129,28 @@ namespace FenbeRex
 		}
 	}
 }
+
+namespace FenbeRex
+{
+	/// <summary>The valid values of the instantaneous band and the selection of one of them.</summary>
+	public partial class dr
+	{
+		protected IFloatSetting[] m_ValidValues;
+
+		internal void a(IFloatSetting[] Values)
+		{
+			m_ValidValues = Values;
+		}
+
+		internal IFloatSetting[] GetValidValues()
+		{
+			return m_ValidValues;
+		}
+
+		/// <summary>Selects the band at Index.</summary>
+		internal void a(int Index)
+		{
+			ActiveBand = Index;
+		}
+	}
+}
