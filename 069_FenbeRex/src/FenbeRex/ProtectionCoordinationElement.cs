@@ -8,7 +8,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-    public abstract class ProtectionCoordinationElement : ITripDevice, LorraTix.IAutoStarCoordinationPd
+    public abstract partial class ProtectionCoordinationElement : ITripDevice, LorraTix.IAutoStarCoordinationPd
     {
         public LorraTix.CoordinationDeviceType PdType
         {
@@ -593,12 +593,12 @@ namespace FenbeRex
 
         internal float GetInstantaneousBand()
         {
-            return this.InstantaneousBandElement.a();
+            return this.InstantaneousBandElement.BandNominal;
         }
 
         internal void SetInstantaneousBand(float value)
         {
-            this.InstantaneousBandElement.a(value);
+            this.InstantaneousBandElement.BandNominal = value;
         }
 
         [Editable()]
@@ -674,7 +674,7 @@ namespace FenbeRex
                 {
                     if (this.InstantaneousElement.DiscreteSelection)
                     {
-                        return ((di)this.InstantaneousElement).a();
+                        return ((di)this.InstantaneousElement).GetSelectedName();
                     }
                     return ValueFormatter.b(this.InstantaneousElement.a(this.InstantaneousElement.c(), ((di)this.InstantaneousElement).b())).ToString();
                 }
@@ -976,7 +976,7 @@ namespace FenbeRex
                 {
                     if (this.LongTimeElement.DiscreteSelection)
                     {
-                        return ((di)this.LongTimeElement).a();
+                        return ((di)this.LongTimeElement).GetSelectedName();
                     }
                     // A continuous pickup is shown as a formatted number computed from the current
                     // value.
@@ -1234,10 +1234,10 @@ namespace FenbeRex
                 ((dc)this.ShortTimeBandElement).a(LorraTix.MultiplierEnum.STPickup);
                 ((dc)this.HorizontalBandElement).a(LorraTix.MultiplierEnum.STPickup);
             }
-            else if (((dc)this.ShortTimeElement).a() != LorraTix.MultiplierEnum.InstPickup)
+            else if (((dc)this.ShortTimeElement).b() != LorraTix.MultiplierEnum.InstPickup)
             {
-                ((dc)this.ShortTimeBandElement).a(((dc)this.ShortTimeElement).a());
-                ((dc)this.HorizontalBandElement).a(((dc)this.ShortTimeElement).a());
+                ((dc)this.ShortTimeBandElement).a(((dc)this.ShortTimeElement).b());
+                ((dc)this.HorizontalBandElement).a(((dc)this.ShortTimeElement).b());
             }
             // The trip limits are switched on or off on every call, even when neither multiplier
             // branch ran.
@@ -1371,7 +1371,7 @@ namespace FenbeRex
                 {
                     this.ShortTimeBandElement.Enabled = this.ShowShortTime;
                 }
-                else if (!((TripBandElement)this.ShortTimeBandElement).a())
+                else if (!((TripBandElement)this.ShortTimeBandElement).HasAdjustableValues)
                 {
                     this.ShortTimeBandElement.Enabled = false;
                 }
@@ -1430,7 +1430,7 @@ namespace FenbeRex
                 {
                     if (this.ShortTimeElement.DiscreteSelection)
                     {
-                        return ((di)this.ShortTimeElement).a();
+                        return ((di)this.ShortTimeElement).GetSelectedName();
                     }
                     return ValueFormatter.b(this.ShortTimeElement.a(this.ShortTimeElement.c(), ((di)this.ShortTimeElement).b())).ToString();
                 }
@@ -1662,14 +1662,14 @@ namespace FenbeRex
             {
                 if (this.HorizontalBandElement.ContinuousSelection)
                 {
-                    this.HorizontalBandElement.a(value);
+                    this.HorizontalBandElement.BandNominal = value;
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("STBand", this.STBand); this.RaisePropertyValueChangedEvent("STBandName", this.STBandName);
                 }
             }
             get
             {
-                return ((dd)this.HorizontalBandElement).a();
+                return this.HorizontalBandElement.BandNominal;
             }
         }
 
@@ -1700,7 +1700,7 @@ namespace FenbeRex
             {
                 if (this.HorizontalBandElement.Enabled)
                 {
-                    return ((dd)this.HorizontalBandElement).a();
+                    return this.HorizontalBandElement.BandName;
                 }
                 return string.Empty;
             }
@@ -1716,11 +1716,11 @@ namespace FenbeRex
         {
             if (this.ShortTimeElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.ShortTimeElement).a(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
+                this.SetNamedSelections(((di)this.ShortTimeElement).GetValidValues(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.ShortTimeElement).a(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
+                this.SetNamedSelections(((di)this.ShortTimeElement).GetValidValues(), this.ShortTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetSTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetSTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetSTPickupHandle));
             }
         }
 
@@ -1728,17 +1728,17 @@ namespace FenbeRex
         {
             if (this.LongTimeElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.LongTimeElement).a(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
+                this.SetNamedSelections(((di)this.LongTimeElement).GetValidValues(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.LongTimeElement).a(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
+                this.SetNamedSelections(((di)this.LongTimeElement).GetValidValues(), this.LongTimeElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetLTPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetLTPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetLTPickupHandle));
             }
         }
 
         internal void StartSelectShortTimeBand()
         {
-            if (((TripBandElement)this.ShortTimeBandElement).a())
+            if (((TripBandElement)this.ShortTimeBandElement).HasAdjustableValues)
             {
                 if (this.ShortTimeBandElement.ContinuousSelection)
                 {
@@ -1755,7 +1755,7 @@ namespace FenbeRex
             }
             else if (this.ShortTimeI2tState == LorraTix.SSTShortTimeI2tEnum.IN)
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
             else
             {
@@ -1767,11 +1767,11 @@ namespace FenbeRex
         {
             if (this.HorizontalBandElement.ContinuousSelection)
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeHorizontalBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
             else
             {
-                this.SetNamedSelections(((dd)this.HorizontalBandElement).a(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
+                this.SetNamedSelections(this.HorizontalBandElement.GetValidValues(), this.HorizontalBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeHorizontalBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeHorizontalBandHandle));
             }
         }
 
@@ -1779,11 +1779,11 @@ namespace FenbeRex
         {
             if (this.InstantaneousElement.DiscreteSelection)
             {
-                this.SetNamedSelections(((di)this.InstantaneousElement).a(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
+                this.SetNamedSelections(((di)this.InstantaneousElement).GetValidValues(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickupName), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickupName), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
             }
             else
             {
-                this.SetNamedSelections(((di)this.InstantaneousElement).a(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
+                this.SetNamedSelections(((di)this.InstantaneousElement).GetValidValues(), this.InstantaneousElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetInstantaneousPickup), new GraphElementValueSetter(ProtectionCoordinationElement.SetInstantaneousPickup), new GraphElementClickHandler(ProtectionCoordinationElement.GetInstantaneousPickupHandle));
             }
         }
 
