@@ -111,9 +111,9 @@ namespace LorraTix
 
 			// A value of -1 means unset; it is replaced with a default before the element is
 			// drawn.
-			if(-1 == m_Properties.d())
+			if(-1 == m_Properties.ElementColor())
 			{
-				m_Properties.c(30090);
+				m_Properties.ElementColor(30090);
 			}
 
 			if (Properties.m_ExtraProps == null)
@@ -150,7 +150,7 @@ namespace LorraTix
 				SetNormalized(false);
 			}
 
-			LinePen = Properties.a();
+			LinePen = Properties.GetPen();
 			Label = new FenbeRex.LabelElement2(this);
 
 			this.m_SelectPath = new GraphicsPath();
