@@ -64,6 +64,8 @@ namespace LorraTix
         internal bool i() { return m_LabelProperties.Enabled; }
         /// <summary>the label's ID line is shown (context menu "Show ID")</summary>
         internal bool l() { return m_LabelProperties.ShowID; }
+        /// <summary>the label's setting lines are shown (context menu "Show Setting")</summary>
+        internal bool k() { return m_LabelProperties.ShowSetting; }
         /// <summary>the label's border (context menu "Show Border")</summary>
         internal bool m() { return m_ShowLabelBorder; }
         internal void k(bool show) { m_ShowLabelBorder = show; }
