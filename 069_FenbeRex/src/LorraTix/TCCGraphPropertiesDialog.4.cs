@@ -1391,8 +1391,8 @@ using RenvaRex;
         if (rightComboBox.Text.Equals(CTCCGraph.userDefinedLabel))
         {
           offsetTextBox.ReadOnly = false;
-          rightOverrideCheckBox.Checked = true;
-          rightOverrideCheckBox.Enabled = false;
+          checkBoxDisplaySeckV.Checked = true;
+          checkBoxDisplaySeckV.Enabled = false;
           offsetTextBox.Text = ValueFormatter.Format(rightValue);
           return;
         }
@@ -1406,7 +1406,7 @@ using RenvaRex;
           offsetTextBox.Text = ValueFormatter.Format(rightValue);
         }
         offsetTextBox.ReadOnly = true;
-        rightOverrideCheckBox.Enabled = true;
+        checkBoxDisplaySeckV.Enabled = true;
       }
     }
 
