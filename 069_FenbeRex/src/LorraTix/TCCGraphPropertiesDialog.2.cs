@@ -1078,7 +1078,7 @@ namespace LorraTix
                 // Colours can be edited when overriding is on, or always when editing the defaults
                 // without a graph.
                 isColorable =
-                    overrideColorsCheck.CheckState == CheckState.Checked ||
+                    checkBoxDeviceCustomAppearance.CheckState == CheckState.Checked ||
                     null == m_Graph;
                 isLineColorable = isColorable && props.m_IsFilledShape;
 
@@ -1087,7 +1087,7 @@ namespace LorraTix
                 // If this property is overridden, make it visible
                 //
 
-                isOverRidden = overrideColorsCheck.CheckState == CheckState.Unchecked &&
+                isOverRidden = checkBoxDeviceCustomAppearance.CheckState == CheckState.Unchecked &&
                     null != props.m_NotSetColorObject;
 
                 if (props.ColorPropertiesOverridden)
@@ -1112,7 +1112,7 @@ namespace LorraTix
                 // Checkbox Indeterminate Value
                 //
                 patternListBox.Visible = isOverRidden;
-                notSetColorLabel.Visible = isOverRidden;
+                labelColorSequence.Visible = isOverRidden;
 
                 comboBoxDeviceFillStyle.Visible = isColorable;
                 labelDeviceFillStyle.Visible = isColorable;

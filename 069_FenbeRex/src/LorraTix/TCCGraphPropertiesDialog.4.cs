@@ -36,9 +36,9 @@ using RenvaRex;
       // isInitialized keeps loading the controls from stored properties from ticking the show box.
       // The box is only ever set, never cleared, so emptying the text leaves it checked.
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowStudyRemarks &&
-          0 < textBoxLegendTitle.Text.Length)
+          0 < textBoxStudyRemarks.Text.Length)
       {
-        checkBoxLegendTitle.Checked = true;
+        checkBoxStudyRemarks.Checked = true;
       }
     }
 
