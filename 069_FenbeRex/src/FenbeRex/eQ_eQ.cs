@@ -99,7 +99,7 @@ namespace FenbeRex
         {
             // The z-order comes from the element's properties; Compare has already rejected
             // elements without properties.
-            int iccp = ge.Properties.d();
+            int iccp = ge.Properties.GetZOrder();
             return iccp;
         }
 

@@ -121,9 +121,9 @@ using RenvaRex;
             base.m_SelectPath = new GraphicsPath();
             this.m_Name = ResourceText.GetText("Time_difference");
             this.m_SizeHandles = new SizeHandleControl[] { new HorizontalResizeHandle(this, new RefreshRequestHandler(this.RegisterCurrentValueHandles)), new ElementResizeHandle(this, new RefreshRequestHandler(this.RegisterXValueHandles), this.m_HandleElement) };
-            if (-1 == this.m_Properties.ElementColor())
+            if (-1 == this.m_Properties.GetZOrder())
             {
-                this.m_Properties.ElementColor(30080);
+                this.m_Properties.c(30080);
             }
             if (Properties.m_ExtraProps == null)
             {

@@ -111,9 +111,9 @@ namespace LorraTix
 
 			// A value of -1 means unset; it is replaced with a default before the element is
 			// drawn.
-			if(-1 == m_Properties.ElementColor())
+			if(-1 == m_Properties.GetZOrder())
 			{
-				m_Properties.ElementColor(30090);
+				m_Properties.c(30090);
 			}
 
 			if (Properties.m_ExtraProps == null)

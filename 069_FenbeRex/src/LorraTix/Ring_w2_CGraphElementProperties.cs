@@ -86,6 +86,11 @@ namespace LorraTix
 
         public bool m_ShowLabelBorder = false;
 
+        /// <summary>the element's place in the drawing order of z-ordered curves; -1 until one is given</summary>
+        public int m_ZOrder = -1;
+        public int GetZOrder() { return m_ZOrder; }
+        internal void c(int zOrder) { m_ZOrder = zOrder; }
+
         #region flags that the device defaults set
         public bool m_ShowEquationInGraph = true;
         public bool m_ShowDelayEquationInGraph = true;
