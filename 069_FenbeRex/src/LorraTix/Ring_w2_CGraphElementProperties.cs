@@ -176,6 +176,22 @@ namespace LorraTix
         public void ReplacePropertyData(CGraphElementProperties child) { k(child); }
         public void SetChildProperties(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
         public void UpdatePropertyData(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
+        /// <summary>the general settings of a universal relay, in their slot 17</summary>
+        public void SetGeneralProperties(CGraphElementProperties general) { SetPropertyAt(general, 17); }
+
+        /// <summary>the settings of the element's label (text defaults, device descriptor); the label settings are taken over</summary>
+        [XmlIgnore]
+        public CGraphElementProperties Label
+        {
+            get { return m_LabelElementProperties; }
+            set
+            {
+                m_LabelElementProperties = value;
+                if (null != value) m_LabelProperties = value.m_LabelProperties;
+            }
+        }
+        [XmlIgnore]
+        public CGraphElementProperties m_LabelElementProperties;
 
         /// <summary>the sub-element reached from here through the child slots in indices (outermost first), or null</summary>
         public CGraphElementProperties ElementFromIndices(IList indices, bool create)
