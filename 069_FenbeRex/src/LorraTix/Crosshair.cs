@@ -111,7 +111,7 @@ namespace LorraTix
 
 			// A value of -1 means unset; it is replaced with a default before the element is
 			// drawn.
-			if(-1 == m_Properties.d())
+			if(-1 == m_Properties.GetZOrder())
 			{
 				m_Properties.c(30090);
 			}
@@ -150,7 +150,7 @@ namespace LorraTix
 				SetNormalized(false);
 			}
 
-			LinePen = Properties.a();
+			LinePen = Properties.GetPen();
 			Label = new FenbeRex.LabelElement2(this);
 
 			this.m_SelectPath = new GraphicsPath();
