@@ -11,7 +11,7 @@ namespace LorraTix
 	/// An IntegratedCurveSegment draws the part of a source graph element that
 	/// lies between a minimum and a maximum Current/Time point.
 	/// </summary>
-	public class IntegratedCurveSegment : CurveElement2
+	public partial class IntegratedCurveSegment : CurveElement2
 	{
 		#region Members
 		protected CGraphElement			m_Source;

@@ -12,7 +12,7 @@ namespace LorraTix
     /// both sides, a band gives its minimum and maximum curve apart. The minimum curve is the
     /// lower envelope, the maximum curve the upper one; Amps is the lowest pickup of the devices.
     /// </summary>
-    public class IntegratedShape : GraphElementGroup
+    public partial class IntegratedShape : GraphElementGroup
     {
         internal const string DeviceTypeName = "IntegratedShape";
         private static CGraphElementProperties s_DefaultProperty;
@@ -140,6 +140,7 @@ namespace LorraTix
 
         private void AddTop(CGraphElement Element)
         {
+            m_Elements.Add(Element);
             CGraphElement top = Element.VeryTop ?? Element;
             if (!m_TopCurves.Contains(top))
             {
