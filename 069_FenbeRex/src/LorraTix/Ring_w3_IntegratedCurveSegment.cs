@@ -5,12 +5,6 @@ namespace LorraTix
 {
     public partial class IntegratedCurveSegment
     {
-        /// <summary>The data points of the last CalculateDataPoints, trimmed to the segment.</summary>
-        internal PointF[] PointsF
-        {
-            get { return RawDataPoints ?? new PointF[0]; }
-        }
-
         /// <summary>
         /// First measurement point at the segment's shortest time (the end of its fall).
         /// Its X equals that of m_LastMaximumMeasurementPoint when the segment ends in a vertical drop.

@@ -358,7 +358,7 @@ using RenvaRex;
         {
             // The generator check needs at least one integrated curve with points. If all three
             // are empty it returns Unknown and writes nothing.
-            if ((Integ.MinCurve.Count < 1) && (IntegNegSeq.MinCurve.Count < 1) && (IntegOverload.MinCurve.Count < 1))
+            if ((Integ.MinCurve.Count() < 1) && (IntegNegSeq.MinCurve.Count() < 1) && (IntegOverload.MinCurve.Count() < 1))
             {
                 return RuleResultStatus.Unknown;
             }
