@@ -61,13 +61,13 @@ namespace LorraTix
                     {
                         for (int i = 0; i < pc.OverLoadPdList.Count; ++i)
                         {
-                            IAutoStarPdCurve pd = pc.OverLoadPdList[i];
-                            if (pd.AutoStarPdType == ProtectionDeviceType.TMAdjusted && pd is TmAdjustedPdCurve)
+                            IAutoStarPdCurve pd = pc.OverLoadPdList[i] as IAutoStarPdCurve;
+                            if (pd is TmAdjustedPdCurve && pd.AutoStarPdType == ProtectionDeviceType.TMAdjusted)
                             {
                                 TmAdjustedPdCurve tm = pd as TmAdjustedPdCurve;
                                 if (null != tm && !tm.ValidRange)
                                 {
-                                    pc.OverLoadPdList.Remove(pd);
+                                    pc.OverLoadPdList.Remove(tm);
                                     // Steps the index back after the removal so the element that
                                     // moved into this slot is not skipped.
                                     --i;
@@ -76,13 +76,13 @@ namespace LorraTix
                         }
                         for (int i = 0; i < pc.ShortCircuitPdList.Count; ++i)
                         {
-                            IAutoStarPdCurve pd = pc.ShortCircuitPdList[i];
-                            if (pd.AutoStarPdType == ProtectionDeviceType.TMAdjusted && pd is TmAdjustedPdCurve)
+                            IAutoStarPdCurve pd = pc.ShortCircuitPdList[i] as IAutoStarPdCurve;
+                            if (pd is TmAdjustedPdCurve && pd.AutoStarPdType == ProtectionDeviceType.TMAdjusted)
                             {
                                 TmAdjustedPdCurve tm = pd as TmAdjustedPdCurve;
                                 if (null != tm && !tm.ValidRange)
                                 {
-                                    pc.ShortCircuitPdList.Remove(pd);
+                                    pc.ShortCircuitPdList.Remove(tm);
                                     --i;
                                 }
                             }
