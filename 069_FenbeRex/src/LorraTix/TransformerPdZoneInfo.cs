@@ -15,9 +15,9 @@ namespace LorraTix
         public float DownstreamAmps;
         public bool MissingDownstream;
         public List<AutoStarPdZone> DownstreamZones = new List<AutoStarPdZone>();
-        public Dictionary<DownstreamDevice, int> DownstreamNECFuse = new Dictionary<DownstreamDevice, int>();
+        public Dictionary<AutoStarZoneKey, int> DownstreamNECFuse = new Dictionary<AutoStarZoneKey, int>();
 
-        public Dictionary<DownstreamDevice, IntegratedShape> DownstreamShape = new Dictionary<DownstreamDevice, IntegratedShape>();
+        public Dictionary<AutoStarZoneKey, IntegratedShape> DownstreamShape = new Dictionary<AutoStarZoneKey, IntegratedShape>();
 
         public List<CGraphElement> AllPds = new List<CGraphElement>();
         /// <summary>
