@@ -678,7 +678,7 @@ namespace LorraTix
                                 {
                                     m_IntegDownstream = BuildIntegratedCurve(PdList, BranchPdVisitor,
                                         FenbeRex.ResourceText.GetText("OtiGr_Load"));
-                                    AutoStarDamageElement Power = m_Zone.GetDownstreamDamageElement();
+                                    AutoStarPathElement Power = m_Zone.GetDownstreamDamageElement();
 
                                     Params.Caption = "Load";
                                     Params.SourceDirection = AutoPathSourceDirection.Downstream;
