@@ -50,6 +50,9 @@ namespace LorraTix
 
         public StaticCallbackSet StaticCallbacks { get; set; }
 
+        /// <summary>The tabs of the rules; the caller may pick the one shown first.</summary>
+        public TabControl TabControl { get { return m_Tabs; } }
+
         public bool CanEdit { get { return m_CanEdit; } }
 
         /// <summary>The rule book entry shown; setting it reads its rules and builds the tabs.</summary>
