@@ -328,7 +328,7 @@ namespace FenbeRex
         private void OpenRulebookEditor(object sender, EventArgs e)
         {
             RulebookEditor editor = new RulebookEditor(true, true);
-            editor.StaticCallbacks = ReportCache;
+            editor.StaticCallbacks = new StaticCallbackSet(ReportCache);
             if (LordelinRuleSet != null)
             {
                 editor.Rule = LordelinRuleSet;
