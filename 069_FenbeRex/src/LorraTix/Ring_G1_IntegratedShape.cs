@@ -140,6 +140,7 @@ namespace LorraTix
 
         private void AddTop(CGraphElement Element)
         {
+            m_Elements.Add(Element);
             CGraphElement top = Element.VeryTop ?? Element;
             if (!m_TopCurves.Contains(top))
             {
