@@ -223,7 +223,7 @@ namespace FenbeRex
    }
    else
    {
-    CurveElement2 nextBandToHandleDevice= ((CurveElement2)this).UpdateMonotonicFlag();
+    CurveElement2 nextBandToHandleDevice= ((CurveElement2)this).Next;
     if(nextBandToHandleDevice != null && nextBandToHandleDevice.ConnectToPreviousWithLine)
     {
      result= System.Math.Max(result, base.BaseUpperLimitX());
@@ -241,7 +241,7 @@ namespace FenbeRex
   internal void UseCurve(bool value)
   {
    BandDisabled= value;
-   BandLinkController linkController= ((CurveElement2)this).UpdateMonotonicFlag() as BandLinkController;
+   BandLinkController linkController= ((CurveElement2)this).Next as BandLinkController;
    if(linkController != null)
    {
     linkController.a(value);

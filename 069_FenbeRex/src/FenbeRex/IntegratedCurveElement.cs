@@ -128,7 +128,7 @@ namespace FenbeRex
  			PointF pt1 = ptStart;
             foreach (CurveElement2 curve in this.childElements)
 			{
-                if (curve.IsElementVisible && CMathLib.ValueInRange(pt1, curve.EndPoint, curve.Last))
+                if (curve.IsElementVisible && CMathLib.ValueInRange(pt1, curve.FirstPoint, curve.Last))
 				{
                     // The previous child ended on pt1 and the next child starts on it, so the
                     // earlier copy is dropped to keep the joint from appearing twice.
@@ -136,7 +136,7 @@ namespace FenbeRex
                     {
                         pts.Remove(pt1);
                     }
-                    if (CMathLib.ValueInRange(ptEnd, curve.EndPoint, curve.Last))
+                    if (CMathLib.ValueInRange(ptEnd, curve.FirstPoint, curve.Last))
 					{
                         pts.AddRange(curve.CalculateDataPoints(pt1, ptEnd));
                         break;

@@ -229,8 +229,8 @@ namespace FenbeRex
 				if (null != ThisPrev.LineEquation) {
 					// Compares both lines at the previous segment's point; whichever is lower
 					// there is marked obscured, and equal values leave both flags alone.
-					float fThisYatPrevX = GetYValue(((CurveElement2)ThisPrev).GetCurrentUnit().X);
-					float fPrevYatPrevX = ((CurveElement2)ThisPrev).GetCurrentUnit().Y;
+					float fThisYatPrevX = GetYValue(((CurveElement2)ThisPrev).LastPoint.X);
+					float fPrevYatPrevX = ((CurveElement2)ThisPrev).LastPoint.Y;
 					if (!CMathLib.FloatEqual(fThisYatPrevX, fPrevYatPrevX)) {
 						if (fThisYatPrevX < fPrevYatPrevX)
 							Prev.IsObscured = true;

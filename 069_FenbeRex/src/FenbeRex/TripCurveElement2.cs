@@ -64,9 +64,9 @@ namespace FenbeRex
                 {
                     ArrayList MinPointList = new ArrayList(this.MinPoints);
                     ArrayList MaxPointList = new ArrayList(this.MaxPoints);
-                    if (((CurveElement2)this.MinCurve).UpdateMonotonicFlag() != null)
+                    if (((CurveElement2)this.MinCurve).Next != null)
                         this.AddInterpolatedPoint((float)(this.MinPoints[MinPointList.Count - 1].X * 20), MinPointList);
-                    if (((CurveElement2)this.MaxCurve).UpdateMonotonicFlag() != null)
+                    if (((CurveElement2)this.MaxCurve).Next != null)
                         this.AddInterpolatedPoint((float)(this.MaxPoints[MaxPointList.Count - 1].X * 20), MaxPointList);
                     ScalePoints(MinPointList, MaxPointList);
                     return;

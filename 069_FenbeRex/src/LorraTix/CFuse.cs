@@ -283,7 +283,7 @@ using RenvaRex;
 					if ( Owner.RespectCableLimitingDevicesWhenViewingTcc)
 					{
 						float dMaxFault = MaximumTrip.GetXValue ( 0.01f );
-						PointF Start = MaximumTrip.StartingPoint;
+						PointF Start = MaximumTrip.FirstPoint;
 						if ( Start.Y > 0.01 )
 						{
 							dMaxFault = Start.X;
@@ -1100,9 +1100,9 @@ using RenvaRex;
 				PointF ptMax = PointF.Empty;
 
 				if ( minZone.IsElementVisible && !minZone.IsClipped )
-					ptMin = new PointF ( CMathLib.LinearInterpolateY ( ( float ) ptClick.Y, minZone.StartingPoint ), ptClick.Y );
+					ptMin = new PointF ( CMathLib.LinearInterpolateY ( ( float ) ptClick.Y, minZone.GetCurrentUnit() ), ptClick.Y );
 				if ( maxTCC.IsElementVisible && !maxTCC.IsClipped )
-					ptMax = new PointF ( CMathLib.LinearInterpolateY ( ( float ) ptClick.Y, maxTCC.StartingPoint ), ptClick.Y );
+					ptMax = new PointF ( CMathLib.LinearInterpolateY ( ( float ) ptClick.Y, maxTCC.GetCurrentUnit() ), ptClick.Y );
 
 				if ( ptMax.IsEmpty )
 					ptMax = ptMin;

@@ -356,15 +356,15 @@ namespace LorraTix
                     SettingPercent = m_Minimum;
                     
                     // The total decrement curve takes precedence over the AC decrement curve; the
-                    // current unit X of the first enabled one is the base. Example: 80% of an X of
+                    // first point X of the first enabled one is the base. Example: 80% of an X of
                     // 5000 A gives 4000 A.
                     if (Generator.GenTotalDecrementCurveElement.Enabled)
                     {
-                        return (m_Minimum / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Minimum / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).FirstPoint.X;
                     }
                     if (Generator.GenACDecrementCurveElement.Enabled)
                     {
-                        return (m_Minimum / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Minimum / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).FirstPoint.X;
                     }
 
                 }
@@ -394,11 +394,11 @@ namespace LorraTix
                     
                     if (Generator.GenTotalDecrementCurveElement.Enabled)
                     {
-                        return (m_Suggested / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Suggested / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).FirstPoint.X;
                     }
                     if (Generator.GenACDecrementCurveElement.Enabled)
                     {
-                        return (m_Suggested / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Suggested / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).FirstPoint.X;
                     }
                 }
 
@@ -422,11 +422,11 @@ namespace LorraTix
 
                     if (Generator.GenTotalDecrementCurveElement.Enabled)
                     {
-                        return (m_Maximum / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Maximum / 100.0f) * ((CurveElement2)Generator.GenTotalDecrementCurveElement).FirstPoint.X;
                     }
                     if (Generator.GenACDecrementCurveElement.Enabled)
                     {
-                        return (m_Maximum / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).GetCurrentUnit().X;
+                        return (m_Maximum / 100.0f) * ((CurveElement2)Generator.GenACDecrementCurveElement).FirstPoint.X;
                     }
                 }
 
