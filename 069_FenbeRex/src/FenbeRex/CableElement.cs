@@ -30,7 +30,7 @@ namespace FenbeRex
             this.GetCurrentUnit().a( -2.0f ); // -2 resets the position of the label which is reset because of the position of tick
 
             InitializeComponent();
-            LinePen = Properties.a();
+            LinePen = Properties.GetPen();
             m_SelectPath = new System.Drawing.Drawing2D.GraphicsPath();
             // Handle order matters. Index 0 drags the top limit and index 1 the bottom, and
             // UpdateSizeHandleLocations places index 0 at the first data point and index 1 at the

@@ -90,8 +90,8 @@ namespace FenbeRex
 
             InitializeComponent();
 
-            LinePen = Properties.a();
-            FillBrush = Properties.a();
+            LinePen = Properties.GetPen();
+            FillBrush = Properties.GetFillBrush();
             m_Properties.m_ElementType = GetType();
             Label = new MotorCurveLabel((CGraphElement)this);
 

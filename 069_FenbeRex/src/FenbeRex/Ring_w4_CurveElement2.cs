@@ -12,5 +12,13 @@ namespace FenbeRex
         {
             return DisplayPoints;
         }
+
+        /// <summary>
+        /// The curve's own data points (before scaling), as the clipped shapes read them.
+        /// </summary>
+        internal PointF[] aun
+        {
+            get { return RawDataPoints; }
+        }
     }
 }

@@ -269,10 +269,10 @@ namespace LorraTix
 				m_ExtraCurve.Properties.m_LabelProperties.Enabled=false;
 				m_ExtraCurve.Properties.LabelSelected=false;
 				m_ExtraCurve.Properties.Adjustable=false;
-				m_Properties.Add(m_FLAElement.Properties,0);
-				m_Properties.Add(m_InrushElement.Properties, 1);
-				m_Properties.Add(m_ExtraCurve.Properties, 2);
-				m_Properties.Add(m_MainCurve.Properties, 3);
+				m_Properties.SetPropertyAt(m_FLAElement.Properties, 0);
+				m_Properties.SetPropertyAt(m_InrushElement.Properties, 1);
+				m_Properties.SetPropertyAt(m_ExtraCurve.Properties, 2);
+				m_Properties.SetPropertyAt(m_MainCurve.Properties, 3);
 			} 
 			if( 12.5003f > m_Properties.m_Version )
 			{
@@ -280,17 +280,17 @@ namespace LorraTix
 				m_MainCurveInfrequent.Properties.m_LabelProperties.Enabled=false;
 				m_MainCurveInfrequent.Properties.LabelSelected=false;
 				m_MainCurveInfrequent.Properties.Adjustable=false;
-				m_Properties.Add(m_MainCurveInfrequent.Properties, 4);
+				m_Properties.SetPropertyAt(m_MainCurveInfrequent.Properties, 4);
 				m_ExtraCurveInfrequent.Properties.Copy(m_Properties);
 				m_ExtraCurveInfrequent.Properties.m_LabelProperties.Enabled=false;
 				m_ExtraCurveInfrequent.Properties.LabelSelected=false;
 				m_ExtraCurveInfrequent.Properties.Adjustable=false;
-				m_Properties.Add(m_ExtraCurveInfrequent.Properties, 5);
+				m_Properties.SetPropertyAt(m_ExtraCurveInfrequent.Properties, 5);
 			}
 			if( 12.5006f > m_Properties.m_Version )
 			{
 				m_RXELement.Properties.Copy(m_Properties);
-				m_Properties.Add(m_RXELement.Properties, 6);
+				m_Properties.SetPropertyAt(m_RXELement.Properties, 6);
 			}
 		    m_MainCurve.ApplyPropertyChanges();
 		    m_ExtraCurve.ApplyPropertyChanges();

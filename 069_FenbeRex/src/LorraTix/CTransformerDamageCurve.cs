@@ -47,8 +47,8 @@ using FenbeRex;
 
             m_Properties.m_ElementType = this.GetType();
 
-			LinePen = m_Properties.a();
-			FillBrush = m_Properties.a();
+			LinePen = m_Properties.GetPen();
+			FillBrush = m_Properties.GetFillBrush();
 
 			Parent.Add(this);
 			IsShifted = Shifted;		
@@ -1021,7 +1021,7 @@ using LorraTix;
 			InitializeComponent();
 			m_SelectPath = new GraphicsPath();
             m_Properties.m_ElementType = this.GetType();
-            LinePen = m_Properties.a();
+            LinePen = m_Properties.GetPen();
 			Parent.Add(this);
 		}	
 		

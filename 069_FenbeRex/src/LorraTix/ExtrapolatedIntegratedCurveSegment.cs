@@ -20,7 +20,7 @@ namespace LorraTix
 			
 			m_Properties.elt();
 			m_Properties.b().a(LORDELINLineStyleEnum.Dot);
-			LinePen=m_Properties.a();
+			LinePen=m_Properties.GetPen();
 		}
       
       public ExtrapolatedIntegratedCurveSegment(IntegratedCurve Parent,IntegratedCurveSegment Source):base(Parent,Source.Source)
@@ -28,7 +28,7 @@ namespace LorraTix
          m_SourceSegment=Source;
          m_Properties.elt();
          m_Properties.b().a(LORDELINLineStyleEnum.Dot);
-         LinePen=m_Properties.a();
+         LinePen=m_Properties.GetPen();
       }
 
       internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)

@@ -15,14 +15,14 @@ namespace LorraTix
 		{
 			m_SourceSegment=Source;
 			
-			LinePen=m_Properties.a();
+			LinePen=m_Properties.GetPen();
 		}
 
       public HorizontalIntegratedCurveSegment(IntegratedCurve Parent,IntegratedCurveSegment Source):base(Parent,Source.Source)
 		{ 
          m_SourceSegment=Source;
 
-         LinePen=m_Properties.a();
+         LinePen=m_Properties.GetPen();
       }
 
       /// <summary>

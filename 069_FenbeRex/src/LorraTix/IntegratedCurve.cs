@@ -30,7 +30,7 @@ namespace LorraTix
         {
             this.m_Curves = new List<IntegratedCurveSegment>();
             this.m_skippedElements = new ArrayList();
-            this.LinePen=Properties.a();
+            this.LinePen=Properties.GetPen();
             this.m_ParentShape=Parent;
             this.SetOwnerElement(Parent);
             this.m_CanCombine = true;
