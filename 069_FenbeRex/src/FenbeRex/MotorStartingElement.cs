@@ -1721,7 +1721,7 @@ namespace FenbeRex
                         // properties before they are stored.
                         if (defaultProp.m_AcceptParentChanges)
                         {
-                            defaultProp.c(actProps);
+                            defaultProp.Copy(actProps);
                         }
                         actProps.k(defaultProp);
                     }

@@ -303,13 +303,13 @@ using RenvaRex;
                 // or whether they are user changes.  Risk losing a user change or leaving old style default.  
                 // The later is less risky than the former.
                 m_genSlopeLineElement.Properties.b(m_Properties);
-                m_genTotalDecrementCurveElement.Properties.c(m_Properties);
+                m_genTotalDecrementCurveElement.Properties.Copy(m_Properties);
                 m_genTotalDecrementCurveElement.Properties.m_LabelProperties.elg();
 
-                m_genACDecrementCurveElement.Properties.c(m_Properties);
+                m_genACDecrementCurveElement.Properties.Copy(m_Properties);
                 m_genACDecrementCurveElement.Properties.m_LabelProperties.elg();
 
-                m_FlaMarkerElement.Properties.c(m_Properties);
+                m_FlaMarkerElement.Properties.Copy(m_Properties);
                 m_FlaMarkerElement.Properties.m_LabelProperties.elg();
 
                 // Restored after the reset, so the generator entry is not left adjustable.
@@ -326,7 +326,7 @@ using RenvaRex;
             // Stator Damage Curve
             if (10.9006f > m_Properties.m_Version || 11.09f == m_Properties.m_Version)
             {
-                m_genStatorDamageCurve.Properties.c(m_Properties);
+                m_genStatorDamageCurve.Properties.Copy(m_Properties);
                 m_genStatorDamageCurve.Properties.m_LabelProperties.elg();
                 m_Properties.a(m_genStatorDamageCurve.Properties, 4);
             }
@@ -334,7 +334,7 @@ using RenvaRex;
             // Excitation Point
             if (10.9007f > m_Properties.m_Version || 11.09f == m_Properties.m_Version)
             {
-                m_genExcitationPoint.Properties.c(m_Properties);
+                m_genExcitationPoint.Properties.Copy(m_Properties);
                 m_genExcitationPoint.Properties.m_LabelProperties.elg();
                 m_Properties.a(m_genExcitationPoint.Properties, 5);
             }

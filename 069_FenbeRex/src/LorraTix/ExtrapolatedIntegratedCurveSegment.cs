@@ -36,7 +36,7 @@ namespace LorraTix
 			if(XAxis!=null)
 			{
 				m_SourceSegment.CalculateDataPoints(ptOffset,bUpdateChainLimits);
-            PointF[] sourcePoints=m_SourceSegment.PointsF;
+            PointF[] sourcePoints=m_SourceSegment.DataPoints;
 
 				// Starts where the source segment ends.
 				m_MinPoint=new PointF(m_SourceSegment.MaxPoint.X,m_SourceSegment.MaxPoint.Y);
