@@ -1,0 +1,39 @@
+namespace FenbeRex
+{
+    /// <summary>
+    /// Label lines of a transformer's full load amps marker and inrush curve.
+    /// </summary>
+    public static class LabelFormats
+    {
+        /// <summary>The setting lines of the inrush point: its amps and time.</summary>
+        public static string[] XmfrInrush = new string[] { LabelElement2.AmpsTemplate, LabelElement2.TimeTemplate };
+
+        /// <summary>The setting lines of the full load amps marker.</summary>
+        public static string[] XmfrFLA = FullLoadAmpsLabel.LayoutMode();
+
+        public static string[] GetDefaultFLAFormatStrings() { return FullLoadAmpsLabel.LayoutMode(); }
+
+        public static string[] GetDefaultElementLabelStrings() { return FullLoadAmpsLabel.AutoLocation(); }
+
+        public static string[] GetDefaultInrushFormatStrings() { return XmfrInrush; }
+
+        public static string[] GetDefaultInrushLabelStrings() { return new string[] { LabelElement.IdTemplate }; }
+
+        /// <summary>The columns a two-winding transformer's FLA label shows by default.</summary>
+        public static string[] GetDefaultVisibleColumns() { return FullLoadAmpsLabel.LayoutMode(); }
+
+        /// <summary>The names shown for the FLA label's tags.</summary>
+        public static string[] GetDefaultFriendlyTags() { return FullLoadAmpsLabel.AutoLocation(); }
+
+        public static string[] GetDefaultTransFlaTwoWindingIdFormat() { return FullLoadAmpsLabel.AutoLocation(); }
+
+        // The three-winding transformer uses the same marker and inrush lines.
+        public static string[] GetFlaFormatStrings() { return GetDefaultFLAFormatStrings(); }
+
+        public static string[] GetFlaDisplayProperties() { return GetDefaultElementLabelStrings(); }
+
+        public static string[] GetInrushFormatStrings() { return GetDefaultInrushFormatStrings(); }
+
+        public static string[] GetInrushDisplayProperties() { return GetDefaultInrushLabelStrings(); }
+    }
+}
