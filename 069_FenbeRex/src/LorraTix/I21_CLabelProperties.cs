@@ -211,23 +211,26 @@ namespace LorraTix
             return changed;
         }
 
-        /// <summary>adds the format lines not yet in the label</summary>
-        public void Add(string[] formats)
+        /// <summary>adds the format lines not yet in the label; true when one was added</summary>
+        public bool Add(string[] formats)
         {
+            bool added = false;
             foreach (string format in formats)
             {
                 if (!m_FormatText.Contains(format))
                 {
                     m_FormatText.Add(format);
+                    added = true;
                 }
             }
+            return added;
         }
 
-        /// <summary>adds the format lines of both lists not yet in the label</summary>
-        public void Add(string[] formats, string[] moreFormats)
+        /// <summary>adds the format lines of both lists not yet in the label; true when one was added</summary>
+        public bool Add(string[] formats, string[] moreFormats)
         {
-            Add(formats);
-            Add(moreFormats);
+            bool added = Add(formats);
+            return Add(moreFormats) | added;
         }
 
         /// <summary>takes every setting of other (deep)</summary>
