@@ -20,7 +20,7 @@ namespace FenbeRex
         public static string MaxTripTemplate = "Max Trip = {MaxTripTime} s{NoMaxTripTime}";
         public static string MinTripTemplate = "Min Trip = {MinTripTime} s";
 
-        /// <summary>The setting lines.</summary>
+        /// <summary>The setting lines of a new curve.</summary>
         public static string[] a()
         {
             return new string[] { PickupTemplate, MaxTripTemplate, MinTripTemplate, LabelElement.ShiftFactorLabel };

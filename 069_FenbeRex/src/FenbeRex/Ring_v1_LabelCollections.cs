@@ -20,25 +20,22 @@ namespace FenbeRex
         public static string InstRangeTemplate = "Range = {InstMinValue} - {InstMaxValue}";
         public static string DelayTemplate = "Delay = {Delay} s{AdditionalDelay}";
 
-        /// <summary>The setting lines of files before 5.03004.</summary>
+        /// <summary>The setting lines of files before 5.03004, without the instantaneous range.</summary>
         public static string[] a()
         {
             return new string[] { InstantaneousTemplate, DelayTemplate, LabelElement.ShiftFactorLabel };
         }
 
         /// <summary>The setting lines of files before 5.03021 (the same lines as today's).</summary>
-        public static string[] b() { return c(); }
+        public static string[] b() { return d(); }
 
-        /// <summary>The setting lines of files before 6.01002: the instantaneous range added.</summary>
-        public static string[] c()
-        {
-            return new string[] { InstantaneousTemplate, InstRangeTemplate, DelayTemplate, LabelElement.ShiftFactorLabel };
-        }
+        /// <summary>The setting lines of files before 6.01002 (the same lines as today's).</summary>
+        public static string[] c() { return d(); }
 
-        /// <summary>The id lines.</summary>
+        /// <summary>The setting lines of a new relay: the instantaneous range added.</summary>
         public static string[] d()
         {
-            return new string[] { LabelElement.IdTemplate };
+            return new string[] { InstantaneousTemplate, InstRangeTemplate, DelayTemplate, LabelElement.ShiftFactorLabel };
         }
 
         /// <summary>The lines of a jam relay's label in files before 5.03021.</summary>

@@ -11,13 +11,14 @@ namespace FenbeRex
         /// <summary>The setting lines of the full load amps marker.</summary>
         public static string[] XmfrFLA = FullLoadAmpsLabel.LayoutMode();
 
-        public static string[] GetDefaultFLAFormatStrings() { return FullLoadAmpsLabel.LayoutMode(); }
+        // As for the loads' FLA markers, the id lines come first and the setting lines second.
+        public static string[] GetDefaultFLAFormatStrings() { return FullLoadAmpsLabel.AutoLocation(); }
 
-        public static string[] GetDefaultElementLabelStrings() { return FullLoadAmpsLabel.AutoLocation(); }
+        public static string[] GetDefaultElementLabelStrings() { return FullLoadAmpsLabel.LayoutMode(); }
 
-        public static string[] GetDefaultInrushFormatStrings() { return XmfrInrush; }
+        public static string[] GetDefaultInrushFormatStrings() { return new string[] { LabelElement.IdTemplate }; }
 
-        public static string[] GetDefaultInrushLabelStrings() { return new string[] { LabelElement.IdTemplate }; }
+        public static string[] GetDefaultInrushLabelStrings() { return XmfrInrush; }
 
         /// <summary>The columns a two-winding transformer's FLA label shows by default.</summary>
         public static string[] GetDefaultVisibleColumns() { return FullLoadAmpsLabel.LayoutMode(); }

@@ -32,9 +32,10 @@ namespace FenbeRex
         public static string HighCurrentDelayTemplate = "Delay = {Delay} s";
         public static string ShiftTemplate = "TM = {TimeMultiplier}  CM = {CurrentMultiplier}  CTA = {ConstantTimeAdder} s";
 
+        /// <summary>The id lines: id, maker, model and controller kind.</summary>
         public static string[] GetTitleTags()
         {
-            return new string[] { LabelElement.ManufacturerTemplate, LabelElement.ModelTemplate, "{MicroprocessorString}" };
+            return new string[] { LabelElement.IdTemplate, LabelElement.ManufacturerTemplate, LabelElement.ModelTemplate, "{MicroprocessorString}" };
         }
 
         public static string[] GetCoilTagsNoInterrupt()

@@ -25,41 +25,42 @@ namespace FenbeRex
             SetTagStatus(LabelElement.AutoShiftFields, AutoShiftValid);
         }
 
-        public static string PickupTemplate = "Pickup = {Pickup} ({PrimaryAmps51} A)";
+        public static string PickupTemplate = "Pickup = {Pickup}";
         public static string TimeDialTemplate = "Time Dial = {TimeDial}";
-        public static string InstantaneousTemplate = "Inst = {Instantaneous} ({PrimaryAmps50} A)";
+        public static string InstantaneousTemplate = "Inst = {Instantaneous}";
         public static string DelayTemplate = "Delay = {Delay} s{AdditionalDelay}";
-        public static string ShortTimeTemplate = "ST Time Dial = {TimeDialST} ({PrimaryAmpsST} A)";
         public static string OCLevelTemplate = "{OCLevel}{OCLevelSuffix}";
 
-        /// <summary>The setting lines of a new relay.</summary>
+        /// <summary>The id lines: the id and the level of the relay.</summary>
         public static string[] a()
+        {
+            return new string[] { LabelElement.IdTemplate, OCLevelTemplate };
+        }
+
+        /// <summary>The setting lines of files before 5.03021 (the same lines as today's).</summary>
+        public static string[] b() { return e(); }
+
+        /// <summary>The setting lines of files before 5.03022 (the same lines as today's).</summary>
+        public static string[] c() { return e(); }
+
+        /// <summary>The setting lines of files before 6.01002 (the same lines as today's).</summary>
+        public static string[] d() { return e(); }
+
+        /// <summary>The setting lines of a new relay.</summary>
+        public static string[] e()
         {
             return new string[] {
                 LabelElement.ManufacturerTemplate,
                 LabelElement.ModelTemplate,
                 "{DirectionString}",
                 PickupTemplate,
+                RelayLabelFormats.PrimaryAmps51Template,
                 TimeDialTemplate,
                 InstantaneousTemplate,
+                RelayLabelFormats.PrimaryAmps50Template,
                 DelayTemplate,
                 LabelElement.ShiftFactorLabel
             };
-        }
-
-        /// <summary>The setting lines of files before 5.03021 (the same lines as today's).</summary>
-        public static string[] b() { return a(); }
-
-        /// <summary>The setting lines of files before 5.03022 (the same lines as today's).</summary>
-        public static string[] c() { return a(); }
-
-        /// <summary>The setting lines of files before 6.01002 (the same lines as today's).</summary>
-        public static string[] d() { return a(); }
-
-        /// <summary>The id lines: the id and the level of the relay.</summary>
-        public static string[] e()
-        {
-            return new string[] { LabelElement.IdTemplate, OCLevelTemplate };
         }
     }
 }

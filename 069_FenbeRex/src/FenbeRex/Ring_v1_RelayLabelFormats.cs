@@ -9,21 +9,15 @@ namespace FenbeRex
     public static class RelayLabelFormats
     {
         /// <summary>The id line of a relay.</summary>
-        public static string[] csm = new string[] { LabelElement.IdTemplate, RelayLabel.OCLevelTemplate };
+        public static string[] csm = RelayLabel.a();
 
         public static string PrimaryAmps51Template = "{PrimaryAmps51} A";
         public static string PrimaryAmps50Template = "{PrimaryAmps50} A";
 
-        /// <summary>The setting lines of a new overload relay.</summary>
+        /// <summary>The id lines of a new overload relay.</summary>
         public static string[] a()
         {
-            return new string[] {
-                LabelElement.ManufacturerTemplate,
-                LabelElement.ModelTemplate,
-                LabelCollections.InstantaneousTemplate,
-                RelayLabel.DelayTemplate,
-                LabelElement.ShiftFactorLabel
-            };
+            return new string[] { LabelElement.IdTemplate };
         }
 
         /// <summary>Adds the primary amps lines that the label lacks; true when one was added.</summary>
