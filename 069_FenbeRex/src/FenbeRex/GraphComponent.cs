@@ -9,7 +9,7 @@ namespace FenbeRex
 	/// <summary>
 	/// Base control for components drawn on a graph.
 	/// </summary>
-	public class GraphComponent : UserControl, IOwnedGraphElement, IGraphElement
+	public partial class GraphComponent : UserControl, IOwnedGraphElement, IGraphElement
 	{
 		protected ValueFormatter owner;
 		internal LorraTix.CComponentProperties componentProperties;

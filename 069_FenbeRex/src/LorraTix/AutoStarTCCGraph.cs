@@ -59,8 +59,8 @@ namespace LorraTix
          m_AutoStarTop.Location = new System.Drawing.Point(40, 0);
          m_AutoStarTop.Size = new System.Drawing.Size(320, 40);
          m_AutoStarTop.TabIndex = 4;
-         m_AutoStarTop.SetBackBrush(m_TopAxis.GetBackBrush());
-         m_AutoStarTop.SetBackAlpha(m_TopAxis.GetBackAlpha());
+         m_AutoStarTop.SetBackBrush(((FenbeRex.GraphComponent)m_TopAxis).GetBackBrush());
+         ((FenbeRex.GraphComponent)m_AutoStarTop).SetBackAlpha(((FenbeRex.GraphComponent)m_TopAxis).GetBackAlpha());
          m_AutoStarTop.Recalculate();
          // The new top axis takes grid, brush and alpha from the existing top axis before
          // replacing it.
