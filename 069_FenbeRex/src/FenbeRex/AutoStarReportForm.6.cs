@@ -317,7 +317,7 @@ namespace FenbeRex
         {
             if (autoFit && tccGraph != null)
             {
-                ((ValueFormatter)tccGraph).Resize(graphPanel.Size);
+                ((ValueFormatter)tccGraph).SetPlotSize(graphPanel.Size);
             }
         }
 

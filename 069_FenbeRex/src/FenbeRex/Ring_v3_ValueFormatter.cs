@@ -132,6 +132,12 @@ namespace FenbeRex
             ResetLabelPositions();
         }
 
+        /// <summary>true when the plot scales its axes to the curves.</summary>
+        public bool GetAutoScale()
+        {
+            return m_GraphProps.AutoScale;
+        }
+
         /// <summary>The plot settings (as GetGraphProperties).</summary>
         public CGraphProperties GetPlotSettings()
         {

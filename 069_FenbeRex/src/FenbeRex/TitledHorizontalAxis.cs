@@ -7,7 +7,7 @@ namespace FenbeRex
 	/// <summary>
 	/// Near-label axis whose title is built at each paint from the range start and end texts.
 	/// </summary>
-	public class TitledHorizontalAxis : HorizontalNearLabelAxis {
+	public partial class TitledHorizontalAxis : HorizontalNearLabelAxis {
 			
 			public string AxisLabel;
 	        private string rangeEndText;

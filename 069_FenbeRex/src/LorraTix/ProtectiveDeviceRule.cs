@@ -221,7 +221,7 @@ namespace LorraTix
             if (!CMathLib.FloatGE(EvalTempPdPickup, Minimum))
             {
                 Item = new BusResult(Bus, Pd, Location, "PickupLimit", RuleResultStatus.Alert,
-                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupBelowMin],
+                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpBelowMin],
                                       ProtectiveDeviceRule.PickupDescription(Pd),
                                       ValueFormatter.FormatActual(UnscaleAmps(EvalTempPdPickup, Pd)),
                                       Fmt,
@@ -231,7 +231,7 @@ namespace LorraTix
             else if (!CMathLib.ValueInRange(PdPickup, Minimum, Maximum))
             {
                 Item = new BusResult(Bus, Pd, Location, "PickupLimit", RuleResultStatus.Alert,
-                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupAboveMax],
+                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpAboveMax],
                                       ProtectiveDeviceRule.PickupDescription(Pd),
                                       ValueFormatter.FormatActual(UnscaleAmps(EvalTempPdPickup, Pd)),
                                       Fmt1,
@@ -241,7 +241,7 @@ namespace LorraTix
             else if (UsedNextStdSettingSwitch)
             {
                Item = new BusResult(Bus, Pd, Location, "PickupLimit", RuleResultStatus.Warning,
-                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupInconsistinStds],
+                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.NextSettingsRatingCondition],
                                       ProtectiveDeviceRule.PickupDescription(Pd),
                                       ValueFormatter.FormatActual(UnscaleAmps(EvalTempPdPickup, Pd)),
                                       Fmt,
@@ -503,7 +503,7 @@ namespace LorraTix
             if (!CMathLib.FloatGE(PdPickup, Minimum))
             {
                 Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Alert,
-                                    string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupBelowMin],
+                                    string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpBelowMin],
                                                   PickupDescription(Pd),
                                                   ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                   ValueFormatter.FormatActual(UnscaleAmps(Minimum, Generator)),
@@ -515,7 +515,7 @@ namespace LorraTix
                 if (!UseNextStdSetting)
                 {
                     Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Alert,
-                                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupAboveMax],
+                                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpAboveMax],
                                                       PickupDescription(Pd),
                                                       ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                       Fmt1,
@@ -539,7 +539,7 @@ namespace LorraTix
                         ((IAutoStarPdCurve)Pd).AutoStarPdType == ProtectionDeviceType.EMInst)
                     {
                     Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Alert,
-                                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupAboveMax],
+                                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpAboveMax],
                                                       PickupDescription(Pd),
                                                       ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                       Fmt1,
@@ -566,7 +566,7 @@ namespace LorraTix
                         else
                         {
                             Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Alert,
-                                                string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.PickupAboveMax],
+                                                string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.PickUpAboveMax],
                                                               PickupDescription(Pd),
                                                               ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                               Fmt1,
