@@ -10,7 +10,7 @@ namespace FenbeRex
     /// CalculateCableConstant. Two vertical handles drag the top and bottom limits, which are
     /// stored in Properties.m_ExtraProps under TopKey and BottomKey.
     /// </summary>
-    public class CableElement : VisibleSmoothCurve, LorraTix.IAutoStarDamageCurve
+    public partial class CableElement : VisibleSmoothCurve, LorraTix.IAutoStarDamageCurve
     {
         #region Construction
         // Constructor
