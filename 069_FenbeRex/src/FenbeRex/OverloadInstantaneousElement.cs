@@ -173,7 +173,7 @@ namespace FenbeRex
             return;
           }
           // This is the last check, so it has no return after it.
-          if (CMathLib.s_Epsilon > olr.Get49Pickup() && IPickupUnits.Base == RelayBaseEnum.x49Pickup.ToString())
+          if (CMathLib.s_Epsilon > olr.Get49Pickup() && IPickupUnits.Base == RelayBaseEnum.x49Pickup)
           {
             LogTemporary(string.Format(ResourceText.GetText("pickup_base_is_zero1"), GetElementName()), EditPath);
           }

@@ -1,0 +1,85 @@
+using System;
+using System.Globalization;
+using LorraTix;
+
+namespace FenbeRex
+{
+	/// <summary>
+	/// The 51 (inverse-time) equation of an overload sub-curve: t = XKX / (S*x^2 + L*x + C), where
+	/// only the terms the equation has (square, linear, constant) take part. The pickup sits in the
+	/// highest-order term present; XKX is the curve's equation value. Below the pickup (a
+	/// denominator at or under zero) the curve has no time.
+	/// </summary>
+	public class fH : CurveEquation
+	{
+		private float square, linear, constant, xkx = 1f;
+		private bool hasSquare, hasLinear, hasConst;
+
+		public fH(bool Square, bool Linear, bool Const)
+		{
+			hasSquare = Square;
+			hasLinear = Linear;
+			hasConst = Const;
+		}
+
+		public fH() : this(true, false, false)
+		{
+		}
+
+		internal bool HasSquareComponent { get { return hasSquare; } }
+		internal bool HasLinearComponent { get { return hasLinear; } }
+		internal bool HasConstComponent { get { return hasConst; } }
+
+		/// <summary>At least one term and a positive XKX.</summary>
+		internal bool IsValid
+		{
+			get { return (hasSquare || hasLinear || hasConst) && 0f < xkx; }
+		}
+
+		internal void SetSquareCoefficient(float Value) { square = Value; hasSquare = true; }
+		internal void SetLinearCoefficient(float Value) { linear = Value; hasLinear = true; }
+		internal void SetConstCoefficient(float Value) { constant = Value; hasConst = true; }
+		internal void SetXKXCoefficient(float Value) { xkx = Value; }
+		internal float GetSquareCoefficient() { return square; }
+		internal float GetLinearCoefficient() { return linear; }
+		internal float GetConstCoefficient() { return constant; }
+		internal float GetXKXCoefficient() { return xkx; }
+
+		internal override float Evaluate(float x)
+		{
+			float d = 0f;
+			if (hasSquare) d += square * x * x;
+			if (hasLinear) d += linear * x;
+			if (hasConst) d += constant;
+			if (!IsValid || !(0f < d))
+				return CGraphElement.UnknownValue;
+			return xkx / d;
+		}
+
+		public override object Clone()
+		{
+			fH e = new fH(hasSquare, hasLinear, hasConst);
+			e.Copy(this);
+			return e;
+		}
+
+		internal override void Copy(EquationBase Other)
+		{
+			base.Copy(Other);
+			fH o = Other as fH;
+			if (null == o)
+				return;
+			square = o.square; linear = o.linear; constant = o.constant; xkx = o.xkx;
+			hasSquare = o.hasSquare; hasLinear = o.hasLinear; hasConst = o.hasConst;
+		}
+
+		public override string ToString()
+		{
+			string d = string.Empty;
+			if (hasSquare) d = square.ToString(CultureInfo.InvariantCulture) + "*x^2";
+			if (hasLinear) d += (0 < d.Length ? " + " : string.Empty) + linear.ToString(CultureInfo.InvariantCulture) + "*x";
+			if (hasConst) d += (0 < d.Length ? " + " : string.Empty) + constant.ToString(CultureInfo.InvariantCulture);
+			return string.Format(CultureInfo.InvariantCulture, "{0} / ({1})", xkx, d);
+		}
+	}
+}
