@@ -12,8 +12,17 @@ namespace FenbeRex
 	/// </summary>
 	public class fH : CurveEquation
 	{
-		private float square, linear, constant, xkx = 1f;
+		private float square, linear, constant;
+		private Coefficient xkx = new Coefficient(1f, "XKX");
 		private bool hasSquare, hasLinear, hasConst;
+
+		/// <summary>A coefficient of the equation and the name it is shown under.</summary>
+		internal sealed class Coefficient
+		{
+			internal readonly float Value;
+			internal readonly string DisplayName;
+			internal Coefficient(float Value, string DisplayName) { this.Value = Value; this.DisplayName = DisplayName; }
+		}
 
 		public fH(bool Square, bool Linear, bool Const)
 		{
@@ -33,17 +42,18 @@ namespace FenbeRex
 		/// <summary>At least one term and a positive XKX.</summary>
 		internal bool IsValid
 		{
-			get { return (hasSquare || hasLinear || hasConst) && 0f < xkx; }
+			get { return (hasSquare || hasLinear || hasConst) && 0f < xkx.Value; }
 		}
 
 		internal void SetSquareCoefficient(float Value) { square = Value; hasSquare = true; }
 		internal void SetLinearCoefficient(float Value) { linear = Value; hasLinear = true; }
 		internal void SetConstCoefficient(float Value) { constant = Value; hasConst = true; }
-		internal void SetXKXCoefficient(float Value) { xkx = Value; }
+		internal void SetXKXCoefficient(float Value) { xkx = new Coefficient(Value, xkx.DisplayName); }
 		internal float GetSquareCoefficient() { return square; }
 		internal float GetLinearCoefficient() { return linear; }
 		internal float GetConstCoefficient() { return constant; }
-		internal float GetXKXCoefficient() { return xkx; }
+		/// <summary>The XKX coefficient with the name it is shown under.</summary>
+		internal Coefficient GetXKXCoefficient() { return xkx; }
 
 		internal override float Evaluate(float x)
 		{
@@ -53,7 +63,7 @@ namespace FenbeRex
 			if (hasConst) d += constant;
 			if (!IsValid || !(0f < d))
 				return CGraphElement.UnknownValue;
-			return xkx / d;
+			return xkx.Value / d;
 		}
 
 		public override object Clone()
@@ -79,7 +89,7 @@ namespace FenbeRex
 			if (hasSquare) d = square.ToString(CultureInfo.InvariantCulture) + "*x^2";
 			if (hasLinear) d += (0 < d.Length ? " + " : string.Empty) + linear.ToString(CultureInfo.InvariantCulture) + "*x";
 			if (hasConst) d += (0 < d.Length ? " + " : string.Empty) + constant.ToString(CultureInfo.InvariantCulture);
-			return string.Format(CultureInfo.InvariantCulture, "{0} / ({1})", xkx, d);
+			return string.Format(CultureInfo.InvariantCulture, "{0} / ({1})", xkx.Value, d);
 		}
 	}
 }

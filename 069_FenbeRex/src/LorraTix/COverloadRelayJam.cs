@@ -48,7 +48,7 @@ namespace LorraTix
             {
                 // The relay is marked disabled when not in service, before both equations are
                 // hidden.
-                SetDisabledBy(DisabledByType.BlockerNotInService);
+                SetDisabledBy(DisableFlag.OutOfService);
             }
 
             m_Properties.SetShowDelayEquationInGraph(false);

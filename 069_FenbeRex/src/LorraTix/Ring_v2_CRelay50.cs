@@ -4,6 +4,12 @@ namespace LorraTix
 {
 	public partial class CRelay50
 	{
+		/// <summary>A 50 pickup of a relay that is its own settings and properties.</summary>
+		public CRelay50(RelayElement Owner, RefreshRequestHandler InstantaneousDelegate)
+			: this(Owner as IRelaySettings, Owner.Properties, InstantaneousDelegate)
+		{
+		}
+
 		/// <summary>The relay this pickup belongs to (its settings).</summary>
 		protected RelayElement m_ParentRelay
 		{
