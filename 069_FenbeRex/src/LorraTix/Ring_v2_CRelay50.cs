@@ -32,5 +32,19 @@ namespace LorraTix
 		{
 			get { return new RelayPickupUnits(InstantaneousRange); }
 		}
+
+		/// <summary>
+		/// The points of this curve for the relay test file: its data points with the current in
+		/// secondary amps (divided by the owner's CT ratio, when it has one).
+		/// </summary>
+		internal System.Drawing.PointF[] GetValuesString()
+		{
+			System.Drawing.PointF[] points = DataPoints;
+			if (null == points)
+				return null;
+			RelayElement relay = m_ParentRelay;
+			float ratio = null == relay ? 1.0f : relay.c();
+			return CMathLib.ValidLogFloat(ratio) ? CMathLib.ScaleX(points, 1.0f / ratio) : points;
+		}
 	}
 }
