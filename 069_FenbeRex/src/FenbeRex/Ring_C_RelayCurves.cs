@@ -288,7 +288,7 @@ namespace FenbeRex
 	/// The inverse-time trip line of a relay's 51 element: the relay's curve equation, drawn (and
 	/// extrapolated) over the plot.
 	/// </summary>
-	public class ExtrapolateRelayInverseCurve : EquationCurve2
+	public partial class ExtrapolateRelayInverseCurve : EquationCurve2
 	{
 		protected IRelaySettings m_Settings;
 

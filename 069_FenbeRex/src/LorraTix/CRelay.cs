@@ -3970,7 +3970,7 @@ namespace LorraTix
 		 
 		internal void StartSelectPickupSize()
 		{
-		    if (this.Relay51.TripLine.a()
+		    if (this.Relay51.TripLine.UsesCurve
                 || this.Relay51.TripLine.ExtrapolateToDefinite)
 			{
 				base.OnSelectSize( PickupRange, this.Relay51,
@@ -3997,7 +3997,7 @@ namespace LorraTix
 
 		internal void StartSelectPickupSTSize()
 		{
-		    if (this.RelayST.TripLine.a()
+		    if (this.RelayST.TripLine.UsesCurve
                 || this.RelayST.TripLine.ExtrapolateToDefinite)
 			{
 				base.OnSelectSize( PickupRangeST, this.RelayST,
