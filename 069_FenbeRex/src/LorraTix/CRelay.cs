@@ -763,7 +763,7 @@ namespace LorraTix
                 eSubFunction++)
             {
                 CCompositeRelay Composite = ParentRelay.GetSubFunctionRelay(eSubFunction) as CCompositeRelay;
-                if (null == Composite || !Composite.a())
+                if (null == Composite || !Composite.Available)
                     continue;
                 CRelay LevelRelay = Composite.a()[nLevel] as CRelay;
                 if (null == LevelRelay || !LevelRelay.ARTTSEnabled)

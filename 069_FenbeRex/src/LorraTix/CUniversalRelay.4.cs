@@ -1155,7 +1155,7 @@ namespace LorraTix
             for (int j = 0; j < 5; j++)
             {
                 CCompositeRelay rly = this.m_Relays[j] as CCompositeRelay;
-                if (rly != null && rly.a())
+                if (rly != null && rly.Available)
                 {
                     CRelay rl = rly.a()[i] as CRelay;
                     // A level is listed only when it is available and enabled and shows at least
@@ -1194,7 +1194,7 @@ namespace LorraTix
             for (int j = 0; j < 5; j++)
             {
                 CCompositeRelay rly = this.m_Relays[j] as CCompositeRelay;
-                if (rly != null && rly.a())
+                if (rly != null && rly.Available)
                 {
                     CRelay rl = rly.a()[i] as CRelay;
                     if (rl != null && rl.Available && rl.IndependentCurves)
@@ -1232,7 +1232,7 @@ namespace LorraTix
             for (int j = 0; j < 5; j++)
             {
                 CCompositeRelay rly = this.m_Relays[j] as CCompositeRelay;
-                if (rly != null && rly.a())
+                if (rly != null && rly.Available)
                 {
                     CRelay rl = rly.a()[i] as CRelay;
                     if (rl != null && rl.Available && rl.IndependentCurves)

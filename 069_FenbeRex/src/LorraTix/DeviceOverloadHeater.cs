@@ -88,17 +88,17 @@ namespace LorraTix
 
 			InitializeComponent();
 
-			LinePen = Properties.a();
-			FillBrush = Properties.a();
+			LinePen = Properties.GetPen();
+			FillBrush = Properties.GetFillBrush();
 
 			m_Properties.m_ElementType = GetType();
 
 			Label = new FenbeRex.OverloadHeaterLabel(this);
 
-            FaultArrow3PhaseCurve = new CFaultArrow(this, a(0), "3P", CoordinationFaultEnum.Phase, 0);
-            FaultArrowLGCurve = new CFaultArrow(this, a(1), "LG", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground);
-            FaultArrow3PhaseMinCurve = new CFaultArrow(this, a(2), "3P (Min)", CoordinationFaultEnum.Phase, 0, 0);
-            FaultArrowLGMinCurve = new CFaultArrow(this, a(3), "LG (Min)", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground, 0);
+            FaultArrow3PhaseCurve = new CFaultArrow(this, m_Properties.GetChildProperties(0), "3P", CoordinationFaultEnum.Phase, 0);
+            FaultArrowLGCurve = new CFaultArrow(this, m_Properties.GetChildProperties(1), "LG", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground);
+            FaultArrow3PhaseMinCurve = new CFaultArrow(this, m_Properties.GetChildProperties(2), "3P (Min)", CoordinationFaultEnum.Phase, 0, 0);
+            FaultArrowLGMinCurve = new CFaultArrow(this, m_Properties.GetChildProperties(3), "LG (Min)", CoordinationFaultEnum.Ground, FenbeRex.FaultArrowKind.Ground, 0);
             FaultArrows = new CFaultArrow[] { FaultArrow3PhaseCurve, FaultArrowLGCurve, FaultArrow3PhaseMinCurve, FaultArrowLGMinCurve };
 
 			((CFaultArrow)FaultArrow3PhaseMinCurve).SelectionIndexOffset = 1;
@@ -580,28 +580,28 @@ namespace LorraTix
 					new CGraphElementColorFillProperty(Color.OrangeRed , LORDELINLineStyleEnum.Solid, 1.0f, Color.OrangeRed , Color.White,  HatchStyle.Percent10 )});
 
 				s_DefaultProperty = new CGraphElementProperties(s_DeviceName , s_DeviceDisplayName , s_ColorSequence,	FenbeRex.OverloadHeaterLabel.LayoutMode(), typeof(COverloadHeater));
-				s_DefaultProperty.c(false);
+				s_DefaultProperty.Initialize(false);
 
 				CGraphElementProperties p = (CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties);
-				p.c(false);
-				p.a((object)"Fault Arrow - 3Phase");
-				p.a(FenbeRex.ResourceText.GetText("Fault_Arrow_Phase"));
+				p.Initialize(false);
+				p.ElementName = "Fault Arrow - 3Phase";
+				p.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_Phase");
 				s_DefaultProperty.k(p);
 
 				CGraphElementProperties pLG = (CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties);
 				pLG.d(false);
-				pLG.a((object)"Fault Arrow - LG");
-				pLG.a(FenbeRex.ResourceText.GetText("Fault_Arrow_LG"));
+				pLG.ElementName = "Fault Arrow - LG";
+				pLG.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_LG");
 				s_DefaultProperty.k(pLG);
 
 				p = p.Clone() as CGraphElementProperties;
-				p.a((object)"Fault Arrow - 3Phase(Min)");
-				p.a(FenbeRex.ResourceText.GetText("Fault_Arrow_Phase_Min"));
+				p.ElementName = "Fault Arrow - 3Phase(Min)";
+				p.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_Phase_Min");
 				s_DefaultProperty.k(p);
 				
 				pLG = pLG.Clone() as CGraphElementProperties;
-				pLG.a((object)"Fault Arrow - LG(Min)");
-				pLG.a(FenbeRex.ResourceText.GetText("Fault_Arrow_LG_Min"));
+				pLG.ElementName = "Fault Arrow - LG(Min)";
+				pLG.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_LG_Min");
 				s_DefaultProperty.k(pLG);
 			}
 			return s_DefaultProperty;
