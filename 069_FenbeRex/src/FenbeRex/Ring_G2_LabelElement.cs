@@ -14,7 +14,7 @@ namespace FenbeRex
     /// label properties) from an anchor that its <see cref="LabelLocator"/> finds on the owner's
     /// bounds; the physical location (form pixels, without the graph's StdOffset) follows from it.
     /// </summary>
-    public class LabelElement
+    public partial class LabelElement
     {
         #region Templates and tag groups
         internal static readonly string[] NoStrings = new string[0];
