@@ -33,7 +33,7 @@ namespace LorraTix
         internal RecloserTotalRelay( CompositeRecloserRelay Parent, int Index )
             : base( Parent, Index )
         {
-            LinePen = Properties.Color;
+            LinePen = Properties.GetPen();
 
             m_SelectPath = new GraphicsPath();
             m_ExtrapolatePath = new GraphicsPath();
