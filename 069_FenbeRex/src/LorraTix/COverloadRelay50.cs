@@ -552,7 +552,7 @@ using RenvaRex;
                 }
                 else
                 {
-                    this.Properties.m_DBID.iid = value;
+                    ((RenvaRex.DBID)this.Properties.m_DBID).iid = value;
                 }
             }
         }
