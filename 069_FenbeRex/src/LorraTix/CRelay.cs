@@ -564,7 +564,7 @@ namespace LorraTix
                     FenbeRex.RelayLabelFormats.a(m_Properties.m_LabelProperties);
                 }
             }
-            LinePen = m_Properties.a();
+            LinePen = m_Properties.GetPen();
             base.ApplyPropertyChanges();
         }
 
@@ -3679,7 +3679,7 @@ namespace LorraTix
                 || URSubFunctionEnum.Jam == SubFunction)
             {
                 m_Properties.e(false);
-                m_Properties.c(false);
+                m_Properties.Initialize(false);
                 return;
             }
             if (URSubFunctionEnum.Phase == SubFunction && !IsInService)
