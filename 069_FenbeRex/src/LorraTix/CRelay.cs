@@ -4282,7 +4282,7 @@ namespace LorraTix
                 if (PresentAndEnabled(m_Relay51))
                 {
                     System.Drawing.PointF[] PointArray
-                        = CMathLib.ScaleX(((FenbeRex.CurveElement2)Relay51).a(), scalingFactor);
+                        = CMathLib.ScaleX(((FenbeRex.CurveElement2)Relay51).DataPoints, scalingFactor);
                     System.Drawing.PointF Intercept = ((FenbeRex.CurveElement2)Relay51.TripLine).b();
                     // The TOC intercept is put in front only when it lies above the first curve
                     // point, so the exported curve starts at the definite-time end.
@@ -4309,7 +4309,7 @@ namespace LorraTix
                 if (PresentAndEnabled(Relay50DelayPoints))
                 {
                     System.Drawing.PointF[] PointArray
-                        = CMathLib.ScaleX(Relay50DelayPoints.MinimumTrip.a(), scalingFactor);
+                        = CMathLib.ScaleX(Relay50DelayPoints.MinimumTrip.DataPoints, scalingFactor);
                     // When the delay band starts exactly where the last point ended, the shared
                     // point is removed so it is not exported twice.
                     if ((0 < PointArray.Length)
