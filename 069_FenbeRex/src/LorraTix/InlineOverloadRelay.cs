@@ -41,12 +41,12 @@ namespace LorraTix
                 // 12.5018 is for the TCC Union For Inline OL Labels
 
                 if (UnationTable > Props.m_LabelProperties.m_Version)
-                    Props.m_LabelProperties.Union(InlineOLR.DefaultOLRLabels(CurveSet.AllLabels()), InlineOLR.DefaultOLRLabels(CurveSet.DefaultEnabled()));
+                    Props.m_LabelProperties.Union(InlineOLR.RemoveCTPrimaryEntries(CurveSet.AllLabels()), InlineOLR.RemoveCTPrimaryEntries(CurveSet.DefaultEnabled()));
                 // Both guards read the same version value, so if the first Union raises m_Version
                 // to 12.5018 or above, this second merge is skipped; the order of the two merges
                 // matters for files saved below that version.
                 if (UnationTable > Props.m_LabelProperties.m_Version)
-                    Props.m_LabelProperties.Union(InlineOLR.DefaultOLRLabels(CurveSet.TCCVisible()), InlineOLR.DefaultOLRLabels(CurveSet.DefaultEnabled()));
+                    Props.m_LabelProperties.Union(InlineOLR.RemoveCTPrimaryEntries(CurveSet.TCCVisible()), InlineOLR.RemoveCTPrimaryEntries(CurveSet.DefaultEnabled()));
             }
         }
 
