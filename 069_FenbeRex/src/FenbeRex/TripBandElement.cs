@@ -184,7 +184,7 @@ namespace FenbeRex
 				{
 				Enabled = true;
 				// An equation-driven band disables the horizontal band element.
-				GetParentSST().HorizontalBandElement.Enabled = false;
+				m_SSTtop.HorizontalBandElement.Enabled = false;
 				}
 
 			isModified = minimumTripElement.FirstGraphicsPoint || maximumTripElement.FirstGraphicsPoint;

@@ -96,7 +96,7 @@ namespace FenbeRex
 
 		internal override bool AllowSmoothing()
 			{
-			ProtectionCoordinationElement coordination = ParentBlock as ProtectionCoordinationElement;
+			ProtectionCoordinationElement coordination = Parent as ProtectionCoordinationElement;
 			// Smoothing is turned off whenever the parent uses the minimum curve. The cast assumes
 			// ParentBlock is a ProtectionCoordinationElement.
 			if(coordination.UseMinimumCurve)
@@ -440,7 +440,7 @@ namespace FenbeRex
 			{
 			get
 				{
-				ProtectionCoordinationElement coordination = ParentBlock as ProtectionCoordinationElement;
+				ProtectionCoordinationElement coordination = Parent as ProtectionCoordinationElement;
 				// In keep-lowest-curve mode a cleared override hides the band, whatever the base
 				// visibility.
 				if(coordination != null && coordination.UseKeepLowestCurve && !VisibleElementOverride)
