@@ -360,7 +360,7 @@ using RenvaRex;
 				n = 1;
 			}
 			ProcessXMLAttribute("ReferencekVMelnetor", Attrs, n, ref n);
-			ReferencekVMelnetor = n;
+			ReferencekVMelnetor = (ReferenceVoltageSelection)n;
 
 			ProcessXMLAttribute ( "SizeID", Attrs, ref strTemp);
 			SizeID = strTemp;

@@ -457,7 +457,7 @@ using RenvaRex;
                     if(null != PD)
                     {
                         PD.m_LabelProperties.SetFormatText(ElementLabel.AutoLocation());
-                        PD.a(CGenDecrementCurveElement.DecrementTotalDisplayName);
+                        PD.m_DisplayName = CGenDecrementCurveElement.DecrementTotalDisplayName;
                     }
 
                     GetLoadedDefaultProperties(D, ElementSlot.AcDecrement);
@@ -470,8 +470,8 @@ using RenvaRex;
 
                     if(null != PD)
                     {
-                        PD.a(CGenDecrementCurveElement.DecrementAcKey);
-                        PD.a(CGenDecrementCurveElement.DecrementAcDisplayName);
+                        PD.SetName(CGenDecrementCurveElement.DecrementAcKey);
+                        PD.m_DisplayName = CGenDecrementCurveElement.DecrementAcDisplayName;
                     }
 
                     GetLoadedDefaultProperties(D, ElementSlot.FlaMarker);
@@ -561,8 +561,8 @@ using RenvaRex;
                 ACPD = ACPD.Clone() as CGraphElementProperties;
                 // Both decrement entries start as clones of the same defaults. The AC one is given
                 // its own key and display name so the two can be told apart.
-                ACPD.a(CGenDecrementCurveElement.DecrementAcKey);
-                ACPD.a(CGenDecrementCurveElement.DecrementAcDisplayName);
+                ACPD.SetName(CGenDecrementCurveElement.DecrementAcKey);
+                ACPD.m_DisplayName = CGenDecrementCurveElement.DecrementAcDisplayName;
                 s_DefaultProperty.k(ACPD);
                 s_DefaultProperty.k(LorraTix.CGeneratorFlaMarkerElement.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties);
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using RenvaRex;
 
 namespace LorraTix
 {
@@ -8,6 +9,12 @@ namespace LorraTix
 		internal PointF MaximumValue
 		{
 			get { return new PointF(MaximumXValue, MaximumYValue); }
+		}
+
+		/// <summary>kV a device's currents are referred to when it holds no base kV of its own: the host's base kV for its id.</summary>
+		internal float GetDeviceReferencekV(DBID DeviceId)
+		{
+			return GetDeviceReferencekV(DeviceId, UnknownValue, UnknownValue);
 		}
 	}
 }
