@@ -3,7 +3,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-	public class SimpleSizedElement : di
+	public class SimpleSizedElement : PickupElement
 	{
 		public SimpleSizedElement(ProtectionCoordinationElement ParentSST)
 		: base(ParentSST)
@@ -18,7 +18,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(SimpleSizedElement other)
 		{
-			base.a(other);
+			base.CopyFrom(other);
 		}
 		internal override void Copy(LorraTix.CGraphElement Other)
 		{

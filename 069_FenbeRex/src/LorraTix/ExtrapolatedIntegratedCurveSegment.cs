@@ -19,7 +19,7 @@ namespace LorraTix
 			m_SourceSegment=Source;
 			
 			m_Properties.elt();
-			m_Properties.b().a(LORDELINLineStyleEnum.Dot);
+			m_Properties.m_LinePenProperties.Style = LORDELINLineStyleEnum.Dot;
 			LinePen=m_Properties.GetPen();
 		}
       
@@ -27,7 +27,7 @@ namespace LorraTix
 		{
          m_SourceSegment=Source;
          m_Properties.elt();
-         m_Properties.b().a(LORDELINLineStyleEnum.Dot);
+         m_Properties.m_LinePenProperties.Style = LORDELINLineStyleEnum.Dot;
          LinePen=m_Properties.GetPen();
       }
 
