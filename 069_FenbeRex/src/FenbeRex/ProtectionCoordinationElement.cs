@@ -1638,7 +1638,7 @@ namespace FenbeRex
             return this.ShortTimeBandElement.IsElementAdjustable;
         }
 
-        protected string GetFaultTypeName()
+        internal string GetFaultTypeName()
         {
             // An undefined fault type yields an empty name, so property keys built from it lose
             // that part of the name.
