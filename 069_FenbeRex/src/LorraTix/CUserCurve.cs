@@ -524,7 +524,7 @@ namespace LorraTix
                     CUserCurveData pLast = CurveData;
                     if (null != pLast)
                     {
-                        p = pLast.CSharpDetailsProvider;
+                        p = pLast.CSharpDetailsProvider as IOneLineHost;
                         d = pLast.DirectStarComm;
                     }
                 }
