@@ -523,7 +523,7 @@ using RenvaRex;
             {
                 SetFaultType(CoordinationFaultEnum.Phase);
             }
-            else if (MelroTra.Instance.GetLocalizeString(MelroTra.Instance.GR_1PH) == fault)
+            else if (ResourceText.GetText("OtiGr_1Ph") == fault)
             {
                 SetFaultType(CoordinationFaultEnum.Ground);
             }

@@ -6,7 +6,7 @@ namespace FenbeRex
     //     Norritix Graph Branch Element.
 
     [SuppressMessage("Microsoft.Naming", "CA1726"), SuppressMessage("Microsoft.Naming", "CA1715")]
-    public abstract class CompositeGraphElement : GraphElementGroup
+    public abstract partial class CompositeGraphElement : GraphElementGroup
     {
         protected BranchCurve FirstCurve;
         protected BranchCurve SecondCurve;

@@ -266,7 +266,7 @@ namespace LorraTix
                 // evaluation stops with 0.
                 if (m_SkippedElements.Contains(Element) || !Element.IsSupported)
                 {
-                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[(int)AlertDefn.IndexEnum.Unsupported]);
+                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.ElementNotEvaluated]);
                     Graph.LogAlert(GenRes, Element.Dbid, (int)ReportingTypeEnum.Fatal, ReportDB);
                     return 0;
                 }
