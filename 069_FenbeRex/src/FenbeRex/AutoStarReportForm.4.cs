@@ -297,7 +297,7 @@ namespace FenbeRex
                     }
                 }
 
-                ((ValueFormatter)tccGraph).a(graphPanel.Size);
+                ((ValueFormatter)tccGraph).SetPlotSize(graphPanel.Size);
             }
             OkButton.Text = show ? hidePanelText : showPanelText;
             autoFit = show;
@@ -428,7 +428,7 @@ namespace FenbeRex
                 bool useDivSize = divWidth > expandedMinWidth;
 
                 this.MinimumSize = new System.Drawing.Size(((useDivSize) ? (divWidth) : (expandedMinWidth)), baseHeight);
-                ((ValueFormatter)tccGraph).a(new System.Drawing.Size(((useDivSize) ? (divWidth) : (expandedMinWidth)), baseHeight));
+                ((ValueFormatter)tccGraph).SetPlotSize(new System.Drawing.Size(((useDivSize) ? (divWidth) : (expandedMinWidth)), baseHeight));
             }
             // This is set to Maximized so that the following size change is seen as a state
             // change.
@@ -477,7 +477,7 @@ namespace FenbeRex
                 if (dbId != null &&
                     !tccGraph.N())
                 {
-                    CGraphElement graphElement = tccGraph.b(dbId);
+                    CGraphElement graphElement = tccGraph.GetElementByDBID(dbId);
                     if (graphElement != null)
                     {
                         graphElement.OnEditProperties();
@@ -759,7 +759,7 @@ namespace FenbeRex
             tccGraph.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             graphPanel.Controls.Add( tccGraph );
 
-            ((ValueFormatter)tccGraph).a(graphPanel.Size);
+            ((ValueFormatter)tccGraph).SetPlotSize(graphPanel.Size);
             }
         }
 
@@ -891,7 +891,7 @@ namespace FenbeRex
                                 isTransformerZone = ZoneEvaluationVisitor.xfmrZones[transformerId];
                             }
 
-                            CTransformer transformer = tccGraph.d(transformerId) as CTransformer;
+                            CTransformer transformer = tccGraph.GetGraphElement(transformerId) as CTransformer;
                             if (transformer != null)
                             {
                                 if (isTransformerZone)
