@@ -548,7 +548,7 @@ namespace LorraTix
 							{
 								aTestStates = new Hashtable();
 								m_TestIDStates[(int)aSelectedNode.Tag] = aTestStates;
-								int[] aDeviceTestIDs = aSelectedDevice.a();
+								int[] aDeviceTestIDs = (int[])aSelectedDevice.a().ToArray(typeof(int));
 								System.Collections.IDictionaryEnumerator aDicEnumerator = aDeviceTestResults.GetEnumerator();
 								while (aDicEnumerator.MoveNext())
 								{
