@@ -1,6 +1,6 @@
-// Stand-in of the Syncfusion grouping grid and tree members the Auto-Evaluation report form, the
+// Stand-in of the Syncfusion grouping grid members the Auto-Evaluation report form, the
 // path dialog and the rule-book viewers (069) call: covered ranges, the display rows of a table,
-// current records, stacked headers, the raisers of the cell events those forms handle (declared in I069_GridGroupingEvents.cs), and the raiser of TreeViewAdv's check event. Called members only.
+// current records, stacked headers. Called members only.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -156,36 +156,5 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
     public partial class GridGroupingControl
     {
         public bool AllowSetCurrentRecordOnFocus { get; set; }
-
-        /// <summary>The range covering the cell as the QueryCoveredRange handlers give it, or the cell itself.</summary>
-        public GridRangeInfo RaiseQueryCoveredRange(int rowIndex, int colIndex)
-        {
-            GridTableQueryCoveredRangeEventArgs e = new GridTableQueryCoveredRangeEventArgs(Table, rowIndex, colIndex);
-            if (QueryCoveredRange != null) QueryCoveredRange(this, e);
-            return e.Handled && e.Range != null ? e.Range : GridRangeInfo.Cell(rowIndex, colIndex);
-        }
-        /// <summary>The mouse entered (enter true) or left a cell.</summary>
-        public void RaiseCellMouseHover(int rowIndex, int colIndex, MouseEventArgs mouse, bool enter)
-        {
-            GridTableControlCellMouseEventHandler h = enter ? TableControlCellMouseHoverEnter : TableControlCellMouseHoverLeave;
-            if (h != null) h(this, new GridTableControlCellMouseEventArgs(TableControl, new GridCellMouseEventArgs(rowIndex, colIndex, mouse)));
-        }
-        /// <summary>The cursor the handlers choose for a cell.</summary>
-        public Cursor RaiseCellCursor(int rowIndex, int colIndex)
-        {
-            GridQueryCellCursorEventArgs inner = new GridQueryCellCursorEventArgs(rowIndex, colIndex, Cursors.Default);
-            if (TableControlCellCursor != null) TableControlCellCursor(this, new GridTableControlCellCursorEventArgs(TableControl, inner));
-            return inner.Cursor;
-        }
-        public void RaiseCurrentCellMoved() { if (TableControlCurrentCellMoved != null) TableControlCurrentCellMoved(this, new GridTableControlCurrentCellMovedEventArgs(TableControl)); }
-    }
-}
-
-namespace Syncfusion.Windows.Forms.Tools
-{
-    public partial class TreeViewAdv
-    {
-        /// <summary>A node's check box changed: raises AfterCheck (declared in I069_TreeViewAdv.cs).</summary>
-        public void RaiseAfterCheck(TreeNodeAdv node) { if (AfterCheck != null) AfterCheck(this, new TreeNodeAdvEventArgs(node)); }
     }
 }
