@@ -21,7 +21,7 @@ namespace FenbeRex
 			ownerLine = Parent;
 			Label = new PositionedLabel2(this);
 			Label.ZoneIndex = 0;
-			LinePen = m_Properties.a();
+			LinePen = m_Properties.GetPen();
 			ValueProvider = new FloatFactory(GetAmpacityValue);
 			// Registers itself as a child of the line during construction, so the line does not
 			// add it again.

@@ -215,7 +215,7 @@ namespace FenbeRex
             set
             {
                 base.Properties = value;
-                forcedStrings.m_ForcedProperties = value.m_ForcedProperties;
+                forcedStrings.m_SettingProperties = value.m_ForcedProperties;
             }
         }
 

@@ -3,7 +3,7 @@ using LorraTix;
 using RenvaRex;
 
 namespace FenbeRex {
-	public class MinimumCurrentCurve : AdjustableTripUnit {
+	public partial class MinimumCurrentCurve : AdjustableTripUnit {
 		public MinimumCurrentCurve(ThermalMagneticTripElement ParentTM, TripCurvePair ParentElement) : base(ParentTM, ParentElement) {
 
 		}

@@ -22,7 +22,7 @@ namespace FenbeRex
 
         public ImpedanceGroup(CGraphElementProperties Properties) : base(Properties)
         {
-            rxBranch = new RxImpedanceBranch(Properties.GetVariableString(0), this);
+            rxBranch = new RxImpedanceBranch(Properties.GetChild(0), this);
             Add(rxBranch);
         }
 

@@ -99,7 +99,7 @@ namespace FenbeRex
             {
                 LabelProperties = value;
                 if (IdLabels != null)
-                    IdLabels.m_ForcedProperties = value.m_IDProperties;
+                    IdLabels.m_SettingProperties = value.m_IDProperties;
                 if (SettingLabels != null)
                     SettingLabels.m_SettingProperties = value;
             }
@@ -125,7 +125,7 @@ namespace FenbeRex
             if (LabelProperties == null)
                 return;
             if (IdLabels != null)
-                IdLabels.m_ForcedProperties = LabelProperties.m_IDProperties;
+                IdLabels.m_SettingProperties = LabelProperties.m_IDProperties;
             if (SettingLabels != null)
                 SettingLabels.m_SettingProperties = LabelProperties;
             UpdatePhysicalLoc();

@@ -756,7 +756,7 @@ namespace LorraTix
                 FenbeRex.HorizontalAxisBase ax = XAxis;
                 if (ax != null) Max = Math.Max(Max, ax.GetMaxPixel());
                 FenbeRex.ValueFormatter al = Graph;
-                if (al != null && al.LinkedGraph != null) Max = Math.Max(Max, al.LinkedGraph.GetAxis().GetMaxPixel());
+                if (al != null && al.LinkedGraph != null) Max = Math.Max(Max, al.LinkedGraph.GetXAxis().GetMaxPixel());
                 return Max;
             }
         }
@@ -768,7 +768,7 @@ namespace LorraTix
                 FenbeRex.HorizontalAxisBase ax = XAxis;
                 if (ax != null) Min = Math.Min(Min, ax.GetMinPixel());
                 FenbeRex.ValueFormatter al = Graph;
-                if (al != null && al.LinkedGraph != null) Min = Math.Min(Min, al.LinkedGraph.GetAxis().GetMinPixel());
+                if (al != null && al.LinkedGraph != null) Min = Math.Min(Min, al.LinkedGraph.GetXAxis().GetMinPixel());
                 if (CMathLib.FloatEqual(Min, float.MaxValue)) return UnknownValue;
                 return Min;
             }
@@ -790,7 +790,7 @@ namespace LorraTix
             {
                 float Max = UnknownValue;
                 FenbeRex.ValueFormatter al = Graph;
-                if (al != null && al.LinkedGraph != null) Max = Math.Max(Max, al.LinkedGraph.GetAxis().GetMaxPixel());
+                if (al != null && al.LinkedGraph != null) Max = Math.Max(Max, al.LinkedGraph.GetYAxis().GetMaxPixel());
                 if (YAxis != null) Max = Math.Max(Max, YAxis.GetMaxPixel());
                 return Max;
             }
@@ -801,7 +801,7 @@ namespace LorraTix
             {
                 float Min = float.MaxValue;
                 FenbeRex.ValueFormatter al = Graph;
-                if (al != null && al.LinkedGraph != null) Min = Math.Min(Min, al.LinkedGraph.GetAxis().GetMinPixel());
+                if (al != null && al.LinkedGraph != null) Min = Math.Min(Min, al.LinkedGraph.GetYAxis().GetMinPixel());
                 if (YAxis != null) Min = Math.Min(Min, YAxis.GetMinPixel());
                 if (CMathLib.FloatEqual(Min, float.MaxValue)) return UnknownValue;
                 return Min;
