@@ -1,0 +1,566 @@
+// Host side of 069_FenbeRex (AlneBex.dll) for the TCC graph, the R-X diagram, relay tests, the settings
+// report and Auto-Evaluation. The main application (a one-line diagram program) is not part of this code
+// base: PlotHost is a plain stand-in of its IOneLineHost/IAppHost/IStarViewHost that answers from a plot
+// file (stubs/MainApp/069_examples/plot.xml):
+//   <Plot Frequency="60" Presentation="..">
+//     <Elements> one child per graph element, named by its class, with the attributes its
+//       ApplyRequiredAttributes/ApplyOrderedAttributes read (ID, Manufacturer, Model, ...) </Elements>
+//     <Data ID=".." DBID="gid,iid" Bus=".." Bus2=".." BasekV FaultA GroundA ThreeI0A FLA ...> one-line data
+//       of an element or bus; attributes that name a public member of the element are set on it by
+//       ApplyOLElementData; <Value Tag=".." Value=".."/> children answer GetDBValue </Data>
+//     <Library Manufacturer=".." Model=".." ...> library data set on the element whose members match </Library>
+//     <Value Tag=".." Value=".."/> project values
+//     Rulebook=".." on <Plot> names the AutoStar rule of the .rul that autoeval evaluates against
+//     <Path><Zone Element="ID" Type="Source|Bus|Branch|Pd|Load" ElementType="..."/></Path> (autoeval)
+//   </Plot>
+// The host computes no curve: the elements compute their own points from the data they are given.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using FenbeRex;
+using LorraTix;
+using RenvaRex;
+
+namespace MainApp
+{
+    public static partial class Verbs
+    {
+        /// <summary>
+        /// tcc &lt;plot.xml&gt; [--edit|--defaults|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
+        /// graph (CTCCGraph, or RxcGraph with --rx) in a form from the plot file, autoscales, prints the
+        /// elements and axes; the options open the graph's dialogs or write the settings report.
+        /// </summary>
+        public static int tcc(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                return 2;
+            }
+            string option = args.Length > 1 ? args[1] : string.Empty;
+            PlotHost host = new PlotHost(args[0]);
+            Form form = new Form();
+            form.Text = host.GetPresentationName();
+            form.Size = new Size(900, 700);
+            try
+            {
+                ValueFormatter graph = option == "--rx" ? (ValueFormatter)new RxcGraph(host, host) : new CTCCGraph(host, host);
+                host.Graph = graph;
+                graph.Dock = DockStyle.Fill;
+                form.Controls.Add(graph);
+                form.Show();
+                Application.DoEvents();
+                int added = graph.AddXMLElements(host.ElementsXml(), true);
+                Application.DoEvents();
+                Console.WriteLine("elements added: " + added);
+                PrintGraph(graph);
+                switch (option)
+                {
+                    case "--edit":
+                        ShowDialogs(delegate { graph.Edit(); });
+                        break;
+                    case "--defaults":
+                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); });
+                        string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
+                        Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
+                        break;
+                    case "--relaytest":
+                        using (CRelayTestForm tests = new CRelayTestForm())
+                        {
+                            tests.Show();
+                            Application.DoEvents();
+                            Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
+                            tests.Close();
+                        }
+                        break;
+                    case "--settings":
+                        if (args.Length < 3)
+                        {
+                            Console.Error.WriteLine("usage: tcc <plot.xml> --settings <out> [template]");
+                            return 2;
+                        }
+                        bool written = graph.WriteSettingsReport(args[2], args.Length > 3 ? args[3] : null);
+                        Console.WriteLine("settings report " + args[2] + ": " + (written && File.Exists(args[2]) ? new FileInfo(args[2]).Length + " bytes" : "not written"));
+                        break;
+                }
+                return added > 0 ? 0 : 1;
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// autoeval &lt;plot.xml&gt; &lt;rules.rul&gt;: builds the graph, registers the rule helper, opens the
+        /// Auto-Evaluation path dialog on the plot's path and evaluates it against the rulebook.
+        /// </summary>
+        public static int autoeval(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul>");
+                return 2;
+            }
+            PlotHost host = new PlotHost(args[0]);
+            Form form = new Form();
+            form.Text = host.GetPresentationName();
+            BrivoLor.RuleManager manager = null;
+            try
+            {
+                CTCCGraph graph = new CTCCGraph(host, host);
+                host.Graph = graph;
+                graph.Dock = DockStyle.Fill;
+                form.Controls.Add(graph);
+                form.Show();
+                Console.WriteLine("elements added: " + graph.AddXMLElements(host.ElementsXml(), true));
+                if (!AutoStarRuleHelper.RegisterRuleHelper(new StaticCallbackSet(host)))
+                {
+                    Console.WriteLine("rule helper not registered");
+                    return 1;
+                }
+                // the rulebook file is opened as the main program does, through the rule manager (089)
+                manager = NewManager(new RuleBookHost(), 2);
+                if (Open(new RuleBookHost(), manager, WindowsPath(args[1])) < 0) return 1;
+                AutoStarEvaluateParameters prm = new AutoStarEvaluateParameters();
+                prm.RulebookName = host.RulebookName();
+                prm.StudyCaseName = host.GetPresentationName();
+                prm.OutputReport = Path.ChangeExtension(Path.GetFullPath(args[0]), ".autostar");
+                prm.AutoDisplay = false;
+                StarViewHost starView = new StarViewHost(host, graph, prm);
+                AutoStarPath path = host.BuildPath(graph);
+                using (AutoStarPathDialog dialog = new AutoStarPathDialog())
+                {
+                    dialog.Callbacks = starView;
+                    dialog.StaticCallbacks = host;
+                    dialog.Update(path);
+                    dialog.Show();
+                    Application.DoEvents();
+                    Console.WriteLine("path zones: " + path.Count);
+                    starView.Evaluate(path);
+                    dialog.CloseForm();
+                }
+                Console.WriteLine("evaluation " + (prm.Succeeded ? "succeeded" : "failed") + ", report " + prm.OutputReport);
+                return prm.Succeeded ? 0 : 1;
+            }
+            finally
+            {
+                if (null != manager)
+                {
+                    manager.Close();
+                    BrivoLor.RuleManager.Terminate();
+                }
+                form.Close();
+                form.Dispose();
+            }
+        }
+
+        private static void PrintGraph(ValueFormatter graph)
+        {
+            foreach (CGraphElement element in graph.GetGraphElements())
+                Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+            Axis x = graph.GetXAxis(), y = graph.GetYAxis();
+            if (null != x && null != y)
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>
+        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed and
+        /// accepted with OK once it is up, so that the verb ends by itself.
+        /// </summary>
+        private static void ShowDialogs(MethodInvoker open)
+        {
+            int before = Application.OpenForms.Count;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                if (Application.OpenForms.Count <= before) return;
+                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                dialog.DialogResult = DialogResult.OK;
+                dialog.Close();
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Plain stand-in of the one-line host: every answer comes from the plot file; values set by the
+    /// graph (SetDBValue) are kept and printed. HasOtiKey stays false.
+    /// </summary>
+    public class PlotHost : IOneLineHost, IAppHost
+    {
+        private readonly XmlDocument m_Doc = new XmlDocument();
+        private readonly string m_File;
+        private readonly Dictionary<string, XmlElement> m_DataById = new Dictionary<string, XmlElement>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, string> m_Changed = new Dictionary<string, string>();
+        private string m_StarName = string.Empty;
+        public ValueFormatter Graph;
+
+        public PlotHost(string file)
+        {
+            m_File = Path.GetFullPath(file);
+            m_Doc.Load(m_File);
+            foreach (XmlElement data in m_Doc.DocumentElement.SelectNodes("Data"))
+                m_DataById[data.GetAttribute("ID")] = data;
+        }
+
+        /// <summary>The Elements node as the XML that ValueFormatter.AddXMLElements takes.</summary>
+        public string ElementsXml()
+        {
+            XmlNode elements = m_Doc.DocumentElement.SelectSingleNode("Elements");
+            return null == elements ? "<Elements/>" : elements.OuterXml;
+        }
+
+        private XmlElement DataOf(DBID id)
+        {
+            if (null == id) return null;
+            foreach (XmlElement data in m_DataById.Values)
+                if (data.HasAttribute("DBID") && DBID.Parse(data.GetAttribute("DBID")).Equals(id)) return data;
+            return null;
+        }
+
+        private XmlElement DataOf(string name)
+        {
+            XmlElement data;
+            return null != name && m_DataById.TryGetValue(name, out data) ? data : null;
+        }
+
+        private static float Number(XmlElement data, string name, float missing)
+        {
+            float value;
+            return null != data && float.TryParse(data.GetAttribute(name), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : missing;
+        }
+
+        private static bool Flag(XmlElement data, string name, bool missing)
+        {
+            bool value;
+            return null != data && bool.TryParse(data.GetAttribute(name), out value) ? value : missing;
+        }
+
+        private DBID BusOf(DBID element, int pin)
+        {
+            XmlElement bus = DataOf(DataAttr(DataOf(element), pin > 1 ? "Bus2" : "Bus"));
+            return null == bus ? null : DBID.Parse(bus.GetAttribute("DBID"));
+        }
+
+        private static string DataAttr(XmlElement data, string name)
+        {
+            return null == data ? null : data.GetAttribute(name);
+        }
+
+        /// <summary>
+        /// Sets each attribute of the node that names a public writable property or field of the
+        /// target; true when a value changed.
+        /// </summary>
+        private static bool ApplyAttributes(object target, XmlElement node)
+        {
+            if (null == target || null == node) return false;
+            bool changed = false;
+            foreach (XmlAttribute attribute in node.Attributes)
+            {
+                if (attribute.Name == "ID" || attribute.Name == "DBID") continue;
+                PropertyInfo property = target.GetType().GetProperty(attribute.Name, BindingFlags.Public | BindingFlags.Instance);
+                FieldInfo field = null == property ? target.GetType().GetField(attribute.Name, BindingFlags.Public | BindingFlags.Instance) : null;
+                Type type = null != property && property.CanWrite ? property.PropertyType : null != field ? field.FieldType : null;
+                if (null == type || !(type.IsPrimitive || type.IsEnum || type == typeof(string))) continue;
+                object value = type.IsEnum ? Enum.Parse(type, attribute.Value, true) : Convert.ChangeType(attribute.Value, type, CultureInfo.InvariantCulture);
+                object old = null != property ? (property.CanRead ? property.GetValue(target, null) : null) : field.GetValue(target);
+                if (Equals(old, value)) continue;
+                if (null != property) property.SetValue(target, value, null); else field.SetValue(target, value);
+                changed = true;
+            }
+            return changed;
+        }
+
+        /// <summary>One-line data: the element gets its DBID and the members its Data node names.</summary>
+        private bool ApplyData(CGraphElement element)
+        {
+            XmlElement data = DataOf(element.Name);
+            if (null == data) return false;
+            if (data.HasAttribute("DBID") && !DBID.Parse(data.GetAttribute("DBID")).Equals(element.DBID))
+                element.DBID = DBID.Parse(data.GetAttribute("DBID"));
+            return ApplyAttributes(element, data);
+        }
+
+        /// <summary>Library data: the Library node whose Manufacturer/Model (or Name) match the element's.</summary>
+        private bool ApplyLibrary(object element, string circuit)
+        {
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+            {
+                bool match = null == circuit || library.GetAttribute("Circuit") == circuit;
+                foreach (string key in new string[] { "Manufacturer", "Model", "Name" })
+                {
+                    if (!library.HasAttribute(key)) continue;
+                    PropertyInfo property = element.GetType().GetProperty(key, BindingFlags.Public | BindingFlags.Instance);
+                    object value = null == property ? null : property.GetValue(element, null);
+                    match &= null != value && string.Equals(value.ToString(), library.GetAttribute(key), StringComparison.OrdinalIgnoreCase);
+                }
+                if (match)
+                {
+                    ApplyAttributes(element, library);
+                    return true;
+                }
+            }
+            Console.WriteLine("no library data for " + element);
+            return false;
+        }
+
+        /// <summary>The rulebook (AutoStar rule of the .rul) that the plot's Rulebook attribute names.</summary>
+        public string RulebookName() { return m_Doc.DocumentElement.GetAttribute("Rulebook"); }
+
+        /// <summary>The Auto-Evaluation path the plot file lists: one zone an element.</summary>
+        public AutoStarPath BuildPath(ValueFormatter graph)
+        {
+            AutoStarPath path = new AutoStarPath();
+            foreach (XmlElement zone in m_Doc.DocumentElement.SelectNodes("Path/Zone"))
+            {
+                XmlElement data = DataOf(zone.GetAttribute("Element"));
+                DBID dbid = null == data ? DBID.Empty : DBID.Parse(data.GetAttribute("DBID"));
+                ElementType kind = (ElementType)Enum.Parse(typeof(ElementType), zone.GetAttribute("ElementType"), true);
+                AutoStarPathElement element = new AutoStarPathElement(dbid, zone.GetAttribute("Element"), kind, GetBasekV(dbid), Number(data, "FLA", 0), !Flag(data, "Closed", true));
+                path.Add(new AutoStarGroupZone(element, zone.GetAttribute("Element"), (ZoneType)Enum.Parse(typeof(ZoneType), zone.GetAttribute("Type"), true)));
+            }
+            return path;
+        }
+
+        #region IOneLineHost: element data
+        public bool ApplyOLElementData(CGraphElement GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(MotorStartingElement GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CMotorCurveElement GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CBus GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CDCBus GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CCableShockArrow GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CUniversalRelay GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CTransformer2w CGraphElement) { return ApplyData(CGraphElement); }
+        public bool ApplyOLElementData(InlineOLR GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CLVCB GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(COverloadHeater GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(COverloadRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CTransmissionLine GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(object UserCurveData) { return null != UserCurveData && ApplyLibrary(UserCurveData, null); }
+        public bool ApplyLibraryData(CompositeRecloserRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
+        public bool CheckProjectLibrary() { return true; }
+        #endregion
+
+        #region IOneLineHost: values
+        public bool NotifyPropertyChanges(string XMLCommand) { Console.WriteLine("property changes: " + XMLCommand); return true; }
+        public void DisplayPropertyEditor(DBID dbid, string EditPath) { Console.WriteLine("property editor: " + GetElementName(dbid) + " " + EditPath); }
+        public void Select(DBID dbid, bool state) { Console.WriteLine((state ? "select " : "deselect ") + GetElementName(dbid)); }
+        public float GetSystemFrequency() { return Number(m_Doc.DocumentElement, "Frequency", 60f); }
+
+        private bool ProjectValue(string TagName, out string ReturnValue)
+        {
+            XmlElement value = m_Doc.DocumentElement.SelectSingleNode("Value[@Tag='" + TagName.Replace("'", "") + "']") as XmlElement;
+            ReturnValue = null == value ? null : value.GetAttribute("Value");
+            return null != value;
+        }
+
+        public bool GetAppLocalValue(string TagName, IProjectNode Owner, out string ReturnValue) { return ProjectValue(TagName, out ReturnValue); }
+        public bool GetAppDefaultValue(string TagName, out string ReturnValue) { return ProjectValue(TagName, out ReturnValue); }
+        public bool GetProjectLocalValue(string TagName, IProjectNode Owner, out string ReturnValue) { return ProjectValue(TagName, out ReturnValue); }
+        public bool GetProjectValue(string TagName, IProjectNode Owner, out string ReturnValue) { return ProjectValue(TagName, out ReturnValue); }
+        public bool GetProjectValue(string TagName, out string ReturnValue) { return ProjectValue(TagName, out ReturnValue); }
+
+        public bool GetDBValue(DBID id, string TagName, IProjectNode Owner, out string ReturnValue)
+        {
+            XmlElement data = DataOf(id);
+            if (m_Changed.TryGetValue(id + "/" + TagName, out ReturnValue)) return true;
+            XmlElement value = null == data ? null : data.SelectSingleNode("Value[@Tag='" + TagName.Replace("'", "") + "']") as XmlElement;
+            ReturnValue = null != value ? value.GetAttribute("Value") : null != data && data.HasAttribute(TagName) ? data.GetAttribute(TagName) : null;
+            return null != ReturnValue;
+        }
+
+        public bool SetDBValue(DBID id, string TagName, string NewValue)
+        {
+            m_Changed[id + "/" + TagName] = NewValue;
+            Console.WriteLine("SetDBValue " + GetElementName(id) + " " + TagName + " = " + NewValue);
+            return true;
+        }
+
+        public float GetBasekV(DBID dbid) { XmlElement d = DataOf(dbid); return Number(d, "BasekV", Number(DataOf(BusOf(dbid, 1)), "BasekV", 0)); }
+        public float GetNominalkV(DBID dbid) { return Number(DataOf(dbid), "NominalkV", GetBasekV(dbid)); }
+        public float GetBusSCkV(DBID dbid) { return Number(DataOf(dbid), "SCkV", GetBasekV(dbid)); }
+        public float GetBusMinSCkV(DBID dbid) { return Number(DataOf(dbid), "MinSCkV", GetBusSCkV(dbid)); }
+        public int SCCurrentSign(DBID dbid) { return (int)Number(DataOf(dbid), "Sign", 1); }
+        public double GetScaleFactor(bool bPrinting) { return 1.0; }
+        public void KeyPress(char Key) { }
+        public string GetPresentationName() { return m_Doc.DocumentElement.HasAttribute("Presentation") ? m_Doc.DocumentElement.GetAttribute("Presentation") : Path.GetFileNameWithoutExtension(m_File); }
+        public string GetProjectPath() { return Path.GetDirectoryName(m_File); }
+        public void CancelFunction(string FunctionName) { Console.WriteLine("cancel " + FunctionName); }
+        public void RemoveElement(DBID dbid) { Console.WriteLine("remove " + GetElementName(dbid)); }
+        public void Reload() { }
+        public int OnContentsResized(Rectangle NewRectangle) { return 0; }
+        public int DevicesConnect(DBID dbid1, DBID dbid2)
+        {
+            DBID[] a = GetBusDBIDs(dbid1), b = GetBusDBIDs(dbid2);
+            return a.Any(x => b.Any(y => y.Equals(x))) ? 1 : 0;
+        }
+        public void Log(string Message, DBID dbid, int nLevel) { Console.WriteLine("log[" + nLevel + "] " + GetElementName(dbid) + ": " + Message); }
+        public void LogInCategory(string Message, DBID dbid, int nLevel, int nCategory) { Console.WriteLine("log[" + nLevel + "/" + nCategory + "] " + GetElementName(dbid) + ": " + Message); }
+        public void RemoveLogCategoryEntries(DBID dbid, int nCategory) { }
+        public int GetDBID(string Name, ref DBID dbid)
+        {
+            XmlElement data = DataOf(Name);
+            if (null == data) return 0;
+            dbid = DBID.Parse(data.GetAttribute("DBID"));
+            return 1;
+        }
+        public string GetSTARName() { return m_StarName; }
+        public void SetSTARName(string Name) { m_StarName = Name; }
+        public int GetGID(string PDEName, ref uint gid)
+        {
+            DBID dbid = null;
+            if (0 == GetDBID(PDEName, ref dbid)) return 0;
+            gid = dbid.m_gid;
+            return 1;
+        }
+        public string GetSerialNumber() { return string.Empty; }
+        public void UpdateToolbar() { }
+        public string GetMenuHelpText(uint ID) { return string.Empty; }
+        public int ForceZoomOut() { return 0; }
+        public void RemoveURLTokens(IProjectNode Owner) { }
+        public string[] GetAllUserCurveCategories() { return new string[0]; }
+        public string[] GetAllUserCurveNames(string Category) { return new string[0]; }
+        public void SaveLibraryData(object Data) { Console.WriteLine("save library data: " + Data); }
+        public int GetSequenceFaultData(out string OutputName, out FaultStudy StudyData) { OutputName = null; StudyData = null; return 0; }
+        public int GetSequenceAutoShiftData(string TripName, out float Current, out float BasekV)
+        {
+            XmlElement data = DataOf(TripName);
+            Current = Number(data, "FaultA", 0);
+            BasekV = Number(data, "BasekV", 0);
+            return null == data ? 0 : 1;
+        }
+        public void GetOLRLoad(DBID CTDBID, ref DBID LoadDBID)
+        {
+            XmlElement load = DataOf(DataAttr(DataOf(CTDBID), "Load"));
+            if (null != load) LoadDBID = DBID.Parse(load.GetAttribute("DBID"));
+        }
+        public float GetFLA(DBID LoadDBID) { return Number(DataOf(LoadDBID), "FLA", 0); }
+        public int RemoveUserCurve(string Category, string CurveName) { return 0; }
+        public int GetElementBusDBID(DBID elementDbid, int PinNo, ref DBID busDbid)
+        {
+            DBID bus = BusOf(elementDbid, PinNo);
+            if (null == bus) return 0;
+            busDbid = bus;
+            return 1;
+        }
+        public DBID[] GetBusDBIDs(DBID elementDbid)
+        {
+            return new DBID[] { BusOf(elementDbid, 1), BusOf(elementDbid, 2) }.Where(b => null != b).ToArray();
+        }
+        public string[] GetElementName(DBID[] elementsDbids) { return elementsDbids.Select(GetElementName).ToArray(); }
+        public string GetElementName(DBID elementsDbid) { XmlElement d = DataOf(elementsDbid); return null == d ? string.Empty : d.GetAttribute("ID"); }
+        public bool IsAnyPropertyEditorOpen() { return false; }
+        public DBID GetCurrentDBID(DBID ElementsDbid) { return ElementsDbid; }
+        public bool IsSinglePhase(DBID Dbid) { return 1 == GetPhaseType(Dbid); }
+        public bool IsStatusClosed(DBID Dbid) { return Flag(DataOf(Dbid), "Closed", true); }
+        public bool IsInService(DBID Dbid) { return Flag(DataOf(Dbid), "InService", true); }
+        public int AddGraphElement(DBID NewDBID) { Console.WriteLine("add to graph: " + GetElementName(NewDBID)); return 0; }
+        public float GetOperatingTime(DBID CBDBID, float SystemFrequency, int Action) { return Number(DataOf(CBDBID), "OperatingCycles", 0) / (SystemFrequency > 0 ? SystemFrequency : GetSystemFrequency()); }
+        public int GetPhaseType(DBID Dbid) { return (int)Number(DataOf(Dbid), "Phases", 3); }
+        public void UpdateShockPdName(CCableShockArrow GraphElement) { }
+        public float GetThroughFaultCurrent(DBID UpstreamDeviceId, DBID FaultDeviceId, ref float Grnd, ref float ThreeI0)
+        {
+            XmlElement fault = DataOf(FaultDeviceId);
+            Grnd = Number(fault, "GroundA", Grnd);
+            ThreeI0 = Number(fault, "ThreeI0A", ThreeI0);
+            return Number(fault, "FaultA", 0);
+        }
+        public float GetReferencekV(DBID UpstreamDeviceId, DBID FaultDeviceId, CoordinationFaultEnum CoordinationType) { return GetBasekV(FaultDeviceId); }
+        public float GetThroughFaultCurrent(DBID DeviceId, int PinOrd, ref float Grnd, ref float ThreeI0) { return GetThroughFaultCurrent(DeviceId, BusOf(DeviceId, PinOrd), ref Grnd, ref ThreeI0); }
+        public float GetReferencekV(DBID DeviceId, int PinOrd) { return GetBasekV(BusOf(DeviceId, PinOrd)); }
+        public bool IncrementProgressBar() { return true; }
+        public void SetProgressBarRange(int rangeStart, int rangeStop, int rangeCount) { }
+        public void UpdateSelectedDeviceParameter(DBID theElementDBID, ref string devID, ref float devFLA, ref float devLRC, ref float devSF, ref DBID devDBID)
+        {
+            XmlElement data = DataOf(theElementDBID);
+            if (null == data) return;
+            devID = data.GetAttribute("ID");
+            devFLA = Number(data, "FLA", devFLA);
+            devLRC = Number(data, "LRC", devLRC);
+            devSF = Number(data, "ServiceFactor", devSF);
+            devDBID = theElementDBID;
+        }
+        public void UpdateIBaseAmps(CUniversalRelay relay, float deviceFLA) { Console.WriteLine("IBase of " + relay.Name + " = " + deviceFLA.ToString(CultureInfo.InvariantCulture) + " A"); }
+        #endregion
+
+        #region IAppHost
+        public void UpdateStatusText(string Text) { Console.WriteLine("status: " + Text); }
+        public void OnCommandHelp(uint ID) { }
+        public string GetButtonHelpText(uint ID) { return string.Empty; }
+        public string GetDisplayChanges(uint ID) { return string.Empty; }
+        public string GetAccessLevel(uint ID) { return string.Empty; }
+        public string GetDecimalStr() { return CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator; }
+        public void LogMessage(string Message) { Console.WriteLine("log: " + Message); }
+        public string GetAlneBexFolder() { return Path.GetDirectoryName(typeof(ValueFormatter).Assembly.Location); }
+        public DBID GetDBID(string ElementName) { DBID dbid = DBID.Empty; GetDBID(ElementName, ref dbid); return dbid; }
+        public string GetProjectUserName() { return Environment.UserName; }
+        public string GetFormatedDateString(DateTime Date) { return Date.ToString("d", CultureInfo.CurrentCulture); }
+        /// <summary>The key check stays in force: this host has no key.</summary>
+        public bool HasOtiKey() { return false; }
+        #endregion
+    }
+
+    /// <summary>
+    /// Plain star-view host of Auto-Evaluation: Evaluate runs AutoStarProcessor on the graph; views and
+    /// highlights are printed.
+    /// </summary>
+    public class StarViewHost : IStarViewHost
+    {
+        private readonly PlotHost m_Host;
+        private readonly ValueFormatter m_Graph;
+        private readonly AutoStarEvaluateParameters m_Prm;
+        private bool m_Evaluated;
+
+        public StarViewHost(PlotHost Host, ValueFormatter Graph, AutoStarEvaluateParameters Prm)
+        {
+            m_Host = Host;
+            m_Graph = Graph;
+            m_Prm = Prm;
+        }
+
+        public void Closing() { }
+        public void CreateStarView(List<DBID> Elements, bool KeepOpen) { Console.WriteLine("star view: " + string.Join(", ", m_Host.GetElementName(Elements.ToArray()))); }
+        public void AppendToStarView(List<DBID> Elements, IntPtr Handle) { CreateStarView(Elements, true); }
+        public void HighlightZone(List<DBID> ZoneDbids, List<DBID> DeselectedElements, bool OpenView) { Console.WriteLine("highlight zone: " + string.Join(", ", m_Host.GetElementName(ZoneDbids.ToArray()))); }
+        public void HighlightElement(DBID Dbid) { Console.WriteLine("highlight: " + m_Host.GetElementName(Dbid)); }
+        public void Evaluate(AutoStarPath Path)
+        {
+            new AutoStarProcessor().Evaluate(m_Graph, m_Prm, Path, 0);
+            m_Evaluated = true;
+        }
+        public void ResultsViewerClosing() { }
+        public bool AnalysisResultsValid() { return m_Evaluated; }
+        public string GetPresentationName() { return m_Host.GetPresentationName(); }
+        public void ReEvaluate() { }
+        public void CaptureEMF(IntPtr hWnd) { }
+    }
+}
