@@ -55,7 +55,7 @@ namespace FenbeRex
    ProtectionCoordinationElement owner= OwnerShape as ProtectionCoordinationElement;
    // owner is dereferenced without a cast check, so the owner shape must be a
    // ProtectionCoordinationElement.
-   if (owner.GetFaultTypeName())
+   if (0 < owner.GetFaultTypeName().Length)
    {
     return false;
    }
@@ -123,7 +123,7 @@ namespace FenbeRex
    float scale= 1.0F;
    if(PowerPart != null)
    {
-    scale= PowerPart.a();
+    scale= PowerPart.ScaleX;
    }
    if(0.0F < scale)
    {
@@ -170,7 +170,7 @@ namespace FenbeRex
    TripCurveBand pickupForNextHandle= GetNextEnabledPickup() as TripCurveBand;
    if(pickupForNextHandle != null)
    {
-    if(pickupForNextHandle.e())
+    if(pickupForNextHandle.IsPinned)
     {
      ProtectionCoordinationElement owner= OwnerShape as ProtectionCoordinationElement;
      CurveElement2 nextBand= pickupForNextHandle.GetNextEnabledBand();
@@ -204,7 +204,7 @@ namespace FenbeRex
       return pickupForNextHandle.NominalToAxis(pickupForNextHandle.MinimumPickup);
      }
     }
-    else if (pickupForNextHandle.a())
+    else if (pickupForNextHandle.IsLatched)
     {
      // # 0012121 - Top of Pickup Inner Arrows should join to Instantaneous curves too
      return pickupForNextHandle.NominalToAxis(pickupForNextHandle.CurrentValue);
@@ -287,7 +287,7 @@ namespace FenbeRex
    if(IsBelowMinimum && 0 < result.Length && IsElementVisible)
    {
     TripCurveBand pickup= GetPreviousEnabledPickup() as TripCurveBand;
-    if(pickup != null && pickup.e() && CMathLib.FloatEqual(MinVal, pickup.LocalScaledCurrentValue))
+    if(pickup != null && pickup.IsPinned && CMathLib.FloatEqual(MinVal, pickup.LocalScaledCurrentValue))
     {
      System.Collections.ArrayList newValues= new System.Collections.ArrayList(result);
      float topOfDevice= YAxisMaxGraphValue;
@@ -509,14 +509,14 @@ namespace FenbeRex
      TripCurveBand pickupPrevious= PreviousBandRef as TripCurveBand;
      if(pickupPrevious != null)
      {
-      if(pickupPrevious.a())
+      if(pickupPrevious.IsLatched)
       {
        return false;
       }
       if(this.GetTopPoint())
       {
        // #0000853: Overcurrent above pickup not linking up to vertical line at pickup setting
-       if(pickupPrevious.e() || SimpleHandleTest(pickupPrevious.LocalScaledCurrentValue))
+       if(pickupPrevious.IsPinned || SimpleHandleTest(pickupPrevious.LocalScaledCurrentValue))
        {
         return false;
        }
@@ -603,7 +603,7 @@ namespace FenbeRex
   internal override CurveElement2 GetNextEnabledBand()
   {
    // #0045761: Next & Prev Grid buttons do not work in tolerance listing.
-   if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).GetCurrentUnit())
+   if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).IsLineValid())
    {
     return this;
    }
@@ -612,7 +612,7 @@ namespace FenbeRex
   internal override CurveElement2 GetPreviousEnabledBand()
   {
    // #0045761: Next & Prev Grid buttons do not work in tolerance listing.
-   if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).GetCurrentUnit())
+   if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).IsLineValid())
    {
     return this;
    }
@@ -719,7 +719,7 @@ namespace FenbeRex
    float scale= 1.0F;
    if(PowerPart != null)
    {
-    scale= PowerPart.a();
+    scale= PowerPart.ScaleX;
    }
    return base.NominalToAxis(Value) * scale;
   }
@@ -870,7 +870,7 @@ namespace FenbeRex
    {
     PowerPart.MinXValue= MinimumNominalX;
 
-    IsBelowMinimum = !CMathLib.FloatGE(((CurveEquation)PowerPart).a(), MinimumNominalX);
+    IsBelowMinimum = !CMathLib.FloatGE(PowerPart.MinXValue, MinimumNominalX);
    }
    else if(null != ExponentialPart)
    {

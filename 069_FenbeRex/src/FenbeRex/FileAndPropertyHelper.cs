@@ -132,7 +132,7 @@ namespace FenbeRex
             {
                 return GetDefaultValue(jc);
             }
-            ArrayList TagNames = TagParser.euc(jb);
+            ArrayList TagNames = EquationSetBase.ExtractPropertyNames(jb);
             if (null != TagNames)
             {
                 foreach (string TagName in TagNames)

@@ -49,7 +49,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(ScaledEquationCurve other)
 		{
-			base.a(other);
+			base.eok(other);
 			hasScaleX = other.hasScaleX;
 			hasScaleY = other.hasScaleY;
 			hasShiftY = other.hasShiftY;

@@ -7,7 +7,7 @@ namespace FenbeRex
     public class InstantaneousElement : LorraTix.CRelay50
     {
         internal InstantaneousElement(LorraTix.COverloadRelay50 parent, RefreshRequestHandler InstantaneousDelegate)
-            : base((IRelaySettings)parent, InstantaneousDelegate)
+            : base((RelayElement)parent, InstantaneousDelegate)
         {
         }
 

@@ -9,7 +9,7 @@ namespace LorraTix
     /// <summary>
     /// Evaluates a set of equations using compiled expressions.
     /// </summary>
-    public class EquationEvaluator : EquationSetBase
+    public class EquationEvaluator : EquationParserBase
     {
         #region Fields
 
@@ -188,14 +188,14 @@ namespace LorraTix
         internal void UpdateWithoutValues()
         {
             int numTokens = terms.Count;
-            arrayVariableNames = new EquationSetBase.EquationEntry[numTokens];
+            arrayVariableNames = new EquationParserBase.EquationEntry[numTokens];
             arrayConstantParams = new string[numTokens];
             htFunctions.Clear();
 
             for (int i = 0; i < terms.Count; i++)
             {
                 string token = terms[i] as string;
-                arrayVariableNames[i] = new EquationSetBase.EquationEntry(token);
+                arrayVariableNames[i] = new EquationParserBase.EquationEntry(token);
 
                 this.SubstituteParameters(token, i);
             }
