@@ -147,7 +147,7 @@ namespace FenbeRex {
 
 		internal override float LowerBound { get { return parentLevel.MRTMinimum; } set {} }
 
-		internal override float MaximumDataXValue { get { return (Owner.IndependentRS)? float.MaxValue:base.MaximumDataXValue; } }
+		internal override float MaximumDataXValue { get { return (parentRelay.IndependentCurves)? float.MaxValue:base.MaximumDataXValue; } }
 
 		internal void SetMinimumResponseTime( float Value ) { parentLevel.MinimumResponseTime = Value; }
 		internal float GetMinimumResponseTime() { return parentLevel.MinimumResponseTime; }

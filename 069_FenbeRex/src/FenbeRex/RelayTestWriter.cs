@@ -396,7 +396,7 @@ namespace FenbeRex
 				}
 				// Result is only built when every step above succeeded. GetResult still returns
 				// null if IsOk was cleared earlier.
-				Result = new TestSourceInfo(Relay.ID, TestName, scd.ToString(), Relay.Graph.d());
+				Result = new TestSourceInfo(Relay.ID, TestName, scd.ToString(), Relay.Graph.STARName);
 			}
 			catch (Exception ex)
 			{

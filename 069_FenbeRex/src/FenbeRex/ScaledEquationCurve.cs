@@ -17,7 +17,7 @@ namespace FenbeRex
 		private float scaleY = 1.0f;
 
 		public ScaledEquationCurve(string Name, string EquationString, float ScaleXPercent, float ScaleYPercent, float ShiftY)
-		: base(Name, TextValidator.erz(EquationString))
+		: base(Name, EquationText.Clean(EquationString))
 		{
 			// Scaling of -100% or below is ignored because the factor would be zero or negative;
 			// for example, 50 gives 1.5 and -100 would give 0.
@@ -30,7 +30,7 @@ namespace FenbeRex
 		}
 
 		protected ScaledEquationCurve(string Name, string EquationString)
-		: base(Name, TextValidator.erz(EquationString))
+		: base(Name, EquationText.Clean(EquationString))
 		{
 		}
 

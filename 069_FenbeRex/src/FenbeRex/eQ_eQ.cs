@@ -200,7 +200,7 @@ namespace FenbeRex
 				// Assumes item 0 is a CGraphElement; any other type gives null here and throws on
 				// c.Owner.
 				CGraphElement c = this[0] as CGraphElement;
-				if ((null != c.Owner) && (false != c.Owner.asq))
+				if ((null != c.Owner) && (false != c.Owner.FileLoading))
 				{
 					return;
 				}

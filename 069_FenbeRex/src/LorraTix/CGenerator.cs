@@ -1204,7 +1204,7 @@ namespace FenbeRex
     using System;
 
 
-    public abstract class      EquationBase
+    public abstract partial class      EquationBase
     {
         #region Public API
         public abstract object Clone();

@@ -14,7 +14,7 @@ using FenbeRex;
 
 namespace LorraTix
 {
-    public class CUserCurve : FaultTripElement
+    public partial class CUserCurve : FaultTripElement
     {
         protected UserCurveStyleEnum m_CurveStyle;
 
