@@ -21,7 +21,7 @@ public partial class AutoStarReportForm : Form
 	{
 		GridGroupingControl grid = GetSelectedGrid();
 		int rowIndex = grid.TableControl.CurrentCell.RowIndex;
-		int colIndex = ((gridTableNames[grid] == AutoStarReportTableNames.Zone) ? 2 : 1);
+		int colIndex = ((gridTableNames[grid] == AutoStarReportTableNames.General) ? 2 : 1);
 		GridRangeInfo coveredRange = grid.TableModel.CoveredRanges.FindRange(rowIndex, colIndex);
 		Element currentElement = grid.Table.DisplayElements[rowIndex];
 		if (!Element.IsRecord(currentElement))
@@ -47,7 +47,7 @@ public partial class AutoStarReportForm : Form
 				{
 					// Each table type checks its own key fields in a fixed order, and the first
 					// match wins, so a zone ID match beats an ID match on the same row.
-					if (gridTableNames[grid] == AutoStarReportTableNames.Zone)
+					if (gridTableNames[grid] == AutoStarReportTableNames.General)
 					{
 						if (rowRecord.GetValue("ZoneID").ToString() == identifier)
 						{

@@ -279,7 +279,7 @@ namespace LorraTix
                         // as a fatal warning and not evaluated.
                         if (pdZone.Direction == AutoPathSourceDirection.Upstream && pdZone.ConnectedToPanel)
                         {
-                            GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[(int)AlertDefn.IndexEnum.DamagePanelOnZone_Recurse]);
+                            GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.DamagePanelOnZone_Recurse]);
                             Graph.LogAlert(GenRes, Element.Dbid, (int)ReportingTypeEnum.Fatal, ReportDB);
                             return 0;
                         }
@@ -382,12 +382,12 @@ namespace LorraTix
             {
                 if (!Element.Checked)
                 {
-                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[(int)AlertDefn.IndexEnum.BreakerOutofService]);
+                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.BreakerOutofService]);
                     Graph.LogAlert(GenRes, Element.Dbid, (int)ReportingTypeEnum.Fatal, ReportDB);
                 }
                 else if (m_LoopMultSrc)
                 {
-                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[(int)AlertDefn.IndexEnum.SkipDamageActiveSource]);
+                    GeneralResult GenRes = new GeneralResult(this, RuleResultStatus.Unknown, ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.SkipDamageActiveSource]);
                     Graph.LogAlert(GenRes, Element.Dbid, (int)ReportingTypeEnum.Fatal, ReportDB);
 
                     // A negative return tells the caller to stop once the graph has no more

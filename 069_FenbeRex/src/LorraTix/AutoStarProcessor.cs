@@ -77,9 +77,9 @@ namespace LorraTix
         {
             get 
             {
-                // Element types ordered at or after Xfmr count as downstream, so this depends on
+                // Element types ordered at or after Transformer count as downstream, so this depends on
                 // the declaration order of ElementType.
-                return (int)m_ElementType >= (int)ElementType.Xfmr;
+                return (int)m_ElementType >= (int)ElementType.Transformer;
             }
         }
 
@@ -148,9 +148,9 @@ namespace LorraTix
                 // A protective device is any type inside one of three enum ranges, so new types
                 // must be declared within a range to be treated as one.
                 return
-                    (Element.ElementType >= ElementType.Tccb && Element.ElementType <= ElementType.Rccb7) ||
-                    (Element.ElementType >= ElementType.XfmrPrimFuse && Element.ElementType <= ElementType.XfmrSecRccb) ||
-                    (Element.ElementType >= ElementType.XfmrNotch && Element.ElementType <= ElementType.RecloserNeutralPd);
+                    (Element.ElementType >= ElementType.SourceRelay && Element.ElementType <= ElementType.SourcePd) ||
+                    (Element.ElementType >= ElementType.LoadPd && Element.ElementType <= ElementType.LoadRelay) ||
+                    (Element.ElementType >= ElementType.GroundCt && Element.ElementType <= ElementType.GroundRelay);
             }
             return false;
         }

@@ -122,7 +122,7 @@ namespace LorraTix
                 // The bit is raised only on a real change, so assigning the same value, for
                 // example during deserialization, leaves the flags alone.
                 if(value!=m_EnforceDamageCurve)
-                    m_NeedsToBeVerified|=(uint)DeviceBits.EnforceDamageCurve;
+                    m_NeedsToBeVerified|=(uint)DeviceBits.EnforceProtection;
                 m_EnforceDamageCurve=value;}
         }
 
@@ -135,7 +135,7 @@ namespace LorraTix
                 // Exact float comparison; any different value, however small the difference, marks
                 // the tolerance as needing verification.
                 if (value != m_CurveMinToleranceNum)
-                    m_NeedsToBeVerified|=(uint)DeviceBits.CurveMinToleranceNum;
+                    m_NeedsToBeVerified|=(uint)DeviceBits.DamageMinTolerance;
                 m_CurveMinToleranceNum = value; 
             }
         }

@@ -11,7 +11,7 @@ namespace LorraTix
     /// <summary>
     /// CBus is the representation of a Bus element.
     /// </summary>
-    public class CBus : FenbeRex.ElementBase, IAutoStarDamageCurve, FenbeRex.IArcFlashElement
+    public partial class CBus : FenbeRex.ElementBase, IAutoStarDamageCurve, FenbeRex.IArcFlashElement
     {
         #region constants
         /// <summary>

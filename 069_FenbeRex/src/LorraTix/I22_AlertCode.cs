@@ -255,7 +255,13 @@ namespace LorraTix
             UpstreamEnabledBy3I0Relays = 241,
             ZoneNotEvaluatedViolateBusCumulativeInrushRule = 242,
             ZoneSkippedDueToLegacySingle1PhaseSetting = 243,
-            ZoneSkippedForCoordination = 244
+            ZoneSkippedForCoordination = 244,
+            BreakerOutofService = 245,
+            DamagePanelOnZone_Recurse = 246,
+            LowerValueInOverloadPassesFailSafeCheck = 247,
+            NotApplicable = 248,
+            Passed = 249,
+            SkipDamageActiveSource = 250
         }
     }
 }

@@ -251,7 +251,7 @@ namespace LorraTix
             else
             {
                 Item = new BusResult(Bus, Pd, Location, "PickupLimit", RuleResultStatus.Passed,
-                        string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.Passed],
+                        string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.Passed],
                                       ProtectiveDeviceRule.PickupDescription(Pd),
                                       ValueFormatter.FormatActual(UnscaleAmps(EvalTempPdPickup, Pd)),
                                       Fmt,
@@ -555,7 +555,7 @@ namespace LorraTix
                         if (CMathLib.FloatGE(NextStdPickup, Minimum) && CMathLib.FloatLE(NextStdPickup, Maximum))
                         {
                             Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Warning,
-                                                string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.LowerValueInOverloadPassesFailSafeCheck],
+                                                string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.LowerValueInOverloadPassesFailSafeCheck],
                                                               PickupDescription(Pd),
                                                               ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                               ValueFormatter.FormatActual(UnscaleAmps(Maximum, Generator)),
@@ -580,7 +580,7 @@ namespace LorraTix
             if (Item == null)
             {
                 Item = new GeneratorResult(Generator, Pd, "PickupLimit", RuleResultStatus.Passed,
-                                    string.Format(ZoneEvaluationVisitor.AlertMessage[(int)eAlertType.Passed],
+                                    string.Format(ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.Passed],
                                                   PickupDescription(Pd),
                                                   ValueFormatter.FormatActual(UnscaleAmps(PdPickup, Pd)),
                                                   Fmt,

@@ -307,7 +307,7 @@ namespace LorraTix
 					// A condition equal to the NotApplicable alert text is always shown. Any
 					// non-passed status shows its condition. A passed result shows its condition
 					// only when ShowPassMsgs is true; otherwise the Condition cell is empty.
-					if( result.Condition == ZoneEvaluationVisitor.AlertMessage[(int)ResultSeverity.NotApplicable] ||
+					if( result.Condition == ZoneEvaluationVisitor.AlertMessage[ZoneEvaluationVisitor.AlertCode.NotApplicable] ||
 						 result.Status != RuleResultStatus.Passed ||
 						(result.Status == RuleResultStatus.Passed && ShowPassMsgs != false))
 					{

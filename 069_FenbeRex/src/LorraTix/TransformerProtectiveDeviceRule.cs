@@ -208,7 +208,7 @@ namespace LorraTix
 			{
 				if (TransformerRule.NECDevices().Contains(Params.PickupCurve.AutoStarPdType))
 				{
-					bool bPriumaryFuse = Params.PickupCurve.AutoStarPdType == ProtectionDeviceType.FuseGeneral ||
+					bool bPriumaryFuse = Params.PickupCurve.AutoStarPdType == ProtectionDeviceType.Fuse ||
 						Params.PickupCurve.AutoStarPdType == ProtectionDeviceType.FuseCL;
 					string MaxLimitLocation = "";
 					// Params.Amps is divided by 1000 to pass kiloamps, so 1500 A is sent as 1.5

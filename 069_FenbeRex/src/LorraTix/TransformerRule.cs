@@ -333,7 +333,7 @@ namespace LorraTix
             {
                 if (value != m_AllowNextStdSettingMax)
                 {
-                    m_NeedsToBeVerified |= (uint)(Table.Rule | Table.Limits);
+                    m_NeedsToBeVerified |= (uint)(Table.Phase | Table.Limits);
                 }
 
                 m_AllowNextStdSettingMax = value;
@@ -532,9 +532,9 @@ namespace LorraTix
     public class TransformerHVRule : TransformerRule
     {       
         /// <summary>
-        /// Defaults to kV05 until LVLimit is set, either from XML or in code.
+        /// Defaults to Max600V until LVLimit is set, either from XML or in code.
         /// </summary>
-        protected int m_LVlimit = (int)LowVoltageSystemLimit.kV05;
+        protected int m_LVlimit = (int)LowVoltageSystemLimit.Max600V;
 
         public TransformerHVRule()
         {
@@ -545,7 +545,7 @@ namespace LorraTix
 
         /// <summary>
         /// The secondary headers include the LVLimit voltage name, so they are added only when
-        /// DropDownNames knows that key. The default kV05 limit is marked with "*".
+        /// DropDownNames knows that key. The default Max600V limit is marked with "*".
         /// </summary>
         internal override void CreateLimitsColumnsSettings()
         {
@@ -558,7 +558,7 @@ namespace LorraTix
             {
                 string NamekV = AutoStarDefaultData.DropDownNames[((LowVoltageSystemLimit)m_LVlimit).ToString()];
                 string NamekVAppend = NamekV + " Volts";
-                if (m_LVlimit == (int)LowVoltageSystemLimit.kV05)
+                if (m_LVlimit == (int)LowVoltageSystemLimit.Max600V)
                 {
                     NamekVAppend += "*";
                 }
