@@ -989,6 +989,13 @@ namespace LorraTix
         Message,
         Passed,
         Unknown,
+        /// <summary>
+        /// The invalid limits CTransformer.CalcMaxPickupLimit returns in place of a value
+        /// (TransformerProtectiveDeviceRule reports -2 and -3 as warnings, -4 as an alert).
+        /// </summary>
+        NoPickup = -2,
+        NoSetting = -3,
+        NotValid = -4,
     }
 
     [Serializable]

@@ -21,7 +21,7 @@ namespace LorraTix
             {
                 if (node.Checked == check) continue;
                 node.Checked = check;
-                m_TreeView.RaiseAfterCheck(node);
+                Tree_AfterCheck(m_TreeView, new TreeNodeAdvEventArgs(node));
             }
             m_CheckedNodeCount = m_TreeView.CheckedNodes.Count;
             m_SelectDeselectImageIndex = check ? 8 : 9;
