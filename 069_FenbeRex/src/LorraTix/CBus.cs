@@ -772,8 +772,8 @@ namespace LorraTix
             set
             {
                 // 1 selects the user-defined reference kV on both arrows, 0 clears it.
-                m_UDArcingCurrent.ReferencekVMelnetor = value ? 1 : 0;
-                m_ArcingCurrent.ReferencekVMelnetor = value ? 1 : 0;
+                m_UDArcingCurrent.ReferencekVMelnetor = (ReferenceVoltageSelection)(value ? 1 : 0);
+                m_ArcingCurrent.ReferencekVMelnetor = (ReferenceVoltageSelection)(value ? 1 : 0);
             }
         }
 

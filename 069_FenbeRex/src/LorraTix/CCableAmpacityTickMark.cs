@@ -16,7 +16,7 @@ namespace LorraTix
             m_ParentCable = Parent;
             Label = new FenbeRex.PositionedLabel2( this );
             Label.ZoneIndex = 0;
-            LinePen = m_Properties.a();
+            LinePen = m_Properties.GetPen();
             // The factory is bound to AllowableAmpacity, so the marker reads the parent's current
             // ampacity rather than a stored copy.
             ValueProvider = new FenbeRex.FloatFactory( this.AllowableAmpacity );
@@ -157,19 +157,19 @@ namespace LorraTix
             this.ActiveTick = 2;
             // Each handle sets ActiveTick, then gives the parent this marker's own getter, setter and
             // point reader, so the parent's drag code edits the marker through those delegates.
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementClickHandler( this.MiddleTick ) );
+            this.m_ParentCable.InitializeSelectionSizes( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.MiddleTick ), new FenbeRex.GraphElementClickHandler( this.MiddleTick ) );
         } // StartMoveTick
 
         protected void StartMoveTickBottom()
         {
             this.ActiveTick = 3;
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementClickHandler( this.BottomTick ) );
+            this.m_ParentCable.InitializeSelectionSizes( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.BottomTick ), new FenbeRex.GraphElementClickHandler( this.BottomTick ) );
         } // StartMoveTickBottom
 
         protected void StartMoveTickTop()
         {
             this.ActiveTick = 1;
-            this.m_ParentCable.BeginMove( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementClickHandler( this.TopTick ) );
+            this.m_ParentCable.InitializeSelectionSizes( this, new FenbeRex.GraphElementValueGetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementValueSetter( FenbeRex.AmpacityMarkerBase.TopTick ), new FenbeRex.GraphElementClickHandler( this.TopTick ) );
         }
         #endregion // StartMove memebers
 

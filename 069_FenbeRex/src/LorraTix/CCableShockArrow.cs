@@ -68,14 +68,14 @@ namespace LorraTix
 			set { m_ParentCable.SCProtectionName = value; }
 		}
 		[PropertyFlag]
-		public int SCProtectionOpt
+		public string SCProtectionOpt
 		{
 			get {
 				return m_ParentCable.SCProtectionOpt;
 			}
 		}
 		[PropertyFlag]
-			public int DeviceBritishStandard
+			public bool DeviceBritishStandard
 		{
 			get {
 				return m_ParentCable.DeviceBritishStandard;

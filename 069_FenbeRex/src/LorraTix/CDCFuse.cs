@@ -14,7 +14,7 @@ namespace LorraTix
    /// <summary>
    /// DC Fuse branch object.
    /// </summary>
-   public class CDCFuse : LorraTix.CFuse
+   public partial class CDCFuse : LorraTix.CFuse
    {
       #region Static member variables
       internal static readonly string s_DeviceName = "DC Fuse";
@@ -125,7 +125,7 @@ namespace LorraTix
       protected override void InitializeFaultArrows()
       {
          // The DC fuse has only one fault arrow, a phase arrow on the first terminal at index 0.
-         FaultArrow3PhaseCurve = new FenbeRex.FaultArrowElement(this, Terminal[0], FenbeRex.ResourceText.GetText("P1"), CoordinationFaultEnum.Phase, 0);
+         FaultArrow3PhaseCurve = new FenbeRex.FaultArrowElement(this, m_Properties.ClearingRelayFaultArrowProperties(0), FenbeRex.ResourceText.GetText("P1"), CoordinationFaultEnum.Phase, 0);
          FaultArrows = new CFaultArrow[]{ 
                             FaultArrow3PhaseCurve
                           };
@@ -225,7 +225,7 @@ namespace LorraTix
          }
          else
          {
-            sc = getValue(m_UserDefinedFaultCurrent);
+            sc = getValue(UDPhasekAValue);
             prefaultCurrent = UDPhasekAValue;
          }
          // Both currents are held in kA up to this point. They are scaled to amperes so that they

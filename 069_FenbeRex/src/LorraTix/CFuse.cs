@@ -706,7 +706,7 @@ using RenvaRex;
 				bResult = true;
                 UpdateShortCircuitValues();
                 UpdateClippingVoltages();
-                if ( null == FuseTCC && null == AvailableSizes )
+                if ( null == MaximumXY && null == AvailableSizes )
 				{
 					Log( ResourceText.GetText("TCC_data_not_specified_in_library") );
 					return false;
@@ -1115,11 +1115,11 @@ using RenvaRex;
 		} // End of method GetSizeHandleLocation()
 
 		/// <summary>
-		/// True only when the maximum TCC values equal the library sizes.
+		/// True only when the maximum (clearing) curve equals the minimum (melting) one: the library gives a single TCC.
 		/// </summary>
 		internal bool GetIfTccSelected ()
 		{
-			return MaximumTCCValues != null && AvailableSizes != null && CMathLib.FloatEqual ( MaximumTCCValues,AvailableSizes );
+			return MaximumXY != null && MinimumXY != null && CMathLib.FloatEqual ( MaximumXY,MinimumXY );
 		} // End of method GetIfTccSelected ()
 
 		internal override bool IsElementAdjustable

@@ -305,7 +305,7 @@ namespace LorraTix
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(DecrementTotalKey, DecrementTotalDisplayName, CGenerator.s_oDeviceType, ElementLabel.AutoLocation(), typeof(CGenDecrementCurveElement));
+                s_DefaultProperty = new CGraphElementProperties(DecrementTotalKey, DecrementTotalDisplayName, CGenerator.DefaultColorsEntry, ElementLabel.AutoLocation(), typeof(CGenDecrementCurveElement));
                 s_DefaultProperty.SetShowPlotsKV(false);
             }
             return s_DefaultProperty;

@@ -32,7 +32,7 @@ namespace LorraTix
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, CGenerator.s_DeviceCategory, ElementLabel.IsSelectedFlag(), typeof(LorraTix.CGenExcitationPoint));
+                s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, CGenerator.DefaultColorsEntry, ElementLabel.IsSelectedFlag(), typeof(LorraTix.CGenExcitationPoint));
                 s_DefaultProperty.SetShowPoints(false);
             }
             return s_DefaultProperty;

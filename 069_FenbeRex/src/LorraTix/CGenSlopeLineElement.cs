@@ -111,7 +111,7 @@ namespace LorraTix
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(DamageCurveKey, DamageCurveDisplayName, CGenerator.s_oDeviceType,
+                s_DefaultProperty = new CGraphElementProperties(DamageCurveKey, DamageCurveDisplayName, CGenerator.DefaultColorsEntry,
                     ElementLabel.LayoutMode(), typeof(CGenSlopeLineElement));
                 s_DefaultProperty.SetShowPlotsKV(false);
             }

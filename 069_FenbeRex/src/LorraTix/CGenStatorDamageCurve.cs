@@ -187,7 +187,7 @@ namespace LorraTix
             if (s_DefaultProperty == null)
             {
                 s_DefaultProperty = new CGraphElementProperties(s_CurveName, s_CurveDisplayName,
-                    CGenerator.s_oDeviceType, ElementLabel.GetCategoryOnlyFormats(), typeof(CGenStatorDamageCurve));
+                    CGenerator.DefaultColorsEntry, ElementLabel.GetCategoryOnlyFormats(), typeof(CGenStatorDamageCurve));
                 s_DefaultProperty.SetShowPlotsKV(false);
             }
             return s_DefaultProperty;

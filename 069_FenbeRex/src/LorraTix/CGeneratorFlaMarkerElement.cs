@@ -109,7 +109,7 @@ namespace LorraTix
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(FlaMarkerKey, FlaMarkerDisplayName, CGenerator.s_oDeviceType,
+                s_DefaultProperty = new CGraphElementProperties(FlaMarkerKey, FlaMarkerDisplayName, CGenerator.DefaultColorsEntry,
                     LabelElement.NoStrings, ElementLabel.ArrowEnabled(), typeof(CGeneratorFlaMarkerElement));
                 s_DefaultProperty.SetShowPlotsKV(false);
                 // Marker is excluded from setting calculations and from plotted-kV display.

@@ -25,7 +25,7 @@ namespace LorraTix
             Label.ZoneIndex = 0;
 
             // set pen
-            LinePen = m_Properties.a();
+            LinePen = m_Properties.GetPen();
 
             // Added to the parent only after the label and pen are set, the reverse of the static
             // load marker.

@@ -257,7 +257,7 @@ namespace LorraTix
 				if (AllowLabelUpdate())
 				{
 					m_Label.SetTagStatus("ShiftFactor", !CMathLib.FloatEqual(ShiftFactor, 1));
-					m_Label.SetTagStatus("StartTypeString", (MotorStartTypeEnum.MS != m_ParentMotor.StartType)
+					m_Label.SetTagStatus("StartTypeString", (MotorStartingDevicesEnum.NON != m_ParentMotor.StartType)
 						&& m_ParentMotor.MsDeviceFlag);
 					DisableAutoShiftStrings();
 					m_Label.UpdateStrings();

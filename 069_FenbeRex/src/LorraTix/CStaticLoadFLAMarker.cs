@@ -33,7 +33,7 @@ namespace LorraTix
             Label.ZoneIndex = 0;
 
             // set pen
-            LinePen = m_Properties.a();
+            LinePen = m_Properties.GetPen();
         }
         #endregion
 

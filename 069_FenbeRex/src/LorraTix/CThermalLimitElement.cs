@@ -146,7 +146,7 @@ namespace LorraTix
 			this.LinePen = new Pen(CurveColor, 1.0f);
 			this.FillBrush = new SolidBrush(CurveColor);
 
-			SelectionDrawState = DrawRegionState.None;
+			SelectionDrawState = SelectionState.sdsdNormal;
 
 			// Properties saved before these versions are upgraded on load. The later label format
 			// reset is checked first, but both checks are independent.
@@ -297,7 +297,7 @@ namespace LorraTix
 			int index = 1;
 			if (null != Label)
 			{
-				index = Label.LayoutMode();
+				index = Label.ZoneIndex;
 			}
 			if (null != m_FillPath && 0 < m_FillPath.PointCount)
 			{

@@ -317,7 +317,7 @@ namespace LorraTix
 				if( 5.03028f > pProps.m_Version && null != pProps.LinePen )
 				{
                     pProps.HideFillArea = true;
-					pProps.FillBrush = pProps.LinePen;
+					pProps.FillBrush = new SolidBrush(pProps.LinePen.Color);
 					pProps.AreaBrush = pProps.LinePen;
 				}
 				if( null != pProps.m_LabelProperties && 6.01002f > pProps.m_LabelProperties.m_Version )

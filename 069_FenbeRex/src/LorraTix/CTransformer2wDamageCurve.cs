@@ -43,7 +43,7 @@ namespace LorraTix
         internal override void CalculateFLA()
         {
             // Only PRIMARY takes the primary FLA; every other fault side uses the secondary FLA.
-            if (FaultSide == eTerminalType.PRIMARY) //primary fault
+            if (FaultSide == TransformerDamageSide.Primary) //primary fault
             {
                 FullLoadAmps = this.PrimaryFLA;
             }
@@ -58,7 +58,7 @@ namespace LorraTix
 
             // Three-phase base current divides by sqrt(3): 1000 kVA at 13.8 kV gives about 41.8 A;
             // single-phase gives 1000 / 13.8, about 72.5 A.
-            if (Phase == eTransformerPhase.THREEPHASE)
+            if (0 == Phase) // three-phase (1 is single-phase)
             {
                 ZBaseFLA = this.ZBasekVA / (this.kV * (float)Math.Sqrt(3));
             }

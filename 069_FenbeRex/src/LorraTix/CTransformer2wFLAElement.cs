@@ -49,8 +49,8 @@ namespace LorraTix
         [Editable]
         public string FLAClassName
         {
-            // Read-only; shows the class name supplied by FlaElementInfo.
-            get { return FlaElementInfo.FLAClassName; }
+            // Read-only; shows the class name of the parent transformer.
+            get { return transformer.FLAClassName; }
         }
 
         [PropertyFlag]

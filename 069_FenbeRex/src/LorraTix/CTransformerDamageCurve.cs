@@ -215,7 +215,7 @@ using FenbeRex;
 					}
 
 				}
-				else if(TransformerTypeEnum.Distribution == XfrmType)
+				else if(TransformerTypeEnum.LiquidFilled == XfrmType)
 				{
 					// Line holds the thermal part of the distribution curve at 2x, 3x and 5x
 					// ZBaseFLA. Its X values must stay in ascending order for the log

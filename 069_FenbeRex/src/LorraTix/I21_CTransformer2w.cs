@@ -18,7 +18,7 @@ namespace LorraTix
             {
                 return false;
             }
-            if (windingtype == TransformerConnectionEnum.Wye && (groundingtype == TransformerGroundingEnum.Solid || groundingtype == TransformerGroundingEnum.Impedance) && otherKeepsShift)
+            if (windingtype == TransformerConnectionEnum.Wye && (TransformerGroundingEnum.Open != groundingtype && TransformerGroundingEnum.Undefined != groundingtype) && otherKeepsShift)
             {
                 return false;
             }

@@ -39,7 +39,7 @@ namespace LorraTix
 
 		internal static string[] GetDefaultFormatStrings()
 		{
-			return new string[] { FormatStringTable.bfw, FormatStringTable.bgb };
+			return Transformer2wLabel.GetDefaultFormatStrings();
 		}
 	}
 }
