@@ -17,9 +17,8 @@ namespace LorraTix
             : base(Properties)
         {
             m_ParentGenerator = Parent;
-            // A fixed time of -2 is set on the base current unit, so that unit does not carry a
-            // time value of its own.
-            base.GetCurrentUnit().FixedTime = -2f;
+            // An I2t line: slope -2 on the log-log axes through the anchor point.
+            base.SmoothingRadius = -2f;
             InitializeComponent();
             m_SelectPath = new GraphicsPath();
             m_Properties.m_ElementType = this.GetType();

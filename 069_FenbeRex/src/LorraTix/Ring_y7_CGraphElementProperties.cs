@@ -39,8 +39,13 @@ namespace LorraTix
         public void SetFormatTextWhenUIUnchecked(string[] formats) { m_LabelProperties.SetFormatText(formats); }
 
         /// <summary>A copy of a main curve's settings drawn beside it (shifted, infrequent) follows
-        /// that curve and is not adjusted on its own.</summary>
-        public void SetSettings() { m_UserAdjustable = false; }
+        /// that curve: no label of its own, not selected with the labels, not adjusted on its own.</summary>
+        public void SetSettings()
+        {
+            m_LabelProperties.Enabled = false;
+            LabelSelected = false;
+            m_UserAdjustable = false;
+        }
 
         /// <summary>Hands the extra-properties table on to each child entry that holds none, so the
         /// children read the same device settings as their parent.</summary>

@@ -1,32 +1,40 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
+using FenbeRex;
 
 namespace LorraTix
 {
     /// <summary>
-    /// Version of the programmed default properties of each element type (what a library object
-    /// of that type is built against), looked up once per type.
+    /// Version the settings of an element type were saved at: the oldest stored entry of that type
+    /// in the open project's graph properties (else the application defaults); an element type
+    /// with no stored entry has the version of its programmed defaults.
     /// </summary>
     internal static class LibObjVersionMap
     {
-        private static readonly Dictionary<Type, float> s_Versions = new Dictionary<Type, float>();
-
         internal static float Get(Type type)
         {
-            float version;
-            lock (s_Versions)
+            CGraphProperties graph = null != ValueFormatter.ActiveProject ? ValueFormatter.ActiveProject : ValueFormatter.m_GraphProperties;
+            bool found = false;
+            float version = float.MaxValue;
+            if (null != graph && null != graph.m_GraphElementProps)
             {
-                if (!s_Versions.TryGetValue(type, out version))
+                foreach (CGraphElementProperties stored in graph.m_GraphElementProps.PropArray)
                 {
-                    MethodInfo defaults = type.GetMethod("GetProgrammedDefaultProperties",
-                        BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, Type.EmptyTypes, null);
-                    CGraphElementProperties properties = null == defaults ? null : defaults.Invoke(null, null) as CGraphElementProperties;
-                    version = null == properties ? CGraphElementProperties.s_CurrentVersion : properties.m_Version;
-                    s_Versions[type] = version;
+                    if (null != stored && type == stored.m_ElementType && stored.m_Version < version)
+                    {
+                        version = stored.m_Version;
+                        found = true;
+                    }
                 }
             }
-            return version;
+            if (found)
+            {
+                return version;
+            }
+            MethodInfo defaults = type.GetMethod("GetProgrammedDefaultProperties",
+                BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, Type.EmptyTypes, null);
+            CGraphElementProperties properties = null == defaults ? null : defaults.Invoke(null, null) as CGraphElementProperties;
+            return null == properties ? CGraphElementProperties.s_CurrentVersion : properties.m_Version;
         }
     }
 }
