@@ -17,9 +17,8 @@ namespace LorraTix
             : base(Properties)
         {
             m_ParentGenerator = Parent;
-            // A fixed time of -2 is set on the base current unit, so that unit does not carry a
-            // time value of its own.
-            base.GetCurrentUnit().FixedTime = -2f;
+            // An I2t line: slope -2 on the log-log axes through the anchor point.
+            base.SmoothingRadius = -2f;
             InitializeComponent();
             m_SelectPath = new GraphicsPath();
             m_Properties.m_ElementType = this.GetType();
@@ -111,7 +110,7 @@ namespace LorraTix
         {
             if (s_DefaultProperty == null)
             {
-                s_DefaultProperty = new CGraphElementProperties(DamageCurveKey, DamageCurveDisplayName, CGenerator.s_oDeviceType,
+                s_DefaultProperty = new CGraphElementProperties(DamageCurveKey, DamageCurveDisplayName, CGenerator.DefaultColorsEntry,
                     ElementLabel.LayoutMode(), typeof(CGenSlopeLineElement));
                 s_DefaultProperty.SetShowPlotsKV(false);
             }
