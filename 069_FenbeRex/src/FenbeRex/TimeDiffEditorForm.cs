@@ -167,8 +167,8 @@ namespace FenbeRex
 
                 // A current that passes the fixed 0.001 A to 1e8 A range can still fall outside
                 // the span this measurement covers; the lower limit comes from
-                // FormatMeasurementText and the upper from ResolveUpperBound.
-                if (Measurement.FormatMeasurementText() > newCurrent || Measurement.ResolveUpperBound() < newCurrent)
+                // ResolveLowerBound and the upper from ResolveUpperBound.
+                if (Measurement.ResolveLowerBound() > newCurrent || Measurement.ResolveUpperBound() < newCurrent)
                 {
                     ep.SetError(tb, string.Format(ResourceText.GetText("LordelinGr_0_is_not_a_valid_point_on_the_curve"), tb.Text));
                     return false;

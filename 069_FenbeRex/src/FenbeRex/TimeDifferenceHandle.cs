@@ -82,7 +82,7 @@ namespace FenbeRex
         
         internal Point CurrentPoint()
         {
-            return (Point.Round(auq[0]));
+            return (Point.Round(DisplayPoints[0]));
         }
         
         public override void OnPaint(Size ptOffset, Graphics g)
@@ -96,7 +96,7 @@ namespace FenbeRex
                 g.DrawPath(m_LinePen, m_Path);
                 // The guide lines are drawn after the handle line, so where they overlap they lie
                 // on top of it.
-                g.DrawPath(aut, m_ExtrapolatePath); 
+                g.DrawPath(DashPen, m_ExtrapolatePath); 
             }
         }
     }

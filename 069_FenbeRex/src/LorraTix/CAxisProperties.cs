@@ -156,7 +156,7 @@ namespace LorraTix
 								busId = string.Format("{0},{1}", newBusIds[0], newBusIds[1]);
 							}
 						}
-						BusId = DBID.Parse(busId);
+						ReferenceBus(DBID.Parse(busId));
 					}
 				}
 			}

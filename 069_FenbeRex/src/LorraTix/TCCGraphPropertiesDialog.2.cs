@@ -660,11 +660,11 @@ namespace LorraTix
             m_Properties.m_LegendProps.m_ShowLeftTitle = showLeftTitleCheck.Checked;
             m_Properties.m_LegendProps.m_LeftLogo = leftLogoText.Text;
             m_Properties.m_LegendProps.m_LeftTitle = leftTitleText.Text;
-            m_Properties.m_LegendProps.m_LeftTitleType = leftTitleLogoRadio.Checked ? TitleTypeEnum.Logo : TitleTypeEnum.Text;
+            m_Properties.m_LegendProps.m_LeftTitleType = leftTitleTypeCheck.Checked ? TitleTypeEnum.Logo : TitleTypeEnum.Text;
             m_Properties.m_LegendProps.m_ShowRightTitle = showRightTitleCheck.Checked;
             m_Properties.m_LegendProps.m_RightLogo = rightLogoText.Text;
             m_Properties.m_LegendProps.m_RightTitle = rightTitleText.Text;
-            m_Properties.m_LegendProps.m_RightTitleType = rightTitleLogoRadio.Checked ? TitleTypeEnum.Logo : TitleTypeEnum.Text;
+            m_Properties.m_LegendProps.m_RightTitleType = rightTitleTypeCheck.Checked ? TitleTypeEnum.Logo : TitleTypeEnum.Text;
             m_Properties.m_LegendProps.m_ShowProjectTitle = showProjectTitleCheck.Checked;
             m_Properties.m_LegendProps.m_ShowLocation = showLocationCheck.Checked;
             m_Properties.m_LegendProps.m_ShowContract = showContractCheck.Checked;
@@ -1183,8 +1183,7 @@ namespace LorraTix
                 lineStyleCombo.Text = LineStyle.ToString();
             }
 
-            legendPreview.SetLineWidth(props.GetGraphElementLineWidth());
-            legendPreview.SetLineStyle(props.GetGraphElementLineStyle());
+            legendPreview.SetValue(props.GetGraphElementLineWidth());
 
             SetSelectedColor(comboBoxDeviceLineColor, props.GetGraphElementLineColor());
 

@@ -1175,7 +1175,7 @@ using RenvaRex;
     private void RefreshGrid()
     {
       m_SampleGrid.SetGridProperties(m_Properties.m_GridProps);
-      gridPreviewPanel.Invalidate();
+      tabPageGrid.Invalidate();
     }
 
     private void ApplyGridBackColor()
@@ -1277,7 +1277,7 @@ using RenvaRex;
       m_SampleXAxis.SetAxisProperties(m_Properties.m_XAxisProps);
       m_SampleYAxis.SetAxisProperties(m_Properties.m_YAxisProps);
 
-      gridPreviewPanel.Invalidate();
+      tabPageGrid.Invalidate();
     }
 
     internal void ApplyAxisColor()
@@ -1299,12 +1299,12 @@ using RenvaRex;
 
     private void OnFirstFileBrowse(object sender, EventArgs e)
     {
-      BrowseFile(firstFileTextBox, firstFileCheckBox);
+      BrowseFile(textBoxLegendLogoRight, checkBoxTitleRight);
     }
 
     private void OnSecondFileBrowse(object sender, EventArgs e)
     {
-      BrowseFile(secondFileTextBox, secondFileCheckBox);
+      BrowseFile(textBoxLegendLogoLeft, checkBoxTitleLeft);
     }
 
     private void BrowseFile(TextBox textBox, CheckBox checkBox)

@@ -52,7 +52,7 @@ using RenvaRex;
     {
       // This handler toggles the right side controls even though its name says left; the text
       // taken from resources is swapped to match the checked state.
-      textBoxLegendRightField.Visible = checkBoxLegendFieldSwitchRight.Checked;
+      textBoxLegendLogoRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
       labelLegendFieldRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
       textBoxLegendTitleRight.Visible = !checkBoxLegendFieldSwitchRight.Checked;
       if (checkBoxLegendFieldSwitchRight.Checked)
@@ -74,7 +74,7 @@ using RenvaRex;
     private void OnLegendFieldSwitchRightChanged(object sender, System.EventArgs e)
     {
       // This handler toggles the left side controls even though its name says right.
-      textBoxLegendLeftField.Visible = checkBoxLegendFieldSwitchLeft.Checked;
+      textBoxLegendLogoLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
       labelLegendFieldLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
       textBoxLegendTitleLeft.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
       if (checkBoxLegendFieldSwitchLeft.Checked)
@@ -132,7 +132,7 @@ using RenvaRex;
       // Generic case.
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowRightTitle && 
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_RightTitleType &&
-          0 < textBoxLegendRightField.Text.Length)
+          0 < textBoxLegendLogoRight.Text.Length)
       {
         checkBoxTitleRight.Checked = true;
       }
@@ -149,7 +149,7 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowLeftTitle &&
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_LeftTitleType &&
-          0 < textBoxLegendLeftField.Text.Length)
+          0 < textBoxLegendLogoLeft.Text.Length)
       {
         checkBoxTitleLeft.Checked = true;
       }
