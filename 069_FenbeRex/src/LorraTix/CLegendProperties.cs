@@ -365,12 +365,12 @@ namespace LorraTix
 		#region CFont of Contents
 		internal System.Drawing.Brush CBrush
 		{
-			get {return m_LeftTextProperties.Brush;}
+			get {return m_LeftTextProperties.BrushValue;}
 		}
 		
 		internal System.Drawing.Pen CPen
 		{
-			get {return m_LeftTextProperties.Pen;}
+			get {return m_LeftTextProperties.PenValue;}
 		}
 
 		/// <summary>

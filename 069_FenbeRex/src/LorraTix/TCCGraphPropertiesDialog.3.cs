@@ -138,7 +138,7 @@ using RenvaRex;
           // 13800 becomes 13.8.
           if (0.0F >= autoScaleMarginkV)
           {
-            autoScaleVoltageKv = m_SampleXAxis.GetMaximum() / 1000f;
+            autoScaleVoltageKv = m_SampleXAxis.MaxValue() / 1000f;
           }
           else
           {

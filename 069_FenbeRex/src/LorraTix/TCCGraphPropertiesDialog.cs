@@ -831,7 +831,7 @@ namespace LorraTix
 				{
 					if (!(this.elementProperties[j].m_ElementType == typeof(IntegratedShape)))
 					{
-						this.elementProperties[j].a(0);
+						this.elementProperties[j].a(LabelDisplayOrder.Default);
 						TreeNode child2 = new TreeNode(this.elementProperties[j].a());
 						child2.Tag = j;
 						// Entries titled "Relay Test Results" are left out of the default-settings
