@@ -733,8 +733,8 @@ namespace LorraTix
 					Color.Gray, 
 					LORDELINLineStyleEnum.Dot, 
 					0.8f, 
-					new string[0] ,
                     FenbeRex.LabelElement2.a(),
+					new string[0] ,
 					typeof(Crosshair));
 			}
 			return Crosshair.s_DefaultProperty;
