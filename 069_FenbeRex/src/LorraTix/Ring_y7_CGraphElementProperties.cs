@@ -13,11 +13,6 @@ namespace LorraTix
 
     public partial class CGraphElementProperties
     {
-        /// <summary>Whether the element's label sits at the midpoint of its line (tick marks, markers).</summary>
-        public bool m_LabelAtMidPoint = true;
-
-        internal void c(bool atMidPoint) { m_LabelAtMidPoint = atMidPoint; }
-
         /// <summary>A default child added to settings loaded from an older file counts as saved with
         /// them, so the upgrades for that file version apply to it too.</summary>
         internal void f(CGraphElementProperties loaded) { m_Version = loaded.m_Version; }
