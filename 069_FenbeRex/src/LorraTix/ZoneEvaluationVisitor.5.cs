@@ -308,7 +308,7 @@ namespace LorraTix
                         // The range spans the two scaled pickups whichever is larger.
                         float minValue = Math.Min(upAmpsScaled, downAmpsScaled);
                         float maxValue = Math.Max(upAmpsScaled, downAmpsScaled);
-						CoordinationRange result = new CoordinationRange(String.Format(AlertMessage[AlertCode.InstantaneousPickupRatio], radio * 100, PlotkV), minValue, maxValue);
+						CoordinationRange result = new CoordinationRange(String.Format(AlertMessage[AlertCode.MisCoordinatedInstantaneousRatio], radio * 100, PlotkV), minValue, maxValue);
 						result.UpstreamPDType = upRelay.PdType;
 						result.DownstreamPDType = downRelay.PdType;
 						results[uniqueKey].Add(result);

@@ -156,8 +156,8 @@ namespace LorraTix
                 }
             }
 
-            float DownCBOperatingTime = Graph.GetCBOperatingTime(); 
-            float DownPDOperatingTime = LookupPdOperatingTime(pair.DownPickKey, pair._DownCurve.Source, DownCBOperatingTime);
+            float SystemFrequency = Graph.SystemFrequency;
+            float DownCBOperatingTime = LookupPdOperatingTime(pair.DownPickKey, pair._DownCurve.Source, SystemFrequency);
 
             bool CoordinatedWithoutIintersection = false;
             bool DownStartedAbove = false;
@@ -170,7 +170,7 @@ namespace LorraTix
             EvaluatePoints(pair,
                             FactorUp,
                             FactorDown,
-                            DownPDOperatingTime,
+                            DownCBOperatingTime,
                             MinTimeGap,
                             ref CoordinatedWithoutIintersection,
                             ref marginPts,
@@ -796,7 +796,7 @@ namespace LorraTix
                 Transformer.CurveShift = false;
                 Transformer.OnLayoutChanged();
             }
-            Transformer.Owner.Convert1PUToXAxiskV(Integ);
+            Transformer.Owner.SetupIntegratedCurve(Integ);
             //06-07-2007
             //Inrush against upstream Pds
             TransformerResult IntegratedResult = null;
