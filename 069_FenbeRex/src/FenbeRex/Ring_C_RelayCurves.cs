@@ -196,6 +196,18 @@ namespace FenbeRex
 			get { return null == parentRelay ? null : parentRelay.Equation; }
 		}
 
+		/// <summary>The clearing time of a delay setting: the time the curve gives at that current.</summary>
+		internal virtual float ClearingTimeOfCurrentDelay(float Delay)
+		{
+			return b(Delay);
+		}
+
+		/// <summary>The delay setting that clears in ClearingTime: the inverse of ClearingTimeOfCurrentDelay.</summary>
+		internal virtual float CurrentDelayOfClearingTime(float ClearingTime)
+		{
+			return a(ClearingTime);
+		}
+
 		/// <summary>Time at a current (nominal) from the equation, else the definite delay.</summary>
 		internal override float b(float Current)
 		{
@@ -321,7 +333,7 @@ namespace FenbeRex
 		public BranchCurve(CompositeGraphElement Owner)
 			: base(Owner.Properties)
 		{
-			LinePen = Owner.Properties.a();
+			LinePen = Owner.Properties.GetPen();
 			SetOwnerElement(Owner);
 			m_CanCombine = true;
 			IntegratedCurveOn = true;

@@ -56,7 +56,7 @@ namespace LorraTix
 			m_Properties.m_ElementType = this.GetType();
 			
 			Label = new CContactorLabel(this);
-            LinePen = Properties.a();
+            LinePen = Properties.GetPen();
 
             // Set AutoStar Options for Source.
             m_AutoStarPdType = ProtectionDeviceType.Contactor;

@@ -3791,7 +3791,7 @@ namespace LorraTix
 						ptAnchor = e51.b( 1 );
 						if( ptAnchor.IsEmpty )
 						{
-							ptAnchor = e51.a( 1 );
+							ptAnchor = e51.CalculateSizeHandleLocation();
 						}
 					}
 					else
@@ -3838,7 +3838,7 @@ namespace LorraTix
                 ptAnchor = e51.b( 0 );
                 if( ptAnchor.IsEmpty )
                 {
-                    ptAnchor = e51.a( 0 );
+                    ptAnchor = e51.CalculateSizeHandleLocation();
                 }
                 return ptAnchor;
             }
@@ -4283,7 +4283,7 @@ namespace LorraTix
                 {
                     System.Drawing.PointF[] PointArray
                         = CMathLib.ScaleX(((FenbeRex.CurveElement2)Relay51).DataPoints, scalingFactor);
-                    System.Drawing.PointF Intercept = ((FenbeRex.CurveElement2)Relay51.TripLine).b();
+                    System.Drawing.PointF Intercept = ((FenbeRex.CurveElement2)Relay51.TripLine).LastPoint;
                     // The TOC intercept is put in front only when it lies above the first curve
                     // point, so the exported curve starts at the definite-time end.
                     if (0 < PointArray.Length
@@ -4296,13 +4296,13 @@ namespace LorraTix
                 }
                 if (PresentAndEnabled(m_Relay50))
                 {
-                    System.Drawing.PointF Intercept = ((FenbeRex.CurveElement2)Relay50).a();
+                    System.Drawing.PointF Intercept = ((FenbeRex.CurveElement2)Relay50).FirstPoint;
                     Intercept.X *= scalingFactor;
                     points.Add(Intercept);
                 }
                 if (PresentAndEnabled(Relay50Delay))
                 {
-                    System.Drawing.PointF Point = ((FenbeRex.CurveElement2)Relay50Delay).a();
+                    System.Drawing.PointF Point = ((FenbeRex.CurveElement2)Relay50Delay).FirstPoint;
                     Point.X *= scalingFactor;
                     points.Add(Point);
                 }

@@ -8,7 +8,7 @@ namespace LorraTix
     /// segment and the high-current elements are drawn scaled by a time multiplier, a current
     /// multiplier and a constant time adder.
     /// </summary>
-    public class RecloserCoordinationRelay : RecloserClearingRelay
+    public partial class RecloserCoordinationRelay : RecloserClearingRelay
     {
         #region Information
         internal static readonly string      CoordinationElementName = "Coordination";

@@ -720,7 +720,7 @@ namespace LorraTix
         }
         internal override string Get51TestPoint(float fMultiple)
         {
-            if (RecloserLevel.RecloserUnitsEnum.Seconds != GetEquationUnits())
+            if (RecloserLevel.RecloserUnitsEnum.Seconds != CurveUnits)
                 return base.Get51TestPoint(fMultiple);
             // When the equation is in seconds, the base test point is given a current rather than
             // a multiple, e.g. multiple 2 at pickup 100 gives 200.

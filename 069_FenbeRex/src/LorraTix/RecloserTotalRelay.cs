@@ -12,7 +12,7 @@ namespace LorraTix
     /// Total-clearing curve for a recloser composite: it sums cumulative sequence levels and
     /// exposes mostly empty report properties.
     /// </summary>
-    public class RecloserTotalRelay : CRelay, IControllerElement
+    public partial class RecloserTotalRelay : CRelay, IControllerElement
     {
         #region Attributes
         private static readonly string strs_SubElementName = "Total Clearing";

@@ -1,0 +1,49 @@
+using System.Drawing;
+
+namespace LorraTix
+{
+	public partial class CRelay51
+	{
+		/// <summary>
+		/// The centre of the size handle at Index as it stands on the graph; empty when the curve
+		/// has no such handle or it is not placed (the callers then fall back to the computed spot).
+		/// </summary>
+		internal Point b(int Index)
+		{
+			if (null == m_SizeHandles || Index < 0 || Index >= m_SizeHandles.Length || null == m_SizeHandles[Index])
+				return Point.Empty;
+			FenbeRex.SizeHandleControl handle = m_SizeHandles[Index];
+			if (handle.Location.IsEmpty)
+				return Point.Empty;
+			return new Point(handle.Location.X + handle.Width / 2, handle.Location.Y + handle.Height / 2);
+		}
+
+		/// <summary>
+		/// Brings stored 51 defaults up to date: label formats older than 5.03029 are replaced by
+		/// the relay label formats. Changed is set when anything was altered.
+		/// </summary>
+		internal static void a(CGraphElementProperties Props, ref bool Changed)
+		{
+			if (null != Props && null != Props.m_LabelProperties && 5.03029f > Props.m_LabelProperties.m_Version)
+				Changed = Changed | FenbeRex.RelayLabelFormats.a(Props.m_LabelProperties);
+		}
+	}
+
+	public partial class CRelay51ST
+	{
+		/// <summary>The short-time element's stored defaults are upgraded as the 51 element's.</summary>
+		internal static void UpdateDefaultProperty(CGraphElementProperties Props, ref bool Changed)
+		{
+			CRelay51.a(Props, ref Changed);
+		}
+	}
+
+	public partial class CRelay50
+	{
+		/// <summary>The stored 50 defaults are upgraded as the 51 element's label formats.</summary>
+		internal static void a(CGraphElementProperties Props, ref bool Changed)
+		{
+			CRelay51.a(Props, ref Changed);
+		}
+	}
+}
