@@ -34,7 +34,7 @@ namespace FenbeRex
                 {
                 // Hides the base BandNominal, so callers typed as TripBandElement get the base
                 // behaviour.
-                return ((LineEquationElement)minimumTripElement).GetCurrentUnit();
+                return ((LineEquationElement)minimumTripElement).GetSlope();
                 }
             set
                 {

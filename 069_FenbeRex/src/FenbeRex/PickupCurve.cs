@@ -36,9 +36,9 @@ namespace FenbeRex
 				if (m_IsObscured)
 				{
 					float y = (float)GetYAxisMaxValue() * TripCurveBand.DefaultChainFactor;
-					if (avd.Y != y)
+					if (ChainEndValue.Y != y)
 					{
-						avd.Y = y;
+						ChainEndValue.Y = y;
 						CalculateDataPoints(StdOffset, false);					
 					}
 				}

@@ -1902,9 +1902,9 @@ namespace FenbeRex
                 {
                     // Only children that pass this check get their path recalculated at the offset
                     // and merged into the shared sub-element path. Empty child paths are skipped.
-                    if (child.b())
+                    if (LorraTix.CGraphElement.AvailableAndEnabled(child))
                     {
-                        child.a(ptOffset);
+                        child.UpdatePath(ptOffset, true);
                         GraphicsPath childPath = child.Path;
                         if (0 < childPath.PointCount)
                         {

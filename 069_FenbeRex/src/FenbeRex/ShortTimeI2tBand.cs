@@ -72,7 +72,7 @@ namespace FenbeRex
     /// Short-time band whose active discrete setting sets the I²t state and the minimum/maximum
     /// trip curve thresholds.
     /// </summary>
-    public class ShortTimeI2tElement:TripBandElement
+    public partial class ShortTimeI2tElement:TripBandElement
     {
         protected SSTShortTimeI2tEnum I2tStateValue = SSTShortTimeI2tEnum.NONE;
         public ShortTimeI2tElement(ProtectionCoordinationElement ParentSST) : base(ParentSST) { }

@@ -1185,7 +1185,7 @@ using RenvaRex;
         {
             if (this.AllowLabelUpdate())
             {
-                this.m_Label.eiw(Element);
+                this.m_Label.SetSettingOwner(Element);
             }
         }
 
