@@ -142,10 +142,10 @@ namespace FenbeRex
         {
             CurveElement2 minCurve = MinimumTrip;
             CurveElement2 maxCurve = MaximumTrip;
-            // The range runs from the plot origin to the origin plus Owner.Q().i(). Coordinates
+            // The range runs from the plot origin to the origin plus Owner.Q().GridSize. Coordinates
             // are made relative to this origin before conversion.
             Point origin = Owner.Q().Location;
-            Point corner = origin + Owner.Q().i();
+            Point corner = origin + Owner.Q().GridSize;
             PointF rangeStart = new PointF(origin.X, origin.Y);
             PointF rangeEnd = new PointF(corner.X, corner.Y);
             PointF minPoint = PointF.Empty;
@@ -430,9 +430,9 @@ namespace FenbeRex
             bool bMax = (0 < this.MaximumCurve.Path.PointCount);
 
             #region PaintShadedArea
-            // The band is shaded here only when Graph.aR() is false. The curve outlines are always
+            // The band is shaded here only when Graph.IsPaintingFillsFirst() is false. The curve outlines are always
             // drawn.
-            if (!Graph.aR())
+            if (!Graph.IsPaintingFillsFirst())
             {
                 if (bMin)
                 {

@@ -153,7 +153,7 @@ namespace FenbeRex
       {
         return;
       }
-      if (null != Graph && Graph.a_Display)
+      if (null != Graph && Graph.l())
       {
         return;
       }

@@ -351,8 +351,8 @@ namespace FenbeRex
       {
         return;
       }
-      // Nothing is logged while the graph is displaying.
-      if (null != Graph && Graph.a_Display)
+      // Nothing is logged while the graph only evaluates (no display).
+      if (null != Graph && Graph.l())
       {
         return;
       }
@@ -372,7 +372,7 @@ namespace FenbeRex
             return;
           }
           // A curve based on the 49 pickup cannot be plotted while that pickup is zero.
-          if (CMathLib.s_Epsilon > olr.Get49Pickup() && Equation.PuBaseVar == RelayBaseEnum.x49Pickup.ToString())
+          if (CMathLib.s_Epsilon > olr.Get49Pickup() && Equation is CurveEquation && ((CurveEquation)Equation).PuBaseVar == RelayBaseEnum.x49Pickup.ToString())
           {
             LogTemporary(string.Format(ResourceText.GetText("pickup_base_is_zero1"), GetElementName()), EditPath);
             return;

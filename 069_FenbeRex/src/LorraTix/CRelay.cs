@@ -3027,7 +3027,7 @@ namespace LorraTix
                     && (! TOwner.l())
                     && (null != TOwner.ah()))
                 {
-                    if (! m_Relay51.a())
+                    if (null == m_Relay51.Equation)
                     {
                         FenbeRex.RelayElement Top
                             = (this.Top as FenbeRex.RelayElement);

@@ -29,6 +29,30 @@ namespace LorraTix
 		}
 	}
 
+	public partial class CRelay51VR
+	{
+		/// <summary>The share of the pickup left at the operating voltage (1 with full voltage).</summary>
+		protected float m_RestraintFactor = 1f;
+
+		/// <summary>
+		/// Takes the relay's operating voltage (kV): the pickup falls in proportion to the voltage
+		/// against the restraint setting, from 100 % at full voltage down to 25 % of the pickup.
+		/// </summary>
+		internal void a(float OperatingkV)
+		{
+			CRelay owner = OwnerRelay as CRelay;
+			float restraintkV = null == owner ? UnknownValue : owner.Relay51VRPrimarykV;
+			float ratio = (0f < restraintkV && 0f <= OperatingkV) ? OperatingkV / restraintkV : 1f;
+			m_RestraintFactor = System.Math.Max(0.25f, System.Math.Min(1f, ratio));
+		}
+
+		/// <summary>The restrained pickup in amps: the 51 pickup times the restraint share.</summary>
+		internal override float GetPickupAmps()
+		{
+			return base.GetPickupAmps() * m_RestraintFactor;
+		}
+	}
+
 	public partial class CRelay51ST
 	{
 		/// <summary>The short-time element's stored defaults are upgraded as the 51 element's.</summary>
