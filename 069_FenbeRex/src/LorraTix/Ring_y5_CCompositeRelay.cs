@@ -6,6 +6,15 @@ namespace LorraTix
 	public partial class CCompositeRelay
 	{
 		/// <summary>
+		/// True for the ground sub-function: its levels are logged as hidden in ground mode only,
+		/// and only when the ground is not measured residually through the phase CTs.
+		/// </summary>
+		internal bool o()
+		{
+			return URSubFunctionEnum.Ground == SubFunction;
+		}
+
+		/// <summary>
 		/// The time-current points the sub-function trips on for the fault just calculated: the
 		/// lowest of its enabled overcurrent levels (each level's exported curve), in rising
 		/// current. A point of one level is kept unless another level trips sooner at that current.
