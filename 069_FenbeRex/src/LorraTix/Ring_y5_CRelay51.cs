@@ -19,13 +19,20 @@ namespace LorraTix
 		}
 
 		/// <summary>
-		/// Brings stored 51 defaults up to date: label formats older than 5.03029 are replaced by
-		/// the relay label formats. Changed is set when anything was altered.
+		/// Brings stored 51 defaults up to date: labels laid out before 6.01002 (the last change of
+		/// the relay's label lines) get the 51 setting lines they lack. Changed is set when a line
+		/// was added.
 		/// </summary>
 		internal static void a(CGraphElementProperties Props, ref bool Changed)
 		{
-			if (null != Props && null != Props.m_LabelProperties && 5.03029f > Props.m_LabelProperties.m_Version)
-				Changed = Changed | FenbeRex.RelayLabelFormats.a(Props.m_LabelProperties);
+			UpgradeLabelLines(Props, FenbeRex.Relay51PropertyFactory.d(), ref Changed);
+		}
+
+		/// <summary>Adds the missing Lines (shown) to a sub-element label older than 6.01002.</summary>
+		internal static void UpgradeLabelLines(CGraphElementProperties Props, string[] Lines, ref bool Changed)
+		{
+			if (null != Props && null != Props.m_LabelProperties && 6.01002f > Props.m_LabelProperties.m_Version)
+				Changed = Changed | Props.m_LabelProperties.Union(Lines, Lines);
 		}
 	}
 
@@ -55,19 +62,19 @@ namespace LorraTix
 
 	public partial class CRelay51ST
 	{
-		/// <summary>The short-time element's stored defaults are upgraded as the 51 element's.</summary>
+		/// <summary>The short-time element's stored defaults get the short-time setting lines they lack.</summary>
 		internal static void UpdateDefaultProperty(CGraphElementProperties Props, ref bool Changed)
 		{
-			CRelay51.a(Props, ref Changed);
+			UpgradeLabelLines(Props, FenbeRex.Relay51PropertyFactory.f(), ref Changed);
 		}
 	}
 
 	public partial class CRelay50
 	{
-		/// <summary>The stored 50 defaults are upgraded as the 51 element's label formats.</summary>
+		/// <summary>The stored 50 defaults get the 50 setting lines they lack.</summary>
 		internal static void a(CGraphElementProperties Props, ref bool Changed)
 		{
-			CRelay51.a(Props, ref Changed);
+			CRelay51.UpgradeLabelLines(Props, FenbeRex.Relay50PropertyFactory.d(), ref Changed);
 		}
 	}
 }
