@@ -31,12 +31,6 @@ namespace LorraTix
 		}
 	}
 
-	public partial class CGraphElementProperties
-	{
-		/// <summary>Shows or hides the element's equation on the graph (off for the evaluation report and for devices without one).</summary>
-		internal void c(bool show) { SetShowEquationInGraph(show); }
-	}
-
 	public partial class RecloserRelay
 	{
 		/// <summary>
