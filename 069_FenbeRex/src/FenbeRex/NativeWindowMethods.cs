@@ -16,6 +16,8 @@ namespace FenbeRex
 		/// </summary>
 		[DllImport("user32.dll")]  public static extern IntPtr GetParent( IntPtr hWnd );
 		[DllImport("user32.dll")]	public static extern IntPtr GetCursor( );
+		/// <summary>A message box with a "don't show again" box; the answer is kept under the registry value name.</summary>
+		[DllImport("shlwapi.dll", EntryPoint = "SHMessageBoxCheckW", CharSet = CharSet.Unicode)]	public static extern int ShowMessageBox( IntPtr hWnd, string text, string caption, int type, int defaultResult, string registryValue );
 		[DllImport("user32.dll")]	public static extern short GetKeyState( int key);
 		[DllImport("user32.dll")]	public static extern IntPtr SetParent( IntPtr m_OverlayHWND, IntPtr hWndNewParent );
 

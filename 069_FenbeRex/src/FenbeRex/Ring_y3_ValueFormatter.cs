@@ -45,3 +45,27 @@ namespace FenbeRex
         }
     }
 }
+
+namespace FenbeRex
+{
+    public partial class ValueFormatter
+    {
+        /// <summary>
+        /// The current (amps) that the auto-shift arrow marks: the highest through-fault current
+        /// (AutoShiftIf, kA) of the elements on the plot; UnknownValue when none has one.
+        /// </summary>
+        internal float i()
+        {
+            float amps = LorraTix.CGraphElement.UnknownValue;
+            foreach (LorraTix.CGraphElement element in GetGraphElements())
+            {
+                float If = element.AutoShiftIf;
+                if (CMathLib.ValidLogFloat(If) && (!CMathLib.ValidLogFloat(amps) || If * 1000f > amps))
+                {
+                    amps = If * 1000f;
+                }
+            }
+            return amps;
+        }
+    }
+}
