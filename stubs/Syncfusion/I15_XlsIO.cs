@@ -16,7 +16,7 @@ namespace Syncfusion.XlsIO
         public void Dispose() { }
     }
 
-    public interface IApplication
+    public partial interface IApplication
     {
         ExcelVersion DefaultVersion { get; set; }
         IWorkbooks Workbooks { get; }
@@ -34,7 +34,7 @@ namespace Syncfusion.XlsIO
         void Close();
     }
 
-    public interface IWorksheets : IEnumerable
+    public partial interface IWorksheets : IEnumerable
     {
         int Count { get; }
         /// <summary>Sheets by position, from 0 as in the engine's collection.</summary>
@@ -60,7 +60,7 @@ namespace Syncfusion.XlsIO
         IRange[] Rows { get; }
         IRange[] Columns { get; }
         IRange this[int row, int column] { get; }
-        object Value2 { get; }
+        object Value2 { get; set; }
         string Value { get; }
         string Text { get; set; }
         string DisplayText { get; }
@@ -86,7 +86,7 @@ namespace Syncfusion.XlsIO
         public ExcelWorkbook(NPOI.SS.UserModel.IWorkbook book)
         {
             this.book = book;
-            for (int i = 0; i < book.NumberOfSheets; i++) sheets.Add(new ExcelWorksheet(book.GetSheetAt(i), book));
+            for (int i = 0; i < book.NumberOfSheets; i++) sheets.Add(new ExcelWorksheet(book.GetSheetAt(i), book) { Owner = this });
         }
 
         public IWorksheets Worksheets => this;
@@ -205,6 +205,7 @@ namespace Syncfusion.XlsIO
                     default: return null;
                 }
             }
+            set { SetValue2(value); }
         }
 
         /// <summary>The cell as text, formulas evaluated.</summary>
