@@ -102,9 +102,9 @@ namespace FenbeRex {
 
 		internal override bool bUpperLimitX {
 			get {
-				// A nonzero current unit and a nonzero TM-adjusted limit force the limit on. A
+				// A nonzero smoothing radius and a nonzero TM-adjusted limit force the limit on. A
 				// zero in either defers to the base flag.
-				if (0f != this.GetCurrentUnit() && 0f != this.tmAdjustedLimitX) {
+				if (0f != this.SmoothingRadius && 0f != this.tmAdjustedLimitX) {
 					return true;
 				}
 				return base.bUpperLimitX;
@@ -130,7 +130,7 @@ namespace FenbeRex {
 
 		internal override float UpperLimitX {
 			get {
-				if (0f != this.GetCurrentUnit() && 0f != this.tmAdjustedLimitX) {
+				if (0f != this.SmoothingRadius && 0f != this.tmAdjustedLimitX) {
 					// The stored limit goes through GetXValue. The setter writes only the base
 					// value, so it never changes tmAdjustedLimitX.
 					return GetXValue(this.tmAdjustedLimitX);

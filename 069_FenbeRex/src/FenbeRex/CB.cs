@@ -388,8 +388,8 @@ namespace FenbeRex
 			// children.
 			this.m_FaultArrows = new CFaultArrow[] {m_FaultArrowPh, m_FaultArrowLG, m_FaultArrowPhMin, m_FaultArrowLGMin};
 			// The minimum-fault arrows show the second value, index 1.
-			this.m_FaultArrowPhMin.SetValueIndex(1);
-			this.m_FaultArrowLGMin.SetValueIndex(1);
+			this.m_FaultArrowPhMin.SelectionIndexOffset = 1;
+			this.m_FaultArrowLGMin.SelectionIndexOffset = 1;
 		}
 
 		internal override CGraphElementProperties DefaultProperties()
@@ -401,6 +401,13 @@ namespace FenbeRex
 			return LoadDefaultProperty(this.Graph.GetSavedGraphProperties(), this);
 		}
 
+
+		/// <summary>The properties the graph saved for Element; the defaults when it saved none.</summary>
+		internal static CGraphElementProperties LoadDefaultProperty(CGraphProperties SavedProperties, CGraphElement Element)
+		{
+			CGraphElementProperties saved = CMotorCurveElement.FindSavedProperties(SavedProperties, Element);
+			return saved ?? GetDefaultProperties();
+		}
 
 		internal static CGraphElementProperties GetDefaultProperties()
 		{

@@ -31,7 +31,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(ConstantCurrentLine Other)
 		{
-			base.a(Other);
+			base.CopyFrom(Other);
 		}
 
 		internal override void Copy(LorraTix.CGraphElement Other)

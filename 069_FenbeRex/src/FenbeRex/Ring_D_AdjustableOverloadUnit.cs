@@ -5,7 +5,7 @@ namespace FenbeRex
 	/// <summary>
 	/// A curve of a trip device's overload (long-time) part that follows its parent element.
 	/// </summary>
-	public class AdjustableOverloadUnit : CurveElement2
+	public class AdjustableOverloadUnit : GraphFaultElement
 	{
 		protected CompositeGraphElement parentShape;
 		protected CGraphElement parentElement;

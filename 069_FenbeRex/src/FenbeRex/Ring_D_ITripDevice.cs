@@ -52,7 +52,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The scale of a multiplier kind in amps; a kind the device has not scales by 1.</summary>
-		internal virtual float GetMultiplier(MultiplierEnum MultEnum)
+		internal override float GetMultiplier(MultiplierEnum MultEnum)
 		{
 			return 1;
 		}

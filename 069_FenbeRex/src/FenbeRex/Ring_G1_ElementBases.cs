@@ -6,7 +6,7 @@ namespace FenbeRex
     /// Data that every trip device (thermal-magnetic, electro-mechanical) shares and copies
     /// first: its trip rating and the pickup amps the evaluation reads.
     /// </summary>
-    public abstract class ElementCopyBase : CompositeGraphElement
+    public abstract partial class ElementCopyBase : CompositeGraphElement
     {
         private float m_Trip = UnknownValue;
 

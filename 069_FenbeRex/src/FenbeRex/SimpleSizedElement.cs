@@ -34,7 +34,7 @@ namespace FenbeRex
 			if (Block == null) {
 				// Sets the handle only when the index is within range of the array and the
 				// keep-lowest-curve mode is off.
-				if ((null != bxh) && (0 <= bxg) && (bxg < bxh.Length) && !m_SSTtop.IsKeepLowestCurveActive()) {
+				if (m_Setting.HasValidIndex() && !m_SSTtop.IsKeepLowestCurveActive()) {
 					SetSimpleHandle();
 				}
 			}

@@ -24,11 +24,11 @@ namespace FenbeRex
                 {
                     if (RawDataPoints != null && RawDataPoints.Length > 0)
                     {
-                        // The curve starts at the current unit's last point so it joins the
+                        // The curve starts at the previous band's last point so it joins the
                         // preceding one.
                         if (ConnectToPreviousWithLine)
                         {
-                            FirstDataPoint = GetCurrentUnit().GetLastPoint();
+                            FirstDataPoint = PreviousBandRef.LastPoint;
                         }
                         else
                         {

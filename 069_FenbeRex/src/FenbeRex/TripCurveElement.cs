@@ -584,7 +584,7 @@ using RenvaRex;
                 CurveElement2 max = this.MaximumTrip;
 
                 Point orgin = this.Owner.GetViewPort().Location;
-                Point far = orgin + this.Owner.GetViewPort().GetViewSize();
+                Point far = orgin + this.Owner.GetViewPort().GridSize;
                 PointF ptMinViewingPort = new PointF(orgin.X, orgin.Y);
                 PointF ptMaxViewingPort = new PointF(far.X, far.Y);
 

@@ -37,7 +37,7 @@ namespace FenbeRex
 			base.OwnerElement = value;
 			
 			m_SizeHandles = new SizeHandleControl[] {
-            new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectPickup))
+            new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectLongTimePickup))
             };
 
 			}

@@ -243,9 +243,9 @@ namespace LorraTix
 
 			foreach (PointF pt in Points)
 			{
-				if (CMathLib.ValueInRange(pt.X * Scale, MinPoint.X, MaxPoint.X, E_INCLUDE.BOTH))
+				if (CMathLib.ValueInRange(pt.X * Scale, MinPoint.X, MaxPoint.X))
 				{
-					if (CMathLib.ValueInRange(pt.Y, MinPoint.Y, MaxPoint.Y, E_INCLUDE.BOTH))
+					if (CMathLib.ValueInRange(pt.Y, MinPoint.Y, MaxPoint.Y))
 					{
 						pTemp.Add(pt);
 					}
@@ -279,9 +279,9 @@ namespace LorraTix
 
 			foreach (PointF pt in Points)
 			{
-				if (CMathLib.ValueInRange(pt.X * Scale, MinPoint.X, MaxPoint.X, E_INCLUDE.BOTH))
+				if (CMathLib.ValueInRange(pt.X * Scale, MinPoint.X, MaxPoint.X))
 				{
-					if (CMathLib.ValueInRange(pt.Y, MinPoint.Y, MaxPoint.Y, E_INCLUDE.BOTH))
+					if (CMathLib.ValueInRange(pt.Y, MinPoint.Y, MaxPoint.Y))
 					{
 						pTemp.Add(pt);
 					}

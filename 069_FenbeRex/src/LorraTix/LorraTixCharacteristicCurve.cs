@@ -327,6 +327,54 @@ namespace LorraTix
         #endregion
         #endregion
 
+        /// <summary>
+        /// Takes the characteristic from the fault calculator's results (ImpedanceCurve
+        /// segments): arcs are split at their breaks, then the pieces are chained into one line,
+        /// each time joining the piece whose end lies nearest to either open end of the chain.
+        /// </summary>
+        internal void SetDataFromResults(ArrayList Results)
+        {
+            ArrayList Segments = new ArrayList();
+            if (null != Results)
+            {
+                foreach (object Item in Results)
+                {
+                    FenbeRex.ImpedanceCurve Segment = Item as FenbeRex.ImpedanceCurve;
+                    if (null != Segment && null != Segment.Points && 0 < Segment.Points.Length)
+                    {
+                        ProcessArc(Segments, Segment);
+                    }
+                }
+            }
+            ArrayList Points = new ArrayList();
+            if (0 < Segments.Count)
+            {
+                PointF Back = AddNewSegmentBack(Points, Segments, (FenbeRex.ImpedanceCurve)Segments[0], false);
+                PointF Front = (PointF)Points[0];
+                while (0 < Segments.Count)
+                {
+                    double SqrMinDist = double.MaxValue;
+                    FenbeRex.ImpedanceCurve SegmentFront = null;
+                    FenbeRex.ImpedanceCurve SegmentBack = null;
+                    bool Reverse = false;
+                    foreach (FenbeRex.ImpedanceCurve Segment in Segments)
+                    {
+                        PointF First = Segment.Points[0];
+                        PointF Last = Segment.Points[Segment.Points.Length - 1];
+                        ProcessSqrDistance(ref SqrMinDist, ref SegmentFront, ref SegmentBack, ref Reverse, CMathLib.SqrDistance(Front, Last), Segment, null, false);
+                        ProcessSqrDistance(ref SqrMinDist, ref SegmentFront, ref SegmentBack, ref Reverse, CMathLib.SqrDistance(Front, First), Segment, null, true);
+                        ProcessSqrDistance(ref SqrMinDist, ref SegmentFront, ref SegmentBack, ref Reverse, CMathLib.SqrDistance(Back, First), null, Segment, false);
+                        ProcessSqrDistance(ref SqrMinDist, ref SegmentFront, ref SegmentBack, ref Reverse, CMathLib.SqrDistance(Back, Last), null, Segment, true);
+                    }
+                    if (null != SegmentFront)
+                        Front = AddNewSegmentFront(Points, Segments, SegmentFront, Reverse);
+                    else
+                        Back = AddNewSegmentBack(Points, Segments, SegmentBack, Reverse);
+                }
+            }
+            SetData((PointF[])Points.ToArray(typeof(PointF)));
+        }
+
         internal override bool IsRxElementOnly()
         {
             return true;

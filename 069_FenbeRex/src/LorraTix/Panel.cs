@@ -630,7 +630,7 @@ namespace LorraTix
 
 				// In 6.1.0, the Fuse into Panel support was added.  Can't see it being directly changed into a Panel, so default to own unique default entry
 				CGraphElementProperties fusecl = new CGraphElementProperties();
-				fusecl.AppendPropertyRecordWithNestedTemplates(CFuse.GetAverageFirstPointHandle());
+				fusecl.CopyFrom(CFuse.CreateStaticDefaultProperties());
 				fusecl.SetElementType(fusecl.GetElementType());
 				fusecl.m_LabelProperties.SetLabelParameters(LabelFormat);
 				DefaultElementProperties.AddUserAdjustableSection(fusecl);

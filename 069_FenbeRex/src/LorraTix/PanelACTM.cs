@@ -25,7 +25,7 @@ namespace LorraTix
             // overwriting the original's.
             props.m_DBID = CGraphElement.DefaultDBID;
 
-            PanelACTM newTransformer = new PanelACTM(props, props.m_LabelProperties, this.m_TUFaultTypeEnum);
+            PanelACTM newTransformer = new PanelACTM(props, props.m_LabelProperties, this.m_TripFaultType);
 
             newTransformer.CopyFrom(this);
 

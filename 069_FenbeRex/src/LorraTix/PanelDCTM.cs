@@ -24,7 +24,7 @@ namespace LorraTix
             // A fresh record id keeps the copy from sharing the original's record.
             props.m_DBID = CGraphElement.DefaultDBID;
 
-            PanelDCTM newTransformer = new PanelDCTM(props, props.m_LabelProperties, this.m_TUFaultTypeEnum);
+            PanelDCTM newTransformer = new PanelDCTM(props, props.m_LabelProperties, this.m_TripFaultType);
 
             newTransformer.CopyFrom(this);
 
