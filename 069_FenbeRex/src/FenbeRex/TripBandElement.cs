@@ -79,8 +79,8 @@ namespace FenbeRex
 				if(hasBands && CMathLib.ValidArrayIndex(bandArray, value))
 					{
 					PointF ptNominal = bandArray[value].NominalValue;
-					((LineEquationElement)minimumTripElement).SmoothingRadius(bandArray[value].GetMinimumValue(ptNominal));
-					((LineEquationElement)maximumTripElement).SmoothingRadius(bandArray[value].GetMaximumValue(ptNominal));
+					((LineEquationElement)minimumTripElement).SetLastPoint(bandArray[value].GetMinimumValue(ptNominal));
+					((LineEquationElement)maximumTripElement).SetLastPoint(bandArray[value].GetMaximumValue(ptNominal));
 					}
 				}
 			}
@@ -96,7 +96,7 @@ namespace FenbeRex
 			get
 				{
 				if(isEquationDriven)
-					return minimumTripElement.FirstPoint();
+					return minimumTripElement.GetEquationParameter();
 
 				if(hasBands)
 					{
@@ -187,7 +187,7 @@ namespace FenbeRex
 				m_SSTtop.HorizontalBandElement.Enabled = false;
 				}
 
-			isModified = minimumTripElement.FirstGraphicsPoint || maximumTripElement.FirstGraphicsPoint;
+			isModified = minimumTripElement.FirstGraphicsPoint() || maximumTripElement.FirstGraphicsPoint();
 			valueConverter = Range;
 
 			isContinuous	= false;
@@ -206,7 +206,7 @@ namespace FenbeRex
 				if(isEquationDriven)
 					{
 					if(valueConverter != null)
-						return valueConverter.LabelOf(minimumTripElement.FirstPoint());
+						return valueConverter.LabelOf(minimumTripElement.GetEquationParameter());
 
 					return string.Empty;
 					}
@@ -277,7 +277,7 @@ namespace FenbeRex
 		internal float GetLimitsValue()
 			{
 			if(isEquationDriven)
-				return maximumTripElement.LastPoint();
+				return maximumTripElement.GetLimitMultiple();
 
 			return CGraphElement.UnknownValue;
 			}

@@ -191,8 +191,8 @@ namespace LorraTix
             {
                 current.CalculateDataPoints(ptOffset, true);
             }
-            ArrayList intersections = this.GetIntersections(this.GetXAxisVoltage());
-            ArrayList integratedCurves = base.GetIntegratedCurves(intersections, this.GetXAxisVoltage());
+            ArrayList intersections = this.GetMeasuredYValue(this.GetXAxisVoltage());
+            ArrayList integratedCurves = base.FilterIntecepts(intersections, this.GetXAxisVoltage());
             this.IntegratedPath.Reset();
             // Restored before the second pass; if the integration step throws, the owner stays in
             // integration mode.
