@@ -27,7 +27,7 @@ namespace FenbeRex
             ConfiguredKvStore = LorraTix.CGraphElement.UnknownValue;
             FaultKind = LorraTix.CoordinationFaultEnum.Undefined;
             MinimumBusVoltage = LorraTix.CGraphElement.UnknownValue;
-            this.GetCurrentUnit().a( -2.0f ); // -2 resets the position of the label which is reset because of the position of tick
+            this.GetEquation().SetSlope( -2.0f ); // the damage line falls with slope -2 on log-log axes: t = C² / I²
 
             InitializeComponent();
             LinePen = Properties.GetPen();
