@@ -19,6 +19,9 @@ namespace FenbeRex
 
 		internal CGraphElement ParentElement { get { return parentElement; } }
 
+		/// <summary>A trip curve, not a plain vertical fault line.</summary>
+		internal override bool IsFaultLine { get { return false; } }
+
 		internal virtual CompositeGraphElement Parent { get { return parentShape; } }
 	}
 }

@@ -11,11 +11,20 @@ namespace FenbeRex
     /// intercepts with other curves are found by double dispatch, as for the horizontal
     /// <see cref="ConstantCurrentLine"/>.
     /// </summary>
-    public class GraphFaultElement : CurveHandleProvider
+    public class GraphFaultElement : CurveElement2
     {
         public GraphFaultElement(CGraphElementProperties Properties)
             : base(Properties)
         {
+        }
+
+        /// <summary>
+        /// True for a plain fault line, drawn vertically at its current. The trip curves built
+        /// on this class (AdjustableOverloadUnit) say false and keep the curve behaviour.
+        /// </summary>
+        internal virtual bool IsFaultLine
+        {
+            get { return true; }
         }
 
         internal void CopyFrom(GraphFaultElement Other)
@@ -34,6 +43,8 @@ namespace FenbeRex
         /// <summary>Points are the two ends when both lie on this current; otherwise none.</summary>
         internal override PointF[] CalculateDataPoints(PointF ptStart, PointF ptEnd)
         {
+            if (!IsFaultLine)
+                return base.CalculateDataPoints(ptStart, ptEnd);
             if (CMathLib.FloatEqual(ptStart.X, this.LocalScaledCurrentValue) && CMathLib.FloatEqual(ptEnd.X, this.LocalScaledCurrentValue))
                 return new PointF[] { ptStart, ptEnd };
             return null;
@@ -44,7 +55,7 @@ namespace FenbeRex
             get
             {
                 PointF ptStart = base.DefaultChainStartpoint;
-                if (ptStart.IsEmpty)
+                if (ptStart.IsEmpty && IsFaultLine)
                     ptStart = new PointF(this.LocalScaledCurrentValue, this.YAxisMaxGraphValue);
                 return ptStart;
             }
@@ -55,7 +66,7 @@ namespace FenbeRex
             get
             {
                 PointF ptEnd = base.DefaultChainEndpoint;
-                if (ptEnd.IsEmpty)
+                if (ptEnd.IsEmpty && IsFaultLine)
                     ptEnd = new PointF(this.LocalScaledCurrentValue, CGraphElement.s_MinimumYValue);
                 return ptEnd;
             }
@@ -64,12 +75,16 @@ namespace FenbeRex
         /// <summary>Hands the work to the other curve's overload for a vertical line.</summary>
         internal override bool CalculateIntercept(CurveElement2 Other, ref PointF pt)
         {
+            if (!IsFaultLine)
+                return base.CalculateIntercept(Other, ref pt);
             return Other.CalculateIntercept(this, ref pt);
         }
 
         /// <summary>A horizontal line always meets this one at this current and its own time.</summary>
         internal override bool CalculateIntercept(ConstantCurrentLine Other, ref PointF pt)
         {
+            if (!IsFaultLine)
+                return base.CalculateIntercept(Other, ref pt);
             pt = new PointF(this.LocalScaledCurrentValue, Other.LocalScaledCurrentValue);
             return true;
         }
@@ -77,40 +92,42 @@ namespace FenbeRex
         /// <summary>Two vertical lines never cross.</summary>
         internal override bool CalculateIntercept(GraphFaultElement Other, ref PointF pt)
         {
+            if (!IsFaultLine)
+                return base.CalculateIntercept(Other, ref pt);
             return false;
         }
 
         internal override bool Definite()
         {
-            return true;
+            return !IsFaultLine ? base.Definite() : true;
         }
 
         internal override bool IsValidPoint(PointF pt)
         {
-            return CMathLib.FloatEqual(pt.X, this.LocalScaledCurrentValue);
+            return !IsFaultLine ? base.IsValidPoint(pt) : CMathLib.FloatEqual(pt.X, this.LocalScaledCurrentValue);
         }
 
         /// <summary>The line stands at one current, so X is fixed; any Y on it is valid.</summary>
         internal override float MaximumXValue
         {
-            get { return this.LocalScaledCurrentValue; }
+            get { return !IsFaultLine ? base.MaximumXValue : this.LocalScaledCurrentValue; }
         }
 
         internal override float MinimumXValue
         {
-            get { return this.LocalScaledCurrentValue; }
+            get { return !IsFaultLine ? base.MinimumXValue : this.LocalScaledCurrentValue; }
         }
 
         internal override GraphFaultElement GetNextEnabledPickup()
         {
-            if (AvailableAndEnabledFlag())
+            if (IsFaultLine && AvailableAndEnabledFlag())
                 return this;
             return base.GetNextEnabledPickup();
         }
 
         internal override GraphFaultElement GetPreviousEnabledPickup()
         {
-            if (AvailableAndEnabledFlag())
+            if (IsFaultLine && AvailableAndEnabledFlag())
                 return this;
             return base.GetPreviousEnabledPickup();
         }
