@@ -7,6 +7,12 @@ namespace RenvaRex
     public partial class DBID
     {
         /// <summary>
+        /// the gid of the DC bus class: those buses keep their voltage in volts (NominalV). The main
+        /// application numbers its element classes and sets it; until then no gid matches.
+        /// </summary>
+        public static UInt32 d = WildCardGID;
+
+        /// <summary>
         /// the empty id (0,0); a fresh copy each time so callers cannot change a shared one
         /// </summary>
         public static DBID Empty

@@ -175,7 +175,7 @@ namespace FenbeRex
             // unparsable size leaves the area at -1.
             this.ComputeConductorSize();
 
-            if ( this.bdr != null )
+            if ( this.GetEquation() != null )
             {
                 float fC = CalculateCableConstant();
 
