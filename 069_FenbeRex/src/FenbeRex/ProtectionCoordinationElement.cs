@@ -1022,8 +1022,8 @@ namespace FenbeRex
                 }
                 if (this.subElementPath.PointCount > 0)
                 {
-                    // With Graph.arc set, the fill is skipped and only the outline is drawn.
-                    if (!Graph.arc)
+                    // During a presentation, the fill is skipped and only the outline is drawn.
+                    if (!Graph.IsDuringPresentation())
                     {
                         g.FillPath(this.m_FillBrush, this.subElementPath);
                     }
@@ -1074,7 +1074,7 @@ namespace FenbeRex
                 this.BaseOnPaint(ptOffset, g);
                 if (this.bandPath.PointCount > 0)
                 {
-                    if (!Graph.arc)
+                    if (!Graph.IsDuringPresentation())
                     {
                         g.FillPath(this.m_FillBrush, this.bandPath);
                     }
@@ -1082,7 +1082,7 @@ namespace FenbeRex
                 }
                 if (this.subElementPath.PointCount > 0)
                 {
-                    if (!Graph.arc)
+                    if (!Graph.IsDuringPresentation())
                     {
                         g.FillPath(this.m_FillBrush, this.subElementPath);
                     }

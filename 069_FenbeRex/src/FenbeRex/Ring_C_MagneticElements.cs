@@ -8,7 +8,7 @@ namespace FenbeRex
 	/// <summary>
 	/// A trip region whose currents are given in units of one of the owning trip's multipliers.
 	/// </summary>
-	public abstract class TripPickupCurve : TripCurvePair
+	public abstract partial class TripPickupCurve : TripCurvePair
 	{
 		protected CompositeGraphElement m_Owner;
 		protected MultiplierEnum m_Multiplier = MultiplierEnum.Trip;
@@ -71,7 +71,7 @@ namespace FenbeRex
 	/// A trip region given as a minimum and a maximum list of points, scaled in current by the
 	/// element's scale factor.
 	/// </summary>
-	public abstract class TripPointsCurve : TripPickupCurve
+	public abstract partial class TripPointsCurve : TripPickupCurve
 	{
 		protected AdjustableTripUnit m_MinimumCurve;
 		protected AdjustableTripUnit m_MaximumCurve;

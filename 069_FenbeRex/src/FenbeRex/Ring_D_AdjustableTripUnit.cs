@@ -5,7 +5,7 @@ namespace FenbeRex
 	/// <summary>
 	/// A curve of a trip device that follows one adjustable setting of its parent element.
 	/// </summary>
-	public class AdjustableTripUnit : CurveElement2
+	public partial class AdjustableTripUnit : CurveElement2
 	{
 		protected CompositeGraphElement parentShape;
 		protected CGraphElement parentElement;

@@ -4180,9 +4180,9 @@ namespace LorraTix
                     }
                     CCompositeRelay Top = m_OwnerElement as CCompositeRelay;
                     if (null != Top
-                        && RelayDirectionEnum.Unknown != Top.a())
+                        && RelayDirectionEnum.Unknown != Top.FaultDirection)
                     {
-				        return Top.a() != m_Direction;
+				        return Top.FaultDirection != m_Direction;
                     }
 			    }
 			    return false;
@@ -5078,8 +5078,8 @@ namespace LorraTix
 			{
 				// the OCR Sizing handlers should be using content from this sublevel
 				fRatioPickup = c()
-                    * Relay51.a( pkRange.GetLabel() )
-                    *  Relay51.a( pkRange.GetLabel()) ;
+                    * RangeLabelMultiplier( pkRange.GetLabel() )
+                    *  RangeLabelMultiplier( pkRange.GetLabel() ) ;
                 ScaleFactor = fRatioPickup;
                 Relay51.UpdateMultipliers( m_CurrentMultiplier );
 			}
@@ -5088,8 +5088,8 @@ namespace LorraTix
 			{
                 RelayST.ScaleFactor
                     = c()
-                    * RelayST.a( stRange.GetLabel() )
-                    * RelayST.a( stRange.GetLabel() );
+                    * RangeLabelMultiplier( stRange.GetLabel() )
+                    * RangeLabelMultiplier( stRange.GetLabel() );
 				RelayST.UpdateMultipliers( m_CurrentMultiplier );
 
 			}
@@ -5098,8 +5098,8 @@ namespace LorraTix
 			{
 				// the OCR Sizing handlers should be using content from this sublevel
                 Relay50.ScaleFactor = c()
-                    * Relay50.a( Instantaneous.GetLabel() )
-                    * Relay50.a( Instantaneous.GetLabel());
+                    * RangeLabelMultiplier( Instantaneous.GetLabel() )
+                    * RangeLabelMultiplier( Instantaneous.GetLabel() );
 			}
 		}
 

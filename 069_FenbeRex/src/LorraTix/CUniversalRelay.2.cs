@@ -324,7 +324,7 @@ namespace LorraTix
                         // A negative operating time from the project is treated as "no phase
                         // result". The curve switches to the ground fault type and its time is
                         // clamped to 0, so no negative time reaches the plot.
-                        float flOpTimeDenominator = m_Owner.Project.GetOperatingTime (CurveData.DeviceId, m_Owner.GetStudyCase (), CurveData.FaultType);
+                        float flOpTimeDenominator = m_Owner.Project.GetOperatingTime (CurveData.DeviceId, m_Owner.SystemFrequency, CurveData.FaultType);
 
                         if (flOpTimeDenominator < 0)
                         {

@@ -1,5 +1,3 @@
-using System.Globalization;
-
 namespace LorraTix
 {
 	public partial class COverloadRelay50
@@ -10,29 +8,7 @@ namespace LorraTix
 		/// </summary>
 		internal float a(string RangeLabel)
 		{
-			if (string.IsNullOrEmpty(RangeLabel))
-				return 1f;
-			int start = -1, end = -1;
-			for (int i = 0; i < RangeLabel.Length; i++)
-			{
-				char c = RangeLabel[i];
-				bool part = char.IsDigit(c) || ('.' == c && 0 <= start);
-				if (part && start < 0)
-					start = i;
-				if (!part && 0 <= start)
-				{
-					end = i;
-					break;
-				}
-			}
-			if (start < 0)
-				return 1f;
-			if (end < 0)
-				end = RangeLabel.Length;
-			float value;
-			if (float.TryParse(RangeLabel.Substring(start, end - start), NumberStyles.Float, CultureInfo.InvariantCulture, out value) && 0f < value)
-				return value;
-			return 1f;
+			return RangeLabelMultiplier(RangeLabel);
 		}
 	}
 }
