@@ -182,7 +182,7 @@ namespace FenbeRex
             {
                 base.OwnerElement= value;
                 // Setting the owner replaces the handles with a single vertical resize handle.
-                m_SizeHandles= new SizeHandleControl[]{new VerticalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.eng))};
+                m_SizeHandles= new SizeHandleControl[]{new VerticalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectShortTimeBand))};
             }
         }
     }

@@ -46,7 +46,7 @@ namespace FenbeRex
 				base.OwnerElement = value;
 				// Recreated on each owner change, so it holds a single horizontal handle.
 				m_SizeHandles = new SizeHandleControl[] {
-               new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.ene))
+               new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectShortTimePickup))
             };
 			}
 		}

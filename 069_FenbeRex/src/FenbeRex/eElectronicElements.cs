@@ -37,7 +37,7 @@ namespace FenbeRex
 			base.OwnerElement = value;
 			
 			m_SizeHandles = new SizeHandleControl[] {
-            new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectPickup))
+            new HorizontalResizeHandle(m_SSTtop, new RefreshRequestHandler(m_SSTtop.StartSelectLongTimePickup))
             };
 
 			}
@@ -97,9 +97,9 @@ namespace FenbeRex
 		internal override bool AllowSmoothing()
 			{
 			ProtectionCoordinationElement coordination = Parent as ProtectionCoordinationElement;
-			// Smoothing is turned off whenever the parent uses the minimum curve. The cast assumes
+			// Smoothing is turned off whenever the parent keeps the lowest curve. The cast assumes
 			// ParentBlock is a ProtectionCoordinationElement.
-			if(coordination.UseMinimumCurve)
+			if(coordination.UseKeepLowestCurve)
 				{
 				return false;
 				}
