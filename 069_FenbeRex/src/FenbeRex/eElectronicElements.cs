@@ -97,9 +97,9 @@ namespace FenbeRex
 		internal override bool AllowSmoothing()
 			{
 			ProtectionCoordinationElement coordination = Parent as ProtectionCoordinationElement;
-			// Smoothing is turned off whenever the parent uses the minimum curve. The cast assumes
+			// Smoothing is turned off whenever the parent keeps the lowest curve. The cast assumes
 			// ParentBlock is a ProtectionCoordinationElement.
-			if(coordination.UseMinimumCurve)
+			if(coordination.UseKeepLowestCurve)
 				{
 				return false;
 				}
