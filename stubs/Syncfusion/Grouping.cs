@@ -240,7 +240,7 @@ namespace Syncfusion.Grouping
                 {
                     foreach (string k in keys)
                     {
-                        int c = Comparer.Default.Compare(a.GetValue(k), b.GetValue(k));
+                        int c = Comparer.Default.Compare(a.GetValue(k), b.GetValue(k)) * SortSign(k);
                         if (c != 0) return c;
                     }
                     return dt.Rows.IndexOf(a.Row).CompareTo(dt.Rows.IndexOf(b.Row));

@@ -567,6 +567,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             Type type = record.Row.Table.Columns[name].DataType;
             try
             {
+                CheckValidateValue(name, text);
                 record.SetValue(name, type == typeof(object) || type == typeof(string) ? (object)text : Convert.ChangeType(text, type, System.Globalization.CultureInfo.CurrentCulture));
             }
             catch (Exception ex)
