@@ -87,6 +87,8 @@ namespace FenbeRex
             et_object = StaticCallbacks;
             m_GraphProps = CGraphProperties.Create();
             _ContextMenu = new ContextMenu();
+            // the graph's own item comes first: its properties (Edit); kinds of graph add theirs after it
+            _ContextMenu.MenuItems.Add(ResourceText.GetText("Properties"), delegate { Edit(); });
             ContextMenu = _ContextMenu;
             keyPressUsed = new KeyPressEventHandler(OnGraphKeyPress);
             KeyPress += keyPressUsed;
@@ -100,7 +102,7 @@ namespace FenbeRex
 
         /// <summary>
         /// Brackets the setup of the graph: true before the components are made (layout and
-        /// painting wait), false after (defaults applied, layout done).
+        /// painting wait), false after (defaults applied again, layout done); the defaults are applied first so that the components made in between get them.
         /// </summary>
         protected void ConstructGraph(bool Starting)
         {
@@ -108,6 +110,8 @@ namespace FenbeRex
             if (Starting)
             {
                 SuspendLayout();
+                // the components made next take their settings from the graph's properties
+                ApplyDefaults();
                 return;
             }
             ApplyDefaults();
@@ -491,15 +495,50 @@ namespace FenbeRex
             {
                 return null;
             }
-            System.Reflection.MethodInfo defaults = type.GetMethod("GetProgrammedDefaultProperties",
-                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static,
-                null, Type.EmptyTypes, null);
-            CGraphElementProperties properties = null == defaults ? null : defaults.Invoke(null, null) as CGraphElementProperties;
+            CGraphElementProperties properties = null;
+            for (Type kind = type; null == properties && null != kind; kind = kind.BaseType)
+            {
+                properties = ProgrammedDefaultsOf(kind);
+            }
             properties = null == properties ? CGraphProperties.DefaultGraphElementProperty(ClassName) : (CGraphElementProperties)properties.Clone();
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(
                 System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
                 null, new Type[] { typeof(CGraphElementProperties) }, null);
             return null == constructor ? null : (CGraphElement)constructor.Invoke(new object[] { properties });
+        }
+
+        /// <summary>
+        /// The names under which the element classes build their programmed default properties
+        /// (the prototype new elements of the class are made with), in the order they are tried.
+        /// </summary>
+        internal static readonly string[] DefaultPropertiesBuilders = {
+            "GetProgrammedDefaultProperties", "AnyChildPresentAndEnabledFlag", "GetDefaultProperties",
+            "CreateDefaultProperties", "BuildDefaultProperties", "LoadDefaultProperties", "ResolveDefaultProperties" };
+
+        /// <summary>
+        /// The programmed default properties the class itself declares, or null when it declares
+        /// none (or its builder fails).
+        /// </summary>
+        internal static CGraphElementProperties ProgrammedDefaultsOf(Type kind)
+        {
+            foreach (string name in DefaultPropertiesBuilders)
+            {
+                System.Reflection.MethodInfo builder = kind.GetMethod(name,
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly,
+                    null, Type.EmptyTypes, null);
+                if (null != builder && typeof(CGraphElementProperties) == builder.ReturnType)
+                {
+                    try
+                    {
+                        return builder.Invoke(null, null) as CGraphElementProperties;
+                    }
+                    catch (System.Reflection.TargetInvocationException)
+                    {
+                        return null;
+                    }
+                }
+            }
+            return null;
         }
 
         #endregion Editing

@@ -27,6 +27,7 @@ namespace FenbeRex
         public AmpacityMarkerBase(CGraphElementProperties Properties)
             : base(Properties)
         {
+            if (null == Properties.m_ExtraProps) Properties.m_ExtraProps = new System.Collections.Hashtable();
             if (!Properties.m_ExtraProps.ContainsKey(kTopRelativeName))
                 Properties.m_ExtraProps[kTopRelativeName] = UnknownValue;
             if (!Properties.m_ExtraProps.ContainsKey(kBottomRelativeName))

@@ -28,17 +28,7 @@ namespace LorraTix
                 {
                     continue;
                 }
-                MethodInfo defaults = type.GetMethod("GetProgrammedDefaultProperties",
-                    BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                CGraphElementProperties properties = null;
-                try
-                {
-                    properties = null == defaults ? null : defaults.Invoke(null, null) as CGraphElementProperties;
-                }
-                catch (TargetInvocationException)
-                {
-                    properties = null;
-                }
+                CGraphElementProperties properties = FenbeRex.ValueFormatter.ProgrammedDefaultsOf(type);
                 if (null != properties && !string.IsNullOrEmpty(properties.Name) && !template.m_GraphElementProps.ContainsKey(properties.Name))
                 {
                     template.m_GraphElementProps.Add(properties.Name, (CGraphElementProperties)properties.Clone());

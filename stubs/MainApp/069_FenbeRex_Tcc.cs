@@ -86,7 +86,7 @@ namespace MainApp
                             Console.Error.WriteLine("usage: tcc <plot.xml> --settings <out> [template]");
                             return 2;
                         }
-                        bool written = graph.WriteSettingsReport(args[2], args.Length > 3 ? args[3] : null);
+                        bool written = ((CTCCGraph)graph).WriteSettingsReport(args[2], args.Length > 3 ? args[3] : null);
                         Console.WriteLine("settings report " + args[2] + ": " + (written && File.Exists(args[2]) ? new FileInfo(args[2]).Length + " bytes" : "not written"));
                         break;
                 }
