@@ -166,10 +166,31 @@ namespace MainApp
         private static void PrintGraph(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
+            {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                if (element is FenbeRex.TripCurveElement)
+                    PrintTripCurves(element);
+            }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>
+        /// The minimum (melting) and maximum (clearing) curve of a trip curve element as it computed
+        /// them: point counts and the time at 1000 A (log-log between the points around it).
+        /// </summary>
+        private static void PrintTripCurves(CGraphElement element)
+        {
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                PointF[] points = (PointF[])typeof(FenbeRex.TripCurveElement).GetMethod("Get" + curve + "TripPoints", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
+                string time = "-";
+                for (int i = 1; null != points && i < points.Length; i++)
+                    if (points[i - 1].X <= 1000f && 1000f <= points[i].X)
+                        time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(1000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
+                Console.WriteLine("  " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 1000 A");
+            }
         }
 
         /// <summary>
@@ -353,7 +374,7 @@ namespace MainApp
         public bool ApplyOLElementData(CTransformer2w CGraphElement) { return ApplyData(CGraphElement); }
         public bool ApplyOLElementData(InlineOLR GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CLVCB GraphElement) { return ApplyData(GraphElement); }
-        public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -368,6 +389,35 @@ namespace MainApp
         public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
         public bool CheckProjectLibrary() { return true; }
+        /// <summary>
+        /// The fuse's sizes from its Library node: each &lt;Size ID=".." Min="A,s A,s .." Max=".."/&gt;
+        /// gives the minimum melting and total clearing curve points of one size.
+        /// </summary>
+        private bool ApplyFuseSizes(CFuse fuse)
+        {
+            ArrayList sizes = new ArrayList();
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+                if (string.Equals(library.GetAttribute("Model"), fuse.Model, StringComparison.OrdinalIgnoreCase))
+                    foreach (XmlElement node in library.SelectNodes("Size"))
+                    {
+                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3();
+                        size.SizeID = node.GetAttribute("ID");
+                        size.SetPointsFromLists(Points(node.GetAttribute("Min")), Points(node.GetAttribute("Max")));
+                        sizes.Add(size);
+                    }
+            return 0 < sizes.Count && fuse.AddSizeArray(sizes);
+        }
+
+        private static ArrayList Points(string text)
+        {
+            ArrayList points = new ArrayList();
+            foreach (string pair in text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] xy = pair.Split(',');
+                points.Add(new PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture)));
+            }
+            return points;
+        }
         #endregion
 
         #region IOneLineHost: values

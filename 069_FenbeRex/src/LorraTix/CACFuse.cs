@@ -29,6 +29,7 @@ namespace LorraTix
       public CACFuse(CGraphElementProperties Properties)
          : base(Properties)
       {
+         ACDC = FuseVoltageEnum.AC;
       }
 
       internal override object Clone()

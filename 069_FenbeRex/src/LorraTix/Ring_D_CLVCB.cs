@@ -67,10 +67,21 @@ namespace LorraTix
 		{
 			m_ACDC = ACDC;
 			InitializeSubElements();
+			faultArrows = m_FaultArrows;
+			faultArrow3Phase = m_FaultArrowPh;
+			faultArrow3PhaseMin = m_FaultArrowPhMin;
 		}
 
+		/// <summary>The four fault arrows (phase, ground, and their minimum-fault forms) on the fault-arrow defaults.</summary>
 		internal virtual void InitializeSubElements()
 		{
+			m_FaultArrowPh = new CFaultArrow(this, CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties, "Fault", CoordinationFaultEnum.Phase, 0);
+			m_FaultArrowLG = new CFaultArrow(this, CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties, "Fault", CoordinationFaultEnum.Ground, FaultArrowKind.Ground);
+			m_FaultArrowPhMin = new CFaultArrow(this, CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties, "Fault", CoordinationFaultEnum.Phase, 0, 0);
+			m_FaultArrowLGMin = new CFaultArrow(this, CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties, "Fault", CoordinationFaultEnum.Ground, FaultArrowKind.Ground, 0);
+			m_FaultArrows = new CFaultArrow[] { m_FaultArrowPh, m_FaultArrowLG, m_FaultArrowPhMin, m_FaultArrowLGMin };
+			m_FaultArrowPhMin.SelectionIndexOffset = 1;
+			m_FaultArrowLGMin.SelectionIndexOffset = 1;
 		}
 
 		public virtual CBTripTypeEnum TripType
