@@ -470,6 +470,11 @@ namespace FenbeRex
             {
                 System.Xml.XmlElement xml = node as System.Xml.XmlElement;
                 CGraphElement element = null == xml ? null : CreateElement(xml.Name);
+                if (null != element)
+                {
+                    // the element reads its graph (plot settings, calculation mode) while it takes its data
+                    element.Owner = this;
+                }
                 if (null != element && element.ApplyXMLAttributes(xml, etap))
                 {
                     AddGraphElement(element);
