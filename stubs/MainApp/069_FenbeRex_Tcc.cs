@@ -170,6 +170,8 @@ namespace MainApp
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
+                if (element is CLVCB)
+                    PrintTripUnit((CLVCB)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -190,6 +192,29 @@ namespace MainApp
                     if (points[i - 1].X <= 1000f && 1000f <= points[i].X)
                         time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(1000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
                 Console.WriteLine("  " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 1000 A");
+            }
+        }
+
+        /// <summary>
+        /// An LV breaker's phase trip unit as it computed it: for a thermal-magnetic trip, the thermal
+        /// trip, the magnetic band and the times of its drawn thermal band at 2000 A.
+        /// </summary>
+        private static void PrintTripUnit(CLVCB breaker)
+        {
+            object device = typeof(CLVCB).GetProperty("PhTripDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(breaker, null);
+            Console.WriteLine("  trip type " + breaker.TripType + ", phase trip unit " + (null == device ? "none" : device.GetType().Name));
+            ThermalMagneticTripElement tm = device as ThermalMagneticTripElement;
+            if (null == tm) return;
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  thermal trip {0} A, magnetic trip {1} A", tm.ThermalTripAmps, tm.MagneticTripAmps));
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                object unit = typeof(FenbeRex.TripPointsCurve).GetProperty(curve + "Trip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tm.Thermal, null);
+                PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit, null);
+                string time = "-";
+                for (int i = 1; null != points && i < points.Length; i++)
+                    if (points[i - 1].X <= 2000f && 2000f <= points[i].X)
+                        time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(2000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
+                Console.WriteLine("  thermal " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 2000 A");
             }
         }
 
@@ -377,7 +402,7 @@ namespace MainApp
         public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyTripUnit(GraphElement); }
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -406,6 +431,29 @@ namespace MainApp
                         sizes.Add(size);
                     }
             return 0 < sizes.Count && fuse.AddSizeArray(sizes);
+        }
+
+        /// <summary>
+        /// A thermal-magnetic trip's library data: the Library node of its breaker's TripDeviceMFR and
+        /// TripDeviceModel (the trip carries the breaker's DBID) gives the thermal band ThermalMin/ThermalMax
+        /// ("A,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing time Clearing ("A,s")
+        /// with its Slope.
+        /// </summary>
+        private bool ApplyTripUnit(ThermalMagneticTripElement trip)
+        {
+            XmlElement data = DataOf(trip.DBID);
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+            {
+                if (null == data || library.GetAttribute("Manufacturer") != data.GetAttribute("TripDeviceMFR") || library.GetAttribute("Model") != data.GetAttribute("TripDeviceModel")) continue;
+                trip.SetThermalAvailable(library.HasAttribute("ThermalMin"));
+                if (library.HasAttribute("ThermalMin")) trip.SetThermalPoints(Points(library.GetAttribute("ThermalMin")), Points(library.GetAttribute("ThermalMax")));
+                trip.SetMagneticAvailable(library.HasAttribute("MagneticMin"));
+                if (library.HasAttribute("MagneticMin")) trip.SetFixedMagneticTripBand(Number(library, "MagneticMin", -1), Number(library, "MagneticMax", -1));
+                if (library.HasAttribute("Clearing")) trip.SetClearingBand((PointF)Points(library.GetAttribute("Clearing"))[0], Number(library, "Slope", 0));
+                return true;
+            }
+            Console.WriteLine("no library data for " + trip);
+            return false;
         }
 
         private static ArrayList Points(string text)

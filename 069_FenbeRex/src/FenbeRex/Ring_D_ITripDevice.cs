@@ -74,6 +74,14 @@ namespace FenbeRex
 		{
 		}
 
+		/// <summary>The curves are laid out on scale factors brought in line with the settings first.</summary>
+		internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+		{
+			if (null == Blocker)
+				UpdateScaleFactors();
+			base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
+		}
+
 		/// <summary>
 		/// Adjusts the chain end points of the breaker's instantaneous override line; a device
 		/// without an override keeps them.

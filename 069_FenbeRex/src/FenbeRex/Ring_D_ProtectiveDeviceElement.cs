@@ -12,5 +12,11 @@ namespace FenbeRex
 			: base(Properties, TripFaultType)
 		{
 		}
+
+		/// <summary>Curves in multiples of the trip scale by the trip rating; those in amps (or another kind) by 1.</summary>
+		internal override float GetMultiplier(MultiplierEnum MultEnum)
+		{
+			return MultiplierEnum.Trip == MultEnum ? Trip : 1;
+		}
 	}
 }

@@ -29,5 +29,11 @@ namespace FenbeRex
 		{
 			get { return m_MaximumCurve; }
 		}
+
+		/// <summary>A pickup is drawn and reported when it is a valid value the trip allows.</summary>
+		internal override bool ValidRange
+		{
+			get { return CMathLib.ValidLogFloat(GetPickup()) && IsValidForSpecifiedRange(); }
+		}
 	}
 }

@@ -312,6 +312,22 @@ namespace LorraTix
 			m_TripDeviceSizeID = string.Empty;
 		}
 
+		/// <summary>
+		/// The host's one-line data of the breaker (its trip type picks the trip devices), then the
+		/// library data of the trip devices it picked and their own one-line data; then the curves
+		/// are laid out anew.
+		/// </summary>
+		internal override bool ApplyOLElementData(IOneLineHost StarOwner)
+		{
+			if (null == StarOwner)
+				return false;
+			StarOwner.ApplyOLElementData(this);
+			ApplyLibraryData(StarOwner);
+			bool changed = base.ApplyOLElementData(StarOwner);
+			OnLayoutChanged();
+			return changed;
+		}
+
 		/// <summary>The measurement limits of the breaker itself, without a trip device's.</summary>
 		internal float BaseMaximumMeasurementXValue()
 		{

@@ -1,0 +1,51 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace AlneBex.Tests
+{
+    // LV breaker trip unit (issue 22 job 2): the breaker's one-line data names its trip type and
+    // trip device; the thermal-magnetic trip takes its thermal band (in multiples of the trip
+    // rating) from the host's library data and draws it scaled by the rating.
+    public class LvBreakerTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexCB_" + Guid.NewGuid().ToString("N"));
+
+        public LvBreakerTests() { Directory.CreateDirectory(m_Dir); }
+
+        public void Dispose() { Directory.Delete(m_Dir, true); }
+
+        [Fact]
+        public void TccVerb_ThermalMagneticBreakerDrawsItsThermalBandScaledByTheTripRating()
+        {
+            string plot = Path.Combine(m_Dir, "cb.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"LV\"><Elements><AcCircuitBreaker ID=\"CB1\"/></Elements>" +
+                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
+                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"10\"/>" +
+                "<Library Manufacturer=\"Generic\" Model=\"TM-800\" ThermalMin=\"1.25,1000 2,100 4,10 8,3\" ThermalMax=\"1.25,3000 2,300 4,30 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
+                "</Plot>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            // the breaker keeps the plot file's DBID and builds the thermal-magnetic trip unit
+            Assert.Contains("AcCircuitBreaker CB1 [DBID(4,1)]", output);
+            Assert.Contains("trip type ThermalMagnetic, phase trip unit CACTM", output);
+            Assert.Contains("thermal trip 800 A", output);
+            // 2000 A is 2.5 x 800 A: between 2 x (100 s / 300 s) and 4 x (10 s / 30 s) on log-log
+            Assert.Contains("thermal minimum curve: 4 points, 47.65 s at 2000 A", output);
+            Assert.Contains("thermal maximum curve: 4 points, 143 s at 2000 A", output);
+        }
+    }
+}
