@@ -72,11 +72,22 @@ namespace MainApp
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
                         break;
                     case "--relaytest":
+                        // batch run: a missing master database is logged, not shown in a message box
+                        RelayTestDatabase.ShowErrorMessages = false;
                         using (CRelayTestForm tests = new CRelayTestForm())
                         {
+                            // the graph hands the form its project folder (MasterDB.mdb) and its relays
+                            typeof(CRelayTestForm).GetProperty("Graph", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tests, graph, null);
                             tests.Show();
                             Application.DoEvents();
-                            Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
+                            string master = Path.Combine(host.GetProjectPath(), RelayTestDatabase.DefaultDatabaseName);
+                            Console.WriteLine("relay test form: " + tests.Text + ", master database " + master + (File.Exists(master) ? " (found)" : " (missing)"));
+                            foreach (TreeView tree in tests.Controls.OfType<TreeView>())
+                                foreach (TreeNode top in tree.Nodes)
+                                {
+                                    Console.WriteLine("relay test devices: " + top.GetNodeCount(true));
+                                    foreach (TreeNode device in top.Nodes) Console.WriteLine("  device: " + device.Text);
+                                }
                             tests.Close();
                         }
                         break;

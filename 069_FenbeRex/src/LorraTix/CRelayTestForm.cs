@@ -367,7 +367,7 @@ namespace LorraTix
 			{
 				m_DefaultDeviceIndex = value;
 				if(treeViewDevices != null &&
-					CMathLib.ValueInRange(value, 0, m_TopNode.Nodes.Count - 1))
+					CMathLib.ValueInRange(value, 0, m_TopNode.Nodes.Count - 1) && value < m_TopNode.Nodes.Count)
 				{
 					treeViewDevices.SelectedNode = m_TopNode.Nodes[value];
 				}
