@@ -470,6 +470,10 @@ namespace FenbeRex
             {
                 System.Xml.XmlElement xml = node as System.Xml.XmlElement;
                 CGraphElement element = null == xml ? null : CreateElement(xml.Name);
+                if (null != element)
+                {
+                    element.Owner = this; // the host data is applied on an element of this graph
+                }
                 if (null != element && element.ApplyXMLAttributes(xml, etap))
                 {
                     AddGraphElement(element);
@@ -504,7 +508,13 @@ namespace FenbeRex
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(
                 System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
                 null, new Type[] { typeof(CGraphElementProperties) }, null);
-            return null == constructor ? null : (CGraphElement)constructor.Invoke(new object[] { properties });
+            if (null == constructor)
+            {
+                // an element without that constructor (e.g. CRelay) is made with its own defaults
+                constructor = type.GetConstructor(Type.EmptyTypes);
+                return null == constructor ? null : (CGraphElement)constructor.Invoke(null);
+            }
+            return (CGraphElement)constructor.Invoke(new object[] { properties });
         }
 
         /// <summary>

@@ -142,10 +142,10 @@ namespace LorraTix
 			return CMathLib.FloatEqual(0f, m_Delay);
 		}
 
-		/// <summary>Whether the pickup line is drawn.</summary>
+		/// <summary>Whether the pickup line is drawn: the element's own flag (Enabled asks the relay, which asks this).</summary>
 		internal bool ShowCurve
 		{
-			get { return Enabled; }
+			get { return m_Enabled; }
 			set { Enabled = value; }
 		}
 
