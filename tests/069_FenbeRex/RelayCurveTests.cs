@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using FenbeRex;
+using LorraTix;
 using Xunit;
 
 namespace AlneBex.Tests
@@ -45,6 +48,21 @@ namespace AlneBex.Tests
             Assert.Contains("CBus Bus1 [DBID(1,1)]", output);
             Assert.Contains("CRelay R1", output);
             Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void Relay51_TripTimeFollowsTheTimeDialWhicheverIsSetFirst()
+        {
+            // very inverse: t = TD * (3.922 / (M^2 - 1) + 0.0982), at 10x pickup 0.13782 * TD
+            CRelay relay = new CRelay();
+            BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            CRelay51 curve = (CRelay51)typeof(CRelay).GetProperty("Relay51", all).GetValue(relay, null);
+            MethodInfo timeAt = typeof(CRelay51).GetMethod("GetYValue", all, null, new Type[] { typeof(float) }, null);
+            curve.TimeDial = 2f;
+            relay.Equation = new ScaledEquationCurve("VI", "TD*(3.922/(Pow(M,2)-1)+0.0982)", 0, 0, 0);
+            Assert.Equal(0.27563, (float)timeAt.Invoke(curve, new object[] { 10f }), 4);
+            curve.TimeDial = 0.5f;
+            Assert.Equal(0.06891, (float)timeAt.Invoke(curve, new object[] { 10f }), 4);
         }
     }
 }

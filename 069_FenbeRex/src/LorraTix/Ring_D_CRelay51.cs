@@ -74,8 +74,24 @@ namespace LorraTix
 				if (m_TimeDial != value)
 				{
 					m_TimeDial = value;
+					CurveEquation equation = Equation as CurveEquation;
+					if (null != equation)
+						equation.b(value); // the equation evaluates at its own time dial
 					OnDataChanged();
 				}
+			}
+		}
+
+		/// <summary>A new equation takes the curve's time dial.</summary>
+		internal override EquationBase Equation
+		{
+			get { return base.Equation; }
+			set
+			{
+				base.Equation = value;
+				CurveEquation equation = value as CurveEquation;
+				if (null != equation && UnknownValue != m_TimeDial)
+					equation.b(m_TimeDial);
 			}
 		}
 
