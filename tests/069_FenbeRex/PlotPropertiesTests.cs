@@ -1,0 +1,88 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using LorraTix;
+using Xunit;
+
+namespace AlneBex.Tests
+{
+    // Plot properties: the TCC defaults file (GetDefaultTCCPropertiesPath, beside AlneBex.dll) is
+    // written by LoadDefaultTCCProperties when missing, read back into every new graph, and
+    // Save/LoadDefaultTCCProperties round-trip it.
+    public class PlotPropertiesTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexPP_" + Guid.NewGuid().ToString("N"));
+        private readonly string m_Plot;
+
+        public PlotPropertiesTests()
+        {
+            Directory.CreateDirectory(m_Dir);
+            m_Plot = Path.Combine(m_Dir, "plot.xml");
+            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" Presentation=\"PP\"><Elements/></Plot>");
+        }
+
+        public void Dispose() { Directory.Delete(m_Dir, true); }
+
+        private string Tcc(string option)
+        {
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + m_Plot + "\" " + option)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                return read.Result;
+            }
+        }
+
+        [Fact]
+        public void TccDefaults_WritesTheDefaultsFileAndAChangedAxisReachesTheNextGraph()
+        {
+            string defaults = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TCCGraphDefaults.xml");
+            try
+            {
+                string output = Tcc("--defaults");
+                Assert.Contains("x axis 0.5..10000, y axis 0.01..1000", output);
+                Assert.Contains("defaults file: " + defaults + " (written)", output);
+                // the default current axis now ends at 20000 A: a new graph takes it from the file
+                string xml = File.ReadAllText(defaults);
+                int x = xml.IndexOf("<XAxis ", StringComparison.Ordinal);
+                Assert.True(x > 0, "no XAxis in the defaults");
+                int max = xml.IndexOf("AxisMaxValue=\"10000\"", x, StringComparison.Ordinal);
+                File.WriteAllText(defaults, xml.Substring(0, max) + "AxisMaxValue=\"20000\"" + xml.Substring(max + 20));
+                Assert.Contains("x axis 0.5..20000, y axis 0.01..1000", Tcc(string.Empty));
+            }
+            finally
+            {
+                File.Delete(defaults);
+            }
+        }
+
+        [Fact]
+        public void SaveDefaultTCCProperties_WritesBackWhatLoadRead()
+        {
+            MainApp.PlotHost host = new MainApp.PlotHost(m_Plot);
+            string defaults = FenbeRex.ValueFormatter.GetDefaultTCCPropertiesPath(host);
+            try
+            {
+                CTCCGraph.LoadDefaultTCCProperties(host);
+                CTCCGraph.SaveDefaultTCCProperties(host);
+                string changed = File.ReadAllText(defaults).Replace("<Grid Version=\"14.0001\" Visible=\"false\" MajorPenStyle=\"Solid\" MajorPenColor=\"MediumSeaGreen\"",
+                    "<Grid Version=\"14.0001\" Visible=\"true\" MajorPenStyle=\"Dash\" MajorPenColor=\"Blue\"");
+                File.WriteAllText(defaults, changed);
+                CTCCGraph.LoadDefaultTCCProperties(host);
+                File.Delete(defaults);
+                CTCCGraph.SaveDefaultTCCProperties(host);
+                string saved = File.ReadAllText(defaults);
+                Assert.Contains("<Grid Version=\"14.0001\" Visible=\"true\" MajorPenStyle=\"Dash\" MajorPenColor=\"Blue\"", saved);
+                Assert.Equal(changed, saved);
+            }
+            finally
+            {
+                File.Delete(defaults);
+            }
+        }
+    }
+}
