@@ -33,7 +33,7 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// tcc &lt;plot.xml&gt; [--edit|--defaults|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
+        /// tcc &lt;plot.xml&gt; [--edit|--defaults [control=value ...]|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
         /// graph (CTCCGraph, or RxcGraph with --rx) in a form from the plot file, autoscales, prints the
         /// elements and axes; the options open the graph's dialogs or write the settings report.
         /// </summary>
@@ -64,10 +64,11 @@ namespace MainApp
                 switch (option)
                 {
                     case "--edit":
-                        ShowDialogs(delegate { graph.Edit(); });
+                        ShowDialogs(delegate { graph.Edit(); }, args.Skip(2).ToArray());
+                        PrintGraph(graph);
                         break;
                     case "--defaults":
-                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); });
+                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); }, args.Skip(2).ToArray());
                         string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
                         break;
@@ -173,19 +174,40 @@ namespace MainApp
         }
 
         /// <summary>
-        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed and
-        /// accepted with OK once it is up, so that the verb ends by itself.
+        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed, the
+        /// given "control=value" entries are typed into it, and it is accepted with its OK button
+        /// (or closed with OK once it is up), so that the verb ends by itself.
         /// </summary>
-        private static void ShowDialogs(MethodInvoker open)
+        private static void ShowDialogs(MethodInvoker open, params string[] entries)
         {
             int before = Application.OpenForms.Count;
+            List<Form> accepted = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 if (Application.OpenForms.Count <= before) return;
                 Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                if (!accepted.Contains(dialog) && null != dialog.AcceptButton)
+                {
+                    accepted.Add(dialog);
+                    Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                    foreach (string entry in entries)
+                    {
+                        int eq = entry.IndexOf('=');
+                        foreach (Control control in dialog.Controls.Find(entry.Substring(0, eq), true))
+                        {
+                            string loaded = control.Text;
+                            control.Text = entry.Substring(eq + 1);
+                            Console.WriteLine("  " + control.Name + ": " + loaded + " -> " + control.Text);
+                        }
+                    }
+                    // the dialog's OK stays disabled while the host grants no edit rights
+                    if (!((Control)dialog.AcceptButton).Enabled) Console.WriteLine("  OK disabled");
+                    dialog.AcceptButton.PerformClick();
+                    return;
+                }
+                if (!accepted.Contains(dialog)) Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
                 dialog.DialogResult = DialogResult.OK;
                 dialog.Close();
             };

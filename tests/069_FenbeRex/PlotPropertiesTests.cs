@@ -38,12 +38,20 @@ namespace AlneBex.Tests
         }
 
         [Fact]
-        public void TccDefaults_WritesTheDefaultsFileAndAChangedAxisReachesTheNextGraph()
+        public void TccEditAndDefaults_DialogLoadsTheGraphAndTheDefaultsFileFeedsTheNextGraph()
         {
             string defaults = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TCCGraphDefaults.xml");
             try
             {
-                string output = Tcc("--defaults");
+                // the properties dialog opens with the graph's time axis; its OK stays disabled
+                // while the host grants no edit rights, so the graph keeps its axis
+                string output = Tcc("--edit comboBoxTimeScaleMax=10000");
+                Assert.Contains("dialog: TCCGraphPropertiesDialog", output);
+                Assert.Contains("comboBoxTimeScaleMax: 1000 -> 10000", output);
+                Assert.Contains("OK disabled", output);
+                Assert.DoesNotContain("y axis 0.01..10000", output);
+
+                output = Tcc("--defaults");
                 Assert.Contains("x axis 0.5..10000, y axis 0.01..1000", output);
                 Assert.Contains("defaults file: " + defaults + " (written)", output);
                 // the default current axis now ends at 20000 A: a new graph takes it from the file

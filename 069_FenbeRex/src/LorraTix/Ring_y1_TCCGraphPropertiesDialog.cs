@@ -98,15 +98,16 @@ namespace LorraTix
 
         /// <summary>
         /// Loads the axis page from the properties, the reverse of what ApplyAxisChanges saves:
-        /// time scale limits, tick style, axis color, auto scale and the reference voltage.
+        /// time scale limits, tick style and minor tick display, axis color, auto scale and the reference voltage.
         /// </summary>
         private void LoadAxisProperties()
         {
             CAxisProperties xAxis = m_Properties.m_XAxisProps;
-            SelectValue(comboBoxTimeScaleMax, m_Properties.m_YAxisProps.m_AxisMaxValue);
-            SelectValue(comboBoxTimeScaleMin, m_Properties.m_YAxisProps.m_AxisMinValue);
+            SelectValue(zoneCombo, m_Properties.m_YAxisProps.m_AxisMaxValue);
+            SelectValue(fineScaleCombo, m_Properties.m_YAxisProps.m_AxisMinValue);
             FenbeRex.AxisTypeConverters.InitializeConverters();
             majorTicStyleCombo.SelectedItem = FenbeRex.AxisTypeConverters.TicStyleConverter.ConvertToString(xAxis.m_TicStyle);
+            majorTicDisplayCombo.Text = xAxis.MinorTicDisplayString;
             SetSelectedColor(axisColorCombo, m_Properties.GetAxisColor());
             customCheckBox.Checked = m_Properties.AutoScale;
             DisplayMode = xAxis.DisplaykV();

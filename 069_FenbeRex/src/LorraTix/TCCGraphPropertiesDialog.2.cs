@@ -499,13 +499,13 @@ namespace LorraTix
                 CTCCGraph.ApplyAxisScaleProperties(axisScale, leftValue * 1000f, m_Properties.m_XAxisProps);
             }
 
-            if (comboBoxTimeScaleMax.SelectedItem != null)
+            if (zoneCombo.SelectedItem != null)
             {
-                m_Properties.m_YAxisProps.m_AxisMaxValue = float.Parse(comboBoxTimeScaleMax.SelectedItem.ToString());
+                m_Properties.m_YAxisProps.m_AxisMaxValue = float.Parse(zoneCombo.SelectedItem.ToString());
             }
-            if (comboBoxTimeScaleMin.SelectedItem != null)
+            if (fineScaleCombo.SelectedItem != null)
             {
-                m_Properties.m_YAxisProps.m_AxisMinValue = float.Parse(comboBoxTimeScaleMin.SelectedItem.ToString());
+                m_Properties.m_YAxisProps.m_AxisMinValue = float.Parse(fineScaleCombo.SelectedItem.ToString());
             }
             // One tick per decade. For example, a maximum of 1000 and a minimum of 0.01 give log10
             // values of 3 and -2, so 5 ticks. A minimum of 0 or below makes Log10 give infinity or
@@ -574,7 +574,7 @@ namespace LorraTix
                 // parse that succeeded before the failure keeps its value.
                 try
                 {
-                    scale = float.Parse(comboBoxSecondaryCurrentMultiplier.SelectedItem.ToString());
+                    scale = float.Parse(secondGridElementCombo.SelectedItem.ToString());
                     voltage = float.Parse(offsetTextBox.Text) * 1000f;
                 }
                 catch
@@ -619,7 +619,7 @@ namespace LorraTix
                     }
                     else
                     {
-                        if (checkBoxDisplaySeckV.Checked)
+                        if (gridOptionCheck.Checked)
                         {
                             extraAxis.DisplayMode(DisplaykVEnum.DisplaykV);
                         }
@@ -638,12 +638,12 @@ namespace LorraTix
                 extraAxis.MinorTicDisplayString = FenbeRex.MinorTicFormatter.Format(majorTicDisplayCombo.Text);
             }
 
-            m_Properties.m_GridProps.m_MajorPenStyle = ParseLineStyle(comboBoxGridMajorLineStyle.Text);
-            m_Properties.m_GridProps.m_MinorPenStyle = ParseLineStyle(comboBoxGridMinorLineStyle.Text);
+            m_Properties.m_GridProps.m_MajorPenStyle = ParseLineStyle(majorPenStyleCombo.Text);
+            m_Properties.m_GridProps.m_MinorPenStyle = ParseLineStyle(minorPenStyleCombo.Text);
             m_Properties.m_GridProps.SetMajorColor(GetSelectedColor(majorColorCombo));
             m_Properties.m_GridProps.SetMinorColor(GetSelectedColor(minorColorCombo));
-            m_Properties.m_GridProps.m_BackColor.SetColor(GetSelectedColor(comboBoxGridBackgroundColor));
-            m_Properties.m_GridProps.m_BackColor.SetAlpha(trackBarGridBGAlpha.Value);
+            m_Properties.m_GridProps.m_BackColor.SetColor(GetSelectedColor(backColorCombo));
+            m_Properties.m_GridProps.m_BackColor.SetAlpha(backAlphaTrackBar.Value);
             m_Properties.m_GridProps.m_Visible = showGridLinesCheck.Checked;
             m_Properties.m_GridProps.m_DrawGridLinesOnTop = gridLinesOnTopCheck.Checked;
             m_Properties.m_GridProps.m_KeepSquare = keepSquareCheck.Checked;
@@ -692,7 +692,7 @@ namespace LorraTix
             m_Properties.m_ConnectRelayDefiniteCurve = secondOptionCheck.Checked;
             m_Properties.m_ExtrapolateDefiniteDotted = limitCheckBox.Checked;
             m_Properties.m_ExtrapolateInverseDotted = inverseDottedCheck.Checked;
-            m_Properties.m_ExtrapolateCombinedCurve = checkBox_ExtrapolateCombinedCurve.Checked;
+            m_Properties.m_ExtrapolateCombinedCurve = extrapolateCombinedCurveCheck.Checked;
 
             if (m_Graph != null)
             {
@@ -915,7 +915,7 @@ namespace LorraTix
         private void ApplyMajorGridStyle()
         {
             object selectedColor = majorColorCombo.SelectedItem;
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxGridMajorLineStyle.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(majorPenStyleCombo.Text);
             // With nothing selected, neither the colour nor the line style is applied.
             if (selectedColor != null)
             {
@@ -929,7 +929,7 @@ namespace LorraTix
         private void ApplyMinorGridStyle()
         {
             object selectedColor = minorColorCombo.SelectedItem;
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxGridMinorLineStyle.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(minorPenStyleCombo.Text);
             if (selectedColor != null)
             {
                 m_Properties.m_GridProps.SetMinorColor((Color)selectedColor);
@@ -1078,7 +1078,7 @@ namespace LorraTix
                 // Colours can be edited when overriding is on, or always when editing the defaults
                 // without a graph.
                 isColorable =
-                    checkBoxDeviceCustomAppearance.CheckState == CheckState.Checked ||
+                    deviceColorCheck.CheckState == CheckState.Checked ||
                     null == m_Graph;
                 isLineColorable = isColorable && props.m_IsFilledShape;
 
@@ -1087,7 +1087,7 @@ namespace LorraTix
                 // If this property is overridden, make it visible
                 //
 
-                isOverRidden = checkBoxDeviceCustomAppearance.CheckState == CheckState.Unchecked &&
+                isOverRidden = deviceColorCheck.CheckState == CheckState.Unchecked &&
                     null != props.m_NotSetColorObject;
 
                 if (props.ColorPropertiesOverridden)
@@ -1100,12 +1100,12 @@ namespace LorraTix
                 }
 
 
-                comboBoxDeviceFillStyle.Enabled = isLineColorable;
-                comboBoxDeviceFillColor.Enabled = isLineColorable;
-                comboBoxDeviceForegroundColor.Enabled = isLineColorable;
+                fillStyleCombo.Enabled = isLineColorable;
+                fillBackColorCombo.Enabled = isLineColorable;
+                fillForeColorCombo.Enabled = isLineColorable;
                 lineStyleCombo.Enabled = isColorable;
                 legendPreview.Enabled = isColorable;
-                comboBoxDeviceLineColor.Enabled = isColorable;
+                deviceLineColorCombo.Enabled = isColorable;
 
 
                 //
@@ -1114,17 +1114,17 @@ namespace LorraTix
                 patternListBox.Visible = isOverRidden;
                 labelColorSequence.Visible = isOverRidden;
 
-                comboBoxDeviceFillStyle.Visible = isColorable;
+                fillStyleCombo.Visible = isColorable;
                 labelDeviceFillStyle.Visible = isColorable;
-                comboBoxDeviceFillColor.Visible = isColorable;
+                fillBackColorCombo.Visible = isColorable;
                 labelDeviceFillColor.Visible = isColorable;
-                comboBoxDeviceForegroundColor.Visible = isColorable;
+                fillForeColorCombo.Visible = isColorable;
                 labelDeviceForegroundColor.Visible = isColorable;
                 lineStyleCombo.Visible = isColorable;
                 lineStyleLabel.Visible = isColorable;
                 legendPreview.Visible = isColorable;
                 labelDeviceLineWidth.Visible = isColorable;
-                comboBoxDeviceLineColor.Visible = isColorable;
+                deviceLineColorCombo.Visible = isColorable;
                 labelDeviceLineColor.Visible = isColorable;
             }
 
@@ -1138,12 +1138,12 @@ namespace LorraTix
                 switch (isFill)
                 {
                     case CheckState.Indeterminate:
-                        comboBoxDeviceFillStyle.SelectedItem = null;
+                        fillStyleCombo.SelectedItem = null;
                         break;
 
                     case CheckState.Checked:
                         // Index 0 is taken to be the solid-fill entry.
-                        comboBoxDeviceFillStyle.SelectedIndex = 0;
+                        fillStyleCombo.SelectedIndex = 0;
                         break;
 
                     case CheckState.Unchecked:
@@ -1152,24 +1152,24 @@ namespace LorraTix
                         // A value of -1 means the elements differ, so no hatch style is selected.
                         if ( hatchStyle == (System.Drawing.Drawing2D.HatchStyle)(-1) )
                         {
-                            comboBoxDeviceFillStyle.SelectedItem = null;
+                            fillStyleCombo.SelectedItem = null;
                         }
                         else
                         {
-                            comboBoxDeviceFillStyle.Text = hatchStyle.ToString();
+                            fillStyleCombo.Text = hatchStyle.ToString();
                         }
 
                         break;
                 }        
 
-                SetSelectedColor(comboBoxDeviceFillColor, props.GetGraphElementFillColor());
-                SetSelectedColor(comboBoxDeviceForegroundColor, props.GetGraphElementHatchColor());
+                SetSelectedColor(fillBackColorCombo, props.GetGraphElementFillColor());
+                SetSelectedColor(fillForeColorCombo, props.GetGraphElementHatchColor());
             }
             else
             {
-                comboBoxDeviceFillStyle.SelectedIndex = -1;
-                comboBoxDeviceFillColor.SelectedIndex = -1;
-                comboBoxDeviceForegroundColor.SelectedIndex = -1;
+                fillStyleCombo.SelectedIndex = -1;
+                fillBackColorCombo.SelectedIndex = -1;
+                fillForeColorCombo.SelectedIndex = -1;
             }
 
             LORDELINLineStyleEnum LineStyle = props.GetGraphElementLineStyle();
@@ -1185,7 +1185,7 @@ namespace LorraTix
 
             legendPreview.SetValue(props.GetGraphElementLineWidth());
 
-            SetSelectedColor(comboBoxDeviceLineColor, props.GetGraphElementLineColor());
+            SetSelectedColor(deviceLineColorCombo, props.GetGraphElementLineColor());
 
             CurrentNode = savedNode;
         }

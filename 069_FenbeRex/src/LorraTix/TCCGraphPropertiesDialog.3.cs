@@ -166,24 +166,24 @@ using RenvaRex;
     internal void ApplyToElement(CGraphElementProperties pElemProperties)
     {
       // Elements in the common setting list are left alone unless the custom color box is checked.
-      if (pElemProperties.m_InEditableCommonSettingList && !checkBoxDeviceCustomAppearance.Checked)
+      if (pElemProperties.m_InEditableCommonSettingList && !deviceColorCheck.Checked)
       {
         return;
       }
 
       // An indeterminate custom color box means mixed values across elements, so nothing is
       // written.
-      if (CheckState.Indeterminate != checkBoxDeviceCustomAppearance.CheckState)
+      if (CheckState.Indeterminate != deviceColorCheck.CheckState)
       {
         // When the checked state itself changed, every style below is written even if it matches,
         // so the element takes the whole dialog state.
-        bool bCommonSettingsStateChanged = !(pElemProperties.GetCommonSettingState() == checkBoxDeviceCustomAppearance.CheckState);
+        bool bCommonSettingsStateChanged = !(pElemProperties.GetCommonSettingState() == deviceColorCheck.CheckState);
         if (bCommonSettingsStateChanged)
         {
-          pElemProperties.CustomizedColor = checkBoxDeviceCustomAppearance.Checked;
+          pElemProperties.CustomizedColor = deviceColorCheck.Checked;
         }
 
-        if (!checkBoxDeviceCustomAppearance.Checked)
+        if (!deviceColorCheck.Checked)
         {
           // Scheme index is written when the state changed, or when a scheme is selected and
           // either differs from the element or the element's index is the indeterminate marker.
@@ -199,7 +199,7 @@ using RenvaRex;
           Color customColor = Color.Empty;
           if (pElemProperties.m_IsFilledShape)
           {
-            customColor = GetSelectedColorOrEmpty(comboBoxDeviceForegroundColor);
+            customColor = GetSelectedColorOrEmpty(fillForeColorCombo);
             if (Color.Empty != customColor)
             {
               if (bCommonSettingsStateChanged ||
@@ -209,7 +209,7 @@ using RenvaRex;
               }
             }
 
-            customColor = GetSelectedColorOrEmpty(comboBoxDeviceFillColor);
+            customColor = GetSelectedColorOrEmpty(fillBackColorCombo);
             if (Color.Empty != customColor)
             {
               if (bCommonSettingsStateChanged ||
@@ -219,11 +219,11 @@ using RenvaRex;
               }
             }
 
-            if (null != comboBoxDeviceFillStyle.SelectedItem)
+            if (null != fillStyleCombo.SelectedItem)
             {
               // Index 0 of the fill style list is solid; any other entry is parsed as a HatchStyle
               // name.
-              bool isSolid = (0 == comboBoxDeviceFillStyle.SelectedIndex);
+              bool isSolid = (0 == fillStyleCombo.SelectedIndex);
 
               // An element whose hatch state is not mixed is rewritten so its solid flag is made
               // definite.
@@ -236,7 +236,7 @@ using RenvaRex;
 
               if (!isSolid)
               {
-                HatchStyle hatch = ParseHatchStyle(comboBoxDeviceFillStyle.Text);
+                HatchStyle hatch = ParseHatchStyle(fillStyleCombo.Text);
                 if (bCommonSettingsStateChanged || hatch != pElemProperties.GetHatchStyle())
                 {
                   pElemProperties.SetHatchStyle(hatch);
@@ -245,7 +245,7 @@ using RenvaRex;
             }
           }
 
-          customColor = GetSelectedColorOrEmpty(comboBoxDeviceLineColor);
+          customColor = GetSelectedColorOrEmpty(deviceLineColorCombo);
           if (Color.Empty != customColor)
           {
             if (bCommonSettingsStateChanged ||
@@ -266,9 +266,9 @@ using RenvaRex;
           }
 
           // line style
-          if (null != comboBoxDeviceLineStyle.SelectedItem)
+          if (null != lineStyleCombo.SelectedItem)
           {
-            LORDELINLineStyleEnum lineStyle = ParseLineStyle(comboBoxDeviceLineStyle.Text);
+            LORDELINLineStyleEnum lineStyle = ParseLineStyle(lineStyleCombo.Text);
 
             if (bCommonSettingsStateChanged ||
                 lineStyle != pElemProperties.GetLineStyle())
@@ -286,28 +286,28 @@ using RenvaRex;
       {
         if (m_TopNode == CurrentNode)
         {
-          if (CheckState.Indeterminate != checkBoxLabelDisplay.CheckState &&
-              checkBoxLabelDisplay.CheckState != m_Properties.GetDefaultShowLabelState())
+          if (CheckState.Indeterminate != showLabelCheck.CheckState &&
+              showLabelCheck.CheckState != m_Properties.GetDefaultShowLabelState())
           {
-            m_Properties.SetDefaultShowLabel(checkBoxLabelDisplay.Checked);
+            m_Properties.SetDefaultShowLabel(showLabelCheck.Checked);
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelShowArrow.CheckState &&
-              checkBoxLabelShowArrow.CheckState != m_Properties.GetDefaultShowLabelArrowState())
+          if (CheckState.Indeterminate != showArrowCheck.CheckState &&
+              showArrowCheck.CheckState != m_Properties.GetDefaultShowLabelArrowState())
           {
-            m_Properties.SetDefaultShowLabelArrow(checkBoxLabelShowArrow.Checked);
+            m_Properties.SetDefaultShowLabelArrow(showArrowCheck.Checked);
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelSetting.CheckState &&
-              checkBoxLabelSetting.CheckState != m_Properties.GetDefaultShowSettingState())
+          if (CheckState.Indeterminate != showSettingCheck.CheckState &&
+              showSettingCheck.CheckState != m_Properties.GetDefaultShowSettingState())
           {
-            m_Properties.SetDefaultShowSetting(checkBoxLabelSetting.Checked);
+            m_Properties.SetDefaultShowSetting(showSettingCheck.Checked);
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelId.CheckState &&
-              checkBoxLabelId.CheckState != m_Properties.GetDefaultShowIDState())
+          if (CheckState.Indeterminate != showIdCheck.CheckState &&
+              showIdCheck.CheckState != m_Properties.GetDefaultShowIDState())
           {
-            m_Properties.SetDefaultShowID(checkBoxLabelId.Checked);
+            m_Properties.SetDefaultShowID(showIdCheck.Checked);
           }
 
           // When both radios agree, which happens when both are cleared for a mixed order, the
@@ -328,10 +328,10 @@ using RenvaRex;
             }
           }
 
-          if (CheckState.Indeterminate != checkBoxDrawBackground.CheckState &&
-              checkBoxDrawBackground.CheckState != m_Properties.GetDefaultSolidLabelBackgroundState())
+          if (CheckState.Indeterminate != solidBackgroundCheck.CheckState &&
+              solidBackgroundCheck.CheckState != m_Properties.GetDefaultSolidLabelBackgroundState())
           {
-            m_Properties.SetDefaultSolidLabelBackground(checkBoxDrawBackground.Checked);
+            m_Properties.SetDefaultSolidLabelBackground(solidBackgroundCheck.Checked);
           }
         }
         else
@@ -350,41 +350,41 @@ using RenvaRex;
             return;
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelDisplay.CheckState)
+          if (CheckState.Indeterminate != showLabelCheck.CheckState)
           {
             // A setting is written only when it differs from the resolved value or the resolved
             // value is mixed, so an unchanged mixed group is not flattened by a plain apply.
-            if (checkBoxLabelDisplay.Checked != searchProp.m_LabelProperties.Enabled ||
+            if (showLabelCheck.Checked != searchProp.m_LabelProperties.Enabled ||
                 CheckState.Indeterminate == searchProp.GetShowLabelState())
             {
-              prop.SetShowLabel(checkBoxLabelDisplay.Checked);
+              prop.SetShowLabel(showLabelCheck.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelShowArrow.CheckState)
+          if (CheckState.Indeterminate != showArrowCheck.CheckState)
           {
-            if (checkBoxLabelShowArrow.Checked != searchProp.m_LabelProperties.EnableArrow ||
+            if (showArrowCheck.Checked != searchProp.m_LabelProperties.EnableArrow ||
                 CheckState.Indeterminate == searchProp.GetShowArrowState())
             {
-              prop.SetShowArrow(checkBoxLabelShowArrow.Checked);
+              prop.SetShowArrow(showArrowCheck.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelSetting.CheckState)
+          if (CheckState.Indeterminate != showSettingCheck.CheckState)
           {
-            if (checkBoxLabelSetting.Checked != searchProp.m_LabelProperties.ShowSetting ||
+            if (showSettingCheck.Checked != searchProp.m_LabelProperties.ShowSetting ||
                 CheckState.Indeterminate == searchProp.GetShowSettingState())
             {
-              prop.SetShowSetting(checkBoxLabelSetting.Checked);
+              prop.SetShowSetting(showSettingCheck.Checked);
             }
           }
 
-          if (CheckState.Indeterminate != checkBoxLabelId.CheckState)
+          if (CheckState.Indeterminate != showIdCheck.CheckState)
           {
-            if (checkBoxLabelId.Checked != searchProp.m_LabelProperties.ShowID ||
+            if (showIdCheck.Checked != searchProp.m_LabelProperties.ShowID ||
                 CheckState.Indeterminate == searchProp.GetShowIdState())
             {
-              prop.SetShowId(checkBoxLabelId.Checked);
+              prop.SetShowId(showIdCheck.Checked);
             }
           }
 
@@ -404,12 +404,12 @@ using RenvaRex;
             }
           }
 
-          if (CheckState.Indeterminate != checkBoxDrawBackground.CheckState)
+          if (CheckState.Indeterminate != solidBackgroundCheck.CheckState)
           {
-            if (checkBoxDrawBackground.Checked != prop.m_LabelProperties.m_SolidBackground ||
+            if (solidBackgroundCheck.Checked != prop.m_LabelProperties.m_SolidBackground ||
                 CheckState.Indeterminate == searchProp.GetSolidBackgroundState())
             {
-              prop.SetSolidBackground(checkBoxDrawBackground.Checked);
+              prop.SetSolidBackground(solidBackgroundCheck.Checked);
             }
           }
 
@@ -667,12 +667,12 @@ using RenvaRex;
         {
           SetDeviceMode(false, true);
 
-          checkBoxLabelDisplay.CheckState = m_Properties.GetDefaultShowLabelState();
-          checkBoxLabelShowArrow.CheckState = m_Properties.GetDefaultShowLabelArrowState();
-          checkBoxLabelSetting.CheckState = m_Properties.GetDefaultShowSettingState();
-          checkBoxDrawBackground.CheckState = m_Properties.GetDefaultSolidLabelBackgroundState();
+          showLabelCheck.CheckState = m_Properties.GetDefaultShowLabelState();
+          showArrowCheck.CheckState = m_Properties.GetDefaultShowLabelArrowState();
+          showSettingCheck.CheckState = m_Properties.GetDefaultShowSettingState();
+          solidBackgroundCheck.CheckState = m_Properties.GetDefaultSolidLabelBackgroundState();
 
-          checkBoxLabelSetting.Enabled = true;
+          showSettingCheck.Enabled = true;
 
           CheckState newTemp = m_Properties.GetDefaultLabelDisplayOrderState();
           // An indeterminate order leaves both radios cleared.
@@ -690,14 +690,14 @@ using RenvaRex;
 
         SetDeviceMode(prop.m_UserAdjustable, !prop.m_InEditableCommonSettingList);
 
-        checkBoxLabelDisplay.CheckState = prop.GetShowLabelState();
-        checkBoxLabelShowArrow.CheckState = prop.GetShowArrowState();
+        showLabelCheck.CheckState = prop.GetShowLabelState();
+        showArrowCheck.CheckState = prop.GetShowArrowState();
 
-        checkBoxLabelSetting.CheckState = prop.GetShowSettingState();
-        checkBoxLabelSetting.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
+        showSettingCheck.CheckState = prop.GetShowSettingState();
+        showSettingCheck.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
 
-        checkBoxLabelId.CheckState = prop.GetShowIdState();
-        checkBoxLabelId.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
+        showIdCheck.CheckState = prop.GetShowIdState();
+        showIdCheck.Enabled = prop.m_ElementType != typeof(CTimeMeasurement) && prop.m_ElementType != typeof(Crosshair);
 
         if (CheckState.Indeterminate == prop.GetLabelDisplayOrderState())
         {
@@ -713,7 +713,7 @@ using RenvaRex;
           labelBackRadio.Checked = true;
         }
 
-        checkBoxDrawBackground.CheckState = prop.GetSolidBackgroundState();
+        solidBackgroundCheck.CheckState = prop.GetSolidBackgroundState();
 
         // Time measurements, crosshairs and auto-shift arrows never show a factor field.
         bool bIsAutoShift = prop.m_ElementType != typeof(CTimeMeasurement) &&
@@ -761,16 +761,16 @@ using RenvaRex;
 
           if (null != m_DeviceColorOrder)
           {
-            checkBoxDeviceCustomAppearance.CheckState = prop.GetCommonSettingState();
-            checkBoxDeviceCustomAppearance.Visible = true;
+            deviceColorCheck.CheckState = prop.GetCommonSettingState();
+            deviceColorCheck.Visible = true;
 
             m_SelectedDeviceColorIndex = prop.GetDeviceColorIndex();
             patternListBox.Items.AddRange(m_DeviceColorOrder);
           }
           else
           {
-            checkBoxDeviceCustomAppearance.CheckState = prop.GetCommonSettingState();
-            checkBoxDeviceCustomAppearance.Visible = prop.m_InEditableCommonSettingList && prop.m_ElementType.BaseType != typeof(CTransformerDamageCurve);
+            deviceColorCheck.CheckState = prop.GetCommonSettingState();
+            deviceColorCheck.Visible = prop.m_InEditableCommonSettingList && prop.m_ElementType.BaseType != typeof(CTransformerDamageCurve);
           }
 
           LoadElementProperties(prop);
@@ -854,7 +854,7 @@ using RenvaRex;
         {
           CurrentNode = treeSelect;
           notAdjustableLabel.Visible = true;
-          checkBoxLabelDisplay.Visible = true;
+          showLabelCheck.Visible = true;
         }
 
         SetLabelControlsEnabled(!prop.m_IsGroupNode);
@@ -1003,16 +1003,16 @@ using RenvaRex;
       {
         CGraphElementProperties prop = GetPropertiesForNode(CurrentNode, true);
 
-        if (CheckState.Checked == checkBoxDeviceCustomAppearance.CheckState ||
+        if (CheckState.Checked == deviceColorCheck.CheckState ||
             prop.m_InEditableCommonSettingList ||
             (null == m_Graph) && (0 <= m_SelectedDeviceColorIndex))
         {
           Pen prevPen = gridPen;
           float width = legendPreview.GetValue();
-          gridPen = new Pen(GetSelectedColor(comboBoxDeviceLineColor), width);
-          COTILineStyle.Apply(ParseLineStyle(comboBoxDeviceLineStyle.Text), gridPen);
+          gridPen = new Pen(GetSelectedColor(deviceLineColorCombo), width);
+          COTILineStyle.Apply(ParseLineStyle(lineStyleCombo.Text), gridPen);
 
-          if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
+          if ((null == m_Graph) && (!deviceColorCheck.Checked)
               && null != prop.m_DeviceColorSelectionSet &&
               !prop.m_InEditableCommonSettingList)
           {
@@ -1112,7 +1112,7 @@ using RenvaRex;
       {
         CGraphElementProperties prop = GetPropertiesForNode(CurrentNode, true);
 
-        if (CheckState.Checked == checkBoxDeviceCustomAppearance.CheckState ||
+        if (CheckState.Checked == deviceColorCheck.CheckState ||
            prop.m_InEditableCommonSettingList ||
            (null == m_Graph) && (0 <= m_SelectedDeviceColorIndex))
         {
@@ -1120,26 +1120,26 @@ using RenvaRex;
 
           if (prop.m_IsFilledShape)
           {
-            if (0 == comboBoxDeviceFillStyle.SelectedIndex)
+            if (0 == fillStyleCombo.SelectedIndex)
             {
               fillBrush =
-                new SolidBrush(GetSelectedColor(comboBoxDeviceFillColor));
+                new SolidBrush(GetSelectedColor(fillBackColorCombo));
             }
             else
             {
               fillBrush =
-                new HatchBrush(ParseHatchStyle(comboBoxDeviceFillStyle.Text),
-                GetSelectedColor(comboBoxDeviceForegroundColor),
-                GetSelectedColor(comboBoxDeviceFillColor));
+                new HatchBrush(ParseHatchStyle(fillStyleCombo.Text),
+                GetSelectedColor(fillForeColorCombo),
+                GetSelectedColor(fillBackColorCombo));
             }
           }
           else
           {
             fillBrush =
-              new SolidBrush(GetSelectedColor(comboBoxDeviceLineColor));
+              new SolidBrush(GetSelectedColor(deviceLineColorCombo));
           }
 
-          if ((null == m_Graph) && (!checkBoxDeviceCustomAppearance.Checked)
+          if ((null == m_Graph) && (!deviceColorCheck.Checked)
               && null != prop.m_DeviceColorSelectionSet)
           {
             if (ReferenceEquals(prevBrush,
@@ -1180,12 +1180,12 @@ using RenvaRex;
 
     private void ApplyGridBackColor()
     {
-      if (null != comboBoxGridBackgroundColor.SelectedItem)
+      if (null != backColorCombo.SelectedItem)
       {
         m_Properties.m_GridProps.m_BackColor.SetColor(
-          GetSelectedColor(comboBoxGridBackgroundColor));
+          GetSelectedColor(backColorCombo));
         m_Properties.m_GridProps.m_BackColor.SetAlpha(
-          trackBarGridBGAlpha.Value);
+          backAlphaTrackBar.Value);
 
         RefreshGrid();
       }
@@ -1282,7 +1282,7 @@ using RenvaRex;
 
     internal void ApplyAxisColor()
     {
-      Color ourColor = GetSelectedColor(comboBoxAxisLineColor);
+      Color ourColor = GetSelectedColor(axisColorCombo);
 
       m_Properties.SetDefaultPreferencesColor(ourColor);
       m_Properties.m_XAxisProps.SetColor(ourColor);
@@ -1299,12 +1299,12 @@ using RenvaRex;
 
     private void OnFirstFileBrowse(object sender, EventArgs e)
     {
-      BrowseFile(textBoxLegendLogoRight, checkBoxTitleRight);
+      BrowseFile(rightLogoText, showRightTitleCheck);
     }
 
     private void OnSecondFileBrowse(object sender, EventArgs e)
     {
-      BrowseFile(textBoxLegendLogoLeft, checkBoxTitleLeft);
+      BrowseFile(leftLogoText, showLeftTitleCheck);
     }
 
     private void BrowseFile(TextBox textBox, CheckBox checkBox)
@@ -1322,7 +1322,7 @@ using RenvaRex;
           if (0 < graphLocation.Length && Directory.Exists(graphLocation))
           {
             graphLocation += "\\";
-            openFileBrowseLogo.InitialDirectory = graphLocation;
+            openFileDialog.InitialDirectory = graphLocation;
           }
           else
           {
@@ -1332,16 +1332,16 @@ using RenvaRex;
 
         string oldTextPath = FenbeRex.FileAndPropertyHelper.ResolveFilePath(
           textBox.Text, graphLocation);
-        openFileBrowseLogo.FileName = oldTextPath;
+        openFileDialog.FileName = oldTextPath;
 
         if (DialogResult.OK ==
-            openFileBrowseLogo.ShowDialog())
+            openFileDialog.ShowDialog())
         {
           // Files are stored relative to the project folder when one exists, with escapes removed
           // and backslashes restored.
           if (0 < graphLocation.Length)
           {
-            Uri fileUri = new Uri(openFileBrowseLogo.FileName);
+            Uri fileUri = new Uri(openFileDialog.FileName);
             Uri dirUri = new Uri(graphLocation);
             Uri relOfFile = dirUri.MakeRelativeUri(fileUri);
             string sCheck = Uri.UnescapeDataString(relOfFile.ToString());
@@ -1350,7 +1350,7 @@ using RenvaRex;
           }
           else
           {
-            textBox.Text = openFileBrowseLogo.FileName;
+            textBox.Text = openFileDialog.FileName;
           }
         }
 

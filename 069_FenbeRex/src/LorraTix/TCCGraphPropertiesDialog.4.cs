@@ -36,9 +36,9 @@ using RenvaRex;
       // isInitialized keeps loading the controls from stored properties from ticking the show box.
       // The box is only ever set, never cleared, so emptying the text leaves it checked.
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowStudyRemarks &&
-          0 < textBoxStudyRemarks.Text.Length)
+          0 < studyRemarksText.Text.Length)
       {
-        checkBoxStudyRemarks.Checked = true;
+        showStudyRemarksCheck.Checked = true;
       }
     }
 
@@ -52,16 +52,16 @@ using RenvaRex;
     {
       // This handler toggles the right side controls even though its name says left; the text
       // taken from resources is swapped to match the checked state.
-      textBoxLegendLogoRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
-      labelLegendFieldRight.Visible = checkBoxLegendFieldSwitchRight.Checked;
-      textBoxLegendTitleRight.Visible = !checkBoxLegendFieldSwitchRight.Checked;
-      if (checkBoxLegendFieldSwitchRight.Checked)
+      rightLogoText.Visible = rightTitleTypeCheck.Checked;
+      labelLegendFieldRight.Visible = rightTitleTypeCheck.Checked;
+      rightTitleText.Visible = !rightTitleTypeCheck.Checked;
+      if (rightTitleTypeCheck.Checked)
       {
-        checkBoxLegendFieldSwitchRight.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
+        rightTitleTypeCheck.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
       }
       else
       {
-        checkBoxLegendFieldSwitchRight.Text = resourceManager.GetString("checkBoxLegendFieldSwitchRight.Text");
+        rightTitleTypeCheck.Text = resourceManager.GetString("checkBoxLegendFieldSwitchRight.Text");
       }
     }
 
@@ -74,16 +74,16 @@ using RenvaRex;
     private void OnLegendFieldSwitchRightChanged(object sender, System.EventArgs e)
     {
       // This handler toggles the left side controls even though its name says right.
-      textBoxLegendLogoLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
-      labelLegendFieldLeft.Visible = checkBoxLegendFieldSwitchLeft.Checked;
-      textBoxLegendTitleLeft.Visible = !checkBoxLegendFieldSwitchLeft.Checked;
-      if (checkBoxLegendFieldSwitchLeft.Checked)
+      leftLogoText.Visible = leftTitleTypeCheck.Checked;
+      labelLegendFieldLeft.Visible = leftTitleTypeCheck.Checked;
+      leftTitleText.Visible = !leftTitleTypeCheck.Checked;
+      if (leftTitleTypeCheck.Checked)
       {
-        checkBoxLegendFieldSwitchLeft.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
+        leftTitleTypeCheck.Text = resourceManager.GetString("checkBoxLegendFieldSwitchLeft.Text");
       }
       else
       {
-        checkBoxLegendFieldSwitchLeft.Text = resourceManager.GetString("checkBoxLegendFieldSwitchRight.Text");
+        leftTitleTypeCheck.Text = resourceManager.GetString("checkBoxLegendFieldSwitchRight.Text");
       }
     }
 
@@ -132,9 +132,9 @@ using RenvaRex;
       // Generic case.
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowRightTitle && 
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_RightTitleType &&
-          0 < textBoxLegendLogoRight.Text.Length)
+          0 < rightLogoText.Text.Length)
       {
-        checkBoxTitleRight.Checked = true;
+        showRightTitleCheck.Checked = true;
       }
     }
 
@@ -149,9 +149,9 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowLeftTitle &&
           TitleTypeEnum.Logo == m_Properties.m_LegendProps.m_LeftTitleType &&
-          0 < textBoxLegendLogoLeft.Text.Length)
+          0 < leftLogoText.Text.Length)
       {
-        checkBoxTitleLeft.Checked = true;
+        showLeftTitleCheck.Checked = true;
       }
     }
 
@@ -166,9 +166,9 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowRightTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_RightTitleType &&
-          0 < textBoxLegendTitleRight.Text.Length)
+          0 < rightTitleText.Text.Length)
       {
-        checkBoxTitleRight.Checked = true;
+        showRightTitleCheck.Checked = true;
       }
     }
 
@@ -183,9 +183,9 @@ using RenvaRex;
     {
       if (isInitialized && !m_Properties.m_LegendProps.m_ShowLeftTitle &&
           TitleTypeEnum.Generic == m_Properties.m_LegendProps.m_LeftTitleType &&
-          0 < textBoxLegendTitleLeft.Text.Length)
+          0 < leftTitleText.Text.Length)
       {
-        checkBoxTitleLeft.Checked = true;
+        showLeftTitleCheck.Checked = true;
       }
     }
 
@@ -604,9 +604,9 @@ using RenvaRex;
     /// <param name="e">Event data.</param>
     private void OnTicksPerDecadeChanged(object sender, System.EventArgs e)
     {
-      if (comboBoxTicksPerDecade.SelectedItem is int)
+      if (ticksPerDecadeCombo.SelectedItem is int)
       {
-        m_Properties.m_GridProps.m_TicksPerDecade = (int) comboBoxTicksPerDecade.SelectedItem;
+        m_Properties.m_GridProps.m_TicksPerDecade = (int) ticksPerDecadeCombo.SelectedItem;
         RefreshGrid();
       }
     }
@@ -1391,8 +1391,8 @@ using RenvaRex;
         if (rightComboBox.Text.Equals(CTCCGraph.userDefinedLabel))
         {
           offsetTextBox.ReadOnly = false;
-          checkBoxDisplaySeckV.Checked = true;
-          checkBoxDisplaySeckV.Enabled = false;
+          gridOptionCheck.Checked = true;
+          gridOptionCheck.Enabled = false;
           offsetTextBox.Text = ValueFormatter.Format(rightValue);
           return;
         }
@@ -1406,7 +1406,7 @@ using RenvaRex;
           offsetTextBox.Text = ValueFormatter.Format(rightValue);
         }
         offsetTextBox.ReadOnly = true;
-        checkBoxDisplaySeckV.Enabled = true;
+        gridOptionCheck.Enabled = true;
       }
     }
 

@@ -19,24 +19,24 @@ namespace LorraTix {
          this.gridTabPage = new System.Windows.Forms.TabPage();
          this.groupBoxSecAxis = new System.Windows.Forms.GroupBox();
          this.offsetTextBox = new System.Windows.Forms.TextBox();
-         this.comboBoxSecondaryCurrentMultiplier = new System.Windows.Forms.ComboBox();
-         this.labelSecPlotVoltagekV = new System.Windows.Forms.Label();
-         this.labelSecCurrentMultiplier = new System.Windows.Forms.Label();
+         this.secondGridElementCombo = new System.Windows.Forms.ComboBox();
+         this.rightCaptionLabel = new System.Windows.Forms.Label();
+         this.scaleCaptionLabel = new System.Windows.Forms.Label();
          this.rightComboBox = new System.Windows.Forms.ComboBox();
-         this.labelSecVoltReference = new System.Windows.Forms.Label();
-         this.checkBoxDisplaySeckV = new System.Windows.Forms.CheckBox();
+         this.offsetCaptionLabel = new System.Windows.Forms.Label();
+         this.gridOptionCheck = new System.Windows.Forms.CheckBox();
          this.showGridCheck = new System.Windows.Forms.CheckBox();
          this.axisGroup = new System.Windows.Forms.GroupBox();
          this.label8 = new System.Windows.Forms.Label();
-         this.comboBoxAxisLineColor = new System.Windows.Forms.ComboBox();
+         this.axisColorCombo = new System.Windows.Forms.ComboBox();
          this.gridColorButton = new System.Windows.Forms.Button();
          this.gridStyleGroup = new System.Windows.Forms.GroupBox();
          this.showGridRadio = new System.Windows.Forms.RadioButton();
          this.hideGridRadio = new System.Windows.Forms.RadioButton();
-         this.comboBoxTimeScaleMax = new System.Windows.Forms.ComboBox();
+         this.zoneCombo = new System.Windows.Forms.ComboBox();
          this.majorStyleLabel = new System.Windows.Forms.Label();
          this.minorStyleLabel = new System.Windows.Forms.Label();
-         this.comboBoxTimeScaleMin = new System.Windows.Forms.ComboBox();
+         this.fineScaleCombo = new System.Windows.Forms.ComboBox();
          this.label11 = new System.Windows.Forms.Label();
          this.label36 = new System.Windows.Forms.Label();
          this.gridSpacingGroup = new System.Windows.Forms.GroupBox();
@@ -57,58 +57,58 @@ namespace LorraTix {
          this.customCheckBox = new System.Windows.Forms.CheckBox();
          this.tabPageGrid = new System.Windows.Forms.TabPage();
          this.label32 = new System.Windows.Forms.Label();
-         this.groupBoxMajorGrid = new System.Windows.Forms.GroupBox();
+         this.majorGridGroup = new System.Windows.Forms.GroupBox();
          this.label13 = new System.Windows.Forms.Label();
-         this.comboBoxGridMajorLineStyle = new System.Windows.Forms.ComboBox();
-         this.comboBoxGridMajorLineColor = new System.Windows.Forms.ComboBox();
+         this.majorPenStyleCombo = new System.Windows.Forms.ComboBox();
+         this.majorColorCombo = new System.Windows.Forms.ComboBox();
          this.label15 = new System.Windows.Forms.Label();
          this.scaleGroup = new System.Windows.Forms.GroupBox();
          this.label19 = new System.Windows.Forms.Label();
          this.label16 = new System.Windows.Forms.Label();
-         this.comboBoxGridBackgroundColor = new System.Windows.Forms.ComboBox();
-         this.trackBarGridBGAlpha = new System.Windows.Forms.TrackBar();
+         this.backColorCombo = new System.Windows.Forms.ComboBox();
+         this.backAlphaTrackBar = new System.Windows.Forms.TrackBar();
          this.label14 = new System.Windows.Forms.Label();
          this.label25 = new System.Windows.Forms.Label();
          this.showGridLinesCheck = new System.Windows.Forms.CheckBox();
          this.gridLinesOnTopCheck = new System.Windows.Forms.CheckBox();
-         this.groupBoxMinorGrid = new System.Windows.Forms.GroupBox();
+         this.minorGridGroup = new System.Windows.Forms.GroupBox();
          this.label30 = new System.Windows.Forms.Label();
-         this.comboBoxGridMinorLineStyle = new System.Windows.Forms.ComboBox();
-         this.comboBoxGridMinorLineColor = new System.Windows.Forms.ComboBox();
+         this.minorPenStyleCombo = new System.Windows.Forms.ComboBox();
+         this.minorColorCombo = new System.Windows.Forms.ComboBox();
          this.label31 = new System.Windows.Forms.Label();
-         this.comboBoxTicksPerDecade = new System.Windows.Forms.ComboBox();
+         this.ticksPerDecadeCombo = new System.Windows.Forms.ComboBox();
          this.label10 = new System.Windows.Forms.Label();
          this.logoPictureBox = new System.Windows.Forms.PictureBox();
          this.keepSquareCheck = new System.Windows.Forms.CheckBox();
          this.generalTab = new System.Windows.Forms.TabPage();
          this.deviceTabs = new System.Windows.Forms.TabControl();
          this.legendTitlesTabPage = new System.Windows.Forms.TabPage();
-         this.checkBoxDeviceCustomAppearance = new System.Windows.Forms.CheckBox();
+         this.deviceColorCheck = new System.Windows.Forms.CheckBox();
          this.labelColorSequence = new System.Windows.Forms.Label();
          this.axisPanel = new System.Windows.Forms.Panel();
          this.patternListBox = new System.Windows.Forms.ListBox();
-         this.comboBoxDeviceFillColor = new System.Windows.Forms.ComboBox();
+         this.fillBackColorCombo = new System.Windows.Forms.ComboBox();
          this.labelDeviceFillColor = new System.Windows.Forms.Label();
-         this.comboBoxDeviceFillStyle = new System.Windows.Forms.ComboBox();
+         this.fillStyleCombo = new System.Windows.Forms.ComboBox();
          this.labelDeviceFillStyle = new System.Windows.Forms.Label();
          this.labelDeviceForegroundColor = new System.Windows.Forms.Label();
-         this.comboBoxDeviceForegroundColor = new System.Windows.Forms.ComboBox();
+         this.fillForeColorCombo = new System.Windows.Forms.ComboBox();
          this.legendPreview = new FloatUpDown();
          this.labelDeviceLineStyle = new System.Windows.Forms.Label();
-         this.comboBoxDeviceLineStyle = new System.Windows.Forms.ComboBox();
+         this.lineStyleCombo = new System.Windows.Forms.ComboBox();
          this.labelDeviceLineWidth = new System.Windows.Forms.Label();
          this.labelDeviceLineColor = new System.Windows.Forms.Label();
-         this.comboBoxDeviceLineColor = new System.Windows.Forms.ComboBox();
+         this.deviceLineColorCombo = new System.Windows.Forms.ComboBox();
          this.tabPagePreferences = new System.Windows.Forms.TabPage();
          this.groupBoxDeviceVisible = new System.Windows.Forms.GroupBox();
-         this.checkBoxPhase = new System.Windows.Forms.CheckBox();
-         this.checkBoxGround = new System.Windows.Forms.CheckBox();
-         this.groupBoxTransformer = new System.Windows.Forms.GroupBox();
+         this.firstElementCheck = new System.Windows.Forms.CheckBox();
+         this.secondElementCheck = new System.Windows.Forms.CheckBox();
+         this.transformerOptionsGroup = new System.Windows.Forms.GroupBox();
          this.scaleFactorBox = new System.Windows.Forms.TextBox();
          this.labelCurveShift = new System.Windows.Forms.Label();
          this.sideComboBox = new System.Windows.Forms.ComboBox();
          this.label3 = new System.Windows.Forms.Label();
-         this.checkBoxShowOverload = new System.Windows.Forms.CheckBox();
+         this.extraCheckBox = new System.Windows.Forms.CheckBox();
          this.primaryRadio = new System.Windows.Forms.RadioButton();
          this.secondaryRadio = new System.Windows.Forms.RadioButton();
          this.tertiaryRadio = new System.Windows.Forms.RadioButton();
@@ -116,46 +116,46 @@ namespace LorraTix {
          this.revisionText = new System.Windows.Forms.TextBox();
          this.labelShiftFactor = new System.Windows.Forms.Label();
          this.legendInfoTabPage = new System.Windows.Forms.TabPage();
-         this.radioButtonShowLabelFront = new System.Windows.Forms.RadioButton();
+         this.labelFrontRadio = new System.Windows.Forms.RadioButton();
          this.groupBoxLabelID = new System.Windows.Forms.GroupBox();
-         this.checkBoxLabelId = new System.Windows.Forms.CheckBox();
-         this.comboBoxDeviceLabelIDColor = new System.Windows.Forms.ComboBox();
-         this.buttonDeviceLabelIDFont = new System.Windows.Forms.Button();
+         this.showIdCheck = new System.Windows.Forms.CheckBox();
+         this.deviceColorCombo = new System.Windows.Forms.ComboBox();
+         this.deviceDefaultButton = new System.Windows.Forms.Button();
          this.label24 = new System.Windows.Forms.Label();
          this.groupBoxLabelSetting = new System.Windows.Forms.GroupBox();
-         this.checkBoxLabelSetting = new System.Windows.Forms.CheckBox();
+         this.showSettingCheck = new System.Windows.Forms.CheckBox();
          this.deviceLabelCombo = new System.Windows.Forms.ComboBox();
          this.label26 = new System.Windows.Forms.Label();
          this.deviceLabelText = new System.Windows.Forms.TextBox();
          this.buttonDeviceLabelFont = new System.Windows.Forms.Button();
          this.buttonEditSettingText = new System.Windows.Forms.Button();
          this.label33 = new System.Windows.Forms.Label();
-         this.checkBoxLabelShowArrow = new System.Windows.Forms.CheckBox();
-         this.checkBoxLabelDisplay = new System.Windows.Forms.CheckBox();
-         this.radioButtonShowLabelBehind = new System.Windows.Forms.RadioButton();
-         this.checkBoxDrawBackground = new System.Windows.Forms.CheckBox();
+         this.showArrowCheck = new System.Windows.Forms.CheckBox();
+         this.showLabelCheck = new System.Windows.Forms.CheckBox();
+         this.labelBackRadio = new System.Windows.Forms.RadioButton();
+         this.solidBackgroundCheck = new System.Windows.Forms.CheckBox();
          this.elementTree = new System.Windows.Forms.TreeView();
          this.dialogTitleLabel = new System.Windows.Forms.Label();
          this.mainTabControl = new System.Windows.Forms.TabControl();
-         this.tabPageGeneral = new System.Windows.Forms.TabPage();
-         this.checkBox_ExtrapolateCombinedCurve = new System.Windows.Forms.CheckBox();
-         this.checkBox_IntegrateMotorProtectionCurves = new System.Windows.Forms.CheckBox();
-         this.label17 = new System.Windows.Forms.Label();
-         this.textBoxUserCurveBase = new System.Windows.Forms.TextBox();
-         this.checkBoxShowRange = new System.Windows.Forms.CheckBox();
-         this.checkBoxShowExtendedTooltip = new System.Windows.Forms.CheckBox();
+         this.optionsTabPage = new System.Windows.Forms.TabPage();
+         this.extrapolateCombinedCurveCheck = new System.Windows.Forms.CheckBox();
+         this.integrateMotorCurvesCheck = new System.Windows.Forms.CheckBox();
+         this.userCurveBaseLabel = new System.Windows.Forms.Label();
+         this.userCurveBaseText = new System.Windows.Forms.TextBox();
+         this.showRangeCheck = new System.Windows.Forms.CheckBox();
+         this.showExtendedTooltipCheck = new System.Windows.Forms.CheckBox();
          this.firstOptionCheck = new System.Windows.Forms.CheckBox();
          this.secondOptionCheck = new System.Windows.Forms.CheckBox();
-         this.checkBox_ExtendInverseTimeCurve = new System.Windows.Forms.CheckBox();
+         this.extrapolateInverseCheck = new System.Windows.Forms.CheckBox();
          this.limitCheckBox = new System.Windows.Forms.CheckBox();
-         this.checkBox_ExtrapolateInverseDotted = new System.Windows.Forms.CheckBox();
+         this.inverseDottedCheck = new System.Windows.Forms.CheckBox();
          this.tabPageLegend = new System.Windows.Forms.TabPage();
          this.groupBoxLegendInfo = new System.Windows.Forms.GroupBox();
          this.showEngineerCheck = new System.Windows.Forms.CheckBox();
          this.showContractCheck = new System.Windows.Forms.CheckBox();
          this.engineerText = new System.Windows.Forms.TextBox();
-         this.checkBoxFilename = new System.Windows.Forms.CheckBox();
-         this.textBoxFilename = new System.Windows.Forms.TextBox();
+         this.showFilenameCheck = new System.Windows.Forms.CheckBox();
+         this.filenameText = new System.Windows.Forms.TextBox();
          this.projectTitleText = new System.Windows.Forms.TextBox();
          this.showProjectTitleCheck = new System.Windows.Forms.CheckBox();
          this.showLocationCheck = new System.Windows.Forms.CheckBox();
@@ -164,7 +164,7 @@ namespace LorraTix {
          this.showDateRevCheck = new System.Windows.Forms.CheckBox();
          this.dateText = new System.Windows.Forms.TextBox();
          this.revText = new System.Windows.Forms.TextBox();
-         this.checkBoxRevision = new System.Windows.Forms.CheckBox();
+         this.showRevisionCheck = new System.Windows.Forms.CheckBox();
          this.faultText = new System.Windows.Forms.TextBox();
          this.showSerialNumberCheck = new System.Windows.Forms.CheckBox();
          this.showCircuitCheck = new System.Windows.Forms.CheckBox();
@@ -172,29 +172,29 @@ namespace LorraTix {
          this.serialNumberText = new System.Windows.Forms.TextBox();
          this.showFaultCheck = new System.Windows.Forms.CheckBox();
          this.revisionLevelText = new System.Windows.Forms.TextBox();
-         this.checkBoxProjectRemarks = new System.Windows.Forms.CheckBox();
-         this.textBoxProjectRemarks = new System.Windows.Forms.TextBox();
-         this.checkBoxStudyRemarks = new System.Windows.Forms.CheckBox();
-         this.textBoxStudyRemarks = new System.Windows.Forms.TextBox();
+         this.showProjectRemarksCheck = new System.Windows.Forms.CheckBox();
+         this.projectRemarksText = new System.Windows.Forms.TextBox();
+         this.showStudyRemarksCheck = new System.Windows.Forms.CheckBox();
+         this.studyRemarksText = new System.Windows.Forms.TextBox();
          this.buttonTextFont = new System.Windows.Forms.Button();
-         this.groupBoxLegendTitle = new System.Windows.Forms.GroupBox();
-         this.checkBoxLegendFieldSwitchRight = new System.Windows.Forms.CheckBox();
+         this.leftTitleGroup = new System.Windows.Forms.GroupBox();
+         this.rightTitleTypeCheck = new System.Windows.Forms.CheckBox();
          this.showNameCheck = new System.Windows.Forms.CheckBox();
          this.buttonNameFont = new System.Windows.Forms.Button();
-         this.checkBoxTitleRight = new System.Windows.Forms.CheckBox();
+         this.showRightTitleCheck = new System.Windows.Forms.CheckBox();
          this.buttonBrowseLogoRight = new System.Windows.Forms.Button();
-         this.checkBoxTitleLeft = new System.Windows.Forms.CheckBox();
+         this.showLeftTitleCheck = new System.Windows.Forms.CheckBox();
          this.buttonBrowseLogoLeft = new System.Windows.Forms.Button();
-         this.checkBoxLegendFieldSwitchLeft = new System.Windows.Forms.CheckBox();
-         this.textBoxLegendTitleRight = new System.Windows.Forms.TextBox();
-         this.textBoxLegendTitleLeft = new System.Windows.Forms.TextBox();
-         this.textBoxLegendLogoRight = new System.Windows.Forms.TextBox();
-         this.textBoxLegendLogoLeft = new System.Windows.Forms.TextBox();
+         this.leftTitleTypeCheck = new System.Windows.Forms.CheckBox();
+         this.rightTitleText = new System.Windows.Forms.TextBox();
+         this.leftTitleText = new System.Windows.Forms.TextBox();
+         this.rightLogoText = new System.Windows.Forms.TextBox();
+         this.leftLogoText = new System.Windows.Forms.TextBox();
          this.showLegendCheck = new System.Windows.Forms.CheckBox();
          this.buttonApply = new System.Windows.Forms.Button();
          this.logoBrowseButton = new System.Windows.Forms.Button();
          this.fontDialog = new System.Windows.Forms.FontDialog();
-         this.openFileBrowseLogo = new System.Windows.Forms.OpenFileDialog();
+         this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
          this.applyButton = new System.Windows.Forms.Button();
          ((System.ComponentModel.ISupportInitialize)(this.iconErrorProvider)).BeginInit();
          this.gridTabPage.SuspendLayout();
@@ -204,10 +204,10 @@ namespace LorraTix {
          this.gridSpacingGroup.SuspendLayout();
          this.backgroundGroup.SuspendLayout();
          this.tabPageGrid.SuspendLayout();
-         this.groupBoxMajorGrid.SuspendLayout();
+         this.majorGridGroup.SuspendLayout();
          this.scaleGroup.SuspendLayout();
-         ((System.ComponentModel.ISupportInitialize)(this.trackBarGridBGAlpha)).BeginInit();
-         this.groupBoxMinorGrid.SuspendLayout();
+         ((System.ComponentModel.ISupportInitialize)(this.backAlphaTrackBar)).BeginInit();
+         this.minorGridGroup.SuspendLayout();
          ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
          this.generalTab.SuspendLayout();
          this.deviceTabs.SuspendLayout();
@@ -215,15 +215,15 @@ namespace LorraTix {
          ((System.ComponentModel.ISupportInitialize)(this.legendPreview)).BeginInit();
          this.tabPagePreferences.SuspendLayout();
          this.groupBoxDeviceVisible.SuspendLayout();
-         this.groupBoxTransformer.SuspendLayout();
+         this.transformerOptionsGroup.SuspendLayout();
          this.legendInfoTabPage.SuspendLayout();
          this.groupBoxLabelID.SuspendLayout();
          this.groupBoxLabelSetting.SuspendLayout();
          this.mainTabControl.SuspendLayout();
-         this.tabPageGeneral.SuspendLayout();
+         this.optionsTabPage.SuspendLayout();
          this.tabPageLegend.SuspendLayout();
          this.groupBoxLegendInfo.SuspendLayout();
-         this.groupBoxLegendTitle.SuspendLayout();
+         this.leftTitleGroup.SuspendLayout();
          this.SuspendLayout();
          this.settingsPanel = new System.Windows.Forms.Panel();
          this.devicePreferencesGroup = new System.Windows.Forms.GroupBox();
@@ -250,7 +250,7 @@ namespace LorraTix {
          this.labelFillColorCheck.Name = "labelFillColorCheck";
          this.groupBoxLabelSetting.Controls.Add(this.labelFillColorCheck);
          this.damageOptionsPanel.Name = "damageOptionsPanel";
-         this.groupBoxTransformer.Controls.Add(this.damageOptionsPanel);
+         this.transformerOptionsGroup.Controls.Add(this.damageOptionsPanel);
          this.checkBoxOne.Name = "checkBoxOne";
          this.groupBoxLabelSetting.Controls.Add(this.checkBoxOne);
          this.checkBoxTwo.Name = "checkBoxTwo";
@@ -260,13 +260,13 @@ namespace LorraTix {
          this.notAdjustableLabel.Name = "notAdjustableLabel";
          this.legendTitlesTabPage.Controls.Add(this.notAdjustableLabel);
          this.checkBoxPlotOptionsViewCurveWithCurrentMask.Name = "checkBoxPlotOptionsViewCurveWithCurrentMask";
-         this.tabPageGeneral.Controls.Add(this.checkBoxPlotOptionsViewCurveWithCurrentMask);
+         this.optionsTabPage.Controls.Add(this.checkBoxPlotOptionsViewCurveWithCurrentMask);
          this.labelCompleteCurveGroupCount.Name = "labelCompleteCurveGroupCount";
-         this.tabPageGeneral.Controls.Add(this.labelCompleteCurveGroupCount);
+         this.optionsTabPage.Controls.Add(this.labelCompleteCurveGroupCount);
          this.labelLegendFieldRight.Name = "labelLegendFieldRight";
-         this.groupBoxLegendTitle.Controls.Add(this.labelLegendFieldRight);
+         this.leftTitleGroup.Controls.Add(this.labelLegendFieldRight);
          this.labelLegendFieldLeft.Name = "labelLegendFieldLeft";
-         this.groupBoxLegendTitle.Controls.Add(this.labelLegendFieldLeft);
+         this.leftTitleGroup.Controls.Add(this.labelLegendFieldLeft);
          this.Controls.Add(this.settingsPanel);
          // 
          // buttonOK
@@ -318,12 +318,12 @@ namespace LorraTix {
          // groupBoxSecAxis
          // 
          this.groupBoxSecAxis.Controls.Add(this.offsetTextBox);
-         this.groupBoxSecAxis.Controls.Add(this.comboBoxSecondaryCurrentMultiplier);
-         this.groupBoxSecAxis.Controls.Add(this.labelSecPlotVoltagekV);
-         this.groupBoxSecAxis.Controls.Add(this.labelSecCurrentMultiplier);
+         this.groupBoxSecAxis.Controls.Add(this.secondGridElementCombo);
+         this.groupBoxSecAxis.Controls.Add(this.rightCaptionLabel);
+         this.groupBoxSecAxis.Controls.Add(this.scaleCaptionLabel);
          this.groupBoxSecAxis.Controls.Add(this.rightComboBox);
-         this.groupBoxSecAxis.Controls.Add(this.labelSecVoltReference);
-         this.groupBoxSecAxis.Controls.Add(this.checkBoxDisplaySeckV);
+         this.groupBoxSecAxis.Controls.Add(this.offsetCaptionLabel);
+         this.groupBoxSecAxis.Controls.Add(this.gridOptionCheck);
          this.groupBoxSecAxis.Controls.Add(this.showGridCheck);
          resources.ApplyResources(this.groupBoxSecAxis, "groupBoxSecAxis");
          this.groupBoxSecAxis.Name = "groupBoxSecAxis";
@@ -338,23 +338,23 @@ namespace LorraTix {
          this.offsetTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateSecondVoltage);
          this.offsetTextBox.Validated += new System.EventHandler(this.ClearVoltageError);
          // 
-         // comboBoxSecondaryCurrentMultiplier
+         // secondGridElementCombo
          // 
-         resources.ApplyResources(this.comboBoxSecondaryCurrentMultiplier, "comboBoxSecondaryCurrentMultiplier");
-         this.comboBoxSecondaryCurrentMultiplier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxSecondaryCurrentMultiplier.Name = "comboBoxSecondaryCurrentMultiplier";
-         this.comboBoxSecondaryCurrentMultiplier.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxSecondaryCurrentMultiplier.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.secondGridElementCombo, "comboBoxSecondaryCurrentMultiplier");
+         this.secondGridElementCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.secondGridElementCombo.Name = "comboBoxSecondaryCurrentMultiplier";
+         this.secondGridElementCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.secondGridElementCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // labelSecPlotVoltagekV
+         // rightCaptionLabel
          // 
-         resources.ApplyResources(this.labelSecPlotVoltagekV, "labelSecPlotVoltagekV");
-         this.labelSecPlotVoltagekV.Name = "labelSecPlotVoltagekV";
+         resources.ApplyResources(this.rightCaptionLabel, "labelSecPlotVoltagekV");
+         this.rightCaptionLabel.Name = "labelSecPlotVoltagekV";
          // 
-         // labelSecCurrentMultiplier
+         // scaleCaptionLabel
          // 
-         resources.ApplyResources(this.labelSecCurrentMultiplier, "labelSecCurrentMultiplier");
-         this.labelSecCurrentMultiplier.Name = "labelSecCurrentMultiplier";
+         resources.ApplyResources(this.scaleCaptionLabel, "labelSecCurrentMultiplier");
+         this.scaleCaptionLabel.Name = "labelSecCurrentMultiplier";
          // 
          // comboBoxSecondaryVoltRef
          // 
@@ -365,17 +365,17 @@ namespace LorraTix {
          this.rightComboBox.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.rightComboBox.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // labelSecVoltReference
+         // offsetCaptionLabel
          // 
-         resources.ApplyResources(this.labelSecVoltReference, "labelSecVoltReference");
-         this.labelSecVoltReference.Name = "labelSecVoltReference";
+         resources.ApplyResources(this.offsetCaptionLabel, "labelSecVoltReference");
+         this.offsetCaptionLabel.Name = "labelSecVoltReference";
          // 
-         // checkBoxDisplaySeckV
+         // gridOptionCheck
          // 
-         resources.ApplyResources(this.checkBoxDisplaySeckV, "checkBoxDisplaySeckV");
-         this.checkBoxDisplaySeckV.Name = "checkBoxDisplaySeckV";
-         this.checkBoxDisplaySeckV.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxDisplaySeckV.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.gridOptionCheck, "checkBoxDisplaySeckV");
+         this.gridOptionCheck.Name = "checkBoxDisplaySeckV";
+         this.gridOptionCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.gridOptionCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // checkBoxDisplaySecondary
          // 
@@ -388,7 +388,7 @@ namespace LorraTix {
          // groupBoxColor
          // 
          this.axisGroup.Controls.Add(this.label8);
-         this.axisGroup.Controls.Add(this.comboBoxAxisLineColor);
+         this.axisGroup.Controls.Add(this.axisColorCombo);
          this.axisGroup.Controls.Add(this.gridColorButton);
          resources.ApplyResources(this.axisGroup, "groupBoxColor");
          this.axisGroup.Name = "groupBoxColor";
@@ -399,17 +399,17 @@ namespace LorraTix {
          resources.ApplyResources(this.label8, "label8");
          this.label8.Name = "label8";
          // 
-         // comboBoxAxisLineColor
+         // axisColorCombo
          // 
-         resources.ApplyResources(this.comboBoxAxisLineColor, "comboBoxAxisLineColor");
-         this.comboBoxAxisLineColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxAxisLineColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxAxisLineColor.DropDownWidth = 175;
-         this.comboBoxAxisLineColor.Name = "comboBoxAxisLineColor";
-         this.comboBoxAxisLineColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxAxisLineColor.SelectedIndexChanged += new System.EventHandler(this.OnAxisColorClicked);
-         this.comboBoxAxisLineColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxAxisLineColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.axisColorCombo, "comboBoxAxisLineColor");
+         this.axisColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.axisColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.axisColorCombo.DropDownWidth = 175;
+         this.axisColorCombo.Name = "comboBoxAxisLineColor";
+         this.axisColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.axisColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnAxisColorClicked);
+         this.axisColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.axisColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // buttonLabelFont
          // 
@@ -424,10 +424,10 @@ namespace LorraTix {
          // 
          this.gridStyleGroup.Controls.Add(this.showGridRadio);
          this.gridStyleGroup.Controls.Add(this.hideGridRadio);
-         this.gridStyleGroup.Controls.Add(this.comboBoxTimeScaleMax);
+         this.gridStyleGroup.Controls.Add(this.zoneCombo);
          this.gridStyleGroup.Controls.Add(this.majorStyleLabel);
          this.gridStyleGroup.Controls.Add(this.minorStyleLabel);
-         this.gridStyleGroup.Controls.Add(this.comboBoxTimeScaleMin);
+         this.gridStyleGroup.Controls.Add(this.fineScaleCombo);
          this.gridStyleGroup.Controls.Add(this.label11);
          this.gridStyleGroup.Controls.Add(this.label36);
          resources.ApplyResources(this.gridStyleGroup, "groupBoxLeft");
@@ -448,13 +448,13 @@ namespace LorraTix {
          this.hideGridRadio.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.hideGridRadio.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // comboBoxTimeScaleMax
+         // zoneCombo
          // 
-         resources.ApplyResources(this.comboBoxTimeScaleMax, "comboBoxTimeScaleMax");
-         this.comboBoxTimeScaleMax.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxTimeScaleMax.Name = "comboBoxTimeScaleMax";
-         this.comboBoxTimeScaleMax.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxTimeScaleMax.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.zoneCombo, "comboBoxTimeScaleMax");
+         this.zoneCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.zoneCombo.Name = "comboBoxTimeScaleMax";
+         this.zoneCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.zoneCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label4
          // 
@@ -466,13 +466,13 @@ namespace LorraTix {
          resources.ApplyResources(this.minorStyleLabel, "label27");
          this.minorStyleLabel.Name = "label27";
          // 
-         // comboBoxTimeScaleMin
+         // fineScaleCombo
          // 
-         resources.ApplyResources(this.comboBoxTimeScaleMin, "comboBoxTimeScaleMin");
-         this.comboBoxTimeScaleMin.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxTimeScaleMin.Name = "comboBoxTimeScaleMin";
-         this.comboBoxTimeScaleMin.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxTimeScaleMin.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.fineScaleCombo, "comboBoxTimeScaleMin");
+         this.fineScaleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.fineScaleCombo.Name = "comboBoxTimeScaleMin";
+         this.fineScaleCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.fineScaleCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label11
          // 
@@ -617,11 +617,11 @@ namespace LorraTix {
          // 
          resources.ApplyResources(this.tabPageGrid, "tabPageGrid");
          this.tabPageGrid.Controls.Add(this.label32);
-         this.tabPageGrid.Controls.Add(this.groupBoxMajorGrid);
+         this.tabPageGrid.Controls.Add(this.majorGridGroup);
          this.tabPageGrid.Controls.Add(this.scaleGroup);
          this.tabPageGrid.Controls.Add(this.showGridLinesCheck);
          this.tabPageGrid.Controls.Add(this.gridLinesOnTopCheck);
-         this.tabPageGrid.Controls.Add(this.groupBoxMinorGrid);
+         this.tabPageGrid.Controls.Add(this.minorGridGroup);
          this.tabPageGrid.Controls.Add(this.logoPictureBox);
          this.tabPageGrid.Controls.Add(this.keepSquareCheck);
          this.tabPageGrid.Name = "tabPageGrid";
@@ -635,43 +635,43 @@ namespace LorraTix {
          resources.ApplyResources(this.label32, "label32");
          this.label32.Name = "label32";
          // 
-         // groupBoxMajorGrid
+         // majorGridGroup
          // 
-         this.groupBoxMajorGrid.Controls.Add(this.label13);
-         this.groupBoxMajorGrid.Controls.Add(this.comboBoxGridMajorLineStyle);
-         this.groupBoxMajorGrid.Controls.Add(this.comboBoxGridMajorLineColor);
-         this.groupBoxMajorGrid.Controls.Add(this.label15);
-         resources.ApplyResources(this.groupBoxMajorGrid, "groupBoxMajorGrid");
-         this.groupBoxMajorGrid.Name = "groupBoxMajorGrid";
-         this.groupBoxMajorGrid.TabStop = false;
+         this.majorGridGroup.Controls.Add(this.label13);
+         this.majorGridGroup.Controls.Add(this.majorPenStyleCombo);
+         this.majorGridGroup.Controls.Add(this.majorColorCombo);
+         this.majorGridGroup.Controls.Add(this.label15);
+         resources.ApplyResources(this.majorGridGroup, "groupBoxMajorGrid");
+         this.majorGridGroup.Name = "groupBoxMajorGrid";
+         this.majorGridGroup.TabStop = false;
          // 
          // label13
          // 
          resources.ApplyResources(this.label13, "label13");
          this.label13.Name = "label13";
          // 
-         // comboBoxGridMajorLineStyle
+         // majorPenStyleCombo
          // 
-         resources.ApplyResources(this.comboBoxGridMajorLineStyle, "comboBoxGridMajorLineStyle");
-         this.comboBoxGridMajorLineStyle.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxGridMajorLineStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxGridMajorLineStyle.Name = "comboBoxGridMajorLineStyle";
-         this.comboBoxGridMajorLineStyle.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
-         this.comboBoxGridMajorLineStyle.SelectionChangeCommitted += new System.EventHandler(this.OnMajorColorChanged);
-         this.comboBoxGridMajorLineStyle.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxGridMajorLineStyle.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.majorPenStyleCombo, "comboBoxGridMajorLineStyle");
+         this.majorPenStyleCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.majorPenStyleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.majorPenStyleCombo.Name = "comboBoxGridMajorLineStyle";
+         this.majorPenStyleCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
+         this.majorPenStyleCombo.SelectionChangeCommitted += new System.EventHandler(this.OnMajorColorChanged);
+         this.majorPenStyleCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.majorPenStyleCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // comboBoxGridMajorLineColor
+         // majorColorCombo
          // 
-         resources.ApplyResources(this.comboBoxGridMajorLineColor, "comboBoxGridMajorLineColor");
-         this.comboBoxGridMajorLineColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxGridMajorLineColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxGridMajorLineColor.DropDownWidth = 175;
-         this.comboBoxGridMajorLineColor.Name = "comboBoxGridMajorLineColor";
-         this.comboBoxGridMajorLineColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxGridMajorLineColor.SelectedIndexChanged += new System.EventHandler(this.OnMajorStyleChanged);
-         this.comboBoxGridMajorLineColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxGridMajorLineColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.majorColorCombo, "comboBoxGridMajorLineColor");
+         this.majorColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.majorColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.majorColorCombo.DropDownWidth = 175;
+         this.majorColorCombo.Name = "comboBoxGridMajorLineColor";
+         this.majorColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.majorColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnMajorStyleChanged);
+         this.majorColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.majorColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label15
          // 
@@ -682,8 +682,8 @@ namespace LorraTix {
          // 
          this.scaleGroup.Controls.Add(this.label19);
          this.scaleGroup.Controls.Add(this.label16);
-         this.scaleGroup.Controls.Add(this.comboBoxGridBackgroundColor);
-         this.scaleGroup.Controls.Add(this.trackBarGridBGAlpha);
+         this.scaleGroup.Controls.Add(this.backColorCombo);
+         this.scaleGroup.Controls.Add(this.backAlphaTrackBar);
          this.scaleGroup.Controls.Add(this.label14);
          this.scaleGroup.Controls.Add(this.label25);
          resources.ApplyResources(this.scaleGroup, "groupBoxBackground");
@@ -700,29 +700,29 @@ namespace LorraTix {
          resources.ApplyResources(this.label16, "label16");
          this.label16.Name = "label16";
          // 
-         // comboBoxGridBackgroundColor
+         // backColorCombo
          // 
-         resources.ApplyResources(this.comboBoxGridBackgroundColor, "comboBoxGridBackgroundColor");
-         this.comboBoxGridBackgroundColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxGridBackgroundColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxGridBackgroundColor.DropDownWidth = 175;
-         this.comboBoxGridBackgroundColor.Name = "comboBoxGridBackgroundColor";
-         this.comboBoxGridBackgroundColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxGridBackgroundColor.SelectedIndexChanged += new System.EventHandler(this.OnPropertiesChanged);
-         this.comboBoxGridBackgroundColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxGridBackgroundColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.backColorCombo, "comboBoxGridBackgroundColor");
+         this.backColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.backColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.backColorCombo.DropDownWidth = 175;
+         this.backColorCombo.Name = "comboBoxGridBackgroundColor";
+         this.backColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.backColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnPropertiesChanged);
+         this.backColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.backColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // trackBarGridBGAlpha
+         // backAlphaTrackBar
          // 
-         resources.ApplyResources(this.trackBarGridBGAlpha, "trackBarGridBGAlpha");
-         this.trackBarGridBGAlpha.LargeChange = 32;
-         this.trackBarGridBGAlpha.Maximum = 255;
-         this.trackBarGridBGAlpha.Name = "trackBarGridBGAlpha";
-         this.trackBarGridBGAlpha.SmallChange = 4;
-         this.trackBarGridBGAlpha.TickFrequency = 32;
-         this.trackBarGridBGAlpha.ValueChanged += new System.EventHandler(this.OnGridBackColorChanged);
-         this.trackBarGridBGAlpha.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.trackBarGridBGAlpha.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.backAlphaTrackBar, "trackBarGridBGAlpha");
+         this.backAlphaTrackBar.LargeChange = 32;
+         this.backAlphaTrackBar.Maximum = 255;
+         this.backAlphaTrackBar.Name = "trackBarGridBGAlpha";
+         this.backAlphaTrackBar.SmallChange = 4;
+         this.backAlphaTrackBar.TickFrequency = 32;
+         this.backAlphaTrackBar.ValueChanged += new System.EventHandler(this.OnGridBackColorChanged);
+         this.backAlphaTrackBar.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.backAlphaTrackBar.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label14
          // 
@@ -750,59 +750,59 @@ namespace LorraTix {
          this.gridLinesOnTopCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.gridLinesOnTopCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // groupBoxMinorGrid
+         // minorGridGroup
          // 
-         this.groupBoxMinorGrid.Controls.Add(this.label30);
-         this.groupBoxMinorGrid.Controls.Add(this.comboBoxGridMinorLineStyle);
-         this.groupBoxMinorGrid.Controls.Add(this.comboBoxGridMinorLineColor);
-         this.groupBoxMinorGrid.Controls.Add(this.label31);
-         this.groupBoxMinorGrid.Controls.Add(this.comboBoxTicksPerDecade);
-         this.groupBoxMinorGrid.Controls.Add(this.label10);
-         resources.ApplyResources(this.groupBoxMinorGrid, "groupBoxMinorGrid");
-         this.groupBoxMinorGrid.Name = "groupBoxMinorGrid";
-         this.groupBoxMinorGrid.TabStop = false;
+         this.minorGridGroup.Controls.Add(this.label30);
+         this.minorGridGroup.Controls.Add(this.minorPenStyleCombo);
+         this.minorGridGroup.Controls.Add(this.minorColorCombo);
+         this.minorGridGroup.Controls.Add(this.label31);
+         this.minorGridGroup.Controls.Add(this.ticksPerDecadeCombo);
+         this.minorGridGroup.Controls.Add(this.label10);
+         resources.ApplyResources(this.minorGridGroup, "groupBoxMinorGrid");
+         this.minorGridGroup.Name = "groupBoxMinorGrid";
+         this.minorGridGroup.TabStop = false;
          // 
          // label30
          // 
          resources.ApplyResources(this.label30, "label30");
          this.label30.Name = "label30";
          // 
-         // comboBoxGridMinorLineStyle
+         // minorPenStyleCombo
          // 
-         resources.ApplyResources(this.comboBoxGridMinorLineStyle, "comboBoxGridMinorLineStyle");
-         this.comboBoxGridMinorLineStyle.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxGridMinorLineStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxGridMinorLineStyle.Name = "comboBoxGridMinorLineStyle";
-         this.comboBoxGridMinorLineStyle.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
-         this.comboBoxGridMinorLineStyle.SelectedIndexChanged += new System.EventHandler(this.OnMinorColorChanged);
-         this.comboBoxGridMinorLineStyle.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxGridMinorLineStyle.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.minorPenStyleCombo, "comboBoxGridMinorLineStyle");
+         this.minorPenStyleCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.minorPenStyleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.minorPenStyleCombo.Name = "comboBoxGridMinorLineStyle";
+         this.minorPenStyleCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
+         this.minorPenStyleCombo.SelectedIndexChanged += new System.EventHandler(this.OnMinorColorChanged);
+         this.minorPenStyleCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.minorPenStyleCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // comboBoxGridMinorLineColor
+         // minorColorCombo
          // 
-         resources.ApplyResources(this.comboBoxGridMinorLineColor, "comboBoxGridMinorLineColor");
-         this.comboBoxGridMinorLineColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxGridMinorLineColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxGridMinorLineColor.DropDownWidth = 175;
-         this.comboBoxGridMinorLineColor.Name = "comboBoxGridMinorLineColor";
-         this.comboBoxGridMinorLineColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxGridMinorLineColor.SelectedIndexChanged += new System.EventHandler(this.OnMinorStyleChanged);
-         this.comboBoxGridMinorLineColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxGridMinorLineColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.minorColorCombo, "comboBoxGridMinorLineColor");
+         this.minorColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.minorColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.minorColorCombo.DropDownWidth = 175;
+         this.minorColorCombo.Name = "comboBoxGridMinorLineColor";
+         this.minorColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.minorColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnMinorStyleChanged);
+         this.minorColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.minorColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label31
          // 
          resources.ApplyResources(this.label31, "label31");
          this.label31.Name = "label31";
          // 
-         // comboBoxTicksPerDecade
+         // ticksPerDecadeCombo
          // 
-         resources.ApplyResources(this.comboBoxTicksPerDecade, "comboBoxTicksPerDecade");
-         this.comboBoxTicksPerDecade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxTicksPerDecade.Name = "comboBoxTicksPerDecade";
-         this.comboBoxTicksPerDecade.SelectedIndexChanged += new System.EventHandler(this.OnTicksPerDecadeChanged);
-         this.comboBoxTicksPerDecade.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxTicksPerDecade.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.ticksPerDecadeCombo, "comboBoxTicksPerDecade");
+         this.ticksPerDecadeCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.ticksPerDecadeCombo.Name = "comboBoxTicksPerDecade";
+         this.ticksPerDecadeCombo.SelectedIndexChanged += new System.EventHandler(this.OnTicksPerDecadeChanged);
+         this.ticksPerDecadeCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.ticksPerDecadeCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label10
          // 
@@ -850,35 +850,35 @@ namespace LorraTix {
          // tabPageAppearance
          // 
          resources.ApplyResources(this.legendTitlesTabPage, "tabPageAppearance");
-         this.legendTitlesTabPage.Controls.Add(this.checkBoxDeviceCustomAppearance);
+         this.legendTitlesTabPage.Controls.Add(this.deviceColorCheck);
          this.legendTitlesTabPage.Controls.Add(this.labelColorSequence);
          this.legendTitlesTabPage.Controls.Add(this.axisPanel);
          this.legendTitlesTabPage.Controls.Add(this.patternListBox);
-         this.legendTitlesTabPage.Controls.Add(this.comboBoxDeviceFillColor);
+         this.legendTitlesTabPage.Controls.Add(this.fillBackColorCombo);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceFillColor);
-         this.legendTitlesTabPage.Controls.Add(this.comboBoxDeviceFillStyle);
+         this.legendTitlesTabPage.Controls.Add(this.fillStyleCombo);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceFillStyle);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceForegroundColor);
-         this.legendTitlesTabPage.Controls.Add(this.comboBoxDeviceForegroundColor);
+         this.legendTitlesTabPage.Controls.Add(this.fillForeColorCombo);
          this.legendTitlesTabPage.Controls.Add(this.legendPreview);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceLineStyle);
-         this.legendTitlesTabPage.Controls.Add(this.comboBoxDeviceLineStyle);
+         this.legendTitlesTabPage.Controls.Add(this.lineStyleCombo);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceLineWidth);
          this.legendTitlesTabPage.Controls.Add(this.labelDeviceLineColor);
-         this.legendTitlesTabPage.Controls.Add(this.comboBoxDeviceLineColor);
+         this.legendTitlesTabPage.Controls.Add(this.deviceLineColorCombo);
          this.legendTitlesTabPage.Name = "tabPageAppearance";
          this.legendTitlesTabPage.Tag = 105;
          this.legendTitlesTabPage.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPreviewPaint);
          this.legendTitlesTabPage.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.legendTitlesTabPage.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxDeviceCustomAppearance
+         // deviceColorCheck
          // 
-         resources.ApplyResources(this.checkBoxDeviceCustomAppearance, "checkBoxDeviceCustomAppearance");
-         this.checkBoxDeviceCustomAppearance.Name = "checkBoxDeviceCustomAppearance";
-         this.checkBoxDeviceCustomAppearance.CheckedChanged += new System.EventHandler(this.OnElementOptionToggled);
-         this.checkBoxDeviceCustomAppearance.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxDeviceCustomAppearance.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.deviceColorCheck, "checkBoxDeviceCustomAppearance");
+         this.deviceColorCheck.Name = "checkBoxDeviceCustomAppearance";
+         this.deviceColorCheck.CheckedChanged += new System.EventHandler(this.OnElementOptionToggled);
+         this.deviceColorCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.deviceColorCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // labelColorSequence
          // 
@@ -903,33 +903,33 @@ namespace LorraTix {
          this.patternListBox.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          this.patternListBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDeviceColorIndexMouseUp);
          // 
-         // comboBoxDeviceFillColor
+         // fillBackColorCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceFillColor, "comboBoxDeviceFillColor");
-         this.comboBoxDeviceFillColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceFillColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceFillColor.DropDownWidth = 175;
-         this.comboBoxDeviceFillColor.Name = "comboBoxDeviceFillColor";
-         this.comboBoxDeviceFillColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxDeviceFillColor.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
-         this.comboBoxDeviceFillColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceFillColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.fillBackColorCombo, "comboBoxDeviceFillColor");
+         this.fillBackColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.fillBackColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.fillBackColorCombo.DropDownWidth = 175;
+         this.fillBackColorCombo.Name = "comboBoxDeviceFillColor";
+         this.fillBackColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.fillBackColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
+         this.fillBackColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.fillBackColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // labelDeviceFillColor
          // 
          resources.ApplyResources(this.labelDeviceFillColor, "labelDeviceFillColor");
          this.labelDeviceFillColor.Name = "labelDeviceFillColor";
          // 
-         // comboBoxDeviceFillStyle
+         // fillStyleCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceFillStyle, "comboBoxDeviceFillStyle");
-         this.comboBoxDeviceFillStyle.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceFillStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceFillStyle.Name = "comboBoxDeviceFillStyle";
-         this.comboBoxDeviceFillStyle.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawComboItem);
-         this.comboBoxDeviceFillStyle.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
-         this.comboBoxDeviceFillStyle.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceFillStyle.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.fillStyleCombo, "comboBoxDeviceFillStyle");
+         this.fillStyleCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.fillStyleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.fillStyleCombo.Name = "comboBoxDeviceFillStyle";
+         this.fillStyleCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawComboItem);
+         this.fillStyleCombo.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
+         this.fillStyleCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.fillStyleCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // labelDeviceFillStyle
          // 
@@ -941,17 +941,17 @@ namespace LorraTix {
          resources.ApplyResources(this.labelDeviceForegroundColor, "labelDeviceForegroundColor");
          this.labelDeviceForegroundColor.Name = "labelDeviceForegroundColor";
          // 
-         // comboBoxDeviceForegroundColor
+         // fillForeColorCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceForegroundColor, "comboBoxDeviceForegroundColor");
-         this.comboBoxDeviceForegroundColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceForegroundColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceForegroundColor.DropDownWidth = 175;
-         this.comboBoxDeviceForegroundColor.Name = "comboBoxDeviceForegroundColor";
-         this.comboBoxDeviceForegroundColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxDeviceForegroundColor.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
-         this.comboBoxDeviceForegroundColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceForegroundColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.fillForeColorCombo, "comboBoxDeviceForegroundColor");
+         this.fillForeColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.fillForeColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.fillForeColorCombo.DropDownWidth = 175;
+         this.fillForeColorCombo.Name = "comboBoxDeviceForegroundColor";
+         this.fillForeColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.fillForeColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnFillStyleChanged);
+         this.fillForeColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.fillForeColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // numericUpDownDeviceLineWidth
          // 
@@ -971,16 +971,16 @@ namespace LorraTix {
          resources.ApplyResources(this.labelDeviceLineStyle, "labelDeviceLineStyle");
          this.labelDeviceLineStyle.Name = "labelDeviceLineStyle";
          // 
-         // comboBoxDeviceLineStyle
+         // lineStyleCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceLineStyle, "comboBoxDeviceLineStyle");
-         this.comboBoxDeviceLineStyle.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceLineStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceLineStyle.Name = "comboBoxDeviceLineStyle";
-         this.comboBoxDeviceLineStyle.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
-         this.comboBoxDeviceLineStyle.SelectedIndexChanged += new System.EventHandler(this.OnColorsChanged);
-         this.comboBoxDeviceLineStyle.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceLineStyle.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.lineStyleCombo, "comboBoxDeviceLineStyle");
+         this.lineStyleCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.lineStyleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.lineStyleCombo.Name = "comboBoxDeviceLineStyle";
+         this.lineStyleCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawLineStyleItem);
+         this.lineStyleCombo.SelectedIndexChanged += new System.EventHandler(this.OnColorsChanged);
+         this.lineStyleCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.lineStyleCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // labelDeviceLineWidth
          // 
@@ -992,23 +992,23 @@ namespace LorraTix {
          resources.ApplyResources(this.labelDeviceLineColor, "labelDeviceLineColor");
          this.labelDeviceLineColor.Name = "labelDeviceLineColor";
          // 
-         // comboBoxDeviceLineColor
+         // deviceLineColorCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceLineColor, "comboBoxDeviceLineColor");
-         this.comboBoxDeviceLineColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceLineColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceLineColor.DropDownWidth = 175;
-         this.comboBoxDeviceLineColor.Name = "comboBoxDeviceLineColor";
-         this.comboBoxDeviceLineColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxDeviceLineColor.SelectedIndexChanged += new System.EventHandler(this.OnColorsChanged);
-         this.comboBoxDeviceLineColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceLineColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.deviceLineColorCombo, "comboBoxDeviceLineColor");
+         this.deviceLineColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.deviceLineColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.deviceLineColorCombo.DropDownWidth = 175;
+         this.deviceLineColorCombo.Name = "comboBoxDeviceLineColor";
+         this.deviceLineColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.deviceLineColorCombo.SelectedIndexChanged += new System.EventHandler(this.OnColorsChanged);
+         this.deviceLineColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.deviceLineColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // tabPagePreferences
          // 
          resources.ApplyResources(this.tabPagePreferences, "tabPagePreferences");
          this.tabPagePreferences.Controls.Add(this.groupBoxDeviceVisible);
-         this.tabPagePreferences.Controls.Add(this.groupBoxTransformer);
+         this.tabPagePreferences.Controls.Add(this.transformerOptionsGroup);
          this.tabPagePreferences.Controls.Add(this.revisionText);
          this.tabPagePreferences.Controls.Add(this.labelShiftFactor);
          this.tabPagePreferences.Name = "tabPagePreferences";
@@ -1018,40 +1018,40 @@ namespace LorraTix {
          // 
          // groupBoxDeviceVisible
          // 
-         this.groupBoxDeviceVisible.Controls.Add(this.checkBoxPhase);
-         this.groupBoxDeviceVisible.Controls.Add(this.checkBoxGround);
+         this.groupBoxDeviceVisible.Controls.Add(this.firstElementCheck);
+         this.groupBoxDeviceVisible.Controls.Add(this.secondElementCheck);
          resources.ApplyResources(this.groupBoxDeviceVisible, "groupBoxDeviceVisible");
          this.groupBoxDeviceVisible.Name = "groupBoxDeviceVisible";
          this.groupBoxDeviceVisible.TabStop = false;
          // 
-         // checkBoxPhase
+         // firstElementCheck
          // 
-         resources.ApplyResources(this.checkBoxPhase, "checkBoxPhase");
-         this.checkBoxPhase.Name = "checkBoxPhase";
-         this.checkBoxPhase.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxPhase.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.firstElementCheck, "checkBoxPhase");
+         this.firstElementCheck.Name = "checkBoxPhase";
+         this.firstElementCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.firstElementCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxGround
+         // secondElementCheck
          // 
-         resources.ApplyResources(this.checkBoxGround, "checkBoxGround");
-         this.checkBoxGround.Name = "checkBoxGround";
-         this.checkBoxGround.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxGround.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.secondElementCheck, "checkBoxGround");
+         this.secondElementCheck.Name = "checkBoxGround";
+         this.secondElementCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.secondElementCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // groupBoxTransformer
+         // transformerOptionsGroup
          // 
-         this.groupBoxTransformer.Controls.Add(this.scaleFactorBox);
-         this.groupBoxTransformer.Controls.Add(this.labelCurveShift);
-         this.groupBoxTransformer.Controls.Add(this.sideComboBox);
-         this.groupBoxTransformer.Controls.Add(this.label3);
-         this.groupBoxTransformer.Controls.Add(this.checkBoxShowOverload);
-         this.groupBoxTransformer.Controls.Add(this.primaryRadio);
-         this.groupBoxTransformer.Controls.Add(this.secondaryRadio);
-         this.groupBoxTransformer.Controls.Add(this.tertiaryRadio);
-         this.groupBoxTransformer.Controls.Add(this.label6);
-         resources.ApplyResources(this.groupBoxTransformer, "groupBoxTransformer");
-         this.groupBoxTransformer.Name = "groupBoxTransformer";
-         this.groupBoxTransformer.TabStop = false;
+         this.transformerOptionsGroup.Controls.Add(this.scaleFactorBox);
+         this.transformerOptionsGroup.Controls.Add(this.labelCurveShift);
+         this.transformerOptionsGroup.Controls.Add(this.sideComboBox);
+         this.transformerOptionsGroup.Controls.Add(this.label3);
+         this.transformerOptionsGroup.Controls.Add(this.extraCheckBox);
+         this.transformerOptionsGroup.Controls.Add(this.primaryRadio);
+         this.transformerOptionsGroup.Controls.Add(this.secondaryRadio);
+         this.transformerOptionsGroup.Controls.Add(this.tertiaryRadio);
+         this.transformerOptionsGroup.Controls.Add(this.label6);
+         resources.ApplyResources(this.transformerOptionsGroup, "groupBoxTransformer");
+         this.transformerOptionsGroup.Name = "groupBoxTransformer";
+         this.transformerOptionsGroup.TabStop = false;
          // 
          // textBoxCurveShift
          // 
@@ -1077,12 +1077,12 @@ namespace LorraTix {
          resources.ApplyResources(this.label3, "label3");
          this.label3.Name = "label3";
          // 
-         // checkBoxShowOverload
+         // extraCheckBox
          // 
-         resources.ApplyResources(this.checkBoxShowOverload, "checkBoxShowOverload");
-         this.checkBoxShowOverload.Name = "checkBoxShowOverload";
-         this.checkBoxShowOverload.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxShowOverload.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.extraCheckBox, "checkBoxShowOverload");
+         this.extraCheckBox.Name = "checkBoxShowOverload";
+         this.extraCheckBox.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.extraCheckBox.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // radioButtonXFMRPrimary
          // 
@@ -1130,62 +1130,62 @@ namespace LorraTix {
          // tabPageLabel
          // 
          resources.ApplyResources(this.legendInfoTabPage, "tabPageLabel");
-         this.legendInfoTabPage.Controls.Add(this.radioButtonShowLabelFront);
+         this.legendInfoTabPage.Controls.Add(this.labelFrontRadio);
          this.legendInfoTabPage.Controls.Add(this.groupBoxLabelID);
          this.legendInfoTabPage.Controls.Add(this.groupBoxLabelSetting);
          this.legendInfoTabPage.Controls.Add(this.label33);
-         this.legendInfoTabPage.Controls.Add(this.checkBoxLabelShowArrow);
-         this.legendInfoTabPage.Controls.Add(this.checkBoxLabelDisplay);
-         this.legendInfoTabPage.Controls.Add(this.radioButtonShowLabelBehind);
-         this.legendInfoTabPage.Controls.Add(this.checkBoxDrawBackground);
+         this.legendInfoTabPage.Controls.Add(this.showArrowCheck);
+         this.legendInfoTabPage.Controls.Add(this.showLabelCheck);
+         this.legendInfoTabPage.Controls.Add(this.labelBackRadio);
+         this.legendInfoTabPage.Controls.Add(this.solidBackgroundCheck);
          this.legendInfoTabPage.Name = "tabPageLabel";
          this.legendInfoTabPage.Tag = 107;
          this.legendInfoTabPage.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.legendInfoTabPage.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // radioButtonShowLabelFront
+         // labelFrontRadio
          // 
-         resources.ApplyResources(this.radioButtonShowLabelFront, "radioButtonShowLabelFront");
-         this.radioButtonShowLabelFront.Name = "radioButtonShowLabelFront";
-         this.radioButtonShowLabelFront.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.radioButtonShowLabelFront.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.labelFrontRadio, "radioButtonShowLabelFront");
+         this.labelFrontRadio.Name = "radioButtonShowLabelFront";
+         this.labelFrontRadio.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.labelFrontRadio.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // groupBoxLabelID
          // 
-         this.groupBoxLabelID.Controls.Add(this.checkBoxLabelId);
-         this.groupBoxLabelID.Controls.Add(this.comboBoxDeviceLabelIDColor);
-         this.groupBoxLabelID.Controls.Add(this.buttonDeviceLabelIDFont);
+         this.groupBoxLabelID.Controls.Add(this.showIdCheck);
+         this.groupBoxLabelID.Controls.Add(this.deviceColorCombo);
+         this.groupBoxLabelID.Controls.Add(this.deviceDefaultButton);
          this.groupBoxLabelID.Controls.Add(this.label24);
          resources.ApplyResources(this.groupBoxLabelID, "groupBoxLabelID");
          this.groupBoxLabelID.Name = "groupBoxLabelID";
          this.groupBoxLabelID.TabStop = false;
          // 
-         // checkBoxLabelId
+         // showIdCheck
          // 
-         resources.ApplyResources(this.checkBoxLabelId, "checkBoxLabelId");
-         this.checkBoxLabelId.Name = "checkBoxLabelId";
-         this.checkBoxLabelId.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLabelId.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showIdCheck, "checkBoxLabelId");
+         this.showIdCheck.Name = "checkBoxLabelId";
+         this.showIdCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showIdCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // comboBoxDeviceLabelIDColor
+         // deviceColorCombo
          // 
-         resources.ApplyResources(this.comboBoxDeviceLabelIDColor, "comboBoxDeviceLabelIDColor");
-         this.comboBoxDeviceLabelIDColor.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-         this.comboBoxDeviceLabelIDColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-         this.comboBoxDeviceLabelIDColor.DropDownWidth = 175;
-         this.comboBoxDeviceLabelIDColor.Name = "comboBoxDeviceLabelIDColor";
-         this.comboBoxDeviceLabelIDColor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
-         this.comboBoxDeviceLabelIDColor.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.comboBoxDeviceLabelIDColor.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.deviceColorCombo, "comboBoxDeviceLabelIDColor");
+         this.deviceColorCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+         this.deviceColorCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+         this.deviceColorCombo.DropDownWidth = 175;
+         this.deviceColorCombo.Name = "comboBoxDeviceLabelIDColor";
+         this.deviceColorCombo.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.DrawColorItem);
+         this.deviceColorCombo.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.deviceColorCombo.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // buttonDeviceLabelIDFont
+         // deviceDefaultButton
          // 
-         resources.ApplyResources(this.buttonDeviceLabelIDFont, "buttonDeviceLabelIDFont");
-         this.buttonDeviceLabelIDFont.CausesValidation = false;
-         this.buttonDeviceLabelIDFont.Name = "buttonDeviceLabelIDFont";
-         this.buttonDeviceLabelIDFont.Click += new System.EventHandler(this.OnChooseFontClick);
-         this.buttonDeviceLabelIDFont.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.buttonDeviceLabelIDFont.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.deviceDefaultButton, "buttonDeviceLabelIDFont");
+         this.deviceDefaultButton.CausesValidation = false;
+         this.deviceDefaultButton.Name = "buttonDeviceLabelIDFont";
+         this.deviceDefaultButton.Click += new System.EventHandler(this.OnChooseFontClick);
+         this.deviceDefaultButton.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.deviceDefaultButton.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // label24
          // 
@@ -1194,7 +1194,7 @@ namespace LorraTix {
          // 
          // groupBoxLabelSetting
          // 
-         this.groupBoxLabelSetting.Controls.Add(this.checkBoxLabelSetting);
+         this.groupBoxLabelSetting.Controls.Add(this.showSettingCheck);
          this.groupBoxLabelSetting.Controls.Add(this.deviceLabelCombo);
          this.groupBoxLabelSetting.Controls.Add(this.label26);
          this.groupBoxLabelSetting.Controls.Add(this.deviceLabelText);
@@ -1204,12 +1204,12 @@ namespace LorraTix {
          this.groupBoxLabelSetting.Name = "groupBoxLabelSetting";
          this.groupBoxLabelSetting.TabStop = false;
          // 
-         // checkBoxLabelSetting
+         // showSettingCheck
          // 
-         resources.ApplyResources(this.checkBoxLabelSetting, "checkBoxLabelSetting");
-         this.checkBoxLabelSetting.Name = "checkBoxLabelSetting";
-         this.checkBoxLabelSetting.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLabelSetting.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showSettingCheck, "checkBoxLabelSetting");
+         this.showSettingCheck.Name = "checkBoxLabelSetting";
+         this.showSettingCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showSettingCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // comboBoxDeviceLabelColor
          // 
@@ -1261,33 +1261,33 @@ namespace LorraTix {
          resources.ApplyResources(this.label33, "label33");
          this.label33.Name = "label33";
          // 
-         // checkBoxLabelShowArrow
+         // showArrowCheck
          // 
-         resources.ApplyResources(this.checkBoxLabelShowArrow, "checkBoxLabelShowArrow");
-         this.checkBoxLabelShowArrow.Name = "checkBoxLabelShowArrow";
-         this.checkBoxLabelShowArrow.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLabelShowArrow.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showArrowCheck, "checkBoxLabelShowArrow");
+         this.showArrowCheck.Name = "checkBoxLabelShowArrow";
+         this.showArrowCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showArrowCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxLabelDisplay
+         // showLabelCheck
          // 
-         resources.ApplyResources(this.checkBoxLabelDisplay, "checkBoxLabelDisplay");
-         this.checkBoxLabelDisplay.Name = "checkBoxLabelDisplay";
-         this.checkBoxLabelDisplay.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLabelDisplay.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showLabelCheck, "checkBoxLabelDisplay");
+         this.showLabelCheck.Name = "checkBoxLabelDisplay";
+         this.showLabelCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showLabelCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // radioButtonShowLabelBehind
+         // labelBackRadio
          // 
-         resources.ApplyResources(this.radioButtonShowLabelBehind, "radioButtonShowLabelBehind");
-         this.radioButtonShowLabelBehind.Name = "radioButtonShowLabelBehind";
-         this.radioButtonShowLabelBehind.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.radioButtonShowLabelBehind.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.labelBackRadio, "radioButtonShowLabelBehind");
+         this.labelBackRadio.Name = "radioButtonShowLabelBehind";
+         this.labelBackRadio.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.labelBackRadio.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxDrawBackground
+         // solidBackgroundCheck
          // 
-         resources.ApplyResources(this.checkBoxDrawBackground, "checkBoxDrawBackground");
-         this.checkBoxDrawBackground.Name = "checkBoxDrawBackground";
-         this.checkBoxDrawBackground.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxDrawBackground.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.solidBackgroundCheck, "checkBoxDrawBackground");
+         this.solidBackgroundCheck.Name = "checkBoxDrawBackground";
+         this.solidBackgroundCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.solidBackgroundCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // treeViewDevices
          // 
@@ -1308,7 +1308,7 @@ namespace LorraTix {
          // tabControl1
          // 
          resources.ApplyResources(this.mainTabControl, "tabControl1");
-         this.mainTabControl.Controls.Add(this.tabPageGeneral);
+         this.mainTabControl.Controls.Add(this.optionsTabPage);
          this.mainTabControl.Controls.Add(this.gridTabPage);
          this.mainTabControl.Controls.Add(this.tabPageGrid);
          this.mainTabControl.Controls.Add(this.tabPageLegend);
@@ -1320,67 +1320,67 @@ namespace LorraTix {
          this.mainTabControl.Enter += new System.EventHandler(this.OnTabSelectedUpdateStatus);
          this.mainTabControl.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // tabPageGeneral
+         // optionsTabPage
          // 
-         resources.ApplyResources(this.tabPageGeneral, "tabPageGeneral");
-         this.tabPageGeneral.Controls.Add(this.checkBox_ExtrapolateCombinedCurve);
-         this.tabPageGeneral.Controls.Add(this.checkBox_IntegrateMotorProtectionCurves);
-         this.tabPageGeneral.Controls.Add(this.label17);
-         this.tabPageGeneral.Controls.Add(this.textBoxUserCurveBase);
-         this.tabPageGeneral.Controls.Add(this.checkBoxShowRange);
-         this.tabPageGeneral.Controls.Add(this.checkBoxShowExtendedTooltip);
-         this.tabPageGeneral.Controls.Add(this.firstOptionCheck);
-         this.tabPageGeneral.Controls.Add(this.secondOptionCheck);
-         this.tabPageGeneral.Controls.Add(this.checkBox_ExtendInverseTimeCurve);
-         this.tabPageGeneral.Controls.Add(this.limitCheckBox);
-         this.tabPageGeneral.Controls.Add(this.checkBox_ExtrapolateInverseDotted);
-         this.tabPageGeneral.Name = "tabPageGeneral";
-         this.tabPageGeneral.Tag = 104;
-         this.tabPageGeneral.Click += new System.EventHandler(this.OnPlaceholderChanged);
-         this.tabPageGeneral.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.tabPageGeneral.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.optionsTabPage, "tabPageGeneral");
+         this.optionsTabPage.Controls.Add(this.extrapolateCombinedCurveCheck);
+         this.optionsTabPage.Controls.Add(this.integrateMotorCurvesCheck);
+         this.optionsTabPage.Controls.Add(this.userCurveBaseLabel);
+         this.optionsTabPage.Controls.Add(this.userCurveBaseText);
+         this.optionsTabPage.Controls.Add(this.showRangeCheck);
+         this.optionsTabPage.Controls.Add(this.showExtendedTooltipCheck);
+         this.optionsTabPage.Controls.Add(this.firstOptionCheck);
+         this.optionsTabPage.Controls.Add(this.secondOptionCheck);
+         this.optionsTabPage.Controls.Add(this.extrapolateInverseCheck);
+         this.optionsTabPage.Controls.Add(this.limitCheckBox);
+         this.optionsTabPage.Controls.Add(this.inverseDottedCheck);
+         this.optionsTabPage.Name = "tabPageGeneral";
+         this.optionsTabPage.Tag = 104;
+         this.optionsTabPage.Click += new System.EventHandler(this.OnPlaceholderChanged);
+         this.optionsTabPage.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.optionsTabPage.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBox_ExtrapolateCombinedCurve
+         // extrapolateCombinedCurveCheck
          // 
-         resources.ApplyResources(this.checkBox_ExtrapolateCombinedCurve, "checkBox_ExtrapolateCombinedCurve");
-         this.checkBox_ExtrapolateCombinedCurve.Name = "checkBox_ExtrapolateCombinedCurve";
-         this.checkBox_ExtrapolateCombinedCurve.UseVisualStyleBackColor = true;
-         this.checkBox_ExtrapolateCombinedCurve.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBox_ExtrapolateCombinedCurve.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.extrapolateCombinedCurveCheck, "checkBox_ExtrapolateCombinedCurve");
+         this.extrapolateCombinedCurveCheck.Name = "checkBox_ExtrapolateCombinedCurve";
+         this.extrapolateCombinedCurveCheck.UseVisualStyleBackColor = true;
+         this.extrapolateCombinedCurveCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.extrapolateCombinedCurveCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBox_IntegrateMotorProtectionCurves
+         // integrateMotorCurvesCheck
          // 
-         resources.ApplyResources(this.checkBox_IntegrateMotorProtectionCurves, "checkBox_IntegrateMotorProtectionCurves");
-         this.checkBox_IntegrateMotorProtectionCurves.Name = "checkBox_IntegrateMotorProtectionCurves";
-         this.checkBox_IntegrateMotorProtectionCurves.UseVisualStyleBackColor = true;
-         this.checkBox_IntegrateMotorProtectionCurves.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBox_IntegrateMotorProtectionCurves.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.integrateMotorCurvesCheck, "checkBox_IntegrateMotorProtectionCurves");
+         this.integrateMotorCurvesCheck.Name = "checkBox_IntegrateMotorProtectionCurves";
+         this.integrateMotorCurvesCheck.UseVisualStyleBackColor = true;
+         this.integrateMotorCurvesCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.integrateMotorCurvesCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // label17
+         // userCurveBaseLabel
          // 
-         resources.ApplyResources(this.label17, "label17");
-         this.label17.Name = "label17";
+         resources.ApplyResources(this.userCurveBaseLabel, "label17");
+         this.userCurveBaseLabel.Name = "label17";
          // 
-         // textBoxUserCurveBase
+         // userCurveBaseText
          // 
-         resources.ApplyResources(this.textBoxUserCurveBase, "textBoxUserCurveBase");
-         this.textBoxUserCurveBase.Name = "textBoxUserCurveBase";
-         this.textBoxUserCurveBase.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxUserCurveBase.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.userCurveBaseText, "textBoxUserCurveBase");
+         this.userCurveBaseText.Name = "textBoxUserCurveBase";
+         this.userCurveBaseText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.userCurveBaseText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxShowRange
+         // showRangeCheck
          // 
-         resources.ApplyResources(this.checkBoxShowRange, "checkBoxShowRange");
-         this.checkBoxShowRange.Name = "checkBoxShowRange";
-         this.checkBoxShowRange.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxShowRange.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showRangeCheck, "checkBoxShowRange");
+         this.showRangeCheck.Name = "checkBoxShowRange";
+         this.showRangeCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showRangeCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxShowExtendedTooltip
+         // showExtendedTooltipCheck
          // 
-         resources.ApplyResources(this.checkBoxShowExtendedTooltip, "checkBoxShowExtendedTooltip");
-         this.checkBoxShowExtendedTooltip.Name = "checkBoxShowExtendedTooltip";
-         this.checkBoxShowExtendedTooltip.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxShowExtendedTooltip.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showExtendedTooltipCheck, "checkBoxShowExtendedTooltip");
+         this.showExtendedTooltipCheck.Name = "checkBoxShowExtendedTooltip";
+         this.showExtendedTooltipCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showExtendedTooltipCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // checkBox_ExtendRelayCurve
          // 
@@ -1398,13 +1398,13 @@ namespace LorraTix {
          this.secondOptionCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.secondOptionCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBox_ExtendInverseTimeCurve
+         // extrapolateInverseCheck
          // 
-         resources.ApplyResources(this.checkBox_ExtendInverseTimeCurve, "checkBox_ExtendInverseTimeCurve");
-         this.checkBox_ExtendInverseTimeCurve.Name = "checkBox_ExtendInverseTimeCurve";
-         this.checkBox_ExtendInverseTimeCurve.CheckedChanged += new System.EventHandler(this.OnPlaceholderClick);
-         this.checkBox_ExtendInverseTimeCurve.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBox_ExtendInverseTimeCurve.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.extrapolateInverseCheck, "checkBox_ExtendInverseTimeCurve");
+         this.extrapolateInverseCheck.Name = "checkBox_ExtendInverseTimeCurve";
+         this.extrapolateInverseCheck.CheckedChanged += new System.EventHandler(this.OnPlaceholderClick);
+         this.extrapolateInverseCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.extrapolateInverseCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // checkBox_ExtrapolateDefiniteDotted
          // 
@@ -1415,20 +1415,20 @@ namespace LorraTix {
          this.limitCheckBox.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.limitCheckBox.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBox_ExtrapolateInverseDotted
+         // inverseDottedCheck
          // 
-         resources.ApplyResources(this.checkBox_ExtrapolateInverseDotted, "checkBox_ExtrapolateInverseDotted");
-         this.checkBox_ExtrapolateInverseDotted.Checked = true;
-         this.checkBox_ExtrapolateInverseDotted.CheckState = System.Windows.Forms.CheckState.Checked;
-         this.checkBox_ExtrapolateInverseDotted.Name = "checkBox_ExtrapolateInverseDotted";
-         this.checkBox_ExtrapolateInverseDotted.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBox_ExtrapolateInverseDotted.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.inverseDottedCheck, "checkBox_ExtrapolateInverseDotted");
+         this.inverseDottedCheck.Checked = true;
+         this.inverseDottedCheck.CheckState = System.Windows.Forms.CheckState.Checked;
+         this.inverseDottedCheck.Name = "checkBox_ExtrapolateInverseDotted";
+         this.inverseDottedCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.inverseDottedCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // tabPageLegend
          // 
          resources.ApplyResources(this.tabPageLegend, "tabPageLegend");
          this.tabPageLegend.Controls.Add(this.groupBoxLegendInfo);
-         this.tabPageLegend.Controls.Add(this.groupBoxLegendTitle);
+         this.tabPageLegend.Controls.Add(this.leftTitleGroup);
          this.tabPageLegend.Controls.Add(this.showLegendCheck);
          this.tabPageLegend.Name = "tabPageLegend";
          this.tabPageLegend.Tag = 103;
@@ -1440,8 +1440,8 @@ namespace LorraTix {
          this.groupBoxLegendInfo.Controls.Add(this.showEngineerCheck);
          this.groupBoxLegendInfo.Controls.Add(this.showContractCheck);
          this.groupBoxLegendInfo.Controls.Add(this.engineerText);
-         this.groupBoxLegendInfo.Controls.Add(this.checkBoxFilename);
-         this.groupBoxLegendInfo.Controls.Add(this.textBoxFilename);
+         this.groupBoxLegendInfo.Controls.Add(this.showFilenameCheck);
+         this.groupBoxLegendInfo.Controls.Add(this.filenameText);
          this.groupBoxLegendInfo.Controls.Add(this.projectTitleText);
          this.groupBoxLegendInfo.Controls.Add(this.showProjectTitleCheck);
          this.groupBoxLegendInfo.Controls.Add(this.showLocationCheck);
@@ -1450,7 +1450,7 @@ namespace LorraTix {
          this.groupBoxLegendInfo.Controls.Add(this.showDateRevCheck);
          this.groupBoxLegendInfo.Controls.Add(this.dateText);
          this.groupBoxLegendInfo.Controls.Add(this.revText);
-         this.groupBoxLegendInfo.Controls.Add(this.checkBoxRevision);
+         this.groupBoxLegendInfo.Controls.Add(this.showRevisionCheck);
          this.groupBoxLegendInfo.Controls.Add(this.faultText);
          this.groupBoxLegendInfo.Controls.Add(this.showSerialNumberCheck);
          this.groupBoxLegendInfo.Controls.Add(this.showCircuitCheck);
@@ -1458,10 +1458,10 @@ namespace LorraTix {
          this.groupBoxLegendInfo.Controls.Add(this.serialNumberText);
          this.groupBoxLegendInfo.Controls.Add(this.showFaultCheck);
          this.groupBoxLegendInfo.Controls.Add(this.revisionLevelText);
-         this.groupBoxLegendInfo.Controls.Add(this.checkBoxProjectRemarks);
-         this.groupBoxLegendInfo.Controls.Add(this.textBoxProjectRemarks);
-         this.groupBoxLegendInfo.Controls.Add(this.checkBoxStudyRemarks);
-         this.groupBoxLegendInfo.Controls.Add(this.textBoxStudyRemarks);
+         this.groupBoxLegendInfo.Controls.Add(this.showProjectRemarksCheck);
+         this.groupBoxLegendInfo.Controls.Add(this.projectRemarksText);
+         this.groupBoxLegendInfo.Controls.Add(this.showStudyRemarksCheck);
+         this.groupBoxLegendInfo.Controls.Add(this.studyRemarksText);
          this.groupBoxLegendInfo.Controls.Add(this.buttonTextFont);
          resources.ApplyResources(this.groupBoxLegendInfo, "groupBoxLegendInfo");
          this.groupBoxLegendInfo.Name = "groupBoxLegendInfo";
@@ -1489,20 +1489,20 @@ namespace LorraTix {
          this.engineerText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.engineerText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxFilename
+         // showFilenameCheck
          // 
-         resources.ApplyResources(this.checkBoxFilename, "checkBoxFilename");
-         this.checkBoxFilename.Name = "checkBoxFilename";
-         this.checkBoxFilename.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxFilename.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showFilenameCheck, "checkBoxFilename");
+         this.showFilenameCheck.Name = "checkBoxFilename";
+         this.showFilenameCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showFilenameCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxFilename
+         // filenameText
          // 
-         resources.ApplyResources(this.textBoxFilename, "textBoxFilename");
-         this.textBoxFilename.Name = "textBoxFilename";
-         this.textBoxFilename.ReadOnly = true;
-         this.textBoxFilename.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxFilename.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.filenameText, "textBoxFilename");
+         this.filenameText.Name = "textBoxFilename";
+         this.filenameText.ReadOnly = true;
+         this.filenameText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.filenameText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // textBoxProjectTitle
          // 
@@ -1566,12 +1566,12 @@ namespace LorraTix {
          this.revText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.revText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxRevision
+         // showRevisionCheck
          // 
-         resources.ApplyResources(this.checkBoxRevision, "checkBoxRevision");
-         this.checkBoxRevision.Name = "checkBoxRevision";
-         this.checkBoxRevision.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxRevision.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showRevisionCheck, "checkBoxRevision");
+         this.showRevisionCheck.Name = "checkBoxRevision";
+         this.showRevisionCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showRevisionCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // textBoxFault
          // 
@@ -1626,35 +1626,35 @@ namespace LorraTix {
          this.revisionLevelText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.revisionLevelText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxProjectRemarks
+         // showProjectRemarksCheck
          // 
-         resources.ApplyResources(this.checkBoxProjectRemarks, "checkBoxProjectRemarks");
-         this.checkBoxProjectRemarks.Name = "checkBoxProjectRemarks";
-         this.checkBoxProjectRemarks.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxProjectRemarks.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showProjectRemarksCheck, "checkBoxProjectRemarks");
+         this.showProjectRemarksCheck.Name = "checkBoxProjectRemarks";
+         this.showProjectRemarksCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showProjectRemarksCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxProjectRemarks
+         // projectRemarksText
          // 
-         resources.ApplyResources(this.textBoxProjectRemarks, "textBoxProjectRemarks");
-         this.textBoxProjectRemarks.Name = "textBoxProjectRemarks";
-         this.textBoxProjectRemarks.ReadOnly = true;
-         this.textBoxProjectRemarks.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxProjectRemarks.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.projectRemarksText, "textBoxProjectRemarks");
+         this.projectRemarksText.Name = "textBoxProjectRemarks";
+         this.projectRemarksText.ReadOnly = true;
+         this.projectRemarksText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.projectRemarksText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxStudyRemarks
+         // showStudyRemarksCheck
          // 
-         resources.ApplyResources(this.checkBoxStudyRemarks, "checkBoxStudyRemarks");
-         this.checkBoxStudyRemarks.Name = "checkBoxStudyRemarks";
-         this.checkBoxStudyRemarks.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxStudyRemarks.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showStudyRemarksCheck, "checkBoxStudyRemarks");
+         this.showStudyRemarksCheck.Name = "checkBoxStudyRemarks";
+         this.showStudyRemarksCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showStudyRemarksCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxStudyRemarks
+         // studyRemarksText
          // 
-         resources.ApplyResources(this.textBoxStudyRemarks, "textBoxStudyRemarks");
-         this.textBoxStudyRemarks.Name = "textBoxStudyRemarks";
-         this.textBoxStudyRemarks.TextChanged += new System.EventHandler(this.UpdateStudyRemarksCheck);
-         this.textBoxStudyRemarks.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxStudyRemarks.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.studyRemarksText, "textBoxStudyRemarks");
+         this.studyRemarksText.Name = "textBoxStudyRemarks";
+         this.studyRemarksText.TextChanged += new System.EventHandler(this.UpdateStudyRemarksCheck);
+         this.studyRemarksText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.studyRemarksText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // buttonTextFont
          // 
@@ -1664,32 +1664,32 @@ namespace LorraTix {
          this.buttonTextFont.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.buttonTextFont.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // groupBoxLegendTitle
+         // leftTitleGroup
          // 
-         this.groupBoxLegendTitle.Controls.Add(this.checkBoxLegendFieldSwitchRight);
-         this.groupBoxLegendTitle.Controls.Add(this.starNameText);
-         this.groupBoxLegendTitle.Controls.Add(this.showNameCheck);
-         this.groupBoxLegendTitle.Controls.Add(this.buttonNameFont);
-         this.groupBoxLegendTitle.Controls.Add(this.checkBoxTitleRight);
-         this.groupBoxLegendTitle.Controls.Add(this.buttonBrowseLogoRight);
-         this.groupBoxLegendTitle.Controls.Add(this.checkBoxTitleLeft);
-         this.groupBoxLegendTitle.Controls.Add(this.buttonBrowseLogoLeft);
-         this.groupBoxLegendTitle.Controls.Add(this.checkBoxLegendFieldSwitchLeft);
-         this.groupBoxLegendTitle.Controls.Add(this.textBoxLegendTitleRight);
-         this.groupBoxLegendTitle.Controls.Add(this.textBoxLegendTitleLeft);
-         this.groupBoxLegendTitle.Controls.Add(this.textBoxLegendLogoRight);
-         this.groupBoxLegendTitle.Controls.Add(this.textBoxLegendLogoLeft);
-         resources.ApplyResources(this.groupBoxLegendTitle, "groupBoxLegendTitle");
-         this.groupBoxLegendTitle.Name = "groupBoxLegendTitle";
-         this.groupBoxLegendTitle.TabStop = false;
+         this.leftTitleGroup.Controls.Add(this.rightTitleTypeCheck);
+         this.leftTitleGroup.Controls.Add(this.starNameText);
+         this.leftTitleGroup.Controls.Add(this.showNameCheck);
+         this.leftTitleGroup.Controls.Add(this.buttonNameFont);
+         this.leftTitleGroup.Controls.Add(this.showRightTitleCheck);
+         this.leftTitleGroup.Controls.Add(this.buttonBrowseLogoRight);
+         this.leftTitleGroup.Controls.Add(this.showLeftTitleCheck);
+         this.leftTitleGroup.Controls.Add(this.buttonBrowseLogoLeft);
+         this.leftTitleGroup.Controls.Add(this.leftTitleTypeCheck);
+         this.leftTitleGroup.Controls.Add(this.rightTitleText);
+         this.leftTitleGroup.Controls.Add(this.leftTitleText);
+         this.leftTitleGroup.Controls.Add(this.rightLogoText);
+         this.leftTitleGroup.Controls.Add(this.leftLogoText);
+         resources.ApplyResources(this.leftTitleGroup, "groupBoxLegendTitle");
+         this.leftTitleGroup.Name = "groupBoxLegendTitle";
+         this.leftTitleGroup.TabStop = false;
          // 
-         // checkBoxLegendFieldSwitchRight
+         // rightTitleTypeCheck
          // 
-         resources.ApplyResources(this.checkBoxLegendFieldSwitchRight, "checkBoxLegendFieldSwitchRight");
-         this.checkBoxLegendFieldSwitchRight.Name = "checkBoxLegendFieldSwitchRight";
-         this.checkBoxLegendFieldSwitchRight.CheckedChanged += new System.EventHandler(this.OnLegendFieldSwitchLeftChanged);
-         this.checkBoxLegendFieldSwitchRight.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLegendFieldSwitchRight.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.rightTitleTypeCheck, "checkBoxLegendFieldSwitchRight");
+         this.rightTitleTypeCheck.Name = "checkBoxLegendFieldSwitchRight";
+         this.rightTitleTypeCheck.CheckedChanged += new System.EventHandler(this.OnLegendFieldSwitchLeftChanged);
+         this.rightTitleTypeCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.rightTitleTypeCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // checkBoxName
          // 
@@ -1706,12 +1706,12 @@ namespace LorraTix {
          this.buttonNameFont.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.buttonNameFont.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxTitleRight
+         // showRightTitleCheck
          // 
-         resources.ApplyResources(this.checkBoxTitleRight, "checkBoxTitleRight");
-         this.checkBoxTitleRight.Name = "checkBoxTitleRight";
-         this.checkBoxTitleRight.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxTitleRight.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showRightTitleCheck, "checkBoxTitleRight");
+         this.showRightTitleCheck.Name = "checkBoxTitleRight";
+         this.showRightTitleCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showRightTitleCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // buttonBrowseLogoRight
          // 
@@ -1721,12 +1721,12 @@ namespace LorraTix {
          this.buttonBrowseLogoRight.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.buttonBrowseLogoRight.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxTitleLeft
+         // showLeftTitleCheck
          // 
-         resources.ApplyResources(this.checkBoxTitleLeft, "checkBoxTitleLeft");
-         this.checkBoxTitleLeft.Name = "checkBoxTitleLeft";
-         this.checkBoxTitleLeft.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxTitleLeft.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.showLeftTitleCheck, "checkBoxTitleLeft");
+         this.showLeftTitleCheck.Name = "checkBoxTitleLeft";
+         this.showLeftTitleCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.showLeftTitleCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // buttonBrowseLogoLeft
          // 
@@ -1736,45 +1736,45 @@ namespace LorraTix {
          this.buttonBrowseLogoLeft.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.buttonBrowseLogoLeft.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // checkBoxLegendFieldSwitchLeft
+         // leftTitleTypeCheck
          // 
-         resources.ApplyResources(this.checkBoxLegendFieldSwitchLeft, "checkBoxLegendFieldSwitchLeft");
-         this.checkBoxLegendFieldSwitchLeft.Name = "checkBoxLegendFieldSwitchLeft";
-         this.checkBoxLegendFieldSwitchLeft.CheckedChanged += new System.EventHandler(this.OnLegendFieldSwitchRightChanged);
-         this.checkBoxLegendFieldSwitchLeft.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.checkBoxLegendFieldSwitchLeft.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.leftTitleTypeCheck, "checkBoxLegendFieldSwitchLeft");
+         this.leftTitleTypeCheck.Name = "checkBoxLegendFieldSwitchLeft";
+         this.leftTitleTypeCheck.CheckedChanged += new System.EventHandler(this.OnLegendFieldSwitchRightChanged);
+         this.leftTitleTypeCheck.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.leftTitleTypeCheck.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxLegendTitleRight
+         // rightTitleText
          // 
-         resources.ApplyResources(this.textBoxLegendTitleRight, "textBoxLegendTitleRight");
-         this.textBoxLegendTitleRight.Name = "textBoxLegendTitleRight";
-         this.textBoxLegendTitleRight.TextChanged += new System.EventHandler(this.OnRightTitleTextChanged);
-         this.textBoxLegendTitleRight.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxLegendTitleRight.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.rightTitleText, "textBoxLegendTitleRight");
+         this.rightTitleText.Name = "textBoxLegendTitleRight";
+         this.rightTitleText.TextChanged += new System.EventHandler(this.OnRightTitleTextChanged);
+         this.rightTitleText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.rightTitleText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxLegendTitleLeft
+         // leftTitleText
          // 
-         resources.ApplyResources(this.textBoxLegendTitleLeft, "textBoxLegendTitleLeft");
-         this.textBoxLegendTitleLeft.Name = "textBoxLegendTitleLeft";
-         this.textBoxLegendTitleLeft.TextChanged += new System.EventHandler(this.OnLeftTitleTextChanged);
-         this.textBoxLegendTitleLeft.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxLegendTitleLeft.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.leftTitleText, "textBoxLegendTitleLeft");
+         this.leftTitleText.Name = "textBoxLegendTitleLeft";
+         this.leftTitleText.TextChanged += new System.EventHandler(this.OnLeftTitleTextChanged);
+         this.leftTitleText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.leftTitleText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxLegendLogoRight
+         // rightLogoText
          // 
-         resources.ApplyResources(this.textBoxLegendLogoRight, "textBoxLegendLogoRight");
-         this.textBoxLegendLogoRight.Name = "textBoxLegendLogoRight";
-         this.textBoxLegendLogoRight.TextChanged += new System.EventHandler(this.OnRightTitleLogoTextChanged);
-         this.textBoxLegendLogoRight.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxLegendLogoRight.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.rightLogoText, "textBoxLegendLogoRight");
+         this.rightLogoText.Name = "textBoxLegendLogoRight";
+         this.rightLogoText.TextChanged += new System.EventHandler(this.OnRightTitleLogoTextChanged);
+         this.rightLogoText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.rightLogoText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // textBoxLegendLogoLeft
+         // leftLogoText
          // 
-         resources.ApplyResources(this.textBoxLegendLogoLeft, "textBoxLegendLogoLeft");
-         this.textBoxLegendLogoLeft.Name = "textBoxLegendLogoLeft";
-         this.textBoxLegendLogoLeft.TextChanged += new System.EventHandler(this.OnLeftTitleLogoTextChanged);
-         this.textBoxLegendLogoLeft.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
-         this.textBoxLegendLogoLeft.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
+         resources.ApplyResources(this.leftLogoText, "textBoxLegendLogoLeft");
+         this.leftLogoText.Name = "textBoxLegendLogoLeft";
+         this.leftLogoText.TextChanged += new System.EventHandler(this.OnLeftTitleLogoTextChanged);
+         this.leftLogoText.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
+         this.leftLogoText.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
          // checkBoxDisplayLegend
          // 
@@ -1799,11 +1799,11 @@ namespace LorraTix {
          this.logoBrowseButton.Enter += new System.EventHandler(this.OnControlEnterUpdateStatus);
          this.logoBrowseButton.Leave += new System.EventHandler(this.OnControlLeaveClearStatus);
          // 
-         // openFileBrowseLogo
+         // openFileDialog
          // 
-         resources.ApplyResources(this.openFileBrowseLogo, "openFileBrowseLogo");
-         this.openFileBrowseLogo.FilterIndex = 7;
-         this.openFileBrowseLogo.RestoreDirectory = true;
+         resources.ApplyResources(this.openFileDialog, "openFileBrowseLogo");
+         this.openFileDialog.FilterIndex = 7;
+         this.openFileDialog.RestoreDirectory = true;
          // 
          // buttonHelp
          // 
@@ -1841,11 +1841,11 @@ namespace LorraTix {
          this.backgroundGroup.ResumeLayout(false);
          this.backgroundGroup.PerformLayout();
          this.tabPageGrid.ResumeLayout(false);
-         this.groupBoxMajorGrid.ResumeLayout(false);
+         this.majorGridGroup.ResumeLayout(false);
          this.scaleGroup.ResumeLayout(false);
          this.scaleGroup.PerformLayout();
-         ((System.ComponentModel.ISupportInitialize)(this.trackBarGridBGAlpha)).EndInit();
-         this.groupBoxMinorGrid.ResumeLayout(false);
+         ((System.ComponentModel.ISupportInitialize)(this.backAlphaTrackBar)).EndInit();
+         this.minorGridGroup.ResumeLayout(false);
          ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
          this.generalTab.ResumeLayout(false);
          this.deviceTabs.ResumeLayout(false);
@@ -1854,20 +1854,20 @@ namespace LorraTix {
          this.tabPagePreferences.ResumeLayout(false);
          this.tabPagePreferences.PerformLayout();
          this.groupBoxDeviceVisible.ResumeLayout(false);
-         this.groupBoxTransformer.ResumeLayout(false);
-         this.groupBoxTransformer.PerformLayout();
+         this.transformerOptionsGroup.ResumeLayout(false);
+         this.transformerOptionsGroup.PerformLayout();
          this.legendInfoTabPage.ResumeLayout(false);
          this.groupBoxLabelID.ResumeLayout(false);
          this.groupBoxLabelSetting.ResumeLayout(false);
          this.groupBoxLabelSetting.PerformLayout();
          this.mainTabControl.ResumeLayout(false);
-         this.tabPageGeneral.ResumeLayout(false);
-         this.tabPageGeneral.PerformLayout();
+         this.optionsTabPage.ResumeLayout(false);
+         this.optionsTabPage.PerformLayout();
          this.tabPageLegend.ResumeLayout(false);
          this.groupBoxLegendInfo.ResumeLayout(false);
          this.groupBoxLegendInfo.PerformLayout();
-         this.groupBoxLegendTitle.ResumeLayout(false);
-         this.groupBoxLegendTitle.PerformLayout();
+         this.leftTitleGroup.ResumeLayout(false);
+         this.leftTitleGroup.PerformLayout();
          this.ResumeLayout(false);
 
       }
