@@ -18,7 +18,8 @@ namespace AlneBex.Tests
         {
             Directory.CreateDirectory(m_Dir);
             m_Plot = Path.Combine(m_Dir, "plot.xml");
-            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" Presentation=\"PP\"><Elements/></Plot>");
+            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" Presentation=\"PP\"><Elements><CBus ID=\"Bus1\" BasekV=\"13.8\" NominalkV=\"13.8\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" FaultA=\"20000\"/></Plot>");
         }
 
         public void Dispose() { Directory.Delete(m_Dir, true); }
@@ -46,6 +47,7 @@ namespace AlneBex.Tests
                 // the properties dialog opens with the graph's time axis; its OK stays disabled
                 // while the host grants no edit rights, so the graph keeps its axis
                 string output = Tcc("--edit comboBoxTimeScaleMax=10000");
+                Assert.Contains("CBus Bus1 [DBID(1,1)]", output);
                 Assert.Contains("dialog: TCCGraphPropertiesDialog", output);
                 Assert.Contains("comboBoxTimeScaleMax: 1000 -> 10000", output);
                 Assert.Contains("OK disabled", output);
