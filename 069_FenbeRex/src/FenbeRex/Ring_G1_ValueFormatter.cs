@@ -253,7 +253,7 @@ namespace FenbeRex
             foreach (IGraphElement component in _Components)
             {
                 HorizontalAxisBase axis = component as HorizontalAxisBase;
-                if (null != axis && axis is HorizontalFarLabelAxis)
+                if (null != axis && null == axis.GetPrimaryAxis() && (axis is HorizontalFarLabelAxis || axis is HorizontalLinkedAxis))
                 {
                     return axis;
                 }
