@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using FenbeRex;
+using Xunit;
+
+namespace AlneBex.Tests
+{
+    // R-X diagram: `tcc <plot.xml> --rx` builds an RxcGraph (R and X axes crossing at the origin)
+    // and adds the plot's elements to it.
+    public class RxDiagramTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexRX_" + Guid.NewGuid().ToString("N"));
+
+        public RxDiagramTests() { Directory.CreateDirectory(m_Dir); }
+
+        public void Dispose() { Directory.Delete(m_Dir, true); }
+
+        [Fact]
+        public void TccVerbRx_BuildsTheRxGraphWithTheLine()
+        {
+            string plot = Path.Combine(m_Dir, "rx.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"RX\"><Elements>" +
+                "<CTransmissionLine ID=\"L1\" CondPerPhase=\"1\" BoolFieldsXLine=\"1\" LibHeaderData=\"ACSR 477\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"115\"/><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"115\"/>" +
+                "<Data ID=\"L1\" DBID=\"3,1\" Bus=\"Bus1\" Bus2=\"Bus2\"/></Plot>");
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\" --rx")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            Assert.Contains("elements added: 1", output);
+            Assert.Contains("CTransmissionLine L1", output);
+        }
+
+        [Fact]
+        public void RxcGraph_MidAxesAreTheMainAxesAndTakeTheRxDefaults()
+        {
+            using (RxcGraph graph = new RxcGraph(null, null))
+            {
+                // the R axis is the mid (linked) axis the outer ones follow, not a slave of it
+                Axis x = graph.GetXAxis();
+                Assert.IsType<HorizontalLinkedAxis>(x);
+                Assert.Null(x.GetPrimaryAxis());
+                Assert.Equal(-200f, x.MinValue());
+                Assert.Equal(200f, graph.GetYAxis().MaxValue());
+            }
+        }
+    }
+}
