@@ -71,6 +71,9 @@ namespace MainApp
                         string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
                         break;
+                    case "--rx":
+                        RxDiagram(args[0], (RxcGraph)graph, host);
+                        break;
                     case "--relaytest":
                         using (CRelayTestForm tests = new CRelayTestForm())
                         {

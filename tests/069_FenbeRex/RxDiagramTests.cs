@@ -6,8 +6,8 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // R-X diagram: `tcc <plot.xml> --rx` builds an RxcGraph (R and X axes crossing at the origin)
-    // and adds the plot's elements to it.
+    // R-X diagram: `tcc <plot.xml> --rx` builds an RxcGraph (R and X axes crossing at the origin),
+    // adds the plot's elements and links the branches through the R-X result view.
     public class RxDiagramTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexRX_" + Guid.NewGuid().ToString("N"));
@@ -17,14 +17,14 @@ namespace AlneBex.Tests
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         [Fact]
-        public void TccVerbRx_BuildsTheRxGraphWithTheLine()
+        public void TccVerbRx_ChainsTheLineImpedanceOntoTheRxGraph()
         {
             string plot = Path.Combine(m_Dir, "rx.xml");
             File.WriteAllText(plot,
                 "<Plot Frequency=\"60\" Presentation=\"RX\"><Elements>" +
                 "<CTransmissionLine ID=\"L1\" CondPerPhase=\"1\" BoolFieldsXLine=\"1\" LibHeaderData=\"ACSR 477\"/></Elements>" +
                 "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"115\"/><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"115\"/>" +
-                "<Data ID=\"L1\" DBID=\"3,1\" Bus=\"Bus1\" Bus2=\"Bus2\"/></Plot>");
+                "<Data ID=\"L1\" DBID=\"3,1\" Bus=\"Bus1\" Bus2=\"Bus2\" R=\"4.5\" X=\"38.2\"/></Plot>");
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\" --rx")
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
@@ -39,6 +39,10 @@ namespace AlneBex.Tests
             }
             Assert.Contains("elements added: 1", output);
             Assert.Contains("CTransmissionLine L1", output);
+            // the result view chains the line's impedance from the fault calculation onto the diagram
+            Assert.Contains("branch L1: R 4.5 X 38.2 ohm", output);
+            // the line element itself is not shown on the R-X diagram, so it does not scale the axes
+            Assert.Contains("x axis -200..200, y axis -200..200", output);
         }
 
         [Fact]

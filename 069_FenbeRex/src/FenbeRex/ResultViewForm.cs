@@ -10,7 +10,7 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 
 namespace FenbeRex
 {
-    public class ResultViewForm : System.Windows.Forms.Form
+    public partial class ResultViewForm : System.Windows.Forms.Form
 	{
 		#region Private Fields
 

@@ -386,8 +386,17 @@ namespace FenbeRex
         /// <summary>The graph's own plot settings, which the defaults are applied to.</summary>
         protected CGraphProperties GraphDefaultSettings { get { return m_GraphProps; } }
 
-        /// <summary>The curves and labels on the graph, in paint order.</summary>
-        protected ArrayList ElementList { get { return _AllElements; } }
+        /// <summary>The curves and labels the graph shows (available on it), in paint order: the R-X diagram scales to them.</summary>
+        protected ArrayList ElementList
+        {
+            get
+            {
+                ArrayList shown = new ArrayList();
+                foreach (CGraphElement element in _AllElements)
+                    if (element.Available) shown.Add(element);
+                return shown;
+            }
+        }
         protected ArrayList _SelectableCurves { get { return _AllElements; } }
 
         /// <summary>true when the axes may follow the curves now.</summary>
