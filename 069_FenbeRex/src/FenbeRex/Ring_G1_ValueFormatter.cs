@@ -470,6 +470,11 @@ namespace FenbeRex
             {
                 System.Xml.XmlElement xml = node as System.Xml.XmlElement;
                 CGraphElement element = null == xml ? null : CreateElement(xml.Name);
+                if (null != element)
+                {
+                    // the element reads the graph (calculation mode, axes) while it takes its data
+                    element.Owner = this;
+                }
                 if (null != element && element.ApplyXMLAttributes(xml, etap))
                 {
                     AddGraphElement(element);

@@ -28,7 +28,10 @@ namespace LorraTix
             m_CTFaultType = FaultArrowType;
             m_ArrowLocation = ArrowLocation;
             m_PathArrowHead = new GraphicsPath();
-            m_ArrowHeadLinePen = new Pen(Color.Black, 1f);
+            LinePen = this.Properties.GetPen();
+            FillBrush = this.Properties.GetFillBrush();
+            m_ArrowHeadLinePen = new Pen(LinePen.Color, LinePen.Width);
+            if (null == this.Properties.m_ExtraProps) this.Properties.m_ExtraProps = new System.Collections.Hashtable();
             if (!this.Properties.m_ExtraProps.ContainsKey(UserPositionedArrowKey))
                 this.Properties.m_ExtraProps[UserPositionedArrowKey] = false;
             if (!this.Properties.m_ExtraProps.ContainsKey(ShortCircuitValueKey))
