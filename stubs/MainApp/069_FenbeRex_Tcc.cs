@@ -60,6 +60,7 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                graph.Refresh();
                 PrintGraph(graph);
                 switch (option)
                 {
@@ -166,7 +167,12 @@ namespace MainApp
         private static void PrintGraph(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
+            {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
+            }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
