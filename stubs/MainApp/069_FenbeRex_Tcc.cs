@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -80,6 +80,17 @@ namespace MainApp
                             Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)

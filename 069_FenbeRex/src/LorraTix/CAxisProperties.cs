@@ -364,10 +364,12 @@ namespace LorraTix
 
 		internal float ScaleFactor()
 		{
-			return -1.0f;
+			// the defaults store -1 (no scaling chosen): the axis then shows plain amps
+			return (null == m_ScaleFactors || 0 == m_ScaleFactors.Length || 0 >= m_ScaleFactors[0]) ? 1.0f : m_ScaleFactors[0];
 		}
 		internal void ScaleFactor(float value)
 		{
+			ScaleFactorXML = value;
 		}
 		internal string AxisLabel()
 		{
