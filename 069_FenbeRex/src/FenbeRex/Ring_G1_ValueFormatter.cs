@@ -472,7 +472,7 @@ namespace FenbeRex
                 CGraphElement element = null == xml ? null : CreateElement(xml.Name);
                 if (null != element)
                 {
-                    // the element reads the graph (calculation mode, axes) while it takes its data
+                    // the element reads its graph (plot settings, calculation mode) while it takes its data
                     element.Owner = this;
                 }
                 if (null != element && element.ApplyXMLAttributes(xml, etap))
@@ -509,7 +509,13 @@ namespace FenbeRex
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(
                 System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
                 null, new Type[] { typeof(CGraphElementProperties) }, null);
-            return null == constructor ? null : (CGraphElement)constructor.Invoke(new object[] { properties });
+            if (null == constructor)
+            {
+                // an element without that constructor (e.g. CRelay) is made with its own defaults
+                constructor = type.GetConstructor(Type.EmptyTypes);
+                return null == constructor ? null : (CGraphElement)constructor.Invoke(null);
+            }
+            return (CGraphElement)constructor.Invoke(new object[] { properties });
         }
 
         /// <summary>
