@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -60,6 +60,7 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                graph.Refresh();
                 PrintGraph(graph);
                 switch (option)
                 {
@@ -83,6 +84,17 @@ namespace MainApp
                             Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -172,6 +184,9 @@ namespace MainApp
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
             }
