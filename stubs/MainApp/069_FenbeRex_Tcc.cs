@@ -33,7 +33,7 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// tcc &lt;plot.xml&gt; [--edit|--defaults|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
+        /// tcc &lt;plot.xml&gt; [--edit|--defaults [control=value ...]|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
         /// graph (CTCCGraph, or RxcGraph with --rx) in a form from the plot file, autoscales, prints the
         /// elements and axes; the options open the graph's dialogs or write the settings report.
         /// </summary>
@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -60,16 +60,21 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                graph.Refresh();
                 PrintGraph(graph);
                 switch (option)
                 {
                     case "--edit":
-                        ShowDialogs(delegate { graph.Edit(); });
+                        ShowDialogs(delegate { graph.Edit(); }, args.Skip(2).ToArray());
+                        PrintGraph(graph);
                         break;
                     case "--defaults":
-                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); });
+                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); }, args.Skip(2).ToArray());
                         string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
+                        break;
+                    case "--rx":
+                        RxDiagram(args[0], (RxcGraph)graph, host);
                         break;
                     case "--relaytest":
                         // batch run: a missing master database is logged, not shown in a message box
@@ -90,6 +95,17 @@ namespace MainApp
                                 }
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -177,26 +193,71 @@ namespace MainApp
         private static void PrintGraph(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
+            {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
+                if (element is FenbeRex.TripCurveElement)
+                    PrintTripCurves(element);
+            }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
         }
 
         /// <summary>
-        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed and
-        /// accepted with OK once it is up, so that the verb ends by itself.
+        /// The minimum (melting) and maximum (clearing) curve of a trip curve element as it computed
+        /// them: point counts and the time at 1000 A (log-log between the points around it).
         /// </summary>
-        private static void ShowDialogs(MethodInvoker open)
+        private static void PrintTripCurves(CGraphElement element)
+        {
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                PointF[] points = (PointF[])typeof(FenbeRex.TripCurveElement).GetMethod("Get" + curve + "TripPoints", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(element, null);
+                string time = "-";
+                for (int i = 1; null != points && i < points.Length; i++)
+                    if (points[i - 1].X <= 1000f && 1000f <= points[i].X)
+                        time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(1000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
+                Console.WriteLine("  " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 1000 A");
+            }
+        }
+
+        /// <summary>
+        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed, the
+        /// given "control=value" entries are typed into it, and it is accepted with its OK button
+        /// (or closed with OK once it is up), so that the verb ends by itself.
+        /// </summary>
+        private static void ShowDialogs(MethodInvoker open, params string[] entries)
         {
             int before = Application.OpenForms.Count;
+            List<Form> accepted = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 if (Application.OpenForms.Count <= before) return;
                 Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                if (!accepted.Contains(dialog) && null != dialog.AcceptButton)
+                {
+                    accepted.Add(dialog);
+                    Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                    foreach (string entry in entries)
+                    {
+                        int eq = entry.IndexOf('=');
+                        foreach (Control control in dialog.Controls.Find(entry.Substring(0, eq), true))
+                        {
+                            string loaded = control.Text;
+                            control.Text = entry.Substring(eq + 1);
+                            Console.WriteLine("  " + control.Name + ": " + loaded + " -> " + control.Text);
+                        }
+                    }
+                    // the dialog's OK stays disabled while the host grants no edit rights
+                    if (!((Control)dialog.AcceptButton).Enabled) Console.WriteLine("  OK disabled");
+                    dialog.AcceptButton.PerformClick();
+                    return;
+                }
+                if (!accepted.Contains(dialog)) Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
                 dialog.DialogResult = DialogResult.OK;
                 dialog.Close();
             };
@@ -364,7 +425,7 @@ namespace MainApp
         public bool ApplyOLElementData(CTransformer2w CGraphElement) { return ApplyData(CGraphElement); }
         public bool ApplyOLElementData(InlineOLR GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CLVCB GraphElement) { return ApplyData(GraphElement); }
-        public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -379,6 +440,35 @@ namespace MainApp
         public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
         public bool CheckProjectLibrary() { return true; }
+        /// <summary>
+        /// The fuse's sizes from its Library node: each &lt;Size ID=".." Min="A,s A,s .." Max=".."/&gt;
+        /// gives the minimum melting and total clearing curve points of one size.
+        /// </summary>
+        private bool ApplyFuseSizes(CFuse fuse)
+        {
+            ArrayList sizes = new ArrayList();
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+                if (string.Equals(library.GetAttribute("Model"), fuse.Model, StringComparison.OrdinalIgnoreCase))
+                    foreach (XmlElement node in library.SelectNodes("Size"))
+                    {
+                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3();
+                        size.SizeID = node.GetAttribute("ID");
+                        size.SetPointsFromLists(Points(node.GetAttribute("Min")), Points(node.GetAttribute("Max")));
+                        sizes.Add(size);
+                    }
+            return 0 < sizes.Count && fuse.AddSizeArray(sizes);
+        }
+
+        private static ArrayList Points(string text)
+        {
+            ArrayList points = new ArrayList();
+            foreach (string pair in text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] xy = pair.Split(',');
+                points.Add(new PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture)));
+            }
+            return points;
+        }
         #endregion
 
         #region IOneLineHost: values
