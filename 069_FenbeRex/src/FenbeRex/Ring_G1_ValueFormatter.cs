@@ -470,6 +470,7 @@ namespace FenbeRex
             {
                 System.Xml.XmlElement xml = node as System.Xml.XmlElement;
                 CGraphElement element = null == xml ? null : CreateElement(xml.Name);
+                if (null != element) element.Owner = this; // the host's data is applied on the graph
                 if (null != element && element.ApplyXMLAttributes(xml, etap))
                 {
                     AddGraphElement(element);
