@@ -30,6 +30,7 @@ namespace LorraTix
             m_PathArrowHead = new GraphicsPath();
             m_ArrowHeadLinePen = new Pen(Color.Black, 1f);
             LinePen = m_Properties.GetPen();
+            FillBrush = m_Properties.GetBrush();
             if (null == this.Properties.m_ExtraProps)
                 this.Properties.m_ExtraProps = new System.Collections.Hashtable();
             if (!this.Properties.m_ExtraProps.ContainsKey(UserPositionedArrowKey))
