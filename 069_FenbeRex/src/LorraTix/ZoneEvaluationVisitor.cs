@@ -222,6 +222,9 @@ namespace LorraTix
                     m_AlertMessage.Add(AlertCode.Function67OfDeviceNotSupported, ResourceText.GetText("LordelinGr_67_0_function_of_1_is_not_supported_and_skipped_in_evaluation"));
                     m_AlertMessage.Add(AlertCode.ProtectionSkippedNoFault, ResourceText.GetText("LordelinGr_Protection_evaluation_skipped_missing_fault_current_due_to_Option_preferences_settings"));
                     m_AlertMessage.Add(AlertCode.CoordinationSkippedNoFault, ResourceText.GetText("LordelinGr_Coordination_evaluation_skipped_missing_fault_current_due_to_Option_preferences_settings"));
+                    // the findings the list above leaves out read as their code's name
+                    foreach (AlertCode code in System.Enum.GetValues(typeof(AlertCode)))
+                        if (!m_AlertMessage.ContainsKey(code)) m_AlertMessage.Add(code, code.ToString());
                 }
                 return m_AlertMessage;
             }
