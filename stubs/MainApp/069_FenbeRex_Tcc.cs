@@ -149,6 +149,17 @@ namespace MainApp
                     dialog.CloseForm();
                 }
                 Console.WriteLine("evaluation " + (prm.Succeeded ? "succeeded" : "failed") + ", report " + prm.OutputReport);
+                if (prm.Succeeded)
+                {
+                    // the report viewer opens the written report, as the main program does after a study
+                    using (AutoStarReportForm report = new AutoStarReportForm(prm.OutputReport, graph, prm, 0))
+                    {
+                        report.Show();
+                        Application.DoEvents();
+                        PrintGrids(report);
+                        report.Close();
+                    }
+                }
                 return prm.Succeeded ? 0 : 1;
             }
             finally
@@ -160,6 +171,17 @@ namespace MainApp
                 }
                 form.Close();
                 form.Dispose();
+            }
+        }
+
+        private static void PrintGrids(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = child as Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl;
+                if (null != grid)
+                    Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
+                PrintGrids(child);
             }
         }
 
