@@ -33,7 +33,7 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// tcc &lt;plot.xml&gt; [--edit|--defaults|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
+        /// tcc &lt;plot.xml&gt; [--edit|--defaults [control=value ...]|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
         /// graph (CTCCGraph, or RxcGraph with --rx) in a form from the plot file, autoscales, prints the
         /// elements and axes; the options open the graph's dialogs or write the settings report.
         /// </summary>
@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -60,25 +60,52 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                graph.Refresh();
                 PrintGraph(graph);
                 switch (option)
                 {
                     case "--edit":
-                        ShowDialogs(delegate { graph.Edit(); });
+                        ShowDialogs(delegate { graph.Edit(); }, args.Skip(2).ToArray());
+                        PrintGraph(graph);
                         break;
                     case "--defaults":
-                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); });
+                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); }, args.Skip(2).ToArray());
                         string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
                         break;
+                    case "--rx":
+                        RxDiagram(args[0], (RxcGraph)graph, host);
+                        break;
                     case "--relaytest":
+                        // batch run: a missing master database is logged, not shown in a message box
+                        RelayTestDatabase.ShowErrorMessages = false;
                         using (CRelayTestForm tests = new CRelayTestForm())
                         {
+                            // the graph hands the form its project folder (MasterDB.mdb) and its relays
+                            typeof(CRelayTestForm).GetProperty("Graph", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tests, graph, null);
                             tests.Show();
                             Application.DoEvents();
-                            Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
+                            string master = Path.Combine(host.GetProjectPath(), RelayTestDatabase.DefaultDatabaseName);
+                            Console.WriteLine("relay test form: " + tests.Text + ", master database " + master + (File.Exists(master) ? " (found)" : " (missing)"));
+                            foreach (TreeView tree in tests.Controls.OfType<TreeView>())
+                                foreach (TreeNode top in tree.Nodes)
+                                {
+                                    Console.WriteLine("relay test devices: " + top.GetNodeCount(true));
+                                    foreach (TreeNode device in top.Nodes) Console.WriteLine("  device: " + device.Text);
+                                }
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -149,6 +176,17 @@ namespace MainApp
                     dialog.CloseForm();
                 }
                 Console.WriteLine("evaluation " + (prm.Succeeded ? "succeeded" : "failed") + ", report " + prm.OutputReport);
+                if (prm.Succeeded)
+                {
+                    // the report viewer opens the written report, as the main program does after a study
+                    using (AutoStarReportForm report = new AutoStarReportForm(prm.OutputReport, graph, prm, 0))
+                    {
+                        report.Show();
+                        Application.DoEvents();
+                        PrintGrids(report);
+                        report.Close();
+                    }
+                }
                 return prm.Succeeded ? 0 : 1;
             }
             finally
@@ -163,11 +201,25 @@ namespace MainApp
             }
         }
 
+        private static void PrintGrids(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = child as Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl;
+                if (null != grid)
+                    Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
+                PrintGrids(child);
+            }
+        }
+
         private static void PrintGraph(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
                 if (element is CLVCB)
@@ -219,19 +271,40 @@ namespace MainApp
         }
 
         /// <summary>
-        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed and
-        /// accepted with OK once it is up, so that the verb ends by itself.
+        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed, the
+        /// given "control=value" entries are typed into it, and it is accepted with its OK button
+        /// (or closed with OK once it is up), so that the verb ends by itself.
         /// </summary>
-        private static void ShowDialogs(MethodInvoker open)
+        private static void ShowDialogs(MethodInvoker open, params string[] entries)
         {
             int before = Application.OpenForms.Count;
+            List<Form> accepted = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 if (Application.OpenForms.Count <= before) return;
                 Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                if (!accepted.Contains(dialog) && null != dialog.AcceptButton)
+                {
+                    accepted.Add(dialog);
+                    Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                    foreach (string entry in entries)
+                    {
+                        int eq = entry.IndexOf('=');
+                        foreach (Control control in dialog.Controls.Find(entry.Substring(0, eq), true))
+                        {
+                            string loaded = control.Text;
+                            control.Text = entry.Substring(eq + 1);
+                            Console.WriteLine("  " + control.Name + ": " + loaded + " -> " + control.Text);
+                        }
+                    }
+                    // the dialog's OK stays disabled while the host grants no edit rights
+                    if (!((Control)dialog.AcceptButton).Enabled) Console.WriteLine("  OK disabled");
+                    dialog.AcceptButton.PerformClick();
+                    return;
+                }
+                if (!accepted.Contains(dialog)) Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
                 dialog.DialogResult = DialogResult.OK;
                 dialog.Close();
             };

@@ -253,7 +253,7 @@ namespace FenbeRex
             foreach (IGraphElement component in _Components)
             {
                 HorizontalAxisBase axis = component as HorizontalAxisBase;
-                if (null != axis && axis is HorizontalFarLabelAxis)
+                if (null != axis && null == axis.GetPrimaryAxis() && (axis is HorizontalFarLabelAxis || axis is HorizontalLinkedAxis))
                 {
                     return axis;
                 }
@@ -509,7 +509,13 @@ namespace FenbeRex
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(
                 System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
                 null, new Type[] { typeof(CGraphElementProperties) }, null);
-            return null == constructor ? null : (CGraphElement)constructor.Invoke(new object[] { properties });
+            if (null == constructor)
+            {
+                // an element without that constructor (e.g. CRelay) is made with its own defaults
+                constructor = type.GetConstructor(Type.EmptyTypes);
+                return null == constructor ? null : (CGraphElement)constructor.Invoke(null);
+            }
+            return (CGraphElement)constructor.Invoke(new object[] { properties });
         }
 
         /// <summary>
