@@ -510,7 +510,7 @@ namespace MainApp
         /// A thermal-magnetic trip's library data: the Library node of its breaker's TripDeviceMFR and
         /// TripDeviceModel (the trip carries the breaker's DBID) gives the thermal band ThermalMin/ThermalMax
         /// ("A,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing time Clearing ("A,s")
-        /// with its Slope.
+        /// with its Slope; the magnetic trip is available where the library gives a band or a clearing time.
         /// </summary>
         private bool ApplyTripUnit(ThermalMagneticTripElement trip)
         {
@@ -520,7 +520,7 @@ namespace MainApp
                 if (null == data || library.GetAttribute("Manufacturer") != data.GetAttribute("TripDeviceMFR") || library.GetAttribute("Model") != data.GetAttribute("TripDeviceModel")) continue;
                 trip.SetThermalAvailable(library.HasAttribute("ThermalMin"));
                 if (library.HasAttribute("ThermalMin")) trip.SetThermalPoints(Points(library.GetAttribute("ThermalMin")), Points(library.GetAttribute("ThermalMax")));
-                trip.SetMagneticAvailable(library.HasAttribute("MagneticMin"));
+                trip.SetMagneticAvailable(library.HasAttribute("MagneticMin") || library.HasAttribute("Clearing"));
                 if (library.HasAttribute("MagneticMin")) trip.SetFixedMagneticTripBand(Number(library, "MagneticMin", -1), Number(library, "MagneticMax", -1));
                 if (library.HasAttribute("Clearing")) trip.SetClearingBand((PointF)Points(library.GetAttribute("Clearing"))[0], Number(library, "Slope", 0));
                 return true;

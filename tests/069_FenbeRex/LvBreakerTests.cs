@@ -42,7 +42,8 @@ namespace AlneBex.Tests
             // the breaker keeps the plot file's DBID and builds the thermal-magnetic trip unit
             Assert.Contains("AcCircuitBreaker CB1 [DBID(4,1)]", output);
             Assert.Contains("trip type ThermalMagnetic, phase trip unit CACTM", output);
-            Assert.Contains("thermal trip 800 A", output);
+            // the magnetic pickup of 10 is in multiples of the 800 A trip rating
+            Assert.Contains("thermal trip 800 A, magnetic trip 8000 A", output);
             // 2000 A is 2.5 x 800 A: between 2 x (100 s / 300 s) and 4 x (10 s / 30 s) on log-log
             Assert.Contains("thermal minimum curve: 4 points, 47.65 s at 2000 A", output);
             Assert.Contains("thermal maximum curve: 4 points, 143 s at 2000 A", output);
