@@ -60,7 +60,9 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                host.PushData(graph);
                 PrintGraph(graph);
+                foreach (CGraphElement element in graph.GetGraphElements()) PrintCurves(element, "  ");
                 switch (option)
                 {
                     case "--edit":
@@ -170,6 +172,23 @@ namespace MainApp
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
+        private static void PrintCurves(IGraphElement element, string indent)
+        {
+            PropertyInfo points = element.GetType().GetProperty("DataPoints", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            PointF[] data = null == points ? null : points.GetValue(element, null) as PointF[];
+            if (null != points && (null == data || 0 == data.Length))
+                Console.WriteLine(indent + element.GetType().Name + " " + element.GetElementName() + ": 0 points");
+            if (null != data && 0 < data.Length)
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}{1} {2}: {3} points, ({4:G4} A, {5:G4} s)..({6:G4} A, {7:G4} s)",
+                    indent, element.GetType().Name, element.GetElementName(), data.Length, data[0].X, data[0].Y, data[data.Length - 1].X, data[data.Length - 1].Y));
+            if (element is IAutoStarDamageCurve)
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}FLA {1:G4} A", indent, ((IAutoStarDamageCurve)element).FLA));
+            IGraphElement[] parts = element.GetSubElements();
+            if (null != parts)
+                foreach (IGraphElement part in parts) PrintCurves(part, indent + "  ");
         }
 
         /// <summary>
@@ -368,6 +387,30 @@ namespace MainApp
         public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
         public bool CheckProjectLibrary() { return true; }
+
+        /// <summary>
+        /// The one-line program sets an element's one-line data on it and its parts (ratings,
+        /// nameplate, e.g. the motor's starting curves) as it places it, and tells it the data
+        /// changed; the element then checks its data and asks for the rest.
+        /// </summary>
+        public void PushData(ValueFormatter graph)
+        {
+            foreach (CGraphElement element in graph.GetGraphElements())
+            {
+                XmlElement data = DataOf(element.Name);
+                if (null == data) continue;
+                PushData(element, data);
+                element.OnDataChanged();
+            }
+        }
+
+        private static void PushData(IGraphElement element, XmlElement data)
+        {
+            ApplyAttributes(element, data);
+            IGraphElement[] parts = element.GetSubElements();
+            if (null != parts)
+                foreach (IGraphElement part in parts) PushData(part, data);
+        }
         #endregion
 
         #region IOneLineHost: values

@@ -513,7 +513,8 @@ namespace FenbeRex
         /// </summary>
         internal static readonly string[] DefaultPropertiesBuilders = {
             "GetProgrammedDefaultProperties", "AnyChildPresentAndEnabledFlag", "GetDefaultProperties",
-            "CreateDefaultProperties", "BuildDefaultProperties", "LoadDefaultProperties", "ResolveDefaultProperties" };
+            "CreateDefaultProperties", "BuildDefaultProperties", "LoadDefaultProperties", "ResolveDefaultProperties",
+            "GetFallbackProperties", "AnyChildPresentAndEnabled" };
 
         /// <summary>
         /// The programmed default properties the class itself declares, or null when it declares

@@ -33,6 +33,7 @@ namespace LorraTix
 			: base(Properties)
 		{
 			m_ParentTransformer = Owner;
+			base.Owner = Owner;
 			if (IsStandardCalculationMode())
 				UpdateStrings();
 		}

@@ -29,6 +29,7 @@ namespace LorraTix
             m_ArrowLocation = ArrowLocation;
             m_PathArrowHead = new GraphicsPath();
             m_ArrowHeadLinePen = new Pen(Color.Black, 1f);
+            if (null == this.Properties.m_ExtraProps) this.Properties.m_ExtraProps = new System.Collections.Hashtable();
             if (!this.Properties.m_ExtraProps.ContainsKey(UserPositionedArrowKey))
                 this.Properties.m_ExtraProps[UserPositionedArrowKey] = false;
             if (!this.Properties.m_ExtraProps.ContainsKey(ShortCircuitValueKey))
