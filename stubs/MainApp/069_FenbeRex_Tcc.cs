@@ -389,8 +389,8 @@ namespace MainApp
         public bool CheckProjectLibrary() { return true; }
 
         /// <summary>
-        /// The one-line program sets an element's one-line data on it and its parts (ratings,
-        /// nameplate, e.g. the motor's starting curves) as it places it, and tells it the data
+        /// The one-line program sets an element's one-line data on it (ratings, nameplate; the
+        /// element hands them on to its curves) as it places it, and tells it the data
         /// changed; the element then checks its data and asks for the rest.
         /// </summary>
         public void PushData(ValueFormatter graph)
@@ -399,17 +399,9 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null == data) continue;
-                PushData(element, data);
+                ApplyAttributes(element, data);
                 element.OnDataChanged();
             }
-        }
-
-        private static void PushData(IGraphElement element, XmlElement data)
-        {
-            ApplyAttributes(element, data);
-            IGraphElement[] parts = element.GetSubElements();
-            if (null != parts)
-                foreach (IGraphElement part in parts) PushData(part, data);
         }
         #endregion
 

@@ -154,7 +154,7 @@ namespace FenbeRex
 		{
 			get
 			{
-				Point Result = Point.Round(DisplayPoints[1]);
+				Point Result = null != DisplayPoints && 1 < DisplayPoints.Length ? Point.Round(DisplayPoints[1]) : new Point();
 				return Result;
 			}
 		}
