@@ -297,7 +297,9 @@ namespace MainApp
             foreach (XmlAttribute attribute in node.Attributes)
             {
                 if (attribute.Name == "ID" || attribute.Name == "DBID") continue;
-                PropertyInfo property = target.GetType().GetProperty(attribute.Name, BindingFlags.Public | BindingFlags.Instance);
+                PropertyInfo property = null; // the most derived one where a class hides its base's
+                for (Type kind = target.GetType(); null == property && null != kind; kind = kind.BaseType)
+                    property = kind.GetProperty(attribute.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 FieldInfo field = null == property ? target.GetType().GetField(attribute.Name, BindingFlags.Public | BindingFlags.Instance) : null;
                 Type type = null != property && property.CanWrite ? property.PropertyType : null != field ? field.FieldType : null;
                 if (null == type || !(type.IsPrimitive || type.IsEnum || type == typeof(string))) continue;
