@@ -179,6 +179,8 @@ namespace MainApp
         {
             PropertyInfo points = element.GetType().GetProperty("DataPoints", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             PointF[] data = null == points ? null : points.GetValue(element, null) as PointF[];
+            MethodInfo shown = element.GetType().GetMethod("GetCurrentUnit", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
+            if ((null == data || 0 == data.Length) && null != shown) data = shown.Invoke(element, null) as PointF[]; // a chained line's points as drawn
             if (null != points && (null == data || 0 == data.Length))
                 Console.WriteLine(indent + element.GetType().Name + " " + element.GetElementName() + ": 0 points");
             if (null != data && 0 < data.Length)
