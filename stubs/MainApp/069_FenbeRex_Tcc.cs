@@ -192,6 +192,13 @@ namespace MainApp
                     indent, element.GetType().Name, element.GetElementName(), data.Length, data[0].X, data[0].Y, data[data.Length - 1].X, data[data.Length - 1].Y));
             if (element is IAutoStarDamageCurve)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}FLA {1:G4} A", indent, ((IAutoStarDamageCurve)element).FLA));
+            if (element is CMotorCurveElement && element.IsElementVisible)
+            {
+                CMotorCurveElement motor = (CMotorCurveElement)element;
+                System.Drawing.Drawing2D.GraphicsPath path = typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(motor) as System.Drawing.Drawing2D.GraphicsPath;
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}starting curve: FLA {1:G4} A, LRC {2:G4} A, starting time {3:G4} s, {4} path points",
+                    indent, motor.FullLoadAmps, motor.LockRotorAmps, motor.StartingTime, null == path ? 0 : path.PointCount));
+            }
             IGraphElement[] parts = element.GetSubElements();
             if (null != parts)
                 foreach (IGraphElement part in parts) PrintCurves(part, indent + "  ");
@@ -389,7 +396,7 @@ namespace MainApp
         #region IOneLineHost: element data
         public bool ApplyOLElementData(CGraphElement GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(MotorStartingElement GraphElement) { return ApplyData(GraphElement); }
-        public bool ApplyOLElementData(CMotorCurveElement GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CMotorCurveElement GraphElement) { return ApplyData(GraphElement) || null != DataOf(GraphElement.Name); } // false: no data, the curve is hidden
         public bool ApplyOLElementData(CBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CDCBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CCableShockArrow GraphElement) { return ApplyData(GraphElement); }

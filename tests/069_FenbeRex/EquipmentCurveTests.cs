@@ -16,7 +16,7 @@ namespace AlneBex.Tests
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         [Fact]
-        public void TccVerb_TransformerDamageCurveFollowsTheSecondaryFullLoadAmps()
+        public void TccVerb_TransformerDamageCurveAndMotorStartingCurveFollowTheirData()
         {
             string plot = Path.Combine(m_Dir, "equip.xml");
             File.WriteAllText(plot,
@@ -25,7 +25,7 @@ namespace AlneBex.Tests
                 "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\"" +
                 " PlotDamage=\"true\" ProtectionSide=\"Primary\" FaultSide=\"Secondary\" PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\"" +
                 " FullLoadAmps=\"1202.8\" ZBaseFLA=\"1202.8\" InrushMultiplier=\"8\" InrushDuration=\"0.1\" PrimarykA=\"20\" SecondarykA=\"30\" />" +
-                "<Data ID=\"M1\" DBID=\"7,1\" KV=\"0.46\" RatedkV=\"0.46\" HP=\"100\" IFL=\"124\" LRC=\"600\" AcclTime1=\"5\" SF=\"1.15\" /></Plot>");
+                "<Data ID=\"M1\" DBID=\"7,1\" KV=\"0.46\" RatedkV=\"0.46\" HP=\"100\" IFL=\"124\" LRC=\"600\" AcclTime1=\"5\" ShowCurve1=\"true\" SF=\"1.15\" /></Plot>");
 
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
@@ -44,7 +44,8 @@ namespace AlneBex.Tests
             // 50 s, then 25 x FLA for 2 s
             Assert.Contains("DamageCurveElement : 3 points, (2406 A, 1800 s)..(6014 A, 50 s)", output);
             Assert.Contains("DamageCurveElement : 2 points, (6014 A, 50 s)..(3.007E+04 A, 2 s)", output);
-            Assert.Contains("FLA 124 A", output);
+            // the motor's first starting curve: locked-rotor amps from the full-load amps and LRC %
+            Assert.Contains("starting curve: FLA 124 A, LRC 744 A, starting time 5 s", output);
         }
     }
 }
