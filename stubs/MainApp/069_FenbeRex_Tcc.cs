@@ -33,7 +33,7 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// tcc &lt;plot.xml&gt; [--edit|--defaults|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
+        /// tcc &lt;plot.xml&gt; [--edit|--defaults [control=value ...]|--rx|--relaytest|--settings &lt;out&gt; [template]]: builds the
         /// graph (CTCCGraph, or RxcGraph with --rx) in a form from the plot file, autoscales, prints the
         /// elements and axes; the options open the graph's dialogs or write the settings report.
         /// </summary>
@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -61,17 +61,22 @@ namespace MainApp
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
                 host.PushData(graph);
+                graph.Refresh();
                 PrintGraph(graph);
                 foreach (CGraphElement element in graph.GetGraphElements()) PrintCurves(element, "  ");
                 switch (option)
                 {
                     case "--edit":
-                        ShowDialogs(delegate { graph.Edit(); });
+                        ShowDialogs(delegate { graph.Edit(); }, args.Skip(2).ToArray());
+                        PrintGraph(graph);
                         break;
                     case "--defaults":
-                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); });
+                        ShowDialogs(delegate { CTCCGraph.EditDefaultTCCProperties(0, host); }, args.Skip(2).ToArray());
                         string defaults = ValueFormatter.GetDefaultTCCPropertiesPath(host);
                         Console.WriteLine("defaults file: " + defaults + (File.Exists(defaults) ? " (written)" : " (not written)"));
+                        break;
+                    case "--rx":
+                        RxDiagram(args[0], (RxcGraph)graph, host);
                         break;
                     case "--relaytest":
                         using (CRelayTestForm tests = new CRelayTestForm())
@@ -81,6 +86,17 @@ namespace MainApp
                             Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -170,6 +186,9 @@ namespace MainApp
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
             }
@@ -222,19 +241,40 @@ namespace MainApp
         }
 
         /// <summary>
-        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed and
-        /// accepted with OK once it is up, so that the verb ends by itself.
+        /// Runs a call that shows modal dialogs; each dialog (and the ones it opens) is listed, the
+        /// given "control=value" entries are typed into it, and it is accepted with its OK button
+        /// (or closed with OK once it is up), so that the verb ends by itself.
         /// </summary>
-        private static void ShowDialogs(MethodInvoker open)
+        private static void ShowDialogs(MethodInvoker open, params string[] entries)
         {
             int before = Application.OpenForms.Count;
+            List<Form> accepted = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 if (Application.OpenForms.Count <= before) return;
                 Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                if (!accepted.Contains(dialog) && null != dialog.AcceptButton)
+                {
+                    accepted.Add(dialog);
+                    Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
+                    foreach (string entry in entries)
+                    {
+                        int eq = entry.IndexOf('=');
+                        foreach (Control control in dialog.Controls.Find(entry.Substring(0, eq), true))
+                        {
+                            string loaded = control.Text;
+                            control.Text = entry.Substring(eq + 1);
+                            Console.WriteLine("  " + control.Name + ": " + loaded + " -> " + control.Text);
+                        }
+                    }
+                    // the dialog's OK stays disabled while the host grants no edit rights
+                    if (!((Control)dialog.AcceptButton).Enabled) Console.WriteLine("  OK disabled");
+                    dialog.AcceptButton.PerformClick();
+                    return;
+                }
+                if (!accepted.Contains(dialog)) Console.WriteLine("dialog: " + dialog.GetType().Name + " \"" + dialog.Text + "\"");
                 dialog.DialogResult = DialogResult.OK;
                 dialog.Close();
             };
@@ -450,16 +490,16 @@ namespace MainApp
         }
 
         /// <summary>
-        /// The one-line program sets an element's one-line data on it (ratings, nameplate; the
-        /// element hands them on to its curves) as it places it, and tells it the data
-        /// changed; the element then checks its data and asks for the rest.
+        /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
+        /// nameplate; the element hands them on to its curves) as it places it, and tells it the
+        /// data changed: these elements check their data before they ask the host for the rest.
         /// </summary>
         public void PushData(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
-                if (null == data) continue;
+                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
                 ApplyAttributes(element, data);
                 element.OnDataChanged();
             }
