@@ -48,10 +48,10 @@ namespace AlneBex.Tests
             string plot = Path.Combine(m_Dir, "ev.xml");
             File.WriteAllText(plot,
                 "<Plot Frequency=\"60\" Presentation=\"Eval\" Rulebook=\"Example\"><Elements>" +
-                "<CBus ID=\"Bus1\" BasekV=\"0.48\" NominalkV=\"0.48\"/><CFuse ID=\"F1\" Manufacturer=\"Generic\" Model=\"K-100\" Standard=\"ANSI\" Speed=\"Standard\"/><CCable ID=\"C1\"/></Elements>" +
+                "<CBus ID=\"Bus1\" BasekV=\"0.48\" NominalkV=\"0.48\"/><CACFuse ID=\"F1\" Manufacturer=\"Generic\" Model=\"K-100\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/><CCable ID=\"C1\"/></Elements>" +
                 "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
                 "<Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus1\" FLA=\"100\"/><Data ID=\"C1\" DBID=\"6,1\" Bus=\"Bus1\" ConductorsPerPhase=\"1\" AmpacityAllowable=\"150\" FLA=\"100\"/>" +
-                "<Library Manufacturer=\"Generic\" Model=\"K-100\"/><Path><Zone Element=\"F1\" Type=\"Source\" ElementType=\"SourceFuse\"/>" +
+                "<Library Manufacturer=\"Generic\" Model=\"K-100\"><Size ID=\"100\" Min=\"200,300 500,5 1000,0.6 4000,0.02\" Max=\"200,600 500,10 1000,1.2 8000,0.012\"/></Library><Path><Zone Element=\"F1\" Type=\"Source\" ElementType=\"SourceFuse\"/>" +
                 "<Zone Element=\"Bus1\" Type=\"Bus\" ElementType=\"Bus\"/><Zone Element=\"C1\" Type=\"Branch\" ElementType=\"Cable\"/></Path></Plot>");
 
             // the rulebook is made by the rule manager's verb and given the AutoStar rule the plot names
