@@ -255,7 +255,7 @@ namespace MainApp
             }
             IGraphElement[] parts = element.GetSubElements();
             if (null != parts)
-                foreach (IGraphElement part in parts) PrintCurves(part, indent + "  ");
+                foreach (IGraphElement part in parts) if (null != part) PrintCurves(part, indent + "  "); // an LV breaker without a ground trip lists a null
         }
 
         /// <summary>
