@@ -121,6 +121,7 @@ namespace FenbeRex
 			: base(Properties)
 		{
 			m_SubFunction = SubFunction;
+			LinePen = Properties.GetPen();
 		}
 
 		/// <summary>Copies the relay settings of Other (its sub-function stays this one's).</summary>
@@ -389,6 +390,16 @@ namespace FenbeRex
 		internal bool BaseEnabledIgnoreShow()
 		{
 			return PresentAndEnabledFlag(this);
+		}
+
+		/// <summary>
+		/// A relay of a multi-function relay takes its owner's enabled flag, not its owner's
+		/// enabled state (which asks the relays in turn), as the distance relay does.
+		/// </summary>
+		public override bool Enabled
+		{
+			get { return Available && m_Enabled && Show() && (null == m_OwnerElement || m_OwnerElement.m_Enabled); }
+			set { base.Enabled = value; }
 		}
 
 		#endregion

@@ -5112,7 +5112,12 @@ namespace LorraTix
 		{
             m_CompleteScaledPoints = null;
             m_CompleteStartPoints = null;
-            LayoutChildren(ptOffset, bDescend);
+            // LayoutChildren ends by rebuilding this path (bDescend false): that pass builds it
+            // from the children as they stand instead of laying them out again.
+            if (bDescend)
+                LayoutChildren(ptOffset, bDescend);
+            else
+                base.UpdatePath(ptOffset, bDescend);
             if (ExtrapolateInverseCurve)
             {
                 // retrieve maximum/minimum trip point collections

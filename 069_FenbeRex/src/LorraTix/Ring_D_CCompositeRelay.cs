@@ -64,6 +64,16 @@ namespace LorraTix
 			return IntegratedCurveOn;
 		}
 
+		/// <summary>
+		/// The levels are relays that draw their own curves; only merged into one integrated
+		/// curve has the sub-function a path of its own.
+		/// </summary>
+		internal override void UpdatePath(System.Drawing.Size ptOffset, bool bDescend)
+		{
+			if (ShowIntegratedCurve)
+				base.UpdatePath(ptOffset, bDescend);
+		}
+
 		/// <summary>Whether level i is active (drawn).</summary>
 		internal bool f(int i)
 		{
