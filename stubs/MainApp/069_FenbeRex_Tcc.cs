@@ -174,10 +174,37 @@ namespace MainApp
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
+                if (element is CUniversalRelay)
+                    PrintRelayLevels((CUniversalRelay)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>
+        /// The overcurrent levels of a universal relay that have a curve: settings, the points
+        /// their time-overcurrent (51) element computed and the trip time it gives at 10 times
+        /// its pickup (its equation at the library's curve and the level's time dial).
+        /// </summary>
+        private static void PrintRelayLevels(CUniversalRelay relay)
+        {
+            BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (RelayElement sub in relay.Relays)
+            {
+                CCompositeRelay composite = sub as CCompositeRelay;
+                for (int level = 0; null != composite && level < composite.OCLevels; level++)
+                {
+                    CRelay oc = composite.OCRelays(level);
+                    if (!oc.Enabled || null == oc.Equation) continue;
+                    object curve51 = typeof(CRelay).GetProperty("Relay51", inner).GetValue(oc, null);
+                    PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", inner).GetValue(curve51, null);
+                    float amps = (float)typeof(FenbeRex.CurveElement2).GetMethod("NominalToAxis", inner).Invoke(curve51, new object[] { 10f });
+                    float time = (float)typeof(CRelay51).GetMethod("GetYValue", inner, null, new Type[] { typeof(float) }, null).Invoke(curve51, new object[] { amps });
+                    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} level {1}: pickup {2}, time dial {3}, CT {4}/{5}, 51 curve {6} points, {7:G4} s at 10x pickup",
+                        composite.SubFunction, level + 1, oc.Pickup, oc.TimeDial, oc.CTPrimary, oc.CTSecondary, null == points ? 0 : points.Length, time));
+                }
+            }
         }
 
         /// <summary>
@@ -395,13 +422,13 @@ namespace MainApp
         public bool ApplyOLElementData(CBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CDCBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CCableShockArrow GraphElement) { return ApplyData(GraphElement); }
-        public bool ApplyOLElementData(CUniversalRelay GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CUniversalRelay GraphElement) { return ApplyData(GraphElement) | ApplyRelayLevels(GraphElement); }
         public bool ApplyOLElementData(CTransformer2w CGraphElement) { return ApplyData(CGraphElement); }
         public bool ApplyOLElementData(InlineOLR GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CLVCB GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyCurveEquations(GraphElement); }
         public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -442,6 +469,58 @@ namespace MainApp
                 points.Add(new PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture)));
             }
             return points;
+        }
+
+        /// <summary>The host key prefixes of the universal relay's five overcurrent sub-functions (Ph51Pkup1, ...).</summary>
+        private static readonly string[] s_SubFunctionKeys = { "Ph", "Neu", "Grd", "SenG", "Neg" };
+
+        /// <summary>
+        /// One-line settings of a universal relay: its one phase CT input (CTPhasePrim/CTPhaseSec,
+        /// a CT entered by the user) and each overcurrent level's pickup and time dial (Ph51Pkup1,
+        /// Ph51TmDial1, Neu51Pkup1, ...).
+        /// </summary>
+        private bool ApplyRelayLevels(CUniversalRelay relay)
+        {
+            XmlElement data = DataOf(relay.Name);
+            if (null == data) return false;
+            float primary = Number(data, "CTPhasePrim", 0), secondary = Number(data, "CTPhaseSec", 0);
+            if (0 < primary && 0 < secondary)
+            {
+                relay.CTInputs = 1;
+                relay.SetRelayInputs(new List<CurrentInput> { new CurrentInput(new DBID(), primary, secondary) }, new List<CurrentInput>(), new List<VoltageInput>(), false, 0, new List<uint>());
+                relay.UpdateCTInfo();
+            }
+            for (int i = 0; i < s_SubFunctionKeys.Length; i++)
+            {
+                CCompositeRelay composite = relay.Relays[i] as CCompositeRelay;
+                for (int level = 0; level < composite.OCLevels; level++)
+                {
+                    CRelay oc = composite.OCRelays(level);
+                    string key = s_SubFunctionKeys[i] + "51{0}" + (level + 1);
+                    oc.Pickup = Number(data, string.Format(key, "Pkup"), oc.Pickup);
+                    oc.TimeDial = Number(data, string.Format(key, "TmDial"), oc.TimeDial);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Library data of a sub-function: each level's curve equation, from the Library Curve node of its curve name.</summary>
+        private bool ApplyCurveEquations(CCompositeRelay composite)
+        {
+            bool found = false;
+            for (int level = 0; level < composite.OCLevels; level++)
+            {
+                CRelay oc = composite.OCRelays(level);
+                foreach (XmlElement curve in m_Doc.DocumentElement.SelectNodes("Library/Curve"))
+                {
+                    if (!string.IsNullOrEmpty(oc.CurveName) && string.Equals(curve.GetAttribute("Name"), oc.CurveName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        oc.Equation = new ScaledEquationCurve(oc.CurveName, curve.GetAttribute("Equation"), 0, 0, 0);
+                        found = true;
+                    }
+                }
+            }
+            return found;
         }
         #endregion
 

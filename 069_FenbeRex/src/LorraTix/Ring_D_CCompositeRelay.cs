@@ -53,7 +53,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The relay of level i, or null when there is no such level.</summary>
-		internal CRelay OCRelays(int i)
+		public CRelay OCRelays(int i)
 		{
 			return (0 <= i && i < m_OCRelays.Count) ? m_OCRelays[i] as CRelay : null;
 		}
@@ -62,6 +62,12 @@ namespace LorraTix
 		internal bool j()
 		{
 			return IntegratedCurveOn;
+		}
+
+		/// <summary>The host gives the sub-function its library data (its levels' curves).</summary>
+		internal override bool ApplyLibraryData(IOneLineHost StarOwner)
+		{
+			return null != StarOwner && StarOwner.ApplyLibraryData(this);
 		}
 
 		/// <summary>

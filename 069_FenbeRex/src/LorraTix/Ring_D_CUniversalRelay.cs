@@ -20,9 +20,13 @@ namespace LorraTix
 		/// </summary>
 		protected static readonly string[] m_Labels = new string[] { "Ph", "Neu", "Grd", "SenG", "Neg" };
 
-		/// <summary>The host attributes each overcurrent level has, after the sub-function prefix.</summary>
+		/// <summary>
+		/// The host attributes of an overcurrent level (after the sub-function prefix) that the
+		/// element attributes drop: the host gives these settings with its one-line data. The
+		/// curve names (51Curve, 50Curve) stay, they are read next.
+		/// </summary>
 		protected static readonly string[] LevelKeySuffixes = new string[] {
-			"51Curve", "51Pkup", "51TmDial", "50Curve", "50Pkup", "50TmDial",
+			"51Pkup", "51TmDial", "50Pkup", "50TmDial",
 			"67Direction", "67Directional", "67MaxTqAngle", "67Polar" };
 
 		/// <summary>The host range attributes each overcurrent level has, after the sub-function prefix.</summary>

@@ -1,0 +1,73 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using FenbeRex;
+using LorraTix;
+using Xunit;
+
+namespace AlneBex.Tests
+{
+    // Device curves, universal relay: "MainApp tcc" makes a CUniversalRelay from its programmed
+    // defaults (five overcurrent sub-functions of six levels, overload functions, fault arrows,
+    // distance relay); the host gives the phase level 1 its curve (library equation), pickup, time
+    // dial and CT ratio, and the level's 51 element times a fault at 10x pickup from them.
+    public class UniversalRelayTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexUR_" + Guid.NewGuid().ToString("N"));
+
+        public UniversalRelayTests() { Directory.CreateDirectory(m_Dir); }
+
+        public void Dispose() { Directory.Delete(m_Dir, true); }
+
+        [Fact]
+        public void TccVerb_PhaseLevelTripTimeFollowsTheHostSettings()
+        {
+            string plot = Path.Combine(m_Dir, "relay.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"Relay\"><Elements>" +
+                "<CBus ID=\"Bus1\" BasekV=\"13.8\" NominalkV=\"13.8\"/>" +
+                "<CUniversalRelay ID=\"R1\" Manufacturer=\"Generic\" Model=\"OC-1\" OCLevel1=\"1\" ActiveCurve1=\"1\" Ph51Curve1=\"VI\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" FaultA=\"20000\" GroundA=\"18000\" ThreeI0A=\"18000\"/>" +
+                "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus1\" CTPhasePrim=\"400\" CTPhaseSec=\"5\" Ph51Pkup1=\"4\" Ph51TmDial1=\"3\"/>" +
+                "<Library Manufacturer=\"Generic\" Model=\"OC-1\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\"/></Library></Plot>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                var error = p.StandardError.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result + error.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            Assert.Contains("elements added: 2", output);
+            Assert.Contains("CUniversalRelay R1 [DBID(2,1)]", output);
+            // very inverse at 10x pickup: 3 * (3.922 / 99 + 0.0982) = 0.41345 s; only level 1 has a curve
+            Assert.Contains("Phase level 1: pickup 4, time dial 3, CT 400/5,", output);
+            Assert.Contains("0.4134 s at 10x pickup", output);
+            Assert.DoesNotContain("level 2:", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void SubFunctionLevels_FollowTheRelaysEnabledFlag()
+        {
+            // the levels ask their owner's flag, not its state (which asks the levels in turn)
+            BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            CGraphElementProperties defaults = (CGraphElementProperties)typeof(CUniversalRelay).GetMethod("GetProgrammedDefaultProperties", all).Invoke(null, null);
+            CUniversalRelay relay = new CUniversalRelay((CGraphElementProperties)defaults.Clone());
+            CCompositeRelay phase = (CCompositeRelay)relay.Relays[0];
+            Assert.Equal(6, phase.OCLevels);
+            Assert.True(relay.Enabled);
+            Assert.True(phase.OCRelays(0).Enabled);
+            relay.Enabled = false;
+            Assert.False(phase.Enabled);
+            Assert.False(relay.Enabled);
+        }
+    }
+}
