@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -60,7 +60,10 @@ namespace MainApp
                 int added = graph.AddXMLElements(host.ElementsXml(), true);
                 Application.DoEvents();
                 Console.WriteLine("elements added: " + added);
+                host.PushData(graph);
+                graph.Refresh();
                 PrintGraph(graph);
+                foreach (CGraphElement element in graph.GetGraphElements()) PrintCurves(element, "  ");
                 switch (option)
                 {
                     case "--edit":
@@ -76,13 +79,35 @@ namespace MainApp
                         RxDiagram(args[0], (RxcGraph)graph, host);
                         break;
                     case "--relaytest":
+                        // batch run: a missing master database is logged, not shown in a message box
+                        RelayTestDatabase.ShowErrorMessages = false;
                         using (CRelayTestForm tests = new CRelayTestForm())
                         {
+                            // the graph hands the form its project folder (MasterDB.mdb) and its relays
+                            typeof(CRelayTestForm).GetProperty("Graph", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tests, graph, null);
                             tests.Show();
                             Application.DoEvents();
-                            Console.WriteLine("relay test form: " + tests.Text + ", " + tests.Controls.Count + " controls");
+                            string master = Path.Combine(host.GetProjectPath(), RelayTestDatabase.DefaultDatabaseName);
+                            Console.WriteLine("relay test form: " + tests.Text + ", master database " + master + (File.Exists(master) ? " (found)" : " (missing)"));
+                            foreach (TreeView tree in tests.Controls.OfType<TreeView>())
+                                foreach (TreeNode top in tree.Nodes)
+                                {
+                                    Console.WriteLine("relay test devices: " + top.GetNodeCount(true));
+                                    foreach (TreeNode device in top.Nodes) Console.WriteLine("  device: " + device.Text);
+                                }
                             tests.Close();
                         }
+                        break;
+                    case "--crosshair":
+                        // the user picks the crosshair command and clicks the middle of the plot's data area
+                        ((CTCCGraph)graph).StartCrosshairCursor();
+                        CGrid area = ((CTCCGraph)graph).DataArea;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is Crosshair)
+                                Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -153,6 +178,17 @@ namespace MainApp
                     dialog.CloseForm();
                 }
                 Console.WriteLine("evaluation " + (prm.Succeeded ? "succeeded" : "failed") + ", report " + prm.OutputReport);
+                if (prm.Succeeded)
+                {
+                    // the report viewer opens the written report, as the main program does after a study
+                    using (AutoStarReportForm report = new AutoStarReportForm(prm.OutputReport, graph, prm, 0))
+                    {
+                        report.Show();
+                        Application.DoEvents();
+                        PrintGrids(report);
+                        report.Close();
+                    }
+                }
                 return prm.Succeeded ? 0 : 1;
             }
             finally
@@ -167,19 +203,61 @@ namespace MainApp
             }
         }
 
+        private static void PrintGrids(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = child as Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl;
+                if (null != grid)
+                    Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
+                PrintGrids(child);
+            }
+        }
+
         private static void PrintGraph(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 Console.WriteLine(element.GetType().Name + " " + element.Name + " [" + element.DBID + "]");
+                foreach (IGraphElement sub in element.GetSubElements())
+                    if (sub is CFaultArrow && ((CFaultArrow)sub).Enabled)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  fault arrow {0}: {1} kA", ((CFaultArrow)sub).Name, ((CFaultArrow)sub).CurrentKiloAmps));
                 if (element is FenbeRex.TripCurveElement)
                     PrintTripCurves(element);
                 if (element is CUniversalRelay)
                     PrintRelayLevels((CUniversalRelay)element);
+                if (element is CLVCB)
+                    PrintTripUnit((CLVCB)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
+        private static void PrintCurves(IGraphElement element, string indent)
+        {
+            PropertyInfo points = element.GetType().GetProperty("DataPoints", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            PointF[] data = null == points ? null : points.GetValue(element, null) as PointF[];
+            MethodInfo shown = element.GetType().GetMethod("GetCurrentUnit", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
+            if ((null == data || 0 == data.Length) && null != shown) data = shown.Invoke(element, null) as PointF[]; // a chained line's points as drawn
+            if (null != points && (null == data || 0 == data.Length))
+                Console.WriteLine(indent + element.GetType().Name + " " + element.GetElementName() + ": 0 points");
+            if (null != data && 0 < data.Length)
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}{1} {2}: {3} points, ({4:G4} A, {5:G4} s)..({6:G4} A, {7:G4} s)",
+                    indent, element.GetType().Name, element.GetElementName(), data.Length, data[0].X, data[0].Y, data[data.Length - 1].X, data[data.Length - 1].Y));
+            if (element is IAutoStarDamageCurve)
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}FLA {1:G4} A", indent, ((IAutoStarDamageCurve)element).FLA));
+            if (element is CMotorCurveElement && element.IsElementVisible)
+            {
+                CMotorCurveElement motor = (CMotorCurveElement)element;
+                System.Drawing.Drawing2D.GraphicsPath path = typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(motor) as System.Drawing.Drawing2D.GraphicsPath;
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}starting curve: FLA {1:G4} A, LRC {2:G4} A, starting time {3:G4} s, {4} path points",
+                    indent, motor.FullLoadAmps, motor.LockRotorAmps, motor.StartingTime, null == path ? 0 : path.PointCount));
+            }
+            IGraphElement[] parts = element.GetSubElements();
+            if (null != parts)
+                foreach (IGraphElement part in parts) if (null != part) PrintCurves(part, indent + "  "); // an LV breaker without a ground trip lists a null
         }
 
         /// <summary>
@@ -221,6 +299,29 @@ namespace MainApp
                     if (points[i - 1].X <= 1000f && 1000f <= points[i].X)
                         time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(1000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
                 Console.WriteLine("  " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 1000 A");
+            }
+        }
+
+        /// <summary>
+        /// An LV breaker's phase trip unit as it computed it: for a thermal-magnetic trip, the thermal
+        /// trip, the magnetic band and the times of its drawn thermal band at 2000 A.
+        /// </summary>
+        private static void PrintTripUnit(CLVCB breaker)
+        {
+            object device = typeof(CLVCB).GetProperty("PhTripDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(breaker, null);
+            Console.WriteLine("  trip type " + breaker.TripType + ", phase trip unit " + (null == device ? "none" : device.GetType().Name));
+            ThermalMagneticTripElement tm = device as ThermalMagneticTripElement;
+            if (null == tm) return;
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  thermal trip {0} A, magnetic trip {1} A", tm.ThermalTripAmps, tm.MagneticTripAmps));
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                object unit = typeof(FenbeRex.TripPointsCurve).GetProperty(curve + "Trip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tm.Thermal, null);
+                PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit, null);
+                string time = "-";
+                for (int i = 1; null != points && i < points.Length; i++)
+                    if (points[i - 1].X <= 2000f && 2000f <= points[i].X)
+                        time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(2000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
+                Console.WriteLine("  thermal " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 2000 A");
             }
         }
 
@@ -351,7 +452,9 @@ namespace MainApp
             foreach (XmlAttribute attribute in node.Attributes)
             {
                 if (attribute.Name == "ID" || attribute.Name == "DBID") continue;
-                PropertyInfo property = target.GetType().GetProperty(attribute.Name, BindingFlags.Public | BindingFlags.Instance);
+                PropertyInfo property = null; // the most derived one where a class hides its base's
+                for (Type kind = target.GetType(); null == property && null != kind; kind = kind.BaseType)
+                    property = kind.GetProperty(attribute.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 FieldInfo field = null == property ? target.GetType().GetField(attribute.Name, BindingFlags.Public | BindingFlags.Instance) : null;
                 Type type = null != property && property.CanWrite ? property.PropertyType : null != field ? field.FieldType : null;
                 if (null == type || !(type.IsPrimitive || type.IsEnum || type == typeof(string))) continue;
@@ -418,7 +521,7 @@ namespace MainApp
         #region IOneLineHost: element data
         public bool ApplyOLElementData(CGraphElement GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(MotorStartingElement GraphElement) { return ApplyData(GraphElement); }
-        public bool ApplyOLElementData(CMotorCurveElement GraphElement) { return ApplyData(GraphElement); }
+        public bool ApplyOLElementData(CMotorCurveElement GraphElement) { return ApplyData(GraphElement) || null != DataOf(GraphElement.Name); } // false: no data, the curve is hidden
         public bool ApplyOLElementData(CBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CDCBus GraphElement) { return ApplyData(GraphElement); }
         public bool ApplyOLElementData(CCableShockArrow GraphElement) { return ApplyData(GraphElement); }
@@ -429,7 +532,7 @@ namespace MainApp
         public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyCurveEquations(GraphElement); }
-        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyTripUnit(GraphElement); }
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -458,6 +561,29 @@ namespace MainApp
                         sizes.Add(size);
                     }
             return 0 < sizes.Count && fuse.AddSizeArray(sizes);
+        }
+
+        /// <summary>
+        /// A thermal-magnetic trip's library data: the Library node of its breaker's TripDeviceMFR and
+        /// TripDeviceModel (the trip carries the breaker's DBID) gives the thermal band ThermalMin/ThermalMax
+        /// ("A,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing time Clearing ("A,s")
+        /// with its Slope; the magnetic trip is available where the library gives a band or a clearing time.
+        /// </summary>
+        private bool ApplyTripUnit(ThermalMagneticTripElement trip)
+        {
+            XmlElement data = DataOf(trip.DBID);
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+            {
+                if (null == data || library.GetAttribute("Manufacturer") != data.GetAttribute("TripDeviceMFR") || library.GetAttribute("Model") != data.GetAttribute("TripDeviceModel")) continue;
+                trip.SetThermalAvailable(library.HasAttribute("ThermalMin"));
+                if (library.HasAttribute("ThermalMin")) trip.SetThermalPoints(Points(library.GetAttribute("ThermalMin")), Points(library.GetAttribute("ThermalMax")));
+                trip.SetMagneticAvailable(library.HasAttribute("MagneticMin") || library.HasAttribute("Clearing"));
+                if (library.HasAttribute("MagneticMin")) trip.SetFixedMagneticTripBand(Number(library, "MagneticMin", -1), Number(library, "MagneticMax", -1));
+                if (library.HasAttribute("Clearing")) trip.SetClearingBand((PointF)Points(library.GetAttribute("Clearing"))[0], Number(library, "Slope", 0));
+                return true;
+            }
+            Console.WriteLine("no library data for " + trip);
+            return false;
         }
 
         private static ArrayList Points(string text)
@@ -521,6 +647,22 @@ namespace MainApp
                 }
             }
             return found;
+        }
+
+        /// <summary>
+        /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
+        /// nameplate; the element hands them on to its curves) as it places it, and tells it the
+        /// data changed: these elements check their data before they ask the host for the rest.
+        /// </summary>
+        public void PushData(ValueFormatter graph)
+        {
+            foreach (CGraphElement element in graph.GetGraphElements())
+            {
+                XmlElement data = DataOf(element.Name);
+                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
+                ApplyAttributes(element, data);
+                element.OnDataChanged();
+            }
         }
         #endregion
 
