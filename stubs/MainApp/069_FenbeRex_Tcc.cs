@@ -241,8 +241,6 @@ namespace MainApp
             PointF[] data = null == points ? null : points.GetValue(element, null) as PointF[];
             MethodInfo shown = element.GetType().GetMethod("GetCurrentUnit", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
             if ((null == data || 0 == data.Length) && null != shown) data = shown.Invoke(element, null) as PointF[]; // a chained line's points as drawn
-            if (null != points && (null == data || 0 == data.Length))
-                Console.WriteLine(indent + element.GetType().Name + " " + element.GetElementName() + ": 0 points");
             if (null != data && 0 < data.Length)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}{1} {2}: {3} points, ({4:G4} A, {5:G4} s)..({6:G4} A, {7:G4} s)",
                     indent, element.GetType().Name, element.GetElementName(), data.Length, data[0].X, data[0].Y, data[data.Length - 1].X, data[data.Length - 1].Y));
