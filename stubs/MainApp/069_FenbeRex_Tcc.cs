@@ -131,12 +131,13 @@ namespace MainApp
         /// <summary>
         /// autoeval &lt;plot.xml&gt; &lt;rules.rul&gt;: builds the graph, registers the rule helper, opens the
         /// Auto-Evaluation path dialog on the plot's path and evaluates it against the rulebook.
+        /// --result N clicks the N-th finding of the viewer's general grid; --export writes the grids to a workbook.
         /// </summary>
         public static int autoeval(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul>");
+                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul> [--result N] [--export out.xlsx]");
                 return 2;
             }
             PlotHost host = new PlotHost(args[0]);
@@ -183,9 +184,15 @@ namespace MainApp
                     // the report viewer opens the written report, as the main program does after a study
                     using (AutoStarReportForm report = new AutoStarReportForm(prm.OutputReport, graph, prm, 0))
                     {
+                        report.SetViewer(starView);
+                        report.SetElementLookup(host);
                         report.Show();
                         Application.DoEvents();
                         PrintGrids(report);
+                        int at = Array.IndexOf(args, "--result");
+                        if (0 < at && at + 1 < args.Length) ShowResult(report, int.Parse(args[at + 1]));
+                        at = Array.IndexOf(args, "--export");
+                        if (0 < at && at + 1 < args.Length) ExportReport(report, Path.GetFullPath(args[at + 1]));
                         report.Close();
                     }
                 }
@@ -212,6 +219,58 @@ namespace MainApp
                     Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
                 PrintGrids(child);
             }
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T) yield return (T)child;
+                foreach (T inner in FindControls<T>(child)) yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// --result N: a click on the ID cell of the N-th finding of the general grid, as the user
+        /// does: the viewer highlights its zone on the host and plots it on its own TCC graph.
+        /// </summary>
+        private static void ShowResult(AutoStarReportForm report, int number)
+        {
+            Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(report).First(g => g.Name == "grid_General");
+            int col = 1;
+            while (grid.TableDescriptor.Columns[grid.TableDescriptor.VisibleColumns[col - 1].Name].MappingName != "ID") col++;
+            int row = 0;
+            for (int seen = 0; seen < number; row++)
+                if (Syncfusion.Grouping.Element.IsRecord(grid.Table.DisplayElements[row])) seen++;
+            Console.WriteLine("result " + number + ": " + grid.Table.DisplayElements[row - 1].GetRecord().GetValue("ID"));
+            grid.RaiseCellClick(row - 1, col);
+            Application.DoEvents();
+            foreach (AutoStarTCCGraph tcc in FindControls<AutoStarTCCGraph>(report))
+            {
+                Console.WriteLine("result graph:");
+                foreach (CGraphElement element in tcc.GetGraphElements()) PrintCurves(element, "  ");
+            }
+        }
+
+        /// <summary>--export out.xlsx: each report grid to a worksheet of the viewer's workbook, saved as the viewer saves it.</summary>
+        private static void ExportReport(AutoStarReportForm report, string file)
+        {
+            List<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl> grids = FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(report).ToList();
+            report.XlsEngine = new Syncfusion.XlsIO.ExcelEngine();
+            report.XlsEngine.Excel.SheetsInNewWorkbook = grids.Count;
+            report.Workbook = report.XlsEngine.Excel.Workbooks.Add();
+            report.ExportFileName = file;
+            Syncfusion.GroupingGridExcelConverter.GroupingGridExcelConverterControl converter = new Syncfusion.GroupingGridExcelConverter.GroupingGridExcelConverterControl();
+            for (int i = 0; i < grids.Count; i++)
+            {
+                Syncfusion.XlsIO.IWorksheet sheet = report.Workbook.Worksheets[i];
+                sheet.Name = grids[i].Name;
+                converter.GroupingGridToExcel(grids[i], sheet, Syncfusion.GroupingGridExcelConverter.ConverterOptions.Visible);
+            }
+            report.Workbook.SaveAs(report.ExportFileName);
+            report.Workbook.Close();
+            report.XlsEngine.Dispose();
+            Console.WriteLine("exported " + grids.Count + " sheets to " + file);
         }
 
         private static void PrintGraph(ValueFormatter graph)
