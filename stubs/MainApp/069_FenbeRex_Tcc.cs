@@ -137,7 +137,7 @@ namespace MainApp
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul> [--result N] [--export out.xlsx]");
+                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul> [--rules] [--result N] [--export out.xlsx]");
                 return 2;
             }
             PlotHost host = new PlotHost(args[0]);
@@ -165,6 +165,7 @@ namespace MainApp
                 prm.StudyCaseName = host.GetPresentationName();
                 prm.OutputReport = Path.ChangeExtension(Path.GetFullPath(args[0]), ".autostar");
                 prm.AutoDisplay = false;
+                if (0 < Array.IndexOf(args, "--rules")) ShowRules(host, prm, form);
                 StarViewHost starView = new StarViewHost(host, graph, prm);
                 AutoStarPath path = host.BuildPath(graph);
                 using (AutoStarPathDialog dialog = new AutoStarPathDialog())
@@ -249,6 +250,32 @@ namespace MainApp
             {
                 Console.WriteLine("result graph:");
                 foreach (CGraphElement element in tcc.GetGraphElements()) PrintCurves(element, "  ");
+            }
+        }
+
+        /// <summary>
+        /// --rules: the rulebook's AutoStar rule through AutoStarRuleHelper.GetRule (RulePick of the
+        /// rule manager), then its motor-limit and bus ground-protection viewers, read-only.
+        /// </summary>
+        private static void ShowRules(PlotHost host, AutoStarEvaluateParameters prm, Form owner)
+        {
+            AutoStarRules rules = AutoStarRuleHelper.GetRule(prm.RulebookKey, prm.RulebookName);
+            Console.WriteLine("rule " + prm.RulebookName + ": " + (null == rules ? "not found" : rules.RuleList.Count + " device rules, version " + rules.Version.ToString(CultureInfo.InvariantCulture)));
+            if (null == rules) return;
+            using (RuleBookMotorLimits motor = new RuleBookMotorLimits(rules.motorInductionRuleProps, false, false, 0, host))
+            {
+                motor.Show(owner);
+                Application.DoEvents();
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "motor limits: {0} NEC rows, {1} user rows, SFLimitLess {2}, SFLimitGreater {3}", motor.NECData.Count, motor.UserData.Count, motor.SFLimitLess, motor.SFLimitGreater));
+                motor.Close();
+            }
+            using (RulebookGroundProtection ground = new RulebookGroundProtection(rules.busRuleProps, true, false))
+            {
+                ground.Show(owner);
+                Application.DoEvents();
+                foreach (Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid in FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(ground))
+                    Console.WriteLine("ground protection " + grid.Name + ": " + grid.Table.Records.Count + " rows of " + rules.busRuleProps.GroundProtectionRules.Count + " bus rules");
+                ground.Close();
             }
         }
 

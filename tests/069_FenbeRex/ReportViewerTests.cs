@@ -10,7 +10,7 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // Report viewer: after autoeval, a click on a finding's ID highlights its zone on the host and
+    // Report viewer and rulebooks: --rules picks the plot's rule and opens its viewers; after autoeval, a click on a finding's ID highlights its zone on the host and
     // plots it on the viewer's own TCC graph; the grids export to a workbook, one sheet a grid.
     [Collection("RuleManager")]
     public class ReportViewerTests : IDisposable
@@ -44,7 +44,7 @@ namespace AlneBex.Tests
         }
 
         [Fact]
-        public void AutoevalVerb_ResultHighlightsItsZoneAndTheGridsExportToAWorkbook()
+        public void AutoevalVerb_RulesViewersResultHighlightAndWorkbookExport()
         {
             string plot = Path.Combine(m_Dir, "ev.xml");
             File.WriteAllText(plot,
@@ -75,7 +75,11 @@ namespace AlneBex.Tests
             }
 
             string xlsx = Path.Combine(m_Dir, "out.xlsx");
-            string output = Run("autoeval", "\"" + plot + "\"", "\"" + book + "\"", "--result", "1", "--export", "\"" + xlsx + "\"");
+            string output = Run("autoeval", "\"" + plot + "\"", "\"" + book + "\"", "--rules", "--result", "1", "--export", "\"" + xlsx + "\"");
+            // the plot's rule through GetRule/RulePick, and its motor-limit and ground-protection viewers
+            Assert.Contains("rule Example: 11 device rules", output);
+            Assert.Contains("motor limits: 2 NEC rows, 2 user rows, SFLimitLess 115, SFLimitGreater 125", output);
+            Assert.Contains(" of 4 bus rules", output);
             // a click on the first finding's ID highlights its zone on the host
             Assert.Contains("result 1: Bus1", output);
             Assert.Contains("highlight zone: Bus1" + Environment.NewLine, output);
