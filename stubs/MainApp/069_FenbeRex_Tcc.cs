@@ -277,8 +277,12 @@ namespace MainApp
                     PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", inner).GetValue(curve51, null);
                     float amps = (float)typeof(FenbeRex.CurveElement2).GetMethod("NominalToAxis", inner).Invoke(curve51, new object[] { 10f });
                     float time = (float)typeof(CRelay51).GetMethod("GetYValue", inner, null, new Type[] { typeof(float) }, null).Invoke(curve51, new object[] { amps });
+                    float primary = (float)typeof(CRelay51).GetMethod("GetYValue", inner, null, new Type[] { typeof(float) }, null).Invoke(curve51, new object[] { 1000f });
                     Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} level {1}: pickup {2}, time dial {3}, CT {4}/{5}, 51 curve {6} points, {7:G4} s at 10x pickup",
                         composite.SubFunction, level + 1, oc.Pickup, oc.TimeDial, oc.CTPrimary, oc.CTSecondary, null == points ? 0 : points.Length, time));
+                    if (null != points && 0 < points.Length)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "    51 curve ({0:G4} A, {1:G4} s)..({2:G4} A, {3:G4} s), {4:G4} s at 1000 A primary",
+                            points[0].X, points[0].Y, points[points.Length - 1].X, points[points.Length - 1].Y, primary));
                 }
             }
         }
@@ -628,7 +632,11 @@ namespace MainApp
             return true;
         }
 
-        /// <summary>Library data of a sub-function: each level's curve equation, from the Library Curve node of its curve name.</summary>
+        /// <summary>
+        /// Library data of a sub-function: each level's curve equation, from the Library Curve node of its
+        /// curve name (with its range of multiples MinXValue/MaxXValue), and the 51 pickup ranges of the
+        /// library (&lt;PickupRange Name=".." Min=".." Max=".." Step=".."/&gt;, Assign: the range's multiplier label).
+        /// </summary>
         private bool ApplyCurveEquations(CCompositeRelay composite)
         {
             bool found = false;
@@ -640,6 +648,11 @@ namespace MainApp
                     if (!string.IsNullOrEmpty(oc.CurveName) && string.Equals(curve.GetAttribute("Name"), oc.CurveName, StringComparison.OrdinalIgnoreCase))
                     {
                         oc.Equation = new ScaledEquationCurve(oc.CurveName, curve.GetAttribute("Equation"), 0, 0, 0);
+                        ApplyAttributes(oc.Equation, curve);
+                        ArrayList ranges = new ArrayList();
+                        foreach (XmlElement range in curve.ParentNode.SelectNodes("PickupRange"))
+                            ranges.Add(new RelayParameterRange(range.GetAttribute("Name"), Number(range, "Min", 0), Number(range, "Max", 0), Number(range, "Step", 0), string.Empty, range.GetAttribute("Assign"), (byte)CurrentUnitsEnum.Amps, null));
+                        if (0 < ranges.Count) oc.SetValidPickupRanges(ranges);
                         found = true;
                     }
                 }

@@ -55,6 +55,42 @@ namespace AlneBex.Tests
         }
 
         [Fact]
+        public void TccVerb_PhaseCurvePointsFollowPickupCtRatioAndRange()
+        {
+            // library pickup range (secondary amps) puts the CT ratio on the curve: pickup 4 A x 600/5 = 480 A;
+            // the curve runs from 1.1x pickup (528 A) to the curve's MaxXValue, 20x (9600 A)
+            string plot = Path.Combine(m_Dir, "relay.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"Relay\"><Elements>" +
+                "<CBus ID=\"Bus1\" BasekV=\"13.8\" NominalkV=\"13.8\"/>" +
+                "<CUniversalRelay ID=\"R1\" Manufacturer=\"Generic\" Model=\"OC-1\" OCLevel1=\"1\" ActiveCurve1=\"1\" Ph51Curve1=\"VI\" Ph51PkupRange1=\"1-12\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" FaultA=\"20000\"/>" +
+                "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus1\" CTPhasePrim=\"600\" CTPhaseSec=\"5\" Ph51Pkup1=\"4\" Ph51TmDial1=\"3\"/>" +
+                "<Library Manufacturer=\"Generic\" Model=\"OC-1\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\" MaxXValue=\"20\"/>" +
+                "<PickupRange Name=\"1-12\" Min=\"1\" Max=\"12\" Step=\"0.5\"/></Library></Plot>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                var error = p.StandardError.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result + error.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            System.Text.RegularExpressions.Match level = System.Text.RegularExpressions.Regex.Match(output, "Phase level 1: .* 51 curve (\\d+) points");
+            Assert.True(level.Success, output);
+            Assert.True(int.Parse(level.Groups[1].Value) > 10, output); // the equation is sampled, not just its ends
+            // 3 * (3.922 / (M^2 - 1) + 0.0982) at M = 1.1, 20 and 1000 A / 480 A
+            Assert.Contains("51 curve (528 A, 56.32 s)..(9600 A, 0.3241 s), 3.817 s at 1000 A primary", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
         public void SubFunctionLevels_FollowTheRelaysEnabledFlag()
         {
             // the levels ask their owner's flag, not its state (which asks the levels in turn)

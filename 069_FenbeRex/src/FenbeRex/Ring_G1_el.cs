@@ -45,6 +45,12 @@ namespace FenbeRex
             return EvaluateExpression(x);
         }
 
+        /// <summary>An equation gives no tabulated points: its curve is sampled from Evaluate.</summary>
+        internal override bool PointsAvailable()
+        {
+            return false;
+        }
+
         /// <summary>The equation text.</summary>
         public override string ToString()
         {

@@ -101,10 +101,42 @@ namespace LorraTix
 			return Pickup * ScaleFactor;
 		}
 
-		/// <summary>The pickup in primary amps on the plot's axis; -1 while the curve is off.</summary>
+		/// <summary>The pickup in primary amps on the plot's axis (one multiple of pickup); -1 while the curve is off.</summary>
 		public virtual float PrimaryAmps
 		{
-			get { return Enabled ? NominalToAxis(Pickup) : -1f; }
+			get { return Enabled ? NominalToAxis(1f) : -1f; }
+		}
+
+		/// <summary>
+		/// The amps of one multiple of pickup, the unit the curve's equation takes: the pickup in
+		/// primary amps (NominalToAxis turns multiples of pickup into axis amps).
+		/// </summary>
+		public override float CurveScaleFactor
+		{
+			get { return GetPickupAmps(); }
+			set { base.CurveScaleFactor = value; }
+		}
+
+		/// <summary>The curve starts at its minimum multiple of pickup, or at its equation's lowest multiple when that is higher.</summary>
+		internal override float BaseLowerLimitX()
+		{
+			CurveEquation equation = Equation as CurveEquation;
+			return NominalToAxis(null == equation ? c() : System.Math.Max(c(), equation.MinXValue));
+		}
+
+		/// <summary>
+		/// The curve ends at its equation's highest multiple of pickup; an equation without one is
+		/// drawn to the end of the graph's current axis.
+		/// </summary>
+		internal override float BaseUpperLimitX()
+		{
+			CurveEquation equation = Equation as CurveEquation;
+			if (null == equation)
+				return base.BaseUpperLimitX();
+			ValueFormatter graph = Owner;
+			if (float.MaxValue == equation.MaxXValue && null != graph && null != graph.GetXAxis())
+				return graph.GetXAxis().MaxValue();
+			return NominalToAxis(equation.MaxXValue);
 		}
 
 		internal virtual int nActivePickupRange
@@ -222,13 +254,14 @@ namespace LorraTix
 
 		/// <summary>
 		/// Sets what the pickup multiplies and the scale that turns the pickup into primary amps:
-		/// the CT ratio for a pickup in secondary amps, the full load amps for multiples of FLA,
-		/// the base current for multiples of IBase, and 1 for a pickup in primary amps.
+		/// the CT ratio for a pickup in CT secondary amps, the full load amps for multiples of FLA,
+		/// the base current for multiples of IBase; a plain pickup keeps the scale its relay set
+		/// (the CT ratio and range multiplier).
 		/// </summary>
 		internal void UpdateMultipliers(CurrentMultiplierEnum Multiplier)
 		{
 			m_CurrentMultiplier = Multiplier;
-			float scale = 1f;
+			float scale = ScaleFactor;
 			switch (Multiplier)
 			{
 				case CurrentMultiplierEnum.CTSec:
