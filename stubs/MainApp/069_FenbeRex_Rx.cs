@@ -63,8 +63,9 @@ namespace MainApp
             PointF reach = PointF.Empty;
             foreach (PointF pt in points)
                 if (Magnitude(pt) > Magnitude(reach)) reach = pt;
-            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "zone {0} of {1}: {2} points, reach {3:0.##} ohm at {4:0.#} deg, {5}",
-                record.PlotKey, relay.Name, points.Length, Magnitude(reach), Angle(reach), curve.Enabled ? "shown" : "hidden"));
+            System.Drawing.Drawing2D.GraphicsPath path = (System.Drawing.Drawing2D.GraphicsPath)typeof(CGraphElement).GetField("m_Path", flags).GetValue(curve);
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "zone {0} of {1}: {2} points, reach {3:0.##} ohm at {4:0.#} deg, {5} ({6} path points)",
+                record.PlotKey, relay.Name, points.Length, Magnitude(reach), Angle(reach), curve.Enabled ? "shown" : "hidden", null == path ? 0 : path.PointCount));
             CSeenImpedanceMarker marker = ((Dictionary<string, CSeenImpedanceMarker>)typeof(CSeenImpedances).GetField("m_Impedances", flags).GetValue(impedances))[record.PlotKey];
             PointF seen = ((PointF[])data.GetValue(marker, null))[0];
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  seen impedance: R {0:0.##} X {1:0.##} ohm ({2:0.##} ohm at {3:0.#} deg), {4}",

@@ -43,13 +43,13 @@ namespace AlneBex.Tests
                 Assert.True(0 == p.ExitCode, output);
             }
             Assert.Contains("elements added: 2", output);
-            // the mho circle is chained into one curve whose farthest point is the zone reach
-            Assert.Contains("zone Z1 of 21-1: 73 points, reach 30.8 ohm at 83.3 deg, shown", output);
+            // the mho circle is chained into one curve, drawn, whose farthest point is the zone reach
+            Assert.Contains("zone Z1 of 21-1: 73 points, reach 30.8 ohm at 83.3 deg, shown (73 path points)", output);
             // half the line plus 2 ohm fault resistance, seen by the zone
             Assert.Contains("seen impedance: R 4.25 X 19.1 ohm (19.57 ohm at 77.5 deg), shown", output);
             // an element whose state is not 1 starts unchecked: its curve is not fetched until it is
             // plotted, and its zone and marker are hidden
-            Assert.Contains("zone Z2 of 21-1: 0 points, reach 0 ohm at 0 deg, hidden", output);
+            Assert.Contains("zone Z2 of 21-1: 0 points, reach 0 ohm at 0 deg, hidden (0 path points)", output);
             Assert.Contains("seen impedance: R 4.25 X 19.1 ohm (19.57 ohm at 77.5 deg), hidden", output);
         }
     }
