@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using LorraTix;
 using Xunit;
 
 namespace AlneBex.Tests
@@ -51,6 +53,17 @@ namespace AlneBex.Tests
             // plotted, and its zone and marker are hidden
             Assert.Contains("zone Z2 of 21-1: 0 points, reach 0 ohm at 0 deg, hidden (0 path points)", output);
             Assert.Contains("seen impedance: R 4.25 X 19.1 ohm (19.57 ohm at 77.5 deg), hidden", output);
+        }
+
+        [Fact]
+        public void DistanceRelayDefaults_HoldTheCharacteristicsBeforeTheSeenImpedances()
+        {
+            // the distance relay builds its characteristics on sub key 0 and its seen impedances on
+            // sub key 1, so its programmed defaults must hold them in that order
+            CGraphElementProperties props = (CGraphElementProperties)typeof(DistanceRelay)
+                .GetMethod("GetProgrammedDefaultProperties", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal(typeof(CElementCharacteristics), ((CGraphElementProperties)props.Subkeys(0)).m_ElementType);
+            Assert.Equal(typeof(CSeenImpedances), ((CGraphElementProperties)props.Subkeys(1)).m_ElementType);
         }
     }
 }

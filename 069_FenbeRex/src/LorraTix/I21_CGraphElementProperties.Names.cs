@@ -28,7 +28,8 @@ namespace LorraTix
         public void AddElementLabel(CGraphElementProperties child) { AddChild(child); }
         public void AddChildProperties(CGraphElementProperties child) { AddChild(child); }
         public void AddChildProperty(CGraphElementProperties child) { AddChild(child); }
-        public void AddSubKey(CGraphElementProperties child) { AddChild(child); }
+        /// <summary>a sub key goes before those added earlier: the distance relay adds its seen impedances, then its characteristics, and reads them as sub keys 1 and 0</summary>
+        public void AddSubKey(CGraphElementProperties child) { InsertChildProperties(child, 0); }
 
         public void AddSubElement(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
         public void DefaultChildren(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
