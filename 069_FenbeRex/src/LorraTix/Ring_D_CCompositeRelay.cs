@@ -53,7 +53,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The relay of level i, or null when there is no such level.</summary>
-		internal CRelay OCRelays(int i)
+		public CRelay OCRelays(int i)
 		{
 			return (0 <= i && i < m_OCRelays.Count) ? m_OCRelays[i] as CRelay : null;
 		}
@@ -62,6 +62,22 @@ namespace LorraTix
 		internal bool j()
 		{
 			return IntegratedCurveOn;
+		}
+
+		/// <summary>The host gives the sub-function its library data (its levels' curves).</summary>
+		internal override bool ApplyLibraryData(IOneLineHost StarOwner)
+		{
+			return null != StarOwner && StarOwner.ApplyLibraryData(this);
+		}
+
+		/// <summary>
+		/// The levels are relays that draw their own curves; only merged into one integrated
+		/// curve has the sub-function a path of its own.
+		/// </summary>
+		internal override void UpdatePath(System.Drawing.Size ptOffset, bool bDescend)
+		{
+			if (ShowIntegratedCurve)
+				base.UpdatePath(ptOffset, bDescend);
 		}
 
 		/// <summary>Whether level i is active (drawn).</summary>
