@@ -226,6 +226,8 @@ namespace MainApp
                     PrintTripCurves(element);
                 if (element is CUniversalRelay)
                     PrintRelayLevels((CUniversalRelay)element);
+                if (element is CLVCB)
+                    PrintTripUnit((CLVCB)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -239,8 +241,6 @@ namespace MainApp
             PointF[] data = null == points ? null : points.GetValue(element, null) as PointF[];
             MethodInfo shown = element.GetType().GetMethod("GetCurrentUnit", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
             if ((null == data || 0 == data.Length) && null != shown) data = shown.Invoke(element, null) as PointF[]; // a chained line's points as drawn
-            if (null != points && (null == data || 0 == data.Length))
-                Console.WriteLine(indent + element.GetType().Name + " " + element.GetElementName() + ": 0 points");
             if (null != data && 0 < data.Length)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}{1} {2}: {3} points, ({4:G4} A, {5:G4} s)..({6:G4} A, {7:G4} s)",
                     indent, element.GetType().Name, element.GetElementName(), data.Length, data[0].X, data[0].Y, data[data.Length - 1].X, data[data.Length - 1].Y));
@@ -255,7 +255,7 @@ namespace MainApp
             }
             IGraphElement[] parts = element.GetSubElements();
             if (null != parts)
-                foreach (IGraphElement part in parts) PrintCurves(part, indent + "  ");
+                foreach (IGraphElement part in parts) if (null != part) PrintCurves(part, indent + "  "); // an LV breaker without a ground trip lists a null
         }
 
         /// <summary>
@@ -297,6 +297,29 @@ namespace MainApp
                     if (points[i - 1].X <= 1000f && 1000f <= points[i].X)
                         time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(1000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
                 Console.WriteLine("  " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 1000 A");
+            }
+        }
+
+        /// <summary>
+        /// An LV breaker's phase trip unit as it computed it: for a thermal-magnetic trip, the thermal
+        /// trip, the magnetic band and the times of its drawn thermal band at 2000 A.
+        /// </summary>
+        private static void PrintTripUnit(CLVCB breaker)
+        {
+            object device = typeof(CLVCB).GetProperty("PhTripDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(breaker, null);
+            Console.WriteLine("  trip type " + breaker.TripType + ", phase trip unit " + (null == device ? "none" : device.GetType().Name));
+            ThermalMagneticTripElement tm = device as ThermalMagneticTripElement;
+            if (null == tm) return;
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  thermal trip {0} A, magnetic trip {1} A", tm.ThermalTripAmps, tm.MagneticTripAmps));
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                object unit = typeof(FenbeRex.TripPointsCurve).GetProperty(curve + "Trip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tm.Thermal, null);
+                PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit, null);
+                string time = "-";
+                for (int i = 1; null != points && i < points.Length; i++)
+                    if (points[i - 1].X <= 2000f && 2000f <= points[i].X)
+                        time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(2000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
+                Console.WriteLine("  thermal " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 2000 A");
             }
         }
 
@@ -507,7 +530,7 @@ namespace MainApp
         public bool ApplyLibraryData(CFuse GraphElement) { return ApplyLibrary(GraphElement, null) && ApplyFuseSizes(GraphElement); }
         public bool ApplyLibraryData(CLVSST GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CCompositeRelay GraphElement) { return ApplyCurveEquations(GraphElement); }
-        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(ThermalMagneticTripElement GraphElement) { return ApplyTripUnit(GraphElement); }
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
@@ -538,6 +561,29 @@ namespace MainApp
             return 0 < sizes.Count && fuse.AddSizeArray(sizes);
         }
 
+        /// <summary>
+        /// A thermal-magnetic trip's library data: the Library node of its breaker's TripDeviceMFR and
+        /// TripDeviceModel (the trip carries the breaker's DBID) gives the thermal band ThermalMin/ThermalMax
+        /// ("A,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing time Clearing ("A,s")
+        /// with its Slope; the magnetic trip is available where the library gives a band or a clearing time.
+        /// </summary>
+        private bool ApplyTripUnit(ThermalMagneticTripElement trip)
+        {
+            XmlElement data = DataOf(trip.DBID);
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+            {
+                if (null == data || library.GetAttribute("Manufacturer") != data.GetAttribute("TripDeviceMFR") || library.GetAttribute("Model") != data.GetAttribute("TripDeviceModel")) continue;
+                trip.SetThermalAvailable(library.HasAttribute("ThermalMin"));
+                if (library.HasAttribute("ThermalMin")) trip.SetThermalPoints(Points(library.GetAttribute("ThermalMin")), Points(library.GetAttribute("ThermalMax")));
+                trip.SetMagneticAvailable(library.HasAttribute("MagneticMin") || library.HasAttribute("Clearing"));
+                if (library.HasAttribute("MagneticMin")) trip.SetFixedMagneticTripBand(Number(library, "MagneticMin", -1), Number(library, "MagneticMax", -1));
+                if (library.HasAttribute("Clearing")) trip.SetClearingBand((PointF)Points(library.GetAttribute("Clearing"))[0], Number(library, "Slope", 0));
+                return true;
+            }
+            Console.WriteLine("no library data for " + trip);
+            return false;
+        }
+
         private static ArrayList Points(string text)
         {
             ArrayList points = new ArrayList();
@@ -547,22 +593,6 @@ namespace MainApp
                 points.Add(new PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture)));
             }
             return points;
-        }
-
-        /// <summary>
-        /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
-        /// nameplate; the element hands them on to its curves) as it places it, and tells it the
-        /// data changed: these elements check their data before they ask the host for the rest.
-        /// </summary>
-        public void PushData(ValueFormatter graph)
-        {
-            foreach (CGraphElement element in graph.GetGraphElements())
-            {
-                XmlElement data = DataOf(element.Name);
-                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
-                ApplyAttributes(element, data);
-                element.OnDataChanged();
-            }
         }
 
         /// <summary>The host key prefixes of the universal relay's five overcurrent sub-functions (Ph51Pkup1, ...).</summary>
@@ -615,6 +645,22 @@ namespace MainApp
                 }
             }
             return found;
+        }
+
+        /// <summary>
+        /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
+        /// nameplate; the element hands them on to its curves) as it places it, and tells it the
+        /// data changed: these elements check their data before they ask the host for the rest.
+        /// </summary>
+        public void PushData(ValueFormatter graph)
+        {
+            foreach (CGraphElement element in graph.GetGraphElements())
+            {
+                XmlElement data = DataOf(element.Name);
+                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
+                ApplyAttributes(element, data);
+                element.OnDataChanged();
+            }
         }
         #endregion
 
