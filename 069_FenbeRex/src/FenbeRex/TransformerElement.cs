@@ -27,6 +27,7 @@ namespace FenbeRex
 			// reports itself rather than TransformerElement.
 			m_Properties.m_ElementType = GetType();
 			LinePen = m_Properties.GetPrimacyPen();
+			FillBrush = m_Properties.GetBrush();
 			// Registers this element with its transformer only after the pen and properties are
 			// set up, so the transformer never holds a half-built element.
 			Parent.Add(this);

@@ -54,7 +54,7 @@ namespace LorraTix
 		protected bool m_MVAButton;
 		protected float m_InrushDuration;
 		protected float m_InrushTimeConstant;
-		protected TransformerInrushType m_InrushCurveType;
+		protected TransformerInrushType m_InrushCurveType = TransformerInrushType.Undefined;
 		protected TransformerConnectionEnum m_PrimConnectionType = TransformerConnectionEnum.Undefined;
 		protected TransformerGroundingEnum m_PrimGroundingType = TransformerGroundingEnum.Undefined  ;
 		protected TransformerConnectionEnum m_SecConnectionType = TransformerConnectionEnum.Undefined;
