@@ -5,9 +5,11 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // Transformer inrush point and FLA marker: the tcc verb places a transformer with its one-line
-    // data; the inrush point stands at the inrush multiplier times the FLA for the inrush duration
-    // (cycles at the system frequency), the FLA marker at the full-load amps.
+    // Transformer inrush point and FLA marker, motor starting curve: the tcc verb places a
+    // transformer and an induction motor with their one-line data; the inrush point stands at the
+    // inrush multiplier times the FLA for the inrush duration (cycles at the system frequency), the
+    // FLA marker at the full-load amps; the motor's FLA line, starting-time line and locked-rotor
+    // line chain into each other.
     public class StartingCurveTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexSC_" + Guid.NewGuid().ToString("N"));
@@ -21,9 +23,10 @@ namespace AlneBex.Tests
         {
             string plot = Path.Combine(m_Dir, "xfmr.xml");
             File.WriteAllText(plot,
-                "<Plot Frequency=\"50\" Presentation=\"Inrush\"><Elements><CTransformer2w ID=\"T1\" /></Elements>" +
+                "<Plot Frequency=\"50\" Presentation=\"Inrush\"><Elements><CTransformer2w ID=\"T1\" /><CInductionMotor ID=\"M1\" /></Elements>" +
                 "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\"" +
-                " PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"500\" ZBaseFLA=\"1000\" InrushMultiplier=\"10\" InrushDuration=\"5\" InrushType=\"0\" /></Plot>");
+                " PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"500\" ZBaseFLA=\"1000\" InrushMultiplier=\"10\" InrushDuration=\"5\" InrushType=\"0\" />" +
+                "<Data ID=\"M1\" DBID=\"7,1\" KV=\"0.46\" RatedkV=\"0.46\" HP=\"100\" IFL=\"100\" LRC=\"650\" AcclTime1=\"8\" ShowCurve1=\"true\" /></Plot>");
 
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
@@ -41,6 +44,10 @@ namespace AlneBex.Tests
             Assert.Contains("Inrush: 1 points, (1E+04 A, 0.1 s)..(1E+04 A, 0.1 s)", output);
             // a vertical line at the full-load amps
             Assert.Contains("FLA_Marker: 2 points, (500 A, ", output);
+            // FLA line down to the starting time, across to the locked-rotor amps, then down
+            Assert.Contains("GraphFaultElement : 2 points, (100 A, ", output);
+            Assert.Contains("ConnectedElement : 2 points, (100 A, 8 s)..(650 A, 8 s)", output);
+            Assert.Contains("SmoothedGraphElement : 2 points, (650 A, 8 s)..(650 A, ", output);
         }
     }
 }

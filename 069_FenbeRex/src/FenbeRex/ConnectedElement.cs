@@ -10,6 +10,19 @@ namespace FenbeRex
 		{
 		}
         #endregion
+        /// <summary>
+        /// The line has no data of its own: its two points run between the chain ends the chain
+        /// gives it.
+        /// </summary>
+        internal override void CalculateDataPoints(System.Drawing.Size ptOffset, bool bUpdateChainLimits)
+        {
+            base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
+            if (null == Blocker)
+            {
+                RawDataPoints = CalculateDataPoints(ChainStartValue, ChainEndValue);
+                UpdatePath(ptOffset, true);
+            }
+        }
         #region properties
         /// <summary>
         /// Always reports a connection to the previous element.

@@ -43,14 +43,33 @@ namespace FenbeRex
     }
 
     /// <summary>
-    /// Plain chain line of a curve group (the locked-rotor line of a motor curve): drawn between
-    /// its chain start and end and smoothed with its neighbours.
+    /// Plain chain line of a curve group (the locked-rotor line of a motor curve): a vertical
+    /// line at its current, drawn between its chain start and end and smoothed with its neighbours.
     /// </summary>
-    public class GraphElementBase : ChainElement
+    public class GraphElementBase : GraphFaultElement
     {
         public GraphElementBase(CGraphElementProperties Properties)
             : base(Properties)
         {
+        }
+
+        /// <summary>The line goes on from the band before it (the motor's starting-time line).</summary>
+        internal override bool ConnectToPrevious
+        {
+            get { return true; }
+        }
+
+        /// <summary>It starts where it meets the band before it; without one, at the top of the Y axis.</summary>
+        internal override System.Drawing.PointF DefaultChainStartpoint
+        {
+            get
+            {
+                System.Drawing.PointF pt = System.Drawing.PointF.Empty;
+                CurveElement2 previous = PreviousBand;
+                if (ConnectToPreviousWithLine && null != previous && CalculateIntercept(previous, ref pt))
+                    return pt;
+                return base.DefaultChainStartpoint;
+            }
         }
     }
 }

@@ -40,6 +40,22 @@ namespace FenbeRex
                 base.Copy(Other);
         }
 
+        /// <summary>
+        /// A plain fault line takes its chain ends (by default from the top of the Y axis down to
+        /// the minimum time) and its two points from them; a trip curve built on this class
+        /// computes its own. A blocker present is only marked blocked.
+        /// </summary>
+        internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+        {
+            if (IsFaultLine && null == Blocker && bUpdateChainLimits)
+            {
+                ChainStartValue = DefaultChainStartpoint;
+                ChainEndValue = DefaultChainEndpoint;
+                RawDataPoints = CalculateDataPoints(ChainStartValue, ChainEndValue);
+            }
+            base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
+        }
+
         /// <summary>Points are the two ends when both lie on this current; otherwise none.</summary>
         internal override PointF[] CalculateDataPoints(PointF ptStart, PointF ptEnd)
         {
