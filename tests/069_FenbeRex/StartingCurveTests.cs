@@ -44,9 +44,10 @@ namespace AlneBex.Tests
             Assert.Contains("Inrush: 1 points, (1E+04 A, 0.1 s)..(1E+04 A, 0.1 s)", output);
             // a vertical line at the full-load amps
             Assert.Contains("FLA_Marker: 2 points, (500 A, ", output);
-            // FLA line down to the starting time, across to the locked-rotor amps, then down
+            // FLA line down to the starting time, across to the locked-rotor amps, then down; the
+            // corners are rounded by arcs of 1 + 0.025 x LRC/FLA and 1 + 0.05 x LRC/FLA (log radius)
             Assert.Contains("GraphFaultElement : 2 points, (100 A, ", output);
-            Assert.Contains("ConnectedElement : 2 points, (100 A, 8 s)..(650 A, 8 s)", output);
+            Assert.Contains("ConnectedElement : 2 points, (116.3 A, 8 s)..(490.6 A, 8 s)", output);
             Assert.Contains("SmoothedGraphElement : 2 points, (650 A, 8 s)..(650 A, ", output);
         }
     }

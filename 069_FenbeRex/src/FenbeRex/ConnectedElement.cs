@@ -23,6 +23,10 @@ namespace FenbeRex
                 UpdatePath(ptOffset, true);
             }
         }
+        internal override bool AllowSmoothing()
+        {
+            return true;
+        }
         #region properties
         /// <summary>
         /// Always reports a connection to the previous element.

@@ -118,6 +118,12 @@ namespace FenbeRex
             return !IsFaultLine ? base.Definite() : true;
         }
 
+        /// <summary>A plain fault line joins the band after it with a smoothing arc.</summary>
+        internal override bool AllowSmoothing()
+        {
+            return IsFaultLine || base.AllowSmoothing();
+        }
+
         internal override bool IsValidPoint(PointF pt)
         {
             return !IsFaultLine ? base.IsValidPoint(pt) : CMathLib.FloatEqual(pt.X, this.LocalScaledCurrentValue);
