@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--timediff|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -108,6 +108,16 @@ namespace MainApp
                         foreach (CGraphElement element in graph.GetGraphElements())
                             if (element is Crosshair)
                                 Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
+                        break;
+                    case "--timediff":
+                        // the user picks the time difference command, then clicks the first and the second data curve
+                        ((CTCCGraph)graph).StartTimeDifference();
+                        foreach (CGraphElement element in graph.GetGraphElements().ToArray())
+                            Click(graph, BandPoint(graph, element));
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is CTimeMeasurement)
+                                Console.WriteLine("time difference " + element.Name + ": " + ((CTimeMeasurement)element).TimeDifference + " at " + ((CTimeMeasurement)element).Amps + " A, ratio " + ((CTimeMeasurement)element).Ratio);
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -201,6 +211,30 @@ namespace MainApp
                 form.Close();
                 form.Dispose();
             }
+        }
+
+        /// <summary>A left click of the user at a point of the graph, through the control's own mouse handlers.</summary>
+        private static void Click(ValueFormatter graph, Point at)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            foreach (string handler in new string[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph, new object[] { e });
+        }
+
+        /// <summary>The point of the data area nearest its middle where the graph's hit test finds the element.</summary>
+        private static Point BandPoint(ValueFormatter graph, CGraphElement element)
+        {
+            CGrid area = ((CTCCGraph)graph).DataArea;
+            Point middle = new Point(area.Left + area.Width / 2, area.Top + area.Height / 2), best = Point.Empty;
+            long nearest = long.MaxValue;
+            for (int x = area.Left; x < area.Left + area.Width; x += 2)
+                for (int y = area.Top; y < area.Top + area.Height; y += 2)
+                {
+                    long d = (long)(x - middle.X) * (x - middle.X) + (long)(y - middle.Y) * (y - middle.Y);
+                    IGraphElement hit = graph.HitTest(new Point(x, y));
+                    if (d < nearest && null != hit && hit.SelectTop() == element) { nearest = d; best = new Point(x, y); }
+                }
+            return best;
         }
 
         private static void PrintGrids(Control parent)

@@ -24,6 +24,19 @@ namespace FenbeRex
         }
 
         /// <summary>
+        /// The line runs straight between its chain ends (as the equation curves, its points are
+        /// made before the path is built).
+        /// </summary>
+        internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+        {
+            if (null == Blocker)
+            {
+                DataPoints = new PointF[] { DefaultChainStartpoint, DefaultChainEndpoint };
+            }
+            base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
+        }
+
+        /// <summary>
         /// The value the line takes when its handle is dragged to pt; the base keeps the value.
         /// </summary>
         internal override float GetAdjustmentValue(PointF pt)

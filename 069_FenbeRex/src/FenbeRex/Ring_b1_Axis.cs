@@ -22,9 +22,9 @@ namespace FenbeRex
         internal float g() { return GetBaseValue(); }
         public float GraphBaseKV { get { return GetBaseValue(); } }
 
-        /// <summary>data value at the given voltage to a form coordinate</summary>
-        public float DataToClX(float value, float voltage) { return ToFormPoint(value, voltage); }
-        public float DataToClY(float value) { return ConvertToForm(value); }
+        /// <summary>form coordinate of a drawn curve back to its data value (at the given voltage)</summary>
+        public float DataToClX(float value, float voltage) { return ToUserPoint(value, voltage); }
+        public float DataToClY(float value) { return ConvertToUser(value); }
         public float ValueToPixel(float value) { return ConvertToForm(value); }
 
         /// <summary>form coordinate back to a data value (at the given voltage)</summary>

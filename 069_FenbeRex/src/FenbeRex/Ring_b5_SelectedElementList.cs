@@ -5,11 +5,11 @@ namespace FenbeRex
     /// </summary>
     public partial class SelectedElementList
     {
-        /// <summary>Makes the element the last picked one (listed once, at the end).</summary>
+        /// <summary>Makes a listed element the last picked one (moved to the end); a part selected with its element (a fault arrow) is not listed.</summary>
         public void SetLastSelected(IGraphElement Element)
         {
-            Remove(Element);
-            Add(Element);
+            if (Remove(Element))
+                Add(Element);
         }
 
         public void b(IGraphElement Element)
