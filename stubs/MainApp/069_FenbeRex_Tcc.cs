@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--timediff|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--timediff|--drag|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -118,6 +118,22 @@ namespace MainApp
                         foreach (CGraphElement element in graph.GetGraphElements())
                             if (element is CTimeMeasurement)
                                 Console.WriteLine("time difference " + element.Name + ": " + ((CTimeMeasurement)element).TimeDifference + " at " + ((CTimeMeasurement)element).Amps + " A, ratio " + ((CTimeMeasurement)element).Ratio);
+                        break;
+                    case "--drag":
+                        // the user selects each device with a setting handle and drags the handle 40 pixels to the right
+                        foreach (CGraphElement element in graph.GetGraphElements().ToArray())
+                        {
+                            Click(graph, BandPoint(graph, element));
+                            SizeHandleControl[] handles = typeof(CGraphElement).GetField("m_SizeHandles", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(element) as SizeHandleControl[];
+                            if (!element.Selected || null == handles || 0 == handles.Length || null == handles[0]) continue;
+                            Point from = handles[0].GetLocation(), to = new Point(from.X + 40, from.Y);
+                            string before = element is CFuse ? ((CFuse)element).SizeID : string.Empty;
+                            Console.WriteLine("drag " + element.Name + " handle from " + from + " to " + to);
+                            foreach (string handler in new string[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, handler == "OnMouseDown" ? from.X : to.X, from.Y, 0) });
+                            if (element is CFuse) Console.WriteLine("size " + before + " -> " + ((CFuse)element).SizeID);
+                        }
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -587,7 +603,7 @@ namespace MainApp
                 if (string.Equals(library.GetAttribute("Model"), fuse.Model, StringComparison.OrdinalIgnoreCase))
                     foreach (XmlElement node in library.SelectNodes("Size"))
                     {
-                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3();
+                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3(fuse.Properties); // a size draws with its fuse's properties
                         size.SizeID = node.GetAttribute("ID");
                         size.SetPointsFromLists(Points(node.GetAttribute("Min")), Points(node.GetAttribute("Max")));
                         sizes.Add(size);
@@ -685,12 +701,14 @@ namespace MainApp
         /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
         /// nameplate; the element hands them on to its curves) as it places it, and tells it the
         /// data changed: these elements check their data before they ask the host for the rest.
+        /// Each placed element carries the id of its one-line element.
         /// </summary>
         public void PushData(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
+                if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
                 if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
                 ApplyAttributes(element, data);
                 element.OnDataChanged();

@@ -680,6 +680,16 @@ namespace FenbeRex
             {
                 return;
             }
+            // a size handle of a selected element: its setting is dragged
+            foreach (IGraphElement selected in _SelectedElementList.ToArray())
+            {
+                SizeHandleControl handle = selected.GetHitTestSizeHandle(e.Location);
+                if (null != handle && MouseButtons.Left == e.Button)
+                {
+                    m_DragElement = handle.StartMoveAt(e.Location);
+                    return;
+                }
+            }
             TrueMouseElement = HitTest(e.Location);
             if (null == TrueMouseElement)
             {
@@ -701,12 +711,28 @@ namespace FenbeRex
             Invalidate();
         }
 
+        /// <summary>The element whose size handle is being dragged, or null.</summary>
+        private IGraphElement m_DragElement;
+
         protected virtual void CAlneBex_MouseMove(object sender, MouseEventArgs e)
         {
+            if (null != m_DragElement)
+            {
+                m_DragElement.OnMoving(e.Location);
+                Invalidate();
+            }
         }
 
+        /// <summary>Button up: a dragged setting takes the size it was moved to.</summary>
         protected virtual void CAlneBex_MouseUp(object sender, MouseEventArgs e)
         {
+            if (null != m_DragElement)
+            {
+                IGraphElement element = m_DragElement;
+                m_DragElement = null;
+                element.EndMove();
+                Invalidate();
+            }
         }
 
         /// <summary>

@@ -256,7 +256,8 @@ namespace LorraTix
             }
         }
 
-        public void Copy(CGraphElementProperties other) { CopyFrom(other); }
+        /// <summary>an element copying another's settings keeps its own id (a clone starts with the default id)</summary>
+        public void Copy(CGraphElementProperties other) { object id = m_DBID; CopyFrom(other); m_DBID = id; }
 
         /// <summary>a deep copy; the colour table entry stays shared</summary>
         public object Clone()
