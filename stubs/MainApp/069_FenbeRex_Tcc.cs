@@ -228,10 +228,30 @@ namespace MainApp
                     PrintRelayLevels((CUniversalRelay)element);
                 if (element is CLVCB)
                     PrintTripUnit((CLVCB)element);
+                if (element is CCable)
+                    PrintCable((CCable)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>A cable's phase damage curve (its time at 10 x the allowable ampacity) and its ampacity marker.</summary>
+        private static void PrintCable(CCable cable)
+        {
+            foreach (IGraphElement sub in cable.GetSubElements())
+            {
+                CCableDamageCurvePhase curve = sub as CCableDamageCurvePhase;
+                if (null != curve)
+                {
+                    float amps = 10 * cable.AmpacityAllowable;
+                    object time = typeof(CCableDamageCurvePhase).GetMethod("GetYValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(curve, new object[] { amps });
+                    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  cable damage curve: {0} {1} {2}, {3} per phase, {4:G4} s at {5:G4} A",
+                        curve.SizeID, curve.Units, curve.ConductorString, curve.ConductorsPerPhase, time, amps));
+                }
+                if (sub is CCableAmpacityTickMark && ((CCableAmpacityTickMark)sub).Enabled)
+                    Console.WriteLine("  ampacity marker: " + ((CCableAmpacityTickMark)sub).Ampacity + " A");
+            }
         }
 
         /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>

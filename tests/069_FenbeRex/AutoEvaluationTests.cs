@@ -79,8 +79,8 @@ namespace AlneBex.Tests
             Assert.Contains("path zones: 3", output);
             Assert.Contains("evaluation succeeded", output);
             Assert.True(File.Exists(Path.Combine(m_Dir, "ev.autostar")), output);
-            // the source fuse and the bus each get a finding in the general table
-            Assert.Contains("report grid grid_General: 2 rows", output);
+            // the source fuse, the bus and the cable (its damage curve has no protective device to pair with) each get a finding in the general table
+            Assert.Contains("report grid grid_General: 3 rows", output);
             Assert.Contains("report grid grid_Coordination: 0 rows", output);
         }
     }

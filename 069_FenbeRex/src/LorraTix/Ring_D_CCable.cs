@@ -23,6 +23,7 @@ namespace LorraTix
 		protected DBID m_SCProtectionDBID;
 		protected bool m_DeviceBritishStandard;
 		protected CGraphElement m_PhaseCurve;
+		protected CCableAmpacityTickMark m_AmpacityTick;
 
 		public CCable()
 			: this(GetDefaultProperties())
@@ -32,6 +33,32 @@ namespace LorraTix
 		public CCable(CGraphElementProperties Properties)
 			: base(Properties)
 		{
+			m_Properties.m_ElementType = GetType();
+			// Slot 0 holds the phase damage curve's properties; the tick mark adds itself to this cable.
+			m_PhaseCurve = new CCableDamageCurvePhase(Properties.ely(0));
+			Add(m_PhaseCurve);
+			m_AmpacityTick = new CCableAmpacityTickMark(CCableAmpacityTickMark.GetTickDefaultProperties(), this);
+		}
+
+		/// <summary>
+		/// The host gives the cable its one-line data (conductors per phase, allowable ampacity) and
+		/// the phase damage curve the same cable's size, conductor and insulation.
+		/// </summary>
+		internal override bool ApplyOLElementData(IOneLineHost StarOwner)
+		{
+			bool bSuccess = false;
+			if (StarOwner != null)
+			{
+				bSuccess = StarOwner.ApplyOLElementData(this);
+				m_PhaseCurve.Name = Name;
+				m_PhaseCurve.DBID = DBID;
+				bSuccess |= StarOwner.ApplyOLElementData(m_PhaseCurve);
+				((CCableDamageCurvePhase)m_PhaseCurve).ConductorsPerPhase = m_ConductorsPerPhase;
+				m_AmpacityTick.Enabled = AmpacityAllowable > 0;
+				if (bSuccess)
+					OnLayoutChanged();
+			}
+			return bSuccess;
 		}
 
 		internal static CGraphElementProperties GetDefaultProperties()
@@ -53,6 +80,7 @@ namespace LorraTix
 					new CGraphElementColorFillProperty(Color.Brown)
 				});
 				s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, s_ColorSequence, new string[0], typeof(CCable));
+				s_DefaultProperty.k(new CGraphElementProperties(CTransmissionLine.CableDeviceNames[0], CTransmissionLine.CableDisplayNames[0], s_ColorSequence, new string[0], typeof(CCableDamageCurvePhase)));
 			}
 			return s_DefaultProperty;
 		}
