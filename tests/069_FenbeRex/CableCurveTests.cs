@@ -44,6 +44,8 @@ namespace AlneBex.Tests
             // the curve runs from 10 s (I = C / sqrt 10) down to 1 s (I = C)
             Assert.Contains("CCableDamageCurvePhase C1: 2 points, (4.546E+04 A, 10 s)..(1.437E+05 A, 1 s)", output);
             Assert.Contains("ampacity marker: 760 A", output);
+            // the marker stands at its ampacity from 10 x to 1 x the time axis minimum (0.01 s)
+            Assert.Contains("CCableAmpacityTickMark LordelinGr_Ampacity_Marker: 2 points, (760 A, 0.1 s)..(760 A, 0.01 s)", output);
         }
     }
 }

@@ -110,6 +110,14 @@ namespace FenbeRex
             return new PointF[] { ptStart, ptEnd };
         }
 
+        /// <summary>The marker's own points: a vertical line at its current from the top to the bottom tick.</summary>
+        internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
+        {
+            if (null == Blocker && null != Graph)
+                DataPoints = CalculateDataPoints(DefaultChainStartpoint, DefaultChainEndpoint);
+            base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
+        }
+
         internal override float MaximumXValue { get { return MarkerCurrent; } }
         internal override float MinimumXValue { get { return MarkerCurrent; } }
         internal override float MaximumYValue { get { return Math.Max(TopVal, Bottom); } }
