@@ -366,6 +366,8 @@ namespace MainApp
                     PrintTripUnit((CLVCB)element);
                 if (element is CCable)
                     PrintCable((CCable)element);
+                if (element is CUserCurve)
+                    PrintUserCurve((CUserCurve)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -387,6 +389,21 @@ namespace MainApp
                 }
                 if (sub is CCableAmpacityTickMark && ((CCableAmpacityTickMark)sub).Enabled)
                     Console.WriteLine("  ampacity marker: " + ((CCableAmpacityTickMark)sub).Ampacity + " A");
+            }
+        }
+
+        /// <summary>A user curve: its library name, the points of its two series and their times at 10 x its first point's current.</summary>
+        private static void PrintUserCurve(CUserCurve curve)
+        {
+            CUserCurveData data = curve.CurveData;
+            float amps = 0 < data.Curve_Points_1.Length ? 10 * data.Curve_Points_1[0].X * (data.Units == UserUnitsEnum.Multiples ? data.Pickup_Amps : 1) : 0;
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  user curve {0}/{1}: units {2}, pickup {3} A", data.Category, data.Name, data.Units, data.Pickup_Amps));
+            foreach (string series in new string[] { "Minimum", "Maximum" })
+            {
+                object trip = typeof(TripCurvePair).GetProperty(series + "Trip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
+                PointF[] points = trip.GetType().GetProperty("DataPoints", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(trip, null) as PointF[];
+                object time = typeof(TripCurvePair).GetMethod(series + "CurveYValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(curve, new object[] { amps });
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} series: {1} points, {2:G4} s at {3:G4} A", series.ToLowerInvariant(), null == points ? 0 : points.Length, time, amps));
             }
         }
 
@@ -697,7 +714,7 @@ namespace MainApp
         public bool ApplyLibraryData(COverloadHeater GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(COverloadRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CTransmissionLine GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(object UserCurveData) { return null != UserCurveData && ApplyLibrary(UserCurveData, null); }
+        public bool ApplyLibraryData(object UserCurveData) { return UserCurveData is CUserCurveData ? ApplyUserCurve((CUserCurveData)UserCurveData) : null != UserCurveData && ApplyLibrary(UserCurveData, null); }
         public bool ApplyLibraryData(CompositeRecloserRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
@@ -741,6 +758,24 @@ namespace MainApp
                 return true;
             }
             Console.WriteLine("no library data for " + trip);
+            return false;
+        }
+
+        /// <summary>
+        /// A user curve of the library: the &lt;UserCurve Category=".." Name=".." Curve_Points_1="A,s .." Curve_Points_2=".."/&gt;
+        /// of its category and name gives its values and point sets.
+        /// </summary>
+        private bool ApplyUserCurve(CUserCurveData curve)
+        {
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("UserCurve"))
+                if (library.GetAttribute("Category") == curve.Category && library.GetAttribute("Name") == curve.Name)
+                {
+                    ApplyAttributes(curve, library);
+                    curve.Curve_Points_1 = (PointF[])Points(library.GetAttribute("Curve_Points_1")).ToArray(typeof(PointF));
+                    curve.Curve_Points_2 = (PointF[])Points(library.GetAttribute("Curve_Points_2")).ToArray(typeof(PointF));
+                    return true;
+                }
+            Console.WriteLine("no user curve " + curve.Category + "/" + curve.Name);
             return false;
         }
 
@@ -828,8 +863,10 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
-                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
+                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CUserCurve)) continue;
                 ApplyAttributes(element, data);
+                if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library
+                    typeof(CGraphElement).GetMethod("ApplyLibraryData", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(IOneLineHost) }, null).Invoke(element, new object[] { this });
                 element.OnDataChanged();
             }
         }
@@ -912,8 +949,8 @@ namespace MainApp
         public string GetMenuHelpText(uint ID) { return string.Empty; }
         public int ForceZoomOut() { return 0; }
         public void RemoveURLTokens(IProjectNode Owner) { }
-        public string[] GetAllUserCurveCategories() { return new string[0]; }
-        public string[] GetAllUserCurveNames(string Category) { return new string[0]; }
+        public string[] GetAllUserCurveCategories() { return m_Doc.DocumentElement.SelectNodes("UserCurve").Cast<XmlElement>().Select(c => c.GetAttribute("Category")).Distinct().ToArray(); }
+        public string[] GetAllUserCurveNames(string Category) { return m_Doc.DocumentElement.SelectNodes("UserCurve").Cast<XmlElement>().Where(c => c.GetAttribute("Category") == Category).Select(c => c.GetAttribute("Name")).ToArray(); }
         public void SaveLibraryData(object Data) { Console.WriteLine("save library data: " + Data); }
         public int GetSequenceFaultData(out string OutputName, out FaultStudy StudyData) { OutputName = null; StudyData = null; return 0; }
         public int GetSequenceAutoShiftData(string TripName, out float Current, out float BasekV)

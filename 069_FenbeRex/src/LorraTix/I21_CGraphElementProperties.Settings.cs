@@ -190,7 +190,7 @@ namespace LorraTix
         #endregion
 
         #region copies
-        public void CopyData(CGraphElementProperties other) { CopyFrom(other); }
+        public void CopyData(CGraphElementProperties other) { Hashtable own = m_ExtraProps; CopyFrom(other); if (null == m_ExtraProps) m_ExtraProps = own; } // the copy keeps its element's own values (fault current, ...) where the source holds none
         public void CloneFromOld(CGraphElementProperties other) { CopyFrom(other); }
         public void ComplexCopy(CGraphElementProperties other) { CopyFrom(other); }
 
