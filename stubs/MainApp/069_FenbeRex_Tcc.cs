@@ -368,6 +368,8 @@ namespace MainApp
                     PrintCable((CCable)element);
                 if (element is CUserCurve)
                     PrintUserCurve((CUserCurve)element);
+                if (element is LorraTix.Panel)
+                    PrintPanel((LorraTix.Panel)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -405,6 +407,19 @@ namespace MainApp
                 object time = typeof(TripCurvePair).GetMethod(series + "CurveYValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(curve, new object[] { amps });
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} series: {1} points, {2:G4} s at {3:G4} A", series.ToLowerInvariant(), null == points ? 0 : points.Length, time, amps));
             }
+        }
+
+        /// <summary>A panel's circuits: each circuit's protective device, its library size and its curves.</summary>
+        private static void PrintPanel(LorraTix.Panel panel)
+        {
+            MethodInfo trips = typeof(LorraTix.Panel).GetMethod("GetTripElements", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(int), typeof(int), typeof(DBID) }, null);
+            for (int circuit = 0; circuit <= panel.Circuits; circuit++)
+                foreach (CGraphElement device in (ArrayList)trips.Invoke(panel, new object[] { circuit, 0, panel.DBID }))
+                {
+                    Console.WriteLine("  circuit " + circuit + ": " + device.GetType().Name + (device is CFuse ? " " + ((CFuse)device).Manufacturer + " " + ((CFuse)device).Model + " size " + ((CFuse)device).SizeID : string.Empty));
+                    if (device is FenbeRex.TripCurveElement)
+                        PrintTripCurves(device);
+                }
         }
 
         /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
@@ -716,8 +731,8 @@ namespace MainApp
         public bool ApplyLibraryData(CTransmissionLine GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(object UserCurveData) { return UserCurveData is CUserCurveData ? ApplyUserCurve((CUserCurveData)UserCurveData) : null != UserCurveData && ApplyLibrary(UserCurveData, null); }
         public bool ApplyLibraryData(CompositeRecloserRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyLibrary(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
+        public bool ApplyLibraryData(LorraTix.Panel GraphElement) { return ApplyPanelCircuits(GraphElement, null); }
+        public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyPanelCircuits(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
         public bool CheckProjectLibrary() { return true; }
         /// <summary>
         /// The fuse's sizes from its Library node: each &lt;Size ID=".." Min="A,s A,s .." Max=".."/&gt;
@@ -777,6 +792,22 @@ namespace MainApp
                 }
             Console.WriteLine("no user curve " + curve.Category + "/" + curve.Name);
             return false;
+        }
+
+        /// <summary>
+        /// A panel's schedule: each &lt;Circuit No=".." Type="Fuse|CB" LibAcc="standard|AC|mfr|model|kV|speed|size" Amps=".." SCkA=".."/&gt;
+        /// of its Data node (or only the circuit asked for) is added to the panel with its protective device.
+        /// </summary>
+        private bool ApplyPanelCircuits(LorraTix.Panel panel, string circuit)
+        {
+            bool added = false;
+            XmlElement data = DataOf(panel.Name);
+            if (null != data)
+                foreach (XmlElement row in data.SelectNodes("Circuit"))
+                    if (null == circuit || row.GetAttribute("No") == circuit)
+                        added |= panel.AddCircuit(this, int.Parse(row.GetAttribute("No"), CultureInfo.InvariantCulture), (PanelPDType)Enum.Parse(typeof(PanelPDType), row.GetAttribute("Type"), true),
+                            row.GetAttribute("LibAcc"), Number(row, "Amps", -1), Number(row, "SCkA", -1));
+            return added;
         }
 
         private static ArrayList Points(string text)

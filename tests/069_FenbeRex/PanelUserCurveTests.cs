@@ -5,26 +5,32 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // User curves (issue 22 job 2): the curve's one-line data names its user-curve library entry
+    // Panels and user curves (issue 22 job 2). A panel's circuits come from the host's schedule
+    // (IOneLineHost.ApplyLibraryData(Panel)): each gets its protective device from the library
+    // accessor, and the fuse its size's curves. User curves: the curve's one-line data names its user-curve library entry
     // (Category/CurveName); the host fills the curve data from that entry and the curve computes
     // its two point series from it: multiples scaled by the pickup, tolerances widening the band,
     // or, when a second point set is given, the two sets as they are.
-    public class UserCurveTests : IDisposable
+    public class PanelUserCurveTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexUC_" + Guid.NewGuid().ToString("N"));
 
-        public UserCurveTests() { Directory.CreateDirectory(m_Dir); }
+        public PanelUserCurveTests() { Directory.CreateDirectory(m_Dir); }
 
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         private string RunTcc(string library)
         {
-            string plot = Path.Combine(m_Dir, "user.xml");
-            File.WriteAllText(plot,
-                "<Plot Frequency=\"60\" Presentation=\"User\"><Elements><CUserCurve ID=\"UC1\"/></Elements>" +
+            return RunPlot("<Plot Frequency=\"60\" Presentation=\"User\"><Elements><CUserCurve ID=\"UC1\"/></Elements>" +
                 "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"4.16\" NominalkV=\"4.16\" FaultA=\"20000\" GroundA=\"15000\" ThreeI0A=\"15000\"/>" +
                 "<Data ID=\"UC1\" DBID=\"9,1\" Bus=\"Bus1\" Category=\"Damage\" CurveName=\"Cable1\"/>" +
                 "<UserCurve Category=\"Damage\" Name=\"Cable1\" " + library + "/></Plot>");
+        }
+
+        private string RunPlot(string xml)
+        {
+            string plot = Path.Combine(m_Dir, "plot.xml");
+            File.WriteAllText(plot, xml);
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
@@ -37,6 +43,22 @@ namespace AlneBex.Tests
                 Assert.True(0 == p.ExitCode, output);
                 return output;
             }
+        }
+
+        [Fact]
+        public void TccVerb_PanelCircuitsTakeTheirFusesFromTheSchedule()
+        {
+            string output = RunPlot("<Plot Frequency=\"60\" Presentation=\"Panel\"><Elements><Panel ID=\"P1\" Circuits=\"1\"/></Elements>" +
+                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
+                "<Data ID=\"P1\" DBID=\"7,1\" Bus=\"Bus2\"><Circuit No=\"1\" Type=\"Fuse\" LibAcc=\"ANSI|AC|Generic|K-100|0.6|Standard|60\" Amps=\"60\" SCkA=\"10\"/></Data>" +
+                "<Library Manufacturer=\"Generic\" Model=\"K-100\"><Size ID=\"100\" Min=\"200,300 1000,0.6\" Max=\"200,600 1000,1.2\"/>" +
+                "<Size ID=\"60\" Min=\"120,300 300,5 600,0.6 1200,0.1\" Max=\"120,600 300,10 600,1.2 1200,0.2 4800,0.012\"/></Library></Plot>");
+            Assert.Contains("Panel P1 [DBID(7,1)]", output);
+            // the accessor's fields name the fuse's manufacturer, model and size; the size picks its curves
+            Assert.Contains("circuit 1: PanelACFuse Generic K-100 size 60", output);
+            // 1000 A lies between (600 A, 0.6 s) and (1200 A, 0.1 s) on log-log
+            Assert.Contains("minimum curve: 4 points, 0.1602 s at 1000 A", output);
+            Assert.Contains("maximum curve: 5 points, 0.3204 s at 1000 A", output);
         }
 
         [Fact]
