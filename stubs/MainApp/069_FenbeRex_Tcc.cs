@@ -109,6 +109,9 @@ namespace MainApp
                             if (element is Crosshair)
                                 Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
+                    case "--editor":
+                        PlotEditor(args.Length > 2 ? args[2] : string.Empty, (CTCCGraph)graph, args.Skip(3).ToArray());
+                        break;
                     case "--settings":
                         if (args.Length < 3)
                         {
@@ -331,13 +334,19 @@ namespace MainApp
         private static void ShowDialogs(MethodInvoker open, params string[] entries)
         {
             int before = Application.OpenForms.Count;
-            List<Form> accepted = new List<Form>();
+            List<Form> accepted = new List<Form>(), seen = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 if (Application.OpenForms.Count <= before) return;
                 Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                // --editor: a dialog's first sight may be reported or start a nested editor
+                if (!seen.Contains(dialog))
+                {
+                    seen.Add(dialog);
+                    if (null != s_DialogLoaded && s_DialogLoaded(dialog)) return;
+                }
                 if (!accepted.Contains(dialog) && null != dialog.AcceptButton)
                 {
                     accepted.Add(dialog);
@@ -371,6 +380,104 @@ namespace MainApp
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>--editor: reports each dialog ShowDialogs meets first; true when it started a nested editor.</summary>
+        private static Func<Form, bool> s_DialogLoaded;
+
+        /// <summary>
+        /// tcc ... --editor grid|label|preferences|curvedata [control=value ...]: opens a plot-property
+        /// sub-editor from the command the program gives it (the data area's edit command, the label
+        /// button of the plot properties, a user curve's edit command, a data curve's validate command),
+        /// prints what the editor loaded, types the entries into it, accepts it and prints what it applied.
+        /// </summary>
+        private static void PlotEditor(string editor, CTCCGraph graph, string[] entries)
+        {
+            switch (editor)
+            {
+                case "grid":
+                    s_DialogLoaded = delegate(Form dialog) { PrintGridProperties("loaded", ((GridPropertiesDialog)dialog).GridProperties); return false; };
+                    ShowDialogs(delegate { graph.DataArea.OnEditProperties(); }, entries);
+                    PrintGridProperties("applied", graph.DataArea.GridProperties);
+                    break;
+                case "label":
+                    s_DialogLoaded = delegate(Form dialog)
+                    {
+                        CGraphLabelEditor labels = dialog as CGraphLabelEditor;
+                        if (null != labels)
+                        {
+                            ListBox tags = (ListBox)labels.Controls.Find("listBoxMetaTags", true)[0];
+                            TextBox text = (TextBox)labels.Controls.Find("textBoxLabel", true)[0];
+                            Console.WriteLine("label editor: " + tags.Items.Count + " meta tags, label \"" + string.Join("|", text.Lines) + "\"");
+                            foreach (string entry in entries)
+                                if (entry.StartsWith("textBoxLabel=", StringComparison.Ordinal)) text.Text = entry.Substring(13).Replace("|", Environment.NewLine);
+                            Form owner = Application.OpenForms[Application.OpenForms.Count - 2];
+                            labels.FormClosed += delegate
+                            {
+                                owner.BeginInvoke((MethodInvoker)delegate { Console.WriteLine("device label: \"" + string.Join("|", ((TextBox)owner.Controls.Find("deviceLabelText", true)[0]).Lines) + "\""); });
+                            };
+                            return false;
+                        }
+                        if (!(dialog is TCCGraphPropertiesDialog)) return false;
+                        // the user picks the first element of the tree and presses the label's edit button
+                        TreeView tree = FindAll<TreeView>(dialog).First();
+                        Console.WriteLine("properties tree: " + tree.Nodes.Count + " nodes, first " + (0 < tree.Nodes.Count ? tree.Nodes[0].Text + " with " + tree.Nodes[0].Nodes.Count : "-"));
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                        Console.WriteLine("properties node: " + tree.SelectedNode.Text);
+                        Button edit = (Button)dialog.Controls.Find("buttonEditSettingText", true)[0];
+                        dialog.BeginInvoke((MethodInvoker)delegate { edit.PerformClick(); });
+                        return true;
+                    };
+                    ShowDialogs(delegate { graph.Edit(); }, entries);
+                    break;
+                case "preferences":
+                    CUserCurve user = graph.GetGraphElements().OfType<CUserCurve>().First();
+                    s_DialogLoaded = delegate(Form dialog)
+                    {
+                        PropertyGrid grid = FindAll<PropertyGrid>(dialog).First();
+                        Console.WriteLine("preferences: " + (null == grid.SelectedObject ? "nothing" : grid.SelectedObject.GetType().Name) + " for " + user.Name);
+                        return false;
+                    };
+                    ShowDialogs(delegate { user.OnEditProperties(); }, entries);
+                    PrintCurves(user, "  ");
+                    break;
+                case "curvedata":
+                    MethodInfo select = typeof(ValueFormatter).GetMethod("AddSelected", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (CGraphElement element in graph.GetGraphElements().OrderBy(e => e is CBus))
+                    {
+                        select.Invoke(graph, new object[] { element });
+                        if (1 == graph.CanDoLordelinValidate()) break;
+                        graph.CancelSelection();
+                    }
+                    s_DialogLoaded = delegate(Form dialog)
+                    {
+                        DataGrid data = FindAll<DataGrid>(dialog).First();
+                        System.Data.DataTable table = (System.Data.DataTable)data.DataSource;
+                        Console.WriteLine("curve data: " + table.Rows.Count + " rows x " + table.Columns.Count + " columns" + (0 < table.Rows.Count ? ", first " + string.Join(" ", table.Rows[0].ItemArray) : string.Empty));
+                        return false;
+                    };
+                    ShowDialogs(delegate { graph.DoLordelinValidate(); }, entries);
+                    break;
+                default:
+                    Console.Error.WriteLine("usage: tcc <plot.xml> --editor grid|label|preferences|curvedata [control=value ...]");
+                    break;
+            }
+            s_DialogLoaded = null;
+        }
+
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T) yield return (T)control;
+                foreach (T inner in FindAll<T>(control)) yield return inner;
+            }
+        }
+
+        private static void PrintGridProperties(string what, CGridProperties grid)
+        {
+            Console.WriteLine("grid " + what + ": major " + grid.m_MajorPenStyle + " " + grid.m_MajorPenColor + " " + grid.m_MajorPenLineWidth.ToString(CultureInfo.InvariantCulture)
+                + ", minor " + grid.m_MinorPenStyle + " " + grid.m_MinorPenColor + " " + grid.m_MinorPenLineWidth.ToString(CultureInfo.InvariantCulture) + ", " + grid.m_TicksPerDecade + " ticks a decade");
         }
     }
 
