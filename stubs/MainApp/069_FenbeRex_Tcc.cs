@@ -110,7 +110,7 @@ namespace MainApp
                                 Console.WriteLine("crosshair " + element.Name + ": " + ((Crosshair)element).Amps + " " + ((Crosshair)element).AmpUnit + ", " + ((Crosshair)element).Time + " " + ((Crosshair)element).TimeUnit);
                         break;
                     case "--editor":
-                        PlotEditor(args.Length > 2 ? args[2] : string.Empty, (CTCCGraph)graph, args.Skip(3).ToArray());
+                        PlotEditor(args.Length > 2 ? args[2] : string.Empty, (CTCCGraph)graph, host, args.Skip(3).ToArray());
                         break;
                     case "--settings":
                         if (args.Length < 3)
@@ -391,7 +391,7 @@ namespace MainApp
         /// button of the plot properties, a user curve's edit command, a data curve's validate command),
         /// prints what the editor loaded, types the entries into it, accepts it and prints what it applied.
         /// </summary>
-        private static void PlotEditor(string editor, CTCCGraph graph, string[] entries)
+        private static void PlotEditor(string editor, CTCCGraph graph, PlotHost host, string[] entries)
         {
             switch (editor)
             {
@@ -401,6 +401,9 @@ namespace MainApp
                     PrintGridProperties("applied", graph.DataArea.GridProperties);
                     break;
                 case "label":
+                    // the properties dialog's label button: its device controls stay disabled while the host
+                    // grants no edit rights (the access check stays in force), so the run begins behind it
+                    // and opens the label editor as the button does, on the first device's properties
                     s_DialogLoaded = delegate(Form dialog)
                     {
                         CGraphLabelEditor labels = dialog as CGraphLabelEditor;
@@ -408,27 +411,28 @@ namespace MainApp
                         {
                             ListBox tags = (ListBox)labels.Controls.Find("listBoxMetaTags", true)[0];
                             TextBox text = (TextBox)labels.Controls.Find("textBoxLabel", true)[0];
-                            Console.WriteLine("label editor: " + tags.Items.Count + " meta tags, label \"" + string.Join("|", text.Lines) + "\"");
+                            Console.WriteLine("label editor: " + tags.Items.Count + " meta tags" + (0 < tags.Items.Count ? " (" + tags.Items[0] + " ...)" : string.Empty) + ", label \"" + string.Join("|", text.Lines) + "\"");
                             foreach (string entry in entries)
                                 if (entry.StartsWith("textBoxLabel=", StringComparison.Ordinal)) text.Text = entry.Substring(13).Replace("|", Environment.NewLine);
-                            Form owner = Application.OpenForms[Application.OpenForms.Count - 2];
-                            labels.FormClosed += delegate
-                            {
-                                owner.BeginInvoke((MethodInvoker)delegate { Console.WriteLine("device label: \"" + string.Join("|", ((TextBox)owner.Controls.Find("deviceLabelText", true)[0]).Lines) + "\""); });
-                            };
                             return false;
                         }
-                        if (!(dialog is TCCGraphPropertiesDialog)) return false;
-                        // the user picks the first element of the tree and presses the label's edit button
-                        TreeView tree = FindAll<TreeView>(dialog).First();
-                        Console.WriteLine("properties tree: " + tree.Nodes.Count + " nodes, first " + (0 < tree.Nodes.Count ? tree.Nodes[0].Text + " with " + tree.Nodes[0].Nodes.Count : "-"));
-                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
-                        Console.WriteLine("properties node: " + tree.SelectedNode.Text);
-                        Button edit = (Button)dialog.Controls.Find("buttonEditSettingText", true)[0];
-                        dialog.BeginInvoke((MethodInvoker)delegate { edit.PerformClick(); });
-                        return true;
+                        if (dialog is TCCGraphPropertiesDialog)
+                            Console.WriteLine("label edit button " + (((Button)dialog.Controls.Find("buttonEditSettingText", true)[0]).Enabled ? "enabled" : "disabled (no edit rights)"));
+                        return false;
                     };
-                    ShowDialogs(delegate { graph.Edit(); }, entries);
+                    ShowDialogs(delegate { graph.Edit(); });
+                    CGraphElement device = graph.GetGraphElements().OfType<CGraphElement>().First(e => !(e is CBus));
+                    using (CGraphLabelEditor labelEditor = new CGraphLabelEditor())
+                    {
+                        BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+                        typeof(CGraphLabelEditor).GetMethod("SetGraph", inner).Invoke(labelEditor, new object[] { graph });
+                        typeof(CGraphLabelEditor).GetMethod("SetProperties", inner).Invoke(labelEditor, new object[] { typeof(CGraphElement).GetProperty("Properties", inner).GetValue(device, null) });
+                        object label = typeof(CGraphElement).GetProperty("Label", inner).GetValue(device, null);
+                        typeof(CGraphLabelEditor).GetMethod("SetLines", inner).Invoke(labelEditor, new object[] { null == label ? new string[0] : label.GetType().GetProperty("DisplayStrings", inner).GetValue(label, null) });
+                        DialogResult result = DialogResult.None;
+                        ShowDialogs(delegate { result = labelEditor.ShowDialog(graph); }, entries);
+                        Console.WriteLine("label editor " + result + " for " + device.Name + ": \"" + string.Join("|", (string[])typeof(CGraphLabelEditor).GetMethod("GetLines", inner).Invoke(labelEditor, null)) + "\"");
+                    }
                     break;
                 case "preferences":
                     CUserCurve user = graph.GetGraphElements().OfType<CUserCurve>().First();

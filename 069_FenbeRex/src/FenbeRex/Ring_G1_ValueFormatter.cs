@@ -145,6 +145,13 @@ namespace FenbeRex
                         _AutoScaleCurves.Add(element);
                     }
                 }
+                // the properties dialog and the host address the top-level devices by their id
+                if (element.Top == element)
+                {
+                    RegisterTopLevelElement(element);
+                    // the plot keeps each device's properties by its DBID
+                    if (null != m_GraphProps) m_GraphProps.ApplyProperties(element);
+                }
             }
             else if (!_Components.Contains(Element))
             {
