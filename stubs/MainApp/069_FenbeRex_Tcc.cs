@@ -41,7 +41,7 @@ namespace MainApp
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--settings <out> [template]]");
+                Console.Error.WriteLine("usage: tcc <plot.xml> [--edit|--defaults|--rx|--relaytest|--crosshair|--timediff|--drag|--settings <out> [template]]");
                 return 2;
             }
             string option = args.Length > 1 ? args[1] : string.Empty;
@@ -112,6 +112,32 @@ namespace MainApp
                     case "--editor":
                         PlotEditor(args.Length > 2 ? args[2] : string.Empty, (CTCCGraph)graph, host, args.Skip(3).ToArray());
                         break;
+                    case "--timediff":
+                        // the user picks the time difference command, then clicks the first and the second data curve
+                        ((CTCCGraph)graph).StartTimeDifference();
+                        foreach (CGraphElement element in graph.GetGraphElements().ToArray())
+                            Click(graph, BandPoint(graph, element));
+                        graph.Refresh();
+                        foreach (CGraphElement element in graph.GetGraphElements())
+                            if (element is CTimeMeasurement)
+                                Console.WriteLine("time difference " + element.Name + ": " + ((CTimeMeasurement)element).TimeDifference + " at " + ((CTimeMeasurement)element).Amps + " A, ratio " + ((CTimeMeasurement)element).Ratio);
+                        break;
+                    case "--drag":
+                        // the user selects each device with a setting handle and drags the handle 40 pixels to the right
+                        foreach (CGraphElement element in graph.GetGraphElements().ToArray())
+                        {
+                            Click(graph, BandPoint(graph, element));
+                            SizeHandleControl[] handles = typeof(CGraphElement).GetField("m_SizeHandles", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(element) as SizeHandleControl[];
+                            if (!element.Selected || null == handles || 0 == handles.Length || null == handles[0]) continue;
+                            Point from = handles[0].GetLocation(), to = new Point(from.X + 40, from.Y);
+                            string before = element is CFuse ? ((CFuse)element).SizeID : string.Empty;
+                            Console.WriteLine("drag " + element.Name + " handle from " + from + " to " + to);
+                            foreach (string handler in new string[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, handler == "OnMouseDown" ? from.X : to.X, from.Y, 0) });
+                            if (element is CFuse) Console.WriteLine("size " + before + " -> " + ((CFuse)element).SizeID);
+                        }
+                        break;
                     case "--settings":
                         if (args.Length < 3)
                         {
@@ -134,12 +160,13 @@ namespace MainApp
         /// <summary>
         /// autoeval &lt;plot.xml&gt; &lt;rules.rul&gt;: builds the graph, registers the rule helper, opens the
         /// Auto-Evaluation path dialog on the plot's path and evaluates it against the rulebook.
+        /// --result N clicks the N-th finding of the viewer's general grid; --export writes the grids to a workbook.
         /// </summary>
         public static int autoeval(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul>");
+                Console.Error.WriteLine("usage: autoeval <plot.xml> <rules.rul> [--rules] [--result N] [--export out.xlsx]");
                 return 2;
             }
             PlotHost host = new PlotHost(args[0]);
@@ -167,6 +194,7 @@ namespace MainApp
                 prm.StudyCaseName = host.GetPresentationName();
                 prm.OutputReport = Path.ChangeExtension(Path.GetFullPath(args[0]), ".autostar");
                 prm.AutoDisplay = false;
+                if (0 < Array.IndexOf(args, "--rules")) ShowRules(host, prm, form);
                 StarViewHost starView = new StarViewHost(host, graph, prm);
                 AutoStarPath path = host.BuildPath(graph);
                 using (AutoStarPathDialog dialog = new AutoStarPathDialog())
@@ -186,9 +214,15 @@ namespace MainApp
                     // the report viewer opens the written report, as the main program does after a study
                     using (AutoStarReportForm report = new AutoStarReportForm(prm.OutputReport, graph, prm, 0))
                     {
+                        report.SetViewer(starView);
+                        report.SetElementLookup(host);
                         report.Show();
                         Application.DoEvents();
                         PrintGrids(report);
+                        int at = Array.IndexOf(args, "--result");
+                        if (0 < at && at + 1 < args.Length) ShowResult(report, int.Parse(args[at + 1]));
+                        at = Array.IndexOf(args, "--export");
+                        if (0 < at && at + 1 < args.Length) ExportReport(report, Path.GetFullPath(args[at + 1]));
                         report.Close();
                     }
                 }
@@ -206,6 +240,30 @@ namespace MainApp
             }
         }
 
+        /// <summary>A left click of the user at a point of the graph, through the control's own mouse handlers.</summary>
+        private static void Click(ValueFormatter graph, Point at)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            foreach (string handler in new string[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph, new object[] { e });
+        }
+
+        /// <summary>The point of the data area nearest its middle where the graph's hit test finds the element.</summary>
+        private static Point BandPoint(ValueFormatter graph, CGraphElement element)
+        {
+            CGrid area = ((CTCCGraph)graph).DataArea;
+            Point middle = new Point(area.Left + area.Width / 2, area.Top + area.Height / 2), best = Point.Empty;
+            long nearest = long.MaxValue;
+            for (int x = area.Left; x < area.Left + area.Width; x += 2)
+                for (int y = area.Top; y < area.Top + area.Height; y += 2)
+                {
+                    long d = (long)(x - middle.X) * (x - middle.X) + (long)(y - middle.Y) * (y - middle.Y);
+                    IGraphElement hit = graph.HitTest(new Point(x, y));
+                    if (d < nearest && null != hit && hit.SelectTop() == element) { nearest = d; best = new Point(x, y); }
+                }
+            return best;
+        }
+
         private static void PrintGrids(Control parent)
         {
             foreach (Control child in parent.Controls)
@@ -215,6 +273,84 @@ namespace MainApp
                     Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
                 PrintGrids(child);
             }
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T) yield return (T)child;
+                foreach (T inner in FindControls<T>(child)) yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// --result N: a click on the ID cell of the N-th finding of the general grid, as the user
+        /// does: the viewer highlights its zone on the host and plots it on its own TCC graph.
+        /// </summary>
+        private static void ShowResult(AutoStarReportForm report, int number)
+        {
+            Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(report).First(g => g.Name == "grid_General");
+            int col = 1;
+            while (grid.TableDescriptor.Columns[grid.TableDescriptor.VisibleColumns[col - 1].Name].MappingName != "ID") col++;
+            int row = 0;
+            for (int seen = 0; seen < number; row++)
+                if (Syncfusion.Grouping.Element.IsRecord(grid.Table.DisplayElements[row])) seen++;
+            Console.WriteLine("result " + number + ": " + grid.Table.DisplayElements[row - 1].GetRecord().GetValue("ID"));
+            grid.RaiseCellClick(row - 1, col);
+            Application.DoEvents();
+            foreach (AutoStarTCCGraph tcc in FindControls<AutoStarTCCGraph>(report))
+            {
+                Console.WriteLine("result graph:");
+                foreach (CGraphElement element in tcc.GetGraphElements()) PrintCurves(element, "  ");
+            }
+        }
+
+        /// <summary>
+        /// --rules: the rulebook's AutoStar rule through AutoStarRuleHelper.GetRule (RulePick of the
+        /// rule manager), then its motor-limit and bus ground-protection viewers, read-only.
+        /// </summary>
+        private static void ShowRules(PlotHost host, AutoStarEvaluateParameters prm, Form owner)
+        {
+            AutoStarRules rules = AutoStarRuleHelper.GetRule(prm.RulebookKey, prm.RulebookName);
+            Console.WriteLine("rule " + prm.RulebookName + ": " + (null == rules ? "not found" : rules.RuleList.Count + " device rules, version " + rules.Version.ToString(CultureInfo.InvariantCulture)));
+            if (null == rules) return;
+            using (RuleBookMotorLimits motor = new RuleBookMotorLimits(rules.motorInductionRuleProps, false, false, 0, host))
+            {
+                motor.Show(owner);
+                Application.DoEvents();
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "motor limits: {0} NEC rows, {1} user rows, SFLimitLess {2}, SFLimitGreater {3}", motor.NECData.Count, motor.UserData.Count, motor.SFLimitLess, motor.SFLimitGreater));
+                motor.Close();
+            }
+            using (RulebookGroundProtection ground = new RulebookGroundProtection(rules.busRuleProps, true, false))
+            {
+                ground.Show(owner);
+                Application.DoEvents();
+                foreach (Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid in FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(ground))
+                    Console.WriteLine("ground protection " + grid.Name + ": " + grid.Table.Records.Count + " rows of " + rules.busRuleProps.GroundProtectionRules.Count + " bus rules");
+                ground.Close();
+            }
+        }
+
+        /// <summary>--export out.xlsx: each report grid to a worksheet of the viewer's workbook, saved as the viewer saves it.</summary>
+        private static void ExportReport(AutoStarReportForm report, string file)
+        {
+            List<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl> grids = FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(report).ToList();
+            report.XlsEngine = new Syncfusion.XlsIO.ExcelEngine();
+            report.XlsEngine.Excel.SheetsInNewWorkbook = grids.Count;
+            report.Workbook = report.XlsEngine.Excel.Workbooks.Add();
+            report.ExportFileName = file;
+            Syncfusion.GroupingGridExcelConverter.GroupingGridExcelConverterControl converter = new Syncfusion.GroupingGridExcelConverter.GroupingGridExcelConverterControl();
+            for (int i = 0; i < grids.Count; i++)
+            {
+                Syncfusion.XlsIO.IWorksheet sheet = report.Workbook.Worksheets[i];
+                sheet.Name = grids[i].Name;
+                converter.GroupingGridToExcel(grids[i], sheet, Syncfusion.GroupingGridExcelConverter.ConverterOptions.Visible);
+            }
+            report.Workbook.SaveAs(report.ExportFileName);
+            report.Workbook.Close();
+            report.XlsEngine.Dispose();
+            Console.WriteLine("exported " + grids.Count + " sheets to " + file);
         }
 
         private static void PrintGraph(ValueFormatter graph)
@@ -231,10 +367,30 @@ namespace MainApp
                     PrintRelayLevels((CUniversalRelay)element);
                 if (element is CLVCB)
                     PrintTripUnit((CLVCB)element);
+                if (element is CCable)
+                    PrintCable((CCable)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "x axis {0}..{1}, y axis {2}..{3}", x.MinValue(), x.MaxValue(), y.MinValue(), y.MaxValue()));
+        }
+
+        /// <summary>A cable's phase damage curve (its time at 10 x the allowable ampacity) and its ampacity marker.</summary>
+        private static void PrintCable(CCable cable)
+        {
+            foreach (IGraphElement sub in cable.GetSubElements())
+            {
+                CCableDamageCurvePhase curve = sub as CCableDamageCurvePhase;
+                if (null != curve)
+                {
+                    float amps = 10 * cable.AmpacityAllowable;
+                    object time = typeof(CCableDamageCurvePhase).GetMethod("GetYValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(curve, new object[] { amps });
+                    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  cable damage curve: {0} {1} {2}, {3} per phase, {4:G4} s at {5:G4} A",
+                        curve.SizeID, curve.Units, curve.ConductorString, curve.ConductorsPerPhase, time, amps));
+                }
+                if (sub is CCableAmpacityTickMark && ((CCableAmpacityTickMark)sub).Enabled)
+                    Console.WriteLine("  ampacity marker: " + ((CCableAmpacityTickMark)sub).Ampacity + " A");
+            }
         }
 
         /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
@@ -280,8 +436,12 @@ namespace MainApp
                     PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", inner).GetValue(curve51, null);
                     float amps = (float)typeof(FenbeRex.CurveElement2).GetMethod("NominalToAxis", inner).Invoke(curve51, new object[] { 10f });
                     float time = (float)typeof(CRelay51).GetMethod("GetYValue", inner, null, new Type[] { typeof(float) }, null).Invoke(curve51, new object[] { amps });
+                    float primary = (float)typeof(CRelay51).GetMethod("GetYValue", inner, null, new Type[] { typeof(float) }, null).Invoke(curve51, new object[] { 1000f });
                     Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} level {1}: pickup {2}, time dial {3}, CT {4}/{5}, 51 curve {6} points, {7:G4} s at 10x pickup",
                         composite.SubFunction, level + 1, oc.Pickup, oc.TimeDial, oc.CTPrimary, oc.CTSecondary, null == points ? 0 : points.Length, time));
+                    if (null != points && 0 < points.Length)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "    51 curve ({0:G4} A, {1:G4} s)..({2:G4} A, {3:G4} s), {4:G4} s at 1000 A primary",
+                            points[0].X, points[0].Y, points[points.Length - 1].X, points[points.Length - 1].Y, primary));
                 }
             }
         }
@@ -664,7 +824,7 @@ namespace MainApp
                 if (string.Equals(library.GetAttribute("Model"), fuse.Model, StringComparison.OrdinalIgnoreCase))
                     foreach (XmlElement node in library.SelectNodes("Size"))
                     {
-                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3();
+                        FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3(fuse.Properties); // a size draws with its fuse's properties
                         size.SizeID = node.GetAttribute("ID");
                         size.SetPointsFromLists(Points(node.GetAttribute("Min")), Points(node.GetAttribute("Max")));
                         sizes.Add(size);
@@ -739,7 +899,11 @@ namespace MainApp
             return true;
         }
 
-        /// <summary>Library data of a sub-function: each level's curve equation, from the Library Curve node of its curve name.</summary>
+        /// <summary>
+        /// Library data of a sub-function: each level's curve equation, from the Library Curve node of its
+        /// curve name (with its range of multiples MinXValue/MaxXValue), and the 51 pickup ranges of the
+        /// library (&lt;PickupRange Name=".." Min=".." Max=".." Step=".."/&gt;, Assign: the range's multiplier label).
+        /// </summary>
         private bool ApplyCurveEquations(CCompositeRelay composite)
         {
             bool found = false;
@@ -751,6 +915,11 @@ namespace MainApp
                     if (!string.IsNullOrEmpty(oc.CurveName) && string.Equals(curve.GetAttribute("Name"), oc.CurveName, StringComparison.OrdinalIgnoreCase))
                     {
                         oc.Equation = new ScaledEquationCurve(oc.CurveName, curve.GetAttribute("Equation"), 0, 0, 0);
+                        ApplyAttributes(oc.Equation, curve);
+                        ArrayList ranges = new ArrayList();
+                        foreach (XmlElement range in curve.ParentNode.SelectNodes("PickupRange"))
+                            ranges.Add(new RelayParameterRange(range.GetAttribute("Name"), Number(range, "Min", 0), Number(range, "Max", 0), Number(range, "Step", 0), string.Empty, range.GetAttribute("Assign"), (byte)CurrentUnitsEnum.Amps, null));
+                        if (0 < ranges.Count) oc.SetValidPickupRanges(ranges);
                         found = true;
                     }
                 }
@@ -762,12 +931,14 @@ namespace MainApp
         /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
         /// nameplate; the element hands them on to its curves) as it places it, and tells it the
         /// data changed: these elements check their data before they ask the host for the rest.
+        /// Each placed element carries the id of its one-line element.
         /// </summary>
         public void PushData(ValueFormatter graph)
         {
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
+                if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
                 if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
                 ApplyAttributes(element, data);
                 element.OnDataChanged();
