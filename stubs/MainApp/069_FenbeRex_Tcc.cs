@@ -1005,7 +1005,7 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
-                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CUserCurve)) continue;
+                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
                 ApplyAttributes(element, data);
                 if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library
                     typeof(CGraphElement).GetMethod("ApplyLibraryData", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(IOneLineHost) }, null).Invoke(element, new object[] { this });
