@@ -828,7 +828,7 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
-                if (null == data || !(element is CTransformer || element is MotorStartingElement)) continue;
+                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CGenerator)) continue;
                 ApplyAttributes(element, data);
                 element.OnDataChanged();
             }

@@ -52,6 +52,7 @@ namespace LorraTix
             m_Properties.m_ElementType = GetType(); // need to overwrite the inherited element type
 
             LinePen = m_Properties.GetLinePen();
+            FillBrush = m_Properties.GetFillBrush();
             InitializeComponent();
             UseCurveFlag = true;
 
