@@ -828,6 +828,10 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
+                if (null != data && element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
+                    ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
+                if (null != data && element is CBus && data.HasAttribute("CalculatedEnergy"))
+                    ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
                 if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CGenerator)) continue;
                 ApplyAttributes(element, data);
                 element.OnDataChanged();

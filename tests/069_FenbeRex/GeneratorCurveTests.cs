@@ -6,7 +6,7 @@ using Xunit;
 namespace AlneBex.Tests
 {
     // Generator and load curves: the tcc verb places a generator with its one-line data (rating,
-    // reactances, time constants) and two loads; each element computes its own curves from that data.
+    // reactances, time constants), a bus with its arc-flash study result and two loads; each element computes its own curves from that data.
     public class GeneratorCurveTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexGEN_" + Guid.NewGuid().ToString("N"));
@@ -20,10 +20,10 @@ namespace AlneBex.Tests
         {
             string plot = Path.Combine(m_Dir, "gen.xml");
             File.WriteAllText(plot,
-                "<Plot Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" />" +
+                "<Plot Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" /><CBus ID=\"Bus1\" NominalkV=\"13.8\" />" +
                 "<CStaticLoad ID=\"L1\" Amps=\"80\" KV=\"13.8\" />" +
                 "<CLumpedLoad ID=\"L2\" ModelType=\"Conventional\" IFL=\"100\" LRC=\"600\" MTLoadPercent=\"80\" KV=\"13.8\" /></Elements>" +
-                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" />" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" AvailableEnergy=\"500,100 20000,2.5\" AvailableCalCm2=\"8\" />" +
                 "<Data ID=\"G1\" DBID=\"8,1\" Bus=\"Bus1\" KV=\"13.8\" MVA=\"5000\" XdDoublePrime=\"12\" XdPrime=\"18\" Xd=\"150\" X2=\"15\"" +
                 " XOverR=\"30\" TDoublePrimeD0=\"0.03\" TPrimeD0=\"5\" Xq=\"140\" PlotDecrementCurve=\"true\" PlotACDecrementCurve=\"true\" />" +
                 "<Data ID=\"L1\" DBID=\"9,1\" Bus=\"Bus1\" /><Data ID=\"L2\" DBID=\"10,1\" Bus=\"Bus1\" /></Plot>");
@@ -40,12 +40,14 @@ namespace AlneBex.Tests
                 output = read.Result;
                 Assert.True(0 == p.ExitCode, output);
             }
-            Assert.Contains("elements added: 3", output);
+            Assert.Contains("elements added: 4", output);
             // FLA = 5000 kVA / (sqrt(3) x 13.8 kV); the decrement curves end at the steady-state
             // current FLA / Xd (150 %) at 1000 s
             Assert.Contains("FLA 209.2 A", output);
             Assert.Contains("CGenDecrementCurveElement LordelinGr_Decrement_Total: 56 points, (139.5 A, 1000 s)", output);
             Assert.Contains("CGenDecrementCurveElement LordelinGr_Decrement_AC: 58 points, (139.5 A, 1000 s)", output);
+            // the bus's available-energy curve: the points of the arc-flash study the host hands on
+            Assert.Contains("CArcFlashCurve Allowable: 2 points, (500 A, 100 s)..(2E+04 A, 2.5 s)", output);
             // the load markers: the static load's amps; the lumped load's LRC = 600 % x 100 A x 80 % motor load
             Assert.Contains("CStaticLoadFLAMarker OtiGr_FLA_Marker: 2 points, (80 A, 0.1 s)", output);
             Assert.Contains("CLumpedLoadLRCMarker LordelinGr_LRC_Marker: 2 points, (480 A, 0.02 s)", output);
