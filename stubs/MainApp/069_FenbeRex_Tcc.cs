@@ -366,6 +366,8 @@ namespace MainApp
                     PrintTripUnit((CLVCB)element);
                 if (element is CCable)
                     PrintCable((CCable)element);
+                if (element is COverloadHeater)
+                    PrintHeater((COverloadHeater)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -388,6 +390,25 @@ namespace MainApp
                 if (sub is CCableAmpacityTickMark && ((CCableAmpacityTickMark)sub).Enabled)
                     Console.WriteLine("  ampacity marker: " + ((CCableAmpacityTickMark)sub).Ampacity + " A");
             }
+        }
+
+        /// <summary>An overload heater's trip amps and its scaled melting band: point ranges and the times at 5 x the trip amps.</summary>
+        private static void PrintHeater(COverloadHeater heater)
+        {
+            float amps = 5 * heater.ThermalTrip;
+            Console.Write(string.Format(CultureInfo.InvariantCulture, "  heater {0} ({1}), trip amps {2:G4} A", heater.HeaterUnit, heater.ThermalType, heater.ThermalTrip));
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                PointF[] points = (PointF[])typeof(FenbeRex.TripCurveElement).GetMethod("Get" + curve + "TripPoints", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(heater, null);
+                if (null == points || 0 == points.Length) continue;
+                double time = double.NaN;
+                for (int i = 1; i < points.Length; i++)
+                    if (points[i - 1].X <= amps && amps <= points[i].X)
+                        time = points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(amps / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X));
+                Console.Write(string.Format(CultureInfo.InvariantCulture, "; {0} ({1:G4} A, {2:G4} s)..({3:G4} A, {4:G4} s), {5:G4} s at {6:G4} A",
+                    curve.ToLowerInvariant(), points[0].X, points[0].Y, points[points.Length - 1].X, points[points.Length - 1].Y, time, amps));
+            }
+            Console.WriteLine();
         }
 
         /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
@@ -694,7 +715,7 @@ namespace MainApp
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(COverloadHeater GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(COverloadHeater GraphElement) { ApplyData(GraphElement); return ApplyLibrary(GraphElement, null) && ApplyHeaterCurve(GraphElement); } // its trip amps too: the heater asks the host nothing else
         public bool ApplyLibraryData(COverloadRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CTransmissionLine GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(object UserCurveData) { return null != UserCurveData && ApplyLibrary(UserCurveData, null); }
@@ -741,6 +762,18 @@ namespace MainApp
                 return true;
             }
             Console.WriteLine("no library data for " + trip);
+            return false;
+        }
+
+        /// <summary>An overload heater's library curve: its Library node's Min/Max ("multiple of trip amps,s ..").</summary>
+        private bool ApplyHeaterCurve(COverloadHeater heater)
+        {
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+                if (library.GetAttribute("Manufacturer") == heater.Manufacturer && library.GetAttribute("Model") == heater.Model && library.HasAttribute("Min"))
+                {
+                    heater.SetThermalPoints(Points(library.GetAttribute("Min")), Points(library.GetAttribute("Max")));
+                    return true;
+                }
             return false;
         }
 

@@ -509,6 +509,9 @@ namespace FenbeRex
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(
                 System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
                 null, new Type[] { typeof(CGraphElementProperties) }, null);
+            System.Reflection.ConstructorInfo withCt = type.GetConstructor(new Type[] { typeof(CGraphElementProperties), typeof(bool) });
+            if (null == constructor && null != withCt)
+                return (CGraphElement)withCt.Invoke(new object[] { properties, false }); // an overload heater: no CT (as its default constructor)
             if (null == constructor)
             {
                 // an element without that constructor (e.g. CRelay) is made with its own defaults
