@@ -373,6 +373,8 @@ namespace MainApp
                     PrintUserCurve((CUserCurve)element);
                 if (element is LorraTix.Panel)
                     PrintPanel((LorraTix.Panel)element);
+                if (element is COverloadHeater)
+                    PrintHeater((COverloadHeater)element);
             }
             Axis x = graph.GetXAxis(), y = graph.GetYAxis();
             if (null != x && null != y)
@@ -423,6 +425,25 @@ namespace MainApp
                     if (device is FenbeRex.TripCurveElement)
                         PrintTripCurves(device);
                 }
+        }
+
+        /// <summary>An overload heater's trip amps and its scaled melting band: point ranges and the times at 5 x the trip amps.</summary>
+        private static void PrintHeater(COverloadHeater heater)
+        {
+            float amps = 5 * heater.ThermalTrip;
+            Console.Write(string.Format(CultureInfo.InvariantCulture, "  heater {0} ({1}), trip amps {2:G4} A", heater.HeaterUnit, heater.ThermalType, heater.ThermalTrip));
+            foreach (string curve in new string[] { "Minimum", "Maximum" })
+            {
+                PointF[] points = (PointF[])typeof(FenbeRex.TripCurveElement).GetMethod("Get" + curve + "TripPoints", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(heater, null);
+                if (null == points || 0 == points.Length) continue;
+                double time = double.NaN;
+                for (int i = 1; i < points.Length; i++)
+                    if (points[i - 1].X <= amps && amps <= points[i].X)
+                        time = points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(amps / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X));
+                Console.Write(string.Format(CultureInfo.InvariantCulture, "; {0} ({1:G4} A, {2:G4} s)..({3:G4} A, {4:G4} s), {5:G4} s at {6:G4} A",
+                    curve.ToLowerInvariant(), points[0].X, points[0].Y, points[points.Length - 1].X, points[points.Length - 1].Y, time, amps));
+            }
+            Console.WriteLine();
         }
 
         /// <summary>Each curve an element and its parts computed: point count, first and last (A, s).</summary>
@@ -837,7 +858,7 @@ namespace MainApp
         public bool ApplyLibraryData(ElectroMechanicalTrip GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMVSSTtop GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CMCP GraphElement) { return ApplyLibrary(GraphElement, null); }
-        public bool ApplyLibraryData(COverloadHeater GraphElement) { return ApplyLibrary(GraphElement, null); }
+        public bool ApplyLibraryData(COverloadHeater GraphElement) { ApplyData(GraphElement); return ApplyLibrary(GraphElement, null) && ApplyHeaterCurve(GraphElement); } // its trip amps too: the heater asks the host nothing else
         public bool ApplyLibraryData(COverloadRelay GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(CTransmissionLine GraphElement) { return ApplyLibrary(GraphElement, null); }
         public bool ApplyLibraryData(object UserCurveData) { return UserCurveData is CUserCurveData ? ApplyUserCurve((CUserCurveData)UserCurveData) : null != UserCurveData && ApplyLibrary(UserCurveData, null); }
@@ -919,6 +940,18 @@ namespace MainApp
                         added |= panel.AddCircuit(this, int.Parse(row.GetAttribute("No"), CultureInfo.InvariantCulture), (PanelPDType)Enum.Parse(typeof(PanelPDType), row.GetAttribute("Type"), true),
                             row.GetAttribute("LibAcc"), Number(row, "Amps", -1), Number(row, "SCkA", -1));
             return added;
+        }
+
+        /// <summary>An overload heater's library curve: its Library node's Min/Max ("multiple of trip amps,s ..").</summary>
+        private bool ApplyHeaterCurve(COverloadHeater heater)
+        {
+            foreach (XmlElement library in m_Doc.DocumentElement.SelectNodes("Library"))
+                if (library.GetAttribute("Manufacturer") == heater.Manufacturer && library.GetAttribute("Model") == heater.Model && library.HasAttribute("Min"))
+                {
+                    heater.SetThermalPoints(Points(library.GetAttribute("Min")), Points(library.GetAttribute("Max")));
+                    return true;
+                }
+            return false;
         }
 
         private static ArrayList Points(string text)
@@ -1005,7 +1038,11 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
-                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
+                if (null != data && element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
+                    ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
+                if (null != data && element is CBus && data.HasAttribute("CalculatedEnergy"))
+                    ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
+                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CGenerator || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
                 ApplyAttributes(element, data);
                 if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library
                     typeof(CGraphElement).GetMethod("ApplyLibraryData", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(IOneLineHost) }, null).Invoke(element, new object[] { this });
