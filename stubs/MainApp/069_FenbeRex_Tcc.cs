@@ -102,8 +102,7 @@ namespace MainApp
                         // the user picks the crosshair command and clicks the middle of the plot's data area
                         ((CTCCGraph)graph).StartCrosshairCursor();
                         CGrid area = ((CTCCGraph)graph).DataArea;
-                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
-                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, area.Left + area.Width / 2, area.Top + area.Height / 2, 0) });
+                        Mouse(graph, "OnMouseDown", new Point(area.Left + area.Width / 2, area.Top + area.Height / 2));
                         graph.Refresh();
                         foreach (CGraphElement element in graph.GetGraphElements())
                             if (element is Crosshair)
@@ -132,9 +131,9 @@ namespace MainApp
                             Point from = handles[0].GetLocation(), to = new Point(from.X + 40, from.Y);
                             string before = element is CFuse ? ((CFuse)element).SizeID : string.Empty;
                             Console.WriteLine("drag " + element.Name + " handle from " + from + " to " + to);
-                            foreach (string handler in new string[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
-                                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, handler == "OnMouseDown" ? from.X : to.X, from.Y, 0) });
+                            Mouse(graph, "OnMouseDown", from);
+                            Mouse(graph, "OnMouseMove", to);
+                            Mouse(graph, "OnMouseUp", to);
                             if (element is CFuse) Console.WriteLine("size " + before + " -> " + ((CFuse)element).SizeID);
                         }
                         break;
@@ -243,9 +242,15 @@ namespace MainApp
         /// <summary>A left click of the user at a point of the graph, through the control's own mouse handlers.</summary>
         private static void Click(ValueFormatter graph, Point at)
         {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-            foreach (string handler in new string[] { "OnMouseDown", "OnMouseUp" })
-                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph, new object[] { e });
+            Mouse(graph, "OnMouseDown", at);
+            Mouse(graph, "OnMouseUp", at);
+        }
+
+        /// <summary>One left-button mouse event of the user at a point of the graph, through the control's own handler.</summary>
+        private static void Mouse(ValueFormatter graph, string handler, Point at)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(graph,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
         }
 
         /// <summary>The point of the data area nearest its middle where the graph's hit test finds the element.</summary>
@@ -266,13 +271,8 @@ namespace MainApp
 
         private static void PrintGrids(Control parent)
         {
-            foreach (Control child in parent.Controls)
-            {
-                Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = child as Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl;
-                if (null != grid)
-                    Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
-                PrintGrids(child);
-            }
+            foreach (Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid in FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(parent))
+                Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
         }
 
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
@@ -651,7 +651,7 @@ namespace MainApp
                     CUserCurve user = graph.GetGraphElements().OfType<CUserCurve>().First();
                     s_DialogLoaded = delegate(Form dialog)
                     {
-                        PropertyGrid grid = FindAll<PropertyGrid>(dialog).First();
+                        PropertyGrid grid = FindControls<PropertyGrid>(dialog).First();
                         Console.WriteLine("preferences: " + (null == grid.SelectedObject ? "nothing" : grid.SelectedObject.GetType().Name) + " for " + user.Name);
                         return false;
                     };
@@ -668,7 +668,7 @@ namespace MainApp
                     }
                     s_DialogLoaded = delegate(Form dialog)
                     {
-                        DataGrid data = FindAll<DataGrid>(dialog).First();
+                        DataGrid data = FindControls<DataGrid>(dialog).First();
                         System.Data.DataTable table = (System.Data.DataTable)data.DataSource;
                         Console.WriteLine("curve data: " + table.Rows.Count + " rows x " + table.Columns.Count + " columns" + (0 < table.Rows.Count ? ", first " + string.Join(" ", table.Rows[0].ItemArray) : string.Empty));
                         return false;
@@ -680,15 +680,6 @@ namespace MainApp
                     break;
             }
             s_DialogLoaded = null;
-        }
-
-        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if (control is T) yield return (T)control;
-                foreach (T inner in FindAll<T>(control)) yield return inner;
-            }
         }
 
         private static void PrintGridProperties(string what, CGridProperties grid)
