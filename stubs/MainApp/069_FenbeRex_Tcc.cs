@@ -1028,12 +1028,13 @@ namespace MainApp
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
-                if (null != data && data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
-                if (null != data && element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
+                if (null == data) continue;
+                if (data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
+                if (element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
                     ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
-                if (null != data && element is CBus && data.HasAttribute("CalculatedEnergy"))
+                if (element is CBus && data.HasAttribute("CalculatedEnergy"))
                     ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
-                if (null == data || !(element is CTransformer || element is MotorStartingElement || element is CGenerator || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
+                if (!(element is CTransformer || element is MotorStartingElement || element is CGenerator || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
                 ApplyAttributes(element, data);
                 if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library
                     typeof(CGraphElement).GetMethod("ApplyLibraryData", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(IOneLineHost) }, null).Invoke(element, new object[] { this });
