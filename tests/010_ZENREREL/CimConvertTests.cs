@@ -29,7 +29,7 @@ namespace ZENREREL.Tests
             return path;
         }
 
-        // Job 1 as CreateCIMFile runs it (-e0), then job 2 as btnCreateEtap_Click runs it on that file.
+        // The export as CreateCIMFile runs it (-e0), then the import as btnCreateEtap_Click runs it on that file.
         [Fact]
         public void ExchangeXmlGoesToCimAndBack()
         {
@@ -53,7 +53,7 @@ namespace ZENREREL.Tests
             finally { File.Delete(pde); File.Delete(cim); File.Delete(back); }
         }
 
-        // Job 3: the mapping table is read into the helper tables; a missing table is reported.
+        // The mapping table is read into the helper tables; a missing table is reported.
         [Fact]
         public void MappingTableIsReadAndAMissingOneReported()
         {

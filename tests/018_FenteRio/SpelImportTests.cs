@@ -25,7 +25,7 @@ namespace FenteRio.Tests
             "<PROPERTY ThirdPartyElement='Cable' ThirdPartyProperty='UID' ETAPElement='Cable' ETAPProperty='GUID_SPEL' />" +
             "</PROPERTIES></ETAPMAPPING>";
 
-        // Job 4 from the point the NewProject dialog hands over: the SPEL XML is read through the
+        // The import from the point the NewProject dialog hands over: the SPEL XML is read through the
         // mapping into devices and connections, written as the exchange XML, and sent to the host
         // window (user32, a no-op under Mono).
         [Fact]

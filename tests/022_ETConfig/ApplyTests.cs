@@ -24,7 +24,7 @@ namespace ETConfig.Tests
             }
         }
 
-        // Job 2: Verify finds no issue in the folder's configuration; Apply processes the folder (a
+        // Verify finds no issue in the folder's configuration; Apply processes the folder (a
         // Logs folder and the online toolbar are made, playback settings go to the registry, the
         // event-logging collection is set); the
         // program's .exe.config in the folder is rewritten with the configuration's server and databases.

@@ -22,7 +22,7 @@ namespace ETConfig.Tests
             using (var r = new StreamReader(xml)) return (ConfigSet)new XmlSerializer(typeof(ConfigSet)).Deserialize(r);
         }
 
-        // Job 1: Main on a new cfg.xml and a folder makes the Demo configuration for that folder;
+        // Main on a new cfg.xml and a folder makes the Demo configuration for that folder;
         // Copy... names a copy in FormNewConfig; closing writes the set, and the next start reads it
         // back and chooses the last used configuration again.
         [Fact]

@@ -11,7 +11,7 @@ namespace ETConfig.Tests
 {
     public class ConsoleControlTests
     {
-        // Job 3: a console added on the Console Control page, set to control all areas, and its copy
+        // A console added on the Console Control page, set to control all areas, and its copy
         // for the next console, are written with the multi-server settings into the PM server's
         // .exe.config (the console sections of 082 and its PM server entries).
         [Fact]

@@ -28,7 +28,7 @@ namespace ETConfig.Tests
             return Get<DataGridView>(f, "dataGridViewUASecurity").Rows.Cast<DataGridViewRow>().First(r => ((OPCUAData)r.DataBoundItem).AppName == app);
         }
 
-        // Job 5: Create Certificate makes the application's certificate and key for the domain
+        // Create Certificate makes the application's certificate and key for the domain
         // component, copies them to the shared folder and sets up trust with the discovery server;
         // UpdateSessionInfo points a client connection file (059) at the certificate's host; Erase
         // removes certificate and key again, locally and shared.

@@ -8,7 +8,7 @@ namespace ETConfig.Tests
 {
     public class StorageTests
     {
-        // Job 4: on the Databases and Storage page the playback data path check without a database
+        // On the Databases and Storage page the playback data path check without a database
         // instance reports it (the SQL Server query itself ends at SqlClient); the disk limits and the
         // monthly event collection are kept, and Apply sets the collection type in the event log.
         [Fact]

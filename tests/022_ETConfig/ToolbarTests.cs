@@ -9,7 +9,7 @@ namespace ETConfig.Tests
 {
     public class ToolbarTests
     {
-        // Job 6: a button added on the Online Toolbar page, with Overwrite ticked, is written by Apply
+        // A button added on the Online Toolbar page, with Overwrite ticked, is written by Apply
         // into OnlineViewer\OnlineToolbar.xaml beside the OPC demo data.
         [Fact]
         public void ToolbarButton_Apply_WritesOnlineToolbarXaml()

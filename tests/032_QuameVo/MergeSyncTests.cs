@@ -96,7 +96,7 @@ public class MergeSyncTests : IDisposable
         return doc;
     }
 
-    // Jobs 1, 2 and 4: load and match, review (Cable1 rejected), write the merged XML.
+    // Load and match, review (Cable1 rejected), write the merged XML.
     [Fact]
     public void LoadReviewAndWrite_MergesAcceptedChanges()
     {
@@ -130,7 +130,7 @@ public class MergeSyncTests : IDisposable
         Assert.NotNull(merged.SelectSingleNode("//CONNECT[@ToID='Bus2' and @PdeAction='Delete']"));
     }
 
-    // Job 3: with TCCs and an .ota data file the TCC page pairs the TCCs by OtiGUID and page 5
+    // With TCCs and an .ota data file the TCC page pairs the TCCs by OtiGUID and page 5
     // writes the accepted merge-file TCC.
     [Fact]
     public void TccMerge_PairsByGuidAndWritesAcceptedTcc()
@@ -159,7 +159,7 @@ public class MergeSyncTests : IDisposable
         Assert.Equal(1, merged.SelectNodes("//TCCS/TCC").Count);
     }
 
-    // Job 5 from the program's start: Main takes the host's flags out before NortaNo reads the
+    // From the program's start: Main takes the host's flags out before NortaNo reads the
     // arguments, hides the TCC button, and Cancel on the review page ends with nothing written.
     [Fact]
     public void Main_WithHostFlags_CancelWritesNothing()

@@ -25,7 +25,7 @@ namespace SolbeRo.Tests
             return ((objectRef)items[1]).objectID;
         }
 
-        // Job 7 as OKBtn_Click runs it, up to the fixed output file: the shipped global mapping,
+        // The conversion as OKBtn_Click runs it, up to the fixed output file: the shipped global mapping,
         // each mapped MultiSpeak object turned into a GIS row, then the section connections.
         [Fact]
         public void MappedLineAndTransformerBecomeConnectedEdgesAndJunctions()

@@ -33,7 +33,7 @@ namespace ZalsaZo.Tests
             + "<NumMonths>6</NumMonths><WxCorrelation>true</WxCorrelation><MeterType>P</MeterType><Method>ANN</Method><pTagID>{0}.P</pTagID>"
             + "<HistoricalData><NumWeeks>8</NumWeeks><TempData><TempMeterID>T1</TempMeterID></TempData></HistoricalData></Meter>";
 
-        // Job 8: the controller reads the project's trained meters, Forecast Now reaches the
+        // The controller reads the project's trained meters, Forecast Now reaches the
         // engine, and the training dialog shows the meters and writes its settings back.
         [Fact]
         public unsafe void ControllerListsTrainedMetersAndForecastsThroughTheEngine()

@@ -26,7 +26,7 @@ namespace ZalsaZo.Tests
             return p;
         }
 
-        // Job 6: the pattern editor shows a library's pattern, copies it and changes its step;
+        // The pattern editor shows a library's pattern, copies it and changes its step;
         // the export writes the patterns as XML and XLSX (behind the save dialog).
         [Fact]
         public void EditorCopiesAPatternAndItsExportIsWritten()

@@ -19,7 +19,7 @@ namespace ZalsaZo.Tests
 
         private static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
 
-        // Job 7: a profile exported as XML is imported into the profile editor (behind its open
+        // A profile exported as XML is imported into the profile editor (behind its open
         // dialog), shown in the month and weather grids, edited and saved back into the profile.
         [Fact]
         public void ImportedProfileIsShownEditedAndSaved()

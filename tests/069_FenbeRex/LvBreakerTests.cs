@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // LV breaker trip unit (issue 22 job 2): the breaker's one-line data names its trip type and
+    // LV breaker trip unit: the breaker's one-line data names its trip type and
     // trip device; the thermal-magnetic trip takes its thermal band (in multiples of the trip
     // rating) from the host's library data and draws it scaled by the rating.
     public class LvBreakerTests : IDisposable

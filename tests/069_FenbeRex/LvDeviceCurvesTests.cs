@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // LV device curves (issue 22 job 2): a fuse on a 0.48 kV bus takes its sizes' minimum melting
+    // LV device curves: a fuse on a 0.48 kV bus takes its sizes' minimum melting
     // and total clearing points from the library data the host hands in, and draws the selected
     // size's curves; an LV breaker is added beside it.
     public class LvDeviceCurvesTests : IDisposable

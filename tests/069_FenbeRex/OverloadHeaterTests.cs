@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // Overload heater (issue 22 job 2): a heater on a 0.48 kV motor feeder takes its melting band
+    // Overload heater: a heater on a 0.48 kV motor feeder takes its melting band
     // (multiples of the trip amps) from the library data the host hands in and its trip amps from
     // the one-line data, and draws the band scaled by the trip amps.
     public class OverloadHeaterTests : IDisposable

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // Panels and user curves (issue 22 job 2). A panel's circuits come from the host's schedule
+    // Panels and user curves. A panel's circuits come from the host's schedule
     // (IOneLineHost.ApplyLibraryData(Panel)): each gets its protective device from the library
     // accessor, and the fuse its size's curves. User curves: the curve's one-line data names its user-curve library entry
     // (Category/CurveName); the host fills the curve data from that entry and the curve computes

@@ -10,7 +10,7 @@ namespace ObveRio.Tests
 {
     public class ProjectLogTests
     {
-        // Job 5: Manage4 starts the project log on the Mongo connection; closing it writes the
+        // Manage4 starts the project log on the Mongo connection; closing it writes the
         // close record of the open project.
         [Fact]
         public void MongoLogStoresTheProjectOpenAndCloseEvents()

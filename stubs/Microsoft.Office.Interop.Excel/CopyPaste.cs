@@ -1,4 +1,4 @@
-// I12 additions to the Excel stand-in (Excel data exchange, 005): a cell by get_Item, clearing
+// Excel stand-in, continued (Excel data exchange, 005): a cell by get_Item, clearing
 // values or values and formats, copying a range and pasting its values or formats, the merged area
 // of a cell, hyperlinks to a place in the workbook, activating a sheet, and the application's
 // remote-request switch, window place and arrangement (there are no windows: these are kept), and

@@ -1,4 +1,4 @@
-// Stand-in additions for part 063 (issue I25): column header images, cell tips and merge
+// Stand-in additions for part 063: column header images, cell tips and merge
 // directions, filter-bar and group options on table descriptors, stacked headers made empty or
 // from a list, sort comparers, list-change actions, field descriptors and record helpers, with
 // called members only. Tips, merges, images and filter bars are kept for callers; the grid

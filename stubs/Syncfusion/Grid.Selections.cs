@@ -1,4 +1,4 @@
-// Stand-in additions (issue 30, 085 MeterDefinitionEditor): row selections, the model's data row
+// Stand-in additions (085 MeterDefinitionEditor): row selections, the model's data row
 // count, sorting with the caller's comparer, and the check box click and validated events.
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in additions for part 023 (issue I08): the tab control with tab pages, the grouping
+// Stand-in additions for part 023: the tab control with tab pages, the grouping
 // engine factory and child tables a caller may subclass, nested-table elements, relation
 // descriptors that tie a column to a named source list, borders and the record events, with called
 // members only. The grid stand-in lays out no nested tables, so a child table counts what its

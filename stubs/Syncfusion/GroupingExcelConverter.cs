@@ -1,4 +1,4 @@
-// Stand-in of Syncfusion.GroupingGridExcelConverter (issue I25): writes what a grouping grid
+// Stand-in of Syncfusion.GroupingGridExcelConverter: writes what a grouping grid
 // displays into an XlsIO worksheet: the caption in row 1, the column mapping names in row 3, then
 // from row 4 each group caption (its category in column 1) and each record's cells as the grid
 // formats them. ExportElement is raised for each group and record before it is written; a

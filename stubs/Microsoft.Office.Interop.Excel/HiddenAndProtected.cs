@@ -1,4 +1,4 @@
-// I11 additions to the Excel stand-in: hidden rows and columns, struck-through fonts, sheet
+// Excel stand-in, continued: hidden rows and columns, struck-through fonts, sheet
 // visibility and protection, locked cells, the used range, Rows["1:4"] / Columns[n] lines, and
 // closing all workbooks.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in additions for part 060 (issue I25): visible-column and stacked-header descriptors,
+// Stand-in additions for part 060: visible-column and stacked-header descriptors,
 // conditional formats with record filters (applied to the record cells they match), primary-key
 // and frozen columns, a data member within a DataSet source, margins, print documents and the
 // file finder, with called members only.

@@ -1,4 +1,4 @@
-// Stand-in additions for part 069 (issue I22): the sort direction of a sorted column of the
+// Stand-in additions for part 069: the sort direction of a sorted column of the
 // grouping grid (records are ordered by it), group-by permission of a column, emptying the column
 // descriptors, and the NumberRequired check that typed cell text goes through, with called members only.
 using System;

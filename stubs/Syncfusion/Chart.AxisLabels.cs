@@ -1,4 +1,4 @@
-// Stand-in additions (issue 29, 035 pattern editor and plot chart): custom axis labels, per-point
+// Stand-in additions (035 pattern editor and plot chart): custom axis labels, per-point
 // styles, the chart toolbar, legends/titles collections and the layout and drawing settings the
 // designers set. Settings are kept; the stand-in's drawing does not use them.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in of Syncfusion.XlsIO, writing side (issue I25): new workbooks, sheet names, cell text,
+// Stand-in of Syncfusion.XlsIO, writing side: new workbooks, sheet names, cell text,
 // data-table import, inserted rows, alignment, bold font and column widths, kept in an NPOI
 // workbook and saved as .xlsx (or .xls by the file name). Called members only.
 using System;
