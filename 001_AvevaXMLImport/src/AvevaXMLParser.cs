@@ -166,6 +166,9 @@ namespace AvevaXMLImport
             }
 
             Util.RemoveDC(pde);
+            // The connections of removed items go with them.
+            HashSet<long> kept = new HashSet<long>(lists.Values.Select(p => p.GetValue(pde.LayOut, null)).OfType<IEnumerable>().SelectMany(s => s.Cast<Device>()).Select(d => (long)d.IID));
+            pde.Connections.ConnectList.RemoveWhere(c => !kept.Contains(c.FromIID) || !kept.Contains(c.ToIID));
             Directory.CreateDirectory(Path.GetDirectoryName(OutputPath));
             Utils.CreateEtapXml(OutputPath, pde);
             WriteLog();

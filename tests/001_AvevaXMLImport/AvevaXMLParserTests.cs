@@ -27,7 +27,7 @@ namespace AvevaXMLImport.Tests
         {
             AvevaXMLParser p = Run("<AVEVA><Bus ID='B1' NominalkV='13.8'/><Bus ID='B2'/>" +
                 "<Cable ID='C1' DCCable='0' From='B1' To='B2'/><Cable ID='C2' DCCable='1' From='B2' To='B9'/>" +
-                "<Cable ID='C3' DCCable='0' From='C1' Colour='red'/><Relay ID='R1'/><Pump ID='P1'/></AVEVA>");
+                "<Cable ID='C3' DCCable='0' From='C1' Colour='red'/><Relay ID='R1' From='B1'/><Pump ID='P1'/></AVEVA>");
             Assert.Equal(Path.Combine(dir, "DataEx_AVEVA", "Plant_pde.xml"), p.OutputPath);
             PDE pde = new PDE().LoadNorritixXml(p.OutputPath);
             Assert.Equal(new[] { "C1", "C3" }, pde.LayOut.CableList.Select(c => c.ID).OrderBy(s => s));
@@ -37,6 +37,7 @@ namespace AvevaXMLImport.Tests
             Bus dummy = pde.LayOut.BusList.Single(b => b.ID == "Bus_C3_C1");
             Assert.Equal(2, pde.Connections.ConnectList.Count(c => c.ToIID == dummy.IID));
             Assert.Contains(pde.Connections.ConnectList, c => c.FromID == "C1" && c.FromPin == 1 && c.ToID == "B2");
+            Assert.DoesNotContain(pde.Connections.ConnectList, c => c.FromID == "C2" || c.FromID == "R1");
 
             string log = File.ReadAllText(p.ErrorLogPath);
             Assert.Contains("Cable 'C2': To element 'B9' not found", log);
