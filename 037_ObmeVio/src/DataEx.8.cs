@@ -1087,8 +1087,9 @@ namespace ObmeVio
                         strLine = m_DataLinesDyr[i];
                         regex = new Regex(findTerm);
                         dataArray = regex.Split(strLine.Trim());
-                        // Lines whose first field is a lone "/" are skipped before any matching.
-                        if (dataArray[0] == "/")
+                        // Blank lines and lines whose first field is a lone "/" are skipped before
+                        // any matching, so a blank line does not change the delimiter.
+                        if (dataArray[0] == "/" || strLine.Trim() == "")
                         {
                             continue;
                         }

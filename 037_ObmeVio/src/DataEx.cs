@@ -687,10 +687,8 @@ namespace ObmeVio
                 sr.Close();
                 sr = null;
 
-                // The whole path is lower-cased and every ".raw" in it is replaced, e.g.
-                // "C:\Net\Case.RAW" gives "c:\net\case.seq". Windows ignores case, so File.Exists
-                // still finds the file.
-                string strSeq = m_FilePathAndName.ToLower().Replace(".raw", ".seq");
+                // Only the extension changes, e.g. "C:\Net\Case.RAW" gives "C:\Net\Case.seq".
+                string strSeq = Path.ChangeExtension(m_FilePathAndName, ".seq");
                 if (File.Exists(strSeq))
                 {
                     sr = new StreamReader(strSeq, m_Encoding);
@@ -704,7 +702,7 @@ namespace ObmeVio
                 }
 
                 // Read in from the dyr file if it exists
-                string strDyr = m_FilePathAndName.ToLower().Replace(".raw", ".dyr");
+                string strDyr = Path.ChangeExtension(m_FilePathAndName, ".dyr");
                 if (File.Exists(strDyr))
                 {
                     sr = new StreamReader(strDyr, m_Encoding);

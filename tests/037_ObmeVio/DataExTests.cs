@@ -9,7 +9,8 @@ namespace ObmeVio.Tests
 {
     public class DataExTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "obmevio_" + Guid.NewGuid().ToString("N"));
+        // Capitals in the folder name: the .seq/.dyr beside the .raw must still be found.
+        readonly string dir = Path.Combine(Path.GetTempPath(), "ObmeVio_" + Guid.NewGuid().ToString("N"));
 
         public DataExTests() { Directory.CreateDirectory(dir); }
         public void Dispose() { Directory.Delete(dir, true); }
@@ -107,7 +108,9 @@ Q
             File.WriteAllText(Path.Combine(dir, "case.seq"),
                 "0 / PSSE-32\n3,'1',0.0030,0.1500\n0 / END\n3,'1',0.0040,0.1600\n0 / END\n3,'1',0.0020,0.0500\n0 / END\n0 / END\n0 / END\n" +
                 "1,2,'1',0.0300,0.3000,0.0000\n0 / END\n0 / END\n0 / END\n0 / END\n");
-            File.WriteAllText(Path.Combine(dir, "case.dyr"), "3,'GENROU',1,6.5,0.05,0.4,0.06,3.2,0.0,1.8,1.75,0.3,0.55,0.25,0.2,0.1,0.35 /");
+            // Two generators, the first not matched, and a blank last line: the delimiter must hold.
+            File.WriteAllText(Path.Combine(dir, "case.dyr"),
+                "1,'GENCLS',1,5.0,0.0 /\n3,'GENROU',1,6.5,0.05,0.4,0.06,3.2,0.0,1.8,1.75,0.3,0.55,0.25,0.2,0.1,0.35 /\n");
             XElement c = Import().Element("COMPONENTS");
             XElement g = c.Element("SYNGEN");
             Assert.Equal("16", (string)g.Attribute("X2"));
