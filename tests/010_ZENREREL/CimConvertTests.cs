@@ -11,11 +11,18 @@ namespace ZENREREL.Tests
 {
     public class CimConvertTests
     {
-        private const string Pde =
+        private static readonly string Pde =
             "<?xml version=\"1.0\" encoding=\"utf-8\"?><PDE ProjectName=\"P1\"><LAYOUT>" +
-            "<BUS ID=\"Bus1\" NominalkV=\"13.8\" /><BUS ID=\"Bus2\" NominalkV=\"0.48\" />" +
-            "<XFORM2W ID=\"T1\" PrimkV=\"13.8\" SeckV=\"0.48\" /><CABLE ID=\"Cable1\" />" +
-            "<LUMPEDLOAD ID=\"Load1\" /></LAYOUT><CONNECTIONS /></PDE>";
+            "<BUS ID=\"Bus1\" NominalkV=\"13.8\" /><BUS ID=\"Bus2\" NominalkV=\"0.48\" /><BUS ID=\"Bus3\" NominalkV=\"0.48\" />" +
+            "<XFORM2W ID=\"T1\" PrimkV=\"13.8\" SeckV=\"0.48\" /><CABLE ID=\"Cable1\" /><CABLE ID=\"Cable2\" />" +
+            "<LUMPEDLOAD ID=\"Load1\" /></LAYOUT><CONNECTIONS>" + Link("XFORM2W", "T1", 0, "Bus1") + Link("XFORM2W", "T1", 1, "Bus2") +
+            Link("CABLE", "Cable1", 0, "Bus2") + Link("CABLE", "Cable1", 1, "Bus3") + Link("CABLE", "Cable2", 0, "Bus2") +
+            Link("CABLE", "Cable2", 1, "Bus3") + Link("LUMPEDLOAD", "Load1", 0, "Bus3") + "</CONNECTIONS></PDE>";
+
+        private static string Link(string element, string id, int pin, string bus)
+        {
+            return string.Format("<CONNECT FromElement=\"{0}\" FromID=\"{1}\" FromPin=\"{2}\" ToElement=\"BUS\" ToID=\"{3}\" />", element, id, pin, bus);
+        }
 
         private static string Table
         {
@@ -39,16 +46,16 @@ namespace ZENREREL.Tests
                 Assert.True(new CIMXmlPropReader(Table).IsRead);
                 ConvertNorritixToCIM toCim = new ConvertNorritixToCIM(pde, cim);
                 Assert.True(toCim.NorritixToCIMMapping());
-                Assert.Equal(new[] { "Bus1", "Bus2" }, toCim.CIM.busBarSections.Select(b => b.MRID).OrderBy(s => s));
-                Assert.Equal("Cable1", toCim.CIM.acLines.Single().MRID);
-                Assert.Equal("Load1", toCim.CIM.lordelinEnergyConsumer.Single().MRID);
 
                 ConvertCIMToNorritix toPde = new ConvertCIMToNorritix(cim, back);
                 Assert.True(toPde.CIMToNorritixMapping());
                 PDE result = toPde.LoadNorritixXml(back);
-                Assert.Equal(new[] { "Bus1", "Bus2" }, result.LayOut.BusList.Select(b => b.ID).OrderBy(s => s));
-                Assert.Equal("Cable1", result.LayOut.CableList.Single().ID);
+                Assert.Equal(new[] { "Bus1 13.8", "Bus2 0.48", "Bus3 0.48" }, result.LayOut.BusList.Select(b => b.ID + " " + b.NominalkV).OrderBy(s => s));
+                Assert.Equal("T1 13.8 0.48", result.LayOut.Transformer2WList.Select(t => t.ID + " " + t.PrimkV + " " + t.SeckV).Single());
+                Assert.Equal(new[] { "Cable1", "Cable2" }, result.LayOut.CableList.Select(c => c.ID).OrderBy(s => s));
                 Assert.Equal("Load1", result.LayOut.LumpedLoadList.Single().ID);
+                Func<PDE, IEnumerable<string>> links = p => p.Connections.ConnectList.Select(c => c.FromElement + c.FromID + c.FromPin + c.ToElement + c.ToID).OrderBy(s => s);
+                Assert.Equal(links(toCim.PDE), links(result));
             }
             finally { File.Delete(pde); File.Delete(cim); File.Delete(back); }
         }

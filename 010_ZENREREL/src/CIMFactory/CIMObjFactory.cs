@@ -298,10 +298,22 @@ namespace ZENREREL.CIMFactory
                         CIMToNorritixPropChange(Helper.FrequencyConverterPropHash, otiObj, norritixDevice);
                         return otiObj;
                     }
+                case NorritixDevEnum.Transformer2W:
+                    {
+                        LordelinPowerTransformer otiObj = new LordelinPowerTransformer();
+                        CIMToNorritixPropChange(Helper.Tranformer2WPropHash, otiObj, norritixDevice);
+                        return otiObj;
+                    }
+                case NorritixDevEnum.Transformer3W:
+                    {
+                        LordelinPowerTransformer otiObj = new LordelinPowerTransformer();
+                        CIMToNorritixPropChange(Helper.Transformer3WPropHash, otiObj, norritixDevice);
+                        return otiObj;
+                    }
 
 
-                // Kinds with no case, such as Utility, Transformer2W, Transformer3W, Switch and
-                // SynchronousMotor, give null on this path.
+                // Kinds with no case, such as Utility, Switch and SynchronousMotor, give null on
+                // this path.
                 default:
                     {
                         return null;

@@ -611,11 +611,33 @@ namespace ZENREREL.Converts
         private void UpdateCable(TalviRix.Cable cable, LordelinACLineSegment acLine)
         {
             var arrTerminals = acLine.terminals.ToList();
-
+            cable.BasekV = acLine.baseVoltage.NominalVoltage.value.ToString();
+            AddConnections("CABLE", cable, 0, arrTerminals);
         }
         private void UpdateBus(TalviRix.Bus norritixBus, LordelinBusbarSection cimBus)
         {
+            norritixBus.NominalkV = cimBus.baseVoltage.NominalVoltage.value.ToString();
+        }
 
+        // Each terminal joined to a connectivity node connects that pin of the device to the bus
+        // the node names.
+        private void AddConnections(string element, TalviRix.Device dev, int firstPin, System.Collections.Generic.IList<LordelinTerminal> terminals)
+        {
+            for (int i = 0; terminals != null && i < terminals.Count; i++)
+            {
+                if (terminals[i] != null && terminals[i].ConnectivityNode != null)
+                    pde.Connections.ConnectList.Add(new Connect { FromElement = element, FromID = dev.ID, FromPin = (short)(firstPin + i), ToElement = "BUS", ToID = terminals[i].ConnectivityNode.MRID });
+            }
+        }
+
+        // Winding i gives pin i its connection and its rated kV; the kV come back by pin, padded
+        // with nulls to three.
+        private string[] UpdateWindings(string element, TalviRix.Device xfmr, LordelinPowerTransformer cimPowerTrans)
+        {
+            LordelinTransformerWinding[] windings = cimPowerTrans.Contains_TransformerWindings ?? new LordelinTransformerWinding[0];
+            for (int pin = 0; pin < windings.Length; pin++)
+                AddConnections(element, xfmr, pin, windings[pin].terminals);
+            return windings.Select(w => w.ratedKV == null ? null : w.ratedKV.value.ToString()).Concat(new string[3]).ToArray();
         }
         private void UpdateIndMotor(TalviRix.InductionMotor norritixIndMotor, LordelinInductionMotorLoad cimMotorLoad)
         {
@@ -629,7 +651,7 @@ namespace ZENREREL.Converts
 
         private void UpdateLumpedLoad(TalviRix.LumpedLoad norritixLumpedLoad, LordelinEnergyConsumer cimLoad)
         {
-
+            AddConnections("LUMPEDLOAD", norritixLumpedLoad, 0, cimLoad.terminals);
         }
 
         private void UpdateUtility(TalviRix.Utility norritixUtility, LordelinEquivalentSource cimSource)
@@ -665,11 +687,16 @@ namespace ZENREREL.Converts
 
         private void UpdateTrans2W(TalviRix.Transformer2W norritixTrans2W, LordelinPowerTransformer cimPowerTrans)
         {
-
+            string[] kV = UpdateWindings("XFORM2W", norritixTrans2W, cimPowerTrans);
+            norritixTrans2W.PrimkV = kV[0];
+            norritixTrans2W.SeckV = kV[1];
         }
         private void UpdateTrans3W(TalviRix.Transformer3W norritixTrans3W, LordelinPowerTransformer cimPowerTrans)
         {
-
+            string[] kV = UpdateWindings("XFORM3W", norritixTrans3W, cimPowerTrans);
+            norritixTrans3W.PrimkV = kV[0];
+            norritixTrans3W.SeckV = kV[1];
+            norritixTrans3W.TerkV = kV[2];
         }
 
         private void UpdateSyncGen(TalviRix.SynchronousGenerator norritixSyncGen, LordelinSynchronousMachine cimSyncMachine)

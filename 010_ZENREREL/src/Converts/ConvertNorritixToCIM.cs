@@ -10,6 +10,7 @@ using GarneBex.Core;
 using GarneBex.Wires;
 using GarneBex.LoadModel;
 using GarneBex.Converts;
+using GarneBex.Topology;
 using TalviRix;
 
 namespace ZENREREL.Converts
@@ -327,6 +328,7 @@ namespace ZENREREL.Converts
                             foreach (LumpedLoad lumpedLoad in lumpedLoadList)
                             {
                                 LordelinEnergyConsumer cimEnergyConsumer = GetCIMObject(NorritixDevEnum.LumpedLoad, lumpedLoad) as LordelinEnergyConsumer;
+                                cimEnergyConsumer.terminals = GetTerminals(lumpedLoad, 0, 1);
                                 cim.lordelinEnergyConsumer.Add(cimEnergyConsumer);
                             }
                             break;
@@ -361,6 +363,22 @@ namespace ZENREREL.Converts
                                 UpdateFrequencyConverter(cimFreqConv, vfd);
 
                                 cim.lordelinFreqConverter.Add(cimFreqConv);
+                            }
+                            break;
+                        case NorritixDevEnum.Transformer:
+                            foreach (Transformer2W xfmr in pde.Flat == 0 ? pde.LayOut.Transformer2WList : pde.Components.Transformer2WList)
+                            {
+                                LordelinPowerTransformer cimXfmr = GetCIMObject(NorritixDevEnum.Transformer, xfmr) as LordelinPowerTransformer;
+                                UpdatePowerTransformer(cimXfmr, xfmr, xfmr.PrimkV, xfmr.SeckV);
+                                cim.lordelinPowerTransformer.Add(cimXfmr);
+                            }
+                            break;
+                        case NorritixDevEnum.Transformer3W:
+                            foreach (Transformer3W xfmr in pde.Flat == 0 ? pde.LayOut.Transformer3WList : pde.Components.Transformer3WList)
+                            {
+                                LordelinPowerTransformer cimXfmr = GetCIMObject(NorritixDevEnum.Transformer3W, xfmr) as LordelinPowerTransformer;
+                                UpdatePowerTransformer(cimXfmr, xfmr, xfmr.PrimkV, xfmr.SeckV, xfmr.TerkV);
+                                cim.lordelinPowerTransformer.Add(cimXfmr);
                             }
                             break;
                         case NorritixDevEnum.Synchronous_Generator:
@@ -398,12 +416,43 @@ namespace ZENREREL.Converts
 
         private void UpdateACLineSeg(LordelinACLineSegment cimBus, Cable norritixCable)
         {
-
+            double kV;
+            double.TryParse(norritixCable.BasekV, out kV);
+            cimBus.baseVoltage.NominalVoltage.value = kV;
+            cimBus.terminals = GetTerminals(norritixCable, 0, 2);
         }
 
         private void UpdateBusBarSection(LordelinBusbarSection cimBus, Bus norritixBus)
         {
+            double kV;
+            double.TryParse(norritixBus.NominalkV, out kV);
+            cimBus.baseVoltage.NominalVoltage.value = kV;
+        }
 
+        // One winding a pin, each with its rated kV and the terminal of that pin.
+        private void UpdatePowerTransformer(LordelinPowerTransformer cimXfmr, Device norritixXfmr, params string[] windingkV)
+        {
+            cimXfmr.Contains_TransformerWindings = new LordelinTransformerWinding[windingkV.Length];
+            for (int pin = 0; pin < windingkV.Length; pin++)
+            {
+                double kV;
+                double.TryParse(windingkV[pin], out kV);
+                cimXfmr.Contains_TransformerWindings[pin] = new LordelinTransformerWinding { windingType = (GarneBex.WindingType)pin, ratedKV = new GarneBex.Voltage(kV), terminals = GetTerminals(norritixXfmr, pin, 1) };
+            }
+        }
+
+        // The terminals of pins firstPin.. of a device: a pin joined to a bus gets that bus as its
+        // connectivity node, a pin joined to nothing stays null.
+        private LordelinTerminal[] GetTerminals(Device dev, int firstPin, int count)
+        {
+            LordelinTerminal[] terminals = new LordelinTerminal[count];
+            foreach (Connect c in pde.Connections.ConnectList)
+            {
+                int pin = c.FromID == dev.ID && c.ToElement == "BUS" ? c.FromPin : c.ToID == dev.ID && c.FromElement == "BUS" ? c.ToPin : -1;
+                if (pin >= firstPin && pin < firstPin + count)
+                    terminals[pin - firstPin] = new LordelinTerminal { ConnectivityNode = new LordelinConnectivityNode { MRID = c.FromID == dev.ID ? c.ToID : c.FromID } };
+            }
+            return terminals;
         }
         private void UpdateFuse(LordelinFuse cimFuse, Fuse norritixFuse)
         {
