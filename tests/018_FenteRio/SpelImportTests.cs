@@ -31,36 +31,79 @@ namespace FenteRio.Tests
         [Fact]
         public void SpelPublishBecomesExchangeXmlWithConnections()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(dir, "DataEx_SPEL"));
+            string dir = Import(Spel, "<PDE ProjectName='P1'><LAYOUT /><CONNECTIONS /></PDE>");
             try
             {
-                File.WriteAllText(Path.Combine(dir, "spel.xml"), Spel);
-                File.WriteAllText(Path.Combine(dir, "map.xml"), Mapping);
-                File.WriteAllText(Path.Combine(dir, "FromP1.xml"), "<PDE ProjectName='P1'><LAYOUT /><CONNECTIONS /></PDE>");
-                Util.ArgsObj args = new Util.ArgsObj();
-                args.NORRITIXProjectDir = dir;
-                args.NORRITIXProjectName = "P1";
-                args.ProjectName = "P1_pde";
-                args.ProjectPath = dir + "\\DataEx_SPEL";
-                args.ProjectPathAndName = args.ProjectPath + "\\P1_pde.xml";
-
-                Type mainType = typeof(Util).Assembly.GetType("FenteRio.SPELMain");
-                object main = Activator.CreateInstance(mainType, args);
-                BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-                mainType.GetMethod("LoadEtapMapping", all).Invoke(main, new object[] { Path.Combine(dir, "map.xml") });
-                mainType.GetMethod("ImportData", all).Invoke(main, new object[] { Path.Combine(dir, "spel.xml"), args.ProjectPathAndName, args.ProjectPath, 0, dir, "P1" });
-
-                // Read as written (LoadNorritixXml would take a flat file's devices from COMPONENTS).
-                PDE result;
-                using (StreamReader reader = new StreamReader(Path.Combine(dir, "DataEx_SPEL", "P1_pde.xml")))
-                    result = (PDE)new System.Xml.Serialization.XmlSerializer(typeof(PDE)).Deserialize(reader);
+                PDE result = ReadResult(dir);
                 Assert.Equal(new[] { "Bus1", "Bus2" }, result.LayOut.BusList.Select(b => b.ID).OrderBy(s => s));
                 Assert.Equal("0.48", result.LayOut.BusList.Single(b => b.ID == "Bus2").NominalkV);
                 Assert.Equal("Cable1", result.LayOut.CableList.Single().ID);
                 Assert.Equal(new[] { "Bus1", "Bus2" }, result.Connections.ConnectList.Where(c => c.FromID == "Cable1").Select(c => c.ToID).OrderBy(s => s));
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        // The round trip: the project export carries the publish GUID and the SPEL GUIDs of its
+        // devices, one value has changed. The merge file takes the project's OtiGUIDs and the merge
+        // settings, and the merge tool is started from the working directory with its arguments
+        // (a script stands in for QuameVo.exe and records them).
+        [Fact]
+        public void RoundTripWritesMergeFileAndStartsMergeTool()
+        {
+            const string guid = "0c8e7a52-6a3e-4b0e-9a53-2f4f5c1d7e11";
+            string from = "<PDE ProjectName='P1' ProjectGUID='" + guid + "'><LAYOUT>" +
+                "<BUS ID='Bus1' OtiGUID='11111111-1111-1111-1111-111111111111' GUID_SPEL='B1' NominalkV='13.8' />" +
+                "<BUS ID='Bus2' OtiGUID='22222222-2222-2222-2222-222222222222' GUID_SPEL='B2' NominalkV='0.6' />" +
+                "</LAYOUT><CONNECTIONS /></PDE>";
+            string cwd = Directory.GetCurrentDirectory();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "QuameVo.exe"), "#!/bin/sh\necho \"$@\" > args.txt\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "QuameVo.exe")).WaitForExit();
+            Directory.SetCurrentDirectory(dir);
+            try
+            {
+                Import(Spel.Replace("DOC1", guid), from, dir);
+                PDE merge = ReadResult(dir);
+                Assert.Equal("Base", merge.ProjectInfo.Revision);
+                Assert.Equal(1, merge.IgnoreMoves);
+                Assert.Equal(0, merge.Merge);
+                Bus bus2 = merge.LayOut.BusList.Single(b => b.ID == "Bus2");
+                Assert.Equal("0.48", bus2.NominalkV);
+                Assert.Equal("22222222-2222-2222-2222-222222222222", bus2.OtiGUID);
+                Assert.Equal("-d" + dir + " -nP1 -f" + dir + "\\DataEx_SPEL\\P1_pde.xml -h0 -t0 -HideTCCButton -SpelImport",
+                    File.ReadAllText(Path.Combine(dir, "args.txt")).Trim());
+            }
+            finally { Directory.SetCurrentDirectory(cwd); Directory.Delete(dir, true); }
+        }
+
+        private static string Import(string spel, string fromXml, string dir = null)
+        {
+            dir = dir ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "DataEx_SPEL"));
+            File.WriteAllText(Path.Combine(dir, "spel.xml"), spel);
+            File.WriteAllText(Path.Combine(dir, "map.xml"), Mapping);
+            File.WriteAllText(Path.Combine(dir, "FromP1.xml"), fromXml);
+            Util.ArgsObj args = new Util.ArgsObj();
+            args.NORRITIXProjectDir = dir;
+            args.NORRITIXProjectName = "P1";
+            args.ProjectName = "P1_pde";
+            args.ProjectPath = dir + "\\DataEx_SPEL";
+            args.ProjectPathAndName = args.ProjectPath + "\\P1_pde.xml";
+
+            Type mainType = typeof(Util).Assembly.GetType("FenteRio.SPELMain");
+            object main = Activator.CreateInstance(mainType, args);
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            mainType.GetMethod("LoadEtapMapping", all).Invoke(main, new object[] { Path.Combine(dir, "map.xml") });
+            mainType.GetMethod("ImportData", all).Invoke(main, new object[] { Path.Combine(dir, "spel.xml"), args.ProjectPathAndName, args.ProjectPath, 0, dir, "P1" });
+            return dir;
+        }
+
+        // Read as written (LoadNorritixXml would take a flat file's devices from COMPONENTS).
+        private static PDE ReadResult(string dir)
+        {
+            using (StreamReader reader = new StreamReader(Path.Combine(dir, "DataEx_SPEL", "P1_pde.xml")))
+                return (PDE)new System.Xml.Serialization.XmlSerializer(typeof(PDE)).Deserialize(reader);
         }
     }
 }

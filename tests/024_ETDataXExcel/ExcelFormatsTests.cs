@@ -277,4 +277,49 @@ public class ExcelFormatsTests
         Assert.Equal("50", m.GetAttribute("HP"));
         Assert.True(File.Exists(Path.Combine(dir, "DataEx", "Plant1.netprj_FILTER.XML")));
     }
+
+    // Before Get3PData/PerformImport both formats show the one-way sync dialog: Set Defaults opens
+    // the default options on the project's details, and Transfer keeps what was chosen there, so
+    // the import splits item numbers at the new delimiter.
+    [Fact]
+    public void DataSync_DefaultsChosenThereAreKeptOnTransfer()
+    {
+        var fp = new Format1Processor(Program(NewDir()), 1);
+        SetField(fp, "m_swLog", new StreamWriter(new MemoryStream()));
+        string shownDelimiter = null;
+        object result = null;
+        OnSta(() =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            bool defaultsDone = false;
+            timer.Tick += (s, e) =>
+            {
+                Form opt = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Name == "DefOptions");
+                Form sync = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is OneWayDataSync);
+                Control Find(Form f, string n) => f.Controls.Find(n, true)[0];
+                if (opt != null)
+                {
+                    shownDelimiter = Find(opt, "txtDelimiter").Text;
+                    Find(opt, "txtDelimiter").Text = ";";
+                    ((CheckBox)Find(opt, "chkAcceptdeletes")).Checked = true;
+                    ((Button)Find(opt, "btnOK")).PerformClick();
+                    defaultsDone = true;
+                }
+                else if (sync != null)
+                {
+                    timer.Stop();
+                    sync.BeginInvoke(new Action(() => ((Button)Find(sync, defaultsDone ? "btnSync" : "btnSetDefaults")).PerformClick()));
+                    if (!defaultsDone) timer.Start();
+                }
+            };
+            timer.Start();
+            try { result = Call(fp, "ShowDataSync"); }
+            finally { timer.Dispose(); }
+        });
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(",", shownDelimiter);
+        Assert.Equal(";", DataEx.m_Details.Delimeter);
+        Assert.Equal(1, DataEx.m_Details.GlobalDelete);
+        Assert.Equal(new[] { "M-1", "M-2" }, (string[])Call(fp, "ItemNums", "M-1;M-2", 2));
+    }
 }

@@ -195,4 +195,70 @@ public class GenerateDXFTests
         Assert.Equal("InValid", check("FromIID='2' ToIID='12' FromID='G1' ToID='G1' FromElement='NODE' ToElement='GRDY'"));
         Assert.Equal("Valid", check("FromIID='2' ToIID='12' FromID='N1' ToID='G1' FromElement='NODE' ToElement='GRDY'"));
     }
+
+    [System.Runtime.InteropServices.DllImport("__Internal")]
+    static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+    // DoMain as Main runs it, on the command line the program reads (Environment.CommandLine, set
+    // through the runtime, with the program's own folder as the start path, where its templates
+    // lie): a missing input XML fails the path check; with a valid one the drawing dialog opens
+    // and Cancel ends the run without a drawing, deleting the input XML as the code does.
+    [Fact]
+    public void DoMain_MissingInputFailsThePathCheck_CancelWritesNoDrawing()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        string xml = Path.Combine(dir, "in.xml"), log = Path.Combine(dir, "GALVAVIO_LOG.TXT");
+        string[] saved = Environment.GetCommandLineArgs();
+        var seen = new List<string>();
+        Action<string> run = input =>
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(GenerateDXF).Assembly.Location), "GALVAVIO.exe");
+            string[] args = { exe, "-i", "\"" + input + "\"", "-o", "\"" + Path.Combine(dir, "plan.dxf") + "\"" };
+            mono_runtime_set_main_args(args.Length, args);
+            var t = new System.Threading.Thread(() =>
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f.Name == "SelectDwgs" && !seen.Contains("SelectDwgs"))
+                        {
+                            seen.Add("SelectDwgs");
+                            f.BeginInvoke(new Action(() => ((SelectDwgs)f).cmdCancel.PerformClick()));
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            seen.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                try { new GenerateDXF().DoMain(); } finally { timer.Dispose(); }
+            });
+            t.SetApartmentState(System.Threading.ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(60000), "blocked");
+        };
+        try
+        {
+            run(xml);
+            Assert.Contains(seen, m => m.Contains("Validating file path failed."));
+            Assert.Contains("is invalid (does not exist)", File.ReadAllText(log));
+
+            seen.Clear();
+            File.WriteAllText(xml, Diagram);
+            run(xml);
+            Assert.Equal("SelectDwgs", seen[0]);
+            Assert.Contains("cancelled by user", seen[1]);
+            Assert.Equal(new[] { "GALVAVIO_LOG.TXT" }, Directory.GetFiles(dir).Select(Path.GetFileName));
+        }
+        finally
+        {
+            mono_runtime_set_main_args(saved.Length, saved);
+            Directory.Delete(dir, true);
+        }
+    }
 }
