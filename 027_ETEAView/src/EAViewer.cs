@@ -2377,7 +2377,7 @@ namespace ETEAView {
       Row zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 3;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryInterchange);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;
@@ -2408,7 +2408,7 @@ namespace ETEAView {
       zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 2;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryGeneration);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;
@@ -2434,7 +2434,7 @@ namespace ETEAView {
       zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 3;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryConsumption);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;
@@ -2478,7 +2478,7 @@ namespace ETEAView {
       zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 3;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryInterchange);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;
@@ -2509,7 +2509,7 @@ namespace ETEAView {
       zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 2;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryGeneration);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;
@@ -2535,7 +2535,7 @@ namespace ETEAView {
       zoneRow = new Row();
       zoneRow.IsTopRow = false;
       zoneRow.NumberofChildren = 3;
-      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat,
+      zoneRow.Label = String.Format(Properties.Resources.ViewerCategoryFormat, '-',
           Properties.Resources.CategoryConsumption);
       zoneRow.Index = rowIndex;
       this.gridControl1.RowStyles[rowIndex].Tag = zoneRow;

@@ -99,4 +99,23 @@ public class ETEAViewTests
         }
         finally { File.Delete(path); }
     }
+
+    private class TestRowsViewer : EAViewer
+    {
+        public void FillTestRows() { GetTestRows(); }
+    }
+
+    [Fact]
+    public void TestRowsFillBothAreasWithTheirCategories()
+    {
+        // The connection check passes on the App.config's provider; the rows come from the viewer's own test set.
+        using (TestRowsViewer viewer = new TestRowsViewer())
+        {
+            viewer.FillTestRows();
+            GridControl grid = null;
+            foreach (System.Windows.Forms.Control c in viewer.Controls) { grid = grid ?? c as GridControl; }
+            Assert.Equal("   Consumption", grid[23, 1].Text);
+            Assert.Equal("      MM62", grid[26, 1].Text);
+        }
+    }
 }
