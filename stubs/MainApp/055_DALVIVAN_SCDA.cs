@@ -22,6 +22,8 @@ namespace MainApp
         /// </summary>
         private static int Scda(string[] args)
         {
+            // A report without the tables of the device kind makes the form show a box; it is answered and printed.
+            using (Timer answerer = AnswerMessageBoxes())
             using (SCDutyAnalyzerForm form = new SCDutyAnalyzerForm())
             {
                 List<string> words = new List<string>(args);
