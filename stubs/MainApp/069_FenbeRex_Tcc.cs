@@ -1029,7 +1029,11 @@ namespace MainApp
             {
                 XmlElement data = DataOf(element.Name);
                 if (null == data) continue;
-                if (data.HasAttribute("DBID")) element.DBID = DBID.Parse(data.GetAttribute("DBID")); // the element placed by its id
+                if (data.HasAttribute("DBID")) // the element placed by its id: the plot keeps its properties under it
+                {
+                    element.DBID = DBID.Parse(data.GetAttribute("DBID"));
+                    graph.GetGraphProperties().ApplyProperties(element);
+                }
                 if (element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
                     ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
                 if (element is CBus && data.HasAttribute("CalculatedEnergy"))

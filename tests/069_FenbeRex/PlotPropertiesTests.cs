@@ -71,6 +71,17 @@ namespace AlneBex.Tests
         }
 
         [Fact]
+        public void TccEdit_OpensThePlotPropertiesOnAPlotWithDevices()
+        {
+            // a fuse gets its id from the host after the graph added it: the plot keeps its properties under that id
+            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\"><Elements><CACFuse ID=\"F1\" Manufacturer=\"Generic\" Model=\"K-100\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/></Elements>" +
+                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Library Manufacturer=\"Generic\" Model=\"K-100\"><Size ID=\"100\" Min=\"200,300 1000,0.6\" Max=\"200,600 1000,1.2\"/></Library></Plot>");
+            string output = Tcc("--edit");
+            Assert.Contains("CACFuse F1 [DBID(5,1)]", output);
+            Assert.Contains("dialog: TCCGraphPropertiesDialog", output);
+        }
+
+        [Fact]
         public void SaveDefaultTCCProperties_WritesBackWhatLoadRead()
         {
             MainApp.PlotHost host = new MainApp.PlotHost(m_Plot);

@@ -41,14 +41,46 @@ namespace AlneBex.Tests
             Assert.Contains("CTransmissionLine L1", output);
             // the result view chains the line's impedance from the fault calculation onto the diagram
             Assert.Contains("branch L1: R 4.5 X 38.2 ohm", output);
-            // the line element itself is not shown on the R-X diagram, so it does not scale the axes
-            Assert.Contains("x axis -200..200, y axis -200..200", output);
+            // the line device itself is not shown on the R-X diagram, its chained impedance is: the axes take it in
+            Assert.Contains("x axis 0..4.5, y axis 0..38.2", output);
+        }
+
+        [Fact]
+        public void TccVerbRx_AutoScaleTakesInALongLinesZoneAndFault()
+        {
+            string plot = Path.Combine(m_Dir, "rx600.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"RX\"><Elements><CUniversalRelay ID=\"21-1\" Manufacturer=\"Generic\" Model=\"21-1\"/>" +
+                "<CTransmissionLine ID=\"L1\" CondPerPhase=\"1\" BoolFieldsXLine=\"1\" LibHeaderData=\"ACSR 477\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"230\"/><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"230\"/><Data ID=\"21-1\" DBID=\"2,1\" Bus=\"Bus1\"/>" +
+                "<Data ID=\"L1\" DBID=\"3,1\" Bus=\"Bus1\" Bus2=\"Bus2\" R=\"60\" X=\"597\"/>" +
+                "<Characteristic Relay=\"21-1\" Element=\"Z1\" Reach=\"900\" Angle=\"84\"/><Fault Branch=\"L1\" Percent=\"80\" Resistance=\"10\"/></Plot>");
+            string output = Rx(plot);
+            Assert.Contains("seen impedance: R 58 X 477.6 ohm", output);
+            // the relay's zone (reach 900 ohm at 84 deg) and the fault it sees lie within the scaled axes
+            Assert.Contains("x axis -402.8936..496.9693, y axis -2.39661..897.4663", output);
+        }
+
+        private string Rx(string plot)
+        {
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\" --rx")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                return read.Result;
+            }
         }
 
         [Fact]
         public void RxcGraph_MidAxesAreTheMainAxesAndTakeTheRxDefaults()
         {
-            using (RxcGraph graph = new RxcGraph(null, null))
+            File.WriteAllText(Path.Combine(m_Dir, "empty.xml"), "<Plot/>");
+            MainApp.PlotHost host = new MainApp.PlotHost(Path.Combine(m_Dir, "empty.xml")); // the axes format their tics through the host
+            using (RxcGraph graph = new RxcGraph(host, host))
             {
                 // the R axis is the mid (linked) axis the outer ones follow, not a slave of it
                 Axis x = graph.GetXAxis();

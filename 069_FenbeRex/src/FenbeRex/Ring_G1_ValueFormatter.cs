@@ -319,13 +319,18 @@ namespace FenbeRex
         }
 
         /// <summary>
-        /// Lays the components out around the data area; the graph keeps them where they were put.
+        /// Lays the components out around the data area; the graph keeps them where they were put,
+        /// and each works out its layout again (the axes their tics, the legend its lines).
         /// </summary>
         protected virtual void UpdateAxisLayout()
         {
             CGrid grid = DataArea;
             if (null != grid)
             {
+                foreach (IGraphElement component in _Components)
+                {
+                    component.OnLayoutChanged();
+                }
                 m_CachedAxisLayout = grid.Bounds;
             }
         }

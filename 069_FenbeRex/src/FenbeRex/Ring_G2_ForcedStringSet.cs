@@ -45,9 +45,11 @@ namespace FenbeRex
             set { SetSource(value); }
         }
 
+        /// <summary>A legend area's owner: its lines are filled from it.</summary>
         internal void SetOwner(IProjectNode Owner)
         {
             SetSource(Owner);
+            Rebuild();
         }
 
         /// <summary>The formatted lines that are shown (lines of disabled tags left out).</summary>

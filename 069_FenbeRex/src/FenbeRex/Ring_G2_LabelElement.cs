@@ -25,7 +25,7 @@ namespace FenbeRex
         internal static readonly string ShiftFactorText = "{ShiftFactor}";
         internal static readonly string ShiftFactorLabel = "Shift Factor = {ShiftFactor}";
         /// <summary>Every display tag: used as the format of a forced block that shows all.</summary>
-        internal static readonly string[] AllDisplayTags = new string[] { "{ID}", "{DisplayName}", "{ShiftFactor}" };
+        internal static readonly string[] AllDisplayTags = new string[] { "{ID}", "{ShiftFactor}" };
         /// <summary>Tags shown only while the element's curve is shifted automatically.</summary>
         internal static readonly string[] AutoShiftFields = new string[] { "AutoShiftFactor", "AutoShiftString" };
         /// <summary>Tags of the trip times read at the through-fault current.</summary>
@@ -567,7 +567,8 @@ namespace FenbeRex
         /// <summary>Draws the text inside the label's box.</summary>
         internal void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics Measure)
         {
-            if (!PaintsIn(Order))
+            // an owner with nothing on the plot gives its label no place (the locator's empty point)
+            if (!PaintsIn(Order) || OwnerElement == null || !IsRectangleVisible(OwnerElement.Bounds))
                 return;
             SizeF first = SizeF.Empty;
             TextPath.Reset();

@@ -386,16 +386,29 @@ namespace FenbeRex
         /// <summary>The graph's own plot settings, which the defaults are applied to.</summary>
         protected CGraphProperties GraphDefaultSettings { get { return m_GraphProps; } }
 
-        /// <summary>The curves and labels the graph shows (available on it), in paint order: the R-X diagram scales to them.</summary>
+        /// <summary>
+        /// The curves and labels the graph shows (available and enabled on it), in paint order: of a
+        /// device that isn't shown, the parts of it that are (a relay's zones, a line's impedance on
+        /// the R-X diagram). The R-X diagram scales to them.
+        /// </summary>
         protected ArrayList ElementList
         {
             get
             {
                 ArrayList shown = new ArrayList();
                 foreach (CGraphElement element in _AllElements)
-                    if (element.Available) shown.Add(element);
+                    AddShown(shown, element);
                 return shown;
             }
+        }
+
+        private static void AddShown(ArrayList Shown, IGraphElement Element)
+        {
+            CGraphElement element = Element as CGraphElement;
+            if (null == element) return;
+            if (element.Available && element.Enabled) { Shown.Add(element); return; }
+            foreach (IGraphElement part in element.GetSubElements())
+                AddShown(Shown, part);
         }
         protected ArrayList _SelectableCurves { get { return _AllElements; } }
 

@@ -508,12 +508,13 @@ namespace FenbeRex
 
             // Non-positive values are allowed only while the range is set, since R and X may be
             // negative; the flag is turned off again afterwards.
+            // a branch drawn from the origin gives its far end as its minimum (its first and last points)
             GetXAxis().SetAllowNonPositive(true);
-            ((Axis)GetXAxis()).SetDisplayRange(MinX, MaxX);
+            ((Axis)GetXAxis()).SetDisplayRange(Math.Min(MinX, MaxX), Math.Max(MinX, MaxX));
             GetXAxis().SetAllowNonPositive(false);
 
             GetYAxis().SetAllowNonPositive(true);
-            GetYAxis().SetDisplayRange(MinY, MaxY);
+            GetYAxis().SetDisplayRange(Math.Min(MinY, MaxY), Math.Max(MinY, MaxY));
             GetYAxis().SetAllowNonPositive(false);
         }
 
