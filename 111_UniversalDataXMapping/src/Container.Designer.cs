@@ -160,35 +160,35 @@ namespace Universal_DataX_Mapping
 
             // property mapping
             this.propMappingGB.Text = "Property Mapping";
-            this.propMappingGB.Location = new Point(4, 4);
-            this.propMappingGB.Size = new Size(600, 250);
+            this.propMappingGB.Location = new Point(4, 30);
+            this.propMappingGB.Size = new Size(600, 224);
             this.propMappingGB.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.NorritixElementLabel.Text = "Element";
-            this.NorritixElementLabel.Location = new Point(8, 20);
+            this.NorritixElementLabel.Location = new Point(12, 8);
             this.NorritixElementLabel.Size = new Size(55, 16);
             this.etapElementText.Name = "etapElementText";
             this.etapElementText.ReadOnly = true;
-            this.etapElementText.Location = new Point(64, 17);
+            this.etapElementText.Location = new Point(68, 5);
             this.etapElementText.Size = new Size(140, 20);
             this.typeLabel.Text = "Type";
-            this.typeLabel.Location = new Point(212, 20);
+            this.typeLabel.Location = new Point(216, 8);
             this.typeLabel.Size = new Size(40, 16);
             this.typeText.Name = "typeText";
             this.typeText.ReadOnly = true;
-            this.typeText.Location = new Point(252, 17);
+            this.typeText.Location = new Point(256, 5);
             this.typeText.Size = new Size(120, 20);
             this.subtypeLabel.Text = "Subtype";
-            this.subtypeLabel.Location = new Point(380, 20);
+            this.subtypeLabel.Location = new Point(384, 8);
             this.subtypeLabel.Size = new Size(50, 16);
             this.subtypeText.Name = "subtypeText";
             this.subtypeText.ReadOnly = true;
-            this.subtypeText.Location = new Point(432, 17);
+            this.subtypeText.Location = new Point(436, 5);
             this.subtypeText.Size = new Size(160, 20);
             this.gridGroupingControl2.Name = "gridGroupingControl2";
-            this.gridGroupingControl2.Location = new Point(8, 44);
+            this.gridGroupingControl2.Location = new Point(9, 16);
             this.gridGroupingControl2.Size = new Size(584, 198);
             this.gridGroupingControl2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.propMappingGB.Controls.AddRange(new Control[] { this.NorritixElementLabel, this.etapElementText, this.typeLabel, this.typeText, this.subtypeLabel, this.subtypeText, this.gridGroupingControl2 });
+            this.propMappingGB.Controls.Add(this.gridGroupingControl2);
 
             // equation editor
             this.logicMelnetorGB.Text = "Mapping Logic";
@@ -259,7 +259,8 @@ namespace Universal_DataX_Mapping
             this.panel2.Name = "panel2";
             this.panel2.Dock = DockStyle.Fill;
             this.panel2.MinimumSize = new Size(610, 476);
-            this.panel2.Controls.AddRange(new Control[] { this.propMappingGB, this.logicMelnetorGB });
+            // The element, type and subtype boxes sit above the group box: SetGridStyle puts the grid at its top.
+            this.panel2.Controls.AddRange(new Control[] { this.NorritixElementLabel, this.etapElementText, this.typeLabel, this.typeText, this.subtypeLabel, this.subtypeText, this.propMappingGB, this.logicMelnetorGB });
 
             // form
             this.AutoScaleDimensions = new SizeF(6F, 13F);

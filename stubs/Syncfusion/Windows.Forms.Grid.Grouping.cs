@@ -191,6 +191,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             for (int c = 1; c <= td.VisibleColumns.Count; c++)
             {
                 Rectangle header = CellBounds(1, c);
+                if (header.Width == 0) continue;
                 ControlPaint.DrawButton(g, header, ButtonState.Flat);
                 TextRenderer.DrawText(g, td.Columns[td.VisibleColumns[c - 1]].HeaderText, Font, header, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
@@ -245,6 +246,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                     TextRenderer.DrawText(g, style.Description, Font, rect, SystemColors.ControlText);
                     break;
                 default:
+                    if (style.TextColor.A == 0 && !style.TextColor.IsEmpty) break;   // transparent text is kept, not shown
                     TextFormatFlags align = style.HorizontalAlignment == GridHorizontalAlignment.Right ? TextFormatFlags.Right
                         : style.HorizontalAlignment == GridHorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
                     TextRenderer.DrawText(g, style.Text, Font, rect, style.Enabled ? style.TextColor : SystemColors.GrayText, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
@@ -390,6 +392,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 if (value != null && ReferenceEquals(value is DataView ? ((DataView)value).Table : value, m_dataSource)) return;
                 m_dataSource = value is DataView ? ((DataView)value).Table : value;
                 TableDescriptor.Bind(DataSource as DataTable);
+                TableControl.Invalidate();
             }
         }
 

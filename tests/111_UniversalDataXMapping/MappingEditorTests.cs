@@ -110,6 +110,38 @@ public class MappingEditorJobTests
     }
 
     [Fact]
+    public void SelectAndRemove_EnablesExpandAndRedrawsTheGridWithoutTheElement()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        ETAPMapping m = new ETAPMapping { DBName = "CIM", AlternateMappingFileDirectory = Path.Combine(dir, "DataEx_CIM", "Demo_CIM.xml") };
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "ACLineSegment", EtapElement = "Cable", EtapType = SubType.Branch });
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "BusbarSection", EtapElement = "Bus", EtapType = SubType.Bus });
+        m.CreateXML(dir);
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "CIM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            c.Show();
+            GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
+            int row = grid.Table.Records[0].GetRowIndex();
+            grid.RaiseCellClick(row, 1);
+            Assert.True(Get<Button>(c, "expandButton").Enabled);   // a selected element opens the property panel
+            bool redrawn = false;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                Button ok = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                if (ok == null) return;
+                answer.Dispose();
+                ok.PerformClick();   // the question answered; the grid is redrawn once the element is gone
+                grid.TableControl.Invalidated += delegate { redrawn = true; };
+            };
+            answer.Start();
+            Get<Button>(c, "rmButton").PerformClick();
+            Assert.True(redrawn);
+            Assert.Equal("BusbarSection", grid.Table.Records.Single().GetValue("Element"));
+        }
+    }
+
+    [Fact]
     public void Cancel_LeavesTheFileAsItWas()
     {
         string file;
