@@ -75,8 +75,7 @@ namespace MainApp
                     PropertyDescriptor pd = TypeDescriptor.GetProperties(grid.SelectedObject)[name];
                     if (pd == null) { Console.WriteLine(name + ": not shown"); continue; }
                     if (pd.IsReadOnly) { Console.WriteLine(name + ": read-only"); continue; }
-                    pd.SetValue(sheet, pd.Converter.ConvertFromInvariantString(value));
-                    Console.WriteLine("set " + name + " = " + value);
+                    SetSheetValue(sheet, pd, value);
                 }
                 grid.Refresh();
                 Application.DoEvents();
@@ -153,8 +152,7 @@ namespace MainApp
                     PropertyDescriptor pd = TypeDescriptor.GetProperties(grid.SelectedObject)[name];
                     if (pd == null) { Console.WriteLine(name + ": not shown"); continue; }
                     if (pd.IsReadOnly) { Console.WriteLine(name + ": read-only"); continue; }
-                    pd.SetValue(sheet, pd.Converter.ConvertFromInvariantString(value));
-                    Console.WriteLine("set " + name + " = " + value);
+                    SetSheetValue(sheet, pd, value);
                 }
                 grid.Refresh();
                 Application.DoEvents();
@@ -174,6 +172,24 @@ namespace MainApp
                 Marshal.FreeHGlobal(block);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// Sets a typed value as the property grid does: a value that the property's converter or
+        /// the sheet refuses is printed with the grid's message, and the sheet keeps its value.
+        /// </summary>
+        static void SetSheetValue(object sheet, PropertyDescriptor pd, string value)
+        {
+            try
+            {
+                pd.SetValue(sheet, pd.Converter.ConvertFromInvariantString(value));
+                Console.WriteLine("set " + pd.Name + " = " + value);
+            }
+            catch (Exception e)
+            {
+                Exception shown = e is System.Reflection.TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                Console.WriteLine(pd.Name + ": Property value is not valid. " + shown.Message);
+            }
         }
 
         static void PrintSheet(object sheet)

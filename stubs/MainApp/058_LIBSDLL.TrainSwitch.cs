@@ -58,8 +58,7 @@ namespace MainApp
                     string field = edit.Substring(0, edit.IndexOf('=')), value = edit.Substring(edit.IndexOf('=') + 1);
                     PropertyDescriptor pd = TypeDescriptor.GetProperties(grid.SelectedObject)[field];
                     if (pd == null) { Console.WriteLine(field + ": not shown"); continue; }
-                    pd.SetValue(sheet, pd.Converter.ConvertFromInvariantString(value));
-                    Console.WriteLine("set " + field + " = " + value);
+                    SetSheetValue(sheet, pd, value);
                 }
                 grid.Refresh();
                 Application.DoEvents();

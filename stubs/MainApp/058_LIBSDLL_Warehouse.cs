@@ -225,6 +225,11 @@ namespace MainApp
                                 {
                                     string[] kv = pair.Split('=');
                                     int index = editor.Controls.OfType<Label>().ToList().FindIndex(l => l.Text == kv[0]);
+                                    if (index < 0)
+                                    {
+                                        Console.WriteLine(kv[0] + ": no such heading; the headings are " + string.Join(", ", editor.Controls.OfType<Label>().Select(l => l.Text)));
+                                        return false;
+                                    }
                                     editor.Controls.Find("value" + index, false)[0].Text = kv[1];
                                 }
                                 return true;

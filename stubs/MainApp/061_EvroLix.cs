@@ -16,14 +16,14 @@ namespace MainApp
     public static partial class Verbs
     {
         /// <summary>
-        /// composite-tags tags.txt evaluator.cs [typeName [passes]]: compiles the evaluator (a
+        /// composite_tags tags.txt evaluator.cs [typeName [passes]]: compiles the evaluator (a
         /// CTagEvaluatorBase subclass), runs ExecuteCode and prints every tag record afterwards.
         /// </summary>
         public static int composite_tags(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("usage: MainApp composite-tags <tags.txt> <evaluator.cs> [typeName [passes]]");
+                Console.WriteLine("usage: MainApp composite_tags <tags.txt> <evaluator.cs> [typeName [passes]]");
                 return 1;
             }
             string typeName = args.Length > 2 ? args[2] : "Evaluator";

@@ -114,6 +114,16 @@ namespace MainApp
             timer.Start();
         }
 
+        /// <summary>OK on a name dialog; a name the dialog refuses is printed and the dialog cancelled.</summary>
+        static void SubmitName(Form f)
+        {
+            Click(f, "OkBTN");
+            if (f.DialogResult == DialogResult.OK)
+                return;
+            Console.WriteLine("refused: " + Find<Label>(f, "ErrorLBL").Text);
+            Click(f, "CancelBTN");
+        }
+
         static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -193,19 +203,19 @@ namespace MainApp
                     case "mfr": Find<ListBox>(dlg, "ManufacturersLB").SelectedIndex = int.Parse(val); break;
                     case "mdl": Find<ListBox>(dlg, "ModelsLB").SelectedIndex = int.Parse(val); break;
                     case "addmfr":
-                        AnswerNext<MfrAddEdit>(f => { Find<TextBox>(f, "NameTB").Text = val; Click(f, "OkBTN"); });
+                        AnswerNext<MfrAddEdit>(f => { Find<TextBox>(f, "NameTB").Text = val; SubmitName(f); });
                         Click(dlg, "MfrAddBTN");
                         break;
                     case "copymfr":
-                        AnswerNext<MfrCopy>(f => { Find<TextBox>(f, "CopyToTB").Text = val; Click(f, "OkBTN"); });
+                        AnswerNext<MfrCopy>(f => { Find<TextBox>(f, "CopyToTB").Text = val; SubmitName(f); });
                         Click(dlg, "MfrCopyBTN");
                         break;
                     case "addmdl":
-                        AnswerNext<ModelEditInfo>(f => { Find<TextBox>(f, "NameTB").Text = val; Click(f, "OkBTN"); });
+                        AnswerNext<ModelEditInfo>(f => { Find<TextBox>(f, "NameTB").Text = val; SubmitName(f); });
                         Click(dlg, "MdlAddBTN");
                         break;
                     case "copymdl":
-                        AnswerNext<MfrCopy>(f => { Find<TextBox>(f, "CopyToTB").Text = val; Click(f, "OkBTN"); });
+                        AnswerNext<MfrCopy>(f => { Find<TextBox>(f, "CopyToTB").Text = val; SubmitName(f); });
                         Click(dlg, "MdlCopyBTN");
                         break;
                     case "delmfr": AnswerYes(); Click(dlg, "MfrDeleteBTN"); break;
