@@ -11,7 +11,11 @@
 //     <Library Manufacturer=".." Model=".." ...> library data set on the element whose members match </Library>
 //     <Value Tag=".." Value=".."/> project values
 //     Rulebook=".." on <Plot> names the AutoStar rule of the .rul that autoeval evaluates against
-//     <Path><Zone Element="ID" Type="Source|Bus|Branch|Pd|Load" ElementType="..."/></Path> (autoeval)
+//     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
+//       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
+//       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
+//       transformer it protects); the plotted protective devices in series between two zones form the
+//       device zone of each side (upstream toward the Source zones, else toward the first zone)
 //   </Plot>
 // The host computes no curve: the elements compute their own points from the data they are given.
 using System;
@@ -180,6 +184,7 @@ namespace MainApp
                 form.Controls.Add(graph);
                 form.Show();
                 Console.WriteLine("elements added: " + graph.AddXMLElements(host.ElementsXml(), true));
+                host.PushData(graph);
                 if (!AutoStarRuleHelper.RegisterRuleHelper(new StaticCallbackSet(host)))
                 {
                     Console.WriteLine("rule helper not registered");
@@ -272,7 +277,11 @@ namespace MainApp
         private static void PrintGrids(Control parent)
         {
             foreach (Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid in FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(parent))
+            {
                 Console.WriteLine("report grid " + grid.Name + ": " + grid.Table.Records.Count + " rows");
+                foreach (Syncfusion.Grouping.Record record in grid.Table.Records) // each finding: its columns as the viewer shows them
+                    Console.WriteLine("  " + string.Join("|", grid.TableDescriptor.VisibleColumns.Select(c => record.GetValue(c))));
+            }
         }
 
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
@@ -286,7 +295,8 @@ namespace MainApp
 
         /// <summary>
         /// --result N: a click on the ID cell of the N-th finding of the general grid, as the user
-        /// does: the viewer highlights its zone on the host and plots it on its own TCC graph.
+        /// does: the viewer highlights its zone on the host; the user's click on the panel's Expand
+        /// button then plots it on the viewer's own TCC graph, whose elements are printed.
         /// </summary>
         private static void ShowResult(AutoStarReportForm report, int number)
         {
@@ -299,10 +309,19 @@ namespace MainApp
             Console.WriteLine("result " + number + ": " + grid.Table.DisplayElements[row - 1].GetRecord().GetValue("ID"));
             grid.RaiseCellClick(row - 1, col);
             Application.DoEvents();
+            // the user expands the viewer's graph panel with its button: the finding's curves are plotted there
+            Button expand = FindControls<Button>(report).First(b => b.Text.StartsWith("Expand", StringComparison.Ordinal));
+            Console.WriteLine("panel button: " + expand.Text);
+            expand.PerformClick();
+            Application.DoEvents();
             foreach (AutoStarTCCGraph tcc in FindControls<AutoStarTCCGraph>(report))
             {
-                Console.WriteLine("result graph:");
-                foreach (CGraphElement element in tcc.GetGraphElements()) PrintCurves(element, "  ");
+                Console.WriteLine("result graph: " + tcc.GetGraphElements().Length + " elements");
+                foreach (CGraphElement element in tcc.GetGraphElements())
+                {
+                    Console.WriteLine("  " + element.GetType().Name + " " + element.Name);
+                    PrintCurves(element, "    ");
+                }
             }
         }
 
@@ -327,7 +346,12 @@ namespace MainApp
                 ground.Show(owner);
                 Application.DoEvents();
                 foreach (Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid in FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(ground))
+                {
                     Console.WriteLine("ground protection " + grid.Name + ": " + grid.Table.Records.Count + " rows of " + rules.busRuleProps.GroundProtectionRules.Count + " bus rules");
+                    foreach (Syncfusion.Grouping.Record record in grid.Table.Records)
+                        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0}: checked {1}, solidly grounded {2}..{3}, impedance grounded {4}..{5}", record.GetValue("ProtectionDevice"),
+                            record.GetValue("IsChecked"), record.GetValue("SolidlyGroundedMinimum"), record.GetValue("SolidlyGroundedMaximum"), record.GetValue("ImpedanceGroundedMinimum"), record.GetValue("ImpedanceGroundedMaximum")));
+                }
                 ground.Close();
             }
         }
@@ -816,19 +840,105 @@ namespace MainApp
         /// <summary>The rulebook (AutoStar rule of the .rul) that the plot's Rulebook attribute names.</summary>
         public string RulebookName() { return m_Doc.DocumentElement.GetAttribute("Rulebook"); }
 
-        /// <summary>The Auto-Evaluation path the plot file lists: one zone an element.</summary>
+        /// <summary>
+        /// The Auto-Evaluation path as the one-line diagram builds it from its connections: a zone for each
+        /// Path zone and, on each of its wires, the protective devices in series up to the next zone, as a
+        /// device zone connected to it (upstream when it lies toward the sources: the Source zones, else the
+        /// first zone); the zone met at its end, or met directly, is adjacent.
+        /// </summary>
         public AutoStarPath BuildPath(ValueFormatter graph)
         {
-            AutoStarPath path = new AutoStarPath();
-            foreach (XmlElement zone in m_Doc.DocumentElement.SelectNodes("Path/Zone"))
+            Dictionary<string, List<string>> wires = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+            foreach (XmlElement data in m_DataById.Values)
+                foreach (string to in (data.GetAttribute("Bus") + " " + data.GetAttribute("Bus2") + " " + data.GetAttribute("Connect")).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Wires(wires, data.GetAttribute("ID")).Add(to);
+                    Wires(wires, to).Add(data.GetAttribute("ID"));
+                }
+            Dictionary<string, XmlElement> zones = m_Doc.DocumentElement.SelectNodes("Path/Zone").Cast<XmlElement>().ToDictionary(z => z.GetAttribute("Element"), StringComparer.OrdinalIgnoreCase);
+            List<string> reached = zones.Values.Where(z => z.GetAttribute("Type") == "Source").Select(z => z.GetAttribute("Element")).DefaultIfEmpty(zones.Keys.FirstOrDefault()).ToList();
+            Dictionary<string, int> depth = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < reached.Count; i++)
             {
-                XmlElement data = DataOf(zone.GetAttribute("Element"));
-                DBID dbid = null == data ? DBID.Empty : DBID.Parse(data.GetAttribute("DBID"));
-                ElementType kind = (ElementType)Enum.Parse(typeof(ElementType), zone.GetAttribute("ElementType"), true);
-                AutoStarPathElement element = new AutoStarPathElement(dbid, zone.GetAttribute("Element"), kind, GetBasekV(dbid), Number(data, "FLA", 0), !Flag(data, "Closed", true));
-                path.Add(new AutoStarGroupZone(element, zone.GetAttribute("Element"), (ZoneType)Enum.Parse(typeof(ZoneType), zone.GetAttribute("Type"), true)));
+                if (!depth.ContainsKey(reached[i])) depth[reached[i]] = 0;
+                foreach (string to in Wires(wires, reached[i]))
+                    if (!depth.ContainsKey(to)) { depth[to] = depth[reached[i]] + 1; reached.Add(to); }
+            }
+            AutoStarPath path = new AutoStarPath();
+            foreach (XmlElement zone in zones.Values)
+            {
+                string id = zone.GetAttribute("Element");
+                ZoneType type = (ZoneType)Enum.Parse(typeof(ZoneType), zone.GetAttribute("Type"), true);
+                AutoStarPathElement element = PathElement(id, (ElementType)Enum.Parse(typeof(ElementType), zone.GetAttribute("ElementType"), true));
+                CGraphElement shown = graph.GetGraphElements().OfType<CGraphElement>().FirstOrDefault(e => e.Name == id);
+                // the evaluation supports a zone of a plotted element with a damage curve (bus, branch, load, source)
+                element.IsSupported = null != shown && (shown is IAutoStarDamageCurve || shown.GetSubElements().OfType<IAutoStarDamageCurve>().Any());
+                AutoStarGroupZone group = ZoneType.Bus == type ? new AutoStarBusZone(element, id)
+                    : ZoneType.Branch == type && ElementType.Transformer == element.ElementType ? new AutoStarTransformerZone(element, id)
+                    : ZoneType.Branch == type && ElementType.Cable == element.ElementType ? new AutoStarCableLineZone(element, id)
+                    : ZoneType.Branch == type ? new AutoStarBranchZone(element, id)
+                    : ZoneType.Load == type && shown is MotorStartingElement ? new AutoStarMotorZone(element, id)
+                    : ZoneType.Load == type ? new AutoStarLoadZone(element, id)
+                    : ZoneType.Source == type && shown is CGenerator ? new AutoStarGeneratorZone(element, id)
+                    : ZoneType.Source == type ? new AutoStarSourceZone(element, id)
+                    : new AutoStarGroupZone(element, id, type);
+                foreach (string wire in Wires(wires, id))
+                {
+                    // the devices in series on this wire, nearest first, up to the next zone
+                    List<string> devices = new List<string>();
+                    string from = id, at = wire;
+                    for (; null != at && !zones.ContainsKey(at) && null != PdKind(graph, at); from = devices.Last())
+                    {
+                        devices.Add(at);
+                        at = Wires(wires, at).FirstOrDefault(w => !string.Equals(w, from, StringComparison.OrdinalIgnoreCase) && !devices.Contains(w));
+                    }
+                    string adjacent = null != at && zones.ContainsKey(at) ? at : null;
+                    if (null != adjacent) group.AddAdjacent(GetDBID(adjacent));
+                    if (0 == devices.Count) continue;
+                    AutoPathSourceDirection direction = Depth(depth, wire) < Depth(depth, id) ? AutoPathSourceDirection.Upstream : AutoPathSourceDirection.Downstream;
+                    AutoStarPdZone devicesZone = null;
+                    foreach (string device in devices)
+                    {
+                        AutoStarPathElement pd = PathElement(device, (ElementType)Enum.Parse(typeof(ElementType), (direction == AutoPathSourceDirection.Upstream ? "Source" : "Load") + PdKind(graph, device)));
+                        if (null == devicesZone) devicesZone = new AutoStarPdZone(pd, device, direction); else devicesZone.Add(pd, direction);
+                        if (pd.IsOpenPd) devicesZone.SetOpen(true);
+                    }
+                    devicesZone.RootElementKey = new AutoStarZoneKey(id, id, id);
+                    if (null != adjacent) devicesZone.AdjacentElementKey = new AutoStarZoneKey(adjacent, adjacent, adjacent);
+                    group.AddConnected(devicesZone);
+                }
+                path.Add(group);
             }
             return path;
+        }
+
+        private static List<string> Wires(Dictionary<string, List<string>> wires, string id)
+        {
+            List<string> to;
+            if (!wires.TryGetValue(id, out to)) wires[id] = to = new List<string>();
+            return to;
+        }
+
+        private static int Depth(Dictionary<string, int> depth, string id)
+        {
+            int at;
+            return depth.TryGetValue(id, out at) ? at : int.MaxValue;
+        }
+
+        /// <summary>A path element of the one-line element: its kV, its FLA and whether it is open.</summary>
+        private AutoStarPathElement PathElement(string id, ElementType kind)
+        {
+            XmlElement data = DataOf(id);
+            DBID dbid = null == data ? DBID.Empty : DBID.Parse(data.GetAttribute("DBID"));
+            return new AutoStarPathElement(dbid, id, kind, GetBasekV(dbid), Number(data, "FLA", 0), !Flag(data, "Closed", true));
+        }
+
+        /// <summary>The kind of protective device the plotted element is (Fuse, CB, Contactor, Relay, Pd), null for other elements.</summary>
+        private static string PdKind(ValueFormatter graph, string id)
+        {
+            CGraphElement shown = graph.GetGraphElements().OfType<CGraphElement>().FirstOrDefault(e => e.Name == id);
+            return shown is CFuse ? "Fuse" : shown is ProtectiveDeviceElement2 || shown is ProtectiveDeviceElement ? "CB" : shown is CContactor ? "Contactor"
+                : shown is RelayElement ? "Relay" : shown is COverloadHeater ? "Pd" : null;
         }
 
         #region IOneLineHost: element data

@@ -194,7 +194,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             TableDescriptor.Relations.Clear();
             TableDescriptor.SortedColumns.Clear();
             TableDescriptor.GroupedColumns.Clear();
-            TableDescriptor.Bind(DataSource as DataTable);
+            TableDescriptor.Bind(SourceTable);
         }
     }
 

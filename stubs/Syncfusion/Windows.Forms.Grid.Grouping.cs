@@ -370,7 +370,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         public GridGroupingControl()
         {
             Table = new GridTable(this);
-            Table.DataSourceProvider = () => DataSource as DataTable;
+            Table.DataSourceProvider = () => SourceTable;
             Table.SortedColumnsProvider = () => TableDescriptor.SortedColumns;
             Table.GroupedColumnsProvider = () => TableDescriptor.GroupedColumns;
             Table.AllowRemoveProvider = () => TableDescriptor.AllowRemove;
@@ -389,7 +389,39 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 // the same source again keeps the descriptor (its visible columns) as it is
                 if (value != null && ReferenceEquals(value is DataView ? ((DataView)value).Table : value, m_dataSource)) return;
                 m_dataSource = value is DataView ? ((DataView)value).Table : value;
-                TableDescriptor.Bind(DataSource as DataTable);
+                m_listTable = null;
+                TableDescriptor.Bind(SourceTable);
+            }
+        }
+
+        private DataTable m_listTable;
+
+        /// <summary>
+        /// The source as a table: a DataTable itself; a list (an ArrayList of rule rows) as a row per item
+        /// and a column per public property of its items, a changed cell written back to its item.
+        /// </summary>
+        internal DataTable SourceTable
+        {
+            get
+            {
+                IList list = DataSource as IList;
+                if (null == list || DataSource is DataTable) return DataSource as DataTable;
+                if (null == m_listTable)
+                {
+                    PropertyDescriptorCollection properties = 0 < list.Count ? TypeDescriptor.GetProperties(list[0]) : PropertyDescriptorCollection.Empty;
+                    DataTable table = new DataTable();
+                    foreach (PropertyDescriptor property in properties)
+                        table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+                    foreach (object item in list)
+                        table.Rows.Add(properties.Cast<PropertyDescriptor>().Select(p => p.GetValue(item) ?? DBNull.Value).ToArray());
+                    table.ColumnChanged += delegate(object sender, DataColumnChangeEventArgs e)
+                    {
+                        PropertyDescriptor property = properties[e.Column.ColumnName];
+                        if (!property.IsReadOnly) property.SetValue(list[table.Rows.IndexOf(e.Row)], e.ProposedValue is DBNull ? null : e.ProposedValue);
+                    };
+                    m_listTable = table;
+                }
+                return m_listTable;
             }
         }
 

@@ -9,8 +9,8 @@ using Xunit;
 namespace AlneBex.Tests
 {
     // Auto-Evaluation: autoeval builds the graph from the plot, opens the rulebook through the rule
-    // manager, evaluates the path (zones classified, rules checked, findings written to the report
-    // database) and opens the report viewer on the written report.
+    // manager, builds the path from the plot's connections, evaluates it (zones classified, rules
+    // checked, findings written to the report database) and opens the report viewer on the report.
     [Collection("RuleManager")]
     public class AutoEvaluationTests : IDisposable
     {
@@ -43,16 +43,25 @@ namespace AlneBex.Tests
         }
 
         [Fact]
-        public void AutoevalVerb_WritesTheFindingsOfThePathAndTheViewerListsThem()
+        public void AutoevalVerb_ConnectedPathPutsEachFuseInTheZoneItProtectsAndReportsItsRuleFindings()
         {
+            // Bus1 -F1- T1 - Bus2 -F2- Bus3 -F3-: F1 is wired to the transformer it protects, F2 and F3 in series
             string plot = Path.Combine(m_Dir, "ev.xml");
             File.WriteAllText(plot,
                 "<Plot Frequency=\"60\" Presentation=\"Eval\" Rulebook=\"Example\"><Elements>" +
-                "<CBus ID=\"Bus1\" BasekV=\"0.48\" NominalkV=\"0.48\"/><CACFuse ID=\"F1\" Manufacturer=\"Generic\" Model=\"K-100\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/><CCable ID=\"C1\"/></Elements>" +
-                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
-                "<Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus1\" FLA=\"100\"/><Data ID=\"C1\" DBID=\"6,1\" Bus=\"Bus1\" ConductorsPerPhase=\"1\" AmpacityAllowable=\"150\" FLA=\"100\"/>" +
-                "<Library Manufacturer=\"Generic\" Model=\"K-100\"><Size ID=\"100\" Min=\"200,300 500,5 1000,0.6 4000,0.02\" Max=\"200,600 500,10 1000,1.2 8000,0.012\"/></Library><Path><Zone Element=\"F1\" Type=\"Source\" ElementType=\"SourceFuse\"/>" +
-                "<Zone Element=\"Bus1\" Type=\"Bus\" ElementType=\"Bus\"/><Zone Element=\"C1\" Type=\"Branch\" ElementType=\"Cable\"/></Path></Plot>");
+                "<CBus ID=\"Bus1\" BasekV=\"13.8\" NominalkV=\"13.8\" RatingType=\"2\" ContinuousAmp=\"1200\"/><CACFuse ID=\"F1\" Manufacturer=\"G\" Model=\"E\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"15\" SizeID=\"100E\"/>" +
+                "<CTransformer2w ID=\"T1\" CurveShift=\"1\" FaultFrequency=\"2\"/><CBus ID=\"Bus2\" BasekV=\"0.48\" NominalkV=\"0.48\" RatingType=\"3\" ContinuousAmp=\"1600\"/>" +
+                "<CACFuse ID=\"F2\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"200\"/><CBus ID=\"Bus3\" BasekV=\"0.48\" NominalkV=\"0.48\" RatingType=\"1\" ContinuousAmp=\"400\"/>" +
+                "<CACFuse ID=\"F3\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" FaultA=\"20000\" GroundA=\"18000\" ThreeI0A=\"18000\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus1\" Connect=\"T1\" FLA=\"100\"/>" +
+                "<Data ID=\"T1\" DBID=\"3,1\" Bus2=\"Bus2\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\" PlotDamage=\"true\" ProtectionSide=\"Primary\" FaultSide=\"Secondary\" " +
+                "PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"1202.8\" ZBaseFLA=\"1202.8\" InrushMultiplier=\"8\" InrushDuration=\"6\" FLA=\"41.84\" FaultA=\"1043\" GroundA=\"900\" ThreeI0A=\"900\"/>" +
+                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\" Bus2=\"Bus3\" FLA=\"200\"/>" +
+                "<Data ID=\"Bus3\" DBID=\"1,3\" BasekV=\"0.48\" FaultA=\"25000\" GroundA=\"20000\" ThreeI0A=\"20000\"/><Data ID=\"F3\" DBID=\"5,3\" Bus=\"Bus3\" FLA=\"100\" FaultA=\"25000\" GroundA=\"20000\" ThreeI0A=\"20000\"/>" +
+                "<Library Manufacturer=\"G\" Model=\"E\"><Size ID=\"100E\" Min=\"200,300 500,20 1000,2 4000,0.05 20000,0.01\" Max=\"200,600 500,40 1000,4 4000,0.1 20000,0.02\"/></Library>" +
+                "<Library Manufacturer=\"G\" Model=\"K\"><Size ID=\"200\" Min=\"400,300 1000,1.3 2000,0.3 8000,0.02\" Max=\"400,600 1000,2.6 2000,0.6 16000,0.012\"/><Size ID=\"100\" Min=\"200,300 500,5 1000,0.6 4000,0.02\" Max=\"200,600 500,10 1000,1.2 8000,0.012\"/></Library>" +
+                "<Path><Zone Element=\"Bus1\" Type=\"Source\" ElementType=\"Bus\"/><Zone Element=\"T1\" Type=\"Branch\" ElementType=\"Transformer\"/>" +
+                "<Zone Element=\"Bus2\" Type=\"Bus\" ElementType=\"Bus\"/><Zone Element=\"Bus3\" Type=\"Bus\" ElementType=\"Bus\"/></Path></Plot>");
 
             // the rulebook is made by the rule manager's verb and given the AutoStar rule the plot names
             string book = Path.Combine(m_Dir, "rules.rul");
@@ -76,12 +85,13 @@ namespace AlneBex.Tests
             }
 
             string output = Run("autoeval", "\"" + plot + "\"", "\"" + book + "\"");
-            Assert.Contains("path zones: 3", output);
+            Assert.Contains("path zones: 4", output);
             Assert.Contains("evaluation succeeded", output);
-            Assert.True(File.Exists(Path.Combine(m_Dir, "ev.autostar")), output);
-            // the source fuse, the bus and the cable (its damage curve has no protective device to pair with) each get a finding in the general table
-            Assert.Contains("report grid grid_General: 3 rows", output);
-            Assert.Contains("report grid grid_Coordination: 0 rows", output);
+            // the fuse wired to the transformer is its primary device and is checked against the transformer rule
+            Assert.Contains("  0|T1|F1|Fuse|LordelinGr_Primary|LordelinGr_PickupLimit|LordelinGr_0_1_A_above_max_limit_of_2_3_x_4", output);
+            // the upstream fuse of the series pair is the main of the bus between them
+            Assert.Contains("  3|Bus3|F2|Fuse|LordelinGr_Main|", output);
+            Assert.Contains("|T1|Branch|T1|Transformer|CalcCurveShift", output);
         }
     }
 }

@@ -10,8 +10,8 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // Report viewer and rulebooks: --rules picks the plot's rule and opens its viewers; after autoeval, a click on a finding's ID highlights its zone on the host and
-    // plots it on the viewer's own TCC graph; the grids export to a workbook, one sheet a grid.
+    // Report viewer and rulebooks: --rules picks the plot's rule and opens its viewers (the ground-protection grid lists the rule's entries); after autoeval, a click
+    // on a finding's ID highlights its zone on the host and the expanded panel plots it on the viewer's own TCC graph; the grids export to a workbook, one sheet a grid.
     [Collection("RuleManager")]
     public class ReportViewerTests : IDisposable
     {
@@ -79,10 +79,13 @@ namespace AlneBex.Tests
             // the plot's rule through GetRule/RulePick, and its motor-limit and ground-protection viewers
             Assert.Contains("rule Example: 11 device rules", output);
             Assert.Contains("motor limits: 2 NEC rows, 2 user rows, SFLimitLess 115, SFLimitGreater 125", output);
-            Assert.Contains(" of 4 bus rules", output);
+            Assert.Contains("ground protection grid_GroundProtection: 4 rows of 4 bus rules", output);
+            Assert.Contains("LordelinGr_Overcurrent_Relay_Ground_TOC: checked True, solidly grounded 1..5, impedance grounded 5..10", output);
             // a click on the first finding's ID highlights its zone on the host
             Assert.Contains("result 1: Bus1", output);
             Assert.Contains("highlight zone: Bus1" + Environment.NewLine, output);
+            // the viewer's panel, expanded with its button, plots the finding's zone on its own graph
+            Assert.Contains("result graph: 1 elements" + Environment.NewLine + "  CBus Bus1", output);
             using (FileStream fs = File.OpenRead(xlsx))
             {
                 IWorkbook wb = new XSSFWorkbook(fs);

@@ -387,10 +387,11 @@ namespace LorraTix
 		}
 		internal float BaseValue()
 		{
-			return -1;
+			return (null == m_BaseValues || 0 == m_BaseValues.Length) ? -1 : m_BaseValues[0];
 		}
 		internal void BaseValue(float value)
 		{
+			BaseValueXML = value;
 		}
 
 		internal void MinorTicDisplayFlags(BitArray value)

@@ -34,6 +34,7 @@ namespace LorraTix
         public override void VisitLVCB(ThermalMagneticTripElement Breaker) { AddPd(Breaker); }
         public override void VisitLVCB(ElectroMechanicalTrip Breaker) { AddPd(Breaker); }
         public override void VisitOLH(COverloadHeater Heater) { AddPd(Heater); }
+        public override void VisitFuse(CFuse Fuse) { AddPd(Fuse); }
         public override void VisitRelay(CRelay Relay) { AddPd(Relay); }
         public override void VisitRelay(CUniversalRelay Relay) { AddPd(Relay); }
         public override void VisitRelay(COverloadRelay50 Relay) { AddPd(Relay); }

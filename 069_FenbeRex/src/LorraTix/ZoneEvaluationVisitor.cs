@@ -21,7 +21,7 @@ namespace LorraTix
         private List<IntegratedShape> m_IntegDownstreamList = new List<IntegratedShape>();
         private List<IntegratedShape> m_IntegUpstreamList = new List<IntegratedShape>();
 
-        public static System.Collections.Generic.Dictionary<string, bool> xfmrZones;
+        public static System.Collections.Generic.Dictionary<string, bool> xfmrZones = new System.Collections.Generic.Dictionary<string, bool>();
         private bool m_ClearStartingCurve = true;
         protected ZoneClassificationVisitor m_ZoneVisitor;
         protected AutoStarReportDB m_ReportDB;
