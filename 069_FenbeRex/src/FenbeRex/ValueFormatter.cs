@@ -599,6 +599,7 @@ namespace FenbeRex
                 }
             }
             g.Clip = oldClip;
+            LayOutLabels(g);
             foreach (CGraphElement element in _AllElements)
             {
                 if (element.Enabled)
@@ -621,6 +622,34 @@ namespace FenbeRex
                     g.DrawRectangle(pen, m_ZoomRectangle);
                 }
             }
+        }
+
+        /// <summary>
+        /// Gathers the labels of the shown elements (each is measured at its place) and moves each
+        /// label that the layout may place and that meets a label placed before it up above that one.
+        /// </summary>
+        private void LayOutLabels(Graphics g)
+        {
+            List<LabelZone>[] zones = new List<LabelZone>[4];
+            Region[] immovable = new Region[4];
+            for (int i = 0; i < zones.Length; ++i)
+            {
+                zones[i] = new List<LabelZone>();
+                immovable[i] = new Region();
+                immovable[i].MakeEmpty();
+            }
+            foreach (CGraphElement element in _AllElements)
+                if (element.Enabled) element.GatherLabels(zones, immovable, g, false);
+            List<LabelZone> placed = new List<LabelZone>();
+            foreach (List<LabelZone> zone in zones)
+                foreach (LabelZone label in zone)
+                {
+                    if (null == label.Label.Owner || !LabelElement.IsRectangleVisible(label.Label.Owner.Bounds)) continue;
+                    for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
+                        label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
+                    placed.Add(label);
+                }
+            foreach (Region region in immovable) region.Dispose();
         }
 
         internal virtual void PaintAdditionalElements(Size ptOffset, Graphics g)
@@ -738,9 +767,12 @@ namespace FenbeRex
             }
         }
 
-        /// <summary>Button up: a dragged setting takes the size it was moved to.</summary>
+        /// <summary>Button up: a dragged setting takes the size it was moved to; a label hit at button down ends its move.</summary>
         protected virtual void CAlneBex_MouseUp(object sender, MouseEventArgs e)
         {
+            CGraphElement pressed = null == TrueMouseElement ? null : TrueMouseElement.SelectTop() as CGraphElement;
+            if (null != pressed && pressed.LabelMoving)
+                pressed.LabelEndMove();
             if (null != m_DragElement)
             {
                 IGraphElement element = m_DragElement;

@@ -213,11 +213,20 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// Bounding box of the element's path.
+        /// Bounding box of the element's path in user units (amps, seconds), as the curves give
+        /// theirs and the label locators read them: the path's form pixels less StdOffset, through the axes.
         /// </summary>
         public virtual RectangleF Bounds
         {
-            get { return null == m_Path || 0 == m_Path.PointCount ? RectangleF.Empty : m_Path.GetBounds(); }
+            get
+            {
+                if (null == m_Path || 0 == m_Path.PointCount || null == XAxis || null == YAxis) return RectangleF.Empty;
+                RectangleF path = m_Path.GetBounds();
+                path.Offset(-StdOffset.Width, -StdOffset.Height);
+                float left = XAxis.DataToClX(path.Left, PhaseBaseVoltage), right = XAxis.DataToClX(path.Right, PhaseBaseVoltage);
+                float low = YAxis.DataToClY(path.Bottom), high = YAxis.DataToClY(path.Top);
+                return RectangleF.FromLTRB(Math.Min(left, right), Math.Min(low, high), Math.Max(left, right), Math.Max(low, high));
+            }
         }
 
         /// <summary>
