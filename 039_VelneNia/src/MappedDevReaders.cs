@@ -59,6 +59,9 @@ namespace VelneNia
                                 }
                             }
                         }
+                        // The library fuse is the imported fuse's mapping and carries its name, as auto-mapping gives it
+                        // (a mapping edited in the grid is saved without one).
+                        etap.DeviceID = ptw.PtwDevName;
                         if (!m_FuseDict.ContainsKey(ptw))
                         {
                             m_FuseDict.Add(ptw, etap);

@@ -1,8 +1,9 @@
 /* Plain stand-in of the native .idx project parser (SkmDataParserLib.dll) that 039_VelneNia calls through
    P/Invoke. Reading the foreign project format (OBJECTS.IDX and its drawings) is not rebuilt: this keeps the
    settings the converter hands over (project, version, drawings, options, mapping workbook) and writes the files
-   the converter reads next: an empty protective-device list, and a main XML (plus a TCC/star XML when TCC import is
-   on) that record those settings. Paths arrive as UTF-16 Windows paths; backslashes become slashes. */
+   the converter reads next: the protective-device list (the one the run supplies, else an empty one), and a main
+   XML (plus a TCC/star XML when TCC import is on) that record those settings. Paths arrive as UTF-16 Windows
+   paths; backslashes become slashes. */
 /* No C library headers are needed to build it (only a compiler): the few stdio calls are declared here and bound
    to the C library the loading process (Mono) already has. */
 typedef struct _IO_FILE FILE;
@@ -97,12 +98,14 @@ int SkmEnableAutoLayout(int enable) { g_autolayout = enable != 0; return 1; }
 
 int SkmSetProtectiveDeviceMapping(const uint16_t *path) { to_utf8(path, g_mapping, sizeof g_mapping); return 1; }
 
-/* The devices of the project would be listed here; the foreign format is not read, so the list is empty. */
+/* The devices of the project would be listed here; the foreign format is not read. A list the run supplies (the
+   file already at xmlPath, e.g. a ptwprot.xml placed in the project folder) is kept; else the list is empty. */
 int SkmExtractProtectiveDevices(const uint16_t *xmlPath)
 {
     char path[MAXPATH];
     FILE *f;
     to_utf8(xmlPath, path, sizeof path);
+    if ((f = fopen(path, "r"))) { fclose(f); return 1; }
     if (!(f = fopen(path, "w"))) return 0;
     fputs("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<ProtectiveDevices project=\"", f);
     put_escaped(f, g_project);

@@ -157,6 +157,33 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void LibMapping_KeepsTheDeviceListPlacedInTheProjectFolder()
+        {
+            string prot = WriteProtXml(), devices = File.ReadAllText(prot);
+            var uc = OpenConverter();
+            var host = new Form();
+            // Closes what the job opens: the mapping dialog, and the box telling that the lookup workbook is not
+            // beside the test runner (the dialog's own job is tested by MappingDialog_ListsTheParsersDevicesSavesTheMappingAndImports).
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) f.Close(); };
+            try
+            {
+                host.Controls.Add(uc);
+                host.Show();
+                ChooseProject(uc);
+                timer.Start();
+                Find<Button>(uc, "btnLibMapping").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                host.Close();
+                host.Dispose();
+            }
+            Assert.Equal(devices, File.ReadAllText(prot));
+        }
+
+        [Fact]
         public void MappingFile_IsReadBackForItsProjectOnly()
         {
             string path = Path.Combine(m_dir, "SaveMappingData.xml");
@@ -176,6 +203,21 @@ namespace VelneNia.Tests
             Assert.Equal(DevMapped.FullyMapped, pair.Value.DeviceMapped);
             // A mapping saved for another project is not taken.
             Assert.False(new MappedFuseDevReader(path, "Other").ReadXmlToDict());
+        }
+
+        [Fact]
+        public void MappingFile_ReadBack_LogListsTheNotMappedFuseByName()
+        {
+            string path = Path.Combine(m_dir, "SaveMappingData.xml"), log = Path.Combine(m_dir, "LogFile.txt");
+            // A mapping edited in the fuse grid is saved without the fuse's name on the library side.
+            var ptw = new PTWFuse { PtwDevName = "F2", PtwMfr = "Nobody", PtwModel = "XX", PtwFunction = "Fuse1", PtwType = "Fuse" };
+            new MappingDevXml(path, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(new Dictionary<PTWFuse, ETapFuse> { { ptw, new ETapFuse() } },
+                new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+
+            var reader = new MappedFuseDevReader(path, "Plant");
+            Assert.True(reader.ReadXmlToDict());
+            new MappingLogXml(log).CreateFuseLogTxt(reader.FuseDict, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            Assert.Contains("Not Mapped Elements:\nLVCBs :\nFuses :\n\tF2\nRelays :", File.ReadAllText(log).Replace("\r", ""));
         }
 
         [Fact]
