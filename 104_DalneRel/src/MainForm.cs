@@ -881,9 +881,17 @@ namespace DalneRel
                 errors.Add("Report Type = " + m_ReportFormat + "\n File Destination = " + strFileNameOut + "\n" + respEx.Message);
             }
 
-            // Opens the exported file with the application registered for its extension.
+            // Opens the exported file with the application registered for its extension. Where that fails (here under
+            // Mono it always does), it is logged like a failed export, and the run still closes.
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(strFileNameOut);
-            System.Diagnostics.Process.Start(startInfo);
+            try
+            {
+                System.Diagnostics.Process.Start(startInfo);
+            }
+            catch (Exception openEx)
+            {
+                errors.Add("File Destination = " + strFileNameOut + "\n" + openEx.Message);
+            }
 
             return true;
 

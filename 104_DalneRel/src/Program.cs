@@ -13,7 +13,10 @@ namespace DalneRel
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            Application.Run(new MainForm(args));
+            var form = new MainForm(args);
+            // Without arguments the constructor shows its message and closes (disposes) the form: nothing to run.
+            if (!form.IsDisposed)
+                Application.Run(form);
         }
     }
 }

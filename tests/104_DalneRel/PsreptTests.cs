@@ -137,4 +137,30 @@ public class PsreptTests : IDisposable
             Assert.Equal(100, Field<CrystalReportViewer>(form, "crystalReportViewer1").ZoomPercent);
         });
     }
+
+    /// <summary>Program.Main as the host starts it: true when it ends by itself (a message box is answered; a window still open after 2 s is closed).</summary>
+    static bool EndsByItself(params string[] args)
+    {
+        bool closed = false;
+        using (var timer = new Timer { Interval = 2000 })
+        {
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { closed |= f is MainForm; f.Close(); } };
+            timer.Start();
+            typeof(MainForm).Assembly.GetType("DalneRel.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+        }
+        return !closed;
+    }
+
+    [Fact]
+    public void NoArguments_ShowsTheMessageAndEnds()
+    {
+        Assert.True(EndsByItself());
+    }
+
+    [Fact]
+    public void ExportRun_WritesItsFileAndEnds()
+    {
+        Assert.True(EndsByItself(rpt, db, "PowerStation", winDir + "\\", "100", "*", "100", "rtf", "", winDir));
+        Assert.True(File.Exists(Path.Combine(dir, "Study - Summary Results.rtf")));
+    }
 }
