@@ -80,7 +80,8 @@ namespace BriraRel
             // quoted fields whole, so each argument must be separated by a comma rather than a
             // space.
             System.Text.RegularExpressions.Regex splitter = new Regex("(?:^|,)(\"(?:[^\"]+|\"\")*\"|[^,]*)", RegexOptions.Compiled);
-            System.Text.RegularExpressions.MatchCollection match =  splitter.Matches(System.Environment.CommandLine);
+            // The command line begins with the program's own path (quoted when it holds a space); the fields follow it.
+            System.Text.RegularExpressions.MatchCollection match =  splitter.Matches(Regex.Replace(System.Environment.CommandLine, "^(\"[^\"]*\"|\\S+)\\s*", ""));
             String[] tempArgs = new String[match.Count];
             for (int i = 0; i < match.Count; ++i)
             {

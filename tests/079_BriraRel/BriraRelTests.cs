@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlServerCe;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using BriraRel;
@@ -104,5 +105,20 @@ public class BriraRelTests : IDisposable
         var db = new SqlCeReportDatabase(sdf);
         Assert.Equal(new[] { "Id" }, db.GetKeys("Bus Data"));
         Assert.Equal(1, db.GetTableData("[Bus Data]").Rows.Count);
+    }
+
+    [Fact]
+    public void DBVersionStart_TakesItsFieldsAfterTheProgramPath()
+    {
+        // BriraRel.exe DBVersion,<db>,<handle>: the version check answers through the exit code; its Jet read is not
+        // available here, which it answers with -1 (255 as an exit status).
+        var start = new ProcessStartInfo("mono", "\"" + typeof(LordelinConvert).Assembly.Location + "\" DBVersion," + Path.Combine(dir, "Result.mdb") + ",0")
+            { UseShellExecute = false, RedirectStandardError = true };
+        using (var p = Process.Start(start))
+        {
+            p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.Equal(255, p.ExitCode);
+        }
     }
 }
