@@ -198,7 +198,9 @@ namespace LorraNex
                 // get the .rpt directory
                 string fileName = Application.StartupPath + "\\" + baseDir + "\\DBCompare\\" + reportName;
 
-                string userTempDir = Path.GetTempPath() + "\\";
+                // Doubles the temp path's final separator: on Windows "...Temp\\" closes its quote and gives ...Temp\;
+                // under Mono, where the path ends in '/', a backslash there would escape the closing quote.
+                string userTempDir = Path.GetTempPath() + Path.DirectorySeparatorChar;
 
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("PSREPT.exe");
                 // Without the shell, PSREPT.exe is found by the normal process search order rather

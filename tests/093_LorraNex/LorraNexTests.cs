@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlServerCe;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -98,5 +99,35 @@ public class LorraNexTests : IDisposable
             viewer.Close();
             viewer.Dispose();
         }
+    }
+
+    [Fact]
+    public void ReportMenu_StartsPsreptWithItsEightArguments()
+    {
+        string sdf = MakeSdf("Study.sdf", "CREATE TABLE GeneralResults (TestName nvarchar(50))");
+        // In the working folder (searched first), a PSREPT.exe that writes the arguments it gets, one a line.
+        string tool = Path.Combine(dir, "PSREPT.exe"), got = Path.Combine(dir, "args.txt");
+        File.WriteAllText(tool, "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + got + ".part' && mv '" + got + ".part' '" + got + "'\n");
+        Process.Start("chmod", "+x \"" + tool + "\"").WaitForExit();
+        string cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = dir;
+        // the OK to the box that reports a failed start
+        var timer = new Timer { Interval = 500 };
+        timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+        try
+        {
+            timer.Start();
+            using (var viewer = new SqlCeViewer(sdf))
+                typeof(SqlCeViewer).GetMethod("LaunchCrystalReport_Summary", Any).Invoke(viewer, new object[] { viewer, EventArgs.Empty });
+        }
+        finally
+        {
+            timer.Dispose();
+            Environment.CurrentDirectory = cwd;
+        }
+        for (int i = 0; i < 50 && !File.Exists(got); i++) System.Threading.Thread.Sleep(100);
+        string[] args = File.ReadAllLines(got);
+        Assert.EndsWith("Summary Results.rpt", args[0]);
+        Assert.Equal(new[] { sdf, "PowerStation", Path.GetTempPath() + "/", "100", "Times New Roman", "150", "viewer" }, args.Skip(1));
     }
 }
