@@ -92,12 +92,12 @@ namespace BriraRel
             args = tempArgs;
              
 
-            // A single field means an .sdf file to convert back; the output name swaps .sdf for
-            // .mdb after lower-casing the whole path.
+            // A single field means an .sdf file to convert back; the output name swaps the
+            // extension for .mdb.
             if (args.Count() == 1)
             {
-                String sdfFileName = args[0].ToLower().ToString();
-                String lordelinFilename = sdfFileName.ToLower().Replace(".sdf", ".mdb");
+                String sdfFileName = args[0];
+                String lordelinFilename = System.IO.Path.ChangeExtension(sdfFileName, ".mdb");
                 SDFtoMDB mysdftomdb = new SDFtoMDB(sdfFileName, lordelinFilename);
                 return;
             }
