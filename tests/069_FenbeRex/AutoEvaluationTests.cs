@@ -92,6 +92,8 @@ namespace AlneBex.Tests
             // the upstream fuse of the series pair is the main of the bus between them
             Assert.Contains("  3|Bus3|F2|Fuse|LordelinGr_Main|", output);
             Assert.Contains("|T1|Branch|T1|Transformer|CalcCurveShift", output);
+            // the series fuses' curves, combined at the bus's plot kV, are too close: an alert in the coordination table
+            Assert.Matches(@"  0\|Bus3\|3Ph\|1\|F2\|F3\|[\d.]+\|8000\|LordelinGr_Miscoordination_0_the_time_gap_is_smaller_than_1_sec_margin", output);
         }
     }
 }

@@ -418,7 +418,7 @@ namespace LorraTix
         /// </summary>
         internal virtual float PhaseBaseVoltage
         {
-            get { return m_BaseV; }
+            get { return BaseVoltage; }
         }
 
         /// <summary>

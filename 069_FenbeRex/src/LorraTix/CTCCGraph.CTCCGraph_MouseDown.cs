@@ -98,10 +98,12 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// Base voltage (volts) of the current axis: the graph's.
+        /// Base voltage (volts) of the current axis when none is stored: the plot kV that
+        /// Auto-Evaluation sets, else the graph's.
         /// </summary>
         private float GetXAxisBaseValue()
         {
+            if (CMathLib.ValidLogFloat(m_AutoStarPlotkV)) return m_AutoStarPlotkV * 1000f;
             return GetBaseVoltage();
         }
 
