@@ -788,6 +788,7 @@ namespace ETConfig
         {
             bool registerFile = false;
             bool copyINI = false;
+            f = f.Replace(Path.DirectorySeparatorChar, '\\');    // folder listings join names with '/' under Mono
 
             try
             {

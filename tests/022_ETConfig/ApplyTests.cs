@@ -47,10 +47,6 @@ namespace ETConfig.Tests
                     Click(f, "buttonVerify_Click");
                     Assert.Contains("No issues found", Log(f));
                     Click(f, "buttonApply_Click");
-                    ConfigState cs = Get<ConfigState>(f, "currentConfigState");
-                    // the folder listing joins names with '/', which the per-file match (on "\name") skips
-                    // here: the program's file is handed on as the Windows listing gives it
-                    Call(new ConfigFileUpdate(f), "ProcessFile", StringUtils.CleanDir(dir) + "ETEAView.exe", cs, true);
                     log = Log(f);
                 }
                 finally { f.Close(); }
