@@ -200,7 +200,8 @@ namespace QuadeVex
 		{
 			// Cleared first so that a selection with no theme data leaves no stale name.
 			m_SelectedTheme = string.Empty;
-			ThemeData obj = (m_ThemeCopy[comboBoxThemeName.SelectedItem] as ThemeData);
+			// Removing the selected name raises this with no selection under Mono.
+			ThemeData obj = comboBoxThemeName.SelectedItem == null ? null : (m_ThemeCopy[comboBoxThemeName.SelectedItem] as ThemeData);
 			if(obj != null)
 			{
 				m_SelectedTheme = obj.Name;

@@ -109,6 +109,23 @@ public class ThemeTests
     }
 
     [Fact]
+    public void ThemeEditor_DeleteSelectsDefaultAndRemovesTheTheme()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        manager.SaveThemeAs("Day", manager.CloneTheme(Default));
+        using (ThemeEditor editor = new ThemeEditor())
+        {
+            Call(editor, "Initialize", manager, "Day", false, true, new ArrayList());
+            Call(editor, "buttonDelete_Click", editor, EventArgs.Empty);
+            Assert.Equal(Default, Field<System.Windows.Forms.ComboBox>(editor, "comboBoxThemeName").SelectedItem);
+            Assert.True(Field<System.Windows.Forms.Button>(editor, "buttonOK").Enabled);
+            Call(editor, "buttonApply_Click", editor, EventArgs.Empty);
+        }
+        Assert.False(File.Exists(Path.Combine(dir, "Day.oth")));
+    }
+
+    [Fact]
     public void SelectPresentations_ReturnsTheChosenNames()
     {
         using (SelectPresentationsDlg dlg = new SelectPresentationsDlg())
