@@ -88,10 +88,12 @@ namespace QuasaRia.Tests
         }
 
         [Fact]
-        public void DeleteScenario_AfterConfirmation_RemovesIt()
+        public void DeleteScenario_AfterConfirmation_RemovesIt_AndItsMacroReferences()
         {
+            WriteMacros();
             Assert.Equal(0, Run("scenario", "cmbAllList=Base", "btnDel", "Yes", "btnOK"));
             Assert.Equal(new[] { "AF" }, ScenarioIds());
+            Assert.DoesNotContain("<Item>Base</Item>", File.ReadAllText(Path.Combine(dir, "Demo.macros.xml")));
         }
 
         [Fact]

@@ -2282,7 +2282,8 @@ namespace QuasaRia
     /// </summary>
     private void cmbAllList_SelectedIndexChanged(object sender, EventArgs e)
     {
-      if (_isLoading != true)
+      // Removing the selected item raises this with no selection under Mono.
+      if (_isLoading != true && cmbAllList.SelectedItem != null)
       {
         if (edID.Text != string.Empty && NeedToSave)
         {
