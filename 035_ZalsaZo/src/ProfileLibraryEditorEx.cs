@@ -1221,7 +1221,8 @@ namespace ZalsaZo
             SolidBrush brush = new SolidBrush(((DataGridView)sender).
                                             RowHeadersDefaultCellStyle.ForeColor);
             string strSectorID = Convert.ToString(e.RowIndex + 1);
-            e.Graphics.DrawString(strSectorID, e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 10f, e.RowBounds.Location.Y + 4f);
+            // The inherited row style has no font under Mono; the grid's font is what it inherits on Windows.
+            e.Graphics.DrawString(strSectorID, e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font, brush, e.RowBounds.Location.X + 10f, e.RowBounds.Location.Y + 4f);
         }
 
         private void gridSector_DataError(object sender, DataGridViewDataErrorEventArgs e)

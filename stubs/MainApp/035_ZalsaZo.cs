@@ -115,7 +115,8 @@ namespace MainApp
 
         /// <summary>
         /// The host's profile from a 12x7 grid of pattern names (as obverio profile reads it) is
-        /// edited in the profile library editor: the July Monday cell gets pattern, then OK.
+        /// edited in the profile library editor: the July Monday cell gets pattern, a growth curve
+        /// is typed in and plotted, then OK.
         /// </summary>
         public static int Profiles(string gridFile, string pattern)
         {
@@ -143,6 +144,33 @@ namespace MainApp
                                 r.Cells[1].Value = pattern;
                                 r.Cells[1].Style = months.DefaultCellStyle;
                             }
+                    },
+                    () =>
+                    {
+                        // On the Multi-Year tab (which enables Plot) a growth curve of three years is typed in.
+                        Form dlg = OpenForm(typeof(ProfileLibraryEditorEx));
+                        Find<TabControl>(dlg, "tabProfile").SelectedIndex = 1;
+                        Find<Button>(dlg, "btnNewTypes").PerformClick();
+                        DataGridView types = Find<DataGridView>(dlg, "gridTypes");
+                        types.EditingControl.Text = "Growth";
+                        types.EndEdit();
+                        Find<TextBox>(dlg, "txtEntries").Text = "3";
+                        Find<Button>(dlg, "btnInsertItems").PerformClick();
+                        DataGridView years = Find<DataGridView>(dlg, "gridYearFactor");
+                        years.EndEdit();
+                        for (int i = 0; i < years.Rows.Count; i++)
+                            years.Rows[i].Cells[1].Value = (100 + 5 * i).ToString();
+                        years.CurrentCell = years.Rows[0].Cells[1];
+                        Console.WriteLine("Plot enabled: " + Find<Button>(dlg, "btnPlot").Enabled);
+                    },
+                    () => Find<Button>(OpenForm(typeof(ProfileLibraryEditorEx)), "btnPlot").PerformClick(),
+                    () =>
+                    {
+                        Form chart = OpenForm(typeof(PlotChart));
+                        Syncfusion.Windows.Forms.Chart.ChartPointIndexer points = Find<Syncfusion.Windows.Forms.Chart.ChartControl>(chart, "m_chartControl").Series[0].Points;
+                        for (int i = 0; i < points.Count; i++)
+                            Console.WriteLine("{0} point {1}: {2}", chart.Text, points[i].X, points[i].YValues[0]);
+                        chart.Close();
                     },
                     () => Find<Button>(OpenForm(typeof(ProfileLibraryEditorEx)), "btnOK").PerformClick()))
                     library.RunEditor(true);

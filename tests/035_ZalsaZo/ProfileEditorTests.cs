@@ -75,5 +75,58 @@ namespace ZalsaZo.Tests
                 dlg.Dispose();
             }
         }
+
+        // Job: the editor shows the sector grid (row numbers painted in its header) and, on the
+        // Multi-Year tab, plots the selected growth curve's year factors.
+        [Fact]
+        public void SectorGridPaints_AndGrowthCurveIsPlotted()
+        {
+            CLoadProfileData profile = new CLoadProfileData();
+            profile.SzalsaZoName("Residential");
+            ProfileLibraryEditorEx dlg = new ProfileLibraryEditorEx();
+            try
+            {
+                dlg.SetData(new ArrayList { profile });
+                dlg.Show();
+                DataGridView sectors = Find<DataGridView>(dlg, "gridSector");
+                sectors.DrawToBitmap(new System.Drawing.Bitmap(sectors.Width, sectors.Height), sectors.ClientRectangle);
+                // the Multi-Year tab enables Plot; a growth curve of two years is typed in
+                Find<TabControl>(dlg, "tabProfile").SelectedIndex = 1;
+                Find<Button>(dlg, "btnNewTypes").PerformClick();
+                DataGridView types = Find<DataGridView>(dlg, "gridTypes");
+                types.EditingControl.Text = "Growth";
+                types.EndEdit();
+                Find<TextBox>(dlg, "txtEntries").Text = "2";
+                Find<Button>(dlg, "btnInsertItems").PerformClick();
+                DataGridView years = Find<DataGridView>(dlg, "gridYearFactor");
+                years.EndEdit();
+                years.Rows[0].Cells[1].Value = "100";
+                years.Rows[1].Cells[1].Value = "120";
+                years.CurrentCell = years.Rows[0].Cells[1];
+                Button plot = Find<Button>(dlg, "btnPlot");
+                Assert.True(plot.Enabled);
+                double[] points = null;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is PlotChart)
+                        {
+                            timer.Stop();
+                            Syncfusion.Windows.Forms.Chart.ChartPointIndexer p = Find<Syncfusion.Windows.Forms.Chart.ChartControl>(f, "m_chartControl").Series[0].Points;
+                            points = new[] { p[0].YValues[0], p[1].YValues[0] };
+                            f.Close();
+                            return;
+                        }
+                };
+                timer.Start();
+                plot.PerformClick();
+                Assert.Equal(new[] { 100.0, 120.0 }, points);
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
     }
 }
