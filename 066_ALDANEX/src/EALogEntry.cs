@@ -132,9 +132,9 @@ namespace ALDANEX
 
            UInt32 dxDate = 0;
            List<String> myKillList = new List<String>();
-           // The pattern is not case sensitive on Windows, so the .LOG files written below are
-           // matched.
-           FileInfo[] fiLogList = dirLog.GetFiles("EA*.log");
+           // The pattern has the case of the .LOG files written below, as a file system here may
+           // be case sensitive (Windows matches either case).
+           FileInfo[] fiLogList = dirLog.GetFiles("EA*.LOG");
            foreach (FileInfo fInfo in fiLogList)
            {
                dxDate = GetLogFileTime(fInfo.Name);

@@ -143,5 +143,24 @@ namespace ALDANEX.Tests
             // trace is off: only warnings and errors reach the file
             Assert.DoesNotContain("begin UpdateEATariff", log.Today);
         }
+
+        // A log write in the local 22:00 hour removes the daily logs older than the days kept.
+        [Fact]
+        public void LogWriteAt22RemovesOldDailyLogs()
+        {
+            TestLog log = TestLog.InTemp(true);
+            string old = Path.Combine(log.Folder, "EA20200101.LOG"), kept = Path.Combine(log.Folder, string.Format("EA{0:yyyyMMdd}.LOG", DateTime.UtcNow.AddDays(-2)));
+            File.WriteAllText(old, "");
+            File.WriteAllText(kept, "");
+            // the local clock is put in its 22:00 hour by a fixed-offset time zone
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            int offset = (22 - DateTime.UtcNow.Hour + 36) % 24 - 12;
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (offset <= 0 ? "+" + -offset : "-" + offset));
+            TimeZoneInfo.ClearCachedData();
+            try { new EALogEntry(log).Msg = "cycle"; }
+            finally { Environment.SetEnvironmentVariable("TZ", tz); TimeZoneInfo.ClearCachedData(); }
+            Assert.False(File.Exists(old));
+            Assert.True(File.Exists(kept));
+        }
     }
 }
