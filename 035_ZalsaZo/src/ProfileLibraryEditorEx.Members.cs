@@ -84,8 +84,14 @@ namespace ZalsaZo
                     this.gridHolidays.Rows.Add(row);
                     this.LoadHolidayIntoRow(row, profile, i, true, true);
                 }
+                // The row gets its values before it joins the grid: Mono's Rows.Add(values) sets them
+                // after, raising CellValueChanged, which .NET does not for a row added in code.
                 foreach (KeyValuePair<string, ObveRio.CProfileSector> type in profile.m_ProfileTypeList)
-                    this.gridTypes.Rows.Add(type.Key, type.Value.m_strDescription);
+                {
+                    DataGridViewRow typeRow = new DataGridViewRow();
+                    typeRow.CreateCells(this.gridTypes, type.Key, type.Value.m_strDescription);
+                    this.gridTypes.Rows.Add(typeRow);
+                }
                 this.ShowCompositeTab(profile.m_sectorType == 2, profile);
             }
             this.btnDeleteTypes.Enabled = this.gridTypes.Rows.Count > 0;

@@ -115,8 +115,9 @@ namespace MainApp
 
         /// <summary>
         /// The host's profile from a 12x7 grid of pattern names (as obverio profile reads it) is
-        /// edited in the profile library editor: the July Monday cell gets pattern, a growth curve
-        /// is typed in and plotted, then OK.
+        /// edited in the profile library editor: the July cell of the first day column (day 0; the
+        /// week begins on Sunday, so its header is Sun) gets pattern, a growth curve is typed in and
+        /// plotted, then OK; the editor is opened again on the saved profile and shows the curve.
         /// </summary>
         public static int Profiles(string gridFile, string pattern)
         {
@@ -140,7 +141,7 @@ namespace MainApp
                         foreach (DataGridViewRow r in months.Rows)
                             if ((int)r.Cells[10].Value == 6)
                             {
-                                Console.WriteLine("July shown: " + r.Cells[1].Value + " ... " + r.Cells[7].Value);
+                                Console.WriteLine("July shown: {0} {1} ... {2} {3}", months.Columns[1].HeaderText, r.Cells[1].Value, months.Columns[7].HeaderText, r.Cells[7].Value);
                                 r.Cells[1].Value = pattern;
                                 r.Cells[1].Style = months.DefaultCellStyle;
                             }
@@ -159,7 +160,12 @@ namespace MainApp
                         DataGridView years = Find<DataGridView>(dlg, "gridYearFactor");
                         years.EndEdit();
                         for (int i = 0; i < years.Rows.Count; i++)
-                            years.Rows[i].Cells[1].Value = (100 + 5 * i).ToString();
+                        {
+                            years.CurrentCell = years.Rows[i].Cells[1];
+                            years.BeginEdit(true);
+                            years.EditingControl.Text = (100 + 5 * i).ToString();
+                            years.EndEdit();
+                        }
                         years.CurrentCell = years.Rows[0].Cells[1];
                         Console.WriteLine("Plot enabled: " + Find<Button>(dlg, "btnPlot").Enabled);
                     },
@@ -176,7 +182,17 @@ namespace MainApp
                     library.RunEditor(true);
                 Console.WriteLine("should save: " + library.ShouldSaveProfiles());
                 foreach (CLoadProfileData p in library.GetEditedProfiles())
-                    Console.WriteLine("{0}: July Monday {1}, July Sunday {2}", p.GzalsaZoName(), p.GetLoadPattern(6, 0), p.GetLoadPattern(6, 6));
+                    Console.WriteLine("{0}: July day 0 (Sun) {1}, day 6 (Sat) {2}", p.GzalsaZoName(), p.GetLoadPattern(6, 0), p.GetLoadPattern(6, 6));
+                using (Timer timer = Script(
+                    () =>
+                    {
+                        Form dlg = OpenForm(typeof(ProfileLibraryEditorEx));
+                        Console.WriteLine("reopened growth curve: " + Find<DataGridView>(dlg, "gridTypes").Rows[0].Cells[0].Value);
+                        foreach (DataGridViewRow r in Find<DataGridView>(dlg, "gridYearFactor").Rows)
+                            Console.WriteLine("year {0}: {1}", r.Cells[0].Value, r.Cells[1].Value);
+                    },
+                    () => Find<Button>(OpenForm(typeof(ProfileLibraryEditorEx)), "btnCancel").PerformClick()))
+                    library.RunEditor(true);
             }
             return 0;
         }

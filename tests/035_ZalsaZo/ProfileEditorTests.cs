@@ -63,12 +63,38 @@ namespace ZalsaZo.Tests
                 foreach (DataGridViewRow r in weather.Rows) if ((int)r.Cells[4].Value == 0) january = r;
                 Assert.Equal("Winter", january.Cells[1].Value);
 
-                // An edit of the July Monday cell is saved into the profile.
+                // An edit of the July first-day cell (day 0, Sun) is saved into the profile.
                 july.Cells[1].Value = "Summer";
                 july.Cells[1].Style = months.DefaultCellStyle;
                 typeof(ProfileLibraryEditorEx).GetMethod("SaveValuesIntoProfile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, null);
                 Assert.Equal("Summer", shown.GetLoadPattern(6, 0));
                 Assert.True(dlg.HaveAlteredSomething());
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+
+        // A profile saved with a growth curve opens again with the curve and its years shown.
+        [Fact]
+        public void ReopenedProfileShowsItsGrowthCurve()
+        {
+            CLoadProfileData profile = new CLoadProfileData();
+            profile.SzalsaZoName("Residential");
+            CProfileSector growth = new CProfileSector("Growth", "homes");
+            growth.AddYearFactor(2025, 100f);
+            growth.AddYearFactor(2026, 120.5f);
+            profile.m_ProfileTypeList.Add("Growth", growth);
+            ProfileLibraryEditorEx dlg = new ProfileLibraryEditorEx();
+            try
+            {
+                dlg.SetData(new ArrayList { profile });
+                dlg.Show();
+                DataGridView types = Find<DataGridView>(dlg, "gridTypes");
+                Assert.Equal("Growth", types.Rows[0].Cells[0].Value);
+                DataGridView years = Find<DataGridView>(dlg, "gridYearFactor");
+                Assert.Equal(new object[] { "2025", "100", "2026", "120.5" }, new[] { years.Rows[0].Cells[0].Value, years.Rows[0].Cells[1].Value, years.Rows[1].Cells[0].Value, years.Rows[1].Cells[1].Value });
             }
             finally
             {
