@@ -810,11 +810,11 @@ namespace DalneRel
         private bool SetExportOptions()
         {
             string strFileNameOut = m_RptName;
-            int indx = strFileNameOut.LastIndexOf("\\") + 1;
+            int indx = strFileNameOut.LastIndexOfAny(new[] { '\\', '/' }) + 1;
             strFileNameOut = strFileNameOut.Substring(indx);
 
             string strFileNameIn = m_DatabaseCpy;
-            indx = strFileNameIn.LastIndexOf("\\") + 1;
+            indx = strFileNameIn.LastIndexOfAny(new[] { '\\', '/' }) + 1;
             strFileNameIn = strFileNameIn.Substring(indx);
             // Assumes a 4-character extension such as ".mdb"; "Study.mdb" becomes "Study".
             strFileNameIn = strFileNameIn.Substring(0, strFileNameIn.Length - 4);
@@ -825,7 +825,7 @@ namespace DalneRel
             if(m_Database != string.Empty)
             {
                 dPath = m_Database;
-                indys = dPath.LastIndexOf("\\");
+                indys = dPath.LastIndexOfAny(new[] { '\\', '/' });
                 dPath = dPath.Substring(0, indys + 1);
             }
             else

@@ -160,7 +160,8 @@ public class PsreptTests : IDisposable
     [Fact]
     public void ExportRun_WritesItsFileAndEnds()
     {
-        Assert.True(EndsByItself(rpt, db, "PowerStation", winDir + "\\", "100", "*", "100", "rtf", "", winDir));
+        // platform ('/') paths as the README start gives them
+        Assert.True(EndsByItself(Path.Combine(dir, "Summary Results.rpt"), Path.Combine(dir, "Study.sdf"), "PowerStation", dir + "/", "100", "*", "100", "rtf", "", dir));
         Assert.True(File.Exists(Path.Combine(dir, "Study - Summary Results.rtf")));
     }
 }
