@@ -21,14 +21,14 @@ namespace MDBCompare
         {
             string result = relpath;
             // With basepath "C:\proj\a.xml" and relpath "..\out\r.txt", the text after the last
-            // backslash is cut, giving "C:\proj", and the result is "C:\out\r.txt". A rooted
+            // backslash (or slash) is cut, giving "C:\proj", and the result is "C:\out\r.txt". A rooted
             // relpath replaces the base in Path.Combine.
             if (relpath != "" && basepath != "")
             {
                 //get rid of filename of basepath
                 if (!basepath.EndsWith("\\"))
                 {
-                    int lastpos = basepath.LastIndexOf('\\');
+                    int lastpos = basepath.LastIndexOfAny(new[] { '\\', '/' });
                     // A backslash at index 0 is left alone so a base such as "\x" is not cut down
                     // to an empty string.
                     if (lastpos > 0)

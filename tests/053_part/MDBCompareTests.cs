@@ -138,7 +138,7 @@ public class MDBCompareTests : IDisposable
         {
             using (var processor = new MDBProcessor(Path.Combine(dir, "MDBCompare.log")))
             {
-                Assert.True(processor.TransformArgs(new[] { "-x" + dir + "\\set.xml", "-scA" }, true));
+                Assert.True(processor.TransformArgs(new[] { "-x" + settings, "-scA" }, true));
                 var args = Field<Dictionary<string, string>>(processor, "m_dbArgs");
                 Assert.Equal(Path.Combine(dir, "new.sdf"), args["compareFile"]);
                 Assert.Equal(Path.Combine(dir, "base.sdf"), args["baseFile"]);

@@ -49,8 +49,8 @@ public class MDBCompareHelperTests
             "<Compare_globalSummaryFile>/abs/sum.txt</Compare_globalSummaryFile><Compare_deviationReportFile>rep/dev.txt</Compare_deviationReportFile>" +
             "<NewFilePath>../new.mdb</NewFilePath><Compare_benchmark> </Compare_benchmark><CompareFilePath>base.mdb</CompareFilePath></Scenario>" +
             "<Scenario ID=\"\"><NewFilePath>x</NewFilePath></Scenario></scenarios>");
-        // the settings file named with a backslash, as the program passes it: its name is cut off
-        string settings = dir + "\\set.xml";
+        // the settings file named by the platform's path, as the program passes it: its name is cut off
+        string settings = file;
 
         string[] lines = new MDBCompareHelper().GetScenarioContent(settings, "A", true).Split('\n');
         Assert.Equal(12, lines.Length);
