@@ -900,18 +900,18 @@ namespace DalneRel
         /// <summary>
         /// Title is "&lt;database name&gt; / &lt;report name&gt;" without extensions, for example
         /// "Study / Load Flow". A database name with no dot is used whole; the report name must
-        /// contain a dot after its last backslash.
+        /// contain a dot after its last separator.
         /// </summary>
         private void SetTitle()
         {
             string Title = string.Empty;
-            int indx = m_DatabaseCpy.LastIndexOf("\\") + 1;
+            int indx = m_DatabaseCpy.LastIndexOfAny(new[] { '\\', '/' }) + 1;
             int len = m_DatabaseCpy.LastIndexOf(".");
             if (len < indx)
                 len = m_DatabaseCpy.Length;
             Title += m_DatabaseCpy.Substring(indx, len - indx);
             Title += " / ";
-            indx = m_RptName.LastIndexOf("\\") + 1;
+            indx = m_RptName.LastIndexOfAny(new[] { '\\', '/' }) + 1;
             len = m_RptName.LastIndexOf(".");
             Title += m_RptName.Substring(indx, len - indx);
             this.Text = Title;

@@ -76,7 +76,8 @@ public class PsreptTests : IDisposable
     [Fact]
     public void Viewer_ShowsTheTablesOfTheSdfDatabase()
     {
-        MainForm form = Open("100", "Times New Roman", "150", "viewer");
+        // platform ('/') paths, as the README start gives them
+        MainForm form = new MainForm(new[] { Path.Combine(dir, "Summary Results.rpt"), Path.Combine(dir, "Study.sdf"), "PowerStation", dir + "/", "100", "Times New Roman", "150", "viewer", "", dir });
         Run(form, () =>
         {
             Assert.Equal("Study / Summary Results", form.Text);
