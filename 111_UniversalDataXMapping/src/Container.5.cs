@@ -529,9 +529,8 @@ namespace Universal_DataX_Mapping
                 thirdPartyElementList.Add(key);
             }
 
-            // This uses HashSet.Add: a property is removed only when its element name is already
-            // in the set, meaning it is in the grid or repeats an earlier property's element.
-            int p = etapMapping.Properties.PropertiesList.RemoveAll(x => thirdPartyElementList.Add(x.ThirdPartyElement.ToString()) == false);
+            // A property is removed only when its element is no longer in the grid.
+            int p = etapMapping.Properties.PropertiesList.RemoveAll(x => !thirdPartyElementList.Contains(x.ThirdPartyElement.ToString()));
         }
 
         private void SaveMappingTable()
