@@ -8,9 +8,12 @@
 //     <Data ID=".." DBID="gid,iid" Bus=".." Bus2=".." BasekV FaultA GroundA ThreeI0A FLA ...> one-line data
 //       of an element or bus; attributes that name a public member of the element are set on it by
 //       ApplyOLElementData; <Value Tag=".." Value=".."/> children answer GetDBValue </Data>
-//     <Library Manufacturer=".." Model=".." ...> library data set on the element whose members match </Library>
+//     <Library Manufacturer=".." Model=".." ...> library data set on the element whose members match; a fuse's
+//       <Size ID=".." ContinuousAmp=".." Min="A,s .." Max="A,s .."/> children are its sizes: rating (A) and curve points </Library>
 //     <Value Tag=".." Value=".."/> project values
 //     Rulebook=".." on <Plot> names the AutoStar rule of the .rul that autoeval evaluates against
+//     PlotkV=".." on <Plot>: the view's plot kV (base of the current axis); Auto-Evaluation scales each
+//       device's amps to it, so a plot without it gives the rules no valid device rating
 //     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
 //       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
 //       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
@@ -224,7 +227,7 @@ namespace MainApp
                         Application.DoEvents();
                         PrintGrids(report);
                         int at = Array.IndexOf(args, "--result");
-                        if (0 < at && at + 1 < args.Length) ShowResult(report, int.Parse(args[at + 1]));
+                        if (0 < at && at + 1 < args.Length && !ShowResult(report, int.Parse(args[at + 1]))) return 1;
                         at = Array.IndexOf(args, "--export");
                         if (0 < at && at + 1 < args.Length) ExportReport(report, Path.GetFullPath(args[at + 1]));
                         report.Close();
@@ -296,16 +299,22 @@ namespace MainApp
         /// <summary>
         /// --result N: a click on the ID cell of the N-th finding of the general grid, as the user
         /// does: the viewer highlights its zone on the host; the user's click on the panel's Expand
-        /// button then plots it on the viewer's own TCC graph, whose elements are printed.
+        /// button then plots it on the viewer's own TCC graph, whose elements are printed. False when
+        /// the grid has fewer than N findings.
         /// </summary>
-        private static void ShowResult(AutoStarReportForm report, int number)
+        private static bool ShowResult(AutoStarReportForm report, int number)
         {
             Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl grid = FindControls<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(report).First(g => g.Name == "grid_General");
             int col = 1;
             while (grid.TableDescriptor.Columns[grid.TableDescriptor.VisibleColumns[col - 1].Name].MappingName != "ID") col++;
-            int row = 0;
-            for (int seen = 0; seen < number; row++)
+            int row = 0, seen = 0;
+            for (; seen < number && row < grid.Table.DisplayElements.Count; row++)
                 if (Syncfusion.Grouping.Element.IsRecord(grid.Table.DisplayElements[row])) seen++;
+            if (seen < number)
+            {
+                Console.WriteLine("result " + number + ": no such finding, the general grid has " + seen + " findings");
+                return false;
+            }
             Console.WriteLine("result " + number + ": " + grid.Table.DisplayElements[row - 1].GetRecord().GetValue("ID"));
             grid.RaiseCellClick(row - 1, col);
             Application.DoEvents();
@@ -323,6 +332,7 @@ namespace MainApp
                     PrintCurves(element, "    ");
                 }
             }
+            return true;
         }
 
         /// <summary>
@@ -968,8 +978,8 @@ namespace MainApp
         public bool ApplyLibraryData(LorraTix.Panel GraphElement, int Circuit) { return ApplyPanelCircuits(GraphElement, Circuit.ToString(CultureInfo.InvariantCulture)); }
         public bool CheckProjectLibrary() { return true; }
         /// <summary>
-        /// The fuse's sizes from its Library node: each &lt;Size ID=".." Min="A,s A,s .." Max=".."/&gt;
-        /// gives the minimum melting and total clearing curve points of one size.
+        /// The fuse's sizes from its Library node: each &lt;Size ID=".." ContinuousAmp=".." Min="A,s A,s .." Max=".."/&gt;
+        /// gives the continuous amps (the rating the fuse's Amps reads) and the minimum melting and total clearing curve points of one size.
         /// </summary>
         private bool ApplyFuseSizes(CFuse fuse)
         {
@@ -980,6 +990,7 @@ namespace MainApp
                     {
                         FenbeRex.CurveElement3 size = new FenbeRex.CurveElement3(fuse.Properties); // a size draws with its fuse's properties
                         size.SizeID = node.GetAttribute("ID");
+                        size.ContinuousAmp = node.GetAttribute("ContinuousAmp");
                         size.SetPointsFromLists(Points(node.GetAttribute("Min")), Points(node.GetAttribute("Max")));
                         sizes.Add(size);
                     }
@@ -1131,10 +1142,12 @@ namespace MainApp
         /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
         /// nameplate; the element hands them on to its curves) as it places it, and tells it the
         /// data changed: these elements check their data before they ask the host for the rest.
-        /// Each placed element carries the id of its one-line element.
+        /// Each placed element carries the id of its one-line element. The view's plot kV, if the
+        /// plot gives one, is the base of the current axis.
         /// </summary>
         public void PushData(ValueFormatter graph)
         {
+            if (m_Doc.DocumentElement.HasAttribute("PlotkV")) graph.GetXAxis().SetBaseValue(Number(m_Doc.DocumentElement, "PlotkV", 0) * 1000); // the view's plot kV, in V
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
