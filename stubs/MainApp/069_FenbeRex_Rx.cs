@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using FenbeRex;
 using LorraTix;
@@ -25,8 +26,14 @@ namespace MainApp
         private static void RxDiagram(string plotFile, RxcGraph graph, PlotHost host)
         {
             PlotImpedances calculator = new PlotImpedances(plotFile, graph);
+            Form window = graph.FindForm();
             using (ResultViewForm view = new ResultViewForm(host, host, calculator, graph))
             {
+                // the result view takes the graph into its R-X panel: it is the window shown, as
+                // in the main application, and the host's emptied window goes
+                view.Show();
+                window.Hide();
+                Application.DoEvents();
                 List<DBID> path = new List<DBID>();
                 foreach (CGraphElement element in graph.GetGraphElements())
                     path.Add(element.DBID);
@@ -43,7 +50,10 @@ namespace MainApp
                     foreach (CGraphElement element in graph.GetGraphElements())
                         if (element.DBID.Equals(record.RelayDbId)) PrintZone(element, record);
                 graph.DoAutoScale();
+                view.Refresh();
+                Application.DoEvents();
                 PrintGraph(graph);
+                Console.WriteLine("window " + graph.FindForm().Text + ": R-X graph " + (graph.Visible ? "shown" : "hidden") + " in " + graph.Parent.Name);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using FenbeRex;
 using Xunit;
@@ -43,6 +44,8 @@ namespace AlneBex.Tests
             Assert.Contains("branch L1: R 4.5 X 38.2 ohm", output);
             // the line device itself is not shown on the R-X diagram, its chained impedance is: the axes take it in
             Assert.Contains("x axis 0..4.5, y axis 0..38.2", output);
+            // the window shown is the result view, holding the graph in its R-X panel
+            Assert.Contains("window StarZ Result View: R-X graph shown in RXPanel", output);
         }
 
         [Fact]
@@ -76,10 +79,10 @@ namespace AlneBex.Tests
         }
 
         [Fact]
-        public void RxcGraph_MidAxesAreTheMainAxesAndTakeTheRxDefaults()
+        public void RxcGraph_MidAxesAreTheMainAxesAndTheLineIsPaintedFromTheirCrossing()
         {
-            File.WriteAllText(Path.Combine(m_Dir, "empty.xml"), "<Plot/>");
-            MainApp.PlotHost host = new MainApp.PlotHost(Path.Combine(m_Dir, "empty.xml")); // the axes format their tics through the host
+            File.WriteAllText(Path.Combine(m_Dir, "line.xml"), "<Plot><Elements><CTransmissionLine ID=\"L1\" CondPerPhase=\"1\" BoolFieldsXLine=\"1\" LibHeaderData=\"ACSR 477\"/></Elements><Data ID=\"L1\" DBID=\"3,1\"/></Plot>");
+            MainApp.PlotHost host = new MainApp.PlotHost(Path.Combine(m_Dir, "line.xml")); // the axes format their tics through the host
             using (RxcGraph graph = new RxcGraph(host, host))
             {
                 // the R axis is the mid (linked) axis the outer ones follow, not a slave of it
@@ -88,6 +91,21 @@ namespace AlneBex.Tests
                 Assert.Null(x.GetPrimaryAxis());
                 Assert.Equal(-200f, x.MinValue());
                 Assert.Equal(200f, graph.GetYAxis().MaxValue());
+                // zero of a linear axis lies at its place: the mid axes cross at the origin
+                Assert.Equal(x.Width / 2f, x.ConvertToForm(0f), 1);
+
+                // the line device is not shown, its impedance (a part of it) is painted, from the origin
+                host.Graph = graph;
+                Assert.Equal(1, graph.AddXMLElements(host.ElementsXml(), false));
+                ((LorraTix.CTransmissionLine)graph.GetGraphElements()[0]).SetImpedance(PointF.Empty, new PointF(100f, 100f));
+                graph.RefreshGraph();
+                using (Bitmap bmp = new Bitmap(graph.Width, graph.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp)) graph.OnPaint(Size.Empty, g);
+                    Rectangle area = graph.DataArea.Bounds;
+                    Point half = new Point(area.Left + area.Width * 5 / 8, area.Top + area.Height * 3 / 8); // 50+j50 ohm
+                    Assert.NotEqual(0, bmp.GetPixel(half.X, half.Y).A + bmp.GetPixel(half.X + 1, half.Y).A + bmp.GetPixel(half.X, half.Y + 1).A);
+                }
             }
         }
     }

@@ -78,12 +78,12 @@ namespace FenbeRex
 		}
 
 		/// <summary>
-		/// Zero always maps to 0. This also keeps Log10(0) out of the log path. With a zero scale
-		/// factor the result is 0.
+		/// Zero maps to 0 on a log scale, which keeps Log10(0) out of the log path; on a linear
+		/// scale it has its place like any value. With a zero scale factor the result is 0.
 		/// </summary>
 		protected override float UserToFormCoord_(float Value)
 		{
-			if (0 == Value) {
+			if (0 == Value && this.Properties.m_LogScale) {
 				return 0;
 			}
 			float num;

@@ -591,12 +591,9 @@ namespace FenbeRex
             {
                 g.SetClip(grid.Bounds);
             }
-            foreach (CGraphElement element in _AllElements)
+            foreach (CGraphElement element in ElementList)
             {
-                if (element.Enabled)
-                {
-                    element.OnPaint(ptOffset, g);
-                }
+                element.OnPaint(ptOffset, g);
             }
             g.Clip = oldClip;
             LayOutLabels(g);

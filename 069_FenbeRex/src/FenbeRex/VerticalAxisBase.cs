@@ -58,14 +58,14 @@ namespace FenbeRex
 		}
 		
 		/// <summary>
-		/// The scale factor is divided before the zero check. Zero maps to 0, which is the top
-		/// edge, not Height.
+		/// The scale factor is divided before the zero check. On a log scale zero maps to 0, which
+		/// is the top edge, not Height; on a linear scale it has its place like any value.
 		/// </summary>
 		protected override float UserToFormCoord_(float Value)
 		{
 			float num_2 = 0;
 			float num = Value/this.GetScaleFactor();
-			if (0 == Value) {
+			if (0 == Value && Properties.m_LogScale) {
                 return 0;
 			}
 			if (Properties.m_LogScale) {

@@ -22,6 +22,7 @@ namespace LorraTix
             this.m_Parent = Parent;
 
             m_SelectPath = new GraphicsPath();
+            this.LinePen = this.m_Properties.GetLinePen();
 
             m_Parent.Add(this);
         }
