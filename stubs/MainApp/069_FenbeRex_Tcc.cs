@@ -11,6 +11,9 @@
 //     <Library Manufacturer=".." Model=".." ...> library data set on the element whose members match </Library>
 //     <Value Tag=".." Value=".."/> project values
 //     Rulebook=".." on <Plot> names the AutoStar rule of the .rul that autoeval evaluates against
+//     PlotkV=".." on <Plot>: the view's plot kV, kept with the view as the base voltage of its current axis; the curves
+//       of devices whose kV the host knows (a motor, a transformer) are drawn at it (a plot without one draws only
+//       the curves of devices without a kV)
 //     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
 //       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
 //       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
@@ -57,6 +60,7 @@ namespace MainApp
             {
                 ValueFormatter graph = option == "--rx" ? (ValueFormatter)new RxcGraph(host, host) : new CTCCGraph(host, host);
                 host.Graph = graph;
+                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
@@ -732,6 +736,13 @@ namespace MainApp
             m_Doc.Load(m_File);
             foreach (XmlElement data in m_Doc.DocumentElement.SelectNodes("Data"))
                 m_DataById[data.GetAttribute("ID")] = data;
+        }
+
+        /// <summary>The view's plot kV (PlotkV on Plot), which the host keeps with the view: the base voltage of the graph's current axis.</summary>
+        public void ApplyPlotkV(ValueFormatter graph)
+        {
+            float kV = Number(m_Doc.DocumentElement, "PlotkV", 0);
+            if (0 < kV) graph.GetGraphProperties().m_XAxisProps.BaseValueXML = kV * 1000;
         }
 
         /// <summary>The Elements node as the XML that ValueFormatter.AddXMLElements takes.</summary>

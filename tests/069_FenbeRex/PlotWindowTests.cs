@@ -12,7 +12,9 @@ namespace AlneBex.Tests
 {
     // Plot window: laying the graph out numbers the axes' decades, and a device's label lines
     // (its id and shift factor forced onto it) name members it has; the labels of two fuses are
-    // each placed at the left of their own curve and kept apart.
+    // each placed at the left of their own curve and kept apart; on a view with a plot kV the
+    // motor's starting curve is drawn inside the axes, and the relay level's and the motor curve's
+    // labels are painted, none below the data area.
     public class PlotWindowTests : IDisposable
     {
         private readonly string m_Plot = Path.Combine(Path.GetTempPath(), "AlneBexPW_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -45,21 +47,25 @@ namespace AlneBex.Tests
         }
 
         [Fact]
-        public void TccGraph_LabelsOfTwoFusesSitAtTheirCurvesApart()
+        public void TccGraph_DevicesAreDrawnAndLabelledAtTheirCurves()
         {
-            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\"><Elements><CACFuse ID=\"F1\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/>" +
-                "<CACFuse ID=\"F2\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"60\"/></Elements><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/>" +
-                "<Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/><Library Manufacturer=\"G\" Model=\"K\">" +
-                "<Size ID=\"100\" Min=\"200,300 1000,0.6 4000,0.02\" Max=\"200,600 1000,1.2 8000,0.012\"/><Size ID=\"60\" Min=\"120,300 600,0.6 2400,0.02\" Max=\"120,600 600,1.2 4800,0.012\"/></Library></Plot>");
+            File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" PlotkV=\"0.48\"><Elements><CACFuse ID=\"F1\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/>" +
+                "<CACFuse ID=\"F2\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"60\"/><CUniversalRelay ID=\"R1\" Manufacturer=\"G\" Model=\"R\" OCLevel1=\"1\" ActiveCurve1=\"1\" Ph51Curve1=\"VI\"/>" +
+                "<CInductionMotor ID=\"M1\"/></Elements><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
+                "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus2\" CTPhasePrim=\"150\" CTPhaseSec=\"5\" Ph51Pkup1=\"10\" Ph51TmDial1=\"1.75\"/><Data ID=\"M1\" DBID=\"7,1\" Bus=\"Bus2\" HP=\"75\" IFL=\"100\" LRC=\"600\" AcclTime1=\"4\" ShowCurve1=\"true\"/>" +
+                "<Library Manufacturer=\"G\" Model=\"K\"><Size ID=\"100\" Min=\"200,300 1000,0.6 4000,0.02\" Max=\"200,600 1000,1.2 8000,0.012\"/><Size ID=\"60\" Min=\"120,300 600,0.6 2400,0.02\" Max=\"120,600 600,1.2 4800,0.012\"/></Library>" +
+                "<Library Manufacturer=\"G\" Model=\"R\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\" MaxXValue=\"40\"/></Library></Plot>");
             MainApp.PlotHost host = new MainApp.PlotHost(m_Plot);
             using (Form form = new Form())
             {
                 CTCCGraph graph = new CTCCGraph(host, host);
                 host.Graph = graph;
+                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
-                Assert.Equal(2, graph.AddXMLElements(host.ElementsXml(), true));
+                Assert.Equal(4, graph.AddXMLElements(host.ElementsXml(), true));
+                host.PushData(graph);
                 graph.Refresh();
                 Rectangle[] boxes = new Rectangle[2];
                 for (int i = 0; i < 2; ++i)
@@ -73,6 +79,16 @@ namespace AlneBex.Tests
                     Assert.InRange(boxes[i].Left + offset.Width - curve.Left, -1.5f, 1.5f);
                 }
                 Assert.False(boxes[0].IntersectsWith(boxes[1]), boxes[0] + " " + boxes[1]);
+
+                CGraphElement level = ((CUniversalRelay)graph.GetGraphElements()[2]).PhRelay.OCRelays(0), start = (CGraphElement)graph.GetGraphElements()[3].GetSubElements()[0];
+                RectangleF drawn = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(start)).GetBounds();
+                Assert.InRange(drawn.Left, graph.DataArea.Left, graph.DataArea.Left + graph.DataArea.Width);
+                foreach (CGraphElement owner in new CGraphElement[] { level, start })
+                {
+                    object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner, null);
+                    Assert.NotEqual(0, ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount);
+                    Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, 0, graph.DataArea.Top + graph.DataArea.Height);
+                }
             }
         }
     }

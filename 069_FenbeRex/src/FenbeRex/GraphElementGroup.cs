@@ -230,10 +230,11 @@ namespace FenbeRex
 					rect = element.Bounds;
 					// Union is never taken with an empty rectangle, because RectangleF.Union with
 					// an empty rectangle at the origin stretches the result to (0,0). For example,
-					// {X=10,Y=10,W=5,H=5} united with Empty gives {0,0,15,15}.
-					if(cachedBounds.IsEmpty)
+					// {X=10,Y=10,W=5,H=5} united with Empty gives {0,0,15,15}. A straight line's
+					// bounds (no width or no height, e.g. a motor's FLA line) are united.
+					if(cachedBounds == RectangleF.Empty)
 						cachedBounds = rect;
-					else if (!rect.IsEmpty)
+					else if (rect != RectangleF.Empty)
 						cachedBounds = RectangleF.Union(cachedBounds, rect);
 					
 				}

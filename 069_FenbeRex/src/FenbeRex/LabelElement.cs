@@ -385,6 +385,16 @@ namespace FenbeRex
                 && 0 < Bounds.Left && 0 < Bounds.Top;
         }
 
+        /// <summary>
+        /// The owner is on the plot: its bounds are visible and the current axis places them (on a
+        /// view without a plot kV the curves of a device with a kV are not drawn).
+        /// </summary>
+        internal static bool IsOwnerShown(CGraphElement Owner)
+        {
+            RectangleF Bounds = Owner.Bounds;
+            return IsRectangleVisible(Bounds) && !float.IsNaN(((Axis)Owner.XAxis).ToFormPoint(Bounds.Left, Owner.PhaseBaseVoltage));
+        }
+
         /// <summary>Places the label from its logical offset: anchor (from the placer) plus offset.</summary>
         internal void UpdatePhysicalLoc()
         {
@@ -568,7 +578,7 @@ namespace FenbeRex
         internal void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics Measure)
         {
             // an owner with nothing on the plot gives its label no place (the locator's empty point)
-            if (!PaintsIn(Order) || OwnerElement == null || !IsRectangleVisible(OwnerElement.Bounds))
+            if (!PaintsIn(Order) || OwnerElement == null || !IsOwnerShown(OwnerElement))
                 return;
             SizeF first = SizeF.Empty;
             TextPath.Reset();

@@ -696,6 +696,13 @@ namespace FenbeRex
         public override void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics Measure)
         {
             base.OnPaintLabelForeground(ptOffset, g, Order, Measure);
+            for (int i = 0; i < CurveCount; i++)
+            {
+                if (motorCurves[i].Enabled)
+                {
+                    motorCurves[i].OnPaintLabelForeground(ptOffset, g, Order, Measure);
+                }
+            }
 
             if (hotThermalLimit.Enabled)
             {

@@ -44,14 +44,15 @@ namespace FenbeRex
 		}
 
 		/// <summary>
-		/// Anchors at the left-top corner of the bounds.
+		/// Anchors at the left-top corner of the bounds; bounds that run on below the time axis (a
+		/// line down to the minimum time) at the axis' bottom, where the curve is last seen.
 		/// </summary>
 		internal override Point CalculatePhysical(LabelElement Label, CGraphElement Owner)
 		{
 			RectangleF Bounds = Owner.Bounds;
 			if (LabelElement.IsRectangleVisible(Bounds))
 			{
-				return new Point((int)(((Axis)Owner.XAxis).ToFormPoint(Bounds.Left,Owner.PhaseBaseVoltage) + Label.Properties.m_BaseProperty.m_LocationProperty.X),(int)(Owner.YAxis.ConvertToForm(Bounds.Top) + Label.Properties.m_BaseProperty.m_LocationProperty.Y));
+				return new Point((int)(((Axis)Owner.XAxis).ToFormPoint(Bounds.Left,Owner.PhaseBaseVoltage) + Label.Properties.m_BaseProperty.m_LocationProperty.X),(int)(Owner.YAxis.ConvertToForm(Math.Max(Bounds.Top, Owner.YAxis.MinValue())) + Label.Properties.m_BaseProperty.m_LocationProperty.Y));
 			}
 			return Point.Empty;
 		}
@@ -61,7 +62,7 @@ namespace FenbeRex
 			RectangleF Bounds = Owner.Bounds;
 			if (LabelElement.IsRectangleVisible(Bounds))
 			{
-				return new Point(Label.LabelLeft - (int)((Axis)Owner.XAxis).ToFormPoint(Bounds.Left,Owner.PhaseBaseVoltage),Label.LabelTop - (int)Owner.YAxis.ConvertToForm(Bounds.Top));
+				return new Point(Label.LabelLeft - (int)((Axis)Owner.XAxis).ToFormPoint(Bounds.Left,Owner.PhaseBaseVoltage),Label.LabelTop - (int)Owner.YAxis.ConvertToForm(Math.Max(Bounds.Top, Owner.YAxis.MinValue())));
 			}
 			return Point.Empty;
 		}

@@ -644,7 +644,7 @@ namespace FenbeRex
             foreach (List<LabelZone> zone in zones)
                 foreach (LabelZone label in zone)
                 {
-                    if (null == label.Label.Owner || !LabelElement.IsRectangleVisible(label.Label.Owner.Bounds)) continue;
+                    if (null == label.Label.Owner || !LabelElement.IsOwnerShown(label.Label.Owner)) continue;
                     for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
                         label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
                     placed.Add(label);

@@ -35,6 +35,14 @@ namespace LorraTix
 
 		#region Levels
 
+		/// <summary>The sub-function has no label of its own: each enabled level paints its label at its curve.</summary>
+		public override void OnPaintLabelForeground(System.Drawing.Size ptOffset, System.Drawing.Graphics g, LabelDisplayOrder Order, System.Drawing.Graphics measure)
+		{
+			foreach (CRelay level in m_OCRelays)
+				if (level.Enabled)
+					level.OnPaintLabelForeground(ptOffset, g, Order, measure);
+		}
+
 		/// <summary>The number of overcurrent levels of this sub-function.</summary>
 		public int OCLevels
 		{
