@@ -12,8 +12,10 @@
 //       <Size ID=".." ContinuousAmp=".." Min="A,s .." Max="A,s .."/> children are its sizes: rating (A) and curve points </Library>
 //     <Value Tag=".." Value=".."/> project values
 //     Rulebook=".." on <Plot> names the AutoStar rule of the .rul that autoeval evaluates against
-//     PlotkV=".." on <Plot>: the view's plot kV (base of the current axis); Auto-Evaluation scales each
-//       device's amps to it, so a plot without it gives the rules no valid device rating
+//     PlotkV=".." on <Plot>: the view's plot kV, kept with the view as the base voltage of its current axis; the curves
+//       of devices whose kV the host knows (a motor, a transformer) are drawn at it (a plot without one draws only
+//       the curves of devices without a kV), and Auto-Evaluation scales each device's amps to it (a plot without
+//       one gives the rules no valid device rating)
 //     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
 //       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
 //       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
@@ -60,6 +62,7 @@ namespace MainApp
             {
                 ValueFormatter graph = option == "--rx" ? (ValueFormatter)new RxcGraph(host, host) : new CTCCGraph(host, host);
                 host.Graph = graph;
+                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
@@ -183,6 +186,7 @@ namespace MainApp
             {
                 CTCCGraph graph = new CTCCGraph(host, host);
                 host.Graph = graph;
+                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
@@ -744,6 +748,13 @@ namespace MainApp
                 m_DataById[data.GetAttribute("ID")] = data;
         }
 
+        /// <summary>The view's plot kV (PlotkV on Plot), which the host keeps with the view: the base voltage of the graph's current axis.</summary>
+        public void ApplyPlotkV(ValueFormatter graph)
+        {
+            float kV = Number(m_Doc.DocumentElement, "PlotkV", 0);
+            if (0 < kV) graph.GetGraphProperties().m_XAxisProps.BaseValueXML = kV * 1000;
+        }
+
         /// <summary>The Elements node as the XML that ValueFormatter.AddXMLElements takes.</summary>
         public string ElementsXml()
         {
@@ -1142,12 +1153,10 @@ namespace MainApp
         /// The one-line program sets a transformer's or motor's one-line data on it (ratings,
         /// nameplate; the element hands them on to its curves) as it places it, and tells it the
         /// data changed: these elements check their data before they ask the host for the rest.
-        /// Each placed element carries the id of its one-line element. The view's plot kV, if the
-        /// plot gives one, is the base of the current axis.
+        /// Each placed element carries the id of its one-line element.
         /// </summary>
         public void PushData(ValueFormatter graph)
         {
-            if (m_Doc.DocumentElement.HasAttribute("PlotkV")) graph.GetXAxis().SetBaseValue(Number(m_Doc.DocumentElement, "PlotkV", 0) * 1000); // the view's plot kV, in V
             foreach (CGraphElement element in graph.GetGraphElements())
             {
                 XmlElement data = DataOf(element.Name);
