@@ -12,9 +12,10 @@ namespace AlneBex.Tests
 {
     // Plot window: laying the graph out numbers the axes' decades, and a device's label lines
     // (its id and shift factor forced onto it) name members it has; the labels of two fuses are
-    // each placed at the left of their own curve and kept apart; on a view with a plot kV the
-    // motor's starting curve is drawn inside the axes, and the relay level's and the motor curve's
-    // labels are painted, none below the data area.
+    // each placed at the left of their own curve and kept apart, as are the labels of an LV breaker's
+    // thermal-magnetic band and of a panel's two fused circuits, each label reading its device's id;
+    // on a view with a plot kV the motor's starting curve is drawn inside the axes, and the relay
+    // level's and the motor curve's labels are painted, none below the data area.
     public class PlotWindowTests : IDisposable
     {
         private readonly string m_Plot = Path.Combine(Path.GetTempPath(), "AlneBexPW_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -51,8 +52,11 @@ namespace AlneBex.Tests
         {
             File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" PlotkV=\"0.48\"><Elements><CACFuse ID=\"F1\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/>" +
                 "<CACFuse ID=\"F2\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"60\"/><CUniversalRelay ID=\"R1\" Manufacturer=\"G\" Model=\"R\" OCLevel1=\"1\" ActiveCurve1=\"1\" Ph51Curve1=\"VI\"/>" +
-                "<CInductionMotor ID=\"M1\"/></Elements><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
+                "<CInductionMotor ID=\"M1\"/><AcCircuitBreaker ID=\"CB1\"/><Panel ID=\"P1\" Circuits=\"2\"/></Elements><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
                 "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus2\" CTPhasePrim=\"150\" CTPhaseSec=\"5\" Ph51Pkup1=\"10\" Ph51TmDial1=\"1.75\"/><Data ID=\"M1\" DBID=\"7,1\" Bus=\"Bus2\" HP=\"75\" IFL=\"100\" LRC=\"600\" AcclTime1=\"4\" ShowCurve1=\"true\"/>" +
+                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"G\" TripDeviceModel=\"TM\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"10\"/>" +
+                "<Library Manufacturer=\"G\" Model=\"TM\" ThermalMin=\"1.25,1000 8,3\" ThermalMax=\"1.25,3000 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
+                "<Data ID=\"P1\" DBID=\"8,1\" Bus=\"Bus2\"><Circuit No=\"1\" Type=\"Fuse\" LibAcc=\"ANSI|AC|G|K|0.6|Standard|100\" Amps=\"100\" SCkA=\"10\"/><Circuit No=\"2\" Type=\"Fuse\" LibAcc=\"ANSI|AC|G|K|0.6|Standard|60\" Amps=\"60\" SCkA=\"10\"/></Data>" +
                 "<Library Manufacturer=\"G\" Model=\"K\"><Size ID=\"100\" Min=\"200,300 1000,0.6 4000,0.02\" Max=\"200,600 1000,1.2 8000,0.012\"/><Size ID=\"60\" Min=\"120,300 600,0.6 2400,0.02\" Max=\"120,600 600,1.2 4800,0.012\"/></Library>" +
                 "<Library Manufacturer=\"G\" Model=\"R\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\" MaxXValue=\"40\"/></Library></Plot>");
             MainApp.PlotHost host = new MainApp.PlotHost(m_Plot);
@@ -64,21 +68,25 @@ namespace AlneBex.Tests
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
-                Assert.Equal(4, graph.AddXMLElements(host.ElementsXml(), true));
+                Assert.Equal(6, graph.AddXMLElements(host.ElementsXml(), true));
                 host.PushData(graph);
                 graph.Refresh();
-                Rectangle[] boxes = new Rectangle[2];
-                for (int i = 0; i < 2; ++i)
+                IGraphElement[] panel = graph.GetGraphElements()[5].GetSubElements();
+                IGraphElement[] devices = { graph.GetGraphElements()[0], graph.GetGraphElements()[1], graph.GetGraphElements()[4].GetSubElements()[0], panel[0], panel[1] };
+                Rectangle[] boxes = new Rectangle[devices.Length];
+                for (int i = 0; i < devices.Length; ++i)
                 {
-                    CGraphElement fuse = graph.GetGraphElements()[i];
-                    object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fuse, null);
+                    CGraphElement device = (CGraphElement)devices[i];
+                    object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device, null);
                     boxes[i] = (Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
-                    RectangleF curve = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fuse)).GetBounds();
-                    Size offset = (Size)typeof(CGraphElement).GetProperty("StdOffset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fuse, null);
+                    RectangleF curve = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device)).GetBounds();
+                    Size offset = (Size)typeof(CGraphElement).GetProperty("StdOffset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device, null);
                     Assert.True(0 < boxes[i].Width && 0 < boxes[i].Height);
                     Assert.InRange(boxes[i].Left + offset.Width - curve.Left, -1.5f, 1.5f);
+                    Assert.Equal(new[] { device.Name }, ((EquationSetBase)typeof(ForcedTextLabel).GetField("forcedStrings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).DisplayStrings); // its id, no shift factor of 1
+                    for (int j = 0; j < i; ++j)
+                        Assert.False(boxes[j].IntersectsWith(boxes[i]), boxes[j] + " " + boxes[i]);
                 }
-                Assert.False(boxes[0].IntersectsWith(boxes[1]), boxes[0] + " " + boxes[1]);
 
                 CGraphElement level = ((CUniversalRelay)graph.GetGraphElements()[2]).PhRelay.OCRelays(0), start = (CGraphElement)graph.GetGraphElements()[3].GetSubElements()[0];
                 RectangleF drawn = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(start)).GetBounds();

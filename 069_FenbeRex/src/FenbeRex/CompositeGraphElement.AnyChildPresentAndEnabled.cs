@@ -18,7 +18,8 @@ namespace FenbeRex
 
         /// <summary>
         /// Each enabled trip region computes its minimum and maximum curves, then the band's first
-        /// (minimum) and second (maximum) curves join them; the bounds are those of the band.
+        /// (minimum) and second (maximum) curves join them; the bounds are those of the band, and
+        /// the band's outline (the path painted) is built from the two curves.
         /// </summary>
         internal override void CalculateDataPoints(System.Drawing.Size ptOffset, bool bUpdateChainLimits)
         {
@@ -36,6 +37,7 @@ namespace FenbeRex
             FirstCurve.CalculateDataPoints(ptOffset, bUpdateChainLimits);
             SecondCurve.CalculateDataPoints(ptOffset, bUpdateChainLimits);
             cachedBounds = FirstCurve.Bounds.IsEmpty ? SecondCurve.Bounds : SecondCurve.Bounds.IsEmpty ? FirstCurve.Bounds : System.Drawing.RectangleF.Union(FirstCurve.Bounds, SecondCurve.Bounds);
+            UpdatePath(ptOffset, false);
         }
     }
 }

@@ -26,6 +26,9 @@ namespace FenbeRex
         {
             SecondCurve = new BranchCurve(this);
             FirstCurve = new BranchCurve(this);
+            // The band (OnPaint) is outlined and filled with the element's own pen and brush.
+            LinePen = Properties.GetPen();
+            FillBrush = Properties.GetBrush();
         }
         // Summary:
         //     Copy all the members from one NorritixGraphElement to another

@@ -356,6 +356,16 @@ namespace FenbeRex
 					child.OnPaintLabel(ptOffset, g, Order);
 			}
 		}
+		/// <summary>The children's labels join the layout (measured, and moved apart from the others).</summary>
+		internal override void GatherLabels(List<LabelZone>[] Zones, Region[] ImmovableObjects, Graphics graphics, bool ResetLabels)
+		{
+			for (int i = 0; i < Children.Count; i++) {
+				CGraphElement child = Children[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child))
+					child.GatherLabels(Zones, ImmovableObjects, graphics, ResetLabels);
+			}
+			base.GatherLabels(Zones, ImmovableObjects, graphics, ResetLabels);
+		}
 
 		public override bool Selected {
 			get {

@@ -264,6 +264,8 @@ namespace LorraTix
 					this.m_Label.EnableStrings(LorraTix.ThermalMagneticTripElement.s_MagneticProperties, this.ShowMagnetic || FenbeRex.ResourceText.GetText("OtiGr_Fixed") == this.MagneticTripName);
 					this.m_Label.EnableStrings("CBOverrideTrip", this.CBOverrideAvailable);
 					this.m_Label.EnableStrings("OverrideLabel", this.CBOverrideAvailable);
+					this.m_Label.EnableStrings("ShiftFactor", !CMathLib.FloatEqual(this.ShiftFactor, 1f));
+					this.m_Label.UpdateStrings();
 					return;
 				}
 			}
