@@ -13,8 +13,9 @@ namespace AlneBex.Tests
     // Plot window: laying the graph out numbers the axes' decades, and a device's label lines
     // (its id and shift factor forced onto it) name members it has; the labels of two fuses are
     // each placed at the left of their own curve and kept apart; on a view with a plot kV the
-    // motor's starting curve is drawn inside the axes, and the relay level's and the motor curve's
-    // labels are painted, none below the data area.
+    // motor's starting curve, the transformer's FLA marker and inrush point and the cable's damage
+    // curve and ampacity marker are drawn inside the axes, and their labels and the relay level's
+    // are painted, none below the data area nor with a null line; a transmission line joins too.
     public class PlotWindowTests : IDisposable
     {
         private readonly string m_Plot = Path.Combine(Path.GetTempPath(), "AlneBexPW_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -51,7 +52,11 @@ namespace AlneBex.Tests
         {
             File.WriteAllText(m_Plot, "<Plot Frequency=\"60\" PlotkV=\"0.48\"><Elements><CACFuse ID=\"F1\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"100\"/>" +
                 "<CACFuse ID=\"F2\" Manufacturer=\"G\" Model=\"K\" Standard=\"0\" Speed=\"Standard\" LibMaxkV=\"0.6\" SizeID=\"60\"/><CUniversalRelay ID=\"R1\" Manufacturer=\"G\" Model=\"R\" OCLevel1=\"1\" ActiveCurve1=\"1\" Ph51Curve1=\"VI\"/>" +
-                "<CInductionMotor ID=\"M1\"/></Elements><Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
+                "<CInductionMotor ID=\"M1\"/><CTransformer2w ID=\"T1\"/><CCable ID=\"C1\"/><CTransmissionLine ID=\"L1\" CondPerPhase=\"1\" BoolFieldsXLine=\"1\" LibHeaderData=\"ACSR 477\"/></Elements>" +
+                "<Data ID=\"T1\" DBID=\"3,1\" Bus2=\"Bus2\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" PlotDamage=\"true\" FaultSide=\"Secondary\" PrimaryFLA=\"41.84\"" +
+                " SecondaryFLA=\"1202.8\" FullLoadAmps=\"1202.8\" ZBaseFLA=\"1202.8\" InrushMultiplier=\"8\" InrushDuration=\"6\" InrushType=\"0\"/>" +
+                "<Data ID=\"C1\" DBID=\"6,1\" Bus=\"Bus2\" AmpacityAllowable=\"130\" SizeID=\"2\" Standard=\"English\" ConductorString=\"Copper\"/><Data ID=\"L1\" DBID=\"8,1\" Bus=\"Bus2\"/>" +
+                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
                 "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus2\" CTPhasePrim=\"150\" CTPhaseSec=\"5\" Ph51Pkup1=\"10\" Ph51TmDial1=\"1.75\"/><Data ID=\"M1\" DBID=\"7,1\" Bus=\"Bus2\" HP=\"75\" IFL=\"100\" LRC=\"600\" AcclTime1=\"4\" ShowCurve1=\"true\"/>" +
                 "<Library Manufacturer=\"G\" Model=\"K\"><Size ID=\"100\" Min=\"200,300 1000,0.6 4000,0.02\" Max=\"200,600 1000,1.2 8000,0.012\"/><Size ID=\"60\" Min=\"120,300 600,0.6 2400,0.02\" Max=\"120,600 600,1.2 4800,0.012\"/></Library>" +
                 "<Library Manufacturer=\"G\" Model=\"R\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\" MaxXValue=\"40\"/></Library></Plot>");
@@ -64,7 +69,7 @@ namespace AlneBex.Tests
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
-                Assert.Equal(4, graph.AddXMLElements(host.ElementsXml(), true));
+                Assert.Equal(7, graph.AddXMLElements(host.ElementsXml(), true));
                 host.PushData(graph);
                 graph.Refresh();
                 Rectangle[] boxes = new Rectangle[2];
@@ -81,13 +86,20 @@ namespace AlneBex.Tests
                 Assert.False(boxes[0].IntersectsWith(boxes[1]), boxes[0] + " " + boxes[1]);
 
                 CGraphElement level = ((CUniversalRelay)graph.GetGraphElements()[2]).PhRelay.OCRelays(0), start = (CGraphElement)graph.GetGraphElements()[3].GetSubElements()[0];
-                RectangleF drawn = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(start)).GetBounds();
-                Assert.InRange(drawn.Left, graph.DataArea.Left, graph.DataArea.Left + graph.DataArea.Width);
-                foreach (CGraphElement owner in new CGraphElement[] { level, start })
+                CTransformer2w xfmr = (CTransformer2w)graph.GetGraphElements()[4];
+                CGraphElement cable = (CGraphElement)graph.GetGraphElements()[5].GetSubElements()[0], ampacity = (CGraphElement)graph.GetGraphElements()[5].GetSubElements()[1];
+                foreach (CGraphElement curve in new CGraphElement[] { start, xfmr.GetFLACurve(), xfmr.GetInrushCurve(), cable, ampacity })
+                {
+                    RectangleF drawn = ((GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve)).GetBounds();
+                    Assert.InRange(drawn.Left, graph.DataArea.Left, graph.DataArea.Left + graph.DataArea.Width);
+                }
+                // the transformer's FLA marker, inrush point and the cable's curve and ampacity marker (straight lines and a point) are labelled too, the inrush by its amps and cycles
+                foreach (CGraphElement owner in new CGraphElement[] { level, start, xfmr.GetFLACurve(), xfmr.GetInrushCurve(), cable, ampacity })
                 {
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner, null);
                     Assert.NotEqual(0, ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount);
                     Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, 0, graph.DataArea.Top + graph.DataArea.Height);
+                    Assert.DoesNotContain("null", string.Join(" ", (string[])typeof(LabelElement).GetProperty("DisplayStrings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label, null)));
                 }
             }
         }

@@ -30,6 +30,7 @@ namespace FenbeRex
             this.GetEquation().SetSlope( -2.0f ); // the damage line falls with slope -2 on log-log axes: t = C² / I²
 
             InitializeComponent();
+            InitEndpoints();
             LinePen = Properties.GetPen();
             m_SelectPath = new System.Drawing.Drawing2D.GraphicsPath();
             // Handle order matters. Index 0 drags the top limit and index 1 the bottom, and

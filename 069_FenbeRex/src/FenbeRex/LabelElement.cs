@@ -378,8 +378,9 @@ namespace FenbeRex
 
         internal static bool IsRectangleVisible(RectangleF Bounds)
         {
-            // Bounds of an element that has nothing to show are empty or not finite.
-            return !Bounds.IsEmpty
+            // Bounds of an element that has nothing to show are empty or not finite; a straight
+            // line's (a marker's) bounds have no width or no height and are shown.
+            return (0 < Bounds.Width || 0 < Bounds.Height)
                 && !float.IsNaN(Bounds.Left) && !float.IsNaN(Bounds.Top)
                 && !float.IsInfinity(Bounds.Right) && !float.IsInfinity(Bounds.Bottom)
                 && 0 < Bounds.Left && 0 < Bounds.Top;
@@ -387,12 +388,16 @@ namespace FenbeRex
 
         /// <summary>
         /// The owner is on the plot: its bounds are visible and the current axis places them (on a
-        /// view without a plot kV the curves of a device with a kV are not drawn).
+        /// view without a plot kV the curves of a device with a kV are not drawn) no further right than
+        /// the axis' end (a curve that starts beyond the axis' largest amps is not seen, and its label
+        /// would stand beside the plot).
         /// </summary>
         internal static bool IsOwnerShown(CGraphElement Owner)
         {
             RectangleF Bounds = Owner.Bounds;
-            return IsRectangleVisible(Bounds) && !float.IsNaN(((Axis)Owner.XAxis).ToFormPoint(Bounds.Left, Owner.PhaseBaseVoltage));
+            Axis XAxis = (Axis)Owner.XAxis;
+            float Left = XAxis.ToFormPoint(Bounds.Left, Owner.PhaseBaseVoltage);
+            return IsRectangleVisible(Bounds) && !float.IsNaN(Left) && Left <= XAxis.ConvertToForm(XAxis.GetMaxPixel());
         }
 
         /// <summary>Places the label from its logical offset: anchor (from the placer) plus offset.</summary>

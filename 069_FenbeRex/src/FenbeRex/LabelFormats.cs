@@ -5,8 +5,11 @@ namespace FenbeRex
     /// </summary>
     public static class LabelFormats
     {
-        /// <summary>The setting lines of the inrush point: its amps and time.</summary>
-        public static string[] XmfrInrush = new string[] { LabelElement2.AmpsTemplate, LabelElement2.TimeTemplate };
+        /// <summary>
+        /// The setting lines of the inrush: its amps, its duration (point and piecewise curve) or time
+        /// constant (equation curve) in cycles, and the shift factor; the inrush shows the lines of its kind.
+        /// </summary>
+        public static string[] XmfrInrush = new string[] { "{InrushCurrent} Amps", "{InrushDuration} Cycles", "{InrushTimeConstant} Cycles", LabelElement.ShiftFactorLabel };
 
         /// <summary>The setting lines of the full load amps marker.</summary>
         public static string[] XmfrFLA = FullLoadAmpsLabel.LayoutMode();

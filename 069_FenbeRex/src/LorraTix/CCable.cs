@@ -55,6 +55,8 @@ namespace LorraTix
 				bSuccess |= StarOwner.ApplyOLElementData(m_PhaseCurve);
 				((CCableDamageCurvePhase)m_PhaseCurve).ConductorsPerPhase = m_ConductorsPerPhase;
 				m_AmpacityTick.Enabled = AmpacityAllowable > 0;
+				if (m_AmpacityTick.AllowLabelUpdate())
+					m_AmpacityTick.Label.UpdateStrings(); // the marker's label shows the ampacity given
 				if (bSuccess)
 					OnLayoutChanged();
 			}

@@ -19,7 +19,6 @@ namespace LorraTix
 			: base(Properties)
 		{
 			m_Properties.m_ElementType = GetType();
-			if (null == m_Properties.m_ExtraProps) m_Properties.m_ExtraProps = new System.Collections.Hashtable(); // the top and bottom limits
 			Label = new FormatStringTable(this);
 		}
 
