@@ -16,6 +16,8 @@
 //       of devices whose kV the host knows (a motor, a transformer) are drawn at it (a plot without one draws only
 //       the curves of devices without a kV), and Auto-Evaluation scales each device's amps to it (a plot without
 //       one gives the rules no valid device rating)
+//     CurrentMultiplier=".." on <Plot>: the view's current multiplier (the current axis reads amps x N, so its decades
+//       0.5..10K span 0.5 N..10K N amps); without one the axis reads plain amps
 //     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
 //       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
 //       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
@@ -72,6 +74,7 @@ namespace MainApp
                 Console.WriteLine("elements added: " + added);
                 host.PushData(graph);
                 graph.Refresh();
+                Application.DoEvents(); // the window shows the curves of the pushed data while they are printed
                 PrintGraph(graph);
                 foreach (CGraphElement element in graph.GetGraphElements()) PrintCurves(element, "  ");
                 switch (option)
@@ -748,11 +751,15 @@ namespace MainApp
                 m_DataById[data.GetAttribute("ID")] = data;
         }
 
-        /// <summary>The view's plot kV (PlotkV on Plot), which the host keeps with the view: the base voltage of the graph's current axis.</summary>
+        /// <summary>
+        /// The view's plot kV (PlotkV on Plot) and current multiplier (CurrentMultiplier), which the host keeps with the
+        /// view: the base voltage and the scale factor (amps x N) of the graph's current axis.
+        /// </summary>
         public void ApplyPlotkV(ValueFormatter graph)
         {
-            float kV = Number(m_Doc.DocumentElement, "PlotkV", 0);
+            float kV = Number(m_Doc.DocumentElement, "PlotkV", 0), multiplier = Number(m_Doc.DocumentElement, "CurrentMultiplier", 0);
             if (0 < kV) graph.GetGraphProperties().m_XAxisProps.BaseValueXML = kV * 1000;
+            if (0 < multiplier) graph.GetGraphProperties().m_XAxisProps.ScaleFactorXML = multiplier;
         }
 
         /// <summary>The Elements node as the XML that ValueFormatter.AddXMLElements takes.</summary>
