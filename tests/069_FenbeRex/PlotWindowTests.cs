@@ -12,9 +12,10 @@ namespace AlneBex.Tests
 {
     // Plot window: laying the graph out numbers the axes' decades, and a device's label lines
     // (its id and shift factor forced onto it) name members it has; the labels of two fuses are
-    // each placed at the left of their own curve and kept apart; on a view with a plot kV the
+    // each placed at the left of their own curve and kept apart, and painted there inside the
+    // data area (a fuse curve runs down to the time axis' bottom); on a view with a plot kV the
     // motor's starting curve is drawn inside the axes, and the relay level's and the motor curve's
-    // labels are painted, none below the data area.
+    // labels are painted inside the data area.
     public class PlotWindowTests : IDisposable
     {
         private readonly string m_Plot = Path.Combine(Path.GetTempPath(), "AlneBexPW_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -77,6 +78,9 @@ namespace AlneBex.Tests
                     Size offset = (Size)typeof(CGraphElement).GetProperty("StdOffset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fuse, null);
                     Assert.True(0 < boxes[i].Width && 0 < boxes[i].Height);
                     Assert.InRange(boxes[i].Left + offset.Width - curve.Left, -1.5f, 1.5f);
+                    RectangleF text = ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).GetBounds();
+                    Assert.InRange(text.Left - curve.Left, 0f, 3.5f);
+                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text)), text + " " + graph.DataArea.Bounds);
                 }
                 Assert.False(boxes[0].IntersectsWith(boxes[1]), boxes[0] + " " + boxes[1]);
 
@@ -86,8 +90,9 @@ namespace AlneBex.Tests
                 foreach (CGraphElement owner in new CGraphElement[] { level, start })
                 {
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner, null);
-                    Assert.NotEqual(0, ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount);
-                    Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, 0, graph.DataArea.Top + graph.DataArea.Height);
+                    GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                    Assert.NotEqual(0, text.PointCount);
+                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), text.GetBounds() + " " + graph.DataArea.Bounds);
                 }
             }
         }

@@ -556,6 +556,8 @@ namespace FenbeRex
         {
             if (!PaintsIn(Order) || LabelBounds.IsEmpty)
                 return;
+            if (OwnerElement != null)
+                ptOffset += OwnerElement.StdOffset;
             Rectangle box = LabelBounds;
             box.Offset(ptOffset.Width, ptOffset.Height);
             if (DrawArrow && OwnerElement != null)
@@ -580,6 +582,7 @@ namespace FenbeRex
             // an owner with nothing on the plot gives its label no place (the locator's empty point)
             if (!PaintsIn(Order) || OwnerElement == null || !IsOwnerShown(OwnerElement))
                 return;
+            ptOffset += OwnerElement.StdOffset;
             SizeF first = SizeF.Empty;
             TextPath.Reset();
             PointF start = new PointF(LabelBounds.Left + ptOffset.Width + TextMargin, LabelBounds.Top + ptOffset.Height + TextMargin);

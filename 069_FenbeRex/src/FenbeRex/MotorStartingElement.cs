@@ -681,6 +681,13 @@ namespace FenbeRex
         public override void OnPaintLabelBackground(Size ptOffset, Graphics g, LabelDisplayOrder Order)
         {
             base.OnPaintLabelBackground(ptOffset, g, Order);
+            for (int i = 0; i < CurveCount; i++)
+            {
+                if (motorCurves[i].Enabled)
+                {
+                    motorCurves[i].OnPaintLabelBackground(ptOffset, g, Order);
+                }
+            }
 
             if (hotThermalLimit.Enabled)
             {

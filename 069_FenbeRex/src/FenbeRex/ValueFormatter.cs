@@ -622,11 +622,13 @@ namespace FenbeRex
         }
 
         /// <summary>
-        /// Gathers the labels of the shown elements (each is measured at its place) and moves each
-        /// label that the layout may place and that meets a label placed before it up above that one.
+        /// Gathers the labels of the shown elements (each is measured at its place); each label that
+        /// the layout may place is kept inside the data area (label places count from its top-left
+        /// corner) and moved up above a label placed before it that it meets.
         /// </summary>
         private void LayOutLabels(Graphics g)
         {
+            Size area = null == DataArea ? Size.Empty : DataArea.Bounds.Size;
             List<LabelZone>[] zones = new List<LabelZone>[4];
             Region[] immovable = new Region[4];
             for (int i = 0; i < zones.Length; ++i)
@@ -642,6 +644,8 @@ namespace FenbeRex
                 foreach (LabelZone label in zone)
                 {
                     if (null == label.Label.Owner || !LabelElement.IsOwnerShown(label.Label.Owner)) continue;
+                    if (label.Label.AutoLocation && !area.IsEmpty)
+                        label.MoveTo(CMathLib.MakeValueInRange(label.Bounds.Location, new Rectangle(0, 0, area.Width - label.Bounds.Width, area.Height - label.Bounds.Height)));
                     for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
                         label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
                     placed.Add(label);

@@ -43,6 +43,13 @@ namespace LorraTix
 					level.OnPaintLabelForeground(ptOffset, g, Order, measure);
 		}
 
+		public override void OnPaintLabelBackground(System.Drawing.Size ptOffset, System.Drawing.Graphics g, LabelDisplayOrder Order)
+		{
+			foreach (CRelay level in m_OCRelays)
+				if (level.Enabled)
+					level.OnPaintLabelBackground(ptOffset, g, Order);
+		}
+
 		/// <summary>The number of overcurrent levels of this sub-function.</summary>
 		public int OCLevels
 		{

@@ -31,6 +31,18 @@ namespace LorraTix
             }
         }
 
+        /// <summary>Enabled sub-relays paint their labels' box and arrow (the universal relay's own label is not painted).</summary>
+        public override void OnPaintLabelBackground(System.Drawing.Size ptOffset, System.Drawing.Graphics g, LabelDisplayOrder Order)
+        {
+            for (int i = 0; i < this.m_Relays.Length; i++)
+            {
+                if (this.m_Relays[i].Enabled)
+                {
+                    this.m_Relays[i].OnPaintLabelBackground(ptOffset, g, Order);
+                }
+            }
+        }
+
         /// <summary>
         /// Only enabled sub-relays add label zones. Fault arrows are not gathered here, though they
         /// are painted in OnPaintLabelForeground.
