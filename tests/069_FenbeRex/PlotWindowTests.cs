@@ -12,11 +12,12 @@ namespace AlneBex.Tests
 {
     // Plot window: laying the graph out numbers the axes' decades, and a device's label lines
     // (its id and shift factor forced onto it) name members it has; the labels of two fuses are
-    // each placed at the left of their own curve and kept apart, as are the labels of an LV breaker's
+    // each placed at the left of their own curve and kept apart, and painted there inside the data
+    // area (a fuse curve runs down to the time axis' bottom), as are the labels of an LV breaker's
     // thermal-magnetic band and of a panel's two fused circuits, each label reading its device's id;
     // on a view with a plot kV the motor's starting curve, the transformer's FLA marker and inrush
     // point and the cable's damage curve and ampacity marker are drawn inside the axes, and their
-    // labels and the relay level's are painted, none below the data area nor with a null line; a
+    // labels and the relay level's are painted inside the data area, none with a null line; a
     // transmission line joins too.
     public class PlotWindowTests : IDisposable
     {
@@ -92,6 +93,9 @@ namespace AlneBex.Tests
                     Assert.Equal(new[] { device.Name }, ((EquationSetBase)typeof(ForcedTextLabel).GetField("forcedStrings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).DisplayStrings); // its id, no shift factor of 1
                     for (int j = 0; j < i; ++j)
                         Assert.False(boxes[j].IntersectsWith(boxes[i]), boxes[j] + " " + boxes[i]);
+                    RectangleF text = ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).GetBounds();
+                    Assert.InRange(text.Left - curve.Left, 0f, 3.5f);
+                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text)), text + " " + graph.DataArea.Bounds);
                 }
 
                 CGraphElement level = ((CUniversalRelay)graph.GetGraphElements()[2]).PhRelay.OCRelays(0), start = (CGraphElement)graph.GetGraphElements()[3].GetSubElements()[0];
@@ -106,8 +110,9 @@ namespace AlneBex.Tests
                 foreach (CGraphElement owner in new CGraphElement[] { level, start, xfmr.GetFLACurve(), xfmr.GetInrushCurve(), cable, ampacity })
                 {
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner, null);
-                    Assert.NotEqual(0, ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount);
-                    Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, 0, graph.DataArea.Top + graph.DataArea.Height);
+                    GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                    Assert.NotEqual(0, text.PointCount);
+                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), text.GetBounds() + " " + graph.DataArea.Bounds);
                     Assert.DoesNotContain("null", string.Join(" ", (string[])typeof(LabelElement).GetProperty("DisplayStrings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label, null)));
                 }
             }
