@@ -72,6 +72,7 @@ namespace MainApp
                 Console.WriteLine("elements added: " + added);
                 host.PushData(graph);
                 graph.Refresh();
+                Application.DoEvents(); // the window shows the curves painted from the pushed data before they are printed
                 PrintGraph(graph);
                 foreach (CGraphElement element in graph.GetGraphElements()) PrintCurves(element, "  ");
                 switch (option)
@@ -1170,6 +1171,8 @@ namespace MainApp
                     ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
                 if (element is CBus && data.HasAttribute("CalculatedEnergy"))
                     ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
+                if (element is CBus && (data.HasAttribute("AvailableEnergy") || data.HasAttribute("CalculatedEnergy")))
+                    element.OnLayoutChanged(); // the arc-flash curves are laid out on their new points
                 if (!(element is CTransformer || element is MotorStartingElement || element is CGenerator || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
                 ApplyAttributes(element, data);
                 if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library

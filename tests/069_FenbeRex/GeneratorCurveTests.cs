@@ -1,12 +1,21 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FenbeRex;
+using LorraTix;
 using Xunit;
 
 namespace AlneBex.Tests
 {
     // Generator and load curves: the tcc verb places a generator with its one-line data (rating,
     // reactances, time constants), a bus with its arc-flash study result and two loads; each element computes its own curves from that data.
+    // In the plot window each of those curves is drawn inside the axes and (but the generator's FLA marker, which has no
+    // label lines) labelled within the window's height, on a plot at the devices' 13.8 kV.
     public class GeneratorCurveTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexGEN_" + Guid.NewGuid().ToString("N"));
@@ -16,11 +25,11 @@ namespace AlneBex.Tests
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         [Fact]
-        public void TccVerb_GeneratorDecrementCurvesAndLoadMarkersFollowTheirData()
+        public void TccVerb_GeneratorAndLoadCurvesFollowTheirDataAndAreDrawnAndLabelled()
         {
             string plot = Path.Combine(m_Dir, "gen.xml");
             File.WriteAllText(plot,
-                "<Plot Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" /><CBus ID=\"Bus1\" NominalkV=\"13.8\" />" +
+                "<Plot PlotkV=\"13.8\" Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" /><CBus ID=\"Bus1\" NominalkV=\"13.8\" ShowAvailableEnergyTCC=\"1\" />" +
                 "<CStaticLoad ID=\"L1\" Amps=\"80\" KV=\"13.8\" />" +
                 "<CLumpedLoad ID=\"L2\" ModelType=\"Conventional\" IFL=\"100\" LRC=\"600\" MTLoadPercent=\"80\" KV=\"13.8\" /></Elements>" +
                 "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" AvailableEnergy=\"500,100 20000,2.5\" AvailableCalCm2=\"8\" />" +
@@ -51,6 +60,34 @@ namespace AlneBex.Tests
             // the load markers: the static load's amps; the lumped load's LRC = 600 % x 100 A x 80 % motor load
             Assert.Contains("CStaticLoadFLAMarker OtiGr_FLA_Marker: 2 points, (80 A, 0.1 s)", output);
             Assert.Contains("CLumpedLoadLRCMarker LordelinGr_LRC_Marker: 2 points, (480 A, 0.02 s)", output);
+
+            MainApp.PlotHost plotHost = new MainApp.PlotHost(plot);
+            using (Form form = new Form { Size = new Size(900, 700) })
+            {
+                CTCCGraph graph = new CTCCGraph(plotHost, plotHost);
+                plotHost.Graph = graph;
+                plotHost.ApplyPlotkV(graph);
+                graph.Dock = DockStyle.Fill;
+                form.Controls.Add(graph);
+                form.Show();
+                graph.AddXMLElements(plotHost.ElementsXml(), true);
+                plotHost.PushData(graph);
+                graph.Refresh();
+                CGraphElement[] devices = graph.GetGraphElements().ToArray();
+                IGraphElement[] generator = devices[0].GetSubElements();
+                // damage line, total and AC decrement curves, FLA marker; the bus's available-energy curve; the loads' FLA and LRC markers
+                IGraphElement[] curves = { generator[0], generator[1], generator[2], generator[3], devices[1].GetSubElements()[0], devices[2].GetSubElements()[0], devices[3].GetSubElements()[0], devices[3].GetSubElements()[1] };
+                Rectangle area = new Rectangle(graph.DataArea.Left, graph.DataArea.Top, graph.DataArea.Width, graph.DataArea.Height);
+                foreach (CGraphElement curve in curves)
+                {
+                    GraphicsPath path = (GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve);
+                    Assert.True(0 < path.PointCount && area.IntersectsWith(Rectangle.Round(path.GetBounds())), curve.GetType().Name);
+                    if (curve == generator[3]) continue;
+                    object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
+                    Assert.True(0 < ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount, curve.GetType().Name);
+                    Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, area.Top, area.Bottom);
+                }
+            }
         }
     }
 }

@@ -378,8 +378,9 @@ namespace FenbeRex
 
         internal static bool IsRectangleVisible(RectangleF Bounds)
         {
-            // Bounds of an element that has nothing to show are empty or not finite.
-            return !Bounds.IsEmpty
+            // Bounds of an element that has nothing to show are empty or not finite; a straight
+            // line's (no width or no height, e.g. an FLA marker) are shown.
+            return Bounds != RectangleF.Empty
                 && !float.IsNaN(Bounds.Left) && !float.IsNaN(Bounds.Top)
                 && !float.IsInfinity(Bounds.Right) && !float.IsInfinity(Bounds.Bottom)
                 && 0 < Bounds.Left && 0 < Bounds.Top;

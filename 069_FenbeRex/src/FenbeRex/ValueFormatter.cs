@@ -623,7 +623,9 @@ namespace FenbeRex
 
         /// <summary>
         /// Gathers the labels of the shown elements (each is measured at its place) and moves each
-        /// label that the layout may place and that meets a label placed before it up above that one.
+        /// label that the layout may place and that meets a label placed before it up above that one;
+        /// a label that this would take above the data area goes right of the labels it meets at its
+        /// own place instead.
         /// </summary>
         private void LayOutLabels(Graphics g)
         {
@@ -642,8 +644,15 @@ namespace FenbeRex
                 foreach (LabelZone label in zone)
                 {
                     if (null == label.Label.Owner || !LabelElement.IsOwnerShown(label.Label.Owner)) continue;
+                    Point own = label.Bounds.Location;
                     for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
                         label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
+                    if (null != DataArea && label.Bounds.Top < DataArea.Bounds.Top && label.Bounds.Location != own)
+                    {
+                        label.MoveTo(own);
+                        for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
+                            label.MoveTo(new Point(other.Bounds.Right, own.Y));
+                    }
                     placed.Add(label);
                 }
             foreach (Region region in immovable) region.Dispose();
