@@ -624,7 +624,8 @@ namespace FenbeRex
         /// <summary>
         /// Gathers the labels of the shown elements (each is measured at its place); each label that
         /// the layout may place is kept inside the data area (label places count from its top-left
-        /// corner) and moved up above a label placed before it that it meets.
+        /// corner) and moved up above a label placed before it that it meets; a label that this would
+        /// take above the data area goes right of the labels it meets at its own place instead.
         /// </summary>
         private void LayOutLabels(Graphics g)
         {
@@ -646,8 +647,15 @@ namespace FenbeRex
                     if (null == label.Label.Owner || !LabelElement.IsOwnerShown(label.Label.Owner)) continue;
                     if (label.Label.AutoLocation && !area.IsEmpty)
                         label.MoveTo(CMathLib.MakeValueInRange(label.Bounds.Location, new Rectangle(0, 0, area.Width - label.Bounds.Width, area.Height - label.Bounds.Height)));
+                    Point own = label.Bounds.Location;
                     for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
                         label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
+                    if (label.Bounds.Top < 0 && label.Bounds.Location != own)
+                    {
+                        label.MoveTo(own);
+                        for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
+                            label.MoveTo(new Point(other.Bounds.Right, own.Y));
+                    }
                     placed.Add(label);
                 }
             foreach (Region region in immovable) region.Dispose();
