@@ -38,6 +38,9 @@ namespace DalneRel
         /// writes it out in its finally block.
         /// </summary>
         HashSet<string> errors = new HashSet<string>();
+
+        /// <summary>The report, database and folder names are cut at either separator ('/' under Mono).</summary>
+        static readonly char[] PathSeparators = { '\\', '/' };
         /// <summary>
         /// SetFont runs one task per report object, so SetFontName holds this lock while it reads
         /// and writes the shared m_ChangeTypeFace.
@@ -810,11 +813,11 @@ namespace DalneRel
         private bool SetExportOptions()
         {
             string strFileNameOut = m_RptName;
-            int indx = strFileNameOut.LastIndexOfAny(new[] { '\\', '/' }) + 1;
+            int indx = strFileNameOut.LastIndexOfAny(PathSeparators) + 1;
             strFileNameOut = strFileNameOut.Substring(indx);
 
             string strFileNameIn = m_DatabaseCpy;
-            indx = strFileNameIn.LastIndexOfAny(new[] { '\\', '/' }) + 1;
+            indx = strFileNameIn.LastIndexOfAny(PathSeparators) + 1;
             strFileNameIn = strFileNameIn.Substring(indx);
             // Assumes a 4-character extension such as ".mdb"; "Study.mdb" becomes "Study".
             strFileNameIn = strFileNameIn.Substring(0, strFileNameIn.Length - 4);
@@ -825,7 +828,7 @@ namespace DalneRel
             if(m_Database != string.Empty)
             {
                 dPath = m_Database;
-                indys = dPath.LastIndexOfAny(new[] { '\\', '/' });
+                indys = dPath.LastIndexOfAny(PathSeparators);
                 dPath = dPath.Substring(0, indys + 1);
             }
             else
@@ -905,13 +908,13 @@ namespace DalneRel
         private void SetTitle()
         {
             string Title = string.Empty;
-            int indx = m_DatabaseCpy.LastIndexOfAny(new[] { '\\', '/' }) + 1;
+            int indx = m_DatabaseCpy.LastIndexOfAny(PathSeparators) + 1;
             int len = m_DatabaseCpy.LastIndexOf(".");
             if (len < indx)
                 len = m_DatabaseCpy.Length;
             Title += m_DatabaseCpy.Substring(indx, len - indx);
             Title += " / ";
-            indx = m_RptName.LastIndexOfAny(new[] { '\\', '/' }) + 1;
+            indx = m_RptName.LastIndexOfAny(PathSeparators) + 1;
             len = m_RptName.LastIndexOf(".");
             Title += m_RptName.Substring(indx, len - indx);
             this.Text = Title;

@@ -64,7 +64,6 @@ namespace MainApp
             {
                 ValueFormatter graph = option == "--rx" ? (ValueFormatter)new RxcGraph(host, host) : new CTCCGraph(host, host);
                 host.Graph = graph;
-                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
@@ -189,7 +188,6 @@ namespace MainApp
             {
                 CTCCGraph graph = new CTCCGraph(host, host);
                 host.Graph = graph;
-                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
@@ -741,7 +739,24 @@ namespace MainApp
         private readonly Dictionary<string, XmlElement> m_DataById = new Dictionary<string, XmlElement>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> m_Changed = new Dictionary<string, string>();
         private string m_StarName = string.Empty;
-        public ValueFormatter Graph;
+        private ValueFormatter m_Graph;
+
+        /// <summary>
+        /// The view the host serves. The host keeps the view's plot kV (PlotkV on Plot) and current
+        /// multiplier (CurrentMultiplier) with it and gives them to the graph it is handed: the base
+        /// voltage and the scale factor (amps x N) of the graph's current axis.
+        /// </summary>
+        public ValueFormatter Graph
+        {
+            get { return m_Graph; }
+            set
+            {
+                m_Graph = value;
+                float kV = Number(m_Doc.DocumentElement, "PlotkV", 0), multiplier = Number(m_Doc.DocumentElement, "CurrentMultiplier", 0);
+                if (0 < kV) value.GetGraphProperties().m_XAxisProps.BaseValueXML = kV * 1000;
+                if (0 < multiplier) value.GetGraphProperties().m_XAxisProps.ScaleFactorXML = multiplier;
+            }
+        }
 
         public PlotHost(string file)
         {
@@ -749,17 +764,6 @@ namespace MainApp
             m_Doc.Load(m_File);
             foreach (XmlElement data in m_Doc.DocumentElement.SelectNodes("Data"))
                 m_DataById[data.GetAttribute("ID")] = data;
-        }
-
-        /// <summary>
-        /// The view's plot kV (PlotkV on Plot) and current multiplier (CurrentMultiplier), which the host keeps with the
-        /// view: the base voltage and the scale factor (amps x N) of the graph's current axis.
-        /// </summary>
-        public void ApplyPlotkV(ValueFormatter graph)
-        {
-            float kV = Number(m_Doc.DocumentElement, "PlotkV", 0), multiplier = Number(m_Doc.DocumentElement, "CurrentMultiplier", 0);
-            if (0 < kV) graph.GetGraphProperties().m_XAxisProps.BaseValueXML = kV * 1000;
-            if (0 < multiplier) graph.GetGraphProperties().m_XAxisProps.ScaleFactorXML = multiplier;
         }
 
         /// <summary>The Elements node as the XML that ValueFormatter.AddXMLElements takes.</summary>
@@ -1173,12 +1177,14 @@ namespace MainApp
                     element.DBID = DBID.Parse(data.GetAttribute("DBID"));
                     graph.GetGraphProperties().ApplyProperties(element);
                 }
-                if (element is CBus && data.HasAttribute("AvailableEnergy")) // the arc-flash study's result: "A,s .." and its cal/cm2
-                    ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
-                if (element is CBus && data.HasAttribute("CalculatedEnergy"))
-                    ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
-                if (element is CBus && (data.HasAttribute("AvailableEnergy") || data.HasAttribute("CalculatedEnergy")))
+                if (element is CBus && (data.HasAttribute("AvailableEnergy") || data.HasAttribute("CalculatedEnergy"))) // the arc-flash study's result: "A,s .." and its cal/cm2
+                {
+                    if (data.HasAttribute("AvailableEnergy"))
+                        ((CBus)element).SetAvailableArcFlashData(Points(data.GetAttribute("AvailableEnergy")), Number(data, "AvailableCalCm2", 0f), data.GetAttribute("Category"));
+                    if (data.HasAttribute("CalculatedEnergy"))
+                        ((CBus)element).SetCalculatedArcFlashData(Points(data.GetAttribute("CalculatedEnergy")), Number(data, "CalculatedCalCm2", 0f), data.GetAttribute("Category"));
                     element.OnLayoutChanged(); // the arc-flash curves are laid out on their new points
+                }
                 if (!(element is CTransformer || element is MotorStartingElement || element is CGenerator || element is CUserCurve && data.HasAttribute("CurveName"))) continue;
                 ApplyAttributes(element, data);
                 if (element is CUserCurve) // a user curve named by Category/CurveName takes its points from the user-curve library

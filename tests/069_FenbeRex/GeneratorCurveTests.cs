@@ -66,7 +66,6 @@ namespace AlneBex.Tests
             {
                 CTCCGraph graph = new CTCCGraph(plotHost, plotHost);
                 plotHost.Graph = graph;
-                plotHost.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();

@@ -71,7 +71,6 @@ namespace AlneBex.Tests
             {
                 CTCCGraph graph = new CTCCGraph(host, host);
                 host.Graph = graph;
-                host.ApplyPlotkV(graph);
                 graph.Dock = DockStyle.Fill;
                 form.Controls.Add(graph);
                 form.Show();
