@@ -665,13 +665,7 @@ namespace Universal_DataX_Mapping
                 {
                     string attrib = row["Name"].ToString();
 
-                    Property prop = null;
-                    // When the type and subtype keys are equal, matching is by property name only,
-                    // and the first property with that name in any element is updated.
-                    if (!key.Equals(subKey))
-                        prop = etapMapping.Properties.PropertiesList.Find(x => x.ThirdPartyElement.Equals(key) && x.EtapProp.Equals(attrib));
-                    else
-                        prop = etapMapping.Properties.PropertiesList.Find(x => x.EtapProp.Equals(attrib));
+                    Property prop = etapMapping.Properties.PropertiesList.Find(x => x.ThirdPartyElement.Equals(key) && x.EtapProp.Equals(attrib));
 
                     if (prop != null)
                     {

@@ -281,31 +281,45 @@ public class PropertyMappingTests
     }
 
     [Fact]
-    public void SavedProperty_ReopensTickedAndIsSavedAgain()
+    public void SavedProperties_OfTwoElementsSharingAName_ReopenTickedAndOkWritesThemBack()
     {
         string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
         string file = Path.Combine(dir, "DataEx_CIM", "Demo_CIM.xml");
         ETAPMapping m = new ETAPMapping { DBName = "CIM", AlternateMappingFileDirectory = file };
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "ACLineSegment", EtapElement = "Cable", EtapType = SubType.Branch });
         m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "BusbarSection", EtapElement = "Bus", EtapType = SubType.Bus });
-        m.Properties.PropertiesList.Add(new CalneTor.Property("Bus", "NominalkV", "BusbarSection") { ThirdPartyProp = "baseVoltage", LogicCheck = 1 });
+        m.Properties.PropertiesList.Add(new CalneTor.Property("Bus", "BasekV", "BusbarSection") { ThirdPartyProp = "baseVoltage", LogicCheck = 1 });
+        m.Properties.PropertiesList.Add(new CalneTor.Property("Cable", "BasekV", "ACLineSegment") { ThirdPartyProp = "baseVoltage", LogicCheck = 1 });
         m.CreateXML(dir);
-        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "CIM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        string written = null;
+        for (int pass = 0; pass < 2; pass++)   // the second opening finds what the first OK wrote
         {
-            c.Show();
-            GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
-            grid.RaiseCellClick(grid.Table.Records.Single().GetRowIndex(), 1);
-            Get<Button>(c, "expandButton").PerformClick();
-            DataRow row = ((DataTable)Get<GridGroupingControl>(c, "gridGroupingControl2").DataSource).Select("Name = 'NominalkV'").Single();
-            Assert.True((bool)row["Logic"]);
-            Assert.Equal("baseVoltage", row["DB Name"]);
-            Get<Button>(c, "okButton").PerformClick();   // Save stays disabled with no edit; OK writes the file
+            using (Container c = new Container(new Utils.ArgsObj { ModuleName = "CIM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+            {
+                c.Show();
+                GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
+                foreach (Syncfusion.Grouping.Record rec in grid.Table.Records)
+                {
+                    grid.RaiseCellClick(rec.GetRowIndex(), 1);
+                    DataRow row = ((DataTable)Get<GridGroupingControl>(c, "gridGroupingControl2").DataSource).Select("Name = 'BasekV'").Single();
+                    Assert.True((bool)row["Logic"]);
+                    Assert.Equal("baseVoltage", row["DB Name"]);
+                }
+                Get<Button>(c, "okButton").PerformClick();   // Save stays disabled with no edit; OK writes the file
+            }
+            if (written != null)
+                Assert.Equal(written, File.ReadAllText(file));
+            written = File.ReadAllText(file);
         }
         ETAPMapping saved;
         using (StreamReader sr = new StreamReader(file))
             saved = (ETAPMapping)new System.Xml.Serialization.XmlSerializer(typeof(ETAPMapping)).Deserialize(sr);
-        CalneTor.Property p = saved.Properties.PropertiesList.Single(x => x.EtapProp == "NominalkV");
-        Assert.Equal(1, p.LogicCheck);
-        Assert.Equal("baseVoltage", p.ThirdPartyProp);
-        Assert.Equal("kV", p.EtapUnit);   // only the editor writes the unit, so the file was written again
+        foreach (string element in new[] { "BusbarSection", "ACLineSegment" })
+        {
+            CalneTor.Property p = saved.Properties.PropertiesList.Single(x => x.EtapProp == "BasekV" && x.ThirdPartyElement == element);
+            Assert.Equal(1, p.LogicCheck);
+            Assert.Equal("baseVoltage", p.ThirdPartyProp);
+            Assert.Equal("kV", p.EtapUnit);   // only the editor writes the unit, so the file was written again
+        }
     }
 }
