@@ -157,11 +157,14 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             CurrentCell = new GridCurrentCell((r, c) => Model[r, c], CellBounds);
         }
 
-        /// <summary>Where a cell lies: display row 1 (the column header) at the top, then rows of RowHeight; columns as wide as their descriptors.</summary>
+        /// <summary>Where a cell lies: display row 1 (the column header) at the top, then rows of RowHeight, less the rows
+        /// scrolled away by the mouse wheel; columns as wide as their descriptors.</summary>
         public const int RowHeight = 17;
         public const int CaptionIndent = 16;
+        private int m_scrolledRows;
         internal Rectangle CellBounds(int rowIndex, int colIndex)
         {
+            if (rowIndex > 1) rowIndex -= m_scrolledRows;
             GridTableDescriptor td = GroupingControl.TableDescriptor;
             int x = 0;
             for (int c = 1; c < colIndex && c <= td.VisibleColumns.Count; c++) x += td.Columns[td.VisibleColumns[c - 1]].Width;
@@ -173,6 +176,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         internal void HitTest(Point pt, out int rowIndex, out int colIndex)
         {
             rowIndex = pt.Y / RowHeight + 1;
+            if (rowIndex > 1) rowIndex += m_scrolledRows;
             colIndex = 0;
             GridTableDescriptor td = GroupingControl.TableDescriptor;
             int x = 0;
@@ -199,7 +203,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
             for (int r = 0; r < rows && CellBounds(r, 1).Top < Height; r++)
             {
                 Group group = Table.DisplayElements[r] as Group;
-                if (group == null && !(Table.DisplayElements[r] is Record)) continue;
+                if (group == null && !(Table.DisplayElements[r] is Record) || r > 1 && r <= 1 + m_scrolledRows) continue;
                 if (group != null)
                 {
                     GridTableCellStyleInfo caption = Model[r, 1];
@@ -267,6 +271,12 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 Table.SetExpanded(group, !group.IsExpanded);
             else
                 GroupingControl.UserClick(row, group != null ? 1 : col, this);
+            Invalidate();
+        }
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            m_scrolledRows = Math.Max(0, Math.Min(Table.DisplayElements.Count - 3, m_scrolledRows - Math.Sign(e.Delta) * 3));
             Invalidate();
         }
         public GridGroupingControl GroupingControl { get; private set; }
