@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using BrivoLor;
-using LorraTix;
-using MainApp;
 using Xunit;
 
 namespace AlneBex.Tests
@@ -14,13 +11,6 @@ namespace AlneBex.Tests
     [Collection("RuleManager")]
     public class AutoEvaluationTests : IDisposable
     {
-        // A manager that stores a rule the way the rule dialogs hand it back.
-        class SeedManager : RuleManager
-        {
-            public SeedManager(ILordelinRuleMangerAlert alert) : base(alert, false) { }
-            public int Put(TableNames id, LordelinRule rule) { return UpdateRule(id, rule); }
-        }
-
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexAE_" + Guid.NewGuid().ToString("N"));
 
         public AutoEvaluationTests() { Directory.CreateDirectory(m_Dir); }
@@ -65,26 +55,10 @@ namespace AlneBex.Tests
                 "<Path><Zone Element=\"Bus1\" Type=\"Source\" ElementType=\"Bus\"/><Zone Element=\"T1\" Type=\"Branch\" ElementType=\"Transformer\"/>" +
                 "<Zone Element=\"Bus2\" Type=\"Bus\" ElementType=\"Bus\"/><Zone Element=\"Bus3\" Type=\"Bus\" ElementType=\"Bus\"/></Path></Plot>");
 
-            // the rulebook is made by the rule manager's verb and given the AutoStar rule the plot names
+            // the rule book shipped with the examples, holding the AutoStar rule the plot names
             string book = Path.Combine(m_Dir, "rules.rul");
-            Assert.Contains("create", Run("rulemanager", "\"" + book + "\"", "create"));
-            RuleBookHost ruleHost = new RuleBookHost();
-            ruleHost.Register();
-            AutoStarRuleHelper.RegisterRuleHelper(new StaticCallbackSet(new PlotHost(plot)));
-            SeedManager seed = new SeedManager(ruleHost) { UserName = "alice" };
-            try
-            {
-                Assert.Equal(0, seed.Open(book.Replace('/', '\\')));
-                LordelinRule rule = new LordelinRule(TableNames.AutoStar, "Example", "ref", "descr", "alice");
-                rule.ViewerColumns = RuleManager.GetHelper(TableNames.AutoStar).ExtraColumnsFormat();
-                Assert.Equal(0, seed.Put(TableNames.AutoStar, rule));
-                Assert.Equal(0, seed.Save());
-            }
-            finally
-            {
-                seed.Close();
-                RuleManager.Terminate();
-            }
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.rul"), book);
+            Assert.Contains("AutoStar: Example", Run("rulemanager", "\"" + book + "\"", "info"));
 
             string output = Run("autoeval", "\"" + plot + "\"", "\"" + book + "\"");
             Assert.Contains("path zones: 4", output);

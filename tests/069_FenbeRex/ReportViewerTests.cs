@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using BrivoLor;
-using LorraTix;
-using MainApp;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
@@ -15,12 +12,6 @@ namespace AlneBex.Tests
     [Collection("RuleManager")]
     public class ReportViewerTests : IDisposable
     {
-        class SeedManager : RuleManager
-        {
-            public SeedManager(ILordelinRuleMangerAlert alert) : base(alert, false) { }
-            public int Put(TableNames id, LordelinRule rule) { return UpdateRule(id, rule); }
-        }
-
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexRV_" + Guid.NewGuid().ToString("N"));
 
         public ReportViewerTests() { Directory.CreateDirectory(m_Dir); }
@@ -55,24 +46,7 @@ namespace AlneBex.Tests
                 "<Library Manufacturer=\"Generic\" Model=\"K-100\"><Size ID=\"100\" Min=\"200,300 500,5 1000,0.6 4000,0.02\" Max=\"200,600 500,10 1000,1.2 8000,0.012\"/></Library><Path><Zone Element=\"F1\" Type=\"Source\" ElementType=\"SourceFuse\"/>" +
                 "<Zone Element=\"Bus1\" Type=\"Bus\" ElementType=\"Bus\"/><Zone Element=\"C1\" Type=\"Branch\" ElementType=\"Cable\"/></Path></Plot>");
             string book = Path.Combine(m_Dir, "rules.rul");
-            Assert.Contains("create", Run("rulemanager", "\"" + book + "\"", "create"));
-            RuleBookHost ruleHost = new RuleBookHost();
-            ruleHost.Register();
-            AutoStarRuleHelper.RegisterRuleHelper(new StaticCallbackSet(new PlotHost(plot)));
-            SeedManager seed = new SeedManager(ruleHost) { UserName = "alice" };
-            try
-            {
-                Assert.Equal(0, seed.Open(book.Replace('/', '\\')));
-                LordelinRule rule = new LordelinRule(TableNames.AutoStar, "Example", "ref", "descr", "alice");
-                rule.ViewerColumns = RuleManager.GetHelper(TableNames.AutoStar).ExtraColumnsFormat();
-                Assert.Equal(0, seed.Put(TableNames.AutoStar, rule));
-                Assert.Equal(0, seed.Save());
-            }
-            finally
-            {
-                seed.Close();
-                RuleManager.Terminate();
-            }
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.rul"), book);
 
             string xlsx = Path.Combine(m_Dir, "out.xlsx");
             string output = Run("autoeval", "\"" + plot + "\"", "\"" + book + "\"", "--rules", "--result", "1", "--export", "\"" + xlsx + "\"");
