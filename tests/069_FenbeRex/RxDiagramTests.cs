@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using FenbeRex;
 using Xunit;
 
@@ -93,6 +95,18 @@ namespace AlneBex.Tests
                 Assert.Equal(200f, graph.GetYAxis().MaxValue());
                 // zero of a linear axis lies at its place: the mid axes cross at the origin
                 Assert.Equal(x.Width / 2f, x.ConvertToForm(0f), 1);
+                // the linear R and X axes (mid and outer) label their major tics only, no minor tic
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ArrayList axes = new ArrayList { x, graph.GetYAxis() };
+                axes.AddRange((ArrayList)typeof(Axis).GetField("SlaveAxes", flags).GetValue(x));
+                axes.AddRange((ArrayList)typeof(Axis).GetField("SlaveAxes", flags).GetValue(graph.GetYAxis()));
+                foreach (Axis axis in axes)
+                {
+                    SortedList minor = (SortedList)typeof(Axis).GetField("SecondaryTics", flags).GetValue(axis);
+                    Assert.NotEqual(0, minor.Count);
+                    foreach (object tic in minor.Values)
+                        Assert.Equal(string.Empty, tic.GetType().GetField("Label").GetValue(tic));
+                }
 
                 // the line device is not shown, its impedance (a part of it) is painted, from the origin
                 host.Graph = graph;

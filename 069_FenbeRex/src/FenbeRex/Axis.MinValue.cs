@@ -39,8 +39,9 @@ namespace FenbeRex
         /// Adds the minor tics of one step. where: 0 after the round tic at value, 1 the leading
         /// tics below the first round tic (ReferenceMin), 2 the trailing tics after the last one.
         /// minorTics lists the positions within a decade (multipliers on a log scale, tenths of a
-        /// spacing on a linear one); a tic is labelled when its whole multiplier is flagged in
-        /// the minor tic display flags. Only values inside min..max get a tic.
+        /// spacing on a linear one); on a log scale a tic is labelled when its whole multiplier is
+        /// flagged in the minor tic display flags, a linear one's carry no label. Only values
+        /// inside min..max get a tic.
         /// </summary>
         protected void SetMinorticInfo(int where, double value, float[] minorTics, PointF majorPoint)
         {
@@ -57,7 +58,7 @@ namespace FenbeRex
                 PointF location = GetAxisPoint(StartPoint(), v * GetScaleFactor());
                 int whole = (int)m;
                 BitArray flags = Properties.m_MinorTicDisplayFlags;
-                string text = (whole == m && null != flags && whole < flags.Length && flags[whole]) ? RoundAt(v) : string.Empty;
+                string text = (Properties.m_LogScale && whole == m && null != flags && whole < flags.Length && flags[whole]) ? RoundAt(v) : string.Empty;
                 SecondaryTics.Add(v, new AxisTic(v, location, text));
                 MinorTicPositions.Add(location);
             }
