@@ -557,7 +557,7 @@ namespace MainApp
 
         /// <summary>
         /// An LV breaker's phase trip unit as it computed it: for a thermal-magnetic trip, the thermal
-        /// trip, the magnetic band and the times of its drawn thermal band at 2000 A.
+        /// trip, the magnetic band, the times of its drawn thermal band at 2000 A and the points of its magnetic pickup lines.
         /// </summary>
         private static void PrintTripUnit(CLVCB breaker)
         {
@@ -575,6 +575,13 @@ namespace MainApp
                     if (points[i - 1].X <= 2000f && 2000f <= points[i].X)
                         time = (points[i - 1].Y * Math.Pow(points[i].Y / points[i - 1].Y, Math.Log(2000.0 / points[i - 1].X) / Math.Log(points[i].X / points[i - 1].X))).ToString("G4", CultureInfo.InvariantCulture);
                 Console.WriteLine("  thermal " + curve.ToLowerInvariant() + " curve: " + (null == points ? 0 : points.Length) + " points, " + time + " s at 2000 A");
+            }
+            object pickup = typeof(ThermalMagneticTripElement).GetField("m_MagneticPickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tm);
+            foreach (string line in new string[] { "Minimum", "Maximum" })
+            {
+                object unit = typeof(FenbeRex.TripCurvePair).GetProperty(line + "Trip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pickup, null);
+                PointF[] points = (PointF[])typeof(FenbeRex.CurveElement2).GetProperty("DataPoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unit, null);
+                Console.WriteLine("  magnetic " + line.ToLowerInvariant() + " line:" + (null == points ? string.Empty : string.Concat(points.Select(pt => string.Format(CultureInfo.InvariantCulture, " ({0:G4} A, {1:G4} s)", pt.X, pt.Y)))));
             }
         }
 

@@ -7,7 +7,8 @@ namespace AlneBex.Tests
 {
     // LV breaker trip unit: the breaker's one-line data names its trip type and
     // trip device; the thermal-magnetic trip takes its thermal band (in multiples of the trip
-    // rating) from the host's library data and draws it scaled by the rating.
+    // rating) from the host's library data and draws it scaled by the rating, and its magnetic pickup
+    // as vertical lines joining that band to the clearing line.
     public class LvBreakerTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexCB_" + Guid.NewGuid().ToString("N"));
@@ -47,6 +48,9 @@ namespace AlneBex.Tests
             // 2000 A is 2.5 x 800 A: between 2 x (100 s / 300 s) and 4 x (10 s / 30 s) on log-log
             Assert.Contains("thermal minimum curve: 4 points, 47.65 s at 2000 A", output);
             Assert.Contains("thermal maximum curve: 4 points, 143 s at 2000 A", output);
+            // the magnetic pickup lines stand at 8000 A, from the thermal band's end (3 s / 8 s at 6400 A) down to the 0.025 s clearing line
+            Assert.Contains("magnetic minimum line: (8000 A, 3 s) (8000 A, 0.025 s)", output);
+            Assert.Contains("magnetic maximum line: (8000 A, 8 s) (8000 A, 0.025 s)", output);
         }
     }
 }
