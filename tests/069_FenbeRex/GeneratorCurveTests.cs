@@ -83,8 +83,9 @@ namespace AlneBex.Tests
                     Assert.True(0 < path.PointCount && area.IntersectsWith(Rectangle.Round(path.GetBounds())), curve.GetType().Name);
                     if (curve == generator[3]) continue;
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
-                    Assert.True(0 < ((GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).PointCount, curve.GetType().Name);
-                    Assert.InRange(((Rectangle)typeof(LabelElement).GetField("LabelBounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label)).Top, area.Top, area.Bottom);
+                    GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                    Assert.True(0 < text.PointCount, curve.GetType().Name);
+                    Assert.InRange(text.GetBounds().Top, area.Top, area.Bottom);
                 }
             }
         }
