@@ -18,6 +18,8 @@
 //       one gives the rules no valid device rating)
 //     CurrentMultiplier=".." on <Plot>: the view's current multiplier (the current axis reads amps x N, so its decades
 //       0.5..10K span 0.5 N..10K N amps); without one the axis reads plain amps
+//     Standard="ANSI|IEC" on a transformer's <Data>: the standard it is rated by, which the one-line always knows; it picks
+//       the damage curve Auto-Evaluation checks the transformer's protection against (a transformer without one has none)
 //     <Path><Zone Element="ID" Type="Source|Bus|Branch|Load" ElementType="Bus|Cable|Transformer|Load|..."/></Path> (autoeval):
 //       the zones of the path. The one-line connections are the Data nodes' Bus and Bus2 (the buses at
 //       the element's pins) and Connect="ID ..." (elements wired to it directly, e.g. a fuse to the
