@@ -15,7 +15,7 @@ namespace AlneBex.Tests
     // Generator and load curves: the tcc verb places a generator with its one-line data (rating,
     // reactances, time constants), a bus with its arc-flash study result and two loads; each element computes its own curves from that data.
     // In the plot window each of those curves is drawn inside the axes and (but the generator's FLA marker, which has no
-    // label lines) labelled within the window's height, on a plot at the devices' 13.8 kV.
+    // label lines) labelled inside the data area, on a plot at the devices' 13.8 kV.
     public class GeneratorCurveTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexGEN_" + Guid.NewGuid().ToString("N"));
@@ -85,7 +85,7 @@ namespace AlneBex.Tests
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
                     GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
                     Assert.True(0 < text.PointCount, curve.GetType().Name);
-                    Assert.InRange(text.GetBounds().Top, area.Top, area.Bottom);
+                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), text.GetBounds() + " " + graph.DataArea.Bounds);
                 }
             }
         }

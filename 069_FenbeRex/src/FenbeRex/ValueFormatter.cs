@@ -625,7 +625,8 @@ namespace FenbeRex
         /// Gathers the labels of the shown elements (each is measured at its place); each label that
         /// the layout may place is kept inside the data area (label places count from its top-left
         /// corner) and moved up above a label placed before it that it meets; a label that this would
-        /// take above the data area goes right of the labels it meets at its own place instead.
+        /// take above the data area goes right of the labels it meets at its own place instead, or left
+        /// of them where that would take it past the data area's right edge.
         /// </summary>
         private void LayOutLabels(Graphics g)
         {
@@ -655,6 +656,12 @@ namespace FenbeRex
                         label.MoveTo(own);
                         for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
                             label.MoveTo(new Point(other.Bounds.Right, own.Y));
+                        if (!area.IsEmpty && label.Bounds.Right > area.Width)
+                        {
+                            label.MoveTo(own);
+                            for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
+                                label.MoveTo(new Point(other.Bounds.Left - label.Bounds.Width, own.Y));
+                        }
                     }
                     placed.Add(label);
                 }
