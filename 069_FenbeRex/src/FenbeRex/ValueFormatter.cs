@@ -652,17 +652,13 @@ namespace FenbeRex
                     for (LabelZone other = placed.Find(label.IntersectsWith); label.Label.AutoLocation && null != other; other = placed.Find(label.IntersectsWith))
                         label.MoveTo(new Point(label.Bounds.Left, other.Bounds.Top - label.Bounds.Height));
                     if (label.Bounds.Top < 0 && label.Bounds.Location != own)
-                    {
-                        label.MoveTo(own);
-                        for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
-                            label.MoveTo(new Point(other.Bounds.Right, own.Y));
-                        if (!area.IsEmpty && label.Bounds.Right > area.Width)
+                        foreach (bool right in new[] { true, false })
                         {
                             label.MoveTo(own);
                             for (LabelZone other = placed.Find(label.IntersectsWith); null != other; other = placed.Find(label.IntersectsWith))
-                                label.MoveTo(new Point(other.Bounds.Left - label.Bounds.Width, own.Y));
+                                label.MoveTo(new Point(right ? other.Bounds.Right : other.Bounds.Left - label.Bounds.Width, own.Y));
+                            if (area.IsEmpty || label.Bounds.Right <= area.Width) break;
                         }
-                    }
                     placed.Add(label);
                 }
             foreach (Region region in immovable) region.Dispose();
