@@ -161,7 +161,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
         /// scrolled away by the mouse wheel; columns as wide as their descriptors.</summary>
         public const int RowHeight = 17;
         public const int CaptionIndent = 16;
-        private int m_scrolledRows;
+        internal int m_scrolledRows;
         internal Rectangle CellBounds(int rowIndex, int colIndex)
         {
             if (rowIndex > 1) rowIndex -= m_scrolledRows;
@@ -403,6 +403,7 @@ namespace Syncfusion.Windows.Forms.Grid.Grouping
                 m_dataSource = value is DataView ? ((DataView)value).Table : value;
                 m_listTable = null;
                 TableDescriptor.Bind(SourceTable);
+                TableControl.m_scrolledRows = 0; // a new table starts at its first row
                 TableControl.Invalidate();
             }
         }
