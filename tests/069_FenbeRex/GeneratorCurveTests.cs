@@ -28,14 +28,16 @@ namespace AlneBex.Tests
         public void TccVerb_GeneratorAndLoadCurvesFollowTheirDataAndAreDrawnAndLabelled()
         {
             string plot = Path.Combine(m_Dir, "gen.xml");
+            // the plot of the gen.xml example
             File.WriteAllText(plot,
-                "<Plot PlotkV=\"13.8\" Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" /><CBus ID=\"Bus1\" NominalkV=\"13.8\" ShowAvailableEnergyTCC=\"1\" />" +
-                "<CStaticLoad ID=\"L1\" Amps=\"80\" KV=\"13.8\" />" +
+                "<Plot PlotkV=\"13.8\" Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" Time1=\"100\" Current1=\"1.2\" Time2=\"10\" Current2=\"2\" Time3=\"1\" Current3=\"5\" />" +
+                "<CBus ID=\"Bus1\" NominalkV=\"13.8\" ShowAvailableEnergyTCC=\"1\" ShowCalcEnergyTCC=\"1\" /><CStaticLoad ID=\"L1\" Amps=\"80\" KV=\"13.8\" />" +
                 "<CLumpedLoad ID=\"L2\" ModelType=\"Conventional\" IFL=\"100\" LRC=\"600\" MTLoadPercent=\"80\" KV=\"13.8\" /></Elements>" +
-                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" AvailableEnergy=\"500,100 20000,2.5\" AvailableCalCm2=\"8\" />" +
-                "<Data ID=\"G1\" DBID=\"8,1\" Bus=\"Bus1\" KV=\"13.8\" MVA=\"5000\" XdDoublePrime=\"12\" XdPrime=\"18\" Xd=\"150\" X2=\"15\"" +
-                " XOverR=\"30\" TDoublePrimeD0=\"0.03\" TPrimeD0=\"5\" Xq=\"140\" PlotDecrementCurve=\"true\" PlotACDecrementCurve=\"true\" />" +
-                "<Data ID=\"L1\" DBID=\"9,1\" Bus=\"Bus1\" /><Data ID=\"L2\" DBID=\"10,1\" Bus=\"Bus1\" /></Plot>");
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" FaultA=\"20000\" GroundA=\"18000\" ThreeI0A=\"18000\" Category=\"2\"" +
+                " AvailableEnergy=\"500,100 2000,25 8000,6.2 20000,2.5\" AvailableCalCm2=\"8\" CalculatedEnergy=\"500,50 2000,12.5 8000,3.1 20000,1.25\" CalculatedCalCm2=\"4\" />" +
+                "<Data ID=\"G1\" DBID=\"8,1\" Bus=\"Bus1\" KV=\"13.8\" MVA=\"5000\" MW=\"4000\" XdDoublePrime=\"12\" XdPrime=\"18\" Xd=\"150\" X2=\"15\" XOverR=\"30\"" +
+                " TDoublePrimeD0=\"0.03\" TPrimeD0=\"5\" Xq=\"140\" PlotDecrementCurve=\"true\" PlotACDecrementCurve=\"true\" StatorCurve=\"true\" />" +
+                "<Data ID=\"L1\" DBID=\"9,1\" Bus=\"Bus1\" FLA=\"80\" KV=\"13.8\" /><Data ID=\"L2\" DBID=\"10,1\" Bus=\"Bus1\" FLA=\"100\" KV=\"13.8\" /></Plot>");
 
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
@@ -55,8 +57,9 @@ namespace AlneBex.Tests
             Assert.Contains("FLA 209.2 A", output);
             Assert.Contains("CGenDecrementCurveElement LordelinGr_Decrement_Total: 56 points, (139.5 A, 1000 s)", output);
             Assert.Contains("CGenDecrementCurveElement LordelinGr_Decrement_AC: 58 points, (139.5 A, 1000 s)", output);
-            // the bus's available-energy curve: the points of the arc-flash study the host hands on
-            Assert.Contains("CArcFlashCurve Allowable: 2 points, (500 A, 100 s)..(2E+04 A, 2.5 s)", output);
+            // the bus's available- and calculated-energy curves: the points of the arc-flash study the host hands on
+            Assert.Contains("CArcFlashCurve Allowable: 4 points, (500 A, 100 s)..(2E+04 A, 2.5 s)", output);
+            Assert.Contains("CArcFlashCurve Bus1: 4 points, (500 A, 50 s)..(2E+04 A, 1.25 s)", output);
             // the load markers: the static load's amps; the lumped load's LRC = 600 % x 100 A x 80 % motor load
             Assert.Contains("CStaticLoadFLAMarker OtiGr_FLA_Marker: 2 points, (80 A, 0.1 s)", output);
             Assert.Contains("CLumpedLoadLRCMarker LordelinGr_LRC_Marker: 2 points, (480 A, 0.02 s)", output);
@@ -74,8 +77,8 @@ namespace AlneBex.Tests
                 graph.Refresh();
                 CGraphElement[] devices = graph.GetGraphElements().ToArray();
                 IGraphElement[] generator = devices[0].GetSubElements();
-                // damage line, total and AC decrement curves, FLA marker; the bus's available-energy curve; the loads' FLA and LRC markers
-                IGraphElement[] curves = { generator[0], generator[1], generator[2], generator[3], devices[1].GetSubElements()[0], devices[2].GetSubElements()[0], devices[3].GetSubElements()[0], devices[3].GetSubElements()[1] };
+                // damage line, total and AC decrement curves, FLA marker; the bus's available- and calculated-energy curves; the loads' FLA and LRC markers
+                IGraphElement[] curves = { generator[0], generator[1], generator[2], generator[3], devices[1].GetSubElements()[0], devices[1].GetSubElements()[1], devices[2].GetSubElements()[0], devices[3].GetSubElements()[0], devices[3].GetSubElements()[1] };
                 Rectangle area = new Rectangle(graph.DataArea.Left, graph.DataArea.Top, graph.DataArea.Width, graph.DataArea.Height);
                 foreach (CGraphElement curve in curves)
                 {
@@ -85,8 +88,16 @@ namespace AlneBex.Tests
                     object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
                     GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
                     Assert.True(0 < text.PointCount, curve.GetType().Name);
-                    Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), text.GetBounds() + " " + graph.DataArea.Bounds);
                 }
+                // every painted label of each element's curves is inside the data area
+                foreach (CGraphElement device in devices)
+                    foreach (CGraphElement curve in device.GetSubElements())
+                    {
+                        object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
+                        GraphicsPath text = null == label ? null : (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                        if (null != text && 0 < text.PointCount)
+                            Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), curve.GetType().Name + " " + curve.Name + " " + text.GetBounds() + " " + graph.DataArea.Bounds);
+                    }
             }
         }
     }

@@ -626,7 +626,8 @@ namespace FenbeRex
         /// the layout may place is kept inside the data area (label places count from its top-left
         /// corner) and moved up above a label placed before it that it meets; a label that this would
         /// take above the data area goes right of the labels it meets at its own place instead, or left
-        /// of them where that would take it past the data area's right edge.
+        /// of them where that would take it past the data area's right edge; where neither side fits,
+        /// the left place is brought back inside the data area at its left edge.
         /// </summary>
         private void LayOutLabels(Graphics g)
         {
@@ -659,6 +660,8 @@ namespace FenbeRex
                                 label.MoveTo(new Point(right ? other.Bounds.Right : other.Bounds.Left - label.Bounds.Width, own.Y));
                             if (area.IsEmpty || label.Bounds.Right <= area.Width) break;
                         }
+                    if (label.Label.AutoLocation && !area.IsEmpty)
+                        label.MoveTo(CMathLib.MakeValueInRange(label.Bounds.Location, new Rectangle(0, 0, area.Width - label.Bounds.Width, area.Height - label.Bounds.Height)));
                     placed.Add(label);
                 }
             foreach (Region region in immovable) region.Dispose();
