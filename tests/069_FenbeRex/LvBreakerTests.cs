@@ -8,7 +8,7 @@ namespace AlneBex.Tests
     // LV breaker trip unit: the breaker's one-line data names its trip type and
     // trip device; the thermal-magnetic trip takes its thermal band (in multiples of the trip
     // rating) from the host's library data and draws it scaled by the rating, and its magnetic pickup
-    // as vertical lines joining that band to the clearing line.
+    // as vertical lines joining that band to the clearing line, also where the pickup lies inside the band.
     public class LvBreakerTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "AlneBexCB_" + Guid.NewGuid().ToString("N"));
@@ -20,11 +20,34 @@ namespace AlneBex.Tests
         [Fact]
         public void TccVerb_ThermalMagneticBreakerDrawsItsThermalBandScaledByTheTripRating()
         {
-            string plot = Path.Combine(m_Dir, "cb.xml");
+            string output = Tcc("10");
+            // the breaker keeps the plot file's DBID and builds the thermal-magnetic trip unit
+            Assert.Contains("AcCircuitBreaker CB1 [DBID(4,1)]", output);
+            Assert.Contains("trip type ThermalMagnetic, phase trip unit CACTM", output);
+            // the magnetic pickup of 10 is in multiples of the 800 A trip rating
+            Assert.Contains("thermal trip 800 A, magnetic trip 8000 A", output);
+            // 2000 A is 2.5 x 800 A: between 2 x (100 s / 300 s) and 4 x (10 s / 30 s) on log-log
+            Assert.Contains("thermal minimum curve: 4 points, 47.65 s at 2000 A", output);
+            Assert.Contains("thermal maximum curve: 4 points, 143 s at 2000 A", output);
+            // the magnetic pickup lines stand at 8000 A, from the thermal band's end (3 s / 8 s at 6400 A) down to the 0.025 s clearing line
+            Assert.Contains("magnetic minimum line: (8000 A, 3 s) (8000 A, 0.025 s)", output);
+            Assert.Contains("magnetic maximum line: (8000 A, 8 s) (8000 A, 0.025 s)", output);
+            // a pickup of 6 x 800 A = 4800 A lies inside the thermal band (1000..6400 A): the lines start where
+            // the band crosses 4800 A, and it ends there, and run down to the clearing line, though its points
+            // only begin at 7680 A (9600 x 0.001 x 800 A)
+            output = Tcc("6");
+            Assert.Contains("magnetic minimum line: (4800 A, 4.945 s) (4800 A, 0.025 s)", output);
+            Assert.Contains("magnetic maximum line: (4800 A, 13.85 s) (4800 A, 0.025 s)", output);
+        }
+
+        /// <summary>The tcc verb's output for the breaker with the given magnetic trip (multiples of the trip rating).</summary>
+        private string Tcc(string MagneticTrip)
+        {
+            string plot = Path.Combine(m_Dir, "cb" + MagneticTrip + ".xml");
             File.WriteAllText(plot,
                 "<Plot Frequency=\"60\" Presentation=\"LV\"><Elements><AcCircuitBreaker ID=\"CB1\"/></Elements>" +
                 "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
-                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"10\"/>" +
+                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"" + MagneticTrip + "\"/>" +
                 "<Library Manufacturer=\"Generic\" Model=\"TM-800\" ThermalMin=\"1.25,1000 2,100 4,10 8,3\" ThermalMax=\"1.25,3000 2,300 4,30 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
                 "</Plot>");
 
@@ -40,17 +63,7 @@ namespace AlneBex.Tests
                 output = read.Result;
                 Assert.True(0 == p.ExitCode, output);
             }
-            // the breaker keeps the plot file's DBID and builds the thermal-magnetic trip unit
-            Assert.Contains("AcCircuitBreaker CB1 [DBID(4,1)]", output);
-            Assert.Contains("trip type ThermalMagnetic, phase trip unit CACTM", output);
-            // the magnetic pickup of 10 is in multiples of the 800 A trip rating
-            Assert.Contains("thermal trip 800 A, magnetic trip 8000 A", output);
-            // 2000 A is 2.5 x 800 A: between 2 x (100 s / 300 s) and 4 x (10 s / 30 s) on log-log
-            Assert.Contains("thermal minimum curve: 4 points, 47.65 s at 2000 A", output);
-            Assert.Contains("thermal maximum curve: 4 points, 143 s at 2000 A", output);
-            // the magnetic pickup lines stand at 8000 A, from the thermal band's end (3 s / 8 s at 6400 A) down to the 0.025 s clearing line
-            Assert.Contains("magnetic minimum line: (8000 A, 3 s) (8000 A, 0.025 s)", output);
-            Assert.Contains("magnetic maximum line: (8000 A, 8 s) (8000 A, 0.025 s)", output);
+            return output;
         }
     }
 }
