@@ -80,21 +80,21 @@ namespace AlneBex.Tests
                 // damage line, total and AC decrement curves, FLA marker; the bus's available- and calculated-energy curves; the loads' FLA and LRC markers
                 IGraphElement[] curves = { generator[0], generator[1], generator[2], generator[3], devices[1].GetSubElements()[0], devices[1].GetSubElements()[1], devices[2].GetSubElements()[0], devices[3].GetSubElements()[0], devices[3].GetSubElements()[1] };
                 Rectangle area = new Rectangle(graph.DataArea.Left, graph.DataArea.Top, graph.DataArea.Width, graph.DataArea.Height);
+                PropertyInfo labelOf = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo textOf = typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (CGraphElement curve in curves)
                 {
                     GraphicsPath path = (GraphicsPath)typeof(CGraphElement).GetField("m_Path", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve);
                     Assert.True(0 < path.PointCount && area.IntersectsWith(Rectangle.Round(path.GetBounds())), curve.GetType().Name);
                     if (curve == generator[3]) continue;
-                    object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
-                    GraphicsPath text = (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
-                    Assert.True(0 < text.PointCount, curve.GetType().Name);
+                    Assert.True(0 < ((GraphicsPath)textOf.GetValue(labelOf.GetValue(curve, null))).PointCount, curve.GetType().Name);
                 }
                 // every painted label of each element's curves is inside the data area
                 foreach (CGraphElement device in devices)
                     foreach (CGraphElement curve in device.GetSubElements())
                     {
-                        object label = typeof(CGraphElement).GetProperty("Label", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(curve, null);
-                        GraphicsPath text = null == label ? null : (GraphicsPath)typeof(LabelElement).GetField("TextPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                        object label = labelOf.GetValue(curve, null);
+                        GraphicsPath text = null == label ? null : (GraphicsPath)textOf.GetValue(label);
                         if (null != text && 0 < text.PointCount)
                             Assert.True(graph.DataArea.Bounds.Contains(Rectangle.Truncate(text.GetBounds())), curve.GetType().Name + " " + curve.Name + " " + text.GetBounds() + " " + graph.DataArea.Bounds);
                     }

@@ -41,13 +41,13 @@ namespace AlneBex.Tests
         }
 
         /// <summary>The tcc verb's output for the breaker with the given magnetic trip (multiples of the trip rating).</summary>
-        private string Tcc(string MagneticTrip)
+        private string Tcc(string magneticTrip)
         {
-            string plot = Path.Combine(m_Dir, "cb" + MagneticTrip + ".xml");
+            string plot = Path.Combine(m_Dir, "cb" + magneticTrip + ".xml");
             File.WriteAllText(plot,
                 "<Plot Frequency=\"60\" Presentation=\"LV\"><Elements><AcCircuitBreaker ID=\"CB1\"/></Elements>" +
                 "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
-                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"" + MagneticTrip + "\"/>" +
+                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"" + magneticTrip + "\"/>" +
                 "<Library Manufacturer=\"Generic\" Model=\"TM-800\" ThermalMin=\"1.25,1000 2,100 4,10 8,3\" ThermalMax=\"1.25,3000 2,300 4,30 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
                 "</Plot>");
 
