@@ -1031,8 +1031,9 @@ namespace MainApp
         /// <summary>
         /// A thermal-magnetic trip's library data: the Library node of its breaker's TripDeviceMFR and
         /// TripDeviceModel (the trip carries the breaker's DBID) gives the thermal band ThermalMin/ThermalMax
-        /// ("A,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing time Clearing ("A,s")
-        /// with its Slope; the magnetic trip is available where the library gives a band or a clearing time.
+        /// ("multiples of the trip rating,s .."), the magnetic band MagneticMin/MagneticMax (A) and the clearing
+        /// time Clearing ("multiple of the trip rating,s") with its Slope; the magnetic trip is available where
+        /// the library gives a band or a clearing time.
         /// </summary>
         private bool ApplyTripUnit(ThermalMagneticTripElement trip)
         {

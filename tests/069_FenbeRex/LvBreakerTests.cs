@@ -5,9 +5,9 @@ using Xunit;
 
 namespace AlneBex.Tests
 {
-    // LV breaker trip unit: the breaker's one-line data names its trip type and
-    // trip device; the thermal-magnetic trip takes its thermal band (in multiples of the trip
-    // rating) from the host's library data and draws it scaled by the rating, and its magnetic pickup
+    // LV breaker trip unit (the example plot lv.xml): the breaker's one-line data names its trip type and
+    // trip device; the thermal-magnetic trip takes its thermal band and clearing time (in multiples of the
+    // trip rating) from the host's library data and draws them scaled by the rating, and its magnetic pickup
     // as vertical lines joining that band to the clearing line, also where the pickup lies inside the band.
     public class LvBreakerTests : IDisposable
     {
@@ -20,7 +20,7 @@ namespace AlneBex.Tests
         [Fact]
         public void TccVerb_ThermalMagneticBreakerDrawsItsThermalBandScaledByTheTripRating()
         {
-            string output = Tcc("10");
+            string output = Tcc("10", "0");
             // the breaker keeps the plot file's DBID and builds the thermal-magnetic trip unit
             Assert.Contains("AcCircuitBreaker CB1 [DBID(4,1)]", output);
             Assert.Contains("trip type ThermalMagnetic, phase trip unit CACTM", output);
@@ -33,23 +33,24 @@ namespace AlneBex.Tests
             Assert.Contains("magnetic minimum line: (8000 A, 3 s) (8000 A, 0.025 s)", output);
             Assert.Contains("magnetic maximum line: (8000 A, 8 s) (8000 A, 0.025 s)", output);
             // a pickup of 6 x 800 A = 4800 A lies inside the thermal band (1000..6400 A): the lines start where
-            // the band crosses 4800 A, and it ends there, and run down to the clearing line, though its points
-            // only begin at 7680 A (9600 x 0.001 x 800 A)
-            output = Tcc("6");
+            // the band crosses 4800 A, and it ends there, and run down to the clearing line
+            output = Tcc("6", "0");
             Assert.Contains("magnetic minimum line: (4800 A, 4.945 s) (4800 A, 0.025 s)", output);
             Assert.Contains("magnetic maximum line: (4800 A, 13.85 s) (4800 A, 0.025 s)", output);
+            // the clearing time's current is a multiple of the trip rating too (12 x 800 A = 9600 A): with a slope
+            // of -1 the clearing line falls to 0.025 s at 9600 A, so at 8000 A it is 0.025 x 9600 / 8000 = 0.03 s
+            output = Tcc("10", "-1");
+            Assert.Contains("magnetic minimum line: (8000 A, 3 s) (8000 A, 0.03 s)", output);
+            Assert.Contains("magnetic maximum line: (8000 A, 8 s) (8000 A, 0.03 s)", output);
         }
 
-        /// <summary>The tcc verb's output for the breaker with the given magnetic trip (multiples of the trip rating).</summary>
-        private string Tcc(string magneticTrip)
+        /// <summary>The tcc verb's output for the example LV plot's breaker with the given magnetic trip (multiples of the trip rating) and clearing line slope.</summary>
+        private string Tcc(string magneticTrip, string slope)
         {
-            string plot = Path.Combine(m_Dir, "cb" + magneticTrip + ".xml");
-            File.WriteAllText(plot,
-                "<Plot Frequency=\"60\" Presentation=\"LV\"><Elements><AcCircuitBreaker ID=\"CB1\"/></Elements>" +
-                "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\" NominalkV=\"0.48\" FaultA=\"30000\" GroundA=\"25000\" ThreeI0A=\"25000\"/>" +
-                "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"Generic\" TripDeviceModel=\"TM-800\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"" + magneticTrip + "\"/>" +
-                "<Library Manufacturer=\"Generic\" Model=\"TM-800\" ThermalMin=\"1.25,1000 2,100 4,10 8,3\" ThermalMax=\"1.25,3000 2,300 4,30 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
-                "</Plot>");
+            // the example plot shipped with the host, its trip and slope set
+            string plot = Path.Combine(m_Dir, "cb" + magneticTrip + slope + ".xml");
+            File.WriteAllText(plot, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lv.xml"))
+                .Replace("ThermalMagMagTrip=\"10\"", "ThermalMagMagTrip=\"" + magneticTrip + "\"").Replace("Slope=\"0\"", "Slope=\"" + slope + "\""));
 
             string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")

@@ -62,7 +62,7 @@ namespace AlneBex.Tests
                 "<Data ID=\"Bus2\" DBID=\"1,2\" BasekV=\"0.48\"/><Data ID=\"F1\" DBID=\"5,1\" Bus=\"Bus2\"/><Data ID=\"F2\" DBID=\"5,2\" Bus=\"Bus2\"/>" +
                 "<Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus2\" CTPhasePrim=\"150\" CTPhaseSec=\"5\" Ph51Pkup1=\"10\" Ph51TmDial1=\"1.75\"/><Data ID=\"M1\" DBID=\"7,1\" Bus=\"Bus2\" HP=\"75\" IFL=\"100\" LRC=\"600\" AcclTime1=\"4\" ShowCurve1=\"true\"/>" +
                 "<Data ID=\"CB1\" DBID=\"4,1\" Bus=\"Bus2\" TripType=\"ThermalMagnetic\" TripDeviceMFR=\"G\" TripDeviceModel=\"TM\" ThermalMagThermalTrip=\"800\" ThermalMagMagTrip=\"10\"/>" +
-                "<Library Manufacturer=\"G\" Model=\"TM\" ThermalMin=\"1.25,1000 8,3\" ThermalMax=\"1.25,3000 8,8\" Clearing=\"9600,0.025\" Slope=\"0\"/>" +
+                "<Library Manufacturer=\"G\" Model=\"TM\" ThermalMin=\"1.25,1000 8,3\" ThermalMax=\"1.25,3000 8,8\" Clearing=\"12,0.025\" Slope=\"0\"/>" +
                 "<Data ID=\"P1\" DBID=\"8,1\" Bus=\"Bus2\"><Circuit No=\"1\" Type=\"Fuse\" LibAcc=\"ANSI|AC|G|K|0.6|Standard|100\" Amps=\"100\" SCkA=\"10\"/><Circuit No=\"2\" Type=\"Fuse\" LibAcc=\"ANSI|AC|G|K|0.6|Standard|60\" Amps=\"60\" SCkA=\"10\"/></Data>" +
                 "<Library Manufacturer=\"G\" Model=\"K\"><Size ID=\"100\" Min=\"200,300 1000,0.6 4000,0.02\" Max=\"200,600 1000,1.2 8000,0.012\"/><Size ID=\"60\" Min=\"120,300 600,0.6 2400,0.02\" Max=\"120,600 600,1.2 4800,0.012\"/></Library>" +
                 "<Library Manufacturer=\"G\" Model=\"R\"><Curve Name=\"VI\" Equation=\"TD*(3.922/(Pow(M,2)-1)+0.0982)\" MaxXValue=\"40\"/></Library></Plot>");

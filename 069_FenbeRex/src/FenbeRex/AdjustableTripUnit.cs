@@ -26,7 +26,9 @@ namespace FenbeRex
 		/// current, and that band ends there (RefreshChainEndpoints), or at that band's end when it
 		/// stops short of it (the top of the axis without one); it runs down to the first band after
 		/// it that has a time at that current, or to that band's first time when it starts beyond it
-		/// (else to the graph's minimum time). A curve without a current keeps the points it was given.
+		/// (else to the graph's minimum time). A curve without a current keeps the points it was given;
+		/// after a pickup line that runs down to it, it starts where the line ends, so that its bounds
+		/// are those drawn.
 		/// </summary>
 		internal override void CalculateDataPoints(Size ptOffset, bool bUpdateChainLimits)
 		{
@@ -42,17 +44,9 @@ namespace FenbeRex
 				DataPoints = new PointF[] { ChainStartValue, ChainEndValue };
 			}
 			base.CalculateDataPoints(ptOffset, bUpdateChainLimits);
-		}
-
-		/// <summary>
-		/// Once the bands are laid out, the band after a pickup line that runs down to it starts where
-		/// the line ends.
-		/// </summary>
-		internal override void CalculateSmoothing(Size ptOffset)
-		{
-			CurveElement2 next = NextBand;
-			if (CMathLib.ValidLogFloat(CurrentValue) && null != next && ChainEndValue.Y > s_MinimumYValue)
-				next.ChainStart = ChainEndValue;
+			AdjustableTripUnit pickup = PreviousBand as AdjustableTripUnit;
+			if (null == Blocker && bUpdateChainLimits && null != pickup && CMathLib.ValidLogFloat(pickup.CurrentValue) && pickup.ChainEndValue.Y > s_MinimumYValue)
+				ChainStart = pickup.ChainEndValue;
 		}
 
 		/// <summary>A pickup line meets a curve where the curve crosses its current; a curve without one meets none.</summary>
