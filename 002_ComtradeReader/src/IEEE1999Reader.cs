@@ -250,7 +250,7 @@ namespace ComtradeReader
                 + 4 //time stamp microseconds
                 + 4; //sample number 
 
-            using (FileStream f = new FileStream(fileName, FileMode.Open))
+            using (FileStream f = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 int n = (int)f.Length / length;
                 using (BinaryReader b = new BinaryReader(f))
