@@ -4997,7 +4997,7 @@ internal partial class Module1
 						{
 							// `end` keeps its old offset from `begin`, so entries already
 							// registered keep their positions in the moved block.
-							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(*__pexit_list_size * 4 + 8));
+							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(*__pexit_list_size * 4 + 16));
 							end = (delegate*<void>*)((byte*)newBlock.ToPointer() + ((byte*)end - (byte*)begin));
 							begin = (delegate*<void>*)newBlock.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4;
