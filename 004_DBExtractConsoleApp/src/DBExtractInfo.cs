@@ -158,7 +158,7 @@ namespace DBExtractConsoleApp
 					System.Windows.Forms.MessageBoxIcon.Information);
 			}
 
-			localReader.Close();
+			if (localReader != null) localReader.Close();
 
 			return bIsFIG;
 		}
@@ -205,6 +205,7 @@ namespace DBExtractConsoleApp
 					ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return;
 			}
 
 			//local variable
@@ -639,8 +640,12 @@ namespace DBExtractConsoleApp
 					this.ExcelObj.Visible = true;
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				string stxtMsg = string.Format("Exception: Failed to export data to {0}, error={1}",
+					OutputFQFileName, ex.Message);
+				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
+					System.Windows.Forms.MessageBoxIcon.Information);
 				//let's close the file
 				this.ExcelWrkBk.Close(true, Type.Missing, Type.Missing);
 					
@@ -678,6 +683,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -732,6 +738,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -893,6 +900,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			this.numWorkSheets++;
@@ -1064,6 +1072,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -1114,6 +1123,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -1211,7 +1221,7 @@ namespace DBExtractConsoleApp
                     {
                         maxkV = localSplit[5];
                         poles = localSplit[6];
-                        size = localSplit[7];
+                        size = localSplit.Length > 7 ? localSplit[7] : " ";
                     }
                     //GID4.8 record
                     if (CBTripDeviceState != 0f && localSplit.Length > 9)
@@ -1220,11 +1230,11 @@ namespace DBExtractConsoleApp
                         {
                             tripDeviceType = localSplit[9];
                         }
-                        if (localSplit[10] != string.Empty)
+                        if (localSplit.Length > 10 && localSplit[10] != string.Empty)
                         { 
                             tripDeviceMFR = localSplit[10];
                         }
-                        if (localSplit[11] != string.Empty)
+                        if (localSplit.Length > 11 && localSplit[11] != string.Empty)
                         { 
                             tripModel = localSplit[11];
                         }
@@ -1333,6 +1343,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//local variable to store the data
@@ -1384,6 +1395,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -1514,6 +1526,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -1564,6 +1577,7 @@ namespace DBExtractConsoleApp
                     txtCmdTable, ex.Message);
                 System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
             }
 
             //now process worksheet creation
@@ -1790,6 +1804,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -2000,6 +2015,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -2054,6 +2070,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -2227,6 +2244,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -2277,6 +2295,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -2430,6 +2449,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -2444,8 +2464,8 @@ namespace DBExtractConsoleApp
 			string ID, phase, subphase, pole, loadName, description, pdMfr, pdAccess,
 				cabFDR, cabSize, impOhmsUnit, gndWire, conduit, note;
 			
-			// The numeric panel values are declared outside the loop, so a null cell repeats the
-			// value from the previous row; the first row falls back to 0.
+			// The numeric panel values are declared outside the loop and reset to 0 for each row,
+			// so a null cell is written as 0.
 			double link = 0, state = 0, loadType = 0, status = 0, va = 0, watts = 0, kv = 0, amps = 0, ldVa = 0, ldW = 0, ldA = 0, ldVar = 0, pPF = 0, pDF = 0;
 			double lockState = 0, devType = 0, pdVoltage = 0, pdCurrent = 0, pdBIAC = 0, pdPFTRVMD = 0, pdMaking = 0,
 				cabPhase = 0, cabLength = 0, impTemp = 0, impOhmsLength = 0, impOhmsType = 0;
@@ -2498,6 +2518,9 @@ namespace DBExtractConsoleApp
 			curRow++;
 			while(localReader.Read())
 			{
+				link = state = loadType = status = va = watts = kv = amps = ldVa = ldW = ldA = ldVar = pPF = pDF = 0;
+				lockState = devType = pdVoltage = pdCurrent = pdBIAC = pdPFTRVMD = pdMaking = 0;
+				cabPhase = cabLength = impTemp = impOhmsLength = impOhmsType = 0;
 				// The IID is read but not written to the sheet.
 				intID = (int) localReader.GetDouble(0);
 				if (!localReader.IsDBNull(1))
@@ -2790,6 +2813,7 @@ namespace DBExtractConsoleApp
 						txtCmdTable, ex.Message);
 					System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 						System.Windows.Forms.MessageBoxIcon.Information);
+					return false;
 				}
 
 				//local variable to store the data
@@ -2840,6 +2864,7 @@ namespace DBExtractConsoleApp
 					txtCmdTable, ex.Message);
 				System.Windows.Forms.MessageBox.Show(stxtMsg, "PDLibExport", System.Windows.Forms.MessageBoxButtons.OK,
 					System.Windows.Forms.MessageBoxIcon.Information);
+				return false;
 			}
 
 			//now process worksheet creation
@@ -2934,10 +2959,10 @@ namespace DBExtractConsoleApp
 					{
 						maxV = localSplit[5];
 						poles = localSplit[6];
-						size = localSplit[7];
+						size = localSplit.Length > 7 ? localSplit[7] : " ";
 					}
 					//trip device data is only present when CBTripDeviceState is set
-					if (CBTripDeviceState != 0)
+					if (CBTripDeviceState != 0 && localSplit.Length > 11)
 					{
 						tripDeviceType = localSplit[9];
 						tripDeviceMFR = localSplit[10];
