@@ -49,7 +49,7 @@ namespace TorraLix
             m_XmlLog.Type3P_ID = WSName;
 
             DataTable dtWrks = m_dsXchgParams.Tables[XchgParamTables.Worksheets.ToString()];
-            where = string.Format("{0} = '{1}'", WSColumns.WorksheetName.ToString(), WSName);
+            where = string.Format("{0} = '{1}'", WSColumns.WorksheetName.ToString(), WSName.Replace("'", "''"));
             DataRow[] drs = dtWrks.Select(where);
             // Assumes the worksheet row exists; an unknown name throws IndexOutOfRangeException.
             m_wsRow = drs[0];
@@ -179,7 +179,7 @@ namespace TorraLix
         {
             string where;
             DataTable dtTableWSMap = m_dsXchgParams.Tables[XchgParamTables.TableWorksheetMap.ToString()];
-            where = string.Format("{0} = '{1}'", TableWSMapColumns.Table3P.ToString(), tableName);
+            where = string.Format("{0} = '{1}'", TableWSMapColumns.Table3P.ToString(), tableName.Replace("'", "''"));
             DataRow[] drs = dtTableWSMap.Select(where);
             string WSName = m_GU.stringReader(drs[0][TableWSMapColumns.WSName.ToString()]);
             return WSName;
@@ -362,7 +362,7 @@ namespace TorraLix
             string ExcelCol;
 
             DataTable dtFieldMap = m_dsXchgParams.Tables[XchgParamTables.FieldMap.ToString()];
-            where = string.Format("[WSorTable3P] = '{0}' AND TRIM([NORRITIXField]) = '{1}'", TableName, norritixFieldName);
+            where = string.Format("[WSorTable3P] = '{0}' AND TRIM([NORRITIXField]) = '{1}'", TableName.Replace("'", "''"), norritixFieldName);
             DataRow[] drs = dtFieldMap.Select(where);
             if (drs.Length == 0)
                 return string.Empty;
@@ -648,14 +648,14 @@ namespace TorraLix
             }
             else if (op == Operators.EqualTo.ToString() || op == Operators.NotEqualTo.ToString())
             {
-                // Equality of text only reports a match for EqualTo; a NotEqualTo rule on two
-                // unequal non-numeric values still returns false here.
+                // Text values are compared as strings: EqualTo matches equal values and
+                // NotEqualTo matches unequal ones.
                 if (!bothNumbers)
                 {
-                    if (testVal == logicVal && op == Operators.EqualTo.ToString())
-                        return true;
+                    if (op == Operators.EqualTo.ToString())
+                        return testVal == logicVal;
                     else
-                        return false;
+                        return testVal != logicVal;
                 }
                 //else perform number comparison
             }
