@@ -323,11 +323,10 @@ namespace TorraLix
 
             if (Row == 1)
             {
-                // i goes up by 2 each pass, because the loop adds one with i++ and another with i
-                // = i + 1, so only every other caption row is read.
-                for (int i = stRow; i <= eRow; i++, i = i + 1)
+                // i goes up by 1 each pass, so every caption row is read.
+                for (int i = stRow; i <= eRow; i++)
                 {
-                    Excel.Range r = (Excel.Range)(m_ws.Cells.get_Item(Row, Col));
+                    Excel.Range r = (Excel.Range)(m_ws.Cells.get_Item(Row + i - 1, Col));
                     bool hb = Convert.ToBoolean(r.EntireRow.Hidden);
                     if (r != null) { ReleaseMem(r); }
 
@@ -830,7 +829,7 @@ namespace TorraLix
             }
             catch (Exception excp)
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(excp.Message, new object[0]), "InitExportDataFile", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(excp.Message, "InitExportDataFile", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -1176,7 +1175,7 @@ namespace TorraLix
             }
             catch (Exception excp)
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(excp.Message, new object[0]), "CreateDeviceDatasheets", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(excp.Message, "CreateDeviceDatasheets", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 AbortProcess();
             }
         }
