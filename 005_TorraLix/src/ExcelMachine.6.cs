@@ -601,14 +601,14 @@ namespace TorraLix
                             builder.AppendLine("\t  " + deviceID.Trim().PadRight(0x2d) + wsName.Trim());
                             renamedCount++;
                         }
-                        // Duplicates are only flagged here; the Add calls that follow throw when
-                        // the same name repeats, and the empty catch below swallows that error.
+                        // Duplicates are only flagged here; a repeated name keeps the last device
+                        // in the name-to-ID map, and the prefixing below makes the names unique.
                         if (this.m_htetapID_wsName.ContainsValue(wsName) || (((wsName == this.m_ExportMetaDataWSName) || (wsName == this.m_ExportTemplateWSName)) || (wsName == this.m_FormulaHelperWSName)) || (wsName == this.m_ContentsWSName))
                         {
                             hasDuplicate = true;
                         }
                         this.m_htetapID_wsName.Add(deviceID, wsName);
-                        this.m_htwsName_norritixID.Add(wsName, deviceID);
+                        this.m_htwsName_norritixID[wsName] = deviceID;
                     }
                 }
                 if (renamedCount > 0)
