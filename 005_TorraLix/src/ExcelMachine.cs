@@ -160,7 +160,7 @@ namespace TorraLix
                 rng = (Excel.Range)m_ws.get_Range(rngAddrStr, Type.Missing);
                 rng.Value2 = m_arOutData;
                 // The row holding the tags is hidden so it does not show among the visible data.
-                rng.Hidden = true;
+                rng.EntireRow.Hidden = true;
                 ReleaseMem(rng);
             }
             catch (Exception ex)
