@@ -567,14 +567,14 @@ namespace TorraLix
                     }
                     m_colsWithRangeInFormula.TrimToSize();
                     
-                    int idCol = dimsTmplt.EndColumn ;
+                    int idCol = dimsTmplt.EndColumn - dimsTmplt.StartColumn + 1 ;
                     int cols  = arTmpltData.GetLength(1);
                     // The last template column must hold the "[OtiGUID]" marker. It is the ID used
                     // to match existing rows and to lock the column. Without it, the sheet is
                     // logged and skipped.
                     if ( String.Compare( m_GU.stringReader( arTmpltData[1, idCol]), "[OtiGUID]", true) != 0 ) {
                         this.m_XmlLog.AddItemNode( this.m_XLDataEMs[(int)XLDataEMs.MissingLordelinGUIDColumn].Name, "All Items",
-                            "Expected GUID Column", getColChar( idCol ) ) ;
+                            "Expected GUID Column", getColChar( dimsTmplt.EndColumn ) ) ;
                             
                         ReleaseMem( destRange ) ;
                         ReleaseMem( tmpltRange ) ;
@@ -757,6 +757,9 @@ namespace TorraLix
                     if ( arFirCol[i-1] == string.Empty && userRow == -1 ) {
                         userRow = i ;
                     }
+                }
+                if ( userRow == -1 ) {
+                    userRow = arSheetData.GetLength(0) ;
                 }
 
                 newGuidVals = new ArrayList();
@@ -990,7 +993,7 @@ namespace TorraLix
             string fromStr, toStr ;
 
             for ( index = cellVal.IndexOf( m_rangeIndicator,0 ); index > -1 ;
-                index = cellVal.IndexOf( m_rangeIndicator, index2 + 1) )    {
+                index = cellVal.IndexOf( m_rangeIndicator, index) )    {
                     index2 = cellVal.IndexOf( "]", index + 1 );
                     if ( index2 > -1 ) {
                         fromStr =    cellVal.Substring( index + m_rangeIndicator.Length, index2 - index - m_rangeIndicator.Length);
