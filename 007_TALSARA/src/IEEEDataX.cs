@@ -275,7 +275,15 @@ namespace TALSARA
             {
                 // SaveLog runs whether or not reading failed. It must run before m_GU is cleared,
                 // because it sets m_GU.XmlLogName.
-                SaveLog();
+                try
+                {
+                    SaveLog();
+                }
+                catch (System.Exception ex)
+                {
+                    MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - SaveLog", m_ApplicationName),
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 m_GU = null;
             }
         }
