@@ -42,12 +42,12 @@ namespace ZENREREL.CIMFactory
             if (propInfo.PropertyType.IsEnum)
             {
                 Type GasPhaseType = propInfo.PropertyType;
-                // Matches member names case-sensitively; otherwise ChangeType is tried on the
-                // text.
+                // Matches member names case-sensitively; otherwise the text is parsed ignoring
+                // case or as a numeric value.
                 if (Enum.IsDefined(GasPhaseType, value))
                     return Enum.Parse(GasPhaseType, value);
                 else
-                    return Convert.ChangeType(value, propInfo.PropertyType);
+                    return Enum.Parse(GasPhaseType, value, true);
             }
             else if (propInfo.PropertyType == typeof(bool))
             {
