@@ -483,7 +483,7 @@ namespace ZENREREL.Converts
 
             double mvarPerSection;
             double.TryParse(norritixCapacitor.KvarPerBank, out mvarPerSection);
-            cimShunt.MVArPerSection = mvarPerSection;
+            cimShunt.MVArPerSection = mvarPerSection / 1000.0;
 
 
             double nomKV;
@@ -504,7 +504,7 @@ namespace ZENREREL.Converts
 
             double mvarPerSection;
             double.TryParse(norritixStaticLoad.KvarPerBank, out mvarPerSection);
-            cimShunt.MVArPerSection = mvarPerSection;
+            cimShunt.MVArPerSection = mvarPerSection / 1000.0;
 
 
             double nomKV;
@@ -566,7 +566,7 @@ namespace ZENREREL.Converts
         {
             double pMax;
             double.TryParse(norritixDev.KW, out pMax);
-            cimDev.SetMaximumMW(pMax);
+            cimDev.SetMaximumMW(pMax / 1000.0);
 
             double uMax;
             double.TryParse(norritixDev.OutputkV, out uMax);
