@@ -65,7 +65,7 @@ namespace ZENREREL.Converts
             }
             else
             {
-                workbookSmart.readXLSX(dbpath);
+                workbookSmart.read(dbpath);
             }
             DataTable fuseTypeDT = new DataTable();
             // Each matching sheet replaces the whole Helper table, so two entries of the same kind
@@ -118,7 +118,7 @@ namespace ZENREREL.Converts
             // ExportDataTable reads the active sheet, so Sheet must be set before the export.
             int sheetIndx = workbookSmart.findSheetByName(excelString);
 
-            if (workbookSmart.NumSheets>=sheetIndx)
+            if (sheetIndx >= 0 && sheetIndx < workbookSmart.NumSheets)
             {
                 workbookSmart.Sheet = sheetIndx;
                 dt = workbookSmart.ExportDataTable();
