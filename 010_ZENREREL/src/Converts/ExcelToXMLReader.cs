@@ -59,7 +59,7 @@ namespace ZENREREL.Converts
                 }
                 else
                 {
-                    workbookSmart.readXLSX(dbpath);
+                    workbookSmart.read(dbpath);
                 }
                 DataTable dt = new DataTable();
                 // Sheets 0 and 1 are never mapped.
