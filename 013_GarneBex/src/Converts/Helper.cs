@@ -24,7 +24,7 @@ namespace GarneBex.Converts
         /// </summary>
         private static Dictionary<BrowseOption, string> m_BrowseKeyValuePair = new Dictionary<BrowseOption, string>()
         {
-            { BrowseOption.ETAPXML, "Select Norritix Xml file (*.xml)|*.xml" }
+            { BrowseOption.XML, "Select Norritix Xml file (*.xml)|*.xml" }
         };
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace GarneBex.Converts
         public static string GetProtDevName(NorritixXmlNameEnum xmlNameEnum) { return m_NorritixXmlDict[xmlNameEnum]; }
         /// <summary>
         /// Throws KeyNotFoundException for a browse option not listed in m_BrowseKeyValuePair; only
-        /// ETAPXML has an entry now.
+        /// XML has an entry now.
         /// </summary>
         public static string GetFilterString(BrowseOption browseoption) { return m_BrowseKeyValuePair[browseoption]; }
         #endregion
