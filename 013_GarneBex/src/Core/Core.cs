@@ -181,10 +181,10 @@ namespace GarneBex.Core
         #endregion
 
         /// <summary>
-        /// Namespace is given as the literal string "rdf", not the RDF URI. The element is
-        /// therefore written in a namespace named "rdf".
+        /// Namespace is given as the RDF URI. The element is
+        /// therefore written in the RDF namespace.
         /// </summary>
-        [XmlElement ("BaseVoltage.nominalVoltage", Namespace = "rdf")]
+        [XmlElement ("BaseVoltage.nominalVoltage", Namespace = "http://www.w3.org/1999/02/22-rdf-syntax-ns#")]
         public Voltage NominalVoltage { get { return this.nominalVoltage; } set { this.nominalVoltage = value; } }
         /// <summary>
         /// This property has a getter and no setter, so XmlSerializer skips it. Nothing is written
