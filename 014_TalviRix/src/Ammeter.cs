@@ -29,7 +29,7 @@ namespace TalviRix
         private String stdDeviation;
         [XmlAttribute("CheckedBy")]
         [System.ComponentModel.DefaultValue(null)]
-        String CheckedBy
+        public String CheckedBy
         {
             get { return checkedBy; }
             set { checkedBy = value; }
