@@ -62,13 +62,13 @@ namespace TalviRix
             switch (u.Trim())
             {
                 case "lb":
-                    if (unit.Equals("kg"))
+                    if (unit.Equals("kg", StringComparison.OrdinalIgnoreCase))
                     {
                         if (double.TryParse(v, out value))
                         {
-                            // For example, 10 becomes 22.0462262185. ToString uses the current
+                            // For example, 22.0462262185 becomes 10. ToString uses the current
                             // culture, so the decimal separator can vary.
-                            v = (value = value * 2.20462262185).ToString();
+                            v = (value = value / 2.20462262185).ToString();
                         }
                         else
                         {
@@ -84,8 +84,8 @@ namespace TalviRix
                     {
                         if (double.TryParse(v, out value))
                         {
-                            // For example, 22.0462262185 becomes 10.
-                            v = (value = value / 2.20462262185).ToString();
+                            // For example, 10 becomes 22.0462262185.
+                            v = (value = value * 2.20462262185).ToString();
                         }
                         else
                         {
