@@ -2544,7 +2544,7 @@ namespace TalviRix
 
         private string toBus;
 
-        [Alias("From Bus")]
+        [Alias("To Bus")]
         [XmlAttribute("ToBus")]
         [DefaultValue(null)]
         public string ToBus
