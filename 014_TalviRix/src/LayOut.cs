@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Xml;
+using System.Globalization;
 
 namespace TalviRix
 {
@@ -140,6 +141,7 @@ namespace TalviRix
             mgsetList = new HashSet<MGSet>();
             doubleSwitchList = new HashSet<DoubleSwitch>();
             dcSingleSwitchList = new HashSet<DCSingleSwitch>();
+            dcDoubleSwitchList = new HashSet<DCDSwitch>();
             cxMotorList = new HashSet<CXMotor>();
             cxNetworkList = new HashSet<CXNetwork>();
         }
@@ -604,10 +606,9 @@ namespace TalviRix
                     // tell them from a true zero. For example, "13.8" gives 13.8, while "" or
                     // "n/a" gives 0.
                     double nomiV = 0;
-                    // TryParse uses the current culture, so "13.8" parses as 13.8 only where the
-                    // decimal separator is a point. Under a comma culture it reads differently or
-                    // fails and gives 0.
-                    double.TryParse(bus.NominalkV, out nomiV);
+                    // TryParse uses the invariant culture, so "13.8" parses as 13.8 on every
+                    // machine whatever its decimal separator.
+                    double.TryParse(bus.NominalkV, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out nomiV);
                     return nomiV;
                 }
             }
