@@ -46,9 +46,9 @@ namespace TalviRix
 		{
 			if (u.Trim().Equals(unit))
 				return string.Empty;
-			bool found = true;
 			double value;
-			if (double.TryParse(v, out value))
+			bool found = double.TryParse(v, out value);
+			if (found)
 			{
 				switch (u.Trim())
 				{
@@ -102,10 +102,13 @@ namespace TalviRix
 				switch (unit)
 				{
 					case "Ω":
+					case "Ohm":
+					case "Ohms":
 					case "ohms":
 					case "ohm":
 					case "OHMS":
 					case "OHM":
+						v = value.ToString();
 						break;
 					case "kΩ":
 					case "kiloOhm":
