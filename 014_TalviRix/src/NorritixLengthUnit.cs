@@ -148,6 +148,9 @@ namespace TalviRix
 						case "kilometer":
 							v = (value * 0.001).ToString();
 							break;
+						case "m":
+							v = value.ToString();
+							break;
 					}
 				}
 				else if (EnglishSet.Contains(unit))
