@@ -157,15 +157,15 @@ namespace TalviRix
 			return string.Empty;
 		}
 		/// <summary>
-		/// The last match wins. Because "s" is a substring of "ms", "cycles" and more, the order of
-		/// List decides the result: "10 ms" ends on "s".
+		/// The longest match wins. Because "s" is a substring of "ms", "cycles" and more, a shorter
+		/// match never replaces a longer one: "10 ms" ends on "ms".
 		/// </summary>
 		public override void FindUnitInString(ref string v, out string unit)
 		{
 			unit = string.Empty;
 			foreach (string s in List)
 			{
-				if (v.ToLower().Contains(s.ToLower()))
+				if (v.ToLower().Contains(s.ToLower()) && s.Length > unit.Length)
 				{
 					unit = s;
 				}
