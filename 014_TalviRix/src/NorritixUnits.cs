@@ -124,15 +124,19 @@ namespace TalviRix
                   subUnit = unit.Substring(unit.Length - 1 - i, 1) + subUnit;
                   if (!subU.Equals(subUnit))
                   {
-                     subU = u.Substring(0, unit.Length - i);
-                     if (!string.IsNullOrEmpty(unit.Substring(0, unit.Length - i)))
+                     subU = u.Substring(0, u.Length - i);
+                     if (string.IsNullOrEmpty(unit.Substring(unit.Length - i)))
                      {
                         return false;
                      }
                      else
                      {
-                        //Converting to a smaller/larger unit (same type).
-                        v = ConvertDown(v, subU);
+                        //Converting to a smaller/larger unit (same type): the input's prefix to the
+                        //base unit, then the base unit to the expected unit's prefix.
+                        string w = v;
+                        if (!ConvertPrefixedValue(ref w, subU, true) || !ConvertPrefixedValue(ref w, unit.Substring(0, unit.Length - i), false))
+                           return false;
+                        v = w;
                         return true;
                      }
                   }
