@@ -696,9 +696,8 @@ namespace TalviRix
 			// window can tell this copy request from other WM_COPYDATA traffic.
 			cds.dwData = new IntPtr(WM_OTI_PDEIMPORT);
 			cds.cbData = arrBytes.Length;
-			// ToInt32 truncates the pointer to 32 bits, which holds only in a 32-bit process; in a
-			// 64-bit process the address can be cut short.
-			cds.lpData = new IntPtr(data1.ToInt32());
+			// The pointer is passed at its full width, so it holds in both 32-bit and 64-bit processes.
+			cds.lpData = data1;
 
 			IntPtr data2cds = Marshal.AllocHGlobal(Marshal.SizeOf(cds));
 			Marshal.StructureToPtr(cds, data2cds, false);
@@ -748,6 +747,7 @@ namespace TalviRix
 					foreach (var pro in properties)
 					{
 						var name = pro.Name; // property name
+						alias = null;
 						var attribs = pro.GetCustomAttributes(false);
 						
 						if (savedAsAlias)
@@ -822,11 +822,12 @@ namespace TalviRix
 				string s = System.Convert.ToString(value);
 
 				// Strips a unit suffix such as "13.8 kV" down to "13.8" before numeric conversion.
-				// Any value containing a V must also contain a space, or IndexOf returns -1 and
-				// Substring throws; MapData then swallows that and leaves the property unset.
+				// Without a space, the value is cut at its first letter instead.
 				if (s.ToUpper().Contains("V"))
 				{
 					int indx = s.IndexOf(' ');
+					if (indx < 0)
+						indx = Array.FindIndex(s.ToCharArray(), char.IsLetter);
 					s = s.Substring(0, indx);
 					value = s;
 				}
