@@ -17,7 +17,7 @@ namespace TalviRix
 
         [System.Xml.Serialization.XmlAttribute("ClassName")]
         [System.ComponentModel.DefaultValue(null)]
-        [Alias("Installation Altitude")]
+        [Alias("Class Name")]
         public string ClassName
         {
             get
