@@ -182,7 +182,7 @@ namespace TalviRix
         /// The display name set by Alias is independent of the XML name. Renaming the label changes
         /// only what users see, not the stored attribute "ControlledPF".
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute("ControlledPF"), System.ComponentModel.DefaultValue(null), Alias("Continuous Demand Factor")]
+        [System.Xml.Serialization.XmlAttribute("ControlledPF"), System.ComponentModel.DefaultValue(null)]
         public string ControlledPF
         {
           get { return controlledPF; }
@@ -364,7 +364,7 @@ namespace TalviRix
           set { sP3Wire = value; }
         }
         string contDF;
-        [System.Xml.Serialization.XmlAttribute("ContDF"), System.ComponentModel.DefaultValue(null)]
+        [System.Xml.Serialization.XmlAttribute("ContDF"), System.ComponentModel.DefaultValue(null), Alias("Continuous Demand Factor")]
         public string ContDF
         {
           get { return contDF; }
