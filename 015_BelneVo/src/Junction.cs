@@ -80,11 +80,11 @@ namespace BelneVo
                 coordinate.YCoordinate = yCoordinate;
                 return coordinate;
             }
-            // Writes only into the cached Extent, not the X and Y fields, so the next get
-            // overwrites it with the stored coordinates; use SetCoordinate or the X and Y
-            // properties to move a junction.
+            // Writes into the X and Y fields as well as the cached Extent, so the junction moves.
             set
             {
+                xCoordinate = value.XCoordinate;
+                yCoordinate = value.YCoordinate;
                 coordinate.XCoordinate = value.XCoordinate;
                 coordinate.YCoordinate = value.YCoordinate;
             }
