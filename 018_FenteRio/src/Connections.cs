@@ -46,9 +46,9 @@ namespace FenteRio
                 }
             }
             HashSet<string> temp;
-            // If the PD has no entry in SPELToFromConnections, temp stays null and the foreach
-            // below throws. Only an existing entry with no neighbours returns false here.
-            if (SPELToFromConnections.TryGetValue(PDElem, out temp) == true && temp.Count == 0)
+            // A PD with no entry in SPELToFromConnections, or an entry with no neighbours,
+            // returns false here.
+            if (SPELToFromConnections.TryGetValue(PDElem, out temp) == false || temp.Count == 0)
             {
                 return false;
             }
@@ -344,9 +344,9 @@ namespace FenteRio
                             }
 
                             // The ID is assigned inside the loop condition. A DC bus later gets
-                            // "_DC" appended, so the probe compares the plain form while the set
-                            // holds the suffixed form, and DC IDs never block the counter.
-                            while (dummyBusesAdded.Contains(newBus.ID = "DBus_" + numDCBusesBDraggedAdded))
+                            // "_DC" appended, so the probe checks both the plain form and the
+                            // suffixed form held in the set.
+                            while (dummyBusesAdded.Contains(newBus.ID = "DBus_" + numDCBusesBDraggedAdded) || dummyBusesAdded.Contains(newBus.ID + "_DC"))
                             {
                                 numDCBusesBDraggedAdded++;
                             }
@@ -420,9 +420,8 @@ namespace FenteRio
 
                                 S1.FromElement = pdeXML.conElem[spelCons.Key].elementType;
                                 S1.FromExtRef = pdeXML.conElem[spelCons.Key].iid;
-                                // fromDevice is dereferenced here even when the null check above
-                                // failed.
-                                S1.FromGuid = fromDevice.OtiGUID;
+                                // FromGuid stays null when no device was found above.
+                                S1.FromGuid = fromDevice?.OtiGUID;
 
                                 if (OneConnDeviceType.Contains(S1.FromElement))
                                 {
@@ -447,7 +446,7 @@ namespace FenteRio
                                     S1.ToExtRef = pdeXML.conElem[other].iid;
                                     S1.ToPin = 0;
                                     S1.ToElement = pdeXML.conElem[other].elementType;
-                                    S1.ToGuid = toDevice.OtiGUID;
+                                    S1.ToGuid = toDevice?.OtiGUID;
 
                                     pdeXML.PDEObj().Connections.ConnectList.Add(S1);
 
@@ -522,7 +521,7 @@ namespace FenteRio
                                 S2.FromID = value;
                                 S2.FromElement = pdeXML.conElem[other].elementType;
                                 S2.FromExtRef = pdeXML.conElem[other].iid;
-                                S2.FromGuid = fromDevice.OtiGUID;
+                                S2.FromGuid = fromDevice?.OtiGUID;
 
                                 S2.FromPin = 0;
                                 S2.ToID = newBus.ID;
@@ -683,7 +682,7 @@ namespace FenteRio
                         S2.FromID = value;
                         S2.FromPin = 0;
                         S2.FromElement = pdeXML.conElem[kp.Key].elementType;
-                        if (!toDevice.IsDC)
+                        if (toDevice == null ? pdeXML.conElem[kp.Value].elementType != "DCBUS" : !toDevice.IsDC)
                         {
                             S2.ToElement = "BUS";
                         }
@@ -691,8 +690,8 @@ namespace FenteRio
                         {
                             S2.ToElement = "DCBUS";
                         }
-                        S2.FromExtRef = fromDevice.IID;
-                        S2.ToExtRef = toDevice.IID;
+                        S2.FromExtRef = fromDevice?.IID ?? S2.FromExtRef;
+                        S2.ToExtRef = toDevice?.IID ?? S2.ToExtRef;
                        
                         S2.ToPin = 0;
                         if (ToIIDPin.ContainsKey(S2.ToIID))
@@ -933,15 +932,14 @@ namespace FenteRio
                         string NominalkV = string.Empty;
                         while (string.IsNullOrEmpty(NominalkV) && BusNode.Count != 1)
                         {
-                            NominalkV = (t as DCBus).NominalV;
+                            NominalkV = (t as DCBus)?.NominalV;
                             sourceIID = BusNode.Last().ToString();
                             BusNode.Remove(BusNode.Last());
-                            t = pdeXML.m_SpelPDE.LayOut.BusList.FirstOrDefault(x => x.IID.ToString().Equals(sourceIID));
+                            t = pdeXML.m_SpelPDE.LayOut.DCBusList.FirstOrDefault(x => x.IID.ToString().Equals(sourceIID));
 
                         }
-                        // This reads t again after the loop, and t may now be null, or a Bus
-                        // rather than a DCBus, because the lookup only searches BusList.
-                        temp.NominalkV = (t as DCBus).NominalV;
+                        // The voltage last read in the loop is used, as in the Bus case above.
+                        temp.NominalkV = NominalkV;
                         return;
                     }
                     else if(t is Utility)
