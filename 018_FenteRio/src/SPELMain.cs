@@ -241,8 +241,11 @@ namespace FenteRio
             this.etapXMLFile = ETAPProjectDir + "\\From" + this.ETAPProjectName + ".xml";
             // LoadEtapXml shows a message and returns null when the file cannot be read.
             fromFile = LoadEtapXml(this.etapXMLFile);
-            PDEXML.m_SpelPDE.ProjectName = fromFile.ProjectName;
-            PDEXML.m_SpelPDE.ProjectGUID = fromFile.ProjectGUID;
+            if (fromFile != null)
+            {
+                PDEXML.m_SpelPDE.ProjectName = fromFile.ProjectName;
+                PDEXML.m_SpelPDE.ProjectGUID = fromFile.ProjectGUID;
+            }
         }
 
         // Load cache with the XML serializers required
@@ -1159,7 +1162,9 @@ namespace FenteRio
             // carried into the next one, so the walk is not a full breadth-first search.
             if (cList.Count == 0) return null;
             HashSet<string> subConnections = null;
-            while (cList != null)
+            // A neighbour set met again means the walk repeats itself, so it ends there.
+            HashSet<HashSet<string>> walked = new HashSet<HashSet<string>>();
+            while (cList != null && walked.Add(cList))
             {
                 subConnections = null;
                 foreach (string conn in cList)
@@ -1462,10 +1467,11 @@ namespace FenteRio
             try
             {
                 iidToLook = -1;
+                HashSet<long> visitedIIDs = new HashSet<long>();
                 // The walk follows pin-1 connections device by device until some endpoint has a
                 // recorded proxy pin. It returns -1 when the chain ends, because the next IID is
-                // then -1. A chain that loops back keeps walking.
-                while (newIID > 0)
+                // then -1. A chain that loops back to a device already walked ends with -1.
+                while (newIID > 0 && visitedIIDs.Add(newIID))
                 {
                     iidToLook = -1;
                     List<Connect> cList =
@@ -2167,7 +2173,7 @@ namespace FenteRio
                         Guid guidSpel;
                         // GUIDs are compared as parsed values, so case and brace differences do
                         // not matter. Unparsable strings never match.
-                        if (Guid.TryParse(d.OtiGUID.ToLower(), out guidFile) && Guid.TryParse(kv.Value.ToLower(), out guidSpel))
+                        if (d.OtiGUID != null && Guid.TryParse(d.OtiGUID.ToLower(), out guidFile) && Guid.TryParse(kv.Value.ToLower(), out guidSpel))
                         {
                             if (guidFile == guidSpel)
                             {
