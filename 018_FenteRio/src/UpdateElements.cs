@@ -264,6 +264,7 @@ namespace FenteRio
             // the type name.
             string newAssemblyName = assemblyName.Replace("Bus", etapElementName);
             System.Type elementtype = System.Type.GetType(newAssemblyName);
+            if (elementtype == null) return;
             PropertyInfo[] etapProps = elementtype.GetProperties();
 
             int i = 0;
@@ -378,8 +379,8 @@ namespace FenteRio
                 yIndex = ETAPFields.IndexOf("LocY2");
                 // Missing LocX2 or LocY2 fields count as 0. An empty value skips the parse below,
                 // and both ends are then taken as 0.
-                if (-1 != xIndex) xOne = FieldVals[xIndex].ToString();
-                if (-1 != yIndex) yOne = FieldVals[yIndex].ToString();
+                if (-1 != xIndex) xOne = Convert.ToString(FieldVals[xIndex]);
+                if (-1 != yIndex) yOne = Convert.ToString(FieldVals[yIndex]);
                 double x2 = 0, y2 = 0;
                 if (xOne.Length > 0 && yOne.Length > 0)
                 {
