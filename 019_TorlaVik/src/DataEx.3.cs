@@ -264,8 +264,8 @@ namespace TorlaVik
             if (sExactPhase == "Phase_A" || sExactPhase == "Phase_B" || sExactPhase == "Phase_C")
             {
                 // dbxLkV is never zero here, since a zero device kV is replaced by the bus kV and
-                // a zero bus kV fails the less-than test.
-                if ((dbxLkV < dblBus) && cons[2] == "Phase_ABC")
+                // a zero bus kV fails the positive-bus test.
+                if ((dbxLkV <= dblBus) && (dblBus > 0) && cons[2] == "Phase_ABC")
                 {
                     double tempvar = dblBus / dbxLkV;
 
@@ -404,9 +404,12 @@ namespace TorlaVik
 
                 sDevID = CreateDummyBus(xform2, sExactPhase, sLmdLoadID);
                 xform2.ToBus = sDevID;
-                // Hashtable.Add throws if this bus already has a kV entry. That can happen when
+                // A bus that already has a kV entry keeps it. That can happen when
                 // CreateDummyBus returns the existing ToBus or a shared placeholder bus.
-                m_htETAPIDkVList.Add(sDevID, xform2.SeckV);
+                if (!m_htETAPIDkVList.Contains(sDevID))
+                {
+                    m_htETAPIDkVList.Add(sDevID, xform2.SeckV);
+                }
                 // Only a newly made or shared placeholder bus starts with "DBus_". An existing
                 // ToBus leaves cons unchanged.
                 if (sDevID.StartsWith("DBus_"))
