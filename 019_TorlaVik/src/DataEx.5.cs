@@ -731,8 +731,8 @@ namespace TorlaVik{
                         myUTIL.ExtRef = myUTIL.IID;
                         EID = m_ItemNum;
                         // The grid ID is formed from "Grid_" and the bus ID, so two rows on the
-                        // same bus give the same ID. In that case the Add on m_htETAPIDPhaseList
-                        // below throws.
+                        // same bus give the same ID. In that case the phase entry on
+                        // m_htETAPIDPhaseList below is recorded only once.
                         m_ItemNum = myUTIL.ID = String.Format("{0}{1}", "Grid_", Bus);
                         Fdr_Tag = string.Format("DPD OID = {0}", pRow.get_Value(30));
                         myUTIL.FDRTag = Fdr_Tag;
@@ -760,7 +760,8 @@ namespace TorlaVik{
                         myUTIL.ReferenceDWG = m_ItemNum;
                         // Grid sources are always recorded with PhaseName 6, the same value
                         // GetExactPhase uses for three-phase.
-                        m_htETAPIDPhaseList.Add(m_ItemNum, ((PhaseName)6).ToString());
+                        if (!m_htETAPIDPhaseList.Contains(m_ItemNum))
+                            m_htETAPIDPhaseList.Add(m_ItemNum, ((PhaseName)6).ToString());
                         
                         pdeExchange_UTIL = myUTIL.PDERowExchange;
                         myModList = DetermineAction(pdeExchange_UTIL);
