@@ -389,6 +389,13 @@ namespace TorlaVik
 				return "Remove";
 			}
 
+			private string XPathLiteral(string s)
+			{
+				if (s.IndexOf('\'') < 0) return "'" + s + "'";
+				if (s.IndexOf('"') < 0) return "\"" + s + "\"";
+				return "concat('" + s.Replace("'", "', \"'\", '") + "')";
+			}
+
 			private void MarkDeletedItems(XmlDocument ToPSList)
 			{
 				try
@@ -439,6 +446,7 @@ namespace TorlaVik
 							oCommonProps.PdeAction = GetActionType(ActionType.Delete);
 							string pdeActionDelete = oCommonProps.PDERowExchange;
 							m_ItemNum = sID;
+							AddToActionList(ActionType.Delete, "", sElement, pdeActionDelete, null);
 						}
 
 					}
@@ -532,7 +540,7 @@ namespace TorlaVik
 					// The element is looked up by GUID_GIS first and falls back to ID. This keeps
 					// a renamed element matched to its earlier record as long as its GUID is
 					// unchanged.
-					sQry = string.Format("//*/{0}[@GUID_GIS = '{1}']", sEle, sGUID_GIS);
+					sQry = string.Format("//*/{0}[@GUID_GIS = {1}]", sEle, XPathLiteral(sGUID_GIS));
 					nlCurrFromPS = m_XmlFromPS.SelectNodes(sQry);
 					if (nlCurrFromPS != null && nlCurrFromPS.Count > 0)
 					{
@@ -541,7 +549,7 @@ namespace TorlaVik
 					}
 					else
 					{
-						sQry = string.Format("//{0}[@ID = '{1}']", sEle, sID);
+						sQry = string.Format("//{0}[@ID = {1}]", sEle, XPathLiteral(sID));
 						nlCurrFromPS = m_XmlFromPS.SelectNodes(sQry);
 						if (nlCurrFromPS.Count > 0)
 						{
@@ -1127,8 +1135,20 @@ namespace TorlaVik
 					OleDbTransaction trans = con.BeginTransaction(IsolationLevel.ReadCommitted);
 					cmd.Transaction = trans;
 					cmd.CommandText = sQry;
-					cmd.ExecuteNonQuery();
-					trans.Commit();
+					try
+					{
+						cmd.ExecuteNonQuery();
+						trans.Commit();
+					}
+					catch
+					{
+						trans.Rollback();
+						throw;
+					}
+					finally
+					{
+						trans.Dispose();
+					}
 
 					cmd.Dispose(); cmd = null;
 				}
