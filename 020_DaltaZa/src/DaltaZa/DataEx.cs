@@ -777,12 +777,12 @@ namespace DaltaZa
 
             pCursor = GetSpatialFeatureCursor(fclass);
             feature = pCursor.NextFeature();
-            try
+            while (feature != null)
             {
 
-                // A COM exception stops the loop for the rest of this class, but the cursor is
-                // still released after the catch.
-                while (feature != null)
+                // A COM exception skips only the current edge, and the loop goes on with the
+                // next one. The cursor is released after the loop.
+                try
                 {
                     if (dictGNConData.ContainsKey(string.Format("{0}_{1}", feature.OID, fclass.FeatureClassID)))
                     {
@@ -891,9 +891,10 @@ namespace DaltaZa
                         feature = pCursor.NextFeature();
                     }
                 }
-            }
-            catch (System.Runtime.InteropServices.COMException)
-            {
+                catch (System.Runtime.InteropServices.COMException)
+                {
+                    feature = pCursor.NextFeature();
+                }
             }
 
             Marshal.ReleaseComObject(pCursor);
