@@ -438,9 +438,9 @@ namespace PrideNo
             }
             // The connecting phase is the one passed to CreatePhaseAdapter for this device.
             string strConnectingPhase = GetPhasePerExactPhase(strExactPhase);
-            if (!m_htETAPIDPhaseList.Contains(strConnectsTo[3]))
+            if (!m_htEquipPhaseList.Contains(strConnectsTo[3]))
             {
-                m_htETAPIDPhaseList.Add(strConnectsTo[3], strExactPhase);
+                m_htEquipPhaseList.Add(strConnectsTo[3], strExactPhase);
             }
             else
             {
@@ -604,9 +604,9 @@ namespace PrideNo
                 m_XmlLog.AddItemNode(m_3PMsgs[26].Name, "NoPhaseDesignationSpecified", myXFORM.OneLineDWG + " " + m_ItemNum, string.Format("{0}", strExactPhase));
             }
             string strConnectingPhase = GetPhasePerExactPhase(strExactPhase);
-            if (!m_htETAPIDPhaseList.Contains(strConnectsTo[3]))
+            if (!m_htEquipPhaseList.Contains(strConnectsTo[3]))
             {
-                m_htETAPIDPhaseList.Add(strConnectsTo[3], strExactPhase);
+                m_htEquipPhaseList.Add(strConnectsTo[3], strExactPhase);
             }
             else
             {
@@ -772,9 +772,9 @@ namespace PrideNo
 
             }
             string strConnectingPhase = GetPhasePerExactPhase(strExactPhase);
-            if (!m_htETAPIDPhaseList.Contains(strConnectsTo[3]))
+            if (!m_htEquipPhaseList.Contains(strConnectsTo[3]))
             {
-                m_htETAPIDPhaseList.Add(strConnectsTo[3], strExactPhase);
+                m_htEquipPhaseList.Add(strConnectsTo[3], strExactPhase);
             }
             else
             {
