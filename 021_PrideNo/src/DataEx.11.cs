@@ -692,9 +692,9 @@ namespace PrideNo
 						oUtil.OnePhase = oUtil.ThreePhase;
 						oUtil.ThreePhaseXoverR = oUtil.OnePhaseXoverR = "40";
 						oUtil.ReferenceDWG = m_ItemNum;
-						// Add throws if this key already exists. Two source rows that resolve to
-						// the same bus give the same "Grid_" ID, so the second one fails here.
-						m_htETAPIDPhaseList.Add(m_ItemNum, E_PhaseShellcolumn.Unknown.ToString());
+						// Two source rows that resolve to the same bus give the same "Grid_" ID,
+						// so the second one overwrites the existing entry here.
+						m_htETAPIDPhaseList[m_ItemNum] = E_PhaseShellcolumn.Unknown.ToString();
                     
 						string saveRow = oUtil.PDERowExchange;
 
