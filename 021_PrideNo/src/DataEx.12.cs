@@ -211,9 +211,13 @@ namespace PrideNo
             {
                 if ((m_DFuse.InterKA == "" || m_DFuse.InterKA == string.Empty) && m_htPDAmps.ContainsKey(UID))
                 {
-                    // A value taken from the amps table is stored without the scaling below, and
-                    // it can be the literal "NONE".
-                    m_DFuse.InterKA = amps[1];
+                    // A value taken from the amps table is stored without the scaling below.
+                    // "NONE" marks a missing rating, and in that case the mapped value is left.
+                    if (amps[1] != "NONE")
+                    {
+                        m_DFuse.InterKA = amps[1];
+                        m_DFuse.Interrupting = m_DFuse.InterKA;
+                    }
                 }
                 else if (m_DFuse.InterKA.Length > 0)
                 {
@@ -397,9 +401,8 @@ namespace PrideNo
             }
             // A subtype whose text contains "CAP" is treated as a shunt capacitor. It gets a
             // ShuntCap ID, capacitor layering, and 300 kVAr when KVar is empty. The "CAPACITOR"
-            // check is already covered by "CAP". SubType would be null here when htsubtype is
-            // null, and ToUpper would then throw.
-            if (m_DSPLoad.SubType.ToUpper().Contains("CAP") || m_DSPLoad.SubType.ToUpper().Contains("CAPACITOR"))
+            // check is already covered by "CAP". A null SubType skips this step.
+            if (m_DSPLoad.SubType != null && (m_DSPLoad.SubType.ToUpper().Contains("CAP") || m_DSPLoad.SubType.ToUpper().Contains("CAPACITOR")))
             {
                 m_DSPLoad.ID = string.Format("ShuntCap_{0}", UID);
                 DetermineLayer(UID, "CAP", ref defaultKV, ref type, ref subtypeDescription);
@@ -430,9 +433,8 @@ namespace PrideNo
 
             if (bPhaseToOutOfService)
             {
-                // This compares against "TD_UNKNOWN", while the other devices compare against "TD
-                // Unknown", so only an exact match takes the load out of service.
-                if (m_DSPLoad.TD_Phase == "TD_UNKNOWN")
+                // An unknown phase takes the load out of service, as for the other devices.
+                if (m_DSPLoad.TD_Phase == "TD Unknown")
                 {
                     m_DSPLoad.InService = "0";
                 }
@@ -579,7 +581,7 @@ namespace PrideNo
             }
             double defaultKV = Convert.ToDouble(m_OLVHVCB.MaxkV);
             DetermineLayer(UID, "HVCB", ref defaultKV, ref type, ref subtypeDescription);
-            if (m_OLVHVCB.MaxkV == "0" || m_OLVHVCB.MaxkV == "0")
+            if (m_OLVHVCB.RatedKV == "0" || m_OLVHVCB.MaxkV == "0")
             {
                 m_OLVHVCB.MaxkV = m_OLVHVCB.RatedKV = Convert.ToString(defaultKV);
             }
