@@ -469,6 +469,8 @@ namespace PrideNo
             m_DCable.Length = m_DEdge.Length;
             m_DCable.FeederID = FID;
             m_DCable.ReferenceDWG = m_DEdge.ReferenceDWG;
+            m_DCable.ID = m_DEdge.ID;
+            m_DCable.OID = m_DEdge.OID;
             // Impedance and the Y value are zeroed on the record built for the edge.
             m_DCable.R = "0";
             m_DCable.X = "0";
@@ -519,7 +521,7 @@ namespace PrideNo
 
             if (m_DJunction.RatedKV == "")
             {
-                m_DJunction.RatedKV = "0.0";
+                m_DJunction.RatedKV = "0";
             }
             kv = Convert.ToDouble(m_DJunction.RatedKV);
             //determine layer -  outputs and passes the connection KV. Don't worry about a non kv. That'll take the Edge national base kv.
