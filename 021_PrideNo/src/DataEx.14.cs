@@ -670,13 +670,14 @@ namespace PrideNo
                             kv.Add(line_kv);
                     }                
                 }
-                // Only one of v1 and v2 is assigned, depending on which entry is larger, and the
-                // other stays 0. A zero value then gives a zero-width band.
+                // When the first entry is larger both v1 and v2 are assigned; otherwise only v1 is,
+                // and v2 stays 0. A zero value then gives a zero-width band.
                 if (kv.Count == 2)
                 {
                     if (System.Convert.ToDouble(kv[0]) > System.Convert.ToDouble(kv[1]))
                     {
                         v2 = System.Convert.ToDouble(kv[0]);
+                        v1 = System.Convert.ToDouble(kv[1]);
                     }
                     else if (System.Convert.ToDouble(kv[0]) < System.Convert.ToDouble(kv[1]))
                     {
