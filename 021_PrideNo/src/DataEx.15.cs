@@ -470,6 +470,7 @@ namespace PrideNo
                         dev.PdeAction = GetActionType(ActionType.Delete);
                         string s = dev.PDERowExchange;
                         m_ItemNum = sID;
+                        AddToActionList(ActionType.Delete, "", sName, s, null);
                     }
                 }
             }
