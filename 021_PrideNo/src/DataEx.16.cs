@@ -520,13 +520,24 @@ namespace PrideNo
             // Each statement runs in its own ReadCommitted transaction and is committed right
             // away. A DELETE followed by an INSERT is therefore not atomic.
             OleDbTransaction oTrans = con.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
-            cmd.Transaction = oTrans;
+            try
+            {
+                cmd.Transaction = oTrans;
 
-            cmd.CommandText = sQry;
-            cmd.ExecuteNonQuery();
-            oTrans.Commit();
-
-            cmd.Dispose();
+                cmd.CommandText = sQry;
+                cmd.ExecuteNonQuery();
+                oTrans.Commit();
+            }
+            catch
+            {
+                oTrans.Rollback();
+                throw;
+            }
+            finally
+            {
+                oTrans.Dispose();
+                cmd.Dispose();
+            }
             cmd = null;
         }
 
