@@ -209,11 +209,11 @@ namespace PrideNo
                             GeneratePointsForEdge(dictDistData[tmpList[0].EdgeUID].GuidGis, dictDistData[tmpList[0].EdgeUID].FmGISGuid, dictDistData[tmpList[0].EdgeUID].ToGISGuid);
                             if (dictDistData[tmpList[0].EdgeUID].ReversePoints)
                             {
-                                // With reversed points, FROMS is set only when both X and Y differ
-                                // from the transformer's position. Differing in one coordinate
-                                // alone counts as a match and sets TOS. The non-reversed branch is
+                                // With reversed points, FROMS is set when X or Y differs from
+                                // the transformer's position. Only a match in both coordinates
+                                // sets TOS. The non-reversed branch is
                                 // the mirror image: it needs both to be equal.
-                                if (!dictDistData[tmpList[0].EdgeUID].X.Equals(dictDistData[currentEntry.GuidGis].X) && !dictDistData[tmpList[0].EdgeUID].Y.Equals(dictDistData[currentEntry.GuidGis].Y))
+                                if (!dictDistData[tmpList[0].EdgeUID].X.Equals(dictDistData[currentEntry.GuidGis].X) || !dictDistData[tmpList[0].EdgeUID].Y.Equals(dictDistData[currentEntry.GuidGis].Y))
                                     dictDistData[tmpList[0].EdgeUID].FROMS = currentEntry.WarehouseID;
                                 else
                                     dictDistData[tmpList[0].EdgeUID].TOS = currentEntry.WarehouseID;
