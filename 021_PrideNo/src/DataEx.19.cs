@@ -218,11 +218,11 @@ namespace PrideNo
             }
 
             // In a group, index 0 was taken as the starting layer, so the walk carries on from 1.
-            // Without a group, it starts from the first top-level layer.
+            // Without a group, it carries on after the first top-level feature layer.
             iLayerCnt = 1; //We have previously enumerated the first index
             if (!FlagIsGroup)
             {
-                iLayerCnt = 0;
+                iLayerCnt = iLoopCntr;
             }
             #endregion
 
@@ -244,28 +244,22 @@ namespace PrideNo
                 {
                     if (!FlagIsGroup)
                     {
-                        if ((++iLayerCnt) < m_MC.LayerCount)
+                        feaLayer = null;
+                        while (feaLayer == null && (++iLayerCnt) < m_MC.LayerCount)
                         {
-                            feaLayer = (IFeatureLayer)m_MC.get_Layer(iLayerCnt);
-                        }
-                        else
-                        {
-                            feaLayer = null;
+                            feaLayer = m_MC.get_Layer(iLayerCnt) as IFeatureLayer;
                         }
                     }
                     else
                     {
                         if (cLayer != null)
                         {
-                            if (iLayerCnt < cLayer.Count)
+                            feaLayer = null;
+                            while (feaLayer == null && iLayerCnt < cLayer.Count)
                             {
-                                feaLayer = (IFeatureLayer)cLayer.get_Layer(iLayerCnt);
+                                feaLayer = cLayer.get_Layer(iLayerCnt) as IFeatureLayer;
+                                ++iLayerCnt;
                             }
-                            else
-                            {
-                                feaLayer = null;
-                            }
-                            ++iLayerCnt;
                         }
                         else
                         {
