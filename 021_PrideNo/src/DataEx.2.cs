@@ -239,7 +239,7 @@ namespace PrideNo
 
          m_ldRecloserNominalVoltage = new ListDictionary();
          m_ldRecloserNominalVoltage.Add("100", new String[] { "4.16 kV", "4.16" });
-         m_ldRecloserNominalVoltage.Add("290", new String[] { "14.4 kV", "14.6" });
+         m_ldRecloserNominalVoltage.Add("290", new String[] { "14.4 kV", "14.4" });
          m_ldRecloserNominalVoltage.Add("330", new String[] { "24.9 kV", "24.9" });
          m_ldRecloserNominalVoltage.Add("370", new String[] { "34.5 kV", "34.5" });
 
