@@ -856,9 +856,14 @@ namespace PrideNo
                     // Check whether it has a Network Feature Layer.
                     ILayer iSublayer = iCompLayer.get_Layer(0);
                     IGeoFeatureLayer geoFLayer = iSublayer as IGeoFeatureLayer;
+                    if (geoFLayer == null || geoFLayer.FeatureClass == null)
+                    {
+                        continue;
+                    }
+
                     IFeatureDataset geoFDataset = geoFLayer.FeatureClass.FeatureDataset;
                     INetworkCollection geoNetColl = geoFDataset as INetworkCollection;
-                    if (geoNetColl.GeometricNetworkCount > 0)
+                    if (geoNetColl != null && geoNetColl.GeometricNetworkCount > 0)
                     {
                         return iCompLayer;
                     }
