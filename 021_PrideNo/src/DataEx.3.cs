@@ -321,6 +321,7 @@ namespace PrideNo
                 dictVoltageMapData.Add(vm);
 
             }
+            rdr.Close();
             sqlVoltageMap = "SELECT GISEquipment, VoltageCode, ActualGISVoltage, NORRITIXEditorValue, VoltageUnit, Subtype FROM NominalFieldTypes";
 
             cmdForDatatable.Dispose();
@@ -348,6 +349,7 @@ namespace PrideNo
             }
 
 
+            rdr.Close();
             sqlVoltageMap = "SELECT GISEquipment, VoltageCode, ActualGISVoltage, NORRITIXEditorValue, VoltageUnit, Subtype  FROM OperatingFieldTypes";
 
             cmdForDatatable.Dispose();
@@ -372,6 +374,7 @@ namespace PrideNo
                 dictOperatingVoltageMapData.Add(vm);
 
             }
+            rdr.Close();
             sqlVoltageMap = "SELECT GISEquipment, VoltageCode, ActualGISVoltage, NORRITIXEditorValue, VoltageUnit, Subtype FROM MaxOperatingFieldTypes";
 
             cmdForDatatable.Dispose();
@@ -395,6 +398,7 @@ namespace PrideNo
                 String key = string.Format("{0}_{1}", rdr["GISEquipment"].ToString(), rdr["VoltageCode"].ToString().Trim());
                 dictMaxOperatingVoltageMapData.Add(vm);
             }
+            rdr.Close();
             sqlVoltageMap = "SELECT GISEquipment, VoltageCode, ActualGISVoltage, NORRITIXEditorValue, VoltageUnit, Subtype FROM LowSideFieldTypes";
             cmdForDatatable.Dispose();
             cmdForDatatable = null;
@@ -419,6 +423,7 @@ namespace PrideNo
             }
 
            
+            rdr.Close();
             string sqlPhaseMap = "SELECT GISRawCode, GISPhaseCode, NORRITIXPhaseCode FROM PhaseDesignationMap";
 
             cmdForDatatable.Dispose();
@@ -447,6 +452,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlLineConfigMap = "SELECT GISLineConfigCode, GISLineConfigDisplay, NORRITIXLineConfigDisplay FROM LineConfiguration";
 
             cmdForDatatable.Dispose();
@@ -473,6 +479,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondTypeMap = "SELECT GISCondTypeCode, GISCondTypeDisplay, NORRITIXCondTypeDisplay FROM ConductorType";
 
             cmdForDatatable.Dispose();
@@ -499,6 +506,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondSizeMap = "SELECT GISCondSizeCode, NORRITIXCondSizeCode FROM ConductorSize";
 
             cmdForDatatable.Dispose();
@@ -524,6 +532,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondInsulMap = "SELECT GISCondInsulationCode, GISCondInsulationDisplay, NORRITIXCondInsulationDisplay FROM ConductorInsulation";
 
             cmdForDatatable.Dispose();
@@ -550,6 +559,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondSourceMap = "SELECT GISCondSourceCode, NORRITIXCondSourceCode FROM ConductorSource";
 
             cmdForDatatable.Dispose();
@@ -576,6 +586,7 @@ namespace PrideNo
             }
 
             
+            rdr.Close();
             string sqlCondClassMap = "SELECT GISCondClassCode, GISCondClassDisplay, NORRITIXCondClassDisplay FROM ConductorClass";
 
             cmdForDatatable.Dispose();
@@ -602,6 +613,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondInstMap = "SELECT GISCondInstallationCode, GISCondInstallationDisplay, NORRITIXCondInstallationDisplay FROM ConductorInstallation";
 
             cmdForDatatable.Dispose();
@@ -629,6 +641,7 @@ namespace PrideNo
             }
 
 
+            rdr.Close();
             string sqlCondMatMap = "SELECT GISCondMaterialCode, GISCondMaterialDisplay, NORRITIXCondMaterialDisplay FROM ConductorMaterial";
 
             cmdForDatatable.Dispose();
@@ -655,6 +668,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlCondFreqMap = "SELECT GISCondFrequencyCode, GISCondFrequencyDisplay, NORRITIXCondFrequencyDisplay FROM ConductorFrequency";
 
             cmdForDatatable.Dispose();
@@ -681,6 +695,7 @@ namespace PrideNo
                 }
             }
 
+            rdr.Close();
             string sqlXFMRGrdCfgMap = "SELECT GISXFMRGroundConfigCode, GISXFMRGroundConfigDisplay, ETAPXFMRGroundConfigDisplay FROM TransformerGroundConfiguration";
 
             cmdForDatatable.Dispose();
@@ -709,6 +724,7 @@ namespace PrideNo
 
             // FieldMap values are stored untrimmed. GISFieldMap below trims every column, so the
             // two lists compare differently when values have surrounding spaces.
+            rdr.Close();
             string sqlFieldMap = "SELECT WSorTable3P, Field3P, NORRITIXField FROM FieldMap";
 
             cmdForDatatable.Dispose();
@@ -733,6 +749,7 @@ namespace PrideNo
                 ctr++;
             }
 
+            rdr.Close();
             sqlFieldMap = "SELECT WSorTable3P, Field3P, NORRITIXField, Table3PSubType FROM GISFieldMap";
 
             cmdForDatatable.Dispose();
@@ -756,6 +773,10 @@ namespace PrideNo
                 dictGISFieldMapData.Add(fm);
                 ctr++;
             }
+            rdr.Close();
+            cmdForDatatable.Dispose();
+            transaction1.Commit();
+            transaction1.Dispose();
         }
 
 
@@ -800,8 +821,8 @@ namespace PrideNo
         }
 
         /// <summary>
-        /// Sets up a new project. Any exception is shown in a message and swallowed, so
-        /// StartNewProject keeps running after a failed setup.
+        /// Sets up a new project. Any exception is shown in a message and then raised as
+        /// "ProcessAborted", so StartNewProject stops after a failed setup.
         /// </summary>
         protected void InitNewProject()
         {
@@ -831,6 +852,7 @@ namespace PrideNo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "NORRITIX Data Exchange");
+                throw new ApplicationException("ProcessAborted");
             }
         }
 
@@ -922,8 +944,8 @@ namespace PrideNo
             m_ChangeCmds = new StringBuilder("<CHANGES>");
             // The bounds start inverted, with ceilings low and floors very high, so the first real
             // coordinate compared against them takes their place.
-            m_CeilingX = -10.0;
-            m_CeilingY = -10.0;
+            m_CeilingX = -10000000000.0;
+            m_CeilingY = -10000000000.0;
             m_FloorX = 10000000000.0;
             m_FloorY = 10000000000.0;
 
