@@ -439,7 +439,7 @@ namespace PrideNo
             int pFeatureGlobalID = pEnumIds.Next();// GlobalID is the first entry in enumIDs
             // iFeature is the i-th feature of count-th selected features
 
-            ESRI.ArcGIS.Geodatabase.IFeature pFeature = pFeatureClass.GetFeature(pFeatureGlobalID);
+            ESRI.ArcGIS.Geodatabase.IFeature pFeature = pFeatureGlobalID >= 0 ? pFeatureClass.GetFeature(pFeatureGlobalID) : null;
             //eachISelectionSet does have property to return iQueryFilter object.  We can use the DataSource_Workspace object to get the iWorkspace object, which can be used to 
             //call SelectionSet method.
             ESRI.ArcGIS.Geodatabase.IDataset pDataSet;//Property Call
@@ -449,9 +449,9 @@ namespace PrideNo
 
             ESRI.ArcGIS.Geodatabase.ISelectionSet pSelectionSet2 = pSelectionSet.Select(null, ESRI.ArcGIS.Geodatabase.esriSelectionType.esriSelectionTypeHybrid, ESRI.ArcGIS.Geodatabase.esriSelectionOption.esriSelectionOptionNormal, pWorkSpace);
             int noSelectedFeatures = 0;
-            // The bound is inclusive, so the loop runs Count+1 times; on the final pass Next
-            // returns -1 once the IDs are used up.
-            for (noSelectedFeatures = 0; noSelectedFeatures <= pSelectionSet.Count; noSelectedFeatures++)
+            // The bound is exclusive, so the loop runs Count times and adds each selected ID
+            // once.
+            for (noSelectedFeatures = 0; noSelectedFeatures < pSelectionSet.Count; noSelectedFeatures++)
             {
                 pSelectionSet2.Add(pFeatureGlobalID);
                 pFeatureGlobalID = pEnumIds.Next();
@@ -567,8 +567,7 @@ namespace PrideNo
 
         /// <summary>
         /// AddSubDPDLayers makes the first names in lists 12 and 13 point to the same layer object
-        /// as a matching list 7 layer. Add throws if such a name is already a key, for example when
-        /// list 7 has two matches.
+        /// as a matching list 7 layer. A name that is already a key keeps its existing layer.
         /// </summary>
         private void AddSubDPDLayers()
         {
@@ -579,11 +578,11 @@ namespace PrideNo
                     if (m_htFeatureMap.ContainsKey(m_LAYERS[7][i]))
                     {
                         IFeatureLayer pDPD = m_htFeatureMap[m_LAYERS[7][i]];
-                        if (m_LAYERS[12] != null && m_LAYERS[12].Count > 0)
+                        if (m_LAYERS[12] != null && m_LAYERS[12].Count > 0 && !m_htFeatureMap.ContainsKey(m_LAYERS[12][0]))
                         {
                             m_htFeatureMap.Add(m_LAYERS[12][0], pDPD);
                         }
-                        if (m_LAYERS[13] != null && m_LAYERS[13].Count > 0)
+                        if (m_LAYERS[13] != null && m_LAYERS[13].Count > 0 && !m_htFeatureMap.ContainsKey(m_LAYERS[13][0]))
                         {
                             m_htFeatureMap.Add(m_LAYERS[13][0], pDPD);
                         }
@@ -872,9 +871,9 @@ namespace PrideNo
             {
                 return structConInfo;
             }
-            // The workspace comes from the feature dataset, so a layer whose feature class sits
-            // outside a feature dataset makes FeatureDataset null here.
-            fw = (IFeatureWorkspace)fLayer.FeatureClass.FeatureDataset.Workspace;
+            // The workspace comes from the feature class itself, so it is found whether or not
+            // the class sits inside a feature dataset.
+            fw = (IFeatureWorkspace)((IDataset)fLayer.FeatureClass).Workspace;
             sTxt = "";
             try
             {
