@@ -940,7 +940,7 @@ namespace PrideNo
                 IEnumerator enumerator = dataStatistics.UniqueValues;
                 int count = dataStatistics.UniqueValueCount;
                 count.ToString();
-                enumerator.MoveNext();
+                enumerator.Reset();
                 while (enumerator.MoveNext())
                 {
                     subTypesValues.Add(enumerator.Current.ToString());
