@@ -349,9 +349,9 @@ namespace PrideNo
 		{
 			string path = string.Format("{0}\\TDUpdate.exe", Application.StartupPath);
 			ProcessStartInfo StartInfo = new ProcessStartInfo(path);
-			// The project path, project name and database path are passed without quotes, so a
-			// value with spaces splits into several arguments.
-			StartInfo.Arguments = string.Format("-p{0} -n{1} -i{2}", m_Details.ProjectPath, m_Details.ProjectName, m_ProjectPathAndName);
+			// The project path, project name and database path are passed in quotes, so a
+			// value with spaces stays one argument.
+			StartInfo.Arguments = string.Format("-p\"{0}\" -n\"{1}\" -i\"{2}\"", m_Details.ProjectPath, m_Details.ProjectName, m_ProjectPathAndName);
 			Process exep = new Process();
 			exep.StartInfo = StartInfo;
 			exep.Start();
