@@ -337,11 +337,11 @@ namespace PrideNo
 				// The adapter ID is the load ID with the prefix "PA_", so a load named L1 gets the
 				// adapter PA_L1. Two loads with the same ID would produce the same adapter ID.
 				equipID = "PA_" + LumpedLoad.ID;
-				CreatePhaseAdapter(LumpedLoad.ID, equipID, phaseAdapterInsert, LumpedLoad.Phase, phase);
-				// From here on connections[0] names the phase adapter, but LumpedLoad.Bus and the
-				// connection record below still hold the bus read before, so the device row and
-				// m_ConList keep pointing at the bus.
+				CreatePhaseAdapter(LumpedLoad.ID, equipID, connections[0], LumpedLoad.Phase, phase);
+				// From here on connections[0] names the phase adapter, and LumpedLoad.Bus and the
+				// connection record below point at the adapter.
 				connections[0] = equipID;
+				LumpedLoad.Bus = connections[0];
 			}
 
 			if (LumpedLoad.KV != string.Empty && LumpedLoad.KV != "")
@@ -429,17 +429,17 @@ namespace PrideNo
 				InsertIDPhaseToDBus(SynGen.ID, phase, connections[0]);
 			}
 
-			// The phase entry is written only when the generator has internal messages. A
-			// generator with no messages is never added to m_htETAPIDPhaseList.
 			if (SynGen.MsgList.Length > 0)
 			{
-				if (m_htETAPIDPhaseList.Contains(SynGen.ID) == false)
-					m_htETAPIDPhaseList.Add(SynGen.ID, phase);
-				else
-				{
-					m_htETAPIDPhaseList.Remove(SynGen.ID);
-					m_htETAPIDPhaseList.Add(SynGen.ID, phase);
-				}
+				m_XmlLog.AddItemNode(m_3PMsgs[6].Name, SynGen.ID, "InternalMessages", SynGen.MsgList);
+			}
+			// The generator's phase is always recorded in m_htETAPIDPhaseList.
+			if (m_htETAPIDPhaseList.Contains(SynGen.ID) == false)
+				m_htETAPIDPhaseList.Add(SynGen.ID, phase);
+			else
+			{
+				m_htETAPIDPhaseList.Remove(SynGen.ID);
+				m_htETAPIDPhaseList.Add(SynGen.ID, phase);
 			}
 			ETConnect ThisConnect = new ETConnect();
 			ThisConnect.MyID = SynGen.ID;
