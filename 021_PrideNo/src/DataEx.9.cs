@@ -335,9 +335,10 @@ namespace PrideNo
                     string LLoadID = string.Format("{0}_LUMP", xform2.ID);
                     string busID = CreateDummyBus(xform2, phase, LLoadID);
                     xform2.ToBus = busID;
-                    // Add throws if busID is already a key. CreateDummyBus can return an existing
-                    // ToBus or dummy bus, so that bus must not already be in the kV list.
-                    m_htETAPIDkVList.Add(busID, xform2.SeckV);
+                    // CreateDummyBus can return an existing ToBus or dummy bus, so the kV is added
+                    // only when that bus is not already in the kV list.
+                    if (!m_htETAPIDkVList.Contains(busID))
+                        m_htETAPIDkVList.Add(busID, xform2.SeckV);
                     if (busID.StartsWith("DBus_"))
                     {
                         cons[3] = busID;
