@@ -258,6 +258,7 @@ namespace PrideNo
                                 }
 
                             string sNORRITIX = string.Empty;
+                            sElementType = (string)m_htMappedFeatures[sLayer];
                             Dictionary<string, string> htSubtype2NORRITIX = new Dictionary<string, string>();
                             if ((m_htLayerToSubTypeToNorritix.TryGetValue(sLayerClass, out htSubtype2NORRITIX))
                                 && (htSubtype2NORRITIX.TryGetValue(sSubType, out sNORRITIX)))
@@ -924,11 +925,11 @@ namespace PrideNo
                             if (FId != string.Empty)
                                 {
                                 /// kV level of the connected element
+                                dVal = 0;
                                 if (m_htETAPIDkVList.ContainsKey(FId))
                                     {
-                                    // dVal is not reset for each ID. An ID that has no kV entry
-                                    // reuses the value from the previous ID, or 0 if none has been
-                                    // read yet.
+                                    // dVal is reset for each ID. An ID that has no kV entry
+                                    // uses 0.
                                     dVal = System.Convert.ToDouble(m_htETAPIDkVList[FId]);
                                     }
                                 /// Voltage variation 10% Allowed at Primary and Secondary.
@@ -938,10 +939,10 @@ namespace PrideNo
                                     // Gives the percent by which the connected kV falls short of
                                     // the rated kV. Example: rated 13.8 and connected 12.5 give
                                     // 100 - 90.58 = 9.42, which is within the 10 limit. A
-                                    // connected kV above the rating gives a negative value, so it
-                                    // also passes.
+                                    // connected kV above the rating gives a negative value, which
+                                    // must also be within the limit.
                                     double primMul = 100 - (dVal * 100 / pKVNum);
-                                    if (primMul <= 10)
+                                    if (Math.Abs(primMul) <= 10)
                                         {
                                         if (PrimKVLevelLine != string.Empty)
                                             PrimKVLevelLine = PrimKVLevelLine + "," + FId;
@@ -952,7 +953,7 @@ namespace PrideNo
                                 if (sKVNum > 0)
                                     {
                                     double secMul = 100 - (dVal * 100 / sKVNum);
-                                    if (secMul <= 10)
+                                    if (Math.Abs(secMul) <= 10)
                                         {
                                         if (SecKVLEvelLine != string.Empty)
                                             SecKVLEvelLine = SecKVLEvelLine + "," + FId;
