@@ -380,7 +380,8 @@ namespace PrideNo
                                         IWorkspaceEdit pWSEdit = (IWorkspaceEdit)pDataSet.Workspace;
                                         if (pWSEdit != null)
                                         {
-                                            if (pWSEdit.IsBeingEdited() == false)
+                                            bool bOwnEdit = pWSEdit.IsBeingEdited() == false;
+                                            if (bOwnEdit)
                                             {
                                                 IWorkspace pWks = pDataSet.Workspace;
                                                 // A local database workspace is edited without
@@ -395,10 +396,11 @@ namespace PrideNo
                                                 {
                                                     pWSEdit.StartEditing(true);
                                                 }
-
-                                                pWSEdit.StartEditOperation();
                                             }
+                                            pWSEdit.StartEditOperation();
 
+                                            try
+                                            {
                                             foreach (XmlNode xNode in nl)
                                             {
                                                 string sObjId = "";
@@ -440,12 +442,25 @@ namespace PrideNo
                                                     } // if( feature != null)
                                                 } // if( sObjId != null && sObjId.Length > 0)
                                             } // foreach( XmlNode xNode in nl)				
+                                            }
+                                            catch
+                                            {
+                                                pWSEdit.AbortEditOperation();
+                                                if (bOwnEdit)
+                                                {
+                                                    pWSEdit.StopEditing(false);
+                                                }
+                                                throw;
+                                            }
                                             // save changes
                                             pWSEdit.StopEditOperation();
+                                            if (bOwnEdit)
+                                            {
                                             // Edits are saved per feature class, so an exception
                                             // on a later class leaves earlier classes already
                                             // committed.
                                             pWSEdit.StopEditing(true);
+                                            }
                                         } // if( pWSEdit != null)
                                     } // if( nl != null && nl.Count > 0)
                                 } // if( pDataSet != null)

@@ -157,6 +157,7 @@ namespace ESRI.ArcGIS.Geodatabase
         public void StartEditing(bool withUndoRedo) { m_editing = true; }
         public void StartEditOperation() { }
         public void StopEditOperation() { }
+        public void AbortEditOperation() { }
         public void StopEditing(bool saveEdits) { m_editing = false; }
         public bool IsBeingEdited() { return m_editing; }
 
