@@ -422,8 +422,8 @@ namespace PrideNo
         }
 
         /// <summary>
-        /// Runs every statement inside one transaction. A failing statement is skipped and the rest
-        /// are still committed.
+        /// Runs every statement inside one transaction. A failing statement is reported and no
+        /// statement is committed.
         /// </summary>
         private void WriteElementMapsToDB(ref ArrayList actionList)
         {
@@ -452,7 +452,7 @@ namespace PrideNo
                     }
                     catch (Exception)
                     {
-                        
+                        throw;
                     }
                 }
 
