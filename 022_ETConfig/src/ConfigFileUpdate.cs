@@ -187,7 +187,8 @@ namespace ETConfig
             }
             catch (Exception)
             {
-                c.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings(key, value));
+                if (c.ConnectionStrings.ConnectionStrings[key] == null)
+                    c.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings(key, value));
                 c.AppSettings.Settings.Remove(key);
                 c.AppSettings.Settings.Add(key, value);
             }
@@ -692,7 +693,7 @@ namespace ETConfig
                         {
                             // ReadAllText detects the BOM itself. WriteLine adds one trailing
                             // newline each time the file is converted.
-                            string fileText = File.ReadAllText(f);
+                            string fileText = File.ReadAllText(f, currentEncoding);
                             using (StreamWriter outputFile = new StreamWriter(f, false, Encoding.Unicode))
                             {
                                 outputFile.WriteLine(fileText);
@@ -1555,7 +1556,7 @@ namespace ETConfig
                         XmlNodeList elements = XmlDoc.GetElementsByTagName("conn_string");
                         // Only the first conn_string element is set. A file without one makes the
                         // indexer throw, and the outer catch reports this.
-                        elements[0].InnerXml = conn;
+                        elements[0].InnerText = conn;
 
                         XmlDoc.Save(f);
                     }
