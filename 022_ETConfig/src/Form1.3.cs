@@ -391,7 +391,9 @@ namespace ETConfig
 
                 // Only SelectedItem is saved here, while loading sets the combo's Text. A value
                 // typed into the combo but not picked from its list is not saved.
-                cs.storageLimits.MongoEventCollectionType = Combo_EventCollectionType.SelectedItem.ToString();
+                object selectedType = Combo_EventCollectionType.SelectedItem;
+                if (selectedType != null)
+                    cs.storageLimits.MongoEventCollectionType = selectedType.ToString();
 
                 // The value is rebuilt from the box lines with '|' between them and none trailing.
                 // For example, lines "C:\a" and "D:\b" give "C:\a|D:\b". Blank lines are kept, so
