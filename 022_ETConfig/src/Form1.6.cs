@@ -31,6 +31,7 @@ namespace ETConfig
          }
 
          System.Security.Cryptography.X509Certificates.X509Certificate2 etUASrvCert = null;
+         List<OPCUAData> sessionClients = new List<OPCUAData>();
 
          // Save our current file names:
          // Certificate: UA_CertificateStores\certs\{application name}-.der
@@ -61,8 +62,8 @@ namespace ETConfig
                   uaData.FindCertificate();
 
                  string appName = Path.GetFileNameWithoutExtension(uaData.AppLocation);
-                 // etUASrvCert is only set once the etuaserver row is reached, so the grid's row
-                 // order decides which certificate later rows pass to UpdateSessionInfo.
+                 // etUASrvCert is only set once the etuaserver row is reached, so client
+                 // session_info.xml files are updated after every row has been processed.
                  if (appName.ToLower() == "etuaserver")
                  {
                     // Save the opc UA server certificate to put in session_info.xml
@@ -74,16 +75,20 @@ namespace ETConfig
                  }
                  else
                  {
-                    // Get path to session_info.xml.
-                    string sessionFilePath = Path.GetDirectoryName(uaData.AppLocation) + @"\session_info.xml";
-                    if (File.Exists(sessionFilePath))
-                       OPCUAData.UpdateSessionInfo(sessionFilePath, uaData.RequiredGroup, etUASrvCert);
-                    else
-                    {
-                       MessageBox.Show("Failed to update session_info.xml for " + uaData.AppName + ".\nThe file does not exist.");
-                    }
+                    sessionClients.Add(uaData);
                  }
                }
+            }
+         }
+         foreach (OPCUAData uaData in sessionClients)
+         {
+            // Get path to session_info.xml.
+            string sessionFilePath = Path.GetDirectoryName(uaData.AppLocation) + @"\session_info.xml";
+            if (File.Exists(sessionFilePath))
+               OPCUAData.UpdateSessionInfo(sessionFilePath, uaData.RequiredGroup, etUASrvCert);
+            else
+            {
+               MessageBox.Show("Failed to update session_info.xml for " + uaData.AppName + ".\nThe file does not exist.");
             }
          }
          // Refreshes the grid so the certificate details set on each OPCUAData row become visible.
@@ -297,7 +302,7 @@ namespace ETConfig
             if (!Command.Items.Contains(cmb.Text) && !cmb.Text.Equals(""))
             {
                Command.Items.AddRange(new object[] { cmdText });
-               int rowId = dataGridView_OLToolbar.Rows.Count - 1;
+               int rowId = dataGridView_OLToolbar.CurrentCell.RowIndex;
                ((DataGridViewComboBoxCell)dataGridView_OLToolbar["Command", rowId]).Value = cmdText;
             }
          }
