@@ -394,12 +394,13 @@ namespace ETConfig
 							foreach (string adr in adrs)
 							{
 								// Version 0 files carry Accept* values as "true"/"false"; each
-								// becomes "1" or "0". Every AdvancedConsole element must have all
-								// six attributes, or the lookup returns null and the whole update
-								// falls to the catch block.
-								string oldString = ac.Attributes[adr].InnerText.Trim();
+								// becomes "1" or "0". A missing attribute is added and set to "0".
+								XmlAttribute attr = ac.Attributes[adr];
+								if (attr == null)
+									attr = ac.Attributes.Append(doc.CreateAttribute(adr));
+								string oldString = attr.InnerText.Trim();
 								string newString = "true" == oldString ? "1" : "0";
-								ac.Attributes[adr].Value = newString;
+								attr.Value = newString;
 							}
 						}
 
