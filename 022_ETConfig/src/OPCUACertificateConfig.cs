@@ -181,7 +181,7 @@ namespace ETConfig
                     domainNames = DomainNames.ToArray();
 
                 // create the certificate.
-                ushort keySize = 1024;
+                ushort keySize = 2048;
                 // 60 months is five years.
                 ushort lifeTimeInMonths = 60;
                 string pfxFile = "PFX";
