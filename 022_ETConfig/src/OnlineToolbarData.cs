@@ -458,10 +458,10 @@ namespace ETConfig {
 					if (int.TryParse(aButton.BgColor, out bgcolor)) {
 						// Writes the integer as hex for the "#" brush syntax; for example,
 						// 16711680 becomes "FF0000".
-						tmpBgC = bgcolor.ToString("X");
+						tmpBgC = bgcolor.ToString("X6");
 					}
 					if (int.TryParse(aButton.TextColor, out txtColor)) {
-						tmpTxtC = txtColor.ToString("X");
+						tmpTxtC = txtColor.ToString("X6");
 					}
 
 					if (userRNum == 2) {
@@ -521,6 +521,10 @@ namespace ETConfig {
 					// for the buttons that user didn't create, but needs to make up the number
 					row = (emptySpot % 2 != 0) ? 0 : 1;
 					col = (emptySpot % 2 == 0) ? emptySpot / 2 - 1 : emptySpot / 2;
+					if (emptySpot == 2) {
+						row = 0;
+						col = userCNum - 1;
+					}
 
 					tmpRow = row.ToString();
 					tmpCol = col.ToString();
@@ -528,6 +532,10 @@ namespace ETConfig {
 					// Fillers are disabled, not shown for all views, and carry empty command, text
 					// and colors. They only keep the grid shape.
 					node = CreateButtonNode(xDoc, "False", tmpRow, tmpCol, "button" + emptySpot, false, "", "", "", "", "", "", "");
+					if (emptySpot <= 2) {
+						node.SetAttribute("Grid.RowSpan", "2");
+						node.SetAttribute("Height", "80");
+					}
 					buttonGrid.AppendChild(node);
 				}
 			} else {
