@@ -198,6 +198,7 @@ namespace IxveFen
 			catch (System.Data.OleDb.OleDbException ex)
 			{
 				MessageBox.Show(ex.Message, "MapDataGrid - Refresh Data");
+				throw;
 			}
 
 		}
@@ -713,8 +714,8 @@ namespace IxveFen
 					if (ThirdPartyName == "SPEL")
 					{
 						// For SPEL a row matches when its ItemNo starts with this ItemNo. An empty
-						// ItemNo matches every row, so the first row is taken.
-						if (sItemNoOther.IndexOf(sItemNo) == 0)
+						// ItemNo matches every row, so the first other row is taken.
+						if (ugr != e.Cell.Row && sItemNoOther.IndexOf(sItemNo) == 0)
 						{
 							// The ItemNos in NORRITIX's ActionList table are actually fairly unimportant to
 							// the functions of NORRITIXDataMapper, so it's unfortunate that we've put some
