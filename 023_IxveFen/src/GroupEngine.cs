@@ -84,7 +84,7 @@ namespace IxveFen
             bool isTableVisible = true;
             if (this.ParentTableDescriptor.Name == "Elements")
             {
-                GridNestedTable gridNestedTable = ParentTable.CurrentElement as GridNestedTable;
+                GridNestedTable gridNestedTable = this.ParentElement as GridNestedTable;
                 if (gridNestedTable != null)
                 {
                     // Column index 2 of the parent row is read as the equipment type, so the
