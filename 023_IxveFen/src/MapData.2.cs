@@ -418,7 +418,7 @@ namespace IxveFen
                 return;
             }
 
-            string key = ultraGrid1.ActiveCell.Column.Key.ToUpper();
+            string key = e.Cell.Column.Key.ToUpper();
 
             if (!m_MappingChanged)
             {
@@ -448,7 +448,9 @@ namespace IxveFen
                     //Erase if the mapping is not blocked or if the current NORRITIX prop DNE in the NORRITIXTable.
                     if (!IsBlocked(sField3P) | !PropExists(norritixTable, sNORRITIXField))
                     {
+                        m_IsInAfterCellUpdate = true;
                         childRow.Cells["NORRITIXField"].Value = "";
+                        m_IsInAfterCellUpdate = false;
                     }
 
                     // For ArcGIS, an empty NORRITIX field mapped from OBJECTID is filled in automatically.
@@ -566,12 +568,16 @@ namespace IxveFen
                                 commonProps = new TormeLia.ETCommonProps(m_GU.DevXMLTag(strTable), m_norritixDist);
                             }
 
+                            m_IsInAfterCellUpdate = true;
                             clickedRow.Cells["NORRITIXExportFieldName"].Value = commonProps.PropXmlTag(str3PField);
+                            m_IsInAfterCellUpdate = false;
                             commonProps = null;
                         }
                         else if (str3PField.Length == 0)
                         {
+                            m_IsInAfterCellUpdate = true;
                             clickedRow.Cells["NORRITIXExportFieldName"].Value = "";
+                            m_IsInAfterCellUpdate = false;
                         }// end if..else..
                     } // end if block..
 
