@@ -127,9 +127,8 @@ namespace IxveFen
             gridGroupingCondSource.DataSource = dt;
             gridGroupingCondSource.TableDescriptor.Columns[0].ReadOnly = true;
             gridGroupingCondSource.TableDescriptor.Columns[0].AllowBlink = false;
-            // Column 1, the NORRITIX value, is read-only as well, so the grid cannot change the
-            // mapping here.
-            gridGroupingCondSource.TableDescriptor.Columns[1].ReadOnly = true;
+            // Column 1, the NORRITIX value, stays editable so the mapping can be chosen here.
+            gridGroupingCondSource.TableDescriptor.Columns[1].ReadOnly = false;
             gridGroupingCondSource.TableDescriptor.Columns[1].AllowBlink = false;
             gridGroupingCondSource.TableOptions.GridLineBorder = new GridBorder(GridBorderStyle.Solid, Color.FromArgb(208, 215, 229), GridBorderWeight.Thin);
             gridGroupingCondSource.TopLevelGroupOptions.ShowAddNewRecordBeforeDetails = false;
@@ -138,18 +137,14 @@ namespace IxveFen
         }
 
         /// <summary>
-        /// Rewrites the whole ConductorSource table from the source grid: every stored row is
-        /// deleted, then one row per grid row is built with the GIS value and the chosen NORRITIX
-        /// source. The delete runs at once on dbCon, so rows are already gone if a later step
+        /// Rewrites the whole ConductorSource table from the source grid: one row per grid row is
+        /// built with the GIS value and the chosen NORRITIX source, then every stored row is
+        /// deleted. The delete runs at once on dbCon, so rows are already gone if a later step
         /// throws.
         /// </summary>
         private void SaveCondSourceChanges(string tableName, string[] DBColumns, ref OleDbConnection dbCon, ref OleDbDataAdapter dbDataAdapter, ref DataSet ds)
         {
             DataTable dt = gridGroupingCondSource.DataSource as DataTable;
-            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
-            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
-            dbDataAdapter.DeleteCommand = deleteCMD;
-            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             DataTable saveDT = new DataTable();
             for (int i = 0; i < DBColumns.Length; i++)
             {
@@ -160,11 +155,15 @@ namespace IxveFen
                 saveDT.Rows.Add(saveDT.NewRow());
                 saveDT.Rows[i][0] = dt.Rows[i][0];
                 // The cast fails on a row whose NORRITIX cell was never filled, which happens when
-                // FindCondSource returned -1 during grid load; the save then stops after the
-                // delete has already run.
+                // FindCondSource returned -1 during grid load; the save then stops before the
+                // delete runs.
                 NORRITIXCondSourceData cs = (NORRITIXCondSourceData)dt.Rows[i][1];
                 saveDT.Rows[i][1] = cs.NORRITIXCondSource;
             }
+            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
+            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
+            dbDataAdapter.DeleteCommand = deleteCMD;
+            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             // saveDT is a new table that is not tied to ds, so this call writes only the rows the
             // adapter's InsertCommand handles for Added rows.
             dbDataAdapter.Update(saveDT);
@@ -345,18 +344,14 @@ namespace IxveFen
         }
 
         /// <summary>
-        /// Rewrites the whole ConductorClass table from the class grid: every stored row is
-        /// deleted, then one row per grid row is built with the GIS code, the GIS display and the
-        /// chosen NORRITIX class. The delete runs at once on dbCon, so rows are already gone if a
+        /// Rewrites the whole ConductorClass table from the class grid: one row per grid row is
+        /// built with the GIS code, the GIS display and the chosen NORRITIX class, then every
+        /// stored row is deleted. The delete runs at once on dbCon, so rows are already gone if a
         /// later step throws.
         /// </summary>
         private void SaveCondClassChanges(string tableName, string[] DBColumns, ref OleDbConnection dbCon, ref OleDbDataAdapter dbDataAdapter, ref DataSet ds)
         {
             DataTable dt = gridGroupingCondClass.DataSource as DataTable;
-            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
-            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
-            dbDataAdapter.DeleteCommand = deleteCMD;
-            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             DataTable saveDT = new DataTable();
             for (int i = 0; i < DBColumns.Length; i++)
             {
@@ -368,11 +363,15 @@ namespace IxveFen
                 saveDT.Rows[i][0] = dt.Rows[i][0];
                 saveDT.Rows[i][1] = dt.Rows[i][1];
                 // The cast fails on a row whose NORRITIX cell was never filled, which happens when
-                // FindCondClass returned -1 during grid load; the save then stops after the delete
-                // has already run.
+                // FindCondClass returned -1 during grid load; the save then stops before the delete
+                // runs.
                 NORRITIXCondClassData cs = (NORRITIXCondClassData)dt.Rows[i][2];
                 saveDT.Rows[i][2] = cs.NORRITIXCondClass;
             }
+            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
+            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
+            dbDataAdapter.DeleteCommand = deleteCMD;
+            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             dbDataAdapter.Update(saveDT);
             OleDbCommandBuilder cmdb = new OleDbCommandBuilder(dbDataAdapter);
             dbDataAdapter.UpdateCommand = cmdb.GetInsertCommand();
@@ -541,18 +540,14 @@ namespace IxveFen
         }
 
         /// <summary>
-        /// Rewrites the whole ConductorInstallation table from the installation grid: every stored
-        /// row is deleted, then one row per grid row is built with the GIS code, the GIS display
-        /// and the chosen NORRITIX installation. The delete runs at once on dbCon, so rows are
-        /// already gone if a later step throws.
+        /// Rewrites the whole ConductorInstallation table from the installation grid: one row per
+        /// grid row is built with the GIS code, the GIS display and the chosen NORRITIX
+        /// installation, then every stored row is deleted. The delete runs at once on dbCon, so
+        /// rows are already gone if a later step throws.
         /// </summary>
         private void SaveCondInstallationChanges(string tableName, string[] DBColumns, ref OleDbConnection dbCon, ref OleDbDataAdapter dbDataAdapter, ref DataSet ds)
         {
             DataTable dt = gridGroupingCondInstallation.DataSource as DataTable;
-            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
-            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
-            dbDataAdapter.DeleteCommand = deleteCMD;
-            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             DataTable saveDT = new DataTable();
             for (int i = 0; i < DBColumns.Length; i++)
             {
@@ -564,11 +559,15 @@ namespace IxveFen
                 saveDT.Rows[i][0] = dt.Rows[i][0];
                 saveDT.Rows[i][1] = dt.Rows[i][1];
                 // The cast fails on a row whose NORRITIX cell was never filled, which happens when
-                // FindCondInstallation returned -1 during grid load; the save then stops after the
-                // delete has already run.
+                // FindCondInstallation returned -1 during grid load; the save then stops before the
+                // delete runs.
                 NORRITIXCondInstallationData cs = (NORRITIXCondInstallationData)dt.Rows[i][2];
                 saveDT.Rows[i][2] = cs.NORRITIXCondInstallation;
             }
+            string deleteQuery = string.Format("DELETE FROM {0}", tableName);
+            OleDbCommand deleteCMD = new OleDbCommand(deleteQuery, dbCon);
+            dbDataAdapter.DeleteCommand = deleteCMD;
+            dbDataAdapter.DeleteCommand.ExecuteNonQuery();
             dbDataAdapter.Update(saveDT);
             OleDbCommandBuilder cmdb = new OleDbCommandBuilder(dbDataAdapter);
             dbDataAdapter.UpdateCommand = cmdb.GetInsertCommand();
