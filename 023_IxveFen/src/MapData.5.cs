@@ -189,10 +189,10 @@ namespace IxveFen
                 dt.Rows.Add(dt.NewRow());
                 dt.Rows[iRow][0] = dtUpdate.Rows[iRow][0];
                 dt.Rows[iRow][1] = dtUpdate.Rows[iRow][1];
-                // Every grid row must hold an NORRITIXCondMaterialData in the third column by now. A
-                // cell left blank at load holds DBNull, and this cast throws on it.
-                NORRITIXCondMaterialData norritixCondMaterial = (NORRITIXCondMaterialData)dtUpdate.Rows[iRow][2];
-                dt.Rows[iRow][2] = norritixCondMaterial.NORRITIXCondMaterial;
+                // The third column holds an NORRITIXCondMaterialData, or DBNull for a cell left
+                // blank at load, which is stored as a null value.
+                NORRITIXCondMaterialData norritixCondMaterial = dtUpdate.Rows[iRow][2] as NORRITIXCondMaterialData;
+                dt.Rows[iRow][2] = norritixCondMaterial != null ? (object)norritixCondMaterial.NORRITIXCondMaterial : DBNull.Value;
             }
 
             // Commit
@@ -419,10 +419,10 @@ namespace IxveFen
                 dt.Rows.Add(dt.NewRow());
                 dt.Rows[iRow][0] = dtUpdate.Rows[iRow][0];
                 dt.Rows[iRow][1] = dtUpdate.Rows[iRow][1];
-                // Every row needs an NORRITIXCondFrequencyData here. A DBNull cell left blank at
-                // load throws on this cast.
-                NORRITIXCondFrequencyData norritixCondFrequency = (NORRITIXCondFrequencyData)dtUpdate.Rows[iRow][2];
-                dt.Rows[iRow][2] = norritixCondFrequency.NORRITIXCondFrequency;
+                // A row holds an NORRITIXCondFrequencyData here, or DBNull for a cell left blank
+                // at load, which is stored as a null value.
+                NORRITIXCondFrequencyData norritixCondFrequency = dtUpdate.Rows[iRow][2] as NORRITIXCondFrequencyData;
+                dt.Rows[iRow][2] = norritixCondFrequency != null ? (object)norritixCondFrequency.NORRITIXCondFrequency : DBNull.Value;
             }
 
             // Commit
@@ -635,9 +635,9 @@ namespace IxveFen
                 dt.Rows.Add(dt.NewRow());
                 dt.Rows[iRow][0] = dtUpdate.Rows[iRow][0];
                 dt.Rows[iRow][1] = dtUpdate.Rows[iRow][1];
-                // A row left blank at load holds DBNull, which this cast does not accept.
-                ETAPXFMRGroundConfigData norritixXFMRGroundConfig = (ETAPXFMRGroundConfigData)dtUpdate.Rows[iRow][2];
-                dt.Rows[iRow][2] = norritixXFMRGroundConfig.ETAPXFMRGroundConfig;
+                // A row left blank at load holds DBNull, which is stored as a null value.
+                ETAPXFMRGroundConfigData norritixXFMRGroundConfig = dtUpdate.Rows[iRow][2] as ETAPXFMRGroundConfigData;
+                dt.Rows[iRow][2] = norritixXFMRGroundConfig != null ? (object)norritixXFMRGroundConfig.ETAPXFMRGroundConfig : DBNull.Value;
             }
 
             // Commit
