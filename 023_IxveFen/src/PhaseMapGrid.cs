@@ -70,7 +70,7 @@ namespace IxveFen
             m_htPhases = htPhases;
             RefreshData(ProjectPathAndName);
             // Tables[0] is the PhaseDesignationMap table that RefreshData fills, so RefreshData
-            // must run first and must succeed.
+            // must run first and must succeed; it throws on after showing a failure.
             m_dtArcGisRawCodes = m_dsPh.Tables[0];
             CreatePhaseMapTable();
         }
@@ -221,7 +221,7 @@ namespace IxveFen
 
         /// <summary>
         /// Opens the project database and loads PhaseDesignationMap into m_dsPh. On an
-        /// OleDbException it only shows the message, so the fields may be left unset.
+        /// OleDbException it shows the message and throws on.
         /// </summary>
         private void RefreshData(string ProjectPathAndName)
         {
@@ -253,6 +253,7 @@ namespace IxveFen
             catch (System.Data.OleDb.OleDbException e)
             {
                 MessageBox.Show(e.Message, "PhaseDesignationMap - Refresh Data");
+                throw;
             }
         }
 
@@ -281,10 +282,10 @@ namespace IxveFen
                 dttmp.Rows.Add(dttmp.NewRow());
                 dttmp.Rows[i][0] = dt.Rows[i][0];
                 dttmp.Rows[i][1] = dt.Rows[i][1];
-                // Column 2 holds NORRITIXPhaseData objects, and only their NORRITIXPhase string is
-                // written to the database.
-                NORRITIXPhaseData d = (NORRITIXPhaseData)dt.Rows[i][2];
-                dttmp.Rows[i][2] = d.NORRITIXPhase;
+                // Column 2 holds NORRITIXPhaseData objects or DBNull, and only their NORRITIXPhase
+                // string (a single space for DBNull) is written to the database.
+                NORRITIXPhaseData d = dt.Rows[i][2] as NORRITIXPhaseData;
+                dttmp.Rows[i][2] = d != null ? d.NORRITIXPhase : " ";
             }
 
             // Every row of dttmp is in the Added state, so the adapter runs its InsertCommand once
