@@ -107,6 +107,7 @@ namespace IxveFen {
                 row.Expanded = false;
                 row = row.GetSibling(SiblingRow.Next);
             }
+            this.SetReadOnlyRows();
 
             this.m_CurrentExpandedRow = null;
             this.m_MappingChanged = false;
@@ -210,7 +211,7 @@ namespace IxveFen {
             ValueListItem item;
             string str;
             ArrayList list = new ArrayList();
-            int num = 1;
+            int num = 0;
             while (num < this.m_dtVCode.Rows.Count) {
                 str = this.m_dtVCode.Rows[num]["GISEquipment"].ToString();
                 if (!list.Contains(str)) {
@@ -458,6 +459,7 @@ namespace IxveFen {
                 string gisEquip = Convert.ToString(parentRow.Cells["GISEquip"].Value);
                 if (gisEquip.CompareTo(this.m_PresentTable) != 0) {
                     this.UpdateFieldList();
+                    this.Update3PFieldList();
                 }
             }
         }
