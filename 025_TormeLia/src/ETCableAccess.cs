@@ -218,6 +218,10 @@ namespace TormeLia
       // Field 11 is split on single spaces. It has to hold at least five tokens, one each for
       // UGTa, UGTc, UGRHO, AGTa and AGTc, or indexing temp4val fails.
       temp4val = PropVals[11].Split(' ');
+      if (temp4val.Length < m_NumOfCAProps - 11)
+      {
+        return string.Format("Error! Cable Access Value - '{0}' does not have all properties. Expecting {1} space delimited values in the last property.", cableAccessPropVal, m_NumOfCAProps - 11);
+      }
 
       for (int j = 11; j < m_NumOfCAProps; j++)
       {
@@ -293,7 +297,7 @@ namespace TormeLia
           }
           else
           {
-            // The trimmed length is used as a count into the untrimmed value.
+            // The trimmed length is used as a count into the trimmed value.
             valid_len = value.Trim().Length;
           }
         }
@@ -304,7 +308,7 @@ namespace TormeLia
         finally
         {
           // Only accept the characters base on valid_len value
-          m_CAProps[(int)PNum.Source_Num].Val = value.Substring(0, valid_len).PadRight(14, ' ');
+          m_CAProps[(int)PNum.Source_Num].Val = value.Trim().Substring(0, valid_len).PadRight(14, ' ');
         }
       }
     }
