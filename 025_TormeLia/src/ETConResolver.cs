@@ -374,10 +374,14 @@ namespace TormeLia
 					string strSearch = string.Format("//CONNECT[(@FromID='{0}' or  @ToID='{0}')]", fromID);
 					string strSearch1 = string.Format("//CONNECT[(@FromID='{0}' or @ToID='{0}')]", toID);
 
+					if (m_XmlFromPS == null) {
+						return true;
+					}
+
 					XmlNodeList nodes = m_XmlFromPS.SelectNodes(strSearch);
 					XmlNodeList nodes1 = m_XmlFromPS.SelectNodes(strSearch1);
 					// If either end has no connections in the project file, there is nothing to
-					// reuse, so a dummy bus is needed. m_XmlFromPS must be set.
+					// reuse, so a dummy bus is needed, as it is without a project file.
 					if (nodes.Count == 0) {
 						return true;
 					}
@@ -510,7 +514,13 @@ namespace TormeLia
 					DataRow[] rs;
 					EquipClass ec = EquipClass.PD;
 
+					System.Collections.Generic.HashSet<string> visited = new System.Collections.Generic.HashSet<string>();
 					while (ec == EquipClass.PD) {
+						if (!visited.Add(PD_UID)) {
+							ec = EquipClass.Invalid;
+							break;
+						}
+						bool stepped = false;
 						exp = string.Format("From = '{0}' Or To = '{0}'", PD_UID);
 						rs = m_dtFromToList.Select(exp);
 						bool MoreThan2Result = false;
@@ -540,9 +550,13 @@ namespace TormeLia
 									// becomes the one to ignore.
 									PD_UID = r[tgt].ToString();
 									Other_UID = r[tgtDev].ToString();
+									stepped = true;
 									break;
 								}
 							}
+						}
+						if (!stepped && ec == EquipClass.PD) {
+							ec = EquipClass.Invalid;
 						}
 					}
 					if (ec == default(EquipClass)) {
@@ -969,8 +983,8 @@ namespace TormeLia
 
 				/// <summary>
 				/// Chooses a phase for a junction from the sorted phases of its neighbours. A
-				/// 9-character phase name is taken at once; otherwise the longer name of each
-				/// neighbouring pair wins. With no connections the result is empty.
+				/// 9-character phase name is taken at once; otherwise the longest name wins, the
+				/// later one on a tie. With no connections the result is empty.
 				/// </summary>
 				public string GetJunctionConnections(string UID) {
 
@@ -1012,13 +1026,16 @@ namespace TormeLia
 							break;
 						} else if (APhaseLen > BPhaseLen) {
 							JancPh = phases[lngLowPhaseCnt].ToString();
+							BBigger = BBigger + 1;
 						} else if (BPhaseLen > APhaseLen) {
 							JancPh = phases[BBigger].ToString();
+							lngLowPhaseCnt = BBigger;
+							BBigger = BBigger + 1;
 						} else {
 							if (BPhaseLen == APhaseLen) {
 								JancPh = phases[BBigger].ToString();
 							}
-							lngLowPhaseCnt = lngLowPhaseCnt + 1;
+							lngLowPhaseCnt = BBigger;
 							BBigger = BBigger + 1;
 							if (BBigger >= phases.Count) {
 								break;
