@@ -2443,7 +2443,7 @@ namespace TormeLia
 				{
 					parentID = string.Empty;
 				}
-				ExistingDevProps = string.Format("{0}|{1}|{2}|{3}", parentName, parentID, node.Attributes["LocL"].Value, node.Attributes["LocY"].Value);
+				ExistingDevProps = string.Format("{0}|{1}|{2}|{3}", parentName, parentID, node.Attributes["LocX"].Value, node.Attributes["LocY"].Value);
 			}
 			return returnStrings;
 		}
@@ -2609,15 +2609,15 @@ namespace TormeLia
 					
 						parentElements.TrimToSize();
 						StringBuilder sMyElements = new StringBuilder();
-						for(int jj=0; jj<parentElements.Count; jj++)
+						for(int jj=parentElements.Count-1; jj>=0; jj--)
 						{
-							ss = parentElements[jj].ToString().Split('|');
-							sMyElements.Append(string.Format("<{0} ID=\"{1}\">",ss[0], ss[1]));
+							string[] pe = parentElements[jj].ToString().Split('|');
+							sMyElements.Append(string.Format("<{0} ID=\"{1}\">",pe[0], pe[1]));
 						}
 						for(int jj=0; jj<parentElements.Count; jj++)
 						{
-							ss = parentElements[jj].ToString().Split('|');
-							sMyElements.Append(string.Format("</{0}>",ss[0]));
+							string[] pe = parentElements[jj].ToString().Split('|');
+							sMyElements.Append(string.Format("</{0}>",pe[0]));
 						}
 					
 						f2 = toPs.CreateDocumentFragment();
