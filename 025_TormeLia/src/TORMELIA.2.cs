@@ -1092,8 +1092,8 @@ namespace TormeLia
         }
         public string LoadType
         {
-            get { return this.m_Props[62].Val; }
-            set { this.m_Props[62].Val = value; }
+            get { return this.m_Props[114].Val; }
+            set { this.m_Props[114].Val = value; }
         }
         #endregion
     };
