@@ -274,10 +274,10 @@ namespace TormeLia
             {
                 strbldrTemp.AppendFormat("<{0}>", pointSpace);
 
-                // {0} uses the current culture's number format, so the decimal separator in the
-                // XML can vary between machines.
-                strbldrTemp.AppendFormat("<X>{0}</X>", (float)tempListPointF[i].X);
-                strbldrTemp.AppendFormat("<Y>{0}</Y>", (float)tempListPointF[i].Y);
+                // {0} uses the invariant culture's number format, so the decimal separator in the
+                // XML is the same on every machine.
+                strbldrTemp.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<X>{0}</X>", (float)tempListPointF[i].X);
+                strbldrTemp.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<Y>{0}</Y>", (float)tempListPointF[i].Y);
 
                 strbldrTemp.AppendFormat("</{0}>", pointSpace);
             }
