@@ -146,13 +146,11 @@ namespace GALVAVIO
                         SThe.AppendFormat("{0}{1}", "360", vbNewLine);
                         SThe.AppendFormat("{0}{1}", "73", vbNewLine);
                         SThe.AppendFormat("{0}{1}", "1", vbNewLine);
-                        // Unlike the polyline branch, this one declares one source boundary object
-                        // and writes its fixed handle. The hatch then refers to that handle as
-                        // written.
+                        // Like the polyline branch, this one declares zero source boundary
+                        // objects, so the loop is not associative, in step with 71 = 0 in the
+                        // header.
                         SThe.AppendFormat("{0}{1}", "97", vbNewLine);
-                        SThe.AppendFormat("{0}{1}", "1", vbNewLine);
-                        SThe.AppendFormat("{0}{1}", "330", vbNewLine);
-                        SThe.AppendFormat("{0}{1}", "268CF", vbNewLine);
+                        SThe.AppendFormat("{0}{1}", "0", vbNewLine);
                         SThe.AppendFormat("{0}{1}", "75", vbNewLine);
                         SThe.AppendFormat("{0}{1}", "0", vbNewLine);
                         SThe.AppendFormat("{0}{1}", "76", vbNewLine);
