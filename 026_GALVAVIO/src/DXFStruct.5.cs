@@ -363,8 +363,8 @@ namespace GALVAVIO
 
                 // For example, left 10 and right 30 give a centre X of 20. The block is inserted
                 // at this centre, unlike the text box, which is placed at its corner.
-                dArrowCenterX = dArrowLeft + (Math.Abs(dArrowLeft - dArrowRight) / 2);
-                dArrowCenterY = (dArrowTop) + (Math.Abs(dArrowTop - dArrowBottom) / 2);
+                dArrowCenterX = Math.Min(dArrowLeft, dArrowRight) + (Math.Abs(dArrowLeft - dArrowRight) / 2);
+                dArrowCenterY = Math.Min(dArrowTop, dArrowBottom) + (Math.Abs(dArrowTop - dArrowBottom) / 2);
 
                 //// scale_factor_X * Block_WIDTH = Arrow_WIDTH
                 dScaleX = darrBlkWH[1] / darrArrWH[1];
