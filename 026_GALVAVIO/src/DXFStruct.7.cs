@@ -533,9 +533,10 @@ namespace GALVAVIO
                         strErrMsg = string.Format("'{0}' has multiple LWPOLYLINE but none of them is closed 4 vertices LWPOLYLINE. The first one would be used as bounary but the generated DXF file may have scale problem for this block. ", blockName);
                         strErrMsg = string.Format("{0}identifyBlockBoundary: {1}", mk_ModName, strErrMsg);
                         m_DXF.LogMsg(strErrMsg);
+                        polylinePos = pLineIndex[0];
                     }
-                    // When no candidate qualifies this returns -1 even though the message says the
-                    // first one will be used.
+                    // When no candidate qualifies the first LWPOLYLINE is returned, as the message
+                    // says.
                     return polylinePos;
                 }
                 else
