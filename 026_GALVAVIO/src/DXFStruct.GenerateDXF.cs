@@ -393,13 +393,13 @@ namespace GALVAVIO
 			// If a scaled location does not parse, that boundary edge is left at 0.
 			DatablockBoundary boundary = default(DatablockBoundary);
 			boundaryMinX = ApplyScale(block.LocL);
-			double.TryParse(boundaryMinX, out boundary.minX);
+			double.TryParse(boundaryMinX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out boundary.minX);
 			boundaryMinY = ApplyScale(block.LocT, false);
-			double.TryParse(boundaryMinY, out boundary.minY);
+			double.TryParse(boundaryMinY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out boundary.minY);
 			boundaryMaxX = ApplyScale(block.LocR);
-			double.TryParse(boundaryMaxX, out boundary.maxX);
+			double.TryParse(boundaryMaxX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out boundary.maxX);
 			boundaryMaxY = ApplyScale(block.LocB, false);
-			double.TryParse(boundaryMaxY, out boundary.maxY);
+			double.TryParse(boundaryMaxY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out boundary.maxY);
 			DatablockOLVFormatStruct DataBlockInfo = new DatablockOLVFormatStruct();
 
 			try
@@ -592,21 +592,21 @@ namespace GALVAVIO
 						sTmp.AppendFormat("{0}{1}", identifier, vbNewLine);
 
 						sTmp.AppendFormat("{0}{1}", mk_10, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.minX, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.minX, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_20, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.minY, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.minY, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_10, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.maxX, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.maxX, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_20, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.minY, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.minY, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_10, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.maxX, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.maxX, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_20, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.maxY, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.maxY, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_10, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.minX, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.minX, vbNewLine);
 						sTmp.AppendFormat("{0}{1}", mk_20, vbNewLine);
-						sTmp.AppendFormat("{0}{1}", boundary.maxY, vbNewLine);
+						sTmp.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", boundary.maxY, vbNewLine);
 					}//if
 
 					// The leader is drawn only when bShowConnectionLine parses to exactly 1.
