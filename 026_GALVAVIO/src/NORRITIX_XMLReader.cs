@@ -79,7 +79,7 @@ namespace GALVAVIO
         ~NORRITIX_XMLReader()
         {
             m_RootNode = null;
-            for (int i = 0; i < mas_MainNodes.Length; ++i)
+            for (int i = 0; mas_MainNodes != null && i < mas_MainNodes.Length; ++i)
             {
                 mas_MainNodes[i] = null;
             }
