@@ -660,52 +660,52 @@ namespace ETEAView
                                 found = true;
                             break;
                     }
-                    // Only the incoming row's null flag is checked before adding. The existing
-                    // row's field is read directly.
+                    // A null on the existing row's field is treated as "no value yet", so the
+                    // incoming value is copied in.
                     if (found)
                     {
                         // Energy values add up. For example, 120 MWh already held plus 80 incoming
                         // gives 200.
-                        if (!dataTableRow.IsImpMaxMWhNull()) tableRow.ImpMaxMWh += dataTableRow.ImpMaxMWh;
-                        if (!dataTableRow.IsImpOnMWhNull()) tableRow.ImpOnMWh += dataTableRow.ImpOnMWh;
-                        if (!dataTableRow.IsImpMidMWhNull()) tableRow.ImpMidMWh += dataTableRow.ImpMidMWh;
-                        if (!dataTableRow.IsImpOffMWhNull()) tableRow.ImpOffMWh += dataTableRow.ImpOffMWh;
-                        if (!dataTableRow.IsImpNoTOUNull()) tableRow.ImpNoTOU += dataTableRow.ImpNoTOU;
+                        if (!dataTableRow.IsImpMaxMWhNull()) tableRow.ImpMaxMWh = tableRow.IsImpMaxMWhNull() ? dataTableRow.ImpMaxMWh : tableRow.ImpMaxMWh + dataTableRow.ImpMaxMWh;
+                        if (!dataTableRow.IsImpOnMWhNull()) tableRow.ImpOnMWh = tableRow.IsImpOnMWhNull() ? dataTableRow.ImpOnMWh : tableRow.ImpOnMWh + dataTableRow.ImpOnMWh;
+                        if (!dataTableRow.IsImpMidMWhNull()) tableRow.ImpMidMWh = tableRow.IsImpMidMWhNull() ? dataTableRow.ImpMidMWh : tableRow.ImpMidMWh + dataTableRow.ImpMidMWh;
+                        if (!dataTableRow.IsImpOffMWhNull()) tableRow.ImpOffMWh = tableRow.IsImpOffMWhNull() ? dataTableRow.ImpOffMWh : tableRow.ImpOffMWh + dataTableRow.ImpOffMWh;
+                        if (!dataTableRow.IsImpNoTOUNull()) tableRow.ImpNoTOU = tableRow.IsImpNoTOUNull() ? dataTableRow.ImpNoTOU : tableRow.ImpNoTOU + dataTableRow.ImpNoTOU;
 
-                        if (!dataTableRow.IsExpMaxMWhNull()) tableRow.ExpMaxMWh += dataTableRow.ExpMaxMWh;
-                        if (!dataTableRow.IsExpOnMWhNull()) tableRow.ExpOnMWh += dataTableRow.ExpOnMWh;
-                        if (!dataTableRow.IsExpMidMWhNull()) tableRow.ExpMidMWh += dataTableRow.ExpMidMWh;
-                        if (!dataTableRow.IsExpOffMWhNull()) tableRow.ExpOffMWh += dataTableRow.ExpOffMWh;
-                        if (!dataTableRow.IsExpNoTOUNull()) tableRow.ExpNoTOU += dataTableRow.ExpNoTOU;
+                        if (!dataTableRow.IsExpMaxMWhNull()) tableRow.ExpMaxMWh = tableRow.IsExpMaxMWhNull() ? dataTableRow.ExpMaxMWh : tableRow.ExpMaxMWh + dataTableRow.ExpMaxMWh;
+                        if (!dataTableRow.IsExpOnMWhNull()) tableRow.ExpOnMWh = tableRow.IsExpOnMWhNull() ? dataTableRow.ExpOnMWh : tableRow.ExpOnMWh + dataTableRow.ExpOnMWh;
+                        if (!dataTableRow.IsExpMidMWhNull()) tableRow.ExpMidMWh = tableRow.IsExpMidMWhNull() ? dataTableRow.ExpMidMWh : tableRow.ExpMidMWh + dataTableRow.ExpMidMWh;
+                        if (!dataTableRow.IsExpOffMWhNull()) tableRow.ExpOffMWh = tableRow.IsExpOffMWhNull() ? dataTableRow.ExpOffMWh : tableRow.ExpOffMWh + dataTableRow.ExpOffMWh;
+                        if (!dataTableRow.IsExpNoTOUNull()) tableRow.ExpNoTOU = tableRow.IsExpNoTOUNull() ? dataTableRow.ExpNoTOU : tableRow.ExpNoTOU + dataTableRow.ExpNoTOU;
 
                         // Peak demands are not summed. Existing 40 and incoming 55 leave 55, and
                         // incoming 30 leaves 40.
-                        if (!dataTableRow.IsMaxMWDNull() && dataTableRow.MaxMWD > tableRow.MaxMWD) tableRow.MaxMWD = dataTableRow.MaxMWD;
-                        if (!dataTableRow.IsOnMWDNull() && dataTableRow.OnMWD > tableRow.OnMWD) tableRow.OnMWD = dataTableRow.OnMWD;
-                        if (!dataTableRow.IsOffMWDNull() && dataTableRow.OffMWD > tableRow.OffMWD) tableRow.OffMWD = dataTableRow.OffMWD;
-                        if (!dataTableRow.IsMWDNoTOUNull() && dataTableRow.MWDNoTOU > tableRow.MWDNoTOU) tableRow.MWDNoTOU = dataTableRow.MWDNoTOU;
+                        if (!dataTableRow.IsMaxMWDNull() && (tableRow.IsMaxMWDNull() || dataTableRow.MaxMWD > tableRow.MaxMWD)) tableRow.MaxMWD = dataTableRow.MaxMWD;
+                        if (!dataTableRow.IsOnMWDNull() && (tableRow.IsOnMWDNull() || dataTableRow.OnMWD > tableRow.OnMWD)) tableRow.OnMWD = dataTableRow.OnMWD;
+                        if (!dataTableRow.IsOffMWDNull() && (tableRow.IsOffMWDNull() || dataTableRow.OffMWD > tableRow.OffMWD)) tableRow.OffMWD = dataTableRow.OffMWD;
+                        if (!dataTableRow.IsMWDNoTOUNull() && (tableRow.IsMWDNoTOUNull() || dataTableRow.MWDNoTOU > tableRow.MWDNoTOU)) tableRow.MWDNoTOU = dataTableRow.MWDNoTOU;
 
-                        if (!dataTableRow.IsIncrementalCostNull()) tableRow.IncrementalCost += dataTableRow.IncrementalCost;
-                        if (!dataTableRow.IsImpMWhCostNull()) tableRow.ImpMWhCost += dataTableRow.ImpMWhCost;
-                        if (!dataTableRow.IsExpMWhCostNull()) tableRow.ExpMWhCost += dataTableRow.ExpMWhCost;
-                        if (!dataTableRow.IsMaxDemandCostNull()) tableRow.MaxDemandCost += dataTableRow.MaxDemandCost;
-                        if (!dataTableRow.IsOnDemandCostNull()) tableRow.OnDemandCost += dataTableRow.OnDemandCost;
-                        if (!dataTableRow.IsOffDemandCostNull()) tableRow.OffDemandCost += dataTableRow.OffDemandCost;
+                        if (!dataTableRow.IsIncrementalCostNull()) tableRow.IncrementalCost = tableRow.IsIncrementalCostNull() ? dataTableRow.IncrementalCost : tableRow.IncrementalCost + dataTableRow.IncrementalCost;
+                        if (!dataTableRow.IsImpMWhCostNull()) tableRow.ImpMWhCost = tableRow.IsImpMWhCostNull() ? dataTableRow.ImpMWhCost : tableRow.ImpMWhCost + dataTableRow.ImpMWhCost;
+                        if (!dataTableRow.IsExpMWhCostNull()) tableRow.ExpMWhCost = tableRow.IsExpMWhCostNull() ? dataTableRow.ExpMWhCost : tableRow.ExpMWhCost + dataTableRow.ExpMWhCost;
+                        if (!dataTableRow.IsMaxDemandCostNull()) tableRow.MaxDemandCost = tableRow.IsMaxDemandCostNull() ? dataTableRow.MaxDemandCost : tableRow.MaxDemandCost + dataTableRow.MaxDemandCost;
+                        if (!dataTableRow.IsOnDemandCostNull()) tableRow.OnDemandCost = tableRow.IsOnDemandCostNull() ? dataTableRow.OnDemandCost : tableRow.OnDemandCost + dataTableRow.OnDemandCost;
+                        if (!dataTableRow.IsOffDemandCostNull()) tableRow.OffDemandCost = tableRow.IsOffDemandCostNull() ? dataTableRow.OffDemandCost : tableRow.OffDemandCost + dataTableRow.OffDemandCost;
                         // DailyBaseCost also keeps the larger value rather than a sum, unlike the
                         // other costs.
-                        if (!dataTableRow.IsDailyBaseCostNull() && tableRow.DailyBaseCost<dataTableRow.DailyBaseCost) tableRow.DailyBaseCost = dataTableRow.DailyBaseCost;
-                        if (!dataTableRow.IsImpWheelingCostNull()) tableRow.ImpWheelingCost += dataTableRow.ImpWheelingCost;
-                        if (!dataTableRow.IsExpWheelingCostNull()) tableRow.ExpWheelingCost += dataTableRow.ExpWheelingCost;
-                        if (!dataTableRow.IsMvarDCostNull()) tableRow.MvarDCost += dataTableRow.MvarDCost;
-                        if (!dataTableRow.IsImpPFCostNull()) tableRow.ImpPFCost += dataTableRow.ImpPFCost;
-                        if (!dataTableRow.IsExpPFCostNull()) tableRow.ExpPFCost += dataTableRow.ExpPFCost;
-                        if (!dataTableRow.IsFuelCostNull()) tableRow.FuelCost += dataTableRow.FuelCost;
-                        if (!dataTableRow.IsTariffCostNull()) tableRow.TariffCost += dataTableRow.TariffCost;
-                        if (!dataTableRow.IsHourlyAdderCostNull()) tableRow.HourlyAdderCost += dataTableRow.HourlyAdderCost;
-                        if (!dataTableRow.IsImpUD1CostNull()) tableRow.ImpUD1Cost += dataTableRow.ImpUD1Cost;
-                        if (!dataTableRow.IsExpUD1CostNull()) tableRow.ExpUD1Cost += dataTableRow.ExpUD1Cost;
-                        if (!dataTableRow.IsUD2CostNull()) tableRow.UD2Cost += dataTableRow.UD2Cost;
-                        if (!dataTableRow.IsUD3CostNull()) tableRow.UD3Cost += dataTableRow.UD3Cost;
+                        if (!dataTableRow.IsDailyBaseCostNull() && (tableRow.IsDailyBaseCostNull() || tableRow.DailyBaseCost<dataTableRow.DailyBaseCost)) tableRow.DailyBaseCost = dataTableRow.DailyBaseCost;
+                        if (!dataTableRow.IsImpWheelingCostNull()) tableRow.ImpWheelingCost = tableRow.IsImpWheelingCostNull() ? dataTableRow.ImpWheelingCost : tableRow.ImpWheelingCost + dataTableRow.ImpWheelingCost;
+                        if (!dataTableRow.IsExpWheelingCostNull()) tableRow.ExpWheelingCost = tableRow.IsExpWheelingCostNull() ? dataTableRow.ExpWheelingCost : tableRow.ExpWheelingCost + dataTableRow.ExpWheelingCost;
+                        if (!dataTableRow.IsMvarDCostNull()) tableRow.MvarDCost = tableRow.IsMvarDCostNull() ? dataTableRow.MvarDCost : tableRow.MvarDCost + dataTableRow.MvarDCost;
+                        if (!dataTableRow.IsImpPFCostNull()) tableRow.ImpPFCost = tableRow.IsImpPFCostNull() ? dataTableRow.ImpPFCost : tableRow.ImpPFCost + dataTableRow.ImpPFCost;
+                        if (!dataTableRow.IsExpPFCostNull()) tableRow.ExpPFCost = tableRow.IsExpPFCostNull() ? dataTableRow.ExpPFCost : tableRow.ExpPFCost + dataTableRow.ExpPFCost;
+                        if (!dataTableRow.IsFuelCostNull()) tableRow.FuelCost = tableRow.IsFuelCostNull() ? dataTableRow.FuelCost : tableRow.FuelCost + dataTableRow.FuelCost;
+                        if (!dataTableRow.IsTariffCostNull()) tableRow.TariffCost = tableRow.IsTariffCostNull() ? dataTableRow.TariffCost : tableRow.TariffCost + dataTableRow.TariffCost;
+                        if (!dataTableRow.IsHourlyAdderCostNull()) tableRow.HourlyAdderCost = tableRow.IsHourlyAdderCostNull() ? dataTableRow.HourlyAdderCost : tableRow.HourlyAdderCost + dataTableRow.HourlyAdderCost;
+                        if (!dataTableRow.IsImpUD1CostNull()) tableRow.ImpUD1Cost = tableRow.IsImpUD1CostNull() ? dataTableRow.ImpUD1Cost : tableRow.ImpUD1Cost + dataTableRow.ImpUD1Cost;
+                        if (!dataTableRow.IsExpUD1CostNull()) tableRow.ExpUD1Cost = tableRow.IsExpUD1CostNull() ? dataTableRow.ExpUD1Cost : tableRow.ExpUD1Cost + dataTableRow.ExpUD1Cost;
+                        if (!dataTableRow.IsUD2CostNull()) tableRow.UD2Cost = tableRow.IsUD2CostNull() ? dataTableRow.UD2Cost : tableRow.UD2Cost + dataTableRow.UD2Cost;
+                        if (!dataTableRow.IsUD3CostNull()) tableRow.UD3Cost = tableRow.IsUD3CostNull() ? dataTableRow.UD3Cost : tableRow.UD3Cost + dataTableRow.UD3Cost;
                         // Marks the merged row deleted in its DataTable so later readers skip it
                         // and its values are not counted twice.
                         dataTableRow.Delete();
