@@ -287,6 +287,12 @@ namespace ETEAView
             return databaseName.ToString();
         }
 
+        private static int LocalMonthIndex(DateTime UtcDateTime)
+        {
+            DateTime local = UtcDateTime.ToLocalTime();
+            return local.Year * 12 + local.Month;
+        }
+
         /// <summary>
         /// Appends table columns with resulting data from a new table.
         /// </summary>
@@ -402,7 +408,7 @@ namespace ETEAView
 
             // Steps in whole months, one database per month; e.g. 15 Jan to 20 Mar visits the
             // January, February and March databases.
-            for (DateTime i = start; (ascending && i <= lastCalculation) || (!ascending && i >= lastCalculation); i = i.AddMonths(increment))
+            for (DateTime i = start; (ascending && LocalMonthIndex(i) <= LocalMonthIndex(lastCalculation)) || (!ascending && LocalMonthIndex(i) >= LocalMonthIndex(lastCalculation)); i = i.AddMonths(increment))
             {
                 //Loop through tables.
                 //Get the name of the table to query.
@@ -575,7 +581,7 @@ namespace ETEAView
 
             //First part of or condition is if ascending is true and i <= stop, loop.  ^ -> either false or true
             //Second part of or condition is if ascending is false and i >= stop, loop.   ^ ->  either false or true.
-            for (DateTime i = start; (ascending && i <= lastCalculation) || (!ascending && i >= lastCalculation); i = i.AddYears(increment))
+            for (DateTime i = start; (ascending && i.ToLocalTime().Year <= lastCalculation.ToLocalTime().Year) || (!ascending && i.ToLocalTime().Year >= lastCalculation.ToLocalTime().Year); i = i.AddYears(increment))
             {
                 //Loop through tables.
                 //Get the name of the table to query.
@@ -621,7 +627,7 @@ namespace ETEAView
             {
                 // Walks month databases over the same bounds so the partial period not yet in the
                 // yearly tables can be filled from hourly data.
-                for (DateTime i = start; (ascending && i <= lastCalculation) || (!ascending && i >= lastCalculation); i = i.AddMonths(increment))
+                for (DateTime i = start; (ascending && LocalMonthIndex(i) <= LocalMonthIndex(lastCalculation)) || (!ascending && LocalMonthIndex(i) >= LocalMonthIndex(lastCalculation)); i = i.AddMonths(increment))
                 {
                     //Loop through tables.
                     //Get the name of the table to query.
