@@ -227,9 +227,9 @@ namespace ETEAView {
                 radioActiveView.Checked = false;
                 btnOK.Enabled = true;
                 buttonOptions.Enabled = true;
-                comboDataMode.Visible = false;
+                comboDataMode.Visible = true;
                 comboActiveDataMode.Visible = false;
-                labelPeriod.Visible = false;
+                labelPeriod.Visible = true;
             }
         }
 
