@@ -2009,7 +2009,7 @@ namespace ETEAView {
         Row row = null;
         // Row objects stay in Rows for the life of the form, so IsExpanded survives a refresh. A
         // reused top row has its child list reset because the categories are counted again below.
-        // Its Index keeps the row number from when the Row was created.
+        // Its Index is set again to the current row number.
         if (!this.Rows.TryGetValue(rowKey, out row)) {
           row = new Row();
           row.IsTopRow = true;
@@ -2021,6 +2021,7 @@ namespace ETEAView {
         else {
           row.ChildrenIndexes.Clear();
           row.NumberofChildren = 0;
+          row.Index = rowIndex;
         }
         if (row.IsExpanded) {
           this.gridControl1[rowIndex, 1].Text = "- " + key;
@@ -2060,8 +2061,8 @@ namespace ETEAView {
           string category = Properties.Resources.CategoryInterchange;
           string rowCategoryKey = rowKey + "| " + category;
           Row categoryRow = null;
-          // NumberofChildren, Index and the filter state of a category Row are set only when it is
-          // first created; later refreshes reuse them as they are.
+          // A reused category Row keeps IsExpanded; its NumberofChildren, Index and filter state
+          // are set again on every refresh.
           if (!this.Rows.TryGetValue(rowCategoryKey, out categoryRow)) {
             categoryRow = new Row();
             categoryRow.IsTopRow = false;
@@ -2073,6 +2074,12 @@ namespace ETEAView {
             categoryRow.IsVisible = (!(showRow)) && (
                 !this.Filter.Contains(rowParamKey + "|" + category));
             this.Rows.Add(rowCategoryKey, categoryRow);
+          }
+          else {
+            categoryRow.NumberofChildren = interchangeArray.Count;
+            categoryRow.Index = rowIndex;
+            categoryRow.IsVisible = (!(showRow)) && (
+                !this.Filter.Contains(rowParamKey + "|" + category));
           }
           this.gridControl1.RowStyles[rowIndex].Tag = categoryRow;
           this.gridControl1.RowStyles[rowIndex].BackColor = this.middleRow1Color;
@@ -2165,6 +2172,12 @@ namespace ETEAView {
                 !this.Filter.Contains(rowParamKey + "|" + category));
             this.Rows.Add(rowCategoryKey, categoryRow);
           }
+          else {
+            categoryRow.NumberofChildren = generatorArray.Count;
+            categoryRow.Index = rowIndex;
+            categoryRow.IsVisible = (!(showRow)) && (
+                !this.Filter.Contains(rowParamKey + "|" + category));
+          }
           this.gridControl1.RowStyles[rowIndex].Tag = categoryRow;
           this.gridControl1.RowStyles[rowIndex].BackColor = this.middleRow2Color;
           if (!categoryRow.IsVisible) {
@@ -2254,6 +2267,12 @@ namespace ETEAView {
                 !this.Filter.Contains(rowParamKey + "|" + category));
             this.Rows.Add(rowCategoryKey, categoryRow);
           }
+          else {
+            categoryRow.NumberofChildren = consumptionArray.Count;
+            categoryRow.Index = rowIndex;
+            categoryRow.IsVisible = (!(showRow)) && (
+                !this.Filter.Contains(rowParamKey + "|" + category));
+          }
           this.gridControl1.RowStyles[rowIndex].Tag = categoryRow;
           this.gridControl1.RowStyles[rowIndex].BackColor = this.middleRow3Color;
           if (!categoryRow.IsVisible) {
@@ -2341,12 +2360,12 @@ namespace ETEAView {
     }
 
     /// <summary>
-    /// When the row is collapsed, this hides rows row.Index + 1 through endIndex - 1; endIndex
-    /// itself is not touched. row.Index is the row number recorded when the Row was created.
+    /// When the row is collapsed, this hides rows row.Index + 1 through endIndex, inclusive.
+    /// row.Index is the row number recorded on the latest rebuild.
     /// </summary>
     private void MarkNotExpanded(Row row, int endIndex) {
       if (!row.IsExpanded) {
-        for (int counter = row.Index + 1; counter < endIndex; counter++) {
+        for (int counter = row.Index + 1; counter <= endIndex; counter++) {
           this.gridControl1.HideRows[counter] = true;
         }
       }
