@@ -245,12 +245,12 @@ namespace ETEAView
 			object MWD = null;
 			foreach (EASummaryRow row in DemandTable)
 			{
-				// Keeps the maximum over all matching rows; a later row's OnMWD replaces the
-				// running value rather than being compared with it.
+				// Keeps the maximum over all matching rows; each row's values are compared with
+				// the running value.
 				if (!row.IsAreaNull() && row.Area == summaryRow.Area && row.ElementID == summaryRow.ElementID)
 				{
 					if (!row.IsOnMWDNull())
-						MWD = row.OnMWD;
+						MWD = EAViewer.Max( MWD, row.OnMWD );
 
 					if (!row.IsOffMWDNull())
 						MWD = EAViewer.Max( MWD, row.OffMWD );
