@@ -74,7 +74,7 @@ namespace IxnoVex
             List<float> floatList = StringListToFloatList(list);
             float contampf = -1f;
             float.TryParse(targetvalue, out contampf);
-            // An empty list makes FirstOrDefault return null, and reading .n then throws; an
+            // An empty list yields an empty string; an
             // unparsed target counts as 0.
             var nearest = floatList
                     .Select(n => new
@@ -83,7 +83,7 @@ namespace IxnoVex
                         distance = Math.Abs(n - contampf)
                     })
                     .OrderBy(p => p.distance)
-                    .FirstOrDefault().n;
+                    .FirstOrDefault()?.n;
             return nearest.ToString();
         }
         /// <summary>
