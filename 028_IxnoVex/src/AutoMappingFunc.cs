@@ -74,9 +74,8 @@ namespace IxnoVex
                     {
                         if(tempList.Contains(val))
                         {
-                            // An exact numeric match is written with one decimal, e.g. 15 gives
-                            // "15.0", which can differ from the list entry's own text.
-                            returnValue = val.ToString("0.0");
+                            // An exact numeric match returns the list entry's own text.
+                            returnValue = list[tempList.IndexOf(val)];
                         }
                         else
                         {
