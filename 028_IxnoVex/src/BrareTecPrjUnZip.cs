@@ -29,10 +29,10 @@ namespace IxnoVex
             proc.StartInfo = startInfo;
             proc.StartInfo.RedirectStandardOutput = true;
             proc.Start();
-            proc.WaitForExit();
-            // Output is read after WaitForExit, so a listing large enough to fill the pipe buffer
-            // would block the child process.
+            // Output is read before WaitForExit, so a listing large enough to fill the pipe buffer
+            // does not block the child process.
             string outputReader = proc.StandardOutput.ReadToEnd();
+            proc.WaitForExit();
 
             string[] lines = outputReader.Split('\r');
             string filetobeextracted = string.Empty;
@@ -80,6 +80,7 @@ namespace IxnoVex
             proc.Start();
             {
                 string tempezpfile = folder + "\\EZP.d";
+                proc.StandardOutput.ReadToEnd();
                 proc.WaitForExit();
                 if (File.Exists(tempezpfile))
                 {
