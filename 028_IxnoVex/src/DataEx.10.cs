@@ -65,7 +65,10 @@ namespace IxnoVex
                         if (propID != null)
                         {
                             object dataValue = propHash[propID];
-                            fieldDict.Add(field, dataValue.ToString());
+                            if (dataValue != null)
+                            {
+                                fieldDict.Add(field, dataValue.ToString());
+                            }
                         }
                     }
                 }
