@@ -306,7 +306,7 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                             ItemsOnBus[ezDev.nName] = items + 1;
                         }
                         else
-                            ItemsOnBus.Add(ezDev.nName, 1);
+                            ItemsOnBus.Add(ezDev.nName, items + 1);
 
                         lvcbPos.x = toposition.x + (10 * items);
                         lvcbPos.y = toposition.y + 10;
@@ -791,7 +791,7 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                         }
                         else
                         {
-                            IsConnectionAllowed(conn.FromExtRef, (EZPRecord)tTag, (EZPRecord)lvcbMyTag,
+                            IsConnectionAllowed(conn.To1ExtRef, (EZPRecord)tTag, (EZPRecord)lvcbMyTag,
                             conn.MyExtRef, out pinNumBus);
                         }
                         
@@ -799,7 +799,7 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                         // Only this direction decides whether the record is written. Its pin
                         // becomes FromPin, and pinNumBus becomes ToPin.
                         if (IsConnectionAllowed(conn.MyExtRef, (EZPRecord)lvcbMyTag, (EZPRecord)tTag,
-                            conn.FromExtRef, out pinNumToBus))
+                            conn.To1ExtRef, out pinNumToBus))
 
                         {
                             // if conn is to a bus then automatically arrive at the found out to pin
@@ -873,10 +873,8 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
 
         #region function to handle HVCB/ Switch connections
         /// <summary>
-        /// Handles high-voltage breakers and switches given as table entries. The from side is
-        /// processed before the device's own tag, id and ext ref are read from the key. The from
-        /// record therefore uses the values conn already held, and myTag is still -1 when passed to
-        /// IsConnectionAllowed there.
+        /// Handles high-voltage breakers and switches given as table entries. The device's own
+        /// tag, id and ext ref are read from the key before either side is processed.
         /// </summary>
         private void HandleProtDevConnections(DictionaryEntry entryDict, ETConnect conn)
         {
@@ -894,6 +892,16 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                 Hashtable htConnProp = (Hashtable)entryDict.Value;
                 object CAtoBusRec = htConnProp[CAtoBusRecKey];
                 object CAfromBusRec = htConnProp[CAfromBusRecKey];
+
+                if (myKey.Count() > 0)
+                {
+                    // The device's own tag and references come from the key. Both sides see them.
+                    int.TryParse(myKey[0], out myTag);
+                    conn.MyTag = Helper.EZToEtapDevHash[(EZPRecord)myTag].ToString();
+                    conn.MyID = myKey[1];
+                    conn.MyExtRef = myKey[1];
+                    conn.MyPin = 0;
+                }
 
                 DictionaryEntry dictAfromBusRec = new DictionaryEntry();
                 if (m_EZPReader.IsCompHT(CAfromBusRec.ToString(), out dictAfromBusRec))
@@ -939,17 +947,6 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
 
                 DictionaryEntry dictAtoBusRec = new DictionaryEntry();
 
-                if (myKey.Count() > 0)
-                {
-                    // From here on, the device's own tag and references come from the key. Only
-                    // the to side sees them.
-                    int.TryParse(myKey[0], out myTag);
-                    conn.MyTag = Helper.EZToEtapDevHash[(EZPRecord)myTag].ToString();
-                    conn.MyID = myKey[1];
-                    conn.MyExtRef = myKey[1];
-                    conn.MyPin = 0;
-                }
-
                 int toTag = -1;
 
                 if (m_EZPReader.IsCompHT(CAtoBusRec.ToString(), out dictAtoBusRec))
@@ -972,13 +969,13 @@ conn.SPin, conn.TTag, conn.TExtRef, conn.TIID, conn.TPin);
                         }
                         else
                         {
-                            IsConnectionAllowed(conn.FromExtRef, (EZPRecord)toTag, (EZPRecord)myTag,
+                            IsConnectionAllowed(conn.To1ExtRef, (EZPRecord)toTag, (EZPRecord)myTag,
                             conn.MyExtRef, out pinNumBus);
                         }
 
                         int pinNumToBus;
                         if (IsConnectionAllowed(conn.MyExtRef, (EZPRecord)myTag, (EZPRecord)toTag,
-                            conn.FromExtRef, out pinNumToBus))
+                            conn.To1ExtRef, out pinNumToBus))
                         {
                             // if conn is to a bus then automatically arrive at the found out to pin
                             if (conn.To1Tag == "BUS")
