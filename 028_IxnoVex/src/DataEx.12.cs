@@ -202,9 +202,9 @@ namespace IxnoVex
                     conn.FromTag = Helper.EZToNorritixDevHash[(EZPRecord)(short)nClassto].ToString();
                     short toPin = -1;
                     uint uiTiExtRef = 0;
-                    // The target pin is looked up from To1ExtRef, which was left by the primary
-                    // step, while the record below names the From fields.
-                    uint.TryParse(conn.To1ExtRef, out uiTiExtRef);
+                    // The target pin is looked up from FromExtRef, the component named in the
+                    // record below.
+                    uint.TryParse(conn.FromExtRef, out uiTiExtRef);
                     GetComponentPin(uiTiExtRef, (EZPRecord)(short)nClassto, out toPin);
                     short fromPin = -1;
                     uint uiMyExtRef = 0;
@@ -222,21 +222,21 @@ namespace IxnoVex
                 }
             }
             DictionaryEntry compEntry3 = new DictionaryEntry();
-            // These tests work on the column number terbk itself, not on the value stored in
-            // connHash2.
-            if (string.Compare(terbk.ToString(), "0", true) == 0)
+            // These tests work on the value stored in connHash2 for the terbk column.
+            object terbrkr = connHash2[terbk];
+            if (terbrkr == null || string.Compare(terbrkr.ToString(), "0", true) == 0)
             {
-                sebrkr = connHash2[terBus];
+                terbrkr = connHash2[terBus];
             }
-            if (string.IsNullOrEmpty(terbk.ToString()))
+            if (string.IsNullOrEmpty(terbrkr.ToString()))
             {
-                sebrkr = connHash2[terBus];
+                terbrkr = connHash2[terBus];
             }
-            if (m_EZPReader.IsCompHT(terbk.ToString(), out compEntry3))
+            if (m_EZPReader.IsCompHT(terbrkr.ToString(), out compEntry3))
             {
-                conn.FromIID = sebrkr.ToString();
-                conn.FromExtRef = sebrkr.ToString();
-                string[] strs = compEntry2.Key.ToString().Split('|');
+                conn.FromIID = terbrkr.ToString();
+                conn.FromExtRef = terbrkr.ToString();
+                string[] strs = compEntry3.Key.ToString().Split('|');
                 if (strs.Count() > 0)
                 {
 
@@ -245,7 +245,7 @@ namespace IxnoVex
                     conn.FromTag = Helper.EZToNorritixDevHash[(EZPRecord)(short)nClassto].ToString();
                     short toPin = -1;
                     uint uiTiExtRef = 0;
-                    uint.TryParse(conn.To1ExtRef, out uiTiExtRef);
+                    uint.TryParse(conn.FromExtRef, out uiTiExtRef);
                     GetComponentPin(uiTiExtRef, (EZPRecord)(short)nClassto, out toPin);
                     short fromPin = -1;
                     uint uiMyExtRef = 0;
@@ -499,9 +499,9 @@ namespace IxnoVex
                 }
                 else
                 {
-                    // The CT reference and the relay address are parsed as numbers and cast to
-                    // EZPRecord, and those values are passed as the two classes.
-                    connallowed = IsConnectionAllowed(ezConn.TExtRef, (EZPRecord)(short)ct1obj1Add, (EZPRecord)(short)ezERAddr, ezConn.SExtRef, out outtoPin);
+                    // The CT's record class and the relay's record class are passed as the two
+                    // classes.
+                    connallowed = IsConnectionAllowed(ezConn.TExtRef, (EZPRecord)(short)compObj.nTable, (EZPRecord)(short)ezRelay.nTable, ezConn.SExtRef, out outtoPin);
                 }
                 ezConn.TPin = outtoPin;
                 ezConn.SPin = pin;
@@ -551,30 +551,29 @@ namespace IxnoVex
                     outtoPin = 0;
                 }
 
-                // The lookup uses the peer's table number as the key, but a newly created pin map
-                // is stored under this relay's address. A map is therefore created again whenever
-                // the table key is absent.
-                Hashtable pinHash = (Hashtable)m_DevPinsDev[(object)(compObj.nTable)];
+                // The peer's pin map is looked up and stored under the peer's address; it records
+                // this relay on the peer's pin.
+                Hashtable pinHash = (Hashtable)m_DevPinsDev[(object)(relayobj1Add)];
                 if (pinHash == null)
                 {
                     pinHash = new Hashtable();
-                    pinHash.Add(outtoPin, relayobj1Add);
-                    m_DevPinsDev[(object)(nAddress)] = pinHash;
+                    pinHash.Add(outtoPin, nAddress);
+                    m_DevPinsDev[(object)(relayobj1Add)] = pinHash;
                 }
                 else
                 {
 
                     // An existing pin entry is never overwritten, so the first link recorded on a
                     // pin wins.
-                    if (!pinHash.ContainsKey(pin))
+                    if (!pinHash.ContainsKey(outtoPin))
                     {
-                        pinHash.Add(pin, relayobj1Add);
+                        pinHash.Add(outtoPin, nAddress);
                     }
                 }
 
                 ezConn.TPin = outtoPin;
                 ezConn.SPin = pin;
-                pinHash = (Hashtable)m_DevPinsDev[(object)(ezRelay.nTable)];
+                pinHash = (Hashtable)m_DevPinsDev[(object)(nAddress)];
                 if (pinHash == null)
                 {
                     pinHash = new Hashtable();
@@ -615,8 +614,8 @@ namespace IxnoVex
             }
         }
         /// <summary>
-        /// Every pin map under an int key is searched. The pin is its index in 0..Count-1, so the
-        /// maps are expected to use consecutive pin keys from 0. Because break leaves only the
+        /// Every pin map under an int key is searched. The pin is the key under which the device
+        /// is stored in the map. Because break leaves only the
         /// inner loop, a match in a later map overrides an earlier one. Returns false with pin -1
         /// when the device is not found.
         /// </summary>
@@ -631,11 +630,11 @@ namespace IxnoVex
                 Hashtable busECls = (Hashtable)m_DevPinsDev[probe];
                 if (busHash.ContainsValue(dev))
                 {
-                    for (int i = 0; i < busHash.Count; i++)
+                    foreach (DictionaryEntry pinEntry in busHash)
                     {
-                        if ((int)busHash[i] == dev)
+                        if (pinEntry.Key is int && dev.Equals(pinEntry.Value))
                         {
-                            pin = i;
+                            pin = (int)pinEntry.Key;
                             irc = true;
                             break;
                         }
@@ -683,7 +682,7 @@ namespace IxnoVex
                 ezConn.SIID = ctdev.nAddress;
                 ezConn.SExtRef = ctdev.nAddress;
                 ezConn.STag = Helper.EZToNorritixDevHash[(EZPRecord)(short)ctdev.nTable].ToString();
-                ezConn.SPin = 1;
+                ezConn.SPin = 0;
                 ezConn.TID = p1dev.nName;
                 ezConn.TIID = p1dev.nAddress;
                 ezConn.TExtRef = p1dev.nAddress;
