@@ -171,7 +171,7 @@ namespace IxnoVex
 
                     // This preset is overwritten by the out parameter of GetPinDev.
                     fromPin = 1;
-                    GetPinDev(toZformerDev, toBus, out fromPin, out toPin);
+                    GetPinDev(Primembus, toBus, out fromPin, out toPin);
 
                     // This path is taken only when no device was found past the fuse, so the pin-0
                     // record targets toBus directly.
@@ -561,7 +561,7 @@ namespace IxnoVex
                     eZConnextPrim.SPin = 0;
 
                     fromPin = 1;
-                    GetPinDevThreePin(toZformerDev, toBus, out fromPin, out toPin, out aulomaticConnFromPinDevId);
+                    GetPinDevThreePin(Primembus, toBus, out fromPin, out toPin, out aulomaticConnFromPinDevId);
 
                     eZConnextPrim.TID = toBus.nName;
                     eZConnextPrim.TIID = toBus.nAddress;
