@@ -74,7 +74,7 @@ namespace IxnoVex
                     ezconn.SPin = 0;
                     // Only the "to" pin is read here; the "from" pin output is overwritten and
                     // unused.
-                    GetPinDev(ionepintempDev, toDev, out toPin, out fromPin);
+                    GetPinDev(ionepintempDev, fromDev, out toPin, out fromPin);
                     ezconn.TID = ionepintempDev.nName;
                     ezconn.TIID = ionepintempDev.nAddress;
                     ezconn.TExtRef = ionepintempDev.nAddress;
@@ -437,15 +437,15 @@ namespace IxnoVex
                 IProtDev fromProt = fromDev as IProtDev;
                 IDevice toIDev = this.m_ComponentToClass[connChain[1]] as IDevice;
                 IProtDev toProt = toIDev as IProtDev;
-                // If the "to" end is not protective, its type is tested; otherwise the "from"
-                // end's type is tested, both when the "from" end is table 2.
+                // If the "to" end is not protective and the "from" end is table 2, the "to" end's
+                // type is tested; otherwise the "from" end's type is tested when the "to" end is table 2.
                 if (toProt == null && fromDev.nTable == 2)
                 {
                     var rec = (EZPRecord)(short)toIDev.nTable;
                     retVal = Helper.ThreePin.ContainsKey(rec);
                     return retVal;
                 }
-                else if (fromProt == null && fromDev.nTable == 2)
+                else if (fromProt == null && toIDev.nTable == 2)
                 {
                     var rec = (EZPRecord)(short)fromDev.nTable;
                     retVal = Helper.ThreePin.ContainsKey(rec);
@@ -479,7 +479,7 @@ namespace IxnoVex
                     retVal = Helper.TwoPin.ContainsKey(rec);
                     return retVal;
                 }
-                else if (fromProt == null && fromDev.nTable == 2)
+                else if (fromProt == null && toIDev.nTable == 2)
                 {
                     var rec = (EZPRecord)(short)fromDev.nTable;
                     retVal = Helper.TwoPin.ContainsKey(rec);
@@ -513,7 +513,7 @@ namespace IxnoVex
                     retVal = Helper.SinglePin.ContainsKey(rec);
                     return retVal;
                 }
-                else if (fromProt == null && fromDev.nTable == 2)
+                else if (fromProt == null && toIDev.nTable == 2)
                 {
                     var rec = (EZPRecord)(short)fromDev.nTable;
                     retVal = Helper.SinglePin.ContainsKey(rec);
