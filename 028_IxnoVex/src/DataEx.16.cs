@@ -330,7 +330,7 @@ namespace IxnoVex
 
                 int frPin= 0;
 
-                bool res = IsConnectionAllowed(conn.SExtRef, (EZPRecord)(short)toType, (EZPRecord)(short)fromType, conn.TExtRef, out frPin);
+                bool res = IsConnectionAllowed(conn.SExtRef, (EZPRecord)(short)ezSyncGen.nTable, (EZPRecord)(short)fromType, conn.TExtRef, out frPin);
                 conn.SPin           = frPin;
 
                 // When GetPinDev succeeds, its pins override both pins worked out above, but ret
@@ -777,9 +777,9 @@ namespace IxnoVex
                 // ToPin.
                 if (!GetComponentWithBus((EZPRecord)dev.nTable))
                 {
-                    // The out arguments are given here in the order (pin, frPin), the reverse of
-                    // the other handlers, so the first pin from GetPinDev becomes the target pin.
-                    GetPinDev(ezIndMotor, dev, out pin, out frPin);
+                    // The out arguments are given here in the order (frPin, pin), as in the other
+                    // handlers, so the first pin from GetPinDev becomes the source pin.
+                    GetPinDev(ezIndMotor, dev, out frPin, out pin);
 
                 }
 
@@ -1085,7 +1085,7 @@ namespace IxnoVex
                     object1 = entryHT[prop1];
                 }
 
-                if(string.IsNullOrEmpty(object1.ToString()))
+                if(object1 != null && string.IsNullOrEmpty(object1.ToString()))
                 {
                     object1 = entryHT[prop1];
                 }
