@@ -925,6 +925,7 @@ namespace IxnoVex
 
                 IsConnectionAllowed(dataStruct.SExtRef, (EZPRecord)ezCable.nTable, (EZPRecord)conn.nTable, dataStruct.TExtRef, out pinNum);
                 dataStruct.SPin = pinNum;
+                int allowedFromPin = pinNum;
 
                 if (GetPinDev(ezCable, conn, out pinNum, out pinNum2))
                 {
@@ -949,7 +950,7 @@ namespace IxnoVex
 
                 // The rotation is computed from the source pin before GetPinDev may replace it, so
                 // it follows the pin chosen by IsConnectionAllowed.
-                string ret = RotateIfNecessary(LocTo, LocFrom, pinNum);
+                string ret = RotateIfNecessary(LocTo, LocFrom, allowedFromPin);
 
                 ezCable.SetRotation(ret);
 
