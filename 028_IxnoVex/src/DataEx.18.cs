@@ -1020,8 +1020,9 @@ namespace IxnoVex
 
 		/// <summary>
 		/// The first time a device is seen, its neighbour is stored on pin 0 and the call returns
-		/// true with pin 0. Later calls return false with pin 0 if the neighbour is already on some
-		/// pin. Otherwise they return true and record the neighbour on the free pin that was found.
+		/// true with pin 0. Later calls return pin 0 if the neighbour is already on some pin, with
+		/// true for a RECORD2 neighbour and false otherwise. Otherwise they return true and record
+		/// the neighbour on the free pin that was found.
 		/// </summary>
 		private bool IsConnectionAllowed(int dev, EZPRecord devRec, EZPRecord toDevRec, int toDev, out int pin)
 		{
@@ -1039,7 +1040,10 @@ namespace IxnoVex
 					{
 						bConn = true;
 					}
-					bConn = false;
+					else
+					{
+						bConn = false;
+					}
 				}
 				else
 				{
