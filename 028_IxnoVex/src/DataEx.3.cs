@@ -754,15 +754,17 @@ namespace IxnoVex
                                             //当时是横接母线的
                                             nBusx = nOphersex - nBrLen / 2 + 10;
                                             nBusy = nOpherse_y - 20;
-                                            // This scan has no nLastHit guard. A shifted point is
-                                            // re-checked against every entry, including the one it
-                                            // just left.
+                                            // nLastHit stops the same entry from being counted twice
+                                            // in a row. A shifted point is re-checked against every
+                                            // other entry.
+                                            int nLastHit = -1;
                                             for (int i = 0; i < locDic.Count; i++)
                                             {
                                                 Location loc = locDic.ElementAt(i).Value;
-                                                if ((loc.x == nBusx) && (loc.y == nBusy))
+                                                if ((loc.x == nBusx) && (loc.y == nBusy) && (nLastHit != i))
                                                 {
                                                     nBusx = nBusx + (nOphersex - nBusx) / 2 - 10;
+                                                    nLastHit = i;
                                                     i = 0;
                                                 }
                                             }
