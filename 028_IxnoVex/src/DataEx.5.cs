@@ -15,9 +15,8 @@ namespace IxnoVex
         private void UpdateLumpedLoad(ref EZLumpedLoad ezLumpedLoad, EZPRecord record, DictionaryEntry keyvalue, out bool MapSucess)
         {
             // Converts one imported lumped-load record into the device held by ezLumpedLoad.
-            // MapSucess is false only when the parent address field is the literal "-1". Any
-            // exception inside the try block is swallowed, so a load can come back partly filled
-            // while MapSucess still reads true.
+            // MapSucess is false when the parent address value is the literal "-1". Any
+            // exception inside the try block is swallowed and sets MapSucess to false.
             String[] dalvivan;
             ETLUMPEDLOAD lumpeload = ezLumpedLoad.etLoad;
 
@@ -30,14 +29,14 @@ namespace IxnoVex
             String entityid = String.Empty, ntable = String.Empty;
 
             // The "-1" default is overwritten on the next line. If the record has no PARENTADDR
-            // entry, parentID becomes null and the compare below throws outside the try block.
+            // entry, parentID becomes null and no parent value is read.
             Object parentID = "-1";
             parentID = keyPair[Helper.PARENTADDR];
-            Object parentValue = kvalue[parentID];
+            Object parentValue = parentID != null ? kvalue[parentID] : null;
             MapSucess = true;
             // The compare ignores case. A parent field that holds exactly "-1" marks the mapping
             // as failed, but the rest of the load is still processed.
-            if (String.Compare(parentID.ToString(), "-1", true) == 0)
+            if (parentValue != null && String.Compare(parentValue.ToString(), "-1", true) == 0)
             {
                 MapSucess = false;
             }
@@ -81,10 +80,10 @@ namespace IxnoVex
                         {
                             Object value = kvalue[addr];
 
-                            // A mapped field whose value is missing throws a
-                            // NullReferenceException here and ends all further processing of this
-                            // load. Add would also throw if dalvivan listed the same field twice.
-                            EtapEZDict.Add(etap, value.ToString());
+                            // A mapped field whose value is missing is skipped. Add would
+                            // throw if dalvivan listed the same field twice.
+                            if (value != null)
+                                EtapEZDict.Add(etap, value.ToString());
                         }
                     }
                 }
@@ -134,9 +133,8 @@ namespace IxnoVex
                                 // at index 1.
                                 if (locations.Count > 0)
                                     ezLumpedLoad.etLoad.LocX = locations[0].ToString();
-                                // This test also passes when only one location is present, and
-                                // then locations[1] throws.
-                                if (locations.Count >= 1)
+                                // Y is copied only when a second location is present.
+                                if (locations.Count > 1)
                                     ezLumpedLoad.etLoad.LocY = locations[1].ToString();
                             }
 
@@ -246,7 +244,7 @@ namespace IxnoVex
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { MapSucess = false; }
         }
 
         /// <summary>
@@ -294,7 +292,7 @@ namespace IxnoVex
                         if (addr != null)
                         {
                             Object value = kvalue[addr];
-                            // Null values are skipped here, unlike the load and panel paths. Each
+                            // Null values are skipped here, as in the load and panel paths. Each
                             // value present is converted from its hex form to a float string
                             // before mapping.
                             if (value != null)
@@ -345,9 +343,9 @@ namespace IxnoVex
 
                                 if (locations.Count > 0)
                                     ezCapacitor.etCapacitor.LocX = locations[0].ToString();
-                                // As with loads, a list holding only one location passes this test
-                                // and then throws on index 1, which sets MapSucess to false.
-                                if (locations.Count >= 1)
+                                // As with loads, Y is copied only when a second location is
+                                // present.
+                                if (locations.Count > 1)
                                     ezCapacitor.etCapacitor.LocY = locations[1].ToString();
                             }
 
@@ -443,7 +441,7 @@ namespace IxnoVex
                                 ezMCC.ezLumpLoad1.etLoad.LocX = locations[0].ToString();
                         }
 
-                        if (locations.Count >= 1)
+                        if (locations.Count > 1)
                         {
                             ezMCC.ezBus.etBus.LocY = locations[1].ToString();
                             if (!IsAutoLayout)
@@ -453,21 +451,19 @@ namespace IxnoVex
                         if (!IsAutoLayout)
                         {
                             string width = string.Empty;
-                            // A count of 2 passes this test and then throws on index 2. The bound
-                            // checks run before the height value is read, so IsYOutSideBound
-                            // always receives an empty string.
-                            if (locations.Count >= 2)
+                            // Width and height are read only when present, before the bound
+                            // checks run.
+                            if (locations.Count > 2)
                             {
                                 width = locations[2].ToString();
                             }
                             string height = string.Empty;
-                            IsXOutSideBound(width);
-                            IsYOutSideBound(height);
-
-                            if (locations.Count >= 3)
+                            if (locations.Count > 3)
                             {
                                 height = locations[3].ToString();
                             }
+                            IsXOutSideBound(width);
+                            IsYOutSideBound(height);
                         }
 
                         // A ninth location entry, at index 8, sets the bus length. A value of
@@ -550,7 +546,7 @@ namespace IxnoVex
                             // CSTATUS is read twice. The second read, further down, overwrites the
                             // bus status and also sets InService on the load.
                             tempID = mccCompProp[Helper.CSTATUS];
-                            if (tempID != null)
+                            if (tempID != null && kvalue[tempID] != null)
                             {
                                 tempValue = kvalue[tempID];
                                 ezMCC.ezLumpLoad1.CStatus = tempValue.ToString();
@@ -564,7 +560,7 @@ namespace IxnoVex
                                 ezMCC.ezBus.etBus.ContinuousAmp = ConvertHexToString(tempValue);
                             }
                             tempID = mccCompProp[Helper.CSTATUS];
-                            if (tempID != null)
+                            if (tempID != null && kvalue[tempID] != null)
                             {
                                 tempValue = kvalue[tempID];
                                 string val = ConvertHexToString(tempValue);
@@ -572,7 +568,7 @@ namespace IxnoVex
                                 ezMCC.ezLumpLoad1.etLoad.InService = tempValue.ToString();
                             }
                             tempID = mccCompProp[Helper.SCOMMENT];
-                            if (tempID != null)
+                            if (tempID != null && kvalue[tempID] != null)
                             {
                                 tempValue = kvalue[tempID];
                                 ezMCC.ezLumpLoad1.etLoad.CommentText = (tempValue.ToString());
@@ -716,9 +712,9 @@ namespace IxnoVex
                         {
                             Object value = kvalue[addr];
 
-                            // As in the load path, a null value throws here, the catch swallows
-                            // it, and MapSucess is set to false.
-                            EtapEZDict.Add(etap, value.ToString());
+                            // As in the load path, a null value is skipped.
+                            if (value != null)
+                                EtapEZDict.Add(etap, value.ToString());
                         }
                     }
                 }
