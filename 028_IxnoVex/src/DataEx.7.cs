@@ -131,7 +131,7 @@ namespace IxnoVex
                         // A Hashtable indexer returns null for a missing key, so fields this
                         // record type does not carry are skipped.
                         object ezValue = hashtable[ezField];
-                        if (ezValue != null)
+                        if (ezValue != null && propHT[ezValue] != null)
                         {
                             object value = propHT[ezValue];
                             // Raw values are stored as hex text and converted to float strings
@@ -317,7 +317,7 @@ namespace IxnoVex
                     {
                         object ezField = Helper.EZToEtapHarmonic[etap];
                         object ezValue = hashtable[ezField];
-                        if (ezValue != null)
+                        if (ezValue != null && propHT[ezValue] != null)
                         {
                             object value = propHT[ezValue];
                             value = ConvertHexToFloatStr(value.ToString());
@@ -497,7 +497,8 @@ namespace IxnoVex
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.r_3phase_mva =  b1.ToString();
+                        if (b1 != null)
+                            ezUtil.r_3phase_mva =  b1.ToString();
                     }
 
                     key1= hashtable[Helper.RKv];
@@ -512,27 +513,31 @@ namespace IxnoVex
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.RMW = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.RMW = b1.ToString();
                     }
 
                     key1 = hashtable[Helper.RMVAR];
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.RMVar = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.RMVar = b1.ToString();
                     }
 
                     key1 = hashtable[Helper.RSLGMVA];
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.r_slg_mva = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.r_slg_mva = b1.ToString();
                     }
                     key1 = hashtable[Helper.R3PHASEXRRATIO];
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.r_3phase_x_r_ratio = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.r_3phase_x_r_ratio = b1.ToString();
                     }
 
 
@@ -540,14 +545,16 @@ namespace IxnoVex
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.RMVABase = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.RMVABase = b1.ToString();
                     }
 
                     key1 = hashtable[Helper.RSLGXRRATIO];
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.r_slg_x_r_ratio = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.r_slg_x_r_ratio = b1.ToString();
                     }
 
           
@@ -555,7 +562,8 @@ namespace IxnoVex
                     if (key1 != null)
                     {
                         b1 = propHT[key1];
-                        ezUtil.CGenModel = b1.ToString();
+                        if (b1 != null)
+                            ezUtil.CGenModel = b1.ToString();
                     }
 
                     key1 = hashtable[Helper.SCOMMENT];
@@ -787,13 +795,6 @@ namespace IxnoVex
                     // The allowable-ampacity option is set to "1" for every imported cable,
                     // regardless of the record's contents.
                     ezCable.etCable.AllowableAmpOpt = "1";
-
-                    key1 = hashtable[Helper.RX1];
-                    if (key1 != null)
-                    {
-                        b1 = propHT[key1];
-                        ezCable.CImpedUnit = b1.ToString();
-                    }
 
                     key1 = hashtable[Helper.RX1];
                     if (key1 != null)
