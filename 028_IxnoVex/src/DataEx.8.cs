@@ -157,18 +157,20 @@ namespace IxnoVex
 
                         // The line takes X and Y from positions 2 and 3 of the location list.
                         // Fuses and relays take them from positions 0 and 1.
-                        if (loc.Count >= 2)
+                        if (loc.Count > 2)
                         {
                             ezXLine.etXLine.LocX = loc[2].ToString();
                         }
-                        if (loc.Count >= 3)
+                        if (loc.Count > 3)
                         {
                             ezXLine.etXLine.LocY = loc[3].ToString();
                         }
                         // Each coordinate is checked against the drawing bounds after it is
                         // assigned.
-                        IsXOutSideBound(loc[2].ToString());
-                        IsYOutSideBound(loc[3].ToString());
+                        if (loc.Count > 2)
+                            IsXOutSideBound(loc[2].ToString());
+                        if (loc.Count > 3)
+                            IsYOutSideBound(loc[3].ToString());
 
                     }
                 }
@@ -340,12 +342,14 @@ namespace IxnoVex
                         {
                             ezFuse.etFuse.LocX = loc[0].ToString();
                         }
-                        if (loc.Count >= 1)
+                        if (loc.Count > 1)
                         {
                             ezFuse.etFuse.LocY = loc[1].ToString();
                         }
-                        IsXOutSideBound(loc[0].ToString());
-                        IsYOutSideBound(loc[1].ToString());
+                        if (loc.Count > 0)
+                            IsXOutSideBound(loc[0].ToString());
+                        if (loc.Count > 1)
+                            IsYOutSideBound(loc[1].ToString());
                         // Position 10 of the location list holds the rotation. It is cast straight
                         // to int, so it must be stored as an int.
                         if (loc.Count > 10)
@@ -527,9 +531,9 @@ namespace IxnoVex
                 if (val4 != null)
                 {
                     ezFuse.SCoordSize = val4.ToString();
-                    // Every non-digit character is removed, including any decimal point, e.g.
+                    // Every character other than a digit or decimal point is removed, e.g.
                     // "100K" becomes "100". The unstripped text stays in SCoordSize.
-                    var val = Regex.Replace(val4.ToString(), @"[^\d]", "");
+                    var val = Regex.Replace(val4.ToString(), @"[^\d.]", "");
 
                     ezFuse.etFuse.Continuous = val;
                     ezFuse.etFuse.IECCurrent = val;
@@ -821,12 +825,14 @@ namespace IxnoVex
                         {
                             ezRelay.etUniversalRelay.LocX = loc[0].ToString();
                         }
-                        if (loc.Count >= 1)
+                        if (loc.Count > 1)
                         {
                             ezRelay.etUniversalRelay.LocY = loc[1].ToString();
                         }
-                        IsXOutSideBound(loc[0].ToString());
-                        IsYOutSideBound(loc[1].ToString());
+                        if (loc.Count > 0)
+                            IsXOutSideBound(loc[0].ToString());
+                        if (loc.Count > 1)
+                            IsYOutSideBound(loc[1].ToString());
                     }
                 }
                 #endregion
