@@ -142,8 +142,11 @@ namespace IxnoVex
                             
                         }
                        
-                        IsXOutSideBound(LocationInfo[0].ToString());
-                        IsYOutSideBound( LocationInfo[1].ToString());
+                        if (LocationInfo.Count > 1)
+                        {
+                            IsXOutSideBound(LocationInfo[0].ToString());
+                            IsYOutSideBound( LocationInfo[1].ToString());
+                        }
 
                         // Rotation sits at position 10 of the decoded graphic info, so it needs at
                         // least 11 entries.
@@ -459,8 +462,11 @@ namespace IxnoVex
                             
                         }
                        
-                    IsXOutSideBound(LocationInfo[0].ToString());
-                    IsYOutSideBound(LocationInfo[1].ToString());
+                    if (LocationInfo.Count > 1)
+                    {
+                        IsXOutSideBound(LocationInfo[0].ToString());
+                        IsYOutSideBound(LocationInfo[1].ToString());
+                    }
                     }
                 }
                 // Simple connect
