@@ -936,10 +936,9 @@ namespace IxnoVex
 
             var parentVal = currRec[Helper.PARENTADDR];
             var parentPValue = values[parentVal];
-            // A parent address of "0" means the bus has no parent. parentPValue is dereferenced
-            // here without a null check, so a record lacking the PARENTADDR value throws before
-            // the outer try block and escapes UpdateBus.
-            if (string.Compare(parentPValue.ToString(), "0", StringComparison.InvariantCultureIgnoreCase) == 0)
+            // A parent address of "0", or a record lacking the PARENTADDR value, means the bus
+            // has no parent.
+            if (parentPValue == null || string.Compare(parentPValue.ToString(), "0", StringComparison.InvariantCultureIgnoreCase) == 0)
             {
                 MapSucess = true;
                 // do nothing. Currently assuming reading of records are proper and parents come before the chhildren
