@@ -2261,8 +2261,8 @@ namespace TELTERIX
          // WM_COPYDATA apart from others.
          cpd.dwData = new System.IntPtr(WM_LORDELIN_PDEIMPORT);
          cpd.cbData = b.Length;
-         // ToInt32 truncates the pointer, so this is correct only in a 32-bit process.
-         cpd.lpData = new System.IntPtr(pData.ToInt32());
+         // The pointer is passed at its full width, so it holds in 32-bit and 64-bit processes.
+         cpd.lpData = pData;
 
          msgPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(cpd));
          System.Runtime.InteropServices.Marshal.StructureToPtr(cpd, msgPtr, false);
