@@ -22,6 +22,12 @@ namespace GarneBex.Tests
             serializer.Serialize(writer, cim);
             string xml = writer.ToString();
             Assert.Contains("http://iec.ch/TC57/2001/CIM-schema-cim10#", xml);
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(xml);
+            // Each device's base voltage is written in the RDF namespace.
+            var kv = doc.GetElementsByTagName("BaseVoltage.nominalVoltage", "*").Cast<System.Xml.XmlNode>().ToList();
+            Assert.NotEmpty(kv);
+            Assert.All(kv, n => Assert.Equal("http://www.w3.org/1999/02/22-rdf-syntax-ns#", n.NamespaceURI));
             CIM back = (CIM)serializer.Deserialize(new StringReader(xml));
             Assert.Equal("Fuse 1", back.lordelinFuse.Single().Name);
             Assert.Equal("B1", back.lordelinBreakerLVCB.Single().MRID);
