@@ -42,6 +42,10 @@ namespace TalviRix.Tests
             Assert.Equal("7", kv.ConvertToNorritixUnits("7"));
             // Not "value unit": nothing comes back.
             Assert.Equal(string.Empty, kv.ConvertToNorritixUnits("7  kV"));
+            // Both units prefixed: from the input's prefix to the expected one.
+            Assert.Equal("500", kv.ConvertToNorritixUnits("0.5 MV"));
+            var ohm = (NorritixImpedanceUnit)typeof(TransmissionLine).GetProperty("RNeg").GetCustomAttributes(typeof(NorritixUnits), false).Single();
+            Assert.Equal("2000", ohm.ConvertToNorritixUnits("2 kΩ"));
         }
 
         [Fact]
@@ -55,6 +59,11 @@ namespace TalviRix.Tests
             Impedance other = new Impedance();
             pde.MapData(other, new ArrayList { "Base kV" }, new ArrayList { "4.16" }, "Impedance");
             Assert.Null(other.KVbase);
+            // An aliased column does not also fill the next property, which has no alias.
+            Impedance next = new Impedance();
+            pde.MapData(next, new ArrayList { "Base MVA" }, new ArrayList { "100" }, "Impedance", true);
+            Assert.Equal("100", next.MVAbase);
+            Assert.Null(next.Amps);
         }
 
         [Fact]
