@@ -77,13 +77,41 @@ namespace FenteRio.Tests
             finally { Directory.SetCurrentDirectory(cwd); Directory.Delete(dir, true); }
         }
 
-        private static string Import(string spel, string fromXml, string dir = null)
+        // A first import, with no project export beside the project yet: the read failure is
+        // reported and the import goes on. Two DC dummy buses (three DC impedances in a row) get
+        // their own IDs.
+        [Fact]
+        public void FirstImportWithoutProjectExportGivesDistinctDcDummyBuses()
+        {
+            string spel = "<Container><PublishDoc><IObject UID='DOC1' FullPublish='Y' /></PublishDoc>" +
+                "<Cable UID='D1' ItemTag='Z1' /><Cable UID='D2' ItemTag='Z2' /><Cable UID='D3' ItemTag='Z3' />" +
+                "<IRel UID1='D1' UID2='D2' DefUID='CableConnection' /><IRel UID1='D2' UID2='D3' DefUID='CableConnection' /></Container>";
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                System.Windows.Forms.Form box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box != null) box.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            timer.Start();
+            string dir;
+            try { dir = Import(spel, null, null, Mapping.Replace("ETAPElement='Cable'", "ETAPElement='DCImpedance'")); }
+            finally { timer.Dispose(); }
+            try
+            {
+                PDE result = ReadResult(dir);
+                Assert.Equal(new[] { "Z1", "Z2", "Z3" }, result.LayOut.DCImpedanceList.Select(z => z.ID).OrderBy(s => s));
+                Assert.Equal(new[] { "DBus_1_DC", "DBus_2_DC" }, result.LayOut.DCBusList.Select(b => b.ID).OrderBy(s => s));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        private static string Import(string spel, string fromXml, string dir = null, string mapping = null)
         {
             dir = dir ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(dir, "DataEx_SPEL"));
             File.WriteAllText(Path.Combine(dir, "spel.xml"), spel);
-            File.WriteAllText(Path.Combine(dir, "map.xml"), Mapping);
-            File.WriteAllText(Path.Combine(dir, "FromP1.xml"), fromXml);
+            File.WriteAllText(Path.Combine(dir, "map.xml"), mapping ?? Mapping);
+            if (fromXml != null) File.WriteAllText(Path.Combine(dir, "FromP1.xml"), fromXml);
             Util.ArgsObj args = new Util.ArgsObj();
             args.NORRITIXProjectDir = dir;
             args.NORRITIXProjectName = "P1";
