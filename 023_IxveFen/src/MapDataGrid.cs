@@ -512,9 +512,9 @@ namespace IxveFen
                 return;
             }
 
-            // ActiveCell is dereferenced here before the null test just below, so that test only
-            // matters for its other clauses.
-            strKey = ugTableMap.ActiveCell.Column.Key.ToUpper();
+            // The key is the updated cell's, so the handler's own writes to other columns
+            // (UserAdded, the export name) do not re-run a branch.
+            strKey = e.Cell.Column.Key.ToUpper();
 
             if (!m_MappingChanged)
             {
