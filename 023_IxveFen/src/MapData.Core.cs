@@ -282,13 +282,13 @@ namespace IxveFen
             {
                 if ((unsortedList[i].Trim().Substring(0, 2).ToUpper().CompareTo("NV") != 0) && IsValidComp(unsortedList[i]))
                 {
+                    isDist = m_norritixDist;
                     bool isSharedDistOrCndt = SharedDistElement(unsortedList[i]);
                     TormeLia.ETCommonProps m_oDevice;
                     if (m_norritixDist && isSharedDistOrCndt != false)
                     {
-                        // isDist stays false for every later element once a shared element is met,
-                        // so the key-property index used below depends on the order of the element
-                        // list.
+                        // isDist is false only for this shared element, so the key-property index
+                        // used below follows the definition chosen for it.
                         isDist = false;
                         m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(unsortedList[i]), isDist);
                     }
