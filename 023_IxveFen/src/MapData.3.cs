@@ -183,16 +183,16 @@ namespace IxveFen
                 dtColumn.Columns.Add( DBColumns[i], typeof( string ) );
             }
 
-            // Each ETAP cell must hold an ETAPCondTypeData for the cast below. Only its
-            // ETAPCondType string is written.
+            // Each ETAP cell holds an ETAPCondTypeData, or DBNull for a cell left blank at load,
+            // which is stored as a null value. Only its ETAPCondType string is written.
             for ( int i = 0; i < dt.Rows.Count; i++ )
             {
                 dtColumn.Rows.Add( dtColumn.NewRow() );
                 dtColumn.Rows[i][0] = dt.Rows[i][0];
                 dtColumn.Rows[i][1] = dt.Rows[i][1];
 
-                NORRITIXCondTypeData etapCondType = ( NORRITIXCondTypeData )dt.Rows[i][2];
-                dtColumn.Rows[i][2] = etapCondType.NORRITIXCondType;
+                NORRITIXCondTypeData etapCondType = dt.Rows[i][2] as NORRITIXCondTypeData;
+                dtColumn.Rows[i][2] = etapCondType != null ? ( object )etapCondType.NORRITIXCondType : DBNull.Value;
             }
             // The rows were added and never accepted, so they are in Added state and Update sends
             // them as inserts.
@@ -426,9 +426,9 @@ namespace IxveFen
 				dtColumn.Rows.Add( dtColumn.NewRow() );
 				dtColumn.Rows[i][0] = dt.Rows[i][0];
 
-				// The cast requires every ETAP cell to hold an ETAPCondSizeData.
-				NORRITIXCondSizeData etapCondSize = ( NORRITIXCondSizeData )dt.Rows[i][1];
-				dtColumn.Rows[i][1] = etapCondSize.NORRITIXCondSize;
+				// A cell left blank at load holds DBNull, which is stored as a null value.
+				NORRITIXCondSizeData etapCondSize = dt.Rows[i][1] as NORRITIXCondSizeData;
+				dtColumn.Rows[i][1] = etapCondSize != null ? ( object )etapCondSize.NORRITIXCondSize : DBNull.Value;
 			}
 			dbDataAdapter.Update( dtColumn );
 
@@ -663,9 +663,9 @@ namespace IxveFen
                 dtColumn.Rows[i][0] = dt.Rows[i][0];
                 dtColumn.Rows[i][1] = dt.Rows[i][1];
 
-                // The cast requires every ETAP cell to hold an ETAPCondInsulationData.
-                NORRITIXCondInsulationData etapCondInsulation = ( NORRITIXCondInsulationData )dt.Rows[i][2];
-                dtColumn.Rows[i][2] = etapCondInsulation.NORRITIXCondInsulation;
+                // A cell left blank at load holds DBNull, which is stored as a null value.
+                NORRITIXCondInsulationData etapCondInsulation = dt.Rows[i][2] as NORRITIXCondInsulationData;
+                dtColumn.Rows[i][2] = etapCondInsulation != null ? ( object )etapCondInsulation.NORRITIXCondInsulation : DBNull.Value;
             }
             dbDataAdapter.Update( dtColumn );
 

@@ -644,10 +644,9 @@ namespace IxveFen
                 dtUpdate.Rows[i][0] = dt.Rows[i][0];  // arcgis code
                 dtUpdate.Rows[i][1] = dt.Rows[i][1];  // arcgis value
 
-                // This cast assumes every row has an ETAP value selected; unlike the phase save,
-                // there is no empty check here.
-                NORRITIXLineConfigData lineConfigData = (NORRITIXLineConfigData)dt.Rows[i][2];
-                dtUpdate.Rows[i][2] = lineConfigData.NORRITIXLineConfig;
+                // A row with no ETAP value selected holds DBNull, which is stored as a null value.
+                NORRITIXLineConfigData lineConfigData = dt.Rows[i][2] as NORRITIXLineConfigData;
+                dtUpdate.Rows[i][2] = lineConfigData != null ? (object)lineConfigData.NORRITIXLineConfig : DBNull.Value;
             }
 
             // The table has just been emptied, so every dtUpdate row is inserted.
