@@ -85,4 +85,23 @@ public class ActionListTests
         Assert.True((bool)dt.Rows[1]["Accept"]);
         Assert.False((bool)dt.Rows[2]["Accept"]);
     }
+
+    [Fact]
+    public void Spel_TickingTheFirstOfTwoRowsOfAnItem_CarriesTheTickToTheOther()
+    {
+        DataTable dt = Verbs.ActionListTable(new[]
+        {
+            new[] { "A7", "Bus", "Add", "false" },
+            new[] { "A7", "Bus", "Modify", "false" },
+        });
+        using (ActionList form = new ActionList(ref dt, false, "SPEL"))
+        {
+            form.Show();
+            UltraGrid grid = (UltraGrid)FormDriver.Find(form, "ugActionList");
+            Assert.True(grid.EditCell(grid.Rows[0].Cells["Accept"], true));
+            form.Close();
+        }
+        Assert.True((bool)dt.Rows[0]["Accept"]);
+        Assert.True((bool)dt.Rows[1]["Accept"]);
+    }
 }
