@@ -46,4 +46,12 @@ public class ETCommonPropsTests
         Assert.Equal("F7", load.FeederID);
         Assert.Contains("SubType=\"1\"", load.PDERow);
     }
+
+    [Fact]
+    public void LumpedLoad_ExchangeRowKeepsPercentTotalLoadBesideLoadType()
+    {
+        var load = new ETLUMPEDLOAD { PercentTotalLoad = "80", LoadType = "1" };
+        Assert.Contains("PercentTotalLoad=\"80\"", load.PDERow);
+        Assert.Contains("LoadType=\"1\"", load.PDERow);
+    }
 }
