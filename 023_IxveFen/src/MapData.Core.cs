@@ -113,7 +113,7 @@ namespace IxveFen
         /// <summary>
         /// Opens the Jet database and fills TableMap and FieldMap, linking them by Table3P to
         /// WSOrTable3P. Only update commands are generated explicitly. An OleDbException is shown
-        /// to the user and leaves the DataSet partly filled or null.
+        /// to the user and thrown on, so the form is not built on a missing DataSet.
         /// </summary>
         private void RefreshData(string ProjectPathAndName)
         {
@@ -206,6 +206,7 @@ namespace IxveFen
             catch (OleDbException e)
             {
                 MessageBox.Show(e.Message, "MapData - Refresh Data");
+                throw;
             }
         }
 

@@ -874,6 +874,7 @@ namespace IxveFen {
                 this.m_dsVM.Relations.Add(relation1);
             } catch (OleDbException exception) {
                 MessageBox.Show(exception.Message, "VoltageMapGrid - Refresh Data");
+                throw;
             }
         }
 
