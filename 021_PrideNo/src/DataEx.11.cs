@@ -101,9 +101,9 @@ namespace PrideNo
 			string strActualPhase = GetPhasePerExactPhase(EqPhase);
 
 			// The downstream element inherits this breaker's phase only if it has none yet.
-			if (!m_htETAPIDPhaseList.Contains(strConnections[3]))
+			if (!m_htEquipPhaseList.Contains(strConnections[3]))
 			{
-				m_htETAPIDPhaseList.Add(strConnections[3], EqPhase);
+				m_htEquipPhaseList.Add(strConnections[3], EqPhase);
 			}
 			else if (!m_htEquipPhaseList.ContainsValue(EqPhase))
 			{
@@ -269,9 +269,9 @@ namespace PrideNo
 			string SingleEqPhase = "", DoubleEqPhase = "";
 			string strActualPhase = GetPhasePerExactPhase(EqPhase);
 
-			if (!m_htETAPIDPhaseList.Contains(strConnections[3]))
+			if (!m_htEquipPhaseList.Contains(strConnections[3]))
 			{
-				m_htETAPIDPhaseList.Add(strConnections[3], EqPhase);
+				m_htEquipPhaseList.Add(strConnections[3], EqPhase);
 			}
 			else if (!m_htEquipPhaseList.ContainsValue(EqPhase))
 			{
