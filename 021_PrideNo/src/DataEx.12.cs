@@ -573,11 +573,11 @@ namespace PrideNo
             {
                 m_OLVHVCB.MaxkV = m_OLVHVCB.RatedKV;
             }
-            // An empty MaxkV becomes "0.0" so the conversion to double succeeds. Only an exact "0"
-            // triggers the default replacement below, so "0.0" is kept.
+            // An empty MaxkV becomes "0" so the conversion to double succeeds and the default
+            // replacement below applies.
             if (m_OLVHVCB.MaxkV == "")
             {
-                m_OLVHVCB.MaxkV = "0.0";
+                m_OLVHVCB.MaxkV = "0";
             }
             double defaultKV = Convert.ToDouble(m_OLVHVCB.MaxkV);
             DetermineLayer(UID, "HVCB", ref defaultKV, ref type, ref subtypeDescription);
