@@ -133,6 +133,39 @@ public class ExchangeTests : IDisposable
         Assert.Contains("2_1", new TDUpdateMongoDB(m_dir, "Feeder").GetConnectionsForElement("7_2"));
     }
 
+    private class RasterLayer : ESRI.ArcGIS.Carto.ILayer
+    {
+        public string Name { get; set; }
+        public bool Valid { get { return true; } }
+        public bool Visible { get; set; }
+    }
+
+    [Fact]
+    public void Connectivity_LayerWalkPassesOverALayerThatHoldsNoFeatures()
+    {
+        string map = Path.Combine(m_dir, "points.mxd.xml");
+        File.WriteAllText(map,
+@"<MapDocument><Map Name='Layers' Units='3'><Dataset Name='Electric' Network='ElectricNet'>
+  <FeatureClass Name='ElectricJunction' Alias='Electric Junction' ID='1' ShapeType='Point' FeatureType='SimpleJunction'><Feature OID='1' Shape='0 0'/></FeatureClass>
+  <FeatureClass Name='ServicePoint' Alias='Service Point' ID='3' ShapeType='Point' FeatureType='SimpleJunction'><Feature OID='4' Shape='50 0'/></FeatureClass>
+</Dataset></Map></MapDocument>".Replace('\'', '"'));
+        DataEx ex = StartAsMain(map);
+        var mc = (ESRI.ArcGIS.Controls.AxMapControl)Field(ex, "m_MC");
+        mc.LoadMxFile(map);
+        // An image layer between the two junction layers.
+        ((List<ESRI.ArcGIS.Carto.ILayer>)Field(mc.Map, "Layers_")).Insert(1, new RasterLayer { Name = "Photo" });
+        SetField(ex, "m_FLayers", mc.Map.Layers[new ESRI.ArcGIS.esriSystem.UIDClass { Value = "{E156D7E5-22AF-11D3-9F99-00C04F6BC78E}" }, true]);
+        SetField(ex, "m_htMappedFeatures", new System.Collections.Hashtable { { "Electric Junction", "DISTJUNCTION" }, { "Service Point", "DISTSPOTLOAD" } });
+        SetField(ex, "m_LAYERS", new System.Collections.Specialized.StringCollection[18]);
+        SetField(ex, "m_htUniqueOIDEquipIDList", new Dictionary<string, string>());
+
+        Call(ex, "CreateConsFromGeoNet");
+
+        var cons = (Dictionary<string, List<GNConsData>>)Field(ex, "dictGNConData");
+        Assert.True(cons.ContainsKey("1_1"));
+        Assert.True(cons.ContainsKey("4_3"));
+    }
+
     [Fact]
     public void FeatureMapping_FuseFeatureBecomesDistributionFuseRow()
     {
@@ -151,6 +184,46 @@ public class ExchangeTests : IDisposable
         Assert.Contains("RatedKV=\"12.47\"", row);
         // A fuse without a standard gets ANSI.
         Assert.Contains("Standard=\"ANSI\"", row);
+    }
+
+    [Fact]
+    public void FeatureMapping_SpotLoadWithoutSubtypesAndWithUnknownPhaseIsOutOfService()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        SetField(ex, "m_DSPLoad", new TormeLia.ETDISTSPOTLOAD());
+        ex.bPhaseToOutOfService = true;
+        var fields = new System.Collections.ArrayList { "FeederID" };
+        var values = new System.Collections.ArrayList { "F1" };
+        // No subtype table: the feature class has no subtypes.
+        object[] args = { values, fields, null, "9_4", "", "", "", 0 };
+        string row = (string)typeof(DataEx).GetMethod("UpdateDistSPLoad", Any).Invoke(ex, args);
+        Assert.Contains("ID=\"SpotLoad_9_4\"", row);
+        Assert.Contains("InService=\"0\"", row);
+    }
+
+    [Fact]
+    public void FeatureMapping_EdgeBecomesCableRowWithTheEdgeID()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        SetField(ex, "m_DEdge", new TormeLia.ETDISTEDGE());
+        SetField(ex, "m_DCable", new TormeLia.ETDISTCABLE());
+        var fields = new System.Collections.ArrayList { "FeederID", "RatedKV" };
+        var values = new System.Collections.ArrayList { "F1", "12.47" };
+        object[] args = { values, fields, null, "4_6", "", "", "" };
+        string row = (string)typeof(DataEx).GetMethod("UpdateDistEdge", Any).Invoke(ex, args);
+        Assert.StartsWith("<DISTCABLE ", row);
+        Assert.Contains("ID=\"Edge_4_6\"", row);
+        Assert.Contains("OID=\"4_6\"", row);
+    }
+
+    [Fact]
+    public void TransformerSide_KVOfTheLowerOfTwoConnectedEdgesIsTheSecondary()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        SetField(ex, "m_htLineKV", new System.Collections.Hashtable { { "7_2", new[] { "12.47", "" } }, { "8_2", new[] { "0.24", "" } } });
+        var edges = new HashSet<string> { "7_2", "8_2" };
+        Assert.False((bool)Call(ex, "GetCorrectCons", edges, 0.24));
+        Assert.True((bool)Call(ex, "GetCorrectCons", edges, 12.47));
     }
 
     [Fact]
