@@ -31,9 +31,9 @@ namespace PrideNo
             IFeatureCursor fCursor = this.GetSpatialFeatureCursor(fclass);
             IFeature f = fCursor.NextFeature();
 
-            try
+            while (f != null)
             {
-                while (f != null)
+                try
                 {
                     // If already added, get the next edge.
                     if (this.dictGNConData.ContainsKey(string.Format("{0}_{1}", f.OID, fclass.FeatureClassID)))
@@ -132,12 +132,14 @@ namespace PrideNo
                     // Get the next edge.
                     f = fCursor.NextFeature();
                 }
-            }
-            catch (COMException)
-            {
+                catch (COMException)
+                {
+                    // An edge whose network query throws is skipped; the next edge is read.
+                    f = fCursor.NextFeature();
+                }
             }
 
-            // The cursor is released after the loop, and also when a COMException ended it early.
+            // The cursor is released after the loop.
             Marshal.ReleaseComObject(fCursor);
         }
 
