@@ -663,7 +663,7 @@ namespace TorlaVik{
             if (pFeatLayer == null)
                 return;
 
-            pFeatWs = (IFeatureWorkspace)pFeatLayer.FeatureClass.FeatureDataset.Workspace;
+            pFeatWs = (IFeatureWorkspace)((IDataset)pFeatLayer.FeatureClass).Workspace;
 
             try
             {
