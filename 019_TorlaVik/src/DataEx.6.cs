@@ -433,7 +433,7 @@ namespace TorlaVik
 						if (sID.Length > 6 && (sID.Substring(0, 6).CompareTo("Cable_") == 0 &&
 							sElement.CompareTo("CABLE") == 0)) break;
 
-						sQry = "//COMPONENTS/" + sElement + "[@ID = '" + sID + "']";
+						sQry = "//COMPONENTS/" + sElement + "[@ID = " + XPathLiteral(sID) + "]";
 						nodeFromPS = ToPSList.SelectNodes(sQry);
 
 						//If component does NOT exist in Study Case
