@@ -227,6 +227,58 @@ public class ExchangeTests : IDisposable
     }
 
     [Fact]
+    public void FieldMap_SubLayerThatIsAlsoAMapLayerKeepsItsLayer()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        var mc = (ESRI.ArcGIS.Controls.AxMapControl)Field(ex, "m_MC");
+        mc.LoadMxFile(WriteMap());
+        var dpd = (ESRI.ArcGIS.Carto.IFeatureLayer)mc.get_Layer(0);
+        var sub = (ESRI.ArcGIS.Carto.IFeatureLayer)mc.get_Layer(1);
+        var layers = new System.Collections.Specialized.StringCollection[18];
+        layers[7] = new System.Collections.Specialized.StringCollection { "DPD" };
+        layers[12] = new System.Collections.Specialized.StringCollection { "DPD Sub" };
+        SetField(ex, "m_LAYERS", layers);
+        var map = new Dictionary<string, ESRI.ArcGIS.Carto.IFeatureLayer> { { "DPD", dpd }, { "DPD Sub", sub } };
+        SetField(ex, "m_htFeatureMap", map);
+        Call(ex, "AddSubDPDLayers");
+        Assert.Same(sub, map["DPD Sub"]);
+    }
+
+    [Fact]
+    public void FieldMap_ClassWithoutSubtypesTakesEveryRefNameAsSubtype()
+    {
+        string file = Path.Combine(m_dir, "dgn.mxd.xml");
+        File.WriteAllText(file,
+@"<MapDocument><Map Name='Layers' Units='3'><Dataset Name='Dgn'>
+  <FeatureClass Name='Devices' Alias='Devices' ID='4' ShapeType='Point' FeatureType='Simple'>
+    <Field Name='RefName' Type='String'/><Feature OID='1' Shape='0 0' RefName='Fuse'/><Feature OID='2' Shape='1 0' RefName='Switch'/>
+  </FeatureClass>
+</Dataset></Map></MapDocument>".Replace('\'', '"'));
+        DataEx ex = StartAsMain(file);
+        var mc = (ESRI.ArcGIS.Controls.AxMapControl)Field(ex, "m_MC");
+        mc.LoadMxFile(file);
+        Call(ex, "GetSubTypesFromLayerField", "Devices", ((ESRI.ArcGIS.Carto.IFeatureLayer)mc.get_Layer(0)).FeatureClass);
+        Assert.Equal(new HashSet<string> { "Fuse", "Switch" }, ((Dictionary<string, TELTERIX.MappingStruct>)Field(ex, "SubTypesCodes"))["Devices"].subTypes);
+    }
+
+    [Fact]
+    public void Transformer_ConnectedElementsAreMatchedToTheSideOfTheirKV()
+    {
+        DataEx ex = StartAsMain(WriteMap());
+        // The transformer X1 (13.8/0.48 kV) touches a primary line, a junction with no kV and a
+        // secondary line.
+        var cons = new DataTable();
+        foreach (string c in new[] { "UID", "To1ID", "To2ID", "To3ID" }) cons.Columns.Add(c);
+        cons.Rows.Add("X1", "L1", "J9", "L2");
+        SetField(ex, "m_dtConToXform", cons);
+        SetField(ex, "m_htETAPIDkVList", new System.Collections.Hashtable { { "L1", "13.8" }, { "L2", "0.48" } });
+        object[] args = { "X1", "13.8", "0.48", null, null };
+        typeof(DataEx).GetMethod("GetXFORMPrimSecCons", Any).Invoke(ex, args);
+        Assert.Equal("L1", args[3]);
+        Assert.Equal("L2", args[4]);
+    }
+
+    [Fact]
     public void Geometry_ElementsWrittenForTDUpdateAreReadBackWithTypeXmlAndConnections()
     {
         StartAsMain(WriteMap());
