@@ -254,7 +254,7 @@ namespace ComtradeReader
                 + 4 //time stamp microseconds
                 + 4; //sample number 
 
-            using (FileStream f = new FileStream(fileName, FileMode.Open))
+            using (FileStream f = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 // A trailing partial record is ignored.
                 int n = (int)f.Length / length;
