@@ -99,4 +99,23 @@ public class ComtradeReaderTests
         Assert.Equal(1, r.Data.digitalValues[1][15]);
         Assert.Equal("[Public Record_Information]\r\n", r.Info);
     }
+
+    [Fact]
+    public void BinaryDataFileOpenReadOnlyElsewhere_IsStillRead()
+    {
+        // a data file that may only be read (here: held open read-only by another reader)
+        string dir = NewDir();
+        string cfg91 = Path.Combine(dir, "a.cfg"), cfg99 = Path.Combine(dir, "b.cfg"), dat = Path.Combine(dir, "r.dat");
+        File.WriteAllText(cfg91, "S,1\r\n1,1A,0D\r\n1,VA,A,,kV,1,0,0,-9,9\r\n60\r\n0\r\n01/01/91,00:00:00\r\n01/01/91,00:00:00\r\nBINARY\r\n");
+        File.WriteAllText(cfg99, "S,1,1999\r\n1,1A,0D\r\n1,VA,A,,kV,1,0,0,-9,9,1,1,P\r\n60\r\n0\r\n0,1\r\n01/01/1999,00:00:00\r\n01/01/1999,00:00:00\r\nBINARY\r\n1\r\n");
+        using (BinaryWriter w = new BinaryWriter(File.Create(dat)))
+        {
+            w.Write(1); w.Write(0); w.Write((short)5);
+        }
+        using (new FileStream(dat, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            Assert.Equal(new[] { 5 }, new IEEE1991Reader("", cfg91, dat).Data.analogValues[0]);
+            Assert.Equal(new[] { 5 }, new IEEE1999Reader("", cfg99, dat, Path.Combine(dir, "b.inf")).Data.analogValues[0]);
+        }
+    }
 }
