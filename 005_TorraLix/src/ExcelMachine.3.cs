@@ -406,9 +406,7 @@ namespace TorraLix
         }
         private string GetMappedFields(string TableName, out ArrayList etapFields, string TypeETAP)
         {
-            // The table name is placed inside a filter literal, so a name containing an apostrophe
-            // breaks the Select expression.
-            string filter3Sheet = string.Format("[WSorTAble3P] = '{0}' AND LEN(TRIM(ISNULL([NORRITIXField],''))) > 0", TableName);
+            string filter3Sheet = string.Format("[WSorTAble3P] = '{0}' AND LEN(TRIM(ISNULL([NORRITIXField],''))) > 0", TableName.Replace("'", "''"));
 
             StringBuilder ETAPField3PMappedFields = new StringBuilder();
 
