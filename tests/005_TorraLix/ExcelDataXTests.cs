@@ -398,4 +398,31 @@ public class ExcelDataXTests
         Assert.True(wb.IsSheetHidden(wb.GetSheetIndex("Static Loads")));
         Assert.Equal("Plant One", wb.GetSheet("FormulaHelper").GetRow(0).GetCell(1).StringCellValue);
     }
+
+    /// <summary>A worksheet whose name holds an apostrophe is imported like any other.</summary>
+    [Fact]
+    public void Main_Import_WorksheetNameWithApostrophe()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Pump's Induction Motor");
+        Put(ws, 7, "ID", "Description", "HP", "kV");
+        Put(ws, 11, "M-101", "Feed pump", 75, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.Equal("75", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR[@ID='M-101']")).GetAttribute("HP"));
+        Assert.NotNull(x.SelectSingleNode("/PDE/CONNECTIONS/CONNECT[@FromID='M-101' and @ToID=\"Pump's Induction Motor\"]"));
+    }
 }
