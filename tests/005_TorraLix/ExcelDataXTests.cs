@@ -425,4 +425,24 @@ public class ExcelDataXTests
         Assert.Equal("75", ((XmlElement)x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR[@ID='M-101']")).GetAttribute("HP"));
         Assert.NotNull(x.SelectSingleNode("/PDE/CONNECTIONS/CONNECT[@FromID='M-101' and @ToID=\"Pump's Induction Motor\"]"));
     }
+
+    /// <summary>Two motors whose IDs give the same sheet name ("History" becomes "History_") get numbered sheets.</summary>
+    [Fact]
+    public void Main_ExportDatasheet_IDsGivingOneSheetNameAreNumbered()
+    {
+        string dir = NewDir();
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS><INDMOTOR ID=\"History\" IID=\"5\" HP=\"30\" OtiGUID=\"g-2\"/>" +
+            "<INDMOTOR ID=\"History_\" IID=\"4\" HP=\"75\" OtiGUID=\"g-1\"/></COMPONENTS><CONNECTIONS/></PDE>");
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]> { ["DataFile"] = new[] { "btnOK" } };
+        int rc = RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lExportDatasheet", "-x" + xml }, answers, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        string shown = Path.Combine(dir, "ExcelExport", "INDMOTOR.shown.xls");
+        Assert.True(File.Exists(shown), string.Join(", ", seen));
+        IWorkbook wb;
+        using (var fs = File.OpenRead(shown)) wb = WorkbookFactory.Create(fs);
+        Assert.Equal(30, wb.GetSheet("1.History_").GetRow(3).GetCell(2).NumericCellValue);
+        Assert.Equal(75, wb.GetSheet("2.History_").GetRow(3).GetCell(2).NumericCellValue);
+    }
 }
