@@ -445,4 +445,41 @@ public class ExcelDataXTests
         Assert.Equal(30, wb.GetSheet("1.History_").GetRow(3).GetCell(2).NumericCellValue);
         Assert.Equal(75, wb.GetSheet("2.History_").GetRow(3).GetCell(2).NumericCellValue);
     }
+
+    /// <summary>
+    /// A report whose data range starts in column B: the existing motor is updated in place and
+    /// the new one is added below it.
+    /// </summary>
+    [Fact]
+    public void Main_ExportTabular_ExistingReportWithDataFromColumnB()
+    {
+        string dir = NewDir();
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS><INDMOTOR ID=\"M-1\" IID=\"4\" HP=\"80\" OtiGUID=\"g-1\"/>" +
+            "<INDMOTOR ID=\"M-2\" IID=\"5\" HP=\"30\" OtiGUID=\"g-2\"/></COMPONENTS><CONNECTIONS/></PDE>");
+        string book = Path.Combine(dir, "report.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet meta = wb.CreateSheet("MetaData");
+        Put(meta, 1, "Export parameters");
+        Put(meta, 5, "Address_DataTypes", "A1");
+        Put(meta, 6, "Address_ProjectInfo", "A1:B2");
+        Put(meta, 7, "Device1_WorksheetName", "Motors");
+        Put(meta, 8, "Device1_XmlTag", "INDMOTOR");
+        Put(meta, 9, "Device1_DataAddress", "B3:D3");
+        wb.CreateSheet("FormulaHelper");
+        ISheet motors = wb.CreateSheet("Motors");
+        Put(motors, 1, "Motors", "Motor", "HP", "GUID");
+        Put(motors, 3, null, "[ID]", "[HP]", "[OtiGUID]");
+        Put(motors, 4, null, "M-1", 75, "g-1");
+        using (var fs = File.Create(book)) wb.Write(fs);
+
+        var seen = new List<string>();
+        int rc = RunInProcess(new[] { "DataFile:rbExportExisting;rbTabular;txtDataFile=" + book + ";btnOK", "MessageBox:Yes", "--",
+            "-d" + dir, "-nPlant1.netprj", "-h1", "-lExportDataTables", "-x" + xml }, seen);
+        Assert.True(rc == 0, string.Join(", ", seen));
+        var report = (Excel.Worksheet)Excel.Application.Shown.Last().Workbooks[1].Worksheets["Motors"];
+        var rows = (object[,])report.get_Range("B4", "D5").Value2;
+        Assert.Equal(new object[] { "M-1", "80", "g-1" }, new[] { rows[1, 1], Convert.ToString(rows[1, 2]), rows[1, 3] });
+        Assert.Equal(new object[] { "M-2", "30", "g-2" }, new[] { rows[2, 1], Convert.ToString(rows[2, 2]), rows[2, 3] });
+    }
 }
