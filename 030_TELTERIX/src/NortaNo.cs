@@ -1971,13 +1971,13 @@ namespace TELTERIX
          double dVal;
          try
          {
-            // Parses with the current culture, not XML invariant rules as the name suggests;
-            // unparsable text gives 0 without any message.
+            // Parses with invariant rules, as CXmlString writes; unparsable text gives 0 without
+            // any message.
             if ((sVal == null) || (sVal.Trim().Length == 0))
                return 0;
             else
             {
-               bool success = double.TryParse(sVal, out dVal);
+               bool success = double.TryParse(sVal, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dVal);
                if (success)
                   return dVal;
                else
