@@ -261,4 +261,37 @@ public class GenerateDXFTests
             Directory.Delete(dir, true);
         }
     }
+
+    // On a machine whose locale writes a decimal comma the data block border keeps its
+    // coordinates, written with a decimal point like the rest of the drawing.
+    [Fact]
+    public void ProcessDevices_DataBlockBorderUnderDecimalCommaLocale()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        string exeDir = Path.GetDirectoryName(typeof(GenerateDXF).Assembly.Location);
+        GenerateDXF g = new GenerateDXF();
+        g.PixelsPerInch = 96;
+        Set(g, "m_ETAPXML", Path.Combine(dir, "in.xml"));
+        Set(g, "m_ETAPDXF", Path.Combine(dir, "plan.dxf"));
+        g.gs_Template1 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template1.DXF"));
+        g.gs_Template2 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template2.DXF"));
+        g.gs_Template3 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template3.DXF"));
+        Call(g, "setNewHandle");
+        XmlDocument doc = Load("<PDE Flat='0'><LAYOUT><INDMOTOR ID='Mtr1' IID='3' MetafileName='DEVICE.WMF' LocX='100' LocY='300' LocL='90' LocT='290' LocR='110' LocB='310'>" +
+            "<DatablockOLV LocL='120.5' LocT='290' LocR='200.25' LocB='320.5' bShowBorder='1'><Entries><Entry Alias='P' Value='75' Unit='kW'>" +
+            "<Format AliasXPos='122' ValueXPos='140' UnitXPos='170' OriginY='295' /></Entry></Entries></DatablockOLV></INDMOTOR></LAYOUT><CONNECTIONS /></PDE>");
+        g.gtvDwgs = new TreeView();
+        Call(g, "CreateNetTree", doc.SelectSingleNode("/PDE/LAYOUT"), g.gtvDwgs, null);
+        Find(g.gtvDwgs.Nodes, "Main").Checked = true;
+
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try { Assert.True((bool)Call(g, "ProcessDevices", doc.SelectSingleNode("/PDE/LAYOUT"), doc.SelectSingleNode("/PDE/CONNECTIONS"))); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+        var border = Entities(Path.Combine(dir, "plan.DXF")).Single(e => Value(e, "0") == "LWPOLYLINE" && Ys(e).Length == 4);
+        Assert.Equal(new[] { "120.5", "200.25", "200.25", "120.5" }, border.Where(p => p.Key == "10").Select(p => p.Value));
+        Assert.Equal(new[] { "4710", "4710", "4679.5", "4679.5" }, Ys(border));
+    }
 }
