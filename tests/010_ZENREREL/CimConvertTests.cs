@@ -76,5 +76,20 @@ namespace ZENREREL.Tests
             Assert.Equal(NorritixDevEnum.Bus, Helper.NorritixDevDict.FindKeyFromValue("BUS"));
             Assert.Throws<KeyNotFoundException>(() => Helper.NorritixDevDict.FindKeyFromValue("NOSUCH"));
         }
+
+        // A capacitor's kvar per bank is written to CIM in MVAr.
+        [Fact]
+        public void CapacitorKvarPerBankGoesToCimAsMvar()
+        {
+            string pde = Temp("<PDE ProjectName=\"P1\"><LAYOUT><BUS ID=\"Bus1\" NominalkV=\"0.48\" /><CAPACITOR ID=\"C1\" KvarPerBank=\"300\" NumBanks=\"2\" />" +
+                "</LAYOUT><CONNECTIONS>" + Link("CAPACITOR", "C1", 0, "Bus1") + "</CONNECTIONS></PDE>"), cim = Temp(null);
+            try
+            {
+                Assert.True(new CIMXmlPropReader(Table).IsRead);
+                Assert.True(new ConvertNorritixToCIM(pde, cim).NorritixToCIMMapping());
+                Assert.Contains("<cim:ShuntCompensator.mVArPerSection>0.3</cim:ShuntCompensator.mVArPerSection>", File.ReadAllText(cim));
+            }
+            finally { File.Delete(pde); File.Delete(cim); }
+        }
     }
 }
