@@ -420,13 +420,13 @@ namespace VelneNia
             else if (propInfo.PropertyType.IsEnum)
             {
                 Type t = propInfo.PropertyType;
-                // Names like "Fast" parse directly. Other text falls through to
-                // Convert.ChangeType, which does not convert a string to an enum and throws.
+                // Names like "Fast" parse directly. Other text is parsed ignoring case or as a
+                // numeric value.
                 if (Enum.IsDefined(t, value))
                 {
                     return Enum.Parse(t, value);
                 }
-                return Convert.ChangeType(value, propInfo.PropertyType);
+                return Enum.Parse(t, value, true);
             }
             else if (propInfo.PropertyType == typeof(bool))
             {
