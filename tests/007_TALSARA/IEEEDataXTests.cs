@@ -165,4 +165,38 @@ public class IEEEDataXTests
         foreach (var msg in new[] { "BasekVIsZero", "DupBusID", "ZIsLessThan4", "FixedTapOutOfRange" })
             Assert.Contains(msg, log);
     }
+
+    // OK with an empty file path: the failed read and the log that cannot be written are
+    // reported in message boxes, and the import ends without an unhandled exception.
+    [Fact]
+    public void PerformImport_EmptyFilePathIsReportedNotThrown()
+    {
+        var boxes = new System.Collections.Generic.List<string>();
+        Exception err = null;
+        var t = new Thread(() =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                    if (f.GetType().Name == "MessageBoxForm") { boxes.Add(f.Text); f.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                var form = new IEEEDataX();
+                typeof(IEEEDataX).GetField("m_FilePathAndName", Any).SetValue(form, "");
+                ((NortaNo)typeof(IEEEDataX).GetField("m_GU", Any).GetValue(form)).ProcessArgs(new[] { "-d" + Path.GetTempPath(), "-nTestProject", "-h1" });
+                form.PerformImport();
+            }
+            catch (Exception e) { err = e; }
+            finally { timer.Dispose(); }
+        });
+        t.IsBackground = true;
+        t.SetApartmentState(ApartmentState.STA);
+        t.Start();
+        Assert.True(t.Join(60000), "blocked");
+        Assert.Null(err);
+        Assert.Contains(boxes, b => b.EndsWith("- SaveLog"));
+    }
 }
