@@ -335,7 +335,7 @@ namespace TorraLix
             }
             catch (Exception exception)
             {
-                MessageBox.Show(string.Format(exception.Message, new object[0]), "getConnectionXML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(exception.Message, "getConnectionXML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return string.Empty;
             }
         }
@@ -404,7 +404,7 @@ namespace TorraLix
             catch (Exception exception)
             {
                 arBlankVals = null;
-                MessageBox.Show(string.Format(exception.Message, new object[0]), "setPropTagsAndIndex", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(exception.Message, "setPropTagsAndIndex", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
