@@ -118,4 +118,66 @@ public class ETEAViewTests
             Assert.Equal("      MM62", grid[26, 1].Text);
         }
     }
+
+    private class RowsViewer : TestRowsViewer
+    {
+        public RowsViewer()
+        {
+            FieldInfo data = typeof(EAViewer).GetField("eaData", BindingFlags.Instance | BindingFlags.NonPublic);
+            data.SetValue(this, Activator.CreateInstance(data.FieldType, new object[] { null }));
+            SetupGridColumns();
+        }
+        public void Rebuild(object table) { typeof(EAViewer).GetField("dataTableObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, table); GetRows(); }
+    }
+
+    private static EAHourlySummaryDataTable Meters(params string[] ids)
+    {
+        EAHourlySummaryDataTable t = new EAHourlySummaryDataTable();
+        foreach (string id in ids)
+        {
+            EAHourlySummaryRow r = t.NewEAHourlySummaryRow();
+            r.ElementID = id; r.ScheduleName = "S"; r.MType = "I"; r.AtTime = new DateTime(2024, 3, 1);
+            r.Area = "A"; r.Zone = "Z"; r.Region = "R"; r.ImpOnMWh = 1;
+            t.AddEAHourlySummaryRow(r);
+        }
+        return t;
+    }
+
+    [Fact]
+    public void CollapsedCategoryStaysCollapsedOverItsMetersWhenTheGridIsRebuilt()
+    {
+        // The zone group comes last, so a meter fewer in the area and region groups moves it up two rows.
+        using (RowsViewer viewer = new RowsViewer())
+        {
+            GridControl grid = viewer.EAGrid;
+            Func<int> category = () => { int i = 1; while (grid[i, 1].Text != "All Zones") i++; return i + 2; };
+            viewer.Rebuild(Meters("M1", "M2", "M3"));
+            viewer.ShowHideRows(category(), false, true);
+            viewer.Rebuild(Meters("M1", "M2"));
+            int c = category();
+            Assert.Equal(new[] { false, false, true, true }, new[] { grid.HideRows[c - 1], grid.HideRows[c], grid.HideRows[c + 1], grid.HideRows[c + 2] });
+        }
+    }
+
+    [Fact]
+    public void ReportGroupsYearlyRowsOverNullsAndKeepsTheLargestDemand()
+    {
+        // Two yearly rows of one meter: the first has no import energy, the second a lower on-peak demand.
+        EASummaryDataTable t = new EASummaryDataTable();
+        foreach (short period in new short[] { 1, 2 })
+        {
+            EASummaryRow r = t.NewEASummaryRow();
+            r.ElementID = "M1"; r.ScheduleName = "S"; r.Period = period; r.MType = "G";
+            r.Area = "A"; r.Zone = "Z"; r.Region = "R"; r.OnMWD = period == 1 ? 50 : 30;
+            if (period == 2) r.ImpOnMWh = 7;
+            t.AddEASummaryRow(r);
+        }
+        Assert.Equal(50f, typeof(EnergyUsageReport).GetMethod("ExtractMaxDemand", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EASummaryRow), typeof(EASummaryDataTable) }, null)
+            .Invoke(new EnergyUsageReport(), new object[] { t[0], t }));
+        System.Collections.Hashtable generators = new System.Collections.Hashtable();
+        typeof(EAViewer).Assembly.GetType("ETEAView.DataCalc").GetMethod("GetAreasData")
+            .Invoke(null, new object[] { t, DataMode.Yearly, generators, new System.Collections.Hashtable(), new System.Collections.Hashtable() });
+        EASummaryRow kept = (EASummaryRow)((System.Collections.ArrayList)generators["A"])[0];
+        Assert.Equal(7f, kept.ImpOnMWh);
+    }
 }
