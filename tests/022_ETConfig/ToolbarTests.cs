@@ -54,5 +54,23 @@ namespace ETConfig.Tests
             Assert.Equal("0", button.GetAttribute("Grid.Row"));     // button3: top row, second column
             Assert.Equal("1", button.GetAttribute("Grid.Column"));
         }
+
+        // A two-row toolbar with only button3 set: the filler for slot 2 spans both rows of the
+        // last column, as button2 itself would, and a small color value is written as a full brush.
+        [Fact]
+        public void ToolbarXaml_Slot2FillerInLastColumn_SmallColorPadded()
+        {
+            string xaml = Path.Combine(NewDir(), "OnlineToolbar.xaml");
+            ConfigState cs = new ConfigState();
+            cs.olToolbar.RowNum = "2";
+            cs.olToolbar.ColumnNum = "3";
+            cs.olToolbar.ButtonConfig.Add(new OnlineToolbarData { ButtonPosition = "button3", BgColor = "255" });
+            OnlineToolbarData.ProcessXamlFile(xaml, cs);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(xaml);
+            XmlElement filler = (XmlElement)doc.SelectSingleNode("//*[@Name='button2']");
+            Assert.Equal(new[] { "0", "2", "2" }, new[] { filler.GetAttribute("Grid.Row"), filler.GetAttribute("Grid.Column"), filler.GetAttribute("Grid.RowSpan") });
+            Assert.Equal("#0000FF", ((XmlElement)doc.SelectSingleNode("//*[@Name='button3']")).GetAttribute("Background"));
+        }
     }
 }
