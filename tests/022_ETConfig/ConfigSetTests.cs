@@ -97,5 +97,17 @@ namespace ETConfig.Tests
             Assert.True(stayedOpen);
             Assert.Equal(before, after);
         }
+
+        // An older set file (no fileVersion) whose console settings lack some Accept* values is
+        // still brought to version 1 (its "true"/"false" become 1/0) and can then be read.
+        [Fact]
+        public void OldConfigFile_LackingAcceptValues_UpdatedAndRead()
+        {
+            string xml = Path.Combine(NewDir(), "cfg.xml");
+            File.WriteAllText(xml, "<ConfigSet><ConfigState configName=\"Old\"><AdvancedConsole AcceptPrimary=\"true\" AcceptILS=\"false\" /></ConfigState></ConfigSet>");
+            Assert.StartsWith("Updated", ConfigSet.UpdateConfigFile(xml));
+            ConfigState cs = Read(xml).FindByName("Old");
+            Assert.Equal(new[] { 1, 0 }, new[] { cs.advConsole.AcceptPrimary, cs.advConsole.AcceptILS });
+        }
     }
 }
