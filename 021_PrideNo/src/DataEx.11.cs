@@ -595,7 +595,7 @@ namespace PrideNo
 				return;
 			}
 
-			pFWorkspace = (IFeatureWorkspace)(pGeoFeatureLayer.FeatureClass.FeatureDataset.Workspace);
+			pFWorkspace = (IFeatureWorkspace)((IDataset)pGeoFeatureLayer.FeatureClass).Workspace;
 			ITable pTblSrc;
 			try
 			{
