@@ -429,6 +429,14 @@ namespace PrideNo
                     return "Remove";
             }
         }
+
+        private string XPathLiteral(string s)
+        {
+            if (s.IndexOf('\'') < 0) return "'" + s + "'";
+            if (s.IndexOf('"') < 0) return "\"" + s + "\"";
+            return "concat('" + s.Replace("'", "', \"'\", '") + "')";
+        }
+
         /// <summary>
         /// Walks the previous export for components tagged UserField7 = "ArcGIS" that are absent
         /// from the current list, and builds a Delete row for each. The loop stops at the first
@@ -459,7 +467,7 @@ namespace PrideNo
                         break;
                     }
 
-                    SearchString = "//COMPONENTS/" + sName + "[@ID = '" + sID + "']";
+                    SearchString = "//COMPONENTS/" + sName + "[@ID = " + XPathLiteral(sID) + "]";
 
                     NodeList = ToPSList.SelectNodes(SearchString);
 
@@ -560,7 +568,7 @@ namespace PrideNo
             // Add. When m_XmlFromPS is null, every item counts as an Add.
             if (m_XmlFromPS != null)
             {
-                string searchStr = string.Format("//*/{0}[@GUID_GIS = '{1}']",s3PName, guidGIS);
+                string searchStr = string.Format("//*/{0}[@GUID_GIS = {1}]",s3PName, XPathLiteral(guidGIS));
                 NodeList = m_XmlFromPS.SelectNodes(searchStr);
                 if ((NodeList != null) && (NodeList.Count > 0))
                 {
@@ -569,7 +577,7 @@ namespace PrideNo
                 }
                 else
                 {
-                    searchStr = string.Format("//{0}[@ID = '{1}']", s3PName, sItemId);
+                    searchStr = string.Format("//{0}[@ID = {1}]", s3PName, XPathLiteral(sItemId));
 
                     NodeList = m_XmlFromPS.SelectNodes(searchStr);
 
