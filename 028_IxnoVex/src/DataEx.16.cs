@@ -301,7 +301,7 @@ namespace IxnoVex
                 }
                 else
                 {
-                    ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)toType, conn.SExtRef, out pin);
+                    ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)ezSyncGen.nTable, conn.SExtRef, out pin);
                 }
 
                 conn.TPin       = pin;
@@ -420,8 +420,6 @@ namespace IxnoVex
                 }
                 else
                 {
-                    // Unlike the generator handler, the source's own table is passed as the second
-                    // record type here.
                     ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)ezCapacitor.nTable, conn.SExtRef, out pin);
                 }
 
