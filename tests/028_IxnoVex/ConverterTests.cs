@@ -63,9 +63,10 @@ namespace IxnoVex.Tests
         }
 
         /// <summary>A cabinet holding the files uncompressed (the layout the cabinet format gives for stored data).</summary>
-        private static void WriteCab(string path, string name, byte[] data, string name2 = null, byte[] data2 = null)
+        private static void WriteCab(string path, string name, byte[] data, string name2 = null, byte[] data2 = null, int blanks = 0)
         {
-            var files = name2 == null ? new[] { Tuple.Create(name, data) } : new[] { Tuple.Create(name, data), Tuple.Create(name2, data2) };
+            var files = (name2 == null ? new[] { Tuple.Create(name, data) } : new[] { Tuple.Create(name, data), Tuple.Create(name2, data2) })
+                .Concat(Enumerable.Range(0, blanks).Select(i => Tuple.Create("f" + i, new byte[0]))).ToArray();
             int coffFiles = 36 + 8, coffData = coffFiles + files.Sum(f => 17 + f.Item1.Length), size = files.Sum(f => f.Item2.Length), total = coffData + 8 + size;
             using (var w = new BinaryWriter(File.Create(path)))
             {
@@ -106,6 +107,30 @@ namespace IxnoVex.Tests
             Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
             Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"2\"", xml);
             Assert.Contains("FromElement=\"CABLE\"  FromExtRef=\"3\" FromIID=\"3\" FromPin=\"1\"  ToElement=\"BUS\" ToExtRef=\"4\"", xml);
+        }
+
+        /// <summary>A project cabinet whose listing outgrows the pipe (many entries besides EZP.d) is still expanded and imported.</summary>
+        [Fact]
+        public void Import_ExpandsACabinetWithManyEntries()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", Connected) + "\n"), blanks: 2000);
+            RunHost("file:" + dez, "import");
+            Assert.Contains("ID=\"Util1\"", File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml")));
+        }
+
+        /// <summary>A motor fed through a breaker joins it with its own pin 0 to the breaker's pin toward it (1, its to side).</summary>
+        [Fact]
+        public void Import_JoinsAMotorToItsBreakerOnTheRightPins()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            var project = Connected.Take(Connected.Length - 1).Concat(new[] { "<RECORD13>", "13", "7", "CB2", "0", "2", "8" })
+                .Concat(ProtDevFields.Select(f => "0")).Concat(new[] { "<ENDRECORD>",
+                "<RECORD5>", "nTable=5", "nAddress=8", "nName=Mtr1", "PARENTADDR=0", "ATOBUSREC=0", "ATOBRKR=7", "<ENDRECORD>", "</PlotDef>" });
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", project) + "\n"));
+            RunHost("file:" + dez, "import");
+            Assert.Contains("FromElement=\"INDMOTOR\"  FromExtRef=\"8\" FromIID=\"8\" FromPin=\"0\"  ToElement=\"LVCB\" ToExtRef=\"7\" ToIID=\"7\" ToPin=\"1\"",
+                File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml")));
         }
 
         /// <summary>With Import TCC ticked and EZP.t in the project, the import writes each TCC as a star view of its devices.</summary>
@@ -312,6 +337,13 @@ namespace IxnoVex.Tests
             Assert.Equal(new[] { "10", "20" }, data.GetSizeFuse("Fast"));
             Assert.Equal(new[] { "63" }, data.GetIntpFuse("20"));
             Assert.Empty(data.GetModelFuse("Nobody"));
+        }
+
+        /// <summary>A setting equal in value to a library step written otherwise maps to that step's own text.</summary>
+        [Fact]
+        public void AutoMapping_TakesTheLibraryStepsOwnText()
+        {
+            Assert.Equal("0.50", new AutoMappingFunc().GetNearestValueFromList(new List<string> { "0.50", "1.00" }, "0.5"));
         }
 
         [Fact]
