@@ -289,7 +289,7 @@ namespace IxnoVex
                         {
                             ((TormeLia.ETCommonProps)ezCLReactor.etReactor).LocX = loc[0].ToString();
                         }
-                        if (loc.Count >= 1)
+                        if (loc.Count > 1)
                         {
                             ((TormeLia.ETCommonProps)ezCLReactor.etReactor).LocY = loc[1].ToString();
                         }
@@ -402,7 +402,7 @@ namespace IxnoVex
                             {
                                 ((TormeLia.ETCommonProps)ezXForm2w.etXForm2w).LocX = loc[0].ToString();
                             }
-                            if (loc.Count >= 1)
+                            if (loc.Count > 1)
                             {
                                 ((TormeLia.ETCommonProps)ezXForm2w.etXForm2w).LocY = loc[1].ToString();
                             }

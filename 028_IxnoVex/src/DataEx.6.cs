@@ -66,7 +66,7 @@ namespace IxnoVex
                             MCC_Load_GT50.LocX = locations[0].ToString();
                             MCC_Load_LT50.LocX = locations[0].ToString();
                         }
-                        if (locations.Count >= 1)
+                        if (locations.Count > 1)
                         {
                             etap.LocY = locations[1].ToString();
                             MCC_Load_GT50.LocY = locations[1].ToString();
@@ -77,17 +77,17 @@ namespace IxnoVex
                         if (!IsAutoLayout)
                         {
                             string posx = string.Empty;
-                            if (locations.Count >= 2)
+                            if (locations.Count > 2)
                             {
                                 posx = locations[2].ToString();
                             }
                             string posy = string.Empty;
-                            IsXOutSideBound(posx);
-                            IsYOutSideBound(posy);
-                            if (locations.Count >= 3)
+                            if (locations.Count > 3)
                             {
                                 posy = locations[3].ToString();
                             }
+                            IsXOutSideBound(posx);
+                            IsYOutSideBound(posy);
                         }
                         // ezp PowerDisp has a 100 pixels per inch
                         // etap uses the 72 pixels per inch
@@ -415,8 +415,9 @@ namespace IxnoVex
             object value = compProp[Helper.PARENTADDR];
             object parentId = compFieldsDict[value];
             // Success depends only on the parent address. It is true only when the parent address
-            // is "0", compared without case. Any later exception leaves this value as it is.
-            if (string.Compare(parentId.ToString(), "0", true) == 0)
+            // is "0", compared without case, or missing. Any later exception leaves this value as
+            // it is.
+            if (parentId == null || string.Compare(parentId.ToString(), "0", true) == 0)
             {
                 MapSucess = true;
             }
@@ -500,12 +501,14 @@ namespace IxnoVex
                                 {
                                     ezSyncGen.etSyncGen.LocX = locations[0].ToString();
                                 }
-                                if (locations.Count >= 1)
+                                if (locations.Count > 1)
                                 {
                                     ezSyncGen.etSyncGen.LocY = locations[1].ToString();
                                 }
-                                IsXOutSideBound(locations[0].ToString());
-                                IsYOutSideBound(locations[1].ToString());
+                                if (locations.Count > 0)
+                                    IsXOutSideBound(locations[0].ToString());
+                                if (locations.Count > 1)
+                                    IsYOutSideBound(locations[1].ToString());
                             }
                         }
                     }
@@ -939,7 +942,7 @@ namespace IxnoVex
                         {
                             ezShunt.etSTLoad.LocX = locations[0].ToString();
                         }
-                        if (locations.Count >= 1)
+                        if (locations.Count > 1)
                         {
                             ezShunt.etSTLoad.LocY = locations[1].ToString();
                         }
@@ -961,11 +964,10 @@ namespace IxnoVex
                     // get the eds attribute
                     value1 = Helper.EZToEtapHarmonic[etapFieldname];
                     value = compProp[value1];
-                    if (value != null)
+                    if (value != null && compFieldsDict[value] != null)
                     {
                         object value2 = compFieldsDict[value];
-                        // value2.ToString() throws when the record has no value for a mapped
-                        // field. The outer catch then reports false for the whole load.
+                        // A mapped field the record has no value for is skipped.
                         value2 = ConvertHexToFloatStr(value2.ToString());
                         mappingdict.Add(etapFieldname, value2.ToString());
                     }

@@ -136,7 +136,7 @@ namespace IxnoVex
                         {
                           ezHvcb.etHvcb.LocX = LocationInfo[0].ToString();
                         }
-                        if (LocationInfo.Count >= 1)
+                        if (LocationInfo.Count > 1)
                         {
                             ezHvcb.etHvcb.LocY = LocationInfo[1].ToString(); 
                             
@@ -456,7 +456,7 @@ namespace IxnoVex
                         {
                           ezCXForm.etCXForm.LocX = LocationInfo[0].ToString();
                         }
-                        if (LocationInfo.Count >= 1)
+                        if (LocationInfo.Count > 1)
                         {
                             ezCXForm.etCXForm.LocY = LocationInfo[1].ToString();
                             
@@ -554,7 +554,8 @@ namespace IxnoVex
                                 }
                                 
                                 IsXOutSideBound(LocationInfo[0].ToString());
-                                IsYOutSideBound(LocationInfo[1].ToString());
+                                if (LocationInfo.Count > 1)
+                                    IsYOutSideBound(LocationInfo[1].ToString());
 
                                 if (LocationInfo.Count > 10)
                                 {
