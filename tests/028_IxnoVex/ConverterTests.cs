@@ -287,6 +287,52 @@ namespace IxnoVex.Tests
             }
         }
 
+        /// <summary>
+        /// A bus record that ends before its parent address, a fuse with an empty graphics value and a lumped load whose
+        /// graphics hold only X: the import still writes each of them, the load with its bus kV.
+        /// </summary>
+        [Fact]
+        public void Import_KeepsDevicesWhoseRecordsLackValues()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            var project = Connected.Take(Connected.Length - 1).Concat(new[] { "GRAPHICS0=",
+                "<RECORD2>", "2", "7", "Bus5", "<ENDRECORD>",
+                "<RECORD9>", "nTable=9", "nAddress=20", "nName=Load1", "PARENTADDR=0", "ATOBUSREC=2", "ATOBRKR=0", "<ENDRECORD>", "GRAPHICS0=0A000000",
+                "</PlotDef>" });
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", project) + "\n"));
+            RunHost("file:" + dez, "import");
+            string xml = File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml"));
+            Assert.Contains("ID=\"Bus5\"", xml);
+            Assert.Matches("<FUSE [^>]*ID=\"F1\"", xml);
+            Assert.Matches("<LUMPEDLOAD KV=\"0.48\"[^>]*ID=\"Load1\"", xml);
+        }
+
+        /// <summary>
+        /// A breaker whose from side has no location is placed beside its to-side bus (length 60 once converted),
+        /// moving off a bus that already stands there.
+        /// </summary>
+        [Fact]
+        public void Import_PlacesABreakerBesideItsOnlyLocatedBus()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            // Graphics entries are little-endian hex: X, Y, six more, then the bus length (Bus1: 1000, 1000, length 120).
+            var project = new[]
+            {
+                "<PlotDef>", "Plant study", "</PlotDef>",
+                "<RECORD2>", "nTable=2", "nAddress=1", "nName=Bus1", "PARENTADDR=0", "RBASEKV=13.8", "<ENDRECORD>",
+                "GRAPHICS0=E8030000E8030000" + string.Concat(Enumerable.Repeat("00000000", 6)) + "78000000",
+                "<RECORD2>", "2", "2", "Bus2", "0", "0.48", "<ENDRECORD>", "GRAPHICS0=FC030000C0030000",
+                "<RECORD2>", "2", "3", "Bus3", "0", "0.48", "<ENDRECORD>", "GRAPHICS0=D0070000D0070000",
+                "<RECORD2>", "2", "4", "Bus4", "0", "0.48", "<ENDRECORD>", "GRAPHICS0=B80B0000B80B0000",
+                "<RECORD13>", "nTable=13", "nAddress=5", "nName=CB1", "PARENTADDR=0", "AFROMBUSREC=0", "ATOBUSREC=1" }
+                .Concat(ProtDevFields).Concat(new[] { "<ENDRECORD>", "</PlotDef>" });
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", project) + "\n"));
+            RunHost("file:" + dez, "import");
+            string xml = File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml"));
+            Assert.Matches("<LVCB [^>]*ID=\"CB1\"", xml);
+            Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
+        }
+
         [Fact]
         public void Reader_LaterRecordsOfATableTakeTheFirstRecordsFieldNames()
         {
