@@ -144,13 +144,15 @@ namespace IxnoVex
                         {
                             ezUPS.etUPS.LocX = locationArray[0].ToString();
                         }
-                        if (locationArray.Count >= 1)
+                        if (locationArray.Count > 1)
                         {
                             ezUPS.etUPS.LocY = locationArray[1].ToString();
                         }
                         // Each coordinate is checked against the diagram bounds.
-                        IsXOutSideBound(locationArray[0].ToString());
-                        IsYOutSideBound(locationArray[1].ToString());
+                        if (locationArray.Count > 0)
+                            IsXOutSideBound(locationArray[0].ToString());
+                        if (locationArray.Count > 1)
+                            IsYOutSideBound(locationArray[1].ToString());
                     }
 
                 }
@@ -259,8 +261,9 @@ namespace IxnoVex
             string[] addressArr = key.ToString().Split('|');
             var paretnAddId = compPropHash[Helper.PARENTADDR];
             var paretnAddVal = propHash[paretnAddId];
-            // A parent address of "0" means the switch stands alone and maps directly.
-            if (String.Compare(paretnAddVal.ToString(), "0", true) == 0)
+            // A parent address of "0", or a record lacking the value, means the switch stands alone and
+            // maps directly.
+            if (paretnAddVal == null || String.Compare(paretnAddVal.ToString(), "0", true) == 0)
             {
                 MapSucess = true;
             }
@@ -379,12 +382,14 @@ namespace IxnoVex
                             {
                                 ezSwitch.etSwitch.LocX = locationArray[0].ToString();
                             }
-                            if (locationArray.Count >= 1)
+                            if (locationArray.Count > 1)
                             {
                                 ezSwitch.etSwitch.LocY = locationArray[1].ToString();
                             }
-                            IsXOutSideBound(locationArray[0].ToString());
-                            IsYOutSideBound(locationArray[1].ToString());
+                            if (locationArray.Count > 0)
+                                IsXOutSideBound(locationArray[0].ToString());
+                            if (locationArray.Count > 1)
+                                IsYOutSideBound(locationArray[1].ToString());
                             // The rotation code sits at index 10 of the decoded graphic data, so
                             // it is read only when that many entries exist.
                             if (locationArray.Count > 10)
@@ -485,12 +490,14 @@ namespace IxnoVex
                         {
                             ezATS.etDoubleSwitch.LocX = locationArray[0].ToString();
                         }
-                        if (locationArray.Count >= 1)
+                        if (locationArray.Count > 1)
                         {
                             ezATS.etDoubleSwitch.LocY = locationArray[1].ToString();
                         }
-                        IsXOutSideBound(locationArray[0].ToString());
-                        IsYOutSideBound(locationArray[1].ToString());
+                        if (locationArray.Count > 0)
+                            IsXOutSideBound(locationArray[0].ToString());
+                        if (locationArray.Count > 1)
+                            IsYOutSideBound(locationArray[1].ToString());
 
                     }
                 }

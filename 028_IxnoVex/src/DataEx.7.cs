@@ -114,7 +114,7 @@ namespace IxnoVex
                             arData = GraphicInfoToLocation(gh0.ToString());
                         if(arData.Count>0)
                         ezShunt.etCapacitor.LocX = arData[0].ToString();
-                        if(arData.Count>=1)
+                        if(arData.Count>1)
                         ezShunt.etCapacitor.LocY = arData[1].ToString();
                     }
                 }
@@ -302,7 +302,7 @@ namespace IxnoVex
                             arData = GraphicInfoToLocation(gh0.ToString());
                         if(arData.Count>0)
                         ezFilter.etFilter.LocX = arData[0].ToString();
-                        if(arData.Count>=1)
+                        if(arData.Count>1)
                         ezFilter.etFilter.LocY = arData[1].ToString();
                     }
                 }
