@@ -101,9 +101,9 @@ namespace PrideNo
 			string strActualPhase = GetPhasePerExactPhase(EqPhase);
 
 			// The downstream element inherits this breaker's phase only if it has none yet.
-			if (!m_htETAPIDPhaseList.Contains(strConnections[3]))
+			if (!m_htEquipPhaseList.Contains(strConnections[3]))
 			{
-				m_htETAPIDPhaseList.Add(strConnections[3], EqPhase);
+				m_htEquipPhaseList.Add(strConnections[3], EqPhase);
 			}
 			else if (!m_htEquipPhaseList.ContainsValue(EqPhase))
 			{
@@ -269,9 +269,9 @@ namespace PrideNo
 			string SingleEqPhase = "", DoubleEqPhase = "";
 			string strActualPhase = GetPhasePerExactPhase(EqPhase);
 
-			if (!m_htETAPIDPhaseList.Contains(strConnections[3]))
+			if (!m_htEquipPhaseList.Contains(strConnections[3]))
 			{
-				m_htETAPIDPhaseList.Add(strConnections[3], EqPhase);
+				m_htEquipPhaseList.Add(strConnections[3], EqPhase);
 			}
 			else if (!m_htEquipPhaseList.ContainsValue(EqPhase))
 			{
@@ -595,7 +595,7 @@ namespace PrideNo
 				return;
 			}
 
-			pFWorkspace = (IFeatureWorkspace)(pGeoFeatureLayer.FeatureClass.FeatureDataset.Workspace);
+			pFWorkspace = (IFeatureWorkspace)((IDataset)pGeoFeatureLayer.FeatureClass).Workspace;
 			ITable pTblSrc;
 			try
 			{
@@ -692,9 +692,9 @@ namespace PrideNo
 						oUtil.OnePhase = oUtil.ThreePhase;
 						oUtil.ThreePhaseXoverR = oUtil.OnePhaseXoverR = "40";
 						oUtil.ReferenceDWG = m_ItemNum;
-						// Add throws if this key already exists. Two source rows that resolve to
-						// the same bus give the same "Grid_" ID, so the second one fails here.
-						m_htETAPIDPhaseList.Add(m_ItemNum, E_PhaseShellcolumn.Unknown.ToString());
+						// Two source rows that resolve to the same bus give the same "Grid_" ID,
+						// so the second one overwrites the existing entry here.
+						m_htETAPIDPhaseList[m_ItemNum] = E_PhaseShellcolumn.Unknown.ToString();
                     
 						string saveRow = oUtil.PDERowExchange;
 

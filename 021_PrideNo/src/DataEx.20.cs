@@ -31,9 +31,9 @@ namespace PrideNo
             IFeatureCursor fCursor = this.GetSpatialFeatureCursor(fclass);
             IFeature f = fCursor.NextFeature();
 
-            try
+            while (f != null)
             {
-                while (f != null)
+                try
                 {
                     // If already added, get the next edge.
                     if (this.dictGNConData.ContainsKey(string.Format("{0}_{1}", f.OID, fclass.FeatureClassID)))
@@ -132,12 +132,14 @@ namespace PrideNo
                     // Get the next edge.
                     f = fCursor.NextFeature();
                 }
-            }
-            catch (COMException)
-            {
+                catch (COMException)
+                {
+                    // An edge whose network query throws is skipped; the next edge is read.
+                    f = fCursor.NextFeature();
+                }
             }
 
-            // The cursor is released after the loop, and also when a COMException ended it early.
+            // The cursor is released after the loop.
             Marshal.ReleaseComObject(fCursor);
         }
 
@@ -856,9 +858,14 @@ namespace PrideNo
                     // Check whether it has a Network Feature Layer.
                     ILayer iSublayer = iCompLayer.get_Layer(0);
                     IGeoFeatureLayer geoFLayer = iSublayer as IGeoFeatureLayer;
+                    if (geoFLayer == null || geoFLayer.FeatureClass == null)
+                    {
+                        continue;
+                    }
+
                     IFeatureDataset geoFDataset = geoFLayer.FeatureClass.FeatureDataset;
                     INetworkCollection geoNetColl = geoFDataset as INetworkCollection;
-                    if (geoNetColl.GeometricNetworkCount > 0)
+                    if (geoNetColl != null && geoNetColl.GeometricNetworkCount > 0)
                     {
                         return iCompLayer;
                     }

@@ -113,7 +113,7 @@ namespace IxveFen
         /// <summary>
         /// Opens the Jet database and fills TableMap and FieldMap, linking them by Table3P to
         /// WSOrTable3P. Only update commands are generated explicitly. An OleDbException is shown
-        /// to the user and leaves the DataSet partly filled or null.
+        /// to the user and thrown on, so the form is not built on a missing DataSet.
         /// </summary>
         private void RefreshData(string ProjectPathAndName)
         {
@@ -206,6 +206,7 @@ namespace IxveFen
             catch (OleDbException e)
             {
                 MessageBox.Show(e.Message, "MapData - Refresh Data");
+                throw;
             }
         }
 
@@ -282,13 +283,13 @@ namespace IxveFen
             {
                 if ((unsortedList[i].Trim().Substring(0, 2).ToUpper().CompareTo("NV") != 0) && IsValidComp(unsortedList[i]))
                 {
+                    isDist = m_norritixDist;
                     bool isSharedDistOrCndt = SharedDistElement(unsortedList[i]);
                     TormeLia.ETCommonProps m_oDevice;
                     if (m_norritixDist && isSharedDistOrCndt != false)
                     {
-                        // isDist stays false for every later element once a shared element is met,
-                        // so the key-property index used below depends on the order of the element
-                        // list.
+                        // isDist is false only for this shared element, so the key-property index
+                        // used below follows the definition chosen for it.
                         isDist = false;
                         m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(unsortedList[i]), isDist);
                     }

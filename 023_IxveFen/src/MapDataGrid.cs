@@ -179,7 +179,7 @@ namespace IxveFen
         /// <summary>
         /// Opens the Jet database and fills TableMap and FieldMap, linking them by Table3P to
         /// WSOrTable3P. Only update commands are generated explicitly. An OleDbException is shown
-        /// to the user and leaves the DataSet partly filled or null.
+        /// to the user and thrown on, so the form is not built on a missing DataSet.
         /// </summary>
         private void RefreshData(string ProjectPathAndName)
         {
@@ -272,6 +272,7 @@ namespace IxveFen
             catch (OleDbException e)
             {
                 MessageBox.Show(e.Message, "MapDataGrid - Refresh Data");
+                throw;
             }
         }
 		/// <summary>
@@ -512,9 +513,9 @@ namespace IxveFen
                 return;
             }
 
-            // ActiveCell is dereferenced here before the null test just below, so that test only
-            // matters for its other clauses.
-            strKey = ugTableMap.ActiveCell.Column.Key.ToUpper();
+            // The key is the updated cell's, so the handler's own writes to other columns
+            // (UserAdded, the export name) do not re-run a branch.
+            strKey = e.Cell.Column.Key.ToUpper();
 
             if (!m_MappingChanged)
             {
@@ -540,7 +541,9 @@ namespace IxveFen
 			        // has that property.
 			        if ((IsBlocked(strField) == false) | (PropExists(strNORRITIXTable, strNORRITIXField) == false))
 			        {
+				        m_IsInAfterCellUpdate = true;
 				        oFieldRow.Cells["NORRITIXField"].Value = "";
+				        m_IsInAfterCellUpdate = false;
 			        }
                     // For ArcGIS, an OBJECTID row left empty is refilled with the new element's
                     // key property, using the same index rule as RefreshData.
@@ -1416,13 +1419,13 @@ namespace IxveFen
             {
                 if ((unsortedList[i].Trim().Substring(0, 2).ToUpper().CompareTo("NV") != 0) && IsValidComp(unsortedList[i]))
                 {
+                    isDist = m_norritixDist;
                     bool isSharedDistOrCndt = SharedDistElement(unsortedList[i]);
                     TormeLia.ETCommonProps m_oDevice;
                     if (m_norritixDist && isSharedDistOrCndt != false)
                     {
-                        // isDist stays false for every later element once a shared element is met,
-                        // so the key-property index used below depends on the order of the element
-                        // list.
+                        // isDist is false only for this shared element, so the key-property index
+                        // used below follows the definition chosen for it.
                         isDist = false;
                         m_oDevice = new TormeLia.ETCommonProps(m_GU.DevXMLTag(unsortedList[i]), isDist);
                     }

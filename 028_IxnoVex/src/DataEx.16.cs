@@ -301,7 +301,7 @@ namespace IxnoVex
                 }
                 else
                 {
-                    ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)toType, conn.SExtRef, out pin);
+                    ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)ezSyncGen.nTable, conn.SExtRef, out pin);
                 }
 
                 conn.TPin       = pin;
@@ -330,7 +330,7 @@ namespace IxnoVex
 
                 int frPin= 0;
 
-                bool res = IsConnectionAllowed(conn.SExtRef, (EZPRecord)(short)toType, (EZPRecord)(short)fromType, conn.TExtRef, out frPin);
+                bool res = IsConnectionAllowed(conn.SExtRef, (EZPRecord)(short)ezSyncGen.nTable, (EZPRecord)(short)fromType, conn.TExtRef, out frPin);
                 conn.SPin           = frPin;
 
                 // When GetPinDev succeeds, its pins override both pins worked out above, but ret
@@ -420,8 +420,6 @@ namespace IxnoVex
                 }
                 else
                 {
-                    // Unlike the generator handler, the source's own table is passed as the second
-                    // record type here.
                     ret = IsConnectionAllowed(conn.TExtRef, (EZPRecord)(short)fromType, (EZPRecord)(short)ezCapacitor.nTable, conn.SExtRef, out pin);
                 }
 
@@ -777,9 +775,9 @@ namespace IxnoVex
                 // ToPin.
                 if (!GetComponentWithBus((EZPRecord)dev.nTable))
                 {
-                    // The out arguments are given here in the order (pin, frPin), the reverse of
-                    // the other handlers, so the first pin from GetPinDev becomes the target pin.
-                    GetPinDev(ezIndMotor, dev, out pin, out frPin);
+                    // The out arguments are given here in the order (frPin, pin), as in the other
+                    // handlers, so the first pin from GetPinDev becomes the source pin.
+                    GetPinDev(ezIndMotor, dev, out frPin, out pin);
 
                 }
 
@@ -1085,7 +1083,7 @@ namespace IxnoVex
                     object1 = entryHT[prop1];
                 }
 
-                if(string.IsNullOrEmpty(object1.ToString()))
+                if(object1 != null && string.IsNullOrEmpty(object1.ToString()))
                 {
                     object1 = entryHT[prop1];
                 }

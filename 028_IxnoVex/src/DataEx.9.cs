@@ -136,14 +136,17 @@ namespace IxnoVex
                         {
                           ezHvcb.etHvcb.LocX = LocationInfo[0].ToString();
                         }
-                        if (LocationInfo.Count >= 1)
+                        if (LocationInfo.Count > 1)
                         {
                             ezHvcb.etHvcb.LocY = LocationInfo[1].ToString(); 
                             
                         }
                        
-                        IsXOutSideBound(LocationInfo[0].ToString());
-                        IsYOutSideBound( LocationInfo[1].ToString());
+                        if (LocationInfo.Count > 1)
+                        {
+                            IsXOutSideBound(LocationInfo[0].ToString());
+                            IsYOutSideBound( LocationInfo[1].ToString());
+                        }
 
                         // Rotation sits at position 10 of the decoded graphic info, so it needs at
                         // least 11 entries.
@@ -453,14 +456,17 @@ namespace IxnoVex
                         {
                           ezCXForm.etCXForm.LocX = LocationInfo[0].ToString();
                         }
-                        if (LocationInfo.Count >= 1)
+                        if (LocationInfo.Count > 1)
                         {
                             ezCXForm.etCXForm.LocY = LocationInfo[1].ToString();
                             
                         }
                        
-                    IsXOutSideBound(LocationInfo[0].ToString());
-                    IsYOutSideBound(LocationInfo[1].ToString());
+                    if (LocationInfo.Count > 1)
+                    {
+                        IsXOutSideBound(LocationInfo[0].ToString());
+                        IsYOutSideBound(LocationInfo[1].ToString());
+                    }
                     }
                 }
                 // Simple connect
@@ -548,7 +554,8 @@ namespace IxnoVex
                                 }
                                 
                                 IsXOutSideBound(LocationInfo[0].ToString());
-                                IsYOutSideBound(LocationInfo[1].ToString());
+                                if (LocationInfo.Count > 1)
+                                    IsYOutSideBound(LocationInfo[1].ToString());
 
                                 if (LocationInfo.Count > 10)
                                 {

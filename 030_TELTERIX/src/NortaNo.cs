@@ -1971,13 +1971,13 @@ namespace TELTERIX
          double dVal;
          try
          {
-            // Parses with the current culture, not XML invariant rules as the name suggests;
-            // unparsable text gives 0 without any message.
+            // Parses with invariant rules, as CXmlString writes; unparsable text gives 0 without
+            // any message.
             if ((sVal == null) || (sVal.Trim().Length == 0))
                return 0;
             else
             {
-               bool success = double.TryParse(sVal, out dVal);
+               bool success = double.TryParse(sVal, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out dVal);
                if (success)
                   return dVal;
                else
@@ -2261,8 +2261,8 @@ namespace TELTERIX
          // WM_COPYDATA apart from others.
          cpd.dwData = new System.IntPtr(WM_LORDELIN_PDEIMPORT);
          cpd.cbData = b.Length;
-         // ToInt32 truncates the pointer, so this is correct only in a 32-bit process.
-         cpd.lpData = new System.IntPtr(pData.ToInt32());
+         // The pointer is passed at its full width, so it holds in 32-bit and 64-bit processes.
+         cpd.lpData = pData;
 
          msgPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(cpd));
          System.Runtime.InteropServices.Marshal.StructureToPtr(cpd, msgPtr, false);
