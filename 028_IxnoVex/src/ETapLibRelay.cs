@@ -151,9 +151,9 @@ namespace IxnoVex
             #region Instantaneous
 
             // Instantaneous data is taken only when the relay has the 50 function and this level
-            // index is within IOCLevelNo. The index runs from zero, so the bound as written also
-            // admits index equal to IOCLevelNo.
-            if (this._OC.fn50 && oclevel.index <= this.IOCLevelNo)
+            // index is within IOCLevelNo. The index runs from zero, so it must stay below
+            // IOCLevelNo.
+            if (this._OC.fn50 && oclevel.index < this.IOCLevelNo)
             {
                 oclevel.Phase.IsInstantn = true;
 
@@ -231,7 +231,7 @@ namespace IxnoVex
             // Time overcurrent data is taken only when the relay has the 51T function and this
             // level index is within TOCLevelNo. This is checked apart from the instantaneous
             // block, so a level can carry either part, both or neither.
-            if (_OC.fn51T && oclevel.index <= TOCLevelNo)
+            if (_OC.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Phase.IsOverCurrent = true;
                 // The same time dial object from the relay is read for every element and every
@@ -307,7 +307,7 @@ namespace IxnoVex
         {
             #region Instantaneous
 
-            if (this._OC.fn50 && oclevel.index <= this.IOCLevelNo)
+            if (this._OC.fn50 && oclevel.index < this.IOCLevelNo)
             {
                 oclevel.Ground.IsInstantn = true;
                 IRelayTimeDelayInfoCollection Delays = this._OC.GetDelays();
@@ -372,7 +372,7 @@ namespace IxnoVex
             #endregion Instantaneous
 
             #region Over Current
-            if (_OC.fn51T && oclevel.index <= TOCLevelNo)
+            if (_OC.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Ground.IsOverCurrent = true;
                 IRelayTimeDelayInfo TimeDial = _OC.GetTmDial();
@@ -442,7 +442,7 @@ namespace IxnoVex
         {
             #region Instantaneous
 
-            if (this._OC.fn50 && oclevel.index <= this.IOCLevelNo)
+            if (this._OC.fn50 && oclevel.index < this.IOCLevelNo)
             {
                 oclevel.Neutral.IsInstantn = true;
                 IRelayTimeDelayInfoCollection Delays = this._OC.GetDelays();
@@ -504,7 +504,7 @@ namespace IxnoVex
             #endregion Instantaneous
 
             #region Over Current
-            if (_OC.fn51T && oclevel.index <= TOCLevelNo)
+            if (_OC.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Neutral.IsOverCurrent = true;
                 IRelayTimeDelayInfo TimeDial = _OC.GetTmDial();
@@ -580,7 +580,7 @@ namespace IxnoVex
 
             #region Instantaneous
 
-            if (this._OC.fn50 && oclevel.index <= this.IOCLevelNo)
+            if (this._OC.fn50 && oclevel.index < this.IOCLevelNo)
             {
                 oclevel.SeqGround.IsInstantn = true;
                 IRelayTimeDelayInfoCollection Delays = this._OC.GetDelays();
@@ -639,7 +639,7 @@ namespace IxnoVex
             #endregion Instantaneous
 
             #region Over Current
-            if (_OC.fn51T && oclevel.index <= TOCLevelNo)
+            if (_OC.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.SeqGround.IsOverCurrent = true;
                 IRelayTimeDelayInfo TimeDial = _OC.GetTmDial();
@@ -712,7 +712,7 @@ namespace IxnoVex
         {
             #region Instantaneous
 
-            if (this._OC.fn50 && oclevel.index <= this.IOCLevelNo)
+            if (this._OC.fn50 && oclevel.index < this.IOCLevelNo)
             {
                 oclevel.NegGround.IsInstantn = true;
 
@@ -776,7 +776,7 @@ namespace IxnoVex
             #endregion Instantaneous
 
             #region Over Current
-            if (_OC.fn51T && oclevel.index <= TOCLevelNo)
+            if (_OC.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.NegGround.IsOverCurrent = true;
                 IRelayTimeDelayInfo TimeDial = _OC.GetTmDial();
@@ -1297,7 +1297,7 @@ namespace IxnoVex
                         ITMThermal TMT = this.TripTM.Thermal;
 
                         foreach (string val in TMT.TripsStrList) {
-                            this.LvcbTm.MagneticPickup.Pickup.Add(val);
+                            this.LvcbTm.ThermalPickup.Pickup.Add(val);
                         }
                         break;
                 }
