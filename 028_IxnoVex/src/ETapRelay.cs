@@ -150,9 +150,8 @@ namespace IxnoVex
         public Dictionary<RelayEtapXmlElem, KeyValuePair<string, string>> RelayOLProperty { get; set; }
 
         /// <summary>
-        /// Appended to by SetOverCurrentValues and never cleared there. Running the overcurrent
-        /// load twice would list a function twice, and SetOCInst would then throw on the repeated
-        /// key.
+        /// Replaced with a new list by SetOverCurrentValues on every overcurrent load, so repeated
+        /// loads do not list a function twice.
         /// </summary>
         public List<OCRFunction> FunctionsOCR = new List<OCRFunction>();
         /// <summary>
@@ -569,6 +568,8 @@ namespace IxnoVex
 
             this.librelay.Ocr = ocr;
 
+            FunctionsOCR = new List<OCRFunction>();
+
             // Any of the four phase flags adds Phase, and adds it only once.
             if (ocr.fn51T || ocr.fn51VC || ocr.fn51VR || ocr.fn50)
             {
@@ -644,6 +645,10 @@ namespace IxnoVex
         {
             var oclevels = librelay.RelayOCLevels;
 
+            // The list is replaced rather than appended to, so an earlier overcurrent load is
+            // discarded.
+            RelayOCLevelProperty = new List<Dictionary<OCRFunction, RelayOCProperty>>();
+
             for(int i=0; i < oclevels.Count; i++)
             {
                 var ocrDict1 = new Dictionary<OCRFunction, RelayOCProperty>();
@@ -654,8 +659,6 @@ namespace IxnoVex
                     ocrDict1.Add(ocrfunc, addprops);
                 }
 
-                // Appended, not replaced, so any dictionaries from an earlier call stay ahead of
-                // these.
                 RelayOCLevelProperty.Add(ocrDict1);
             }
 
@@ -898,16 +901,17 @@ namespace IxnoVex
                         // The pickup type is recorded before the value branch, so it is set even
                         // when no value follows.
                         SetInstnPickupType(oclevel.index, ocrfunc, (short)ppickupclass.PikupType);
+                        SetInstnPickupRange(oclevel.index, ocrfunc, ppickupclass.PickupRange.RangeText);
                         if (ppickupclass.PikupType == Type.Continuous)
                         {
-                            SetInstnPickupRange(oclevel.index, ocrfunc, ppickupclass.PickupRange.Min.ToString());
+                            SetInstnPickup(oclevel.index, ocrfunc, ppickupclass.PickupRange.Min.ToString());
                         }
                         else if (ppickupclass.PikupType == Type.Discrete)
                         {
                             var pickupvalue = ppickupclass.Pickup.FirstOrDefault();
                             if (pickupvalue != null)
                             {
-                                SetInstnPickupRange(oclevel.index, ocrfunc, pickupvalue);
+                                SetInstnPickup(oclevel.index, ocrfunc, pickupvalue);
                             }
                         }
                     }
