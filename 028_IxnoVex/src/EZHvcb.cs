@@ -536,7 +536,7 @@ namespace IxnoVex
                 etHvcb.iecLibModified = 0.ToString();
                 etHvcb.CloseLatchCrest = "0";
                 etHvcb.Making = this.RCloseKa;
-                etHvcb.Normal = this.RContCurrent;
+                etHvcb.Normal = ConvertHexToFloat(this.RContCurrent).ToString();
                 etHvcb.Contin = "0";
                 etHvcb.MaxkV = "0";
                 // Breaking uses the rated kA when it parses above zero, otherwise the interrupting
