@@ -472,9 +472,8 @@ namespace IxnoVex
             else if (rfla > 0f && rhp == 0f)
             {
                 etIndMotor.IFL = m_RFla;
-                double dtempRes = Math.Sqrt(3.0) * rfla * rKv * rEffin;
-                // Derived HP is sqrt(3)·I·kV·efficiency over 0.7457, with no power factor in the
-                // product.
+                double dtempRes = Math.Sqrt(3.0) * rfla * rKv * rEffin * rPfactor;
+                // Derived HP is sqrt(3)·I·kV·PF·efficiency over 0.7457.
                 double hpY = dtempRes / CONSTANTVALUE;
                 etIndMotor.HP = hpY.ToString();
                 etIndMotor.HP_KW = "0";
@@ -525,8 +524,8 @@ namespace IxnoVex
                 }// end if
                 else
                 {
-                    // This branch has rfla of 0, so the fallback kVA always works out to 0.
-                    etIndMotor.MVA = (Math.Sqrt(3.0) * rfla * rKv).ToString(); //YKva = Sqrt(3) * IFL * NKv ' No PF
+                    // This branch has rfla of 0, so the fallback kVA uses the derived current, i.e. output kW over PF·efficiency.
+                    etIndMotor.MVA = ((cUnit == 0 ? rhp * CONSTANTVALUE : rhp) / (rPfactor * rEffin)).ToString(); //YKva = Sqrt(3) * IFL * NKv ' No PF
                 } // end else
             }// end if
             else
