@@ -190,9 +190,8 @@ namespace IxnoVex
                               if (cleanString.Count() > 0)
                               {
                                  skey = cleanString[0];
-                                 // This assumes the line contains '='. Split always returns at
-                                 // least one element, so the Count check does not guard index 1.
-                                 st = cleanString[1];
+                                 // A line without '=' keeps its whole text as the value.
+                                 st = cleanString.Length > 1 ? cleanString[1] : st;
                               }
                            }
 
@@ -233,7 +232,7 @@ namespace IxnoVex
                            if (cleanString.Count() > 0)
                            {
                               skey = cleanString[0];
-                              st = cleanString[1];
+                              st = cleanString.Length > 1 ? cleanString[1] : st;
                            }
                         }
 
@@ -260,7 +259,7 @@ namespace IxnoVex
                            if (cleanString.Count() > 0)
                            {
                               skey = cleanString[0];
-                              st = cleanString[1];
+                              st = cleanString.Length > 1 ? cleanString[1] : st;
                            }
                         }
                         htRecord.Add(key, st);
@@ -316,9 +315,9 @@ namespace IxnoVex
 
                   if (breakReq)
                   {
-                     // The table is keyed by record type. Add throws if a second "nTable" record
-                     // of the same type appears.
-                     m_compPropHT.Add(recType, htGraphComPropHT);
+                     // The table is keyed by record type. A later "nTable" record of the same
+                     // type replaces the earlier table.
+                     m_compPropHT[recType] = htGraphComPropHT;
                   }
                   break;
                default:
