@@ -48,13 +48,14 @@ namespace IxnoVex
             }
         }
 
+        private string m_SSec2Curve;
         /// <summary>
-        /// Shares its backing field with SDeviceFunc, so setting either one changes both.
+        /// Has its own backing field, separate from SDeviceFunc.
         /// </summary>
         public string SSec2Curve
         {
-            get { return m_SDeviceFunc; }
-            set { m_SDeviceFunc = value; }
+            get { return m_SSec2Curve; }
+            set { m_SSec2Curve = value; }
         }
         private string m_SSec2Setting;
         public string FSec2Setting
