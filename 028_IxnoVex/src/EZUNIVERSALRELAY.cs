@@ -1012,6 +1012,7 @@ namespace IxnoVex
                 if (val != null)
                 {
                     olrDict[OLRFunction.Thermal].ThermalOLRelay.OCTimeDial = val.ToString();
+                    olrDict[OLRFunction.Thermal].ThermalOLRelay.CurveType = val.ToString();
                 }
             }
         }
@@ -1167,24 +1168,24 @@ namespace IxnoVex
                             ducDict.Add("ThermalType", olprop.Value.ThermalOLRelay.CurveType.ToString());
                         }
 
-                        // The Ground and Instant branches run only when the entry holds those
-                        // keys; entries built by ReadPropertyFromETRelay hold only Thermal.
-                        if (olprop.Key == OLRFunction.Ground)
+                        // The Ground and Instant branches also run for a Thermal entry without its
+                        // own Ground or Instant key, since ReadPropertyFromETRelay stores them there.
+                        if (olprop.Key == OLRFunction.Ground || (olprop.Key == OLRFunction.Thermal && !odict.ContainsKey(OLRFunction.Ground)))
                         {
                             var ocstr = olprop.Value.GroundOLRelay.IsInstantaneous ? "1" : "0";
                             ducDict.Add("Ground", ocstr);
-                            ducDict.Add("GroundTripRange", olprop.Value.GroundOLRelay.InsPickupRange );
-                            ducDict.Add("GroundTrip", olprop.Value.GroundOLRelay.InstPickUp.ToString());
-                            ducDict.Add("GroundTimeDelay", olprop.Value.GroundOLRelay.InstDelay.ToString());
+                            ducDict.Add("GroundTripRange", olprop.Value.GroundOLRelay.InsPickupRange ?? olprop.Value.GroundOLRelay.InstDelayRange);
+                            ducDict.Add("GroundTrip", olprop.Value.GroundOLRelay.InstPickUp);
+                            ducDict.Add("GroundTimeDelay", olprop.Value.GroundOLRelay.InstDelay);
                         }
 
-                        if (olprop.Key == OLRFunction.Instant)
+                        if (olprop.Key == OLRFunction.Instant || (olprop.Key == OLRFunction.Thermal && !odict.ContainsKey(OLRFunction.Instant)))
                         {
                             var ocstr = olprop.Value.InstantOLRelay.IsInstantaneous ? "1" : "0";
                             ducDict.Add("Instantaneous", ocstr);
-                            ducDict.Add("InstantaneousTripRange", olprop.Value.InstantOLRelay.InsPickupRange);
-                            ducDict.Add("InstantaneousTrip", olprop.Value.InstantOLRelay.InstPickUp.ToString());
-                            ducDict.Add("InstantaneousTimeDelay", olprop.Value.InstantOLRelay.InstDelay.ToString());
+                            ducDict.Add("InstantaneousTripRange", olprop.Value.InstantOLRelay.InsPickupRange ?? olprop.Value.InstantOLRelay.InstDelayRange);
+                            ducDict.Add("InstantaneousTrip", olprop.Value.InstantOLRelay.InstPickUp);
+                            ducDict.Add("InstantaneousTimeDelay", olprop.Value.InstantOLRelay.InstDelay);
                         }
                     }
                 }
@@ -1355,10 +1356,12 @@ namespace IxnoVex
         // Do Deep copy for Lists /Dictionaries.
         private EZUNIVERSALRELAY DeepCopy()
         {
-            // MemberwiseClone leaves the copy sharing etUniversalRelay, etConnections,
-            // connectionXML and both hashtables with the original. Only the two level lists below
-            // get their own copies.
+            // MemberwiseClone leaves the copy sharing both hashtables with the original. The relay
+            // record, the connection lists and the two level lists below get their own copies.
             var copy = (EZUNIVERSALRELAY)this.MemberwiseClone();
+            copy.etUniversalRelay = CopyRelayRecord(this.etUniversalRelay);
+            copy.etConnections = this.etConnections == null ? null : new List<EZConnection>(this.etConnections);
+            copy.connectionXML = this.connectionXML == null ? null : new List<string>(this.connectionXML);
             if (this.RelayOCLevelProperty != null)
             {
                 // The copy goes through DataContractSerializer, so every type in these lists must
@@ -1372,6 +1375,24 @@ namespace IxnoVex
             }
             
             return copy;
+        }
+
+        private static ETUNIVERSALRELAY CopyRelayRecord(ETUNIVERSALRELAY src)
+        {
+            if (src == null) { return null; }
+            var dst = new ETUNIVERSALRELAY();
+            foreach (var f in typeof(ETUNIVERSALRELAY).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!f.IsInitOnly) { f.SetValue(dst, f.GetValue(src)); }
+            }
+            foreach (var p in typeof(ETUNIVERSALRELAY).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
+                {
+                    p.SetValue(dst, p.GetValue(src, null), null);
+                }
+            }
+            return dst;
         }
 
         /// <summary>
