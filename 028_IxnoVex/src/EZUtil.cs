@@ -356,7 +356,7 @@ namespace IxnoVex
 
                 tempRoot = 4 * (8 * X * R / x_r1ph - 4 * Math.Pow(X, 2) / Math.Pow(x_r1ph, 2) - 4 * Math.Pow(R, 2)
                     + (x_rzero * (1 / Math.Pow(x_r1ph, 2) + 1)));
-                ZV = (-4 * (X + (R / x_r1ph)) + Math.Sqrt(tempRoot)) / 2 * (1 / Math.Pow(x_r1ph, 2) + 1);
+                ZV = (-4 * (X + (R / x_r1ph)) + Math.Sqrt(tempRoot)) / (2 * (1 / Math.Pow(x_r1ph, 2) + 1));
 
                 zeroR = ZV / x_r1ph;
 
@@ -387,7 +387,7 @@ namespace IxnoVex
 
                 tempRoot = 4 * (8 * X * R / x_r1ph - 4 * Math.Pow(X, 2) / Math.Pow(x_r1ph, 2) - 4 * Math.Pow(R, 2)
                     + (x_rzero * (1 / Math.Pow(x_r1ph, 2) + 1)));
-                ZV = (-4 * (X + (R / x_r1ph)) + Math.Sqrt(tempRoot)) / 2 * (1 / Math.Pow(x_r1ph, 2) + 1);
+                ZV = (-4 * (X + (R / x_r1ph)) + Math.Sqrt(tempRoot)) / (2 * (1 / Math.Pow(x_r1ph, 2) + 1));
 
                 zeroR = ZV / x_r1ph;
 
