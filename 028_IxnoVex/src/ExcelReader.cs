@@ -78,7 +78,7 @@ namespace IxnoVex
             }
             else
             {
-                workbookSmart.readXLSX(dbpath);
+                workbookSmart.read(dbpath);
             }
 
 
@@ -428,7 +428,7 @@ namespace IxnoVex
             // If the guard below fails, an empty table is returned. The row loops then produce an
             // empty list.
             DataTable oldDT = new DataTable();
-            if (workbookSmart.NumSheets >= worksheetIndex)
+            if (worksheetIndex >= 0 && worksheetIndex < workbookSmart.NumSheets)
             {
                 workbookSmart.Sheet = worksheetIndex;
                 oldDT = workbookSmart.ExportDataTable();
