@@ -293,11 +293,15 @@ namespace IxnoVex
         }
 
         /// <summary>
-        /// Copies the grid's current state into m_ezFuse and its etFuse. Both must be non-null, so
-        /// a fuse row must have been selected first.
+        /// Copies the grid's current state into m_ezFuse and its etFuse. Nothing is copied when
+        /// either of them is null.
         /// </summary>
         private void SetCurrentFuse()
         {
+            if (m_ezFuse == null || m_ezFuse.etFuse == null)
+            {
+                return;
+            }
             m_ezFuse.Acdc = GetACDC();
             m_ezFuse.Std = GetStandard();
             m_ezFuse.etFuse.Manufacturer = GetManufacturer();
@@ -770,6 +774,7 @@ namespace IxnoVex
                     // made. From here on, SetCurrentFuse and Paste write straight into the
                     // caller's device.
                     m_ezFuse = AllDevices[ezp_address] as EZFuse;
+                    fuseMapping = new FuseAutoMapping(m_ezFuse, data);
                     SetStandard(m_ezFuse.Std);
                     SetAcDc(m_ezFuse.Acdc);
                         // Each list is built first, and then the stored value is written over the
