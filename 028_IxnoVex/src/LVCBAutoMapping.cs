@@ -26,8 +26,8 @@ namespace IxnoVex
 
         public void AutoMapping() // LVCB Automapping
         {
-            // Only code "0" goes on to fill library settings. Codes "2" and "1" set the trip
-            // device type name only. Any other value leaves TripDeviceTypeName untouched and maps
+            // Code "0" maps SST settings, code "2" thermal-magnetic settings, and code "1" the
+            // non-SST selection. Any other value leaves TripDeviceTypeName untouched and maps
             // nothing.
             if (ezLVCB.CTripALVENEX == "0")
             {
@@ -39,10 +39,12 @@ namespace IxnoVex
             else if (ezLVCB.CTripALVENEX == "2")
             {
                 ezLVCB.etLvcb.TripDeviceTypeName = Helper.LVCBTripDevDict[LVCBTripDevType.TM];
+                LVCBTMAutoMapping();
             }
             else if (ezLVCB.CTripALVENEX=="1")
             {
                 ezLVCB.etLvcb.TripDeviceTypeName = Helper.LVCBTripDevDict[LVCBTripDevType.NonSST];
+                LVCBNonSSTAutoMapping();
             }
             
            
@@ -196,16 +198,16 @@ namespace IxnoVex
                         //Instantaneous
                         if (i.Avail)
                         {
-                            if (lt.PkupType == DiscreteContinuous.CONT) //Continous Values
+                            if (i.PkupType == DiscreteContinuous.CONT) //Continous Values
                             {
-                                // This branch is tested on the long-time pickup type.
-                                ezLVCB.etLvcb.SstPhSTPickup = ezLVCB.R_Dat_Inst;
+                                // This branch is tested on the instantaneous pickup type.
+                                ezLVCB.etLvcb.SstPhInstPickup = ezLVCB.R_Dat_Inst;
                             }
                             else //Discrete Values
                             {
                                 var result = GetNearestValueFromList(AutoMappingFunc.ConvertCollectionToStringList(i.PkupsLabelList),
                                     ezLVCB.R_Dat_Inst);
-                                ezLVCB.etLvcb.SstPhSTPickup_Label = result;
+                                ezLVCB.etLvcb.SstPhInstPickup_Label = result;
                             }
                         }
 
@@ -230,13 +232,13 @@ namespace IxnoVex
                             //Ground Band
                             if (g.BandType == DiscreteContinuous.CONT) //Continous Values
                             {
-                                ezLVCB.etLvcb.SstPhLTBand = ezLVCB.S_Dat_GfDelay;
+                                ezLVCB.etLvcb.SstGrdBand = ezLVCB.S_Dat_GfDelay;
                             }
                             else //Discrete Values
                             {
                                 var result = GetNearestValueFromList(AutoMappingFunc.ConvertCollectionToStringList(g.BandsLabelList),
                                     ezLVCB.S_Dat_GfDelay);
-                                ezLVCB.etLvcb.SstPhLTBand = result;
+                                ezLVCB.etLvcb.SstGrdBand = result;
                             }
 
                         }
