@@ -365,6 +365,10 @@ namespace IxnoVex {
 
         return;
       }
+      gbSSTPHLT.Enabled = true;
+      gbSSTPHST.Enabled = true;
+      gbSSTPHINSTN.Enabled = true;
+      gbSstGrdTime.Enabled = true;
       SetTripTypeFunction(LVCBTripDevType.LTD_SolidState);
       ISSTLTM lt = lib.GetLongTimeSST(tripID);
       ISSTSTMGRD st = lib.GetShortTimeSST(tripID);
