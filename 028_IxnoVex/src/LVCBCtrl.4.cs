@@ -90,14 +90,15 @@ namespace IxnoVex
                     // shows float precision rather than the full binary tail. For example, a 0.1
                     // from the library becomes 0.1 here, not 0.1000000000000000055.
                     updownSstLTPK.Maximum = ((decimal)(float)longTime.PkupsRange.Max);
+                    updownSstLTPK.Minimum = ((decimal)(float)longTime.PkupsRange.Min);
                     decimal tempVal = 0;
-                    decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out tempVal);
+                    if (!decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out tempVal))
+                        tempVal = (decimal)(float)longTime.PkupsRange.Min;
                     updownSstLTPK.Value = tempVal;
                     // NumericUpDown throws ArgumentOutOfRangeException when Value lies outside
                     // Minimum..Maximum, so the stored value must fit the range in force at this
                     // point. Text that cannot be parsed falls back to the range minimum.
                     updownSstLTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhLTPickup) : (decimal)(float)longTime.PkupsRange.Min;
-                    updownSstLTPK.Minimum = ((decimal)(float)longTime.PkupsRange.Min);
                     updownSstLTPK.Increment = ((decimal)(float)longTime.PkupsRange.Step);
                     updownSstLTPK.Enabled = chkLongTime.Checked;
                 }
@@ -120,9 +121,9 @@ namespace IxnoVex
                     cmbSstPhLtBand.Visible = false;
                     updownLTBand.DecimalPlaces = 2;
                     updownLTBand.Maximum = ((decimal)(float)longTime.BandsRange.Max);
+                    updownLTBand.Minimum = ((decimal)(float)longTime.BandsRange.Min);
                     updownLTBand.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhLTBand, out checkValue)) ?
                         decimal.Parse(etaplvcb.etLvcb.SstPhLTBand) : (decimal)(float)longTime.BandsRange.Min;
-                    updownLTBand.Minimum = ((decimal)(float)longTime.BandsRange.Min);
                     updownLTBand.Increment = ((decimal)(float)longTime.BandsRange.Step);
                     updownLTBand.Enabled = chkLongTime.Checked;
                 }
@@ -147,8 +148,8 @@ namespace IxnoVex
                     cmbSstPhStPk.Visible = false;
                     updownSstPhSTPK.DecimalPlaces = 2;
                     updownSstPhSTPK.Maximum = ((decimal)(float)shortTime.PkupsRange.Max);
-                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhSTPickup) : (decimal)(float)shortTime.PkupsRange.Min;
                     updownSstPhSTPK.Minimum = ((decimal)(float)shortTime.PkupsRange.Min);
+                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhSTPickup) : (decimal)(float)shortTime.PkupsRange.Min;
                     updownSstPhSTPK.Increment = ((decimal)(float)shortTime.PkupsRange.Step);
                     updownSstPhSTPK.Enabled = chkShortTime.Checked;
                 }
@@ -168,9 +169,9 @@ namespace IxnoVex
                     cmbSstPhStBand.Visible = false;
                     updownSstPhStBand.DecimalPlaces = 2;
                     updownSstPhStBand.Maximum = ((decimal)(float)shortTime.BandsRange.Max);
+                    updownSstPhStBand.Minimum = ((decimal)(float)shortTime.BandsRange.Min);
                     updownSstPhStBand.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTBand, out checkValue)) ?
                         decimal.Parse(etaplvcb.etLvcb.SstPhSTBand) : (decimal)(float)shortTime.BandsRange.Min;
-                    updownSstPhStBand.Minimum = ((decimal)(float)shortTime.BandsRange.Min);
                     updownSstPhStBand.Increment = ((decimal)(float)shortTime.BandsRange.Step);
                     updownSstPhStBand.Enabled = chkShortTime.Checked;
                 }
@@ -212,8 +213,8 @@ namespace IxnoVex
                     cmbSstPhInstnPK.Visible = false;
                     updownSstPhInstPk.DecimalPlaces = 2;
                     updownSstPhInstPk.Maximum = ((decimal)(float)instan.PkupsRange.Max);
-                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhInstPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhInstPickup) : (decimal)(float)instan.PkupsRange.Min;
                     updownSstPhInstPk.Minimum = ((decimal)(float)instan.PkupsRange.Min);
+                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhInstPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhInstPickup) : (decimal)(float)instan.PkupsRange.Min;
                     updownSstPhInstPk.Increment = ((decimal)(float)instan.PkupsRange.Step);
                     updownSstPhInstPk.Enabled = chkINSTN.Checked;
                 }
