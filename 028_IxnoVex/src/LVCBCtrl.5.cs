@@ -75,10 +75,10 @@ namespace IxnoVex
                         updownEmLtPk.Minimum = (decimal)tripdevdataLongTime.PkupsRange.Min;
                         updownEmLtPk.Increment = (decimal)tripdevdataLongTime.PkupsRange.Step; //separate with _
                         decimal number = new decimal(0);
-                        // The stored pickup is used only if it parses as a decimal; otherwise the
-                        // library minimum is used. Setting Value outside Minimum..Maximum throws,
-                        // so Minimum and Maximum must be assigned before this line.
-                        updownEmLtPk.Value = (decimal.TryParse(emLTPkupValue, out number)) ? decimal.Parse(emLTPkupValue) : (decimal)tripdevdataLongTime.PkupsRange.Min;
+                        // The stored pickup, kept within the library range, is used only if it parses
+                        // as a decimal; otherwise the library minimum is used. Setting Value outside
+                        // Minimum..Maximum throws, so Minimum and Maximum must be assigned before this line.
+                        updownEmLtPk.Value = (decimal.TryParse(emLTPkupValue, out number)) ? Math.Min(updownEmLtPk.Maximum, Math.Max(updownEmLtPk.Minimum, number)) : (decimal)tripdevdataLongTime.PkupsRange.Min;
                         updownEmLtPk.Enabled = chkEmLt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -114,7 +114,7 @@ namespace IxnoVex
                         decimal number = new decimal(0);
                         // Same rule as the long-time pickup: the stored value, or the range
                         // minimum if it does not parse. Minimum and Maximum must be set first.
-                        updownEmStPk.Value = (decimal.TryParse(emstPkupValue, out number)) ? decimal.Parse(emstPkupValue) : (decimal)tripdevdataShortTime.PkupsRange.Min;
+                        updownEmStPk.Value = (decimal.TryParse(emstPkupValue, out number)) ? Math.Min(updownEmStPk.Maximum, Math.Max(updownEmStPk.Minimum, number)) : (decimal)tripdevdataShortTime.PkupsRange.Min;
                         updownEmStPk.Enabled = chkEmSt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -142,7 +142,7 @@ namespace IxnoVex
                         decimal number = new decimal(0);
                         // Same rule for the short-time band: the stored band, or the band minimum
                         // if the stored text does not parse.
-                        updownEmStBand.Value = (decimal.TryParse(emstPkupValue, out number)) ? decimal.Parse(emstPkupValue) : (decimal)tripdevdataShortTime.BandsRange.Min;
+                        updownEmStBand.Value = (decimal.TryParse(emstPkupValue, out number)) ? Math.Min(updownEmStBand.Maximum, Math.Max(updownEmStBand.Minimum, number)) : (decimal)tripdevdataShortTime.BandsRange.Min;
                         updownEmStBand.Enabled = chkEmSt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -171,7 +171,7 @@ namespace IxnoVex
                         decimal number = new decimal(0);
                         // Same rule for the instantaneous pickup: the stored value, or the range
                         // minimum if it does not parse.
-                        updownEmINSTNPk.Value = (decimal.TryParse(emInstnPkupValue, out number)) ? decimal.Parse(emInstnPkupValue) : (decimal)tripdevdataInstn.PkupsRange.Min;
+                        updownEmINSTNPk.Value = (decimal.TryParse(emInstnPkupValue, out number)) ? Math.Min(updownEmINSTNPk.Maximum, Math.Max(updownEmINSTNPk.Minimum, number)) : (decimal)tripdevdataInstn.PkupsRange.Min;
                         updownEmINSTNPk.Enabled = chkEmInsts.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
