@@ -98,6 +98,7 @@ namespace IxnoVex
             // entry keeps its previous pair.
             if (value != null)
             {
+                FuseProperty[NORRITIXFuseXmlProp.cTCCID] = new KeyValuePair<string, string>(Helper.NorritixFuseXmlProp_Dict[NORRITIXFuseXmlProp.cTCCID], value);
                 SetLibHeaderData();
             }
         }
@@ -223,10 +224,11 @@ namespace IxnoVex
 
         public object Clone()
         {
-            // MemberwiseClone is shallow, so the clone shares the FuseProperty dictionary and
-            // event subscribers with the original. Setting a property on either object rewrites
-            // the entries seen by both.
+            // MemberwiseClone is shallow, so the clone shares event subscribers with the original.
+            // The FuseProperty dictionary is copied, so setting a property on one object does not
+            // change the entries seen by the other.
             NorriTixFuse fuse = (NorriTixFuse)this.MemberwiseClone();
+            fuse.FuseProperty = new Dictionary<NORRITIXFuseXmlProp, KeyValuePair<string, string>>(this.FuseProperty);
             return fuse;
         }
     }
