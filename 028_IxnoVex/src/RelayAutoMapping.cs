@@ -313,7 +313,7 @@ namespace IxnoVex
 
         /// <summary>
         /// This rebinds the relay and then reruns the same default setup as the parameterless
-        /// overload. The default rows are appended to the relay's level-property lists.
+        /// overload. The default rows replace the rows in the relay's level-property lists.
         /// </summary>
         public void SetDefaultRelayProperty(EZUNIVERSALRELAY relay)
         {
@@ -486,8 +486,8 @@ namespace IxnoVex
         }
 
         /// <summary>
-        /// One dictionary is appended per call. Calling this twice leaves an extra row, and only
-        /// row 0 is read or written afterwards.
+        /// The relay's rows are replaced by one dictionary per call, and only row 0 is read or
+        /// written afterwards.
         /// </summary>
         public void SetOLInst()
         {
@@ -500,6 +500,7 @@ namespace IxnoVex
                 RelayOLProperty olp = new RelayOLProperty();
                 olDict.Add(olfunc, olp);
             }
+            ezRelay.RelayOLLevelProperty.Clear();
             ezRelay.RelayOLLevelProperty.Add(olDict);
 
             foreach (OLRFunction olfunc in FunctionsOLR)
@@ -637,10 +638,9 @@ namespace IxnoVex
 
             if ((ezRelay != null) && (ezRelay.RelayOCLevelProperty != null) && (ezRelay.RelayOCLevelProperty != null))
             {
-                if (ezRelay.RelayOLLevelProperty.Count != 0)
+                if (ezRelay.RelayOLLevelProperty.Count != 0 && ezRelay.RelayOLLevelProperty[0].ContainsKey(func))
                 {
-                    // Unlike most getters, this indexes the key directly and does not check that
-                    // it exists first.
+                    // The key is checked before it is read.
                     ibool = ezRelay.RelayOLLevelProperty[0][func].ThermalOLRelay.IsOverCurrent;
                 }
             }
@@ -1059,13 +1059,14 @@ namespace IxnoVex
         }
 
         /// <summary>
-        /// Adds one dictionary per level to the relay, keyed by each present function, before any
-        /// value is written. The setters find a row only when it was created here.
+        /// Replaces the relay's rows with one dictionary per level, keyed by each present function,
+        /// before any value is written. The setters find a row only when it was created here.
         /// </summary>
         public void SetOCInst()
         {
 
             List<OCLevels> ocOLevels = RelayOCLevels;
+            ezRelay.RelayOCLevelProperty.Clear();
             for (int i = 0; i < ocOLevels.Count; i++)
             {
                 Dictionary<OCRFunction, RelayOCProperty> ocrDict = new Dictionary<OCRFunction, RelayOCProperty>();
@@ -1490,9 +1491,9 @@ namespace IxnoVex
             {
 
 
-                // The index is zero-based but is compared with <= against a count, e.g. with 1 IOC
-                // level both index 0 and index 1 pass.
-                if (oclevel.index <= IOCLevelNo)
+                // The index is zero-based and is compared with < against a count, e.g. with 1 IOC
+                // level only index 0 passes.
+                if (oclevel.index < IOCLevelNo)
                 {
                     oclevel.Phase.IsInstantn = true;
 
@@ -1663,13 +1664,14 @@ namespace IxnoVex
             {
 
 
-                if (oclevel.index <= IOCLevelNo)
+                if (oclevel.index < IOCLevelNo)
                 {
                     oclevel.Ground.IsInstantn = true;
-                    // This collection is enumerated without a null check, unlike the pickup
+                    // This collection is enumerated only when present, like the pickup
                     // collection that follows.
                     IRelayTimeDelayInfoCollection inststr = Ocr.GetDelays();
 
+                    if (inststr != null)
                     foreach (IRelayTimeDelayInfo curve in inststr)
                     {
                         PickupRangePickup pickpuprange = new PickupRangePickup();
@@ -1815,10 +1817,11 @@ namespace IxnoVex
 
 
 
-                if (oclevel.index <= IOCLevelNo)
+                if (oclevel.index < IOCLevelNo)
                 {
                     oclevel.Neutral.IsInstantn = true;
                     IRelayTimeDelayInfoCollection inststr = Ocr.GetDelays();
+                    if (inststr != null)
                     foreach (IRelayTimeDelayInfo curve in inststr)
                     {
                         PickupRangePickup pickpuprange = new PickupRangePickup();
@@ -1978,10 +1981,11 @@ namespace IxnoVex
 
 
 
-                if (oclevel.index <= IOCLevelNo)
+                if (oclevel.index < IOCLevelNo)
                 {
                     oclevel.SeqGround.IsInstantn = true;
                     IRelayTimeDelayInfoCollection inststr = Ocr.GetDelays();
+                    if (inststr != null)
                     foreach (IRelayTimeDelayInfo curve in inststr)
                     {
                         PickupRangePickup pickpuprange = new PickupRangePickup();
@@ -2126,10 +2130,11 @@ namespace IxnoVex
             if (Ocr.fn50)
             {
 
-                if (oclevel.index <= IOCLevelNo)
+                if (oclevel.index < IOCLevelNo)
                 {
                     oclevel.NegGround.IsInstantn = true;
                     IRelayTimeDelayInfoCollection inststr = Ocr.GetDelays();
+                    if (inststr != null)
                     foreach (IRelayTimeDelayInfo curve in inststr)
                     {
                         PickupRangePickup pickpuprange = new PickupRangePickup();
@@ -2475,20 +2480,20 @@ namespace IxnoVex
         }
 
         /// <summary>
-        /// This reads this object's RelayOCLevelProperty, not the relay's, and has no null check,
-        /// so those lists must already exist.
+        /// This reads the relay's RelayOCLevelProperty, like the setter, and has no null check,
+        /// so that list must already exist.
         /// </summary>
         public short GetInstnPickupType(int oclevels, OCRFunction func)
         {
             short str = 0;
 
-            if ((RelayOCLevelProperty.Count != 0) &&
-                (oclevels >= 0) && (RelayOCLevelProperty.Count >= oclevels))
+            if ((ezRelay.RelayOCLevelProperty.Count != 0) &&
+                (oclevels >= 0) && (ezRelay.RelayOCLevelProperty.Count >= oclevels))
             {
-                Dictionary<OCRFunction, RelayOCProperty> ocrDict = RelayOCLevelProperty[oclevels];
+                Dictionary<OCRFunction, RelayOCProperty> ocrDict = ezRelay.RelayOCLevelProperty[oclevels];
                 if (ocrDict.ContainsKey(func))
                 {
-                    str = RelayOCLevelProperty[oclevels][func].InstantRelay.InstPickupType;
+                    str = ezRelay.RelayOCLevelProperty[oclevels][func].InstantRelay.InstPickupType;
                     return str;
                 }
             }
