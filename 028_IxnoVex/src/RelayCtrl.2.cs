@@ -25,7 +25,7 @@ namespace IxnoVex
             if (m_ezRelay != null)
             {
                 #region overcurrent
-                relayAutoMapping.OCLevelStr = GetOcLevel();
+                m_ezRelay.OCLevelStr = GetOcLevel();
                 string funcType = GetTypeFunc();
                 RelayFunctionType functype = IDictionaryExtensions.FindKeyFromValue(Helper.RelayFunctionType_Dict, funcType);
                 if (functype == RelayFunctionType.OVERCURRENT)
@@ -236,8 +236,8 @@ namespace IxnoVex
                 if (RelayFunctionType.OVERCURRENT == IDictionaryExtensions.FindKeyFromValue(Helper.RelayFunctionType_Dict, m_ezRelay.TypeFunction))
                 {
                     OCRFunction currdatType = m_ezRelay.FunctionOCR;
-                    // The level is always stored as LEVEL1 here, whatever the OC Level cell shows.
-                    relayAutoMapping.OCLevelStr = Helper.OCLevel_Dict[OCLevel.LEVEL1];
+                    // The level is stored under the level the OC Level cell shows.
+                    m_ezRelay.OCLevelStr = GetOcLevel();
                     relayAutoMapping.SetOCCurveType(m_ezRelay.OCLevelCurInt, currdatType, GetOCCurveTypeName());
                     relayAutoMapping.SetOCPickupRange(m_ezRelay.OCLevelCurInt, currdatType, GetOCPickupRange());
                     relayAutoMapping.SetOCPickup(m_ezRelay.OCLevelCurInt, currdatType, GetOCPickup());
@@ -381,12 +381,15 @@ namespace IxnoVex
         #region 100:1
 
         /// <summary>
-        /// Applies the time dial only when it parses and fits the up-down's current range. If
-        /// parsing fails, decimal.TryParse leaves 0 in place of the -1 start value, so unreadable
-        /// text acts as 0. It is applied whenever 0 lies within Minimum..Maximum.
+        /// Selects the matching time dial item. Applies the time dial to the up-down only when it
+        /// parses and fits the up-down's current range. If parsing fails, decimal.TryParse leaves
+        /// 0 in place of the -1 start value, so unreadable text acts as 0. It is applied whenever
+        /// 0 lies within Minimum..Maximum.
         /// </summary>
         private void SetOCTimeDial(string timedial)
         {
+            cmbOCPickUpTimeDial1.SelectedItem = timedial;
+
             decimal datypickup = -1;
             decimal.TryParse(timedial, out datypickup);
             // Never set Value outside Minimum..Maximum, because NumericUpDown throws for that.
