@@ -251,11 +251,11 @@ namespace IxnoVex
                         }
                         if (ipk != null)
                         {
-                            // For thermal trip, Discrete shows the numeric spinner and Continuous
-                            // shows the list, which is the opposite of the ground, instantaneous
-                            // and overcurrent blocks below; swapping one without the others
-                            // changes which control shows the value.
-                            if (ipk.PikupType == DiscreteContinuous.Discrete)
+                            // For thermal trip, Continuous shows the numeric spinner and Discrete
+                            // shows the list, as in the ground, instantaneous and overcurrent
+                            // blocks below; swapping one without the others changes which
+                            // control shows the value.
+                            if (ipk.PikupType == DiscreteContinuous.Continuous)
                             {
                                 this.cmbThermalTrip.Visible = false;
                                 this.updownThermalTrip.Visible = true;
@@ -279,7 +279,7 @@ namespace IxnoVex
 
 
                             }
-                            else if (ipk.PikupType == DiscreteContinuous.Continuous)
+                            else if (ipk.PikupType == DiscreteContinuous.Discrete)
                             {
                                 this.updownThermalTrip.Visible = false;
                                 this.cmbThermalTrip.Visible = true;
