@@ -117,7 +117,7 @@ namespace IxnoVex
                             selectval = m_ezRelay.OCPickup;
                             selectval = relayAutoMapping.GetOLThermalPickup(OLRFunction.Thermal);
                         }
-                        if (pickval.PikupType == DiscreteContinuous.Discrete)
+                        if (pickval.PikupType == DiscreteContinuous.Continuous)
                         {
                             cmbThermalTrip.Visible = false;
                             updownThermalTrip.Visible = true;
@@ -139,7 +139,7 @@ namespace IxnoVex
                                 updownThermalTrip.Value = num;
                             }
                         }
-                        else if (pickval.PikupType == DiscreteContinuous.Continuous)
+                        else if (pickval.PikupType == DiscreteContinuous.Discrete)
                         {
                             updownThermalTrip.Visible = false;
                             cmbThermalTrip.Visible = true;
@@ -410,27 +410,27 @@ namespace IxnoVex
                         case OCRFunction.Phase:
                             var phase = oclevels.Phase;
                             iocrf = phase;
-                            m_ezRelay.FunctionOCR = OCRFunction.Phase;
+                            if (m_ezRelay != null) m_ezRelay.FunctionOCR = OCRFunction.Phase;
                             break;
                         case OCRFunction.Ground:
                             var ground = oclevels.Ground;
                             iocrf = ground;
-                            m_ezRelay.FunctionOCR = OCRFunction.Ground;
+                            if (m_ezRelay != null) m_ezRelay.FunctionOCR = OCRFunction.Ground;
                             break;
                         case OCRFunction.NegSeq:
                             var negground = oclevels.NegGround;
                             iocrf = negground;
-                            m_ezRelay.FunctionOCR = OCRFunction.NegSeq;
+                            if (m_ezRelay != null) m_ezRelay.FunctionOCR = OCRFunction.NegSeq;
                             break;
                         case OCRFunction.Neutral:
                             var neutral = oclevels.Neutral;
                             iocrf = neutral;
-                            m_ezRelay.FunctionOCR = OCRFunction.Neutral;
+                            if (m_ezRelay != null) m_ezRelay.FunctionOCR = OCRFunction.Neutral;
                             break;
                         case OCRFunction.SenGround:
                             var seqground = oclevels.SeqGround;
                             iocrf = seqground;
-                            m_ezRelay.FunctionOCR = OCRFunction.SenGround;
+                            if (m_ezRelay != null) m_ezRelay.FunctionOCR = OCRFunction.SenGround;
                             break;
 
                     }
@@ -541,7 +541,7 @@ namespace IxnoVex
                             // The time dial comes from the OverCurrent stage itself, not from the
                             // selected curve or range, so it is filled even when no curve or range
                             // is selected.
-                            var selectedTimeDialval = relayAutoMapping.GetOCTimeDial(this.m_ezRelay.OCLevelCurInt,
+                            var selectedTimeDialval = this.m_ezRelay == null ? string.Empty : relayAutoMapping.GetOCTimeDial(this.m_ezRelay.OCLevelCurInt,
                                 this.m_ezRelay.FunctionOCR);
 
                             // A continuous time dial is edited in the spin box, and a discrete one
