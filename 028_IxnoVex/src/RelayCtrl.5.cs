@@ -64,14 +64,16 @@ namespace IxnoVex
                 }
 
                 // The range is read back from the mapping for the relay's current level and
-                // function. A curve change keeps the earlier range text even when the new curve
-                // has no such range; in that case pickupClass below is null.
+                // function. When the new curve has no such range, its first range is used instead.
                 string ocrange = relayAutoMapping.GetOCPickupRange(m_ezRelay.OCLevelCurInt, m_ezRelay.FunctionOCR);
                 // Assigning DataSource selects the first item when the list is not empty.
                 // SelectionChangeCommitted fires only for user changes, so binding here does not
                 // re-enter the range handler.
                 cmbOCPkupRange1.DataSource = (object)rangevalues;
-
+                if (!rangevalues.Contains(ocrange))
+                {
+                    ocrange = rangevalues.FirstOrDefault();
+                }
                 cmbOCPkupRange1.SelectedItem = ocrange;
 
                 if (m_ezRelay != null)
@@ -81,8 +83,8 @@ namespace IxnoVex
 
                 var pickupClass = curvetypePic.PickupClass.FirstOrDefault(r => r.PickupRange.RangeText == ocrange);
 
-                // These defaults are written when the stored range is not one of the curve's
-                // ranges: an empty pickup and a pickup type of -1.
+                // These defaults are written when the curve has no ranges: an empty pickup and a
+                // pickup type of -1.
                 string pk = string.Empty;
                 short pkType = -1;
                 if (pickupClass != null)
