@@ -110,7 +110,7 @@ namespace IxnoVex
             {
                 return;
             }
-            relayAutoMapping.SetOLGroundDelay(OLRFunction.Ground, tripRange);
+            relayAutoMapping.SetOLGroundPickupRange(OLRFunction.Ground, tripRange);
             relayAutoMapping.SetOLGroundPickup(OLRFunction.Ground, tripValue);
         }
         /// <summary>
@@ -198,7 +198,7 @@ namespace IxnoVex
             {
                 return;
             }
-            this.relayAutoMapping.SetOLInstnsDelay(OLRFunction.Instant, tripRange);
+            this.relayAutoMapping.SetOLInstnsPickupRange(OLRFunction.Instant, tripRange);
             this.relayAutoMapping.SetOLInstnsPickup(OLRFunction.Instant, tripValue);
         }
         /// <summary>
@@ -284,7 +284,6 @@ namespace IxnoVex
             }
             if (ctrl.SelectedItem != null && m_ezRelay != null)
             {
-                m_ezRelay.OCPickup = ctrl.SelectedItem.ToString();
                 relayAutoMapping.SetOLInstnsDelay(OLRFunction.Instant, ctrl.SelectedItem.ToString());
             }
         }
@@ -298,7 +297,6 @@ namespace IxnoVex
             }
             if (ctrl.SelectedItem != null && m_ezRelay != null)
             {
-                m_ezRelay.OCPickup = ctrl.SelectedItem.ToString();
                 relayAutoMapping.SetOLGroundDelay(OLRFunction.Ground, ctrl.SelectedItem.ToString());
             }
         }
