@@ -386,9 +386,9 @@ namespace IxnoVex {
                                             SetIsOLGround(relayAutoMapping.GetOLGroundBool(OLRFunction.Ground));
                                             SetIsOLGround(relayAutoMapping.GetOLGroundBool(OLRFunction.Ground));
                                             SetOLGroundPickupRange(relayAutoMapping.GetOLGroundPickupRange(OLRFunction.Ground));
-                                            // The ground setting shown here is the value returned
-                                            // by GetOLGroundDelay.
-                                            SetOLGroundPickup(relayAutoMapping.GetOLGroundDelay(OLRFunction.Ground));
+                                            // The ground pickup shown here is the value returned
+                                            // by GetOLGroundPickup.
+                                            SetOLGroundPickup(relayAutoMapping.GetOLGroundPickup(OLRFunction.Ground));
                                             break;
                                         case OLRFunction.Instant:
                                             SetIsOLInstns(relayAutoMapping.GetOLInstantBool(OLRFunction.Instant));
