@@ -86,9 +86,9 @@ namespace IxnoVex
             writer.WriteStartElement("COMPONENTS");
             foreach (string component in components)
             {
-                // WriteString escapes markup, so each component becomes text content of COMPONENTS
-                // rather than child elements.
-                writer.WriteString(component);
+                // WriteRaw keeps markup as is, so each component becomes child elements of
+                // COMPONENTS.
+                writer.WriteRaw(component);
             }
             writer.WriteEndElement();
 
