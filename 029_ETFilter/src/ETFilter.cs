@@ -168,7 +168,7 @@ namespace ETFilter
                     // The allow-list is looked up as an XPath child of the filter root named after
                     // the element, so only direct children of the filter root count. A name that
                     // is not valid XPath throws, and this section then reports failure.
-                    XmlNode FilterNode = m_FilterRoot.SelectSingleNode(Child.Name);
+                    XmlNode FilterNode = Child.NodeType == XmlNodeType.Element ? m_FilterRoot.SelectSingleNode(Child.Name) : null;
                     if (FilterNode != null)
                     {
                         if (!FilterAttributes(Child, FilterNode, Path))
