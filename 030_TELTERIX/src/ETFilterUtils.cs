@@ -241,10 +241,10 @@ namespace TELTERIX
                             ComponentAttribNode = ElemForAddiAttribs.GetAttributeNode(objElem.Attributes.Item(K).Name);
                             if (ComponentAttribNode == null)     //attribute not present - add it
                             {
-                                // The attribute is created by a separate empty document but
-                                // attached to an element owned by the data document.
-                                // SetAttributeNode rejects nodes from another document.
-                                XmlAttribute xmAt= ElemForReplacTags.CreateAttribute(objElem.Attributes.Item(K).Name);
+                                // The attribute is created by the document that owns the
+                                // template element, since SetAttributeNode rejects nodes
+                                // from another document.
+                                XmlAttribute xmAt= ElemForAddiAttribs.OwnerDocument.CreateAttribute(objElem.Attributes.Item(K).Name);
                                 ElemForAddiAttribs.SetAttributeNode(xmAt);
                             }
                         }
