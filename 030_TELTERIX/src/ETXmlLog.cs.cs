@@ -254,7 +254,7 @@ namespace TELTERIX
 		public void AddElementNode(string ElementID)
 		{
 			string sElement = FormatXmlName(ElementID);
-			XmlNode xNode = m_CurrentElementType.SelectSingleNode(sElement);
+			XmlNode xNode = m_CurrentETAPElementType.SelectSingleNode(sElement);
 			if (xNode == null)
 			{
 			 	m_CurrentElement = m_XmlDoc.CreateElement(sElement);
@@ -413,7 +413,7 @@ namespace TELTERIX
 			// type node and remark stay as they were.
 			if (Type3P.Length == 0)
 			{
-				if (m_Type3P_ID.Length != 0)
+				if (m_Type3P_ID != null && m_Type3P_ID.Length != 0)
 				{
 					Type3P = m_Type3P_ID;
 				}
@@ -696,9 +696,12 @@ namespace TELTERIX
 			RootElement = m_XmlDoc.DocumentElement;
 			MyMsg = null;
 			// Only root children marked "Third Party Element" are written as sections. Every other
-			// root child is treated as a note and must have a Description attribute.
+			// root element is treated as a note and must have a Description attribute; comments
+			// are skipped.
 			foreach (XmlNode node in RootElement.ChildNodes)
 			{
+				if (node.NodeType != XmlNodeType.Element)
+					continue;
 				Att = node.Attributes["NodeType"];
 				//Cannot use switch here--nodetype is not a constant
 				if (Att != null && Att.Value == "Third Party Element")
@@ -775,6 +778,8 @@ namespace TELTERIX
 			MyMsg = null;
 			foreach (XmlNode node in RootElement.ChildNodes)
 			{
+				if (node.NodeType != XmlNodeType.Element)
+					continue;
 				Att = node.Attributes["NodeType"];
 				//Cannot use switch here--nodetype is not a constant
 				if (Att != null && Att.Value == "Third Party Element")
