@@ -257,7 +257,7 @@ namespace TELTERIX
                 }
                 // Kept only if the last device checked had it, which means every device when there
                 // was no break. Result example: "ID,Name,Rating".
-                if (xOtherDevs.Count != 0)
+                if (xOtherDevs == null || xOtherDevs.Count != 0)
                     aCommonProps += (aCommonProps.Length == 0 ? "" : ",") + xFirst.ChildNodes.Item(i).Name;
             }
             return aCommonProps;
