@@ -105,11 +105,11 @@ namespace TELTERIX
         /// <param name="val">The new value of the progress bar.</param>
         public void SetValue(int val)
         {
-            // Integer scale factor: m_Maximum 25 gives 4, so 10 shows as 40. m_Maximum must not be
+            // Scales to a percentage: m_Maximum 25 makes 10 show as 40. m_Maximum must not be
             // 0.
             m_Value = val;
             if (100 != m_Maximum)
-                val *= 100 / m_Maximum;
+                val = (int)((long)val * 100 / m_Maximum);
 
             // Control.Invoke runs the setter on the control's own thread and waits, so the handle
             // must already exist.
