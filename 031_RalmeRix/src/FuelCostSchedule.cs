@@ -239,7 +239,7 @@ namespace RalmeRix
             S.StartUTC = SafeGet.DateTime(gridControl[RowNumber, (int)ColumnHeaders.StartUTC].CellValue).ToUniversalTime();
             S.EndUTC = SafeGet.DateTime(gridControl[RowNumber, (int)ColumnHeaders.EndUTC].CellValue).ToUniversalTime();
             S.Type = SafeGetScheduleType(gridControl[RowNumber, (int)ColumnHeaders.Type].CellValue);
-            S.FuelCost = gridControl[RowNumber, (int)ColumnHeaders.FuelCost].CellValue.ToString();
+            S.FuelCost = SafeGet.String(gridControl[RowNumber, (int)ColumnHeaders.FuelCost].CellValue);
             //attempt to set the DynamicTagID if this is a 'dynamic' type -- find it on the FuelCost column
             S.DynamicTagID = -1;
             if (S.Type == ScheduleType.Dynamic)
