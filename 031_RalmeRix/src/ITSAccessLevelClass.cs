@@ -151,7 +151,15 @@ namespace RalmeRix
 		// *************************************************************
 		public static string GetAccessLevelString(ITSAccessLevel accessLevel)
 		{
-			return GetAccessLevelString((int)accessLevel);
+			switch (accessLevel)
+			{
+				case ITSAccessLevel.USER_FIRST_ACCESS_LEVEL: return GetAccessLevelString(0);
+				case ITSAccessLevel.USER_BASE_EDITOR: return GetAccessLevelString(1);
+				case ITSAccessLevel.USER_CONTROLER: return GetAccessLevelString(2);
+				case ITSAccessLevel.USER_OPERATOR: return GetAccessLevelString(3);
+				case ITSAccessLevel.USER_BROWSER: return GetAccessLevelString(4);
+			}
+			return "";
 		}
 		// *************************************************************
 		//           Type: GetAccessLevel
