@@ -567,7 +567,7 @@ namespace RalmeRix
 
             // Reports are built after the filter is updated above, so GetScheduleData matches
             // schedules against the dialog's current choices.
-            if (ITSReports)
+            if (ITSReports && errorProvider.GetError(this.dateTimePickerAdvFrom).Length == 0)
             {
                 GetScheduleData();
                 GenerateITSReports();
