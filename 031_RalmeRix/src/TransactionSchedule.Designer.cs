@@ -661,14 +661,14 @@ namespace RalmeRix
             resources.ApplyResources(this.buttonLock, "buttonLock");
             this.buttonLock.Name = "buttonLock";
             this.buttonLock.UseVisualStyleBackColor = true;
-            this.buttonLock.Click += new System.EventHandler(this.buttonActivate_Click);
+            this.buttonLock.Click += new System.EventHandler(this.buttonLock_Click);
             // 
             // buttonExport
             // 
             resources.ApplyResources(this.buttonExport, "buttonExport");
             this.buttonExport.Name = "buttonExport";
             this.buttonExport.UseVisualStyleBackColor = true;
-            this.buttonExport.Click += new System.EventHandler(this.buttonLock_Click);
+            this.buttonExport.Click += new System.EventHandler(this.toolStripButtonExport_Click);
             // 
             // buttonCopy
             // 
