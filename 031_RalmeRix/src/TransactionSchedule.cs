@@ -513,7 +513,8 @@ namespace RalmeRix
                 for (int i = 0; i < gridControlOther.Selections.Ranges.Count; i++)
                 {
                     GridRangeInfo range = gridControlOther.Selections.Ranges[i];
-                    for (int j = range.Top; j <= range.Bottom; j++)
+                    int bottom = range.Bottom;
+                    for (int j = range.Top; j <= bottom; j++)
                     {
                         Schedule schedule = GetSchedule(gridControlOther, j);
                         if ( null == schedule )
@@ -543,6 +544,8 @@ namespace RalmeRix
                                     if ( ScheduleType.Base == schedule.Type )
                                     {
                                         MoveToBase( gridControlOther, j, schedule );
+                                        j--;
+                                        bottom--;
                                     }
                                     else
                                     {
@@ -1116,6 +1119,10 @@ namespace RalmeRix
             {
                 int updated = Schedule.UpdateDB(m_ScheduleTable);
                 bool hasErrors = m_ScheduleTable.dt.HasErrors;
+                if (hasErrors || (updated < numChanges))
+                {
+                    MessageBox.Show(this, "Some schedule changes could not be saved.", "Save Schedules", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             // P-max settings are saved even when no schedule row changed. The overlap checker is
             // rebuilt last so it reflects the saved data.
