@@ -31,7 +31,7 @@ namespace QuameVo
 			if (InvokeRequired) { Invoke(new Action<int, int>(Begin), minimum, maximum); return; }
 			Minimum = minimum;
 			m_RangeMaximum = m_Maximum = maximum;
-			Maximum = maximum;
+			Maximum = 100;
 			m_Value = Value = minimum;
 		}
 
@@ -43,7 +43,7 @@ namespace QuameVo
 		public void SetRange(int minimum, int maximum) {
 			Minimum = minimum;
 			m_RangeMaximum = m_Maximum = maximum;
-			Maximum = maximum;
+			Maximum = 100;
 		}
 
 		public void SetTitle(string text) {
