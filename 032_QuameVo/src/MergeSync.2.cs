@@ -270,17 +270,16 @@ namespace QuameVo
                                 if (attributes["IID"] != null)
                                     xmlData.IID = attributes["IID"].Value;
 
-                                // A purged element must carry both OtiGUID and IID. If either is
-                                // missing, an exception is thrown and the outer catch stops all
-                                // remaining types. Only the first IID per OtiGUID is kept.
+                                // A purged element is recorded only when it carries both OtiGUID
+                                // and IID. Only the first IID per OtiGUID is kept.
                                 if (isMaster)
                                 {
-                                    if (!m_MasterPurgedElements.ContainsKey(node2.Attributes["OtiGUID"].Value))
+                                    if (node2.Attributes["OtiGUID"] != null && node2.Attributes["IID"] != null && !m_MasterPurgedElements.ContainsKey(node2.Attributes["OtiGUID"].Value))
                                         m_MasterPurgedElements.Add(node2.Attributes["OtiGUID"].Value, node2.Attributes["IID"].Value);
                                 }
                                 else
                                 {
-                                    if (!m_CopyPurgedElements.ContainsKey(node2.Attributes["OtiGUID"].Value))
+                                    if (node2.Attributes["OtiGUID"] != null && node2.Attributes["IID"] != null && !m_CopyPurgedElements.ContainsKey(node2.Attributes["OtiGUID"].Value))
                                         m_CopyPurgedElements.Add(node2.Attributes["OtiGUID"].Value, node2.Attributes["IID"].Value);
                                 }
 
@@ -607,8 +606,9 @@ namespace QuameVo
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "NORRITIX - Merge & Sync", MessageBoxButtons.OK);
             }
         }
 
@@ -732,7 +732,7 @@ namespace QuameVo
 
                                     // numBlanks and dataRevsIndex hold the column positions of
                                     // Color and DataRevs, which are written as "0" in the rows.
-                                    // They are not reset between types.
+                                    // They are taken again from the table for each type.
                                     if (attributesDump[ii - 1].Name.ToString() == "Color")
                                         numBlanks = ii;
                                     if (attributesDump[ii - 1].Name.ToString() == "DataRevs")
@@ -844,6 +844,9 @@ namespace QuameVo
                             }
                         }
                     }
+
+                    numBlanks = ds.Tables[type].Columns.IndexOf("Color");
+                    dataRevsIndex = ds.Tables[type].Columns.IndexOf("DataRevs");
 
                     foreach (XmlNode node2 in NodeListDump)
                     {
