@@ -99,11 +99,11 @@ namespace QuameVo
                                 List<string> alToIDs = new List<string>();
                                 List<string> alIIDs = new List<string>();
                                 // Getting fromlist, tolist, to compare with currentelemnet type
-                                List<ConnectionsList> lConFromList = m_listConnectionsFromPS.FindAll(l => l.FromElement == sType || l.ToElement == sType && l.FromOtiGuid == CurrentElementGuid);
-                                // Same precedence as the line above, tested on ToOtiGuid against
-                                // the target-side list. The two lists can therefore differ in size
-                                // even for one element, and that difference is compared later.
-                                List<ConnectionsList> lConToList = m_listConnectionsToPS.FindAll(l => l.FromElement == sType || l.ToElement == sType && l.ToOtiGuid == CurrentElementGuid);
+                                List<ConnectionsList> lConFromList = m_listConnectionsFromPS.FindAll(l => (l.FromElement == sType && l.FromOtiGuid == CurrentElementGuid) || (l.ToElement == sType && l.ToOtiGuid == CurrentElementGuid));
+                                // Same test as the line above, against the target-side list. The
+                                // two lists can differ in size for one element, and that
+                                // difference is compared later.
+                                List<ConnectionsList> lConToList = m_listConnectionsToPS.FindAll(l => (l.FromElement == sType && l.FromOtiGuid == CurrentElementGuid) || (l.ToElement == sType && l.ToOtiGuid == CurrentElementGuid));
 
                                 if (lConFromList.Count > 0 && pdeAction == "Add")
                                 {
@@ -318,8 +318,10 @@ namespace QuameVo
                                         dicTempConnections.Clear();
                                     }
                                 }
-                                else if (lConFromList.Count > 0 && pdeAction == "Modify")
+                                else if ((lConFromList.Count > 0 || (lConToList.Count > 0 && !m_partialExport && !hsPDDevices.Contains(sType))) && pdeAction == "Modify")
                                 {
+                                    // An element left with no connection in the source comes here
+                                    // too, so that its target connections are deleted below.
                                     // A fresh set is made for each element. Grounding connections
                                     // are collected here but no pair check follows in this branch.
                                     HashSet<ConnectionsList> hGroundingConnections = new HashSet<ConnectionsList>();
