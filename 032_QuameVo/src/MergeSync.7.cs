@@ -88,8 +88,9 @@ namespace QuameVo
                if (fromList.Count == 0)
                {
                     fromList = m_listFromPS.FindAll(x => (x.AttributeValues[aList[0].AttributeIndex["ID"]] == Id));
-                    // The indexer throws if otiGUID has no entry in modGUIDS.
-                    otiGUIDKey = modGUIDS[otiGUID];
+                    // An element whose otiGUID has no entry in modGUIDS is skipped.
+                    if (!modGUIDS.TryGetValue(otiGUID, out otiGUIDKey))
+                        return;
                     fromList = fromList.FindAll(x => x.AttributeValues[aList[0].AttributeIndex["OtiGUID"]] == otiGUIDKey);
                     if (fromList.Count > 0)
                         fromList[0].AttributeValues[aList[0].AttributeIndex["OtiGUID"]] = otiGUID;
@@ -230,10 +231,11 @@ namespace QuameVo
                     return false;
                 if (MasterNode.ParentNode.Name == parent.Name)
                 {
-                    // Under a LAYOUT or DIRECTED root the names alone are enough, since those
+                    // Under a LAYOUT, DIRECTED or DUMPSTERS root the names alone are enough, since those
                     // roots carry no OtiGUID to compare.
                     if (string.Equals(MasterNode.ParentNode.Name, "LAYOUT") ||
-                        string.Equals(MasterNode.ParentNode.Name, "DIRECTED"))
+                        string.Equals(MasterNode.ParentNode.Name, "DIRECTED") ||
+                        string.Equals(MasterNode.ParentNode.Name, "DUMPSTERS"))
                         return true;
                     return (MasterNode.ParentNode.Attributes["OtiGUID"].Value == parent.Attributes["OtiGUID"].Value);
                 }
