@@ -239,6 +239,7 @@ namespace QuameVo
                             Predicate<RemoteConnectorLocation> lookforConnectortype = null;
                             dy = new dy();
                             dy.vp = dx;
+                            clconnloc4Layout = null;
 
                             tmpSENSORCMD = mergerd.Values[tempAtrribList[0].AttributeIndex["PdeAction"]];
                             InitialREfMap = mergerd.Values[tempAtrribList[0].AttributeIndex["OtiGUID"]];
@@ -385,7 +386,7 @@ namespace QuameVo
                                 // m_ParentNodes.
                                 if (m_MergingParentNodes[InitialREfMap].Gender != string.Empty)
                                 {
-                                    if (m_MergingParentNodes[InitialREfMap].Gender != dy.gender)
+                                    if (m_MergingParentNodes[InitialREfMap].Gender != dy.gender && clconnloc4Layout != null)
                                     {
                                         // Change it
                                         m_MergingParentNodes[InitialREfMap].ParentNodeID = clconnloc4Layout.LocationID;
