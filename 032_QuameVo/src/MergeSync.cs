@@ -1007,12 +1007,10 @@ namespace QuameVo
                         );
                         // Matches the connection against CONTINUATION rows by RefNo and a ContType
                         // of "2" on this side, "1" in the other branch. The column indexes come
-                        // from listEle[0], the descriptor for the connected element's type, not
-                        // the CONTINUATION descriptor in lstEle, so both types must share RefNo
-                        // and ContType positions. An empty listEle throws.
+                        // from the CONTINUATION descriptor in lstEle. An empty listEle throws.
                         List<XMLData> xmlList = m_listFromPS.FindAll(delegate(XMLData ea)
                         {
-                            return (ea.AttributeValues[listEle[0].AttributeIndex["RefNo"]] == tConnList.ToID && ea.AttributeValues[listEle[0].AttributeIndex["ContType"]] == "2");
+                            return (ea.ElementType == "CONTINUATION" && ea.AttributeValues[lstEle[0].AttributeIndex["RefNo"]] == tConnList.ToID && ea.AttributeValues[lstEle[0].AttributeIndex["ContType"]] == "2");
                         }
                         );
                         // No matching continuation means this connection is not recorded at all.
@@ -1027,14 +1025,15 @@ namespace QuameVo
                             RCTo.ID = tConnList.ToID;
                             RCTo.Pin = tConnList.ToPin;
                             RCTo.PinToElement = tConnList.FromElement;
+                            RCTo.PinToID = tConnList.FromID;
                             RCTo.PinToOtiGUID = listXMLData[0].AttributeValues[listEle[0].AttributeIndex["OtiGUID"]];
                             RCTo.ConnectorOtiGUID = xmlList[0].AttributeValues[lstEle[0].AttributeIndex["OtiGUID"]];
                             RemoteConTo.Add(RCTo.PinToOtiGUID, RCTo);
                             if (RemoteConnectorsListTo.ContainsKey(RCTo.ConnectorOtiGUID) == false)
                             {
                                 ConnecterAndElements cas = new ConnecterAndElements();
-                                // RCTo.PinToID is never set in this branch, so Element1 and
-                                // Element2 stay at the RemoteConnectors default.
+                                // Element1 and Element2 take the connected element's ID from
+                                // RCTo.PinToID.
                                 cas.Element1 = RCTo.PinToID;
                                 cas.Element1Type = RCTo.PinToElement;
                                 cas.Element1OtiGUID = RCTo.PinToOtiGUID;
@@ -1059,7 +1058,7 @@ namespace QuameVo
                         );
                         List<XMLData> xmlList = m_listFromPS.FindAll(delegate(XMLData ea)
                         {
-                            return (ea.AttributeValues[listEle[0].AttributeIndex["RefNo"]] == tConnList.FromID && ea.AttributeValues[listEle[0].AttributeIndex["ContType"]] == "1");
+                            return (ea.ElementType == "CONTINUATION" && ea.AttributeValues[lstEle[0].AttributeIndex["RefNo"]] == tConnList.FromID && ea.AttributeValues[lstEle[0].AttributeIndex["ContType"]] == "1");
                         }
                         );
                         if (xmlList.Count == 0)
@@ -1072,6 +1071,7 @@ namespace QuameVo
                             RCTo.ID = tConnList.FromID;
                             RCTo.Pin = tConnList.FromPin;
                             RCTo.PinToElement = tConnList.ToElement;
+                            RCTo.PinToID = tConnList.ToID;
                             RCTo.PinToOtiGUID = listXMLData[0].AttributeValues[listEle[0].AttributeIndex["OtiGUID"]];
                             RCTo.ConnectorOtiGUID = xmlList[0].AttributeValues[lstEle[0].AttributeIndex["OtiGUID"]];
                             RemoteConTo.Add(RCTo.PinToOtiGUID, RCTo);
