@@ -703,7 +703,7 @@ namespace SolbeRo
                         if (mapLogicDict != null)
                         {
                             {
-                                if (mapLogicDict.ContainsKey(w) && !mapLogicDict[w].Equals(val.ToString()))
+                                if (!mapLogicDict.ContainsKey(w))
                                     mapLogicDict.Add(w, val.ToString());
                             }
                         }
