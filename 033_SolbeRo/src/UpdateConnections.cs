@@ -177,13 +177,13 @@ namespace SolbeRo
                         if (toGeom.Points.PointList.Count > 0)
                         {
                             // The first point is collapsed onto the old last point, then the
-                            // second point is shifted by one unit in X and Y. For a two-point line
+                            // last point is shifted by one unit in X and Y. For a two-point line
                             // ending at (10, 20), it becomes (10, 20) to (11, 21), clear of the
                             // from line.
                             toGeom.Points.PointList[0].XCoordinate = toGeom.Points.LastPoint().XCoordinate;
                             toGeom.Points.PointList[0].YCoordinate = toGeom.Points.LastPoint().YCoordinate;
-                            toGeom.Points.PointList[1].XCoordinate += 1.0;
-                            toGeom.Points.PointList[1].YCoordinate += 1.0;
+                            toGeom.Points.PointList[toGeom.Points.PointList.Count - 1].XCoordinate += 1.0;
+                            toGeom.Points.PointList[toGeom.Points.PointList.Count - 1].YCoordinate += 1.0;
 
                             // The edge is removed and added again so the distribution data holds
                             // the moved geometry.
