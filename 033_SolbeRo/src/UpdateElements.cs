@@ -1169,8 +1169,8 @@ namespace SolbeRo
         {
             int count = warehouse.Count<WarehouseXFMRS>();
             // In the GIS phase coding, "0" only results from an unmapped phase code. GetPhaseCode
-            // gives 13 for ABC, so ABC transformers are tagged "1 Phase" here.
-            if (xfmr.TDPhase.Equals("0"))
+            // gives 13 for ABC, so ABC transformers are tagged "3 Phase" here.
+            if (xfmr.TDPhase.Equals("13") || xfmr.TDPhase.Equals("0"))
             {
                 warehouse[count - 1].Phase = "3 Phase";
             }
