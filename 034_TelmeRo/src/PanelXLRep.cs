@@ -489,7 +489,7 @@ namespace TelmeRo
                             {
                                 // "F1" of zero gives "0.0", padded with zeros to the requested
                                 // places. For example, 3 places gives "0.000".
-                                numberFormat = string.Format("{0:F1}", 0f);
+                                numberFormat = string.Format(CultureInfo.InvariantCulture, "{0:F1}", 0f);
                                 numberFormat = numberFormat.PadRight(numberFormat.Length + decimalPlaces - 1, '0');
                             }
                             else
@@ -586,7 +586,6 @@ namespace TelmeRo
                 }
                 ComReleaser(mergedRange);
                 mergedRange = null;
-                ComReleaser(borderTarget);
                 borderTarget = null;
                 ComReleaser(outsideRange);
                 outsideRange = null;
