@@ -1747,6 +1747,7 @@ namespace ZalsaZo
             if (pattern != lastPatternLoaded)
             {
                 this.SaveValuesIntoPattern();
+                this.lastPatternLoaded = null;
                 if (pattern == null)
                 {
                     cbTimeFormat.SelectedIndex = 0;
