@@ -239,7 +239,7 @@ namespace ZalsaZo {
             series1.Points.Add(7d, 92.29);
             series1.Points.Add(8d, 96.76);
             series1.Points.Add(9d, 98.74);
-            series1.Points.Add(0d, 99.16);
+            series1.Points.Add(10d, 99.16);
             series1.Points.Add(11d, 99.35);
             series1.Points.Add(12d, 99.36);
             series1.Points.Add(13d, 99.32);
