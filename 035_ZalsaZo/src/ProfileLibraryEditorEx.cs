@@ -1087,7 +1087,7 @@ namespace ZalsaZo
                                             if (j != e.RowIndex)
                                             {
                                                 ObveRio.CLoadProfileData tmpP = ProfileForRow(this.gridSector.Rows[j]);
-                                                if (tmpP == null || p.GetSectorType() != 2)
+                                                if (tmpP == null || tmpP.GetSectorType() != 2)
                                                     continue;
                                                 for (int nLoop = 0; nLoop < tmpP.m_compositeList.Count; nLoop++)
                                                 {
@@ -1097,7 +1097,7 @@ namespace ZalsaZo
                                                         comp.m_sectorId = pname;
                                                     }
                                                 }
-                                                this.m_compositeList.Add(p.GzalsaZoName(), 0);
+                                                this.m_compositeList[p.GzalsaZoName()] = 0;
                                             }
                                         }
                                     }
@@ -2013,12 +2013,12 @@ namespace ZalsaZo
                     }
                     LoadHolidayIntoRow(row, curProfile, index, false, false);
                     this.haveAlteredSomething = true;
-                } else if (e.ColumnIndex == 1) {
+                } else if (e.ColumnIndex == 2) {
                     this.haveAlteredSomething = true;
                     DataGridViewRow row2 = this.gridHolidays.Rows[e.RowIndex];
                     str = string.Empty;
-                    if (row2.Cells[1].Value != null) {
-                        str = row2.Cells[1].Value.ToString();
+                    if (row2.Cells[2].Value != null) {
+                        str = row2.Cells[2].Value.ToString();
                     }
                     this.EnablePlotButton(str);
                 }
@@ -2263,7 +2263,7 @@ namespace ZalsaZo
                 this.btnPlot.Enabled = true;
             }
 
-            if (this.tabProfile.SelectedIndex == 4)
+            if (this.tabProfile.SelectedIndex == 4 && this.gridSector.CurrentCell != null)
             {
                 int nRow = this.gridSector.CurrentCell.RowIndex;
                 if (nRow >= 0)
@@ -2497,7 +2497,7 @@ namespace ZalsaZo
             // curve, and a missing factor counts as 0. Every other tab plots the last pattern
             // selected.
             if (this.tabProfile.SelectedIndex == 1) {
-                if (this.gridTypes.CurrentRow.Cells[0].Value != null) {
+                if (this.gridTypes.CurrentRow != null && this.gridTypes.CurrentRow.Cells[0].Value != null) {
                     string cellValue = this.gridTypes.CurrentRow.Cells[0].Value.ToString();
                     List<ObveRio.CYearFactor> patterns = new List<ObveRio.CYearFactor>();
                     DataGridViewRowCollection rows = this.gridYearFactor.Rows;
@@ -2751,6 +2751,11 @@ namespace ZalsaZo
             catch (System.Xml.XmlException eXML)
             {
                 XMLFileDialogs.ShowXmlException(eXML, fileName, this.helpInterface);
+            }
+            catch (IOException eIO)
+            {
+                MessageBox.Show(eIO.Message, fileName,
+                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
