@@ -861,7 +861,7 @@ namespace ObmeVio
             busType = string.Empty;
             kv = 0;
 
-            busID.Trim();
+            busID = busID.Trim();
             if (busID.IndexOf("-") == 0)
             {
                 busID = busID.Substring(1);
