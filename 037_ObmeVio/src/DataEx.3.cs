@@ -95,7 +95,7 @@ namespace ObmeVio
                             bus.Zone = dataArray[7];
 
                         if (dataArray.Length > 8)
-                            bus.VMag = (m_GU.CXmlDouble(dataArray[8]) * 100).ToString();
+                            bus.VMag = m_GU.CXmlString(m_GU.CXmlDouble(dataArray[8]) * 100);
 
                         if (dataArray.Length > 9)
                             bus.VAng = dataArray[9];
