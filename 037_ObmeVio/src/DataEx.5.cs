@@ -190,7 +190,7 @@ namespace ObmeVio
                             {
                                 vMin = m_GU.CXmlDouble(array[5]) * 100;
                             }
-                            if (array.Length <= 2)
+                            if (array.Length > 2)
                             {
                                 m_GU.CXmlSingle(array[2]);
                             }
