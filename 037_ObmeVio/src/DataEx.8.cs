@@ -230,7 +230,7 @@ namespace ObmeVio
                             // was.
                             regex = new Regex(",");
                             dataArray = regex.Split(dataline.Trim());
-                            index = Array.IndexOf(dataArray, "_*qt*_" + i);
+                            index = Array.FindIndex(dataArray, s => s.Trim() == "_*qt*_" + i);
                         }
 
                         dataArray[index] = quoted[i];
