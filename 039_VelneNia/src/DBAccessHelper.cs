@@ -129,6 +129,8 @@ namespace VelneNia
         {
             collections::Hashtable ht = new collections::Hashtable();
             dataBase::DataSet ds = GetTableData(tableName);
+            if (ds == null || ds.Tables.Count == 0)
+                return ht;
             foreach (dataBase::DataRow dr in ds.Tables[0].Rows)
             {
                 string mfr = dr["PtwMfr"].ToString();
