@@ -327,8 +327,8 @@ namespace VelneNia
             FuseTableSchema(sqlCE);
         }
         /// <summary>
-        /// Returns ds.Tables[0] even when the connection is closed and nothing was filled; in that
-        /// case the indexer throws.
+        /// Returns ds.Tables[0]; a closed connection is opened and closed again by Fill. If nothing
+        /// was filled the indexer throws.
         /// </summary>
         public dataBase::DataTable GetTableData(string TableName)
         {
@@ -336,7 +336,7 @@ namespace VelneNia
             OleDB.OleDbCommand cmd = new OleDB.OleDbCommand();
             cmd.Connection = m_Conn;
             cmd.CommandType = dataBase::CommandType.TableDirect;
-            if (m_Conn.State == dataBase::ConnectionState.Open)
+            if (m_Conn.State == dataBase::ConnectionState.Open || m_Conn.State == dataBase::ConnectionState.Closed)
             {
                 cmd.CommandText = TableName;
                 OleDB.OleDbDataAdapter da = new OleDB.OleDbDataAdapter(cmd);
@@ -346,8 +346,8 @@ namespace VelneNia
         }
         /// <summary>
         /// Only added and modified rows of ds are written, each through its own command. Deleted
-        /// rows are never sent. Any error is swallowed, so some of the rows may be saved and others
-        /// not.
+        /// rows are never sent. Any error is passed on to the caller, and rows saved before it stay
+        /// saved.
         /// </summary>
         public void SaveFuseData(ref dataBase::DataSet ds)
         {
@@ -376,6 +376,7 @@ namespace VelneNia
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -408,6 +409,7 @@ namespace VelneNia
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
     }
