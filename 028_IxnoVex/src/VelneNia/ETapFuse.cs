@@ -521,10 +521,11 @@ namespace VelneNia
 
         public object Clone()
         {
-            // MemberwiseClone copies the FuseProperty reference, so the clone and the original
-            // share one dictionary. A setter called on either one changes both. The event's
-            // subscribers are copied too.
+            // MemberwiseClone copies the FuseProperty reference, so the clone is given its own
+            // copy of the dictionary. A setter called on one no longer changes the other. The
+            // event's subscribers are copied too.
             ETapFuse fuse = (ETapFuse)this.MemberwiseClone();
+            fuse.FuseProperty = new Dictionary<NORRITIXFuseXmlProp, KeyValuePair<string, string>>(this.FuseProperty);
 
             return fuse;
         }  
