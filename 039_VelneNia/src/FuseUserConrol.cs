@@ -1632,7 +1632,7 @@ namespace VelneNia
         /// </summary>
         public void Paste(PTWFuse ptw_fuse, ETapFuse etap_fuse)
         {
-            if (dgvFusePTW == null || dgvFusePTW.SelectedRows == null)
+            if (dgvFusePTW == null || dgvFusePTW.SelectedRows == null || dgvFusePTW.SelectedRows.Count == 0)
             {
                 return;
             }
