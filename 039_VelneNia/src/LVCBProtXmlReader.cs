@@ -21,9 +21,9 @@ namespace VelneNia
             List<string> funcList = new List<string>();
             XmlReader mappingData = XmlReader.Create(xml_path);
 
-            // Read followed by ReadToFollowing can step past an LVCB element that directly follows
-            // a matched one. Document order decides which devices are seen.
-            while (mappingData.Read())
+            // ReadToFollowing advances from the current element, so adjacent LVCB elements are each
+            // seen. Document order decides which devices are seen.
+            while (!mappingData.EOF)
             {
                 if (mappingData.ReadToFollowing(GetLVCBName()))
                 {
@@ -47,7 +47,7 @@ namespace VelneNia
             List<ISkmProtDevice> skmRelByName = new List<ISkmProtDevice>();
             XmlReader mappingData = XmlReader.Create(xml_path);
 
-            while (mappingData.Read())
+            while (!mappingData.EOF)
             {
                 if (mappingData.ReadToFollowing(GetLVCBName()))
                 {
