@@ -58,7 +58,7 @@ namespace VelneNia
                                 {
                                     etaplvcbtemp.TripID = fFrameRating.ToString();
                                 }
-                                else if (isSucess)
+                                else if (tripIDList.Count > 0)
                                 {
                                     // Picks the library ID nearest the frame rating by absolute
                                     // difference. OrderBy is stable, so on a tie the entry listed
@@ -123,11 +123,12 @@ namespace VelneNia
                             StringCollection trpIdColMCP = TripDevMCPID(etaplvcbtemp.TripModel);
                             bool isSucess = true;
                             List<float> tripIDList = StringCollectionToFloatList(trpIdColMCP, out isSucess);
-                            if (isSucess)
+                            if (isSucess && tripIDList.Count > 0)
                             {
                                 float fFrameRating = -1;
-                                // fFrameRating is never parsed here and stays -1, so the smallest
-                                // ID always lies closest. For example, IDs 15, 30 and 50 give 15.
+                                // An unparsable frame rating becomes 0 through TryParse, so the
+                                // smallest ID lies closest. For example, IDs 15, 30 and 50 give 15.
+                                float.TryParse(ptwlvcbtemp.PtwFrameRating, out fFrameRating);
                                 float closest = tripIDList.Select(n => new { n, distance = Math.Abs(n - fFrameRating) })
                                               .OrderBy(p => p.distance)
                                               .First().n;
@@ -180,7 +181,7 @@ namespace VelneNia
 
             #region Set Closet Offering value
 
-            if (isSuccessrtCol)
+            if (isSuccessrtCol && tripIDList.Count > 0)
             {
                 float fFrameRating = -1;
                 float.TryParse(ptwlvcbtemp.PtwFrameRating, out fFrameRating);
@@ -213,7 +214,8 @@ namespace VelneNia
             }
             else
             {
-                // Reached only when at least one solid-state ID is not a plain number.
+                // Reached when at least one solid-state ID is not a plain number, or when there
+                // are no IDs.
                 if (issuccesspu)
                 {
                     float fFrameRating = -1;
