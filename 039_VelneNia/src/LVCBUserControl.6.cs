@@ -55,8 +55,8 @@ namespace VelneNia
             TextBox txt = sender as TextBox;
             if (txt.Text != null && selectedPTWLVCB!=null && m_Mapping_Dict.ContainsKey(selectedPTWLVCB))
             {
-                // Only a key release updates the mapping. Text set from code, such as the clamp in
-                // Validating, does not raise KeyUp.
+                // A key release updates the mapping. Text set from code does not raise KeyUp, so
+                // the clamp in Validating calls this handler directly.
                 m_Mapping_Dict[selectedPTWLVCB].TripProperty[NorritixLVCBXmlElem.McpPickup] = new KeyValuePair<string, string>(Helper.EtapLVCBXmlElem_Dict[NorritixLVCBXmlElem.McpPickup], txt.Text.ToString());
 
             }
@@ -156,6 +156,7 @@ namespace VelneNia
                         else
                         {
                             txtMcpMagneticTrip.Text = yhigh.ToString();
+                            txtMcpMagneticTrip_KeyUp(txtMcpMagneticTrip, null);
                         }
                     }
                 }
