@@ -31,9 +31,9 @@ namespace VelneNia
         {
             m_XmlPath = xmlPath;
             m_ProjectName = projectName;
-            m_FuseDict = new Dictionary<PTWFuse, ETapFuse>(new Dictionary<PTWFuse, ETapFuse>(new PTWFuseEqualityComparer()));
-            m_LVCBDict = new Dictionary<PTWLVCB, ETapLVCB>(new Dictionary<PTWLVCB, ETapLVCB>(new PTWLVCBEqualityComparer()));
-            m_RelayDict = new Dictionary<PTWRelay, ETapRelay>(new Dictionary<PTWRelay, ETapRelay>(new PTWRelayEqualityComparer()));
+            m_FuseDict = new Dictionary<PTWFuse, ETapFuse>(new PTWFuseEqualityComparer());
+            m_LVCBDict = new Dictionary<PTWLVCB, ETapLVCB>(new PTWLVCBEqualityComparer());
+            m_RelayDict = new Dictionary<PTWRelay, ETapRelay>(new PTWRelayEqualityComparer());
         }
 
         /// <summary>
@@ -415,6 +415,10 @@ namespace VelneNia
         {
             if (propInfo == null || string.IsNullOrEmpty(value))
             {
+                if (propInfo != null && propInfo.PropertyType != typeof(string))
+                {
+                    return propInfo.PropertyType.IsValueType ? Activator.CreateInstance(propInfo.PropertyType) : null;
+                }
                 return string.Empty;
             }
             else if (propInfo.PropertyType.IsEnum)
