@@ -176,15 +176,15 @@ namespace VelneNia
  
         /// <summary>
         /// Fills the phase quantity. The instantaneous part is filled when the library has function
-        /// 50 and the index is at most IOCLevelNo. The time-overcurrent part is filled when it has
-        /// 51T and the index is at most TOCLevelNo. A record can match several quantities, because
+        /// 50 and the index is below IOCLevelNo. The time-overcurrent part is filled when it has
+        /// 51T and the index is below TOCLevelNo. A record can match several quantities, because
         /// the combined assignments such as ASN_50_G are accepted by the phase, ground, neutral and
         /// negative-sequence readers alike. Each match gets its own copy.
         /// </summary>
         public void GetPhase(ref OCLevels oclevel)
         {
             #region Instantaneous
-            if (ocr.fn50 && oclevel.index <= IOCLevelNo)
+            if (ocr.fn50 && oclevel.index < IOCLevelNo)
             {
                 // The flag is set as soon as the function exists, even if no delay or pickup below
                 // matches phase.
@@ -267,7 +267,7 @@ namespace VelneNia
             #region Overcurrent
             // The time-overcurrent section uses its own level count, TOCLevelNo, which can differ
             // from the instantaneous count.
-            if (ocr.fn51T && oclevel.index <= TOCLevelNo)
+            if (ocr.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Phase.IsOverCurrent = true;
                 // The library provides one time dial for the relay. The same values are copied
@@ -352,7 +352,7 @@ namespace VelneNia
         public IRelayGround GetGround(ref OCLevels oclevel)
         {
             #region Instantaneous
-            if (ocr.fn50 && oclevel.index <= IOCLevelNo)
+            if (ocr.fn50 && oclevel.index < IOCLevelNo)
             {
                 oclevel.Ground.IsInstantn = true;
                 IRelayTimeDelayInfoCollection collectiondelay = ocr.GetDelays();
@@ -421,7 +421,7 @@ namespace VelneNia
             #endregion
 
             #region Overcurrent
-            if (ocr.fn51T && oclevel.index <= TOCLevelNo)
+            if (ocr.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Ground.IsOverCurrent = true;
                 IRelayTimeDelayInfo timeDial = ocr.GetTmDial();
@@ -499,7 +499,7 @@ namespace VelneNia
         public IRelayNeutral GetNeutral(ref OCLevels oclevel)
         {
             #region Instantaneous
-            if (ocr.fn50 && oclevel.index <= IOCLevelNo)
+            if (ocr.fn50 && oclevel.index < IOCLevelNo)
             {
                 oclevel.Neutral.IsInstantn = true;
                 IRelayTimeDelayInfoCollection collectiondelay = ocr.GetDelays();
@@ -567,7 +567,7 @@ namespace VelneNia
             #endregion
 
             #region Overcurrent
-            if (ocr.fn51T && oclevel.index <= TOCLevelNo)
+            if (ocr.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.Neutral.IsOverCurrent = true;
                 IRelayTimeDelayInfo timeDial = ocr.GetTmDial();
@@ -647,7 +647,7 @@ namespace VelneNia
         public IRelaySeqGround GetSeqGround(ref OCLevels oclevel)
         {
             #region Instantaneous
-            if (ocr.fn50 && oclevel.index <= IOCLevelNo)
+            if (ocr.fn50 && oclevel.index < IOCLevelNo)
             {
                 oclevel.SeqGround.IsInstantn = true;
                 IRelayTimeDelayInfoCollection collectiondelay = ocr.GetDelays();
@@ -712,7 +712,7 @@ namespace VelneNia
             #endregion
 
             #region Overcurrent
-            if (ocr.fn51T && oclevel.index <= TOCLevelNo)
+            if (ocr.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.SeqGround.IsOverCurrent = true;
                 IRelayTimeDelayInfo timeDial = ocr.GetTmDial();
@@ -790,7 +790,7 @@ namespace VelneNia
         public IRelayNegGround GetNegSeqGround(ref OCLevels oclevel)
         {
             #region Instantaneous
-            if (ocr.fn50 && oclevel.index <= IOCLevelNo)
+            if (ocr.fn50 && oclevel.index < IOCLevelNo)
             {
                 oclevel.NegGround.IsInstantn = true;
                 IRelayTimeDelayInfoCollection collectiondelay = ocr.GetDelays();
@@ -857,7 +857,7 @@ namespace VelneNia
             #endregion
 
             #region Overcurrent
-            if (ocr.fn51T && oclevel.index <= TOCLevelNo)
+            if (ocr.fn51T && oclevel.index < TOCLevelNo)
             {
                 oclevel.NegGround.IsOverCurrent = true;
                 IRelayTimeDelayInfo timeDial = ocr.GetTmDial();
