@@ -21,7 +21,7 @@ namespace VelneNia
             List<string> funcList = new List<string>();
             XmlReader mappingData = XmlReader.Create(xml_path);
 
-            while (mappingData.Read())
+            while (!mappingData.EOF)
             {
                 if (mappingData.ReadToFollowing(GetRelayName()))
                 {
@@ -45,7 +45,7 @@ namespace VelneNia
             List<ISkmProtDevice> skmRelByName = new List<ISkmProtDevice>();
             XmlReader mappingData = XmlReader.Create(xml_path);
 
-            while (mappingData.Read())
+            while (!mappingData.EOF)
             {
                 if (mappingData.ReadToFollowing(GetRelayName()))
                 {
