@@ -302,7 +302,7 @@ namespace VelneNia
                             // The pickup type decides the editor. One kind shows a numeric up-down
                             // limited to the range's min, max and step. The other shows a combo
                             // box of the listed pickup values.
-                            if (olrp.PikupType == DiscreteContinuous.DISCRETE)
+                            if (olrp.PikupType == DiscreteContinuous.CONTINUOUS)
                             {
                                 cmbThermalTrip.Visible = false;
                                 updownThermalTrip.Visible = true;
@@ -328,7 +328,7 @@ namespace VelneNia
                                     }
                                 }  
                             }
-                            else if (olrp.PikupType == DiscreteContinuous.CONTINUOUS)
+                            else if (olrp.PikupType == DiscreteContinuous.DISCRETE)
                             {
                                 updownThermalTrip.Visible = false;
                                 cmbThermalTrip.Visible = true;
@@ -399,8 +399,7 @@ namespace VelneNia
                             }
                             #endregion
                             // Ground maps its pickup types to the two editors in the way used for
-                            // ground and instantaneous. The thermal block maps them the other way
-                            // round.
+                            // ground and instantaneous. The thermal block maps them the same way.
                             if (pickup.PikupType == DiscreteContinuous.CONTINUOUS)
                             {
                                 cmbOLGroundTrip.Visible = false;
