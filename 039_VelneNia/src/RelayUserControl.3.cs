@@ -465,9 +465,8 @@ namespace VelneNia
                         olcurveType = func.Thermal.CurveTypeList.FirstOrDefault(
                             r => r.CurveName == cmbThermalCurveType.SelectedItem.ToString());
 
-                        // pickuplist is shared by every overload section in this method, so
-                        // entries added here are still in the list when a later section appends to
-                        // it.
+                        // pickuplist holds the thermal trip ranges here. Later sections start their
+                        // own list before adding ranges.
                         foreach (IOLPickupRangePickup curpicup in olcurveType.PickupClass)
                         {
                             pickuplist.Add(curpicup.PickupRange.RangeText);
@@ -553,7 +552,8 @@ namespace VelneNia
                         gbOLGround.Enabled = b;
                     }
 
-                    // These trip ranges are appended to pickuplist rather than replacing it.
+                    // These trip ranges go into a new pickuplist, not the thermal one.
+                    pickuplist = new List<string>();
                     foreach (IOLPickupRangePickup curpicup in func.Instantn.PickupClass)
                     {
                         pickuplist.Add(curpicup.PickupRange.RangeText);
@@ -671,6 +671,7 @@ namespace VelneNia
                         gbOLInstns.Enabled = b;
                     }
 
+                    pickuplist = new List<string>();
                     foreach (IOLPickupRangePickup curpicup in func.Instantn.PickupClass)
                     {
                         pickuplist.Add(curpicup.PickupRange.RangeText);
