@@ -324,7 +324,7 @@ namespace VelneNia {
 
                             if (this.m_Mapping_Dict.ContainsKey(this.m_PtwRelay))
                             {
-                                str = this.m_Mapping_Dict[this.m_PtwRelay].GetInstnDelay(ocLevel_key, relay.FunctionOCR);
+                                str = this.m_Mapping_Dict[this.m_PtwRelay].GetInstnDelayRange(ocLevel_key, relay.FunctionOCR);
                             }
 
                             // The delay ranges use the same pattern as the pickup ranges, but they
@@ -337,6 +337,11 @@ namespace VelneNia {
                             {
                                 string pickupstr = this.cmbInstnDelayRange.SelectedItem.ToString();
                                 IPickupRangePickup pick = ioc_function.Instantn.DelayClass.FirstOrDefault(r => r.PickupRange.RangeText == pickupstr);
+
+                                if (this.m_Mapping_Dict.ContainsKey(this.m_PtwRelay))
+                                {
+                                    str = this.m_Mapping_Dict[this.m_PtwRelay].GetInstnDelay(ocLevel_key, relay.FunctionOCR);
+                                }
 
                                 if (pick.PikupType == DiscreteContinuous.Continuous)
                                 {
@@ -361,6 +366,7 @@ namespace VelneNia {
                                     this.updownInstnDelay.Visible = false;
                                     this.cmbInstnDelay.Visible = true;
                                     this.cmbInstnDelay.DataSource = pick.Pickup;
+                                    this.cmbInstnDelay.SelectedItem = str;
                                 }
                             }
 
