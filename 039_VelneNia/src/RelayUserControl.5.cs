@@ -180,7 +180,7 @@ namespace VelneNia
                                         SetIsOLGround(m_NORRITIXRelay.GetOLGroundBool(OLRFunction.Ground));
                                         SetIsOLGround(m_NORRITIXRelay.GetOLGroundBool(OLRFunction.Ground));
                                         SetOLGroundPickupRange(m_NORRITIXRelay.GetOLGroundPickupRange(OLRFunction.Ground));
-                                        SetOLGroundPickup(m_NORRITIXRelay.GetOLGroundDelay(OLRFunction.Ground));
+                                        SetOLGroundPickup(m_NORRITIXRelay.GetOLGroundPickup(OLRFunction.Ground));
                                         break;
                                     case OLRFunction.Instant:
                                         SetIsOLInstns(m_NORRITIXRelay.GetOLInstantBool(OLRFunction.Instant));
