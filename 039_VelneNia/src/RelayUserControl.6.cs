@@ -572,7 +572,7 @@ namespace VelneNia
                 if (ranges_pickup != null)
                 {
                     string value = m_NorritixRelay.GetOLThermalPickup(OLRFunction.Thermal);
-                    if (ranges_pickup.PikupType == DiscreteContinuous.Discrete)
+                    if (ranges_pickup.PikupType == DiscreteContinuous.Continuous)
                     {
                         this.cmbThermalTrip.Visible = false;
                         this.updownThermalTrip.Visible = true;
@@ -590,7 +590,7 @@ namespace VelneNia
                         }
 
                     }
-                    else if (ranges_pickup.PikupType == DiscreteContinuous.Continuous)
+                    else if (ranges_pickup.PikupType == DiscreteContinuous.Discrete)
                     {
                         this.updownThermalTrip.Visible = false;
                         this.cmbThermalTrip.Visible = true;
