@@ -23,9 +23,11 @@ namespace VelneNia
         }
         public static void WriteData()
         {
-            // The connection string is never set, so Open has no database to open.
-            sqlCE::SqlCeConnection conn = new sqlCE::SqlCeConnection();
-            conn.Open();
+            // The connection string comes from GetDataBaseConnStr, so Open has a database to open.
+            using (sqlCE::SqlCeConnection conn = new sqlCE::SqlCeConnection(GetDataBaseConnStr()))
+            {
+                conn.Open();
+            }
         }
 		public static system::Random random = new system::Random();
 	}
