@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 
 namespace VelneNia
@@ -57,17 +58,17 @@ namespace VelneNia
         public string OccurID { get; set; }
 
         /// <summary>
-        /// Writes only name, function, manufacturer and model. Values are inserted unescaped, so a
-        /// quote or an angle bracket in them yields malformed XML.
+        /// Writes only name, function, manufacturer and model. Values are XML-escaped before they
+        /// are inserted.
         /// </summary>
         public StringBuilder CreateXmlString()
         {
             StringBuilder build = new StringBuilder();
             build.Append("<PTWFuse ");
-            build.Append("PtwDevName = \"" + this.PtwDevName + "\" ");
-            build.Append("PtwFunction = \"" + this.PtwFunction + "\" ");
-            build.Append("PtwMfr = \"" + this.PtwMfr + "\" ");
-            build.Append("PtwModel = \"" + this.PtwModel + "\"");
+            build.Append("PtwDevName = \"" + SecurityElement.Escape(this.PtwDevName) + "\" ");
+            build.Append("PtwFunction = \"" + SecurityElement.Escape(this.PtwFunction) + "\" ");
+            build.Append("PtwMfr = \"" + SecurityElement.Escape(this.PtwMfr) + "\" ");
+            build.Append("PtwModel = \"" + SecurityElement.Escape(this.PtwModel) + "\"");
             build.Append("/>");
             return build;
         }
@@ -78,14 +79,14 @@ namespace VelneNia
 
         /// <summary>
         /// Two fuses match when name, manufacturer, function and type are equal and OccurID is
-        /// equal, or when OccurID is null on both. A null PtwType throws here.
+        /// equal, or when OccurID is null on both. A null PtwType only matches another null PtwType.
         /// </summary>
         public bool Equals(PTWFuse x, PTWFuse y)
         {
             bool b1 = x.PtwDevName.Equals(y.PtwDevName) &&
             x.PtwMfr.Equals(y.PtwMfr) &&
             x.PtwFunction.Equals(y.PtwFunction) &&
-            x.PtwType.Equals(y.PtwType);
+            string.Equals(x.PtwType, y.PtwType);
 
             if (b1 &&
                 x.OccurID == null && y.OccurID == null)
@@ -107,7 +108,7 @@ namespace VelneNia
             int hashPtwDevName = obj.PtwDevName.GetHashCode();
             int hashPtwMfr = obj.PtwMfr.GetHashCode();
             int hashPtwFunction = obj.PtwFunction.GetHashCode();
-            int hashPtwModel = obj.PtwType.GetHashCode();
+            int hashPtwModel = obj.PtwType == null ? 0 : obj.PtwType.GetHashCode();
             int d = hashPtwDevName ^ hashPtwMfr ^ hashPtwFunction ^ hashPtwModel;
             return d;
         }
