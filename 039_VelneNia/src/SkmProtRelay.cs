@@ -29,8 +29,8 @@ namespace VelneNia
 
 
     /// <summary>
-    /// Relay as described by the source tool. PtwModelType is not set by the constructor, yet the
-    /// comparer dereferences it.
+    /// Relay as described by the source tool. PtwModelType is not set by the constructor, so the
+    /// comparer allows it to be null.
     /// </summary>
     public class PTWRelay : IPTWProtDevice
     {
@@ -72,7 +72,7 @@ namespace VelneNia
             bool b1 = x.PtwDevName.Equals(y.PtwDevName) &&
             x.PtwMfr.Equals(y.PtwMfr) &&
             x.PtwFunction.Equals(y.PtwFunction) &&
-            x.PtwModelType.Equals(y.PtwModelType);
+            string.Equals(x.PtwModelType, y.PtwModelType);
 
             if (b1 &&
                 x.OccurID == null && y.OccurID == null)
@@ -94,7 +94,7 @@ namespace VelneNia
             int hashPtwDevName = obj.PtwDevName.GetHashCode();
             int hashPtwMfr = obj.PtwMfr.GetHashCode();
             int hashPtwFunction = obj.PtwFunction.GetHashCode();
-            int hashPtwModel = obj.PtwModelType.GetHashCode();
+            int hashPtwModel = obj.PtwModelType == null ? 0 : obj.PtwModelType.GetHashCode();
 
             int d = hashPtwDevName ^ hashPtwMfr ^ hashPtwFunction ^ hashPtwModel;
             return d;
