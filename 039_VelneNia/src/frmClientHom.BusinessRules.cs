@@ -20,7 +20,7 @@ namespace VelneNia
         /// </summary>
         public static GridFontInfo SetBoldFont()
         {
-            return new GridFontInfo { Bold = false, Size = 8, Underline = false };
+            return new GridFontInfo { Bold = true, Size = 8, Underline = false };
         }
 
         public static void SetCellString(GridControl grid, string name, int col, int row)
