@@ -63,9 +63,9 @@ namespace SyreRex
                 // Unit transformation
                 Impedance.Phase = GetPhase(Impedance.Phase);
 
-                // The base voltage is passed through GetkVA, not GetkV, so a change to either
+                // The base voltage is passed through GetkV, so a change to that
                 // converter changes the KVbase reaching the distribution bus below.
-                Impedance.KVbase = GetkVA(Impedance.KVbase);
+                Impedance.KVbase = GetkV(Impedance.KVbase);
 
                 // Create Connections
                 ETConnect Con = new ETConnect();
