@@ -38,7 +38,7 @@ namespace SyreRex
                 else if (SPELAmp.ToUpper().IndexOf("MA") >= 0)
                 {
                     val = m_GU.CXmlDouble(SPELAmp.Replace("MA", ""));
-                    val = val * 1000000;
+                    val = val / 1000;
                     return m_GU.CXmlString(val, 3);
                 }
                 else if (SPELAmp.ToUpper().IndexOf("A") >= 0)
