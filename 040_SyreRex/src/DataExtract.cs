@@ -291,7 +291,7 @@ namespace SyreRex
         /// <summary>
         /// Get slip 
         /// 
-        /// Calculation: Slip = (RatedSpeed - AsynSpeed) * 100 / RatedSpeed, RatedSpeed = 7200 / Poles
+        /// Calculation: Slip = (RatedSpeed - AsynSpeed) * 100 / RatedSpeed, RatedSpeed = 120 * f / Poles (f = 60 Hz for ANSI, else 50 Hz)
         /// 
         /// </summary>
         /// <param name="AsynSpeed">Asyn Speed</param>
@@ -309,7 +309,7 @@ namespace SyreRex
                 double dblPoles = m_GU.CXmlDouble(sPoles);
                 if (dblAsynSpeed == 0 || dblPoles == 0)
                     return string.Empty;
-                double dblRatedSpeed = 7200 / dblPoles;
+                double dblRatedSpeed = 120 * (m_GU.NORRITIXProjectStandard == NortaNo.ElectricalStandards.ANSI ? 60.0 : 50.0) / dblPoles;
                 // For example, with 4 poles the synchronous speed is 1800; at 1750 rpm the slip is
                 // (1800 - 1750) * 100 / 1800 = 2.778%.
                 double dblTemp = (dblRatedSpeed - dblAsynSpeed) * 100;
@@ -921,7 +921,7 @@ namespace SyreRex
                 //Added conversion for Descartes input and ETAP Type. Default for this device is ETAP
                 ETAPReactor.Phase = GetPhase(ETAPReactor.Phase);                
 
-                ETAPReactor.KV = GetkVA(ETAPReactor.KV);
+                ETAPReactor.KV = GetkV(ETAPReactor.KV);
                 // After GetOhm, ZPos and XRPos hold R and X, not Z and X/R. They are overwritten
                 // with Z and X/R just below.
                 ETAPReactor.ZPos = GetOhm(ETAPReactor.ZPos);
