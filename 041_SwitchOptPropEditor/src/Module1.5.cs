@@ -682,9 +682,9 @@ static partial class Module1
         {
             return -1;
         }
-        // The loop bound is count minus one. With a count of 0 the loop does not run, and the
+        // The loop bound is the count. With a count of 0 the loop does not run, and the
         // method returns -1.
-        int count = *(int*)((byte*)e + 3280) - 1;
+        int count = *(int*)((byte*)e + 3280);
         for (int index = 0; index < count; index++)
         {
             // The bounds check raises the MFC invalid-argument exception instead of reading
@@ -712,7 +712,7 @@ static partial class Module1
         {
             return -1;
         }
-        int count = *(int*)((byte*)e + 3300) - 1;
+        int count = *(int*)((byte*)e + 3300);
         for (int index = 0; index < count; index++)
         {
             if (index < 0 || index >= *(int*)((byte*)e + 3300))
@@ -736,7 +736,7 @@ static partial class Module1
         {
             return -1;
         }
-        int count = *(int*)((byte*)e + 3320) - 1;
+        int count = *(int*)((byte*)e + 3320);
         for (int index = 0; index < count; index++)
         {
             if (index < 0 || index >= *(int*)((byte*)e + 3320))
