@@ -165,7 +165,7 @@ namespace ETTrainToGIS
                 proc = new Process();
                 proc.StartInfo.FileName = "Universal_DataX_Mapping.exe";
                 // Project folder and name come from the arguments parsed in the constructor.
-                proc.StartInfo.Arguments = String.Format("-mOSM -d{0} -n{1}", argsObj.ETAPProjectDir, argsObj.ETAPProjectName);
+                proc.StartInfo.Arguments = String.Format("-mOSM -d\"{0}\" -n\"{1}\"", argsObj.ETAPProjectDir, argsObj.ETAPProjectName);
                 proc.Start();
                 // Blocks the UI thread until the tool ends, so the inputs are disabled first and
                 // the finally block always enables them again.
@@ -188,7 +188,11 @@ namespace ETTrainToGIS
                             Close();
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        DialogResult = DialogResult.None;
+                    }
                 }
             }
             catch
