@@ -655,11 +655,9 @@ namespace ETTrend
 
                 foreach( XmlNode tag in tagList )
                 {
-                    // Areas are de-duplicated on AreaName alone, while their Name also includes
-                    // AreaNum. Rows with the same AreaName but a different AreaNum therefore share
-                    // the first Area made, and their Datasources find no Area with a matching name
-                    // below.
-                    if( !table.Contains( tag.Attributes[ "AreaName" ].InnerText ) )
+                    // Areas are de-duplicated on AreaNum and AreaName together, the same text that
+                    // forms their Name, so each distinct Area Name is made once.
+                    if( !table.Contains( tag.Attributes[ "AreaNum" ].InnerText + " - " + tag.Attributes[ "AreaName" ].InnerText ) )
                     {
                         datasourcesString += "<Area ";
                         datasourcesString += "Name='"
@@ -670,7 +668,7 @@ namespace ETTrend
                         datasourcesString += "PartialDBID='" + "NODBID" + "' ";
                         datasourcesString += "/>";
 
-                        table.Add( tag.Attributes[ "AreaName" ].InnerText, "1" );
+                        table.Add( tag.Attributes[ "AreaNum" ].InnerText + " - " + tag.Attributes[ "AreaName" ].InnerText, "1" );
                     }
                 }
 
