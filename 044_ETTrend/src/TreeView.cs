@@ -13,8 +13,7 @@ namespace ETTrend
 
     /// <summary>
     /// Tool window listing saved trends plus live and forecast data sources as one tree.
-    /// openTrendsList maps a trend node's Index under the trends root to its open TrendView, so any
-    /// change that reorders or removes trend nodes shifts those keys.
+    /// openTrendsList maps a trend node under the trends root to its open TrendView.
     /// </summary>
     public class TreeView : LFTreeView
     {
@@ -99,9 +98,9 @@ namespace ETTrend
                 if (bSaveTreeView)
                 {
                     SaveTrends(treeView1.Nodes[0].Nodes);
-                    // Reads the trend by the selected node's Index. CreateNewNode leaves the new
+                    // Reads the trend by the selected node. CreateNewNode leaves the new
                     // trend selected, so this is the view that was just opened.
-                    TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode.Index];
+                    TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode];
                     if (trend != null)
                     {
                         trend.SaveMeterTrend();
@@ -159,9 +158,8 @@ namespace ETTrend
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             // The dirty state lives in two places: the isDirty field and nodeChanged on the Tag of
-            // TopNode. Either one triggers the prompt. TopNode is the first visible node, so after
-            // scrolling it may not be the trends root.
-            if (isDirty || ((TreeNodeStructure)treeView1.TopNode.Tag).nodeChanged == true)
+            // the trends root. Either one triggers the prompt.
+            if (isDirty || ((TreeNodeStructure)treeView1.Nodes[0].Tag).nodeChanged == true)
             {
                 DialogResult savebeforeclose = MessageBox.Show(saveBeforeClosing, saveBeforeClosingTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 if (DialogResult.Cancel == savebeforeclose)
@@ -213,7 +211,7 @@ namespace ETTrend
             if (!e.Data.GetDataPresent(typeof(TreeNode))) return;
             TreeNode node = (TreeNode)e.Data.GetData(typeof(TreeNode));
             // get the destination node
-            TreeNode treeNode = treeView1.GetNodeAt(this.PointToClient(new Point(e.X, e.Y)));
+            TreeNode treeNode = treeView1.GetNodeAt(treeView1.PointToClient(new Point(e.X, e.Y)));
             AddDroppedNode(node, treeNode);
         }
 
@@ -245,9 +243,6 @@ namespace ETTrend
         {
             if (node != null && treeNode != null && !node.Equals(treeNode))
             {
-                // Series are pushed to an open trend before the target checks, so a drop that the
-                // checks below reject has still reached that open view.
-                AddSeriesNodes(node, treeNode);
                 if ((int)(TreeViewNodeType.Area) == (int)(((TreeNodeStructure)treeNode.Tag).treeViewType))
                 {
                     // disable any drop onto area nodes
@@ -273,6 +268,9 @@ namespace ETTrend
                     }
                 }
 
+                // Series reach an open trend only once the target checks pass.
+                AddSeriesNodes(node, treeNode);
+
                 // remove any Area xml tags
                 string sNodeXml = RemoveExtraXmlTags(((TreeNodeStructure)node.Tag).treeXml);
                 ((TreeNodeStructure)node.Tag).treeXml = sNodeXml;
@@ -280,7 +278,7 @@ namespace ETTrend
                 ((TreeNodeStructure)treeNode.Tag).treeXml = snewNodeXml;
 
                 // activates trigger based on dragdrop
-                ((TreeNodeStructure)treeView1.TopNode.Tag).nodeChanged = true;
+                ((TreeNodeStructure)treeView1.Nodes[0].Tag).nodeChanged = true;
 
                 if ((int)(TreeViewNodeType.DataSourceItemParent) == (int)(((TreeNodeStructure)node.Tag).treeViewType))
                 {
@@ -357,11 +355,11 @@ namespace ETTrend
         /// </summary>
         protected void AddSeriesNodes(TreeNode Node, TreeNode treeNode)
         {
-            // openTrendsList is keyed by Index, so the target must be a direct child of the trends
-            // root for this lookup to mean that trend.
-            if (openTrendsList.Contains(treeNode.Index))
+            // openTrendsList is keyed by trend node, so only a target that is an open trend
+            // matches this lookup.
+            if (openTrendsList.Contains(treeNode))
             {
-                TrendView trend = (TrendView)openTrendsList[treeNode.Index];
+                TrendView trend = (TrendView)openTrendsList[treeNode];
                 int iChildNodeCount = Node.Nodes.Count;
                 if (iChildNodeCount > 0)
                 {
@@ -389,10 +387,10 @@ namespace ETTrend
         /// </summary>
         protected void RedrawTrend(TreeNode treeNode)
         {
-            if (openTrendsList.Contains(treeNode.Index))
+            if (openTrendsList.Contains(treeNode))
             {
                 Hashtable newTrendData = GetTrendData(treeNode);
-                TrendView trend = (TrendView)openTrendsList[treeNode.Index];
+                TrendView trend = (TrendView)openTrendsList[treeNode];
                 trend.SetandDrawTrend(treeNode.Text, newTrendData);
                 if (newTrendData != null)
                 {
@@ -409,7 +407,7 @@ namespace ETTrend
                 // Hovered nodes become selected during a drag, so that a drop's selected node
                 // follows the cursor.
                 e.Effect = DragDropEffects.Move;
-                TreeNode node = treeView1.GetNodeAt(this.PointToClient(new Point(e.X, e.Y)));
+                TreeNode node = treeView1.GetNodeAt(treeView1.PointToClient(new Point(e.X, e.Y)));
                 if (node != null)
                 {
                     treeView1.SelectedNode = node;
@@ -459,7 +457,7 @@ namespace ETTrend
         protected void StartTrendsDragDrop(TreeNode node)
         {
             // initiate the drag and drop for all open trends windows
-            foreach (int i in openTrendsList.Keys)
+            foreach (object i in openTrendsList.Keys)
             {
                 TrendView trend = (TrendView)openTrendsList[i];
                 trend.DoDragandDrop(node, DragDropEffects.Move);
@@ -503,12 +501,12 @@ namespace ETTrend
             {
                 // Open and Remove are offered only when the trend is not already open. Removing an
                 // open trend is not possible from here.
-                if (!openTrendsList.Contains(treeView1.SelectedNode.Index))
+                if (!openTrendsList.Contains(treeView1.SelectedNode))
                 {
                     treeContextMenuStrip.Items.Add("Open", imageList.Images[4], new EventHandler(this.menuItem_OnClickOpen));
                 }
                 treeContextMenuStrip.Items.Add("Save", imageList.Images[1], new EventHandler(this.menuItem_OnClickSave));
-                if (!openTrendsList.Contains(treeView1.SelectedNode.Index))
+                if (!openTrendsList.Contains(treeView1.SelectedNode))
                 {
                     treeContextMenuStrip.Items.Add("Remove", imageList.Images[3], new EventHandler(this.menuItem_OnClickDelete));
                 }
@@ -516,8 +514,8 @@ namespace ETTrend
             else if (TreeViewNodeType.TrendItemParent == ((TreeNodeStructure)treeView1.SelectedNode.Tag).treeViewType)
             {
                 // Items of an open trend show no menu. The parent chain depth (one or two levels)
-                // must match the Trend index key.
-                if (!openTrendsList.Contains(treeView1.SelectedNode.Parent.Index))
+                // must match the Trend node key.
+                if (!openTrendsList.Contains(treeView1.SelectedNode.Parent))
                 {
                     treeContextMenuStrip.Items.Add("Remove", imageList.Images[3], new EventHandler(this.menuItem_OnClickDelete));
                 }
@@ -528,7 +526,7 @@ namespace ETTrend
             }
             else if (TreeViewNodeType.TrendItem == ((TreeNodeStructure)treeView1.SelectedNode.Tag).treeViewType)
             {
-                if (!openTrendsList.Contains(treeView1.SelectedNode.Parent.Parent.Index))
+                if (!openTrendsList.Contains(treeView1.SelectedNode.Parent.Parent))
                 {
                     treeContextMenuStrip.Items.Add("Remove", imageList.Images[3], new EventHandler(this.menuItem_OnClickDelete));
                 }
@@ -559,7 +557,7 @@ namespace ETTrend
 
         private void menuItem_OnClickSave(System.Object sender, System.EventArgs e)
         {
-            ((TreeNodeStructure)treeView1.TopNode.Tag).nodeChanged = false;
+            ((TreeNodeStructure)treeView1.Nodes[0].Tag).nodeChanged = false;
             SaveTrends(treeView1.Nodes[0].Nodes);
             isDirty = false;
         }
@@ -600,7 +598,7 @@ namespace ETTrend
         }
 
         /// <summary>
-        /// Opens the selected Trend in a new TrendView keyed by its Index, or focuses the view if
+        /// Opens the selected Trend in a new TrendView keyed by its node, or focuses the view if
         /// it is already open. Non-trend selections do nothing. Any failure is shown in a message
         /// box.
         /// </summary>
@@ -611,7 +609,7 @@ namespace ETTrend
                 if ((treeView1.SelectedNode != null) &&
                     (TreeViewNodeType.Trend == ((TreeNodeStructure)treeView1.SelectedNode.Tag).treeViewType))
                 {
-                    if (!openTrendsList.Contains(treeView1.SelectedNode.Index))
+                    if (!openTrendsList.Contains(treeView1.SelectedNode))
                     {
                         Hashtable trendData = GetTrendData(treeView1.SelectedNode);
                         if (trendData == null)
@@ -630,7 +628,7 @@ namespace ETTrend
                                     trend.InitializeMeterColors();
                                 }
                                 trend.Disposed += new System.EventHandler(this.trendView_Disposed);
-                                openTrendsList.Add(treeView1.SelectedNode.Index, trend);
+                                openTrendsList.Add(treeView1.SelectedNode, trend);
                                 trend.Show(this);
                             }
                         }
@@ -641,7 +639,7 @@ namespace ETTrend
                     }
                     else
                     {
-                        TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode.Index];
+                        TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode];
                         if (trend != null)
                         {
                             if (m_bMeterInitialColors)
@@ -668,7 +666,7 @@ namespace ETTrend
 
         /// <summary>
         /// Accepts a rename only if no sibling under the trends root already has that Name. A null
-        /// label means the edit was cancelled. An open view for the selected Index gets the new
+        /// label means the edit was cancelled. An open view for the selected node gets the new
         /// name as its title.
         /// </summary>
         private void treeView1_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
@@ -678,7 +676,7 @@ namespace ETTrend
                 e.Node.Name = e.Label;
                 if (openTrendsList != null)
                 {
-                    TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode.Index];
+                    TrendView trend = (TrendView)openTrendsList[treeView1.SelectedNode];
                     if (trend != null)
                     {
                         // update the saved data with the new label text...
@@ -702,7 +700,7 @@ namespace ETTrend
             TrendView trend = (TrendView)sender;
             if (openTrendsList != null)
             {
-                foreach (int i in openTrendsList.Keys)
+                foreach (object i in openTrendsList.Keys)
                 {
                     if (trend.Equals(openTrendsList[i]))
                     {
@@ -722,7 +720,7 @@ namespace ETTrend
         /// </summary>
         protected void CreateNewNode()
         {
-            ((TreeNodeStructure)treeView1.TopNode.Tag).nodeChanged = true;
+            ((TreeNodeStructure)treeView1.Nodes[0].Tag).nodeChanged = true;
 
             // Reset this variable since a trend node is about to be created thus requiring 
             // a meter node to be set up for the new trend.
@@ -765,9 +763,9 @@ namespace ETTrend
                 // is this a trend that will be deleted from the treeview?
                 if (selectedNode.Parent != null && selectedNode.Parent.Parent == null)
                 {
-                    if (openTrendsList.Contains(selectedNode.Index))
+                    if (openTrendsList.Contains(selectedNode))
                     {
-                        TrendView trend = (TrendView)openTrendsList[selectedNode.Index];
+                        TrendView trend = (TrendView)openTrendsList[selectedNode];
                         trend.Close();
                     }
                     treeView1.Nodes.Remove(selectedNode);
@@ -794,9 +792,9 @@ namespace ETTrend
                         {
                             treeView1.Nodes.Remove(selectedNode);
                         }
-                        if (openTrendsList.Contains(treeNode.Index))
+                        if (openTrendsList.Contains(treeNode))
                         {
-                            TrendView trend = (TrendView)openTrendsList[treeNode.Index];
+                            TrendView trend = (TrendView)openTrendsList[treeNode];
                             // The view's timer is stopped while its labels are deleted and it is
                             // redrawn, then started again.
                             trend.StopTimer1();
@@ -815,9 +813,9 @@ namespace ETTrend
                         // delete the trenditem parent from the treeview
                         treeNode = selectedNode.Parent;
                         treeView1.Nodes.Remove(selectedNode);
-                        if (openTrendsList.Contains(treeNode.Index))
+                        if (openTrendsList.Contains(treeNode))
                         {
-                            TrendView trend = (TrendView)openTrendsList[treeNode.Index];
+                            TrendView trend = (TrendView)openTrendsList[treeNode];
                             trend.StopTimer1();
                             // delete all trend labels
                             trend.DeleteTrendLabels(selectedNode);
