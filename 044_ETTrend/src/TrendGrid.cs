@@ -284,8 +284,8 @@ namespace ETTrend
 
         /// <summary>
         /// Each series with points takes two rows, dates above and values below, with the name cell
-        /// merged over both rows. Columns come from totalDataPointsPerGraph, which is assumed to be
-        /// positive here.
+        /// merged over both rows. Columns come from totalDataPointsPerGraph, or from the longest
+        /// series when it is zero or less.
         /// </summary>
         protected void FillGridHorizontally()
         {
@@ -300,8 +300,17 @@ namespace ETTrend
                     RowCount = RowCount + 2;
                 }
             }
-            // Unlike the vertical layout, a limit of zero or less is not replaced by the point
-            // count. It sets the column count and array sizes directly.
+            // As in the vertical layout, a limit of zero or less is replaced by the point count,
+            // here that of the longest series. It sets the column count and array sizes.
+            int tempTotalDataPoints = totalDataPointsPerGraph;
+            if (totalDataPointsPerGraph <= 0)
+            {
+                totalDataPointsPerGraph = 0;
+                for (int seriesCnt = 0; seriesCnt < otiChart.Model.Series.Count; seriesCnt++)
+                {
+                    totalDataPointsPerGraph = Math.Max(totalDataPointsPerGraph, otiChart.Model.Series[seriesCnt].Points.Count);
+                }
+            }
             ColCount = totalDataPointsPerGraph;
             ColWidths[0] = 200;
             RowHeights[0] = 18;
@@ -365,6 +374,7 @@ namespace ETTrend
                     seriesRowCount = seriesRowCount + 2;
                 }
             }
+            totalDataPointsPerGraph = tempTotalDataPoints;
 
             CleanupGrid();
             EndUpdate();
@@ -414,9 +424,9 @@ namespace ETTrend
             {
                 if (0 < otiChart.Model.Series[seriesCount].Points.Count)
                 {
-                    // Uses the point limit as given, so a limit of zero or less leaves no date
-                    // columns.
-                    for (int pointCount = 0; pointCount < totalDataPointsPerGraph; pointCount++)
+                    // A limit of zero or less means take every point of this series, as in the
+                    // vertical layout.
+                    for (int pointCount = 0; pointCount < totalDataPointsPerGraph || (totalDataPointsPerGraph <= 0 && pointCount < otiChart.Model.Series[seriesCount].Points.Count); pointCount++)
                     {
                         if (pointCount < otiChart.Model.Series[seriesCount].Points.Count)
                         {
