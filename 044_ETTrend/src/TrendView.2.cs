@@ -409,12 +409,15 @@ namespace ETTrend
 				double rightEdge = seriesMin + step * (i+1);
 
 				// take care if on edges
-				if (yValue > leftEdge && yValue < rightEdge)
+				if (yValue >= leftEdge && yValue < rightEdge)
 				{
 					bValueFound = true;
 					partition = i;
 				}
 			}
+
+			if (!bValueFound && yValue >= seriesMax)
+				partition = 100;
 
 			// calcualte the approximate equavalent Y value (same percentage)
 			// on the Primary Y-Axis
@@ -452,12 +455,15 @@ namespace ETTrend
 				double rightEdge = primaryMin + step * (i + 1);
 
 				// take care if on edges
-				if (yValue > leftEdge && yValue < rightEdge)
+				if (yValue >= leftEdge && yValue < rightEdge)
 				{
 					bValueFound = true;
 					partition = i;
 				}
 			}
+
+			if (!bValueFound && yValue >= primaryMax)
+				partition = 1000;
 
 			// calcualte the approximate equavalent Y value (same percentage)
 			// on the selected Y-Axis
@@ -698,8 +704,8 @@ namespace ETTrend
 				m_PtPathTotalPointsSeries = 0;
 
 				Matrix m=new Matrix();
-				// The array is sized to all points, but only pointList.Count entries are filled.
-				// Any trailing entries stay at (0,0) and still go into the curve.
+				// The array is sized to all points at first, then resized to pointList.Count
+				// before it is filled, so only the kept points go into the curve.
 				PointF[] p=new PointF[selectedSeries.Points.Count]; 
 				m_PtPathTotalPointsSeries = selectedSeries.Points.Count;
 			
@@ -725,6 +731,7 @@ namespace ETTrend
 					}			
 				
 				}
+				p = new PointF[pointList.Count];
 				for(int i=0;i<pointList.Count;i++)
 				{
 					p[i].Y = (float)pointList.GetByIndex(i);
