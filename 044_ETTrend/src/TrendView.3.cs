@@ -811,7 +811,7 @@ namespace ETTrend
                 if (logging)
                 {
                     XmlDocument errors = new XmlDocument();
-                    string parentXml = "<Root><Error>GetForecastedTags - " + ex.Message + "</Error></Root>";
+                    string parentXml = "<Root><Error>GetForecastedTags - " + System.Security.SecurityElement.Escape(ex.Message) + "</Error></Root>";
                     errors.LoadXml(parentXml);
                     errors.Save("ETTrend17Errors.xml");
                 }
