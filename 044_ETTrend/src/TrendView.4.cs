@@ -58,7 +58,7 @@ namespace ETTrend
                             // UnitLabelChange only rewrites labels while m_bUnitLabelChanged is
                             // true. That is why the flag is set alongside the handler, and why
                             // ResetChart clears it.
-                            oYAxis.FormatLabel += UnitLabelChange;
+                            lordelinChart.PrimaryYAxis.FormatLabel += UnitLabelChange;
                             m_bUnitLabelChanged = true;
                         }
                         lordelinChart.PrimaryYAxis.Title = GetYAxisTitle(oCS.Tag.ToString());
