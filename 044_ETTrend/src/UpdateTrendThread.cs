@@ -158,9 +158,8 @@ namespace ETTrend
         }
 
         /// <summary>
-        /// Averages raw points by local minute up to the minute of the last point. The running sum
-        /// and count carry across minutes, so each entry is a cumulative average, not a
-        /// single-minute one.
+        /// Averages raw points by local minute up to the minute of the last point. The sum and
+        /// count are reset for each minute, so each entry is that minute's average.
         /// </summary>
         protected int GetAverageData(ref string xmlDataString)
         {
@@ -192,6 +191,8 @@ namespace ETTrend
 
             for (int minute = 0; minute <= firstDataMinute; minute++)
             {
+                sum = 0;
+                count = 0;
                 foreach (XmlNode rawDataNode in xmlDataNodes)
                 {
                     DateTime utcTime = Convert.ToDateTime(rawDataNode.Attributes["Date"].Value, CultureInfo.InvariantCulture);
@@ -203,7 +204,7 @@ namespace ETTrend
                     }
                 }
 
-                // Minutes whose running sum is exactly zero produce no entry.
+                // Minutes whose sum is exactly zero produce no entry.
                 if (count > 0 && sum != 0d)
                 {
                     double averageValue = sum / count;
