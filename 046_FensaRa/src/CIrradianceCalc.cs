@@ -106,7 +106,7 @@ namespace FensaRa
 				// midnight are then converted to hours, and the offset is added.
 				float solarNoon = 720 + 4*(m_Longitude-ha) - CalcEquationOfTime()/60;
 				solarNoon /= 60;
-				return solarNoon - -1 * m_UTCOffsetHours;
+				return solarNoon - -1 * (m_UTCOffsetHours + m_UTCOffsetMinutes/60f);
 			}
 			catch(Exception e)
 			{
@@ -127,7 +127,7 @@ namespace FensaRa
 				ha = ha * -1;
 				float solarNoon = 720 + 4*(m_Longitude-ha) - CalcEquationOfTime()/60;
 				solarNoon /= 60;
-				return solarNoon - -1 * m_UTCOffsetHours;
+				return solarNoon - -1 * (m_UTCOffsetHours + m_UTCOffsetMinutes/60f);
 			}
 			catch(Exception e)
 			{
@@ -218,7 +218,7 @@ namespace FensaRa
 				float eot = CalcEquationOfTime()/60;
 				// Minutes to add to local clock time: equation of time, 4 minutes per degree of
 				// longitude, minus the UTC offset in minutes.
-				float offset = eot - 4*m_Longitude + 60*m_UTCOffsetHours*-1;
+				float offset = eot - 4*m_Longitude + (60*m_UTCOffsetHours + m_UTCOffsetMinutes)*-1;
 				return offset;
 			}
 			catch(Exception e)
