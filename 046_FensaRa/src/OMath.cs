@@ -149,9 +149,9 @@ namespace FensaRa
         public static ODouble Log(ODouble Arg)
         {
             ODouble retval = new ODouble(Double.NaN, Arg);
-            // The value is narrowed to float before the test and the log, so the result has float
-            // precision, and a tiny positive double that rounds to 0 in float yields NaN.
-            float value = (float)(double)Arg;
+            // The value is kept as a double for the test and the log, so the result has double
+            // precision.
+            double value = (double)Arg;
             if (0.0 < value)
             {
                 retval = new ODouble(System.Math.Log(value), Arg);
@@ -198,13 +198,13 @@ namespace FensaRa
         }
 
         /// <summary>
-        /// Same narrowing to float and same NaN on non-positive input as the one-argument ODouble
+        /// Same NaN on non-positive input as the one-argument ODouble
         /// Log.
         /// </summary>
         public static ODouble Log10(ODouble Arg)
         {
             ODouble retval = new ODouble(Double.NaN, Arg);
-            float value = (float)(double)Arg;
+            double value = (double)Arg;
             if (0.0 < value)
             {
                 retval = new ODouble(System.Math.Log10(value), Arg);
