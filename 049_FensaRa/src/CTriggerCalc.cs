@@ -382,8 +382,9 @@ namespace FensaRa
         /// </summary>
         public override void UserCode()
         {
-            // Utility_SpinReserve is not recomputed here, so this line uses its current value,
-            // which Reset clears.
+            // Utility_SpinReserve is recomputed here before the subtraction, so this line uses
+            // the reserve from this pass.
+            Utility_SpinReserve   = TotalAdjustedSpinReserve(1);
             Utility_LoadToShedMW  = TotalAvailableMW(1) - TotalLoadMW(1) - Utility_SpinReserve;
             if (0 > Utility_LoadToShedMW)
             {
