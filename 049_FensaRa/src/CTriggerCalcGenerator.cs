@@ -116,6 +116,7 @@ namespace FensaRa
             m_NumTriggers = 0;
 
             m_ReplacedVariables.Clear();
+            m_ElementIndexDictionary.Clear();
 
             m_OverloadTriggers = new StringCollection();
 
@@ -521,6 +522,7 @@ namespace FensaRa
 
             // Log statements are rewritten before element references are resolved. Declarations
             // and trigger code go through the same two passes.
+            if (Declarations.Length > 0 && !Declarations.EndsWith("\n")) Declarations += "\n";
             m_Declarations.Append(ProcessTagElements(ProcessLogStatements(Declarations, LogDebug)));
             m_TriggerCalcBlock = ProcessTagElements(ProcessLogStatements(TriggerCalculation, LogDebug));
 
