@@ -98,7 +98,7 @@ namespace TellaTec
             // Check the results 
             if (CompileResults.Errors.HasErrors)
             {
-                OutputCompilerErrors(Callbacks, CompileResults.Errors, Code, UserCodeOffsets, UserDeclOffsets);
+                OutputCompilerErrors(Callbacks, CompileResults.Errors, Code, UserDeclOffsets, UserCodeOffsets);
                 return null;
             }
 
