@@ -96,7 +96,7 @@ namespace TellaTec
             }
             if (compilerresults.Errors.HasErrors)
             {
-                OutputCompilerErrors(Callbacks, compilerresults.Errors, Code, UserCodeOffsets, UserDeclOffsets);
+                OutputCompilerErrors(Callbacks, compilerresults.Errors, Code, UserDeclOffsets, UserCodeOffsets);
                 return null;
             }
 
