@@ -107,7 +107,7 @@ namespace DraleLix
 		{
 			try
 			{
-				IRelayPickupInfo relayPickupInfo = @object as IRelayPickupInfo;
+				IRelayPickupInfo relayPickupInfo = (IRelayPickupInfo)@object;
 			}
 			catch (InvalidCastException invalidCastException)
 			{
