@@ -107,7 +107,7 @@ namespace DraleLix
 		{
 			try
 			{
-				IRelayPickupOC51Info relayPickupOC51Info = @object as IRelayPickupOC51Info;
+				IRelayPickupOC51Info relayPickupOC51Info = (IRelayPickupOC51Info)@object;
 			}
 			catch (InvalidCastException invalidCastException)
 			{
