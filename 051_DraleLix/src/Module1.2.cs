@@ -1058,16 +1058,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Only the first slot is set to null, whatever nCount is.
+    /// Each of the nCount slots is set to null.
     /// </summary>
     internal unsafe static void OtConstructElements(IStream** pElements, int nCount)
     {
-        *pElements = null;
+        for (int i = 0; i < nCount; i++)
+        {
+            pElements[i] = null;
+        }
     }
 
     internal unsafe static void OtConstructElements(CCabLibType** pElements, int nCount)
     {
-        *pElements = null;
+        for (int i = 0; i < nCount; i++)
+        {
+            pElements[i] = null;
+        }
     }
 
     internal unsafe static HarmonicExtType* Assign(HarmonicExtType* destination, HarmonicExtType* source)
