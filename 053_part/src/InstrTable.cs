@@ -14,8 +14,7 @@ partial class InstrTable
 
     private Dictionary<string, string> lookup;
     /// <summary>
-    /// Names containing any of these characters are bracketed by EscapeColumnName before they go
-    /// into a Select filter.
+    /// Characters with special meaning in a Select filter expression.
     /// </summary>
     private char[] SPECIALCHARS = "~()#\\/=><+-*%&|^'\"[]".ToCharArray();
 
@@ -455,10 +454,10 @@ partial class InstrTable
             rdr["Version"] = ver;
             dbVersionTable.Rows.Add(rdr);
             Module1.UpdateTablesEx(resultConn, dbVersionTable, dbVersionAdapter);
-            Module1.UpdateTablesEx(resultConn, summaryTable, generalAdapter);
+            Module1.UpdateTablesEx(resultConn, summaryTable, summaryAdapter);
             if (summaryDBPath != String.Empty)
             {
-                Module1.UpdateTablesEx(GetConnection(summaryDBPath), summaryTable, summaryDBAdapter);
+                Module1.UpdateTablesEx(summaryConn, summaryDBTable, summaryDBAdapter);
             }
         }
         catch (OleDbException ex)
@@ -489,7 +488,7 @@ partial class InstrTable
 
         if (instrTable.Rows.Count > 0)
         {
-            string nextfilter = string.Format("{0} = '{1}'", "TableName", tabName);
+            string nextfilter = string.Format("{0} = '{1}'", "TableName", tabName.Replace("'", "''"));
             DataRow[] possibles = instrTable.Select(nextfilter);
             string act;
 
@@ -981,7 +980,7 @@ partial class InstrTable
 
         string tabName = bmTable.TableName;
         string tabFilter;
-        tabFilter = string.Format("{0} = '{1}' AND {2} <> ''", "TableName", tabName, "DoOrderBy");
+        tabFilter = string.Format("{0} = '{1}' AND {2} <> ''", "TableName", EscapeColumnName(tabName), "DoOrderBy");
         DataRow[] possibles = instrTable.Select(tabFilter);
         if (possibles.GetLength(0) < 1)
         {
@@ -1676,17 +1675,11 @@ partial class InstrTable
 
     /// <summary>
     /// Prepares a name for a Select filter literal. Single quotes are doubled, e.g. O'Neil becomes
-    /// O''Neil. Names containing any of SPECIALCHARS are also wrapped in brackets.
+    /// O''Neil.
     /// </summary>
     public string EscapeColumnName(String colName)
     {
-        colName = colName.Replace("]", "\\]");
         colName = colName.Replace("'", "''");
-        
-        if(colName.IndexOfAny(SPECIALCHARS) >= 0)
-        {
-            colName = "["+colName+"]";
-        }
  
         return colName;
     }
