@@ -231,8 +231,9 @@ partial class MDBProcessor:IDisposable
             else if (arg.StartsWith(CMP_INT_ARG, StringComparison.OrdinalIgnoreCase))
             {
                 int commaLoc = arg.LastIndexOf(",");
-                String part2 = arg.Substring(commaLoc);
-                m_dbArgs[INT_DEVIATION_ID] = arg.Substring(commaLoc);
+                String part2 = arg.Substring(commaLoc + 1);
+                if (commaLoc >= 0)
+                    m_dbArgs[INT_DEVIATION_ID] = part2;
 
                 if (arg.Contains(INT_RAW_ID))
                 {
@@ -589,6 +590,7 @@ partial class MDBProcessor:IDisposable
         {
             success = false;
         }
+        s.Dispose();
 
         char[] delim = { '.' };
         string[] extensions= dbFileName.Split(delim);
