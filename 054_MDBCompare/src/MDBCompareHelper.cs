@@ -284,11 +284,11 @@ namespace MDBCompare
                         return ret.ToString();
                     }
                     string compare_deviationReportFile = GetXMLValue(node, "./Compare_deviationReportFile");
-                    // The project path is used as the base; if it names a file, GetAbsolutePath
+                    // The settings file path is used as the base; GetAbsolutePath
                     // drops the file name first.
-                    compare_deviationReportFile = MDBCompareHelper.GetAbsolutePath(compare_deviationReportFile, projectpath);
+                    compare_deviationReportFile = MDBCompareHelper.GetAbsolutePath(compare_deviationReportFile, target);
                     string combinedReportFile = GetXMLValue(node, "./Compare_globalSummaryFile");
-                    combinedReportFile = MDBCompareHelper.GetAbsolutePath(combinedReportFile, projectpath);
+                    combinedReportFile = MDBCompareHelper.GetAbsolutePath(combinedReportFile, target);
                     string Compare_skipRecordsThatPass = GetXMLValue(node, "./Compare_skipRecordsThatPass");
                     string Compare_percentDev = GetXMLValue(node, "./Compare_percentDev");
                     string Compare_skipProjInfo = GetXMLValue(node, "./Compare_skipProjInfo");
@@ -298,17 +298,17 @@ namespace MDBCompare
                     string Compare_autoOpen = GetXMLValue(node, "./Compare_autoOpen");
 
                     string newFilePath = GetXMLValue(node, "./NewFilePath");
-                    newFilePath = MDBCompareHelper.GetAbsolutePath(newFilePath, projectpath);
+                    newFilePath = MDBCompareHelper.GetAbsolutePath(newFilePath, target);
 
                     string Compare_benchmark = GetXMLValue(node, "./Compare_benchmark");
                     // Compare_benchmark falls back to CompareFilePath when empty or whitespace;
                     // GetXMLValue never returns null, so only the Trim test matters.
                     if (Compare_benchmark == null || Compare_benchmark.Trim() == "")
                         Compare_benchmark = GetXMLValue(node, "./CompareFilePath");
-                    Compare_benchmark = MDBCompareHelper.GetAbsolutePath(Compare_benchmark, projectpath);
+                    Compare_benchmark = MDBCompareHelper.GetAbsolutePath(Compare_benchmark, target);
 
                     string InstructionFilePath = GetXMLValue(node, "./InstructionFilePath");
-                    InstructionFilePath = MDBCompareHelper.GetAbsolutePath(InstructionFilePath, projectpath);
+                    InstructionFilePath = MDBCompareHelper.GetAbsolutePath(InstructionFilePath, target);
 
                     // The id is passed but not written, so the result holds twelve lines in the
                     // order of FormatOptionContent's parameters, not the order read here.
