@@ -532,6 +532,10 @@ namespace DALVIVAN
 				LoadedCableData[(int)EditCableRecordTabEnum.impedanceTab] = false;
 			}
 		}
+		public override int GetHashCode()
+		{
+			return IID.GetHashCode();
+		}
 		/// <summary>
 		/// Two records are equal exactly when their IID values match, so IID is the identity key
 		/// and all other fields are ignored. The exact runtime type must also match, so an instance
