@@ -664,7 +664,7 @@ namespace DALVIVAN {
 
                         // The value is turned into text first only to test for empty. The
                         // conversion then uses the original object.
-                        string field = value.ToString();
+                        string field = Convert.ToString(value);
                         double valueInDouble = double.NaN;
                         try {
                             if (!string.IsNullOrEmpty(field))
@@ -696,7 +696,7 @@ namespace DALVIVAN {
                         || columnIndex == GridColumn127.Index || columnIndex == GridColumn129.Index) {
                         // An empty cell is skipped before any row lookup. This avoids reading the
                         // fuse columns for blank entries.
-                        if (!string.IsNullOrEmpty(value.ToString()) && rowView != null) {
+                        if (!string.IsNullOrEmpty(Convert.ToString(value)) && rowView != null) {
                             double maxFuseRating = double.NaN;
                             double loadCurrent = double.NaN;
                             // These three columns share one fuse-rating and load-current pair,
