@@ -804,21 +804,18 @@ namespace DALVIVAN
 						{
 							continue;
 						}
-						if (!ContainColumn("KASymm", resultDataTable2))
+						if (!ContainColumn("kAASymm", resultDataTable2))
 						{
 							continue;
 						}
-						// Momentary values follow the row with the largest value, but the
-						// comparison reads "KASymm" while the stored value comes from "kAASymm".
-						// The comparison therefore uses the stored kAASymm against this row's
-						// KASymm.
+						// Momentary values follow the row with the largest value; the
+						// comparison reads "kAASymm", the same column the stored value comes from.
 						var oldMomAsymmkA = data.MomAsymmkA;
-						if (oldMomAsymmkA.CompareTo(Convert.ToSingle(resultDataTable2.Rows[ix2]["KASymm"])) >= 0)
+						if (oldMomAsymmkA.CompareTo(Convert.ToSingle(resultDataTable2.Rows[ix2]["kAASymm"])) >= 0)
 						{
 							continue;
 						}
-						// No column check guards this read; the earlier check was only for
-						// "KASymm".
+						// Read after the guard above proved the column exists.
 						data.MomAsymmkA = Convert.ToSingle(resultDataTable2.Rows[ix2]["kAASymm"]);
 						if (ContainColumn("kACrestAsym", resultDataTable2))
 						{
