@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml;
@@ -518,9 +519,10 @@ internal partial class Module1
     internal unsafe static string GetSqlColumnType(string @for)
     {
         double result;
-        // Any value that parses as a double is typed as float, including values such as "1e5" or
-        // "NaN". Everything else becomes nvarchar(60).
-        if (double.TryParse(@for, out result))
+        // Any value that parses as a finite plain double under the invariant culture is typed as
+        // float, including values such as "1e5", as FormatSqlLiteral leaves it unquoted.
+        // Everything else becomes nvarchar(60).
+        if (double.TryParse(@for, NumberStyles.Float, CultureInfo.InvariantCulture, out result) && !double.IsNaN(result) && !double.IsInfinity(result))
         {
             return "float";
         }
@@ -530,9 +532,9 @@ internal partial class Module1
 
     internal unsafe static string FormatSqlLiteral(string @for)
     {
-        // Any string that double.TryParse accepts under the current culture is passed through
-        // without quotes. Everything else is wrapped in single quotes.
-        string text = ((!double.TryParse(@for, out var _)) ? "nvarchar(60)" : "float");
+        // Any string that double.TryParse accepts as a finite plain number under the invariant
+        // culture is passed through without quotes. Everything else is wrapped in single quotes.
+        string text = ((!double.TryParse(@for, NumberStyles.Float, CultureInfo.InvariantCulture, out var num) || double.IsNaN(num) || double.IsInfinity(num)) ? "nvarchar(60)" : "float");
         if (text.Equals("float"))
         {
             return @for;
