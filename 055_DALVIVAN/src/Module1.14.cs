@@ -280,7 +280,7 @@ internal partial class Module1
 				int columnCount = dataSet.Tables["GroundGrid"].Columns.Count;
 				for (int k = 0; k < columnCount; k++)
 				{
-					newRow[k] = sourceRow[k];
+					newRow[k] = sourceRow[k, DataRowVersion.Original];
 				}
 				newRow["IID"] = targetKey;
 				dataSet.Tables["GroundGrid"].Rows.Add(newRow);
@@ -616,7 +616,7 @@ internal partial class Module1
 		phaseA = dczv((float)ratio) < 5;
 		ratio = ComputeRatio(item.m_RatedAmp, item.m_phBAmp);
 		phaseB = dczv((float)ratio) < 5;
-		ratio = ComputeRatio(item.m_RatedAmp, item.m_phBAmp);
+		ratio = ComputeRatio(item.m_RatedAmp, item.m_phCAmp);
 		phaseC = dczv((float)ratio) < 5;
 		return phaseC || phaseB || phaseA;
 	}
