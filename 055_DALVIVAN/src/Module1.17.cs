@@ -255,7 +255,7 @@ internal partial class Module1
 		double ratedC;
 		double phaseC;
 
-		if (double.TryParse(item.m_RatedAmp, out ratedC) && double.TryParse(item.m_phBAmp, out phaseC) && ratedC != 0)
+		if (double.TryParse(item.m_RatedAmp, out ratedC) && double.TryParse(item.m_phCAmp, out phaseC) && ratedC != 0)
 		{
 			ratio = phaseC / ratedC;
 		}
