@@ -772,22 +772,22 @@ internal partial class Module1
 
 	/// <summary>
 	/// Builds spreadsheet column letters by repeated division by 26, prepending 'A' + remainder
-	/// each step. Example: 3 gives "D", 27 gives "BB". Zero or negative input skips the loop and
+	/// each step. Example: 3 gives "D", 27 gives "AB". Negative input skips the loop and
 	/// yields an empty string.
 	/// </summary>
 	internal static string ToColumnLetters(int column)
 	{
 		StringBuilder stringBuilder = new StringBuilder();
-		int num = column;
-		if (0 < column)
+		int num = column + 1;
+		if (0 < num)
 		{
 			int num2;
 			do
 			{
-				num2 = num / 26;
-				// The remainder 0..25 maps to 'A'..'Z'. There is no minus-one adjustment, so the
-				// digits run from 0 and no column ever maps to "AA": 26 gives "BA".
-				stringBuilder.Insert(0, (char)(num - num2 * 26 + 65));
+				num2 = (num - 1) / 26;
+				// The remainder 0..25 maps to 'A'..'Z'. The minus-one adjustment makes the
+				// digits run from 1, so 0 gives "A" and 26 gives "AA".
+				stringBuilder.Insert(0, (char)(num - 1 - num2 * 26 + 65));
 				num = num2;
 			}
 			while (0 < num);
