@@ -976,7 +976,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PointerPairsEqual(FenbeRex.FyRef* left, FenbeRex.FyRef* right)
     {
-        return *(long*)left != *(long*)right;
+        return *(long*)left == *(long*)right;
     }
 
     internal static unsafe FenbeRex.DKoRef* OffsetOwnerBlock(FenbeRex.OffsetOwner* owner)
