@@ -458,11 +458,15 @@ namespace LIBSDLL
             }
         }
         /// <summary>
-        /// Write-only: no getter, so grid binding and reflection that read properties cannot show
+        /// Readable and writable, so grid binding and reflection that read properties can show
         /// this value.
         /// </summary>
         public string SheathType
         {
+            get
+            {
+                return m_sheathType;
+            }
             set
             {
                 if (m_sheathType != value)
@@ -488,10 +492,14 @@ namespace LIBSDLL
             }
         }
         /// <summary>
-        /// Write-only like SheathType; the stored value cannot be read back through this class.
+        /// Readable and writable like SheathType; the stored value can be read back through this class.
         /// </summary>
         public string ShArmorType
         {
+            get
+            {
+                return m_shArmorType;
+            }
             set
             {
                 if (m_shArmorType != value)
@@ -570,10 +578,14 @@ namespace LIBSDLL
             }
         }
         /// <summary>
-        /// Write-only; a bound grid cannot display or read back the construction type.
+        /// Readable and writable; a bound grid can display and read back the construction type.
         /// </summary>
         public string CondConstructType
         {
+            get
+            {
+                return m_condConstructType;
+            }
             set
             {
                 if (m_condConstructType != value)
