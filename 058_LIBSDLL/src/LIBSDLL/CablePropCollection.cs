@@ -105,8 +105,10 @@ namespace LIBSDLL
                 string reverseSortString = reversePre + forwardPost;
                 if (this.sortString.StartsWith(reverseSortString))
                 {
-                    // The leading entry is followed by a comma, so one extra character is skipped.
-                    this.sortString = sortString.Substring(reverseSortString.Length + 1);
+                    // When other entries follow, the leading entry is followed by a comma, so one
+                    // extra character is skipped.
+                    this.sortString = (sortString.Length > reverseSortString.Length) ?
+                       sortString.Substring(reverseSortString.Length + 1) : string.Empty;
                 }
                 else
                 {
