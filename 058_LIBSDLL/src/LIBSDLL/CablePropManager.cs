@@ -45,9 +45,10 @@ namespace LIBSDLL
         {
             if (disposing)
             {
-                // Clears the shared default instance and the shared old collection. This affects
-                // every user of DefaultCableProps, not just this object.
-                if (m_defaultCableManager != null)
+                // Clears the shared default instance and the shared old collection only when this
+                // object is the default instance.
+                bool isDefault = m_defaultCableManager == this;
+                if (isDefault)
                 {
                     m_defaultCableManager = null;
                 }
@@ -66,7 +67,7 @@ namespace LIBSDLL
                     if (disposable != null)
                         disposable.Dispose();
                 }
-                if (m_oldCableCollection != null)
+                if (isDefault && m_oldCableCollection != null)
                 {
                     m_oldCableCollection.Clear();
                     m_oldCableCollection = null;
@@ -301,14 +302,15 @@ namespace LIBSDLL
         }
 
         /// <summary>
-        /// Each read adds every property to the same collection again, so repeated reads grow it
-        /// with duplicates. Every call re-sorts by ConductorOD with clearSort, and the direction
+        /// Each read refills the same collection from the current properties. Every call re-sorts
+        /// by ConductorOD with clearSort, and the direction
         /// toggles from the previous call.
         /// </summary>
         public CablePropCollection CablePropsArrayList
         {
             get
             {
+                m_cableCollection.Clear();
                 foreach (KeyValuePair<string, CableProp> pair in m_cableProps)
                 {
                     m_cableCollection.Add(pair.Value);
