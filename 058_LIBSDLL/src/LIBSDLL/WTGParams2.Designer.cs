@@ -1220,7 +1220,7 @@ namespace LIBSDLL
             resources.ApplyResources(m_varflg_oc3, "m_varflg_oc3");
             m_varflg_oc3.IntegerOnly = true;
             m_varflg_oc3.MaxValue = 1F;
-            m_varflg_oc3.MinValue = 1F;
+            m_varflg_oc3.MinValue = -1F;
             m_varflg_oc3.MumericalGroup = false;
             m_varflg_oc3.Name = "m_varflg_oc3";
             // 
@@ -1244,7 +1244,7 @@ namespace LIBSDLL
             resources.ApplyResources(m_Qmax_oc3, "m_Qmax_oc3");
             m_Qmax_oc3.IntegerOnly = false;
             m_Qmax_oc3.MaxValue = 99.999F;
-            m_Qmax_oc3.MinValue = 99.999F;
+            m_Qmax_oc3.MinValue = -99.999F;
             m_Qmax_oc3.MumericalGroup = false;
             m_Qmax_oc3.Name = "m_Qmax_oc3";
             // 
@@ -1256,7 +1256,7 @@ namespace LIBSDLL
             resources.ApplyResources(m_Qmin_oc3, "m_Qmin_oc3");
             m_Qmin_oc3.IntegerOnly = false;
             m_Qmin_oc3.MaxValue = 99.999F;
-            m_Qmin_oc3.MinValue = 99.999F;
+            m_Qmin_oc3.MinValue = -99.999F;
             m_Qmin_oc3.MumericalGroup = false;
             m_Qmin_oc3.Name = "m_Qmin_oc3";
             // 
@@ -1544,7 +1544,7 @@ namespace LIBSDLL
             resources.ApplyResources(m_varflg_oc4, "m_varflg_oc4");
             m_varflg_oc4.IntegerOnly = true;
             m_varflg_oc4.MaxValue = 1F;
-            m_varflg_oc4.MinValue = 1F;
+            m_varflg_oc4.MinValue = -1F;
             m_varflg_oc4.MumericalGroup = false;
             m_varflg_oc4.Name = "m_varflg_oc4";
             // 
