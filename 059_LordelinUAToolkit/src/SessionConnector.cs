@@ -300,11 +300,13 @@ namespace Lordelin.UAToolkit
             {
 
                 ShowMessage("Failed to connect to UA Server. \n" + exc.Message, MessageBoxIcon.Error);
+                IsConnected = false;
                 return false;
             }
 
             if (session == null)
             {
+                IsConnected = false;
                 return false;
             }
 
