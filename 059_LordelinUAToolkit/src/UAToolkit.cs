@@ -183,9 +183,8 @@ namespace Lordelin.UAToolkit
 
                     this.Endpoint = endpointFromXML;
                     // ParseExtension can return null when the endpoint has no matching extension,
-                    // leaving m_ee null so RequiredSecurityGroupToConnect throws until it is
-                    // reassigned.
-                    this.m_ee = endpointFromXML.ParseExtension<EndpointExtensions>(null);
+                    // in which case a new empty extension is used instead.
+                    this.m_ee = endpointFromXML.ParseExtension<EndpointExtensions>(null) ?? new EndpointExtensions();
                     // The endpoint from the file is used as saved and is not refreshed from the
                     // server before connecting.
                     this.Endpoint.UpdateBeforeConnect = false;
