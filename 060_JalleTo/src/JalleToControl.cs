@@ -466,13 +466,11 @@ namespace JalleTo
 							AGCViewTable.Rows[i][31] = (int)updatedRowData.dValue;
 							AGCViewTable.Rows[i][32] = updatedRowData.sValue;
 						}
-						else if ( updatedRowData.col == JalleToDataColumns.COLUMN_GEN_ALERT )
+						else if ( AGCViewTable.Columns[(int)updatedRowData.col].DataType == typeof(bool) )
 						{
-							// The flag comes from the formatted text, so it follows the current
-							// precision. With precision 2, 0.004 formats as "0.00", which is not
-							// equal to "0", so the flag is set. Only an exact "0", which precision
-							// 0 produces, clears it.
-							bool value = ((FormatValue(updatedRowData.dValue) == "0") ? false : true);
+							// The flag is set for any non-zero whole value, the same rule that
+							// SetColumnDataValue uses, whatever the current precision.
+							bool value = (((int)updatedRowData.dValue == 0) ? false : true);
 							AGCViewTable.Rows[i][(int)updatedRowData.col] = (value);
 						}
 						else
@@ -549,6 +547,10 @@ namespace JalleTo
 								{
 									AGCViewTable.Rows[nGridRow][31] = (int)theUpdateRowData.dValue;
 									AGCViewTable.Rows[nGridRow][32] = theUpdateRowData.sValue;
+								}
+								else if ( AGCViewTable.Columns[(int)theUpdateRowData.col].DataType == typeof(bool) )
+								{
+									AGCViewTable.Rows[nGridRow][(int)theUpdateRowData.col] = (((int)theUpdateRowData.dValue == 0) ? false : true);
 								}
 								else
 								{
