@@ -123,7 +123,16 @@ namespace EvroLix
                 ILSData* pData = m_Callbacks.ResolveTag(this, TagType.DateTime, true);
                 if (null != pData)
                 {
-                    UInt64 fileTime = (UInt64)TagValue.ToFileTimeUtc();
+                    UInt64 fileTime;
+                    try
+                    {
+                        fileTime = (UInt64)TagValue.ToFileTimeUtc();
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        SetCircularReferenceValue();
+                        return;
+                    }
                     pData->rawSoETime.dwLowDateTime = (UInt32)(fileTime & 0xFFFFFFFFul);
                     pData->rawSoETime.dwHighDateTime = (UInt32)(fileTime >> 32);
                     pData->rawOPCQuality = m_opcQuality;
