@@ -106,8 +106,10 @@ namespace EvroLix
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                hr = Constants.E_FAIL;
+                ReportError(0, String.Format("Error: tag evaluation failed: {0}", ex.Message));
             }
 
             m_Resolver = null;
