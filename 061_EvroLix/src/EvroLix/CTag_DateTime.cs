@@ -59,7 +59,8 @@ namespace EvroLix
 				// not retried before the next Reset.
 				m_HaveValue = true;
 			}
-			m_Callbacks.FoldInQuality( m_opcQuality, m_Timestamp );
+			if( m_Callbacks != null )
+				m_Callbacks.FoldInQuality( m_opcQuality, m_Timestamp );
 			return m_Value;
 		}
 
