@@ -92,7 +92,7 @@ namespace EvroLix
                 }
             }
             //----
-            m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
+            if (m_Callbacks != null) m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
             return m_Value;
         }
 
@@ -184,7 +184,7 @@ namespace EvroLix
                 }
             }
             //----
-            m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
+            if (m_Callbacks != null) m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
             return m_Value;
         }
 
@@ -271,7 +271,7 @@ namespace EvroLix
                 }
             }//end if not have value..
             //----
-            m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
+            if (m_Callbacks != null) m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
             return m_Value;
         }
 
@@ -358,7 +358,7 @@ public class CTag_int64 : CTag
                 }
             }
             //----
-            m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
+            if (m_Callbacks != null) m_Callbacks.FoldInQuality(m_opcQuality, m_Timestamp);
             return m_Value;
         }
 
