@@ -243,10 +243,9 @@ namespace FensaRa
 		/// <returns> ODouble the natural (base e) logarithm  </returns>
 		public static ODouble Log(ODouble Arg)
 		{
-			// The value is narrowed to float before the check and the log, so the result carries
-			// only float precision; zero or negative input gives NaN and keeps the argument's
-			// quality.
-			float value = (float)Arg;
+			// The value keeps double precision for the check and the log; zero or negative
+			// input gives NaN and keeps the argument's quality.
+			double value = Arg;
 			if( 0 < value )
 				return new ODouble(Math.Log(value),(OBase)Arg);
 			else
@@ -297,7 +296,7 @@ namespace FensaRa
 		/// <returns> ODouble </returns>
 		public static ODouble Log10(ODouble Arg)
 		{
-			float value = (float)Arg;
+			double value = Arg;
 			if( 0 < value )
 				return new ODouble(Math.Log10(value),(OBase)Arg);
 			else
@@ -798,8 +797,8 @@ namespace FensaRa
 				// returns seconds, hence the division by 60 before the final division to hours.
 				float solarNoon = (720 + (4 * (m_Longitude - hourAngleInDegrees)) - CalcEquationOfTime() / 60.0F) / 60.0F;
 				// Subtracting minus the offset adds the UTC offset hours; the offset minutes are
-				// not used here.
-				return solarNoon - (-1 * m_UTCOffsetHours); // Local time
+				// added as a fraction of an hour.
+				return solarNoon - (-1 * m_UTCOffsetHours) + m_UTCOffsetMinutes / 60.0F; // Local time
 			}
 			catch ( Exception ex )
 			{
@@ -825,7 +824,7 @@ namespace FensaRa
 				// times lie symmetrically about solar noon.
 				hourAngleInDegrees = hourAngleInDegrees * (-1);
 				float solarNoon = (720 + (4 * (m_Longitude - hourAngleInDegrees)) - CalcEquationOfTime() / 60.0F) / 60.0F;
-				return solarNoon - (-1 * m_UTCOffsetHours);  // Local time
+				return solarNoon - (-1 * m_UTCOffsetHours) + m_UTCOffsetMinutes / 60.0F;  // Local time
 			}
 			catch ( Exception ex )
 			{
@@ -934,9 +933,9 @@ namespace FensaRa
 			try
 			{
 				float equation = CalcEquationOfTime() / 60.0F;
-				// Four minutes of time per degree of longitude, and the UTC offset hours become
-				// minutes with their sign flipped, so the offset is in minutes.
-				float timeOffset =  equation - (4 * m_Longitude) + (60 * m_UTCOffsetHours * -1);
+				// Four minutes of time per degree of longitude, and the UTC offset hours and
+				// minutes become minutes with their sign flipped, so the offset is in minutes.
+				float timeOffset =  equation - (4 * m_Longitude) + (60 * m_UTCOffsetHours * -1) - m_UTCOffsetMinutes;
 				return timeOffset;
 			}
 			catch ( Exception ex )
