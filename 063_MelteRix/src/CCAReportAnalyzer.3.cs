@@ -552,7 +552,7 @@ namespace MelteRix
         FieldDescriptor fd = GGControl.TableDescriptor.Columns[col - 1].FieldDescriptor;
         object value = GGControl.Table.CurrentRecord.GetValue(fd);
 
-        if (value != null)
+        if (value != null && value != DBNull.Value)
         {
           return (string)value;
         }
