@@ -362,12 +362,13 @@ namespace MelteRix
       // view.
       DesignOnlyTabControl.Visible = false;
 
-      // The base panel is grown by the tab control's full bounds, in addition to its own offset
-      // inside its page. The other panels copy these bounds, so this panel must be placed first.
+      // The base panel is moved by the tab control's offset, in addition to its own offset inside
+      // its page, and stretched to the tab control's far edges. The other panels copy these
+      // bounds, so this panel must be placed first.
       m_BaseCaseGB.Left += DesignOnlyTabControl.Left;
       m_BaseCaseGB.Top += DesignOnlyTabControl.Top;
-      m_BaseCaseGB.Width += DesignOnlyTabControl.Width;
-      m_BaseCaseGB.Height += DesignOnlyTabControl.Height;
+      m_BaseCaseGB.Width = DesignOnlyTabControl.Left + DesignOnlyTabControl.Width - m_BaseCaseGB.Left;
+      m_BaseCaseGB.Height = DesignOnlyTabControl.Top + DesignOnlyTabControl.Height - m_BaseCaseGB.Top;
       m_BaseCaseGB.Text = "";
       m_BaseCaseGB.Visible = true;
       // Each panel is reparented after it is sized, so every panel ends up with the same bounds on
