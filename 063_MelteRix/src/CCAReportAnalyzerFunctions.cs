@@ -144,7 +144,8 @@ namespace MelteRix
           // "0.5".
           if (m_LdgAlertEquipRatingRB.Checked == true)
           {
-            m_LdgBusMarginalTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationCritBusPercent"]);
+            m_LdgBusCritTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationCritBusPercent"]);
+            m_LdgBusMarginalTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationMargBusPercent"]);
             m_LdgCableCritTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationCritablePercent"]);
             m_LdgCableMarginalTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationMargCablePercent"]);
             m_LdgLineCritTB.Text = string.Format("{0:#0.###}", dr["LoadingViolationCritLinePercent"]);
@@ -504,9 +505,9 @@ namespace MelteRix
                     break;
             }
 
-            // A type that has no critical or marginal field name is not counted at all and returns
+            // A type that has no critical field name is not counted at all and returns
             // 0.
-            if (criticalFieldName.Length > 0 && marginalFieldName.Length > 0)
+            if (criticalFieldName.Length > 0)
             {
                 DataRow[] dr = null;
                 List<OutageStruct> outageStructList = null;
