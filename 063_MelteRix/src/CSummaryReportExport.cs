@@ -87,8 +87,9 @@ namespace MelteRix
 
         private void m_OkButton_Click(object sender, System.EventArgs e) {
 
-            Close();
-            SaveToExcel();
+            if (SaveToExcel()) {
+                Close();
+            }
             
         }
 
