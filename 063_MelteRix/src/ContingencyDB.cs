@@ -158,7 +158,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["ID"];
+                    return m_Data.Rows[0]["ID"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -195,7 +195,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["LoadingCat"];
+                    return m_Data.Rows[0]["LoadingCat"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -207,7 +207,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["GenCat"];
+                    return m_Data.Rows[0]["GenCat"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -219,7 +219,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["Config"];
+                    return m_Data.Rows[0]["Config"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -231,7 +231,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["Revision"];
+                    return m_Data.Rows[0]["Revision"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -243,7 +243,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["LoadType"];
+                    return m_Data.Rows[0]["LoadType"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -255,7 +255,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["FileN"];
+                    return m_Data.Rows[0]["FileN"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
@@ -267,7 +267,7 @@ namespace MelteRix
             {
                 if (m_Data != null && m_Data.Rows.Count > 0)
                 {
-                    return (string)m_Data.Rows[0]["Output"];
+                    return m_Data.Rows[0]["Output"] as string ?? string.Empty;
                 }
                 return string.Empty;
             }
