@@ -833,7 +833,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int hak(int* ptResult, int tLeft, int tRight)
     {
-        if (int.MaxValue - tLeft < tRight)
+        if ((tRight > 0 && tLeft > int.MaxValue - tRight) || (tRight < 0 && tLeft < int.MinValue - tRight))
         {
             return -2147024362;
         }
