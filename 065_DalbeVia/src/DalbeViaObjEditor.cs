@@ -508,6 +508,8 @@ namespace DalbeVia
                 PropTable.AcceptChanges();
             }
 
+            PropBindingSource.ResetBindings(false);
+
             // Combo cells are rebuilt because refilling the table replaces the grid's cells.
             UpdateComboCells();
         }
