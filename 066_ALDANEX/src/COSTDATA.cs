@@ -110,6 +110,8 @@ namespace ALDANEX
 
 				// Decode the LEL
 				slop = genProp.Weight;
+				pmn = genProp.MinMW;
+				pmx = genProp.MaxMW;
 				x[0] = pmn;
 				x[1] = genProp.MidPtMW;
 				x[2] = pmx;
