@@ -826,10 +826,12 @@ namespace ALDANEX
             m_eaLog.Info = String.Format("Process at UTC: {0}, Local: {1}", m_datetime, localtime);
 
             TimeSpan span = new TimeSpan();
+            Dictionary<short, OPCData> savedPts = new Dictionary<short, OPCData>(m_lastPt);
             try
             {
                 if (!RunCycle(out span))
                 {
+                    m_lastPt = savedPts;
                     // Returns 0 on any failure without advancing, so the caller can tell no
                     // interval was completed.
                     return 0;
@@ -837,6 +839,7 @@ namespace ALDANEX
             }
             catch(Exception exc)
             {
+                m_lastPt = savedPts;
                 m_eaLog.Info = exc.Message;
                 return 0;
             }
