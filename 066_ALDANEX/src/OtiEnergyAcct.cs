@@ -306,10 +306,10 @@ namespace ALDANEX
                 // The month end lies after the previous cycle and before this one, so the boundary
                 // was crossed. Resetting m_counter restarts the tariff accumulators and the MWh
                 // backups for the new month.
-                if (curTime > m_endThisMonth && m_endThisMonth > dt)
+                if (curTime >= m_endLastMonth && m_endLastMonth > dt)
                 {
                     m_eaLog.Msg = String.Format("Cross end of month by NOW[{0}] < END[{1}] < LAST[{2}] and reset counter", dt,
-                        m_endThisMonth, curTime);
+                        m_endLastMonth, curTime);
                     m_counter = 0;
                 }
             }
@@ -2585,7 +2585,7 @@ namespace ALDANEX
 
             Dictionary<string, EASumup> map = new Dictionary<string, EASumup>();
             WeeklyHourlyCollection(map, 0);
-            if (m_beginWeek.Month < caltm.Month)
+            if (m_beginWeek.Month != caltm.Month)
             {
                 WeeklyHourlyCollection(map, -1);
             }
@@ -3008,7 +3008,7 @@ namespace ALDANEX
                             {
                                 row.ExpMidMWh = ss.eaCost.ExpMWh;
                             }
-                            if (!ss.eaCost.IsOnMWDNull())
+                            if (!ss.eaCost.IsOffMWDNull())
                             {
                                 row.OffMWD = ss.eaCost.OffMWD;
                             }
