@@ -149,7 +149,7 @@ namespace CyneLix
         /// <summary>
         /// The file at ExcelFileNamePath must already exist, because it is read first and then
         /// written back to the same path. Exceptions in reading, filling, saving or opening are
-        /// caught, so 0 is returned in those cases as well.
+        /// caught, and 3 is returned in those cases.
         /// </summary>
         public int ExportToExcelFile()
         {
@@ -244,6 +244,7 @@ namespace CyneLix
 
             catch
             {
+                return 3;
             }
 
             return 0;
