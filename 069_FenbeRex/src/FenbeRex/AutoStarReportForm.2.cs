@@ -84,7 +84,7 @@ namespace FenbeRex
       /// <summary>
       /// Binds every grid to its table, sizes rows, resets sort and group state, fills the header
       /// labels and moves the layout to graph mode or plain viewer mode. It is also the reload
-      /// handler, and selectedRecordIds.Add throws on a second pass if the keys are still there.
+      /// handler, and each grid's selectedRecordIds entry is reset on every pass.
       /// </summary>
       private void RefreshViewer()
       {
@@ -132,7 +132,7 @@ namespace FenbeRex
             }
             g.TableModel.Options.ActivateCurrentCellBehavior = GridCellActivateAction.None;
 
-            this.selectedRecordIds.Add(g, String.Empty);
+            this.selectedRecordIds[g] = String.Empty;
 
             if (g.Table.Records != null && g.Table.Records.Count > 0)
             {
