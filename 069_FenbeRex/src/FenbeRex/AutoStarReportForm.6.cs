@@ -178,7 +178,10 @@ namespace FenbeRex
                     }
                     if (children != null && 0 < children.Count)
                     {
-                        props.m_ChildProps.Remove(children);
+                        foreach (CGraphElementProperties removed in children)
+                        {
+                            props.m_ChildProps.Remove(removed);
+                        }
                     }
                 }
             }
