@@ -26,7 +26,7 @@ namespace FenbeRex
         private SizeF BaseScale;
         private AutoStarReportDB ReportDatabase;
         private Dictionary<AutoStarReportTableNames, IResultTable> resultTables;
-        Dictionary<GridGroupingControl, AutoStarReportTableNames> gridTableNames;
+        Dictionary<GridGroupingControl, AutoStarReportTableNames> gridTableNames = new Dictionary<GridGroupingControl, AutoStarReportTableNames>();
         private Dictionary<GridGroupingControl, bool[]> ColumnVisibility = new Dictionary<GridGroupingControl, bool[]>();
         private Dictionary<GridGroupingControl, ListSortDirection[]> ColumnSortDirections = new Dictionary<GridGroupingControl, ListSortDirection[]>();
         private Dictionary<string, List<CGraphElement>> ElementsByTable = new Dictionary<string, List<CGraphElement>>();
@@ -235,7 +235,7 @@ namespace FenbeRex
             this.InitializeComponent();
             this.ConfigureLayout();
 
-            // The report is loaded before gridTableNames exists, so nothing inside LoadReport can
+            // The report is loaded before gridTableNames is filled, so nothing inside LoadReport can
             // look a grid up in this map.
             this.LoadReport(ReportName);
             // Every grid that takes part in refresh, restore and sorting must be listed here,
