@@ -1341,7 +1341,7 @@ public abstract partial class Axis : GraphComponent
 
     /// <summary>
     /// After this call the slave shares the primary's properties object itself, not a copy.
-    /// DetachSlave gives it the object back through SetProperties.
+    /// DetachSlave gives it its own copy through SetProperties.
     /// </summary>
     public void LinkSlave(Axis slaveAxis)
     {
@@ -1703,7 +1703,9 @@ public abstract partial class Axis : GraphComponent
     public void DetachSlave(Axis srcAxis)
     {
         RemoveSlave(srcAxis);
-        srcAxis.SetProperties(Properties);
+        CAxisProperties detachedProperties = new CAxisProperties();
+        detachedProperties.CopyAllFrom(Properties);
+        srcAxis.SetProperties(detachedProperties);
         srcAxis.UsesPrimaryProperties = false;
     }
 
