@@ -137,8 +137,9 @@ namespace FenbeRex
 						this.m_Properties.AddChild(CurProps.GetChild(i));
 					// Fault arrows are added back last, in m_FaultArrows order, so they stay at
 					// the end of the child list.
-					for(int i=0; i<this.m_FaultArrows.Length; i++)
-						this.m_Properties.AddChild(this.m_FaultArrows[i].Properties);
+					if (this.m_Properties != CurProps)
+						for(int i=0; i<this.m_FaultArrows.Length; i++)
+							this.m_Properties.AddChild(this.m_FaultArrows[i].Properties);
 				}
 			}
 			get{return this.m_TripType;}
@@ -217,8 +218,9 @@ namespace FenbeRex
 					// Restore any sub-elements that do not pertain to CBs.
 					for(int i=this.m_Properties.ChildCount; i<CurProps.ChildCount - this.m_FaultArrows.Length; i++)
 						this.m_Properties.AddChild(CurProps.GetChild(i));
-					for(int i=0; i<this.m_FaultArrows.Length; i++)
-						this.m_Properties.AddChild(this.m_FaultArrows[i].Properties);
+					if (this.m_Properties != CurProps)
+						for(int i=0; i<this.m_FaultArrows.Length; i++)
+							this.m_Properties.AddChild(this.m_FaultArrows[i].Properties);
 				}
 			}
 			get{return this.m_TripType;}
