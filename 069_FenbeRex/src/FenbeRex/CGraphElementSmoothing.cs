@@ -598,9 +598,12 @@ namespace FenbeRex
         {
             get
             {
-                // This reads the previous element directly, so a previous element is required
-                // here.
-                return previousElement.TopForAutoStar;
+                // The previous element is used first, then the next element, then the parent.
+                if (previousElement != null)
+                    return previousElement.TopForAutoStar;
+                if (nextElement != null)
+                    return nextElement.TopForAutoStar;
+                return parentElement.TopForAutoStar;
             }
         }
 
