@@ -179,7 +179,8 @@ namespace FenbeRex
 			if(result == DialogResult.OK)
 			{
 				GridProperties.CopyFrom(dialog.b());
-				owner.OnLayoutChanged();
+				if(owner != null)
+					owner.OnLayoutChanged();
 			}
 			
 			dialog.Dispose();
