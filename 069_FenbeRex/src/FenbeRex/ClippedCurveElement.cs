@@ -64,12 +64,17 @@ namespace FenbeRex
                         {   // Clip after point analysis
                             if (i != 0)
                             {   // Interpolate value, now we can add it
-                                // Interpolated in log space; a result that is not a valid log
-                                // value is dropped, so the start may be missing.
+                                // Interpolated in log space; when the result is not a valid
+                                // log value, the data point itself starts the curve.
                                 YValue = CMathLib.LinearInterpolateLog(XStart, UseData);
 
                                 if (CMathLib.ValidLogFloat(YValue))
+                                {
                                     tmp.Add(new PointF(XStart, YValue));
+                                    i--;    // Scan this point again against the end
+                                }
+                                else
+                                    tmp.Add(UseData[i]);
                             }
                             else
                             {   // Clip is before existing curve, can't interpolate
