@@ -89,11 +89,11 @@ namespace FenbeRex
         //     An array of elements to add to the set of elements.
         protected void AddChildren(TripCurvePair[] Children)
         {
-            // Every element in the list is attached again, not only the new ones. A child that was
-            // already present has its trip curves added to the band curves a second time.
+            // Only the given children are attached. A child that was already present keeps its
+            // trip curves in the band curves once.
             Elements.AddRange(Children);
 
-            foreach (TripCurvePair element in Elements)
+            foreach (TripCurvePair element in Children)
             {
                 AttachChild(element);
             }
@@ -1291,8 +1291,8 @@ namespace FenbeRex
             }
             // The first curve is reversed before it is appended, so the outline runs out along the
             // second curve and back along the first, closing one polygon that FillPath can fill as
-            // a band. Reverse changes FirstCurve.Path in place, so the path it holds stays
-            // reversed until the curve's own UpdatePath rebuilds it.
+            // a band. Reverse changes FirstCurve.Path in place, so it is reversed back once the
+            // outline has taken its points.
             if (FirstCurve.Path.PointCount > 0)
             {
                 // Need to reverse these points so the path description is proper
@@ -1300,6 +1300,8 @@ namespace FenbeRex
 
                 // Add the devices
                 m_Path.AddPath(FirstCurve.Path, true);
+
+                FirstCurve.Path.Reverse();
             }
 
 
