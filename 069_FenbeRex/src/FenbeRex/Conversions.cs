@@ -457,13 +457,15 @@ namespace FenbeRex
         {
           for (int i = DiscreteValues.Length - 1; 0 <= i; i--)
           {
-            // RetVal holds the last value seen that was below CurrentValue. On the first hit, it
-            // is returned without rounding, and may equal CurrentValue itself.
-            if (CMathLib.FloatGE(DiscreteValues[i], CurrentValue))
-              return RetVal;
+            // RetVal holds the last value seen that was above CurrentValue. It is returned without
+            // rounding once a value at or below CurrentValue is reached, or the walk ends.
+            if (CMathLib.FloatLE(DiscreteValues[i], CurrentValue))
+              break;
             else
               RetVal = DiscreteValues[i];
           }
+          if (RetVal != CurrentValue)
+            return RetVal;
         }
         else
         {
