@@ -37,8 +37,8 @@ namespace FenbeRex
                     pt = myData[0];
                     return true;
                 }
-                // Segments of the other curve lying fully above this curve's first Y are skipped.
-                if (myData[0].Y < otherData[j].Y)
+                // Segments of the other curve lying fully below this curve's first Y are skipped.
+                if (otherData[j].Y < myData[0].Y)
                     continue;
 
                 float ySecondLower = otherData[j - 1].Y;
