@@ -628,7 +628,7 @@ namespace FenbeRex
                     if (CMathLib.ValueInRange(otherPoints[0].X * otherKVScaler, myPoints[0].X * myKVScaler, myPoints[myPoints.Length - 1].X * myKVScaler)
                         && CMathLib.ValueInRange(myPoints[0].Y, otherPoints[0].Y + ShiftY, otherPoints[otherPoints.Length - 1].Y + ShiftY))
                     {
-                        Tmp.Add(new PointF(otherPoints[0].X * otherKVScaler, myPoints[0].Y + ShiftY));
+                        Tmp.Add(new PointF(otherPoints[0].X * otherKVScaler, myPoints[0].Y));
                     }
                 }
             }
