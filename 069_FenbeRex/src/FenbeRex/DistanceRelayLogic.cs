@@ -185,8 +185,8 @@ namespace FenbeRex
 										   new TimerDefinition("{T_Mho_P_Z2}","{Mho_P_Z2_Delay}",""),   //Mho Phase Z2.
 										   new TimerDefinition("{T_Mho_G_Z3}","{Mho_G_Z3_Delay}",""),   //Mho Ground Z3.
 										   new TimerDefinition("{T_Mho_P_Z3}","{Mho_P_Z3_Delay}",""),   //Mho Phase Z3.
-										   new TimerDefinition("{T_Quad_G_Z3}","{Quad_G_Z3_Delay}",""), //Quad Ground Z3.
-										   new TimerDefinition("{T_Quad_P_Z3}","{Quad_P_Z3_Delay}","")}); //Quad Phase Z3.
+										   new TimerDefinition("{T_Quad_G_Z1}","{Quad_G_Z1_Delay}",""), //Quad Ground Z1.
+										   new TimerDefinition("{T_Quad_P_Z1}","{Quad_P_Z1_Delay}","")}); //Quad Phase Z1.
 																	  
   			
 			// Defined Latches
@@ -241,6 +241,7 @@ namespace FenbeRex
                                                  "{CV_Mho_P_Z1_OP}",                      
 
                                                  "( NOT {AC_G_Imin}) AND{PC_Mho_G_Z2}",
+                                                 "{Mho_G_Z2_PK}.{T_Mho_G_Z2}",
                                                  "{CV_Mho_G_Z2_OP}",                     
                                                  "( NOT {AC_P_Imin}) AND {PC_Mho_P_Z2}",
                                                  "{Mho_P_Z2_PK}.{T_Mho_P_Z2}",
