@@ -59,11 +59,11 @@ namespace FenbeRex
             this.CopyEquation((EquationCurve3)Other);
         }
         /// <summary>
-        /// Copies only the string and keeps the current compiled expression unchanged.
+        /// Copies the string and takes the compiled expression that matches it.
         /// </summary>
         internal void CopyEquation(EquationCurve3 e)
         {
-            this.m_szEquationString = e.m_szEquationString;
+            this.EquationString = e.m_szEquationString;
         }
         #endregion
 
