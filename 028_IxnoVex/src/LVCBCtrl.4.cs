@@ -94,11 +94,11 @@ namespace IxnoVex
                     decimal tempVal = 0;
                     if (!decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out tempVal))
                         tempVal = (decimal)(float)longTime.PkupsRange.Min;
-                    updownSstLTPK.Value = tempVal;
+                    updownSstLTPK.Value = Math.Min(updownSstLTPK.Maximum, Math.Max(updownSstLTPK.Minimum, tempVal));
                     // NumericUpDown throws ArgumentOutOfRangeException when Value lies outside
-                    // Minimum..Maximum, so the stored value must fit the range in force at this
-                    // point. Text that cannot be parsed falls back to the range minimum.
-                    updownSstLTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhLTPickup) : (decimal)(float)longTime.PkupsRange.Min;
+                    // Minimum..Maximum, so the stored value is kept within the range in force at
+                    // this point. Text that cannot be parsed falls back to the range minimum.
+                    updownSstLTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out checkValue)) ? Math.Min(updownSstLTPK.Maximum, Math.Max(updownSstLTPK.Minimum, checkValue)) : (decimal)(float)longTime.PkupsRange.Min;
                     updownSstLTPK.Increment = ((decimal)(float)longTime.PkupsRange.Step);
                     updownSstLTPK.Enabled = chkLongTime.Checked;
                 }
@@ -123,7 +123,7 @@ namespace IxnoVex
                     updownLTBand.Maximum = ((decimal)(float)longTime.BandsRange.Max);
                     updownLTBand.Minimum = ((decimal)(float)longTime.BandsRange.Min);
                     updownLTBand.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhLTBand, out checkValue)) ?
-                        decimal.Parse(etaplvcb.etLvcb.SstPhLTBand) : (decimal)(float)longTime.BandsRange.Min;
+                        Math.Min(updownLTBand.Maximum, Math.Max(updownLTBand.Minimum, checkValue)) : (decimal)(float)longTime.BandsRange.Min;
                     updownLTBand.Increment = ((decimal)(float)longTime.BandsRange.Step);
                     updownLTBand.Enabled = chkLongTime.Checked;
                 }
@@ -149,7 +149,7 @@ namespace IxnoVex
                     updownSstPhSTPK.DecimalPlaces = 2;
                     updownSstPhSTPK.Maximum = ((decimal)(float)shortTime.PkupsRange.Max);
                     updownSstPhSTPK.Minimum = ((decimal)(float)shortTime.PkupsRange.Min);
-                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhSTPickup) : (decimal)(float)shortTime.PkupsRange.Min;
+                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTPickup, out checkValue)) ? Math.Min(updownSstPhSTPK.Maximum, Math.Max(updownSstPhSTPK.Minimum, checkValue)) : (decimal)(float)shortTime.PkupsRange.Min;
                     updownSstPhSTPK.Increment = ((decimal)(float)shortTime.PkupsRange.Step);
                     updownSstPhSTPK.Enabled = chkShortTime.Checked;
                 }
@@ -171,7 +171,7 @@ namespace IxnoVex
                     updownSstPhStBand.Maximum = ((decimal)(float)shortTime.BandsRange.Max);
                     updownSstPhStBand.Minimum = ((decimal)(float)shortTime.BandsRange.Min);
                     updownSstPhStBand.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhSTBand, out checkValue)) ?
-                        decimal.Parse(etaplvcb.etLvcb.SstPhSTBand) : (decimal)(float)shortTime.BandsRange.Min;
+                        Math.Min(updownSstPhStBand.Maximum, Math.Max(updownSstPhStBand.Minimum, checkValue)) : (decimal)(float)shortTime.BandsRange.Min;
                     updownSstPhStBand.Increment = ((decimal)(float)shortTime.BandsRange.Step);
                     updownSstPhStBand.Enabled = chkShortTime.Checked;
                 }
@@ -214,7 +214,7 @@ namespace IxnoVex
                     updownSstPhInstPk.DecimalPlaces = 2;
                     updownSstPhInstPk.Maximum = ((decimal)(float)instan.PkupsRange.Max);
                     updownSstPhInstPk.Minimum = ((decimal)(float)instan.PkupsRange.Min);
-                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhInstPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstPhInstPickup) : (decimal)(float)instan.PkupsRange.Min;
+                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstPhInstPickup, out checkValue)) ? Math.Min(updownSstPhInstPk.Maximum, Math.Max(updownSstPhInstPk.Minimum, checkValue)) : (decimal)(float)instan.PkupsRange.Min;
                     updownSstPhInstPk.Increment = ((decimal)(float)instan.PkupsRange.Step);
                     updownSstPhInstPk.Enabled = chkINSTN.Checked;
                 }
@@ -241,7 +241,7 @@ namespace IxnoVex
                     updownSstGrdPk.Maximum = ((decimal)(float)ground.PkupsRange.Max);
                     updownSstGrdPk.Minimum = ((decimal)(float)ground.PkupsRange.Min);
                     updownSstGrdPk.Increment = ((decimal)(float)ground.PkupsRange.Step);
-                    updownSstGrdPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstGrdPickup, out checkValue)) ? decimal.Parse(etaplvcb.etLvcb.SstGrdPickup) : (decimal)(float)ground.PkupsRange.Min;
+                    updownSstGrdPk.Value = (decimal.TryParse(etaplvcb.etLvcb.SstGrdPickup, out checkValue)) ? Math.Min(updownSstGrdPk.Maximum, Math.Max(updownSstGrdPk.Minimum, checkValue)) : (decimal)(float)ground.PkupsRange.Min;
                     updownSstGrdPk.Enabled = chkSstGrd.Checked;
                 }
                 else
@@ -263,7 +263,7 @@ namespace IxnoVex
                     updownSstGrdBand.Minimum = ((decimal)(float)ground.BandsRange.Min);
                     updownSstGrdBand.Increment = ((decimal)(float)ground.BandsRange.Step);
                     updownSstGrdBand.Value = (decimal.TryParse(etaplvcb.etLvcb.SstGrdBand, out checkValue)) ?
-                        decimal.Parse(etaplvcb.etLvcb.SstGrdBand) : (decimal)(float)ground.BandsRange.Min;
+                        Math.Min(updownSstGrdBand.Maximum, Math.Max(updownSstGrdBand.Minimum, checkValue)) : (decimal)(float)ground.BandsRange.Min;
                     updownSstGrdBand.Enabled = chkSstGrd.Checked;
                 }
                 else
