@@ -1574,7 +1574,7 @@ namespace IxnoVex
                 if (Ocr.fn51T)
                 {
 
-                    if (oclevel.index <= TOCLevelNo)
+                    if (oclevel.index < TOCLevelNo)
                     {
                         oclevel.Phase.IsOverCurrent = true;
 
@@ -1733,7 +1733,7 @@ namespace IxnoVex
             {
 
 
-                if (oclevel.index <= TOCLevelNo)
+                if (oclevel.index < TOCLevelNo)
                 {
                     oclevel.Ground.IsOverCurrent = true;
 
@@ -1891,7 +1891,7 @@ namespace IxnoVex
 
 
 
-                if (oclevel.index <= TOCLevelNo)
+                if (oclevel.index < TOCLevelNo)
                 {
                     oclevel.Neutral.IsOverCurrent = true;
                     IRelayTimeDelayInfo infodial = Ocr.GetTmDial();
@@ -2048,7 +2048,7 @@ namespace IxnoVex
             if (Ocr.fn51T)
             {
 
-                if (oclevel.index <= TOCLevelNo)
+                if (oclevel.index < TOCLevelNo)
                 {
                     oclevel.SeqGround.IsOverCurrent = true;
                     IRelayTimeDelayInfo infodial = Ocr.GetTmDial();
@@ -2199,7 +2199,7 @@ namespace IxnoVex
             {
 
 
-                if (oclevel.index <= TOCLevelNo)
+                if (oclevel.index < TOCLevelNo)
                 {
                     oclevel.NegGround.IsOverCurrent = true;
                     IRelayTimeDelayInfo infodial = Ocr.GetTmDial();
