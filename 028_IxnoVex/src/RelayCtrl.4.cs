@@ -175,9 +175,9 @@ namespace IxnoVex
                     if (m_ezRelay != null)
                     {
                         selectval = m_ezRelay.OCPickup;
-                        // delayval holds the mapped ground pickup range at this point, and after
-                        // the next lookup it holds the mapped pickup. The same string is then
-                        // applied to the trip and delay controls below.
+                        // delayval holds the mapped ground pickup range at this point, after the
+                        // next lookup the mapped pickup, and before the delay controls below the
+                        // mapped ground delay.
                         delayval = relayAutoMapping.GetOLGroundPickupRange(OLRFunction.Ground);
                     }
                     if (delayval != string.Empty)
@@ -216,6 +216,10 @@ namespace IxnoVex
                             cmbOLGroundTrip.DataSource = pickval.Pickup;
                             cmbOLGroundTrip.SelectedItem = delayval;
                         }
+                    }
+                    if (m_ezRelay != null)
+                    {
+                        delayval = relayAutoMapping.GetOLGroundDelay(OLRFunction.Ground);
                     }
                     // Each delay class rebuilds the same delay controls, so when there are several
                     // classes, the last one decides the control type and limits.
