@@ -288,6 +288,94 @@ namespace IxnoVex.Tests
         }
 
         /// <summary>
+        /// A relay's library defaults give only the library's instantaneous and time overcurrent levels those parts, carry
+        /// the instantaneous pickup beside its range, and can be loaded again (a model chosen anew).
+        /// </summary>
+        [Fact]
+        public void RelayDefaults_FollowTheLibrarysLevelCountsAndLoadAgain()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[]
+            {
+                "[Relay|Acme|R2]", "functions=50,51T", "toclevels=2", "ioclevels=1", "ioc.1.assign=ASN_P", "ioc.1.range=1,20,0.5",
+                "delay.1.assign=ASN_P", "delay.1.range=0,1,0.01", "toc.1.assign=ASN_P", "toc.1.range=0.5,12,0.1", "tmdial.range=0.5,11,0.1",
+                "curve.1.name=Very Inverse", "curve.1.func=51",
+                "[Relay|Acme|R3]", "functions=50,51T", "toclevels=1", "ioclevels=2", "ioc.1.assign=ASN_P", "ioc.1.range=1,20,0.5",
+                "toc.1.assign=ASN_P", "toc.1.range=0.5,12,0.1", "tmdial.range=0.5,11,0.1", "curve.1.name=Very Inverse", "curve.1.func=51"
+            });
+            NativeLib.LibraryFile = lib;
+
+            // The protective-device mapping's relay (ETapRelay): two time levels, one instantaneous level.
+            var relay = new ETapRelay { Mfr = "Acme", Model = "R2", TypeFunction = "OC" };
+            relay.SetDefaultRelayProperty();
+            relay.SetDefaultRelayProperty();
+            Assert.Equal(2, relay.RelayOCLevelProperty.Count);
+            Assert.True(relay.GetInstnBool(0, OCRFunction.Phase));
+            Assert.Equal("1 - 20", relay.GetInstnPickupRange(0, OCRFunction.Phase));
+            Assert.Equal("1", relay.GetInstnPickup(0, OCRFunction.Phase));
+            Assert.True(relay.GetOverCurrentBool(1, OCRFunction.Phase));
+            Assert.False(relay.GetInstnBool(1, OCRFunction.Phase));
+
+            // The relay tab's mapping (RelayAutoMapping) of an imported relay: one time level, two instantaneous levels.
+            var ezRelay = new EZUNIVERSALRELAY { nName = "R", nAddress = "8", TypeFunction = "OC" };
+            ezRelay.etUniversalRelay.Manufacturer = "Acme";
+            ezRelay.etUniversalRelay.Model = "R3";
+            var mapping = new RelayAutoMapping(ezRelay, new VelneNia.NORRITIXData());
+            mapping.SetDefaultRelayProperty(ezRelay);
+            Assert.Equal(2, ezRelay.RelayOCLevelProperty.Count);
+            Assert.True(mapping.GetInstnBool(1, OCRFunction.Phase));
+            Assert.True(mapping.GetOverCurrentBool(0, OCRFunction.Phase));
+            Assert.False(mapping.GetOverCurrentBool(1, OCRFunction.Phase));
+        }
+
+        /// <summary>
+        /// A solid-state breaker maps each setting into its own function's field; a thermal-magnetic breaker (trip code
+        /// 2) is mapped through the thermal-magnetic sheet to the library.
+        /// </summary>
+        [Fact]
+        public void LvcbAutoMapping_FillsEachFunctionsOwnSettingsAndMapsThermalMagneticTrips()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[]
+            {
+                "[TripSS|Acme|SS1|800]", "lt.type=CONTINUOUS", "lt.range=0.5,1,0.05", "lt.bandtype=CONTINUOUS", "lt.bandrange=2,24,1",
+                "st.type=CONTINUOUS", "st.range=1.5,10,0.5", "st.bandtype=CONTINUOUS", "st.bandrange=0.1,0.5,0.1",
+                "inst.type=CONTINUOUS", "inst.range=2,15,1", "gnd.type=CONTINUOUS", "gnd.range=0.2,0.6,0.1",
+                "gnd.bandtype=CONTINUOUS", "gnd.bandrange=0.1,0.5,0.1",
+                "[TripTM|Best|TM1|100]", "thermal.values=80,100", "magnetic.type=ADJ", "magnetic.range=5,10"
+            });
+            NativeLib.LibraryFile = lib;
+            var oldSst = Helper.LVCBSSTLibTable;
+            var oldTm = Helper.LVCBTMLibTable;
+            Helper.LVCBSSTLibTable = new List<LVCBEZPToEtapTable> { new LVCBEZPToEtapTable { EzpMfr = "1", EzpType = "2", EzpStyle = "3", EtapMfr = "Acme", EtapModel = "SS1" } };
+            Helper.LVCBTMLibTable = new List<LVCBEZPToEtapTable> { new LVCBEZPToEtapTable { EzpMfr = "4", EzpType = "5", EzpStyle = "6", EtapMfr = "Best", EtapModel = "TM1" } };
+            try
+            {
+                var sst = new EZLvcb { STripMfr = "1", S_Trip_Type = "2", S_Trip_Style = "3", RDatSensor = "800", CTripALVENEX = "0",
+                    R_Dat_LTPU_Setting = "0.8", R_Dat_LTPU_Ltband = "4", R_Dat_STPU_Pickup = "3", S_Dat_STPU_Delay = "0.2",
+                    R_Dat_Inst = "8", R_Dat_GfPickup = "0.4", S_Dat_GfDelay = "0.3" };
+                new LVCBAutoMapping(sst, new VelneNia.NORRITIXData()).AutoMapping();
+                Assert.Equal("3", sst.etLvcb.SstPhSTPickup);
+                Assert.Equal("8", sst.etLvcb.SstPhInstPickup);
+                Assert.Equal("4", sst.etLvcb.SstPhLTBand);
+                Assert.Equal("0.3", sst.etLvcb.SstGrdBand);
+
+                var tm = new EZLvcb { STripMfr = "4", S_Trip_Type = "5", S_Trip_Style = "6", RDatSensor = "100", CTripALVENEX = "2",
+                    R_Dat_LTPU_Setting = "90", R_Dat_Inst = "7" };
+                new LVCBAutoMapping(tm, new VelneNia.NORRITIXData()).AutoMapping();
+                Assert.Equal("Best", tm.etLvcb.TripDeviceMFR);
+                Assert.Equal("TM1", tm.etLvcb.TripDeviceModel);
+                Assert.Equal("100", tm.etLvcb.TripDeviceSizeID);
+                Assert.Equal("7", tm.etLvcb.ThermalMagMagTrip);
+            }
+            finally
+            {
+                Helper.LVCBSSTLibTable = oldSst;
+                Helper.LVCBTMLibTable = oldTm;
+            }
+        }
+
+        /// <summary>
         /// A bus record that ends before its parent address, a fuse with an empty graphics value and a lumped load whose
         /// graphics hold only X: the import still writes each of them, the load with its bus kV.
         /// </summary>
@@ -333,6 +421,34 @@ namespace IxnoVex.Tests
             Assert.Contains("FromElement=\"LVCB\"  FromExtRef=\"5\" FromIID=\"5\" FromPin=\"0\"  ToElement=\"BUS\" ToExtRef=\"1\"", xml);
         }
 
+        /// <summary>
+        /// A utility given by short-circuit MVA and X/R ratios gets the zero-sequence impedance that solves its one-phase
+        /// duty; a motor given by full-load amps gets its horsepower through power factor and efficiency, and a motor given
+        /// by horsepower alone gets a kVA from its derived current.
+        /// </summary>
+        [Fact]
+        public void Import_DerivesTheUtilitysZeroSequenceAndTheMotorsRatings()
+        {
+            string dez = Path.Combine(m_dir, "Plant.dez");
+            var project = Project.Take(Project.Length - 1).Concat(new[]
+            {
+                "<RECORD3>", "nTable=3", "nAddress=10", "nName=Util1", "PARENTADDR=0", "ATOBUSREC=1", "ATOBRKR=0",
+                "CFAULTDUTYUNIT=0", "R3PHASEMVA=500", "R3PHASEXRRATIO=10", "RSLGMVA=400", "RSLGXRRATIO=1", "<ENDRECORD>",
+                "<RECORD5>", "nTable=5", "nAddress=8", "nName=Mtr1", "PARENTADDR=0", "ATOBUSREC=2", "ATOBRKR=0",
+                "RFLA=120", "RHP=0", "RKv=0.46", "RPFACTOR=0.85", "REFFICIENCY=0.9", "CUNIT=0", "<ENDRECORD>",
+                "<RECORD5>", "5", "9", "Mtr2", "0", "2", "0", "0", "100", "0.46", "0.85", "0.9", "0", "<ENDRECORD>", "</PlotDef>"
+            });
+            WriteCab(dez, "EZP.d", Encoding.ASCII.GetBytes(string.Join("\n", project) + "\n"));
+            RunHost("file:" + dez, "import");
+            string xml = File.ReadAllText(Path.Combine(m_dir, "DataEx_EZParser", "etapprj.xml"));
+            // |2Z1 + Z0|² = 100/400 with X0/R0 = 1: Z0 = 0.0859 + j0.0859 pu (8.59 %).
+            Assert.Matches("<UTIL [^>]*ZeroX=\"8\\.59", xml);
+            // √3 · 120 A · 0.46 kV · 0.85 · 0.9 / 0.7457 = 98.08 hp.
+            Assert.Matches("<INDMOTOR [^>]*HP=\"98\\.08[^>]*ID=\"Mtr1\"", xml);
+            // 100 hp · 0.7457 / (0.85 · 0.9) = 97.48 kVA.
+            Assert.Matches("<INDMOTOR [^>]*MVA=\"97\\.47[^>]*ID=\"Mtr2\"", xml);
+        }
+
         [Fact]
         public void Reader_LaterRecordsOfATableTakeTheFirstRecordsFieldNames()
         {
@@ -346,6 +462,54 @@ namespace IxnoVex.Tests
                 Assert.Equal("0.48", bus2[names[Helper.RBASEKV]]);
                 Assert.Equal("Plant study", reader.prjInfoHT[1]);
                 Assert.Equal(3, reader.compHT.Count);
+            }
+        }
+
+        /// <summary>
+        /// A file with a second table-layout record of a type and a value line without '=' is read to its end.
+        /// </summary>
+        [Fact]
+        public void Reader_ReadsARepeatedTableLayoutAndALineWithoutValue()
+        {
+            string file = Path.Combine(m_dir, "EZP.d");
+            File.WriteAllLines(file, Project.Take(Project.Length - 1).Concat(new[]
+            {
+                "<RECORD2>", "nTable=2", "nAddress=5", "nName=Bus5", "PARENTADDR=0", "RBASEKV=4.16", "RNOMINAL", "<ENDRECORD>", "</PlotDef>"
+            }));
+            using (var reader = new EZPowerReader())
+            {
+                reader.ReadFile(file);
+                var names = (Hashtable)reader.compPropHT[EZPRecord.RECORD2];
+                Assert.Equal("4.16", ((Hashtable)reader.compHT["2|5|Bus5"])[names[Helper.RBASEKV]]);
+                Assert.Equal(4, reader.compHT.Count);
+            }
+        }
+
+        /// <summary>The library-mapping workbook is read when a sheet the mapping names is missing from it.</summary>
+        [Fact]
+        public void LibMappingWorkbook_IsReadWithoutOneOfItsSheets()
+        {
+            string book = Path.Combine(m_dir, "libmap.xlsx");
+            NPOI.XSSF.UserModel.XSSFWorkbook wb;
+            using (var fs = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataExRes", "BrareTec_Lib_Mapping.xlsx")))
+                wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+            wb.RemoveSheetAt(wb.GetSheetIndex("RELAY"));
+            using (var fs = File.Create(book)) wb.Write(fs);
+            var old = Tuple.Create(Helper.FuseLibTable, Helper.LVCBSSTLibTable, Helper.LVCBNONSSTLibTable, Helper.LVCBTMLibTable, Helper.RelayLibTable);
+            Helper.RelayLibTable = null;
+            try
+            {
+                new ExcelReader().ReadExcelToLibMapSmart(book, null);
+                Assert.Empty(Helper.RelayLibTable);
+                Assert.NotNull(Helper.FuseLibTable);
+            }
+            finally
+            {
+                Helper.FuseLibTable = old.Item1;
+                Helper.LVCBSSTLibTable = old.Item2;
+                Helper.LVCBNONSSTLibTable = old.Item3;
+                Helper.LVCBTMLibTable = old.Item4;
+                Helper.RelayLibTable = old.Item5;
             }
         }
 
