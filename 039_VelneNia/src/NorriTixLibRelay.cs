@@ -1358,11 +1358,11 @@ namespace VelneNia
                         {
                             ITMThermal TMThermal = TripTM.Thermal;
                             // For thermal-magnetic devices, only the thermal trip strings are
-                            // read, and they are appended to MagneticPickup. IsAvail and
-                            // ThermalPickup keep their defaults.
+                            // read, and they are appended to ThermalPickup. IsAvail and
+                            // MagneticPickup keep their defaults.
                             foreach (string str in TMThermal.TripsStrList)
                             {
-                                LvcbTm.MagneticPickup.Pickup.Add(str);
+                                LvcbTm.ThermalPickup.Pickup.Add(str);
                             }
                         }
                         break;
