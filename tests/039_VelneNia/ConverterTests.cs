@@ -221,6 +221,60 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void DeviceList_WrittenWithoutWhitespace_EveryDeviceIsRead()
+        {
+            // The parser's device list in one line: each device directly follows the one before it.
+            string path = Path.Combine(m_dir, "ptwprot.xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><ProtectiveDevices>" +
+                "<FUSE name=\"F1\" function=\"Fuse1\"/><FUSE name=\"F2\" function=\"Fuse2\"/><FUSE name=\"F3\" function=\"Fuse1\"/><FUSE name=\"F4\" function=\"Fuse1\"/>" +
+                "<LVCB name=\"B1\" function=\"LV1\"/><LVCB name=\"B2\" function=\"LV2\"/><LVCB name=\"B3\" function=\"LV1\"/><LVCB name=\"B4\" function=\"LV1\"/>" +
+                "<RELAY name=\"R1\" function=\"OC1\"/><RELAY name=\"R2\" function=\"OC2\"/><RELAY name=\"R3\" function=\"OC1\"/><RELAY name=\"R4\" function=\"OC1\"/>" +
+                "</ProtectiveDevices>");
+            Assert.Equal(new[] { "Fuse1", "Fuse2" }, FuseProtXmlReader.ReadFunctionProtFuse(path));
+            Assert.Equal(new[] { "F1", "F3", "F4" }, FuseProtXmlReader.ReadProtFuse("Fuse1", path).Select(d => ((SkmProtFuse)d).DeviceID));
+            Assert.Equal(new[] { "LV1", "LV2" }, LVCBProtXmlReader.ReadFunctionProtLVCB(path));
+            Assert.Equal(new[] { "B1", "B3", "B4" }, LVCBProtXmlReader.ReadProtLVCB("LV1", path).Select(d => ((SkmProtLVCB)d).DeviceID));
+            Assert.Equal(new[] { "OC1", "OC2" }, RelayProtXmlReader.ReadFunctionProtRelay(path));
+            Assert.Equal(new[] { "R1", "R3", "R4" }, RelayProtXmlReader.ReadProtRelay("OC1", path).Select(d => ((SkmProtRelay)d).DeviceID));
+        }
+
+        [Fact]
+        public void MappingFile_FuseWithoutAType_IsReadBack()
+        {
+            string path = Path.Combine(m_dir, "SaveMappingData.xml");
+            // The device list gives the fuse no TYPE, so it is saved with an empty type.
+            var ptw = new PTWFuse { PtwDevName = "F1", PtwMfr = "Acme", PtwModel = "CLE", PtwFunction = "Fuse1", PtwType = "" };
+            new MappingDevXml(path, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(new Dictionary<PTWFuse, ETapFuse> { { ptw, new ETapFuse() } },
+                new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+
+            var reader = new MappedFuseDevReader(path, "Plant");
+            Assert.True(reader.ReadXmlToDict());
+            Assert.Equal("F1", Assert.Single(reader.FuseDict).Key.PtwDevName);
+        }
+
+        [Fact]
+        public void LibraryRelay_WithMoreTimeThanInstantaneousLevels_OnlyTheLibrarysLevelsGetEachPart()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[Relay|Acme|R1]", "functions=50,51T", "toclevels=2", "ioclevels=1" });
+            string old = NativeLib.LibraryFile;
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                var ocr = new DraleLix.CManagedLibAccOCR { mfr = "Acme", model = "R1" };
+                Assert.Equal(DraleLix.LibAccResult.Succeeded, ocr.ApplyLibData());
+                var relay = new NorriTixLibRelay { Ocr = ocr };
+                // Two levels: both time overcurrent, only the first instantaneous.
+                Assert.Equal(new[] { true, true }, relay.RelayOCLevels.Select(l => l.Phase.IsOverCurrent));
+                Assert.Equal(new[] { true, false }, relay.RelayOCLevels.Select(l => l.Phase.IsInstantn));
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+            }
+        }
+
+        [Fact]
         public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
         {
             string path = Path.Combine(m_dir, "lib.xml");
