@@ -1872,10 +1872,11 @@ namespace FenbeRex
                 LorraTix.CGraphElement.SafeAddPath(this.m_Path, this.SecondCurve.Path, true);
                 if (this.FirstCurve.Path.PointCount > 0)
                 {
-                    // This reverses the first curve's own path in place, not a copy. Its direction
-                    // stays reversed until the curve's path is rebuilt.
+                    // This reverses the first curve's own path in place, not a copy, so it is
+                    // reversed back once the outline has taken its points.
                     this.FirstCurve.Path.Reverse();
                     this.m_Path.AddPath(this.FirstCurve.Path, true);
+                    this.FirstCurve.Path.Reverse();
                     pointCounts.Add(this.m_Path.PointCount);
                 }
             }
