@@ -451,7 +451,7 @@ namespace TELTERIX
 
          // Mask precision falls as magnitude grows: above 1000 none, above 100 one, from 1 to 100
          // two, below 1 (and negatives) three. Example: stored 250 gives "0.0", so 250.04 and
-         // 250.0 both print as 250.0. The comparison itself still uses the unrounded decimals.
+         // 250.0 both print as 250.0. The comparison uses both values rounded to those decimals.
          if (cNORRITIXNum > 1000)
          {
             Decs = 0;
@@ -509,7 +509,7 @@ namespace TELTERIX
          }
          NORRITIXVal = cNORRITIXNum.ToString(MaskStr);
 
-         return decimal.Compare(cNum, cNORRITIXNum);
+         return decimal.Compare(Math.Round(cNum, Decs, MidpointRounding.AwayFromZero), Math.Round(cNORRITIXNum, Decs, MidpointRounding.AwayFromZero));
       }
 
       public bool IsEnumeratedProp(string PropName)
@@ -1272,27 +1272,27 @@ namespace TELTERIX
 
       /// <summary>
       /// Distribution names are indexed from one past DIST_ELEMENT, hence the extra -1 in the
-      /// index. The bound check leaves out that -1, so DevNum equal to DIST_ELEMENT gives index -1.
+      /// index. Numbers outside the array give an empty string.
       /// </summary>
       public string DevName(E_Num DevNum, bool norritixDist)
       {
             int distElement = Convert.ToInt32(E_Num.DIST_ELEMENT);
-            if (((int)DevNum - distElement) >= m_DistCompNames.Length)
+            if (((int)DevNum - distElement - 1) >= m_DistCompNames.Length || ((int)DevNum - distElement - 1) < 0)
                 return string.Empty;
             else
                 return m_DistCompNames[(int)DevNum - distElement - 1];
       }
 
       /// <summary>
-      /// This overload indexes m_DistCompNames from m_FirstDevNum rather than from DIST_ELEMENT, so
-      /// it gives a different result from the E_Num overload for the same number.
+      /// This overload indexes m_DistCompNames from one past m_DistElement, like the E_Num overload,
+      /// so both give the same result for the same number.
       /// </summary>
       public string DevName(string DevNum, bool norritixDist)
       {
-            if ((Convert.ToInt32(DevNum) - (int)m_FirstDevNum) >= m_DistCompNames.Length)
+            if ((Convert.ToInt32(DevNum) - m_DistElement - 1) >= m_DistCompNames.Length || (Convert.ToInt32(DevNum) - m_DistElement - 1) < 0)
                 return string.Empty;
             else
-                return m_DistCompNames[Convert.ToInt32(DevNum) - (int)m_FirstDevNum];
+                return m_DistCompNames[Convert.ToInt32(DevNum) - m_DistElement - 1];
       }
 
       public string DevNameFromTag(string XmlTag)
@@ -2570,9 +2570,9 @@ namespace TELTERIX
       {
          string RefNode;
 
-         // This overload writes ID and RefEntry unescaped, and does not use up a UniqueRefEntry
+         // This overload escapes ID for XML, and does not use up a UniqueRefEntry
          // number.
-         RefNode = string.Format("<REF ENTRY=\"{0}\" CAT=\"{1}\" ID=\"{2}\"/>", RefEntry, Category, ID);
+         RefNode = string.Format("<REF ENTRY=\"{0}\" CAT=\"{1}\" ID=\"{2}\"/>", RefEntry, Category, System.Security.SecurityElement.Escape(ID));
          return RefNode;
       }
 
