@@ -541,6 +541,10 @@ namespace RalmeRix
             if (0 < ChangeCount)
             {
                 int ChangesApplied = this.m_ScheduleTable.BatchUpdateTable();
+                if (this.m_ScheduleTable.dt.HasErrors || ChangesApplied < ChangeCount)
+                {
+                    MessageBox.Show(this, "Some schedule changes could not be saved.", "Save Schedules", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         /// <summary>
