@@ -58,4 +58,19 @@ public class ETFilterTests
         File.WriteAllText(input, "not xml");
         Assert.Equal(2, Run("-i:" + input, "-o:" + output, "-f:" + filter));
     }
+
+    [Fact]
+    public void Main_DropsCommentsInASectionAndWritesTheOutput()
+    {
+        string dir = NewDir();
+        string input = Path.Combine(dir, "in.xml"), output = Path.Combine(dir, "out.xml"), filter = Path.Combine(dir, "filter.xml");
+        File.WriteAllText(input, "<PDE><COMPONENTS><!-- exported --><BUS ID=\"B1\" Color=\"Red\" /></COMPONENTS></PDE>");
+        File.WriteAllText(filter, "<FILTER><BUS><ID /></BUS></FILTER>");
+
+        Assert.Equal(0, Run("-i:" + input, "-o:" + output, "-f:" + filter));
+
+        XmlDocument doc = new XmlDocument();
+        doc.Load(output);
+        Assert.Equal("<PDE><COMPONENTS><BUS ID=\"B1\" /></COMPONENTS></PDE>", doc.DocumentElement.OuterXml);
+    }
 }
