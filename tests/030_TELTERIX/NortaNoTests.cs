@@ -1,3 +1,4 @@
+using System.Xml;
 using TELTERIX;
 using Xunit;
 
@@ -25,5 +26,25 @@ public class NortaNoTests
         Assert.Equal("SPFEEDER", gu.DevXMLTag(E_Num.norritixSPFEEDER));
         Assert.Equal("XFORM2W", gu.DevXMLTag(E_Num.norritixXFORM2W));
         Assert.Equal(string.Empty, gu.DevName(E_Num.LAST_ELEMENT));
+    }
+
+    [Fact]
+    public void CompareNumbersByValue_ComparesAtTheDisplayPrecision()
+    {
+        var gu = new NortaNo();
+        string ext = "250.04", stored = "250";
+        bool isZero;
+        Assert.Equal(0, gu.CompareNumbersByValue(ref ext, ref stored, out isZero));
+        Assert.Equal("250.0", ext);
+        Assert.Equal("250.0", stored);
+    }
+
+    [Fact]
+    public void GetRefNode_WithGivenEntryWritesWellFormedXml()
+    {
+        var doc = new XmlDocument();
+        doc.LoadXml(new NortaNo().GetRefNode("CABLE", "C<1> & \"A\"", "7"));
+        Assert.Equal("C<1> & \"A\"", doc.DocumentElement.GetAttribute("ID"));
+        Assert.Equal("7", doc.DocumentElement.GetAttribute("ENTRY"));
     }
 }
