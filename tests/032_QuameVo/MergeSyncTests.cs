@@ -130,6 +130,33 @@ public class MergeSyncTests : IDisposable
         Assert.NotNull(merged.SelectSingleNode("//CONNECT[@ToID='Bus2' and @PdeAction='Delete']"));
     }
 
+    // Two buses changed only in kV keep their connections: the cable's link to Bus2 is the
+    // same in both exports, so nothing is deleted.
+    [Fact]
+    public void ModifiedBuses_KeepUnchangedConnections()
+    {
+        string project = string.Format(Project, "");
+        File.WriteAllText(Path.Combine(m_Dir, "Proj.xml"), project);
+        File.WriteAllText(Path.Combine(m_Dir, "Merge.xml"), project.Replace("Merge='0'", "Merge='1'")
+            .Replace("IID='1' OtiGUID='g-bus1' PdeAction='None' Len='1' kV='13.8'", "IID='1' OtiGUID='g-bus1' PdeAction='Modify' Len='1' kV='4.16'")
+            .Replace("IID='2' OtiGUID='g-bus2' PdeAction='None' Len='1' kV='13.8'", "IID='2' OtiGUID='g-bus2' PdeAction='Modify' Len='1' kV='4.16'"));
+        MergeSync ms = new MergeSync(Args(), true, false);
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
+        {
+            WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
+            wiz.Show();
+            Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
+            wc.FinishButton.PerformClick();
+            Assert.True(Pump(() => wiz.IsDisposed || !wiz.Visible), "closed after writing");
+            Assert.False(ms.Aborted);
+        }
+        finally { Close(wiz); }
+        XmlDocument merged = LoadMerged(ms.MergedXmlPathAndName);
+        Assert.Equal("4.16", ((XmlElement)merged.SelectSingleNode("//LAYOUT/BUS[@ID='Bus2']")).GetAttribute("kV"));
+        Assert.Null(merged.SelectSingleNode("//CONNECT[@PdeAction='Delete']"));
+    }
+
     // With TCCs and an .ota data file the TCC page pairs the TCCs by OtiGUID and page 5
     // writes the accepted merge-file TCC.
     [Fact]
