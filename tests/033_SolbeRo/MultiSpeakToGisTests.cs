@@ -70,5 +70,36 @@ namespace SolbeRo.Tests
             Assert.NotEmpty(gis.Distrib.Junctions.Junctions);
             Assert.Equal(2, gis.Distrib.Connections.Count);
         }
+
+        // A three-phase transformer bank goes into the warehouse catalog as a three-phase unit.
+        [Fact]
+        public void ThreePhaseTransformerBankIsThreePhaseInWarehouse()
+        {
+            ETAPMapping mapping = null;
+            Assert.True(Utils.IsMultiSpeakMapped(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'), ref mapping));
+            MultiSpeak doc = (MultiSpeak)new XmlSerializer(typeof(MultiSpeak)).Deserialize(new StringReader(
+                "<MultiSpeak xmlns='http://www.multispeak.org/Version_3.0'>" +
+                "<transformerBank objectID='T1'><sectionID>S0</sectionID><parentSectionID objectID='L1' /><phaseCode>ABC</phaseCode>" +
+                "<mapLocation><coord><X>0</X><Y>0</Y></coord></mapLocation></transformerBank></MultiSpeak>"));
+            mspObject bank = doc.Items[0];
+
+            Type elementsType = typeof(MainFrm).Assembly.GetType("SolbeRo.UpdateElements");
+            object elements = Activator.CreateInstance(elementsType);
+            elementsType.GetField("msObjDicByGuid").SetValue(elements, doc.Items.ToDictionary(i => i.objectID));
+            elementsType.GetField("ToGuidFromGuid").SetValue(elements, doc.Items.ToDictionary(i => i.objectID, i => Parent(i)));
+            elementsType.GetField("ElementAndVoltage").SetValue(elements, doc.Items.ToDictionary(i => i.objectID, i => 0.0));
+            MainFrm form = new MainFrm();
+            try
+            {
+                ArrayList markers = new ArrayList();
+                ArrayList fields = mapping.GetMappedFields(bank.GetType().Name, ref markers, null);
+                object[] args = { mapping.GetEtapElement(bank.GetType().Name), markers, form.GetFieldValues(bank, fields), bank, false };
+                Assert.NotNull(elementsType.GetMethod("GetPDERow").Invoke(elements, args));
+            }
+            finally { form.Dispose(); }
+
+            PDEGIS gis = (PDEGIS)elementsType.GetField("m_MultiSpeakPDE").GetValue(elements);
+            Assert.Equal("3 Phase", gis.Distrib.WAREHOUSE[0].XFMRS.Single().Phase);
+        }
     }
 }
