@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TelmeRo;
@@ -153,6 +155,24 @@ namespace TelmeRo.Tests
             d31.Formula = formula;
             Assert.Equal(3.5, d31.Value2);
             Assert.Equal("=D13", Call(report, "GetXLFormula", "CellRefRelToLastDataRow_D4", "D31"));
+        }
+
+        // On a machine whose culture writes decimals with a comma, Excel still gets its number
+        // format with a point.
+        [Fact]
+        public void FormatRange_decimal_places_under_a_comma_decimal_culture()
+        {
+            CultureInfo machine = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                PanelXLRep report = new PanelXLRep();
+                Assert.True((bool)Call(report, "StartExcel"));
+                Worksheet ws = (Worksheet)new Microsoft.Office.Interop.Excel.Application().Workbooks.Add().Sheets[1];
+                Assert.True((bool)Call(report, "FormatRange", ws, (Range)ws.Cells[2, 2], "DecimalPlaces=2"));
+                Assert.Equal("0.00", ws.get_Range("B2").NumberFormat);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = machine; }
         }
     }
 }
