@@ -26,6 +26,32 @@ namespace ZalsaZo.Tests
             return p;
         }
 
+        // Moving from a 15-minute pattern to an hourly one leaves the 15-minute pattern as it was.
+        [Fact]
+        public void MovingToAnHourlyPatternLeavesTheMinutePatternAlone()
+        {
+            PatternStruct_CLR quarter = new PatternStruct_CLR { PatternID = "Quarter", OriginalName = "Quarter", timeUnit = 15 };
+            quarter.InitValues();
+            ArrayList patterns = new ArrayList { quarter, Pattern("Base") };
+            PatternLibraryEditor dlg = new PatternLibraryEditor();
+            try
+            {
+                dlg.SetData(patterns);
+                dlg.Show();
+                DataGridView grid = Find<DataGridView>(dlg, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Assert.Equal(96, Find<DataGridView>(dlg, "dataGridView2").Rows.Count);
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Assert.Equal(24, Find<DataGridView>(dlg, "dataGridView2").Rows.Count);
+                Assert.Equal(15, quarter.timeUnit);
+                Assert.False(quarter.IsAltered);
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+
         // The pattern editor shows a library's pattern, copies it and changes its step;
         // the export writes the patterns as XML and XLSX (behind the save dialog).
         [Fact]
