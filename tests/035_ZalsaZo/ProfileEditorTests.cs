@@ -76,6 +76,61 @@ namespace ZalsaZo.Tests
             }
         }
 
+        // Renaming a sector renames it in the composite sectors that are made of it, and a
+        // changed holiday pattern counts as an edit.
+        [Fact]
+        public void RenamedSectorFollowsIntoCompositeAndHolidayPatternEditCounts()
+        {
+            CLoadProfileData homes = new CLoadProfileData();
+            homes.SzalsaZoName("Res");
+            homes.SetHolidayPattern(homes.AddHoliday(), "Base");
+            CLoadProfileData mix = new CLoadProfileData();
+            mix.SzalsaZoName("Mix");
+            mix.SetSectorType(2);
+            mix.m_compositeList.Add(new CCompositeSector("Res", 100));
+            ProfileLibraryEditorEx dlg = new ProfileLibraryEditorEx();
+            try
+            {
+                dlg.SetData(new ArrayList { homes, mix });
+                dlg.Show();
+                DataGridView sectors = Find<DataGridView>(dlg, "gridSector");
+                sectors.CurrentCell = sectors.Rows[0].Cells[0];
+                sectors.Rows[0].Cells[0].Value = "Homes";
+                Assert.Equal("Homes", mix.m_compositeList[0].m_sectorId);
+
+                Find<TabControl>(dlg, "tabProfile").SelectedIndex = 3;
+                typeof(ProfileLibraryEditorEx).GetField("haveAlteredSomething", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, false);
+                Find<DataGridView>(dlg, "gridHolidays").Rows[0].Cells[2].Value = "Weekend";
+                Assert.True(dlg.HaveAlteredSomething());
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+
+        // With no sector and no growth curve, the interruption tab opens and Plot on the
+        // Multi-Year tab does nothing.
+        [Fact]
+        public void EmptyEditorOpensInterruptionTabAndPlotsNothing()
+        {
+            ProfileLibraryEditorEx dlg = new ProfileLibraryEditorEx();
+            try
+            {
+                dlg.SetData(new ArrayList());
+                dlg.Show();
+                TabControl tabs = Find<TabControl>(dlg, "tabProfile");
+                tabs.SelectedIndex = 4;
+                tabs.SelectedIndex = 1;
+                Find<Button>(dlg, "btnPlot").PerformClick();
+                foreach (Form f in Application.OpenForms) Assert.False(f is PlotChart);
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+
         // A profile saved with a growth curve opens again with the curve and its years shown.
         [Fact]
         public void ReopenedProfileShowsItsGrowthCurve()
