@@ -57,7 +57,8 @@ namespace TELTERIX
         public void Begin(int minimum, int maximum)
         {
             Minimum = minimum;
-            Maximum = m_Maximum = m_RangeMaximum = maximum;
+            m_Maximum = m_RangeMaximum = maximum;
+            Maximum = 100;
             Value = m_Value = minimum;
         }
 
@@ -78,7 +79,8 @@ namespace TELTERIX
         public void SetRange(int minimum, int maximum)
         {
             Minimum = minimum;
-            Maximum = m_Maximum = m_RangeMaximum = maximum;
+            m_Maximum = m_RangeMaximum = maximum;
+            Maximum = 100;
         }
 
         /// <summary>
