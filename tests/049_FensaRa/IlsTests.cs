@@ -140,7 +140,8 @@ sens 2 2183266305 22 10 50
             int rc;
             string output = RunLogic(Logic.Replace("LogInputs();\n", "LogInputs();\nint x = undefinedName;\n"), "11.5", out rc);
             Assert.Equal(2, rc);
-            Assert.Contains("Error in line 2 at position", output);
+            // code lines count on after the one declaration line and the line between the sections
+            Assert.Contains("Error in line 4 at position", output);
             Assert.Contains("int x = undefinedName;", output);
             Assert.Contains("logic not built", output);
         }
