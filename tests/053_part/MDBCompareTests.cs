@@ -127,6 +127,25 @@ public class MDBCompareTests : IDisposable
     }
 
     [Fact]
+    public void CompareTables_InstructionsMatchNamesWithApostrophesAndHyphens()
+    {
+        // the table's keys and its skipped column are found by name
+        InstrTable table = NewInstrTable(
+            new object[] { "Owner's Bus", "", "C", "", "", "ID", DBNull.Value, DBNull.Value },
+            new object[] { "Owner's Bus", "kV-Base", "S", "", "", "", DBNull.Value, DBNull.Value });
+        DataTable result = Bus(new object[] { "1", "Main", 13.8 });
+        DataTable benchmark = Bus(new object[] { "1", "Main", 4.16 });
+        foreach (DataTable t in new[] { result, benchmark })
+        {
+            t.TableName = "Owner's Bus";
+            t.Columns["kV"].ColumnName = "kV-Base";
+        }
+
+        Assert.Equal(0, table.CompareTables(benchmark, result));
+        Assert.Equal("Pass", General(table));
+    }
+
+    [Fact]
     public void Scenario_ArgumentsComeFromTheScenarioXml()
     {
         string settings = Path.Combine(dir, "set.xml");
