@@ -174,6 +174,29 @@ public class MDBCompareTests : IDisposable
     }
 
     [Fact]
+    public void TransformArgs_IntegerCompareTakesTheDeviationAfterTheComma()
+    {
+        var listeners = Trace.Listeners.Cast<TraceListener>().ToArray();
+        try
+        {
+            using (var processor = new MDBProcessor(Path.Combine(dir, "MDBCompare.log")))
+            {
+                processor.TransformArgs(new[] { "-fnew.sdf", "-bbase.sdf", "-dcompareIpercent,5" }, false);
+                var args = Field<Dictionary<string, string>>(processor, "m_dbArgs");
+                Assert.Equal(new[] { "percent", "5" }, new[] { args["intmethod"], args["intdev"] });
+                // without a deviation only the method changes
+                processor.TransformArgs(new[] { "-fnew.sdf", "-bbase.sdf", "-dcompareIraw" }, false);
+                Assert.Equal(new[] { "raw", "5" }, new[] { args["intmethod"], args["intdev"] });
+            }
+        }
+        finally
+        {
+            Trace.Listeners.Clear();
+            Trace.Listeners.AddRange(listeners);
+        }
+    }
+
+    [Fact]
     public void Main_WithoutFilesPrintsTheUsage()
     {
         var listeners = Trace.Listeners.Cast<TraceListener>().ToArray();
