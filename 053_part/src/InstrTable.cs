@@ -376,6 +376,7 @@ partial class InstrTable
         {
             connected = false;
         }
+        connection.Dispose();
         string[] parts = dbFileName.Split(".".ToCharArray());
         // SQL Server Compact is used when Jet cannot open the file, when the extension after the
         // last dot is longer than three characters, or when the extension is "mdf". A name with no
