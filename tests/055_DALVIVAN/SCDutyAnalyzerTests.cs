@@ -194,6 +194,40 @@ namespace DALVIVAN.Tests
             }
         }
 
+        [Fact]
+        public void HighVoltageBreakerTakesTheLargestMomentaryAsymmetricalDuty()
+        {
+            string dir = TempDir();
+            SCDutyAnalyzerForm form = new SCDutyAnalyzerForm();
+            try
+            {
+                // CB1's momentary rows: 25 kA asymmetrical (20 symmetrical), then 30 (24)
+                string a = MakeReport(dir, "Case1.SI3S", new object[] { "Bus1", 13.8, 20, 25, 60, 50, 60, 120 });
+                using (SqlCeConnection c = new SqlCeConnection("Data Source=" + a))
+                {
+                    c.Open();
+                    foreach (string sql in new[] {
+                        "CREATE TABLE SCDSumInt (PDID TEXT, PDType TEXT, kVnom REAL, KASymm REAL, CapInt REAL)",
+                        "ALTER TABLE SCDSumMom ADD PDID TEXT", "ALTER TABLE SCDSumMom ADD KASymm REAL",
+                        "INSERT INTO SCDSumInt VALUES ('CB1', 'Sym CB', 13.8, 18, 40)",
+                        "INSERT INTO SCDSumMom VALUES ('Bus1', 'Sym CB', 25, 60, 1.2, 8, 'CB1', 20)",
+                        "INSERT INTO SCDSumMom VALUES ('Bus1', 'Sym CB', 30, 70, 1.2, 8, 'CB1', 24)" })
+                        new SqlCeCommand(sql, c).ExecuteNonQuery();
+                }
+                Open(form, a);
+                ((RadioButton)form.Controls.Find("radDeviceHVCB", true)[0]).PerformClick();
+                DataGridView grid = (DataGridView)form.Controls.Find("dataGridData", true)[0];
+                System.Data.DataRowView row = (System.Data.DataRowView)grid.Rows[0].DataBoundItem;
+                Assert.Equal("CB1", row["ColumnID"]);
+                Assert.Equal("30", row["ColResult_0"]);
+            }
+            finally
+            {
+                Close(form);
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>The alert rules: percent of rating, critical before marginal, none for an unrated device or with both alerts off.</summary>
         [Fact]
         public void AlertIsCriticalBeforeMarginalAndNoneWhenUnratedOrOff()
