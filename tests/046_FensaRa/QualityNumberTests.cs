@@ -59,6 +59,26 @@ namespace FensaRa.Tests
         }
 
         [Fact]
+        public void DoubleLogarithmsKeepDoublePrecisionAndRange()
+        {
+            Assert.Equal(-50.0, OMath.Log10(new ODouble(1e-50, Good)).GetDoubleValue(), 12);
+            Assert.Equal(50.0 * Math.Log(10.0), OMath.Log(new ODouble(1e50, Good)).GetDoubleValue(), 12);
+            Assert.Equal(Math.Log(2.0000001), OMath.Log(new ODouble(2.0000001, Good)).GetDoubleValue(), 15);
+        }
+
+        [Fact]
+        public void IrradianceCountsTheMinutesOfAHalfHourZone()
+        {
+            // 28.6 N, 77.2 E (longitude counts west): UTC+5:30 against UTC+5:00, day 80
+            CIrradianceCalc halfHour = new CIrradianceCalc(28.6f, -77.2f, 5, 30, 12, 30, 0, 80);
+            CIrradianceCalc wholeHour = new CIrradianceCalc(28.6f, -77.2f, 5, 0, 12, 0, 0, 80);
+            Assert.Equal(wholeHour.CalcSunriseTime() + 0.5f, halfHour.CalcSunriseTime(), 3);
+            Assert.Equal(wholeHour.CalcSunsetTime() + 0.5f, halfHour.CalcSunsetTime(), 3);
+            // 12:30 at UTC+5:30 is the instant of 12:00 at UTC+5:00
+            Assert.Equal(wholeHour.CalcIrradiance(), halfHour.CalcIrradiance(), 1);
+        }
+
+        [Fact]
         public void IrradianceSunriseSunsetAndAirMass()
         {
             // equator at local noon near the equinox: sun almost overhead, 12-hour day
