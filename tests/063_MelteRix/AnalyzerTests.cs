@@ -155,5 +155,40 @@ namespace MelteRix.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void AStudyWithoutRevisionOpensAndItsLoadingPageCountsGeneratorsAndShowsTheBusLimits()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ca" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            CCAReportAnalyzer analyzer = new CCAReportAnalyzer(new Host());
+            try
+            {
+                MakeReport(Path.Combine(dir, "Study1.CA2E"), new Dictionary<string, object[]>
+                {
+                    { "ICAStudyCase", new object[] { new { ID = "Normal", Revision = DBNull.Value, Config = DBNull.Value, LoadingCat = "Design", GenCat = "Design", LoadType = "None", N1Contingency = 1,
+                        LoadingViolationCritBusPercent = 120f, LoadingViolationMargBusPercent = 110f } } },
+                    { "ICALFSumTotal", new object[] { new { GenMW = 45.5f } } },
+                    { "ISummary", new object[] { new { BusTotal = 3 } } },
+                    { "ICAIndex", new object[] { new { OutageNo1 = 0, Converge = 1 }, new { Element1ID = "Line1", OutageNo1 = 1, Converge = 1 } } },
+                    { "ICAAlertGenLoading", new object[] { new { GenID = "Gen1", GenLoadingCritAlert = 120f, OutageNo1 = 1 } } },
+                });
+
+                analyzer.LoadReportNamesTable(dir);
+                analyzer.Show();
+                Application.DoEvents();
+                Func<string, Control> find = name => analyzer.Controls.Find(name, true)[0];
+                ((RadioButton)find("m_LoadingRB")).Checked = true;
+                Assert.Equal(new[] { "0", "1" }, Column((GridGroupingControl)find("m_LoadingGGC"), "Gen"));
+                Assert.Equal("120", find("m_LdgBusCritTB").Text);
+                Assert.Equal("110", find("m_LdgBusMarginalTB").Text);
+            }
+            finally
+            {
+                analyzer.Dispose();
+                SqliteConnection.ClearAllPools();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
