@@ -77,5 +77,43 @@ namespace JalleTo.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void FlagUpdatesTakeTheWholeValueAloneAndInABatch()
+        {
+            JalleToControl view = new JalleToControl();
+            try
+            {
+                view.Initialize(null);
+                JalleToRowDataCollection rows = new JalleToRowDataCollection();
+                rows.Add(Row(JalleToRowTypes.AreaRow, "North", 0, 500));
+                rows.Add(Row(JalleToRowTypes.GeneratorSummaryRow, "Generation", 0, 420));
+                JalleToRowData g1 = Row(JalleToRowTypes.GeneratorDetailRow, "G1", 11, 250.5);
+                g1.genAlert = true;
+                rows.Add(g1);
+                rows.Add(Row(JalleToRowTypes.GeneratorDetailRow, "G2", 12, 169.5));
+                view.SetAGCViewData(ref rows);
+
+                JalleToUpdateRowData alert = new JalleToUpdateRowData();
+                alert.areaNo = 1; alert.dataType = JalleToRowTypes.GeneratorDetailRow; alert.gid = 11;
+                alert.col = JalleToDataColumns.COLUMN_GEN_ALERT; alert.isDoubleValue = true; alert.dValue = 0;
+                view.UpdateAGCViewData(ref alert);
+
+                JalleToUpdateRowData oos = new JalleToUpdateRowData();
+                oos.areaNo = 1; oos.dataType = JalleToRowTypes.GeneratorDetailRow; oos.gid = 12;
+                oos.col = JalleToDataColumns.COLUMN_OOS; oos.isDoubleValue = true; oos.dValue = 1;
+                JalleToUpdateRowDataCollection batch = new JalleToUpdateRowDataCollection();
+                batch.Add(oos);
+                view.UpdateAGCViewData(ref batch);
+
+                GridGroupingControl grid = (GridGroupingControl)view.Controls.Find("AGCViewGridGroupingCtrl", true)[0];
+                Assert.Equal("False", Cell(grid, 2, "GeneratorAlert").FormattedText);
+                Assert.Equal(Color.FromArgb(192, 192, 192).ToArgb(), Cell(grid, 3, "RowTypeName").BackColor.ToArgb());
+            }
+            finally
+            {
+                view.Dispose();
+            }
+        }
     }
 }
