@@ -52,7 +52,31 @@ public class Evaluator : CTagEvaluatorBase
     }
 }";
 
-        private TagEngine Run(string feeder2Quality)
+        private const string StampEvaluator = @"
+using EvroLix;
+using RenvaRex;
+public class Evaluator : CTagEvaluatorBase
+{
+    public CTag_float F1 = new CTag_float(""Feeder1"", new DBID(7, 1), ""kW"");
+    public class Stamp : CCompositeTag_DateTime
+    {
+        public Stamp() : base(""Plant"", new DBID(8, 6), ""Stamp"") { }
+        protected override bool EvaluateTagExpression() { return true; }
+    }
+    public class Total : CCompositeTag_float
+    {
+        Evaluator e;
+        public Total(Evaluator e) : base(""Plant"", new DBID(8, 1), ""TotalMW"") { this.e = e; }
+        protected override bool EvaluateTagExpression() { Value = e.F1 / 1000f; return true; }
+    }
+    public Evaluator()
+    {
+        m_Tags = new CTag[] { F1 };
+        m_CompositeTags = new CCompositeTag[] { new Stamp(), new Total(this) };
+    }
+}";
+
+        private TagEngine Run(string feeder2Quality, string evaluator = Evaluator)
         {
             string tags = Path.Combine(m_Dir, "tags.txt");
             File.WriteAllLines(tags, new[]
@@ -63,6 +87,7 @@ public class Evaluator : CTagEvaluatorBase
                 "tag Plant 8 3 LoopA float 0",
                 "tag Plant 8 4 LoopB float 0",
                 "tag Plant 8 5 Silent float 0",
+                "tag Plant 8 6 Stamp datetime 2026-01-01",
             });
             TagEngine engine = new TagEngine();
             engine.Load(tags);
@@ -72,8 +97,8 @@ public class Evaluator : CTagEvaluatorBase
             cp.ReferencedAssemblies.Add("System.dll");
             cp.ReferencedAssemblies.Add(Path.Combine(dir, "RenvaRex.dll"));
             cp.ReferencedAssemblies.Add(Path.Combine(dir, "ObsaNo.dll"));
-            cp.OutputAssembly = Path.Combine(m_Dir, "eval" + feeder2Quality + ".dll");
-            Assert.Equal(0, factory.CompileCode(Evaluator, cp, engine));
+            cp.OutputAssembly = Path.Combine(m_Dir, "eval" + Guid.NewGuid().ToString("N") + ".dll");
+            Assert.Equal(0, factory.CompileCode(evaluator, cp, engine));
             IExecuteCode code = factory.Create(cp.OutputAssembly, "Evaluator", engine);
             Assert.NotNull(code);
             Assert.Equal(0, code.ExecuteCode(engine, engine));
@@ -104,6 +129,14 @@ public class Evaluator : CTagEvaluatorBase
             Assert.Equal("Plant|8:4|LoopB = NaN quality 0x0004", engine.Value("Plant|8:4|LoopB"));
             Assert.Contains("Error: circular reference in tag [[t:Plant|LoopA]]", engine.Messages);
             Assert.EndsWith("quality 0x0004", engine.Value("Plant|8:5|Silent"));
+        }
+
+        [Fact]
+        public void ADateTagThatAssignsNothingGetsConfigErrorAndTheNextTagsAreWritten()
+        {
+            TagEngine engine = Run("c0", StampEvaluator);
+            Assert.EndsWith("quality 0x0004", engine.Value("Plant|8:6|Stamp"));
+            Assert.Equal("Plant|8:1|TotalMW = 0.4 quality 0x00c0", engine.Value("Plant|8:1|TotalMW"));
         }
     }
 }
