@@ -144,6 +144,24 @@ public class LibsDllTests
     }
 
     [Fact]
+    public void CableProps_ListEachCableOnceAndSortTwiceByTheSameColumn()
+    {
+        CablePropManager mgr = new CablePropManager();
+        mgr.AddCableProp(new CableProp { CableSize = "4/0", ConductorOD = 0.5f });
+        mgr.AddCableProp(new CableProp { CableSize = "250", ConductorOD = 0.6f });
+        Assert.Equal(2, mgr.CablePropsArrayList.Count);
+        Assert.Equal(2, mgr.CablePropsArrayList.Count);
+
+        CablePropCollection list = new CablePropCollection();
+        list.Add(mgr.CableProps[0]);
+        list.Add(mgr.CableProps[1]);
+        list.Sort("CableSize", false, new CablePropCollection.CableComparer(list));
+        list.Sort("CableSize", false, new CablePropCollection.CableComparer(list));
+        Assert.Equal("CableSize  DESC", list.SortString);
+        Assert.Equal("4/0", list[0].CableSize);
+    }
+
+    [Fact]
     public unsafe void LibraryViewBridge_SelectsOnADoubleClickInTheFirstTwoColumnsAndHoldsBackBackspace()
     {
         CLvcbrLibraryView* view = (CLvcbrLibraryView*)Marshal.AllocHGlobal(sizeof(CLvcbrLibraryView));
@@ -374,5 +392,15 @@ public class LibsDllTests
         Assert.Contains("lock: locked 0, modified: True", output);
         Assert.Contains("Rated_kW_tg=2100: typed, record 2100", output);
         Assert.Contains("Rated_kV_tg=13.8: refused, record 0.69", output);
+    }
+
+    [Fact]
+    public void WindTurbineLibrary_TakesReactiveLimitsAndControlModesInsideTheirColumnsRange()
+    {
+        string csv = TempFile("wtg.csv");
+        File.WriteAllText(csv, WindTurbines);
+        string output = Run("WTGParams2", csv, "102", "tab:3", "pick:101", "Qmax_oc3=0.436", "varflg_oc3=0");
+        Assert.Contains("Qmax_oc3=0.436: typed, record 0.436, shown 0.436, modified: True\n", output);
+        Assert.Contains("varflg_oc3=0: typed, record 0, shown 0, modified: True\n", output);
     }
 }
