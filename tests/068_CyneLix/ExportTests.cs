@@ -77,5 +77,12 @@ namespace CyneLix.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void ExportWithoutTheTemplateFails()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ssm" + Guid.NewGuid().ToString("N"), "report.xlsx");
+            Assert.NotEqual(0, new CManagedSSMReportExporter(false, path, "0").ExportToExcelFile());
+        }
     }
 }
