@@ -78,5 +78,17 @@ namespace Lordelin.UAToolkit.Tests
             Assert.False(guest.IsConnected);
             Assert.Null(guest.CurrentSession);
         }
+
+        [Fact]
+        public void ConnectionFileWithoutTheGroupExtension_LoadsAndConnects()
+        {
+            Environment.SetEnvironmentVariable("OPCUA_STANDIN_USERS", "op:secret:Operators;guest:g");
+            string file = SaveFile(NewDir(), "opc.tcp://localhost:4840/ET", "Operators");
+            File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), @"\s*<Extensions.*?</Extensions>", "", System.Text.RegularExpressions.RegexOptions.Singleline));
+
+            SessionConnector connector = new SessionConnector(false);
+            Assert.True(connector.loadFile_Connect(file, "op", "secret"));
+            Assert.True(connector.CurrentSession.Subscriptions.Single().Created);
+        }
     }
 }
