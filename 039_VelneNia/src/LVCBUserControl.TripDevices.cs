@@ -314,11 +314,11 @@ namespace VelneNia
                     updownSstLTPK.Maximum = ((decimal)(float)longTime.PkupsRange.Max);
                     decimal tempVal = 0;
                     decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup), out tempVal);
-                    updownSstLTPK.Value = tempVal;
+                    updownSstLTPK.Value = Math.Min(updownSstLTPK.Maximum, Math.Max(updownSstLTPK.Minimum, tempVal));
                     // NumericUpDown throws ArgumentOutOfRangeException when Value lies outside
-                    // Minimum..Maximum, so the stored value must fit the range in force at this
-                    // point. Text that cannot be parsed falls back to the range minimum.
-                    updownSstLTPK.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup), out checkValue)) ? decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup)) : (decimal)(float)longTime.PkupsRange.Min;
+                    // Minimum..Maximum, so the stored value is kept within the range in force at
+                    // this point. Text that cannot be parsed falls back to the range minimum.
+                    updownSstLTPK.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup), out checkValue)) ? Math.Min(updownSstLTPK.Maximum, Math.Max(updownSstLTPK.Minimum, checkValue)) : (decimal)(float)longTime.PkupsRange.Min;
                     updownSstLTPK.Minimum = ((decimal)(float)longTime.PkupsRange.Min);
                     updownSstLTPK.Increment = ((decimal)(float)longTime.PkupsRange.Step);
                     updownSstLTPK.Enabled = chkLongTime.Checked;
@@ -343,7 +343,7 @@ namespace VelneNia
                     updownLTBand.DecimalPlaces = 2;
                     updownLTBand.Maximum = ((decimal)(float)longTime.BandsRange.Max);
                     updownLTBand.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand), out checkValue)) ?
-                        decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTBand)) : (decimal)(float)longTime.BandsRange.Min;
+                        Math.Min(updownLTBand.Maximum, Math.Max(updownLTBand.Minimum, checkValue)) : (decimal)(float)longTime.BandsRange.Min;
                     updownLTBand.Minimum = ((decimal)(float)longTime.BandsRange.Min);
                     updownLTBand.Increment = ((decimal)(float)longTime.BandsRange.Step);
                     updownLTBand.Enabled = chkLongTime.Checked;
@@ -369,7 +369,7 @@ namespace VelneNia
                     cmbSstPhStPk.Visible = false;
                     updownSstPhSTPK.DecimalPlaces = 2;
                     updownSstPhSTPK.Maximum = ((decimal)(float)shortTime.PkupsRange.Max);
-                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup), out checkValue)) ? decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup)) : (decimal)(float)shortTime.PkupsRange.Min;
+                    updownSstPhSTPK.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTPickup), out checkValue)) ? Math.Min(updownSstPhSTPK.Maximum, Math.Max(updownSstPhSTPK.Minimum, checkValue)) : (decimal)(float)shortTime.PkupsRange.Min;
                     updownSstPhSTPK.Minimum = ((decimal)(float)shortTime.PkupsRange.Min);
                     updownSstPhSTPK.Increment = ((decimal)(float)shortTime.PkupsRange.Step);
                     updownSstPhSTPK.Enabled = chkShortTime.Checked;
@@ -391,7 +391,7 @@ namespace VelneNia
                     updownSstPhStBand.DecimalPlaces = 2;
                     updownSstPhStBand.Maximum = ((decimal)(float)shortTime.BandsRange.Max);
                     updownSstPhStBand.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand), out checkValue)) ?
-                        decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhSTBand)) : (decimal)(float)shortTime.BandsRange.Min;
+                        Math.Min(updownSstPhStBand.Maximum, Math.Max(updownSstPhStBand.Minimum, checkValue)) : (decimal)(float)shortTime.BandsRange.Min;
                     updownSstPhStBand.Minimum = ((decimal)(float)shortTime.BandsRange.Min);
                     updownSstPhStBand.Increment = ((decimal)(float)shortTime.BandsRange.Step);
                     updownSstPhStBand.Enabled = chkShortTime.Checked;
@@ -434,7 +434,7 @@ namespace VelneNia
                     cmbSstPhInstnPK.Visible = false;
                     updownSstPhInstPk.DecimalPlaces = 2;
                     updownSstPhInstPk.Maximum = ((decimal)(float)instan.PkupsRange.Max);
-                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup), out checkValue)) ? decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup)) : (decimal)(float)instan.PkupsRange.Min;
+                    updownSstPhInstPk.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhInstPickup), out checkValue)) ? Math.Min(updownSstPhInstPk.Maximum, Math.Max(updownSstPhInstPk.Minimum, checkValue)) : (decimal)(float)instan.PkupsRange.Min;
                     updownSstPhInstPk.Minimum = ((decimal)(float)instan.PkupsRange.Min);
                     updownSstPhInstPk.Increment = ((decimal)(float)instan.PkupsRange.Step);
                     updownSstPhInstPk.Enabled = chkINSTN.Checked;
@@ -462,7 +462,7 @@ namespace VelneNia
                     updownSstGrdPk.Maximum = ((decimal)(float)ground.PkupsRange.Max);
                     updownSstGrdPk.Minimum = ((decimal)(float)ground.PkupsRange.Min);
                     updownSstGrdPk.Increment = ((decimal)(float)ground.PkupsRange.Step);
-                    updownSstGrdPk.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdPickup), out checkValue)) ? decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdPickup)) : (decimal)(float)ground.PkupsRange.Min;
+                    updownSstGrdPk.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdPickup), out checkValue)) ? Math.Min(updownSstGrdPk.Maximum, Math.Max(updownSstGrdPk.Minimum, checkValue)) : (decimal)(float)ground.PkupsRange.Min;
                     updownSstGrdPk.Enabled = chkSstGrd.Checked;
                 }
                 else
@@ -484,7 +484,7 @@ namespace VelneNia
                     updownSstGrdBand.Minimum = ((decimal)(float)ground.BandsRange.Min);
                     updownSstGrdBand.Increment = ((decimal)(float)ground.BandsRange.Step);
                     updownSstGrdBand.Value = (decimal.TryParse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdBand), out checkValue)) ?
-                        decimal.Parse(etaplvcb.GetKeyValuePairValue(NorritixLVCBXmlElem.SstGrdBand)) : (decimal)(float)ground.BandsRange.Min;
+                        Math.Min(updownSstGrdBand.Maximum, Math.Max(updownSstGrdBand.Minimum, checkValue)) : (decimal)(float)ground.BandsRange.Min;
                     updownSstGrdBand.Enabled = chkSstGrd.Checked;
                 }
                 else
@@ -722,10 +722,10 @@ namespace VelneNia
                         updownEmLtPk.Minimum = (decimal)tripdevdataLongTime.PkupsRange.Min;
                         updownEmLtPk.Increment = (decimal)tripdevdataLongTime.PkupsRange.Step; //separate with _
                         decimal number = new decimal(0);
-                        // The stored pickup is used only if it parses as a decimal; otherwise the
-                        // library minimum is used. Setting Value outside Minimum..Maximum throws,
-                        // so Minimum and Maximum must be assigned before this line.
-                        updownEmLtPk.Value = (decimal.TryParse(emLTPkupValue, out number)) ? decimal.Parse(emLTPkupValue) : (decimal)tripdevdataLongTime.PkupsRange.Min;
+                        // The stored pickup, kept within the library range, is used only if it parses
+                        // as a decimal; otherwise the library minimum is used. Setting Value outside
+                        // Minimum..Maximum throws, so Minimum and Maximum must be assigned before this line.
+                        updownEmLtPk.Value = (decimal.TryParse(emLTPkupValue, out number)) ? Math.Min(updownEmLtPk.Maximum, Math.Max(updownEmLtPk.Minimum, number)) : (decimal)tripdevdataLongTime.PkupsRange.Min;
                         updownEmLtPk.Enabled = chkEmLt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -761,7 +761,7 @@ namespace VelneNia
                         decimal number = new decimal(0);
                         // Same rule as the long-time pickup: the stored value, or the range
                         // minimum if it does not parse. Minimum and Maximum must be set first.
-                        updownEmStPk.Value = (decimal.TryParse(emstPkupValue, out number)) ? decimal.Parse(emstPkupValue) : (decimal)tripdevdataShortTime.PkupsRange.Min;
+                        updownEmStPk.Value = (decimal.TryParse(emstPkupValue, out number)) ? Math.Min(updownEmStPk.Maximum, Math.Max(updownEmStPk.Minimum, number)) : (decimal)tripdevdataShortTime.PkupsRange.Min;
                         updownEmStPk.Enabled = chkEmSt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -789,7 +789,7 @@ namespace VelneNia
                         decimal number = new decimal(0);
                         // Same rule for the short-time band: the stored band, or the band minimum
                         // if the stored text does not parse.
-                        updownEmStBand.Value = (decimal.TryParse(emstPkupValue, out number)) ? decimal.Parse(emstPkupValue) : (decimal)tripdevdataShortTime.BandsRange.Min;
+                        updownEmStBand.Value = (decimal.TryParse(emstPkupValue, out number)) ? Math.Min(updownEmStBand.Maximum, Math.Max(updownEmStBand.Minimum, number)) : (decimal)tripdevdataShortTime.BandsRange.Min;
                         updownEmStBand.Enabled = chkEmSt.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
@@ -818,7 +818,7 @@ namespace VelneNia
                         decimal number = new decimal(0);
                         // Same rule for the instantaneous pickup: the stored value, or the range
                         // minimum if it does not parse.
-                        updownEmINSTNPk.Value = (decimal.TryParse(emInstnPkupValue, out number)) ? decimal.Parse(emInstnPkupValue) : (decimal)tripdevdataInstn.PkupsRange.Min;
+                        updownEmINSTNPk.Value = (decimal.TryParse(emInstnPkupValue, out number)) ? Math.Min(updownEmINSTNPk.Maximum, Math.Max(updownEmINSTNPk.Minimum, number)) : (decimal)tripdevdataInstn.PkupsRange.Min;
                         updownEmINSTNPk.Enabled = chkEmInsts.Checked;
                         break;
                     case DraleLix.DiscreteContinuous.Discrete:
