@@ -274,6 +274,62 @@ namespace VelneNia.Tests
             }
         }
 
+        /// <summary>
+        /// Two breakers saved with a long-time pickup beyond their library trip's range (0.5 to 1), one on an
+        /// electromechanical trip, one on a solid-state trip: selecting each on the breaker tab shows the range's
+        /// largest pickup, and the panel loads.
+        /// </summary>
+        [Fact]
+        public void BreakerTab_PickupSavedBeyondTheLibraryRange_LoadsAtTheRangeLimit()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[TripEM|Acme|EM1|100]", "lt.type=CONTINUOUS", "lt.range=0.5,1,0.05",
+                "[TripSS|Acme|SS1|800]", "lt.type=CONTINUOUS", "lt.range=0.5,1,0.05" });
+            string prot = Path.Combine(m_dir, "ptwprot.xml"), saved = Path.Combine(m_dir, "SaveMappingData.xml");
+            var props = Enum.GetNames(typeof(LVCBCol)).ToDictionary(n => n, n => "");
+            props["MFR"] = "Maker";
+            props["MODEL"] = "M";
+            File.WriteAllText(prot, "<?xml version=\"1.0\"?><ProtectiveDevices>" + string.Concat(new[] { "B1", "B2" }.Select(b =>
+                "<LVCB name=\"" + b + "\" function=\"LV1\">" + string.Concat(props.Select(p => "<Property key=\"" + p.Key + "\" value=\"" + p.Value + "\"/>")) + "</LVCB>")) +
+                "</ProtectiveDevices>");
+            var mapped = new Dictionary<PTWLVCB, ETapLVCB>();
+            foreach (var b in new[] { new { Name = "B1", Type = LVCBTripDevType.LTD_ElectroMechanical, Model = "EM1", ID = "100", Pickup = NorritixLVCBXmlElem.ElectroMechLTPickup },
+                                      new { Name = "B2", Type = LVCBTripDevType.LTD_SolidState, Model = "SS1", ID = "800", Pickup = NorritixLVCBXmlElem.SstPhLTPickup } })
+            {
+                var etap = new ETapLVCB { TripDevType = IxnoVex.Helper.LVCBTripDevDict[b.Type], TripMfr = "Acme", TripModel = b.Model, TripID = b.ID, TripFunction = "Phase" };
+                etap.TripProperty[b.Pickup] = new KeyValuePair<string, string>(b.Pickup.ToString(), "1.5");
+                mapped.Add(new PTWLVCB { PtwDevName = b.Name, PtwFunction = "LV1", PtwMfr = "Maker", PtwModel = "M", OccurID = mapped.Count.ToString() }, etap);
+            }
+            new MappingDevXml(saved, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(new Dictionary<PTWFuse, ETapFuse>(), mapped, new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            string old = NativeLib.LibraryFile;
+            var gu = new TELTERIX.NortaNo();
+            var uc = new LVCBUserControl();
+            var host = new Form();
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                host.Controls.Add(uc);
+                host.Show();
+                typeof(LVCBUserControl).GetMethod("SetLVCBCtrl", Any).Invoke(uc, new object[] { prot, new DataEx { m_ProjectPath = m_dir, m_GU = gu }, gu, saved, "Plant" });
+                var grid = Find<DataGridView>(uc, "dgvLVCBPTW");
+                foreach (var shown in new[] { new { Row = 0, Box = "updownEmLtPk" }, new { Row = 1, Box = "updownSstLTPK" } })
+                {
+                    // What a click on the breaker's row does.
+                    grid.ClearSelection();
+                    grid.CurrentCell = grid.Rows[shown.Row].Cells[1];
+                    grid.Rows[shown.Row].Selected = true;
+                    Assert.Equal(1m, Find<NumericUpDown>(uc, shown.Box).Value);
+                }
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+                gu.HideProgress();
+                host.Close();
+                host.Dispose();
+            }
+        }
+
         [Fact]
         public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
         {
