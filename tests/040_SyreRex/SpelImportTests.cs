@@ -27,6 +27,22 @@ public class SpelImportTests
         public void Project(string mdb) { m_ProjectPathAndName = mdb; }
         public void Component(string row) { m_ComponentCmds.Append(row); }
         public void ResolveDummyBuses() { m_conres.UpdateConnections(); m_dtDBuses = m_conres.DummyBuses; }
+        public void Iec() { m_GU.NORRITIXProjectStandard = TELTERIX.NortaNo.ElectricalStandards.IEC; }
+        // As the import does: a log node per table, the row's table and GUID current.
+        public string Row(string table, string method, string[] names, string[] vals, params object[] more)
+        {
+            m_XmlLog.InitType3PNodes(new[] { table });
+            m_XmlLog.Init3PTypeMsgNodes(m_3PMsgs);
+            m_XmlLog.Type3P_ID = table;
+            m_ItemNum = vals[0];
+            System.Collections.ArrayList args = new System.Collections.ArrayList { new System.Collections.ArrayList(names), new System.Collections.ArrayList(vals) };
+            args.AddRange(more);
+            args.Add(false);
+            object[] a = args.ToArray();
+            string row = (string)typeof(DataEx).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, a);
+            Assert.True((bool)a[a.Length - 1]);
+            return row;
+        }
     }
 
     private static string TempDir()
@@ -70,6 +86,24 @@ public class SpelImportTests
         Assert.Equal("1500", imp.kVA("1.5 MVA"));
         Assert.Equal("10", imp.kVA("10 kVA"));
         Assert.Equal("", imp.kvar(" "));
+    }
+
+    [Fact]
+    public void DeviceRows_TakeVoltageCurrentAndSlipInTheirOwnUnits()
+    {
+        Importer imp = new Importer();
+        imp.Iec();
+        imp.Item("R1", "X-1", "Reactor");
+        imp.Item("Z1", "Z-1", "Impedance");
+        imp.Item("M1", "M-1", "Motor");
+        string reactor = imp.Row("Reactor", "UpdateReactor", new[] { "GUID SPEL", "KV", "Z Pos", "XR Pos" }, new[] { "R1", "13.8 kV", "0.1 ohm", "2 ohm" });
+        string impedance = imp.Row("Impedance", "UpdateImpedance", new[] { "GUID SPEL", "K Vbase" }, new[] { "Z1", "4.16 kV" });
+        // A 50 Hz project: 4 poles turn at 1500 rpm, so 1450 rpm is a slip of 3.333%.
+        string motor = imp.Row("Motor", "UpdateIndMotor", new[] { "GUID SPEL", "Poles", "Rated Slip", "IFL" }, new[] { "M1", "4", "1450 rpm", "500 mA" }, 0);
+        Assert.Contains("KV=\"13.8\"", reactor);
+        Assert.Contains("KVbase=\"4.16\"", impedance);
+        Assert.Contains("RatedSlip=\"3.333\"", motor);
+        Assert.Contains("IFL=\"0.5\"", motor);
     }
 
     [Fact]
