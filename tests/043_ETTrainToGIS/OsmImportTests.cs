@@ -47,7 +47,8 @@ namespace ETTrainToGIS.Tests
             string tool = Path.Combine(dir, "tool");
             Directory.CreateDirectory(tool);
             string exe = Path.Combine(tool, "Universal_DataX_Mapping.exe");
-            File.WriteAllText(exe, "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(dir, "args.txt") + "\"\nexit " + exitCode + "\n");
+            File.WriteAllText(exe, "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(dir, "args.txt") + "\"\n" +
+                "for a in \"$@\"; do echo \"$a\"; done > \"" + Path.Combine(dir, "argv.txt") + "\"\nexit " + exitCode + "\n");
             Process.Start("chmod", "+x " + exe).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", tool + Path.PathSeparator + path);
@@ -71,6 +72,29 @@ namespace ETTrainToGIS.Tests
                     dlg.Dispose();
                 }
             }
+        }
+
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        // A project folder and name with spaces (on the command line the dialog reads, set through
+        // the runtime) reach the mapping tool as one argument each.
+        [Fact]
+        public void ProjectWithSpacesReachesMappingToolWhole()
+        {
+            string[] saved = Environment.GetCommandLineArgs();
+            string project = Path.Combine(dir, "my projects");
+            string[] args = { "ETTrainToGIS.exe", "-d" + project, "-nRail Net" };
+            mono_runtime_set_main_args(args.Length, args);
+            try
+            {
+                Import(3);
+            }
+            finally
+            {
+                mono_runtime_set_main_args(saved.Length, saved);
+            }
+            Assert.Equal(new[] { "-mOSM", "-d" + project, "-nRail Net" }, File.ReadAllLines(Path.Combine(dir, "argv.txt")));
         }
 
         // The OSM import job: the mapping tool ends well, the railway is written as the traction
