@@ -60,10 +60,10 @@ FOR IMPORT
 Q
 ";
 
-        XElement Import()
+        XElement Import(string text = Raw)
         {
             string raw = Path.Combine(dir, "case.raw");
-            File.WriteAllText(raw, Raw);
+            File.WriteAllText(raw, text);
             string driver = Path.Combine(Path.GetDirectoryName(typeof(DataExTests).Assembly.Location), "ObmeVio.Driver.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono",
                 string.Format("\"{0}\" -d{1} -nTest -h1 -v32 -y60 \"{2}\"", driver, dir, raw)) { UseShellExecute = false };
@@ -100,6 +100,22 @@ Q
             Assert.Equal(3, con.Elements("CONNECT").Count(e => (string)e.Attribute("FromElement") == "XFORM3W"));
             string log = File.ReadAllText(Directory.GetFiles(dir).Single(f => f.EndsWith("RawDataImport_Log.txt", StringComparison.OrdinalIgnoreCase)));
             Assert.Contains("Branch modelled as a switch", log);
+        }
+
+        // Records read as they stand: a bus name holding a comma, quoted beside a space; DC
+        // converter buses quoted with padding; a switched shunt with only its bus and mode.
+        [Fact]
+        public void RawV32_QuotedAndShortRecords_AreRead()
+        {
+            XElement c = Import(Raw.Replace("5,'BUS5',138.0", "5,'BUS,5' ,138.0")
+                .Replace("BEGIN TWO-TERMINAL DC DATA\n", "BEGIN TWO-TERMINAL DC DATA\n'DC1',1,5.0,100.0,500.0,0,0,0,'I',0,20,1.0\n" +
+                    "' 1 ',2,20.0,5.0,1.0,10.0,138.0,1.0,1.0,1.5,0.5,0.00625,0,0,0,'1',0.0\n' 5 ',2,20.0,15.0,1.0,10.0,138.0,1.0,1.0,1.5,0.5,0.00625,0,0,0,'1',0.0\n")
+                .Replace("BEGIN SWITCHED SHUNT DATA\n", "BEGIN SWITCHED SHUNT DATA\n5,1\n")).Element("COMPONENTS");
+            Assert.Contains(c.Elements("BUS"), b => (string)b.Attribute("ID") == "BUS,5138.0");
+            XElement dc = c.Element("HVDC_LINK");
+            Assert.Equal("138", (string)dc.Attribute("InputkV"));
+            Assert.Equal("138", (string)dc.Attribute("OutputkV"));
+            Assert.Single(c.Elements("STATICVAR"));
         }
 
         [Fact]
