@@ -352,6 +352,99 @@ namespace ETTrend.Tests
                 tree.Dispose();
             }
         }
+
+        /// <summary>
+        /// Runs the action and answers each message box it shows with the button; returns the
+        /// captions shown.
+        /// </summary>
+        static System.Collections.Generic.List<string> Answering(DialogResult answer, Action action)
+        {
+            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.GetType().Name == "MessageBoxForm") { shown.Add(f.Text); f.DialogResult = answer; }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        static void Drop(System.Windows.Forms.TreeView tv, System.Windows.Forms.TreeNode node, System.Windows.Forms.TreeNode onto)
+        {
+            Point p = tv.PointToScreen(new Point(onto.Bounds.X + 4, onto.Bounds.Y + onto.Bounds.Height / 2));
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tv,
+                new object[] { new DragEventArgs(new DataObject(node), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        /// <summary>
+        /// A data source dropped with the mouse lands on the node under the pointer: on the open
+        /// trend it is added to it; on a data source tag it is refused and reaches no open view.
+        /// </summary>
+        [Fact]
+        public void DroppedDataSourceReachesOnlyTheTrendUnderThePointer()
+        {
+            TreeBehindSql.DataXml = "<Datasources><Datasource Name='Substation A'><Tag TAGID='11' Name='P_FEEDER1' Type='D' ForecastType='Real'>"
+                + "<Data Date='" + At(DateTime.UtcNow.AddHours(-1)) + "' Value='10' /></Tag></Datasource></Datasources>";
+            TreeBehindSql tree = new TreeBehindSql();
+            TrendView trend = null;
+            try
+            {
+                tree.Show();
+                System.Windows.Forms.TreeView tv = tree.Tree;
+                tv.SelectedNode = tv.Nodes[0];
+                tree.NewTrend();
+                tv.SelectedNode.EndEdit(false);
+                System.Windows.Forms.TreeNode trendNode = tv.SelectedNode;
+                tree.Open();
+                trend = (TrendView)tree.OpenTrends.Values.Cast<object>().Single();
+                tv.ExpandAll();
+                System.Windows.Forms.TreeNode source = Find(tv.Nodes, "Substation A");
+
+                Drop(tv, source, source.Nodes[0]);
+                Assert.Equal(0, trend.ETTrendView.TrendsOptions.Count);
+
+                Drop(tv, source, trendNode);
+                Assert.Equal("Substation A", trendNode.Nodes.Cast<System.Windows.Forms.TreeNode>().Single().Text);
+                Assert.True(trend.ETTrendView.TrendsOptions.Contains("Substation A-Q_FEEDER1"));
+            }
+            finally
+            {
+                if (trend != null) { trend.IsDirty = false; trend.Dispose(); }
+                tree.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A new trend, then the tree scrolled so that another node is the first one shown:
+        /// closing still asks to save the trends.
+        /// </summary>
+        [Fact]
+        public void ClosingAfterScrollingAsksToSaveTheChangedTrends()
+        {
+            TreeBehindSql tree = new TreeBehindSql();
+            try
+            {
+                tree.Show();
+                System.Windows.Forms.TreeView tv = tree.Tree;
+                tv.SelectedNode = tv.Nodes[0];
+                tree.NewTrend();
+                tv.SelectedNode.EndEdit(false);
+                tv.ExpandAll();
+                tree.Height = 120;
+                tv.TopNode = Find(tv.Nodes, "Q_FEEDER1");
+                Assert.NotSame(tv.Nodes[0], tv.TopNode);
+                Assert.Contains("Trends have changed", Answering(DialogResult.No, tree.Close));
+            }
+            finally
+            {
+                tree.Dispose();
+            }
+        }
+
         static object Call(TrendView t, string name) { return typeof(TrendView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, null); }
 
         static PropertyGrid GridOn(PlotOptions dlg, string page)
