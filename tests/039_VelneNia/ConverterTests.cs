@@ -221,6 +221,116 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void DeviceList_WrittenWithoutWhitespace_EveryDeviceIsRead()
+        {
+            // The parser's device list in one line: each device directly follows the one before it.
+            string path = Path.Combine(m_dir, "ptwprot.xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?><ProtectiveDevices>" +
+                "<FUSE name=\"F1\" function=\"Fuse1\"/><FUSE name=\"F2\" function=\"Fuse2\"/><FUSE name=\"F3\" function=\"Fuse1\"/><FUSE name=\"F4\" function=\"Fuse1\"/>" +
+                "<LVCB name=\"B1\" function=\"LV1\"/><LVCB name=\"B2\" function=\"LV2\"/><LVCB name=\"B3\" function=\"LV1\"/><LVCB name=\"B4\" function=\"LV1\"/>" +
+                "<RELAY name=\"R1\" function=\"OC1\"/><RELAY name=\"R2\" function=\"OC2\"/><RELAY name=\"R3\" function=\"OC1\"/><RELAY name=\"R4\" function=\"OC1\"/>" +
+                "</ProtectiveDevices>");
+            Assert.Equal(new[] { "Fuse1", "Fuse2" }, FuseProtXmlReader.ReadFunctionProtFuse(path));
+            Assert.Equal(new[] { "F1", "F3", "F4" }, FuseProtXmlReader.ReadProtFuse("Fuse1", path).Select(d => ((SkmProtFuse)d).DeviceID));
+            Assert.Equal(new[] { "LV1", "LV2" }, LVCBProtXmlReader.ReadFunctionProtLVCB(path));
+            Assert.Equal(new[] { "B1", "B3", "B4" }, LVCBProtXmlReader.ReadProtLVCB("LV1", path).Select(d => ((SkmProtLVCB)d).DeviceID));
+            Assert.Equal(new[] { "OC1", "OC2" }, RelayProtXmlReader.ReadFunctionProtRelay(path));
+            Assert.Equal(new[] { "R1", "R3", "R4" }, RelayProtXmlReader.ReadProtRelay("OC1", path).Select(d => ((SkmProtRelay)d).DeviceID));
+        }
+
+        [Fact]
+        public void MappingFile_FuseWithoutAType_IsReadBack()
+        {
+            string path = Path.Combine(m_dir, "SaveMappingData.xml");
+            // The device list gives the fuse no TYPE, so it is saved with an empty type.
+            var ptw = new PTWFuse { PtwDevName = "F1", PtwMfr = "Acme", PtwModel = "CLE", PtwFunction = "Fuse1", PtwType = "" };
+            new MappingDevXml(path, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(new Dictionary<PTWFuse, ETapFuse> { { ptw, new ETapFuse() } },
+                new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+
+            var reader = new MappedFuseDevReader(path, "Plant");
+            Assert.True(reader.ReadXmlToDict());
+            Assert.Equal("F1", Assert.Single(reader.FuseDict).Key.PtwDevName);
+        }
+
+        [Fact]
+        public void LibraryRelay_WithMoreTimeThanInstantaneousLevels_OnlyTheLibrarysLevelsGetEachPart()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[Relay|Acme|R1]", "functions=50,51T", "toclevels=2", "ioclevels=1" });
+            string old = NativeLib.LibraryFile;
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                var ocr = new DraleLix.CManagedLibAccOCR { mfr = "Acme", model = "R1" };
+                Assert.Equal(DraleLix.LibAccResult.Succeeded, ocr.ApplyLibData());
+                var relay = new NorriTixLibRelay { Ocr = ocr };
+                // Two levels: both time overcurrent, only the first instantaneous.
+                Assert.Equal(new[] { true, true }, relay.RelayOCLevels.Select(l => l.Phase.IsOverCurrent));
+                Assert.Equal(new[] { true, false }, relay.RelayOCLevels.Select(l => l.Phase.IsInstantn));
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+            }
+        }
+
+        /// <summary>
+        /// Two breakers saved with a long-time pickup beyond their library trip's range (0.5 to 1), one on an
+        /// electromechanical trip, one on a solid-state trip: selecting each on the breaker tab shows the range's
+        /// largest pickup, and the panel loads.
+        /// </summary>
+        [Fact]
+        public void BreakerTab_PickupSavedBeyondTheLibraryRange_LoadsAtTheRangeLimit()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[TripEM|Acme|EM1|100]", "lt.type=CONTINUOUS", "lt.range=0.5,1,0.05",
+                "[TripSS|Acme|SS1|800]", "lt.type=CONTINUOUS", "lt.range=0.5,1,0.05" });
+            string prot = Path.Combine(m_dir, "ptwprot.xml"), saved = Path.Combine(m_dir, "SaveMappingData.xml");
+            var props = Enum.GetNames(typeof(LVCBCol)).ToDictionary(n => n, n => "");
+            props["MFR"] = "Maker";
+            props["MODEL"] = "M";
+            File.WriteAllText(prot, "<?xml version=\"1.0\"?><ProtectiveDevices>" + string.Concat(new[] { "B1", "B2" }.Select(b =>
+                "<LVCB name=\"" + b + "\" function=\"LV1\">" + string.Concat(props.Select(p => "<Property key=\"" + p.Key + "\" value=\"" + p.Value + "\"/>")) + "</LVCB>")) +
+                "</ProtectiveDevices>");
+            var mapped = new Dictionary<PTWLVCB, ETapLVCB>();
+            foreach (var b in new[] { new { Name = "B1", Type = LVCBTripDevType.LTD_ElectroMechanical, Model = "EM1", ID = "100", Pickup = NorritixLVCBXmlElem.ElectroMechLTPickup },
+                                      new { Name = "B2", Type = LVCBTripDevType.LTD_SolidState, Model = "SS1", ID = "800", Pickup = NorritixLVCBXmlElem.SstPhLTPickup } })
+            {
+                var etap = new ETapLVCB { TripDevType = IxnoVex.Helper.LVCBTripDevDict[b.Type], TripMfr = "Acme", TripModel = b.Model, TripID = b.ID, TripFunction = "Phase" };
+                etap.TripProperty[b.Pickup] = new KeyValuePair<string, string>(b.Pickup.ToString(), "1.5");
+                mapped.Add(new PTWLVCB { PtwDevName = b.Name, PtwFunction = "LV1", PtwMfr = "Maker", PtwModel = "M", OccurID = mapped.Count.ToString() }, etap);
+            }
+            new MappingDevXml(saved, new TELTERIX.NortaNo(), "Plant").CreateDevMappingXml(new Dictionary<PTWFuse, ETapFuse>(), mapped, new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            string old = NativeLib.LibraryFile;
+            var gu = new TELTERIX.NortaNo();
+            var uc = new LVCBUserControl();
+            var host = new Form();
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                host.Controls.Add(uc);
+                host.Show();
+                typeof(LVCBUserControl).GetMethod("SetLVCBCtrl", Any).Invoke(uc, new object[] { prot, new DataEx { m_ProjectPath = m_dir, m_GU = gu }, gu, saved, "Plant" });
+                var grid = Find<DataGridView>(uc, "dgvLVCBPTW");
+                foreach (var shown in new[] { new { Row = 0, Box = "updownEmLtPk" }, new { Row = 1, Box = "updownSstLTPK" } })
+                {
+                    // What a click on the breaker's row does.
+                    grid.ClearSelection();
+                    grid.CurrentCell = grid.Rows[shown.Row].Cells[1];
+                    grid.Rows[shown.Row].Selected = true;
+                    Assert.Equal(1m, Find<NumericUpDown>(uc, shown.Box).Value);
+                }
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+                gu.HideProgress();
+                host.Close();
+                host.Dispose();
+            }
+        }
+
+        [Fact]
         public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
         {
             string path = Path.Combine(m_dir, "lib.xml");

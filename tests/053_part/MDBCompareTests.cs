@@ -127,6 +127,25 @@ public class MDBCompareTests : IDisposable
     }
 
     [Fact]
+    public void CompareTables_InstructionsMatchNamesWithApostrophesAndHyphens()
+    {
+        // the table's keys and its skipped column are found by name
+        InstrTable table = NewInstrTable(
+            new object[] { "Owner's Bus", "", "C", "", "", "ID", DBNull.Value, DBNull.Value },
+            new object[] { "Owner's Bus", "kV-Base", "S", "", "", "", DBNull.Value, DBNull.Value });
+        DataTable result = Bus(new object[] { "1", "Main", 13.8 });
+        DataTable benchmark = Bus(new object[] { "1", "Main", 4.16 });
+        foreach (DataTable t in new[] { result, benchmark })
+        {
+            t.TableName = "Owner's Bus";
+            t.Columns["kV"].ColumnName = "kV-Base";
+        }
+
+        Assert.Equal(0, table.CompareTables(benchmark, result));
+        Assert.Equal("Pass", General(table));
+    }
+
+    [Fact]
     public void Scenario_ArgumentsComeFromTheScenarioXml()
     {
         string settings = Path.Combine(dir, "set.xml");
@@ -145,6 +164,29 @@ public class MDBCompareTests : IDisposable
                 Assert.Equal(Path.Combine(dir, "instr.sdf"), args["instrFile"]);
                 // the scenario's own command line comes after its deviation, so it wins
                 Assert.Equal(new[] { "raw", "0.05", "warn", "nightly" }, new[] { args["floatmethod"], args["floatdev"], args["-dsfield"], args["remarks"] });
+            }
+        }
+        finally
+        {
+            Trace.Listeners.Clear();
+            Trace.Listeners.AddRange(listeners);
+        }
+    }
+
+    [Fact]
+    public void TransformArgs_IntegerCompareTakesTheDeviationAfterTheComma()
+    {
+        var listeners = Trace.Listeners.Cast<TraceListener>().ToArray();
+        try
+        {
+            using (var processor = new MDBProcessor(Path.Combine(dir, "MDBCompare.log")))
+            {
+                processor.TransformArgs(new[] { "-fnew.sdf", "-bbase.sdf", "-dcompareIpercent,5" }, false);
+                var args = Field<Dictionary<string, string>>(processor, "m_dbArgs");
+                Assert.Equal(new[] { "percent", "5" }, new[] { args["intmethod"], args["intdev"] });
+                // without a deviation only the method changes
+                processor.TransformArgs(new[] { "-fnew.sdf", "-bbase.sdf", "-dcompareIraw" }, false);
+                Assert.Equal(new[] { "raw", "5" }, new[] { args["intmethod"], args["intdev"] });
             }
         }
         finally
