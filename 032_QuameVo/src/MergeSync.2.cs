@@ -729,14 +729,6 @@ namespace QuameVo
                                     column = tb.Columns.Add();
                                     column.ColumnName = attributesDump[ii - 1].Name.ToString();
                                     column.DataType = System.Type.GetType("System.String");
-
-                                    // numBlanks and dataRevsIndex hold the column positions of
-                                    // Color and DataRevs, which are written as "0" in the rows.
-                                    // They are taken again from the table for each type.
-                                    if (attributesDump[ii - 1].Name.ToString() == "Color")
-                                        numBlanks = ii;
-                                    if (attributesDump[ii - 1].Name.ToString() == "DataRevs")
-                                        dataRevsIndex = ii;
                                 }
                             }
                         }
@@ -763,11 +755,6 @@ namespace QuameVo
                                     column = tb.Columns.Add();
                                     column.ColumnName = attributesDump[ii - 1].Name.ToString();
                                     column.DataType = System.Type.GetType("System.String");
-
-                                    if (attributesDump[ii - 1].Name.ToString() == "Color")
-                                        numBlanks = ii;
-                                    if (attributesDump[ii - 1].Name.ToString() == "DataRevs")
-                                        dataRevsIndex = ii;
                                 }
                             }
                         }
@@ -805,11 +792,6 @@ namespace QuameVo
                                         column = tb.Columns.Add();
                                         column.ColumnName = attributesDump[ii - 3].Name.ToString();
                                         column.DataType = System.Type.GetType("System.String");
-
-                                        if (attributesDump[ii - 3].Name.ToString() == "Color")
-                                            numBlanks = ii;
-                                        if (attributesDump[ii - 3].Name.ToString() == "DataRevs")
-                                            dataRevsIndex = ii;
                                     }
                                 }
                             }
@@ -835,16 +817,13 @@ namespace QuameVo
                                     column = tb.Columns.Add();
                                     column.ColumnName = attributesDump[ii].Name.ToString();
                                     column.DataType = System.Type.GetType("System.String");
-
-                                    if (attributesDump[ii].Name.ToString() == "Color")
-                                        numBlanks = ii;
-                                    if (attributesDump[ii].Name.ToString() == "DataRevs")
-                                        dataRevsIndex = ii;
                                 }
                             }
                         }
                     }
 
+                    // numBlanks and dataRevsIndex hold the column positions of Color and DataRevs,
+                    // which are written as "0" in the rows. They are taken from the table for each type.
                     numBlanks = ds.Tables[type].Columns.IndexOf("Color");
                     dataRevsIndex = ds.Tables[type].Columns.IndexOf("DataRevs");
 
