@@ -1277,22 +1277,20 @@ namespace TELTERIX
       public string DevName(E_Num DevNum, bool norritixDist)
       {
             int distElement = Convert.ToInt32(E_Num.DIST_ELEMENT);
-            if (((int)DevNum - distElement - 1) >= m_DistCompNames.Length || ((int)DevNum - distElement - 1) < 0)
+            int index = (int)DevNum - distElement - 1;
+            if (index >= m_DistCompNames.Length || index < 0)
                 return string.Empty;
             else
-                return m_DistCompNames[(int)DevNum - distElement - 1];
+                return m_DistCompNames[index];
       }
 
       /// <summary>
-      /// This overload indexes m_DistCompNames from one past m_DistElement, like the E_Num overload,
-      /// so both give the same result for the same number.
+      /// This overload hands the number on to the E_Num overload, so both give the same result
+      /// for the same number.
       /// </summary>
       public string DevName(string DevNum, bool norritixDist)
       {
-            if ((Convert.ToInt32(DevNum) - m_DistElement - 1) >= m_DistCompNames.Length || (Convert.ToInt32(DevNum) - m_DistElement - 1) < 0)
-                return string.Empty;
-            else
-                return m_DistCompNames[Convert.ToInt32(DevNum) - m_DistElement - 1];
+            return DevName((E_Num)Convert.ToInt32(DevNum), norritixDist);
       }
 
       public string DevNameFromTag(string XmlTag)
