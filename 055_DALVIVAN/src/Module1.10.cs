@@ -520,7 +520,7 @@ internal partial class Module1
     {
         double result;
         // Any value that parses as a finite plain double under the invariant culture is typed as
-        // float, including values such as "1e5", as FormatSqlLiteral leaves it unquoted.
+        // float, including values such as "1e5", and FormatSqlLiteral leaves it unquoted.
         // Everything else becomes nvarchar(60).
         if (double.TryParse(@for, NumberStyles.Float, CultureInfo.InvariantCulture, out result) && !double.IsNaN(result) && !double.IsInfinity(result))
         {
@@ -532,9 +532,9 @@ internal partial class Module1
 
     internal unsafe static string FormatSqlLiteral(string @for)
     {
-        // Any string that double.TryParse accepts as a finite plain number under the invariant
-        // culture is passed through without quotes. Everything else is wrapped in single quotes.
-        string text = ((!double.TryParse(@for, NumberStyles.Float, CultureInfo.InvariantCulture, out var num) || double.IsNaN(num) || double.IsInfinity(num)) ? "nvarchar(60)" : "float");
+        // Any string that GetSqlColumnType types as float is passed through without quotes.
+        // Everything else is wrapped in single quotes.
+        string text = GetSqlColumnType(@for);
         if (text.Equals("float"))
         {
             return @for;
