@@ -13,10 +13,6 @@ partial class InstrTable
     private Dictionary<string, string> dict;
 
     private Dictionary<string, string> lookup;
-    /// <summary>
-    /// Characters with special meaning in a Select filter expression.
-    /// </summary>
-    private char[] SPECIALCHARS = "~()#\\/=><+-*%&|^'\"[]".ToCharArray();
 
     private string PASS = "Pass";
     private string FAIL = "FAIL **";
@@ -489,7 +485,7 @@ partial class InstrTable
 
         if (instrTable.Rows.Count > 0)
         {
-            string nextfilter = string.Format("{0} = '{1}'", "TableName", tabName.Replace("'", "''"));
+            string nextfilter = string.Format("{0} = '{1}'", "TableName", EscapeColumnName(tabName));
             DataRow[] possibles = instrTable.Select(nextfilter);
             string act;
 
