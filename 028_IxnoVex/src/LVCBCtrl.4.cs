@@ -92,8 +92,7 @@ namespace IxnoVex
                     updownSstLTPK.Maximum = ((decimal)(float)longTime.PkupsRange.Max);
                     updownSstLTPK.Minimum = ((decimal)(float)longTime.PkupsRange.Min);
                     decimal tempVal = 0;
-                    if (!decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out tempVal))
-                        tempVal = (decimal)(float)longTime.PkupsRange.Min;
+                    decimal.TryParse(etaplvcb.etLvcb.SstPhLTPickup, out tempVal);
                     updownSstLTPK.Value = Math.Min(updownSstLTPK.Maximum, Math.Max(updownSstLTPK.Minimum, tempVal));
                     // NumericUpDown throws ArgumentOutOfRangeException when Value lies outside
                     // Minimum..Maximum, so the stored value is kept within the range in force at
