@@ -525,7 +525,7 @@ namespace IxnoVex
                 else
                 {
                     // This branch has rfla of 0, so the fallback kVA uses the derived current, i.e. output kW over PF·efficiency.
-                    etIndMotor.MVA = ((cUnit == 0 ? rhp * CONSTANTVALUE : rhp) / (rPfactor * rEffin)).ToString(); //YKva = Sqrt(3) * IFL * NKv ' No PF
+                    etIndMotor.MVA = ((cUnit == 0 ? rhp * CONSTANTVALUE : rhp) / (rPfactor * rEffin)).ToString(); //YKva = kW / (PF * Eff)
                 } // end else
             }// end if
             else
