@@ -568,7 +568,7 @@ namespace FenbeRex
     {
      float newDevice= bandTemp.GetMinYValue(XValue);
      //#0004805: Time current curve plots wrong(fuselet 450 -Fusesaver time limit)
-     if(!CMathLib.ValidLogFloat(preivousLeg) || !CMathLib.FloatLE(newDevice, preivousLeg))
+     if(!CMathLib.ValidLogFloat(preivousLeg) || CMathLib.FloatLE(newDevice, preivousLeg))
      {
       preivousLeg= newDevice;
      }
