@@ -334,7 +334,7 @@ namespace FenbeRex
         internal override void GetEnabledCurves(ArrayList List)
         {
             base.GetEnabledCurves(List);
-            if (this.FaultArrow.Enabled)
+            if (this.FaultArrow != null && this.FaultArrow.Enabled)
             {
                 List.Add(this.FaultArrow);
             }
