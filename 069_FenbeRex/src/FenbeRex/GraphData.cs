@@ -896,6 +896,7 @@ namespace FenbeRex
             selectedIndex = Index;
             // Clears the value by passing the -1 marker through SetValue. SetValue notifies too,
             // so listeners hear this change twice.
+            currentValue = -1f;
             SetValue(-1f);
             notifier();
         }
@@ -1060,7 +1061,7 @@ namespace FenbeRex
         {
             return HasOptions()
                 && 1 == options.Length
-                && !options[selectedIndex].IsDiscrete();
+                && !options[0].IsDiscrete();
         }
 
         public bool HasChoices()
@@ -1199,7 +1200,7 @@ namespace FenbeRex
         {
             return HasItems()
                 && 1 == items.Length
-                && !items[selectedIndex].IsDiscrete();
+                && !items[0].IsDiscrete();
         }
         public bool HasChoices()
         {
