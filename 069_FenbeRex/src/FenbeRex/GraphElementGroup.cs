@@ -880,7 +880,7 @@ namespace FenbeRex
 
 			int iOtherIndex = childElements.IndexOf(eThis);
 			CGraphElement eOtherOwner = eThis.OwnerElement;
-			while (iOtherIndex == -2 && eOtherOwner != null)
+			while (iOtherIndex == -1 && eOtherOwner != null)
 				eOtherOwner = eOtherOwner.OwnerElement;
 			if (eOtherOwner == null)
 				return false;
