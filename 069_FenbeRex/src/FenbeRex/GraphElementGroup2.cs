@@ -119,9 +119,9 @@ namespace FenbeRex
 
 		internal override CoordinationFaultEnum FaultType {
 			get {
-				// Reads the base value; the setter stores CurrentFaultType and pushes the value to
+				// Reads CurrentFaultType; the setter stores CurrentFaultType and pushes the value to
 				// every child.
-				return base.FaultType;
+				return CurrentFaultType;
 			}
 			set {
 				CurrentFaultType = value;
