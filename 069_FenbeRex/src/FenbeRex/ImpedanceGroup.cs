@@ -66,7 +66,7 @@ namespace FenbeRex
                     new CGraphElementColorFillProperty(Color.Purple)
                 });
 
-                ImpedanceProperties = new CGraphElementProperties(ImpedanceName, ImpedanceDisplayName, ImpedanceColorsEntry, LabelElement.NoStrings, typeof(CCable));
+                ImpedanceProperties = new CGraphElementProperties(ImpedanceName, ImpedanceDisplayName, ImpedanceColorsEntry, LabelElement.NoStrings, typeof(ImpedanceGroup));
 
                 // The child RX properties share the parent's colour table, so both use the same
                 // colours.
