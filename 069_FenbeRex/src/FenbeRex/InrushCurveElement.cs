@@ -332,10 +332,13 @@ namespace FenbeRex
 		{
 			if(TransformerInrushType.Point == inrushKind)
 			{
-				// This assumes DisplayPoints has at least one entry whenever the kind is Point.
-				PointF Point = DisplayPoints[0];
+				// The select path stays empty when there is no display point.
 				m_SelectPath.Reset();
-				m_SelectPath.AddArc(Point.X - SelectRadius, Point.Y - SelectRadius, SelectDiameter, SelectDiameter, 0.0F, 360.0F);
+				if(null != DisplayPoints && 0 < DisplayPoints.Length)
+				{
+					PointF Point = DisplayPoints[0];
+					m_SelectPath.AddArc(Point.X - SelectRadius, Point.Y - SelectRadius, SelectDiameter, SelectDiameter, 0.0F, 360.0F);
+				}
 			}
 			else base.UpdateSelectPath();
 		}
