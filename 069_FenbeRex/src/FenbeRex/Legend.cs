@@ -76,7 +76,12 @@ namespace FenbeRex
         /// </summary>
         public override void ApplyPropertyChanges()
         {
+            if (null != leftLogo)
+                leftLogo.Dispose();
+            if (null != rightLogo)
+                rightLogo.Dispose();
             leftLogo = null;
+            rightLogo = null;
             // An empty date is filled with the owner's current date. Without an owner it stays
             // empty.
             if (0 == properties.m_Date.Length && null != owner)
@@ -202,6 +207,7 @@ namespace FenbeRex
                 sfBottom.LineAlignment = StringAlignment.Near;
                 SizeF puSize = bottomText.MeasureDisplay(g, 
                     this.Width - 2 * Legend.InterspaceWidthHeight, sfBottom);
+                g.Dispose();
                 // Calculate new height
                 float newHeight = Legend.InterspaceWidthHeight * 2 +
                     Legend.TitleHeight + 
