@@ -453,7 +453,8 @@ namespace FenbeRex
 			ImportProgress = new LorraTix.ARTTSImportProgress();
 
 			Thread theThread = new Thread(ImportWorker);
-			theThread.Start();
+			// The worker starts once the dialog is on screen, so its Close always follows ShowDialog.
+			ImportProgress.Shown += delegate(object sender, EventArgs e) { theThread.Start(); };
 
 			// Launch the import progress window.
 			ImportProgress.ShowDialog();
