@@ -316,18 +316,18 @@ namespace FenbeRex
                 // A zero time value turns the point off.
                 if (ProcessXMLAttribute(name, Attrs, ref value))
                 {
-                    // A zero time skips the point, and the matching current is not read. The slot
-                    // stays at PointF.Empty but still occupies its index.
+                    // A zero time skips the point, and the matching current is not read. Valid
+                    // points are packed into consecutive slots.
                     if (value != 0)
                     {
                         numTimes++;
-                        times[i].Y = value;
+                        times[numTimes - 1].Y = value;
                         // value is reset after each read so that a missing current attribute
                         // leaves 0 rather than the time just read.
                         value = 0;
                         if (ProcessXMLAttribute(currname, Attrs, ref value))
                         {
-                            times[i].X = value;
+                            times[numTimes - 1].X = value;
                         }
                     }
                     value = 0;
@@ -338,21 +338,19 @@ namespace FenbeRex
                     if (value != 0)
                     {
                         numCurrents++;
-                        currents[i].Y = value;
+                        currents[numCurrents - 1].Y = value;
                         value = 0;
                         if (ProcessXMLAttribute(ccurrname, Attrs, ref value))
                         {
-                            currents[i].X = value;
+                            currents[numCurrents - 1].X = value;
                         }
                     }
                     value = 0;
                 }
             }
 
-            // Only the first numTimes slots are copied. If an earlier time was zero, a later valid
-            // point is dropped and an empty slot is kept. For example, Time1 = 0 and Time2 = 5
-            // gives numTimes = 1 and copies times[0], which is empty. With no points at all, the
-            // previous arrays are left untouched.
+            // Only the first numTimes slots are copied; they hold the valid points in order. With
+            // no points at all, the previous arrays are left untouched.
             if (0 < numTimes)
             {
                 timeCurrentPoints = new PointF[numTimes];
