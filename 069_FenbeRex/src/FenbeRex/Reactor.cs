@@ -54,7 +54,7 @@ namespace FenbeRex
                     new CGraphElementColorFillProperty(Color.OrangeRed),
                     new CGraphElementColorFillProperty(Color.Purple)});
 
-                ReactorProperties = new CGraphElementProperties(ElementKey,ElementName,ColorsEntry,LabelElement.NoStrings,typeof(CCable));
+                ReactorProperties = new CGraphElementProperties(ElementKey,ElementName,ColorsEntry,LabelElement.NoStrings,typeof(ReactorElement));
 
                 // The branch is added as sub-property 0, which the constructor reads through
                 // GetSubProperties(0); adding another sub-property first would change what the
