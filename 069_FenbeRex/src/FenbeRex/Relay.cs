@@ -30,14 +30,14 @@ namespace FenbeRex
 		{
 			// StartAngle is shared with MaxPickup, so the initial pickup value is 90.
 			StartAngle = 90.0f;
-			DefaultAngle = 90.0f;
+			DefaultAngle = (float)CMathLib.Deg2Rad (90.0);
 			cur_RelayType = RelayDirectionEnum.Forward;
 		}
 
 		public ArcRelay ()
 		{
 			StartAngle = 90.0f;
-			DefaultAngle = 90.0f;
+			DefaultAngle = (float)CMathLib.Deg2Rad (90.0);
 			cur_RelayType = RelayDirectionEnum.Forward;
 		}
 
@@ -229,7 +229,7 @@ namespace FenbeRex
 		{
 			// Iterates from the last zone down; each zone gets a 1-based ZoneNo and a RatingRatio
 			// equal to its ypickup percent divided by 100, so 80 becomes 0.8.
-			for (int i = m_Zones.Length - 1; i >= 0; i--) {
+			for (int i = (m_Zones != null ? m_Zones.Length : 0) - 1; i >= 0; i--) {
 				ArcZone eq = this [i];
 				((ZoneElement2)eq).ZoneNo = i+1;
 				((ZoneElement2)eq).RatingRatio = (float)Convert.ToSingle (m_Zones [i].ypickup / 100.0);
@@ -612,7 +612,7 @@ namespace FenbeRex
 
 		protected override void UpdateParameters ()
 		{
-			for (int i = 0; i < m_Zones.Length; i++) {
+			for (int i = 0; m_Zones != null && i < m_Zones.Length; i++) {
 				LineZone Line = (LineZone)m_Equation [i];
 				Line.ZoneNo = i+1;
 				Line.RatingRatio = (float)Convert.ToSingle (m_Zones [i].ypickup / 100.0);
