@@ -417,7 +417,7 @@ namespace FenbeRex
                     return;
                 }
             }
-            else
+
             {
                 if (m_Timers.Contains(Name))
                 {
@@ -426,7 +426,11 @@ namespace FenbeRex
                     {
                         AssignmentSrc = string.Format("Timer(Time, {0}, false)", ConvertExpression(Assignment));
                     }
-                    GenerateArbitray(Type, Name, ConvertExpression(AssignmentSrc));
+                    m_Builder.AppendLine(string.Format("        public object Set{0}()", Name));
+                    m_Builder.AppendLine("        {");
+                    m_Builder.AppendLine(string.Format("            return m_{0}.{1};", Name, ConvertExpression(AssignmentSrc)));
+                    m_Builder.AppendLine("        }\n");
+                    m_BuilderAdd.AppendLine(string.Format("                m_Logic.Add(new EvaluateLogic(Set{0}));", Name));
                     return;
                 }
                 else if (m_Latches.Contains(Name))
