@@ -410,9 +410,9 @@ namespace FenbeRex
 		[System.Runtime.CompilerServices.SpecialName]
 		public float GetResistance()
 		{
-			// The slider holds resistance times 100; integer division drops the fraction, so 1275
-			// gives 12 before rounding.
-			int val = trackBarFaultResistance100.Value / 100;
+			// The slider holds resistance times 100; dividing by 100 keeps the fraction, so 1275
+			// gives 12.75 before rounding.
+			float val = trackBarFaultResistance100.Value / 100f;
 			if(val == (int)m_resistanceRange.Maximum)
 			{
 				return val;
