@@ -121,9 +121,11 @@ namespace FenbeRex
         internal override System.Drawing.PointF[] GetDataPoints(float MinX, float MaxX)
         {
             System.Drawing.PointF[] Points = base.GetDataPoints(MinX, MaxX);
+            if (DefaultPoint() == 0.0f)
+                return Points;
             for (int pointInd = 0; pointInd < Points.Length; pointInd++)
             {
-                // Same scaling as Evaluate, but with no guard for a zero multiplier.
+                // Same scaling as Evaluate; a zero multiplier leaves the points unscaled.
                 Points[pointInd].Y = (Points[pointInd].Y * TimeDialBracket) / DefaultPoint();
             }
 
