@@ -80,7 +80,7 @@ namespace FenbeRex
 			}
 			else
 			{
-				this.basePoints = this.adjustedPoints;
+				this.adjustedPoints = this.basePoints;
 			}
 		}
 
