@@ -359,7 +359,7 @@ namespace FenbeRex
 			{
 			int nResult = 1;
 			if(obj is TripBandElement)
-				nResult = (int)(BandNominal - ((TripBandElement)obj).BandNominal);
+				nResult = BandNominal.CompareTo(((TripBandElement)obj).BandNominal);
 			else if(obj != null)
 				throw new ArgumentException(string.Format(ResourceText.GetText("obj_type_is_not_of_type_CSSTBand"), obj.GetType().ToString()));
 
