@@ -78,7 +78,7 @@ namespace FenbeRex
 		/// <summary>
 		/// Gets the Units.
 		/// </summary>
-		public new System.Byte GetLabel ()
+		public System.Byte GetUnits ()
 		{
 			return Units;
 		}
