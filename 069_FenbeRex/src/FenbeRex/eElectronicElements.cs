@@ -330,7 +330,7 @@ namespace FenbeRex
 					if (band.IsPinned)
 						prev = prev.PreviousBand;
 					else
-						prev = null;
+						break;
 					}
 
 				PointF ptStart;
