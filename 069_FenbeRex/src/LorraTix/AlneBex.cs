@@ -95,7 +95,7 @@ namespace LorraTix
 		/// </summary>
 		internal void SetBaseColor(Color c)
         {
-			if (c.A == 255)
+			if (c.A == 255 && c.IsNamedColor)
 			{
 				this.m_BaseColor = c.Name;
 			}
