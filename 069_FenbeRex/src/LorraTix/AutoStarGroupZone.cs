@@ -121,8 +121,7 @@ namespace LorraTix
             if (CoordinationFaultEnum.Undefined == Graph.FaultType)
             {
                 // Relays without an explicit phase CT are disabled only while the fault type is
-                // Undefined, and EnableRelays below restores them. An early return leaves them
-                // disabled.
+                // Undefined, and EnableRelays below restores them, on failure as well.
                 FixRelaysForProtection(Prm);
             }
 
@@ -134,10 +133,11 @@ namespace LorraTix
             ZoneClassificationVisitor Visitor = new ZoneClassificationVisitor(Rules, Prm);
             ZoneEvaluationVisitor ZoneVisitor = new ZoneEvaluationVisitor(this, Visitor, ReportDB);
 
-            // On failure this returns before ClearCoordination and EnableRelays, so relays
-            // disabled above stay unchecked.
+            // On failure this returns before ClearCoordination, after restoring the relays
+            // disabled above.
             if (ZoneVisitor.CoordinateZone(Graph) < 0)
             {
+                EnableRelays();
                 return -1;
             }
 
@@ -487,10 +487,9 @@ namespace LorraTix
 
                 foreach (AutoStarPdZone pdz in curZone.Connected)
                 {
-                    // The null test is joined with || rather than &&, so a null entry in Connected
-                    // would still reach the member accesses below; AutoPathSourceDirection.Ground
-                    // entries are filtered out only when they are non-null.
-                    if (null != pdz || AutoPathSourceDirection.Ground != pdz.Direction)
+                    // Null entries in Connected and AutoPathSourceDirection.Ground entries are
+                    // filtered out.
+                    if (null != pdz && AutoPathSourceDirection.Ground != pdz.Direction)
                     {
                         if (pdz.AdjacentElementKey != null)
                         {
