@@ -291,7 +291,7 @@ namespace LorraTix
 
             // The threshold is read from the text box on every call. The text box validation keeps
             // it a number between 0 and 9999.
-            var number = float.Parse(m_VoltageTextBox.Text);
+            var number = float.Parse(m_VoltageTextBox.Text, CultureInfo.InvariantCulture);
             switch (m_VoltageComboBox.SelectedIndex)
             {
                 case 0: // All Zones
@@ -407,6 +407,8 @@ namespace LorraTix
             // empty tree.
             if (path.Zones.Count == 0)
             {
+                (m_TreeView.CheckedNodes).Clear();
+                (m_TreeView.Nodes).Clear();
                 DisplayErrorNode();
             }
             else
@@ -879,9 +881,13 @@ namespace LorraTix
                 return;
             }
 
-            // Collects every element node in the tree below the first root. The same element can
+            // Collects every element node in the tree below every root. The same element can
             // appear under several zones.
-            var zoneNode = GetAllParentNodes(m_TreeView.Nodes[0]);
+            var zoneNode = new List<TreeNodeAdv>();
+            foreach (TreeNodeAdv root in m_TreeView.Nodes)
+            {
+                zoneNode.AddRange(GetAllParentNodes(root));
+            }
             foreach (var zn in zoneNode)
             {
                 // Nodes are matched by text, so every copy of the element takes the same check
@@ -1397,7 +1403,7 @@ namespace LorraTix
             {
                 try
                 {
-                    var value = float.Parse(tb.Text);
+                    var value = float.Parse(tb.Text, CultureInfo.InvariantCulture);
                     if (minValue > value || maxValue < value)
                     {
                         errorProvider.SetError(tb, String.Format(ResourceText.GetText("LordelinGr_A_number_between_0_and_1_is_required"), minValue, maxValue));
@@ -1450,19 +1456,19 @@ namespace LorraTix
 
                 if (s < 10)
                 {
-                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 3).ToString());
+                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 3).ToString(CultureInfo.InvariantCulture));
                 }
                 else if (s < 100)
                 {
-                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 2).ToString());
+                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 2).ToString(CultureInfo.InvariantCulture));
                 }
                 else if (s < 1000)
                 {
-                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 1).ToString());
+                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 1).ToString(CultureInfo.InvariantCulture));
                 }
                 else if (s < 10000)
                 {
-                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 0).ToString());
+                    toolStripSender.Text = LordelinNumbericFormat.TrimTrailingZero(Math.Round(s, 0).ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {
