@@ -5,6 +5,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using System.Collections;
+using System.Globalization;
 using BrivoLor;
 using FenbeRex;
 
@@ -155,7 +156,7 @@ namespace LorraTix
                 float ver = 0;
                 // If parsing fails, ver stays 0, which is below every threshold, so the legacy
                 // text fixes below are still applied.
-                bool test = float.TryParse(v, out ver);
+                bool test = float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out ver);
 
                 // Data older than 11.1003 is patched as raw text before deserializing. The
                 // serializer only accepts lower-case true and false, and it matches element names
@@ -681,20 +682,21 @@ namespace LorraTix
                         ((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType.ToString().ToUpper().Trim() == "UNKNOWN")
                     {
                         coordTemp.RemoveAt(i--);
+                        continue;
                     }
-                    else if (((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51ELECTRONIC")
+                    if (((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51ELECTRONIC")
                     {
                         ((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType = ProtectionDeviceType.RelayElectronic;
                     }
-                    else if (((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51ELECTRONIC")
+                    if (((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51ELECTRONIC")
                     {
                         ((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType = ProtectionDeviceType.RelayElectronic;
                     }
-                    else if (((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51")
+                    if (((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51")
                     {
                         ((CoordinatingDevicesRule)coordTemp[i]).UpStreamDeviceType = ProtectionDeviceType.RelayElectroMechanical;
                     }
-                    else if (((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51")
+                    if (((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType.ToString().ToUpper().Trim() == "RELAY51")
                     {
                         ((CoordinatingDevicesRule)coordTemp[i]).DownStreamDeviceType = ProtectionDeviceType.RelayElectroMechanical;
                     }
