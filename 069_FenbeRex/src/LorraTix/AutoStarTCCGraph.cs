@@ -221,7 +221,7 @@ namespace LorraTix
          copy.m_Properties.m_DeviceLabelFont = new Font(copy.m_Properties.m_DeviceLabelFont.FontFamily, 7, copy.m_Properties.m_DeviceLabelFont.Style);
          copy.m_Properties.m_AllowLabelMove = true;
          //override the 'Check Overloads' option for transformers
-         if (copy is CTransformer && m_Viewer.GetRules() != null)
+         if (copy is CTransformer && m_Viewer != null && m_Viewer.GetRules() != null)
          {
             CTransformer xfmr = copy as CTransformer;
             if (xfmr != null)
@@ -1111,7 +1111,8 @@ namespace LorraTix
                components.Dispose();
             }
             // Undoes the SetAutoStarTCC registration made in the constructor.
-            m_Parent.ReleaseAutoStarTCC(this);
+            if (m_Parent != null)
+               m_Parent.ReleaseAutoStarTCC(this);
          }
 
          base.Dispose(disposing);
