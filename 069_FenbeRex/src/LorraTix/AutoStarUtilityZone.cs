@@ -10,7 +10,7 @@ namespace LorraTix
 		{
 			// Only the parameterless constructor sets the zone kind here. The constructor taking
 			// an element and name leaves it to whatever the base class assigns.
-			m_ZoneType = ZoneType.Branch;
+			m_ZoneType = ZoneType.Source;
 		}
 
 		/// <summary> Constructor from path element and zone name.
