@@ -21,6 +21,7 @@ namespace LorraTix
             //  to the Owner (which was a bus)).  With the addition of plot reference kV in V3 we need clarification between editing (these need to be unshifted)
             //  and other components (these need to be shifted to a common plot reference kV).  The base properties include bShifted
             //  The element must be created with the correct property for this purpose.
+            m_Category = String.Empty;
             InitializeComponent();
             // Registers itself with the parent during construction, so the parent holds it before
             // the name and pen are set.
