@@ -393,8 +393,8 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// Condition is overwritten by the base call on every path, so the trip condition set just
-        /// before does not reach the caller.
+        /// In calculation-only mode at or below the minimum calculation y value, the trip condition
+        /// is returned in place of the base condition.
         /// </summary>
         internal override float GetXValue(float YValue, out string Condition)
         {
@@ -402,7 +402,10 @@ namespace LorraTix
             {
                 if (CMathLib.FloatLE(YValue, base.MinimumCalculationYValue, CGraphElement.nEndpointRoundingDigits4))
                 {
+                    string strBaseCondition;
+                    float flXValue = base.GetXValue(YValue, out strBaseCondition);
                     Condition = GetTripCondition();
+                    return flXValue;
                 }
             }
 
