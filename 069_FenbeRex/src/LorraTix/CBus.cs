@@ -839,13 +839,13 @@ namespace LorraTix
         internal static CGraphElementProperties AnyChildPresentAndEnabled()
         {
             // A globally registered bus property set takes precedence over the cached prototype;
-            // the prototype may still be null if AnyChildPresentAndEnabledFlag has not run.
+            // the prototype is built on demand by AnyChildPresentAndEnabledFlag.
             CGraphElementProperties gep = CGraphProperties.FindGlobalElementProperty(BusDeviceName);
 
             if (null != gep)
                 return gep;
 
-            return s_DefaultProperty;
+            return AnyChildPresentAndEnabledFlag();
         }
 
         /// <summary>
