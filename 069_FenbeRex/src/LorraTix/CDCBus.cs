@@ -360,7 +360,7 @@ namespace LorraTix
             }
             // With no saved entry for this bus id, this falls back to the global or built-in
             // defaults for the type.
-            return CDCBus.AnyChildPresentAndEnabled();
+            return GraphProps != null ? GraphProps.GetDefaultGraphElementProperty(defaultDeviceName) : CGraphProperties.DefaultGraphElementProperty(defaultDeviceName);
         }
 
         internal override string DeviceName()
