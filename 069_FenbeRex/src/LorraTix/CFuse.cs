@@ -138,13 +138,16 @@ using RenvaRex;
             Element.CopyFrom(this);
 			// CopyFrom shares the size array by reference. Each size is cloned here so the new
 			// graph has its own copies, which SetAvailableSizes then re-parents.
-			List<CurveElement3> Sizes = new List<CurveElement3> ();
-			foreach ( CurveElement3 ge in m_AvailableSizes )
+			if ( null != m_AvailableSizes )
 			{
-				Sizes.Add ( ge.Clone () as CurveElement3 );
-			}// End of foreach
+				List<CurveElement3> Sizes = new List<CurveElement3> ();
+				foreach ( CurveElement3 ge in m_AvailableSizes )
+				{
+					Sizes.Add ( ge.Clone () as CurveElement3 );
+				}// End of foreach
 
-			Element.SetAvailableSizes ( Sizes.ToArray ());
+				Element.SetAvailableSizes ( Sizes.ToArray ());
+			}
 			return Element;
 		}//End of clone method
 
