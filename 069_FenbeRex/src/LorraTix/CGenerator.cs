@@ -263,11 +263,11 @@ using RenvaRex;
                     if (0 != tempValue)
                     {
                         j++;
-                        pfTempStatordamageCurve[i].Y = tempValue;
+                        pfTempStatordamageCurve[j - 1].Y = tempValue;
                         tempValue = 0;
 
                         if (ProcessXMLAttribute(CurrentKey, Attrs, ref tempValue))
-                            pfTempStatordamageCurve[i].X = tempValue;
+                            pfTempStatordamageCurve[j - 1].X = tempValue;
                      }
                      tempValue = 0;
                 } 
