@@ -663,8 +663,9 @@ namespace LorraTix
 				// this step. Any other value must be a valid index into Copies.
 				if ( -1 != m_nCurrentSize && !Offsets[m_nCurrentSize].IsEmpty )
 				{
+					Size BaseOffset = Offsets[m_nCurrentSize];
 					for ( int i = 0; i < Copies.Length; i++ )
-						Offsets[i] -= Offsets[m_nCurrentSize];
+						Offsets[i] -= BaseOffset;
 				}
 
 				for ( int i = 0; i < Copies.Length; i++ )
