@@ -75,7 +75,7 @@ namespace LorraTix
         internal static readonly string s_XmlFormatEditTabSubFuncTCC = "<Lordelin:Edit Tab=\"{0}\" SubFunction=\"{1}\" TCCLevel=\"{2}\" />";
         internal static readonly string s_XmlFormatEditTabSubTab = "<Lordelin:Edit Tab=\"{0}\" SubTab=\"{1}\" />";
         internal static readonly string s_XmlFormatEditTabAccelPreloadingRange = "<Lordelin:Edit Tab=\"{0}\" AccelPreloadingRange=\"{1}\" />";
-        internal static readonly string s_XmlFormatEditTabSubAccelPreloadingRange = "Lordelin:Edit Tab=\"{0}\" SubFunction=\"{1}\" AccelPreloadingRange=\"{2}\" />";
+        internal static readonly string s_XmlFormatEditTabSubAccelPreloadingRange = "<Lordelin:Edit Tab=\"{0}\" SubFunction=\"{1}\" AccelPreloadingRange=\"{2}\" />";
 		
 		/// <summary>
 		/// Multiplier of 3 for I0.
