@@ -357,9 +357,9 @@ namespace LorraTix
 
     private void textBoxLabel_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-      // With a selection in place, Left collapses it at its start and Right collapses it at its
-      // end. e.Handled stops the box from moving the caret a further character.
-      if (0 < textBoxLabel.SelectionLength)
+      // With a selection in place and Shift not held, Left collapses it at its start and Right
+      // collapses it at its end. e.Handled stops the box from moving the caret a further character.
+      if ((0 < textBoxLabel.SelectionLength) && !e.Shift)
       {
         switch (e.KeyCode)
         {
