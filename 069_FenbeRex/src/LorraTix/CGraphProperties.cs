@@ -492,7 +492,10 @@ namespace LorraTix
                 m_LegendProps.ConvertLegendStyles(defaults.m_LegendProps, oldDefaults.m_LegendProps, ref changed);
                 m_GraphElementProps.SyncronizeToDefaultChanges(defaults.m_GraphElementProps, oldDefaults.m_GraphElementProps, ref changed);
             }
-            m_GraphElementProps.SyncronizeToDefaultChanges(oldDefaults.m_GraphElementProps, ref changed);
+            if(null != oldDefaults)
+            {
+                m_GraphElementProps.SyncronizeToDefaultChanges(oldDefaults.m_GraphElementProps, ref changed);
+            }
             m_GraphElementProps.SyncronizeDefaults(ref changed);
             if((5.03019f > m_Version) && (null != m_GraphElementColorProps))
             {
