@@ -123,6 +123,8 @@ namespace LorraTix
 		{
 			CGridProperties result = new CGridProperties();
 			result.CopyFrom(this);
+			result.m_MajorPenLineWidth = m_MajorPenLineWidth;
+			result.m_MinorPenLineWidth = m_MinorPenLineWidth;
 			return result;
 		}
 		internal void Convert(CGridProperties pBase, CGridProperties pOverride, ref bool bRecalc)
