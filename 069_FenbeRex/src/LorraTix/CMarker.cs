@@ -10,7 +10,7 @@ namespace LorraTix
 
         /// <summary>
         /// Shared tables filled by InitStatics. They hold the style names and the integer values of
-        /// LORDELINLineStyleEnum.
+        /// MarkerStyleEnum.
         /// </summary>
         private static string[] s_MarkerStyleNames;
         private static int[] s_MarkerStyleValues;
@@ -42,7 +42,7 @@ namespace LorraTix
 
             m_Style = style;
             m_Size = 6.0f;
-            m_Color = color.Name;
+            m_Color = ColorTranslator.ToHtml(color);
         }
 
         #endregion Initializers
@@ -72,7 +72,7 @@ namespace LorraTix
         protected internal static void InitStatics()
         {
             s_MarkerStyleNames = new string[] { "None", "Circle", "Triangle", "Square", "Plus", "X", "Asterisk" };
-            Array a = Enum.GetValues(typeof(LORDELINLineStyleEnum));
+            Array a = Enum.GetValues(typeof(MarkerStyleEnum));
             s_MarkerStyleValues = new int[a.Length];
             for(int i=0;i<a.Length;i++)
             {
@@ -215,9 +215,9 @@ namespace LorraTix
 
         public Color Color
         {
-            // The colour is stored by name and rebuilt from that name, so alpha is not kept.
-            get { return Color.FromName(m_Color); }
-            set { m_Color = value.Name; }
+            // The colour is stored as an HTML colour string and rebuilt from it, so alpha is not kept.
+            get { return ColorTranslator.FromHtml(m_Color); }
+            set { m_Color = ColorTranslator.ToHtml(value); }
         }
 
         #endregion Properties
