@@ -21,8 +21,8 @@ namespace LorraTix
 		}
 
 		/// <summary>
-		/// The deserialization path skips InitStatics, so the instance Apply depends on the tables
-		/// already being built.
+		/// The deserialization path skips InitStatics, so the instance Apply builds the tables
+		/// when they are missing.
 		/// </summary>
 		protected COTILineStyle(SerializationInfo si, StreamingContext context)
 		{
@@ -42,7 +42,11 @@ namespace LorraTix
         /// <param name="ThePen">Changes the Pen line style to the source line style.</param>
 		public void Apply( Pen ThePen )
 		{
-			// Unlike the static Apply, this does not build the tables itself.
+			// Like the static Apply, this builds the tables itself when needed.
+			if ( null == s_DashStyles )
+			{
+				InitStatics();
+			}
 			ThePen.DashStyle = s_DashStyles[(int)m_LineStyle];
 			if ( s_DashStyles[(int)m_LineStyle] == DashStyle.Custom )
 			{
