@@ -485,9 +485,9 @@ using RenvaRex;
 
         internal override float GetMaxYValue(float XValue, ref string Modifier, ref string Condition)
         {
-            // The maximum starts from the base minimum Y value, not a base maximum, so both bounds
-            // agree until the zero-delay override below applies.
-            float maxYValue = base.GetMinYValue(XValue, ref Modifier, ref Condition);
+            // The maximum starts from the base maximum Y value until the zero-delay override below
+            // applies.
+            float maxYValue = base.GetMaxYValue(XValue, ref Modifier, ref Condition);
             // With zero delay, any current above the curve's minimum data X (compared to four
             // rounding digits) is reported at the graph's minimum time with the trip condition; at
             // or below that X the base value stands.
@@ -1194,10 +1194,10 @@ using RenvaRex;
             RelayParameterRange instantaneousRange = this.InstantaneousRange;
             if (instantaneousRange != null)
             {
-                // The active instantaneous range's label multiplier is applied twice on top of the
+                // The active instantaneous range's label multiplier is applied once on top of the
                 // base factor, so a multiplier of 2 with a base factor of 1 gives a scale factor
-                // of 4; with no active range the previous scale factor is kept.
-                float scaleFactor = base.c() * this.a(instantaneousRange.GetLabel()) * this.a(instantaneousRange.GetLabel());
+                // of 2; with no active range the previous scale factor is kept.
+                float scaleFactor = base.c() * this.a(instantaneousRange.GetLabel());
                 this.m_Relay50.ScaleFactor = scaleFactor;
             }
         }
