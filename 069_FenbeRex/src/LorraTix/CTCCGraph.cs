@@ -126,14 +126,13 @@ namespace LorraTix
 		}
 
         /// <summary>
-        /// The finalizer calls Dispose(true) and then the base Dispose(). Managed tables and event
-        /// handlers are released from the finalizer thread as well.
+        /// The finalizer calls Dispose(false). Managed tables and event handlers are not touched
+        /// from the finalizer thread.
         /// </summary>
         ~CTCCGraph()
         {
-            // Call dispose true which will indirectly clean this object up.
-            Dispose(true);
-            base.Dispose();
+            // Call dispose false so only the finalizer-safe cleanup runs.
+            Dispose(false);
         }
 
         protected override void Dispose(bool disposing)
