@@ -297,7 +297,7 @@ using RenvaRex;
 
         #region Properties
         [PropertyFlagAttribute]
-        public override float BaseFLA { get { return kVA / 1000; } }
+        public override float BaseFLA { get { return (float)(kVA / (Math.Sqrt(3) * kV)); } }
         [PropertyFlagAttribute]
         public override float MaximumFLA { get { return m_MaxkVA; } }
         [PropertyFlagAttribute]
