@@ -171,6 +171,7 @@ using FenbeRex;
 
 				if(StandardEnum.IEC == Standard)
 				{
+					m_Curve.SetData(new PointF[0]);
 					float XR = XoverR;
 					float value = m_ParentTransformer.GetMeasuredYValue(z4);
 
