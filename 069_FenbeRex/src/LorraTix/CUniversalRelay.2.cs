@@ -452,6 +452,7 @@ namespace LorraTix
                     NewElementProps.CloneFromOld (ElementProps);
                     if (NewElementProps.m_LabelProperties != null)
                         NewElementProps.m_LabelProperties.RebuildLabelList ();
+                    m_Properties.SetChildProperties (NewElementProps, 8);
                 }
             }
 
@@ -470,10 +471,13 @@ namespace LorraTix
 
             if (12.5007f > m_Properties.m_Version)
             {
-                // GetBaseProps is dereferenced here without a null check, whereas the 5.03018
-                // block checks it first.
-                CGraphElementProperties GeneralProps = GetBaseProps().GetChildProperties (17).Clone () as CGraphElementProperties;
-                m_Properties.SetGeneralProperties (GeneralProps);
+                // GetBaseProps is checked for null here, as in the 5.03018 block.
+                CGraphElementProperties BaseProps = GetBaseProps();
+                if (BaseProps != null)
+                {
+                    CGraphElementProperties GeneralProps = BaseProps.GetChildProperties (17).Clone () as CGraphElementProperties;
+                    m_Properties.SetGeneralProperties (GeneralProps);
+                }
             }
 
             // Base migration runs before the fault arrows migrate their own properties.
