@@ -1112,13 +1112,16 @@ namespace LorraTix
 		}
 
 		/// <summary>
-		/// Every slot of m_Relays is validated.
+		/// Every non-empty slot of m_Relays is validated.
 		/// </summary>
 		internal override void Validate()
 		{
 			for (int i = 0; i < m_Relays.Length; ++i)
 			{
-				m_Relays[i].Validate();
+				if (m_Relays[i] != null)
+				{
+					m_Relays[i].Validate();
+				}
 			}
 		}
 
