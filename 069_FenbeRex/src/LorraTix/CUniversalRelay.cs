@@ -222,7 +222,7 @@ namespace LorraTix
             // The differential CT array is cloned so that editing one relay's summing slots leaves
             // the source's slots as they are; the input lists and TripGroups further down are
             // shared by reference instead.
-            this.m_DifferentialCTs = relay.m_DifferentialCTs.Clone() as DBID[];
+            this.m_DifferentialCTs = (relay.m_DifferentialCTs == null) ? null : relay.m_DifferentialCTs.Clone() as DBID[];
             this.m_BasekVGrd = relay.m_BasekVGrd;
             this.m_BasekVPh = relay.m_BasekVPh;
             this.m_BasekVSenG = relay.m_BasekVSenG;
