@@ -96,7 +96,7 @@ namespace LorraTix
             // Returns null when the properties hold no curve data. It also returns null when no
             // valid curve can be built after trying the library data. In both cases the element is
             // never added to the graph.
-            if (Properties.m_ExtraProps.ContainsKey(CurveDataKey))
+            if (Properties.m_ExtraProps != null && Properties.m_ExtraProps.ContainsKey(CurveDataKey))
             {
                 CUserCurve c = new CUserCurve(Properties);
 
