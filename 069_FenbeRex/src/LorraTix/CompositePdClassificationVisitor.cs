@@ -25,8 +25,11 @@ namespace LorraTix
         {
             m_Original = m_PdCollection;
             // Cleared so that nothing uses the base collection until SetCollection picks a path.
-            // With no path lists it stays null until ProcessPds restores it.
-            m_PdCollection = null;
+            // With no path lists it keeps the base collection.
+            if (0 < Other.GetPdListCount())
+            {
+                m_PdCollection = null;
+            }
             // Builds one collection per recorded path, keeping its index, device list, direction
             // and tie flag in step with the zone visitor's parallel lists.
             for (int i = 0; i < Other.GetPdListCount(); ++i)
