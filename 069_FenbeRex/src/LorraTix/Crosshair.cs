@@ -355,9 +355,9 @@ namespace LorraTix
 			m_Properties.m_ExtraProps = Old.m_Properties.m_ExtraProps.Clone() as Collections.Hashtable;
 
 			m_Curve = Old.m_Curve;
-			// The copy shares the original's curve and handler but does not subscribe itself to
-			// the curve's recalculation.
-			this.CurveRecalculateHandler = Old.CurveRecalculateHandler;
+			// The copy shares the original's curve but not its handler, and does not subscribe
+			// itself to the curve's recalculation.
+			this.CurveRecalculateHandler = null;
 			this.m_FaultType = Old.m_FaultType;
 			m_SelectingSize = false;
 			EndSettingValues();
