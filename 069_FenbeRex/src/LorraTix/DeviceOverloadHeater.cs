@@ -756,16 +756,26 @@ namespace LorraTix
 		{
 			// Pickups are rounded in unscaled trip-setting units and then scaled back to amps.
 			// Example: a 1.1 shift and 10.6 A requested snap to the trip option nearest 9.64.
-			float fVal = m_TripSetting.RoundValue(Value / ScaleFactor);
-			return fVal * ScaleFactor;
+			float fVal = m_TripSetting.RoundValue(Value / PickupShift());
+			return fVal * PickupShift();
 		}
 		public float NextGreaterPickup()
 		{
-			return m_TripSetting.NextValue() * ScaleFactor ;
+			return m_TripSetting.NextValue() * PickupShift() ;
 		}
 		public float NextLowerPickup()
 		{
-			return m_TripSetting.PreviousValue() * ScaleFactor;
+			return m_TripSetting.PreviousValue() * PickupShift();
+		}
+		private float PickupShift()
+		{
+			// Only the ambient shift applies here, as CalculateDataPoints finds it; ScaleFactor
+			// also holds the trip amps.
+			if(m_ptTemperatureShiftCurve != null && m_AmbientTemperature > 0.0f)
+			{
+				return CMathLib.LinearInterpolate(m_AmbientTemperature, m_ptTemperatureShiftCurve);
+			}
+			return 1.0f;
 		}
 		internal override FenbeRex.CompositeGraphElement Parent {get {return null;}}
 		public void SetThermalPoints(System.Collections.ArrayList MinimumValues, System.Collections.ArrayList MaximumValues)
