@@ -277,7 +277,7 @@ namespace LorraTix
 
                         // add the last (and musn't be first) segment:
 
-                        AddSubSegment(Segments, Segment, Start, Segment.Points.Length - 1);
+                        AddSubSegment(Segments, Segment, Start, Segment.Points.Length);
 
 
                     }
