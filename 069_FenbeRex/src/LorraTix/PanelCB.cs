@@ -473,11 +473,13 @@ namespace LorraTix
 
         internal void CopyFrom(PanelTM elm)
         {
-            // Copy is called with a base-typed argument, so its PanelTM check still selects this
-            // method; the base copy is reached only through the other overloads.
+            // The cast picks the base class's non-virtual ThermalMagneticTripElement overload, so
+            // the override's PanelTM check is not reached again.
             this.Copy((ThermalMagneticTripElement)elm);
             this.m_Level = elm.m_Level;
             this.m_Circuit = elm.m_Circuit;
+            this.m_ContinuousAmps = elm.m_ContinuousAmps;
+            this.m_ScRating = elm.m_ScRating;
         }
 
         internal override void Copy(CGraphElement Other)
