@@ -204,10 +204,9 @@ namespace LorraTix
 				{
 					// Chop the value.  We do not need the rest of it.
 					string tData = m_String.Replace("\r","");
-					// The substring stops one character before the first tab or newline, measured
-					// on the text before carriage returns are stripped. For "12.5\t3" the index is
-					// 4 and the cell keeps "12.", which parses as 12.
-					m_String = tData.Substring(0, index - 1);
+					// The substring stops at the first tab or newline, measured on the text after
+					// carriage returns are stripped. For "12.5\t3" the cell keeps "12.5".
+					m_String = tData.Substring(0, tData.IndexOfAny("\n\t".ToCharArray()));
 
 					int col, row;
 					DataGridCell myCell;
@@ -319,7 +318,7 @@ namespace LorraTix
 							for (int currentColumn = 0; currentColumn < colCount; currentColumn++)
 							{
 								int dataCol = currentColumn + col;
-								if (dataCol >= dataTable1.Columns.Count && 0 < colList[currentColumn].Length)
+								if (dataCol >= dataTable1.Columns.Count)
 									break;
 								// Pasted text is stored as is, without a parse. Bad values are
 								// corrected or dropped when PointArray is read.
