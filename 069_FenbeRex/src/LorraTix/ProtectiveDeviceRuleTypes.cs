@@ -421,6 +421,7 @@ namespace LorraTix
             //now we compare Max to LoadRepetitiveMaxOL. If LRMaxOL is smaller then we will use LRMaxOL as the
             //score rule instead of the regular Max rule.  Set up the score rule to pass through later.
             float ruleMax = this.Maximum;
+            MotorProtectiveDeviceRule evalRule = this;
             MotorRuleBase aRule = Params.ParentRule as MotorRuleBase;
             if (aRule.UseMaxLimits && MotorRuleBase.NECDevices.Contains(Params.PickupCurve.AutoStarPdType))
             {
@@ -430,21 +431,22 @@ namespace LorraTix
                     // A minimum above the new maximum would make every pickup fail the range
                     // check. The minimum is forced down, and the change is reported as a warning
                     // on the motor.
-                    if (this.Minimum > ruleMax)
+                    evalRule = (MotorProtectiveDeviceRule)this.Clone();
+                    if (evalRule.Minimum > ruleMax)
                     {
-                        this.Minimum = 1; // the minimum must not exceed the maximum, so it is forced down
+                        evalRule.Minimum = 1; // the minimum must not exceed the maximum, so it is forced down
                         GeneralResult gr = new GeneralResult(Params.GroupZone, Params.DamageCurve as FenbeRex.MotorStartingElement,
                                    RuleResultStatus.Warning, ZoneEvaluationVisitor.AlertMessage[(ZoneEvaluationVisitor.AlertCode)122]);
                         Params.DamageCurve.Output(gr, 4, Params.ReportDatabase);
                     }
-                    this.Maximum = ruleMax;
+                    evalRule.Maximum = ruleMax;
                 }
                 else
                     return null;
             }
             // ruleMax is passed on so that the messages can show the overload limit that was
             // actually applied.
-            return EvaluatePdPickup(Params.PickupCurve, Params.DamageCurve as FenbeRex.MotorStartingElement, Params.ParentRule.AllowNext, Params.ReportDatabase, ref flaParams, aRule.UseMaxLimits, ruleMax);
+            return evalRule.EvaluatePdPickup(Params.PickupCurve, Params.DamageCurve as FenbeRex.MotorStartingElement, Params.ParentRule.AllowNext, Params.ReportDatabase, ref flaParams, aRule.UseMaxLimits, ruleMax);
         }
         /// <summary> Evaluates the pickup of a Pd Curve vs. Motor PickupLimit Rule </summary>
         /// <param name="Pd">Protection Device as IAutoStarPdCurve</param>
@@ -719,14 +721,14 @@ namespace LorraTix
             float LimitAtMaxFaultLocation;
             // Cables have only a maximum, so there is no minimum test and no next-lower-pickup
             // step. The UseNextStdSetting argument is not read.
-            float MaxRuleAmps = this.GetMaximum(Cable, SettingType, LVlimit, out MaxSettingPercent, out LimitAtMaxFaultLocation);
+            float MaxRuleAmps = ScaleAmps(this.GetMaximum(Cable, SettingType, LVlimit, out MaxSettingPercent, out LimitAtMaxFaultLocation), Cable);
             if (!CMathLib.ValidLogFloat(MaxRuleAmps))
                 return null;
 
             // This setting is the one shown in every message.
             float OriginalSettingAmps = PickupAmps; // the setting to use when we cannot reach a setting that does not exceed the limit
             float ReferenceVoltage = Cable.ThroughFaultReferencekV;
-            string sMax = String.Format(ZoneEvaluationVisitor.s_FmtAmps, FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(MaxRuleAmps, Pd)));
+            string sMax = String.Format(ZoneEvaluationVisitor.s_FmtAmps, FenbeRex.ValueFormatter.FormatNumber(UnscaleAmps(MaxRuleAmps, Cable)));
             if (!CMathLib.FloatEqual(Pd.ThroughFaultReferencekV, ReferenceVoltage))
                 sMax = String.Format(ZoneEvaluationVisitor.s_FmtConvertedAmps, sMax, FenbeRex.ValueFormatter.FormatNumber(MaxRuleAmps),
                             FenbeRex.ValueFormatter.FormatKv(ReferenceVoltage));
