@@ -305,7 +305,7 @@ namespace LorraTix
 		public override float	TimeDial  { get {return base.TimeDial;} }
 
 		[PropertyFlag]
-		public override float	TimeDialST  { get {return base.TimeDial;} }
+		public override float	TimeDialST  { get {return base.TimeDialST;} }
 
         public override CGraphElement TopForAutoStar { get { return this; } }
 
