@@ -291,7 +291,7 @@ namespace FenbeRex
             if (_TypeName == typeof(string))
                 L_DBType = System.Data.OleDb.OleDbType.Char;
             else if (_TypeName == typeof(DateTime))
-                L_DBType = System.Data.OleDb.OleDbType.DBDate;
+                L_DBType = System.Data.OleDb.OleDbType.Date;
             else if (_TypeName == typeof(int))
                 L_DBType = System.Data.OleDb.OleDbType.Integer;
             else if (_TypeName == typeof(double))
@@ -553,7 +553,8 @@ namespace FenbeRex
                             }
                             // Data lands one row below the header or its merge area. The caller
                             // increments _WriteDataOnRow after every entry, including entries that
-                            // wrote nothing, so row positions track entry order.
+                            // wrote nothing, once the start row is set, so row positions track
+                            // entry order.
                             _Current[_WriteDataOnRow + 1, L_CellToWriteTo.Column].Value2 =
                                 L_ValueEnum.Value;
                         }
@@ -900,7 +901,10 @@ namespace FenbeRex
                                         L_CurrentTemp,
                                         L_Entry);
                                 }
-                                L_WriteDataOnRow++;
+                                if (-1 != L_WriteDataOnRow)
+                                {
+                                    L_WriteDataOnRow++;
+                                }
                             }
                         }
                     }
@@ -915,13 +919,17 @@ namespace FenbeRex
                 }
                 try
                 {
-                    // If SaveAs fails, the workbook is still closed and the error is not logged.
+                    // If SaveAs fails, the workbook is still closed and the error is logged.
                     SourceWorkbook.Worksheets[0].Remove();
                     SourceWorkbook.SaveAs(ReportFileName);
                     SourceWorkbook.Close();
                 }
-                catch
+                catch (Exception E)
                 {
+                    OwnerCallbacks.Log(
+                        E.Message,
+                        RenvaRex.DBID.DefaultDBID,
+                        0);
                     SourceWorkbook.Close();
                 }
                 DefaultWorkbook.Close();
