@@ -51,13 +51,16 @@ namespace LorraTix
                             disabledList = new List<CGraphElement>();
                         }
 
-                        // A short-circuit device is disabled even if it is already disabled, and
+                        // A short-circuit device is disabled and recorded only if it is enabled, and
                         // it is taken out of the overload list too.
-                        pd.Enabled = false;
-                        disabledList.Add(pd);
+                        if (pd.Enabled)
+                        {
+                            pd.Enabled = false;
+                            disabledList.Add(pd);
+                        }
                         pc.OverLoadPdList.Remove(pd);
                     }
-                    foreach (CGraphElement pd in pc.OverLoadPdList)
+                    foreach (CGraphElement pd in new List<CGraphElement>(pc.OverLoadPdList))
                     {
                         if (pd.Enabled)
                         {
