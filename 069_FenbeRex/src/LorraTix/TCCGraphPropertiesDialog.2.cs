@@ -42,7 +42,9 @@ namespace LorraTix
             if (props.m_SkipLevel)
             {
                 TreeNode exitingTreeNode = null;
-                foreach (TreeNode finalTreeNode in treeNode.Nodes)
+                TreeNode[] childNodes = new TreeNode[treeNode.Nodes.Count];
+                treeNode.Nodes.CopyTo(childNodes, 0);
+                foreach (TreeNode finalTreeNode in childNodes)
                 {
                     if (exitingTreeNode == null)
                     {
@@ -62,9 +64,8 @@ namespace LorraTix
                     }
                     else
                     {
-                        // Adding a node to another collection while enumerating treeNode.Nodes
-                        // changes that collection, so this loop depends on how TreeNodeCollection
-                        // behaves when nodes are moved during enumeration.
+                        // The children were copied before the loop, so moving a node to another
+                        // collection does not disturb the enumeration.
                         exitingTreeNode.Nodes.Add(finalTreeNode);
                     }
                 }
@@ -305,6 +306,8 @@ namespace LorraTix
 
 				
 				devicePreferencesGroup.Visible = true;
+				SetTabControlsVisible( legendTitlesTabPage, true );
+				notAdjustableLabel.Visible = false;
 				axisPanel.Visible = false;
 
 				// Only an OSII device shows the other preference controls.
@@ -804,9 +807,8 @@ namespace LorraTix
                 majorTicDisplayCombo.Text.CompareTo(Tc.ConvertTo(AxisMinorTicDisplayEnum.None, typeof(string))) != 0 &&
                 majorTicDisplayCombo.Text.CompareTo(Tc.ConvertTo(AxisMinorTicDisplayEnum.Standard, typeof(string))) != 0)
             {
-                // Two separators in a row produce an empty string, which int.Parse rejects, so
-                // that input is reported as not a valid number.
-                string[] ticvalStrings = majorTicDisplayCombo.Text.Split(" ,;".ToCharArray());
+                // Empty entries from separators in a row are dropped before parsing.
+                string[] ticvalStrings = majorTicDisplayCombo.Text.Split(" ,;".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 foreach (string val in ticvalStrings)
                 {
                     try
