@@ -225,11 +225,11 @@ using RenvaRex;
               // name.
               bool isSolid = (0 == fillStyleCombo.SelectedIndex);
 
-              // An element whose hatch state is not mixed is rewritten so its solid flag is made
+              // An element whose hatch state is mixed is rewritten so its solid flag is made
               // definite.
               if (bCommonSettingsStateChanged ||
                   isSolid != pElemProperties.GetIsSolidFilled() ||
-                  CheckState.Indeterminate != pElemProperties.GetHatchStyleCheckState())
+                  CheckState.Indeterminate == pElemProperties.GetHatchStyleCheckState())
               {
                 pElemProperties.SetIsSolidFilled(isSolid);
               }
