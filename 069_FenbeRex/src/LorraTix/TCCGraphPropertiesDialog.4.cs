@@ -498,6 +498,7 @@ using RenvaRex;
 
             CGraphElement next = graphElements[iGraphElement];
             bool found = true;
+            bool retried = false;
             for (int iElement = 2; iElement < sPath.Length; ++iElement)
             {
               if (null != next && null != props && null != defProps)
@@ -573,8 +574,9 @@ using RenvaRex;
                 }
 
                 // See if there is another namespace to search...
-                if (!found && iElement == 2 && graphElements[iGraphElement].RawDeviceName() != string.Empty)
+                if (!found && !retried && iElement == 2 && graphElements[iGraphElement].RawDeviceName() != string.Empty)
                 {
+                  retried = true;
                   defProps = m_DefaultProperties.m_GraphElementProps.Properties(graphElements[iGraphElement].RawDeviceName());
                   next = graphElements[iGraphElement];
                   --iElement;
@@ -729,7 +731,7 @@ using RenvaRex;
             currentLine = tail.Length + 1;
           }
 
-          searchEnd = currentLine - 1;
+          searchEnd = Math.Max(0, currentLine - 1);
           // firstTail and firstTailEnd are -1 when no brace is found before the newline, and the
           // tests below depend on that.
           int firstTail = tail.IndexOf('{', 0, searchEnd);
