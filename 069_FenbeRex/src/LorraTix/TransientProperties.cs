@@ -2,6 +2,7 @@ namespace LorraTix
 {
 	using System;
 	using System.Collections;
+	using System.Globalization;
 
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
@@ -189,6 +190,7 @@ namespace LorraTix
 		{
 			this.m_Color = Color;
 			this.m_Font = FontProperties;
+			this.SetColor(this.ColorValue);
 		}
 
 		protected CTagTextProperties(SerializationInfo si, StreamingContext context)
@@ -378,7 +380,18 @@ namespace LorraTix
 
 		internal Color ColorValue
 		{
-			get { return Color.FromName(m_Color); }
+			get
+			{
+				Color named = Color.FromName(m_Color);
+				if (named.IsKnownColor)
+					return named;
+
+				int argb;
+				if (int.TryParse(m_Color, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+					return Color.FromArgb(argb);
+
+				return named;
+			}
 		}
 
 		internal void SetColor(Color value)
