@@ -238,20 +238,20 @@ namespace LorraTix
                 DamageElement.Properties.IsGround = true;
             }
             // A checked zone with no damage element gets a warning and fails validation. When the
-            // zone is unchecked, the next branch dereferences DamageElement.
+            // zone is unchecked, the later branches are skipped for a missing DamageElement.
             if ((null == DamageElement) && Zone.Element.Checked)
             {
                 GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Warning, ZoneNoCurve);
                 Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
                 return false;
             }
-            else if (!(DamageElement.Enabled) && Zone.Element.Checked)
+            else if ((null != DamageElement) && !(DamageElement.Enabled) && Zone.Element.Checked)
             {
                 GeneralResult r = new GeneralResult(Zone, DamageElement, RuleResultStatus.Warning, ZoneNoCurve);
                 Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
                 return false;
             }
-            else if ((Zone.Element.ElementType == ElementType.Transformer) && (!((CTransformer)DamageElement).PlotDamage))
+            else if ((null != DamageElement) && (Zone.Element.ElementType == ElementType.Transformer) && (!((CTransformer)DamageElement).PlotDamage))
             {
                 GeneralResult r = new GeneralResult(Zone, RuleResultStatus.Warning, ZoneNoCurve);
                 Graph.ValidateError(r, Zone.ZoneElement.Dbid, (int)ZoneType.Pd, ReportDB);
@@ -281,7 +281,7 @@ namespace LorraTix
                 return false;
             }
 
-            if ((CoordinationFaultEnum.Ground == Graph.FaultType))
+            if ((null != DamageElement) && (CoordinationFaultEnum.Ground == Graph.FaultType))
             {
                 DamageElement.Properties.IsGround = true;
             }
@@ -336,8 +336,7 @@ namespace LorraTix
         public override void VisitBusDuct(CBusDuct Load)
         {
             base.VisitBusDuct(Load);
-            // Resolves to this same override, so every call recurses with no end.
-            VisitBusDuct(Load);
+            VisitLumpStaticLoad(Load);
         }
 
         void VisitLumpStaticLoad(CGraphElement Load)
