@@ -478,8 +478,8 @@ namespace LorraTix
                         {
                             segment = 
                                 new CoordinationRange(                                
-                                pointsToComapre[0].X / upFactor, 
-                                pointsToComapre[1].X / downFactor, 
+                                pointsToComapre[0].X / downFactor, 
+                                pointsToComapre[1].X / upFactor, 
                                 3);                            
                         }
                         else
@@ -788,8 +788,8 @@ namespace LorraTix
             }
             bool turnCurveShift = false;
             // For downstream evaluation the curve shift is turned off for the checks and switched
-            // back on before the normal return. The early Unknown return further down skips that
-            // restore.
+            // back on before the normal return. The early Unknown return further down also
+            // restores it.
             if (Direction == AutoPathSourceDirection.Downstream && Transformer.CurveShift)
             {
                 turnCurveShift = true;
@@ -890,6 +890,11 @@ namespace LorraTix
                     }
                     else
                     {
+                        if (turnCurveShift)
+                        {
+                            Transformer.CurveShift = true;
+                            Transformer.OnLayoutChanged();
+                        }
                         return RuleResultStatus.Unknown;
                     }
                 }
