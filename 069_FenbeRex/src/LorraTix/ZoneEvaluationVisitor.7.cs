@@ -28,10 +28,11 @@ namespace LorraTix
 			bool downEstimate = false; // downstream portion of the curve is an estimate because some pds are missing
 			AutoStarTransformerZone tXfmrZone = m_Zone as AutoStarTransformerZone;
 			m_TransformerZoneRule = m_ZoneVisitor.DamageRule as TransformerRule;
-			// Without a transformer rule nothing is evaluated, and the sides, curve shift and
-			// SaveResultOnly stay as they were.
+			// Without a transformer rule nothing is evaluated; the sides and curve shift stay
+			// as they were and result buffering is turned off.
 			if (m_TransformerZoneRule == null)
 			{
+				m_ReportDB.SaveResultOnly = false;
 				return;
 			}
 			BranchPdClassificationVisitor pdVisitor = m_ZoneVisitor.PdVisitor as BranchPdClassificationVisitor;
