@@ -359,7 +359,7 @@ namespace MelraTo {
           // 
           this.VSModalGridColumn_Study.HeaderText = "Study";
           this.VSModalGridColumn_Study.Name = "VSModalGridColumn_Study";
-          this.VSModalGridColumn_Study.DataPropertyName = "VSTblColumnStudyValue";
+          this.VSModalGridColumn_Study.DataPropertyName = "VSTblColumnStudy";
           this.VSModalGridColumn_Study.ValueType = System.Type.GetType("System.Boolean");
           this.VSModalGridColumn_Study.ReadOnly = false;
           this.VSModalGridColumn_Study.Width = 80;
