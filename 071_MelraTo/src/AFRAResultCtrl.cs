@@ -333,7 +333,7 @@ namespace MelraTo
         public uint GetColumnHeaderColorValue(int ncol)
         {
             System.Drawing.Color col = new System.Drawing.Color();
-            if (this.ResultGrid.Columns[ncol].HeaderCell.Style != null)
+            if (!this.ResultGrid.Columns[ncol].HeaderCell.Style.BackColor.IsEmpty)
             {
                 col = this.ResultGrid.Columns[ncol].HeaderCell.Style.BackColor;
             }
@@ -408,7 +408,7 @@ namespace MelraTo
         /// sorts the copies and adds them back as new rows. List change events stay off while this
         /// runs so the bound grid does not redraw for each removed or added row. Any exception is
         /// only written to debug output. If it comes after the clear, the table may be left empty
-        /// or partly refilled, with list change events still off.
+        /// or partly refilled. List change events are turned back on either way.
         /// </summary>
         public void SortColumns(List<AFRASortStru> ColumnSortStru)
         {
@@ -424,13 +424,10 @@ namespace MelraTo
                     dr.ItemArray.CopyTo(values, 0);
                     rows.Add(values);
                 }
-                // The copies in rows are the only place the data lives until the loop below adds
-                // them back.
-                this.AFRAResultTbl.Rows.Clear();
                 // Entry n of sortColNumber and ascending describes the nth sort key, so the order
                 // of ColumnSortStru sets the key priority. A ColName that is not in the table
                 // gives a null DataColumn, and reading Ordinal then throws, which ends the sort
-                // after the rows were cleared.
+                // before the rows are cleared.
                 int[] sortColNumber = new int[ColumnSortStru.Count];
                 bool[] ascending = new bool[ColumnSortStru.Count];
                 int n = 0;
@@ -454,6 +451,9 @@ namespace MelraTo
                     ascending[n] = (bInitializeValue != 0);
                     n = n + 1;
                 }
+                // The copies in rows are the only place the data lives until the loop below adds
+                // them back.
+                this.AFRAResultTbl.Rows.Clear();
                 rows.Sort(new RenvaRex.CDalvivanLessThanGenericArrayComparer(ascending, sortColNumber));
                 foreach (var row2 in rows)
                 {
@@ -469,6 +469,7 @@ namespace MelraTo
             {
                 System.Exception e = ex;
                 System.Diagnostics.Debug.WriteLine(e.Message);
+                this.BindingSource.RaiseListChangedEvents = true;
             }
         }
     }
