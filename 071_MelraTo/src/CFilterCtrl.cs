@@ -688,7 +688,7 @@ namespace MelraTo
 		{
 			// This runs on every selection change, including ones made in code, and each change
 			// hides the panel.
-			m_CategoryFilter = listCategory.SelectedItem.ToString();
+			m_CategoryFilter = listCategory.SelectedItem != null ? listCategory.SelectedItem.ToString() : null;
 			Hide();
 		}
 
