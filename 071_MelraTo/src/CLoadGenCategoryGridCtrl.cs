@@ -389,7 +389,7 @@ namespace MelraTo
         /// <summary>
         /// Replaces all rows. Each cell is placed by its columnIndex. Cells with a negative index
         /// or a null value are skipped, so those columns stay DBNull. An index past the column
-        /// count throws and is swallowed, which leaves the grid unbound.
+        /// count throws and is swallowed, and the grid is bound again to the rows added so far.
         /// </summary>
         public void SetData(LoadGenCategoryGridRowDataCollection rowsData)
         {
@@ -441,6 +441,9 @@ namespace MelraTo
             catch (System.Exception ex)
             {
                 System.String strError = ex.Message;
+                this.BindingSource.RaiseListChangedEvents = true;
+                this.BindingSource.ResumeBinding();
+                this.CategoryGrid.DataSource = this.BindingSource;
             }
         }
 
@@ -526,6 +529,22 @@ namespace MelraTo
             catch (System.Exception ex)
             {
                 System.String strError = ex.Message;
+                this.CancelPendingRowEdits();
+                this.BindingSource.RaiseListChangedEvents = true;
+                this.BindingSource.ResumeBinding();
+                this.CategoryGrid.DataSource = this.BindingSource;
+            }
+        }
+
+
+        private void CancelPendingRowEdits()
+        {
+            foreach (DataRow editRow in this.CategoryTable.Rows)
+            {
+                if (editRow.HasVersion(DataRowVersion.Proposed))
+                {
+                    editRow.CancelEdit();
+                }
             }
         }
 
@@ -570,6 +589,8 @@ namespace MelraTo
             catch (System.Exception ex)
             {
                 System.String strError = ex.Message;
+                this.CancelPendingRowEdits();
+                this.BindingSource.RaiseListChangedEvents = true;
             }
         }
         
