@@ -602,9 +602,9 @@ namespace MelraTo
 
                     float thisOrder = Convert.ToSingle(thisRow[0]);
 
-                    // With a single row there is no previous row, so prevOrder equals thisOrder
-                    // and the gap used for index 0 is zero.
-                    float prevOrder = thisOrder;
+                    // With a single row there is no previous row, so for index 0 the gap is
+                    // measured from just below MIN_ORDER.
+                    float prevOrder = (index == 0) ? (this.MIN_ORDER - 0.0001F) : thisOrder;
                     if (this.CableHarmonicSpectrumTbl.Rows.Count > 1)
                     {
                         thisRow = null;
