@@ -302,12 +302,12 @@ namespace MelraTo
 
                 CableProectionSCCData SCCurrent = new CableProectionSCCData();
                 // The casts need every cell filled; rows loaded by SetSCCurrentData always hold
-                // all five values.
+                // all five values, but a user kA cell cleared in the grid keeps the default.
                 SCCurrent.faultType = (string)row[0];
                 SCCurrent.calcMaxkA = (double)row[1];
                 SCCurrent.calcMinkA = (double)row[2];
-                SCCurrent.userMaxkA = (double)row[3];
-                SCCurrent.userMinkA = (double)row[4];
+                if (!row.IsNull(3)) SCCurrent.userMaxkA = (double)row[3];
+                if (!row.IsNull(4)) SCCurrent.userMinkA = (double)row[4];
 
                 SCCurrentList.Add(SCCurrent);
             }
@@ -325,8 +325,18 @@ namespace MelraTo
             if (!(1 <= col && col <= 4)) return;
 
             DataRow dataRow = SCCurrentTbl.Rows[row];
+            DataColumn dataColumn = SCCurrentTbl.Columns[col];
+            bool wasReadOnly = dataColumn.ReadOnly;
             dataRow.BeginEdit();
-            dataRow[col] = value;
+            try
+            {
+                dataColumn.ReadOnly = false;
+                dataRow[col] = value;
+            }
+            finally
+            {
+                dataColumn.ReadOnly = wasReadOnly;
+            }
             dataRow.EndEdit();
 
             // The value is committed at once and never counts as a pending change.
