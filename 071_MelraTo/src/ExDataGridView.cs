@@ -402,6 +402,8 @@ namespace MelraTo
       int columnIndex,
       ListSortDirection direction)
     {
+      BindingSource suspendedSource = (BindingSource) null;
+      string filter = (string) null;
       try
       {
         if (this.DataSource == null && !this.VirtualMode)
@@ -439,13 +441,12 @@ namespace MelraTo
           }
           // The BindingSource filter is removed while sorting, so that every table row is copied
           // and put back, not only the rows that pass the filter. The filter is restored
-          // afterwards. An exception in between leaves RaiseListChangedEvents false and the filter
-          // empty.
-          string filter = (string) null;
+          // afterwards. An exception in between restores both in the catch below.
           if (dataSource1 != null)
           {
             dataSource1.RaiseListChangedEvents = false;
             filter = dataSource1.Filter;
+            suspendedSource = dataSource1;
             dataSource1.Filter = (string) null;
           }
           List<object[]> objArrayList = new List<object[]>();
@@ -467,7 +468,6 @@ namespace MelraTo
           }
           // The table is emptied and refilled in sorted order. Row states and any original values
           // are lost, and AcceptChanges below marks every row unchanged.
-          dataTable.Rows.Clear();
           if (e.Column != null && !string.IsNullOrEmpty(e.Column.DataPropertyName) && dataTable.Columns.Contains(e.Column.DataPropertyName))
           {
             DataColumn column = dataTable.Columns[e.Column.DataPropertyName];
@@ -480,6 +480,7 @@ namespace MelraTo
               0
             }));
           }
+          dataTable.Rows.Clear();
           foreach (object[] objArray in objArrayList)
           {
             DataRow row = dataTable.NewRow();
@@ -497,6 +498,7 @@ namespace MelraTo
           {
             dataSource1.RaiseListChangedEvents = true;
             dataSource1.Filter = filter;
+            suspendedSource = (BindingSource) null;
           }
           this.Refresh();
           this.OnNORRITIXSortingCompleted(new EventArgs());
@@ -505,6 +507,11 @@ namespace MelraTo
       catch (Exception ex)
       {
         Debug.WriteLine(ex.Message);
+        if (suspendedSource != null)
+        {
+          suspendedSource.RaiseListChangedEvents = true;
+          suspendedSource.Filter = filter;
+        }
       }
     }
 
@@ -714,7 +721,7 @@ namespace MelraTo
         {
           do
           {
-            if (this.MatchedCriteria(this.Rows[index]))
+            if (this.Rows[index].IsNewRow || this.MatchedCriteria(this.Rows[index]))
             {
               this.Rows[index].Visible = true;
             }
@@ -1425,15 +1432,15 @@ namespace MelraTo
 
     /// <summary>
     /// The typed character passes through the handler, which may replace it through Ascii. A
-    /// character above 32767 would overflow Convert.ToInt16.
+    /// character above 32767 is passed as a negative short.
     /// </summary>
     internal virtual char OnEditKeyPress(char ch)
     {
       if (this.EditKeyPress == null)
         return ch;
-      GridKeyPressArgs e = new GridKeyPressArgs(Convert.ToInt16(ch));
+      GridKeyPressArgs e = new GridKeyPressArgs(unchecked((short) ch));
       this.EditKeyPress((object) this, e);
-      return Convert.ToChar(e.Ascii);
+      return unchecked((char) e.Ascii);
     }
 
     internal virtual void OnEditingControlLostFocusByExternal(
@@ -1610,7 +1617,7 @@ namespace MelraTo
               DataGridViewCell dataGridViewCell = this[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex];
               if (this.CurrentCell == null)
                 this.CurrentCell = dataGridViewCell;
-              if (dataGridViewCell != null && this.CurrentCell != dataGridViewCell && !dataGridViewCell.ReadOnly)
+              if (dataGridViewCell != null && this.CurrentCell != dataGridViewCell)
               {
                 base.OnMouseDown(e);
                 // The base mouse-down can be refused, for example by validation. In that case the
@@ -1807,7 +1814,7 @@ namespace MelraTo
                 DataGridViewRow row = this.Rows[index2];
                 object obj = row.Cells[columnIndex].Value;
                 string key = obj == null ? "" : obj.ToString();
-                if (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key])
+                if (!row.IsNewRow && (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key]))
                 {
                   this.Rows.RemoveAt(index2);
                   dataGridViewRowList.Add(row);
