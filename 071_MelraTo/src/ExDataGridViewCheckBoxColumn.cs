@@ -80,7 +80,7 @@ public class ExDataGridViewCheckBoxColumn : System.Windows.Forms.DataGridViewChe
     [Description("The sort mode for column. For MelraTo Automatic sort mode is not allowed")]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     [Browsable(true)]
-    [DefaultValue(DataGridViewColumnSortMode.Programmatic)]
+    [DefaultValue(DataGridViewColumnSortMode.NotSortable)]
     [Category("LordelinGridProps")]
     public new DataGridViewColumnSortMode SortMode
     {
