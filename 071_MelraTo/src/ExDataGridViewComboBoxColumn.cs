@@ -95,7 +95,7 @@ namespace MelraTo
 		[Category("LordelinGridProps")]        
 		[Browsable(true)]
 		[Description("The sort mode for column. For MelraTo Automatic sort mode is not allowed")]
-		[DefaultValue(DataGridViewColumnSortMode.Programmatic)]		
+		[DefaultValue(DataGridViewColumnSortMode.NotSortable)]		
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public DataGridViewColumnSortMode SortMode
 		{
