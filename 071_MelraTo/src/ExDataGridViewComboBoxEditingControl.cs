@@ -21,8 +21,8 @@ namespace MelraTo
             {
                 ExDataGridView dataGridView = (ExDataGridView)EditingControlDataGridView;
 
-                // Only the low byte of the message parameter is kept as the character.
-                KeyPressEventArgs kpe = new KeyPressEventArgs((char)(sbyte)m.WParam.ToInt32());
+                // The message parameter carries the character code.
+                KeyPressEventArgs kpe = new KeyPressEventArgs((char)m.WParam.ToInt32());
                 char theChar = kpe.KeyChar;
 
                 System.Diagnostics.Debug.Print("Control_KeyPress {0}", theChar);
