@@ -128,6 +128,10 @@ namespace MelraTo
 											"Invalid expression: {0}\nError Message: {1}",
 											filter, e.Message));
 								}
+								finally
+								{
+									bindingSource.RaiseListChangedEvents = true;
+								}
 
 								this.Refresh();
 								OnNORRITIXFilteringCompleted(new EventArgs());
