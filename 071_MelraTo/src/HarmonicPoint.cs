@@ -932,7 +932,7 @@ namespace MelraTo
 			}
 			// Characteristic orders are shaded light blue, even over the read-only shading. Other
 			// cells go back to the window colour unless they are read-only.
-			if (m_typicalOrder.Count > 0)
+			if (m_typicalOrder.Count > 0 && e.RowIndex >= 0)
 			{
 				int key = Convert.ToInt32 (this[m_order.Index, e.RowIndex].Value);
 				if (m_typicalOrder.ContainsKey (key))
@@ -946,7 +946,7 @@ namespace MelraTo
 				}
 			}
 			// Changed values are only coloured when m_displayChangedData is set.
-			if (! m_displayChangedData)
+			if (! m_displayChangedData || e.RowIndex < 0)
 			{
 				base.OnCellFormatting (e);
 				return;
