@@ -655,7 +655,7 @@ namespace MelraTo
             bool bset = false;
             if (m_magPercent.Index == e.ColumnIndex)
             {
-                object vald = base[m_orderChg.Index, e.RowIndex].Value;
+                object vald = base[m_magPercentChg.Index, e.RowIndex].Value;
                 // A non-empty value in the hidden flag cell marks this cell as changed. It is then
                 // drawn in VerifyColor, both normally and when selected.
                 if  ((vald != null) && !string.IsNullOrEmpty(vald.ToString()))
@@ -665,7 +665,7 @@ namespace MelraTo
             }
             else if (m_magAmp.Index == e.ColumnIndex)
             {
-                object vald = base[m_herzChg.Index, e.RowIndex].Value;
+                object vald = base[m_magAmpChg.Index, e.RowIndex].Value;
                 if ((vald != null) && !string.IsNullOrEmpty(vald.ToString()))
                 {
                     bset = true;
