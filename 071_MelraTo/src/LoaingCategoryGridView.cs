@@ -336,13 +336,15 @@ namespace MelraTo
         }
 
         /// <summary>
-        /// Escape clears the selection and the current cell. The key is then still passed to the
-        /// base class, so its normal Escape handling, such as cancelling an edit, also runs.
+        /// Escape cancels an edit in progress, then clears the selection and the current cell, so
+        /// clearing the cell does not commit the edit. The key is then still passed to the base class.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (((Int32)keyData & (Int32)Keys.KeyCode) == (Int32)Keys.Escape)
             {
+                if (this.IsCurrentCellInEditMode)
+                    this.CancelEdit();
                 ClearSelection();
                 this.CurrentCell = null;
             }
