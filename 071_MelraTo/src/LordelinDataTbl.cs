@@ -163,8 +163,8 @@ namespace MelraTo
 				int i;
 				for (i = 0; i < combo.Items.Count; i++)
 				{
-					// The match ignores surrounding spaces and case, but Value receives Select as
-					// given. For example, " abc" matches "ABC" and is stored as " abc".
+					// The match ignores surrounding spaces and case, and Value receives the matching
+					// item. For example, " abc" matches "ABC" and is stored as "ABC".
 					if (combo.Items[i].ToString().Trim().ToUpper() == Select.Trim().ToUpper())
 					{
 						break;
@@ -172,7 +172,7 @@ namespace MelraTo
 				}
 				if (i < combo.Items.Count)
 				{
-					combo.Value = Select;
+					combo.Value = combo.Items[i];
 					return;
 				}
 			}
