@@ -5,8 +5,8 @@ using System.Runtime.InteropServices;
 namespace MelraTo
 {
     /// <summary>
-    /// Column collection wrapper; it remembers the type of the last column added and passes that
-    /// type to every column handed out by GetItem.
+    /// Column collection wrapper; it remembers the type of the last column added, and GetItem
+    /// hands out each column with the type of the grid column at that index.
     /// </summary>
     public class LordelinDtColumnSet
     {
@@ -49,10 +49,22 @@ namespace MelraTo
 
         public void GetItem(ref LordelinDtColumn a, int Index)
         {
-            // Every column returned gets the last added column's type, so SetButtonText on a
-            // column works only when the last column added was a button column.
-            LordelinDtColumn tmp = new LordelinDtColumn(m_Dgv, Index, m_ColType);
+            // Each column returned gets the type of the grid column at Index.
+            LordelinDtColumn tmp = new LordelinDtColumn(m_Dgv, Index, GetColType(Index));
             a = new LordelinDtColumn(tmp);
+        }
+
+        private LordelinColTypeConstants GetColType(int Index)
+        {
+            if (m_Dgv == null || Index < 0 || Index >= m_Dgv.Columns.Count)
+                return m_ColType;
+            DataGridViewColumn col = m_Dgv.Columns[Index];
+            if (col is ExDataGridViewTextBoxColumn) return LordelinColTypeConstants.dtColTypeText;
+            if (col is ExDataGridViewComboBoxColumn) return LordelinColTypeConstants.dtColTypeDropDown;
+            if (col is ExDataGridViewCheckBoxColumn) return LordelinColTypeConstants.dtColTypeCheck;
+            if (col is ExDataGridViewButtonColumn) return LordelinColTypeConstants.dtColTypeButton;
+            if (col is ExDataGridViewImageColumn) return LordelinColTypeConstants.dtColTypeImage;
+            return m_ColType;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
