@@ -57,8 +57,9 @@ namespace MelraTo
             {
                 m_Dgv.ClearSelection();
                 m_Dgv.Rows[Row].Selected = true;
-                // Keeps the current column, so CurrentCell must not be null here.
-                m_Dgv.CurrentCell = m_Dgv[m_Dgv.CurrentCell.ColumnIndex, Row];
+                // Keeps the current column, or the first visible column when there is no current cell.
+                int Col = (m_Dgv.CurrentCell != null) ? m_Dgv.CurrentCell.ColumnIndex : m_Dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                m_Dgv.CurrentCell = m_Dgv[Col, Row];
             }
         }
 
