@@ -75,7 +75,7 @@ namespace MelraTo
 					{ // Add to end
 						// -1 starts the block at the last row's index. With 5 rows, the new rows
 						// go in at 4 and push the old last row down.
-						Row = m_Dgv.RowCount - 1;
+						Row = System.Math.Max(m_Dgv.RowCount - 1, 0);
 					}
 
 					for (I = 0; I < Rows; I++)
