@@ -11,7 +11,7 @@ namespace MelraTo
 
 		[System.ComponentModel.Category("Appearance"),
 		System.ComponentModel.Description("To format to like 1,234.5 to \"1,234.500\"."),
-		System.ComponentModel.DefaultValue(true)
+		System.ComponentModel.DefaultValue(false)
 		]
 		public bool DoDecimalFormat
 		{
