@@ -166,11 +166,15 @@ namespace MelraTo
                             }
                             break;
                         }
+                        else if (object.ReferenceEquals(m_Item.GetType(), typeof(float)) || object.ReferenceEquals(m_Item.GetType(), typeof(double)))
+                        {
+                            return m_Item.Equals(rhs.m_Item);
+                        }
                         else
                         {
                             // Only bool and int pass this test; an int was already handled above,
                             // so in practice this branch compares two bools. Any other type, such
-                            // as float or object, falls through to false.
+                            // as object, falls through to false.
                             if (!object.ReferenceEquals(m_Item.GetType(), typeof(bool)) && !object.ReferenceEquals(m_Item.GetType(), typeof(int)))
                             {
                                 break;
@@ -224,11 +228,18 @@ namespace MelraTo
                                     item = list[j];
                                     item2 = list2[j];
                                     // Cells are compared by the type of the left-hand cell.
-                                    // Strings compare by text and byte, int and long by value as
-                                    // long; cells of any other type, such as float, are skipped
-                                    // and never cause inequality. A null left-hand cell makes
-                                    // GetType throw.
-                                    if (item.GetType() == typeof(string))
+                                    // Strings compare by text, byte, int and long by value as
+                                    // long, and float and double by value; cells of any other
+                                    // type are skipped and never cause inequality. A null cell
+                                    // equals only a null cell.
+                                    if (item == null || item2 == null)
+                                    {
+                                        if (item != null || item2 != null)
+                                        {
+                                            return false;
+                                        }
+                                    }
+                                    else if (item.GetType() == typeof(string))
                                     {
                                         if (string.Compare(item.ToString(), item2.ToString()) != 0)
                                         {
@@ -245,6 +256,10 @@ namespace MelraTo
                                         {
                                             return false;
                                         }
+                                    }
+                                    else if ((object.ReferenceEquals(item.GetType(), typeof(float)) || object.ReferenceEquals(item.GetType(), typeof(double))) && !item.Equals(item2))
+                                    {
+                                        return false;
                                     }
                                 }
                             }
@@ -364,7 +379,7 @@ namespace MelraTo
                 // Clear false, so existing cells keep their values.
                 if (matrix == null || Row >= matrix.Count || Col >= m_ColCount)
                 {
-                    CreateArray(Row + 1, Col + 1, false);
+                    CreateArray(Row + 1, Math.Max(Col + 1, m_ColCount), false);
                 }
                 m_Matrix![Row][Col] = Value;
                 // Writing any single cell marks the whole container as MATRIX and sets its data
@@ -382,7 +397,7 @@ namespace MelraTo
                 List<List<object>>? matrix = m_Matrix;
                 if (matrix == null || Row >= matrix.Count || Col >= m_ColCount)
                 {
-                    CreateArray(Row + 1, Col + 1, false);
+                    CreateArray(Row + 1, Math.Max(Col + 1, m_ColCount), false);
                 }
                 m_Matrix![Row][Col] = Value;
                 m_AllocType = AllocationType.MATRIX;
@@ -398,7 +413,7 @@ namespace MelraTo
                 List<List<object>>? matrix = m_Matrix;
                 if (matrix == null || Row >= matrix.Count || Col >= m_ColCount)
                 {
-                    CreateArray(Row + 1, Col + 1, false);
+                    CreateArray(Row + 1, Math.Max(Col + 1, m_ColCount), false);
                 }
                 m_Matrix![Row][Col] = Value;
                 m_AllocType = AllocationType.MATRIX;
@@ -414,7 +429,7 @@ namespace MelraTo
                 List<List<object>>? matrix = m_Matrix;
                 if (matrix == null || Row >= matrix.Count || Col >= m_ColCount)
                 {
-                    CreateArray(Row + 1, Col + 1, false);
+                    CreateArray(Row + 1, Math.Max(Col + 1, m_ColCount), false);
                 }
                 m_Matrix![Row][Col] = Value;
                 m_AllocType = AllocationType.MATRIX;
@@ -430,7 +445,7 @@ namespace MelraTo
                 List<List<object>>? matrix = m_Matrix;
                 if (matrix == null || Row >= matrix.Count || Col >= m_ColCount)
                 {
-                    CreateArray(Row + 1, Col + 1, false);
+                    CreateArray(Row + 1, Math.Max(Col + 1, m_ColCount), false);
                 }
                 m_Matrix![Row][Col] = Obj;
                 m_AllocType = AllocationType.MATRIX;
@@ -655,9 +670,8 @@ namespace MelraTo
                 if (m_Matrix != null && Col < m_ColCount && Row < m_Matrix!.Count)
                 {
                     List<object> list = m_Matrix[Row];
-                    // A null cell makes ToString throw here, unlike the vector string read, which
-                    // returns an empty string for a null cell.
-                    Item = list[Col].ToString();
+                    // A null cell reads as an empty string, as in the vector string read.
+                    Item = list[Col]?.ToString() ?? "";
                 }
                 else
                 {
@@ -742,7 +756,7 @@ namespace MelraTo
                     int rowCount = matrix!.Count;
                 }
                 List<object> list = m_Matrix![Row];
-                Item = ChangeTheType(list[Col], typeof(object));
+                Item = list[Col];
             }
         }
 
@@ -1128,7 +1142,16 @@ namespace MelraTo
                 {
                     // Convert.ChangeType follows the current culture, so the decimal separator in
                     // the string must match it.
-                    Obj = Convert.ChangeType(Obj, RequestedType);
+                    try
+                    {
+                        Obj = Convert.ChangeType(Obj, RequestedType);
+                    }
+                    catch (FormatException)
+                    {
+                        // Text the requested type cannot parse, such as a decimal read as an
+                        // integer, gives null.
+                        Obj = null!;
+                    }
                     return Obj;
                 }
                 Obj = null!;
