@@ -611,9 +611,8 @@ namespace MelraTo
 				System.Diagnostics.Trace.TraceInformation("OnAfterCheck2");
 				m_BeInAfterCheckEvent = true;
 
-				// Index 0 is treated as "select all" without checking its text, so the first value
-				// node of a list without "select all" also toggles every other node.
-				if (e.Node.Index == 0) {
+				// Index 0 is treated as "select all" only when its text is the select-all entry.
+				if (e.Node.Index == 0 && string.Compare(e.Node.Text, DataGridViewAutoFilterColumnHeaderCell.SELECT_ALL) == 0) {
 					//click SelectAll to check/uncheck child nodes also
 					for (int tempIndex = 1; tempIndex < Items.Count; tempIndex++)
 						SetItemChecked(tempIndex, GetItemChecked(0));
