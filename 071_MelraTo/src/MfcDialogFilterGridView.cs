@@ -244,6 +244,7 @@ namespace MelraTo
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
+            base.OnCellPainting(e);
             // Only the top-left corner cell, where row and column headers meet, is painted here.
             // Every other cell keeps the default painting.
             if (e.ColumnIndex == -1
@@ -543,6 +544,8 @@ namespace MelraTo
                 // image drawn at Left + 2, and uses the rest of the width.
                 RectangleF rectF = new RectangleF(cellBounds2.Left + nImageWidth + 4, cellBounds2.Top + 1 + (float)nMoveUp, cellBounds2.Width - 4 - nImageWidth, strTextSize.Height);
                 e.Graphics.DrawString(text, this.Font, SystemBrushes.ControlText, rectF, strFormat);
+                strFormat.Dispose();
+                img.Dispose();
                 e.Handled = true;
             }
         }
