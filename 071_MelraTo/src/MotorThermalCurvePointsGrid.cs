@@ -243,6 +243,7 @@ namespace MelraTo
                             }
                             catch (Exception)
                             {
+                                continue;
                             }
 
                             points.Add(pCurPoint);                           
