@@ -393,8 +393,9 @@ namespace MelraTo
                             catch (Exception)
                             {
                                 this.Text = bkupText;
-                                // Returning here skips base.OnLeave, so Leave handlers do not fire
-                                // when the text reverts.
+                                // Leave handlers still fire when the text reverts, without the
+                                // modified flag or recolouring.
+                                base.OnLeave(e);
                                 return;
                             }
                         }
@@ -423,6 +424,7 @@ namespace MelraTo
                             catch (Exception)
                             {
                                 this.Text = bkupText;
+                                base.OnLeave(e);
                                 return;
                             }
                         }
@@ -459,6 +461,7 @@ namespace MelraTo
                         catch (System.Exception)
                         {
                             this.Text = bkupText;
+                            base.OnLeave(e);
                             return;
                         }
                     }
