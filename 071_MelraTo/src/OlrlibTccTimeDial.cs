@@ -189,6 +189,7 @@ namespace MelraTo
             ((ISupportInitialize)this).BeginInit();
             // The grid is sized to the input up front, so the SetRowValue calls below land on
             // existing rows. SetRowValue ignores any index outside RowCount.
+            this.RowCount = 0;
             this.RowCount = count;
 
             object[] arr = new object[count];
@@ -302,9 +303,9 @@ namespace MelraTo
                 val[0] = ((TimeDialSort)arr2[n]).GetTimeDial();
                 val[1] = ((TimeDialSort)arr2[n]).GetTime();
                 val[2] = ((TimeDialSort)arr2[n]).GetMultiples();
-                val[3] = ((TimeDialSort)arr2[n]).GetHidden1();
-                val[4] = ((TimeDialSort)arr2[n]).GetHidden2();
-                val[5] = ((TimeDialSort)arr2[n]).GetHidden3();
+                val[3] = ((TimeDialSort)arr2[n]).GetHidden1() != 0;
+                val[4] = ((TimeDialSort)arr2[n]).GetHidden2() != 0;
+                val[5] = ((TimeDialSort)arr2[n]).GetHidden3() != 0;
                 // Values are floats and bools here, which are the types SetRowValue formats or
                 // stores.
                 SetRowValue(n, val);
@@ -350,12 +351,15 @@ namespace MelraTo
 
             string sTmp = Clipboard.GetText();
             String[] sTmps = sTmp.Split('\n');
+            int lineCount = sTmps.Length;
+            if (sTmps[sTmps.Length - 1].Length == 0)
+                lineCount--;
 
             if (row == -1)
             {
-                // Length - 1 treats the last piece after the final '\n' as empty. For example
+                // An empty last piece after the final '\n' is not counted. For example
                 // "a\nb\n" splits into 3 pieces and needs 2 rows.
-                for (int j = 0; j < sTmps.Length - 1; j++)
+                for (int j = 0; j < lineCount; j++)
                 {
                     AddRow();
                 }
@@ -364,12 +368,12 @@ namespace MelraTo
             else
             {
                 // Appends rows until the lines from row onward fit.
-                if (this.RowCount - row < sTmps.Length - 1)
+                if (this.RowCount - row < lineCount)
                 {
                     do
                     {
                         AddRow();
-                    } while (this.RowCount - row < sTmps.Length - 1);
+                    } while (this.RowCount - row < lineCount);
                 }
             }
 
