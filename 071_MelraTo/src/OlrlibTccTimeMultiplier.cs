@@ -132,7 +132,7 @@ namespace MelraTo
                 {
                     if (cell.ColumnIndex == m_discrete.Index)
                     {
-                        value[cell.ColumnIndex] = cell.Value.ToString();
+                        value[cell.ColumnIndex] = Convert.ToString(cell.Value);
                     }
                     else
                     {
