@@ -324,9 +324,9 @@ namespace MelraTo
                 // OTherwise, check for changed data and handle ...
             else
             {
-                // Looks up the row's modified flag for every formatted cell. Only the percent
+                // Looks up the row's modified flag for every formatted cell in a data row. Only the percent
                 // loading cell is recoloured, using VerifyColor for both normal and selected text.
-                Object value = this[m_modified.Index, e.RowIndex].Value;
+                Object value = (e.RowIndex >= 0) ? this[m_modified.Index, e.RowIndex].Value : null;
                 bool bModified = false;
                 if (value != null)
                 {
