@@ -270,7 +270,7 @@ namespace MelraTo
         private void m_Grid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             //If radio button was clicked
-            if (e.ColumnIndex == 1 || e.ColumnIndex == 3)
+            if (e.RowIndex >= 0 && (e.ColumnIndex == 1 || e.ColumnIndex == 3))
             {
                 //Swap out images between the From and To radio buttons
                 object oldValue = m_Grid.Rows[e.RowIndex].Cells[1].Value;
