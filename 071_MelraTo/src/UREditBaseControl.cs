@@ -430,7 +430,7 @@ namespace MelraTo
         public void EditingControlShowing(object sender,
             DataGridViewEditingControlShowingEventArgs e)
         {
-            if (sender as DataGridViewComboBoxEditingControl != null)
+            if (e.Control as DataGridViewComboBoxEditingControl != null)
             {
                 ComboBox cb = e.Control as ComboBox;
                 // DropDown style lets the user type text that is not in the list.
@@ -441,9 +441,9 @@ namespace MelraTo
         public void CellValidating(object sender,
             DataGridViewCellValidatingEventArgs e)
         {
-            if (sender as DataGridViewComboBoxEditingControl != null)
+            if (m_GridControl.EditingControl as DataGridViewComboBoxEditingControl != null)
             {
-                ComboBox cb = sender as ComboBox;
+                ComboBox cb = m_GridControl.EditingControl as ComboBox;
                 string newText = e.FormattedValue.ToString();
 
                 // Typed text is added to the column's items so the new value passes as a valid
