@@ -78,7 +78,7 @@ namespace MelraTo
 
             UREditInputData data = (UREditInputData)obj;
             // Only TerminalName counts toward equality, so two rows with the same name match even
-            // when the other fields differ. The subclasses follow the same rule.
+            // when the other fields differ. Phase, ground and voltage inputs follow the same rule.
             if (data.TerminalName != this.TerminalName) return false;
 
             return true;
@@ -333,9 +333,9 @@ namespace MelraTo
             if (this.GetType() != obj.GetType()) return false;
 
             UREditDigitalInputData data = (UREditDigitalInputData)obj;
-            // TerminalName is never set by this class's constructors, so equality here falls to
-            // the base field.
-            if (data.TerminalName != this.TerminalName) return false;
+            // TerminalName is never set by this class's constructors, so digital inputs are
+            // matched by InputId.
+            if (data.InputId != this.InputId) return false;
 
             return true;
         }
@@ -390,7 +390,7 @@ namespace MelraTo
             if (this.GetType() != obj.GetType()) return false;
 
             UREditMappingInputData data = (UREditMappingInputData)obj;
-            if (data.TerminalName != this.TerminalName) return false;
+            if (data.m_SourceId != this.m_SourceId || data.m_Label != this.m_Label) return false;
 
             return true;
         }
