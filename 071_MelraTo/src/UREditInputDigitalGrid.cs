@@ -12,6 +12,7 @@ namespace MelraTo
     {
         private List<string> m_RelayTagsList = new List<string>();
         private string m_LastDevAssignType = "";
+        private int m_LastDevAssignRow = -1;
 
         public bool m_ZsiEnabled = true;
 
@@ -117,9 +118,9 @@ namespace MelraTo
                     if (true == ConfirmBox("Are you sure you want to delete this item.\nThis item may be referenced in other locations of the library"))
                     {
                         iRow = m_GridControl.SelectedRows[0].Index;
-                        // The row is removed by its grid index, which assumes grid rows follow
-                        // table order.
-                        m_Tbl.Rows.RemoveAt(iRow);
+                        // The row is removed through the data row bound to the selected grid row,
+                        // so the grid order does not matter.
+                        m_Tbl.Rows.Remove(((DataRowView)m_GridControl.SelectedRows[0].DataBoundItem).Row);
 
                         m_GridControl.ClearSelection();
 
@@ -173,11 +174,12 @@ namespace MelraTo
             if (m_GridControl.CurrentCell.ColumnIndex == 1)  //Combo Box
             {
                 DevAssignType = GetComboSelectedItem(combo);
-                // Remembers the last type chosen so the ID and signal lists are refilled only when
-                // it really changes; choosing the same type again keeps the current selections.
-                if (DevAssignType != m_LastDevAssignType)
+                // Remembers the last type and row chosen so the ID and signal lists are refilled only
+                // when either really changes; choosing the same type again keeps the current selections.
+                if (DevAssignType != m_LastDevAssignType || m_GridControl.CurrentCell.RowIndex != m_LastDevAssignRow)
                 {
                     m_LastDevAssignType = DevAssignType;
+                    m_LastDevAssignRow = m_GridControl.CurrentCell.RowIndex;
                     FillDevAssignIdCombo(m_GridControl.CurrentCell.RowIndex, DevAssignType, "");
                     FillSignalTypeCombo(m_GridControl.CurrentCell.RowIndex, DevAssignType, "");
                 }
