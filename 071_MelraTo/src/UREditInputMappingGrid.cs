@@ -137,6 +137,12 @@ namespace MelraTo
 			System.Data.DataRow row = this.m_Tbl.NewRow();
 			// set the row source id
 			row[0] = SourceId;
+			row[1] = Type;
+			row[2] = Label;
+			row[3] = Setting;
+			// the combobox shows only values from its list, so add the setting if it is not there
+			if(Setting != null && !columnSettingDataGridViewComboBoxColumn.Items.Contains(Setting))
+				columnSettingDataGridViewComboBoxColumn.Items.Add(Setting);
 			// add it to the table
 			m_Tbl.Rows.Add(row);
 			// get the index of the new row
@@ -147,7 +153,7 @@ namespace MelraTo
 			// and the -1 is passed back to the caller.
 			if(index >= 0)
 				m_GridControl.Rows[index].Selected = true;
-			// Only the source id is stored in the new row. The other three columns are left empty.
+			// The source id, type, label and setting are all stored in the new row.
 			return index;
 		}
 		#endregion Overrideable methods
