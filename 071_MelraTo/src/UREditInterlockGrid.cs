@@ -258,9 +258,8 @@ namespace MelraTo
                     SelectText = GetComboValue(cell);
                 }
 
-                // The action list is rebuilt for every row using the saved device type, not each
-                // row's own type.
-                FillActionCombo(i, m_DeviceTypeMelnetor, SelectText);
+                // The action list is rebuilt for every row using that row's own device type.
+                FillActionCombo(i, CellToString(m_GridControl.Rows[i].Cells[0].Value), SelectText);
             }
 
 
@@ -434,6 +433,15 @@ namespace MelraTo
 
             // Sorted before picking so that an empty request takes the first ID in comparer order.
             DeviceIDs.Sort(new CDalvivanLessThanGenericComparer());
+
+            // Take every other row's existing pick out of the pool before the edited row picks.
+            for (int i = 0; i < m_GridControl.RowCount; i++)
+            {
+                DataGridViewComboBoxCell otherId = (DataGridViewComboBoxCell)m_GridControl.Rows[i].Cells[1];
+                DataGridViewComboBoxCell otherType = (DataGridViewComboBoxCell)m_GridControl.Rows[i].Cells[0];
+                if (i != Row && otherId.Items.Count > 0 && GetComboValue(otherType).Trim().ToUpper() == DeviceType)
+                    DeviceIDs.Remove(GetComboValue(otherId));
+            }
 
 
             //=============================
@@ -612,11 +620,9 @@ namespace MelraTo
                     }
                     else
                     {
-                        // Fallback when the element can't be selected: this reads the caller's
-                        // cell ComboCell (the edited row), not idCombo, so the value comes from
-                        // the other row's item list. ComboCell must have at least one item by this
-                        // point.
-                        idCombo.Value = ComboCell.Items[0].ToString();
+                        // Fallback when the element can't be selected: the first item of this
+                        // row's own list, which always has at least one item by this point.
+                        idCombo.Value = idCombo.Items[0].ToString();
                     }
 
                 }
