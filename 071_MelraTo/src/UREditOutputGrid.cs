@@ -16,6 +16,7 @@ namespace MelraTo
 	{
 		private List<string> m_RelayTagsList = new List<string>();
 		private string m_LastElementType = "";
+		private int m_LastElementRow = -1;
 
 		public List<string> m_OcLevel = new List<string>();
 		public int m_OCLevelNum = -1;
@@ -77,9 +78,9 @@ namespace MelraTo
 					if (ConfirmBox("Are you sure you want to delete this item. This item may be referenced in other locations of the library"))
 					{
 						iIndex = m_GridControl.SelectedRows[0].Index;
-						// The grid row index is used as a table index. This holds only while the
-						// view is unsorted and unfiltered. The removed ID stays in the tag list.
-						m_Tbl.Rows.RemoveAt(iIndex);
+						// The table row is taken from the selected grid row, so sorting does not
+						// change which record is removed. The removed ID stays in the tag list.
+						m_Tbl.Rows.Remove(((DataRowView)m_GridControl.SelectedRows[0].DataBoundItem).Row);
 						m_GridControl.ClearSelection();
 						iCount = m_GridControl.Rows.Count;
 						if (iCount > 0)
@@ -126,11 +127,12 @@ namespace MelraTo
 			{
 				RelayElementCurr = GetComboSelectedItem(cb);
 
-				// The level list is refilled only when the element differs from the last one seen,
-				// so reselecting the same element keeps the level choices.
-				if (RelayElementCurr != m_LastElementType)
+				// The level list is refilled only when the element or row differs from the last one
+				// seen, so reselecting the same element in the same row keeps the level choices.
+				if (RelayElementCurr != m_LastElementType || m_GridControl.CurrentCell.RowIndex != m_LastElementRow)
 				{
 					m_LastElementType = RelayElementCurr;
+					m_LastElementRow = m_GridControl.CurrentCell.RowIndex;
 					FillLevelCombo(m_GridControl.CurrentCell.RowIndex, RelayElementCurr,"");
 				}
 			}
@@ -223,9 +225,8 @@ namespace MelraTo
 				{
 					DataGridViewComboBoxCell cbCell;
 					cbCell = (DataGridViewComboBoxCell)m_GridControl.Rows[i].Cells[2];
-					// The element name passed here is read from the level cell, column 2, not from
-					// column 1.
-					FillLevelCombo(i, cbCell.Value.ToString(), LevelReqSelect);
+					// The element name is read from the element cell, column 1.
+					FillLevelCombo(i, LevelReqSelect);
 				}
 			}
 		}
