@@ -541,10 +541,15 @@ namespace MelraTo
 
                 int minIndex = 0;
                 float minVal = 0.0f;
-                // Unlike UpdateControlType, this scan does not skip inactive rows, so the locked
-                // row can differ from the one that UpdateControlType forces.
+                // Like UpdateControlType, this scan skips inactive rows, so the locked row is the
+                // one that UpdateControlType forces.
                 for (int i = 0, j = RowCount - 1; i < j; ++i)
                 {
+                    ExDataGridViewImageCell cell = this[m_active.Index, i] as ExDataGridViewImageCell;
+                    if (cell != null && (Convert.ToInt32(cell.Value)==0 || Convert.ToInt32(cell.Value)==2))
+                    {
+                        continue;
+                    }
                     if (Convert.ToSingle(vals[i]) >= minVal)
                     {
                         minVal = Convert.ToSingle(vals[i]);
