@@ -218,12 +218,14 @@ namespace MelraTo
 
 				this.VSPVQVGridColumn_Study.HeaderText = "Study";
 				this.VSPVQVGridColumn_Study.Name = "VSPVQVGridColumn_Study";
+				this.VSPVQVGridColumn_Study.DataPropertyName = "VSTblColumnStudy";
 				this.VSPVQVGridColumn_Study.ValueType = System.Type.GetType("System.Boolean");
 				this.VSPVQVGridColumn_Study.Width = 80;
 				this.VSPVQVGridColumn_Study.ReadOnly = false;
 				
 				this.VSPVQVGridColumn_LoadVariation.HeaderText = "Load Variation";
 				this.VSPVQVGridColumn_LoadVariation.Name = "VSPVQVGridColumn_LoadVariation";
+				this.VSPVQVGridColumn_LoadVariation.DataPropertyName = "VSTblColumnLoadVariation";
 				this.VSPVQVGridColumn_LoadVariation.ValueType = System.Type.GetType("System.Boolean");
 				this.VSPVQVGridColumn_LoadVariation.ReadOnly = false;
 
