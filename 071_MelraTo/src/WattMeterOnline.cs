@@ -2213,8 +2213,8 @@ namespace MelraTo
                         if (pc != null)
                         {
                             iStatus = Convert.ToInt32(pc.Value);
-                            // Statuses 2 and above are lowered by 2. On an SLE cell in state 5 to
-                            // 8 this gives 3 to 6, which does not keep the same image family.
+                            // Statuses 2 and above are lowered by 2. SLE cells lower only the red
+                            // states 2, 3, 7 and 8, so each box keeps its image family.
                             if (iStatus > 1 && this.m_verifyBits[(int)iCol, m_tag.Index])
                             {
                                 pc.Value = (iStatus - 2);
@@ -2225,7 +2225,7 @@ namespace MelraTo
                         if (pcSleCell != null)
                         {
                             iStatus = Convert.ToInt32(pcSleCell.Value);
-                            if (iStatus > 1 && this.m_verifyBits[(int)iCol, m_sle.Index])
+                            if ((iStatus == 2 || iStatus == 3 || iStatus == 7 || iStatus == 8) && this.m_verifyBits[(int)iCol, m_sle.Index])
                             {
                                 pcSleCell.Value = (iStatus - 2);
                             }
@@ -2253,8 +2253,8 @@ namespace MelraTo
         }
 
         /// <summary>
-        /// A row is shown if every active filter accepts it. For image and online columns, the last
-        /// active one of them decides the result. Text columns reject the row as soon as its value
+        /// A row is shown if every active filter accepts it. Image and online columns reject the
+        /// row when its category is unchecked there. Text columns reject the row as soon as its value
         /// is missing from the filter or unchecked there.
         /// </summary>
         protected override bool MatchedCriteria(DataGridViewRow row)
@@ -2350,6 +2350,10 @@ namespace MelraTo
                         }
                     }
                     else
+                    {
+                        return false;
+                    }
+                    if (!flag)
                     {
                         return false;
                     }
