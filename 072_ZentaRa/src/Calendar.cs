@@ -67,11 +67,11 @@ namespace ZentaRa
             // the timestamp that was read.
             SQL.Append("UPDATE [RalmeRix].[dbo].[ITCalendar] SET [Content]='");
             SQL.Append(m_Content == null ? null : m_Content.Replace("'", "''"));
-            SQL.Append("' WHERE [UpdateTS]='");
+            SQL.Append("' WHERE [UpdateTS]=");
             // Throws when the calendar was built without a timestamp, as with the parameterless or
             // content-only constructors.
-            SQL.Append(m_UpdateTS.ToString().Replace("'", "''"));
-            SQL.Append("'");
+            byte[] tsBytes = m_UpdateTS as byte[];
+            SQL.Append(tsBytes != null ? "0x" + BitConverter.ToString(tsBytes).Replace("-", "") : "'" + m_UpdateTS.ToString().Replace("'", "''") + "'");
             return SQL.ToString();
         }
 
@@ -153,19 +153,21 @@ namespace ZentaRa
             int rval = 0;
             if (cs != null) {
                 try {
-                    DbCommand updCmd = this.GetUpdateSQLCommand(cs);
+                    using (DbCommand updCmd = this.GetUpdateSQLCommand(cs)) {
                     
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection myConection = factory.CreateConnection();
+                    using (DbConnection myConection = factory.CreateConnection()) {
                     myConection.ConnectionString = cs.ConnectionString;
                     updCmd.Connection = myConection;
 
                     myConection.Open();
                     rval =  updCmd.ExecuteNonQuery();
+                    }
+                    }
                 }
                 catch (Exception ex) {
                     // The message is built but never shown or rethrown, so a failure only shows as
-                    // a 0 return value. The connection is not closed here.
+                    // a 0 return value. The connection is closed when its using block ends.
                     string msgCaption = "There's an error when updating Calendar record to SQL server. Please check the <connectionStrings> section in your ETAP.exe.config file, and make sure the SQL server is in service.\n\nError message: ";
                     msgCaption += ex.Message; 
                 }
@@ -179,9 +181,8 @@ namespace ZentaRa
                 throw new ArgumentException("CompareTo() argument is not a Calendar", "obj");
             }
 
-            // Every Calendar compares as less than any other, so sorting gives no meaningful
-            // order.
-            return -1;
+            // Calendars are ordered by their identifier.
+            return string.Compare(m_CalendarID, ((Calendar)obj).m_CalendarID, StringComparison.Ordinal);
         }
         #endregion
 
