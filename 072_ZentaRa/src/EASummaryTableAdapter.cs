@@ -113,9 +113,10 @@ namespace ZentaRa {
 			return dataTable;
 		}
 
-        // This method reuses the main command with a where clause for a single device.
+        // This method builds its own command with a where clause for a single device.
         public virtual EASummaryDataTable GetDataPerDevice(String device) {
-            SqlCommand userCommand = CommandCollection[0];
+            SqlCommand userCommand = new SqlCommand();
+            userCommand.Connection = this.Connection;
             // Unlike the section commands, this text does not exclude '<ScheduleSum>' rows, so
             // summary rows with a matching ElementID are returned as well.
             string sub = "SELECT ElementID, ScheduleName, Period, MeterName, MType, AtTime, Season, TOU, Area, Zone, Region, Quality, C0Plus, C0Minus, C1Plus, C1Minus, "
@@ -125,9 +126,6 @@ namespace ZentaRa {
 				+ "ScheduleType, ScheduleModel, UD_VA1, UD_VA2, UD_VA3, UD_VA4, UD_VA5 FROM dbo.EASummary WHERE Period="; 
 			string sqlCommand = String.Format("{0}{1} AND ElementID=@ElementID",sub,Period);
 			userCommand.CommandText = sqlCommand;
-            // Command 0 is reused on every call, so earlier parameters are cleared first. Without
-            // this, a second call would add @ElementID twice.
-            userCommand.Parameters.Clear();
             // A null device is sent as an empty string rather than as DBNull.
             userCommand.Parameters.AddWithValue("@ElementID", (object)device ?? string.Empty);
             EASummaryDataTable dataTable = null;
@@ -181,11 +179,12 @@ namespace ZentaRa {
             dataTable.MySection = Convert.ToInt16(GetHourSection(time));
             try
             {
+                SqlDependency dependency = new SqlDependency(userCommand);
                 this.Adapter.Fill(dataTable);
                 // Start monitoring for any change to the data when rows were returned.
                 if (0 < dataTable.Rows.Count)
                 {
-                    currentDependency = new SqlDependency(userCommand);
+                    currentDependency = dependency;
                 }
             }
             catch (Exception ex)
@@ -198,8 +197,7 @@ namespace ZentaRa {
 
         public virtual EASummaryDataTable GetData(string queryString)
         {
-            _commandCollection[0].CommandText = queryString;
-            this.Adapter.SelectCommand = _commandCollection[0];
+            this.Adapter.SelectCommand = new SqlCommand(queryString, this.Connection);
             EASummaryDataTable dataTable = new EASummaryDataTable();
             dataTable.MyTime = _datetime;
             this.Adapter.Fill(dataTable);
