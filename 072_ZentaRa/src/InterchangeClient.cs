@@ -314,7 +314,12 @@ namespace ZentaRa
                     int end = FullXml.IndexOf("=\"", p);
                     if (-1 < end)
                     {	// Move past the namespace value
-                        start = FullXml.IndexOf("\" ", end + 1) + 1;
+                        int close = FullXml.IndexOf('"', end + 2);
+                        if (-1 == close)
+                        {
+                            break;
+                        }
+                        start = close + 1;
                     }
                     p = FullXml.IndexOf("xmlns:", start);
                 }
