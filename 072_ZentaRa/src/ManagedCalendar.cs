@@ -521,7 +521,7 @@ namespace ZentaRa
                     firstDayOfNextCalendarYear = firstDayOfCalendarYear.AddYears(1);
                     break;
                 case 2:
-                    firstDayOfCalendarYear = new DateTime(dt.Year, this.YearIn, FebEndDate, 0, 0, 0, DateTimeKind.Local);
+                    firstDayOfCalendarYear = new DateTime(dt.Year, this.YearIn, (FebEndDate == 29 && !DateTime.IsLeapYear(dt.Year)) ? 28 : FebEndDate, 0, 0, 0, DateTimeKind.Local);
                     firstDayOfCalendarYear = firstDayOfCalendarYear.AddDays(1);
                     firstDayOfNextCalendarYear = firstDayOfCalendarYear.AddYears(1);
                     break;
@@ -574,9 +574,11 @@ namespace ZentaRa
             if (dt >= firstDayOfCalendarYear && dt < firstDayOfNextCalendarYear) {
                 return firstDayOfCalendarYear;
             }
+            if (dt >= firstDayOfNextCalendarYear) {
+                return firstDayOfNextCalendarYear;
+            }
             // Dates before the start fall into the year that began twelve months earlier. A date
-            // on or after the next start also gets the earlier start, so the result is only right
-            // for dates before the next year begins.
+            // on or after the next start gets the next start.
             return firstDayOfCalendarYear.AddYears(-1);
         }
         #endregion
