@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace ZentaRa
@@ -1783,10 +1784,9 @@ namespace ZentaRa
         }
 
         /// <summary>
-        /// Float reader with the same keep-on-failure rule. float.Parse follows the current
-        /// culture, so the decimal separator expected in the XML depends on where the program runs.
-        /// For example, "0.5" parses as one half only under a culture whose decimal separator is a
-        /// period.
+        /// Float reader with the same keep-on-failure rule. float.Parse uses the invariant
+        /// culture, so the XML is expected to use a period as decimal separator wherever the
+        /// program runs. For example, "0.5" parses as one half.
         /// </summary>
         void LoadSingleAttributeFromXML(XmlAttributeCollection col, string key, ref float var)
         {
@@ -1798,7 +1798,7 @@ namespace ZentaRa
                 {
                     if (node.Value != null)
                     {
-                        float val = float.Parse(node.Value);
+                        float val = float.Parse(node.Value, CultureInfo.InvariantCulture);
                         var = val;
                     }
                 }
@@ -1823,7 +1823,7 @@ namespace ZentaRa
                 {
                     if (node.Value != null)
                     {
-                        double val = double.Parse(node.Value);
+                        double val = double.Parse(node.Value, CultureInfo.InvariantCulture);
                         var = val;
                     }
                 }
