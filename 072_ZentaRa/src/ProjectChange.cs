@@ -320,13 +320,15 @@ namespace ZentaRa
                     DbCommand updateCommand = GetUpdateSQLCommand(cs);
 
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    // The connection is opened but not closed or disposed here.
-                    DbConnection conn = factory.CreateConnection();
-                    conn.ConnectionString = cs.ConnectionString;
-                    updateCommand.Connection = conn;
-                    conn.Open();
+                    // The connection is disposed when the call ends.
+                    using (DbConnection conn = factory.CreateConnection())
+                    {
+                        conn.ConnectionString = cs.ConnectionString;
+                        updateCommand.Connection = conn;
+                        conn.Open();
 
-                    result = updateCommand.ExecuteNonQuery();
+                        result = updateCommand.ExecuteNonQuery();
+                    }
                 }
                 catch (System.Exception ex)
                 {
@@ -377,12 +379,14 @@ namespace ZentaRa
                     DbCommand removeCommand = GetDeleteSQLCommand(cs);
 
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection conn = factory.CreateConnection();
-                    conn.ConnectionString = cs.ConnectionString;
-                    removeCommand.Connection = conn;
-                    conn.Open();
+                    using (DbConnection conn = factory.CreateConnection())
+                    {
+                        conn.ConnectionString = cs.ConnectionString;
+                        removeCommand.Connection = conn;
+                        conn.Open();
 
-                    result = removeCommand.ExecuteNonQuery();
+                        result = removeCommand.ExecuteNonQuery();
+                    }
                 }
                 catch (System.Exception ex)
                 {
@@ -449,12 +453,14 @@ namespace ZentaRa
                     DbCommand insertCommand = GetInsertSQLCommand(cs);
 
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection conn = factory.CreateConnection();
-                    conn.ConnectionString = cs.ConnectionString;
-                    insertCommand.Connection = conn;
-                    conn.Open();
+                    using (DbConnection conn = factory.CreateConnection())
+                    {
+                        conn.ConnectionString = cs.ConnectionString;
+                        insertCommand.Connection = conn;
+                        conn.Open();
 
-                    result = insertCommand.ExecuteNonQuery();
+                        result = insertCommand.ExecuteNonQuery();
+                    }
                 }
                 catch (System.Exception ex)
                 {
@@ -593,7 +599,7 @@ namespace ZentaRa
         private int ExecuteNonQuery(DbCommand c, ConnectionStringSettings cs)
         {
             // Shared runner for the *ToDB methods. It has the same contract as Update: 0 on a null
-            // cs or any caught error, and the connection is not closed here.
+            // cs or any caught error, and the connection is disposed when the call ends.
             int result = 0;
             if (null != cs)
             {
@@ -602,12 +608,14 @@ namespace ZentaRa
                     DbCommand retCommand = c;
 
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection conn = factory.CreateConnection();
-                    conn.ConnectionString = cs.ConnectionString;
-                    retCommand.Connection = conn;
-                    conn.Open();
+                    using (DbConnection conn = factory.CreateConnection())
+                    {
+                        conn.ConnectionString = cs.ConnectionString;
+                        retCommand.Connection = conn;
+                        conn.Open();
 
-                    result = retCommand.ExecuteNonQuery();
+                        result = retCommand.ExecuteNonQuery();
+                    }
                 }
                 catch (System.Exception ex)
                 {
@@ -761,7 +769,13 @@ namespace ZentaRa
         {
             if (obj is ProjectChange)
             {
-                return -1;
+                ProjectChange other = (ProjectChange)obj;
+                int c = String.CompareOrdinal(m_ElementID, other.m_ElementID);
+                if (0 == c)
+                    c = m_GID.CompareTo(other.m_GID);
+                if (0 == c)
+                    c = String.CompareOrdinal(m_Module, other.m_Module);
+                return c;
             }
             throw new ArgumentException("CompareTo() argument is not a ProjectChange", "obj");
         }
