@@ -108,7 +108,7 @@ namespace ZentaRa
 			// GID is sent as a signed Int, so values above int.MaxValue reach the database as
 			// negative numbers.
 			SqlParameter pGid = new SqlParameter("@GID", SqlDbType.Int);
-			pGid.Value = this.m_GID;
+			pGid.Value = unchecked((int)this.m_GID);
 			dbCommand.Parameters.Add(pGid);
 
 			SqlParameter pAction = new SqlParameter("@Action", SqlDbType.NChar, 3);
@@ -166,7 +166,7 @@ namespace ZentaRa
 			dbCommand.Parameters.Add(pElementID);
 
 			SqlParameter pGid = new SqlParameter("@GID", SqlDbType.Int);
-			pGid.Value = this.m_GID;
+			pGid.Value = unchecked((int)this.m_GID);
 			dbCommand.Parameters.Add(pGid);
 
 			SqlParameter pModule = new SqlParameter("@Module", SqlDbType.NChar, 3);
@@ -215,7 +215,7 @@ namespace ZentaRa
 		{
 			StringBuilder SQL = new StringBuilder();
 			SQL.Append("SELECT * FROM [RalmeRix].[dbo].[ProjectState] WHERE [GID]=");
-			SQL.Append(gid);
+			SQL.Append(unchecked((int)gid));
 			return SQL.ToString();
 		}
 
@@ -236,7 +236,7 @@ namespace ZentaRa
 			SQL.Append(EscapeSqlText(Module.ToString()));
 			SQL.Append("' and [GID]=");
 			// GID is written in decimal and unquoted, so the comparison is numeric.
-			SQL.Append(GID.ToString());
+			SQL.Append(unchecked((int)GID).ToString());
 			return SQL.ToString();
 		}
 
@@ -290,12 +290,14 @@ namespace ZentaRa
 				DbCommand dbCommand = c;
 
 				DbProviderFactory dbProviderFactory = DbProviderFactories.GetFactory(cs.ProviderName);
-				DbConnection dbConn = dbProviderFactory.CreateConnection();
-				dbConn.ConnectionString = cs.ConnectionString;
-				dbCommand.Connection = dbConn;
-				dbConn.Open();
+				using (DbConnection dbConn = dbProviderFactory.CreateConnection())
+				{
+					dbConn.ConnectionString = cs.ConnectionString;
+					dbCommand.Connection = dbConn;
+					dbConn.Open();
 
-				rows = dbCommand.ExecuteNonQuery();
+					rows = dbCommand.ExecuteNonQuery();
+				}
 			}
 
 			return rows;
