@@ -8,7 +8,7 @@ namespace ZentaRa
 	public class SafeGet
 	{
 		/// <summary>
-		/// The parse result is discarded, so this always returns Modified.
+		/// A non-string or unparsable value returns Modified.
 		/// </summary>
 		public static ProjectChangeActionTypes Action( object obj )
 		{
@@ -16,7 +16,7 @@ namespace ZentaRa
 			{
 				try
 				{
-					Enum.Parse(typeof(ProjectChangeActionTypes), obj.ToString());
+					return (ProjectChangeActionTypes)Enum.Parse(typeof(ProjectChangeActionTypes), obj.ToString());
 				}
 				catch { }
 			}
@@ -121,7 +121,7 @@ namespace ZentaRa
 		}
 
 		/// <summary>
-		/// The parse result is discarded, so this always returns UNK.
+		/// A non-string or unparsable value returns UNK.
 		/// </summary>
 		public static ProjectChangeModuleTypes Module( object obj )
 		{
@@ -130,7 +130,7 @@ namespace ZentaRa
 			{
 				try
 				{
-					Enum.Parse(typeof(ProjectChangeModuleTypes), obj.ToString());
+					return (ProjectChangeModuleTypes)Enum.Parse(typeof(ProjectChangeModuleTypes), obj.ToString());
 				}
 				catch { }
 			}
