@@ -285,11 +285,13 @@ namespace ZentaRa
                 {
                     DbCommand cmd = c;
                     DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection con = factory.CreateConnection();
-                    con.ConnectionString = cs.ConnectionString;
-                    cmd.Connection = con;
-                    con.Open();
-                    result = cmd.ExecuteNonQuery();
+                    using (DbConnection con = factory.CreateConnection())
+                    {
+                        con.ConnectionString = cs.ConnectionString;
+                        cmd.Connection = con;
+                        con.Open();
+                        result = cmd.ExecuteNonQuery();
+                    }
                 }
                 catch (System.Exception ex)
                 {
