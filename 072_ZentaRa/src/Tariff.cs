@@ -82,10 +82,20 @@ namespace ZentaRa
             StringBuilder sb = new StringBuilder();
             sb.Append("UPDATE [RalmeRix].[dbo].[ITRates] SET [Content]='");
             sb.Append(EscapeSql(m_Content));
-            sb.Append("' WHERE [UpdateTS]='");
             // m_UpdateTS must be non-null here. A Tariff built without a DataRow has none.
-            sb.Append(m_UpdateTS.ToString());
-            sb.Append("' AND [ElementID]='");
+            byte[] ts = m_UpdateTS as byte[];
+            if (null != ts)
+            {
+                sb.Append("' WHERE [UpdateTS]=0x");
+                sb.Append(BitConverter.ToString(ts).Replace("-", ""));
+                sb.Append(" AND [ElementID]='");
+            }
+            else
+            {
+                sb.Append("' WHERE [UpdateTS]='");
+                sb.Append(m_UpdateTS.ToString());
+                sb.Append("' AND [ElementID]='");
+            }
             sb.Append(EscapeSql(m_TariffID));
             sb.Append("'");
 
@@ -146,14 +156,18 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand updateCommand = GetUpdateSQLCommand(cs);
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection connection = factory.CreateConnection();
-                    connection.ConnectionString = cs.ConnectionString;
-                    updateCommand.Connection = connection;
+                    using (DbCommand updateCommand = GetUpdateSQLCommand(cs))
+                    {
+                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
+                        using (DbConnection connection = factory.CreateConnection())
+                        {
+                            connection.ConnectionString = cs.ConnectionString;
+                            updateCommand.Connection = connection;
 
-                    connection.Open();
-                    iRowsAffected = updateCommand.ExecuteNonQuery();
+                            connection.Open();
+                            iRowsAffected = updateCommand.ExecuteNonQuery();
+                        }
+                    }
                 }
                 catch (Exception problem)
                 {
@@ -193,15 +207,18 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand insertCommand = GetInsertSQLCommand(cs);
+                    using (DbCommand insertCommand = GetInsertSQLCommand(cs))
+                    {
+                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
+                        using (DbConnection connection = factory.CreateConnection())
+                        {
+                            connection.ConnectionString = cs.ConnectionString;
+                            insertCommand.Connection = connection;
 
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection connection = factory.CreateConnection();
-                    connection.ConnectionString = cs.ConnectionString;
-                    insertCommand.Connection = connection;
-
-                    connection.Open();
-                    iRowsAffected = insertCommand.ExecuteNonQuery();
+                            connection.Open();
+                            iRowsAffected = insertCommand.ExecuteNonQuery();
+                        }
+                    }
                 }
                 catch (Exception problem)
                 {
@@ -231,15 +248,18 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand deleteCommand = GetDeleteSQLCommand(cs, tariffId);
+                    using (DbCommand deleteCommand = GetDeleteSQLCommand(cs, tariffId))
+                    {
+                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
+                        using (DbConnection connection = factory.CreateConnection())
+                        {
+                            connection.ConnectionString = cs.ConnectionString;
+                            deleteCommand.Connection = connection;
 
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection connection = factory.CreateConnection();
-                    connection.ConnectionString = cs.ConnectionString;
-                    deleteCommand.Connection = connection;
-
-                    connection.Open();
-                    iRowsAffected = deleteCommand.ExecuteNonQuery();
+                            connection.Open();
+                            iRowsAffected = deleteCommand.ExecuteNonQuery();
+                        }
+                    }
                 }
                 catch (Exception problem)
                 {
