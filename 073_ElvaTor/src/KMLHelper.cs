@@ -194,7 +194,7 @@ namespace ElvaTor
         /// <summary>
         /// Returns null when the coordinate string has fewer than two whitespace-separated tuples,
         /// so degenerate lines are dropped rather than added as one-point edges. Tuples are split
-        /// on single spaces only, so tabs or newlines between tuples produce malformed entries.
+        /// on spaces, tabs and newlines, and empty entries are discarded.
         /// </summary>
         private Edge UpdateEdge(LineStringType line, string name)
         {
@@ -204,7 +204,7 @@ namespace ElvaTor
             ret.GUID_GIS = name;
             ret.ElementType = "DISTEDGE";
             ret.Layer = 21;
-            var coords = line.coordinates.TrimStart(' ', '\r', '\n', '\t').TrimEnd(' ', '\r', '\n', '\t').Split(' ');
+            var coords = line.coordinates.Split(new[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             if (coords.Count() < 2)
                 return null;
             foreach (var coord in coords)
@@ -398,7 +398,7 @@ namespace ElvaTor
                                             if (connToBeReconnected != null)
                                             {
                                                 var con3 = connToBeReconnected;
-                                                con3.ToGisGuid = con3.ToId = con2.FromId;
+                                                con3.ToGisGuid = con3.ToId = con2.ToId;
                                                 this.etap.Distrib.AddConnection(con3, connToBeReconnected);
                                             }
                                         }
@@ -895,7 +895,7 @@ namespace ElvaTor
             // Placemarks are handled only when their folder is mapped to a non-empty alias that
             // resolves through aliasToName. All others are skipped, yet their name is still
             // recorded.
-            var f = this.mappedData.TryGetValue(parentFolderName, out matchingString);
+            var f = parentFolderName != null && this.mappedData.TryGetValue(parentFolderName, out matchingString);
             f = f && !matchingString.Equals(string.Empty);
             var isPoint = false;
 
@@ -966,9 +966,7 @@ namespace ElvaTor
                             UpdateDistSpotLoad(placemark, objName, isPoint);
                             break;
                         default:
-                            // Both branches cast to LineStringType. For a point geometry the cast
-                            // gives null, and HandleLineString then reaches l.coordinates with a
-                            // null reference.
+                            // Line geometry becomes an edge and point geometry becomes a junction.
                             if (!isPoint)
                             {
                                 if (nonUnique)
@@ -980,8 +978,8 @@ namespace ElvaTor
                             {
                                 if (nonUnique)
                                     objName = GetUniqueEdgeName();
-                                var line = placemark.AbstractGeometryTypeItem as LineStringType;
-                                HandleLineString(line, objName);
+                                var point = placemark.AbstractGeometryTypeItem as PointType;
+                                HandlePoint(point, objName);
                             }
                             break;
                     }
