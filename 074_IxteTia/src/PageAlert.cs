@@ -148,7 +148,7 @@ namespace IxteTia
         /// </summary>
         private void dynamicFlowItem_Changed(object sender, EventArgs e)
         {
-            if (m_themeHandler.InternalChange() == false)
+            if (m_themeHandler != null && m_themeHandler.InternalChange() == false)
             {
                 m_themeHandler.ApplyTheme();
             }
