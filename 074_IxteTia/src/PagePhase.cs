@@ -29,6 +29,7 @@ namespace IxteTia
             PageHelper.AddColumn(dtPhase, "Phase Type", typeof(int));
             PageHelper.AddColumn(dtPhase, "Size", typeof(float));
             PageHelper.AddColumn(dtPhase, "Type", typeof(int));
+            PageHelper.AddColumn(dtPhase, "Dirty", typeof(bool));
 
             // This order sets the initial rows. LoadPhaseDataSet later overwrites every row by
             // index, including its phase type.
@@ -76,6 +77,7 @@ namespace IxteTia
             gridGroupingPhase.TableDescriptor.GroupedColumns.Add("Phase Group");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Phase Group");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Phase Type");
+            gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Dirty");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Type");         
 
 
