@@ -44,6 +44,7 @@ namespace IxteTia
 			PageHelper.AddColumn(m_dtRouteAllData, "Color", typeof(System.Drawing.Color));
 			PageHelper.AddColumn(m_dtRouteAllData, "Size", typeof(float));
 			PageHelper.AddColumn(m_dtRouteAllData, "Route ID", typeof(int));
+			PageHelper.AddColumn(m_dtRouteAllData, "Dirty", typeof(bool));
 
 			DataTable dtData = new DataTable();
 			// Clone copies only the schema, so the grid starts empty; SetVisibleRoutes fills it.
@@ -78,6 +79,7 @@ namespace IxteTia
 			// The column stays in the data so that row copies and reads still see it; it is only
 			// hidden from view.
 			gridGroupingRoute.TableDescriptor.VisibleColumns.Remove("Route ID");
+			gridGroupingRoute.TableDescriptor.VisibleColumns.Remove("Dirty");
 
 			gridGroupingRoute.TableOptions.AllowDragColumns = false;
 			gridGroupingRoute.TableOptions.AllowSortColumns = false;
@@ -118,6 +120,7 @@ namespace IxteTia
 
             this.trackBarRouteTransparency.Enabled = !bReadOnly;
             this.numericRouteTransparency.ReadOnly = bReadOnly;
+            this.numericRouteTransparency.Enabled = !bReadOnly;
         }
 		#endregion
 
