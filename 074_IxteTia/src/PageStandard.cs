@@ -723,7 +723,7 @@ namespace IxteTia
             }
             Syncfusion.Windows.Forms.Grid.GridCurrentCell currentCell = e.TableControl.CurrentCell;
             GridTableCellStyleInfo style = e.TableControl.Model[currentCell.RowIndex, currentCell.ColIndex];
-            if (style == null)
+            if (style == null || style.TableCellIdentity.Column == null)
             {
                 return;
             }
@@ -739,7 +739,7 @@ namespace IxteTia
         private void gridGroupingStandard_TableControlCheckBoxClick(Object sender, GridTableControlCellClickEventArgs e)
         {
             GridTableCellStyleInfo ci = e.TableControl.Model[e.Inner.RowIndex, e.Inner.ColIndex];
-            if (ci.TableCellIdentity.Column.Name != "Show")
+            if (ci.TableCellIdentity.Column == null || ci.TableCellIdentity.Column.Name != "Show")
             {
                 return;
             }
