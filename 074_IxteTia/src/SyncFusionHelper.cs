@@ -18,8 +18,6 @@ namespace IxteTia
             // recursively process child controls as well.
             foreach (Control c in control.Controls)
             {
-                // Each child also stops raising validation, not only losing double buffering.
-                c.CausesValidation = false;
                 MakeUnBuffered(c);
             }
         }
