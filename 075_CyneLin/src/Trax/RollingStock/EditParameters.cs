@@ -283,6 +283,8 @@ namespace CyneLin.Trax.RollingStock
                 return;
             string varName = Utility.CellToString(TractiveEffortDGV[0, Row].Value);
             bool changed = PointsAndEquationPopups(varName, (CurveTypeItems)ComboSelect, Row, 1, tractCharacList, TabIndexes.TractEffort);
+            if (changed && Row == m_LastTractEffDgvRow && (CurveTypeItems)ComboSelect == CurveTypeItems.Points)
+                LoadTractEffPntsDgvFromList(Row);
         }
 
         private void TractEffCopyBTN_Click(object sender, EventArgs e)
@@ -317,6 +319,8 @@ namespace CyneLin.Trax.RollingStock
                     sp.poly = tractCharacList[FromIdx].speedPolyList[j].poly;
                     tractCharacList[ToIdx].speedPolyList.Insert(j, sp);
                 }
+                if (ToIdx == m_LastTractEffDgvRow)
+                    LoadTractEffPntsDgvFromList(ToIdx);
             }
         }
 
