@@ -123,19 +123,20 @@ namespace CyneLin.Trax.RollingStock
             mfrName = Mdl.mfrName;
             mdlName = Mdl.mdlName;
             type = Mdl.type;
+            typeInt = Mdl.typeInt;
             brand = Mdl.brand;
             reference = Mdl.reference;
             link = Mdl.link;
             etapCreated = Mdl.etapCreated;
             descr = Mdl.descr;
             locked = Mdl.locked;
+            tractMotor = Mdl.tractMotor;
 
 
             docs.Clear();
-            // Copies exactly ten document entries, so the source model must hold at least ten docs
-            // or indexing throws ArgumentOutOfRangeException. Only descr and fileType are carried
+            // Copies every document entry of the source model. Only descr and fileType are carried
             // over into fresh Documentation objects.
-            for (int j = 0; j < 10; j++)
+            for (int j = 0; j < Mdl.docs.Count; j++)
             {
                 Documentation doc = new Documentation();
                 doc.descr = Mdl.docs[j].descr;
