@@ -341,6 +341,13 @@ namespace CyneLin.Trax.RollingStock
 
                 this.MfrRefTB.Text = mfr.reference;
                 this.MfrLinkTB.Text = mfr.link;
+
+                // Renaming the item raises the maker list's selection events, which would
+                // rebuild the model list and lose the model selection.
+                int MfrNdx = ManufacturersLB.SelectedIndex;
+                m_NoEvent = true;
+                ManufacturersLB.Items[MfrNdx] = mfr.name;
+                m_NoEvent = false;
             }
         }
 
@@ -1011,6 +1018,11 @@ namespace CyneLin.Trax.RollingStock
         private void FilterCKLB_ItemCheck (object sender,
             ItemCheckEventArgs e)
         {
+            // The rebuild is posted so it runs after the new check state is applied.
+            if (this.IsHandleCreated)
+            {
+                this.BeginInvoke ((MethodInvoker)ManufacturersLBSelectedIndexChanged);
+            }
         }
 
         /// <summary>
