@@ -152,8 +152,8 @@ namespace CyneLin.Trax.RollingStock
         /// </summary>
         public bool SlugsCheckBox
         {
-            get{return IsTypeCheckBoxListChecked(2);}
-            set{SetTypeCheckBoxListState(2,value);}
+            get{return IsTypeCheckBoxListChecked((int)Types.Slugs);}
+            set{SetTypeCheckBoxListState((int)Types.Slugs,value);}
         }
         /// <summary>
         /// Gets/Sets AnsiAc Radio button 
@@ -283,7 +283,8 @@ namespace CyneLin.Trax.RollingStock
                     }
                 }
 
-                if (m_RSL[ndx].mfrs[ManufacturersLB.SelectedIndex].mdls.Count > 0)
+                if (m_RSL[ndx].mfrs[ManufacturersLB.SelectedIndex].mdls.Count > 0 &&
+                    ModelsLB.Items.Count > 0)
                 {
 
                     // MdlIndex is a ModelsLB position; an out-of-range value falls back to the
