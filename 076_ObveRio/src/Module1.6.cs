@@ -19,7 +19,7 @@ internal unsafe partial class Module1
             (int)*(ushort*)(((byte*)sys) + 6), //day
             (int)*(ushort*)(((byte*)sys) + 8), //hour
             (int)*(ushort*)(((byte*)sys) + 10), //min
-            (int)usWkDay, //sec
+            (int)*(ushort*)(((byte*)sys) + 12), //sec
             DateTimeKind.Utc);
         return dt;
     }
@@ -1018,9 +1018,9 @@ internal unsafe partial class Module1
     }
     internal static std.nt** TreeRoot(std.nj* c)
     {
-        // The tree root is held at offset 8 of the head node that the pointer at offset 0 refers
+        // The tree root is held at offset 4 of the head node that the pointer at offset 0 refers
         // to.
-        return (std.nt**)((byte*)*(void**)c + 8);
+        return (std.nt**)((byte*)*(void**)c + 4);
     }
 
 }
