@@ -75,6 +75,10 @@ namespace GarlaRia
     }
     public ILFRACellCollection Assign(ILFRACellCollection another)
     {
+      if (Object.ReferenceEquals(another, this))
+      {
+        return this;
+      }
       Clear();
       if (another != null)
       {
@@ -293,14 +297,14 @@ namespace GarlaRia
       {
         rslt = Column.CompareTo(Other.Column);
         if (0 == rslt)
-          rslt = Id.CompareTo(Other.Id);
+          rslt = string.Compare(Id, Other.Id);
       }
       return rslt;
     }
     public override int GetHashCode()
     {
       // Uses the same three fields as Equals, so equal locations hash the same.
-      int tmp = Id.GetHashCode() + 256 * Column.GetHashCode();
+      int tmp = (Id == null ? 0 : Id.GetHashCode()) + 256 * Column.GetHashCode();
       tmp *= 16;
       return (tmp + Tab.GetHashCode());
     }
