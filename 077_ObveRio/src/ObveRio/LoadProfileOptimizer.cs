@@ -84,11 +84,19 @@ namespace ObveRio
                         // pointed at the earlier pattern's new index.
                         for (ulong n = 0; n < currentMinusOne; ++n)//compare strings ;-)
                         {
-                            if (0 == String.Compare((string)patterns[(int)currentMinusOne], (string)(patterns[(int)n])))
+                            if (counts[n].count > 0 && 0 == String.Compare((string)patterns[(int)currentMinusOne], (string)(patterns[(int)n])))
                             {
                                 // delete current minus one'ith pattern!
                                 patterns.RemoveAt((int)currentMinusOne);
                                 // update counter and new index to be same as that of the pattern just before isntead of this index, so we keep same new index numbers ;-)
+                                byte removedIndex = counts[currentMinusOne].newIndex;
+                                for (ulong k = currentMinusOne + 1; k < (ulong)counts.Length; ++k)
+                                {
+                                    if (counts[k].newIndex > removedIndex)
+                                    {
+                                        --counts[k].newIndex;
+                                    }
+                                }
                                 counts[currentMinusOne].newIndex = counts[n].newIndex;
                                 break;
                             }
