@@ -157,8 +157,12 @@ namespace ZenvoMex
                 psi.CreateNoWindow = true;
 
                 Process process = System.Diagnostics.Process.Start(psi);
+                String error = null;
+                System.Threading.Thread errorThread = new System.Threading.Thread(
+                    () => { error = process.StandardError.ReadToEnd(); });
+                errorThread.Start();
                 String output = process.StandardOutput.ReadToEnd();
-                String error = process.StandardError.ReadToEnd();
+                errorThread.Join();
                 process.WaitForExit();
 
                 // Standard error is shown only when standard output is empty.
