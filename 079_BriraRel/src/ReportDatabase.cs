@@ -157,9 +157,9 @@ namespace BriraRel
 
         public override DataTable GetTableData(string tableName)
         {
-            // The table name is not bracketed, so a name containing spaces fails here. Errors show
+            // The table name is bracketed, so a name containing spaces or a reserved word works. Errors show
             // a message box and return whatever rows were filled.
-            string selectcmd = "SELECT * FROM " + tableName;
+            string selectcmd = "SELECT * FROM [" + tableName + "]";
             SqlCeDataAdapter dataAdapter = new SqlCeDataAdapter(selectcmd, this.ConnectionString());
 
             DataTable tableData = new DataTable();

@@ -104,7 +104,7 @@ public class BriraRelTests : IDisposable
         }
         var db = new SqlCeReportDatabase(sdf);
         Assert.Equal(new[] { "Id" }, db.GetKeys("Bus Data"));
-        Assert.Equal(1, db.GetTableData("[Bus Data]").Rows.Count);
+        Assert.Equal(1, db.GetTableData("Bus Data").Rows.Count);
     }
 
     [Fact]
