@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace BriraRel
 {
@@ -137,7 +138,7 @@ namespace BriraRel
                         {
                             // Every other type, dates included, is written as unquoted text. Only
                             // values that parse as a double survive; anything else becomes 0.
-                            string value = reader[i].ToString();
+                            string value = Convert.ToString(reader[i], CultureInfo.InvariantCulture);
 
 
 
@@ -147,10 +148,10 @@ namespace BriraRel
 
                             //clean dirty values
                             double n = 0;
-                            // The parse follows the current culture, so "1,5" may pass under a
-                            // comma-decimal culture and then break the comma-separated VALUES
-                            // list.
-                            bool isNumeric = double.TryParse(value, out n);
+                            // Values are formatted and parsed in the invariant culture, so the
+                            // decimal separator is always a point and never breaks the
+                            // comma-separated VALUES list.
+                            bool isNumeric = double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out n);
                             if (!isNumeric)
                             {
                                 value = "0";
