@@ -88,8 +88,8 @@ namespace ZalleTor
                 AlarmActionEntry alarmAction = null;
                 if (TestAlarmMeasurement(alarmMeasurement, previousValue, newValue, noPreviousValue, out alarmAction))
                 {
-                    // alarmAction may still be null here when the action name is not registered,
-                    // and the log write then dereferences it.
+                    // alarmAction is set here only when the action name is registered, so the log
+                    // write can dereference it.
                     WriteAlarmToEventLog(alarmAction, alarmAssociation, newValue);
                     alarmEvent = true;
                 }
@@ -245,9 +245,7 @@ namespace ZalleTor
             }
             if ( ! string.IsNullOrEmpty(actionName) )
             {
-                _alarmActionDict.TryGetValue(actionName, out alarmAction);
-
-                return true;
+                return _alarmActionDict.TryGetValue(actionName, out alarmAction);
             }
             return false;
         }
