@@ -16,7 +16,7 @@ namespace ZalleTor
 
         /// <summary>
         /// All failures, including bad addresses, connection and authentication errors, are
-        /// swallowed, so the caller gets no sign that delivery failed.
+        /// passed on to the caller, so it can tell that delivery failed.
         /// </summary>
         public void SendEmail(string fromEmailAddr, string toEmailAddr, string subject, string message, string userName, string password)
         {
@@ -48,6 +48,7 @@ namespace ZalleTor
             }
             catch ( Exception )
             {
+                throw;
             }
         }
 
