@@ -49,7 +49,7 @@ namespace ZalleTor
         /// Indexed by the Protocol enum value, so "DNP" maps to DNP3 and "Device Monitor" to Ping.
         /// Reordering either this array or the enum changes both directions of the lookup.
         /// </summary>
-        public static string[] Protocols = new string[] {"Modbus", "DNP", "IEC 61850", "Device Monitor", "OPC DA" };
+        public static string[] Protocols = new string[] {"Modbus", "DNP", "IEC 61850", "Device Monitor", "OPC DA", "OPC AR SQL" };
 
         /// <summary>
         /// Parallel to ElementTypesEnum and ElementTypeGID: entry i of each describes the same
