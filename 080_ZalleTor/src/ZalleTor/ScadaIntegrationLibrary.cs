@@ -2096,7 +2096,7 @@ namespace ZalleTor
 
             // dcs values - default to as is
             double FMultiplier = measDoc["scale"] == BsonString.Empty ? 1.0 : measDoc["scale"].ToDouble();
-            double FOffset = measDoc["offset"] == BsonString.Empty ? 1.0 : measDoc["offset"].ToDouble();
+            double FOffset = measDoc["offset"] == BsonString.Empty ? 0.0 : measDoc["offset"].ToDouble();
 
             // archival chosice
             double ArcInterval = measDoc["archivalInterval"] == BsonString.Empty ? 0.0 : measDoc["archivalInterval"].ToDouble();
