@@ -153,9 +153,10 @@ namespace DordeVex
                 }
                 if (calendar != null)
                 {
-                    // Every call adds another subscription, even for a calendar returned before.
+                    // Any earlier subscription of this calendar is removed first, so it is subscribed once.
                     // Subscribed objects stay reachable through this event for as long as the
                     // manager is.
+                    OCCacheRefreshed -= new CacheRefreshedEvent(calendar.OnCacheRefreshedEvent);
                     OCCacheRefreshed += new CacheRefreshedEvent(calendar.OnCacheRefreshedEvent);
                 }
             }
@@ -275,8 +276,9 @@ namespace DordeVex
                         cl = pair.Value;
                         foreach (Schedule sched in cl )
                         {
-                            // Every schedule in every list is subscribed once per call, so
-                            // fetching the same date twice subscribes it twice.
+                            // Every schedule in every list is subscribed once; an earlier
+                            // subscription of the same schedule is removed first.
+                            OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                             OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                         } 
                     }
@@ -455,8 +457,9 @@ namespace DordeVex
                         cl = pair.Value;
                         foreach (EASummary sched in cl)
                         {
-                            // Each summary is subscribed once per call, so repeated calls add
-                            // duplicate handlers.
+                            // Each summary is subscribed once; an earlier subscription of the
+                            // same summary is removed first.
+                            OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                             OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                         }
                     }
