@@ -127,10 +127,9 @@ namespace DordeVex
                 ConnectionStringSettings cs = store.GetConnectionStringSettings(TalvaNor.DATABASE_ENTITIES.RALMERIX);
                 foreach (PCChangeRequestRecorder pcr in swapArea)
                 {
-                    // Short-circuit: after the first failure the remaining records are skipped,
-                    // and since they were already taken from the queue they are dropped, not
-                    // retried.
-                    success = success && WriteThisChange(pcr, cs);
+                    // Every record is written even after a failure; success reports whether all
+                    // of them were.
+                    success = WriteThisChange(pcr, cs) && success;
                 }
             }
             else
