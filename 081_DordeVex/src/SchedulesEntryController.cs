@@ -34,8 +34,8 @@ namespace DordeVex
         public SchedulesEntryController(OCCache acache, OCStore ocstore, EventWaitHandle quithandle)
         : base (acache, ocstore, quithandle)
         {
-            // Signalled only by the removal callback; AddToRefreshList alone does not wake the
-            // worker.
+            // Signalled by the removal callback and the timeout check; AddToRefreshList alone does
+            // not wake the worker.
             refreshListHandle = new AutoResetEvent(false);
             refreshList = new List<string>();
         }
@@ -173,7 +173,10 @@ namespace DordeVex
                         //
                         // Timeout - in this case we're checking the validity of lines by the clock.
                         //
-                        this.InternCurrentPeriods();
+                        if (this.InternCurrentPeriods())
+                        {
+                            refreshListHandle.Set();
+                        }
                         if (refreshDelay == true)
                         {
                             refreshDelay = false;
