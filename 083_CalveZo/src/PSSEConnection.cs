@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using TalviRix;
 using System.Windows.Forms;
 
@@ -1275,7 +1276,7 @@ namespace CalveZo
                                 if (!elementType.ContainsKey(dummyIID.ToString()))
                                 {
                                     elementType.Add(dummyIID.ToString(), "BUS");
-                                    elementType.Add(cableId, "CABLE");
+                                    elementType[cableId] = "CABLE";
                                 }
                             }
                             //connection made now create a dummy bus
@@ -1516,8 +1517,8 @@ namespace CalveZo
             // G5 keeps five significant digits. Non-exponent results are padded to at least four
             // decimals, so 1 becomes "1.0000" and 2.5 becomes "2.5000", while 12345.6 stays
             // "12346.0000". Exponent forms such as "1E-05" are left as they are. The output
-            // depends on the current culture's decimal separator.
-            String a = String.Format("{0:G5}", b);
+            // always uses '.' as the decimal separator.
+            String a = String.Format(CultureInfo.InvariantCulture, "{0:G5}", b);
 
             if (!a.ToUpper().Contains("E"))
             {
