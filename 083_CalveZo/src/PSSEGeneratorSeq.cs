@@ -276,7 +276,7 @@ namespace CalveZo
                     // xs is derived from the locked-rotor power factor (PFlr) and the locked-rotor
                     // current (LRC), both given in percent. For example, PFlr 0 and LRC 600 give
                     // 100*cos(0)/6 = 16.67.
-                    double xs = (100 * Math.Cos(Math.Sinh(PsseConnection.ToDouble(IM.PFlr) / 100))) / (PsseConnection.ToDouble(IM.LRC) / 100);
+                    double xs = (100 * Math.Cos(Math.Asin(PsseConnection.ToDouble(IM.PFlr) / 100))) / (PsseConnection.ToDouble(IM.LRC) / 100);
 
                     foreach (String value in keys)
                     {
