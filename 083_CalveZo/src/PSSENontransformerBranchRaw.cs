@@ -260,11 +260,11 @@ namespace CalveZo
                             {
                                 if (PsseConnection.ToDouble(cable.PosOpt) == 0) //Typical Value
                                 {
-                                    psse["B"] = PsseConnection.formatNumber((PsseConnection.ToDouble(cable.YLibPosValue) * (distanceInMiles / distanceConvert)) / baseVoltage).PadLeft(10) + ",";
+                                    psse["B"] = PsseConnection.formatNumber((PsseConnection.ToDouble(cable.YLibPosValue) * (distanceInMiles / distanceConvert)) * baseVoltage).PadLeft(10) + ",";
                                 }
                                 else if (PsseConnection.ToDouble(cable.PosOpt) == 1)
                                 {
-                                    psse["B"] = PsseConnection.formatNumber((PsseConnection.ToDouble(cable.YPosValue) * (distanceInMiles / distanceConvert)) / baseVoltage).PadLeft(10) + ",";
+                                    psse["B"] = PsseConnection.formatNumber((PsseConnection.ToDouble(cable.YPosValue) * (distanceInMiles / distanceConvert)) * baseVoltage).PadLeft(10) + ",";
                                 }
                             }
                             else if (PsseConnection.ToDouble(cable.ImpedanceUnits) == 1) //per Unit
