@@ -164,7 +164,7 @@ namespace CalveZo
                                 // When both QC and QL are nonzero, block 1 holds -QL and block 2
                                 // holds -QC. When only one is nonzero, B1 holds it with no
                                 // trailing comma, because it ends the record. When both are zero,
-                                // B1 keeps the previous compensator's value.
+                                // B1 holds zero.
                                 if (psseConnection.ToDouble(sv.QC) != 0 && psseConnection.ToDouble(sv.QL) != 0)
                                 {
                                     psse["B1"] = psseConnection.formatNumber(psseConnection.ToDouble(sv.QL) * -1).PadLeft(6) + ",";
@@ -176,7 +176,7 @@ namespace CalveZo
                                         psse["B1"] = psseConnection.formatNumber(psseConnection.ToDouble(sv.QC) * -1).PadLeft(6);
                                         continue;
                                     }
-                                    else if (psseConnection.ToDouble(sv.QL) != 0)
+                                    else
                                     {
                                         psse["B1"] = psseConnection.formatNumber(psseConnection.ToDouble(sv.QL) * -1).PadLeft(6);
                                         continue;
