@@ -194,7 +194,7 @@ namespace CalveZo
                                         }
                                     }
                                 }
-                                else if (xForm.PrimConnectionButton != null && xForm.PrimConnectionButton.Trim().Equals("0") && xForm.PrimGroundingType.Trim().Equals("0"))
+                                else if (xForm.PrimConnectionButton != null && xForm.PrimConnectionButton.Trim().Equals("0") && (xForm.PrimGroundingType == null || xForm.PrimGroundingType.Trim().Equals("0")))
                                 {
                                     if (xForm.SecConnectionButton != null)
                                     {
@@ -761,7 +761,7 @@ namespace CalveZo
                                         // Only secondary grounding type 3 adds reactance here,
                                         // with no change for other primary types 1 and 2. Under
                                         // primary type 3, the branches further down add the
-                                        // primary value, the secondary value, or both.
+                                        // primary value alone or both values.
                                         seq["X1"] = PsseConnection.formatNumber(X + (ohmse / ohmseZBase)).PadLeft(8);
                                     }
                                 }
@@ -800,7 +800,7 @@ namespace CalveZo
                                     }
                                     else if (PsseConnection.ToDouble(xForm.SecConnectionButton) == 0 && PsseConnection.ToDouble(xForm.SecGroundingType) == 1)
                                     {
-                                        seq["X1"] = PsseConnection.formatNumber(X + (ohmse / ohmseZBase)).PadLeft(8);
+                                        seq["X1"] = PsseConnection.formatNumber(X + (ohmpr / ohmprZBase)).PadLeft(8);
                                     }
                                     else if (PsseConnection.ToDouble(xForm.SecConnectionButton) == 0 && PsseConnection.ToDouble(xForm.SecGroundingType) == 2)
                                     {
@@ -870,8 +870,8 @@ namespace CalveZo
                     // Reset for every unit. They are filled only inside the CC case and read by
                     // the R1–X3 cases, so CC must stay ahead of R1 in the key order. Otherwise the
                     // grounding terms would read zero. Grounding type 2 goes to the R value and
-                    // type 3 to the X value. These values are in ohms; the ZBase values are not
-                    // applied to them.
+                    // type 3 to the X value. These values are in ohms; the R1–X3 cases divide
+                    // them by the ZBase values.
                     double ohms_R_PrimGround = 0.0;
                     double ohms_X_PrimGround = 0.0;
                     double ohms_R_SecGround = 0.0;
@@ -1001,39 +1001,39 @@ namespace CalveZo
                             case "R1":
                                 // Same split as the two-winding case, scaled by 1000/kVA. Example:
                                 // Z = 8, X/R = 10 and PrimkVA = 10000 give 0.796 × 0.1 ≈ 0.0796.
-                                // The primary's type-2 grounding ohms are added on top.
+                                // The primary's type-2 grounding ohms, over its ZBase, are added on top.
                                 double R_PosSeq = (PsseConnection.ToDouble(xForm.PSZeroZ) / Math.Sqrt(1 + Math.Pow(PsseConnection.ToDouble(xForm.PSZeroXoverR),2))) * (1000 / PsseConnection.ToDouble(xForm.PrimkVA));
-                                seq["R1"] = PsseConnection.formatNumber(R_PosSeq + ohms_R_PrimGround).PadLeft(8) + ",";
+                                seq["R1"] = PsseConnection.formatNumber(R_PosSeq + ohms_R_PrimGround / ohmprZBase).PadLeft(8) + ",";
                                 break;
 
                             case "X1":
                                 double X_PosSeq = (PsseConnection.ToDouble(xForm.PSZeroZ) / Math.Sqrt(1 + (1 / Math.Pow(PsseConnection.ToDouble(xForm.PSZeroXoverR), 2)))) * (1000 / PsseConnection.ToDouble(xForm.PrimkVA));
-                                seq["X1"] = PsseConnection.formatNumber(X_PosSeq + ohms_X_PrimGround).PadLeft(8) + ",";
+                                seq["X1"] = PsseConnection.formatNumber(X_PosSeq + ohms_X_PrimGround / ohmprZBase).PadLeft(8) + ",";
                                 break;
 
                             case "R2":
                                 // Secondary winding values come from the ST impedance and SeckVA,
-                                // and add the secondary grounding ohms.
+                                // and add the secondary grounding ohms over its ZBase.
                                 double R_NegSeq = PsseConnection.ToDouble(xForm.STZeroZ) / Math.Sqrt(1 + Math.Pow(PsseConnection.ToDouble(xForm.STZeroXoverR), 2)) * (1000 / PsseConnection.ToDouble(xForm.SeckVA));
-                                seq["R2"] = PsseConnection.formatNumber(R_NegSeq + ohms_R_SecGround).PadLeft(8) + ",";
+                                seq["R2"] = PsseConnection.formatNumber(R_NegSeq + ohms_R_SecGround / ohmseZBase).PadLeft(8) + ",";
                                 break;
 
                             case "X2":
                                 double X_NegSeq = PsseConnection.ToDouble(xForm.STZeroZ) / Math.Sqrt(1 + (1 / Math.Pow(PsseConnection.ToDouble(xForm.STZeroXoverR),2))) * (1000 / PsseConnection.ToDouble(xForm.SeckVA));
-                                seq["X2"] = PsseConnection.formatNumber(X_NegSeq + ohms_X_SecGround).PadLeft(8) + ",";
+                                seq["X2"] = PsseConnection.formatNumber(X_NegSeq + ohms_X_SecGround / ohmseZBase).PadLeft(8) + ",";
                                 break;
 
                             case "R3":
                                 // Tertiary winding values come from the PT impedance and TerkVA,
-                                // and add the tertiary grounding ohms.
+                                // and add the tertiary grounding ohms over its ZBase.
                                 double R_ZeroSeq = (PsseConnection.ToDouble(xForm.PTZeroZ) / (Math.Sqrt(1 + Math.Pow(PsseConnection.ToDouble(xForm.PTZeroXoverR),2)))) * (1000 / PsseConnection.ToDouble(xForm.TerkVA));
-                                seq["R3"] = PsseConnection.formatNumber(R_ZeroSeq + ohms_R_TerGround).PadLeft(8) + ",";
+                                seq["R3"] = PsseConnection.formatNumber(R_ZeroSeq + ohms_R_TerGround / ohmterZBase).PadLeft(8) + ",";
                                 break;
 
                             case "X3":
                                 double X_ZeroSeq = PsseConnection.ToDouble(xForm.PTZeroZ) / Math.Sqrt(1 + (1 / Math.Pow(PsseConnection.ToDouble(xForm.PTZeroXoverR), 2))) * (1000 / PsseConnection.ToDouble(xForm.TerkVA));
                                 // X3 closes the three-winding line, so it has no trailing comma.
-                                seq["X3"] = PsseConnection.formatNumber(X_ZeroSeq + ohms_X_TerGround).PadLeft(8);
+                                seq["X3"] = PsseConnection.formatNumber(X_ZeroSeq + ohms_X_TerGround / ohmterZBase).PadLeft(8);
                                 break;
                         }
                     }
