@@ -429,13 +429,13 @@ namespace CalveZo
                             if (PsseConnection.ToDouble(etaXformer.SecCheckBox) == 1)
                             {
                                 // The number of tap positions is 1 + (max − min) / step, rounded.
-                                // For example, (10 − (−10)) / 0.625 + 1 = 33. A step of 0 gives
-                                // infinity or NaN, and Convert.ToInt32 throws on it.
-                                psse["NTP1"] = Convert.ToInt32(Math.Round(1 + (PsseConnection.ToDouble(etaXformer.SecondaryMaxPercentTap) - PsseConnection.ToDouble(etaXformer.SecondaryMinPercentTap)) / PsseConnection.ToDouble(etaXformer.SecondaryStepPercentTap), 0)).ToString().PadLeft(6) + ",";
+                                // For example, (10 − (−10)) / 0.625 + 1 = 33. A step of 0 means
+                                // a single fixed position, so 1 is written.
+                                psse["NTP1"] = TapPositions(PsseConnection.ToDouble(etaXformer.SecondaryMaxPercentTap), PsseConnection.ToDouble(etaXformer.SecondaryMinPercentTap), PsseConnection.ToDouble(etaXformer.SecondaryStepPercentTap)).ToString().PadLeft(6) + ",";
                             }
                             else
                             {
-                                psse["NTP1"] = Convert.ToInt32(Math.Round(1 + (PsseConnection.ToDouble(etaXformer.PrimaryMaxPercentTap) - PsseConnection.ToDouble(etaXformer.PrimaryMinPercentTap)) / PsseConnection.ToDouble(etaXformer.PrimaryStepPercentTap), 0)).ToString().PadLeft(6) + ",";
+                                psse["NTP1"] = TapPositions(PsseConnection.ToDouble(etaXformer.PrimaryMaxPercentTap), PsseConnection.ToDouble(etaXformer.PrimaryMinPercentTap), PsseConnection.ToDouble(etaXformer.PrimaryStepPercentTap)).ToString().PadLeft(6) + ",";
                             }
                             break;
 
@@ -835,7 +835,7 @@ namespace CalveZo
                             break;
 
                         case "NTP1":
-                            psse["NTP1"] = Convert.ToInt32(Math.Round(1 + (PsseConnection.ToDouble(etaXformer.PrimaryMaxPercentTap) - PsseConnection.ToDouble(etaXformer.PrimaryMinPercentTap)) / PsseConnection.ToDouble(etaXformer.PrimaryStepPercentTap),0)).ToString().PadLeft(6) + ",";
+                            psse["NTP1"] = TapPositions(PsseConnection.ToDouble(etaXformer.PrimaryMaxPercentTap), PsseConnection.ToDouble(etaXformer.PrimaryMinPercentTap), PsseConnection.ToDouble(etaXformer.PrimaryStepPercentTap)).ToString().PadLeft(6) + ",";
                             break;
 
                         case "TAB1":
@@ -913,7 +913,7 @@ namespace CalveZo
                             break;
 
                         case "NTP2":
-                            psse["NTP2"] = Convert.ToInt32(Math.Round(1 + (PsseConnection.ToDouble(etaXformer.SecondaryMaxPercentTap) - PsseConnection.ToDouble(etaXformer.SecondaryMinPercentTap)) / PsseConnection.ToDouble(etaXformer.SecondaryStepPercentTap),0)).ToString().PadLeft(6) + ",";
+                            psse["NTP2"] = TapPositions(PsseConnection.ToDouble(etaXformer.SecondaryMaxPercentTap), PsseConnection.ToDouble(etaXformer.SecondaryMinPercentTap), PsseConnection.ToDouble(etaXformer.SecondaryStepPercentTap)).ToString().PadLeft(6) + ",";
                             break;
 
                         case "TAB2":
@@ -991,7 +991,7 @@ namespace CalveZo
                             break;
 
                         case "NTP3":
-                            psse["NTP3"] = Convert.ToInt32(Math.Round(1 + (PsseConnection.ToDouble(etaXformer.TertiaryMaxPercentTap) - PsseConnection.ToDouble(etaXformer.TertiaryMinPercentTap)) / PsseConnection.ToDouble(etaXformer.TertiaryStepPercentTap),0)).ToString().PadLeft(6) + ",";
+                            psse["NTP3"] = TapPositions(PsseConnection.ToDouble(etaXformer.TertiaryMaxPercentTap), PsseConnection.ToDouble(etaXformer.TertiaryMinPercentTap), PsseConnection.ToDouble(etaXformer.TertiaryStepPercentTap)).ToString().PadLeft(6) + ",";
                             break;
 
                         case "TAB3":
@@ -1072,6 +1072,18 @@ namespace CalveZo
                 }
             }
             return "";
+        }
+
+        /// <summary>
+        /// Number of tap positions, 1 + (max − min) / step, rounded. A step of 0 or NaN gives 1.
+        /// </summary>
+        private int TapPositions(double max, double min, double step)
+        {
+            if (step == 0 || double.IsNaN(step))
+            {
+                return 1;
+            }
+            return Convert.ToInt32(Math.Round(1 + (max - min) / step, 0));
         }
     }
 }
