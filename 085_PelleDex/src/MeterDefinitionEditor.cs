@@ -44,7 +44,7 @@ namespace PelleDex
                 if (!rangeInfo.IsRows)
                     continue;
 
-                int top = rangeInfo.Top;
+                int top = Math.Max(rangeInfo.Top, 1);
                 while (top <= rangeInfo.Bottom)
                 {
                     // Every data row carries its meter object in the Tag of column 0; all the
