@@ -30,12 +30,13 @@ namespace PelleDex
 		[XmlAttribute( AttributeName="deviceUnits" )]
 		public String deviceUnits = String.Empty;
 		/// <summary>
-		/// This property is write-only, so it is only read in from XML. The stored value matters
+		/// This property is written to XML only when _ioType is empty. The stored value matters
 		/// only when _ioType is empty.
 		/// </summary>
 		[XmlAttribute( AttributeName="isInputOrMonitor" )]
 		public bool isInputOrMonitor
 		{
+			get { return _isInputOrMonitor; }
 			set { _isInputOrMonitor = value; }
 		}
 
@@ -279,8 +280,8 @@ namespace PelleDex
 			description    = String.Empty;
 			deviceUnits    = String.Empty;
 			_isInputOrMonitor = true;
-			// Goes through the ioType setter.
-			ioType         = String.Empty;	//-- reset ioType
+			// Bypasses the ioType setter.
+			_ioType        = null;	//-- reset ioType
 			_tagType       = defaultTagType;	// bypass tagType
 			fMultiplier    = "1.0";
 			testValue      = String.Empty;
