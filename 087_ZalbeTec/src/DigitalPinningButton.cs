@@ -46,6 +46,8 @@ namespace ZalbeTec
         public int    SendValue        { get; set; }
 
         private bool haveUpdated;
+        private object checkedTemplate;
+        private object uncheckedTemplate;
 
         public void SignalUpdate()
         {
@@ -70,16 +72,17 @@ namespace ZalbeTec
                         }
                         SendComponent = ControlUtils.ApplyFormatSubstitutions(callBack, SendComponent, FormatSubstitutions);
                         EnableTag = ControlUtils.ApplyFormatSubstitutions(callBack, EnableTag, FormatSubstitutions);
+                        checkedTemplate = ContentWhenChecked;
+                        uncheckedTemplate = ContentWhenUnchecked;
                     }
-                    // A resolved string replaces its template, so later passes resolve the
-                    // already-resolved text, not the original tags.
-                    if (ContentWhenChecked is String)
+                    // The templates are kept, so every pass resolves the original tags.
+                    if (checkedTemplate is String)
                     {
-                        ContentWhenChecked = callBack.ResolveTags((String)ContentWhenChecked);
+                        ContentWhenChecked = callBack.ResolveTags((String)checkedTemplate);
                     }
-                    if (ContentWhenUnchecked is String)
+                    if (uncheckedTemplate is String)
                     {
-                        ContentWhenUnchecked = callBack.ResolveTags((String)ContentWhenUnchecked);
+                        ContentWhenUnchecked = callBack.ResolveTags((String)uncheckedTemplate);
                     }
                     haveUpdated = true;
                 }
