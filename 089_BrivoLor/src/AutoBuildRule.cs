@@ -82,6 +82,7 @@ namespace BrivoLor
 
                 spacingRuleProps = autoBuild.spacingRuleProps;
                 voltageRuleProps = autoBuild.voltageRuleProps;
+                m_Version = autoBuild.m_Version;
                 
             }
         }
