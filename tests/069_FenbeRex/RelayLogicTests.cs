@@ -54,6 +54,32 @@ namespace AlneBex.Tests
         }
 
         [Fact]
+        public void RelaylogicVerb_OutputNamedAfterItsTimerAndADecimalEquationAreEvaluated()
+        {
+            string logic = Path.Combine(m_Dir, "logic.xml");
+            File.WriteAllText(logic,
+                "<RelayLogic><Setting name=\"{D1}\" value=\"0.5\"/><Input name=\"{A}\"/><Timer name=\"{T1}\" pickup=\"{D1}\" dropout=\"\"/>" +
+                "<Output name=\"{T1}\" equation=\"{A}\"/><Output name=\"{V}\" equation=\"{A} AND {D1} &gt; 0.25\"/>" +
+                "<Step time=\"0\"><Set name=\"A\" value=\"true\"/></Step><Step time=\"0.7\"/></RelayLogic>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" relaylogic \"" + logic + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            // the output named after the timer drives it; the equation with a decimal is kept
+            Assert.Contains("t=0: {T1}=False {V}=True", output);
+            Assert.Contains("t=0.7: {T1}=True {V}=True", output);
+        }
+
+        [Fact]
         public void ConvertExpression_WordOperatorsBecomeCSharpAndBracesGo()
         {
             string code = RelayLogicHost.ConvertExpression("(NOT {A} AND {B}) OR {C} XOR {D}");
