@@ -50,5 +50,31 @@ namespace AlneBex.Tests
             Assert.Contains("ConnectedElement : 2 points, (116.3 A, 8 s)..(490.6 A, 8 s)", output);
             Assert.Contains("SmoothedGraphElement : 2 points, (650 A, 8 s)..(650 A, ", output);
         }
+
+        [Fact]
+        public void TccVerb_InrushPointWithoutSystemFrequencyIsLeftOut()
+        {
+            string plot = Path.Combine(m_Dir, "xfmr.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"0\" Presentation=\"Inrush\"><Elements><CTransformer2w ID=\"T1\" /></Elements>" +
+                "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\"" +
+                " PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"500\" ZBaseFLA=\"1000\" InrushMultiplier=\"10\" InrushDuration=\"5\" InrushType=\"0\" /></Plot>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            // cycles give no duration without a frequency: the plot is drawn without the inrush point
+            Assert.Contains("FLA_Marker: 2 points, (500 A, ", output);
+            Assert.DoesNotContain("Inrush: 1 points", output);
+        }
     }
 }
