@@ -10,7 +10,7 @@ namespace LorraTix
 		{
 			// Set only on parameterless construction. Zones built from a path element and name
 			// keep the kind chosen by the base constructor.
-			m_ZoneType	= ZoneType.Branch;
+			m_ZoneType	= ZoneType.Source;
 		}
 
 
