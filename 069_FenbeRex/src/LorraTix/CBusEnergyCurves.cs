@@ -112,6 +112,9 @@ namespace LorraTix
             CGraphElementProperties props = CGraphProperties.FindGlobalElementProperty(s_DeviceName);
             if (props != null)
                 return props;
+            // The bus prototype builds this one with the bus colour table.
+            if (s_DefaultProperty == null)
+                CBus.AnyChildPresentAndEnabledFlag();
             return s_DefaultProperty;
         }
         internal static CGraphElementProperties GetSavedProperties(CGraphProperties props, CGraphElement element)
