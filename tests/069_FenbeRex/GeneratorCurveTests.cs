@@ -100,5 +100,22 @@ namespace AlneBex.Tests
                     }
             }
         }
+
+        [Fact]
+        public void StatorCurve_KeepsTheLaterPointsWhenAnEarlierTimeIsZero()
+        {
+            string plot = Path.Combine(m_Dir, "stator.xml");
+            File.WriteAllText(plot,
+                "<Plot PlotkV=\"13.8\" Frequency=\"60\" Presentation=\"Generator\"><Elements><CGenerator ID=\"G1\" KV=\"13.8\" Time1=\"0\" Current1=\"9\" Time2=\"10\" Current2=\"2\" Time3=\"1\" Current3=\"5\" /></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\" NominalkV=\"13.8\" FaultA=\"20000\" />" +
+                "<Data ID=\"G1\" DBID=\"8,1\" Bus=\"Bus1\" KV=\"13.8\" MVA=\"5000\" MW=\"4000\" XdDoublePrime=\"12\" XdPrime=\"18\" Xd=\"150\" X2=\"15\" XOverR=\"30\" TDoublePrimeD0=\"0.03\" TPrimeD0=\"5\" Xq=\"140\" /></Plot>");
+            MainApp.PlotHost plotHost = new MainApp.PlotHost(plot);
+            CTCCGraph graph = new CTCCGraph(plotHost, plotHost);
+            plotHost.Graph = graph;
+            graph.AddXMLElements(plotHost.ElementsXml(), true);
+            // the zero Time1 is skipped; the two later points are kept, in order
+            CGenerator generator = (CGenerator)graph.GetGraphElements().ToArray()[0];
+            Assert.Equal(new[] { new PointF(2, 10), new PointF(5, 1) }, generator.StatorCurvePoints);
+        }
     }
 }
