@@ -140,7 +140,7 @@ namespace FenbeRex
         {
             if (m_ForcedProperties == null || string.IsNullOrEmpty(m_ForcedProperties.m_Color))
                 return Brushes.Black;
-            return new SolidBrush(Color.FromName(m_ForcedProperties.m_Color));
+            return new SolidBrush(m_ForcedProperties.ColorValue);
         }
 
         /// <summary>Size of the shown lines laid out within Width with Format.</summary>
