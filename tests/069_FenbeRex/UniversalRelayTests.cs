@@ -105,5 +105,17 @@ namespace AlneBex.Tests
             Assert.False(phase.Enabled);
             Assert.False(relay.Enabled);
         }
+
+        [Fact]
+        public void Clone_OfANewRelayWithoutDifferentialCtsCopiesItsLevels()
+        {
+            // a relay made from its defaults has no differential CT inputs set
+            BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            CGraphElementProperties defaults = (CGraphElementProperties)typeof(CUniversalRelay).GetMethod("GetProgrammedDefaultProperties", all).Invoke(null, null);
+            CUniversalRelay relay = new CUniversalRelay((CGraphElementProperties)defaults.Clone());
+            CUniversalRelay copy = (CUniversalRelay)typeof(CUniversalRelay).GetMethod("Clone", all, null, Type.EmptyTypes, null).Invoke(relay, null);
+            Assert.NotSame(relay, copy);
+            Assert.Equal(6, ((CCompositeRelay)copy.Relays[0]).OCLevels);
+        }
     }
 }
