@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using FenbeRex;
+using LorraTix;
 using Xunit;
 
 namespace AlneBex.Tests
@@ -59,6 +62,20 @@ namespace AlneBex.Tests
             // 1000 A lies between (600 A, 0.6 s) and (1200 A, 0.1 s) on log-log
             Assert.Contains("minimum curve: 4 points, 0.1602 s at 1000 A", output);
             Assert.Contains("maximum curve: 5 points, 0.3204 s at 1000 A", output);
+        }
+
+        [Fact]
+        public void PanelBreakerTripClone_KeepsTheCircuitRatings()
+        {
+            BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            CGraphElementProperties defaults = (CGraphElementProperties)typeof(ThermalMagneticTripElement).GetMethod("GetProgrammedDefaultProperties", all).Invoke(null, null);
+            CGraphElementProperties props = (CGraphElementProperties)defaults.Clone();
+            PanelTM trip = new PanelTM(props, props.m_LabelProperties, CoordinationFaultEnum.Phase);
+            trip.ContinuousAmps = 225;
+            trip.PanelSCRating = 22;
+            PanelTM copy = (PanelTM)typeof(PanelTM).GetMethod("Clone", all, null, Type.EmptyTypes, null).Invoke(trip, null);
+            Assert.Equal(225f, copy.ContinuousAmps);
+            Assert.Equal(22f, copy.PanelSCRating);
         }
 
         [Fact]
