@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Globalization;
 using FenbeRex;
@@ -51,6 +53,19 @@ namespace AlneBex.Tests
             Assert.Equal("null/123.5", labels.DisplayStrings[0]);
             labels.SetPropertyValue("Pickup", 2000.4f);
             Assert.Equal("null/2000", labels.DisplayStrings[0]);
+        }
+
+        [Fact]
+        public void CopiedTagTextKeepsACustomColour()
+        {
+            // a colour that is not a named one is kept by its hex ARGB name
+            BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            LorraTix.CTagTextProperties tag = new LorraTix.CTagTextProperties();
+            Color custom = Color.FromArgb(255, 18, 52, 86);
+            typeof(LorraTix.CTagTextProperties).GetMethod("SetColor", all).Invoke(tag, new object[] { custom });
+            object copy = typeof(LorraTix.CTagTextProperties).GetMethod("Clone", all).Invoke(tag, null);
+            SolidBrush brush = (SolidBrush)typeof(LorraTix.CTagTextProperties).GetProperty("BrushValue", all).GetValue(copy, null);
+            Assert.Equal(custom.ToArgb(), brush.Color.ToArgb());
         }
     }
 }
