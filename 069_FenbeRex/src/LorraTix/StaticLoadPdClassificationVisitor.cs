@@ -31,8 +31,8 @@ namespace LorraTix
                     }
                 }
             }
-            // Replaces the null collection left by the base constructor with a fresh one built on
-            // the current device list. AddOlScPd relies on it.
+            // Replaces the collection left by the base constructor (null when path lists were
+            // recorded) with a fresh one built on the current device list. AddOlScPd relies on it.
             m_PdCollection = new PathPdCollection(m_Pds);
            
         }
