@@ -300,8 +300,8 @@ public class PhaseAdapterEqvLoad : LoadingCategoryGridView
     /// <param name="e"> Cell evnt argument</param>
     protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
     {
-        // Highlighting is off, so every cell keeps its default colors.
-        if (m_displayChangedData == false )
+        // Highlighting is off, or the cell is a header cell, so it keeps its default colors.
+        if (m_displayChangedData == false || e.RowIndex < 0)
         {
             base.OnCellFormatting(e);
             return;
