@@ -566,7 +566,7 @@ namespace MelraTo
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             Color verifyColor;
-            if (!base.m_displayChangedData)
+            if (!base.m_displayChangedData || e.RowIndex < 0)
             {
                 base.OnCellFormatting(e);
             }
