@@ -644,9 +644,9 @@ namespace MelraTo
                 e.CellStyle.BackColor = color;
             }
 
-            // Highlighting of changed values applies only when m_displayChangedData is set.
-            // Otherwise only the read-only shading above is applied.
-            if (!m_displayChangedData)
+            // Highlighting of changed values applies only to data rows when m_displayChangedData
+            // is set. Otherwise only the read-only shading above is applied.
+            if (!m_displayChangedData || e.RowIndex < 0)
             {
                 base.OnCellFormatting(e);
                 return;
