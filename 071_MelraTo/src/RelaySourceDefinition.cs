@@ -317,7 +317,7 @@ namespace MelraTo
         /// </summary>
         protected override void OnCellFormatting(System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
-            if (!m_displayChangedData)
+            if (!m_displayChangedData || e.RowIndex < 0)
             {
                 // Short circuit the cell formatting if the grid isn't
                 // supposed to display changed data - never show the cell in hilite.
