@@ -345,7 +345,7 @@ namespace MelraTo
             {
                 // The hidden modified cell decides the highlight: any non-empty text colours this
                 // row's percent cell with VerifyColor.
-                Object value = this[m_modified.Index, e.RowIndex].Value;
+                Object value = (e.RowIndex >= 0) ? this[m_modified.Index, e.RowIndex].Value : null;
                 bool bModified = false;
                 if (value != null)
                 {
