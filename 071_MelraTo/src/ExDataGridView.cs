@@ -1373,6 +1373,10 @@ namespace MelraTo
                 InvalidExpressionException e = ex;
                 Debug.Assert(false, string.Format("Invalid expression: {0}\nError Message: {1}", (object) currentColumnFilter, (object) e.Message));
               }
+              finally
+              {
+                dataSource.RaiseListChangedEvents = true;
+              }
               this.Refresh();
               this.OnNORRITIXFilteringCompleted(new EventArgs());
             }
