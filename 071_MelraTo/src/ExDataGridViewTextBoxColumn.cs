@@ -157,7 +157,7 @@ namespace MelraTo
 		}
 
 		[Category("LordelinGridProps")]
-		[DefaultValue(DataGridViewColumnSortMode.Programmatic)]
+		[DefaultValue(DataGridViewColumnSortMode.NotSortable)]
 		public new DataGridViewColumnSortMode SortMode
 		{
 			get { return base.SortMode; }
