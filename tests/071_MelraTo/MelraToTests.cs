@@ -144,6 +144,18 @@ public class MelraToTests
     }
 
     [Fact]
+    public void LoadingGrids_HeaderCellsFormatWithChangedDataShown()
+    {
+        MethodInfo format = typeof(DataGridView).GetMethod("OnCellFormatting", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridViewCellFormattingEventArgs) }, null);
+        foreach (LoadingCategoryGridView grid in new LoadingCategoryGridView[] { new PanelEqvLoad(), new PhaseAdapterEqvLoad() })
+        {
+            grid.DisplayChangedData = true;
+            int column = grid is PanelEqvLoad ? ((PanelEqvLoad)grid).PercentLoading.Index : ((PhaseAdapterEqvLoad)grid).PercentLoading.Index;
+            format.Invoke(grid, new object[] { new DataGridViewCellFormattingEventArgs(column, -1, "% Loading", typeof(string), new DataGridViewCellStyle()) });
+        }
+    }
+
+    [Fact]
     public void CategoryGrid_GivesBackTheNumbersSet()
     {
         string output = Run("CLoadGenCategoryGridCtrl", Csv("Name,Percent,kW\nA,40,10\nB,60,20\n"));
