@@ -106,6 +106,25 @@ public class MelraToTests
     }
 
     [Fact]
+    public void BoundGrid_FailedSortGivesTheFilterAndEventsBack()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name");
+        foreach (string name in new[] { "b", "c", "a" }) table.Rows.Add(name);
+        table.AcceptChanges();
+        BindingSource source = new BindingSource { DataSource = table, Filter = "Name <> 'c'" };
+        ExDataGridView grid = new ExDataGridView();
+        grid.Columns.Add(new ExDataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name" });
+        Form form = Verbs.HostForm(grid);
+        grid.DataSource = source;
+        table.Rows[0].Delete();
+        grid.NORRITIXSortColumn(0, ListSortDirection.Ascending);
+        Assert.Equal("Name <> 'c'", source.Filter);
+        Assert.True(source.RaiseListChangedEvents);
+        form.Close();
+    }
+
+    [Fact]
     public void NumericColumn_ClampsRoundsAndFormats()
     {
         ExDataGridViewTextBoxColumn column = new ExDataGridViewTextBoxColumn { AllowText = false, MinValue = 0, MaxValue = 100, DecLen = 2 };
