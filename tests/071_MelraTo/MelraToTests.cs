@@ -125,6 +125,19 @@ public class MelraToTests
     }
 
     [Fact]
+    public void ArcFlashResults_SortByAnUnknownColumnKeepsTheRows()
+    {
+        AFRAResultCtrl ctrl = new AFRAResultCtrl();
+        Form form = Verbs.HostForm(ctrl);
+        ctrl.ResetColumns(new[] { "kA" }, new[] { "kA" });
+        Verbs.MonoDataMember(ctrl.Controls.OfType<DataGridView>().First());
+        ctrl.LoadData(new List<AFRAResultRow> { new AFRAResultRow { id = "B1", data = new[] { "2" } }, new AFRAResultRow { id = "B2", data = new[] { "1" } } });
+        ctrl.SortColumns(new List<AFRASortStru> { new AFRASortStru { ColName = "none", Ascending = 1 } });
+        Assert.Equal(2, ctrl.GetTableRowCount());
+        form.Close();
+    }
+
+    [Fact]
     public void NumericColumn_ClampsRoundsAndFormats()
     {
         ExDataGridViewTextBoxColumn column = new ExDataGridViewTextBoxColumn { AllowText = false, MinValue = 0, MaxValue = 100, DecLen = 2 };
