@@ -195,6 +195,15 @@ public class MelraToTests
     }
 
     [Fact]
+    public void SCCurrentGrid_SetDataItemStoresACalculatedValue()
+    {
+        CableProtectionSCCurrentGrid ctrl = new CableProtectionSCCurrentGrid();
+        ctrl.SetSCCurrentData(new CableProectionSCCDataCollection { new CableProectionSCCData { faultType = "3-Phase", calcMaxkA = 10, calcMinkA = 8, userMaxkA = 10, userMinkA = 8 } });
+        ctrl.SetDataItem(0, 1, 12.5);
+        Assert.Equal(12.5, ctrl.GetSCCurrentData()[0].calcMaxkA);
+    }
+
+    [Fact]
     public void MotorCurve_PasteStopsAtThePointLimit()
     {
         MotorThermalCurvePointsGrid grid = new MotorThermalCurvePointsGrid();
