@@ -204,6 +204,20 @@ public class MelraToTests
     }
 
     [Fact]
+    public void VoltageStabilityGrid_StudyTickedInTheGridReachesGetData()
+    {
+        VoltageStabilityModalGrid ctrl = new VoltageStabilityModalGrid();
+        Form form = Verbs.HostForm(ctrl);
+        DataGridView grid = ctrl.Controls.OfType<DataGridView>().First();
+        Verbs.MonoDataMember(grid);
+        ctrl.SetData(new VoltageStabilityDataCollection { new VoltageStabilityData { ID = "Bus1" } });
+        grid[0, 0].Value = true;
+        grid.EndEdit();
+        Assert.True(ctrl.GetData()[0].Study);
+        form.Close();
+    }
+
+    [Fact]
     public void MotorCurve_PasteStopsAtThePointLimit()
     {
         MotorThermalCurvePointsGrid grid = new MotorThermalCurvePointsGrid();
