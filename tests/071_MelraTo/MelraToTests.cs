@@ -270,6 +270,28 @@ public class MelraToTests
     }
 
     [Fact]
+    public void Matrix_NewRowKeepsTheGridWidthAndACopyKeepsEveryCell()
+    {
+        Matrix grid = new Matrix();
+        grid.PutItem("wide", 0, 4);
+        grid.PutItem("next", 1, 0);
+        Assert.Equal(5, grid.GetColCount());
+        string text = null;
+        new Matrix(grid).GetItem(ref text, 0, 4);
+        Assert.Equal("wide", text);
+    }
+
+    [Fact]
+    public void Matrix_FloatsCompareByValue()
+    {
+        Assert.True(new Matrix(2.5f).op_Equality(new Matrix(2.5f)));
+        Matrix a = new Matrix(), b = new Matrix();
+        a.PutItem(1.5f, 0, 0);
+        b.PutItem(2.5f, 0, 0);
+        Assert.False(a.op_Equality(b));
+    }
+
+    [Fact]
     public void ImageColumn_CellValueIndexesTheColumnImages()
     {
         ExDataGridView grid = new ExDataGridView();
