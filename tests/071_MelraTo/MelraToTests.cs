@@ -232,6 +232,19 @@ public class MelraToTests
     }
 
     [Fact]
+    public void TimeDial_AddManyLoadsTheFlagsGiven()
+    {
+        OlrlibTccTimeDial grid = new OlrlibTccTimeDial();
+        object[] row = new object[32];
+        grid.AddMany(new object[,] { { 1f, 0.2f, 2f, 1f, 0f, 0f } });
+        grid.GetRowValue(0, ref row);
+        Assert.Equal(new object[] { true, false }, row.Skip(3).Take(2).ToArray());
+        grid.AddMany(new object[,] { { 1f, 0.2f, 2f, 0f, 0f, 0f } });
+        grid.GetRowValue(0, ref row);
+        Assert.Equal(false, row[3]);
+    }
+
+    [Fact]
     public void FilterCombo_ItemsAreOnlyThoseAdded()
     {
         string output = Run("CFilterComboBox", Csv(Rows)).Replace("\r", "");
