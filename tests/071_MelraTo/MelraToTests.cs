@@ -70,6 +70,19 @@ public class MelraToTests
     }
 
     [Fact]
+    public void WattMeterFilter_RowRejectedByOneActiveFilterStaysHidden()
+    {
+        WattMeterOnline grid = new WattMeterOnline();
+        GridViewFilterItem[] filters = (GridViewFilterItem[])typeof(ExDataGridView).GetField("m_aryFilters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+        GridViewFilterItem online = filters[grid.Columns["m_inputVal"].Index], tag = filters[grid.Columns["m_tag"].Index];
+        online.checkedStatus["Blank"] = false;
+        online.m_bFilterHint = true;
+        tag.m_bFilterHint = true;
+        MethodInfo matches = typeof(WattMeterOnline).GetMethod("MatchedCriteria", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.False((bool)matches.Invoke(grid, new object[] { grid.Rows[(int)W_TAGVAR.MW] }));
+    }
+
+    [Fact]
     public void HideColumn_MinusOneUnhidesAllAndHandlerCanTakeOver()
     {
         ExDataGridView grid = Verbs.BuildGrid(new[] { "A", "B" }, new List<string[]> { new[] { "1", "2" } });
