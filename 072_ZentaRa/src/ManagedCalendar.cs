@@ -674,7 +674,7 @@ namespace ZentaRa
             try {
                 XmlNode n = col[key];
                 if (n != null && n.Value != null) {
-                    float tmp = Single.Parse(n.Value);
+                    float tmp = Single.Parse(n.Value, System.Globalization.CultureInfo.InvariantCulture);
                     var = (float)tmp;
                 }
             } catch (Exception) {
