@@ -271,7 +271,7 @@ namespace IxteTia
           
           Syncfusion.Windows.Forms.Grid.GridCurrentCell cell = e.TableControl.CurrentCell;
           Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo cellInfo = e.TableControl.Model[cell.RowIndex, cell.ColIndex];
-          if (cellInfo == null)
+          if (cellInfo == null || cellInfo.TableCellIdentity.Column == null)
             return;
           
           // Fire the value changed event
@@ -291,7 +291,7 @@ namespace IxteTia
         void gridGroupingPhase_TableControlCheckBoxClick(object sender, Syncfusion.Windows.Forms.Grid.Grouping.GridTableControlCellClickEventArgs e)
         {
           Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo cell = e.TableControl.Model[e.Inner.RowIndex, e.Inner.ColIndex];
-          if (cell.TableCellIdentity.Column.Name != "Show")
+          if (cell.TableCellIdentity.Column == null || cell.TableCellIdentity.Column.Name != "Show")
             return;
           //
           // Update the phase groups
