@@ -621,6 +621,13 @@ namespace CyneLin.Trax.RollingStock
             ManufacturersLBSelectedIndexChanged();
         }
         //------------------------------------------------------------------------------
+        private void FilterCKLB_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // The rebuild is posted so it runs after the new check state is applied.
+            if (IsHandleCreated)
+                BeginInvoke((MethodInvoker)ManufacturersLBSelectedIndexChanged);
+        }
+        //------------------------------------------------------------------------------
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -926,6 +933,7 @@ namespace CyneLin.Trax.RollingStock
             FilterCKLB.TabIndex = 7;
             FilterCKLB.SelectedIndexChanged += new EventHandler(FilterCKLB_SelectedIndexChanged);
             FilterCKLB.SelectedValueChanged += new EventHandler(FilterCKLB_SelectedValueChanged);
+            FilterCKLB.ItemCheck += new ItemCheckEventHandler(FilterCKLB_ItemCheck);
             //- - - - TypeCKB
             TypeCKB.AutoSize = true;
             TypeCKB.Location = new Point(275, 214);
