@@ -74,6 +74,15 @@ namespace ZentaRa.Tests
             Assert.Equal(0, new ManagedCalendar(new Calendar("DefCal1", null, "<Calendar JulSeason=")).TheSeasonNow(new DateTime(2026, 7, 1)));
             Assert.False(new ManagedCalendar(new Calendar("<Calendar/>")).Valid());
         }
+
+        [Fact]
+        public void YearStartIsTheOneJustPassed()
+        {
+            ManagedCalendar dec = new ManagedCalendar(new Calendar("C", null, "<Calendar YearIn=\"0\" DecEndDate=\"25\" />"));
+            Assert.Equal(new DateTime(2026, 12, 26), dec.GetDayOfYearStart(new DateTime(2026, 12, 28)));
+            ManagedCalendar feb = new ManagedCalendar(new Calendar("C", null, "<Calendar YearIn=\"2\" FebEndDate=\"29\" />"));
+            Assert.Equal(new DateTime(2027, 3, 1), feb.GetDayOfYearStart(new DateTime(2027, 6, 1)));
+        }
     }
 
     public class SeasonTariffTests
