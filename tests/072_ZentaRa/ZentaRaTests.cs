@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -117,6 +118,23 @@ namespace ZentaRa.Tests
             SeasonTariff season = m.GetSeasonTariff(1);
             Assert.Equal(1, season.CurrentTOU(new DateTime(2026, 7, 1, 10, 0, 0, DateTimeKind.Local), false));
             Assert.Equal(-1, season.CurrentTOU(new DateTime(2026, 7, 4, 10, 0, 0, DateTimeKind.Local), false));
+        }
+
+        [Fact]
+        public void RatesAndLimitsWithAPeriodReadAlikeUnderADecimalCommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ManagedTariff m = new ManagedTariff(new Tariff("<Tariff ID=\"T1\" H1Rate1_1=\"0.5\" H1Limit1_1=\"2.5\" />"));
+                Assert.Equal(0.5f, m.Season1Rate1[0]);
+                Assert.Equal(2.5, m.Season1Limit1[0]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
