@@ -117,5 +117,16 @@ namespace ElvaTor.Tests
             Assert.Equal(y, d.GetEdge("M").Points.LastPoint().YCoordinate, 6);
             Assert.Empty(d.Junctions.Junctions);
         }
+
+        // A folder without a name is skipped, and line tuples may be parted by newlines, tabs and
+        // several spaces.
+        [Fact]
+        public void UnnamedFoldersAndWrappedCoordinatesAreRead()
+        {
+            PDEGIS gis = Convert(
+                "<Folder>" + Placemark("U", Point("7.05,46.0")) + "</Folder>" +
+                Folder("Lines", Placemark("L", Line("\n  7.0,46.0,0\n\t7.01,46.0,0  7.02,46.0,0\n"))));
+            Assert.Equal(3, gis.Distrib.ListOfEdges.Edges.Single(e => e.GUID_GIS == "L").Points.PointList.Count);
+        }
     }
 }
