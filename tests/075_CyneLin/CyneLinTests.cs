@@ -65,6 +65,22 @@ public class CyneLinTests
     }
 
     [Fact]
+    public void QuickPick_OpensWhenTheSlugsFilterHidesEveryModel()
+    {
+        TrainRollingStockSelectorQP qp = new TrainRollingStockSelectorQP();
+        try
+        {
+            qp.WrapSetData(Verbs.ReadRollingStockXml(Xml()));
+            qp.SlugsCheckBox = true;
+            qp.Show();
+            Application.DoEvents();
+            Assert.True(Find<CheckedListBox>(qp, "FilterCKLB").GetItemChecked(1));
+            Assert.Empty(Find<ListBox>(qp, "ModelsLB").Items);
+        }
+        finally { qp.Dispose(); }
+    }
+
+    [Fact]
     public void NameDialogs_RefuseBlankAndTakenNamesButKeepTheEditedOwnName()
     {
         HashSet<string> taken = new HashSet<string> { "alpha", "beta" };
