@@ -149,6 +149,16 @@ public class CyneLinTests
     }
 
     [Fact]
+    public void ModelClone_CopiesANewModelWithItsTypeAndMotor()
+    {
+        Model copy = new Model();
+        copy.Clone(new Model { mdlName = "N1", typeInt = 5, tractMotor = true });
+        Assert.Equal(5, copy.typeInt);
+        Assert.True(copy.tractMotor);
+        Assert.Empty(copy.docs);
+    }
+
+    [Fact]
     public void ParametersJob_OkWritesTheNamePlateBackIntoTheModel()
     {
         Model mdl = Verbs.ReadRollingStockXml(Xml())[0].mfrs[0].mdls[0];
