@@ -314,6 +314,7 @@ namespace DordeVex
                     // stream so the schedules get refreshed
                     foreach (Schedule sched in schedules)
                     {
+                        OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                         OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                     }
                 }
@@ -486,6 +487,7 @@ namespace DordeVex
                     // stream so the energy accounting objects get refreshed
                     foreach (EASummary sched in eaSummaries)
                     {
+                        OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                         OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
                     }
                 }
