@@ -411,6 +411,10 @@ namespace GarlaRia
 
     public CManagedLFRAWorkSheet Assign(CManagedLFRAWorkSheet another)
     {
+      if (Object.ReferenceEquals(another, this))
+      {
+        return this;
+      }
       Clear();
       if (another != null)
       {
