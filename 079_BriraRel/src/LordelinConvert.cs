@@ -600,13 +600,13 @@ namespace BriraRel
                                 // Any other column is inlined as a number: text that does not
                                 // parse becomes 0 and empty becomes 0, so null is stored as 0, not
                                 // NULL.
-                                String aString = reader[ictr].ToString();
+                                String aString = Convert.ToString(reader[ictr], System.Globalization.CultureInfo.InvariantCulture);
 								// remove NUL characters
 								aString = aString.Replace("\0", "");									
 
 								aString = aString.Replace("'", "''"); // single apostrophe to double apostrophe                                                                       
 								double aDouble = 0.0;
-								if (!Double.TryParse(aString, out aDouble))
+								if (!Double.TryParse(aString, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out aDouble))
 									aString = "0";
                                 if ((aString.Equals("")) || (aString.Equals("NaN")) || (aString.Equals("Infinity")))
                                     valuesSQL.AppendFormat("{0},", 0);
