@@ -47,6 +47,28 @@ namespace ObveRio.Tests
             Assert.Equal("Base", p.GetLoadPattern(0, 0));
             Assert.Equal("Summer", copy.GetLoadPattern(6, 2));
         }
+
+        [Fact]
+        public void OptimizeKeepsEachMonthOnItsPatternWhenRepeatsAreMerged()
+        {
+            CLoadProfileData p = new CLoadProfileData();
+            // a repeated pattern followed by another used one
+            p.tempPatternsUsed.AddRange(new[] { "Mild", "Hot", "Mild", "Cold" });
+            // a used pattern repeating an unused one
+            p.humidPatternsUsed.AddRange(new[] { "Dry", "Wet", "Dry" });
+            for (int m = 0; m < 12; m++)
+            {
+                p.tempPatternIndex[m] = (byte)(m % 4);
+                p.humidPatternIndex[m] = (byte)(1 + m % 2);
+            }
+
+            Assert.True(p.Optimize());
+            Assert.Equal(new object[] { "Mild", "Hot", "Cold" }, p.tempPatternsUsed.ToArray());
+            Assert.Equal("Mild", p.GetTempPattern(2));
+            Assert.Equal("Cold", p.GetTempPattern(3));
+            Assert.Equal("Wet", p.GetHumidPattern(0));
+            Assert.Equal("Dry", p.GetHumidPattern(1));
+        }
     }
 
     public class HolidayTests
