@@ -71,6 +71,18 @@ namespace ObveRio.Tests
         }
     }
 
+    public class LfraStructureTests
+    {
+        [Fact]
+        public void ColumnKeepsItsCellsWhenGivenItsOwnCollection()
+        {
+            GarlaRia.CManagedLFRAColumnData column = new GarlaRia.CManagedLFRAColumnData();
+            column.ColData.Add(new GarlaRia.CManagedLFRACellData());
+            column.ColData = column.ColData;
+            Assert.Equal(1, column.ColData.Count);
+        }
+    }
+
     public class HolidayTests
     {
         [Fact]
