@@ -97,5 +97,27 @@ namespace ZenvoMex.Tests
             // cmd.exe is not on this machine: the command reaches it and its start fails
             Assert.Throws<Win32Exception>(() => dlg.DoCommand("dir"));
         }
+
+        [Fact]
+        public void ShellCommandWritingMuchToStandardErrorStillEnds()
+        {
+            // a stand-in cmd.exe that fills the error pipe before it writes its output
+            System.IO.File.WriteAllText(File("cmd.exe"), "#!/bin/sh\nhead -c 200000 /dev/zero | tr '\\0' e >&2\necho done\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + File("cmd.exe") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + path);
+            try
+            {
+                System.Threading.Thread run = new System.Threading.Thread(() => dlg.DoCommand("noisy"));
+                run.IsBackground = true;
+                run.Start();
+                Assert.True(run.Join(30000), "the command did not end");
+                Assert.Contains("done", shell.Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
     }
 }
