@@ -100,6 +100,8 @@ namespace ZalbeTec
         private delegate void textboxCallback(TextBoxCommands command);
 
         private bool haveUpdated;
+        private object checkedTemplate;
+        private object uncheckedTemplate;
 
         public void SignalUpdate()
         {
@@ -132,14 +134,16 @@ namespace ZalbeTec
                         tagValueQuery = string.Format("[[t:{0}|{1}|{2}]]", SendComponent, SendVar, format);
 
                         TextBoxCallback(TextBoxCommands.FindTextBox);
+                        checkedTemplate = ContentWhenChecked;
+                        uncheckedTemplate = ContentWhenUnchecked;
                     }
-                    if (ContentWhenChecked is String)
+                    if (checkedTemplate is String)
                     {
-                        ContentWhenChecked = callBack.ResolveTags((String)ContentWhenChecked);
+                        ContentWhenChecked = callBack.ResolveTags((String)checkedTemplate);
                     }
-                    if (ContentWhenUnchecked is String)
+                    if (uncheckedTemplate is String)
                     {
-                        ContentWhenUnchecked = callBack.ResolveTags((String)ContentWhenUnchecked);
+                        ContentWhenUnchecked = callBack.ResolveTags((String)uncheckedTemplate);
                     }
                     haveUpdated = true;
                 }
