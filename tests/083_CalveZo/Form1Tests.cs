@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -12,9 +13,11 @@ namespace CalveZo.Tests
         public Form1Tests() { Directory.CreateDirectory(dir); }
         public void Dispose() { Directory.Delete(dir, true); }
 
-        int Export(int version)
+        int Export(int version, string from = null, string to = null)
         {
             string xml = SampleModel.Write(dir);
+            if (from != null)
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace(from, to));
             using (Form1 f = new Form1(new[] { "-x" + xml }))
             {
                 return f.Export(Path.Combine(dir, "case.raw"), version);
@@ -33,6 +36,25 @@ namespace CalveZo.Tests
             Assert.Contains(raw, l => l.StartsWith("     2,'1 ', 1,    0.0000,    1.2000"));
             Assert.Contains(raw, l => l.StartsWith("     1,'1 ',    5.0000,    2.0000,"));
             Assert.Equal("Q", raw.Last());
+        }
+
+        [Fact]
+        public void Raw32_FixedTapsWithZeroStepWriteOneTapPosition()
+        {
+            Assert.Equal(0, Export(32, "PrimaryStepPercentTap=\"2.5\"", "PrimaryStepPercentTap=\"0\""));
+            string[] raw = File.ReadAllLines(Path.Combine(dir, "case.raw"));
+            Assert.Contains(raw, l => l.Contains("    1.1000,    0.9000,    1.0000,    1.0000,     1,"));
+        }
+
+        [Fact]
+        public void Raw32_CommaCultureStillWritesDotDecimals()
+        {
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.Equal(0, Export(32)); }
+            finally { CultureInfo.CurrentCulture = saved; }
+            string[] raw = File.ReadAllLines(Path.Combine(dir, "case.raw"));
+            Assert.Contains(raw, l => l.StartsWith("     2,'2 ', 1,   1,   1,    0.6400,    0.4800,"));
         }
 
         [Fact]
