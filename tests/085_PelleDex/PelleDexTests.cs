@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using PelleDex;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
@@ -57,6 +58,18 @@ namespace PelleDex.Tests
         }
     }
 
+    public class TagTemplateTests
+    {
+        // Job: a stored tag without an I/O type takes it from its isInputOrMonitor flag.
+        [Fact]
+        public void TagWithoutIoTypeReadsItsInputOrMonitorFlag()
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(TagTemplate));
+            TagTemplate tag = (TagTemplate)serializer.Deserialize(new StringReader("<TagTemplate varName=\"Amps\" isInputOrMonitor=\"false\" />"));
+            Assert.Equal("Rep", tag.ioType);
+        }
+    }
+
     public class MeterAndPickerTests
     {
         private static List<meterData_clr> Meters()
@@ -106,6 +119,23 @@ namespace PelleDex.Tests
             Assert.False(edited[2].isBoundary); // a source meter keeps its boundary flag
             Assert.True(edited[0].isITS);
             Assert.False(edited[1].isITS);
+        }
+
+        // Job: a bulk option applied to a row selection that takes in the header row reaches
+        // every meter below it.
+        [Fact]
+        public void MeterEditorOptionOnRowsFromTheHeaderSetsEveryMeter()
+        {
+            List<meterData_clr> meters = Meters();
+            using (MeterDefinitionEditor dlg = new MeterDefinitionEditor())
+            {
+                dlg.SetDataList(meters);
+                dlg.Show();
+                Find<GridControl>(dlg, "gridControl").Selections.Add(GridRangeInfo.Cells(0, 0, 3, 0));
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Find<CheckBox>(dlg, "checkBoxITS"), new object[] { EventArgs.Empty });
+                dlg.Close();
+            }
+            Assert.All(meters, m => Assert.True(m.isITS));
         }
 
         // Job: the type picker sets the template's element type to the chosen entry.
