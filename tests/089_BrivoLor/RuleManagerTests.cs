@@ -350,6 +350,20 @@ public class RuleManagerTests
     }
 
     [Fact]
+    public void AutoBuildRule_StoredWithAnOlderVersion_GetsTheDefaultDCVoltages()
+    {
+        // rule data is written with a rule book manager in place, as the program has one
+        new RuleManager(new RuleBookHost(), false) { UserName = "alice" };
+        try
+        {
+            var rule = new LordelinRule("k1", "B1") { RuleData = "<AutoBuildRule Version=\"1\"><VoltageRule /></AutoBuildRule>" };
+            Assert.True(AutoBuildRuleBookEditor.AddVoltage(rule, 0.9f));
+            Assert.Contains("<DCVoltageItem", rule.RuleData);
+        }
+        finally { RuleManager.Terminate(); }
+    }
+
+    [Fact]
     public void AutoBuildEditor_OpensOnPage_WritesSettings_ViewerIsReadOnly()
     {
         string dir = NewDir();
