@@ -83,5 +83,12 @@ namespace CalveZo.Tests
             Assert.Contains("Exported Element to GENERATOR DATA - ETAP Synchronous Generator: 'G1' with ID: 1 and Bus number 2", log);
             Assert.Contains("Exported Element to LOAD DATA - ETAP Lumped Load: 'LL1' with ID: 2 and Bus number 2", log);
         }
+
+        [Fact]
+        public void Seq_WyePrimaryWithoutGroundingTypeIsUngrounded()
+        {
+            Assert.Equal(0, Export(32, "PrimCheckBox=\"0\"", "PrimCheckBox=\"0\" PrimConnectionButton=\"0\" SecConnectionButton=\"1\""));
+            Assert.Contains("     2,     3,  0,'1 ',    4,", File.ReadAllText(Path.Combine(dir, "case.seq")));
+        }
     }
 }
