@@ -787,7 +787,7 @@ namespace MelraTo
         /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
-            if (!m_displayChangedData)
+            if (!m_displayChangedData || e.RowIndex < 0)
             {
                 base.OnCellFormatting(e);
                 return;

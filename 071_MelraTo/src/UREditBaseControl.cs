@@ -402,14 +402,14 @@ namespace MelraTo
             if (string.IsNullOrEmpty(Value))
                 return;
 
-            // The match ignores case and surrounding spaces, but the cell takes Value as passed,
-            // not the item's text. With no match the cell keeps its value.
+            // The match ignores case and surrounding spaces, and the cell takes the matching item's
+            // text. With no match the cell keeps its value.
             for (int j = 0; j < com.Items.Count; j++)
             {
                 if (com.Items[j].ToString().Trim().ToUpper()
                     == Value.Trim().ToUpper())
                 {
-                    com.Value = Value;
+                    com.Value = com.Items[j];
                     break;
                 }
             }

@@ -404,8 +404,9 @@ namespace MelraTo
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
-            // Changed-data highlighting is skipped entirely unless m_displayChangedData is set.
-            if (!m_displayChangedData)
+            // Changed-data highlighting is skipped entirely unless m_displayChangedData is set,
+            // and for header cells, which have no row.
+            if (!m_displayChangedData || e.RowIndex < 0)
             {
                 base.OnCellFormatting(e);
                 return;
