@@ -1787,8 +1787,8 @@ namespace CalveZo
             {
                 double r;
                 // TryParse leaves 0 on failure, so null, empty and non-numeric text all read as 0.
-                // The parse follows the current culture.
-                double.TryParse(val, out r);
+                // The model's numbers are read in the invariant culture.
+                double.TryParse(val, NumberStyles.Float, CultureInfo.InvariantCulture, out r);
                 return r;
             }
             catch { return 0; }
