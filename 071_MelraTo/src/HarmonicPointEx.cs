@@ -644,9 +644,9 @@ namespace MelraTo
                 e.CellStyle.BackColor = color;
             }
 
-            // Highlighting of changed values applies only when m_displayChangedData is set.
-            // Otherwise only the read-only shading above is applied.
-            if (!m_displayChangedData)
+            // Highlighting of changed values applies only to data rows when m_displayChangedData
+            // is set. Otherwise only the read-only shading above is applied.
+            if (!m_displayChangedData || e.RowIndex < 0)
             {
                 base.OnCellFormatting(e);
                 return;
@@ -655,7 +655,7 @@ namespace MelraTo
             bool bset = false;
             if (m_magPercent.Index == e.ColumnIndex)
             {
-                object vald = base[m_orderChg.Index, e.RowIndex].Value;
+                object vald = base[m_magPercentChg.Index, e.RowIndex].Value;
                 // A non-empty value in the hidden flag cell marks this cell as changed. It is then
                 // drawn in VerifyColor, both normally and when selected.
                 if  ((vald != null) && !string.IsNullOrEmpty(vald.ToString()))
@@ -665,7 +665,7 @@ namespace MelraTo
             }
             else if (m_magAmp.Index == e.ColumnIndex)
             {
-                object vald = base[m_herzChg.Index, e.RowIndex].Value;
+                object vald = base[m_magAmpChg.Index, e.RowIndex].Value;
                 if ((vald != null) && !string.IsNullOrEmpty(vald.ToString()))
                 {
                     bset = true;

@@ -29,6 +29,7 @@ namespace IxteTia
             PageHelper.AddColumn(dtPhase, "Phase Type", typeof(int));
             PageHelper.AddColumn(dtPhase, "Size", typeof(float));
             PageHelper.AddColumn(dtPhase, "Type", typeof(int));
+            PageHelper.AddColumn(dtPhase, "Dirty", typeof(bool));
 
             // This order sets the initial rows. LoadPhaseDataSet later overwrites every row by
             // index, including its phase type.
@@ -76,6 +77,7 @@ namespace IxteTia
             gridGroupingPhase.TableDescriptor.GroupedColumns.Add("Phase Group");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Phase Group");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Phase Type");
+            gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Dirty");
             gridGroupingPhase.TableDescriptor.VisibleColumns.Remove("Type");         
 
 
@@ -269,7 +271,7 @@ namespace IxteTia
           
           Syncfusion.Windows.Forms.Grid.GridCurrentCell cell = e.TableControl.CurrentCell;
           Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo cellInfo = e.TableControl.Model[cell.RowIndex, cell.ColIndex];
-          if (cellInfo == null)
+          if (cellInfo == null || cellInfo.TableCellIdentity.Column == null)
             return;
           
           // Fire the value changed event
@@ -289,7 +291,7 @@ namespace IxteTia
         void gridGroupingPhase_TableControlCheckBoxClick(object sender, Syncfusion.Windows.Forms.Grid.Grouping.GridTableControlCellClickEventArgs e)
         {
           Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo cell = e.TableControl.Model[e.Inner.RowIndex, e.Inner.ColIndex];
-          if (cell.TableCellIdentity.Column.Name != "Show")
+          if (cell.TableCellIdentity.Column == null || cell.TableCellIdentity.Column.Name != "Show")
             return;
           //
           // Update the phase groups

@@ -70,6 +70,19 @@ public class MelraToTests
     }
 
     [Fact]
+    public void WattMeterFilter_RowRejectedByOneActiveFilterStaysHidden()
+    {
+        WattMeterOnline grid = new WattMeterOnline();
+        GridViewFilterItem[] filters = (GridViewFilterItem[])typeof(ExDataGridView).GetField("m_aryFilters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+        GridViewFilterItem online = filters[grid.Columns["m_inputVal"].Index], tag = filters[grid.Columns["m_tag"].Index];
+        online.checkedStatus["Blank"] = false;
+        online.m_bFilterHint = true;
+        tag.m_bFilterHint = true;
+        MethodInfo matches = typeof(WattMeterOnline).GetMethod("MatchedCriteria", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.False((bool)matches.Invoke(grid, new object[] { grid.Rows[(int)W_TAGVAR.MW] }));
+    }
+
+    [Fact]
     public void HideColumn_MinusOneUnhidesAllAndHandlerCanTakeOver()
     {
         ExDataGridView grid = Verbs.BuildGrid(new[] { "A", "B" }, new List<string[]> { new[] { "1", "2" } });
@@ -102,6 +115,38 @@ public class MelraToTests
         header.ApplyCheckedValues(grid, new Dictionary<string, bool> { { "a", true }, { "b", false }, { "c", true } });
         Assert.Equal(2, source.Count);
         Assert.Contains("IN ('a','c')", source.Filter);
+        form.Close();
+    }
+
+    [Fact]
+    public void BoundGrid_FailedSortGivesTheFilterAndEventsBack()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name");
+        foreach (string name in new[] { "b", "c", "a" }) table.Rows.Add(name);
+        table.AcceptChanges();
+        BindingSource source = new BindingSource { DataSource = table, Filter = "Name <> 'c'" };
+        ExDataGridView grid = new ExDataGridView();
+        grid.Columns.Add(new ExDataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name" });
+        Form form = Verbs.HostForm(grid);
+        grid.DataSource = source;
+        table.Rows[0].Delete();
+        grid.NORRITIXSortColumn(0, ListSortDirection.Ascending);
+        Assert.Equal("Name <> 'c'", source.Filter);
+        Assert.True(source.RaiseListChangedEvents);
+        form.Close();
+    }
+
+    [Fact]
+    public void ArcFlashResults_SortByAnUnknownColumnKeepsTheRows()
+    {
+        AFRAResultCtrl ctrl = new AFRAResultCtrl();
+        Form form = Verbs.HostForm(ctrl);
+        ctrl.ResetColumns(new[] { "kA" }, new[] { "kA" });
+        Verbs.MonoDataMember(ctrl.Controls.OfType<DataGridView>().First());
+        ctrl.LoadData(new List<AFRAResultRow> { new AFRAResultRow { id = "B1", data = new[] { "2" } }, new AFRAResultRow { id = "B2", data = new[] { "1" } } });
+        ctrl.SortColumns(new List<AFRASortStru> { new AFRASortStru { ColName = "none", Ascending = 1 } });
+        Assert.Equal(2, ctrl.GetTableRowCount());
         form.Close();
     }
 
@@ -144,10 +189,45 @@ public class MelraToTests
     }
 
     [Fact]
+    public void LoadingGrids_HeaderCellsFormatWithChangedDataShown()
+    {
+        MethodInfo format = typeof(DataGridView).GetMethod("OnCellFormatting", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridViewCellFormattingEventArgs) }, null);
+        foreach (LoadingCategoryGridView grid in new LoadingCategoryGridView[] { new PanelEqvLoad(), new PhaseAdapterEqvLoad() })
+        {
+            grid.DisplayChangedData = true;
+            int column = grid is PanelEqvLoad ? ((PanelEqvLoad)grid).PercentLoading.Index : ((PhaseAdapterEqvLoad)grid).PercentLoading.Index;
+            format.Invoke(grid, new object[] { new DataGridViewCellFormattingEventArgs(column, -1, "% Loading", typeof(string), new DataGridViewCellStyle()) });
+        }
+    }
+
+    [Fact]
     public void CategoryGrid_GivesBackTheNumbersSet()
     {
         string output = Run("CLoadGenCategoryGridCtrl", Csv("Name,Percent,kW\nA,40,10\nB,60,20\n"));
         Assert.Equal(new[] { "40 | 10", "60 | 20" }, output.Replace("\r", "").Split('\n').Where(l => l.Length > 0).Select(l => l.Trim()).ToArray());
+    }
+
+    [Fact]
+    public void SCCurrentGrid_SetDataItemStoresACalculatedValue()
+    {
+        CableProtectionSCCurrentGrid ctrl = new CableProtectionSCCurrentGrid();
+        ctrl.SetSCCurrentData(new CableProectionSCCDataCollection { new CableProectionSCCData { faultType = "3-Phase", calcMaxkA = 10, calcMinkA = 8, userMaxkA = 10, userMinkA = 8 } });
+        ctrl.SetDataItem(0, 1, 12.5);
+        Assert.Equal(12.5, ctrl.GetSCCurrentData()[0].calcMaxkA);
+    }
+
+    [Fact]
+    public void VoltageStabilityGrid_StudyTickedInTheGridReachesGetData()
+    {
+        VoltageStabilityModalGrid ctrl = new VoltageStabilityModalGrid();
+        Form form = Verbs.HostForm(ctrl);
+        DataGridView grid = ctrl.Controls.OfType<DataGridView>().First();
+        Verbs.MonoDataMember(grid);
+        ctrl.SetData(new VoltageStabilityDataCollection { new VoltageStabilityData { ID = "Bus1" } });
+        grid[0, 0].Value = true;
+        grid.EndEdit();
+        Assert.True(ctrl.GetData()[0].Study);
+        form.Close();
     }
 
     [Fact]
@@ -162,6 +242,19 @@ public class MelraToTests
         Assert.Equal(2, back.Count);
         Assert.Equal(200, back[1].current);
         Assert.Contains("t=10 s  I=300 %", Run("MotorThermalCurvePointsGrid", Csv("Time,Current\n1\t600\n10\t300\n")));
+    }
+
+    [Fact]
+    public void TimeDial_AddManyLoadsTheFlagsGiven()
+    {
+        OlrlibTccTimeDial grid = new OlrlibTccTimeDial();
+        object[] row = new object[32];
+        grid.AddMany(new object[,] { { 1f, 0.2f, 2f, 1f, 0f, 0f } });
+        grid.GetRowValue(0, ref row);
+        Assert.Equal(new object[] { true, false }, row.Skip(3).Take(2).ToArray());
+        grid.AddMany(new object[,] { { 1f, 0.2f, 2f, 0f, 0f, 0f } });
+        grid.GetRowValue(0, ref row);
+        Assert.Equal(false, row[3]);
     }
 
     [Fact]
@@ -200,6 +293,28 @@ public class MelraToTests
         new LordelinDtCell(grid, 0, 0).SetValue(data);
         Assert.Equal(42, grid[0, 0].Value);
         new LordelinDtCell(grid, 5, 0).SetValue(data);
+    }
+
+    [Fact]
+    public void Matrix_NewRowKeepsTheGridWidthAndACopyKeepsEveryCell()
+    {
+        Matrix grid = new Matrix();
+        grid.PutItem("wide", 0, 4);
+        grid.PutItem("next", 1, 0);
+        Assert.Equal(5, grid.GetColCount());
+        string text = null;
+        new Matrix(grid).GetItem(ref text, 0, 4);
+        Assert.Equal("wide", text);
+    }
+
+    [Fact]
+    public void Matrix_FloatsCompareByValue()
+    {
+        Assert.True(new Matrix(2.5f).op_Equality(new Matrix(2.5f)));
+        Matrix a = new Matrix(), b = new Matrix();
+        a.PutItem(1.5f, 0, 0);
+        b.PutItem(2.5f, 0, 0);
+        Assert.False(a.op_Equality(b));
     }
 
     [Fact]

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -74,6 +75,15 @@ namespace ZentaRa.Tests
             Assert.Equal(0, new ManagedCalendar(new Calendar("DefCal1", null, "<Calendar JulSeason=")).TheSeasonNow(new DateTime(2026, 7, 1)));
             Assert.False(new ManagedCalendar(new Calendar("<Calendar/>")).Valid());
         }
+
+        [Fact]
+        public void YearStartIsTheOneJustPassed()
+        {
+            ManagedCalendar dec = new ManagedCalendar(new Calendar("C", null, "<Calendar YearIn=\"0\" DecEndDate=\"25\" />"));
+            Assert.Equal(new DateTime(2026, 12, 26), dec.GetDayOfYearStart(new DateTime(2026, 12, 28)));
+            ManagedCalendar feb = new ManagedCalendar(new Calendar("C", null, "<Calendar YearIn=\"2\" FebEndDate=\"29\" />"));
+            Assert.Equal(new DateTime(2027, 3, 1), feb.GetDayOfYearStart(new DateTime(2027, 6, 1)));
+        }
     }
 
     public class SeasonTariffTests
@@ -108,6 +118,23 @@ namespace ZentaRa.Tests
             SeasonTariff season = m.GetSeasonTariff(1);
             Assert.Equal(1, season.CurrentTOU(new DateTime(2026, 7, 1, 10, 0, 0, DateTimeKind.Local), false));
             Assert.Equal(-1, season.CurrentTOU(new DateTime(2026, 7, 4, 10, 0, 0, DateTimeKind.Local), false));
+        }
+
+        [Fact]
+        public void RatesAndLimitsWithAPeriodReadAlikeUnderADecimalCommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ManagedTariff m = new ManagedTariff(new Tariff("<Tariff ID=\"T1\" H1Rate1_1=\"0.5\" H1Limit1_1=\"2.5\" />"));
+                Assert.Equal(0.5f, m.Season1Rate1[0]);
+                Assert.Equal(2.5, m.Season1Limit1[0]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -65,6 +65,22 @@ public class CyneLinTests
     }
 
     [Fact]
+    public void QuickPick_OpensWhenTheSlugsFilterHidesEveryModel()
+    {
+        TrainRollingStockSelectorQP qp = new TrainRollingStockSelectorQP();
+        try
+        {
+            qp.WrapSetData(Verbs.ReadRollingStockXml(Xml()));
+            qp.SlugsCheckBox = true;
+            qp.Show();
+            Application.DoEvents();
+            Assert.True(Find<CheckedListBox>(qp, "FilterCKLB").GetItemChecked(1));
+            Assert.Empty(Find<ListBox>(qp, "ModelsLB").Items);
+        }
+        finally { qp.Dispose(); }
+    }
+
+    [Fact]
     public void NameDialogs_RefuseBlankAndTakenNamesButKeepTheEditedOwnName()
     {
         HashSet<string> taken = new HashSet<string> { "alpha", "beta" };
@@ -130,6 +146,16 @@ public class CyneLinTests
         Assert.Equal("BC10", alpha.mdls[0].mdlName);
         Assert.Null(removed.namePlate.groupNameValueList);
         Assert.Empty(removed.tractEffort.characList);
+    }
+
+    [Fact]
+    public void ModelClone_CopiesANewModelWithItsTypeAndMotor()
+    {
+        Model copy = new Model();
+        copy.Clone(new Model { mdlName = "N1", typeInt = 5, tractMotor = true });
+        Assert.Equal(5, copy.typeInt);
+        Assert.True(copy.tractMotor);
+        Assert.Empty(copy.docs);
     }
 
     [Fact]

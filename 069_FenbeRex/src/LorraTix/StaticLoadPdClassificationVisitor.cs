@@ -31,8 +31,8 @@ namespace LorraTix
                     }
                 }
             }
-            // Replaces the null collection left by the base constructor with a fresh one built on
-            // the current device list. AddOlScPd relies on it.
+            // Replaces the collection left by the base constructor (null when path lists were
+            // recorded) with a fresh one built on the current device list. AddOlScPd relies on it.
             m_PdCollection = new PathPdCollection(m_Pds);
            
         }
@@ -51,13 +51,16 @@ namespace LorraTix
                             disabledList = new List<CGraphElement>();
                         }
 
-                        // A short-circuit device is disabled even if it is already disabled, and
+                        // A short-circuit device is disabled and recorded only if it is enabled, and
                         // it is taken out of the overload list too.
-                        pd.Enabled = false;
-                        disabledList.Add(pd);
+                        if (pd.Enabled)
+                        {
+                            pd.Enabled = false;
+                            disabledList.Add(pd);
+                        }
                         pc.OverLoadPdList.Remove(pd);
                     }
-                    foreach (CGraphElement pd in pc.OverLoadPdList)
+                    foreach (CGraphElement pd in new List<CGraphElement>(pc.OverLoadPdList))
                     {
                         if (pd.Enabled)
                         {

@@ -152,8 +152,8 @@ namespace CyneLin.Trax.RollingStock
         /// </summary>
         public bool SlugsCheckBox
         {
-            get{return IsTypeCheckBoxListChecked(2);}
-            set{SetTypeCheckBoxListState(2,value);}
+            get{return IsTypeCheckBoxListChecked((int)Types.Slugs);}
+            set{SetTypeCheckBoxListState((int)Types.Slugs,value);}
         }
         /// <summary>
         /// Gets/Sets AnsiAc Radio button 
@@ -283,7 +283,8 @@ namespace CyneLin.Trax.RollingStock
                     }
                 }
 
-                if (m_RSL[ndx].mfrs[ManufacturersLB.SelectedIndex].mdls.Count > 0)
+                if (m_RSL[ndx].mfrs[ManufacturersLB.SelectedIndex].mdls.Count > 0 &&
+                    ModelsLB.Items.Count > 0)
                 {
 
                     // MdlIndex is a ModelsLB position; an out-of-range value falls back to the
@@ -620,6 +621,13 @@ namespace CyneLin.Trax.RollingStock
             ManufacturersLBSelectedIndexChanged();
         }
         //------------------------------------------------------------------------------
+        private void FilterCKLB_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // The rebuild is posted so it runs after the new check state is applied.
+            if (IsHandleCreated)
+                BeginInvoke((MethodInvoker)ManufacturersLBSelectedIndexChanged);
+        }
+        //------------------------------------------------------------------------------
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -925,6 +933,7 @@ namespace CyneLin.Trax.RollingStock
             FilterCKLB.TabIndex = 7;
             FilterCKLB.SelectedIndexChanged += new EventHandler(FilterCKLB_SelectedIndexChanged);
             FilterCKLB.SelectedValueChanged += new EventHandler(FilterCKLB_SelectedValueChanged);
+            FilterCKLB.ItemCheck += new ItemCheckEventHandler(FilterCKLB_ItemCheck);
             //- - - - TypeCKB
             TypeCKB.AutoSize = true;
             TypeCKB.Location = new Point(275, 214);
