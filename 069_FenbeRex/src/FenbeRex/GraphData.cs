@@ -894,8 +894,9 @@ namespace FenbeRex
         protected void SelectIndex(int Index)
         {
             selectedIndex = Index;
-            // Clears the value by passing the -1 marker through SetValue. SetValue notifies too,
-            // so listeners hear this change twice.
+            // Sets the -1 marker directly, as a discrete option's SetValue keeps the old value on
+            // an unmatched value, then passes it through SetValue to rewrite the text. SetValue
+            // notifies too, so listeners hear this change twice.
             currentValue = -1f;
             SetValue(-1f);
             notifier();
