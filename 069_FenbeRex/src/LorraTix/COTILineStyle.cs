@@ -42,18 +42,8 @@ namespace LorraTix
         /// <param name="ThePen">Changes the Pen line style to the source line style.</param>
 		public void Apply( Pen ThePen )
 		{
-			// Like the static Apply, this builds the tables itself when needed.
-			if ( null == s_DashStyles )
-			{
-				InitStatics();
-			}
-			ThePen.DashStyle = s_DashStyles[(int)m_LineStyle];
-			if ( s_DashStyles[(int)m_LineStyle] == DashStyle.Custom )
-			{
-				// The pattern is set only for Custom, because GDI+ switches a pen to Custom
-				// whenever DashPattern is assigned.
-				ThePen.DashPattern = s_DashPatterns[(int)m_LineStyle];
-			}
+			// The static Apply builds the tables itself when needed.
+			Apply( m_LineStyle, ThePen );
 		}
 
 		public static void Apply( LORDELINLineStyleEnum LineStyle, Pen ThePen )
@@ -65,6 +55,8 @@ namespace LorraTix
 			ThePen.DashStyle = s_DashStyles[(int)LineStyle];
 			if ( s_DashStyles[(int)LineStyle] == DashStyle.Custom )
 			{
+				// The pattern is set only for Custom, because GDI+ switches a pen to Custom
+				// whenever DashPattern is assigned.
 				ThePen.DashPattern = s_DashPatterns[(int)LineStyle];
 			}
 		}
