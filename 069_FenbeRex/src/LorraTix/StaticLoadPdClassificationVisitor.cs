@@ -60,7 +60,7 @@ namespace LorraTix
                         }
                         pc.OverLoadPdList.Remove(pd);
                     }
-                    foreach (CGraphElement pd in new List<CGraphElement>(pc.OverLoadPdList))
+                    foreach (CGraphElement pd in pc.OverLoadPdList)
                     {
                         if (pd.Enabled)
                         {
@@ -71,7 +71,6 @@ namespace LorraTix
 
                             pd.Enabled = false;
                             disabledList.Add(pd);
-                            pc.OverLoadPdList.Remove(pd);
                         }
                     }
                     // Both lists end empty for every path, so later stages see no devices on any
