@@ -434,16 +434,7 @@ namespace LorraTix
 			if(Btw == null)
 			{
 				//Get the shift scale factor if one exists
-				float fShift = 1.0f;
-				// The shift is applied only when a shift curve exists and the ambient temperature
-				// is positive. The constructor sets -1, which means no shift until a temperature
-				// is set.
-				if(m_ptTemperatureShiftCurve != null && m_AmbientTemperature > 0.0f)
-				{
-					// The shift curve pairs an ambient temperature with a multiplier, and the
-					// multiplier is interpolated at m_AmbientTemperature.
-					fShift = CMathLib.LinearInterpolate(m_AmbientTemperature, m_ptTemperatureShiftCurve);
-				}
+				float fShift = PickupShift();
 				// Curves are stored per unit of trip amps and drawn after scaling, so ScaleFactor
 				// is trip amps times the ambient shift. Example: 10 A trip with a 1.1 shift gives
 				// 11, so a stored multiple of 6 plots at 66 A.
@@ -756,8 +747,9 @@ namespace LorraTix
 		{
 			// Pickups are rounded in unscaled trip-setting units and then scaled back to amps.
 			// Example: a 1.1 shift and 10.6 A requested snap to the trip option nearest 9.64.
-			float fVal = m_TripSetting.RoundValue(Value / PickupShift());
-			return fVal * PickupShift();
+			float fShift = PickupShift();
+			float fVal = m_TripSetting.RoundValue(Value / fShift);
+			return fVal * fShift;
 		}
 		public float NextGreaterPickup()
 		{
@@ -769,10 +761,14 @@ namespace LorraTix
 		}
 		private float PickupShift()
 		{
-			// Only the ambient shift applies here, as CalculateDataPoints finds it; ScaleFactor
-			// also holds the trip amps.
+			// Only the ambient shift applies to pickups; ScaleFactor also holds the trip amps.
+			// The shift is applied only when a shift curve exists and the ambient temperature
+			// is positive. The constructor sets -1, which means no shift until a temperature
+			// is set.
 			if(m_ptTemperatureShiftCurve != null && m_AmbientTemperature > 0.0f)
 			{
+				// The shift curve pairs an ambient temperature with a multiplier, and the
+				// multiplier is interpolated at m_AmbientTemperature.
 				return CMathLib.LinearInterpolate(m_AmbientTemperature, m_ptTemperatureShiftCurve);
 			}
 			return 1.0f;
