@@ -398,18 +398,16 @@ namespace LorraTix
         /// </summary>
         internal override float GetXValue(float YValue, out string Condition)
         {
+            float flXValue = base.GetXValue(YValue, out Condition);
             if (CalculationOnly)
             {
                 if (CMathLib.FloatLE(YValue, base.MinimumCalculationYValue, CGraphElement.nEndpointRoundingDigits4))
                 {
-                    string strBaseCondition;
-                    float flXValue = base.GetXValue(YValue, out strBaseCondition);
                     Condition = GetTripCondition();
-                    return flXValue;
                 }
             }
 
-            return base.GetXValue(YValue, out Condition);
+            return flXValue;
         }
 
         internal override bool IncludeForMeasurement()
