@@ -875,12 +875,6 @@ namespace LorraTix
         // This is done by checking all of the nodes that contain the same text as the parent node passed.
         private void UpdateTreeChecks(TreeNodeAdv parent)
         {
-            // Nothing happens on an empty tree, where Nodes[0] would throw.
-            if (m_TreeView.Nodes.Count == 0)
-            {
-                return;
-            }
-
             // Collects every element node in the tree below every root. The same element can
             // appear under several zones.
             var zoneNode = new List<TreeNodeAdv>();
