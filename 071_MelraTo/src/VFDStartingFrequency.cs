@@ -62,6 +62,39 @@ namespace MelraTo
         }
 
         /// <summary>
+        /// The active stage with the largest time, not counting the final row. Its control type is
+        /// forced by UpdateControlType and locked by OnCellBeginEdit.
+        /// </summary>
+        private int GetLatestActiveRow()
+        {
+            object[] vals = new object[RowCount];
+
+            // GetColumnValue fills vals from the time column so the scan below compares
+            // numbers rather than cell objects.
+            GetColumnValue(m_timeSecond.Index, ref vals);
+
+            int minIndex = 0;
+            float minVal = 0.0f;
+            // The final row is skipped. Inactive rows (image states 0 and 2) are also
+            // skipped, and ">=" makes the later row win a tie on time. If no row
+            // qualifies, minIndex stays 0.
+            for (int i = 0, j = RowCount - 1; i < j; ++i)
+            {
+                ExDataGridViewImageCell cell = this[m_active.Index, i] as ExDataGridViewImageCell;
+                if (cell != null && (Convert.ToInt32(cell.Value)==0 || Convert.ToInt32(cell.Value)==2))
+                {
+                    continue;
+                }
+                if (Convert.ToSingle(vals[i]) >= minVal)
+                {
+                    minVal = Convert.ToSingle(vals[i]);
+                    minIndex = i;
+                }
+            }
+            return minIndex;
+        }
+
+        /// <summary>
         /// Finds the active stage with the largest time, not counting the final row, and makes sure
         /// its control type is the first item. At least two rows are needed, because the final row
         /// is never a candidate.
@@ -72,30 +105,7 @@ namespace MelraTo
             {
                 if (RowCount >= 2)
                 {
-                    object[] vals = new object[RowCount];
-
-                    // GetColumnValue fills vals from the time column so the scan below compares
-                    // numbers rather than cell objects.
-                    GetColumnValue(m_timeSecond.Index, ref vals);
-
-                    int minIndex = 0;
-                    float minVal = 0.0f;
-                    // The final row is skipped. Inactive rows (image states 0 and 2) are also
-                    // skipped, and ">=" makes the later row win a tie on time. If no row
-                    // qualifies, minIndex stays 0.
-                    for (int i = 0, j = RowCount - 1; i < j; ++i)
-                    {
-                        ExDataGridViewImageCell cell = this[m_active.Index, i] as ExDataGridViewImageCell;
-                        if (cell != null && (Convert.ToInt32(cell.Value)==0 || Convert.ToInt32(cell.Value)==2))
-                        {
-                            continue;
-                        }
-                        if (Convert.ToSingle(vals[i]) >= minVal)
-                        {
-                            minVal = Convert.ToSingle(vals[i]);
-                            minIndex = i;
-                        }
-                    }
+                    int minIndex = GetLatestActiveRow();
 
                     // The latest active non-final row is always forced to the first control type;
                     // OnCellBeginEdit blocks editing this cell for the same row.
@@ -524,8 +534,6 @@ namespace MelraTo
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            object[] vals;
-
             if ((e.ColumnIndex == m_active.Index || e.ColumnIndex == m_timeSecond.Index) && e.RowIndex == 0)
             {
                 e.Cancel = true;
@@ -536,28 +544,9 @@ namespace MelraTo
             }
             else if (e.ColumnIndex == m_ctrlType.Index)
             {
-                vals = new object[RowCount];
-                GetColumnValue(m_timeSecond.Index, ref vals);
-
-                int minIndex = 0;
-                float minVal = 0.0f;
-                // Like UpdateControlType, this scan skips inactive rows, so the locked row is the
-                // one that UpdateControlType forces.
-                for (int i = 0, j = RowCount - 1; i < j; ++i)
-                {
-                    ExDataGridViewImageCell cell = this[m_active.Index, i] as ExDataGridViewImageCell;
-                    if (cell != null && (Convert.ToInt32(cell.Value)==0 || Convert.ToInt32(cell.Value)==2))
-                    {
-                        continue;
-                    }
-                    if (Convert.ToSingle(vals[i]) >= minVal)
-                    {
-                        minVal = Convert.ToSingle(vals[i]);
-                        minIndex = i;
-                    }
-                }
-
-                if (e.RowIndex == minIndex)
+                // The same scan as UpdateControlType, so the locked row is the one that
+                // UpdateControlType forces.
+                if (e.RowIndex == GetLatestActiveRow())
                 {
                     e.Cancel = true;
                 }
