@@ -602,8 +602,9 @@ namespace MelraTo
 
                     float thisOrder = Convert.ToSingle(thisRow[0]);
 
-                    // With a single row there is no previous row, so for index 0 the gap is
-                    // measured from just below MIN_ORDER.
+                    // Index 0 has no previous row, so its gap is measured from slightly below
+                    // MIN_ORDER: a first row sitting at MIN_ORDER still has a positive gap, and
+                    // the clamp below then pulls the result back to MIN_ORDER.
                     float prevOrder = (index == 0) ? (this.MIN_ORDER - 0.0001F) : thisOrder;
                     if (this.CableHarmonicSpectrumTbl.Rows.Count > 1)
                     {
@@ -618,13 +619,6 @@ namespace MelraTo
                         if (thisRow != null)
                         {
                             prevOrder = Convert.ToSingle(thisRow[0]);
-                        }
-                        else if (index == 0)
-                        {
-                            // Slightly below MIN_ORDER, so a first row sitting at MIN_ORDER still
-                            // has a positive gap; the clamp below then pulls the result back to
-                            // MIN_ORDER.
-                            prevOrder = this.MIN_ORDER - 0.0001F;
                         }
                     }
 
