@@ -223,8 +223,6 @@ namespace MelraTo
 			{
 				for (i = 0; i < m_GridControl.Rows.Count; i++)
 				{
-					DataGridViewComboBoxCell cbCell;
-					cbCell = (DataGridViewComboBoxCell)m_GridControl.Rows[i].Cells[2];
 					// The element name is read from the element cell, column 1.
 					FillLevelCombo(i, LevelReqSelect);
 				}
