@@ -317,18 +317,9 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand updateCommand = GetUpdateSQLCommand(cs);
-
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    // The connection is disposed when the call ends.
-                    using (DbConnection conn = factory.CreateConnection())
-                    {
-                        conn.ConnectionString = cs.ConnectionString;
-                        updateCommand.Connection = conn;
-                        conn.Open();
-
-                        result = updateCommand.ExecuteNonQuery();
-                    }
+                    // ExecuteNonQuery catches connection, open and execute errors; this catch only
+                    // sees errors from building the command.
+                    result = ExecuteNonQuery(GetUpdateSQLCommand(cs), cs);
                 }
                 catch (System.Exception ex)
                 {
@@ -376,17 +367,7 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand removeCommand = GetDeleteSQLCommand(cs);
-
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    using (DbConnection conn = factory.CreateConnection())
-                    {
-                        conn.ConnectionString = cs.ConnectionString;
-                        removeCommand.Connection = conn;
-                        conn.Open();
-
-                        result = removeCommand.ExecuteNonQuery();
-                    }
+                    result = ExecuteNonQuery(GetDeleteSQLCommand(cs), cs);
                 }
                 catch (System.Exception ex)
                 {
@@ -450,17 +431,7 @@ namespace ZentaRa
             {
                 try
                 {
-                    DbCommand insertCommand = GetInsertSQLCommand(cs);
-
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                    using (DbConnection conn = factory.CreateConnection())
-                    {
-                        conn.ConnectionString = cs.ConnectionString;
-                        insertCommand.Connection = conn;
-                        conn.Open();
-
-                        result = insertCommand.ExecuteNonQuery();
-                    }
+                    result = ExecuteNonQuery(GetInsertSQLCommand(cs), cs);
                 }
                 catch (System.Exception ex)
                 {
@@ -598,8 +569,8 @@ namespace ZentaRa
         /// <returns>The number of rows affected in the query.</returns>
         private int ExecuteNonQuery(DbCommand c, ConnectionStringSettings cs)
         {
-            // Shared runner for the *ToDB methods. It has the same contract as Update: 0 on a null
-            // cs or any caught error, and the connection is disposed when the call ends.
+            // Shared runner for Update, Delete, Insert and the *ToDB methods: 0 on a null cs or any
+            // caught error, and the connection is disposed when the call ends.
             int result = 0;
             if (null != cs)
             {
