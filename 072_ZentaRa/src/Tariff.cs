@@ -82,20 +82,21 @@ namespace ZentaRa
             StringBuilder sb = new StringBuilder();
             sb.Append("UPDATE [RalmeRix].[dbo].[ITRates] SET [Content]='");
             sb.Append(EscapeSql(m_Content));
+            sb.Append("' WHERE [UpdateTS]=");
             // m_UpdateTS must be non-null here. A Tariff built without a DataRow has none.
             byte[] ts = m_UpdateTS as byte[];
             if (null != ts)
             {
-                sb.Append("' WHERE [UpdateTS]=0x");
+                sb.Append("0x");
                 sb.Append(BitConverter.ToString(ts).Replace("-", ""));
-                sb.Append(" AND [ElementID]='");
             }
             else
             {
-                sb.Append("' WHERE [UpdateTS]='");
+                sb.Append("'");
                 sb.Append(m_UpdateTS.ToString());
-                sb.Append("' AND [ElementID]='");
+                sb.Append("'");
             }
+            sb.Append(" AND [ElementID]='");
             sb.Append(EscapeSql(m_TariffID));
             sb.Append("'");
 
