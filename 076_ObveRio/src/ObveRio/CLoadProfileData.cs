@@ -610,7 +610,7 @@ namespace ObveRio
             for (i = 0; i < itemCount; i++)
             {
                 holStruct = GetHolidayPtr(i);
-                if (null != holStruct && (holStruct.flags & 1) == 0 &&
+                if (null != holStruct && !holStruct.Deleted() &&
                     holStruct.holiday.Matches((UInt16)year, (byte)month, (byte)day))
                 {
                     retVal = holStruct.holidayPattern;
