@@ -850,7 +850,7 @@ namespace BrivoLor
 								break;
 							case "PVC-80":
 							case "Transite":
-								thickness = 0.375f;
+								thickness = 0.337f;
 								break;
 							case "PVC-A":
 								thickness = 0.15f;
@@ -1058,10 +1058,10 @@ namespace BrivoLor
 		Available = 1 << 0,
 		ID = 1 << 1,
 		/// <summary>
-		/// This member is 3, not a shifted bit, so it overlaps Available | ID when the values are
-		/// tested as flags.
+		/// This member has its own shifted bit, so it does not overlap Available | ID when the
+		/// values are tested as flags.
 		/// </summary>
-		OD = 3,
+		OD = 1 << 2,
 		Thickness = 1 << 3,
 		DistanceToConduitSize = 1 << 4,
 	};
