@@ -16,7 +16,7 @@ namespace BrivoLor
 
         private LFVoltAlertRuleHelper(bool IsLordelinKey)
         {
-
+            m_IsLordelinKey = IsLordelinKey;
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace BrivoLor
                         command.CommandText = String.Format("ALTER TABLE [{0}] DROP COLUMN [Type]", TableNames.LFVoltAlert);
                         command.ExecuteNonQuery();
 
-                        command.CommandText = String.Format("ALTER TABLE [{0}] ADD COLUMN [ViewerData] [ntext] NULL", TableNames.LFVoltAlert);
+                        command.CommandText = String.Format("ALTER TABLE [{0}] ADD [ViewerData] [ntext] NULL", TableNames.LFVoltAlert);
                         command.ExecuteNonQuery();
                     }
                     catch (Exception)
