@@ -122,8 +122,16 @@ namespace BrivoLor
 
         protected override bool ProcessKeyEventArgs(ref Message m)
         {
-            // Only typed characters are blocked, so caret movement and selection still work in
-            // display-only mode. Text set in code is not blocked.
+            // Only typed characters and editing keys are blocked, so caret movement and selection
+            // still work in display-only mode. Text set in code is not blocked.
+            if (m.Msg == 256 /*WM_KEYDOWN*/ && DisplayOnly)
+            {
+                Keys key = (Keys)(int)(long)m.WParam & Keys.KeyCode;
+                if (key == Keys.Delete || (key == Keys.Insert && (ModifierKeys & Keys.Shift) == Keys.Shift))
+                {
+                    return true;
+                }
+            }
             if (m.Msg == 258 /*WM_CHAR*/ || m.Msg == 262 /*WM_SYSCHAR*/)
             {
                 if (DisplayOnly)
@@ -133,6 +141,15 @@ namespace BrivoLor
             }
             
             return base.ProcessKeyEventArgs(ref m);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (DisplayOnly && (m.Msg == 768 /*WM_CUT*/ || m.Msg == 770 /*WM_PASTE*/ || m.Msg == 771 /*WM_CLEAR*/))
+            {
+                return;
+            }
+            base.WndProc(ref m);
         }
 
         #region ISupportInitialize Members
