@@ -149,6 +149,9 @@ namespace BrivoLor
                 }
             }
 
+            if (helper == null)
+                return;
+
             if (prop.editor == null)
             {
                 // One viewer per table is kept, indexed by the enum value. The array is sized by
@@ -559,7 +562,8 @@ namespace BrivoLor
                 prop.needToBeVerified = false;
                 m_updateImg = true;
 
-                RuleManager.ThisRulebookManager.UpdateCheck(prop.rID, prop.kGUID);
+                if (!RuleManager.ThisRulebookManager.UpdateCheck(prop.rID, prop.kGUID))
+                    prop.needToBeVerified = true;
             }
 
             // ShowEditor reads this in AfterSelect to hide the outgoing node's viewer, so it must
