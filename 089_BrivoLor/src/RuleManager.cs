@@ -152,6 +152,15 @@ namespace BrivoLor
             return conn;
         }
 
+        // The lock file sits beside the rule file with .~rul in place of .rul, also where Create
+        // accepted the extension in another case.
+        static string LockFileName(string fileName)
+        {
+            if (!fileName.EndsWith(".rul", StringComparison.Ordinal) && fileName.EndsWith(".rul", StringComparison.OrdinalIgnoreCase))
+                return fileName.Substring(0, fileName.Length - 4) + ".~rul";
+            return fileName.Replace(".rul", ".~rul");
+        }
+
         internal string GetFormatedDateString(DateTime Date)
         {
             if (m_alert == null)
@@ -444,7 +453,7 @@ namespace BrivoLor
             StringBuilder sql = new StringBuilder();
             sql.Append("UPDATE [RuleInfo] SET ");
             sql.Append("[CheckedBy]=@checkedBy, ");
-            sql.AppendFormat("[CheckedTime]='{0}' ", DateTime.Now.ToString());
+            sql.AppendFormat("[CheckedTime]='{0}' ", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             sql.AppendFormat("WHERE [Table]='{0}'", tblName);
             try
             {
@@ -801,7 +810,7 @@ namespace BrivoLor
             if (m_conn != null)
                 return -3; // need to close current file
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             string conn = ConnectionString(fl);
             // file locking
             if (!File.Exists(fl))
@@ -938,10 +947,16 @@ namespace BrivoLor
                 return -1;
 
             if (IsReadOnly)
+            {
+                m_fw.EnableRaisingEvents = true;
                 return -2;
+            }
 
             if (!m_modified)
+            {
+                m_fw.EnableRaisingEvents = true;
                 return 0; // no need to save
+            }
 
             // The working connection is closed so the exclusive temp file can be copied, then
             // reopened whether or not the copy worked.
@@ -1017,7 +1032,8 @@ namespace BrivoLor
                     // this is for full filesystem
                     // bad network share space
                     // for Mobile
-                    ret = 1;
+                    if (ret == 0)
+                        ret = 1;
                 }
             }
             try
@@ -1028,7 +1044,8 @@ namespace BrivoLor
             catch (Exception /* ex */)
             {
                 m_connLock = null;
-                ret = 2;
+                if (ret == 0)
+                    ret = 2;
             }
 
             if (m_fw != null)
@@ -1790,8 +1807,8 @@ namespace BrivoLor
                     }
                     
                     ret = (MergeInternal(g_thisManager, target, path, rpt) >= 0);
-                    if (target.IsModified)
-                        target.Save();
+                    if (target.IsModified && target.Save() != 0)
+                        ret = false;
                     target.Close();
                 }
                 else if (g_thisManager.FileName.CompareTo(targetFile) == 0)
@@ -2320,9 +2337,10 @@ namespace BrivoLor
             ReadRules(id, rules);
             foreach (LordelinRule rule in rules)
             {
-                // Add throws on a duplicate rule name, which includes purged rows that share a
-                // name.
-                names.Add(rule.Name, rule.KGUID);
+                // A duplicate rule name, which includes purged rows that share a name, maps to
+                // the live row's key.
+                if (!names.ContainsKey(rule.Name) || rule.Purge == 0)
+                    names[rule.Name] = rule.KGUID;
             }
         }
 
