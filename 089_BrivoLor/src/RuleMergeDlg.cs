@@ -804,7 +804,8 @@ namespace BrivoLor
 
         private void m_buttonHelp_Click(object sender, EventArgs e)
         {
-            m_StaticCallbacks.OnCommandHelp(3612);
+            if (m_StaticCallbacks != null)
+                m_StaticCallbacks.OnCommandHelp(3612);
         }
     }
 }
