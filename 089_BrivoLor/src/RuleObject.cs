@@ -97,12 +97,12 @@ namespace BrivoLor
         // The stored value is always normalised to 0 or 1. Any non-zero input means locked.
         if (value == 0)
         {
-          ch = true;
+          ch = m_rLocked != 0;
           m_rLocked= 0;
         }
         else
         {
-          ch = false;
+          ch = m_rLocked != 1;
           m_rLocked = 1;
         }
         if (ch)
@@ -306,8 +306,8 @@ namespace BrivoLor
         if (ch)
         {
           m_alteredData |= Convert.ToUInt32(FieldAltered.AlteredBy);
-          AlteredTime = DateTime.Now;
           m_alteredBy = value;
+          AlteredTime = DateTime.Now;
         }
       }
     }
@@ -381,8 +381,8 @@ namespace BrivoLor
         if (ch)
         {
           m_alteredData |= Convert.ToUInt32(FieldAltered.LockedBy);
-          LockedTime = DateTime.Now;
           m_lockedBy = value;
+          LockedTime = DateTime.Now;
         }
       }
     }
@@ -646,6 +646,7 @@ namespace BrivoLor
       m_reference = Other.m_reference;
       m_viewerData = Other.m_viewerData;
       m_viewerColumns = Other.m_viewerColumns;
+      m_ruleData = Other.m_ruleData;
     }
 
     public RuleCheckerInfo CheckerInfo()
