@@ -127,7 +127,7 @@ namespace BrivoLor
 				// melnetorIndex must be below the row count. It comes from the Rules setter, or
 				// defaults to 0.
 				m_dataGridViewRule.Rows [melnetorIndex].Selected = true;
-                AccessLevelReview(0);
+                AccessLevelReview(melnetorIndex);
                 if (TableNames.AutoBuild == m_title)
                 {
                     // On first use no row is tagged CHECKED, so the row at melnetorIndex becomes the
@@ -201,7 +201,7 @@ namespace BrivoLor
                 SetSelectedRule();
             }
 
-            if (m_StaticCallbacks != null)
+            if (m_StaticCallbacks != null && e.ColumnIndex >= 0)
             {
                 string text = string.Empty;
                 if (m_dataGridViewRule.Columns[e.ColumnIndex].Name == m_lock.Name)
@@ -227,10 +227,13 @@ namespace BrivoLor
 
 					ILordelinRuleActionHelper helper = RuleManager.GetHelper (m_title);
 					if (helper != null) {
+						string oldName = currRule.Name.ToUpper ();
 						if (!helper.EditRule (currRule, this)) {
 							return;
                         }
                         m_ruleMap [currRule.KGUID] = currRule;
+						m_nameMap.Remove (oldName);
+						m_nameMap [currRule.Name.ToUpper ()] = currRule.KGUID;
 						if (m_dataGridViewRule.SelectedCells.Count > 2)
 							m_dataGridViewRule.SelectedCells [2].Value = currRule.Name;
 						SetCurrentRule (pos, true);
@@ -457,7 +460,7 @@ namespace BrivoLor
 						|| (AccLevel.USER_LIBRARIAN == AccessLevel)
 						);
 					if (m_buttonDelete.Enabled) {
-						// pos must be a valid row here; callers pass 0 or the current row.
+						// pos must be a valid row here; callers pass the current row.
 						string guid = m_dataGridViewRule[m_KGUID.Index, pos].Value as string;
 						m_buttonDelete.Enabled = (m_ruleMap [guid].Locked == 0);
 					}
@@ -486,7 +489,7 @@ namespace BrivoLor
 					m_dataGridViewRule.Rows [idx].Selected = true;
 					int pos = m_dataGridViewRule.SelectedRows [0].Index;
 					SetCurrentRule (pos);
-					AccessLevelReview (0);
+					AccessLevelReview (pos);
 				}
 			} 
 			else {
