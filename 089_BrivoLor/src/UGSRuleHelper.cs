@@ -263,7 +263,7 @@ public class UGSRuleHelper : ILordelinRuleActionHelper
                 command.CommandText = string.Format("ALTER TABLE [{0}] DROP COLUMN [Type]", TableNames.UGS);
                 command.ExecuteNonQuery();
 
-                command.CommandText = string.Format("ALTER TABLE [{0}] ADD COLUMN [ViewerData] [ntext] NULL", TableNames.UGS);
+                command.CommandText = string.Format("ALTER TABLE [{0}] ADD [ViewerData] [ntext] NULL", TableNames.UGS);
                 command.ExecuteNonQuery();
             }
             catch (Exception)
