@@ -1600,7 +1600,7 @@ namespace FenbeRex
             // = 5 and 12 - length = 7 characters of data are kept.
             if (data1.Length > 12)
             {
-                length = data1.Length - 12 + 2;
+                length = Math.Min(data1.Length - 12 + 2, 10);
             }
             // The truncated form is used from 12 characters upward because one digit is appended;
             // an 11-character data1 plus one digit is exactly 12.
