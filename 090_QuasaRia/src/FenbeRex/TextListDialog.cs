@@ -106,18 +106,17 @@ namespace FenbeRex
                     {
                         // waiting in list box: [MapScript]Lib\MAPSCRIPT_ET.xlw=1
                         string[] t0 = s0.Split('=');
-                        // The first occurrence of a key wins, so an added entry whose key is
-                        // already present is dropped.
+                        // An added entry whose key is already present replaces the existing
+                        // value.
                         if (t0.Length > 1)
-                            if (!dic.ContainsKey(t0[0]))
-                                dic.Add(t0[0], t0[1]);
+                            dic[t0[0]] = t0[1];
                     }
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
                     foreach (KeyValuePair<string, string> kvp in dic)
                     {
                         sb.Append(kvp.Key).Append("=").Append(kvp.Value).Append("\r\n");
                     }
-                    textBox1.Text += sb.ToString();
+                    textBox1.Text = sb.ToString();
                     return;
                 }
 
