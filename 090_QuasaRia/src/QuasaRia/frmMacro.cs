@@ -707,9 +707,12 @@ namespace QuasaRia
 			{
 				if( dataGridScenarios.IsSelected(rori))
 				{
-					todeleted[cntr++]=rori;
+					todeleted[cntr++]=macroSet.Tables[0].Rows.IndexOf(((DataView)dataGridScenarios.DataSource)[rori].Row);
 				}
 			}
+
+			Array.Sort(todeleted);
+			Array.Reverse(todeleted);
 
 			if( todeleted.Length > 0 && todeleted[0]!=-1)
 			{
@@ -738,18 +741,19 @@ namespace QuasaRia
 			int uprowidx=lFttrt-1;	// the idx for upper row.
 			dataGridScenarios.UnSelect(lFttrt);
 
-			ArrayList arlst=new ArrayList( macroSet.Tables[0].Rows[lFttrt].ItemArray);
-			DataRow chandle = macroSet.Tables[0].Rows[uprowidx];
+			DataRow rcur = ((DataView)dataGridScenarios.DataSource)[lFttrt].Row;
+			ArrayList arlst=new ArrayList( rcur.ItemArray);
+			DataRow chandle = ((DataView)dataGridScenarios.DataSource)[uprowidx].Row;
 
 			int lFngh;
 			for(lFngh=1;lFngh<arlst.Count;lFngh++)
 			{
-				macroSet.Tables[0].Rows[lFttrt][lFngh] = chandle[lFngh];
+				rcur[lFngh] = chandle[lFngh];
 			}
 
 			for(lFngh=1;lFngh<arlst.Count; lFngh++)
 			{
-				macroSet.Tables[0].Rows[uprowidx][lFngh] = arlst[lFngh];
+				chandle[lFngh] = arlst[lFngh];
 			}
 
 			dataGridScenarios.CurrentRowIndex=uprowidx;
@@ -769,18 +773,19 @@ namespace QuasaRia
 			int lowrowidx=lFttrt+1;	// the idx for lower row.
 			dataGridScenarios.UnSelect(lFttrt);
 
-			ArrayList arlst=new ArrayList( macroSet.Tables[0].Rows[lFttrt].ItemArray);
-			DataRow chandle = macroSet.Tables[0].Rows[lowrowidx];
+			DataRow rcur = ((DataView)dataGridScenarios.DataSource)[lFttrt].Row;
+			ArrayList arlst=new ArrayList( rcur.ItemArray);
+			DataRow chandle = ((DataView)dataGridScenarios.DataSource)[lowrowidx].Row;
 
 			int lFngh;
 			for(lFngh=1;lFngh<arlst.Count;lFngh++)
 			{
-				macroSet.Tables[0].Rows[lFttrt][lFngh] = chandle[lFngh];
+				rcur[lFngh] = chandle[lFngh];
 			}
 
 			for(lFngh=1;lFngh<arlst.Count; lFngh++)
 			{
-				macroSet.Tables[0].Rows[lowrowidx][lFngh] = arlst[lFngh];
+				chandle[lFngh] = arlst[lFngh];
 			}
 
 			dataGridScenarios.CurrentRowIndex=lowrowidx;
@@ -1708,7 +1713,7 @@ namespace QuasaRia
 	
 			if (-1 != seledrow)
 			{
-				DataRow rHandle = macroTable.Rows[ seledrow];
+				DataRow rHandle = data[ seledrow].Row;
 				string ScName = rHandle[1].ToString();
 
 				frmScenario myform = new frmScenario( host, false, ScName);
