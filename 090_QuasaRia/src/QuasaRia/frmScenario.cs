@@ -1324,9 +1324,10 @@ namespace QuasaRia
         {
           return false;
         }
+        return true;
       }
 
-      return true;
+      return false;
     }
     /// <summary>
     /// Copies a stored scenario onto the form fields. Any .mdb database it references is first
@@ -1596,7 +1597,7 @@ namespace QuasaRia
       FillCases(cmbSystem.SelectedItem.ToString(),
         cmbMode.SelectedItem.ToString());
 
-      FillReports(cmbSystem.SelectedItem.ToString(),
+      FillReports(cmbMode.SelectedItem.ToString(),
         cmbType.SelectedItem.ToString());
 
 
@@ -1626,7 +1627,7 @@ namespace QuasaRia
           cmbMode.SelectedItem.ToString());
         FillCases(cmbSystem.SelectedItem.ToString(),
           cmbMode.SelectedItem.ToString());
-        FillReports(cmbSystem.SelectedItem.ToString(), cmbType.SelectedItem.ToString());
+        FillReports(cmbMode.SelectedItem.ToString(), cmbType.SelectedItem.ToString());
         this.SetToolTips();
         _isLoading = false;
       }
@@ -2569,7 +2570,7 @@ namespace QuasaRia
             cmbMode.SelectedItem.ToString());
           FillCases(cmbSystem.SelectedItem.ToString(),
             cmbMode.SelectedItem.ToString());
-          FillReports(cmbSystem.SelectedItem.ToString(),
+          FillReports(cmbMode.SelectedItem.ToString(),
             cmbType.SelectedItem.ToString());
           _isLoading = false;
         }
@@ -2628,7 +2629,7 @@ namespace QuasaRia
           _ActionTool = cmbType.SelectedItem.ToString();
         else
           _ActionTool = string.Empty;
-        FillReports(cmbSystem.SelectedItem.ToString(),
+        FillReports(cmbMode.SelectedItem.ToString(),
           cmbType.SelectedItem.ToString());
         SetToolTips();
         FillCases(cmbSystem.SelectedItem.ToString(),
