@@ -288,16 +288,18 @@ namespace TalvaNor
                 try
                 {
                     DbProviderFactory factory  = DbProviderFactories.GetFactory(cs.ProviderName);
-                    DbConnection conn          = factory.CreateConnection();
-                    conn.ConnectionString      = cs.ConnectionString;   
+                    using (DbConnection conn   = factory.CreateConnection())
+                    {
+                        conn.ConnectionString  = cs.ConnectionString;   
 
-                    DbCommand cmd              = factory.CreateCommand();
-                    cmd.CommandText            = sqlCommand;
-                    cmd.Connection             = conn;
-                    // Open is called explicitly because ExecuteNonQuery, unlike a data adapter's
-                    // Fill, needs an already open connection.
-                    cmd.Connection.Open();
-                    loaded                     = cmd.ExecuteNonQuery();
+                        DbCommand cmd          = factory.CreateCommand();
+                        cmd.CommandText        = sqlCommand;
+                        cmd.Connection         = conn;
+                        // Open is called explicitly because ExecuteNonQuery, unlike a data adapter's
+                        // Fill, needs an already open connection.
+                        cmd.Connection.Open();
+                        loaded                 = cmd.ExecuteNonQuery();
+                    }
                 }
                 catch (Exception) { }
             }
