@@ -82,14 +82,15 @@ namespace JalroRen
 				(conn != null))
 			{
 				// TSQL command
-				string sql = string.Format("select left(physical_name,charindex('master.mdf',physical_name)-1) As current_file_location FROM sys.master_files where physical_name like '%master.mdf%'", existingDatabaseName);
+				string sql = "select left(physical_name, len(physical_name) - charindex('\\', reverse(physical_name))) As current_file_location FROM sys.master_files where database_id = db_id(@dbName) and type = 0 order by file_id";
 				using (SqlCommand command = new SqlCommand(sql, conn))
 				{
+					command.Parameters.AddWithValue("@dbName", existingDatabaseName);
 					try
 					{
-						// ExecuteScalar returns the folder prefix of master.mdf, so the result
-						// holds only the directory part of that path.
-						result = command.ExecuteScalar().ToString();
+						// ExecuteScalar returns the folder of the named database's data file, so
+						// the result holds only the directory part of that path.
+						result = Convert.ToString(command.ExecuteScalar());
 					}
 					catch (SqlException ex)
 					{
@@ -326,6 +327,7 @@ namespace JalroRen
 			if (conn != null)
 			{
 				dbFilePath = FixupDbFilePath(conn, dbFilePath, errorLog);
+				dbLogFilePath = string.IsNullOrEmpty(dbLogFilePath) ? dbFilePath : FixupDbFilePath(conn, dbLogFilePath, errorLog);
 
 				// A plain prefix becomes a data-file spec, so "ETArc" becomes "ETArc*.MDF". A spec
 				// that already contains a wildcard is used unchanged.
