@@ -1026,6 +1026,9 @@ namespace TalnoLor
 
 		public void ReplaceBitmap()
 		{
+			if (m_selected.Count == 0)
+				return;
+
 			SymbolManipulator.ReplaceBitmap(m_selected[0].m_vm, this);
 		}
 	}
