@@ -223,9 +223,8 @@ public partial class ControlSymbolView : UserControl
                         current = start;
                     }
 
-                    // Arc parameters: Param0/Param1 are the radii, Param2 the rotation, Param4 the
-                    // sweep flag, and Param5/Param6 the end point. isLargeArc is always false
-                    // here.
+                    // Arc parameters: Param0/Param1 are the radii, Param2 the rotation, Param3 the
+                    // large-arc flag, Param4 the sweep flag, and Param5/Param6 the end point.
                     Point c = new(cmd.Param5, cmd.Param6);
                     // Only an exact 1.0 selects clockwise; any other value gives counterclockwise.
                     SweepDirection sweepDir = cmd.Param4 == 1.0 ?
@@ -233,7 +232,7 @@ public partial class ControlSymbolView : UserControl
                                               SweepDirection.Counterclockwise;
                     PathSegment pathSegment5 = new ArcSegment(c,
                                                               new Size(cmd.Param0, cmd.Param1),
-                                                              cmd.Param2, false,
+                                                              cmd.Param2, cmd.Param3 == 1.0,
                                                               sweepDir, !shape.Fill) { IsSmoothJoin = true };
                     pathFigure.Segments.Add(pathSegment5);
                     current = c;
