@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows;
@@ -103,11 +104,11 @@ namespace TalnoLor
                   {
                      if (reader.Name == "x")
                      {
-                        pin.X = float.Parse(reader.Value);
+                        pin.X = float.Parse(reader.Value, CultureInfo.InvariantCulture);
                      }
                      else if (reader.Name == "y")
                      {
-                        pin.Y = float.Parse(reader.Value);
+                        pin.Y = float.Parse(reader.Value, CultureInfo.InvariantCulture);
                      }
                   }
                }
