@@ -17,8 +17,9 @@ namespace TalnoLor
 
         public void NewUndoEntry(UndoEntry undoEntry)
         {
-            // A new entry does not clear the redo stack, so older redo entries stay after fresh
+            // A new entry clears the redo stack, so older redo entries do not stay after fresh
             // edits.
+            m_redoEntries.Clear();
             m_undoEntries.Push(undoEntry);
         }
 
