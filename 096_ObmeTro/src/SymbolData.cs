@@ -94,7 +94,9 @@ namespace ObmeTro
 				{
 					// Any parse error is swallowed here, so callers get null for bad or empty XML
 					// rather than an exception.
-					symbolData = (x.Deserialize(data) as SymbolData);
+					// The text is read as text, so the header's encoding is not applied; a byte-order mark
+					// that ToString leaves is trimmed first.
+					symbolData = (x.Deserialize(new StringReader(xml.TrimStart('\uFEFF'))) as SymbolData);
 				}
 				catch (Exception)
 				{
