@@ -407,7 +407,7 @@ namespace QuadeVex
         private void DefaultFeederData()
         {
             // Indexes 0 to 12 get the 13 named colours in the same order as GetDefaultColor.
-            // Indexes 13 to 999 all get Cyan rather than repeating the cycle, so the list ends up
+            // Indexes 13 to 999 repeat the cycle through GetDefaultColor, so the list ends up
             // with exactly 1000 entries.
             int nTotalFeederCount = 1000;
 
@@ -443,7 +443,7 @@ namespace QuadeVex
             for(; nIndex < nTotalFeederCount; nIndex++)
             {
                 // Set the rest
-                aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Cyan));
+                aryFeeder.Add(new BELMEREXFeederData(nIndex, GetDefaultColor(nIndex)));
             }
         }
 
@@ -509,7 +509,7 @@ namespace QuadeVex
         /// </summary>
         private void DefaultRouteData()
         {
-            // Unlike feeders, routes repeat the 13-colour cycle. Route 13 is Gold again, and route
+            // Like feeders, routes repeat the 13-colour cycle. Route 13 is Gold again, and route
             // 999 is 999 % 13 = 11, which is DarkBlue.
             int nTotalRouteCount = 1000;
             aryRoute = new List<BELMEREXRouteData>();
