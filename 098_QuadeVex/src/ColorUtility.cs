@@ -24,7 +24,7 @@ namespace QuadeVex
         /// </summary>
         /// <remarks>
         /// If color is known color, like: Color.Blue(ARGB=FF0000FF), string "Blue" is returned
-        /// If color is NOT known color, Return a string of form "FF0212FF", AA = 0xFF!
+        /// If color is NOT known color, Return a string of form "FF0212FF", in AARRGGBB order.
         /// </remarks>
         /// <param name="color"></param>
         /// <returns></returns>
@@ -34,8 +34,8 @@ namespace QuadeVex
             // built with FromArgb.
             var ret = MatchedColorName(color);
             if (ret.Length == 0)
-                    ret = string.Format("FF{0,2:X2}{1,2:X2}{2,2:X2}",
-                        color.R, color.G, color.B);
+                    ret = string.Format("{0,2:X2}{1,2:X2}{2,2:X2}{3,2:X2}",
+                        color.A, color.R, color.G, color.B);
             return ret;
         }
         
