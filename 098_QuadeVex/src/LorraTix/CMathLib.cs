@@ -960,7 +960,7 @@ namespace LorraTix {
           NewArcLen = -NewArcLen;
 
         if(FloatEqual(NextPosition.X,0.0F))
-          ptRtn = new Point((int)pt1.X,(int)(pt1.Y+NewArcLen));
+          ptRtn = new Point((int)pt1.X,(int)(pt1.Y+(pt2.Y < pt1.Y ? -NewArcLen : NewArcLen)));
         else if(FloatEqual(NextPosition.Y,0.0F))
           ptRtn = new Point((int)(pt1.X+NewArcLen),(int)pt1.Y);
         else {
@@ -1473,11 +1473,11 @@ namespace LorraTix {
             pt = ptLine1a;
             return true;
            }
+          return false;
         }
-          pt = new PointF((float)Math.Pow(10,ptLogX),(float)Math.Pow(10,ptLogY));
-          return true;
       }
-      return false;
+      pt = new PointF((float)Math.Pow(10,ptLogX),(float)Math.Pow(10,ptLogY));
+      return true;
        }
 
     static public bool FloatEqual(float x1,float x2) {
@@ -1769,9 +1769,8 @@ namespace LorraTix {
       float Dist = SqrDistance(pt,rtnPt);
       if(Index == 0)
         Index++;
-      rtnPt = Points[Index];
       for(int i = Index;i <= EndIndex;i++) {
-        PointF TestPt = PerpendicularIntesectPointLog(Points[i-1],Points[i],pt);
+        PointF TestPt = PerpendicularIntesectPoint(Points[i-1],Points[i],pt);
         // A projection counts only if it lies inside the segment's X and Y span and is nearer than
         // the current best.
         if(ValueInRange(TestPt.X,Points[i-1].X,Points[i].X) && ValueInRange(TestPt.Y,Points[i-1].Y,Points[i].Y)) {
