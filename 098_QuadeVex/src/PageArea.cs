@@ -12,6 +12,8 @@ namespace QuadeVex
 	public partial class PageArea : UserControl
 	{
 		private IThemeHandler m_themeHandler = null;
+		// Number of grid rows, from the top, that the last LoadAreaColors filled.
+		private int m_nLoadedRows = 0;
 
 		public PageArea()
 		{
@@ -98,6 +100,7 @@ namespace QuadeVex
 
 			// load entries
 			DataTable dt = gridGroupingArea.DataSource as DataTable;
+			m_nLoadedRows = 0;
 
 			if (nCount > 0)
 			{				
@@ -114,6 +117,7 @@ namespace QuadeVex
 						// that count keep their earlier values.
 						DataRow dr = dt.Rows[nRowCount];
 						nRowCount++;
+						m_nLoadedRows = nRowCount;
 
 						// Stores the 1-based index into AreaColors, not the row number, so
 						// UpdateAreaColors can find the entry this row came from. An entry at
@@ -161,8 +165,9 @@ namespace QuadeVex
 
 				if (dt.Rows.Count > 0)
 				{
-                    foreach (DataRow dr in dt.Rows)
+                    for (int nLoaded = 0; nLoaded < m_nLoadedRows && nLoaded < dt.Rows.Count; nLoaded++)
                     {
+                        DataRow dr = dt.Rows[nLoaded];
                         // Turns the 1-based "#" back into the index into Theme.AreaColors.
                         int nRow = int.Parse(dr["#"].ToString()) - 1;
                         Color grRowC = (Color)(dr["Color"]);
