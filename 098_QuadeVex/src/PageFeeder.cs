@@ -33,6 +33,7 @@ namespace QuadeVex
             PageHelper.AddColumn(m_dtFeederAllData, "Color", typeof(Color));
             PageHelper.AddColumn(m_dtFeederAllData, "Size", typeof(float));
             PageHelper.AddColumn(m_dtFeederAllData, "Feeder Number", typeof(int));
+            PageHelper.AddColumn(m_dtFeederAllData, "Dirty", typeof(bool));
 
             DataTable dtShowData = new DataTable();
             // The shown table starts with the same schema and no rows; SetVisibleFeeders fills it
@@ -65,6 +66,7 @@ namespace QuadeVex
 
             // Feeder Number stays in the table but is not shown in the grid.
             gridGroupingFeeder.TableDescriptor.VisibleColumns.Remove("Feeder Number");
+            gridGroupingFeeder.TableDescriptor.VisibleColumns.Remove("Dirty");
             gridGroupingFeeder.TableOptions.AllowDragColumns = false;
             gridGroupingFeeder.TableOptions.AllowSortColumns = false;
             gridGroupingFeeder.TableDescriptor.AllowNew = false;
