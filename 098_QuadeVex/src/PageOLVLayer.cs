@@ -90,6 +90,7 @@ namespace QuadeVex
             // Hidden from view but kept in the data. Loading, saving and the per-layer cell rules
             // all find a row's layer through this value, not through its position.
             PageHelper.AddColumn(resultsTable, "Index", typeof(OLVLayerIndexEnum));
+            PageHelper.AddColumn(resultsTable, "Dirty", typeof(bool));
 
             // The order of these calls is the order the rows are shown. Reordering them is safe
             // because rows are matched by Index. A layer left out here never appears and is never
@@ -113,6 +114,7 @@ namespace QuadeVex
 
             GridGroupingControl grouping = gridGroupingOLVLayers;
             grouping.DataSource = resultsTable;
+            grouping.TableDescriptor.VisibleColumns.Remove("Dirty");
 
             grouping.TableDescriptor.Columns["Layer"].Appearance.AnyRecordFieldCell.HorizontalAlignment = GridHorizontalAlignment.Left;
             grouping.TableDescriptor.Columns["Layer"].Appearance.AnyRecordFieldCell.ReadOnly = true;
@@ -180,6 +182,7 @@ namespace QuadeVex
             PageHelper.AddColumn(resultsTable, "Zoom", typeof(int));
             PageHelper.AddColumn(resultsTable, "Print", typeof(bool));
             PageHelper.AddColumn(resultsTable, "Index", typeof(OLVSymbolIndexEnum));
+            PageHelper.AddColumn(resultsTable, "Dirty", typeof(bool));
 
             AddOLVSymbolItem(resultsTable, OLVSymbolIndexEnum.Source);
             AddOLVSymbolItem(resultsTable, OLVSymbolIndexEnum.Load);
@@ -194,6 +197,7 @@ namespace QuadeVex
 
             GridGroupingControl grouping = gridGroupingOLVSymbols;
             grouping.DataSource = resultsTable;
+            grouping.TableDescriptor.VisibleColumns.Remove("Dirty");
 
             grouping.TableDescriptor.Columns["OLV Symbol"].Appearance.AnyRecordFieldCell.HorizontalAlignment = GridHorizontalAlignment.Left;
             grouping.TableDescriptor.Columns["OLV Symbol"].Appearance.AnyRecordFieldCell.ReadOnly = true;
@@ -246,6 +250,7 @@ namespace QuadeVex
             PageHelper.AddColumn(resultsTable, "Trans.", typeof(float));
             PageHelper.AddColumn(resultsTable, "Print", typeof(bool));
             PageHelper.AddColumn(resultsTable, "Index", typeof(ServiceStateIndexEnum));
+            PageHelper.AddColumn(resultsTable, "Dirty", typeof(bool));
 
             AddServiceStateItem(resultsTable, ServiceStateIndexEnum.AsBuild);
             AddServiceStateItem(resultsTable, ServiceStateIndexEnum.New);
@@ -260,6 +265,7 @@ namespace QuadeVex
 
             GridGroupingControl grouping = gridGroupingServiceStates;
             grouping.DataSource = resultsTable;
+            grouping.TableDescriptor.VisibleColumns.Remove("Dirty");
 
             grouping.TableDescriptor.Columns["State"].Appearance.AnyRecordFieldCell.HorizontalAlignment = GridHorizontalAlignment.Left;
             grouping.TableDescriptor.Columns["State"].Appearance.AnyRecordFieldCell.ReadOnly = true;
