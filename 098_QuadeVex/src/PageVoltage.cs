@@ -48,6 +48,7 @@ namespace QuadeVex
             PageHelper.AddColumn(dtTable, "Voltage (<= kV)", typeof(float));
             PageHelper.AddColumn(dtTable, "Color", typeof(Color));
             PageHelper.AddColumn(dtTable, "Size", typeof(float));
+            PageHelper.AddColumn(dtTable, "Dirty", typeof(bool));
             // Default bands in ascending kV. The 9999 row acts as the open top band.
             AddVoltageItem(dtTable, 0.13f);
             AddVoltageItem(dtTable, 0.28f);
@@ -62,6 +63,7 @@ namespace QuadeVex
             #endregion
 
             gridGroupingVoltage.DataSource = dtTable;
+            gridGroupingVoltage.TableDescriptor.VisibleColumns.Remove("Dirty");
             // Size is a combo box limited to the values in PageHelper.m_aryLineSize. Exclusive
             // stops free text from being typed.
             gridGroupingVoltage.TableDescriptor.Columns["Size"].Appearance.AnyRecordFieldCell.CellType = Syncfusion.Windows.Forms.Grid.GridCellTypeName.ComboBox;
