@@ -42,7 +42,7 @@ namespace QuadeVex
 
 		/// <summary>
 		/// Same switch as the base, but the replacement is a pen of the matching kind and keeps the
-		/// style.
+		/// style, line thickness and active flag.
 		/// </summary>
 		internal override ThemeBaseColor ReplaceColor(Color NewColor)
 		{
@@ -50,11 +50,13 @@ namespace QuadeVex
 			{
 				// named color replaces our unnamed one
 				if (!m_Color.IsKnownColor)
-					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 			}
 			else
 				if (m_Color.IsKnownColor)
-					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 
 			m_Color = NewColor;
 			return this;
