@@ -327,6 +327,16 @@ namespace QuadeVex
                 int[] RL = new int[10] { RP.Range1, RP.Range2, RP.Range3, RP.Range4, RP.Range5, RP.Range6, RP.Range7, RP.Range8, RP.Range9, RP.Range10 };
                 int[] RV = new int[10] { RP.RangeValue1, RP.RangeValue2, RP.RangeValue3, RP.RangeValue4, RP.RangeValue5, RP.RangeValue6, RP.RangeValue7, RP.RangeValue8, RP.RangeValue9, RP.RangeValue10 };
 
+                int Count = Math.Min(this.ResultPrecisionCount(), RV.Length);
+                while (Count > 0 && dataGridViewResultPrecision.Rows.Count > Count)
+                {
+                    dataGridViewResultPrecision.Rows.RemoveAt(dataGridViewResultPrecision.Rows.Count - 1);
+                }
+                while (dataGridViewResultPrecision.Rows.Count < Count)
+                {
+                    dataGridViewResultPrecision.Rows.Add(new object[] { (dataGridViewResultPrecision.Rows.Count + 1).ToString(), "", "" });
+                }
+
                 int index = 0;
                 // RL and RV hold 10 slots, so this loop assumes no more than 10 rows.
                 foreach (DataGridViewRow row in dataGridViewResultPrecision.Rows)
@@ -348,6 +358,14 @@ namespace QuadeVex
             }
 
             //Add events
+            dataGridViewResultPrecision.EditingControlShowing -= dataGridViewResultPrecision_EditingControlShowing;
+            dataGridViewResultPrecision.CellEndEdit -= dataGridViewResultPrecision_CellEndEdit;
+            dataGridViewResultPrecision.CellBeginEdit -= this.dataGridViewResultPrecision_CellBeginEdit;
+            dataGridViewResultPrecision.CellFormatting -= dataGridViewResultPrecision_CellFormatting;
+            dataGridViewResultPrecision.CellValueChanged -= dataGridViewResultPrecision_CellValueChanged;
+            dataGridViewResultPrecision.CellValidating -= dataGridViewResultPrecision_CellValidating;
+            dataGridViewResultPrecision.SortCompare -= dataGridViewResultPrecision_SortCompare;
+            dataGridViewResultPrecision.KeyDown -= dataGridViewResultPrecision_KeyDown;
             dataGridViewResultPrecision.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dataGridViewResultPrecision_EditingControlShowing);
             dataGridViewResultPrecision.CellEndEdit += new DataGridViewCellEventHandler(dataGridViewResultPrecision_CellEndEdit);
             dataGridViewResultPrecision.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dataGridViewResultPrecision_CellBeginEdit);
