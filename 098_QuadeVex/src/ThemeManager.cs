@@ -818,8 +818,9 @@ namespace QuadeVex {
 						}
 					}
 
-					// Throws when the manager was built without a callback.
-					m_Callback.UpdateKeys();
+					// Skipped when the manager was built without a callback.
+					if( m_Callback != null )
+						m_Callback.UpdateKeys();
 				}
 
 				public bool IsProjectOpenedExclusively()
@@ -860,7 +861,15 @@ namespace QuadeVex {
 						for (int i = 0; i < Themes.Length; i++)
 						{
 							XmlSerializer XS = new XmlSerializer(typeof(ThemeData));
-							FileStream FS = new FileStream(Themes[i], FileMode.Open, FileAccess.Read);
+							FileStream FS;
+							try
+							{
+								FS = new FileStream(Themes[i], FileMode.Open, FileAccess.Read);
+							}
+							catch
+							{
+								continue;
+							}
 							try
 							{
 								ThemeData Theme = XS.Deserialize(FS) as ThemeData;
@@ -882,11 +891,13 @@ namespace QuadeVex {
 						}
 					}
 
-					// Clearing drops the built-in default as well, and Load does not add it back.
+					// Clearing drops the built-in default as well, so it is registered again before Load.
 					ClearThemes();
+					AddTheme(ThemeData.GetDefault());
 					Load();
 
-					Callback.UpdateToolbarThemes(e.OldName, e.Name);
+					if (Callback != null)
+						Callback.UpdateToolbarThemes(e.OldName, e.Name);
 				}
                 
 	    }
