@@ -21,11 +21,13 @@ namespace QuadeVex
 			m_Style = _Style;
 		}
 		/// <summary>
-		/// LineThickness and Active are not copied, so they return to 1.0 and true.
+		/// LineThickness and Active are copied along with the colour and style.
 		/// </summary>
 		internal override object Clone()
 		{
 			ThemeNamedColorPen NewThemeNamedColorPen = new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, m_Color, m_Style);
+			NewThemeNamedColorPen.m_LineThickness = m_LineThickness;
+			NewThemeNamedColorPen.m_Active = m_Active;
 			return NewThemeNamedColorPen;
 		}
 
@@ -48,11 +50,21 @@ namespace QuadeVex
 			{
 				// named color replaces our unnamed one
 				if (!m_Color.IsKnownColor)
-					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+				{
+					ThemeNamedColorPen NewNamedPen = new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					NewNamedPen.m_LineThickness = m_LineThickness;
+					NewNamedPen.m_Active = m_Active;
+					return NewNamedPen;
+				}
 			}
 			else
 				if (m_Color.IsKnownColor)
-					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+				{
+					ThemeColorPen NewColorPen = new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					NewColorPen.LineThickness = m_LineThickness;
+					NewColorPen.Active = m_Active;
+					return NewColorPen;
+				}
 
 			m_Color = NewColor;
 			return this;
