@@ -43,8 +43,11 @@ namespace RaldeLia
         // Created for simplicity - possible current and future alternative source of clear()
         public void ClearTrackRoutes()
         {
-            ViewModelTrackRouteRoot vTrackRouteRoot = (ViewModelTrackRouteRoot)this.DataContext;
-            vTrackRouteRoot.ClearTrackRoutes();
+            ViewModelTrackRouteRoot vTrackRouteRoot = this.DataContext as ViewModelTrackRouteRoot;
+            if (vTrackRouteRoot != null)
+            {
+                vTrackRouteRoot.ClearTrackRoutes();
+            }
         }
 
         public StationMapping GetValue(int index)
