@@ -136,7 +136,10 @@ namespace RaldeLia
             foreach (var item in RouteTimetableTree.Items)
             {
                 TreeViewItem treeViewItem = RouteTimetableTree.ItemContainerGenerator.ContainerFromItem(item) as System.Windows.Controls.TreeViewItem;
-                treeViewItem.IsExpanded = true;
+                if (treeViewItem != null)
+                {
+                    treeViewItem.IsExpanded = true;
+                }
             }
         }
 
@@ -145,7 +148,10 @@ namespace RaldeLia
             foreach (var item in RouteTimetableTree.Items)
             {
                 TreeViewItem treeViewItem = RouteTimetableTree.ItemContainerGenerator.ContainerFromItem(item) as System.Windows.Controls.TreeViewItem;
-                treeViewItem.IsExpanded = false;
+                if (treeViewItem != null)
+                {
+                    treeViewItem.IsExpanded = false;
+                }
             }
         }
 
