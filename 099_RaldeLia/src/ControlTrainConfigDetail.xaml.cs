@@ -44,7 +44,9 @@ namespace RaldeLia
              newLibEntry.Type == TrainConfigMember.MemberType.Slugs.ToString())
          {
             // Locomotives or slugs in one make-up must share maker and model.
-            if (!IsConfigMemberOfSameManufactureAndModel(newLibEntry))
+            if ((entry == null || entry.Type != newLibEntry.Type ||
+                 MyTrainConfig.GetNumOfChildrenOfSameType(newLibEntry.Type) > 1) &&
+                !IsConfigMemberOfSameManufactureAndModel(newLibEntry))
             {
                MessageBox.Show(newLibEntry.Type + " must be same manufacture and same model.",
                   newLibEntry.Type + " Error",
@@ -133,8 +135,8 @@ namespace RaldeLia
          var numConfigType =
             this.MyTrainConfig.GetNumOfChildrenOfSameType(newEntry.Type);
 
-         // A count of 0 or 1 passes without comparing anything.
-         if (numConfigType <= 1)
+         // A count of 0 passes without comparing anything.
+         if (numConfigType == 0)
             return true;
 
          foreach (ViewModelTrainConfigMember child in MyTrainConfig.Children)
