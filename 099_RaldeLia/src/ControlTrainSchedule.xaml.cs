@@ -112,16 +112,16 @@ namespace RaldeLia
             this.ClearTrainStopsInGrid();
 
             this.VmRouteTimetable = viewModel;
-            // This runs before the null check, so passing null throws here, and the null branch
-            // below is never reached.
-            this.VmRouteTimetable.VMTrainStopDataGrid = this.VMGrid;
 
             if (viewModel == null)
             {
                 this.TrainStopsDataGrid.DataContext = null;                
+                return;
             }
             else
             {
+                // The grid view model is attached only once a timetable is present.
+                this.VmRouteTimetable.VMTrainStopDataGrid = this.VMGrid;
                 viewModel.ClearTrainTripsProperties();
                 // Children must be loaded before they become the grid's DataContext. Otherwise the
                 // rows bind to an empty or stale collection.
@@ -1311,9 +1311,8 @@ namespace RaldeLia
                         // The first column has no arrival or departure
                         if (info.Column.DisplayIndex == 0 )
                         {
-                            // As soon as a Station cell turns up, copying stops. Cells read before
-                            // it stay in the list, and the ones after it are dropped.
-                            return;
+                            // A Station cell is skipped, and copying goes on with the next cell.
+                            continue;
                         }
                         var xTrainStop = ((ViewModelTrainStop)info.Item);
                         string xArrDep = GetArrDepFromClipboard(xTrainStop, info.Column.DisplayIndex);
