@@ -45,7 +45,7 @@ namespace RaldeLia
                 if (presenter == null)
                 {
                     // now try to bring into view and retreive the cell
-                    grid.ScrollIntoView(row, grid.Columns[column]);
+                    grid.ScrollIntoView(row.Item, grid.Columns[column]);
                     presenter = GetVisualChild<DataGridCellsPresenter>(row);
                 }
                 // The column index counts the cells the presenter generated, from 0.
