@@ -152,7 +152,7 @@ namespace RaldeLia
                     if (iIndexOfSec >= 3)
                     {
                         string strSec = "0." + time.Substring(iIndexOfSec + 1, time.Length - iIndexOfSec - 1);
-                        int iSecs = (int)(Convert.ToDouble(strSec) * 60);
+                        int iSecs = (int)(Convert.ToDouble(strSec, System.Globalization.CultureInfo.InvariantCulture) * 60);
                         time = time.Substring(0, iIndexOfSec);
                         tsTime = TimeSpan.Parse(time);
                         tsTime = tsTime.Add(new TimeSpan(0, 0, Convert.ToInt32(iSecs)));
