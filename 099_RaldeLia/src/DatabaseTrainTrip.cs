@@ -83,7 +83,7 @@ namespace RaldeLia
                 if (lstTrainStop > count)
                 {
                     int rows = CurrentRouteTimetable.Instance.TrainStopsDataTable.Rows.Count;
-                    for (int i = count +1 ; i < rows; i++)
+                    for (int i = count ; i < rows; i++)
                     {
                         TrainStop.Insert(new TrainStop(i, newTrainIID, TimeSpan.MinValue, TimeSpan.MinValue,
                                   Convert.ToInt32(CurrentRouteTimetable.Instance.TrainStopsDataTable.Rows[i]["StationDBID"]), ""));
