@@ -152,6 +152,7 @@ namespace RaldeLia
                 // level.
                 RedoLogKey++;
                 PerformUndoAction(currentRecord);
+                if (!redoHistoryLog.ContainsKey(RedoLogKey)) RedoLogKey--;
                 // With autoUndo UndoMode stays true, so the caller must clear it before new edits
                 // are logged again.
                 UndoMode = false;
@@ -176,7 +177,6 @@ namespace RaldeLia
             if (!autoRedo)
             {
                 // Replayed actions log into the new undo level through MultipleUndoMode.
-                HistoryLogKey++;
                 PerformRedoAction(currentRecord);
                 RedoMode = false;
             }
@@ -224,9 +224,8 @@ namespace RaldeLia
                             TrainStop trainStop = record.DataItem as TrainStop;
                             trainStop.Update();
 
-                            // The opposite record is given trainAssign, which is still null on
-                            // this path.
-                            HistoryRecord redoRecord = new HistoryRecord(0, trainAssign,
+                            // The opposite record is given the restored stop.
+                            HistoryRecord redoRecord = new HistoryRecord(0, trainStop,
                                                                          HistoryRecord.PropertyChanged.DeleteTrainStop, record.Parent,
                                                                          HistoryRecord.HistoryAction.Delete);
                             if (redoHistoryLog.ContainsKey(RedoLogKey))
@@ -240,9 +239,9 @@ namespace RaldeLia
                         }
                         break;
                     case HistoryRecord.HistoryAction.Add:
-                        // A new-train level with one record does nothing here, since the condition
-                        // needs more than one record.
-                        if (record != null && record.Property == HistoryRecord.PropertyChanged.NewTrain && records.Count > 1)
+                        // A new-train level is reversed here, even when it holds only the train
+                        // record.
+                        if (record != null && record.Property == HistoryRecord.PropertyChanged.NewTrain && records.Count > 0)
                         {
                             //delete all train stops
                             for (int i = records.Count - 1; i >= 0; i--)
