@@ -726,6 +726,7 @@ namespace RaldeLia
 			Int32 rowToStartFrom = SelectedRow;
 			Int32 i = 0;
 
+			try {
 			foreach (string arrDep in listToPaste) {
 				// This check stops the loop at the last row, before the accessors index past
 				// Children.
@@ -736,8 +737,9 @@ namespace RaldeLia
 				SelectedRow = SelectedRow + 1;		//Select the next row.
 				i++;
 			}
-
-			TrainScheduleHistoryManager.Instance.MultipleUndoMode = false;
+			} finally {
+				TrainScheduleHistoryManager.Instance.MultipleUndoMode = false;
+			}
 		}
 
 		/// <summary>
@@ -762,6 +764,7 @@ namespace RaldeLia
 			// afterwards.
 			TrainScheduleHistoryManager.Instance.AddNewRecordToLog = false;
 
+			try {
 			switch (columnToPasteTo) {
 				case 1:        //First column
 					this.Arrival1 = arr;
@@ -805,8 +808,9 @@ namespace RaldeLia
 					break;
 
 			}
-
-			TrainScheduleHistoryManager.Instance.AddNewRecordToLog = true;
+			} finally {
+				TrainScheduleHistoryManager.Instance.AddNewRecordToLog = true;
+			}
 		}
 
 		/// <summary>
