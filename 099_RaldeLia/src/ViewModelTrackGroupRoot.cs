@@ -64,7 +64,7 @@ namespace RaldeLia
         }
 
         /// <summary>
-        /// The group is written before its children. Each child receives itself as parent, so a
+        /// The group is written before its children. Each child receives the group as parent, since a
         /// child's InsertModel cast to ViewModelTrackGroup needs a group there.
         /// </summary>
         public void AddTrackGroup(ViewModelTrackGroup group)
@@ -72,7 +72,7 @@ namespace RaldeLia
             group.InsertModel(null, -1);
             foreach (ViewModelBase member in group.Children)
             {
-                member.InsertModel(member, -1);
+                member.InsertModel(group, -1);
             }
             group.IsSelected = true;
             m_trackGroups.Add(group);
