@@ -20,6 +20,7 @@ namespace RaldeLia
             m_backGround = new SolidColorBrush(item.Color);
             // Builds the children and totals their distances at construction time, so the route
             // starts with a correct total.
+            this.ForceLoadChildren();
             RefreshDistance();
         }
 
@@ -111,16 +112,14 @@ namespace RaldeLia
         }
 
         /// <summary>
-        /// Reloads the children before summing, so the total reflects the model even if the tree
+        /// Sums the model's members, so the total reflects the model even if the tree
         /// has drifted from it.
         /// </summary>
         public void RefreshDistance()
         {
             float distance = 0f;
-            this.ForceLoadChildren();
-            foreach (ViewModelBase child in this.Children)
+            foreach (TrackRouteMember member in m_item.Members)
             {
-                ViewModelTrackRouteMember member = child as ViewModelTrackRouteMember;
                 if (member != null)
                 {
                     distance += member.Distance;
