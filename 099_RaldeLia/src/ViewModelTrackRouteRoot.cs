@@ -70,7 +70,7 @@ namespace RaldeLia
             group.InsertModel(null, -1);
             foreach (ViewModelBase member in group.Children)
             {
-                member.InsertModel(member, -1);
+                member.InsertModel(group, -1);
             }
             group.IsSelected = true;
             m_trackRoutes.Add(group);
