@@ -17,6 +17,10 @@ namespace RaldeLia
                configs.Select(trainConfig => new ViewModelTrainConfig(trainConfig))
                       .ToList());
          }
+         else
+         {
+            m_trainConfigs = new ObservableCollection<ViewModelTrainConfig>();
+         }
       }
 
       public Collection<ViewModelTrainConfig> TrainConfigs
