@@ -19,10 +19,10 @@ namespace CalneTor
             )]
         public double CalckvarPerBank(double[] args)
         {
-            // At least three values are needed: the bank number, Mvar and kV. Fewer than three
+            // At least two values are needed: the bank number and Mvar. Fewer than two
             // gives 0. The first input that is not zero, taken in the order Mvar, B, Xc, C,
             // decides the formula.
-            if (args.Count() > 2)
+            if (args.Count() > 1)
             {
                 // Mvar is turned into kvar and shared between the banks: 1.2 Mvar over 2 banks
                 // gives 600.
