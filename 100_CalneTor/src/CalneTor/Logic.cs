@@ -1125,7 +1125,7 @@ namespace CalneTor
             while (!string.IsNullOrEmpty(output) && output.IndexOf('(') > 0)
             {
                 output = Invoke(functionType, output, true);
-                if (output.IndexOf('(') == 0)
+                if (output != null && output.IndexOf('(') == 0)
                 {
                     // A result that starts with '(' and holds an if has its first balanced pair of
                     // parens stripped. Only the first '(' and its matching ')' are removed.
@@ -1277,7 +1277,7 @@ namespace CalneTor
                         if (operatorOrder.ContainsKey(peek))
                         {
                             // priority high and stack operator peeking == token
-                            if (operatorOrder[token] < operatorOrder[peek])
+                            if (operatorOrder[token] <= operatorOrder[peek])
                             {
                                 // empty string builder and put in q
                                 if (buildStr.Length != 0)
@@ -1289,7 +1289,7 @@ namespace CalneTor
                                 // dequeue stack and put into q
                                 q.Enqueue(stk.Pop());
                             }
-                            // priority to stack operator peek equal or lower; push token onto stack
+                            // priority to stack operator peek lower; push token onto stack
                             else
                             {
                                 // put in stack
@@ -1852,7 +1852,7 @@ namespace CalneTor
             }
 
             string temp = logic.Substring(pos);
-            if (temp.ToLower().IndexOf(")") == -1)
+            if (temp.ToLower().IndexOf(")") == -1 || temp.IndexOf('(') == -1)
             {
                 // Translating to ifs didn't work, just return logic and
                 // we'll likely fail with our calculator but at least
