@@ -9,8 +9,8 @@ namespace CalneTor
         protected LumpedLoad _lumpedLoadPrev = null;
 
         /// <summary>
-        /// This constructor keeps the previous load, sets the round-trip flag and does not scale
-        /// the parsed values.
+        /// This constructor keeps the previous load, sets the round-trip flag and divides apparent
+        /// and real power by 1000 on load.
         /// </summary>
         public LumpedLoadCalc(ref LumpedLoad lumpedLoadNew, LumpedLoad lumpedLoadPrev)
             : base()
@@ -26,9 +26,15 @@ namespace CalneTor
             if (lumpedLoadNew.KV != null && !lumpedLoadNew.KV.Equals(string.Empty))
                 double.TryParse(lumpedLoadNew.KV, out _kv);
             if (lumpedLoadNew.MVA != null && !lumpedLoadNew.MVA.Equals(string.Empty))
+            {
                 double.TryParse(lumpedLoadNew.MVA, out _kva);
+                _kva = _kva / 1000;
+            }
             if (lumpedLoadNew.MW != null && !lumpedLoadNew.MW.Equals(string.Empty))
+            {
                 double.TryParse(lumpedLoadNew.MW, out _kw);
+                _kw = _kw / 1000;
+            }
             if (lumpedLoadNew.PF != null && !lumpedLoadNew.PF.Equals(string.Empty))
                 double.TryParse(lumpedLoadNew.PF, out _pf100);
             if (lumpedLoadNew.IFL != null && !lumpedLoadNew.IFL.Equals(string.Empty))
@@ -58,8 +64,7 @@ namespace CalneTor
             if (lumpedLoad.MVA != null && !lumpedLoad.MVA.Equals(string.Empty))
             {
                 double.TryParse(lumpedLoad.MVA, out _kva);
-                // Apparent power is divided by 1000 on load, unlike the two-argument constructor,
-                // which keeps the parsed value unscaled.
+                // Apparent power is divided by 1000 on load, as in the two-argument constructor.
                 _kva = _kva / 1000;
             }
             if (lumpedLoad.MW != null && !lumpedLoad.MW.Equals(string.Empty))
@@ -101,7 +106,7 @@ namespace CalneTor
         {
             _lumpedLoad.KV = _kv.ToString();
             // The stored fields are multiplied by 1000 when written back, reversing the division
-            // done when the single-argument constructor loaded them.
+            // done when a constructor loaded them.
             _lumpedLoad.MVA = (_kva * 1000).ToString();
             _lumpedLoad.MW = (_kw * 1000).ToString();
             _lumpedLoad.PF = _pf100.ToString();
