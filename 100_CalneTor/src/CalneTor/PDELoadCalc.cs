@@ -303,13 +303,13 @@ namespace CalneTor
             double conversionToKilowatt = (!hp_kw ? 0.7457 : 1);
             if (kVA == 0)
             {
-                // A zero kv or pf would divide by zero in the kVA step below, so 0 is returned
+                // A zero kv or pf would divide by zero in the step below, so 0 is returned
                 // instead.
                 if (kv == 0 || pf == 0)//theres no value for kva since pf and efficiency would be 0
                     return 0;
-                kVA = (hpOrkW * conversionToKilowatt) / ((kv / 100) * (pf / 100));
+                kVA = phaseMultiplier * kv * FLA;
             }
-            return Math.Round(kVA / (phaseMultiplier * FLA), 2);
+            return Math.Round((hpOrkW * conversionToKilowatt) / (kVA * (pf / 100)) * 100, 2);
         }
 
         /// <summary>
@@ -335,13 +335,13 @@ namespace CalneTor
             double conversionToKilowatt = (!hp_kw ? 0.7457 : 1);
             if (kVA == 0)
             {
-                // A zero kv or efficiency would divide by zero in the kVA step below, so 0 is
+                // A zero kv or efficiency would divide by zero in the step below, so 0 is
                 // returned instead.
                 if (kv == 0 || eff == 0)//theres no value for kva since pf and efficiency would be 0
                     return 0;
-                kVA = (hpOrkW * conversionToKilowatt) / ((kv / 100) * (eff / 100.0));
+                kVA = phaseMultiplier * kv * FLA;
             }
-            return Math.Round(kVA / (phaseMultiplier * FLA), 2);
+            return Math.Round((hpOrkW * conversionToKilowatt) / (kVA * (eff / 100.0)) * 100, 2);
         }
 
         /// <summary>
