@@ -173,12 +173,11 @@ namespace CalneTor
             {
                 case "mspOverCurrentDeviceList":
                     // The member is read by name from r. If the member's value is not an
-                    // mspOverCurrentDeviceList, the cast gives null and the Items check
-                    // dereferences it.
+                    // mspOverCurrentDeviceList, the cast gives null and no device is examined.
                     mspOverCurrentDeviceList overDevList = r.GetType().GetProperty(type).GetValue(r, null) as mspOverCurrentDeviceList;
                     // The first device that has the wanted property supplies the value, even when
                     // that value is null.
-                    if (overDevList.Items != null)
+                    if (overDevList != null && overDevList.Items != null)
                         foreach (mspOverCurrentDevice overDev in overDevList.Items)
                         {
                             var prop = overDev.GetType().GetProperty(wantedField);
@@ -191,7 +190,7 @@ namespace CalneTor
                     break;
                 case "mspSwitchDeviceList":
                     mspSwitchDeviceList switchDevList = r.GetType().GetProperty(type).GetValue(r, null) as mspSwitchDeviceList;
-                    if (switchDevList.Items != null)
+                    if (switchDevList != null && switchDevList.Items != null)
                         foreach (mspSwitchingDevice switchDev in switchDevList.Items)
                         {
                             var prop = switchDev.GetType().GetProperty(wantedField);
