@@ -241,11 +241,21 @@ namespace CalneTor
             else if ((_mva != oldKVAtemp) && (_mva > 0))
                 _mva = CalcKVA(hp_kw);
 
-            UpdateEFFandPFRoundTrip(_indMotor, Convert.ToDouble(oldPF75), Convert.ToDouble(oldPF50), Convert.ToDouble(oldEFF75), Convert.ToDouble(oldEFF50));
-
             // This comes after the FLA or kVA recalculation above so the recalculated values are
             // the ones stored.
             UpdateMtrValues();
+
+            UpdateEFFandPFRoundTrip(_indMotor, ParseOrZero(oldPF75), ParseOrZero(oldPF50), ParseOrZero(oldEFF75), ParseOrZero(oldEFF50));
+        }
+
+        /// <summary>
+        /// Returns the parsed value, or 0 when the string is null, blank or not a number.
+        /// </summary>
+        private double ParseOrZero(string value)
+        {
+            double result;
+            double.TryParse(value, out result);
+            return result;
         }
 
         /// <summary>
