@@ -305,9 +305,8 @@ namespace CalneTor
             string propName = GetPropNameFromFullName(type.FullName);//need this to iterate trough the CXDevices
 
             #region CXDevice specific
-            // The properties are taken from the target network's type but read from layout. That
-            // only works when both have the same runtime type.
-            Type cxType = cxnetwork.GetType();//need this to iterate trough the CXDevices
+            // The properties are taken from the type of layout, the object they are read from.
+            Type cxType = layout.GetType();//need this to iterate trough the CXDevices
             string hashsetPropName = string.Empty;
             foreach (PropertyInfo prop in cxType.GetProperties())
             {
@@ -390,10 +389,9 @@ namespace CalneTor
                         HashSet<CXNetwork> networks = prop.GetValue(layout, null) as HashSet<CXNetwork>;
                         foreach (CXNetwork cx in networks)
                         {
-                            // Only the first sub-network of each kind is descended into here,
-                            // because the loop breaks after one item.
+                            // Every sub-network is descended into until the device is moved.
                             ModifyLayout(cx, targetLayOut, device, type, ref removed);
-                            break;
+                            if (removed) break;
                         }
                     }
                     else if (hashSetPropName == "CXMotor" && !removed)
@@ -402,7 +400,7 @@ namespace CalneTor
                         foreach (CXMotor m in motors)
                         {
                             ModifyLayout(m, targetLayOut, device, type, ref removed);
-                            break;
+                            if (removed) break;
                         }
                     }
                     #region remove from layout
@@ -1012,10 +1010,9 @@ namespace CalneTor
                                     // still counts as a match.
                                     if (pair.Value == null) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    // The filter key has to name a property on every device type
-                                    // that gets visited, and that property must not be null;
-                                    // otherwise this line throws.
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    // A device type without the filter key, or a null value, gives
+                                    // an empty value here.
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     // An empty property value passes the filter entry.
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     if (!pair.Value.Contains(filterPropertyValue))
@@ -1090,7 +1087,7 @@ namespace CalneTor
                                 {
                                     if (pair.Value == null) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     if (!pair.Value.Contains(filterPropertyValue))
                                     {
@@ -1158,7 +1155,7 @@ namespace CalneTor
                                 {
                                     if (pair.Value == null) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     if (!pair.Value.Contains(filterPropertyValue))
                                     {
@@ -1529,7 +1526,8 @@ namespace CalneTor
                                 {
                                     Dictionary<string, KeyValuePair<string, string>> childGuids = GetGUIDDict((CXDevice)cx);
                                     foreach (KeyValuePair<string, KeyValuePair<string, string>> pair in childGuids)
-                                        guids.Add(pair.Key, pair.Value);
+                                        if (!guids.ContainsKey(pair.Key))
+                                            guids.Add(pair.Key, pair.Value);
                                 }
                             }
                         }
@@ -1542,7 +1540,8 @@ namespace CalneTor
                                 {
                                     Dictionary<string, KeyValuePair<string, string>> childGuids = GetGUIDDict((CXDevice)cm);
                                     foreach (KeyValuePair<string, KeyValuePair<string, string>> pair in childGuids)
-                                        guids.Add(pair.Key, pair.Value);
+                                        if (!guids.ContainsKey(pair.Key))
+                                            guids.Add(pair.Key, pair.Value);
                                 }
                             }
                         }
@@ -1595,7 +1594,8 @@ namespace CalneTor
                                 {
                                     Dictionary<string, KeyValuePair<string, string>> childGuids = GetGUIDDict((CXDevice)cx);
                                     foreach (KeyValuePair<string, KeyValuePair<string, string>> pair in childGuids)
-                                        guids.Add(pair.Key, pair.Value);
+                                        if (!guids.ContainsKey(pair.Key))
+                                            guids.Add(pair.Key, pair.Value);
                                 }
                             }
                         }
@@ -1608,7 +1608,8 @@ namespace CalneTor
                                 {
                                     Dictionary<string, KeyValuePair<string, string>> childGuids = GetGUIDDict((CXDevice)cm);
                                     foreach (KeyValuePair<string, KeyValuePair<string, string>> pair in childGuids)
-                                        guids.Add(pair.Key, pair.Value);
+                                        if (!guids.ContainsKey(pair.Key))
+                                            guids.Add(pair.Key, pair.Value);
                                 }
                             }
                         }
