@@ -365,10 +365,10 @@ namespace CalneTor
 
 
             UpdateEFFandPFRoundTrip(_syncMotor,
-                Convert.ToDouble(oldPF75),
-                Convert.ToDouble(oldPF50),
-                Convert.ToDouble(oldEFF75),
-                Convert.ToDouble(oldEFF50));
+                string.IsNullOrEmpty(oldPF75) ? 0 : Convert.ToDouble(oldPF75),
+                string.IsNullOrEmpty(oldPF50) ? 0 : Convert.ToDouble(oldPF50),
+                string.IsNullOrEmpty(oldEFF75) ? 0 : Convert.ToDouble(oldEFF75),
+                string.IsNullOrEmpty(oldEFF50) ? 0 : Convert.ToDouble(oldEFF50));
 
 
             UpdateMtrValues();
