@@ -680,7 +680,7 @@ namespace CalneTor
                 }
                 if (null != matMot)
                 {
-                    calc.PerformMtrCalcRoundTrip(ref mot, mot.KV, mot.KVA, mot.KW, mot.PF, mot.Kvar, mot.Amps);
+                    calc.PerformMtrCalcRoundTrip(ref mot, matMot.KV, matMot.KVA, matMot.KW, matMot.PF, matMot.Kvar, matMot.Amps);
                 }
                 else
                 {
