@@ -93,9 +93,8 @@ namespace CalneTor
                 foreach (Element element in Elements.ElementList)
                 {
                     // The first occurrence of a name wins, and entries marked SkipMapping=1 or
-                    // with no name are excluded. The ContainsKey check runs before the null check,
-                    // so a null name throws ArgumentNullException.
-                    if (!mappedItems.ContainsKey(element.ThirdPartyElement) && element.SkipMapping != 1 && element.ThirdPartyElement != null)
+                    // with no name are excluded.
+                    if (element.ThirdPartyElement != null && !mappedItems.ContainsKey(element.ThirdPartyElement) && element.SkipMapping != 1)
                     {
                         mappedItems.Add(element.ThirdPartyElement, element.EtapElement);
                     }
@@ -206,7 +205,7 @@ namespace CalneTor
                                 // contain a closing parenthesis.
                                 userLogic = userLogic.Remove(userLogic.IndexOf(')'));
 
-                                userLogic.Trim();
+                                userLogic = userLogic.Trim();
 
                                 if (el.SubElement != null && el.SubElement.SubElementList.Count > 0)
                                 {
