@@ -77,6 +77,7 @@ namespace CalneTor
             }
             set {
                 this.phaseField = value;
+                this.phaseFieldSpecified = value != null;
             }
         }
 
