@@ -167,11 +167,11 @@ namespace PlotManager.Model
             float speedMultiplier = 1f;
             if (ItemType == 2 || ItemType == 3 || ItemType == 18)
             {
-                // The speed multiplier comes from integer division before it is stored as a float,
+                // The speed multiplier is 120 divided by the pole count as a float,
                 // e.g. 4 poles gives 120/4 = 30. Zero or negative poles keep the multiplier at 1.
                 numOfPoles = int.Parse(outputReportData.poles.ToString());
                 if (numOfPoles > 0)
-                    speedMultiplier = 120 / numOfPoles;
+                    speedMultiplier = 120f / numOfPoles;
             }
             else if (ItemType == 17)
             {
@@ -1078,7 +1078,7 @@ namespace PlotManager.Model
             DateTime now = DateTime.Now;
             int hack = 12;
             bool notZero = true;
-            for (int i = ss2.Capacity, temp3 = 0; temp3 < i; temp3++)
+            for (int i = ss2.Count, temp3 = 0; temp3 < i; temp3++)
             {
                 // For plot item type 11, rows whose column 12 holds -1 are skipped entirely, so
                 // neither a value nor a time is added for them.
