@@ -69,6 +69,8 @@ namespace Telerik.Windows.Controls
         public bool CanUserClose { get; set; } = true;
         public bool IsFloating { get; set; }
         public bool IsActive { get; set; }
+        /// <summary>The pane group that holds the pane.</summary>
+        public RadPaneGroup PaneGroup { get { return LogicalTreeHelper.GetParent(this) as RadPaneGroup; } }
     }
 
     public class RadDocumentPane : RadPane

@@ -481,9 +481,11 @@ namespace PlotManager.View
                 return;
 
             bool connectedChartFound = false;
-            // Only pane groups directly in the document host are searched, so plots inside nested
-            // split containers, such as those made by Tile View, are never exported.
-            foreach (Control item in upperContainer.Items)
+            // Pane groups holding plots are searched at every level, including those nested in
+            // split containers such as the ones made by Tile View.
+            List<RadPane> plotPanes = new List<RadPane>();
+            GetAllPanes(upperContainer, plotPanes);
+            foreach (Control item in plotPanes.Select(p => p.PaneGroup).Distinct())
             {
                 RadSplitContainer control = item as RadSplitContainer;
 
@@ -563,6 +565,8 @@ namespace PlotManager.View
                                         connectedChartFound = true;
                                         break;
                                     }
+                                    if (connectedChartFound)
+                                        break;
                                 }
                             }
                             if (connectedChartFound)
