@@ -138,8 +138,7 @@ namespace PlotManager.View
                 DeviceTypeViewModel selectedDeviceType = selectedOutputReport.DeviceTypeCollection[0];
                 List<DeviceViewModel> selectedDeviceID = selectedDeviceType.DeviceCollection.Select(x => x).ToList();                
                 List<PlotTypeViewModel> selectedPlotType = selectedDeviceType.PlotTypeCollection.Where(x => x.IsChecked).ToList();
-                // Zero is passed as the device type index, but PlotChart reads the grid selection
-                // instead.
+                // Zero is passed as the device type index, matching the first device type.
                 PlotChart(selectedOutputReport, selectedDeviceType, 0, selectedDeviceID, selectedPlotType);
             }
         }
@@ -182,10 +181,9 @@ namespace PlotManager.View
                 rootChartContainer.Orientation = System.Windows.Controls.Orientation.Vertical;
           
                 Boolean bSeriesRemoved = false;
-                // Only the first pane group holding a series with the same file, device type and
-                // plot type is removed, so one earlier chart of this kind is replaced per plot
-                // type.
-                foreach (Control c in rootChartContainer.Items)
+                // Every pane group holding a series with the same file, device type and plot type
+                // is removed, so all earlier charts of this kind are replaced per plot type.
+                foreach (Control c in rootChartContainer.Items.Cast<Control>().ToList())
                 {
                     if (c is RadPaneGroup)
                     {
@@ -201,10 +199,9 @@ namespace PlotManager.View
                                         if (sm.OutputFileName == outputFileName && sm.DeviceType == selectedDeviceType.Type && sm.PlotType == tempPlotType.Title)
                                         {
                                             bSeriesRemoved = true;
-                                            // The loops break right after this removal. Continuing
-                                            // would enumerate SeriesCollection and
-                                            // rootChartContainer.Items after they have been
-                                            // changed.
+                                            // The inner loops break right after this removal.
+                                            // Continuing would enumerate SeriesCollection after it
+                                            // has been changed.
                                             exist_chartvm.SeriesCollection.Remove(sm);
                                             // The whole pane group goes, along with every chart
                                             // and series it holds, not only the matching series.
@@ -220,8 +217,7 @@ namespace PlotManager.View
                                 break;
                         }
                     }
-                    if (bSeriesRemoved)
-                        break;
+                    bSeriesRemoved = false;
                 }
 #endregion
                 #region CREATE NEW SERIES
@@ -248,12 +244,10 @@ namespace PlotManager.View
                 for (int deviceIndex = 0; deviceIndex < selectedDeviceID.Count; deviceIndex++)
                 {
                     DeviceViewModel dvm = selectedDeviceID[deviceIndex];
-                    // The device type index is read from the grid selection, not from the
-                    // selectedDeviceIndex parameter. PlotAllCharts passes 0, but this line still
-                    // uses the grid.
-                    int deviceTypeIndex = DeviceTypeGrid.SelectedIndex;
+                    // The device type index is taken from the selectedDeviceIndex parameter.
+                    int deviceTypeIndex = selectedDeviceIndex;
                     int plotIndex = tempPlotType.Index;
-                    // A plot type index of -1 or no device type selection in the grid produces no
+                    // A plot type index of -1 or a negative device type index produces no
                     // series for this device. The per-device chart split below still runs.
                     if ((plotIndex != -1) && (deviceTypeIndex >= 0))
                     {
