@@ -179,9 +179,9 @@ namespace PlotManager.ViewModel
             Preferences = new RelayCommand((x) => OnPreferences());
             OpenPlot = new RelayCommand((x) => OnOpenPlot());
             ClosePlot = new RelayCommand((x) => OnClosePlot());
-            // The lambda reads m_item when the command runs, not when it is created, so whatever
-            // window is assigned at that time is the one refreshed.
-            RefreshPlot = new RelayCommand((x) => OnRefreshPlot(m_item));
+            // The lambda reads m_item when the command runs, not when it is created; while no
+            // window is assigned, the application's main window is the one refreshed.
+            RefreshPlot = new RelayCommand((x) => OnRefreshPlot(m_item ?? System.Windows.Application.Current?.MainWindow as View.MainWindow));
             CloseApplication = new RelayCommand((x) => OnCloseApplication());
         }
 
@@ -313,6 +313,8 @@ namespace PlotManager.ViewModel
         /// </summary>
         private void OnRefreshPlot(View.MainWindow m_item)
         {
+            if (m_item == null)
+                return;
             m_item.PlotSelectionWindow.RefreshPlot();
         }
                 
