@@ -43,7 +43,7 @@ namespace DalneRel
         static readonly char[] PathSeparators = { '\\', '/' };
         /// <summary>
         /// SetFont runs one task per report object, so SetFontName holds this lock while it reads
-        /// and writes the shared m_ChangeTypeFace.
+        /// and applies each object's font.
         /// </summary>
         object lockObj = new object();
 
@@ -151,7 +151,7 @@ namespace DalneRel
                 m_bIsJetDB = IsJetDb(m_Database);
 
                 m_ChangeFontSize = false;
-                m_ChangeTypeFace = false;
+                m_ChangeTypeFace = ((m_FontTypeFace.Length > 0) && (m_FontTypeFace[0] != '*'));
                 m_ChangeDefaultZoom = false;
                 // Font scale is a percentage clamped to 50..150, with zero or negative meaning
                 // 100. For example 30 becomes 50 and 200 becomes 150. Only m_ChangeFontSize uses
@@ -338,10 +338,9 @@ namespace DalneRel
                 if (origFont != null)
                 {
                     string origTypeFaceName = origFont.Name;
-                    // m_ChangeTypeFace is shared state recomputed for each object. The lock keeps
-                    // this assignment and its use together.
-                    m_ChangeTypeFace = (((m_FontTypeFace.Length > 0) && (m_FontTypeFace[0] != '*') && (origTypeFaceName != "Symbol") && (origTypeFaceName != m_FontTypeFace)) ? true : false);
-                    if (m_ChangeTypeFace)
+                    // The typeface decision is computed for each object and kept local to it.
+                    bool changeTypeFace = (((m_FontTypeFace.Length > 0) && (m_FontTypeFace[0] != '*') && (origTypeFaceName != "Symbol") && (origTypeFaceName != m_FontTypeFace)) ? true : false);
+                    if (changeTypeFace)
                     {
                         Font newFont = new Font(m_FontTypeFace, origFont.Size, origFont.Style);
                         // origFont now holds the new typeface, so the size step below keeps it
