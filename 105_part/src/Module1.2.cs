@@ -84,7 +84,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AssignBytes(std.ft* _Pvector, byte* _First, byte* _Last, std.forward_iterator_tag tag)
     {
-        // An empty range leaves the vector untouched, including its current contents and size.
+        // An empty range makes the vector empty but keeps its storage.
         if (_First != _Last)
         {
             uint _Count = (uint)(_Last - _First);
@@ -120,6 +120,10 @@ internal partial class Module1
             // copied byte, and memmove returns the destination start.
             void* dest = (void*)((int*)_Pvector)[0];
             ((int*)_Pvector)[1] = (int)((byte*)memmove(dest, _First, _Count) + _Count);
+        }
+        else
+        {
+            ((int*)_Pvector)[1] = ((int*)_Pvector)[0];
         }
     }
 
