@@ -264,9 +264,10 @@ internal unsafe partial class Module1 {
     }
     internal static int CompareByInt64Key(void* p1, void* p2)
     {
-        // The 64-bit difference is cut down to int, so keys more than the int range apart can give
-        // the wrong sign.
-        return (int)(*(long*)((nint)p1 + 8) - *(long*)((nint)p2 + 8));
+        // The 64-bit keys are compared directly, so the result has the right sign for any keys.
+        long key1 = *(long*)((nint)p1 + 8);
+        long key2 = *(long*)((nint)p2 + 8);
+        return key1 < key2 ? -1 : (key1 > key2 ? 1 : 0);
     }
     internal static void DestroyStringEntry(std.ne* entry)
     {
