@@ -933,7 +933,14 @@ namespace TCCConvert
                     if(pp_GrdPkup > 1f)
                     {
                         if(lvsstLib.Ground.PkupMultiplier == MultiplierType.STAR_RATINGPLUG)
-                            pp_GrdPkup /= XmlConvert.ToSingle(star_plug);
+                        {
+                            float fPlug = XmlConvert.ToSingle(star_plug);
+                            if(lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
+                                fPlug = fPlug / 100.0f;
+                            if(lvsstLib.PlugUnit == AmpsUnits.PER_REALSENSOR || lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
+                                fPlug = fPlug * lvsstLib.Sensor;
+                            pp_GrdPkup /= fPlug;
+                        }
                         else
                             pp_GrdPkup /= lvsstLib.Sensor;
                     }
