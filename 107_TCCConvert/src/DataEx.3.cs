@@ -490,9 +490,9 @@ namespace TCCConvert
                 Fuse.UDPhasekA = GetkA(pltFuse.ChildNodes[(int)Fuse_PLT.CURRENT].InnerText);
                 Fuse.UDGroundkA = Fuse.UDPhasekA;
                 
-                // SymRMS receives the same phase kA value as TotalSym3PhasekA in this chained
-                // assignment.
-                Fuse.SymRMS = Fuse.TotalSym3PhasekA = Fuse.UDPhasekA;
+                // SymRMS is the mode flag; TotalSym3PhasekA receives the phase kA value.
+                Fuse.SymRMS = XmlConvert.ToString(1); // 1=TotalValue
+                Fuse.TotalSym3PhasekA = Fuse.UDPhasekA;
                 Fuse.TotalSymLGkA = Fuse.UDGroundkA;
                 Fuse.TotalAsym3PhasekA = Fuse.UDPhasekA;
                 Fuse.TotalAsymLGkA = Fuse.UDGroundkA;
@@ -1078,8 +1078,8 @@ namespace TCCConvert
 
         /// <summary>
         /// Passes pp_val through unchanged unless the library reports a delay unit of Cycles for
-        /// this OC level, which is 1-based. With Cycles, the value is divided by m_Frequency, e.g.
-        /// 6 with 60 gives 0.1; blank text gives "0".
+        /// this OC level, which is 1-based. With Cycles, the value is multiplied by m_Frequency, e.g.
+        /// 0.1 with 60 gives 6; blank text gives "0".
         /// </summary>
         private string GetTimeDelay(string pp_val, IRelayTimeDelayInfoCollection TimeDelays, int OCLevel)
         {
@@ -1103,7 +1103,7 @@ namespace TCCConvert
                     // Blank input returns "0" instead of throwing on the parse.
                     if (pp_val.Trim().Length > 0)
                     {
-                        t = XmlConvert.ToSingle(pp_val) / m_Frequency;
+                        t = XmlConvert.ToSingle(pp_val) * m_Frequency;
                         return m_GU.CXmlString(t);
                     }
                     else
