@@ -519,12 +519,12 @@ namespace TCCConvert {
                                 fSysKV = XmlConvert.ToSingle(strSec);
                             float fXfmrZ;
                             fXfmrZ = XmlConvert.ToSingle(transformer.AnsiPosZ) / 100;
-                            // Both impedances are scaled by kV²·1000/MVA on the secondary base.
+                            // Both impedances are scaled by kV²/MVA on the secondary base.
                             // Example: 5.75% Z, 0.48 kV, 1 MVA, no system Z gives
-                            // 0.0575·0.2304·1000/1 ≈ 13.25. Three-phase current is then
-                            // 0.48/(13.25·1.732) ≈ 0.0209.
-                            float fTotZ = fXfmrZ * fSysKV * fSysKV * 1000 / fAnsiMVA;
-                            float fsysZ = fSysZ * fSysKV * fSysKV * 1000 / fAnsiMVA;
+                            // 0.0575·0.2304/1 ≈ 0.01325. Three-phase current is then
+                            // 0.48/(0.01325·1.732) ≈ 20.9.
+                            float fTotZ = fXfmrZ * fSysKV * fSysKV / fAnsiMVA;
+                            float fsysZ = fSysZ * fSysKV * fSysKV / fAnsiMVA;
                             float myMvaSlD;
                             if (fsysZ > 0 || fTotZ > 0)
                             {
@@ -694,7 +694,7 @@ namespace TCCConvert {
                 {(XformGrdType.WyeSolidGrdWyeResistorGrd).ToString().ToUpper(),
                     string.Format("{0}|{1}|{2}|{3}",yn,d, yn, l)},
                 {(XformGrdType.WyeDelta).ToString().ToUpper(),
-                    string.Format("{0}|{1}|{2}|{3}",yn, n, yn, y)},
+                    string.Format("{0}|{1}|{2}|{3}",yn, n, y, n)},
                 {(XformGrdType.WyeWye).ToString().ToUpper(),
                     string.Format("{0}|{1}|{2}|{3}", yn, n, yn, n)}
             };
