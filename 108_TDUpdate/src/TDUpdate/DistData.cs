@@ -137,6 +137,7 @@ namespace TDUpdate
             _y = dat._y;
             _writtenToFile = dat._writtenToFile;
             _reversePoints = dat._reversePoints;
+            EdgeXML = dat.EdgeXML;
             // Subtype is copied from the source, so a null Subtype on the source stays null rather
             // than the empty string the default constructor sets.
             Subtype = dat.Subtype;
