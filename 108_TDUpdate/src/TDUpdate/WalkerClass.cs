@@ -137,12 +137,11 @@ namespace TDUpdate
                             {
                                 hsProcessed.Add(edgeOtiGuid);
                                 HashSet<string> cons2 = mongo.GetConnectionsForElement(edgeOtiGuid);
-                                // If any eligible edge has just one connection, the whole call
-                                // returns what it has collected so far, dropping the edges still
-                                // waiting to be added below.
+                                // If an eligible edge has just one connection, it is not walked
+                                // further and is only added with the other eligible edges below.
                                 if (cons2.Count == 1)
                                 {
-                                    return hsClusters;
+                                    continue;
                                 }
                                 foreach (string _otiguid in cons2)
                                 {
@@ -236,7 +235,7 @@ namespace TDUpdate
                             HashSet<string> cons2 = mongo.GetConnectionsForElement(edgeOtiGuid);
                             if (cons2.Count == 1)
                             {
-                                return hsClusters;
+                                continue;
                             }
                             int STCount = 0;
                             foreach (string _otiguid in cons2)
