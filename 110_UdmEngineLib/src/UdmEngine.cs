@@ -355,16 +355,19 @@ namespace UdmEngineLib
             List<string> dynamicLibraryFullPaths = new List<string>();
             Dictionary<int, ScriptBlock> dict;
             Dictionary<int, ScriptBlock>.ValueCollection blocks;
-            // Referenced assemblies are taken only from the script blocks of the first file in
+            // Referenced assemblies are taken from the script blocks of every file in
             // ScriptBlocks.
             if (ScriptBlocks.Any())
             {
-                dict = ScriptBlocks.First().Value;
-                blocks = dict.Values;
-                foreach (ScriptBlock block in blocks)
+                foreach (Dictionary<int, ScriptBlock> fileBlocks in ScriptBlocks.Values)
                 {
-                    if(block.AssemblyArray!=null)
-                        dynamicLibraryFullPaths.AddRange(block.AssemblyArray);
+                    dict = fileBlocks;
+                    blocks = dict.Values;
+                    foreach (ScriptBlock block in blocks)
+                    {
+                        if(block.AssemblyArray!=null)
+                            dynamicLibraryFullPaths.AddRange(block.AssemblyArray);
+                    }
                 }
             }
 
@@ -448,7 +451,7 @@ namespace UdmEngineLib
                 // The value is parsed first with the current thread culture and then with the
                 // invariant culture. "1.5" therefore still parses where the comma is the decimal
                 // separator. If both parses fail, the default value stays 0.
-                if (!Double.TryParse(rhs, System.Globalization.NumberStyles.Any, Thread.CurrentThread.CurrentCulture, out defaultValue))
+                if (!Double.TryParse(rhs, System.Globalization.NumberStyles.Any & ~System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentCulture, out defaultValue))
                     Double.TryParse(rhs, NumberStyles.Any, CultureInfo.InvariantCulture, out defaultValue);
                 newVariableBlock = new UdmConstBlockCs()
                 {
