@@ -245,7 +245,7 @@ namespace Universal_DataX_Mapping
             {
                 foreach (var item in smartPlantSubTypes)
                 {
-                    List<Property> allProperties = etapMapping.Properties.PropertiesList.Where(p=>p.Equals(item)).ToList();
+                    List<Property> allProperties = etapMapping.Properties.PropertiesList.Where(p=>p.ThirdPartyElement == item).ToList();
                     if (allProperties != null)
                     {
                         foreach (Property prop in allProperties)
@@ -304,7 +304,7 @@ namespace Universal_DataX_Mapping
                 {
                     foreach (var item in smartPlantSubTypes)
                     {
-                        List<Property> allProperties = etapMapping.Properties.PropertiesList.Where(p => p.Equals(item)).ToList();
+                        List<Property> allProperties = etapMapping.Properties.PropertiesList.Where(p => p.ThirdPartyElement == item).ToList();
                         if (allProperties != null)
                         {
                             foreach (Property prop in allProperties)
