@@ -35,8 +35,7 @@ namespace Universal_DataX_Mapping
             {
 
                 // The header checkbox value can come back either as a bool or as an integer
-                // string; an integer parse leaves result false, so every eligible row is then set
-                // to true.
+                // string; a nonzero integer is read as checked.
                 object value = ((GridStyleInfo)gridGroupingControl1.TableModel[e.Inner.RowIndex, e.Inner.ColIndex]).CellValue;
                 bool result = false;
 
@@ -46,6 +45,8 @@ namespace Universal_DataX_Mapping
                 // boolean makes this cast throw.
                 if (!Int32.TryParse(value.ToString(), out tableviewValue))
                     result = (bool)value;
+                else
+                    result = tableviewValue != 0;
 
                 // BeginUpdate/EndUpdate wrap the loop so the grid repaints once after all rows
                 // change, not once per record.
@@ -71,10 +72,8 @@ namespace Universal_DataX_Mapping
                 // TableModel1_QueryColWidth.
                 if (e.Inner.ColIndex == 3)
                 {
-                    // This assumes a record is selected when the checkbox is clicked; an empty
-                    // selection makes this index throw.
-                    var selectedRecord = gridGroupingControl1.Table.SelectedRecords[0];
-                    var record = selectedRecord.Record;
+                    // The record is taken from the clicked row, not from the selection.
+                    var record = style.TableCellIdentity.DisplayElement.GetRecord();
 
                     string element = record.GetValue("Element").ToString();
                     // The cell still holds the value from before the click, so "True" means it is
@@ -86,8 +85,7 @@ namespace Universal_DataX_Mapping
                 else
                     if (e.Inner.ColIndex == 5)
                     {
-                        var selectedRecord = gridGroupingControl1.Table.SelectedRecords[0];
-                        var record = selectedRecord.Record;
+                        var record = style.TableCellIdentity.DisplayElement.GetRecord();
 
                         string element = string.Empty;
                         if (record.GetValue("Element") != null)
@@ -726,20 +724,19 @@ namespace Universal_DataX_Mapping
         {
             try
             {
-                // The dialog closes even if saving fails, and OkToContinue then stays unset.
+                // The dialog stays open if saving fails, so the changes can be saved again.
                 SaveProcess();
 
                 OkToContinue = true;
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                saveButton.Enabled = true;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
-            finally
-            {
-                Close();
-            }
+            Close();
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
@@ -796,8 +793,11 @@ namespace Universal_DataX_Mapping
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                saveButton.Enabled = true;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 
