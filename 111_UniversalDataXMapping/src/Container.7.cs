@@ -107,21 +107,21 @@ List<string> proplist=new List<string>();
 string key=GetTypeKey(true);
 if (!String.IsNullOrEmpty(key) && !String.IsNullOrWhiteSpace(key))
 {
-// Only the case where both dictionaries are null is caught here; the lookups below assume
-// myThirdPartyProps is not null.
+// Only the case where both dictionaries are null is caught here; the lookups below check each
+// dictionary for null.
 if (myThirdPartyProps == null && propMapping == null)
 {
 e.Handled=true;
 return;
 }
 HashSet<string> set = new HashSet<string>();
-if (myThirdPartyProps.ContainsKey(key))
+if (myThirdPartyProps != null && myThirdPartyProps.ContainsKey(key))
 {
 foreach (string str in myThirdPartyProps[key])
 {
 // When the type has a database property list, a third-party name is offered only if that list also
 // holds it; with no list for the type, every third-party name is offered.
-if ((!propMapping.ContainsKey(key) || (propMapping[key].PropList.Count(d => d.Name.Equals(str)) > 0)))
+if ((propMapping == null || !propMapping.ContainsKey(key) || (propMapping[key].PropList.Count(d => d.Name.Equals(str)) > 0)))
 {
 set.Add(str);
 }
@@ -129,12 +129,12 @@ set.Add(str);
 }
 // Properties stored under the main type key are added too, so a subtype row offers both its own
 // and its type's properties; the HashSet removes names that appear under both.
-if (myThirdPartyProps.ContainsKey(GetTypeKey(false)))
+if (myThirdPartyProps != null && myThirdPartyProps.ContainsKey(GetTypeKey(false)))
 {
 string keyp=GetTypeKey(false);
 foreach (string str in myThirdPartyProps[keyp])
 {
-if ((!propMapping.ContainsKey(key) || (propMapping[key].PropList.Count(d => d.Name.Equals(str)) > 0)))
+if ((propMapping == null || !propMapping.ContainsKey(key) || (propMapping[key].PropList.Count(d => d.Name.Equals(str)) > 0)))
 {
 set.Add(str);
 }
@@ -216,14 +216,14 @@ e.Handled=true;
 }
 private void UpdateThirdPartyProps(string key, List<string> list)
 {
-// For an existing key the passed list is not stored; an empty string is appended once for each
-// stored name the list lacks.
+// For an existing key the passed list is not stored; each name in it that the stored list lacks
+// is appended.
 if (myThirdPartyProps.ContainsKey(key))
 {
-foreach (string str in myThirdPartyProps[key])
+foreach (string str in list)
 {
-if (!list.Contains(str))
-myThirdPartyProps[key].Add(string.Empty);
+if (!myThirdPartyProps[key].Contains(str))
+myThirdPartyProps[key].Add(str);
 }
 }
 else
