@@ -24,7 +24,7 @@ namespace Universal_DataX_Mapping
 
         private void SetLogicSelection(StringCollection collections)
         {
-            this.leftListbox.Items.Add(collections);
+            this.leftListbox.Items.AddRange(collections.Cast<object>().ToArray());
         }
 
         private void ToggleGBLogic()
