@@ -338,7 +338,7 @@ namespace Universal_DataX_Mapping
                 // With ||, this is true for any non-empty text, whitespace included.
                 if (!string.IsNullOrEmpty(renderer.ControlText) || !string.IsNullOrWhiteSpace(renderer.ControlText))
                 {
-                    for (int i = 2; i < this.gridGroupingControl1.TableModel.RowCount; i++)
+                    for (int i = 2; i < this.gridGroupingControl1.TableModel.RowCount+1; i++)
                     {
                         if (i != row && this.gridGroupingControl1.TableModel[i, 1].Text.ToLower().Equals(renderer.ControlText.ToLower()))
                         {
