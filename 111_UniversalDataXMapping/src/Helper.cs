@@ -166,7 +166,7 @@ namespace Universal_DataX_Mapping
                                 // The fallback entry maps the element name to the declared type.
                                 // Object and XmlAttribute types are left out, the same as in the
                                 // property walks.
-                                if (!temp.ContainsKey(attProp.ElementName) && !IsObject(attProp.Type))
+                                if (attProp.Type != null && !temp.ContainsKey(attProp.ElementName) && !IsObject(attProp.Type))
                                     temp.Add(attProp.ElementName, attProp.Type.ToString());
                             }
                         }
