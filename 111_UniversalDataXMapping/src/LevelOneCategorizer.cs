@@ -39,11 +39,11 @@ namespace Universal_DataX_Mapping
         }
 
         /// <summary>
-        /// Returns the record's own category and ignores the passed category.
+        /// Compares the passed category with the record's own category.
         /// </summary>
         public int CompareCategoryKey(SortColumnDescriptor column, bool isForeignKey, object category, Record record)
         {
-            return GetCategory(record);
+            return ((int)category).CompareTo(GetCategory(record));
         }
     }
 }
