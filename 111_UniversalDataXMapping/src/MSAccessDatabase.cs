@@ -17,9 +17,12 @@ namespace Universal_DataX_Mapping
         static string ConnectionString(string filePath)
         {
             string connectionString = String.Empty;
-            // The Jet provider string is built only when the OS is 64-bit; otherwise the
-            // connection string stays empty and opening it fails.
-            if (Environment.Is64BitOperatingSystem)
+            // The Jet provider is used in a 32-bit process; a 64-bit process uses the ACE provider.
+            if (Environment.Is64BitProcess)
+            {
+                connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath;
+            }
+            else
             {
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath;
             }
