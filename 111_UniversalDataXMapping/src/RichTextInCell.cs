@@ -528,6 +528,7 @@ namespace Universal_DataX_Mapping
 
             // Line breaks stored as "\n\r\n" become RTF paragraph marks before the colour groups
             // are inserted.
+            text = text.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
             text = text.Replace("\n\r\n", "{\\par}");
 
             int count = 0;
