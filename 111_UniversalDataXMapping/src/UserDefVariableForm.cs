@@ -392,6 +392,8 @@ namespace Universal_DataX_Mapping
             {
                 int index = this.gridGroupingControl1.Table.Records.IndexOf(record);
                 string name = record["Name"].ToString();
+                if (!string.IsNullOrEmpty(name) && mappedUserDefVar.Contains(name))
+                    return;
                 string mappingline = record["Mapping Logic"].ToString();
                 DataTable table = gridGroupingControl1.DataSource as DataTable;
                 if (table != null)
@@ -457,7 +459,7 @@ namespace Universal_DataX_Mapping
                 // without being reported as duplicates.
                 if (!string.IsNullOrEmpty(cRender.ControlText) || !string.IsNullOrWhiteSpace(cRender.ControlText))
                 {
-                    for (int row = 1; row < this.gridGroupingControl1.TableModel.RowCount; row++)
+                    for (int row = 2; row < this.gridGroupingControl1.TableModel.RowCount + 1; row++)
                     {
                         // The comparison ignores case, so "Abc" and "abc" count as the same name.
                         // Cancel keeps the editor open on the rejected text.
