@@ -284,7 +284,7 @@ namespace BrivoLor
             {
                 // The lock file sits beside the rule file with .~rul in place of .rul. It is
                 // removed first so a new file does not start out already locked.
-                string fl = fileName.Replace(".rul", ".~rul");
+                string fl = LockFileName(fileName);
                 if (File.Exists(fl))
                 {
                     try
@@ -528,7 +528,7 @@ namespace BrivoLor
             if (!File.Exists(fileName))
                 return 0;
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 string conn = ConnectionString(fl);
@@ -559,7 +559,7 @@ namespace BrivoLor
             if (!File.Exists(fileName))
                 return -2;
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 string conn = ConnectionString(fl);
@@ -646,7 +646,7 @@ namespace BrivoLor
                 }
             }
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 // This process's own lock connection is closed for a moment, because in exclusive
@@ -1016,7 +1016,7 @@ namespace BrivoLor
                 File.Delete(m_lockedFile);
                 m_connLock = null;
             }
-            m_lockedFile = fileName.Replace(".rul", ".~rul");
+            m_lockedFile = LockFileName(fileName);
             string conn = ConnectionString(m_lockedFile);
             if (!File.Exists(m_lockedFile))
             {
