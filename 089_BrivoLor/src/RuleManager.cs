@@ -1529,7 +1529,7 @@ namespace BrivoLor
                 {
                     cmd.Parameters.Clear();
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='{1}'",
-                DateTime.Now.ToString(), tblName);
+                DateTime.Now.ToString(CultureInfo.InvariantCulture), tblName);
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     cmd.ExecuteNonQuery();
                 }
@@ -1609,7 +1609,7 @@ namespace BrivoLor
                 try
                 {
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='{1}'",
-                        DateTime.Now.ToString(), tblName);
+                        DateTime.Now.ToString(CultureInfo.InvariantCulture), tblName);
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     cmd.ExecuteNonQuery();
                 }
@@ -1658,7 +1658,7 @@ namespace BrivoLor
                 try
                 {
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='Database'",
-                        DateTime.Now.ToString());
+                        DateTime.Now.ToString(CultureInfo.InvariantCulture));
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     count = cmd.ExecuteNonQuery();
                 }
