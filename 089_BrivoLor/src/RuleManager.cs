@@ -988,7 +988,10 @@ namespace BrivoLor
 
             // A positive FileTest result means another process holds the lock file.
             if (0 < FileTest(fileName))
+            {
+                m_fw.EnableRaisingEvents = true;
                 return -5; // same as test when save to non-existing
+            }
 
             if (m_conn == null)
                 return -1;
