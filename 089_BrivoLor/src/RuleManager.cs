@@ -1861,8 +1861,8 @@ namespace BrivoLor
                     ret = (MergeInternal(source, target, path, rpt) >= 0);
                     source.Close();
 
-                    if (target.IsModified)
-                        target.Save();
+                    if (target.IsModified && target.Save() != 0)
+                        ret = false;
                     target.Close();
                 }
             }
