@@ -113,7 +113,8 @@ namespace BrivoLor
         private void helpBtn_Click(object sender, EventArgs e)
         {
             int cmdId = 3638;
-            m_StaticCallbacks.OnCommandHelp((uint)cmdId);
+            if (m_StaticCallbacks != null)
+                m_StaticCallbacks.OnCommandHelp((uint)cmdId);
         }
         #endregion
 

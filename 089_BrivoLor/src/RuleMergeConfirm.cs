@@ -72,8 +72,8 @@ namespace BrivoLor
         /// <param name="e">EventArgs</param>
         private void m_buttonHelp_Click(object sender, EventArgs e)
         {
-            // UGSStaticCallbacks must be set before Help is clicked.
-            RuleMergeConfirm.m_StaticCallbacks.OnCommandHelp((UInt32)(BrivoLor.HelpMenuCommands.RMMHelp));
+            if (RuleMergeConfirm.m_StaticCallbacks != null)
+                RuleMergeConfirm.m_StaticCallbacks.OnCommandHelp((UInt32)(BrivoLor.HelpMenuCommands.RMMHelp));
         }
 
         /// <summary>

@@ -560,7 +560,8 @@ namespace BrivoLor
         {
             // Tag holds a boxed int, so it is unboxed as int before the uint cast. Titles not
             // handled in the constructor keep the designer's UGS id.
-            s_StaticCallbacks.OnCommandHelp((uint)(int)Tag);
+            if (s_StaticCallbacks != null)
+                s_StaticCallbacks.OnCommandHelp((uint)(int)Tag);
         }
 
         /// <summary>
