@@ -268,7 +268,7 @@ namespace LorraTix
                 {
                     SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] DROP COLUMN [Type]", TableNames.AutoStar);
                     SqlCmd.ExecuteNonQuery();
-                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] ADD COLUMN [ViewerData] [ntext] NULL", TableNames.AutoStar);
+                    SqlCmd.CommandText = String.Format("ALTER TABLE [{0}] ADD [ViewerData] [ntext] NULL", TableNames.AutoStar);
                     SqlCmd.ExecuteNonQuery();
                 }
                 catch(System.Exception ex)
