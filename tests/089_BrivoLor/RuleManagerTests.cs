@@ -210,6 +210,43 @@ public class RuleManagerTests
     }
 
     [Fact]
+    public void RuleBook_UpperCaseExtension_KeepsTheBookAfterClose()
+    {
+        string dir = NewDir();
+        string file = Path.Combine(dir, "BOOK.RUL");
+        Assert.StartsWith("0\n", Run(file, "create", "--user", "alice"));
+        Assert.True(File.Exists(file));
+        Assert.StartsWith("0\n", Run(file, "info"));
+    }
+
+    [Fact]
+    public void Merge_IntoBookLockedByAnother_ReportsFailure()
+    {
+        string dir = NewDir();
+        string source = Book(dir, "source.rul", R(TableNames.AutoBuild, "A1"));
+        string target = Book(dir, "target.rul", R(TableNames.AutoBuild, "T1"));
+        var host = new RuleBookHost();
+        host.Register();
+        var locker = new RuleManager(host, false) { UserName = "bob" };
+        var manager = new RuleManager(host, false) { UserName = "alice" };
+        try
+        {
+            Assert.Equal(0, locker.Open(Win(target)));
+            Assert.Equal(0, manager.Open(Win(source)));
+            Dictionary<string, string> names = null;
+            manager.GetRuleNames(TableNames.AutoBuild, ref names);
+            var path = new Dictionary<string, TableNames> { { names["A1"], TableNames.AutoBuild } };
+            Assert.False(RuleManager.Merge(Win(source), Win(target), path, null));
+        }
+        finally
+        {
+            manager.Close();
+            locker.Close();
+            RuleManager.Terminate();
+        }
+    }
+
+    [Fact]
     public void Edit_AddEditAndCopyUgsRule_ThroughTheDialogs()
     {
         string dir = NewDir();
@@ -447,6 +484,20 @@ public class RuleManagerTests
         var stored = new UgsRules(rule);
         Assert.Equal(0u, stored.csRuleProps.NeedsToBeVerified);
         Assert.Equal(0u, ((CircuitLevelRule.CircuitLevel)stored.clRuleProps.CircuitLevelList[0]).NeedsToBeVerified);
+    }
+
+    [Fact]
+    public void ConduitSizeRule_InchDefaults_FourInchPvc80_AndOdChangeFlagsOnlyOd()
+    {
+        var rule = new ConduitSizeRule();
+        rule.DefaultData(false);
+        ConduitSizeAvailable pvc80 = rule.BuildConduitSizeDataList(false)["PVC-80"].ConduitSizeAvalableList["4"];
+        Assert.Equal(0.337f, pvc80.Thickness);
+        pvc80.ResetNeedsToBeVerified();
+        pvc80.OD = 5f;
+        Assert.True(pvc80.IsNeedsToBeVerified(ConduitSizeBits.OD));
+        Assert.False(pvc80.IsNeedsToBeVerified(ConduitSizeBits.Available));
+        Assert.False(pvc80.IsNeedsToBeVerified(ConduitSizeBits.ID));
     }
 
     class UGSRuleHelper_Columns
