@@ -450,6 +450,16 @@ public class RuleManagerTests
     }
 
     [Fact]
+    public void DisplayOnlyTextBox_IgnoresTheDeleteKey()
+    {
+        var text = new LordelinTextBox { Text = "abc", DisplayOnly = true };
+        text.Select(0, 1);
+        var key = Message.Create(text.Handle, 0x100 /*WM_KEYDOWN*/, (IntPtr)(int)Keys.Delete, IntPtr.Zero);
+        typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(text, new object[] { key });
+        Assert.Equal("abc", text.Text);
+    }
+
+    [Fact]
     public void UgsRules_ConduitSizeRuleAlone_CircuitLevelsOtherwise_SizesRoundTrip()
     {
         // rule data is written with a rule book manager in place, as the program has one
