@@ -640,7 +640,7 @@ namespace QuasaRia
 				return;
 			}
 
-			InsertRow(dataGridScenarios.CurrentRowIndex);
+			InsertRow(macroSet.Tables[0].Rows.IndexOf(((DataView)dataGridScenarios.DataSource)[dataGridScenarios.CurrentRowIndex].Row));
 		}
 
 		private void InsertRow( int index)
@@ -1410,7 +1410,7 @@ namespace QuasaRia
 					if (dataGridScenarios.IsSelected(qtry) )
 					{
 						seledrecs ++;
-						DataRow rHandle = macroTable.Rows[ qtry];
+						DataRow rHandle = data[ qtry].Row;
 						stsScName = rHandle[1].ToString();
 					}
 				}
