@@ -413,12 +413,11 @@ namespace TalnoLor
 							haveStart = true;
 							last = pos;
 						}
-						// ARC parameters: Param0/1 radii, Param2 rotation angle, Param4 equal to 1
-						// selects clockwise, Param5/6 end point. The large-arc flag is always
-						// false.
+						// ARC parameters: Param0/1 radii, Param2 rotation angle, Param3 equal to 1
+						// selects the large arc, Param4 equal to 1 selects clockwise, Param5/6 end point.
 						var nextA = new Point(command.Param5, command.Param6);
 						var angle = command.Param4 == 1 ? SweepDirection.Clockwise : SweepDirection.Counterclockwise;
-						var pSegA = new ArcSegment(nextA, new Size(command.Param0, command.Param1), command.Param2, false, angle, shape.StrokeThickness != 0);
+						var pSegA = new ArcSegment(nextA, new Size(command.Param0, command.Param1), command.Param2, command.Param3 == 1, angle, shape.StrokeThickness != 0);
 
 						pSegA.IsSmoothJoin = true;
 						pFig.Segments.Add(pSegA);
