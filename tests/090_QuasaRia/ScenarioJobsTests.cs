@@ -130,6 +130,28 @@ namespace QuasaRia.Tests
         }
 
         [Fact]
+        public void Macro_DeleteOnASortedGrid_RemovesTheRowShown()
+        {
+            WriteMacros();
+            System.Windows.Forms.Timer sorter = new System.Windows.Forms.Timer { Interval = 50 };
+            sorter.Tick += delegate
+            {
+                System.Windows.Forms.Form macro = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f is frmMacro && f.Visible);
+                if (macro == null)
+                    return;
+                sorter.Stop();
+                System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)macro.Controls.Find("dataGridScenarios", true)[0];
+                ((System.Data.DataView)grid.DataSource).Sort = "[Item] DESC";
+                grid.Select(0);
+            };
+            sorter.Start();
+            Assert.Equal(0, Run("macro", "dataGridScenarios@0,0", "btnDelete", "Yes", "btnOK"));
+            string macros = File.ReadAllText(Path.Combine(dir, "Demo.macros.xml"));
+            Assert.DoesNotContain("<Item>Off</Item>", macros);
+            Assert.Contains("<Item>Base</Item>", macros);
+        }
+
+        [Fact]
         public void Wizard_NewWizardIsCommitted_AndRunOpensTheProjectsOfItsMacros()
         {
             WriteMacros();
@@ -206,6 +228,24 @@ namespace QuasaRia.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(dir, "Demo.scenarios.xml"));
             Assert.Contains("[LF]MaxIter=", doc.SelectSingleNode("//Scenario[@ID='AF']/IniSettings").InnerText);
+        }
+
+        [Fact]
+        public void IniEditor_AddingToExistingSettings_KeepsEachSettingOnce()
+        {
+            Assert.Equal(0, Run("scenario", "cmbAllList=AF", "buttonEditIniSettings", "textBox1=[LF]MaxIter=50", "btnAdd",
+                "lstEntries=[LF]Precision=0.0001", "btnInsert", "btnClose", "btnOK", "btnOK"));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(dir, "Demo.scenarios.xml"));
+            string ini = doc.SelectSingleNode("//Scenario[@ID='AF']/IniSettings").InnerText;
+            Assert.Equal(1, ini.Split(new[] { "MaxIter" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("[LF]Precision=", ini);
+        }
+
+        [Fact]
+        public void ArcFlashRename_LongStudyCaseName_GetsAShortUniqueName()
+        {
+            Assert.Equal("A_St0", new FenbeRex.StudyFileManager(null).GenerateUniqueName(new System.Collections.Generic.List<string>(), "A_", "StudyCaseNameOf21Char"));
         }
 
         [Fact]

@@ -189,6 +189,23 @@ public class SymbolEditorTests
     }
 
     [Fact]
+    public void UndoRedo_NewEditAfterUndo_DropsTheOldRedo()
+    {
+        ViewModelSymbol symbol = Symbol(Box(SymbolData.SymbolShape.shapeRectangle, 0, 0, 5, 5),
+                                        Box(SymbolData.SymbolShape.shapeEllipse, 1, 1, 5, 5));
+        ViewModelShape first = symbol.PathList[0];
+        var move = new SymbolUndoRedo.UndoEntry();
+        move.AddMoveAction(first, 10, 20);
+        first.MoveBy(10, 20);
+        symbol.UndoRedoEntries.NewUndoEntry(move);
+        symbol.Undo();
+
+        symbol.Delete(new List<ViewModelShape> { first });
+        symbol.Redo();
+        Assert.Equal(1, symbol.PathList[0].Left);
+    }
+
+    [Fact]
     public void Clipboard_PasteAddsCopiesAsOneUndoStep()
     {
         ViewModelSymbol symbol = Symbol(Box(SymbolData.SymbolShape.shapeRectangle, 3, 4, 5, 6));
@@ -220,5 +237,23 @@ public class SymbolEditorTests
         Assert.Equal(0, command.Param6);
         command.Param4 = 9;
         Assert.Equal(new double[] { 1, 2, 0, 0, 9 }, symbol.PathList[0].m_data.commandData[0].parameters);
+    }
+
+    [Fact]
+    public void Inspect_PinsReadAlikeUnderACommaCulture()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "<component><extent w=\"2\" h=\"1\"/><pin x=\"0.25\" y=\"0.5\"/></component>");
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        try
+        {
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Assert.Equal(new Point(50, 50), new ViewModelElement(file).Pin0);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+            File.Delete(file);
+        }
     }
 }

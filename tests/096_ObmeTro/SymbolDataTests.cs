@@ -57,4 +57,13 @@ public class SymbolDataTests
         Assert.Equal(0x80FFFF20u, SymbolData.SetGreen(0x80FF4020, 0xFF));
         Assert.Equal(0x80FF4001u, SymbolData.SetBlue(0x80FF40FF, 0x01));
     }
+
+    [Fact]
+    public void FromString_ReadsTextWhoseHeaderNamesACodePage()
+    {
+        SymbolData symbol = new SymbolData();
+        symbol.PathList.Add(new SymbolData.ShapeData { ImageSource = "caf\u00e9.png" });
+        string xml = System.Text.RegularExpressions.Regex.Replace(symbol.ToString(), "encoding=\"[^\"]*\"", "encoding=\"windows-1252\"");
+        Assert.Equal("caf\u00e9.png", SymbolData.FromString(xml).PathList[0].ImageSource);
+    }
 }
