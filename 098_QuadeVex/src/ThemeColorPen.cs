@@ -21,13 +21,14 @@ namespace QuadeVex
 			m_Style = _Style;
 		}
 		/// <summary>
-		/// LineThickness and Active are not passed on, so a clone has thickness 1.0 and is active
-		/// again.
+		/// LineThickness and Active are copied along with the colour and style.
 		/// </summary>
 		internal override object Clone()
 		{
 			ThemeColorPen NewThemeColorPen = new ThemeColorPen((ThemePenIndexEnum)m_Index,
 														 m_Color, m_Style);
+			NewThemeColorPen.m_LineThickness = m_LineThickness;
+			NewThemeColorPen.m_Active = m_Active;
 			return NewThemeColorPen;
 		}
 
