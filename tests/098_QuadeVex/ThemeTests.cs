@@ -210,4 +210,79 @@ public class ThemeTests
         Assert.True(CMathLib.QuadraticEquation(1, -3, 2, out x1, out x2));
         Assert.Equal(new[] { 1.0, 2.0 }, new[] { Math.Min(x1, x2), Math.Max(x1, x2) });
     }
+    [Fact]
+    public void CMathLib_WalksProjectsAndCrossesVerticalSegments()
+    {
+        Assert.Equal(new Point(0, 5), CMathLib.FindPointAtSpecifiedDistance(5, new[] { new PointF(0, 10), new PointF(0, 0) }));
+        Assert.Equal(new PointF(3, 3), CMathLib.NearestPointInterpolate(new PointF(2, 4), new[] { new PointF(0, 0), new PointF(10, 10) }));
+        PointF cross = PointF.Empty;
+        Assert.True(CMathLib.CalculateInteceptLog(new PointF(1, 1), new PointF(100, 100), new PointF(10, 1), new PointF(10, 1000), ref cross));
+        Assert.Equal(10f, cross.Y, 3);
+        Assert.False(CMathLib.CalculateInteceptLog(new PointF(1, 1), new PointF(10, 10), new PointF(1, 10), new PointF(10, 100), ref cross));
+    }
+
+    [Fact]
+    public void ThemePens_CopiesKeepThicknessAndActive()
+    {
+        IThemePen named = new ThemeNamedColorPen(ThemePenIndexEnum.Pen_SP2AB, Color.Red, PenStyles.Dot) { LineThickness = 4, Active = false };
+        IThemePen unnamed = (IThemePen)Call(named, "ReplaceColor", Color.FromArgb(1, 2, 3));
+        foreach (IThemePen pen in new[] { unnamed, (IThemePen)Call(unnamed, "ReplaceColor", Color.Red), (IThemePen)Call(named, "Clone"), (IThemePen)Call(unnamed, "Clone") })
+        {
+            Assert.Equal(4f, pen.LineThickness);
+            Assert.False(pen.Active);
+        }
+    }
+
+    [Fact]
+    public void ThemeStore_RenameWithoutAHostKeepsTheDefault()
+    {
+        string dir = NewDir();
+        ThemeManager manager = new ThemeManager(null);
+        new ThemeManager(new ThemeHost(dir)); // the theme folder is shared, so this one points it at dir
+        manager.SaveThemeAs("Day", manager.CloneTheme(Default));
+        File.Move(Path.Combine(dir, "Day.oth"), Path.Combine(dir, "Night.oth"));
+        Call(manager, "OnFileRenamed", manager, new RenamedEventArgs(WatcherChangeTypes.Renamed, dir, "Night.oth", "Day.oth"));
+        Assert.Contains(Default, Names(manager));
+        Assert.Contains("Night", Names(manager));
+    }
+
+    [Fact]
+    public void PageArea_UpdateWritesOnlyTheLoadedAreas()
+    {
+        ThemeData theme = Manager(NewDir()).CloneTheme(Default);
+        theme.AreaColors[2].IsUsed = true;
+        bool changed = false;
+        using (PageArea page = new PageArea())
+        {
+            page.Initialize(null);
+            page.LoadAreaColors(theme.AreaColors);
+            page.UpdateAreaColors(theme, ref changed);
+        }
+        Assert.False(changed);
+        Assert.Equal("Silver", theme.AreaColors[1].AreaColor);
+    }
+
+    [Fact]
+    public void ThemeEditor_PrecisionGridFollowsTheParameterAndDeletesOneRow()
+    {
+        string dir = NewDir();
+        ThemeManager manager = Manager(dir);
+        ThemeData day = manager.CloneTheme(Default);
+        day.ResultParameterData.PowerResult.PrecisionResult.Range(5, 2000000);
+        day.ResultParameterData.PowerResult.PrecisionResult.Range(6, 2000000);
+        manager.SaveThemeAs("Day", day);
+        using (ThemeEditor editor = new ThemeEditor())
+        {
+            Call(editor, "Initialize", manager, "Day", false, true, new ArrayList());
+            System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(editor, "dataGridViewResultPrecision");
+            System.Windows.Forms.ListBox parameters = Field<System.Windows.Forms.ListBox>(editor, "ResultParameterListBox");
+            Assert.Equal(7, grid.Rows.Count);
+            parameters.SelectedIndex = (int)ResultParameter.Names.Voltage;
+            Assert.Equal(6, grid.Rows.Count);
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete) });
+            Assert.Equal(5, grid.Rows.Count);
+        }
+    }
 }
