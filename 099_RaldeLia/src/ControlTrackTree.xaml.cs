@@ -175,7 +175,10 @@ namespace RaldeLia
             foreach (var item in TrackGroupTree.Items)
             {
                 TreeViewItem treeItem = TrackGroupTree.ItemContainerGenerator.ContainerFromItem(item) as TreeViewItem;
-                treeItem.IsExpanded = true;
+                if (treeItem != null)
+                {
+                    treeItem.IsExpanded = true;
+                }
             }
         }
 
@@ -184,7 +187,10 @@ namespace RaldeLia
             foreach (var item in TrackGroupTree.Items)
             {
                 TreeViewItem treeItem = TrackGroupTree.ItemContainerGenerator.ContainerFromItem(item) as TreeViewItem;
-                treeItem.IsExpanded = false;
+                if (treeItem != null)
+                {
+                    treeItem.IsExpanded = false;
+                }
             }
         }
         #endregion
