@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 namespace RaldeLia
 {
     /// <summary>
-    /// Root collection of track-group view models; it stays null if the database returns no list.
+    /// Root collection of track-group view models; it is empty if the database returns no list.
     /// </summary>
     public class ViewModelTrackGroupRoot
     {
@@ -19,6 +19,10 @@ namespace RaldeLia
             {
                 m_trackGroups = new ObservableCollection<ViewModelTrackGroup>((from trackGroup in trackGroups
                                                                                select new ViewModelTrackGroup(trackGroup)).ToList());
+            }
+            else
+            {
+                m_trackGroups = new ObservableCollection<ViewModelTrackGroup>();
             }
         }
 
