@@ -208,5 +208,37 @@ namespace RaldeLia.Tests
             Assert.Equal(TimeSpan.MinValue, main.ConvertTimeToValueForDB("late"));
             Assert.Equal(TimeSpan.MinValue, main.ConvertTimeToValueForDB(null));
         }
+
+        [Fact]
+        public void XlsImport_MinuteFractionIsReadAlikeUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Assert.Equal(new TimeSpan(8, 15, 30), DatabaseMain.Instance.ConvertTimeToValueForDB("08:15.5")); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        static object Singleton(string type)
+        {
+            return typeof(DatabaseTrainTrip).Assembly.GetType("RaldeLia." + type).GetProperty("Instance").GetValue(null);
+        }
+
+        [Fact]
+        public void PastedTrip_WithFewerStopsGetsAStopAtEveryStation()
+        {
+            TrackStore.Register();
+            const uint current = 0;
+            DatabaseTrainTrip.Add(current, "T0", -1);
+            foreach (int station in new[] { 11, 12, 13 })
+                DatabaseTrainAssign.InsertTrainStop(current, 0, new TrainStop(0, 0, new TimeSpan(8, 0, 0), new TimeSpan(8, 1, 0), station, ""));
+            object timetable = Singleton("CurrentRouteTimetable");
+            ((Timetable)timetable.GetType().GetProperty("Item").GetValue(timetable)).GetTimetableTrainStops();
+            object copied = Singleton("TripToPaste");
+            copied.GetType().GetProperty("TripStops").SetValue(copied, DatabaseTrainAssign.SelectTrainStops(current, 0).Take(1).ToList());
+
+            DatabaseTrainTrip.Add(current, "T1", -1);
+            DatabaseTrainTrip.CopyTrainStopsFromTrain(current, 0, 1, true);
+            Assert.Equal(new[] { 11, 12, 13 }, DatabaseTrainAssign.SelectTrainStops(current, 1).Select(s => s.StationDBID));
+        }
     }
 }
