@@ -364,14 +364,12 @@ namespace CalneTor
             }
 
 
+            UpdateMtrValues();
             UpdateEFFandPFRoundTrip(_syncMotor,
                 string.IsNullOrEmpty(oldPF75) ? 0 : Convert.ToDouble(oldPF75),
                 string.IsNullOrEmpty(oldPF50) ? 0 : Convert.ToDouble(oldPF50),
                 string.IsNullOrEmpty(oldEFF75) ? 0 : Convert.ToDouble(oldEFF75),
                 string.IsNullOrEmpty(oldEFF50) ? 0 : Convert.ToDouble(oldEFF50));
-
-
-            UpdateMtrValues();
         }
 
         /// <summary>
