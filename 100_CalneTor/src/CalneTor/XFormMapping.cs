@@ -100,7 +100,7 @@ namespace CalneTor
                     }
                     foreach (Element subelement in element.SubElement.SubElementList)
                     {
-                        if (!mappedItems.ContainsKey(subelement.ThirdPartyElement) && subelement.SkipMapping != 1 && subelement.ThirdPartyElement != null)
+                        if (subelement.ThirdPartyElement != null && !mappedItems.ContainsKey(subelement.ThirdPartyElement) && subelement.SkipMapping != 1)
                         {
                             // Sub-elements mapped to "dccable" in any case or spacing are reported
                             // as Cable.
