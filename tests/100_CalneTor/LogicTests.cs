@@ -54,6 +54,25 @@ namespace CalneTor.Tests
         }
 
         [Fact]
+        public void EqualPrecedenceOperatorsRunLeftToRight()
+        {
+            var obj = StaticLoad(new Dictionary<string, string> { { "a", "8" } });
+            Assert.Equal("4", Logic.Parse("StaticLoad", "(db(a)-3-1)", obj));
+        }
+
+        [Fact]
+        public void CaseInsideAWordWithoutAnOpeningParenIsLeftAsIs()
+        {
+            Assert.Equal("db(Showcase)", Logic.TranslateCase("db(Showcase)"));
+        }
+
+        [Fact]
+        public void CapacitorKvarPerBankFromBankNumberAndMvarAlone()
+        {
+            Assert.Equal(600, new CapacitorFunctions().CalckvarPerBank(new double[] { 2, 1.2 }));
+        }
+
+        [Fact]
         public void UnknownPropertyGivesNoResult()
         {
             var obj = StaticLoad(new Dictionary<string, string> { { "a", "2" } });
@@ -79,6 +98,15 @@ namespace CalneTor.Tests
             CoordType coord = Assert.IsType<CoordType>(bank.mapLocation.Item);
             Assert.Equal(1.5m, coord.X);
             Assert.Equal(2.5m, coord.Y);
+        }
+
+        [Fact]
+        public void MappingElementWithoutANameLeavesLookupsWorking()
+        {
+            ETAPMapping mapping = new ETAPMapping();
+            mapping.Elements.ElementList.Add(new Element());
+            mapping.Elements.ElementList.Add(new Element { ThirdPartyElement = "ohPrimaryLine", EtapElement = "Cable" });
+            Assert.Equal("Cable", mapping.GetEtapElement("ohPrimaryLine"));
         }
 
         [Fact]
