@@ -689,6 +689,7 @@ public class circuitElement : mspObject
         set
         {
             this.phaseField = value;
+            this.phaseFieldSpecified = value != null;
         }
     }
 

@@ -180,6 +180,7 @@ public class meterRead : mspObject {
         }
         set {
             this.phaseField = value;
+            this.phaseFieldSpecified = value != null;
         }
     }
     

@@ -161,6 +161,7 @@ public class regulator : mspObject {
         }
         set {
             this.phaseField = value;
+            this.phaseFieldSpecified = value != null;
         }
     }
     
