@@ -1233,7 +1233,7 @@ namespace CalneTor
                                     // and the device is kept.
                                     if (pair.Value == null || pair.Value.Count <= 0) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     // The match is inverted compared with GtormeLiaWithFilter. A
                                     // device is excluded when its value is in the list; for
@@ -1306,7 +1306,7 @@ namespace CalneTor
                                 {
                                     if (pair.Value == null || pair.Value.Count <= 0) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     if (pair.Value.Contains(filterPropertyValue))
                                     {
@@ -1370,7 +1370,7 @@ namespace CalneTor
                                 {
                                     if (pair.Value == null || pair.Value.Count <= 0) break;
                                     filterProperty = obj.GetType().GetProperty(pair.Key);
-                                    filterPropertyValue = filterProperty.GetValue(obj, null).ToString();
+                                    filterPropertyValue = filterProperty == null ? string.Empty : Convert.ToString(filterProperty.GetValue(obj, null));
                                     if (string.IsNullOrEmpty(filterPropertyValue)) continue;
                                     if (pair.Value.Contains(filterPropertyValue))
                                     {
