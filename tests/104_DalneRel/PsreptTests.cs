@@ -139,6 +139,20 @@ public class PsreptTests : IDisposable
         });
     }
 
+    [Fact]
+    public void Typeface_ReachesSubreportsWhenTheMainReportAlreadyUsesIt()
+    {
+        File.WriteAllText(Path.Combine(dir, "Summary Results.rpt"),
+            "<Report><Table Name=\"GeneralResults\"/><Section Name=\"Header\"><Text Name=\"Title\" Font=\"DejaVu Sans\">Summary</Text>" +
+            "<Subreport Name=\"Sub\"><Section Name=\"S\"><Text Name=\"Note\" Font=\"Times New Roman\">Note</Text></Section></Subreport></Section></Report>");
+        MainForm form = Open("100", "DejaVu Sans", "100", "viewer");
+        Run(form, () =>
+        {
+            var sub = (SubreportObject)Field<ReportDocument>(form, "cryRpt").ReportDefinition.Sections[0].ReportObjects[1];
+            Assert.Equal("DejaVu Sans", ((TextObject)sub.OpenSubreport("Sub").ReportDefinition.Sections[0].ReportObjects[0]).Font.Name);
+        });
+    }
+
     /// <summary>Program.Main as the host starts it: true when it ends by itself (a message box is answered; a window still open after 2 s is closed).</summary>
     static bool EndsByItself(params string[] args)
     {
