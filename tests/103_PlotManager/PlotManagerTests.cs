@@ -237,6 +237,50 @@ namespace PlotManager.Tests
             Assert.Equal(new[] { 11f, 12f }, scan.MakeHADataSet(0, 0, false).Item2);
         }
 
+        // The plot tables of the binary plot files come with their native readers; a row is set
+        // here for the test and put back after it.
+        [Fact]
+        public void TransientStabilitySpeed_IsInRpmForAnyPoleCount()
+        {
+            int[] row = Constant.TSPlotTypeMapping[0];
+            string[] names = Constant.TSPlotType_string[0];
+            try
+            {
+                Constant.TSPlotTypeMapping[0] = new[] { 0 };
+                Constant.TSPlotType_string[0] = new[] { "Speed" };
+                Device motor = new Device { ItemType = 2, DataCollection = new List<List<float>> { new List<float> { 0.7f } } };
+                motor.outputReportData.poles = 14;
+                Assert.Equal(0.7f * 120 / 14, motor.MakeTSDataSet(0, 0, false)[0], 4);
+            }
+            finally
+            {
+                Constant.TSPlotTypeMapping[0] = row;
+                Constant.TSPlotType_string[0] = names;
+            }
+        }
+
+        [Fact]
+        public void TractionPowerSeries_ReadsOnlyTheStoredTimes()
+        {
+            int[] row = Constant.TractionPowerPlotTypeMapping[1];
+            string[] names = Constant.TractionPowerPlotType_string[1];
+            try
+            {
+                Constant.TractionPowerPlotTypeMapping[1] = new[] { 0, 1 };
+                Constant.TractionPowerPlotType_string[1] = new[] { "MW", "Time" };
+                // lists grown by Add keep spare capacity
+                Device branch = new Device { DataCollection = new List<List<float>> { new List<float> { 5, 6, 7 }, new List<float> { 0, 60, 120 } } };
+                Tuple<List<float>, List<DateTime>> series = branch.MakeTractionPowerDataSet(1, 0);
+                Assert.Equal(new[] { 5f, 6f, 7f }, series.Item1);
+                Assert.Equal(new[] { 0.0, 60, 120 }, series.Item2.Select(t => t.TimeOfDay.TotalSeconds));
+            }
+            finally
+            {
+                Constant.TractionPowerPlotTypeMapping[1] = row;
+                Constant.TractionPowerPlotType_string[1] = names;
+            }
+        }
+
         [Fact]
         public void Session_RestoresFilesDevicesAndPlotTypes()
         {
