@@ -224,7 +224,7 @@ namespace PlotManager.View
             }
         }
 
-        private void GetAllPanes(RadSplitContainer splitContainer, List<RadPane> paneCollection)
+        public void GetAllPanes(RadSplitContainer splitContainer, List<RadPane> paneCollection)
         {
             if (paneCollection == null)
                 return;

@@ -182,8 +182,11 @@ namespace PlotManager.View
           
                 Boolean bSeriesRemoved = false;
                 // Every pane group holding a series with the same file, device type and plot type
-                // is removed, so all earlier charts of this kind are replaced per plot type.
-                foreach (Control c in rootChartContainer.Items.Cast<Control>().ToList())
+                // is removed, at any level of the split containers (Tile View nests them), so all
+                // earlier charts of this kind are replaced per plot type.
+                List<RadPane> plotPanes = new List<RadPane>();
+                (System.Windows.Application.Current.MainWindow as MainWindow).GetAllPanes(rootChartContainer, plotPanes);
+                foreach (Control c in plotPanes.Select(p => p.PaneGroup).Distinct().ToList())
                 {
                     if (c is RadPaneGroup)
                     {
@@ -205,7 +208,7 @@ namespace PlotManager.View
                                             exist_chartvm.SeriesCollection.Remove(sm);
                                             // The whole pane group goes, along with every chart
                                             // and series it holds, not only the matching series.
-                                            rootChartContainer.Items.Remove(c); //REMOVE PlotArea (View) from root container
+                                            (c.Parent as RadSplitContainer).Items.Remove(c); //REMOVE PlotArea (View) from its container
                                             break;
                                         }
                                     }
