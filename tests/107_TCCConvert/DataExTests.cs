@@ -167,4 +167,44 @@ public class DataExTests
         log.Load(Path.Combine(dir, "TCCConvert_Log.XML"));
         Assert.NotNull(log.SelectSingleNode("//LVSolid/LVSSTClosestMatchPickup/Item[@ID='Q1']"));
     }
+
+    [Fact]
+    public void WyeDeltaTransformer_GetsADeltaSecondaryAndItsFaultCurrentInKiloamperes()
+    {
+        string dir;
+        DataEx dx = Project(out dir);
+        File.WriteAllText(Path.Combine(dir, "XFmr.csv"), "ID,KVA,Connection,Z\nT1,1,Wye-Delta,5.75\n");
+        var xf = (XmlElement)Convert(dx, dir).SelectSingleNode("//LAYOUT//XFORM2W[@ID='T1']");
+        Assert.Equal("1", xf.GetAttribute("SecConnectionButton"));
+        Assert.Equal("0", xf.GetAttribute("SecGroundingType"));
+        // 0.48 kV / (0.0575 · 0.48² / 1 MVA Ω · √3)
+        Assert.Equal(20.92, XmlConvert.ToDouble(xf.GetAttribute("UDSecondarykA")), 2);
+    }
+
+    [Fact]
+    public void GroundPickupInAmperes_IsDividedByThePerUnitPlugInAmperes()
+    {
+        Library("[TripSS|MfrT|SS-2|1600]", "plugs=50,100", "plugunit=Percent",
+            "gnd.multiplier=RATING_PLUG", "gnd.values=0.2,0.3,0.5");
+        string dir;
+        DataEx dx = Prepared(out dir, "LVSolid");
+        var ss = new CManagedLibAccTripSS { mfr = "MfrT", model = "SS-2", SensorID = "1600" };
+        Assert.Equal(LibAccResult.Succeeded, ss.ApplyLibData());
+        var t = new DataTable();
+        t.Columns.Add("Src"); t.Columns.Add("Mfr"); t.Columns.Add("Model");
+        // 240 A on the 50 % plug of the 1600 A sensor, 800 A
+        Assert.Equal("0.3", Call(dx, "GetGroundPickup", ss, "240", "50", t.Rows.Add("", "MfrT", "SS-2")));
+    }
+
+    [Fact]
+    public void RelayDelayInSeconds_BecomesCyclesForALibraryInCycles()
+    {
+        Library("[Relay|MfrR|R-1]", "functions=50", "delay.1.unit=Cycles");
+        var relay = new CManagedLibAccOCR { mfr = "MfrR", model = "R-1" };
+        Assert.Equal(LibAccResult.Succeeded, relay.ApplyLibData());
+        string dir;
+        DataEx dx = Project(out dir);
+        dx.Frequency = 60;
+        Assert.Equal("6", Call(dx, "GetTimeDelay", "0.1", relay.Delays, 1));
+    }
 }
