@@ -57,6 +57,19 @@ public class ClusterTests : IDisposable
     }
 
     [Fact]
+    public void Main_BusBarClusterKeepsItsEdgesPastADeadEndBusDuct()
+    {
+        MongoDatabase db = new MongoClient().GetServer().GetDatabase("de");
+        Element(db, "J1", "DISTJUNCTION", "<J/>", "BD0", "BD1");
+        Element(db, "BD0", "BusDuct", "<B/>", "J1");
+        Element(db, "BD1", "BusDuct", "<B/>", "J1", "J2");
+        Element(db, "J2", "DISTJUNCTION", "<J/>", "BD1", "C2");
+        Element(db, "C2", "DISTCABLE", "<C Length=\"100\"/>", "J2", "Y");
+
+        Assert.Contains("cluster from bus bars: J1 BD1 BD0", RunMain("de"));
+    }
+
+    [Fact]
     public void Main_ClustersSwitchYardOnlyThroughShortLinesToStationSwitches()
     {
         MongoDatabase db = new MongoClient().GetServer().GetDatabase("sy");
