@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using UdmEngineLib;
 using UdmEngineLib.Blocks;
 using UdmEngineLib.MathRelated;
@@ -87,6 +89,32 @@ public class UserClass : IUdmExciter {
             UdmEngine.Initialize(1, 0.01, 100);
             UdmEngine.AddSourceFile(1, Write("Exc3.cs", Model.Replace("Set_Ka", "Set_Kx")));
             Assert.Contains("Ka", Assert.Throws<InvalidOperationException>(() => UdmEngine.CompileSourceFiles()).Message);
+        }
+
+        [Fact]
+        public void MarkedConstantWithADotIsReadUnderACommaDecimalCulture()
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                UdmEngine.Initialize(1, 0.01, 100);
+                Assert.Equal(1.5, Compile(Write("Exc5.cs", Model.Replace("Ka = 50", "Ka = 1.5"))).ConstantBlocks.Single().DefaultValue);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = old; }
+        }
+
+        [Fact]
+        public void AssembliesOfEveryFilesScriptBlocksAreReferenced()
+        {
+            UdmEngine.AddScriptBlockFromTranslator("Other", 1, "return 0;", "");
+            UdmEngine.AddScriptBlockFromTranslator("Exc6", 1, "return 0;", "System.Drawing.dll");
+            try
+            {
+                UdmEngine.Initialize(1, 0.01, 100);
+                Compile(Write("Exc6.cs", Model.Replace("public double Ka;", "public System.Drawing.Color C; public double Ka;")));
+            }
+            finally { UdmEngine.ScriptBlocks.Clear(); }
         }
 
         [Fact]
