@@ -736,6 +736,7 @@ namespace Universal_DataX_Mapping
             {
                 int i = this.gridGroupingControl1.Table.Records.IndexOf(rec);
                 string name = rec["Name"].ToString();
+                if ((!string.IsNullOrEmpty(name) && msg.DirectMappedProps.Contains(name)) || msg.MappedProps.Contains(name)) return;
                 string desc = rec["Description"].ToString();
                 string propType = rec["Property Type"].ToString();
                 string propUnit = rec["Unit"].ToString();
