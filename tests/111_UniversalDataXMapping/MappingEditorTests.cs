@@ -196,6 +196,45 @@ public class MappingEditorJobTests
     }
 
     [Fact]
+    public void SkipBox_ClickedOutsideTheSelectedRow_SkipsTheClickedElement()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        ETAPMapping m = new ETAPMapping { DBName = "CIM", AlternateMappingFileDirectory = Path.Combine(dir, "DataEx_CIM", "Demo_CIM.xml") };
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "ACLineSegment", EtapElement = "Cable", EtapType = SubType.Branch });
+        m.Elements.ElementList.Add(new CalneTor.Element { ThirdPartyElement = "BusbarSection", EtapElement = "Bus", EtapType = SubType.Bus });
+        m.CreateXML(dir);
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "CIM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            c.Show();
+            GridGroupingControl grid = Get<GridGroupingControl>(c, "gridGroupingControl1");
+            grid.RaiseCellClick(grid.Table.Records.First(r => "ACLineSegment".Equals(r.GetValue("Element"))).GetRowIndex(), 1);
+            int row = grid.Table.Records.First(r => "BusbarSection".Equals(r.GetValue("Element"))).GetRowIndex();
+            Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs click = new Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs(row,
+                grid.TableDescriptor.VisibleColumns.IndexOf("Skip Mapping") + 1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(c, "gridGroupingControl1_TableControlCheckBoxClick", grid, new GridTableControlCellClickEventArgs(grid.TableControl, click));
+            ETAPMapping edited = Get<ETAPMapping>(c, "etapMapping");
+            Assert.Equal(1, edited.Elements.ElementList.Single(e => e.ThirdPartyElement == "BusbarSection").SkipMapping);
+            Assert.Equal(0, edited.Elements.ElementList.Single(e => e.ThirdPartyElement == "ACLineSegment").SkipMapping);
+        }
+    }
+
+    [Fact]
+    public void UserVariables_DeleteOfAMappedCurrentVariable_KeepsIt()
+    {
+        UserDefinition defs = new UserDefinition();
+        defs.DefList.Add(new UserDef { Name = "kv", MappingLogic = "db(Voltage)" });
+        using (UserDefVariableForm f = new UserDefVariableForm(defs, new DataBaseProp(), new System.Collections.Generic.HashSet<string> { "kv" }))
+        {
+            f.Show();
+            GridGroupingControl grid = Get<GridGroupingControl>(f, "gridGroupingControl1");
+            grid.Table.SelectedRecords.Clear();
+            grid.Table.CurrentRecord = grid.Table.Records.First(r => "kv".Equals(r.GetValue("Name")));
+            Call(f, "deleteButton_Click", f, EventArgs.Empty);
+            Assert.Single(((DataTable)grid.DataSource).Select("Name = 'kv'"));
+        }
+    }
+
+    [Fact]
     public void ThirdPartyLists_ComeFromTheFieldMapDefaultsAndByReflection()
     {
         string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
