@@ -152,6 +152,15 @@ namespace BrivoLor
             return conn;
         }
 
+        // The lock file sits beside the rule file with .~rul in place of .rul, also where Create
+        // accepted the extension in another case.
+        static string LockFileName(string fileName)
+        {
+            if (!fileName.EndsWith(".rul", StringComparison.Ordinal) && fileName.EndsWith(".rul", StringComparison.OrdinalIgnoreCase))
+                return fileName.Substring(0, fileName.Length - 4) + ".~rul";
+            return fileName.Replace(".rul", ".~rul");
+        }
+
         internal string GetFormatedDateString(DateTime Date)
         {
             if (m_alert == null)
@@ -275,7 +284,7 @@ namespace BrivoLor
             {
                 // The lock file sits beside the rule file with .~rul in place of .rul. It is
                 // removed first so a new file does not start out already locked.
-                string fl = fileName.Replace(".rul", ".~rul");
+                string fl = LockFileName(fileName);
                 if (File.Exists(fl))
                 {
                     try
@@ -444,7 +453,7 @@ namespace BrivoLor
             StringBuilder sql = new StringBuilder();
             sql.Append("UPDATE [RuleInfo] SET ");
             sql.Append("[CheckedBy]=@checkedBy, ");
-            sql.AppendFormat("[CheckedTime]='{0}' ", DateTime.Now.ToString());
+            sql.AppendFormat("[CheckedTime]='{0}' ", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             sql.AppendFormat("WHERE [Table]='{0}'", tblName);
             try
             {
@@ -519,7 +528,7 @@ namespace BrivoLor
             if (!File.Exists(fileName))
                 return 0;
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 string conn = ConnectionString(fl);
@@ -550,7 +559,7 @@ namespace BrivoLor
             if (!File.Exists(fileName))
                 return -2;
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 string conn = ConnectionString(fl);
@@ -637,7 +646,7 @@ namespace BrivoLor
                 }
             }
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             if (File.Exists(fl))
             {
                 // This process's own lock connection is closed for a moment, because in exclusive
@@ -801,7 +810,7 @@ namespace BrivoLor
             if (m_conn != null)
                 return -3; // need to close current file
 
-            string fl = fileName.Replace(".rul", ".~rul");
+            string fl = LockFileName(fileName);
             string conn = ConnectionString(fl);
             // file locking
             if (!File.Exists(fl))
@@ -938,10 +947,16 @@ namespace BrivoLor
                 return -1;
 
             if (IsReadOnly)
+            {
+                m_fw.EnableRaisingEvents = true;
                 return -2;
+            }
 
             if (!m_modified)
+            {
+                m_fw.EnableRaisingEvents = true;
                 return 0; // no need to save
+            }
 
             // The working connection is closed so the exclusive temp file can be copied, then
             // reopened whether or not the copy worked.
@@ -973,7 +988,10 @@ namespace BrivoLor
 
             // A positive FileTest result means another process holds the lock file.
             if (0 < FileTest(fileName))
+            {
+                m_fw.EnableRaisingEvents = true;
                 return -5; // same as test when save to non-existing
+            }
 
             if (m_conn == null)
                 return -1;
@@ -1001,7 +1019,7 @@ namespace BrivoLor
                 File.Delete(m_lockedFile);
                 m_connLock = null;
             }
-            m_lockedFile = fileName.Replace(".rul", ".~rul");
+            m_lockedFile = LockFileName(fileName);
             string conn = ConnectionString(m_lockedFile);
             if (!File.Exists(m_lockedFile))
             {
@@ -1017,7 +1035,8 @@ namespace BrivoLor
                     // this is for full filesystem
                     // bad network share space
                     // for Mobile
-                    ret = 1;
+                    if (ret == 0)
+                        ret = 1;
                 }
             }
             try
@@ -1028,7 +1047,8 @@ namespace BrivoLor
             catch (Exception /* ex */)
             {
                 m_connLock = null;
-                ret = 2;
+                if (ret == 0)
+                    ret = 2;
             }
 
             if (m_fw != null)
@@ -1512,7 +1532,7 @@ namespace BrivoLor
                 {
                     cmd.Parameters.Clear();
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='{1}'",
-                DateTime.Now.ToString(), tblName);
+                DateTime.Now.ToString(CultureInfo.InvariantCulture), tblName);
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     cmd.ExecuteNonQuery();
                 }
@@ -1592,7 +1612,7 @@ namespace BrivoLor
                 try
                 {
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='{1}'",
-                        DateTime.Now.ToString(), tblName);
+                        DateTime.Now.ToString(CultureInfo.InvariantCulture), tblName);
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     cmd.ExecuteNonQuery();
                 }
@@ -1641,7 +1661,7 @@ namespace BrivoLor
                 try
                 {
                     cmd.CommandText = string.Format("UPDATE [RuleInfo] SET [Purge]=0, [AlteredBy]=@alteredBy, [AlteredTime]='{0}' WHERE [Table]='Database'",
-                        DateTime.Now.ToString());
+                        DateTime.Now.ToString(CultureInfo.InvariantCulture));
                     cmd.Parameters.AddWithValue("@alteredBy", m_userName);
                     count = cmd.ExecuteNonQuery();
                 }
@@ -1790,8 +1810,8 @@ namespace BrivoLor
                     }
                     
                     ret = (MergeInternal(g_thisManager, target, path, rpt) >= 0);
-                    if (target.IsModified)
-                        target.Save();
+                    if (target.IsModified && target.Save() != 0)
+                        ret = false;
                     target.Close();
                 }
                 else if (g_thisManager.FileName.CompareTo(targetFile) == 0)
@@ -1841,8 +1861,8 @@ namespace BrivoLor
                     ret = (MergeInternal(source, target, path, rpt) >= 0);
                     source.Close();
 
-                    if (target.IsModified)
-                        target.Save();
+                    if (target.IsModified && target.Save() != 0)
+                        ret = false;
                     target.Close();
                 }
             }
@@ -2320,9 +2340,10 @@ namespace BrivoLor
             ReadRules(id, rules);
             foreach (LordelinRule rule in rules)
             {
-                // Add throws on a duplicate rule name, which includes purged rows that share a
-                // name.
-                names.Add(rule.Name, rule.KGUID);
+                // A duplicate rule name, which includes purged rows that share a name, maps to
+                // the live row's key.
+                if (!names.ContainsKey(rule.Name) || rule.Purge == 0)
+                    names[rule.Name] = rule.KGUID;
             }
         }
 

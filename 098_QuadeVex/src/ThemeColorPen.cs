@@ -21,13 +21,14 @@ namespace QuadeVex
 			m_Style = _Style;
 		}
 		/// <summary>
-		/// LineThickness and Active are not passed on, so a clone has thickness 1.0 and is active
-		/// again.
+		/// LineThickness and Active are copied along with the colour and style.
 		/// </summary>
 		internal override object Clone()
 		{
 			ThemeColorPen NewThemeColorPen = new ThemeColorPen((ThemePenIndexEnum)m_Index,
 														 m_Color, m_Style);
+			NewThemeColorPen.m_LineThickness = m_LineThickness;
+			NewThemeColorPen.m_Active = m_Active;
 			return NewThemeColorPen;
 		}
 
@@ -42,7 +43,7 @@ namespace QuadeVex
 
 		/// <summary>
 		/// Same switch as the base, but the replacement is a pen of the matching kind and keeps the
-		/// style.
+		/// style, line thickness and active flag.
 		/// </summary>
 		internal override ThemeBaseColor ReplaceColor(Color NewColor)
 		{
@@ -50,11 +51,13 @@ namespace QuadeVex
 			{
 				// named color replaces our unnamed one
 				if (!m_Color.IsKnownColor)
-					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 			}
 			else
 				if (m_Color.IsKnownColor)
-					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
+					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 
 			m_Color = NewColor;
 			return this;

@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 namespace RaldeLia
 {
     /// <summary>
-    /// Root collection of track-group view models; it stays null if the database returns no list.
+    /// Root collection of track-group view models; it is empty if the database returns no list.
     /// </summary>
     public class ViewModelTrackGroupRoot
     {
@@ -19,6 +19,10 @@ namespace RaldeLia
             {
                 m_trackGroups = new ObservableCollection<ViewModelTrackGroup>((from trackGroup in trackGroups
                                                                                select new ViewModelTrackGroup(trackGroup)).ToList());
+            }
+            else
+            {
+                m_trackGroups = new ObservableCollection<ViewModelTrackGroup>();
             }
         }
 
@@ -64,7 +68,7 @@ namespace RaldeLia
         }
 
         /// <summary>
-        /// The group is written before its children. Each child receives itself as parent, so a
+        /// The group is written before its children. Each child receives the group as parent, since a
         /// child's InsertModel cast to ViewModelTrackGroup needs a group there.
         /// </summary>
         public void AddTrackGroup(ViewModelTrackGroup group)
@@ -72,7 +76,7 @@ namespace RaldeLia
             group.InsertModel(null, -1);
             foreach (ViewModelBase member in group.Children)
             {
-                member.InsertModel(member, -1);
+                member.InsertModel(group, -1);
             }
             group.IsSelected = true;
             m_trackGroups.Add(group);

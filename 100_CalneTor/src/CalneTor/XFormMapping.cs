@@ -93,15 +93,14 @@ namespace CalneTor
                 foreach (Element element in Elements.ElementList)
                 {
                     // The first occurrence of a name wins, and entries marked SkipMapping=1 or
-                    // with no name are excluded. The ContainsKey check runs before the null check,
-                    // so a null name throws ArgumentNullException.
-                    if (!mappedItems.ContainsKey(element.ThirdPartyElement) && element.SkipMapping != 1 && element.ThirdPartyElement != null)
+                    // with no name are excluded.
+                    if (element.ThirdPartyElement != null && !mappedItems.ContainsKey(element.ThirdPartyElement) && element.SkipMapping != 1)
                     {
                         mappedItems.Add(element.ThirdPartyElement, element.EtapElement);
                     }
                     foreach (Element subelement in element.SubElement.SubElementList)
                     {
-                        if (!mappedItems.ContainsKey(subelement.ThirdPartyElement) && subelement.SkipMapping != 1 && subelement.ThirdPartyElement != null)
+                        if (subelement.ThirdPartyElement != null && !mappedItems.ContainsKey(subelement.ThirdPartyElement) && subelement.SkipMapping != 1)
                         {
                             // Sub-elements mapped to "dccable" in any case or spacing are reported
                             // as Cable.
@@ -206,7 +205,7 @@ namespace CalneTor
                                 // contain a closing parenthesis.
                                 userLogic = userLogic.Remove(userLogic.IndexOf(')'));
 
-                                userLogic.Trim();
+                                userLogic = userLogic.Trim();
 
                                 if (el.SubElement != null && el.SubElement.SubElementList.Count > 0)
                                 {
