@@ -182,8 +182,8 @@ namespace SolbeRo
                             // from line.
                             toGeom.Points.PointList[0].XCoordinate = toGeom.Points.LastPoint().XCoordinate;
                             toGeom.Points.PointList[0].YCoordinate = toGeom.Points.LastPoint().YCoordinate;
-                            toGeom.Points.PointList[toGeom.Points.PointList.Count - 1].XCoordinate += 1.0;
-                            toGeom.Points.PointList[toGeom.Points.PointList.Count - 1].YCoordinate += 1.0;
+                            toGeom.Points.LastPoint().XCoordinate += 1.0;
+                            toGeom.Points.LastPoint().YCoordinate += 1.0;
 
                             // The edge is removed and added again so the distribution data holds
                             // the moved geometry.
