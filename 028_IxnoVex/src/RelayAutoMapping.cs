@@ -113,11 +113,6 @@ namespace IxnoVex
 
         #endregion
 
-        #region OCLevels String
-        public string OCLevelStr { get; set; }
-
-        #endregion
-
 #region OCRelay Level Number
         /// <summary>
         /// The number of levels built is the larger of the time-overcurrent and instantaneous
