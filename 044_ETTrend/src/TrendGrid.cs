@@ -302,19 +302,19 @@ namespace ETTrend
             }
             // As in the vertical layout, a limit of zero or less is replaced by the point count,
             // here that of the longest series. It sets the column count and array sizes.
-            int tempTotalDataPoints = totalDataPointsPerGraph;
-            if (totalDataPointsPerGraph <= 0)
+            int pointColumns = totalDataPointsPerGraph;
+            if (pointColumns <= 0)
             {
-                totalDataPointsPerGraph = 0;
+                pointColumns = 0;
                 for (int seriesCnt = 0; seriesCnt < otiChart.Model.Series.Count; seriesCnt++)
                 {
-                    totalDataPointsPerGraph = Math.Max(totalDataPointsPerGraph, otiChart.Model.Series[seriesCnt].Points.Count);
+                    pointColumns = Math.Max(pointColumns, otiChart.Model.Series[seriesCnt].Points.Count);
                 }
             }
-            ColCount = totalDataPointsPerGraph;
+            ColCount = pointColumns;
             ColWidths[0] = 200;
             RowHeights[0] = 18;
-            for (int pointCount = 0; pointCount < totalDataPointsPerGraph; pointCount++)
+            for (int pointCount = 0; pointCount < pointColumns; pointCount++)
             {
                 ColWidths[pointCount + 1] = 140;
                 this[0, pointCount + 1].Text = "";
@@ -322,8 +322,8 @@ namespace ETTrend
 
             SortedList dates = new SortedList();
 
-            float[,] tagData = new float[1, totalDataPointsPerGraph];
-            string[,] tagDates = new string[1, totalDataPointsPerGraph];
+            float[,] tagData = new float[1, pointColumns];
+            string[,] tagDates = new string[1, pointColumns];
 
             int seriesRowCount = 1;
             for (int seriesCount = 0; seriesCount < otiChart.Model.Series.Count; seriesCount++)
@@ -340,7 +340,7 @@ namespace ETTrend
 
                     this[seriesRowCount, 0].Text = otiChart.Model.Series[seriesCount].Name;
 
-                    for (int pointCount = 0; pointCount < totalDataPointsPerGraph; pointCount++)
+                    for (int pointCount = 0; pointCount < pointColumns; pointCount++)
                     {
                         tagData[0, pointCount] = float.NaN;
                         tagDates[0, pointCount] = "";
@@ -368,13 +368,12 @@ namespace ETTrend
                         sortedRowCount = sortedRowCount + 1;
                     }
 
-                    Model.PopulateValues(GridRangeInfo.Cells(seriesRowCount, 1, seriesRowCount, totalDataPointsPerGraph), tagDates);
-                    Model.PopulateValues(GridRangeInfo.Cells(seriesRowCount + 1, 1, seriesRowCount + 1, totalDataPointsPerGraph), tagData);
+                    Model.PopulateValues(GridRangeInfo.Cells(seriesRowCount, 1, seriesRowCount, pointColumns), tagDates);
+                    Model.PopulateValues(GridRangeInfo.Cells(seriesRowCount + 1, 1, seriesRowCount + 1, pointColumns), tagData);
 
                     seriesRowCount = seriesRowCount + 2;
                 }
             }
-            totalDataPointsPerGraph = tempTotalDataPoints;
 
             CleanupGrid();
             EndUpdate();
@@ -426,7 +425,7 @@ namespace ETTrend
                 {
                     // A limit of zero or less means take every point of this series, as in the
                     // vertical layout.
-                    for (int pointCount = 0; pointCount < totalDataPointsPerGraph || (totalDataPointsPerGraph <= 0 && pointCount < otiChart.Model.Series[seriesCount].Points.Count); pointCount++)
+                    for (int pointCount = 0; pointCount < (totalDataPointsPerGraph > 0 ? totalDataPointsPerGraph : otiChart.Model.Series[seriesCount].Points.Count); pointCount++)
                     {
                         if (pointCount < otiChart.Model.Series[seriesCount].Points.Count)
                         {
