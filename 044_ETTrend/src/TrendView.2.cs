@@ -704,14 +704,11 @@ namespace ETTrend
 				m_PtPathTotalPointsSeries = 0;
 
 				Matrix m=new Matrix();
-				// The array is sized to all points at first, then resized to pointList.Count
-				// before it is filled, so only the kept points go into the curve.
-				PointF[] p=new PointF[selectedSeries.Points.Count]; 
 				m_PtPathTotalPointsSeries = selectedSeries.Points.Count;
 			
 				SortedList pointList = new SortedList(); 
 
-				for(int i=0;i<p.Length;i++)
+				for(int i=0;i<selectedSeries.Points.Count;i++)
 				{
 					ChartPoint point = selectedSeries.Points[i];
 
@@ -731,7 +728,8 @@ namespace ETTrend
 					}			
 				
 				}
-				p = new PointF[pointList.Count];
+				// The array is sized to pointList.Count, so only the kept points go into the curve.
+				PointF[] p = new PointF[pointList.Count];
 				for(int i=0;i<pointList.Count;i++)
 				{
 					p[i].Y = (float)pointList.GetByIndex(i);
