@@ -657,7 +657,8 @@ namespace ETTrend
                 {
                     // Areas are de-duplicated on AreaNum and AreaName together, the same text that
                     // forms their Name, so each distinct Area Name is made once.
-                    if( !table.Contains( tag.Attributes[ "AreaNum" ].InnerText + " - " + tag.Attributes[ "AreaName" ].InnerText ) )
+                    string areaKey = tag.Attributes[ "AreaNum" ].InnerText + " - " + tag.Attributes[ "AreaName" ].InnerText;
+                    if( !table.Contains( areaKey ) )
                     {
                         datasourcesString += "<Area ";
                         datasourcesString += "Name='"
@@ -668,7 +669,7 @@ namespace ETTrend
                         datasourcesString += "PartialDBID='" + "NODBID" + "' ";
                         datasourcesString += "/>";
 
-                        table.Add( tag.Attributes[ "AreaNum" ].InnerText + " - " + tag.Attributes[ "AreaName" ].InnerText, "1" );
+                        table.Add( areaKey, "1" );
                     }
                 }
 
