@@ -457,26 +457,7 @@ namespace JalleTo
 					if ( updatedRowData.isDoubleValue )
 					{
 						UpdateTableData(ref updatedRowData);
-
-						// The unit-commit value fills two cells at once: the numeric code goes to
-						// column 31 (UnitCommitValue) and its text to column 32 (UnitCommit). The
-						// numeric code is what drives the cell colour.
-						if ( updatedRowData.col == JalleToDataColumns.COLUMN_UNIT_COMMIT_VALUE )
-						{
-							AGCViewTable.Rows[i][31] = (int)updatedRowData.dValue;
-							AGCViewTable.Rows[i][32] = updatedRowData.sValue;
-						}
-						else if ( AGCViewTable.Columns[(int)updatedRowData.col].DataType == typeof(bool) )
-						{
-							// The flag is set for any non-zero whole value, the same rule that
-							// SetColumnDataValue uses, whatever the current precision.
-							bool value = (((int)updatedRowData.dValue == 0) ? false : true);
-							AGCViewTable.Rows[i][(int)updatedRowData.col] = (value);
-						}
-						else
-						{
-							AGCViewTable.Rows[i][(int)updatedRowData.col] = FormatValue(updatedRowData.dValue);
-						}
+						SetGridDoubleValue(i, updatedRowData);
 					}
 					else
 					{
@@ -542,20 +523,7 @@ namespace JalleTo
 							if ( theUpdateRowData.isDoubleValue )
 							{
 								UpdateTableData(ref theUpdateRowData);
-
-								if ( theUpdateRowData.col == JalleToDataColumns.COLUMN_UNIT_COMMIT_VALUE )
-								{
-									AGCViewTable.Rows[nGridRow][31] = (int)theUpdateRowData.dValue;
-									AGCViewTable.Rows[nGridRow][32] = theUpdateRowData.sValue;
-								}
-								else if ( AGCViewTable.Columns[(int)theUpdateRowData.col].DataType == typeof(bool) )
-								{
-									AGCViewTable.Rows[nGridRow][(int)theUpdateRowData.col] = (((int)theUpdateRowData.dValue == 0) ? false : true);
-								}
-								else
-								{
-									AGCViewTable.Rows[nGridRow][(int)theUpdateRowData.col] = FormatValue(theUpdateRowData.dValue);
-								}
+								SetGridDoubleValue(nGridRow, theUpdateRowData);
 							}
 							else
 							{
@@ -569,6 +537,31 @@ namespace JalleTo
 						theUpdateRowData = null;
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// Writes a numeric update into grid row nGridRow, for a single update and a batch alike.
+		/// </summary>
+		private void SetGridDoubleValue(int nGridRow, JalleToUpdateRowData updatedRowData)
+		{
+			// The unit-commit value fills two cells at once: the numeric code goes to
+			// column 31 (UnitCommitValue) and its text to column 32 (UnitCommit). The
+			// numeric code is what drives the cell colour.
+			if ( updatedRowData.col == JalleToDataColumns.COLUMN_UNIT_COMMIT_VALUE )
+			{
+				AGCViewTable.Rows[nGridRow][31] = (int)updatedRowData.dValue;
+				AGCViewTable.Rows[nGridRow][32] = updatedRowData.sValue;
+			}
+			else if ( AGCViewTable.Columns[(int)updatedRowData.col].DataType == typeof(bool) )
+			{
+				// The flag is set for any non-zero whole value, the same rule that
+				// SetColumnDataValue uses, whatever the current precision.
+				AGCViewTable.Rows[nGridRow][(int)updatedRowData.col] = (((int)updatedRowData.dValue == 0) ? false : true);
+			}
+			else
+			{
+				AGCViewTable.Rows[nGridRow][(int)updatedRowData.col] = FormatValue(updatedRowData.dValue);
 			}
 		}
 
