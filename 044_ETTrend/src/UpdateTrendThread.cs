@@ -186,13 +186,10 @@ namespace ETTrend
 
             XmlNodeList xmlDataNodes = xmlDataEl.SelectNodes("Data");
 
-            double sum = 0;
-            int count = 0;
-
             for (int minute = 0; minute <= firstDataMinute; minute++)
             {
-                sum = 0;
-                count = 0;
+                double sum = 0;
+                int count = 0;
                 foreach (XmlNode rawDataNode in xmlDataNodes)
                 {
                     DateTime utcTime = Convert.ToDateTime(rawDataNode.Attributes["Date"].Value, CultureInfo.InvariantCulture);
