@@ -125,16 +125,6 @@ namespace LorraTix
             ConstructGraph(false);
 		}
 
-        /// <summary>
-        /// The finalizer calls Dispose(false). Managed tables and event handlers are not touched
-        /// from the finalizer thread.
-        /// </summary>
-        ~CTCCGraph()
-        {
-            // Call dispose false so only the finalizer-safe cleanup runs.
-            Dispose(false);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if(disposing)
