@@ -240,7 +240,6 @@ namespace FenbeRex
             this.LoadReport(ReportName);
             // Every grid that takes part in refresh, restore and sorting must be listed here,
             // because those passes iterate only this map.
-            gridTableNames = new Dictionary<GridGroupingControl, AutoStarReportTableNames>();
             gridTableNames.Add(this.GeneralGrid, AutoStarReportTableNames.General);
             gridTableNames.Add(this.BusGrid, AutoStarReportTableNames.Bus);
             gridTableNames.Add(this.CableLineGrid, AutoStarReportTableNames.CableLine);
