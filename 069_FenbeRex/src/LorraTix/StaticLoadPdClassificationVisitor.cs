@@ -46,15 +46,15 @@ namespace LorraTix
                 {
                     foreach (CGraphElement pd in pc.ShortCircuitPdList)
                     {
-                        if (disabledList == null)
-                        {
-                            disabledList = new List<CGraphElement>();
-                        }
-
                         // A short-circuit device is disabled and recorded only if it is enabled, and
                         // it is taken out of the overload list too.
                         if (pd.Enabled)
                         {
+                            if (disabledList == null)
+                            {
+                                disabledList = new List<CGraphElement>();
+                            }
+
                             pd.Enabled = false;
                             disabledList.Add(pd);
                         }
