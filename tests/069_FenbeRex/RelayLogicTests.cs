@@ -17,6 +17,24 @@ namespace AlneBex.Tests
 
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
+        private string RunRelayLogic(string logic)
+        {
+            // The host starts as the main application does; the evaluator compiles against
+            // AlneBex.dll beside it.
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" relaylogic \"" + logic + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                string output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+                return output;
+            }
+        }
+
         [Fact]
         public void RelaylogicVerb_TimerPicksUpAfterItsDelayAndTheLatchHoldsUntilReset()
         {
@@ -31,20 +49,7 @@ namespace AlneBex.Tests
                 "<Step time=\"0.8\"><Set name=\"A\" value=\"false\"/><Set name=\"B\" value=\"false\"/></Step>" +
                 "<Step time=\"1.0\"><Set name=\"R\" value=\"true\"/></Step></RelayLogic>");
 
-            // The host starts as the main application does; the evaluator compiles against
-            // AlneBex.dll beside it.
-            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" relaylogic \"" + logic + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            string output;
-            using (Process p = Process.Start(psi))
-            {
-                var read = p.StandardOutput.ReadToEndAsync();
-                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
-                output = read.Result;
-                Assert.True(0 == p.ExitCode, output);
-            }
+            string output = RunRelayLogic(logic);
             Assert.Contains("t=0.4: {TRIP}=False {ALARM}=True {L1}=True", output);
             Assert.Contains("t=0.7: {TRIP}=True {ALARM}=True {L1}=True", output);
             // the dropout delay is empty, so the timer holds its output once picked up
@@ -62,18 +67,7 @@ namespace AlneBex.Tests
                 "<Output name=\"{T1}\" equation=\"{A}\"/><Output name=\"{V}\" equation=\"{A} AND {D1} &gt; 0.25\"/>" +
                 "<Step time=\"0\"><Set name=\"A\" value=\"true\"/></Step><Step time=\"0.7\"/></RelayLogic>");
 
-            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" relaylogic \"" + logic + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            string output;
-            using (Process p = Process.Start(psi))
-            {
-                var read = p.StandardOutput.ReadToEndAsync();
-                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
-                output = read.Result;
-                Assert.True(0 == p.ExitCode, output);
-            }
+            string output = RunRelayLogic(logic);
             // the output named after the timer drives it; the equation with a decimal is kept
             Assert.Contains("t=0: {T1}=False {V}=True", output);
             Assert.Contains("t=0.7: {T1}=True {V}=True", output);

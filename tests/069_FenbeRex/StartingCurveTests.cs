@@ -18,6 +18,22 @@ namespace AlneBex.Tests
 
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
+        private string RunTcc(string plot)
+        {
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                string output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+                return output;
+            }
+        }
+
         [Fact]
         public void TccVerb_TransformerInrushPointAndFlaMarkerFollowTheirData()
         {
@@ -28,18 +44,7 @@ namespace AlneBex.Tests
                 " PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"500\" ZBaseFLA=\"1000\" InrushMultiplier=\"10\" InrushDuration=\"5\" InrushType=\"0\" />" +
                 "<Data ID=\"M1\" DBID=\"7,1\" KV=\"0.46\" RatedkV=\"0.46\" HP=\"100\" IFL=\"100\" LRC=\"650\" AcclTime1=\"8\" ShowCurve1=\"true\" /></Plot>");
 
-            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            string output;
-            using (Process p = Process.Start(psi))
-            {
-                var read = p.StandardOutput.ReadToEndAsync();
-                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
-                output = read.Result;
-                Assert.True(0 == p.ExitCode, output);
-            }
+            string output = RunTcc(plot);
             // 10 x the impedance-base FLA (1000 A) for 5 cycles at 50 Hz
             Assert.Contains("Inrush: 1 points, (1E+04 A, 0.1 s)..(1E+04 A, 0.1 s)", output);
             // a vertical line at the full-load amps
@@ -60,18 +65,7 @@ namespace AlneBex.Tests
                 "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\"" +
                 " PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\" FullLoadAmps=\"500\" ZBaseFLA=\"1000\" InrushMultiplier=\"10\" InrushDuration=\"5\" InrushType=\"0\" /></Plot>");
 
-            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            string output;
-            using (Process p = Process.Start(psi))
-            {
-                var read = p.StandardOutput.ReadToEndAsync();
-                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
-                output = read.Result;
-                Assert.True(0 == p.ExitCode, output);
-            }
+            string output = RunTcc(plot);
             // cycles give no duration without a frequency: the plot is drawn without the inrush point
             Assert.Contains("FLA_Marker: 2 points, (500 A, ", output);
             Assert.DoesNotContain("Inrush: 1 points", output);
