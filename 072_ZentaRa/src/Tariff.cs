@@ -157,18 +157,7 @@ namespace ZentaRa
             {
                 try
                 {
-                    using (DbCommand updateCommand = GetUpdateSQLCommand(cs))
-                    {
-                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                        using (DbConnection connection = factory.CreateConnection())
-                        {
-                            connection.ConnectionString = cs.ConnectionString;
-                            updateCommand.Connection = connection;
-
-                            connection.Open();
-                            iRowsAffected = updateCommand.ExecuteNonQuery();
-                        }
-                    }
+                    iRowsAffected = ExecuteNonQuery(GetUpdateSQLCommand(cs), cs);
                 }
                 catch (Exception problem)
                 {
@@ -208,18 +197,7 @@ namespace ZentaRa
             {
                 try
                 {
-                    using (DbCommand insertCommand = GetInsertSQLCommand(cs))
-                    {
-                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                        using (DbConnection connection = factory.CreateConnection())
-                        {
-                            connection.ConnectionString = cs.ConnectionString;
-                            insertCommand.Connection = connection;
-
-                            connection.Open();
-                            iRowsAffected = insertCommand.ExecuteNonQuery();
-                        }
-                    }
+                    iRowsAffected = ExecuteNonQuery(GetInsertSQLCommand(cs), cs);
                 }
                 catch (Exception problem)
                 {
@@ -249,18 +227,7 @@ namespace ZentaRa
             {
                 try
                 {
-                    using (DbCommand deleteCommand = GetDeleteSQLCommand(cs, tariffId))
-                    {
-                        DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
-                        using (DbConnection connection = factory.CreateConnection())
-                        {
-                            connection.ConnectionString = cs.ConnectionString;
-                            deleteCommand.Connection = connection;
-
-                            connection.Open();
-                            iRowsAffected = deleteCommand.ExecuteNonQuery();
-                        }
-                    }
+                    iRowsAffected = ExecuteNonQuery(GetDeleteSQLCommand(cs, tariffId), cs);
                 }
                 catch (Exception problem)
                 {
@@ -269,6 +236,26 @@ namespace ZentaRa
                 }
             }
             return iRowsAffected;
+        }
+
+        /// <summary>
+        /// Shared runner for Update, Insert and Delete: opens a connection for cs, runs the command
+        /// and disposes both. Errors are left to the caller's catch.
+        /// </summary>
+        private static int ExecuteNonQuery(DbCommand command, ConnectionStringSettings cs)
+        {
+            using (command)
+            {
+                DbProviderFactory factory = DbProviderFactories.GetFactory(cs.ProviderName);
+                using (DbConnection connection = factory.CreateConnection())
+                {
+                    connection.ConnectionString = cs.ConnectionString;
+                    command.Connection = connection;
+
+                    connection.Open();
+                    return command.ExecuteNonQuery();
+                }
+            }
         }
 
         #endregion Database Access
