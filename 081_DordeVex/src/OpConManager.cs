@@ -132,6 +132,16 @@ namespace DordeVex
         {
             OnCacheRefreshed(ty);
         } 
+
+        /// <summary>
+        /// Subscribes handler to OCCacheRefreshed once: an earlier subscription of the same
+        /// handler is removed first, so fetching an object again does not add a second one.
+        /// </summary>
+        private void SubscribeOnce(CacheRefreshedEvent handler)
+        {
+            OCCacheRefreshed -= handler;
+            OCCacheRefreshed += handler;
+        }
         
         /// <summary>
         /// Get and update the managed copy of the user's calendar
@@ -153,11 +163,10 @@ namespace DordeVex
                 }
                 if (calendar != null)
                 {
-                    // Any earlier subscription of this calendar is removed first, so it is subscribed once.
+                    // The calendar is subscribed once, however often it is returned.
                     // Subscribed objects stay reachable through this event for as long as the
                     // manager is.
-                    OCCacheRefreshed -= new CacheRefreshedEvent(calendar.OnCacheRefreshedEvent);
-                    OCCacheRefreshed += new CacheRefreshedEvent(calendar.OnCacheRefreshedEvent);
+                    SubscribeOnce(calendar.OnCacheRefreshedEvent);
                 }
             }
             return calendar;
@@ -276,10 +285,8 @@ namespace DordeVex
                         cl = pair.Value;
                         foreach (Schedule sched in cl )
                         {
-                            // Every schedule in every list is subscribed once; an earlier
-                            // subscription of the same schedule is removed first.
-                            OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
-                            OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
+                            // Every schedule in every list is subscribed once.
+                            SubscribeOnce(sched.OnCacheRefreshedEvent);
                         } 
                     }
                 }
@@ -314,8 +321,7 @@ namespace DordeVex
                     // stream so the schedules get refreshed
                     foreach (Schedule sched in schedules)
                     {
-                        OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
-                        OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
+                        SubscribeOnce(sched.OnCacheRefreshedEvent);
                     }
                 }
             }
@@ -458,10 +464,8 @@ namespace DordeVex
                         cl = pair.Value;
                         foreach (EASummary sched in cl)
                         {
-                            // Each summary is subscribed once; an earlier subscription of the
-                            // same summary is removed first.
-                            OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
-                            OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
+                            // Each summary is subscribed once.
+                            SubscribeOnce(sched.OnCacheRefreshedEvent);
                         }
                     }
                 }
@@ -487,8 +491,7 @@ namespace DordeVex
                     // stream so the energy accounting objects get refreshed
                     foreach (EASummary sched in eaSummaries)
                     {
-                        OCCacheRefreshed -= new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
-                        OCCacheRefreshed += new CacheRefreshedEvent(sched.OnCacheRefreshedEvent);
+                        SubscribeOnce(sched.OnCacheRefreshedEvent);
                     }
                 }
             }
