@@ -73,8 +73,7 @@ public class MelraToTests
     public void WattMeterFilter_RowRejectedByOneActiveFilterStaysHidden()
     {
         WattMeterOnline grid = new WattMeterOnline();
-        GridViewFilterItem[] filters = (GridViewFilterItem[])typeof(ExDataGridView).GetField("m_aryFilters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
-        GridViewFilterItem online = filters[grid.Columns["m_inputVal"].Index], tag = filters[grid.Columns["m_tag"].Index];
+        GridViewFilterItem online = grid.GetColumnFilterItem(grid.Columns["m_inputVal"].Index), tag = grid.GetColumnFilterItem(grid.Columns["m_tag"].Index);
         online.checkedStatus["Blank"] = false;
         online.m_bFilterHint = true;
         tag.m_bFilterHint = true;
