@@ -69,39 +69,21 @@ namespace ObmeTro
 			return color;
 		}
 
-		//allows use of FromString function for string data
-		static Stream GenerateStreamFromString(string s)
-		{
-			MemoryStream stream = new MemoryStream();
-			StreamWriter writer = new StreamWriter(stream);
-			writer.Write(s);
-			writer.Flush();
-			// Rewinding to the start is needed, or the serializer would read from the end of the
-			// written text and find nothing.
-			stream.Position = 0;
-			return stream;
-		}
-
 		//Takes in the XML text of a SymbolData and returns the deserialized SymbolData, or null on failure
 		public static SymbolData FromString(string xml)
 		{
 			SymbolData symbolData = null;
 			XmlSerializer x = new XmlSerializer(typeof(SymbolData), new XmlRootAttribute("SymbolData"));
-			Stream data = GenerateStreamFromString(xml);
-			if(null != data)
+			try
 			{
-				try
-				{
-					// Any parse error is swallowed here, so callers get null for bad or empty XML
-					// rather than an exception.
-					// The text is read as text, so the header's encoding is not applied; a byte-order mark
-					// that ToString leaves is trimmed first.
-					symbolData = (x.Deserialize(new StringReader(xml.TrimStart('\uFEFF'))) as SymbolData);
-				}
-				catch (Exception)
-				{
-				}
-				data.Close();
+				// Any parse error is swallowed here, so callers get null for bad or empty XML
+				// rather than an exception.
+				// The text is read as text, so the header's encoding is not applied; a byte-order mark
+				// that ToString leaves is trimmed first.
+				symbolData = (x.Deserialize(new StringReader(xml.TrimStart('\uFEFF'))) as SymbolData);
+			}
+			catch (Exception)
+			{
 			}
 			return symbolData;
 		}
