@@ -1320,11 +1320,7 @@ namespace QuasaRia
             Thread.Sleep(500);
           }
         }
-        if (false == found)
-        {
-          return false;
-        }
-        return true;
+        return found;
       }
 
       return false;
