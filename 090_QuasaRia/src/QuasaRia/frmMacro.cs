@@ -703,11 +703,12 @@ namespace QuasaRia
 
 			int cntr=0;
 			int rec4=macroSet.Tables[0].Rows.Count;
+			DataView data = (DataView)dataGridScenarios.DataSource;
 			for(int rori=rec4-1;rori>=0;rori--)
 			{
 				if( dataGridScenarios.IsSelected(rori))
 				{
-					todeleted[cntr++]=macroSet.Tables[0].Rows.IndexOf(((DataView)dataGridScenarios.DataSource)[rori].Row);
+					todeleted[cntr++]=macroSet.Tables[0].Rows.IndexOf(data[rori].Row);
 				}
 			}
 
@@ -741,9 +742,10 @@ namespace QuasaRia
 			int uprowidx=lFttrt-1;	// the idx for upper row.
 			dataGridScenarios.UnSelect(lFttrt);
 
-			DataRow rcur = ((DataView)dataGridScenarios.DataSource)[lFttrt].Row;
+			DataView data = (DataView)dataGridScenarios.DataSource;
+			DataRow rcur = data[lFttrt].Row;
 			ArrayList arlst=new ArrayList( rcur.ItemArray);
-			DataRow chandle = ((DataView)dataGridScenarios.DataSource)[uprowidx].Row;
+			DataRow chandle = data[uprowidx].Row;
 
 			int lFngh;
 			for(lFngh=1;lFngh<arlst.Count;lFngh++)
@@ -773,9 +775,10 @@ namespace QuasaRia
 			int lowrowidx=lFttrt+1;	// the idx for lower row.
 			dataGridScenarios.UnSelect(lFttrt);
 
-			DataRow rcur = ((DataView)dataGridScenarios.DataSource)[lFttrt].Row;
+			DataView data = (DataView)dataGridScenarios.DataSource;
+			DataRow rcur = data[lFttrt].Row;
 			ArrayList arlst=new ArrayList( rcur.ItemArray);
-			DataRow chandle = ((DataView)dataGridScenarios.DataSource)[lowrowidx].Row;
+			DataRow chandle = data[lowrowidx].Row;
 
 			int lFngh;
 			for(lFngh=1;lFngh<arlst.Count;lFngh++)
