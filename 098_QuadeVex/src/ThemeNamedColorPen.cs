@@ -50,21 +50,13 @@ namespace QuadeVex
 			{
 				// named color replaces our unnamed one
 				if (!m_Color.IsKnownColor)
-				{
-					ThemeNamedColorPen NewNamedPen = new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
-					NewNamedPen.m_LineThickness = m_LineThickness;
-					NewNamedPen.m_Active = m_Active;
-					return NewNamedPen;
-				}
+					return new ThemeNamedColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 			}
 			else
 				if (m_Color.IsKnownColor)
-				{
-					ThemeColorPen NewColorPen = new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style);
-					NewColorPen.LineThickness = m_LineThickness;
-					NewColorPen.Active = m_Active;
-					return NewColorPen;
-				}
+					return new ThemeColorPen((ThemePenIndexEnum)m_Index, NewColor, m_Style)
+						{ LineThickness = m_LineThickness, Active = m_Active };
 
 			m_Color = NewColor;
 			return this;
