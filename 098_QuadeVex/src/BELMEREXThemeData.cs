@@ -406,43 +406,14 @@ namespace QuadeVex
         /// </summary>
         private void DefaultFeederData()
         {
-            // Indexes 0 to 12 get the 13 named colours in the same order as GetDefaultColor.
-            // Indexes 13 to 999 repeat the cycle through GetDefaultColor, so the list ends up
-            // with exactly 1000 entries.
+            // Like routes, feeders repeat the 13-colour cycle of GetDefaultColor, so the list ends
+            // up with exactly 1000 entries.
             int nTotalFeederCount = 1000;
 
             aryFeeder = new BELMEREXFeederDataList();
 
-            int nIndex = 0;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Gold));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.DodgerBlue));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Tomato));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Brown));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Orange));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Green));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Pink));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Cyan));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Purple));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Blue));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.LightBlue));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.DarkBlue));
-            nIndex++;
-            aryFeeder.Add(new BELMEREXFeederData(nIndex, Color.Red));
-            nIndex++;
-            for(; nIndex < nTotalFeederCount; nIndex++)
+            for(int nIndex = 0; nIndex < nTotalFeederCount; nIndex++)
             {
-                // Set the rest
                 aryFeeder.Add(new BELMEREXFeederData(nIndex, GetDefaultColor(nIndex)));
             }
         }
