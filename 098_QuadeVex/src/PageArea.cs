@@ -104,8 +104,6 @@ namespace QuadeVex
 
 			if (nCount > 0)
 			{				
-				int nRowCount = 0;
-
 				for (int nLoop = 0; nLoop < AreaColors.Length; nLoop++)
 				{
 					AreaBasedColorEntry thisEntry = AreaColors[nLoop];
@@ -115,9 +113,8 @@ namespace QuadeVex
 						// Used entries fill the grid rows from the top in order, so the count of
 						// used entries must not exceed the 999 rows made in Initialize. Rows past
 						// that count keep their earlier values.
-						DataRow dr = dt.Rows[nRowCount];
-						nRowCount++;
-						m_nLoadedRows = nRowCount;
+						DataRow dr = dt.Rows[m_nLoadedRows];
+						m_nLoadedRows++;
 
 						// Stores the 1-based index into AreaColors, not the row number, so
 						// UpdateAreaColors can find the entry this row came from. An entry at
