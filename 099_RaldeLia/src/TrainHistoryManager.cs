@@ -241,7 +241,7 @@ namespace RaldeLia
                     case HistoryRecord.HistoryAction.Add:
                         // A new-train level is reversed here, even when it holds only the train
                         // record.
-                        if (record != null && record.Property == HistoryRecord.PropertyChanged.NewTrain && records.Count > 0)
+                        if (record != null && record.Property == HistoryRecord.PropertyChanged.NewTrain)
                         {
                             //delete all train stops
                             for (int i = records.Count - 1; i >= 0; i--)
