@@ -9,39 +9,13 @@ namespace CalneTor
         protected LumpedLoad _lumpedLoadPrev = null;
 
         /// <summary>
-        /// This constructor keeps the previous load, sets the round-trip flag and divides apparent
-        /// and real power by 1000 on load.
+        /// This constructor loads the new load as the single-argument one does (apparent and real
+        /// power divided by 1000), then keeps the previous load and sets the round-trip flag.
         /// </summary>
         public LumpedLoadCalc(ref LumpedLoad lumpedLoadNew, LumpedLoad lumpedLoadPrev)
-            : base()
+            : this(ref lumpedLoadNew)
         {
-            _kv = 0;
-            _kva = 0;
-            _kw = 0;
-            _pf100 = 0;
             _kvar = 0;
-            _fla = 0;
-
-            // Load the KV, KVA, KW, PF, and FLA if values aren't empty strings or null.
-            if (lumpedLoadNew.KV != null && !lumpedLoadNew.KV.Equals(string.Empty))
-                double.TryParse(lumpedLoadNew.KV, out _kv);
-            if (lumpedLoadNew.MVA != null && !lumpedLoadNew.MVA.Equals(string.Empty))
-            {
-                double.TryParse(lumpedLoadNew.MVA, out _kva);
-                _kva = _kva / 1000;
-            }
-            if (lumpedLoadNew.MW != null && !lumpedLoadNew.MW.Equals(string.Empty))
-            {
-                double.TryParse(lumpedLoadNew.MW, out _kw);
-                _kw = _kw / 1000;
-            }
-            if (lumpedLoadNew.PF != null && !lumpedLoadNew.PF.Equals(string.Empty))
-                double.TryParse(lumpedLoadNew.PF, out _pf100);
-            if (lumpedLoadNew.IFL != null && !lumpedLoadNew.IFL.Equals(string.Empty))
-                double.TryParse(lumpedLoadNew.IFL, out _fla);
-            
-            // Store a pointer to the new load
-            _lumpedLoad = lumpedLoadNew;
 
             // Store a pointer to the prev load
             _lumpedLoadPrev = lumpedLoadPrev;
@@ -64,7 +38,7 @@ namespace CalneTor
             if (lumpedLoad.MVA != null && !lumpedLoad.MVA.Equals(string.Empty))
             {
                 double.TryParse(lumpedLoad.MVA, out _kva);
-                // Apparent power is divided by 1000 on load, as in the two-argument constructor.
+                // Apparent power is divided by 1000 on load.
                 _kva = _kva / 1000;
             }
             if (lumpedLoad.MW != null && !lumpedLoad.MW.Equals(string.Empty))
