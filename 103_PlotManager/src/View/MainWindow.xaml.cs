@@ -468,10 +468,12 @@ namespace PlotManager.View
         {
             RadSplitContainer upperContainer = MainDocking.DocumentHost as RadSplitContainer;
 
-            List<PlotAreaViewModel> PlotCollection = new List<PlotAreaViewModel>();
-            GetAllPlotAreaViewModel(upperContainer, PlotCollection);
+            // Panes holding plots are gathered at every level, including those nested in split
+            // containers such as the ones made by Tile View.
+            List<RadPane> plotPanes = new List<RadPane>();
+            GetAllPanes(upperContainer, plotPanes);
 
-            if (PlotCollection.Count < 1) return;
+            if (plotPanes.Count < 1) return;
 
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Filter = "Excel Worksheets (*.xls)|*.xls";
@@ -481,10 +483,7 @@ namespace PlotManager.View
                 return;
 
             bool connectedChartFound = false;
-            // Pane groups holding plots are searched at every level, including those nested in
-            // split containers such as the ones made by Tile View.
-            List<RadPane> plotPanes = new List<RadPane>();
-            GetAllPanes(upperContainer, plotPanes);
+            // The pane groups of those panes are searched.
             foreach (Control item in plotPanes.Select(p => p.PaneGroup).Distinct())
             {
                 RadSplitContainer control = item as RadSplitContainer;
