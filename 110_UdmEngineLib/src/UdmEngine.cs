@@ -353,21 +353,14 @@ namespace UdmEngineLib
 
             //Build the referenced assemblies string
             List<string> dynamicLibraryFullPaths = new List<string>();
-            Dictionary<int, ScriptBlock> dict;
-            Dictionary<int, ScriptBlock>.ValueCollection blocks;
             // Referenced assemblies are taken from the script blocks of every file in
             // ScriptBlocks.
-            if (ScriptBlocks.Any())
+            foreach (Dictionary<int, ScriptBlock> fileBlocks in ScriptBlocks.Values)
             {
-                foreach (Dictionary<int, ScriptBlock> fileBlocks in ScriptBlocks.Values)
+                foreach (ScriptBlock block in fileBlocks.Values)
                 {
-                    dict = fileBlocks;
-                    blocks = dict.Values;
-                    foreach (ScriptBlock block in blocks)
-                    {
-                        if(block.AssemblyArray!=null)
-                            dynamicLibraryFullPaths.AddRange(block.AssemblyArray);
-                    }
+                    if(block.AssemblyArray!=null)
+                        dynamicLibraryFullPaths.AddRange(block.AssemblyArray);
                 }
             }
 
