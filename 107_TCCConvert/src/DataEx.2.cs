@@ -685,15 +685,9 @@ namespace TCCConvert
             {
                 //patch fix for relays
                 if ( lvsstLib.PlugUnit == AmpsUnits.PER_REALSENSOR || lvsstLib.PlugUnit == AmpsUnits.PER_UNITY ){
-                    // Per-unit library plugs are turned into amperes using the library sensor, so
-                    // the divisor matches opervalue. For example, a PER_UNITY plug of 50 on a 1600
-                    // A sensor gives 800 A.
-                    float fPlug;
-                    if(lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
-                        fPlug = XmlConvert.ToSingle(star_plug)/ 100.0f;
-                    else
-                        fPlug = XmlConvert.ToSingle(star_plug);
-                    star_plug = m_GU.CXmlString(fPlug* lvsstLib.Sensor);
+                    // Per-unit library plugs are turned into amperes, so the divisor matches
+                    // opervalue.
+                    star_plug = m_GU.CXmlString(PlugInAmperes(lvsstLib, star_plug));
                 }
                 return this.CalcLTPickup(opervalue,star_plug, lvsstLib);
             }
@@ -705,6 +699,21 @@ namespace TCCConvert
             this.m_XmlLog.AddItemNode(this.m_3PMsgs[12].Name, this.m_XmlLog.ItemID, "STAR_LTPickupMultiplier", lvsstLib.LongTime.PkupMultiplier.ToString());
 
             return string.Empty;
+        }
+
+        /// <summary>
+        /// The library plug in amperes. Per-unit plugs are turned into amperes using the library
+        /// sensor; PER_UNITY plugs are stored in percent, so a PER_UNITY plug of 50 on a 1600 A
+        /// sensor gives 800 A. An ampere plug is returned as it is.
+        /// </summary>
+        private float PlugInAmperes(CManagedLibAccTripSS lvsstLib, string star_plug)
+        {
+            float fPlug = XmlConvert.ToSingle(star_plug);
+            if(lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
+                fPlug = fPlug / 100.0f;
+            if(lvsstLib.PlugUnit == AmpsUnits.PER_REALSENSOR || lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
+                fPlug = fPlug * lvsstLib.Sensor;
+            return fPlug;
         }
 
         private string CalcLTPickup(float star_pkup, string plug_or_sensor, CManagedLibAccTripSS lvsstLib)
@@ -933,14 +942,7 @@ namespace TCCConvert
                     if(pp_GrdPkup > 1f)
                     {
                         if(lvsstLib.Ground.PkupMultiplier == MultiplierType.STAR_RATINGPLUG)
-                        {
-                            float fPlug = XmlConvert.ToSingle(star_plug);
-                            if(lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
-                                fPlug = fPlug / 100.0f;
-                            if(lvsstLib.PlugUnit == AmpsUnits.PER_REALSENSOR || lvsstLib.PlugUnit == AmpsUnits.PER_UNITY)
-                                fPlug = fPlug * lvsstLib.Sensor;
-                            pp_GrdPkup /= fPlug;
-                        }
+                            pp_GrdPkup /= PlugInAmperes(lvsstLib, star_plug);
                         else
                             pp_GrdPkup /= lvsstLib.Sensor;
                     }
