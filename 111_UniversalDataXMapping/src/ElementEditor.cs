@@ -363,9 +363,18 @@ namespace Universal_DataX_Mapping
                 SelectedRecord sr = melnetorRecords[0];
                 string name = sr.Record["Name"].ToString();
                 // The Remove button stays disabled for mapped properties.
-                if ((!string.IsNullOrEmpty(name) && msg.DirectMappedProps.Contains(name)) || msg.MappedProps.Contains(name)) rmButton.Enabled = false;
+                if (IsMapped(name)) rmButton.Enabled = false;
                 else rmButton.Enabled = true;
             }
+        }
+
+        /// <summary>
+        /// A property is mapped when it is used directly (a non-empty name) or in a mapping logic;
+        /// a mapped property cannot be removed.
+        /// </summary>
+        private bool IsMapped(string name)
+        {
+            return (!string.IsNullOrEmpty(name) && msg.DirectMappedProps.Contains(name)) || msg.MappedProps.Contains(name);
         }
 
         private void rmAllButton_Click(object sender, EventArgs e)
@@ -736,7 +745,7 @@ namespace Universal_DataX_Mapping
             {
                 int i = this.gridGroupingControl1.Table.Records.IndexOf(rec);
                 string name = rec["Name"].ToString();
-                if ((!string.IsNullOrEmpty(name) && msg.DirectMappedProps.Contains(name)) || msg.MappedProps.Contains(name)) return;
+                if (IsMapped(name)) return;
                 string desc = rec["Description"].ToString();
                 string propType = rec["Property Type"].ToString();
                 string propUnit = rec["Unit"].ToString();
