@@ -1,5 +1,5 @@
 // Stand-in of the Syncfusion GridControl (Syncfusion.Windows.Forms.Grid), the members 028's grids use beside those of the
-// cell grid (I26_GridControl.cs): layout settings, the cell events an edit raises, covered ranges of the model; nothing is
+// cell grid (GridControl.cs): layout settings, the cell events an edit raises, covered ranges of the model; nothing is
 // drawn by the library. Called members only.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in members of the Syncfusion grouping grid that the TCC report form (069) hooks and sets:
 // the cell cursor, cell mouse hover, current cell moved and covered range events (arguments in
-// I21_GridEvents.cs), the width of the row headers and the table indent, and the character casing
+// GridEvents.cs), the width of the row headers and the table indent, and the character casing
 // of a cell. Like the other events of this stand-in, the events are declared for the form's
 // handlers; the width and flags are kept for the grid's layout.
 using System.Windows.Forms;

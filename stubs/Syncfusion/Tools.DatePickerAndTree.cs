@@ -117,7 +117,7 @@ namespace Syncfusion.Windows.Forms.Tools
         public TreeNodeAdvStyleInfo Style { get; private set; }
     }
 
-    // TreeNodeAdv, TreeNodeAdvCollection and TreeViewAdv stand in I17_TreeGroupBar.cs; these are
+    // TreeNodeAdv, TreeNodeAdvCollection and TreeViewAdv stand in TreeGroupBar.cs; these are
     // the members the EA viewer and the scheduler add.
     public partial class TreeNodeAdv
     {
