@@ -56,9 +56,8 @@ namespace CalveZo
                     double basisLength = 0.0;
                     double busKV = 0.0;
                     double baseImpedance = 0.0;
-                    foreach (string fieldName in fieldNames)
+                    foreach (string field in fieldNames)
                     {
-                        string field = fieldName;
                         if (field != null)
                         {
                             if (!(field == "I"))
@@ -263,9 +262,8 @@ namespace CalveZo
                     double basisLength = 0.0;
                     double busKV = 0.0;
                     double baseImpedance = 0.0;
-                    foreach (string fieldName in fieldNames)
+                    foreach (string field in fieldNames)
                     {
-                        string field = fieldName;
                         if (field != null)
                         {
                             if (!(field == "I"))
@@ -404,9 +402,8 @@ namespace CalveZo
                     double baseImpedance = (double) (Math.Pow(kV, 2.0) / 100.0);
                     // zeroImpedance is the zero-sequence impedance magnitude in per unit.
                     double zeroImpedance = base.PsseConnection.ToDouble(reactor.ZZero) / baseImpedance;
-                    foreach (string fieldName in fieldNames)
+                    foreach (string field in fieldNames)
                     {
-                        string field = fieldName;
                         if (field != null)
                         {
                             if (field == "I")
@@ -480,9 +477,8 @@ namespace CalveZo
                     // MVAbase of 0 gives Infinity.
                     double ownBaseImpedance = Math.Pow(base.PsseConnection.ToDouble(impedance.KVbase), 2.0) / base.PsseConnection.ToDouble(impedance.MVAbase);
                     double systemBaseImpedance = Math.Pow((double) busKV, 2.0) / 100.0;
-                    foreach (string fieldName in fieldNames)
+                    foreach (string field in fieldNames)
                     {
-                        string field = fieldName;
                         if (field != null)
                         {
                             if (!(field == "I"))
