@@ -86,7 +86,7 @@ namespace CalveZo
                                     }
                                     // Base impedance in ohms on a 100 MVA base is kV squared over
                                     // 100. For example, 13.8 kV gives 190.44 / 100 = 1.9044.
-                                    baseImpedance = Math.Pow((double) busKV, 2.0) / 100.0;
+                                    baseImpedance = Math.Pow(busKV, 2.0) / 100.0;
                                     double lengthValue = 0.0;
                                     // An unparsable length is treated as 0, which makes length / basisLength
                                     // zero and gives a zero impedance.
@@ -143,11 +143,11 @@ namespace CalveZo
                                         // "1" reads the element's own value.
                                         if (cable.ZeroOpt.Trim().Equals("0"))
                                         {
-                                            this.seq["RLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.RLibZeroValue) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["RLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.RLibZeroValue) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                         }
                                         else if (cable.ZeroOpt.Trim().Equals("1"))
                                         {
-                                            this.seq["RLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.RZeroValue) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["RLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.RZeroValue) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                         }
                                     }
                                     else if (cable.ImpedanceUnits.Trim().Equals("1"))
@@ -171,11 +171,11 @@ namespace CalveZo
                                     {
                                         if (cable.ZeroOpt.Trim().Equals("0"))
                                         {
-                                            this.seq["XLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.XLibZeroValue) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["XLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.XLibZeroValue) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                         }
                                         else if (cable.ZeroOpt.Trim().Equals("1"))
                                         {
-                                            this.seq["XLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.XZeroValue) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["XLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.XZeroValue) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                         }
                                     }
                                     else if (cable.ImpedanceUnits.Trim().Equals("1"))
@@ -198,22 +198,22 @@ namespace CalveZo
                                         {
                                             // Admittance is multiplied by the base impedance to
                                             // get per unit, where impedance is divided by it.
-                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.YLibZeroValue) * (length / basisLength)) * baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.YLibZeroValue) * (length / basisLength)) * baseImpedance).PadLeft(10) + ",";
                                         }
                                         else if (base.PsseConnection.ToDouble(cable.ZeroOpt) == 1.0)
                                         {
-                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(cable.YZeroValue) * (length / basisLength)) * baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(cable.YZeroValue) * (length / basisLength)) * baseImpedance).PadLeft(10) + ",";
                                         }
                                     }
                                     else if (base.PsseConnection.ToDouble(cable.ImpedanceUnits) == 1.0)
                                     {
                                         if (base.PsseConnection.ToDouble(cable.ZeroOpt) == 0.0)
                                         {
-                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) (base.PsseConnection.ToDouble(cable.YLibZeroValue) * baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber(base.PsseConnection.ToDouble(cable.YLibZeroValue) * baseImpedance).PadLeft(10) + ",";
                                         }
                                         else if (base.PsseConnection.ToDouble(cable.ZeroOpt) == 1.0)
                                         {
-                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) (base.PsseConnection.ToDouble(cable.YZeroValue) * baseImpedance)).PadLeft(10) + ",";
+                                            this.seq["BCHZ"] = base.PsseConnection.formatNumber(base.PsseConnection.ToDouble(cable.YZeroValue) * baseImpedance).PadLeft(10) + ",";
                                         }
                                     }
                                 }
@@ -286,7 +286,7 @@ namespace CalveZo
                                     {
                                         busKV = busKVs[key];
                                     }
-                                    baseImpedance = Math.Pow((double) busKV, 2.0) / 100.0;
+                                    baseImpedance = Math.Pow(busKV, 2.0) / 100.0;
                                     // If parsing fails, parsedValue is 0. It is reused below for
                                     // PerLength, and a per-length value of 0 makes length / basisLength
                                     // divide by zero.
@@ -329,7 +329,7 @@ namespace CalveZo
                                     // element's value.
                                     if (base.PsseConnection.ToDouble(line.UnitSystem) == 0.0)
                                     {
-                                        this.seq["RLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(line.RZero) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                        this.seq["RLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(line.RZero) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(line.UnitSystem) == 1.0)
                                     {
@@ -340,7 +340,7 @@ namespace CalveZo
                                 {
                                     if (base.PsseConnection.ToDouble(line.UnitSystem) == 0.0)
                                     {
-                                        this.seq["XLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(line.XZero) * (length / basisLength)) / baseImpedance)).PadLeft(10) + ",";
+                                        this.seq["XLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(line.XZero) * (length / basisLength)) / baseImpedance).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(line.UnitSystem) == 1.0)
                                     {
@@ -353,11 +353,11 @@ namespace CalveZo
                                     {
                                         // Divides by 1e6, so YZero is taken here as micro-siemens,
                                         // unlike the cable admittance.
-                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) (((base.PsseConnection.ToDouble(line.YZero) * (length / basisLength)) * baseImpedance) / 1000000.0)).PadLeft(10) + ",";
+                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber(((base.PsseConnection.ToDouble(line.YZero) * (length / basisLength)) * baseImpedance) / 1000000.0).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(line.UnitSystem) == 1.0)
                                     {
-                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(line.YZero) * baseImpedance) / 1000000.0)).PadLeft(10) + ",";
+                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(line.YZero) * baseImpedance) / 1000000.0).PadLeft(10) + ",";
                                     }
                                 }
                                 else if (field == "GI")
@@ -399,7 +399,7 @@ namespace CalveZo
                     Dictionary<string, string> branch = base.Branches[reactor.IID];
                     double kV = 0.0;
                     double.TryParse(reactor.KV, out kV);
-                    double baseImpedance = (double) (Math.Pow(kV, 2.0) / 100.0);
+                    double baseImpedance = Math.Pow(kV, 2.0) / 100.0;
                     // zeroImpedance is the zero-sequence impedance magnitude in per unit.
                     double zeroImpedance = base.PsseConnection.ToDouble(reactor.ZZero) / baseImpedance;
                     foreach (string field in fieldNames)
@@ -476,7 +476,7 @@ namespace CalveZo
                     // ownBaseImpedance is the element's own base impedance, kVbase squared over MVAbase. An
                     // MVAbase of 0 gives Infinity.
                     double ownBaseImpedance = Math.Pow(base.PsseConnection.ToDouble(impedance.KVbase), 2.0) / base.PsseConnection.ToDouble(impedance.MVAbase);
-                    double systemBaseImpedance = Math.Pow((double) busKV, 2.0) / 100.0;
+                    double systemBaseImpedance = Math.Pow(busKV, 2.0) / 100.0;
                     foreach (string field in fieldNames)
                     {
                         if (field != null)
@@ -497,7 +497,7 @@ namespace CalveZo
                                     {
                                         // Converts from the element's own base to the system base,
                                         // dividing by systemBaseImpedance * 100, which is bus kV squared.
-                                        this.seq["RLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(impedance.RZero) * ownBaseImpedance) / (systemBaseImpedance * 100.0))).PadLeft(10) + ",";
+                                        this.seq["RLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(impedance.RZero) * ownBaseImpedance) / (systemBaseImpedance * 100.0)).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(impedance.UnitSystem) == 1.0)
                                     {
@@ -508,7 +508,7 @@ namespace CalveZo
                                 {
                                     if (base.PsseConnection.ToDouble(impedance.UnitSystem) == 0.0)
                                     {
-                                        this.seq["XLINZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(impedance.XZero) * ownBaseImpedance) / (systemBaseImpedance * 100.0))).PadLeft(10) + ",";
+                                        this.seq["XLINZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(impedance.XZero) * ownBaseImpedance) / (systemBaseImpedance * 100.0)).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(impedance.UnitSystem) == 1.0)
                                     {
@@ -522,7 +522,7 @@ namespace CalveZo
                                         // Admittance converts in the inverse direction,
                                         // multiplying by the system base and dividing by the
                                         // element's own base.
-                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber((double) ((base.PsseConnection.ToDouble(impedance.YZero) * systemBaseImpedance) / (ownBaseImpedance * 100.0))).PadLeft(10) + ",";
+                                        this.seq["BCHZ"] = base.PsseConnection.formatNumber((base.PsseConnection.ToDouble(impedance.YZero) * systemBaseImpedance) / (ownBaseImpedance * 100.0)).PadLeft(10) + ",";
                                     }
                                     else if (base.PsseConnection.ToDouble(impedance.UnitSystem) == 1.0)
                                     {
