@@ -201,158 +201,158 @@ namespace QuadeVex
 			// Cleared first so that a selection with no theme data leaves no stale name.
 			m_SelectedTheme = string.Empty;
 			// Removing the selected name raises this with no selection under Mono.
-			ThemeData obj = comboBoxThemeName.SelectedItem == null ? null : (m_ThemeCopy[comboBoxThemeName.SelectedItem] as ThemeData);
-			if(obj != null)
+			ThemeData theme = comboBoxThemeName.SelectedItem == null ? null : (m_ThemeCopy[comboBoxThemeName.SelectedItem] as ThemeData);
+			if(theme != null)
 			{
-				m_SelectedTheme = obj.Name;
-				// The numbers are fixed slots in obj.Colors, so each control must read the same
+				m_SelectedTheme = theme.Name;
+				// The numbers are fixed slots in theme.Colors, so each control must read the same
 				// slot that the save path writes.
-				comboBoxEnergizedAC.SelectedColor = obj.Colors[ 33].Color;
-				comboBoxEnergizedDC.SelectedColor = obj.Colors[ 34].Color;
-				comboBoxEnergizedComp.SelectedColor = obj.Colors[ 35].Color;
-				comboBoxDeenergizedAC.SelectedColor = obj.Colors[ 36].Color;
-				comboBoxDeenergizedDC.SelectedColor = obj.Colors[ 37].Color;
-				comboBoxDeenergizedComp.SelectedColor = obj.Colors[ 38].Color;
-				comboBoxGroundSwitchDC.SelectedColor = obj.Colors[ 40].Color;
-				comboBoxGroundSwitchComp.SelectedColor = obj.Colors[ 41].Color;
-				comboBoxPinsAC.SelectedColor = obj.Colors[ 43].Color;
-				comboBoxPinsDC.SelectedColor = obj.Colors[ 44].Color;
-				comboBoxPinsComp.SelectedColor = obj.Colors[ 45].Color;
-				comboBoxSelectedAC.SelectedColor = obj.Colors[ 46].Color;
-				comboBoxSelectedDC.SelectedColor = obj.Colors[ 47].Color;
-				comboBoxSelectedComp.SelectedColor = obj.Colors[ 48].Color;
-				comboBoxFaultedAC.SelectedColor = obj.Colors[ 49].Color;
-				comboBoxFaultedDC.SelectedColor = obj.Colors[ 50].Color;
+				comboBoxEnergizedAC.SelectedColor = theme.Colors[ 33].Color;
+				comboBoxEnergizedDC.SelectedColor = theme.Colors[ 34].Color;
+				comboBoxEnergizedComp.SelectedColor = theme.Colors[ 35].Color;
+				comboBoxDeenergizedAC.SelectedColor = theme.Colors[ 36].Color;
+				comboBoxDeenergizedDC.SelectedColor = theme.Colors[ 37].Color;
+				comboBoxDeenergizedComp.SelectedColor = theme.Colors[ 38].Color;
+				comboBoxGroundSwitchDC.SelectedColor = theme.Colors[ 40].Color;
+				comboBoxGroundSwitchComp.SelectedColor = theme.Colors[ 41].Color;
+				comboBoxPinsAC.SelectedColor = theme.Colors[ 43].Color;
+				comboBoxPinsDC.SelectedColor = theme.Colors[ 44].Color;
+				comboBoxPinsComp.SelectedColor = theme.Colors[ 45].Color;
+				comboBoxSelectedAC.SelectedColor = theme.Colors[ 46].Color;
+				comboBoxSelectedDC.SelectedColor = theme.Colors[ 47].Color;
+				comboBoxSelectedComp.SelectedColor = theme.Colors[ 48].Color;
+				comboBoxFaultedAC.SelectedColor = theme.Colors[ 49].Color;
+				comboBoxFaultedDC.SelectedColor = theme.Colors[ 50].Color;
 
-				comboBoxNORRITIXAlarm.SelectedColor = obj.Colors[ 55].Color;
-				comboBoxNORRITIXWarning.SelectedColor = obj.Colors[ 56].Color;
-				comboBoxAcknowledgedNORRITIXAlarm.SelectedColor = obj.Colors[ 57].Color;
+				comboBoxNORRITIXAlarm.SelectedColor = theme.Colors[ 55].Color;
+				comboBoxNORRITIXWarning.SelectedColor = theme.Colors[ 56].Color;
+				comboBoxAcknowledgedNORRITIXAlarm.SelectedColor = theme.Colors[ 57].Color;
 
-				comboBoxGrid.SelectedColor = obj.Colors[ 66].Color;
-				comboBoxBackground.SelectedColor = obj.Colors[ 67].Color;
+				comboBoxGrid.SelectedColor = theme.Colors[ 66].Color;
+				comboBoxBackground.SelectedColor = theme.Colors[ 67].Color;
 
-				comboBoxHyperlinkColor.SelectedColor = obj.Colors[ 62].Color;
-				comboBoxVisitedHyperlinkColor.SelectedColor = obj.Colors[ 63].Color;
-				comboBoxOnlineColor.SelectedColor = obj.Colors[ 64].Color;
-				comboBoxPlaybackColor.SelectedColor = obj.Colors[ 65].Color;
-				comboBoxNoTagColor.SelectedColor = obj.Colors[163].Color;
-				comboBoxBadQualityColor.SelectedColor = obj.Colors[164].Color;
+				comboBoxHyperlinkColor.SelectedColor = theme.Colors[ 62].Color;
+				comboBoxVisitedHyperlinkColor.SelectedColor = theme.Colors[ 63].Color;
+				comboBoxOnlineColor.SelectedColor = theme.Colors[ 64].Color;
+				comboBoxPlaybackColor.SelectedColor = theme.Colors[ 65].Color;
+				comboBoxNoTagColor.SelectedColor = theme.Colors[163].Color;
+				comboBoxBadQualityColor.SelectedColor = theme.Colors[164].Color;
 
-				textBoxGridSpacing.Text = obj.GridSize.ToString();
-				comboBoxGridStyle.SelectedItem = obj.GridStyle;
+				textBoxGridSpacing.Text = theme.GridSize.ToString();
+				comboBoxGridStyle.SelectedItem = theme.GridStyle;
 
-				comboBoxZoomColor.SelectedColor = obj.Colors[ 68].Color;
-				textBoxZoomTrans.Value = (decimal)obj.ZoomTransparency;
+				comboBoxZoomColor.SelectedColor = theme.Colors[ 68].Color;
+				textBoxZoomTrans.Value = (decimal)theme.ZoomTransparency;
 
-				IThemePen pen = obj.Colors[0] as IThemePen;
+				IThemePen pen = theme.Colors[0] as IThemePen;
 				if(pen != null)
 					comboBoxACStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[3] as IThemePen;
+				pen = theme.Colors[3] as IThemePen;
 				if(pen != null)
 					comboBoxDCStyle.SelectedItem = pen.Style;
 
-				comboBoxSP2AColor.SelectedColor = obj.Colors[ 5].Color;
-				comboBoxSP2BColor.SelectedColor = obj.Colors[ 6].Color;
-				comboBoxSP2CColor.SelectedColor = obj.Colors[ 7].Color;
-				comboBoxSP2UColor.SelectedColor = obj.Colors[20].Color;
+				comboBoxSP2AColor.SelectedColor = theme.Colors[ 5].Color;
+				comboBoxSP2BColor.SelectedColor = theme.Colors[ 6].Color;
+				comboBoxSP2CColor.SelectedColor = theme.Colors[ 7].Color;
+				comboBoxSP2UColor.SelectedColor = theme.Colors[20].Color;
 
-				comboBoxL1Color.SelectedColor = obj.Colors[18].Color;
-				comboBoxL2Color.SelectedColor = obj.Colors[19].Color;
-				comboBoxLLColor.SelectedColor = obj.Colors[17].Color;
-				comboBoxLLNColor.SelectedColor = obj.Colors[11].Color;
+				comboBoxL1Color.SelectedColor = theme.Colors[18].Color;
+				comboBoxL2Color.SelectedColor = theme.Colors[19].Color;
+				comboBoxLLColor.SelectedColor = theme.Colors[17].Color;
+				comboBoxLLNColor.SelectedColor = theme.Colors[11].Color;
 
-				comboBoxSP2ABColor.SelectedColor = obj.Colors[ 8].Color;
-				comboBoxSP2BCColor.SelectedColor = obj.Colors[ 9].Color;
-				comboBoxSP2CAColor.SelectedColor = obj.Colors[10].Color;
+				comboBoxSP2ABColor.SelectedColor = theme.Colors[ 8].Color;
+				comboBoxSP2BCColor.SelectedColor = theme.Colors[ 9].Color;
+				comboBoxSP2CAColor.SelectedColor = theme.Colors[10].Color;
 
-				comboBoxSP3ABColor.SelectedColor = obj.Colors[14].Color;
-				comboBoxSP3BCColor.SelectedColor = obj.Colors[15].Color;
-				comboBoxSP3CAColor.SelectedColor = obj.Colors[16].Color;
+				comboBoxSP3ABColor.SelectedColor = theme.Colors[14].Color;
+				comboBoxSP3BCColor.SelectedColor = theme.Colors[15].Color;
+				comboBoxSP3CAColor.SelectedColor = theme.Colors[16].Color;
 
-				comboBoxGroundingColor.SelectedColor = obj.Colors[22].Color;
-				comboBoxInstrumentColor.SelectedColor = obj.Colors[23].Color;
-				checkBoxPTShowBG.Checked = obj.PTShowAsBGColor();
-				checkBoxMetersShowBG.Checked = obj.MetersShowAsBGColor();
-				checkBoxRelaysShowBG.Checked = obj.RelaysShowAsBGColor();
-				checkBoxGroundingShowBG.Checked = obj.GroundingElementsShowAsBGColor();
+				comboBoxGroundingColor.SelectedColor = theme.Colors[22].Color;
+				comboBoxInstrumentColor.SelectedColor = theme.Colors[23].Color;
+				checkBoxPTShowBG.Checked = theme.PTShowAsBGColor();
+				checkBoxMetersShowBG.Checked = theme.MetersShowAsBGColor();
+				checkBoxRelaysShowBG.Checked = theme.RelaysShowAsBGColor();
+				checkBoxGroundingShowBG.Checked = theme.GroundingElementsShowAsBGColor();
 				// This value can be overwritten below by the GroundSwitch option, which takes
 				// precedence.
-				checkBoxGroundShowBG.Checked = (obj.GroundSwitchShowAsBGColor() == 1);
+				checkBoxGroundShowBG.Checked = (theme.GroundSwitchShowAsBGColor() == 1);
 
-				pen = obj.Colors[5] as IThemePen;
+				pen = theme.Colors[5] as IThemePen;
 				if(pen != null)
 					comboBoxSP2AStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[6] as IThemePen;
+				pen = theme.Colors[6] as IThemePen;
 				if(pen != null)
 					comboBoxSP2BStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[7] as IThemePen;
+				pen = theme.Colors[7] as IThemePen;
 				if(pen != null)
 					comboBoxSP2CStyle.SelectedItem = pen.Style;
 
-				pen = obj.Colors[20] as IThemePen;
+				pen = theme.Colors[20] as IThemePen;
 				if(pen != null)
 					comboBoxSP2UStyle.SelectedItem = pen.Style;
 
-				pen = obj.Colors[18] as IThemePen;
+				pen = theme.Colors[18] as IThemePen;
 				if(pen != null)
 					comboBoxL1Style.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[19] as IThemePen;
+				pen = theme.Colors[19] as IThemePen;
 				if(pen != null)
 					comboBoxL2Style.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[17] as IThemePen;
+				pen = theme.Colors[17] as IThemePen;
 				if(pen != null)
 					comboBoxLLStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[11] as IThemePen;
+				pen = theme.Colors[11] as IThemePen;
 				if(pen != null)
 					comboBoxLLNStyle.SelectedItem = pen.Style;
 
-				pen = obj.Colors[8] as IThemePen;
+				pen = theme.Colors[8] as IThemePen;
 				if(pen != null)
 					comboBoxSP2ABStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[9] as IThemePen;
+				pen = theme.Colors[9] as IThemePen;
 				if(pen != null)
 					comboBoxSP2BCStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[10] as IThemePen;
+				pen = theme.Colors[10] as IThemePen;
 				if(pen != null)
 					comboBoxSP2CAStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[14] as IThemePen;
+				pen = theme.Colors[14] as IThemePen;
 				if(pen != null)
 					comboBoxSP3ABStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[15] as IThemePen;
+				pen = theme.Colors[15] as IThemePen;
 				if(pen != null)
 					comboBoxSP3BCStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[16] as IThemePen;
+				pen = theme.Colors[16] as IThemePen;
 				if(pen != null)
 					comboBoxSP3CAStyle.SelectedItem = pen.Style;
 
-				pen = obj.Colors[0] as IThemePen;
+				pen = theme.Colors[0] as IThemePen;
 				if(pen != null)
 					comboBoxACStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[3] as IThemePen;
+				pen = theme.Colors[3] as IThemePen;
 				if(pen != null)
 					comboBoxDCStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[22] as IThemePen;
+				pen = theme.Colors[22] as IThemePen;
 				if(pen != null)
 					comboBoxGroundingStyle.SelectedItem = pen.Style;
 				
-				pen = obj.Colors[23] as IThemePen;
+				pen = theme.Colors[23] as IThemePen;
 				if(pen != null)
 					comboBoxInstrumentStyle.SelectedItem = pen.Style;
 
-				m_EnergizedType = obj.EnergizedType;
+				m_EnergizedType = theme.EnergizedType;
 				if(m_EnergizedType == Energized_Type.UserDefined)
 				{
 					radioButton2.Checked = true;
@@ -371,36 +371,36 @@ namespace QuadeVex
 
 				// An empty kV table is filled with defaults before display. This changes the theme
 				// copy itself.
-				if(obj.kVColors.Length == 0)
-					obj.CreateDefaultkVColors();
-				ShowkVBasedValues(obj.kVColors);
+				if(theme.kVColors.Length == 0)
+					theme.CreateDefaultkVColors();
+				ShowkVBasedValues(theme.kVColors);
 
 				// The bus area data is refreshed from the current project before the area page is
 				// initialized from it.
-				obj.GetCurrentProjectBusAreaData(m_ThemeManager); // Look for the last project bus areas
+				theme.GetCurrentProjectBusAreaData(m_ThemeManager); // Look for the last project bus areas
 
-				InitializePageArea(obj.AreaColors);
+				InitializePageArea(theme.AreaColors);
 
-				comboBoxGroundSwitchAC.SelectedColor = obj.Colors[39].Color;
-				comboBoxGndSwitchGrounded.SelectedColor = obj.Colors[42].Color;
+				comboBoxGroundSwitchAC.SelectedColor = theme.Colors[39].Color;
+				comboBoxGndSwitchGrounded.SelectedColor = theme.Colors[42].Color;
 
-				comboBoxGSUngrounded.SelectedColor = obj.Colors[81].Color;
-				comboBoxGSHighZ.SelectedColor = obj.Colors[80].Color;
-				comboBoxGSLowZ.SelectedColor = obj.Colors[79].Color;
-				comboBoxGSSolid.SelectedColor = obj.Colors[78].Color;
-				comboBoxUndetermined.SelectedColor = obj.Colors[77].Color;
+				comboBoxGSUngrounded.SelectedColor = theme.Colors[81].Color;
+				comboBoxGSHighZ.SelectedColor = theme.Colors[80].Color;
+				comboBoxGSLowZ.SelectedColor = theme.Colors[79].Color;
+				comboBoxGSSolid.SelectedColor = theme.Colors[78].Color;
+				comboBoxUndetermined.SelectedColor = theme.Colors[77].Color;
 
-				comboBoxNationalElectricCode.SelectedColor = obj.Colors[76].Color;
-				comboBoxIsolatedEarth.SelectedColor = obj.Colors[75].Color;
-				comboBoxEarthNeutralCombinedSeparate.SelectedColor = obj.Colors[74].Color;
-				comboBoxEarthNeutralSeparate.SelectedColor = obj.Colors[73].Color;
-				comboBoxEarthNeutralCombined.SelectedColor = obj.Colors[72].Color;
-				comboBoxEarthEarth.SelectedColor = obj.Colors[71].Color;
+				comboBoxNationalElectricCode.SelectedColor = theme.Colors[76].Color;
+				comboBoxIsolatedEarth.SelectedColor = theme.Colors[75].Color;
+				comboBoxEarthNeutralCombinedSeparate.SelectedColor = theme.Colors[74].Color;
+				comboBoxEarthNeutralSeparate.SelectedColor = theme.Colors[73].Color;
+				comboBoxEarthNeutralCombined.SelectedColor = theme.Colors[72].Color;
+				comboBoxEarthEarth.SelectedColor = theme.Colors[71].Color;
 
-				GroundingSystem gs = obj.GroundingSystemData;
+				GroundingSystem gs = theme.GroundingSystemData;
 				// "r" formats the value for a round trip, so parsing the text back gives the same
 				// double.
-				textBoxGSLowZ.Text = obj.GetNeutralAmps().ToString("r");			// Neutral Current Z filter
+				textBoxGSLowZ.Text = theme.GetNeutralAmps().ToString("r");			// Neutral Current Z filter
 
 				if(gs.FaultedBus == FaultedBusOption.Color)
 				{
@@ -475,17 +475,17 @@ namespace QuadeVex
 				comboBoxGroundSwitchAC.Visible = this.radioButtonGSUserDefined.Checked;
 				comboBoxSymbols.Visible = this.radioButtonSymbol.Checked;
 
-				ResultParameter rp = obj.ResultParameterData;
+				ResultParameter rp = theme.ResultParameterData;
 				InitializeResultParameter(rp);
 
-				// The GIS pages read obj.ThemeGIS, which must be set on every theme that reaches
+				// The GIS pages read theme.ThemeGIS, which must be set on every theme that reaches
 				// this point.
-				LoadPageFeeder(obj.ThemeGIS);
-				LoadPageVoltage(obj.ThemeGIS);
+				LoadPageFeeder(theme.ThemeGIS);
+				LoadPageVoltage(theme.ThemeGIS);
 
-				LoadPageOLVLayer(obj);
-				LoadPageAnnotationFont(obj);
-				LoadPageArea(obj);
+				LoadPageOLVLayer(theme);
+				LoadPageAnnotationFont(theme);
+				LoadPageArea(theme);
 			}
 		}
 
