@@ -31,21 +31,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The contents are always destroyed. The memory itself is freed only when bit 0 of A_0 is set.
+    /// The contents are always destroyed. The memory itself is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* auv(XamlCanvasData.ShapeData* this_, uint A_0)
+    internal static unsafe void* auv(XamlCanvasData.ShapeData* this_, uint flags)
     {
         Module1.acu(this_);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             Module1.delete((void*) this_);
         return (void*) this_;
     }
 
-    internal static unsafe void* aux(XamlCanvasData.CommandData* this_, uint A_0)
+    internal static unsafe void* aux(XamlCanvasData.CommandData* this_, uint flags)
     {
         // The member buffer at offset 4 is released before the object's own memory.
         Module1.ahp((std.bl*) ((ulong) this_ + 4UL));
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             Module1.delete((void*) this_);
         return (void*) this_;
     }
@@ -412,10 +412,10 @@ internal partial class Module1
         // The product is formed in 64 bits, so overflow is detected rather than wrapped. For 65536
         // * 65536 = 4294967296, which is above uint.MaxValue, the error code is returned and
         // *piResult is left unchanged.
-        var num1 = (ulong) iLeft * (ulong) iRight;
-        if (num1 > 4294967295UL)
+        var product = (ulong) iLeft * (ulong) iRight;
+        if (product > 4294967295UL)
             return -2147024362;
-        *piResult = (uint) num1;
+        *piResult = (uint) product;
         return 0;
     }
 
@@ -447,10 +447,10 @@ internal partial class Module1
 
     internal static unsafe int awv(uint* piResult, uint iLeft, uint iRight)
     {
-        var num1 = (ulong) iLeft * (ulong) iRight;
-        if (num1 > 4294967295UL)
+        var product = (ulong) iLeft * (ulong) iRight;
+        if (product > 4294967295UL)
             return -2147024362;
-        *piResult = (uint) num1;
+        *piResult = (uint) product;
         return 0;
     }
 

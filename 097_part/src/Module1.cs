@@ -275,8 +275,8 @@ internal partial class Module1 {
   /// the character pointer, and ajn is handed that header so both strings refer to one block.
   /// </summary>
   internal static unsafe global::ATL.ba* adt(global::ATL.ba* self, global::ATL.ba* strSrc) {
-    int num = *(int*)strSrc;
-    global::ATL.CStringData* data = ajn((global::ATL.CStringData*)(num - 16));
+    int chars = *(int*)strSrc;
+    global::ATL.CStringData* data = ajn((global::ATL.CStringData*)(chars - 16));
     *(int*)self = (int)((nint)data + 16);
     return self;
   }
@@ -684,16 +684,16 @@ internal partial class Module1 {
   /// ID, even if no instance was found.
   /// </summary>
   internal static unsafe bool agm(global::ATL.ba* self, void* pv) {
-    bool flag = false;
+    bool isResourceId = false;
     if (pv != null && ((nint)pv & -65536) == 0)
     {
-      uint num = (uint)(ushort)(nint)pv;
-      HINSTANCE__* handle = avu(num, 0U);
+      uint resourceId = (uint)(ushort)(nint)pv;
+      HINSTANCE__* handle = avu(resourceId, 0U);
       if (handle != null)
-        ajf(self, handle, num);
-      flag = true;
+        ajf(self, handle, resourceId);
+      isResourceId = true;
     }
-    return flag;
+    return isResourceId;
   }
   internal static unsafe global::ATL.bp* agn(global::ATL.bp* self, global::ATL.bp* strSrc) {
     global::ATL.CStringData* data = (global::ATL.CStringData*)(*(int*)strSrc - 16);
