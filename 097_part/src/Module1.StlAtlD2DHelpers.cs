@@ -413,7 +413,7 @@ internal partial class Module1
         // * 65536 = 4294967296, which is above uint.MaxValue, the error code is returned and
         // *piResult is left unchanged.
         var product = (ulong) iLeft * (ulong) iRight;
-        if (product > 4294967295UL)
+        if (product > uint.MaxValue)
             return -2147024362;
         *piResult = (uint) product;
         return 0;
@@ -423,7 +423,7 @@ internal partial class Module1
     {
         // The overflow test is done before adding. For tLeft = 4294967290 and tRight = 10, the
         // headroom is only 5, so the error code is returned.
-        if (4294967295U - tLeft < tRight)
+        if (uint.MaxValue - tLeft < tRight)
             return -2147024362;
         *(int*) ptResult = (int) (tLeft + tRight);
         return 0;
@@ -432,7 +432,7 @@ internal partial class Module1
     internal static unsafe int awt(int* ptResult, int tLeft, int tRight)
     {
         // Rejects sums that would go above int.MaxValue. On that path *ptResult is not written.
-        if (unchecked(2147483647 - tLeft) < tRight)
+        if (unchecked(int.MaxValue - tLeft) < tRight)
             return -2147024362;
         *ptResult = unchecked(tLeft + tRight);
         return 0;
@@ -448,7 +448,7 @@ internal partial class Module1
     internal static unsafe int awv(uint* piResult, uint iLeft, uint iRight)
     {
         var product = (ulong) iLeft * (ulong) iRight;
-        if (product > 4294967295UL)
+        if (product > uint.MaxValue)
             return -2147024362;
         *piResult = (uint) product;
         return 0;
@@ -468,7 +468,7 @@ internal partial class Module1
 
     internal static unsafe int aww(uint* ptResult, uint tLeft, uint tRight)
     {
-        if (4294967295U - tLeft < tRight)
+        if (uint.MaxValue - tLeft < tRight)
             return -2147024362;
         *(int*) ptResult = (int) (tLeft + tRight);
         return 0;
