@@ -48,9 +48,9 @@ namespace FenbeRex
 
             if (Manager != null)
             {
-                string str1 = Manager.GetIniList();
+                string iniList = Manager.GetIniList();
                 // When GetIniList returns nothing, the list stays empty, in what-if mode too.
-                if (str1.Length > 0)
+                if (iniList.Length > 0)
                 {
                     string[] optionalEntries = {
                     ResourceStrings.GetResourceString("LordelinSc_OPEN_PD_Name_DBID"), 
@@ -66,22 +66,22 @@ namespace FenbeRex
                     // Ini mode replaces the templates with GetIniList's lines, split on '\n'.
                     if (mDoingWhatIf == false)
                     {
-                        string[] dbNames = str1.Split('\n');
+                        string[] dbNames = iniList.Split('\n');
                         optionalEntries = dbNames;
                     }
 
                     foreach (string optEntry in optionalEntries)
                     {
                         // waiting in list box: [MapScript]Lib\MAPSCRIPT_ET.xlw=1
-                        string[] t0;
+                        string[] keyAndValue;
                         // Trim removes the '\r' left by splitting on '\n'.
                         string s = optEntry.Trim();
                         if (s.Length > 0)
                         {
-                            t0 = s.Split('=');
+                            keyAndValue = s.Split('=');
                             // Ini entries whose key is already in the parent text are hidden.
                             // What-if templates always show, since commands may repeat.
-                            if (dic.ContainsKey(t0[0]) == false || mDoingWhatIf)
+                            if (dic.ContainsKey(keyAndValue[0]) == false || mDoingWhatIf)
                                 lstEntries.Items.Add(s);  // add the list box entry!
                         }
                     }

@@ -90,26 +90,26 @@ namespace FenbeRex
                     tempStrEntries = tempStrEntries.Replace("\r", "");
                     string[] lstEntries = tempStrEntries.Split('\n');
                     Dictionary<string, string> dic = new Dictionary<string, string>();
-                    foreach (string s0 in lstEntries)
+                    foreach (string line in lstEntries)
                     {
                         // waiting in list box: [MapScript]Lib\MAPSCRIPT_ET.xlw=1
-                        string[] t0 = s0.Split('=');
+                        string[] keyAndValue = line.Split('=');
                         // Lines without '=' (blank lines or ';' comments) are not keyed.
-                        if (t0.Length > 1)
-                            if (!dic.ContainsKey(t0[0]))
-                                dic.Add(t0[0], t0[1]);
+                        if (keyAndValue.Length > 1)
+                            if (!dic.ContainsKey(keyAndValue[0]))
+                                dic.Add(keyAndValue[0], keyAndValue[1]);
                     }
 
                     addStrEntries = addStrEntries.Replace("\r", "");
                     string[] bStrEntries = addStrEntries.Split('\n');
-                    foreach (string s0 in bStrEntries)
+                    foreach (string line in bStrEntries)
                     {
                         // waiting in list box: [MapScript]Lib\MAPSCRIPT_ET.xlw=1
-                        string[] t0 = s0.Split('=');
+                        string[] keyAndValue = line.Split('=');
                         // An added entry whose key is already present replaces the existing
                         // value.
-                        if (t0.Length > 1)
-                            dic[t0[0]] = t0[1];
+                        if (keyAndValue.Length > 1)
+                            dic[keyAndValue[0]] = keyAndValue[1];
                     }
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
                     foreach (KeyValuePair<string, string> kvp in dic)
