@@ -159,8 +159,8 @@ namespace QuadeVex
             if (obj.GetType() != GetType())
                 return false;
 
-            kVValue obj1 = (kVValue)obj;
-            return this.BuskVValue == obj1.BuskVValue && this.ColorName.ToLower() == obj1.ColorName.ToLower();
+            kVValue other = (kVValue)obj;
+            return this.BuskVValue == other.BuskVValue && this.ColorName.ToLower() == other.ColorName.ToLower();
         }
 
         #endregion
@@ -226,14 +226,14 @@ namespace QuadeVex
         {
             if (x != null && y != null)
             {
-                kVValue obj1 = (kVValue)x;
-                kVValue obj2 = (kVValue)y;
+                kVValue left = (kVValue)x;
+                kVValue right = (kVValue)y;
 
-                if (obj1.Value < obj2.Value)
+                if (left.Value < right.Value)
                 {
                     return -1;
                 }
-                else if (obj1.Value > obj2.Value)
+                else if (left.Value > right.Value)
                 {
                     return 1;
                 }
@@ -256,14 +256,14 @@ namespace QuadeVex
         {
             if (x != null && y != null)
             {
-                kVValue obj1 = (kVValue)x;
-                kVValue obj2 = (kVValue)y;
+                kVValue left = (kVValue)x;
+                kVValue right = (kVValue)y;
 
-                if (obj1.Value < obj2.Value)
+                if (left.Value < right.Value)
                 {
                     return 1;
                 }
-                else if (obj1.Value > obj2.Value)
+                else if (left.Value > right.Value)
                 {
                     return -1;
                 }
