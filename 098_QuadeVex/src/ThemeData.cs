@@ -212,8 +212,8 @@ public void AddkVColorsToThemeData(kVValue[] _Colors, Energized_Type _EnergizedT
     }
 
 }
-        // StarTeam defect: 47866 Feature : NORRITIX: kV Color table item can take any value
-        // #3 If any kV number is out of range (~LowestkV, < HighestkV), it's a blank entry.  It's not valid.
+        // A kV Color table item can take any value.
+        // If any kV number is out of range (~LowestkV, < HighestkV), it's a blank entry.  It's not valid.
         /// <summary>
         /// Checks that the kV values are within rage. Any kV not within the range is set to be a blank entry.
         /// </summary>
