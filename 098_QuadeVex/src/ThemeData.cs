@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
 using System.Xml.Serialization;
-using Ansi = System.Drawing.Color;
-using Unicolor = System.Drawing.Color;
+using Color = System.Drawing.Color;
 using System.Security.Permissions;
 using QuadeVex;
 
@@ -72,7 +71,7 @@ namespace QuadeVex
         /// same position become pens, and the remaining colours become plain colours. A style with
         /// no matching colour is ignored.
         /// </summary>
-        public ThemeData(string _Name, Unicolor[] _Colors, PenStyles[] _Styles, int _GridSize)
+        public ThemeData(string _Name, Color[] _Colors, PenStyles[] _Styles, int _GridSize)
         {
             // Init the name.
             m_Name = _Name;
@@ -452,29 +451,29 @@ public void AddkVColorsToThemeData(kVValue[] _Colors, Energized_Type _EnergizedT
                 // NOTE: If there are ever any color arrays returned from here with
                 //       a length of less than 165, the Init method of ThemeData.cs
                 //       will need to be updated.
-                Unicolor[] DefaultColors = {
-                                               /*0*/Ansi.Black,/*1*/Ansi.Teal,/*2*/Ansi.Lime,/*3*/Ansi.Black,/*4*/Ansi.Black,/*5*/Ansi.Teal,/*6*/Ansi.Teal,/*7*/Ansi.Teal,/*8*/Ansi.Teal,/*9*/Ansi.Teal,/*10*/Ansi.Teal,
-                                               /*11*/Ansi.Lime,/*12*/Ansi.Lime,/*13*/Ansi.Lime,/*14*/Ansi.Lime,/*15*/Ansi.Lime,/*16*/Ansi.Lime,/*17*/Ansi.Teal,/*18*/Ansi.Teal,/*19*/Ansi.Teal,/*20*/Ansi.Teal,/*21*/Ansi.Lime,
-                                               /*22*/Ansi.Green,/*23*/Ansi.Black,/*24*/Ansi.Black,/*25*/Ansi.Black,/*26*/Ansi.Teal,/*27*/Ansi.Teal,/*28*/Ansi.Teal,/*29*/Ansi.Black,/*30*/Ansi.Black,
-                                               /*31*/Ansi.LightGray,/*32*/Ansi.Blue,/*33*/Ansi.Black,/*34*/Ansi.Blue,/*35*/Ansi.Fuchsia,/*36*/Ansi.Silver,/*37*/Ansi.Silver,/*38*/Ansi.Silver,/*39*/Ansi.Black,
-                                               /*40*/Ansi.Black,/*41*/Ansi.Black,/*42*/Ansi.Orange,/*43*/Ansi.Magenta,/*44*/Ansi.Cyan,/*45*/Ansi.Lime,/*46*/Ansi.Red,/*47*/Ansi.Red,/*48*/Ansi.Red,/*49*/Ansi.FromArgb(192, 0, 0),
-                                               /*50*/Ansi.FromArgb(192, 0, 0),/*51*/Ansi.Blue,/*52*/Ansi.Green,/*53*/Ansi.Maroon,/*54*/Ansi.Navy,/*55*/Ansi.Red,/*56*/Ansi.Magenta,/*57*/Ansi.Lime,
-                                               /*58*/Ansi.Red,/*59*/Ansi.Magenta,/*60*/Ansi.Blue,/*61*/Ansi.Black,/*62*/Ansi.Blue,/*63*/Ansi.Magenta,/*64*/Ansi.Blue,/*65*/Ansi.Blue,
-                                               /*66*/Ansi.FromArgb(208, 208, 208),/*67*/Ansi.White,/*68*/Ansi.DarkRed,/*69*/Ansi.Black,/*70*/Ansi.Black,/*71*/Ansi.Red,
-                                               /*72*/Ansi.RosyBrown,/*73*/ Ansi.Maroon,/*74*/ Ansi.Magenta,/*75*/ Ansi.Purple,/*76*/ Ansi.Silver,/*77*/ Ansi.Aqua,/*78*/ Ansi.Green,
-                                               /*79*/ Ansi.Olive,/*80*/ Ansi.DarkRed,/*81*/ Ansi.Lime,/*82*/ Ansi.Silver,/*83*/ Ansi.Silver,/*84*/ Ansi.Silver,/*85*/ Ansi.Silver,
-                                               /*86*/ Ansi.Black,/*87*/ Ansi.Silver,/*88*/ Ansi.Silver,/*89*/ Ansi.Silver,/*90*/ Ansi.Red,/*91*/ Ansi.Silver,/*92*/ Ansi.Silver,
-                                               /*93*/ Ansi.Black,/*94*/ Ansi.Black,/*95*/ Ansi.Silver,/*96*/ Ansi.Silver,/*97*/ Ansi.Silver,/*98*/ Ansi.Black,/*99*/ Ansi.Silver,
-                                               /*100*/ Ansi.Silver,/*101*/ Ansi.Silver,/*102*/ Ansi.Blue,/*103*/ Ansi.Silver,/*104*/ Ansi.Silver,/*105*/ Ansi.Silver,/*106*/ Ansi.Red,
-                                               /*107*/ Ansi.Silver,/*108*/ Ansi.Silver,/*109*/ Ansi.Black,/*110*/ Ansi.Black,/*111*/ Ansi.Silver,/*112*/ Ansi.Silver,/*113*/ Ansi.Silver,
-                                               /*114*/ Ansi.Blue,/*115*/ Ansi.Silver,/*116*/ Ansi.Silver,/*117*/ Ansi.Silver,/*118*/ Ansi.Lime,/*119*/ Ansi.Silver,/*120*/ Ansi.Silver,
-                                               /*121*/ Ansi.Silver,/*122*/ Ansi.Red,/*123*/ Ansi.Silver,/*124*/ Ansi.Silver,/*125*/ Ansi.Black,/*126*/ Ansi.Black,/*127*/ Ansi.Silver,
-                                               /*128*/ Ansi.Silver,/*129*/ Ansi.Silver,/*130*/ Ansi.Lime,/*131*/ Ansi.Silver,/*132*/ Ansi.Silver,/*133*/ Ansi.Silver,/*134*/ Ansi.Gray,
-                                               /*135*/ Ansi.Silver,/*136*/ Ansi.Silver,/*137*/ Ansi.Silver,/*138*/ Ansi.Blue,/*139*/ Ansi.Silver,/*140*/ Ansi.Silver,/*141*/ Ansi.Silver,
-                                               /*142*/ Ansi.Red,/*143*/ Ansi.Silver,/*144*/ Ansi.Silver,/*145*/ Ansi.Silver,/*146*/ Ansi.Red,/*147*/ Ansi.Silver,/*148*/ Ansi.Silver,
-                                               /*149*/ Ansi.Black,/*150*/ Ansi.Black,/*151*/ Ansi.Silver,/*152*/ Ansi.Silver,/*153*/ Ansi.Black,/*154*/ Ansi.Black,/*155*/ Ansi.Silver,
-                                               /*156*/ Ansi.Silver,/*157*/ Ansi.Silver,/*158*/ Ansi.Blue,/*159*/ Ansi.Silver,/*160*/ Ansi.Silver,/*161*/ Ansi.Silver,/*162*/ Ansi.Blue,
-                                               /*163*/ Ansi.Silver,/*164*/ Ansi.Cyan
+                Color[] DefaultColors = {
+                                               /*0*/Color.Black,/*1*/Color.Teal,/*2*/Color.Lime,/*3*/Color.Black,/*4*/Color.Black,/*5*/Color.Teal,/*6*/Color.Teal,/*7*/Color.Teal,/*8*/Color.Teal,/*9*/Color.Teal,/*10*/Color.Teal,
+                                               /*11*/Color.Lime,/*12*/Color.Lime,/*13*/Color.Lime,/*14*/Color.Lime,/*15*/Color.Lime,/*16*/Color.Lime,/*17*/Color.Teal,/*18*/Color.Teal,/*19*/Color.Teal,/*20*/Color.Teal,/*21*/Color.Lime,
+                                               /*22*/Color.Green,/*23*/Color.Black,/*24*/Color.Black,/*25*/Color.Black,/*26*/Color.Teal,/*27*/Color.Teal,/*28*/Color.Teal,/*29*/Color.Black,/*30*/Color.Black,
+                                               /*31*/Color.LightGray,/*32*/Color.Blue,/*33*/Color.Black,/*34*/Color.Blue,/*35*/Color.Fuchsia,/*36*/Color.Silver,/*37*/Color.Silver,/*38*/Color.Silver,/*39*/Color.Black,
+                                               /*40*/Color.Black,/*41*/Color.Black,/*42*/Color.Orange,/*43*/Color.Magenta,/*44*/Color.Cyan,/*45*/Color.Lime,/*46*/Color.Red,/*47*/Color.Red,/*48*/Color.Red,/*49*/Color.FromArgb(192, 0, 0),
+                                               /*50*/Color.FromArgb(192, 0, 0),/*51*/Color.Blue,/*52*/Color.Green,/*53*/Color.Maroon,/*54*/Color.Navy,/*55*/Color.Red,/*56*/Color.Magenta,/*57*/Color.Lime,
+                                               /*58*/Color.Red,/*59*/Color.Magenta,/*60*/Color.Blue,/*61*/Color.Black,/*62*/Color.Blue,/*63*/Color.Magenta,/*64*/Color.Blue,/*65*/Color.Blue,
+                                               /*66*/Color.FromArgb(208, 208, 208),/*67*/Color.White,/*68*/Color.DarkRed,/*69*/Color.Black,/*70*/Color.Black,/*71*/Color.Red,
+                                               /*72*/Color.RosyBrown,/*73*/ Color.Maroon,/*74*/ Color.Magenta,/*75*/ Color.Purple,/*76*/ Color.Silver,/*77*/ Color.Aqua,/*78*/ Color.Green,
+                                               /*79*/ Color.Olive,/*80*/ Color.DarkRed,/*81*/ Color.Lime,/*82*/ Color.Silver,/*83*/ Color.Silver,/*84*/ Color.Silver,/*85*/ Color.Silver,
+                                               /*86*/ Color.Black,/*87*/ Color.Silver,/*88*/ Color.Silver,/*89*/ Color.Silver,/*90*/ Color.Red,/*91*/ Color.Silver,/*92*/ Color.Silver,
+                                               /*93*/ Color.Black,/*94*/ Color.Black,/*95*/ Color.Silver,/*96*/ Color.Silver,/*97*/ Color.Silver,/*98*/ Color.Black,/*99*/ Color.Silver,
+                                               /*100*/ Color.Silver,/*101*/ Color.Silver,/*102*/ Color.Blue,/*103*/ Color.Silver,/*104*/ Color.Silver,/*105*/ Color.Silver,/*106*/ Color.Red,
+                                               /*107*/ Color.Silver,/*108*/ Color.Silver,/*109*/ Color.Black,/*110*/ Color.Black,/*111*/ Color.Silver,/*112*/ Color.Silver,/*113*/ Color.Silver,
+                                               /*114*/ Color.Blue,/*115*/ Color.Silver,/*116*/ Color.Silver,/*117*/ Color.Silver,/*118*/ Color.Lime,/*119*/ Color.Silver,/*120*/ Color.Silver,
+                                               /*121*/ Color.Silver,/*122*/ Color.Red,/*123*/ Color.Silver,/*124*/ Color.Silver,/*125*/ Color.Black,/*126*/ Color.Black,/*127*/ Color.Silver,
+                                               /*128*/ Color.Silver,/*129*/ Color.Silver,/*130*/ Color.Lime,/*131*/ Color.Silver,/*132*/ Color.Silver,/*133*/ Color.Silver,/*134*/ Color.Gray,
+                                               /*135*/ Color.Silver,/*136*/ Color.Silver,/*137*/ Color.Silver,/*138*/ Color.Blue,/*139*/ Color.Silver,/*140*/ Color.Silver,/*141*/ Color.Silver,
+                                               /*142*/ Color.Red,/*143*/ Color.Silver,/*144*/ Color.Silver,/*145*/ Color.Silver,/*146*/ Color.Red,/*147*/ Color.Silver,/*148*/ Color.Silver,
+                                               /*149*/ Color.Black,/*150*/ Color.Black,/*151*/ Color.Silver,/*152*/ Color.Silver,/*153*/ Color.Black,/*154*/ Color.Black,/*155*/ Color.Silver,
+                                               /*156*/ Color.Silver,/*157*/ Color.Silver,/*158*/ Color.Blue,/*159*/ Color.Silver,/*160*/ Color.Silver,/*161*/ Color.Silver,/*162*/ Color.Blue,
+                                               /*163*/ Color.Silver,/*164*/ Color.Cyan
                                            };
                 // There are 29 styles, so only the first 29 colours carry a pen style. Adding a
                 // style here turns the next colour index from a plain colour into a pen.
