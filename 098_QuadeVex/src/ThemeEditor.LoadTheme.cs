@@ -205,73 +205,73 @@ namespace QuadeVex
 			if(theme != null)
 			{
 				m_SelectedTheme = theme.Name;
-				// The numbers are fixed slots in theme.Colors, so each control must read the same
+				// Each control must read the same theme.Colors
 				// slot that the save path writes.
-				comboBoxEnergizedAC.SelectedColor = theme.Colors[ 33].Color;
-				comboBoxEnergizedDC.SelectedColor = theme.Colors[ 34].Color;
-				comboBoxEnergizedComp.SelectedColor = theme.Colors[ 35].Color;
-				comboBoxDeenergizedAC.SelectedColor = theme.Colors[ 36].Color;
-				comboBoxDeenergizedDC.SelectedColor = theme.Colors[ 37].Color;
-				comboBoxDeenergizedComp.SelectedColor = theme.Colors[ 38].Color;
-				comboBoxGroundSwitchDC.SelectedColor = theme.Colors[ 40].Color;
-				comboBoxGroundSwitchComp.SelectedColor = theme.Colors[ 41].Color;
-				comboBoxPinsAC.SelectedColor = theme.Colors[ 43].Color;
-				comboBoxPinsDC.SelectedColor = theme.Colors[ 44].Color;
-				comboBoxPinsComp.SelectedColor = theme.Colors[ 45].Color;
-				comboBoxSelectedAC.SelectedColor = theme.Colors[ 46].Color;
-				comboBoxSelectedDC.SelectedColor = theme.Colors[ 47].Color;
-				comboBoxSelectedComp.SelectedColor = theme.Colors[ 48].Color;
-				comboBoxFaultedAC.SelectedColor = theme.Colors[ 49].Color;
-				comboBoxFaultedDC.SelectedColor = theme.Colors[ 50].Color;
+				comboBoxEnergizedAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Energized_AC].Color;
+				comboBoxEnergizedDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Energized_DC].Color;
+				comboBoxEnergizedComp.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Energized_Comp].Color;
+				comboBoxDeenergizedAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Deenergized_AC].Color;
+				comboBoxDeenergizedDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Deenergized_DC].Color;
+				comboBoxDeenergizedComp.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Deenergized_Comp].Color;
+				comboBoxGroundSwitchDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.GroundSwitch_DC].Color;
+				comboBoxGroundSwitchComp.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.GroundSwitch_Comp].Color;
+				comboBoxPinsAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Pins_AC].Color;
+				comboBoxPinsDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Pins_DC].Color;
+				comboBoxPinsComp.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Pins_Comp].Color;
+				comboBoxSelectedAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Selected_AC].Color;
+				comboBoxSelectedDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Selected_DC].Color;
+				comboBoxSelectedComp.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Selected_Comp].Color;
+				comboBoxFaultedAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.FaultedBus_AC].Color;
+				comboBoxFaultedDC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.FaultedBus_DC].Color;
 
-				comboBoxNORRITIXAlarm.SelectedColor = theme.Colors[ 55].Color;
-				comboBoxNORRITIXWarning.SelectedColor = theme.Colors[ 56].Color;
-				comboBoxAcknowledgedNORRITIXAlarm.SelectedColor = theme.Colors[ 57].Color;
+				comboBoxNORRITIXAlarm.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.ETAP_Alarm].Color;
+				comboBoxNORRITIXWarning.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.ETAP_Warning].Color;
+				comboBoxAcknowledgedNORRITIXAlarm.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.ETAP_AcknowledgedAlarm].Color;
 
-				comboBoxGrid.SelectedColor = theme.Colors[ 66].Color;
-				comboBoxBackground.SelectedColor = theme.Colors[ 67].Color;
+				comboBoxGrid.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Grid].Color;
+				comboBoxBackground.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Background].Color;
 
-				comboBoxHyperlinkColor.SelectedColor = theme.Colors[ 62].Color;
-				comboBoxVisitedHyperlinkColor.SelectedColor = theme.Colors[ 63].Color;
-				comboBoxOnlineColor.SelectedColor = theme.Colors[ 64].Color;
-				comboBoxPlaybackColor.SelectedColor = theme.Colors[ 65].Color;
-				comboBoxNoTagColor.SelectedColor = theme.Colors[163].Color;
-				comboBoxBadQualityColor.SelectedColor = theme.Colors[164].Color;
+				comboBoxHyperlinkColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Hyperlink].Color;
+				comboBoxVisitedHyperlinkColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.VisitedHyperlink].Color;
+				comboBoxOnlineColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Online].Color;
+				comboBoxPlaybackColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Playback].Color;
+				comboBoxNoTagColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.NoTag].Color;
+				comboBoxBadQualityColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.BadQuality].Color;
 
 				textBoxGridSpacing.Text = theme.GridSize.ToString();
 				comboBoxGridStyle.SelectedItem = theme.GridStyle;
 
-				comboBoxZoomColor.SelectedColor = theme.Colors[ 68].Color;
+				comboBoxZoomColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Zoom].Color;
 				textBoxZoomTrans.Value = (decimal)theme.ZoomTransparency;
 
-				IThemePen pen = theme.Colors[0] as IThemePen;
+				IThemePen pen = theme.Colors[(int)ThemeColorIndexEnum.Color_3P] as IThemePen;
 				if(pen != null)
 					comboBoxACStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[3] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_DC] as IThemePen;
 				if(pen != null)
 					comboBoxDCStyle.SelectedItem = pen.Style;
 
-				comboBoxSP2AColor.SelectedColor = theme.Colors[ 5].Color;
-				comboBoxSP2BColor.SelectedColor = theme.Colors[ 6].Color;
-				comboBoxSP2CColor.SelectedColor = theme.Colors[ 7].Color;
-				comboBoxSP2UColor.SelectedColor = theme.Colors[20].Color;
+				comboBoxSP2AColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2A].Color;
+				comboBoxSP2BColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2B].Color;
+				comboBoxSP2CColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2C].Color;
+				comboBoxSP2UColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2U].Color;
 
-				comboBoxL1Color.SelectedColor = theme.Colors[18].Color;
-				comboBoxL2Color.SelectedColor = theme.Colors[19].Color;
-				comboBoxLLColor.SelectedColor = theme.Colors[17].Color;
-				comboBoxLLNColor.SelectedColor = theme.Colors[11].Color;
+				comboBoxL1Color.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_L1].Color;
+				comboBoxL2Color.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_L2].Color;
+				comboBoxLLColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_LL].Color;
+				comboBoxLLNColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3A].Color;
 
-				comboBoxSP2ABColor.SelectedColor = theme.Colors[ 8].Color;
-				comboBoxSP2BCColor.SelectedColor = theme.Colors[ 9].Color;
-				comboBoxSP2CAColor.SelectedColor = theme.Colors[10].Color;
+				comboBoxSP2ABColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2AB].Color;
+				comboBoxSP2BCColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2BC].Color;
+				comboBoxSP2CAColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2CA].Color;
 
-				comboBoxSP3ABColor.SelectedColor = theme.Colors[14].Color;
-				comboBoxSP3BCColor.SelectedColor = theme.Colors[15].Color;
-				comboBoxSP3CAColor.SelectedColor = theme.Colors[16].Color;
+				comboBoxSP3ABColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3AB].Color;
+				comboBoxSP3BCColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3BC].Color;
+				comboBoxSP3CAColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3CA].Color;
 
-				comboBoxGroundingColor.SelectedColor = theme.Colors[22].Color;
-				comboBoxInstrumentColor.SelectedColor = theme.Colors[23].Color;
+				comboBoxGroundingColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_GRD].Color;
+				comboBoxInstrumentColor.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.Color_INSTR].Color;
 				checkBoxPTShowBG.Checked = theme.PTShowAsBGColor();
 				checkBoxMetersShowBG.Checked = theme.MetersShowAsBGColor();
 				checkBoxRelaysShowBG.Checked = theme.RelaysShowAsBGColor();
@@ -280,75 +280,75 @@ namespace QuadeVex
 				// precedence.
 				checkBoxGroundShowBG.Checked = (theme.GroundSwitchShowAsBGColor() == 1);
 
-				pen = theme.Colors[5] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2A] as IThemePen;
 				if(pen != null)
 					comboBoxSP2AStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[6] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2B] as IThemePen;
 				if(pen != null)
 					comboBoxSP2BStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[7] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2C] as IThemePen;
 				if(pen != null)
 					comboBoxSP2CStyle.SelectedItem = pen.Style;
 
-				pen = theme.Colors[20] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2U] as IThemePen;
 				if(pen != null)
 					comboBoxSP2UStyle.SelectedItem = pen.Style;
 
-				pen = theme.Colors[18] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_L1] as IThemePen;
 				if(pen != null)
 					comboBoxL1Style.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[19] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_L2] as IThemePen;
 				if(pen != null)
 					comboBoxL2Style.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[17] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_LL] as IThemePen;
 				if(pen != null)
 					comboBoxLLStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[11] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3A] as IThemePen;
 				if(pen != null)
 					comboBoxLLNStyle.SelectedItem = pen.Style;
 
-				pen = theme.Colors[8] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2AB] as IThemePen;
 				if(pen != null)
 					comboBoxSP2ABStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[9] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2BC] as IThemePen;
 				if(pen != null)
 					comboBoxSP2BCStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[10] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP2CA] as IThemePen;
 				if(pen != null)
 					comboBoxSP2CAStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[14] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3AB] as IThemePen;
 				if(pen != null)
 					comboBoxSP3ABStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[15] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3BC] as IThemePen;
 				if(pen != null)
 					comboBoxSP3BCStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[16] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_SP3CA] as IThemePen;
 				if(pen != null)
 					comboBoxSP3CAStyle.SelectedItem = pen.Style;
 
-				pen = theme.Colors[0] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_3P] as IThemePen;
 				if(pen != null)
 					comboBoxACStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[3] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_DC] as IThemePen;
 				if(pen != null)
 					comboBoxDCStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[22] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_GRD] as IThemePen;
 				if(pen != null)
 					comboBoxGroundingStyle.SelectedItem = pen.Style;
 				
-				pen = theme.Colors[23] as IThemePen;
+				pen = theme.Colors[(int)ThemeColorIndexEnum.Color_INSTR] as IThemePen;
 				if(pen != null)
 					comboBoxInstrumentStyle.SelectedItem = pen.Style;
 
@@ -381,21 +381,21 @@ namespace QuadeVex
 
 				InitializePageArea(theme.AreaColors);
 
-				comboBoxGroundSwitchAC.SelectedColor = theme.Colors[39].Color;
-				comboBoxGndSwitchGrounded.SelectedColor = theme.Colors[42].Color;
+				comboBoxGroundSwitchAC.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.GroundSwitch_AC].Color;
+				comboBoxGndSwitchGrounded.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.GroundSwitch_Grounded].Color;
 
-				comboBoxGSUngrounded.SelectedColor = theme.Colors[81].Color;
-				comboBoxGSHighZ.SelectedColor = theme.Colors[80].Color;
-				comboBoxGSLowZ.SelectedColor = theme.Colors[79].Color;
-				comboBoxGSSolid.SelectedColor = theme.Colors[78].Color;
-				comboBoxUndetermined.SelectedColor = theme.Colors[77].Color;
+				comboBoxGSUngrounded.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.HV_GroundSystem_Grounded].Color;
+				comboBoxGSHighZ.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.HV_GroundSystem_HighZ].Color;
+				comboBoxGSLowZ.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.HV_GroundSystem_LowZ].Color;
+				comboBoxGSSolid.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.HV_GroundSystem_Solid].Color;
+				comboBoxUndetermined.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Undetermined].Color;
 
-				comboBoxNationalElectricCode.SelectedColor = theme.Colors[76].Color;
-				comboBoxIsolatedEarth.SelectedColor = theme.Colors[75].Color;
-				comboBoxEarthNeutralCombinedSeparate.SelectedColor = theme.Colors[74].Color;
-				comboBoxEarthNeutralSeparate.SelectedColor = theme.Colors[73].Color;
-				comboBoxEarthNeutralCombined.SelectedColor = theme.Colors[72].Color;
-				comboBoxEarthEarth.SelectedColor = theme.Colors[71].Color;
+				comboBoxNationalElectricCode.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_National_Electric_Code].Color;
+				comboBoxIsolatedEarth.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Isolate_Earth].Color;
+				comboBoxEarthNeutralCombinedSeparate.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Earth_Neutral_Combined_Separate].Color;
+				comboBoxEarthNeutralSeparate.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Earth_Neutral_Separated].Color;
+				comboBoxEarthNeutralCombined.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Earth_Neutral_Combined].Color;
+				comboBoxEarthEarth.SelectedColor = theme.Colors[(int)ThemeColorIndexEnum.LV_Earth_Earth].Color;
 
 				GroundingSystem gs = theme.GroundingSystemData;
 				// "r" formats the value for a round trip, so parsing the text back gives the same
