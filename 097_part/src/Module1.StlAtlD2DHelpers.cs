@@ -31,21 +31,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The contents are always destroyed. The memory itself is freed only when bit 0 of A_0 is set.
+    /// The contents are always destroyed. The memory itself is freed only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* auv(XamlCanvasData.ShapeData* this_, uint A_0)
+    internal static unsafe void* auv(XamlCanvasData.ShapeData* this_, uint flags)
     {
         Module1.acu(this_);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             Module1.delete((void*) this_);
         return (void*) this_;
     }
 
-    internal static unsafe void* aux(XamlCanvasData.CommandData* this_, uint A_0)
+    internal static unsafe void* aux(XamlCanvasData.CommandData* this_, uint flags)
     {
         // The member buffer at offset 4 is released before the object's own memory.
         Module1.ahp((std.bl*) ((ulong) this_ + 4UL));
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
             Module1.delete((void*) this_);
         return (void*) this_;
     }
@@ -412,10 +412,10 @@ internal partial class Module1
         // The product is formed in 64 bits, so overflow is detected rather than wrapped. For 65536
         // * 65536 = 4294967296, which is above uint.MaxValue, the error code is returned and
         // *piResult is left unchanged.
-        var num1 = (ulong) iLeft * (ulong) iRight;
-        if (num1 > 4294967295UL)
+        var product = (ulong) iLeft * (ulong) iRight;
+        if (product > uint.MaxValue)
             return -2147024362;
-        *piResult = (uint) num1;
+        *piResult = (uint) product;
         return 0;
     }
 
@@ -423,7 +423,7 @@ internal partial class Module1
     {
         // The overflow test is done before adding. For tLeft = 4294967290 and tRight = 10, the
         // headroom is only 5, so the error code is returned.
-        if (4294967295U - tLeft < tRight)
+        if (uint.MaxValue - tLeft < tRight)
             return -2147024362;
         *(int*) ptResult = (int) (tLeft + tRight);
         return 0;
@@ -432,7 +432,7 @@ internal partial class Module1
     internal static unsafe int awt(int* ptResult, int tLeft, int tRight)
     {
         // Rejects sums that would go above int.MaxValue. On that path *ptResult is not written.
-        if (unchecked(2147483647 - tLeft) < tRight)
+        if (unchecked(int.MaxValue - tLeft) < tRight)
             return -2147024362;
         *ptResult = unchecked(tLeft + tRight);
         return 0;
@@ -447,10 +447,10 @@ internal partial class Module1
 
     internal static unsafe int awv(uint* piResult, uint iLeft, uint iRight)
     {
-        var num1 = (ulong) iLeft * (ulong) iRight;
-        if (num1 > 4294967295UL)
+        var product = (ulong) iLeft * (ulong) iRight;
+        if (product > uint.MaxValue)
             return -2147024362;
-        *piResult = (uint) num1;
+        *piResult = (uint) product;
         return 0;
     }
 
@@ -468,7 +468,7 @@ internal partial class Module1
 
     internal static unsafe int aww(uint* ptResult, uint tLeft, uint tRight)
     {
-        if (4294967295U - tLeft < tRight)
+        if (uint.MaxValue - tLeft < tRight)
             return -2147024362;
         *(int*) ptResult = (int) (tLeft + tRight);
         return 0;
