@@ -1,5 +1,6 @@
-// The managed look-ups of the STLF support module, built from the native Module1.2.cs (dhp) and
-// Module1.3.cs (dze), which stay out of the build, with the few native pieces they use.
+// The managed look-ups of the STLF support module, built from the native
+// Module1.PatternAndWeatherData.cs (dhp) and Module1.ForecastStatistics.cs (dze), which stay out of
+// the build, with the few native pieces they use.
 using System;
 using System.IO;
 using System.Xml;
