@@ -1,6 +1,0 @@
-namespace Universal_DataX_Mapping
-{
-    public partial class Container : UMForm
-    {
-    }
-}
