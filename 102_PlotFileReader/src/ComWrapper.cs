@@ -32,11 +32,11 @@ namespace PlotFileReader
             return result;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The native reader is released only on explicit disposal; with false nothing is
             // freed.
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseReader();
             }
@@ -60,10 +60,10 @@ namespace PlotFileReader
         public float GetLowKVLimit() { return 1.000001f; }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The base release sits in finally, so it still runs if the try block throws.
-            if (A_0) try
+            if (disposing) try
                 {
                 }
                 finally { base.Dispose(true); }
@@ -79,9 +79,9 @@ namespace PlotFileReader
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0) try
+            if (disposing) try
                 {
                 }
                 finally { base.Dispose(true); }
