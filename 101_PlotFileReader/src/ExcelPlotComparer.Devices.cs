@@ -22,7 +22,7 @@ namespace PlotFileReader
 		/// Cleanup on Dispose: the device collections and the summary are emptied and the readers,
 		/// which belong to the caller, are let go.
 		/// </summary>
-		private void st()
+		private void ClearDevicesAndReleaseReaders()
 		{
 			if (deviceCollectionOne != null) deviceCollectionOne.Clear();
 			if (deviceCollectionTwo != null) deviceCollectionTwo.Clear();

@@ -71,7 +71,7 @@ namespace PlotFileReader
 		{
 			// Cleanup runs only on an explicit Dispose call.
 			if (disposing)
-				st();
+				ClearDevicesAndReleaseReaders();
 		}
 		
 		public void Dispose()
