@@ -315,12 +315,12 @@ namespace CalneTor
             }
 
             // return the string as either the return value of the method, or just the string
-            StringBuilder str2 = new StringBuilder();
+            StringBuilder result = new StringBuilder();
             while (outQ.Count != 0)
             {
-                str2.Append(outQ.Dequeue());
+                result.Append(outQ.Dequeue());
             }
-            return str2.ToString();
+            return result.ToString();
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace CalneTor
                                 else
                                 {
                                     // check if method or prop
-                                    bool flag = false;
+                                    bool converted = false;
                                     if (args[i].ToString().IndexOf('(') != -1)
                                     {
                                         // A numeric argument written as a nested call is evaluated
@@ -377,12 +377,12 @@ namespace CalneTor
                                         tempStr = Invoke(functionType, args[i].ToString(), true);
                                         if (double.TryParse(tempStr, out tempD))
                                         {
-                                            flag = true;
+                                            converted = true;
                                             args[i] = tempD;
                                         }
                                     }
 
-                                    if (!flag)
+                                    if (!converted)
                                     {
                                         tempStr = String.IsNullOrEmpty(tempStr) && args[i] != null ? args[i].ToString() : tempStr;
                                         string val;
@@ -424,18 +424,18 @@ namespace CalneTor
                                 else
                                 {
                                     // check if method or prop
-                                    bool flag = false;
+                                    bool converted = false;
                                     if (args[i].ToString().IndexOf('(') != -1)
                                     {
                                         tempStr = Invoke(functionType, args[i].ToString(), true);
                                         if (int.TryParse(tempStr, out tempV))
                                         {
-                                            flag = true;
+                                            converted = true;
                                             args[i] = tempV;
                                         }
                                     }
 
-                                    if (!flag)
+                                    if (!converted)
                                     {
                                         tempStr = String.IsNullOrEmpty(tempStr) && args[i] != null ? args[i].ToString() : tempStr;
                                         string val;
@@ -473,18 +473,18 @@ namespace CalneTor
                                 else
                                 {
                                     // check if method or prop
-                                    bool flag = false;
+                                    bool converted = false;
                                     if (args[i].ToString().IndexOf('(') != -1)
                                     {
                                         tempStr = Invoke(functionType, args[i].ToString(), true);
                                         if (long.TryParse(tempStr, out tempL))
                                         {
-                                            flag = true;
+                                            converted = true;
                                             args[i] = tempL;
                                         }
                                     }
 
-                                    if (!flag)
+                                    if (!converted)
                                     {
                                         tempStr = String.IsNullOrEmpty(tempStr) && args[i] != null ? args[i].ToString() : tempStr;
                                         string val;
@@ -637,7 +637,7 @@ namespace CalneTor
             if (str.IndexOf('(') != -1)
             {
                 int i = 0, bracketCount = 0;
-                bool flag = false;
+                bool hasBracket = false;
                 StringBuilder builder = new StringBuilder();
                 List<string> list = new List<string>();
 
@@ -656,7 +656,7 @@ namespace CalneTor
                     if (ch == '(')
                     {
                         builder.Append(ch);
-                        flag = true;
+                        hasBracket = true;
                         bracketCount++;
                     }
                     else if (ch == ')')
@@ -668,13 +668,13 @@ namespace CalneTor
                     {
                         // A comma splits arguments only at bracket depth 0. For example "f(a,b),c"
                         // gives ["f(a,b)","c"].
-                        if (flag && (bracketCount == 0))
+                        if (hasBracket && (bracketCount == 0))
                         {
                             list.Add(builder.ToString());
                             builder.Clear();
-                            flag = false;
+                            hasBracket = false;
                         }
-                        else if (!flag)
+                        else if (!hasBracket)
                         {
                             list.Add(builder.ToString());
                             builder.Clear();
@@ -1204,7 +1204,7 @@ namespace CalneTor
             // Operators: Pop from stack onto queue while stack holds higher priority operators
             else if (operatorOrder.ContainsKey(token))
             {
-                bool flag = false;
+                bool pushed = false;
                 while (stk.Count != 0)
                 {
                     pk = stk.Peek()[0];
@@ -1223,7 +1223,7 @@ namespace CalneTor
                     else
                     {
                         stk.Push(token.ToString());
-                        flag = true;
+                        pushed = true;
                         break;
                     }
                 }
@@ -1236,7 +1236,7 @@ namespace CalneTor
                     buildStr.Clear();
                 }
 
-                if (!flag)
+                if (!pushed)
                 {
                     stk.Push(token.ToString());
                 }
@@ -1669,7 +1669,7 @@ namespace CalneTor
                 {
                     // This checks whether a getunits(db(...)) wraps this db call. In that case the
                     // unit is kept on the value and not stripped.
-                    bool flag = IsGetUnitsBeforeDB(substring, lastIndex, i);
+                    bool insideGetUnits = IsGetUnitsBeforeDB(substring, lastIndex, i);
                     substring = substring.Substring(i);
                     i = substring.IndexOf('(');
                     length += i;
@@ -1696,7 +1696,7 @@ namespace CalneTor
                     // A value such as "400.0 m" with a numeric head is reduced to "400.0". A value
                     // such as "10 NC" whose head is not numeric is wrapped as <<...>> text so that
                     // it stays one token.
-                    if (unitPos != -1 && !flag)
+                    if (unitPos != -1 && !insideGetUnits)
                     {
                         double tempe;
                         if (double.TryParse(value.Substring(0, value.IndexOf(' ')), out tempe))
