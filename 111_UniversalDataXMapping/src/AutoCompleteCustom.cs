@@ -201,7 +201,7 @@ namespace Universal_DataX_Mapping
 			int cursorposition = auto.SelectionStart;
 			string text = auto.Text.Substring(0, cursorposition);
 
-			string text1 = string.Empty;
+			string textAfterCaret = string.Empty;
 			int tempcount = Helper.CountParentheses(auto.Text);
 			int index = 0;
 			if (cursorposition < 2)
@@ -233,9 +233,9 @@ namespace Universal_DataX_Mapping
 			}
 
 			if (cursorposition <= auto.Text.Length)
-				text1 = auto.Text.Substring(cursorposition);
+				textAfterCaret = auto.Text.Substring(cursorposition);
 			int openparenthpos = text.ToLowerInvariant().LastIndexOf("db(");
-			int closeparenthpos = text1.ToLowerInvariant().IndexOf(")");
+			int closeparenthpos = textAfterCaret.ToLowerInvariant().IndexOf(")");
 			int userDefinedPos = text.ToLowerInvariant().LastIndexOf("userdefined(");
 
 			// Every path below assigns DataSource, so this block decides the list that is finally
@@ -292,7 +292,7 @@ namespace Universal_DataX_Mapping
 			AutoCompletePopup.DiscreetLocation = Helper.CalculatePositionAutoComplete(auto);
 			int cursorposition = auto.SelectionStart;
 			string text = auto.Text.Substring(0, cursorposition);
-			string text1 = string.Empty;
+			string textAfterCaret = string.Empty;
 
 			if (string.IsNullOrEmpty(auto.Text.Trim()))
 			{
@@ -307,7 +307,7 @@ namespace Universal_DataX_Mapping
 			}
 
 			if (cursorposition <= auto.Text.Length)
-				text1 = auto.Text.Substring(cursorposition);
+				textAfterCaret = auto.Text.Substring(cursorposition);
 
 			if (DataSource == FunctionCollection)
 			{
@@ -316,7 +316,7 @@ namespace Universal_DataX_Mapping
 			}
 
 			int tempindex = text.ToLowerInvariant().LastIndexOf("db(");
-			int locDB = text1.ToLowerInvariant().IndexOf(")");
+			int locDB = textAfterCaret.ToLowerInvariant().IndexOf(")");
 			int tempuserdefined = text.ToLowerInvariant().LastIndexOf("userdefined(");
 
 			int tempinacccurate = 0;
@@ -347,10 +347,10 @@ namespace Universal_DataX_Mapping
 
 			// The filter also takes the text after the caret up to the next ')'.
 			if (locDB != (-1))
-				text1 = text1.Substring(0, locDB);
+				textAfterCaret = textAfterCaret.Substring(0, locDB);
 			else
-				text1 = string.Empty;
-			string substringtext = text + text1;
+				textAfterCaret = string.Empty;
+			string substringtext = text + textAfterCaret;
 
 			// A ')' in the filter means the caret is beyond a closed bracket, so every candidate
 			// is hidden.

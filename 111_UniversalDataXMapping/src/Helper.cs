@@ -283,7 +283,7 @@ namespace Universal_DataX_Mapping
                     continue;
 
                 object[] attr = field.GetCustomAttributes(false);
-                bool flag = false;
+                bool hasAlias = false;
                 foreach (object attribute in attr)
                 {
                     // Only the first Alias attribute is used. A property with no Alias is listed
@@ -291,7 +291,7 @@ namespace Universal_DataX_Mapping
                     if (attribute as Alias != null)
                     {
                         props.Add(((Alias)attribute).Name);
-                        flag = true;
+                        hasAlias = true;
                         // Records the (alias, property name) pairs per key so a chosen alias can
                         // be mapped back to its real property.
                         if (etapProps != null)
@@ -305,7 +305,7 @@ namespace Universal_DataX_Mapping
                         break;
                     }
                 }
-                if(!flag)
+                if(!hasAlias)
                     props.Add(field.Name);
             }
             return props;
