@@ -8,22 +8,22 @@ internal partial class Module1
     ///i: CDBPropSet*
     internal static unsafe void dgd(ATL.CDBPropSet* i)
     {
-        int num1;
-        uint num3 = 0;
+        int offset;
+        uint index = 0;
         // The property set keeps the DBPROP array pointer at offset 0 and the property count at
         // offset 4. Each DBPROP is 52 bytes, and its VARIANT value sits 36 bytes into it. With a
         // count of 0 the loop is skipped, but the array is still freed.
         if (0 < (uint)*(int*)(((byte*)i) + 4))
         {
-            num1 = 0;
+            offset = 0;
             for (; ; )
             {
                 // Each VARIANT must be cleared before the array is freed; otherwise any BSTR or
                 // interface held in a property value would leak.
-                VariantClear((tagVARIANT*)(*(int*)i + num1 + 36));
-                num3 = num3 + 1;
-                num1 = num1 + 52;
-                if (num3 >= (uint)*(int*)(((byte*)i) + 4))
+                VariantClear((tagVARIANT*)(*(int*)i + offset + 36));
+                index = index + 1;
+                offset = offset + 52;
+                if (index >= (uint)*(int*)(((byte*)i) + 4))
                     break;
             }
         }
@@ -181,26 +181,26 @@ internal partial class Module1
     ///_Ptr: char*
     internal static unsafe bh* dip(std.bh* i, sbyte* _Ptr)
     {
-        sbyte* eax;
-        uint num;
+        sbyte* end;
+        uint length;
         // An empty C string short-circuits to length 0. Otherwise the scan stops on the
         // terminator, so "abc" gives 3. _Ptr must not be null.
         if ((*_Ptr == 0))
         {
-            num = 0;
+            length = 0;
         }
         else
         {
-            eax = _Ptr;
+            end = _Ptr;
             for (; ; )
             {
-                eax = (eax + 1);
-                if (*eax == 0)
+                end = (end + 1);
+                if (*end == 0)
                     break;
             }
-            num = ((uint)(int)(((eax - _Ptr))));
+            length = ((uint)(int)(((end - _Ptr))));
         }
-        return dky(i, _Ptr, num);
+        return dky(i, _Ptr, length);
     }
 
     internal static unsafe void diq(ATL.bj* i)
@@ -286,15 +286,15 @@ internal partial class Module1
     internal static unsafe void djr(std.bh* i, std.bh* _Right)
     {
         sbyte** eax;
-        uint num;
+        uint byteCount;
         // A capacity below 16 means the text lives in the 16-byte inline buffer, so it has to be
         // copied. size+1 bytes brings the terminator along; for "abc" that is 4 bytes.
         if (((uint)(*((int*)(((byte*)_Right) + 20))) < 16))
         {
-            num = ((uint)((*((int*)(((byte*)_Right) + 16))) + 1));
-            if ((num != 0))
+            byteCount = ((uint)((*((int*)(((byte*)_Right) + 16))) + 1));
+            if ((byteCount != 0))
             {
-                memmove((void*)i, (void*)_Right, num);
+                memmove((void*)i, (void*)_Right, byteCount);
             }
         }
         else
@@ -707,21 +707,21 @@ internal partial class Module1
     ///nSize: UINT->unsigned int
     internal static unsafe void* dns(void* pvMemory, uint nCount, uint nSize)
     {
-        ulong num;
-        uint num0;
+        ulong byteCount;
+        uint size;
         // The product is taken in 64 bits so that an overflow is caught rather than wrapping. For
         // example, 65536 * 65536 = 4294967296 exceeds the limit and returns null. pvMemory is then
         // neither freed nor resized, so the caller still owns it.
-        num = ((ulong)(nCount)) * ((ulong)(nSize));
-        if ((num <= 4294967295))
+        byteCount = ((ulong)(nCount)) * ((ulong)(nSize));
+        if ((byteCount <= 4294967295))
         {
-            num0 = ((uint)(num));
+            size = ((uint)(byteCount));
         }
         else
         {
             return ((void*)(((IntPtr)0).ToPointer()));
         }
-        return CoTaskMemRealloc(pvMemory, num0);
+        return CoTaskMemRealloc(pvMemory, size);
     }
 
     /// Return Type: void
@@ -828,24 +828,24 @@ internal partial class Module1
     ///_Ptr: char const *
     internal static unsafe bh* dpt(std.bh* i, sbyte* _Ptr)
     {
-        sbyte* eax;
-        uint num;
+        sbyte* end;
+        uint length;
         if ((*_Ptr == 0))
         {
-            num = 0;
+            length = 0;
         }
         else
         {
-            eax = _Ptr;
+            end = _Ptr;
             for (; ; )
             {
-                eax = (eax + 1);
-                if (*eax == 0)
+                end = (end + 1);
+                if (*end == 0)
                     break;
             }
-            num = ((uint)(int)(((eax - _Ptr))));
+            length = ((uint)(int)(((end - _Ptr))));
         }
-        return dtb(i, _Ptr, num);
+        return dtb(i, _Ptr, length);
     }
 
     /// Return Type: int
@@ -853,26 +853,26 @@ internal partial class Module1
     ///_Ptr: char const *
     internal static unsafe int dpw(std.bh* i, sbyte* _Ptr)
     {
-        sbyte* eax;
-        uint num;
+        sbyte* end;
+        uint length;
         if ((*_Ptr == 0))
         {
-            num = 0;
+            length = 0;
         }
         else
         {
-            eax = _Ptr;
+            end = _Ptr;
             for (; ; )
             {
-                eax = (eax + 1);
-                if (*eax == 0)
+                end = (end + 1);
+                if (*end == 0)
                     break;
             }
-            num = ((uint)(int)(((eax - _Ptr))));
+            length = ((uint)(int)(((end - _Ptr))));
         }
         // The comparison runs against the whole of this string, from position 0 for its current
         // size (offset 16).
-        return dpw(i, 0, ((uint)(*((int*)(((byte*)i) + 16)))), _Ptr, num);
+        return dpw(i, 0, ((uint)(*((int*)(((byte*)i) + 16)))), _Ptr, length);
     }
 
     internal static unsafe void dpx(std.ft* i)
@@ -973,27 +973,27 @@ internal partial class Module1
         ATL.ad* ecx;
         ATL.ad* ebx;
         ATL.ad* eax0;
-        uint num;
-        int num0;
-        num = ((uint)((*((int*)(((byte*)i) + 4)))));
+        uint last;
+        int insideVector;
+        last = ((uint)((*((int*)(((byte*)i) + 4)))));
         // This checks whether _Val points into this vector's own storage. If it does, growing the
         // vector could move the storage and leave _Val dangling.
-        if (!((uint)_Val >= num) && !(((uint)(*(int*)i)) > ((uint)_Val)))
+        if (!((uint)_Val >= last) && !(((uint)(*(int*)i)) > ((uint)_Val)))
         {
-            num0 = 1;
+            insideVector = 1;
         }
         else
         {
-            num0 = 0;
+            insideVector = 0;
         }
-        if (((byte)((num0)) != 0))
+        if (((byte)((insideVector)) != 0))
         {
             // The element's index is therefore saved before dsp may reallocate, and the address is
             // rebuilt from the new first pointer at line 925.
             var diff = ((int)_Val) - *(int*)i;
             diff = diff >> 2;
             // Growth happens only when last has reached the end of capacity (offset 8).
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsp(i, 1);
             }
@@ -1020,7 +1020,7 @@ internal partial class Module1
         }
         else
         {
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsp(i, 1);
             }
@@ -1073,24 +1073,24 @@ internal partial class Module1
         std.ft* ecx;
         std.ft* ebx;
         std.ft* eax0;
-        uint num;
-        int num0;
-        num = ((uint)((*((int*)(((byte*)i) + 4)))));
+        uint last;
+        int insideVector;
+        last = ((uint)((*((int*)(((byte*)i) + 4)))));
         // Same aliasing rule as drb, for 12-byte elements: the index is kept across dsw and the
         // source address is rebuilt afterwards.
-        if (!((uint)_Val >= num) && !(((uint)(*(int*)i)) > ((uint)_Val)))
+        if (!((uint)_Val >= last) && !(((uint)(*(int*)i)) > ((uint)_Val)))
         {
-            num0 = 1;
+            insideVector = 1;
         }
         else
         {
-            num0 = 0;
+            insideVector = 0;
         }
-        if (((byte)((num0)) != 0))
+        if (((byte)((insideVector)) != 0))
         {
             var diff = ((int)_Val) - *(int*)i;
             diff = diff / 12;
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsw(i, 1);
             }
@@ -1117,7 +1117,7 @@ internal partial class Module1
         }
         else
         {
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsw(i, 1);
             }
@@ -1159,24 +1159,24 @@ internal partial class Module1
         uint* ebx;
         uint* ecx;
         uint* eax0;
-        uint num;
-        int num0;
-        num = ((uint)((*((int*)(((byte*)i) + 4)))));
+        uint last;
+        int insideVector;
+        last = ((uint)((*((int*)(((byte*)i) + 4)))));
         // Same aliasing rule as drb, for 4-byte values. The plain copy needs no per-element
         // construction.
-        if (!((uint)_Val >= num) && !(((uint)(*(int*)i)) > ((uint)_Val)))
+        if (!((uint)_Val >= last) && !(((uint)(*(int*)i)) > ((uint)_Val)))
         {
-            num0 = 1;
+            insideVector = 1;
         }
         else
         {
-            num0 = 0;
+            insideVector = 0;
         }
-        if (((byte)((num0)) != 0))
+        if (((byte)((insideVector)) != 0))
         {
             var diff = ((int)_Val) - *(int*)i;
             diff = diff >> 2;
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsy(i, 1);
             }
@@ -1203,7 +1203,7 @@ internal partial class Module1
         }
         else
         {
-            if (((int)num == *(int*)(((byte*)i) + 8)))
+            if (((int)last == *(int*)(((byte*)i) + 8)))
             {
                 dsy(i, 1);
             }
