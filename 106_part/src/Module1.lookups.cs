@@ -28,42 +28,42 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int dhp(string patternFileName, double hour, double* result)
 	{
-		System.Xml.XmlNode xmlNode;
-		System.Xml.XmlNode xmlNode2;
+		System.Xml.XmlNode valueNode;
+		System.Xml.XmlNode patternNode;
 		System.Xml.XmlNamespaceManager xmlNamespaceManager;
 		System.Xml.XmlDocument xmlDoc;
 		System.Xml.XmlElement xmlElement;
-		string text;
+		string fileName;
 		FileInfo fileInfo;
 		if ((string)null != patternFileName)
 		{
-			text = patternFileName + "_pattern.xml";
-			if (File.Exists(text))
+			fileName = patternFileName + "_pattern.xml";
+			if (File.Exists(fileName))
 			{
-				fileInfo = new FileInfo(text);
+				fileInfo = new FileInfo(fileName);
 				if (fileInfo.Length > 0L)
 				{
 					xmlDoc = new XmlDocument();
 					// Setting XmlResolver to null keeps Load from fetching external DTDs or
 					// entities referenced by the file.
 					xmlDoc.XmlResolver = null;
-					xmlDoc.Load(text);
+					xmlDoc.Load(fileName);
 					xmlNamespaceManager = new System.Xml.XmlNamespaceManager(xmlDoc.NameTable);
 					// Every XPath step below carries the "ns:" prefix, so a file whose elements
 					// sit in a different namespace matches nothing and the method returns -1.
 					xmlNamespaceManager.AddNamespace("ns", "http://www.norritix.com/xml");
 					xmlElement = xmlDoc.DocumentElement;
-					xmlNode2 = xmlElement.SelectSingleNode("ns:OtiPattern", xmlNamespaceManager);
-					if (null != xmlNode2)
+					patternNode = xmlElement.SelectSingleNode("ns:OtiPattern", xmlNamespaceManager);
+					if (null != patternNode)
 					{
 						// The cast truncates toward zero, so an hour of 7.9 looks up Index="7".
-						int num = (int)hour;
-						// With num = 7 the XPath is ns:Value[@Index="7"], and the first matching
+						int hourIndex = (int)hour;
+						// With hourIndex = 7 the XPath is ns:Value[@Index="7"], and the first matching
 						// node wins if the index is duplicated.
-						xmlNode = xmlNode2.SelectSingleNode("ns:" + "Value[@Index=\"" + num.ToString() + "\"]", xmlNamespaceManager);
-						if (null != xmlNode)
+						valueNode = patternNode.SelectSingleNode("ns:" + "Value[@Index=\"" + hourIndex.ToString() + "\"]", xmlNamespaceManager);
+						if (null != valueNode)
 						{
-							*result = Convert.ToDouble(xmlNode.Attributes["Value1"].Value);
+							*result = Convert.ToDouble(valueNode.Attributes["Value1"].Value);
 							int result2 = 0;
 							return result2;
 						}
