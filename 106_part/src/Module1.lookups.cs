@@ -64,8 +64,7 @@ internal partial class Module1
 						if (null != valueNode)
 						{
 							*result = Convert.ToDouble(valueNode.Attributes["Value1"].Value);
-							int result2 = 0;
-							return result2;
+							return 0;
 						}
 					}
 				}
