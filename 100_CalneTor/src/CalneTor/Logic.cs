@@ -775,8 +775,7 @@ namespace CalneTor
 
             // Create the token list
             LinkedList<string> tokens = CreateTokens(functionType, logic);
-            string solvedLogic = EvaluatorRPN(Stk, Q);
-            return solvedLogic;
+            return EvaluatorRPN(Stk, Q);
         }
 
         /// <summary>

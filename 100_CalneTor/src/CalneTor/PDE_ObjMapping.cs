@@ -183,8 +183,7 @@ namespace CalneTor
                             var prop = overDev.GetType().GetProperty(wantedField);
                             if (prop != null)
                             {
-                                object value = prop.GetValue(overDev);
-                                return value;
+                                return prop.GetValue(overDev);
                             }
                         }
                     break;
@@ -196,8 +195,7 @@ namespace CalneTor
                             var prop = switchDev.GetType().GetProperty(wantedField);
                             if (prop != null)
                             {
-                                object value = prop.GetValue(switchDev);
-                                return value;
+                                return prop.GetValue(switchDev);
                             }
                         }
                     break;
@@ -212,8 +210,7 @@ namespace CalneTor
                         var prop = reg.GetType().GetProperty(wantedField);
                         if (prop != null)
                         {
-                            object value = prop.GetValue(reg);
-                            return value;
+                            return prop.GetValue(reg);
                         }
                         else
                             return null;
@@ -228,8 +225,7 @@ namespace CalneTor
                         var prop = cap.GetType().GetProperty(wantedField);
                         if (prop != null)
                         {
-                            object value = prop.GetValue(cap);
-                            return value;
+                            return prop.GetValue(cap);
                         }
                         else
                             return null;
