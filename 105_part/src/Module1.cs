@@ -695,9 +695,9 @@ internal partial class Module1
     }
 
     /// Return Type: void
-    ///A_0: void*
-    ///A_1: void*
-    internal static unsafe void delete(void* A_0, void* A_1)
+    ///ptr: void*
+    ///place: void*
+    internal static unsafe void delete(void* ptr, void* place)
     {
     }
 
