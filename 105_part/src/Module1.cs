@@ -217,61 +217,61 @@ internal partial class Module1
 
     internal static unsafe void diy(ATL.bo* i)
     {
-        int eax;
-        ATL.bo* ebp;
-        ebp = (ATL.bo*)(((byte*)i) + 2068);
-        eax = *((int*)(ebp));
-        if ((eax != 0))
+        int rowsetHandle;
+        ATL.bo* rowsetSlot;
+        rowsetSlot = (ATL.bo*)(((byte*)i) + 2068);
+        rowsetHandle = *((int*)(rowsetSlot));
+        if ((rowsetHandle != 0))
         {
-            djx(((ATL.bx*)(i)), ((IRowset*)(eax)));
-            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(eax)));
-            djz(((ATL.bp*)(ebp)));
+            djx(((ATL.bx*)(i)), ((IRowset*)(rowsetHandle)));
+            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(rowsetHandle)));
+            djz(((ATL.bp*)(rowsetSlot)));
         }
     }
 
     internal static unsafe void djc(ATL.bq* i)
     {
-        int eax;
-        ATL.bq* ebp;
-        ebp = (ATL.bq*)(((byte*)i) + 2068);
-        eax = *((int*)(ebp));
-        if ((eax != 0))
+        int rowsetHandle;
+        ATL.bq* rowsetSlot;
+        rowsetSlot = (ATL.bq*)(((byte*)i) + 2068);
+        rowsetHandle = *((int*)(rowsetSlot));
+        if ((rowsetHandle != 0))
         {
-            dkd(((ATL.bz*)(i)), ((IRowset*)(eax)));
-            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(eax)));
-            dkf(((ATL.br*)(ebp)));
+            dkd(((ATL.bz*)(i)), ((IRowset*)(rowsetHandle)));
+            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(rowsetHandle)));
+            dkf(((ATL.br*)(rowsetSlot)));
         }
     }
 
     internal static unsafe void djg(ATL.bs* i)
     {
-        IRowset* ecx;
-        int eax;
-        ATL.bs* ebp;
-        ebp = (ATL.bs*)(((byte*)i) + 2068);
-        eax = *((int*)(ebp));
-        if ((eax != 0))
+        IRowset* rowset;
+        int rowsetHandle;
+        ATL.bs* rowsetSlot;
+        rowsetSlot = (ATL.bs*)(((byte*)i) + 2068);
+        rowsetHandle = *((int*)(rowsetSlot));
+        if ((rowsetHandle != 0))
         {
-            ecx = (IRowset*)eax;
-            dkj(((ATL.ca*)(i)), ecx);
-            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(ecx)));
-            dkl(((ATL.bt*)(ebp)));
+            rowset = (IRowset*)rowsetHandle;
+            dkj(((ATL.ca*)(i)), rowset);
+            dgg(((ATL.CAccessorBase*)(((byte*)i) + 2056)), ((IUnknown*)(rowset)));
+            dkl(((ATL.bt*)(rowsetSlot)));
         }
     }
 
     internal static unsafe void djk(ATL.bu* i)
     {
-        IRowset* ecx;
-        int eax;
-        ATL.bu* ebp;
-        ebp = (ATL.bu*)(((byte*)i) + 30740);
-        eax = *((int*)(ebp));
-        if ((eax != 0))
+        IRowset* rowset;
+        int rowsetHandle;
+        ATL.bu* rowsetSlot;
+        rowsetSlot = (ATL.bu*)(((byte*)i) + 30740);
+        rowsetHandle = *((int*)(rowsetSlot));
+        if ((rowsetHandle != 0))
         {
-            ecx = (IRowset*)eax;
-            dkp(((ATL.cb*)(i)), ecx);
-            dgg(((ATL.CAccessorBase*)(((byte*)i) + 30728)), ((IUnknown*)(ecx)));
-            dkr(((ATL.bv*)(ebp)));
+            rowset = (IRowset*)rowsetHandle;
+            dkp(((ATL.cb*)(i)), rowset);
+            dgg(((ATL.CAccessorBase*)(((byte*)i) + 30728)), ((IUnknown*)(rowset)));
+            dkr(((ATL.bv*)(rowsetSlot)));
         }
     }
 
@@ -285,7 +285,7 @@ internal partial class Module1
     ///_Right: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
     internal static unsafe void djr(std.bh* i, std.bh* _Right)
     {
-        sbyte** eax;
+        sbyte** target;
         uint byteCount;
         // A capacity below 16 means the text lives in the 16-byte inline buffer, so it has to be
         // copied. size+1 bytes brings the terminator along; for "abc" that is 4 bytes.
@@ -301,7 +301,7 @@ internal partial class Module1
         {
             // A heap string is moved by taking its pointer. The source pointer is then zeroed so
             // that both strings never own the same buffer.
-            eax = ((sbyte**)i);
+            target = ((sbyte**)i);
             bool done = false;
             try
             {
@@ -315,7 +315,7 @@ internal partial class Module1
             {
                 if (!done)
                 {
-                    delete((void*)eax, (void*)i);
+                    delete((void*)target, (void*)i);
                 }
             }
             *(int*)_Right = 0;
@@ -341,14 +341,14 @@ internal partial class Module1
 
     internal static unsafe int dko(ATL.be* i, tagDBPROPSET* pPropSet, int* pRowsAffected, [MarshalAs(UnmanagedType.U1)] bool bBind, uint ulPropSets)
     {
-        int eax;
-        int ebx;
+        int result;
+        int hr;
         // The command is executed with the rowset slot at offset 30740 as its output. A failure
         // HRESULT is returned as is, and no binding is attempted.
-        ebx = dll(i, ((IUnknown**)(((byte*)i) + 30740)), 0, pPropSet, pRowsAffected, ulPropSets);
-        if ((ebx < 0))
+        hr = dll(i, ((IUnknown**)(((byte*)i) + 30740)), 0, pPropSet, pRowsAffected, ulPropSets);
+        if ((hr < 0))
         {
-            eax = ebx;
+            result = hr;
         }
         else
         {
@@ -356,14 +356,14 @@ internal partial class Module1
             // back unchanged.
             if (bBind)
             {
-                eax = dlm(((ATL.bu*)(i)));
+                result = dlm(((ATL.bu*)(i)));
             }
             else
             {
-                eax = ebx;
+                result = hr;
             }
         }
-        return eax;
+        return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -376,72 +376,72 @@ internal partial class Module1
 
     internal static unsafe int djw(ATL.bb* i, tagDBPROPSET* pPropSet, int* pRowsAffected, [MarshalAs(UnmanagedType.U1)] bool bBind, uint ulPropSets)
     {
-        int eax;
-        int ebx;
+        int result;
+        int hr;
         // Same flow as dko, with the rowset slot at offset 2068.
-        ebx = dlx(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
-        if ((ebx < 0))
+        hr = dlx(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
+        if ((hr < 0))
         {
-            eax = ebx;
+            result = hr;
         }
         else
         {
             if (bBind)
             {
-                eax = dly(((ATL.bo*)(i)));
+                result = dly(((ATL.bo*)(i)));
             }
             else
             {
-                eax = ebx;
+                result = hr;
             }
         }
-        return eax;
+        return result;
     }
 
     internal static unsafe int dkc(ATL.bc* i, tagDBPROPSET* pPropSet, int* pRowsAffected, [MarshalAs(UnmanagedType.U1)] bool bBind, uint ulPropSets)
     {
-        int eax;
-        int ebx;
-        ebx = dlz(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
-        if ((ebx < 0))
+        int result;
+        int hr;
+        hr = dlz(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
+        if ((hr < 0))
         {
-            eax = ebx;
+            result = hr;
         }
         else
         {
             if (bBind)
             {
-                eax = dma(((ATL.bq*)(i)));
+                result = dma(((ATL.bq*)(i)));
             }
             else
             {
-                eax = ebx;
+                result = hr;
             }
         }
-        return eax;
+        return result;
     }
 
     internal static unsafe int dki(ATL.bd* i, tagDBPROPSET* pPropSet, int* pRowsAffected, [MarshalAs(UnmanagedType.U1)] bool bBind, uint ulPropSets)
     {
-        int eax;
-        int ebx;
-        ebx = dmb(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
-        if ((ebx < 0))
+        int result;
+        int hr;
+        hr = dmb(i, ((IUnknown**)(((byte*)i) + 2068)), 0, pPropSet, pRowsAffected, ulPropSets);
+        if ((hr < 0))
         {
-            eax = ebx;
+            result = hr;
         }
         else
         {
             if (bBind)
             {
-                eax = dmc(((ATL.bs*)(i)));
+                result = dmc(((ATL.bs*)(i)));
             }
             else
             {
-                eax = ebx;
+                result = hr;
             }
         }
-        return eax;
+        return result;
     }
 
     internal static unsafe uint dlg(std.bf* i)
@@ -453,47 +453,47 @@ internal partial class Module1
 
     internal static unsafe int dlm(ATL.bu* i)
     {
-        int eax;
-        IRowset* edi;
-        int eax0;
-        int ebx;
-        eax = *((int*)(((byte*)i) + 30740));
+        int rowsetHandle;
+        IRowset* rowset;
+        int hr;
+        int result;
+        rowsetHandle = *((int*)(((byte*)i) + 30740));
         // Binding needs an open rowset. Without one the call returns E_FAIL and nothing is
         // changed.
-        if ((eax == 0))
+        if ((rowsetHandle == 0))
         {
             return -2147467259;
         }
-        edi = (IRowset*)eax;
+        rowset = (IRowset*)rowsetHandle;
         *((int*)(((byte*)i) + 30736)) = ((int)(i));
         dmj(((ATL.cb*)(i)));
-        eax0 = dmk(((ATL.cb*)(i)), 1, 30728, ((IUnknown*)(edi)));
+        hr = dmk(((ATL.cb*)(i)), 1, 30728, ((IUnknown*)(rowset)));
         // Any non-negative result collapses to S_OK, so callers never see a positive informational
         // code from binding.
-        if ((eax0 < 0))
+        if ((hr < 0))
         {
-            ebx = eax0;
+            result = hr;
         }
         else
         {
-            ebx = 0;
+            result = 0;
         }
-        return ebx;
+        return result;
     }
 
     internal static unsafe void dln(std.bf* i, std.bg* _First, std.bg* _Last)
     {
-        std.bg* ebp;
-        ebp = _First;
+        std.bg* element;
+        element = _First;
         // Each 48-byte element is destroyed in place. The storage itself is not freed here.
         if ((_First != _Last))
         {
             do
             {
-                dnr(ebp, 0);
-                ebp = ((std.bg*)(((byte*)ebp) + 48));
+                dnr(element, 0);
+                element = ((std.bg*)(((byte*)element) + 48));
             }
-            while ((ebp != _Last));
+            while ((element != _Last));
         }
     }
 
@@ -511,8 +511,8 @@ internal partial class Module1
 
     internal static unsafe void dlu(std.bn* i, std.cf* _Rootnode)
     {
-        std.cf* ebp;
-        ebp = _Rootnode;
+        std.cf* node;
+        node = _Rootnode;
         // Byte 13 of a node is the nil flag; the sentinel has it set and ends the walk. The right
         // subtree is erased recursively and the left spine in a loop, which keeps recursion depth
         // to the tree's height. The next pointer is read before the node is deleted.
@@ -520,96 +520,96 @@ internal partial class Module1
         {
             do
             {
-                dlu(i, ((std.cf*)(*((int*)(((byte*)ebp) + 8)))));
-                ebp = ((std.cf*)(*(int*)ebp));
-                std.ci* edi;
-                edi = ((std.ci*)(((byte*)_Rootnode) + 16));
+                dlu(i, ((std.cf*)(*((int*)(((byte*)node) + 8)))));
+                node = ((std.cf*)(*(int*)node));
+                std.ci* value;
+                value = ((std.ci*)(((byte*)_Rootnode) + 16));
                 // The CString inside the stored value is released before the node memory goes;
                 // otherwise the string data would leak.
-                fmq(((ATL.ad*)(((byte*)edi) + 4)));
+                fmq(((ATL.ad*)(((byte*)value) + 4)));
                 delete((void*)_Rootnode);
-                _Rootnode = ebp;
+                _Rootnode = node;
             }
-            while ((*(((sbyte*)ebp) + 13) == 0));
+            while ((*(((sbyte*)node) + 13) == 0));
         }
     }
 
     internal static unsafe int dly(ATL.bo* i)
     {
-        int eax;
-        IRowset* edi;
-        int eax0;
-        int ebx;
-        eax = *((int*)(((byte*)i) + 2068));
-        if ((eax == 0))
+        int rowsetHandle;
+        IRowset* rowset;
+        int hr;
+        int result;
+        rowsetHandle = *((int*)(((byte*)i) + 2068));
+        if ((rowsetHandle == 0))
         {
             return -2147467259;
         }
-        edi = (IRowset*)eax;
+        rowset = (IRowset*)rowsetHandle;
         *((int*)(((byte*)i) + 2064)) = ((int)(i));
         dmn(((ATL.bx*)(i)));
-        eax0 = dmo(((ATL.bx*)(i)), 1, 2056, ((IUnknown*)(edi)));
-        if ((eax0 < 0))
+        hr = dmo(((ATL.bx*)(i)), 1, 2056, ((IUnknown*)(rowset)));
+        if ((hr < 0))
         {
-            ebx = eax0;
+            result = hr;
         }
         else
         {
-            ebx = 0;
+            result = 0;
         }
-        return ebx;
+        return result;
     }
 
     internal static unsafe int dma(ATL.bq* i)
     {
-        int eax;
-        IRowset* edi;
-        int eax0;
-        int ebx;
-        eax = *((int*)(((byte*)i) + 2068));
-        if ((eax == 0))
+        int rowsetHandle;
+        IRowset* rowset;
+        int hr;
+        int result;
+        rowsetHandle = *((int*)(((byte*)i) + 2068));
+        if ((rowsetHandle == 0))
         {
             return -2147467259;
         }
-        edi = (IRowset*)eax;
+        rowset = (IRowset*)rowsetHandle;
         *((int*)(((byte*)i) + 2064)) = ((int)(i));
         dmp(((ATL.bz*)(i)));
-        eax0 = dmq(((ATL.bz*)(i)), 1, 2056, ((IUnknown*)(edi)));
-        if ((eax0 < 0))
+        hr = dmq(((ATL.bz*)(i)), 1, 2056, ((IUnknown*)(rowset)));
+        if ((hr < 0))
         {
-            ebx = eax0;
+            result = hr;
         }
         else
         {
-            ebx = 0;
+            result = 0;
         }
-        return ebx;
+        return result;
     }
 
     internal static unsafe int dmc(ATL.bs* i)
     {
-        int eax;
-        IRowset* edi;
-        int eax0;
-        int ebx;
-        eax = *((int*)(((byte*)i) + 2068));
-        if ((eax == 0))
+        int rowsetHandle;
+        IRowset* rowset;
+        int hr;
+        int result;
+        rowsetHandle = *((int*)(((byte*)i) + 2068));
+        if ((rowsetHandle == 0))
         {
             return -2147467259;
         }
-        edi = (IRowset*)eax;
+        rowset = (IRowset*)rowsetHandle;
         *((int*)(((byte*)i) + 2064)) = ((int)(i));
         dmr(((ATL.ca*)(i)));
-        eax0 = dms(((ATL.ca*)(i)), 1, 2056, ((IUnknown*)(edi)));
-        if ((eax0 < 0))
+        hr = dms(((ATL.ca*)(i)), 1, 2056, ((IUnknown*)(rowset)));
+        if ((hr < 0))
         {
-            ebx = eax0;
+            result = hr;
         }
         else
         {
-            ebx = 0;
+            result = 0;
         }
-        return ebx;
+        return result;
     }
 
     internal static unsafe std.cj* dme(std.cj* i, std.cf* _Pnode, std.cm* _Plist)
@@ -626,9 +626,9 @@ internal partial class Module1
 
     internal static unsafe std.cf* dng(uint _Count, std.cf* __unnamed001)
     {
-        void* eax;
+        void* block;
         bool failed = false;
-        eax = ((void*)(((IntPtr)0).ToPointer()));
+        block = ((void*)(((IntPtr)0).ToPointer()));
         // A zero count allocates nothing and returns null without failing.
         if ((_Count != 0))
         {
@@ -640,8 +640,8 @@ internal partial class Module1
             }
             else
             {
-                eax = @new(_Count * 24);
-                if ((eax == null))
+                block = @new(_Count * 24);
+                if ((block == null))
                 {
                     failed = true;
                 }
@@ -652,7 +652,7 @@ internal partial class Module1
             fmi();
             return null;
         }
-        return ((std.cf*)eax);
+        return ((std.cf*)block);
     }
 
     /// Return Type: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
@@ -660,8 +660,8 @@ internal partial class Module1
     ///_Ptr: char*
     internal static unsafe std.bh* din(std.bh* i, sbyte* _Ptr)
     {
-        sbyte* ebp;
-        uint num;
+        sbyte* end;
+        uint length;
         *((int*)(((byte*)i) + 16)) = 0;
         *((int*)(((byte*)i) + 20)) = 0;
         // As in the other constructors, size and capacity are zeroed before djs so that djs never
@@ -669,28 +669,28 @@ internal partial class Module1
         djs(i, false, 0);
         if ((*_Ptr == 0))
         {
-            num = 0;
+            length = 0;
         }
         else
         {
-            ebp = _Ptr;
+            end = _Ptr;
             for (; ; )
             {
-                ebp = (ebp + 1);
-                if (*ebp == 0)
+                end = (end + 1);
+                if (*end == 0)
                     break;
             }
-            num = ((uint)(int)(((ebp - _Ptr))));
+            length = ((uint)(int)(((end - _Ptr))));
         }
-        dky(i, _Ptr, num);
+        dky(i, _Ptr, length);
         return i;
     }
 
     internal static unsafe void dnj(std.bn* i, std.cf* _Newnode)
     {
-        std.ci* edi;
-        edi = ((std.ci*)(((byte*)_Newnode) + 16));
-        fmq(((ATL.ad*)(((byte*)edi) + 4)));
+        std.ci* value;
+        value = ((std.ci*)(((byte*)_Newnode) + 16));
+        fmq(((ATL.ad*)(((byte*)value) + 4)));
         delete((void*)_Newnode);
     }
 
@@ -760,33 +760,33 @@ internal partial class Module1
     ///strDbPath: ATL::CString*
     internal static unsafe int dpp(CPOETObjectIdxParser* i, ATL.ad* strDbPath)
     {
-        int eax;
+        int result;
         // The helper's bool result is turned into 1 or 0 for callers expecting an int.
         if (dht(((CMappingDbHelper*)(((byte*)i) + 100)), strDbPath))
         {
-            eax = 1;
+            result = 1;
         }
         else
         {
-            eax = 0;
+            result = 0;
         }
-        return eax;
+        return result;
     }
 
     /// Return Type: int
     ///i: CPOETObjectIdxParser*
     internal static unsafe int dpq(CPOETObjectIdxParser* i)
     {
-        int eax;
+        int result;
         if (dhv(((CMappingDbHelper*)(((byte*)i) + 100))))
         {
-            eax = 1;
+            result = 1;
         }
         else
         {
-            eax = 0;
+            result = 0;
         }
-        return eax;
+        return result;
     }
 
     internal static unsafe int dpr(CPOETObjectIdxParser* i, std.ht* pVecPDMapping)
@@ -1284,37 +1284,37 @@ internal partial class Module1
 
     internal static unsafe void dsb(std.fy* i, std.go* _Rootnode)
     {
-        std.go* ebp;
-        ebp = _Rootnode;
+        std.go* node;
+        node = _Rootnode;
         // Same erase pattern as dlu: recurse right, loop left, stop at the nil flag in byte 13.
         // These nodes own nothing else, so only the node memory is freed.
         if ((*(((sbyte*)_Rootnode) + 13) == 0))
         {
             do
             {
-                dsb(i, ((std.go*)(*((int*)(((byte*)ebp) + 8)))));
-                ebp = ((std.go*)(*(int*)ebp));
+                dsb(i, ((std.go*)(*((int*)(((byte*)node) + 8)))));
+                node = ((std.go*)(*(int*)node));
                 delete((void*)_Rootnode);
-                _Rootnode = ebp;
+                _Rootnode = node;
             }
-            while ((*(((sbyte*)ebp) + 13) == 0));
+            while ((*(((sbyte*)node) + 13) == 0));
         }
     }
 
     internal static unsafe void dsd(std.fz* i, std.gq* _Rootnode)
     {
-        std.gq* ebp;
-        ebp = _Rootnode;
+        std.gq* node;
+        node = _Rootnode;
         if ((*(((sbyte*)_Rootnode) + 13) == 0))
         {
             do
             {
-                dsd(i, ((std.gq*)(*((int*)(((byte*)ebp) + 8)))));
-                ebp = ((std.gq*)(*(int*)ebp));
+                dsd(i, ((std.gq*)(*((int*)(((byte*)node) + 8)))));
+                node = ((std.gq*)(*(int*)node));
                 delete((void*)_Rootnode);
-                _Rootnode = ebp;
+                _Rootnode = node;
             }
-            while ((*(((sbyte*)ebp) + 13) == 0));
+            while ((*(((sbyte*)node) + 13) == 0));
         }
     }
 
@@ -1323,20 +1323,20 @@ internal partial class Module1
         if ((*(int*)i != 0))
         {
             fml((std._Container_base0*)i);
-            std.bg* edi;
-            std.bg* ebp;
-            ebp = ((std.bg*)(*((int*)(((byte*)i) + 4))));
-            edi = ((std.bg*)(*(int*)i));
+            std.bg* element;
+            std.bg* last;
+            last = ((std.bg*)(*((int*)(((byte*)i) + 4))));
+            element = ((std.bg*)(*(int*)i));
             // Each 48-byte element is destroyed before the block is freed, since the block's
             // delete runs no element destructors.
-            if ((edi != ebp))
+            if ((element != last))
             {
                 do
                 {
-                    dnr(edi, 0);
-                    edi = ((std.bg*)(((byte*)edi) + 48));
+                    dnr(element, 0);
+                    element = ((std.bg*)(((byte*)element) + 48));
                 }
-                while ((edi != ebp));
+                while ((element != last));
             }
             delete((void*)*(int*)i);
             *(int*)i = 0;
@@ -1359,16 +1359,16 @@ internal partial class Module1
 
     internal static unsafe void dso(std.fs* i, ATL.ad* _First, ATL.ad* _Last)
     {
-        ATL.ad* ebp;
-        ebp = _First;
+        ATL.ad* element;
+        element = _First;
         if ((_First != _Last))
         {
             do
             {
-                fmq(ebp);
-                ebp = ((ATL.ad*)(((byte*)ebp) + 4));
+                fmq(element);
+                element = ((ATL.ad*)(((byte*)element) + 4));
             }
-            while ((ebp != _Last));
+            while ((element != _Last));
         }
     }
 
@@ -1394,12 +1394,12 @@ internal partial class Module1
 
     internal static unsafe void dss(std.fu* i, uint _Count)
     {
-        ushort* eax;
+        ushort* newLast;
         // Pops _Count 2-byte elements by moving last back _Count * 2 bytes. Nothing is destroyed
         // and the count is not checked against the size, so callers must not pop more than the
         // vector holds.
-        eax = ((ushort*)(*((int*)(((byte*)i) + 4)) - ((int)((_Count << 1)))));
-        *((int*)(((byte*)i) + 4)) = ((int)(eax));
+        newLast = ((ushort*)(*((int*)(((byte*)i) + 4)) - ((int)((_Count << 1)))));
+        *((int*)(((byte*)i) + 4)) = ((int)(newLast));
     }
 
     internal static unsafe void dsv(std.fu* i)
@@ -1459,16 +1459,16 @@ internal partial class Module1
 
     internal static unsafe void dtq(std.fv* i, std.ft* _First, std.ft* _Last)
     {
-        std.ft* ebp;
-        ebp = _First;
+        std.ft* element;
+        element = _First;
         if ((_First != _Last))
         {
             do
             {
-                drt(ebp);
-                ebp = ((std.ft*)(((byte*)ebp) + 12));
+                drt(element);
+                element = ((std.ft*)(((byte*)element) + 12));
             }
-            while ((ebp != _Last));
+            while ((element != _Last));
         }
     }
 
@@ -1489,9 +1489,9 @@ internal partial class Module1
         // The vector is cleared before the range is assigned. Its capacity is kept, so short
         // assignments need no reallocation.
         dqa(i);
-        std.forward_iterator_tag eax;
-        std.random_access_iterator_tag ecx;
-        eax = ecx;
-        duq(i, _First, _Last, eax);
+        std.forward_iterator_tag forwardTag;
+        std.random_access_iterator_tag randomAccessTag;
+        forwardTag = randomAccessTag;
+        duq(i, _First, _Last, forwardTag);
     }
 }
