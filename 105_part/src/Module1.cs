@@ -713,7 +713,7 @@ internal partial class Module1
         // example, 65536 * 65536 = 4294967296 exceeds the limit and returns null. pvMemory is then
         // neither freed nor resized, so the caller still owns it.
         byteCount = ((ulong)(nCount)) * ((ulong)(nSize));
-        if ((byteCount <= 4294967295))
+        if ((byteCount <= uint.MaxValue))
         {
             size = ((uint)(byteCount));
         }
