@@ -372,7 +372,7 @@ internal partial class Module1
 	/// <summary>
 	/// Placement counterpart of the above. It frees nothing.
 	/// </summary>
-	internal static unsafe void delete(void* A_0, void* A_1)
+	internal static unsafe void delete(void* pointer, void* place)
 	{
 	}
 
@@ -383,16 +383,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int HRESULT_FROM_WIN32(uint x)
 	{
-		uint num;
+		uint hr;
 		if ((int)x <= 0)
 		{
-			num = x;
+			hr = x;
 		}
 		else
 		{
-			num = (x & 65535) | 2147942400u;
+			hr = (x & 65535) | 2147942400u;
 		}
-		return (int)num;
+		return (int)hr;
 	}
 
 	internal unsafe static char* wmemmove(char* _S1, char* _S2, uint _N)
@@ -407,25 +407,25 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int acs(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
-		if (num > uint.MaxValue)
+		ulong product = (ulong)iLeft * (ulong)iRight;
+		if (product > uint.MaxValue)
 		{
 			// Example: 65536 × 65536 = 2^32, which exceeds `uint.MaxValue`, so this branch is
 			// taken.
 			return HRESULT_FROM_WIN32(534u);
 		}
-		*piResult = (uint)num;
+		*piResult = (uint)product;
 		return 0;
 	}
 
 	internal unsafe static int act(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
-		if (num > uint.MaxValue)
+		ulong product = (ulong)iLeft * (ulong)iRight;
+		if (product > uint.MaxValue)
 		{
 			return HRESULT_FROM_WIN32(534u);
 		}
-		*piResult = (uint)num;
+		*piResult = (uint)product;
 		return 0;
 	}
 
@@ -457,16 +457,16 @@ internal partial class Module1
 		if (beg((_RTL_CRITICAL_SECTION*)h, 0u, 0u) == 0)
 		{
 			uint lastError = GetLastError();
-			uint num;
+			uint hr;
 			if ((int)lastError <= 0)
 			{
-				num = lastError;
+				hr = lastError;
 			}
 			else
 			{
-				num = (lastError & 65535) | 2147942400u;
+				hr = (lastError & 65535) | 2147942400u;
 			}
-			result = (int)num;
+			result = (int)hr;
 		}
 		return result;
 	}
@@ -520,12 +520,12 @@ internal partial class Module1
 	internal unsafe static char* adn(CComBSTR* h)
 	{
 		// A null string copies to null without allocating.
-		uint num = (uint)(*(int*)((byte*)h + 0));
-		if (num == 0u)
+		uint bstr = (uint)(*(int*)((byte*)h + 0));
+		if (bstr == 0u)
 		{
 			return null;
 		}
-		return SysAllocStringByteLen(*(sbyte**)((byte*)h + 0), SysStringByteLen((char*)num));
+		return SysAllocStringByteLen(*(sbyte**)((byte*)h + 0), SysStringByteLen((char*)bstr));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -538,14 +538,14 @@ internal partial class Module1
 	internal unsafe static CComVariant* aev(CComVariant* h, CComVariant* varSrc)
 	{
 		*(short*)((byte*)h + 0) = 0;
-		int num = VariantCopy((tagVARIANT*)h, (tagVARIANT*)varSrc);
+		int hr = VariantCopy((tagVARIANT*)h, (tagVARIANT*)varSrc);
 		// On failure the variant is left holding an error value (type 10, with the HRESULT stored
 		// at offset 8), and the failure is then thrown.
-		if (num < 0)
+		if (hr < 0)
 		{
 			*(short*)((byte*)h + 0) = 10;
-			*(int*)((byte*)h + 8) = num;
-			acv(num);
+			*(int*)((byte*)h + 8) = hr;
+			acv(hr);
 		}
 		return h;
 	}
@@ -557,12 +557,12 @@ internal partial class Module1
 
 	internal unsafe static void aex(CComVariant* h, tagVARIANT* pSrc)
 	{
-		int num = VariantCopy((tagVARIANT*)h, pSrc);
-		if (num < 0)
+		int hr = VariantCopy((tagVARIANT*)h, pSrc);
+		if (hr < 0)
 		{
 			*(short*)((byte*)h + 0) = 10;
-			*(int*)((byte*)h + 8) = num;
-			acv(num);
+			*(int*)((byte*)h + 8) = hr;
+			acv(hr);
 		}
 	}
 
@@ -640,13 +640,13 @@ internal partial class Module1
 		// Moves the key, options and transaction manager out of the source and clears the source,
 		// so the key is closed only once.
 		HKEY__* hKEY__ = *(HKEY__**)((byte*)key + 0);
-		uint num = (uint)(*(int*)((byte*)key + 4));
+		uint options = (uint)(*(int*)((byte*)key + 4));
 		CAtlTransactionManager* ptr = *(CAtlTransactionManager**)((byte*)key + 8);
 		*(HKEY__**)((byte*)key + 0) = null;
 		*(int*)((byte*)key + 4) = 0;
 		*(int*)((byte*)key + 8) = 0;
 		*(HKEY__**)((byte*)h + 0) = hKEY__;
-		*(int*)((byte*)h + 4) = (int)num;
+		*(int*)((byte*)h + 4) = (int)options;
 		*(void**)((byte*)h + 8) = ptr;
 		return h;
 	}
@@ -705,14 +705,14 @@ internal partial class Module1
 		return _hypot(__unnamed000, __unnamed001);
 	}
 
-	internal unsafe static void agk(CWinFormsControlSite* h, object A_0, EventArgs A_1)
+	internal unsafe static void agk(CWinFormsControlSite* h, object sender, EventArgs e)
 	{
 		// The control site lies 236 bytes before the pointer passed in, and the event handler
 		// moves back to it.
 		bfa((CWinFormsControlSite*)((byte*)h - 236));
 	}
 
-	internal unsafe static void agl(CWinFormsControlSite* h, object A_0, EventArgs A_1)
+	internal unsafe static void agl(CWinFormsControlSite* h, object sender, EventArgs e)
 	{
 		bew((COleControlSite*)((byte*)h - 236));
 	}
@@ -747,7 +747,7 @@ internal partial class Module1
 		*(char*)((byte*)_Left + 0) = (char)(*(short*)((byte*)_Right + 0));
 	}
 
-	internal unsafe static void agq(_Iterator_base0* h, void* A_0)
+	internal unsafe static void agq(_Iterator_base0* h, void* _Parent)
 	{
 	}
 
@@ -760,7 +760,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ds* agu(ds* h, ds* A_0)
+	internal unsafe static ds* agu(ds* h, ds* _Right)
 	{
 		return h;
 	}
@@ -771,7 +771,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static dt* agw(dt* h, dt* A_0)
+	internal unsafe static dt* agw(dt* h, dt* _Right)
 	{
 		return h;
 	}
@@ -950,14 +950,14 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static CAFRADBI* aia(CAFRADBI* h, CAFRADBI* A_0)
+	internal unsafe static CAFRADBI* aia(CAFRADBI* h, CAFRADBI* _Right)
 	{
-		*((byte*)h + 4) = *((byte*)A_0 + 4);
+		*((byte*)h + 4) = *((byte*)_Right + 4);
 		// Copies the byte at offset 4, the string at 8, the version at 32 and the byte at 36. The
 		// string copy skips self-assignment.
-		aju((gg*)((byte*)h + 8), (gg*)((byte*)A_0 + 8));
-		*(int*)((byte*)h + 32) = *(int*)((byte*)A_0 + 32);
-		*((byte*)h + 36) = *((byte*)A_0 + 36);
+		aju((gg*)((byte*)h + 8), (gg*)((byte*)_Right + 8));
+		*(int*)((byte*)h + 32) = *(int*)((byte*)_Right + 32);
+		*((byte*)h + 36) = *((byte*)_Right + 36);
 		return h;
 	}
 
@@ -995,16 +995,16 @@ internal partial class Module1
 	internal unsafe static bool ReadAFRADBVersionNew(char* dbn, int* version)
 	{
 		// Takes a null-terminated UTF-16 report name. An empty name skips the read.
-		string text = new string(dbn);
-		if (text != null && text.Length > 0)
+		string reportName = new string(dbn);
+		if (reportName != null && reportName.Length > 0)
 		{
-			DataTable dataTable = GetTableData(text, "DBVersion", "", "DBVersion", false);
+			DataTable dataTable = GetTableData(reportName, "DBVersion", "", "DBVersion", false);
 			if (null == dataTable)
 			{
 				return false;
 			}
 			int count = dataTable.Rows.Count;
-			int num = 0;
+			int row = 0;
 			// Every row overwrites `*version`, so the last row wins. If the column is missing, the
 			// result is -1. If there are no rows, `*version` is left unchanged.
 			if (0 < count)
@@ -1013,15 +1013,15 @@ internal partial class Module1
 				{
 					if (ContainColumn("Version", dataTable))
 					{
-						*version = (int)Convert.ToSingle(dataTable.Rows[num]["Version"]);
+						*version = (int)Convert.ToSingle(dataTable.Rows[row]["Version"]);
 					}
 					else
 					{
 						*version = -1;
 					}
-					num++;
+					row++;
 				}
-				while (num < count);
+				while (row < count);
 			}
 			dataTable.Clear();
 		}
@@ -1066,18 +1066,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ajh(bo* str1, char* psz2)
+	internal unsafe static bool ajh(bo* left, char* psz2)
 	{
-		int num;
-		if (beu(str1, psz2) == 0)
+		int differs;
+		if (beu(left, psz2) == 0)
 		{
-			num = 0;
+			differs = 0;
 		}
 		else
 		{
-			num = 1;
+			differs = 1;
 		}
-		return (byte)num != 0;
+		return (byte)differs != 0;
 	}
 
 	internal unsafe static eq* aji(eq* h)
@@ -1097,10 +1097,10 @@ internal partial class Module1
 	{
 		// The buffer is freed only if it was allocated. The length and capacity are always reset
 		// to 0.
-		uint num = (uint)(*(int*)((byte*)h + 0));
-		if (num != 0)
+		uint buffer = (uint)(*(int*)((byte*)h + 0));
+		if (buffer != 0)
 		{
-			free((void*)num);
+			free((void*)buffer);
 			*(char**)((byte*)h + 0) = null;
 		}
 		*(int*)((byte*)h + 4) = 0;
@@ -1217,7 +1217,7 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRABusArcFlash* dest = *(AFRABusArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
@@ -1226,11 +1226,11 @@ internal partial class Module1
 			}
 			// If the copy throws, the `finally` runs cleanup on the slot, and the end pointer is
 			// not advanced.
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1261,18 +1261,18 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRAPDArcFlash* dest = *(AFRAPDArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
 			{
 				aix(dest, source);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1303,18 +1303,18 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRASeqOfOperArcFlash* dest = *(AFRASeqOfOperArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
 			{
 				aja(dest, source);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1497,7 +1497,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void all(dx* h, AFRABusArcFlash* A_0, AFRABusArcFlash* A_1)
+	internal unsafe static void all(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 	}
 
@@ -1521,7 +1521,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alp(dy* h, AFRAPDArcFlash* A_0, AFRAPDArcFlash* A_1)
+	internal unsafe static void alp(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 	}
 
@@ -1545,7 +1545,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alt(ed* h, AFRASeqOfOperArcFlash* A_0, AFRASeqOfOperArcFlash* A_1)
+	internal unsafe static void alt(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 	}
 
@@ -1609,9 +1609,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ame(bo* str1, bo* str2)
+	internal unsafe static bool ame(bo* left, bo* right)
 	{
-		return beu(str1, bek((ep*)str2)) < 0;
+		return beu(left, bek((ep*)right)) < 0;
 	}
 
 	internal unsafe static bo* amh(gd* h, ef* _Val)
@@ -1724,29 +1724,29 @@ internal partial class Module1
 		// The proposed capacity is the current capacity plus half of it. For example, 10 becomes
 		// 15. If that would pass the maximum, the proposal becomes 0 and the requested count is
 		// used instead.
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
-		uint num2 = num >> 1;
-		uint num3;
-		if (11422785u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (11422785u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hd* ani(hd* h)
@@ -1772,29 +1772,29 @@ internal partial class Module1
 
 	internal unsafe static uint anm(dy* h, uint _Count)
 	{
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
-		uint num2 = num >> 1;
-		uint num3;
-		if (11184810u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (11184810u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hh* anp(hh* h)
@@ -1820,29 +1820,29 @@ internal partial class Module1
 
 	internal unsafe static uint ant(ed* h, uint _Count)
 	{
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
-		uint num2 = num >> 1;
-		uint num3;
-		if (153391689u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (153391689u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hl* anw(hl* h)
@@ -2167,7 +2167,7 @@ internal partial class Module1
 		return (ha**)(*(byte**)((byte*)h + 0) + 8);
 	}
 
-	internal unsafe static hb* apy(hb* h, gz* A_0)
+	internal unsafe static hb* apy(hb* h, gz* _Al)
 	{
 		*(void**)((byte*)h + 0) = null;
 		*(int*)((byte*)h + 4) = 0;
@@ -2573,18 +2573,18 @@ internal partial class Module1
 	internal unsafe static void aso(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2594,18 +2594,18 @@ internal partial class Module1
 	internal unsafe static void asp(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2620,18 +2620,18 @@ internal partial class Module1
 	internal unsafe static void asr(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2641,18 +2641,18 @@ internal partial class Module1
 	internal unsafe static void ass(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2667,18 +2667,18 @@ internal partial class Module1
 	internal unsafe static void asu(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2688,18 +2688,18 @@ internal partial class Module1
 	internal unsafe static void asv(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2747,18 +2747,18 @@ internal partial class Module1
 	internal unsafe static void ath(gw* h, char** _Ptr, char** n)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2889,18 +2889,18 @@ internal partial class Module1
 	internal unsafe static void atr(hy* h, ha** _Ptr, ha** n)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3092,18 +3092,18 @@ internal partial class Module1
 	internal unsafe static void avn(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3118,18 +3118,18 @@ internal partial class Module1
 	internal unsafe static void avp(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3144,18 +3144,18 @@ internal partial class Module1
 	internal unsafe static void avr(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3170,18 +3170,18 @@ internal partial class Module1
 	internal unsafe static void avt(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3196,18 +3196,18 @@ internal partial class Module1
 	internal unsafe static void avv(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3222,18 +3222,18 @@ internal partial class Module1
 	internal unsafe static void avx(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3274,18 +3274,18 @@ internal partial class Module1
 	internal unsafe static void awe(gu* _Al, char** _Ptr, char** h)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3297,7 +3297,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awh(AFRABusArcFlash* A_0, AFRABusArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awh(AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		return nonscalar_ptr_iterator_tag;
@@ -3316,7 +3316,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awi(AFRAPDArcFlash* A_0, AFRAPDArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awi(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		return nonscalar_ptr_iterator_tag;
@@ -3335,7 +3335,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awj(AFRASeqOfOperArcFlash* A_0, AFRASeqOfOperArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awj(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		return nonscalar_ptr_iterator_tag;
@@ -3362,18 +3362,18 @@ internal partial class Module1
 	internal unsafe static void awl(ic* _Al, ha** _Ptr, ha** h)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3423,18 +3423,18 @@ internal partial class Module1
 	internal unsafe static void awy(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* _Val)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3444,18 +3444,18 @@ internal partial class Module1
 	internal unsafe static void awz(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* _Val)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3465,18 +3465,18 @@ internal partial class Module1
 	internal unsafe static void axa(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* _Val)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3594,7 +3594,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool axx(gu* A_0, gu* A_1)
+	internal unsafe static bool axx(gu* _Left, gu* _Right)
 	{
 		return true;
 	}
@@ -3617,18 +3617,18 @@ internal partial class Module1
 	internal unsafe static void ayb(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3638,18 +3638,18 @@ internal partial class Module1
 	internal unsafe static void ayc(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3659,18 +3659,18 @@ internal partial class Module1
 	internal unsafe static void ayd(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3739,18 +3739,18 @@ internal partial class Module1
 	internal unsafe static void ayp(gu* h, char** _Ptr, char** n)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3775,18 +3775,18 @@ internal partial class Module1
 	internal unsafe static void ayu(ic* h, ha** _Ptr, ha** n)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3939,7 +3939,7 @@ internal partial class Module1
 	internal unsafe static void azx(ku* h, ee* _Ptr, ee* n)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -3947,11 +3947,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)n + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)n + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3961,18 +3961,18 @@ internal partial class Module1
 	internal unsafe static void baa(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3982,18 +3982,18 @@ internal partial class Module1
 	internal unsafe static void bab(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4003,18 +4003,18 @@ internal partial class Module1
 	internal unsafe static void bac(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4044,18 +4044,18 @@ internal partial class Module1
 	internal unsafe static void bah(ku* h, kl** _Ptr, kl** n)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4074,18 +4074,18 @@ internal partial class Module1
 	internal unsafe static void bak(kw* h, gr** _Ptr, gr** n)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4135,20 +4135,20 @@ internal partial class Module1
 	/// <summary>
 	/// Runs cleanup on the element, and frees its memory only when bit 0 of the flag is set.
 	/// </summary>
-	internal unsafe static void* bao(AFRABusArcFlash* h, uint A_0)
+	internal unsafe static void* bao(AFRABusArcFlash* h, uint deleteFlags)
 	{
 		ait(h);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)h);
 		}
 		return h;
 	}
 
-	internal unsafe static void* bap(AFRAPDArcFlash* h, uint A_0)
+	internal unsafe static void* bap(AFRAPDArcFlash* h, uint deleteFlags)
 	{
 		aiy(h);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)h);
 		}
@@ -4158,7 +4158,7 @@ internal partial class Module1
 	internal unsafe static void bar(ky* _Al, ee* _Ptr, ee* h)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -4166,11 +4166,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)h + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)h + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4185,18 +4185,18 @@ internal partial class Module1
 	internal unsafe static void bav(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4211,18 +4211,18 @@ internal partial class Module1
 	internal unsafe static void bax(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4237,18 +4237,18 @@ internal partial class Module1
 	internal unsafe static void baz(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4263,18 +4263,18 @@ internal partial class Module1
 	internal unsafe static void bbb(ky* _Al, kl** _Ptr, kl** h)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4293,18 +4293,18 @@ internal partial class Module1
 	internal unsafe static void bbe(la* _Al, gr** _Ptr, gr** h)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4318,7 +4318,7 @@ internal partial class Module1
 	internal unsafe static void bbg(ky* h, ee* _Ptr, ee* n)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -4326,11 +4326,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)n + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)n + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4340,18 +4340,18 @@ internal partial class Module1
 	internal unsafe static void bbj(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4361,18 +4361,18 @@ internal partial class Module1
 	internal unsafe static void bbk(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4382,18 +4382,18 @@ internal partial class Module1
 	internal unsafe static void bbl(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4403,18 +4403,18 @@ internal partial class Module1
 	internal unsafe static void bbm(ky* h, kl** _Ptr, kl** n)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4428,18 +4428,18 @@ internal partial class Module1
 	internal unsafe static void bbo(la* h, gr** _Ptr, gr** n)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4512,31 +4512,31 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool bcc()
 	{
-		int num;
+		int hasReason;
 		// A reason of `uint.MaxValue` means none has been recorded. In that case this returns
 		// true, as it also does for any reason other than 0 or 1.
 		if (__native_dllmain_reason == uint.MaxValue)
 		{
-			num = 0;
+			hasReason = 0;
 		}
 		else
 		{
-			num = 1;
+			hasReason = 1;
 		}
-		if ((byte)num == 0)
+		if ((byte)hasReason == 0)
 		{
 			return true;
 		}
-		int num2;
+		int otherReason;
 		if (__native_dllmain_reason != 1 && __native_dllmain_reason != 0)
 		{
-			num2 = 1;
+			otherReason = 1;
 		}
 		else
 		{
-			num2 = 0;
+			otherReason = 0;
 		}
-		return (byte)num2 != 0;
+		return (byte)otherReason != 0;
 	}
 
 	internal static void bcd(Exception innerException, Exception nestedException)
@@ -4683,9 +4683,9 @@ internal partial class Module1
 		{
 			// The counter is decremented before `bdd` runs, but `bdf` runs only when this call
 			// brought the count to zero.
-			bool flag = Interlocked.Decrement(ref abz) == 0;
+			bool lastUnload = Interlocked.Decrement(ref abz) == 0;
 			bdd();
-			if (flag)
+			if (lastUnload)
 			{
 				bdf();
 			}
@@ -4701,9 +4701,9 @@ internal partial class Module1
 		{
 			// On a failed load, undoes the count taken in `bdk` and runs the same exit path as
 			// `bdg`. Any exception from that cleanup is rethrown together with the original one.
-			int num = ((Interlocked.Decrement(ref abz) != 0) ? 1 : 0);
+			int othersRemain = ((Interlocked.Decrement(ref abz) != 0) ? 1 : 0);
 			bdd();
-			if (num == 0)
+			if (othersRemain == 0)
 			{
 				bdf();
 			}
@@ -4736,8 +4736,8 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal unsafe static void bdk(LanguageSupport* h)
 	{
-		bool flag = false;
-		// The increment sits in a constrained `finally`, so the counter and `flag` change
+		bool counted = false;
+		// The increment sits in a constrained `finally`, so the counter and `counted` change
 		// together. The catch blocks then roll back only an increment that really happened.
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
@@ -4750,13 +4750,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref abz);
-				flag = true;
+				counted = true;
 			}
 			bdc(h);
 		}
 		catch (Exception innerException)
 		{
-			if (flag)
+			if (counted)
 			{
 				bdh(h, innerException);
 			}
@@ -4766,7 +4766,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
 				bdh(h, null);
 			}
@@ -4965,33 +4965,33 @@ internal partial class Module1
 						{
 							// Tries to double the block, adding at most 2048 bytes. For example,
 							// 32 entries give 128 bytes, so the new block is 256 bytes.
-							uint num2 = *__pexit_list_size * 4;
-							uint num3;
-							if (num2 < 2048)
+							uint oldBytes = *__pexit_list_size * 4;
+							uint extraBytes;
+							if (oldBytes < 2048)
 							{
-								num3 = num2;
+								extraBytes = oldBytes;
 							}
 							else
 							{
-								num3 = 2048u;
+								extraBytes = 2048u;
 							}
-							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(num2 + num3)));
+							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(oldBytes + extraBytes)));
 							end = (delegate*<void>*)((byte*)newBlock.ToPointer() + used);
 							begin = (delegate*<void>*)newBlock.ToPointer();
-							uint num5 = *__pexit_list_size;
-							uint num6;
+							uint oldCount = *__pexit_list_size;
+							uint extraCount;
 							// The recorded capacity grows by the old count, capped at 512 entries,
 							// so it stays in step with the bytes added above. For example, 32
 							// entries become 64.
-							if (512 < num5)
+							if (512 < oldCount)
 							{
-								num6 = 512u;
+								extraCount = 512u;
 							}
 							else
 							{
-								num6 = num5;
+								extraCount = oldCount;
 							}
-							*__pexit_list_size = num5 + num6;
+							*__pexit_list_size = oldCount + extraCount;
 						}
 						catch (OutOfMemoryException)
 						{
@@ -5031,7 +5031,7 @@ internal partial class Module1
 	internal unsafe static int _initatexit_m()
 	{
 		bool flag = true;
-		int num = 0;
+		int result = 0;
 		if (beb() == flag)
 		{
 			// Both exit lists start as 128 bytes, which is 32 pointer-sized slots. This matches
@@ -5042,9 +5042,9 @@ internal partial class Module1
 			acm = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
 			acn = acm;
 			acl = 32u;
-			num = 1;
+			result = 1;
 		}
-		return num;
+		return result;
 	}
 
 	[SecurityCritical]
