@@ -297,18 +297,18 @@ internal partial class Module1
         NativeLayouts.BpmNode** _Ptr2 = _Ptr;
         // The flag becomes true only after the store finishes, so the finally block does its
         // cleanup only when the store throws.
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Src;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -317,18 +317,18 @@ internal partial class Module1
     internal unsafe static void AssignBpuRangeGuarded(NativeLayouts.ListNodeRebindAllocator* _Al, NativeLayouts.BpuNode** _Ptr, NativeLayouts.BpuNode** _Src)
     {
         NativeLayouts.BpuNode** _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Src;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -337,18 +337,18 @@ internal partial class Module1
     internal unsafe static void AssignBqeRangeGuarded(NativeLayouts.SetNodeRebindAllocator* _Al, NativeLayouts.BqeNode** _Ptr, NativeLayouts.BqeNode** _Src)
     {
         NativeLayouts.BqeNode** _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Src;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -724,18 +724,18 @@ internal partial class Module1
         LFRABusDataStru* _Ptr2 = _Ptr;
         // The flag is set only after the copy returns, so the finally block runs its cleanup only
         // when nyn throws.
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyn(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -751,18 +751,18 @@ internal partial class Module1
     internal unsafe static void ConstructBusRangeCopy(NativeLayouts.BqyNode* _Al, LFRABusDataStru* _Ptr, LFRABusDataStru* _Src)
     {
         LFRABusDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyn(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -779,18 +779,18 @@ internal partial class Module1
     internal unsafe static void ConstructXfmr3RangeGuarded(NativeLayouts.Xfmr3DataRebindAllocator* _Al, LFRAXfmr3DataStru* _Ptr, LFRAXfmr3DataStru* _Src)
     {
         LFRAXfmr3DataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyq(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -803,18 +803,18 @@ internal partial class Module1
     internal unsafe static void ConstructXfmr3RangeCopy(NativeLayouts.Xfmr3DataRebindAllocator* _Al, LFRAXfmr3DataStru* _Ptr, LFRAXfmr3DataStru* _Src)
     {
         LFRAXfmr3DataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyq(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -839,18 +839,18 @@ internal partial class Module1
     internal unsafe static void ConstructXfmr2RangeGuarded(NativeLayouts.Xfmr2DataRebindAllocator* _Al, LFRAXfmr2DataStru* _Ptr, LFRAXfmr2DataStru* _Src)
     {
         LFRAXfmr2DataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyr(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -863,18 +863,18 @@ internal partial class Module1
     internal unsafe static void ConstructXfmr2RangeCopy(NativeLayouts.Xfmr2DataRebindAllocator* _Al, LFRAXfmr2DataStru* _Ptr, LFRAXfmr2DataStru* _Src)
     {
         LFRAXfmr2DataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 nyr(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -895,18 +895,18 @@ internal partial class Module1
     internal unsafe static void ConstructCableLineRangeGuarded(NativeLayouts.CableLineRebindAllocator* _Al, LFRACableLineDataStru* _Ptr, LFRACableLineDataStru* _Src)
     {
         LFRACableLineDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ogp(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -919,18 +919,18 @@ internal partial class Module1
     internal unsafe static void ConstructCableLineRangeCopy(NativeLayouts.CableLineRebindAllocator* _Al, LFRACableLineDataStru* _Ptr, LFRACableLineDataStru* _Src)
     {
         LFRACableLineDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ogp(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -946,18 +946,18 @@ internal partial class Module1
     internal unsafe static void ConstructReactorRangeGuarded(NativeLayouts.ReactorRebindAllocator* _Al, LFRAReactorDataStru* _Ptr, LFRAReactorDataStru* _Src)
     {
         LFRAReactorDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ogx(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -970,18 +970,18 @@ internal partial class Module1
     internal unsafe static void ConstructReactorRangeCopy(NativeLayouts.ReactorRebindAllocator* _Al, LFRAReactorDataStru* _Ptr, LFRAReactorDataStru* _Src)
     {
         LFRAReactorDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ogx(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1002,18 +1002,18 @@ internal partial class Module1
     internal unsafe static void ConstructImpedanceRangeGuarded(NativeLayouts.ImpedanceRebindAllocator* _Al, LFRAImpedanceDataStru* _Ptr, LFRAImpedanceDataStru* _Src)
     {
         LFRAImpedanceDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ohf(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1026,18 +1026,18 @@ internal partial class Module1
     internal unsafe static void ConstructImpedanceRangeCopy(NativeLayouts.ImpedanceRebindAllocator* _Al, LFRAImpedanceDataStru* _Ptr, LFRAImpedanceDataStru* _Src)
     {
         LFRAImpedanceDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ohf(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1058,18 +1058,18 @@ internal partial class Module1
     internal unsafe static void ConstructEqCableRangeGuarded(NativeLayouts.EqCableRebindAllocator* _Al, LFRAEqCableDataStru* _Ptr, LFRAEqCableDataStru* _Src)
     {
         LFRAEqCableDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ohw(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1082,18 +1082,18 @@ internal partial class Module1
     internal unsafe static void ConstructEqCableRangeCopy(NativeLayouts.EqCableRebindAllocator* _Al, LFRAEqCableDataStru* _Ptr, LFRAEqCableDataStru* _Src)
     {
         LFRAEqCableDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 ohw(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1114,18 +1114,18 @@ internal partial class Module1
     internal unsafe static void ConstructLoadSourceRangeGuarded(NativeLayouts.LoadSourceRebindAllocator* _Al, LFLoadSourceDataStru* _Ptr, LFLoadSourceDataStru* _Src)
     {
         LFLoadSourceDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 oie(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1138,18 +1138,18 @@ internal partial class Module1
     internal unsafe static void ConstructLoadSourceRangeCopy(NativeLayouts.LoadSourceRebindAllocator* _Al, LFLoadSourceDataStru* _Ptr, LFLoadSourceDataStru* _Src)
     {
         LFLoadSourceDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 oie(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1165,18 +1165,18 @@ internal partial class Module1
     internal unsafe static void ConstructSvcRangeGuarded(NativeLayouts.SvcRebindAllocator* _Al, LFRASVCDataStru* _Ptr, LFRASVCDataStru* _Src)
     {
         LFRASVCDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 oim(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }
@@ -1189,18 +1189,18 @@ internal partial class Module1
     internal unsafe static void ConstructSvcRangeCopy(NativeLayouts.SvcRebindAllocator* _Al, LFRASVCDataStru* _Ptr, LFRASVCDataStru* _Src)
     {
         LFRASVCDataStru* _Ptr2 = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 oim(_Ptr, _Src);
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 Module1.delete(_Ptr2, _Ptr);
             }

@@ -61,12 +61,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TryMultiplyUInt32(uint* piResult, uint iLeft, uint iRight)
     {
-        ulong int64 = (ulong)iLeft * (ulong)iRight;
+        ulong product = (ulong)iLeft * (ulong)iRight;
         // On overflow, *piResult is left untouched and a failing HRESULT is returned, so callers
         // must check the result before reading the output.
-        if (int64 > (ulong)uint.MaxValue)
+        if (product > (ulong)uint.MaxValue)
             return -2147024362;
-        *piResult = (uint)int64;
+        *piResult = (uint)product;
         return 0;
     }
 
@@ -88,22 +88,22 @@ internal partial class Module1
 
     internal static unsafe int EnterCriticalSectionChecked(CComCriticalSection* b)
     {
-        int num1 = 0;
+        int result = 0;
         // A zero return is treated as failure, and the thread's last error is converted with the
         // same rule as HRESULT_FROM_WIN32. Success returns 0.
         if (Module1.rit((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0)
         {
             uint lastError = Module1.GetLastError();
-            uint num2;
+            uint hr;
             // The sign test must run before the masking, so that a value that is already a
             // negative HRESULT is not re-wrapped.
             if ((int)lastError <= 0)
-                num2 = lastError;
+                hr = lastError;
             else
-                num2 = lastError & (uint)ushort.MaxValue | 2147942400U;
-            num1 = (int)num2;
+                hr = lastError & (uint)ushort.MaxValue | 2147942400U;
+            result = (int)hr;
         }
-        return num1;
+        return result;
     }
 
     internal static unsafe int DestroyCriticalSection(CComCriticalSection* b)
@@ -146,10 +146,10 @@ internal partial class Module1
     {
         // Negative HRESULTs are turned into MFC exceptions. Success codes, including positive
         // ones, return quietly.
-        int num = Module1.VariantClear((tagVARIANT*)b);
-        if (num >= 0)
+        int hr = Module1.VariantClear((tagVARIANT*)b);
+        if (hr >= 0)
             return;
-        Module1.ThrowOleError(num);
+        Module1.ThrowOleError(hr);
     }
 
     internal static unsafe void AssignStringManager(CNilStringData* b, IAtlStringMgr* pMgr) => *(long*)b = (long)pMgr;
