@@ -108,19 +108,19 @@ namespace ZENREREL.Converts
 
         public bool CIMToNorritixMapping()
         {
-            bool flag = false;
+            bool mapped = false;
 
             // A null model returns false, and no output file is written.
             if (cim == null)
-                return flag;
+                return mapped;
 
             //just to make sure we have create the required object
             if (Helper.CIMTONorritixElemementMap.Count == 0)
-                return flag;
+                return mapped;
 
             // Once the map has entries the result is true, even when every CIM list is empty. In
             // that case the written file holds only the project header set in InitProps.
-            flag = true;
+            mapped = true;
 
             foreach (System.Collections.DictionaryEntry item in Helper.CIMTONorritixElemementMap)
             {
@@ -535,7 +535,7 @@ namespace ZENREREL.Converts
             // The file is written only after every map entry has been processed, so the lists are
             // complete when serialized. StreamWriter replaces any existing file at the path.
             CreateNORRITIXXml();
-            return flag;
+            return mapped;
         }
 
         /// <summary>

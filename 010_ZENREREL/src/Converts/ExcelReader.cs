@@ -134,15 +134,15 @@ namespace ZENREREL.Converts
             {
                 DictionaryEntry ATElemProp;
                 ATElemProp = new DictionaryEntry();
-                object o1 = fuseDT.Rows[i][0];
-                if (o1 != null)
+                object cell = fuseDT.Rows[i][0];
+                if (cell != null)
                 {
-                    ATElemProp.Key = o1.ToString();
+                    ATElemProp.Key = cell.ToString();
                 }
-                o1 = fuseDT.Rows[i][1];
-                if (o1 != null)
+                cell = fuseDT.Rows[i][1];
+                if (cell != null)
                 {
-                    ATElemProp.Value = o1.ToString();
+                    ATElemProp.Value = cell.ToString();
                 }                
                 // A repeated name in column 0 makes Add throw. Nothing here catches it, so loading
                 // stops, and tables filled from earlier sheets stay replaced.

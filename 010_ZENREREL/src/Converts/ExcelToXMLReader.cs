@@ -135,19 +135,19 @@ namespace ZENREREL.Converts
             {
                 DictionaryEntry ATElemProp;
                 ATElemProp = new DictionaryEntry();
-                object o1 = fuseDT.Rows[i][1];
-                if (o1 != null && !string.IsNullOrEmpty(o1.ToString()))
+                object keyCell = fuseDT.Rows[i][1];
+                if (keyCell != null && !string.IsNullOrEmpty(keyCell.ToString()))
                 {
-                    if (o1 != null)
+                    if (keyCell != null)
                     {
-                        ATElemProp.Key = o1.ToString();
+                        ATElemProp.Key = keyCell.ToString();
                     }
-                    object o2 = fuseDT.Rows[i][4];
-                    if (o2 != null && !string.IsNullOrEmpty(o2.ToString()))
+                    object valueCell = fuseDT.Rows[i][4];
+                    if (valueCell != null && !string.IsNullOrEmpty(valueCell.ToString()))
                     {
-                        if (o2 != null)
+                        if (valueCell != null)
                         {
-                            ATElemProp.Value = o2.ToString();
+                            ATElemProp.Value = valueCell.ToString();
                         }
                         // A repeated key in column 1 throws and aborts the whole conversion.
                         ht.Add(ATElemProp.Key, ATElemProp.Value);
