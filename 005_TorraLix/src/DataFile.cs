@@ -1000,8 +1000,8 @@ namespace TorraLix
             this.ugWorksheets.UpdateData();
 
             System.Data.DataTable dt = m_dsXchgParams.Tables[XchgParamTables.Worksheets.ToString()];
-            string s1 = m_GU.stringReader(this.ugWorksheets.ActiveRow.Cells[WSColumns.WorksheetName.ToString()].Value);
-            string s2 = m_GU.stringReader(this.ugWorksheets.ActiveRow.Cells[WSColumns.WorksheetType.ToString()].Value);
+            string worksheetName = m_GU.stringReader(this.ugWorksheets.ActiveRow.Cells[WSColumns.WorksheetName.ToString()].Value);
+            string worksheetType = m_GU.stringReader(this.ugWorksheets.ActiveRow.Cells[WSColumns.WorksheetType.ToString()].Value);
             bool isDataXActive = (bool)this.ugWorksheets.ActiveRow.Cells[WSColumns.SkipDataImport.ToString()].Value;
             // The grid row index is used as the DataTable row index. This holds only while the
             // grid shows the table rows in their stored order.
