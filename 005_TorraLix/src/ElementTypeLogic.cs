@@ -353,36 +353,36 @@ namespace TorraLix
             // last group. The cast below relies on top-level rows being group-by rows.
             this.ugElementTypes.Rows[this.ugElementTypes.Rows.FilteredInRowCount - 1].Activate();
             UltraGridGroupByRow activeRow = (UltraGridGroupByRow)this.ugElementTypes.ActiveRow;
-            UltraGridRow row3 = activeRow.GetChild(ChildRow.Last);
-            row3.Cells[ETLogicCols.ColCaption.ToString()].Activate();
+            UltraGridRow lastChild = activeRow.GetChild(ChildRow.Last);
+            lastChild.Cells[ETLogicCols.ColCaption.ToString()].Activate();
         }
 
         private int getLogicID()
         {
-            int num;
+            int logicID;
             // Adding while a condition row is active gives the new row that row's logic ID.
             // Otherwise a fresh ID is taken, one above the highest for this worksheet, type and
             // element.
             if ((this.ugElementTypes.ActiveRow != null) && !(this.ugElementTypes.ActiveRow is UltraGridGroupByRow))
             {
-                num = -1;
+                logicID = -1;
                 if (this.ugElementTypes.ActiveRow != null)
                 {
                     if (this.ugElementTypes.ActiveRow is UltraGridGroupByRow)
                     {
                         UltraGridGroupByRow row = (UltraGridGroupByRow)this.ugElementTypes.ActiveRow;
-                        num = this.m_GU.intReader(row.Value);
+                        logicID = this.m_GU.intReader(row.Value);
                     }
                     else
                     {
-                        num = this.m_GU.intReader(this.ugElementTypes.ActiveRow.Cells[ETLogicCols.LogicID.ToString()].Value);
+                        logicID = this.m_GU.intReader(this.ugElementTypes.ActiveRow.Cells[ETLogicCols.LogicID.ToString()].Value);
                     }
-                    return num;
+                    return logicID;
                 }
                 if (this.ugElementTypes.Rows.FilteredInRowCount == 0)
                 {
-                    num = 1;
-                    return num;
+                    logicID = 1;
+                    return logicID;
                 }
                 using (RowEnumerator enumerator = this.ugElementTypes.Rows.GetEnumerator())
                 {
@@ -391,20 +391,20 @@ namespace TorraLix
                         UltraGridRow current = enumerator.Current;
                         if (current is UltraGridGroupByRow)
                         {
-                            num = this.m_GU.intReader(((UltraGridGroupByRow)current).Value);
+                            logicID = this.m_GU.intReader(((UltraGridGroupByRow)current).Value);
                         }
                     }
                 }
-                return num;
+                return logicID;
             }
             // This filter mirrors the grid filter in setFilterConditions, so IDs are numbered per
             // worksheet, type and element. The literal column names must match the ETLogicCols
             // names.
-            string str = string.Format("WorksheetName='{0}' AND InternalType='{1}' AND NORRITIXElement='{2}'", escapeFilterValue(this.m_wsName), escapeFilterValue(this.m_wsType), escapeFilterValue(this.cboElement.Text));
-            object itemValue = this.m_dtETLogic.Compute("Max(LogicID)", str);
+            string filter = string.Format("WorksheetName='{0}' AND InternalType='{1}' AND NORRITIXElement='{2}'", escapeFilterValue(this.m_wsName), escapeFilterValue(this.m_wsType), escapeFilterValue(this.cboElement.Text));
+            object itemValue = this.m_dtETLogic.Compute("Max(LogicID)", filter);
             // Example: existing IDs 1 and 3 for this combination give 4.
-            num = this.m_GU.intReader(itemValue) + 1;
-            return num;
+            logicID = this.m_GU.intReader(itemValue) + 1;
+            return logicID;
         }
 
         private static string escapeFilterValue(string value)
