@@ -405,7 +405,7 @@ internal partial class Module1
 	/// Multiplies in 64 bits so that a 32-bit overflow can be detected. On overflow it returns the
 	/// HRESULT for arithmetic overflow (Win32 534) and leaves `*piResult` unchanged.
 	/// </summary>
-	internal unsafe static int acs(uint* piResult, uint iLeft, uint iRight)
+	internal unsafe static int AtlMultiplyUInt32(uint* piResult, uint iLeft, uint iRight)
 	{
 		ulong product = (ulong)iLeft * (ulong)iRight;
 		if (product > uint.MaxValue)
@@ -418,7 +418,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int act(uint* piResult, uint iLeft, uint iRight)
+	internal unsafe static int UIntMult(uint* piResult, uint iLeft, uint iRight)
 	{
 		ulong product = (ulong)iLeft * (ulong)iRight;
 		if (product > uint.MaxValue)
@@ -429,12 +429,12 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void acu(uint dwExceptionCode, uint dwExceptionFlags)
+	internal unsafe static void RaiseWin32Exception(uint dwExceptionCode, uint dwExceptionFlags)
 	{
 		RaiseException(dwExceptionCode, dwExceptionFlags, 0u, null);
 	}
 
-	internal static void acv(int hr)
+	internal static void ThrowOleError(int hr)
 	{
 		// This value is E_OUTOFMEMORY, which is raised as a memory exception. Every other HRESULT
 		// becomes an OLE exception.
@@ -445,11 +445,11 @@ internal partial class Module1
 		AfxThrowOleException(hr);
 	}
 
-	internal unsafe static void acx(CComCriticalSection* h)
+	internal unsafe static void ConstructCriticalSection(CComCriticalSection* h)
 	{
 	}
 
-	internal unsafe static int acy(CComCriticalSection* h)
+	internal unsafe static int InitCriticalSection(CComCriticalSection* h)
 	{
 		int result = 0;
 		// A zero return means failure. The thread's last error is then converted to an HRESULT in
@@ -471,25 +471,25 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int acz(CComCriticalSection* h)
+	internal unsafe static int TermCriticalSection(CComCriticalSection* h)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)h);
 		return 0;
 	}
 
-	internal unsafe static HINSTANCE__* ada(CAtlBaseModule* h)
+	internal unsafe static HINSTANCE__* GetModuleInstance(CAtlBaseModule* h)
 	{
 		// Reads the instance handle stored 4 bytes into the module object.
 		return *(HINSTANCE__**)((byte*)h + 4);
 	}
 
-	internal unsafe static void* ade(CWin32Heap* h, uint nBytes)
+	internal unsafe static void* HeapAllocate(CWin32Heap* h, uint nBytes)
 	{
 		// The heap handle sits 4 bytes into the object. Allocation and free use flags 0.
 		return HeapAlloc(*(void**)((byte*)h + 4), 0u, nBytes);
 	}
 
-	internal unsafe static void adf(CWin32Heap* h, void* p)
+	internal unsafe static void HeapRelease(CWin32Heap* h, void* p)
 	{
 		// Freeing null is a no-op.
 		if (p != null)
@@ -498,26 +498,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint adh(CWin32Heap* h, void* p)
+	internal unsafe static uint HeapGetSize(CWin32Heap* h, void* p)
 	{
 		return HeapSize(*(void**)((byte*)h + 4), 0u, p);
 	}
 
 	[SpecialName]
-	internal unsafe static CComBSTR* adm(CComBSTR* h, CComBSTR* src)
+	internal unsafe static CComBSTR* CopyConstructBstr(CComBSTR* h, CComBSTR* src)
 	{
 		// The copy is made first, so a non-null source that yields a null copy can be reported as
 		// out of memory.
-		char* ptr = adn(src);
+		char* ptr = CloneBstr(src);
 		*(char**)((byte*)h + 0) = ptr;
 		if (*(int*)((byte*)src + 0) != 0 && ptr == null)
 		{
-			acv(-2147024882);
+			ThrowOleError(-2147024882);
 		}
 		return h;
 	}
 
-	internal unsafe static char* adn(CComBSTR* h)
+	internal unsafe static char* CloneBstr(CComBSTR* h)
 	{
 		// A null string copies to null without allocating.
 		uint bstr = (uint)(*(int*)((byte*)h + 0));
@@ -529,13 +529,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ado(CComBSTR* h)
+	internal unsafe static bool IsBstrEmpty(CComBSTR* h)
 	{
 		return *(int*)((byte*)h + 0) == 0;
 	}
 
 	[SpecialName]
-	internal unsafe static CComVariant* aev(CComVariant* h, CComVariant* varSrc)
+	internal unsafe static CComVariant* CopyConstructVariant(CComVariant* h, CComVariant* varSrc)
 	{
 		*(short*)((byte*)h + 0) = 0;
 		int hr = VariantCopy((tagVARIANT*)h, (tagVARIANT*)varSrc);
@@ -545,24 +545,24 @@ internal partial class Module1
 		{
 			*(short*)((byte*)h + 0) = 10;
 			*(int*)((byte*)h + 8) = hr;
-			acv(hr);
+			ThrowOleError(hr);
 		}
 		return h;
 	}
 
-	internal unsafe static int aew(CComVariant* h, tagVARIANT* pSrc)
+	internal unsafe static int CopyVariant(CComVariant* h, tagVARIANT* pSrc)
 	{
 		return VariantCopy((tagVARIANT*)h, pSrc);
 	}
 
-	internal unsafe static void aex(CComVariant* h, tagVARIANT* pSrc)
+	internal unsafe static void CopyVariantOrThrow(CComVariant* h, tagVARIANT* pSrc)
 	{
 		int hr = VariantCopy((tagVARIANT*)h, pSrc);
 		if (hr < 0)
 		{
 			*(short*)((byte*)h + 0) = 10;
 			*(int*)((byte*)h + 8) = hr;
-			acv(hr);
+			ThrowOleError(hr);
 		}
 	}
 
@@ -570,7 +570,7 @@ internal partial class Module1
 	/// Initializes the shared empty-string block with a reference count of 2 and a zero-length,
 	/// null-terminated buffer.
 	/// </summary>
-	internal unsafe static CNilStringData* aez(CNilStringData* h)
+	internal unsafe static CNilStringData* InitNilStringData(CNilStringData* h)
 	{
 		*(int*)((byte*)h + 0) = 0;
 		*(int*)((byte*)h + 12) = 2;
@@ -581,13 +581,13 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void afa(CNilStringData* h, IAtlStringMgr* pMgr)
+	internal unsafe static void AssignStringManager(CNilStringData* h, IAtlStringMgr* pMgr)
 	{
 		*(IAtlStringMgr**)((byte*)h + 0) = pMgr;
 	}
 
 	[SpecialName]
-	internal unsafe static CFileTimeSpan* afb(CFileTimeSpan* h, CFileTimeSpan* span)
+	internal unsafe static CFileTimeSpan* AssignTimeSpan(CFileTimeSpan* h, CFileTimeSpan* span)
 	{
 		*(long*)((byte*)h + 0) = *(long*)((byte*)span + 0);
 		return h;
@@ -599,20 +599,20 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static CArchive* afc(CArchive* h, CArchive* arSrc)
+	internal unsafe static CArchive* AssignArchive(CArchive* h, CArchive* arSrc)
 	{
 		bem((bo*)((byte*)h + 20));
 		return h;
 	}
 
 	[SpecialName]
-	internal unsafe static CDumpContext* afd(CDumpContext* h, CDumpContext* dcSrc)
+	internal unsafe static CDumpContext* AssignDumpContext(CDumpContext* h, CDumpContext* dcSrc)
 	{
 		return h;
 	}
 
 	[SpecialName]
-	internal unsafe static CHandle* afe(CHandle* n, CHandle* h)
+	internal unsafe static CHandle* MoveHandle(CHandle* n, CHandle* h)
 	{
 		// Moves the handle out of the source, which is left null, so only one object ever owns it.
 		void* ptr = *(void**)((byte*)h + 0);
@@ -621,12 +621,12 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void aff(CHandle* n, void* h)
+	internal unsafe static void AttachHandle(CHandle* n, void* h)
 	{
 		*(void**)((byte*)n + 0) = h;
 	}
 
-	internal unsafe static void* afg(CHandle* h)
+	internal unsafe static void* DetachHandle(CHandle* h)
 	{
 		// Detaches the handle. The caller takes ownership, and this object no longer closes it.
 		void* result = *(void**)((byte*)h + 0);
@@ -635,7 +635,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static CRegKey* afq(CRegKey* h, CRegKey* key)
+	internal unsafe static CRegKey* MoveRegKey(CRegKey* h, CRegKey* key)
 	{
 		// Moves the key, options and transaction manager out of the source and clears the source,
 		// so the key is closed only once.
@@ -651,7 +651,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static HKEY__* afr(CRegKey* h)
+	internal unsafe static HKEY__* DetachRegKey(CRegKey* h)
 	{
 		HKEY__* result = *(HKEY__**)((byte*)h + 0);
 		*(void**)((byte*)h + 0) = null;
@@ -660,14 +660,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void afs(CRegKey* h, HKEY__* hKey)
+	internal unsafe static void AttachRegKey(CRegKey* h, HKEY__* hKey)
 	{
 		*(void**)((byte*)h + 0) = hKey;
 		*(int*)((byte*)h + 4) = 0;
 		*(void**)((byte*)h + 8) = null;
 	}
 
-	internal unsafe static int afu(_ATL_WIN_MODULE70* pWinModule)
+	internal unsafe static int InitWinModule(_ATL_WIN_MODULE70* pWinModule)
 	{
 		// Rejects a null module, or one whose first field is not 44, with E_INVALIDARG.
 		if (pWinModule == null)
@@ -679,22 +679,22 @@ internal partial class Module1
 			return -2147024809;
 		}
 		*(int*)((byte*)pWinModule + 28) = 0;
-		return acy((CComCriticalSection*)((byte*)pWinModule + 4));
+		return InitCriticalSection((CComCriticalSection*)((byte*)pWinModule + 4));
 	}
 
-	internal unsafe static IAtlStringMgr* agc(CAtlStringMgr* h)
+	internal unsafe static IAtlStringMgr* AsStringManager(CAtlStringMgr* h)
 	{
 		return (IAtlStringMgr*)h;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool agd()
+	internal unsafe static bool IsGlobalStateReady()
 	{
 		afx();
 		return true;
 	}
 
-	internal unsafe static void agh()
+	internal unsafe static void MarkGlobalStateReady()
 	{
 		afx();
 		xg = true;
@@ -718,7 +718,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static exception_ptr* agm(exception_ptr* h, exception_ptr* _Rhs)
+	internal unsafe static exception_ptr* AssignExceptionPtr(exception_ptr* h, exception_ptr* _Rhs)
 	{
 		__ExceptionPtrCopy(h, _Rhs);
 		return h;
@@ -728,7 +728,7 @@ internal partial class Module1
 	/// A zero count returns the destination without calling `memmove`. Otherwise the count is in
 	/// UTF-16 units and is doubled to bytes.
 	/// </summary>
-	internal unsafe static char* ago(char* _First1, char* _First2, uint _Count)
+	internal unsafe static char* CopyChars(char* _First1, char* _First2, uint _Count)
 	{
 		char* result;
 		if (_Count == 0)
@@ -742,7 +742,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void agp(char* _Left, char* _Right)
+	internal unsafe static void AssignChar(char* _Left, char* _Right)
 	{
 		*(char*)((byte*)_Left + 0) = (char)(*(short*)((byte*)_Right + 0));
 	}
@@ -780,7 +780,7 @@ internal partial class Module1
 	/// Copies the 16 string members, each 4 bytes apart, one by one, then copies the trailing
 	/// integer at offset 64.
 	/// </summary>
-	internal unsafe static WokrPermitElemStru* agy(WokrPermitElemStru* h, WokrPermitElemStru* right)
+	internal unsafe static WokrPermitElemStru* AssignPermitElement(WokrPermitElemStru* h, WokrPermitElemStru* right)
 	{
 		beo((bo*)h, (bo*)right);
 		beo((bo*)((byte*)h + 4), (bo*)((byte*)right + 4));
@@ -830,7 +830,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void ahg(CAFRADBI* h, int version)
+	internal unsafe static void SetDbVersion(CAFRADBI* h, int version)
 	{
 		*(int*)((byte*)h + 32) = version;
 	}
@@ -950,7 +950,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static CAFRADBI* aia(CAFRADBI* h, CAFRADBI* _Right)
+	internal unsafe static CAFRADBI* AssignDatabase(CAFRADBI* h, CAFRADBI* _Right)
 	{
 		*((byte*)h + 4) = *((byte*)_Right + 4);
 		// Copies the byte at offset 4, the string at 8, the version at 32 and the byte at 36. The
@@ -1030,43 +1030,43 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void aig(char* dbn, AFRAHeadr* headr)
+	internal unsafe static void ReadHeader(char* dbn, AFRAHeadr* headr)
 	{
 		ReadAFRAHeaderNew(dbn, headr);
 	}
 
-	internal unsafe static void aih(char* dbn, AFRAStudyCaseData* studyCase)
+	internal unsafe static void ReadStudyCase(char* dbn, AFRAStudyCaseData* studyCase)
 	{
 		ReadAFRAStudyCaseNew(dbn, studyCase);
 	}
 
-	internal unsafe static void ail(char* dbn, du* hrLevels)
+	internal unsafe static void ReadHRLevels(char* dbn, du* hrLevels)
 	{
 		ReadAFRAHRLevelsNew(dbn, hrLevels);
 	}
 
-	internal unsafe static void aiv(AFRABusPDArcFlashBase* h)
+	internal unsafe static void DestroyArcFlashBase(AFRABusPDArcFlashBase* h)
 	{
 		ben((bo*)((byte*)h + 4));
 	}
 
-	internal unsafe static void aiw(char* dbn, dx* busArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
+	internal unsafe static void ReadBusArcFlash(char* dbn, dx* busArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
 	{
 		ReadAFRABusArcFlashAllColumnsNew(dbn, busArcFlash, NoChkAnalyzerFlg);
 	}
 
-	internal unsafe static void aiz(char* dbn, dy* pdArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
+	internal unsafe static void ReadPdArcFlash(char* dbn, dy* pdArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
 	{
 		ReadAFRAPDArcFlashAllColumnsNew(dbn, pdArcFlash, NoChkAnalyzerFlg);
 	}
 
-	internal unsafe static void ajc(char* dbn, ed* seqOfOperREC)
+	internal unsafe static void ReadSeqOfOper(char* dbn, ed* seqOfOperREC)
 	{
 		ReadAFRASeqOfOperAFTableNew(dbn, seqOfOperREC);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ajh(bo* left, char* psz2)
+	internal unsafe static bool StringNotEqualsPsz(bo* left, char* psz2)
 	{
 		int differs;
 		if (beu(left, psz2) == 0)
@@ -1080,7 +1080,7 @@ internal partial class Module1
 		return (byte)differs != 0;
 	}
 
-	internal unsafe static eq* aji(eq* h)
+	internal unsafe static eq* InitSimpleArray(eq* h)
 	{
 		*(char**)((byte*)h + 0) = null;
 		*(int*)((byte*)h + 4) = 0;
@@ -1088,12 +1088,12 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static int ajj(eq* h)
+	internal unsafe static int GetSimpleArraySize(eq* h)
 	{
 		return *(int*)((byte*)h + 4);
 	}
 
-	internal unsafe static void ajk(eq* h)
+	internal unsafe static void ClearSimpleArray(eq* h)
 	{
 		// The buffer is freed only if it was allocated. The length and capacity are always reset
 		// to 0.
@@ -1107,7 +1107,7 @@ internal partial class Module1
 		*(int*)((byte*)h + 8) = 0;
 	}
 
-	internal unsafe static ushort* ajl(eq* h, int nIndex)
+	internal unsafe static ushort* GetSimpleArrayAt(eq* h, int nIndex)
 	{
 		// An index outside [0, length) raises an array-bounds structured exception instead of
 		// returning a pointer. Each element is 2 bytes.
@@ -1191,7 +1191,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void aka(dx* h, AFRABusArcFlash* _Val)
+	internal unsafe static void PushBackBus(dx* h, AFRABusArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRABusArcFlash* source;
@@ -1238,13 +1238,13 @@ internal partial class Module1
 		*(int*)((byte*)h + 4) += 376;
 	}
 
-	internal unsafe static void akb(dy* h, AFRAPDArcFlash* _Val)
+	internal unsafe static void PushBackPd(dy* h, AFRAPDArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRAPDArcFlash* source;
 		if ((byte*)_Val < last && *(byte**)((byte*)h + 0) <= (byte*)_Val)
 		{
-			// Does the same as `aka`, with 384-byte elements.
+			// Does the same as `PushBackBus`, with 384-byte elements.
 			int index = (int)(((byte*)_Val - *(byte**)((byte*)h + 0)) / 384);
 			if (last == *(byte**)((byte*)h + 8))
 			{
@@ -1280,13 +1280,13 @@ internal partial class Module1
 		*(int*)((byte*)h + 4) += 384;
 	}
 
-	internal unsafe static void akc(ed* h, AFRASeqOfOperArcFlash* _Val)
+	internal unsafe static void PushBackSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRASeqOfOperArcFlash* source;
 		if ((byte*)_Val < last && *(byte**)((byte*)h + 0) <= (byte*)_Val)
 		{
-			// Does the same as `aka`, with 28-byte elements.
+			// Does the same as `PushBackBus`, with 28-byte elements.
 			int index = (int)(((byte*)_Val - *(byte**)((byte*)h + 0)) / 28);
 			if (last == *(byte**)((byte*)h + 8))
 			{
@@ -1324,9 +1324,9 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static gk* akd(gk* h)
+	internal unsafe static gk* AllocateGcHandle(gk* h)
 	{
-		// Allocates a GC handle with no target. It must later be freed exactly once by `ake`,
+		// Allocates a GC handle with no target. It must later be freed exactly once by `FreeGcHandle`,
 		// which also clears the stored pointer.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)((byte*)h + 0) = value.ToPointer();
@@ -1335,7 +1335,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void ake(gk* h)
+	internal unsafe static void FreeGcHandle(gk* h)
 	{
 		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1383,7 +1383,7 @@ internal partial class Module1
 		delete(*(void**)((byte*)h + 0));
 	}
 
-	internal unsafe static IAtlStringMgr* ako()
+	internal unsafe static IAtlStringMgr* GetStringManager()
 	{
 		return AfxGetStringManager();
 	}
@@ -1481,7 +1481,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool alj(dx* h, AFRABusArcFlash* _Ptr)
+	internal unsafe static bool InsideBus(dx* h, AFRABusArcFlash* _Ptr)
 	{
 		bool result;
 		// True only for a pointer in the half-open range from the first element to the end
@@ -1497,7 +1497,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void all(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
+	internal unsafe static void OrphanRangeBus(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 	}
 
@@ -1507,7 +1507,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool aln(dy* h, AFRAPDArcFlash* _Ptr)
+	internal unsafe static bool InsidePd(dy* h, AFRAPDArcFlash* _Ptr)
 	{
 		bool result;
 		if ((byte*)_Ptr >= *(byte**)((byte*)h + 4) || *(byte**)((byte*)h + 0) > (byte*)_Ptr)
@@ -1521,7 +1521,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alp(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
+	internal unsafe static void OrphanRangePd(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 	}
 
@@ -1531,7 +1531,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool alr(ed* h, AFRASeqOfOperArcFlash* _Ptr)
+	internal unsafe static bool InsideSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _Ptr)
 	{
 		bool result;
 		if ((byte*)_Ptr >= *(byte**)((byte*)h + 4) || *(byte**)((byte*)h + 0) > (byte*)_Ptr)
@@ -1545,7 +1545,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alt(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
+	internal unsafe static void OrphanRangeSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 	}
 
@@ -1609,7 +1609,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ame(bo* left, bo* right)
+	internal unsafe static bool StringLessThan(bo* left, bo* right)
 	{
 		return beu(left, bek((ep*)right)) < 0;
 	}
@@ -1629,12 +1629,12 @@ internal partial class Module1
 		return (ef*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static uint aml(gg* h)
+	internal unsafe static uint GetStringSize(gg* h)
 	{
 		return *(uint*)((byte*)h + 16);
 	}
 
-	internal unsafe static void amm(gg* h, uint _Newsize)
+	internal unsafe static void SetStringEnd(gg* h, uint _Newsize)
 	{
 		*(int*)((byte*)h + 16) = (int)_Newsize;
 		char* ptr;
@@ -1701,25 +1701,25 @@ internal partial class Module1
 		return (eg*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static uint anb(dx* h)
+	internal unsafe static uint UnusedCapacityBus(dx* h)
 	{
 		// Number of free slots, from the end pointer to capacity, in 376-byte elements.
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 376);
 	}
 
-	internal unsafe static uint anc(dx* h)
+	internal unsafe static uint SizeBus(dx* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 376);
 	}
 
-	internal unsafe static uint ane(dx* h)
+	internal unsafe static uint MaxSizeBus(dx* h)
 	{
 		// This is the largest element count whose byte size fits in 32 bits: 4294967295 / 376 =
 		// 11422785.
 		return 11422785u;
 	}
 
-	internal unsafe static uint anf(dx* h, uint _Count)
+	internal unsafe static uint GrowToBus(dx* h, uint _Count)
 	{
 		// The proposed capacity is the current capacity plus half of it. For example, 10 becomes
 		// 15. If that would pass the maximum, the proposal becomes 0 and the requested count is
@@ -1754,23 +1754,23 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static uint anj(dy* h)
+	internal unsafe static uint UnusedCapacityPd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 384);
 	}
 
-	internal unsafe static uint ank(dy* h)
+	internal unsafe static uint SizePd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 384);
 	}
 
-	internal unsafe static uint anl(dy* h)
+	internal unsafe static uint MaxSizePd(dy* h)
 	{
 		// This is 4294967295 / 384, rounded down.
 		return 11184810u;
 	}
 
-	internal unsafe static uint anm(dy* h, uint _Count)
+	internal unsafe static uint GrowToPd(dy* h, uint _Count)
 	{
 		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
 		uint half = oldCapacity >> 1;
@@ -1802,23 +1802,23 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static uint anq(ed* h)
+	internal unsafe static uint UnusedCapacitySeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 28);
 	}
 
-	internal unsafe static uint anr(ed* h)
+	internal unsafe static uint SizeSeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 28);
 	}
 
-	internal unsafe static uint ans(ed* h)
+	internal unsafe static uint MaxSizeSeqOfOper(ed* h)
 	{
 		// This is 4294967295 / 28, rounded down.
 		return 153391689u;
 	}
 
-	internal unsafe static uint ant(ed* h, uint _Count)
+	internal unsafe static uint GrowToSeqOfOper(ed* h, uint _Count)
 	{
 		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
 		uint half = oldCapacity >> 1;
@@ -1893,7 +1893,7 @@ internal partial class Module1
 		return (gr**)((byte*)_Pnode + 8);
 	}
 
-	internal unsafe static uint aof(gg* h)
+	internal unsafe static uint StringMaxSize(gg* h)
 	{
 		// This is the largest character count allowed for these strings.
 		return 2147483646u;
@@ -1963,12 +1963,12 @@ internal partial class Module1
 		return (ha**)((byte*)_Pnode + 8);
 	}
 
-	internal unsafe static uint aou(dx* h)
+	internal unsafe static uint CapacityBus(dx* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
 	}
 
-	internal unsafe static void aov(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
+	internal unsafe static void DestroyRangeBus(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 		AFRABusArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -1987,7 +1987,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRABusArcFlash* aox(hd* h, uint _Count)
+	internal unsafe static AFRABusArcFlash* AllocateBus(hd* h, uint _Count)
 	{
 		void* result = null;
 		// A zero count returns null without reporting a failure.
@@ -2008,22 +2008,22 @@ internal partial class Module1
 		return (AFRABusArcFlash*)result;
 	}
 
-	internal unsafe static void aoy(hd* h, AFRABusArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocateBus(hd* h, AFRABusArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint aoz(hd* h)
+	internal unsafe static uint AllocatorMaxSizeBus(hd* h)
 	{
 		return 11422785u;
 	}
 
-	internal unsafe static uint apa(dy* h)
+	internal unsafe static uint CapacityPd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
 	}
 
-	internal unsafe static void apb(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
+	internal unsafe static void DestroyRangePd(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 		AFRAPDArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2042,7 +2042,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRAPDArcFlash* apd(hh* h, uint _Count)
+	internal unsafe static AFRAPDArcFlash* AllocatePd(hh* h, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -2060,22 +2060,22 @@ internal partial class Module1
 		return (AFRAPDArcFlash*)result;
 	}
 
-	internal unsafe static void ape(hh* h, AFRAPDArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocatePd(hh* h, AFRAPDArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint apf(hh* h)
+	internal unsafe static uint AllocatorMaxSizePd(hh* h)
 	{
 		return 11184810u;
 	}
 
-	internal unsafe static uint apg(ed* h)
+	internal unsafe static uint CapacitySeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
 	}
 
-	internal unsafe static void aph(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
+	internal unsafe static void DestroyRangeSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 		AFRASeqOfOperArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2094,7 +2094,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRASeqOfOperArcFlash* apj(hl* h, uint _Count)
+	internal unsafe static AFRASeqOfOperArcFlash* AllocateSeqOfOper(hl* h, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -2112,12 +2112,12 @@ internal partial class Module1
 		return (AFRASeqOfOperArcFlash*)result;
 	}
 
-	internal unsafe static void apk(hl* h, AFRASeqOfOperArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocateSeqOfOper(hl* h, AFRASeqOfOperArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint apl(hl* h)
+	internal unsafe static uint AllocatorMaxSizeSeqOfOper(hl* h)
 	{
 		return 153391689u;
 	}
@@ -2372,7 +2372,7 @@ internal partial class Module1
 		return (ha*)result;
 	}
 
-	internal unsafe static int aqz(uint* ptResult, uint tLeft, uint tRight)
+	internal unsafe static int AtlAddUInt32(uint* ptResult, uint tLeft, uint tRight)
 	{
 		// A 32-bit unsigned add that reports overflow instead of wrapping. For example,
 		// `uint.MaxValue` + 1 fails.
@@ -2499,7 +2499,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static int arx(uint* ptResult, uint tLeft, uint tRight)
+	internal unsafe static int UIntAdd(uint* ptResult, uint tLeft, uint tRight)
 	{
 		if (uint.MaxValue - tLeft < tRight)
 		{
@@ -2509,7 +2509,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int ary(int* ptResult, int tLeft, int tRight)
+	internal unsafe static int AtlAddInt32(int* ptResult, int tLeft, int tRight)
 	{
 		// This overflow check is reliable only for a non-negative `tRight`.
 		if (2147483647 - tLeft < tRight)
@@ -2520,12 +2520,12 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void arz(eq* h)
+	internal unsafe static void DestroySimpleArray(eq* h)
 	{
-		ajk(h);
+		ClearSimpleArray(h);
 	}
 
-	internal static int asa(int n, uint nAlign)
+	internal static int AtlAlignUp(int n, uint nAlign)
 	{
 		// Rounds `n` up to a multiple of `nAlign`, which must be a power of two. For example, `n`
 		// = 13 with `nAlign` = 8 gives 16.
@@ -2765,7 +2765,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ati(sbyte* _Left, sbyte* _Right)
+	internal unsafe static void SwapChars(sbyte* _Left, sbyte* _Right)
 	{
 		sbyte c = *_Left;
 		*_Left = *_Right;
@@ -4135,7 +4135,7 @@ internal partial class Module1
 	/// <summary>
 	/// Runs cleanup on the element, and frees its memory only when bit 0 of the flag is set.
 	/// </summary>
-	internal unsafe static void* bao(AFRABusArcFlash* h, uint deleteFlags)
+	internal unsafe static void* DeleteBusArcFlash(AFRABusArcFlash* h, uint deleteFlags)
 	{
 		ait(h);
 		if ((deleteFlags & 1) != 0)
@@ -4145,7 +4145,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void* bap(AFRAPDArcFlash* h, uint deleteFlags)
+	internal unsafe static void* DeletePdArcFlash(AFRAPDArcFlash* h, uint deleteFlags)
 	{
 		aiy(h);
 		if ((deleteFlags & 1) != 0)
@@ -4483,7 +4483,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bbz()
+	internal static bool IsInDllMain()
 	{
 		int num;
 		if (__native_dllmain_reason == uint.MaxValue)
@@ -4498,19 +4498,19 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bca()
+	internal static bool IsInProcessAttach()
 	{
 		return (byte)((__native_dllmain_reason == 1) ? 1u : 0u) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcb()
+	internal static bool IsInProcessDetach()
 	{
 		return (byte)((__native_dllmain_reason == 0) ? 1u : 0u) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcc()
+	internal static bool IsSafeForManagedCode()
 	{
 		int hasReason;
 		// A reason of `uint.MaxValue` means none has been recorded. In that case this returns
@@ -4539,28 +4539,28 @@ internal partial class Module1
 		return (byte)otherReason != 0;
 	}
 
-	internal static void bcd(Exception innerException, Exception nestedException)
+	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
 		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
-	internal static void bce(string errorMessage)
+	internal static void ThrowModuleLoadException(string errorMessage)
 	{
 		throw new ModuleLoadException(errorMessage);
 	}
 
-	internal static void bce(string errorMessage, Exception innerException)
+	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
 		throw new ModuleLoadException(errorMessage, innerException);
 	}
 
-	internal static void bcf(EventHandler handler)
+	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
 		ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Guid bcg(_GUID* guid)
+	internal unsafe static Guid FromGuid(_GUID* guid)
 	{
 		// Rebuilds a managed `Guid` field by field from the native 16-byte layout: a 4-byte field,
 		// two 2-byte fields, then 8 single bytes.
@@ -4577,7 +4577,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcm()
+	internal static bool NeedsInitialization()
 	{
 		int num;
 		// True when one of two conditions holds: `bck()` is true and `abw` is not set, or `bcl()`
@@ -4594,7 +4594,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcn()
+	internal static bool NeedsUninitialization()
 	{
 		return abx;
 	}
@@ -4635,28 +4635,28 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void bcx(LanguageSupport* h)
+	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* h)
 	{
-		bdn((st*)h, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetLoadMessage((st*)h, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		bco();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdb(LanguageSupport* h)
+	internal unsafe static void InitializeUninitializer(LanguageSupport* h)
 	{
-		bdn((st*)h, "The C++ module failed to load during registration for the unload events.\n");
-		bcf(bdg);
+		SetLoadMessage((st*)h, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterModuleUninitializer(OnDomainUnload);
 	}
 
 	[SecurityCritical]
-	internal static void bdd()
+	internal static void UninitializeAppDomain()
 	{
 		_app_exit_callback();
 	}
 
 	[SecurityCritical]
-	internal unsafe static int bde(void* cookie)
+	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
 		abw = false;
@@ -4675,16 +4675,16 @@ internal partial class Module1
 	[SecurityCritical]
 	[PrePrepareMethod]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void bdg(object source, EventArgs arguments)
+	internal static void OnDomainUnload(object source, EventArgs arguments)
 	{
 		// Runs the exit callbacks at most once. `Interlocked.Exchange` on `abe` lets only the
 		// first unload event through, and only when `abo` is nonzero.
 		if (abo != 0 && Interlocked.Exchange(ref abe, 1) == 0)
 		{
-			// The counter is decremented before `bdd` runs, but `bdf` runs only when this call
+			// The counter is decremented before `UninitializeAppDomain` runs, but `bdf` runs only when this call
 			// brought the count to zero.
 			bool lastUnload = Interlocked.Decrement(ref abz) == 0;
-			bdd();
+			UninitializeAppDomain();
 			if (lastUnload)
 			{
 				bdf();
@@ -4695,14 +4695,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
-	internal unsafe static void bdh(LanguageSupport* h, Exception innerException)
+	internal unsafe static void CleanupAfterLoadFailure(LanguageSupport* h, Exception innerException)
 	{
 		try
 		{
-			// On a failed load, undoes the count taken in `bdk` and runs the same exit path as
-			// `bdg`. Any exception from that cleanup is rethrown together with the original one.
+			// On a failed load, undoes the count taken in `InitializeLanguageSupport` and runs the same exit path as
+			// `OnDomainUnload`. Any exception from that cleanup is rethrown together with the original one.
 			int othersRemain = ((Interlocked.Decrement(ref abz) != 0) ? 1 : 0);
-			bdd();
+			UninitializeAppDomain();
 			if (othersRemain == 0)
 			{
 				bdf();
@@ -4710,31 +4710,31 @@ internal partial class Module1
 		}
 		catch (Exception nestedException)
 		{
-			bcd(innerException, nestedException);
+			ThrowNestedModuleLoadException(innerException, nestedException);
 		}
 		catch
 		{
-			bcd(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
 	[SecurityCritical]
-	internal unsafe static LanguageSupport* bdi(LanguageSupport* h)
+	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* h)
 	{
-		bdl((st*)h);
+		AllocateMessageHandle((st*)h);
 		return h;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void bdj(LanguageSupport* h)
+	internal unsafe static void DestroyLanguageSupport(LanguageSupport* h)
 	{
-		bdm((st*)h);
+		FreeMessageHandle((st*)h);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void bdk(LanguageSupport* h)
+	internal unsafe static void InitializeLanguageSupport(LanguageSupport* h)
 	{
 		bool counted = false;
 		// The increment sits in a constrained `finally`, so the counter and `counted` change
@@ -4742,7 +4742,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			bdn((st*)h, "The C++ module failed to load.\n");
+			SetLoadMessage((st*)h, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -4758,25 +4758,25 @@ internal partial class Module1
 		{
 			if (counted)
 			{
-				bdh(h, innerException);
+				CleanupAfterLoadFailure(h, innerException);
 			}
-			// Every failure ends by throwing with the message most recently stored through `bdn`,
+			// Every failure ends by throwing with the message most recently stored through `SetLoadMessage`,
 			// which tells which load stage failed.
-			bce(bdo((st*)h), innerException);
+			ThrowModuleLoadException(GetLoadMessage((st*)h), innerException);
 		}
 		catch
 		{
 			if (counted)
 			{
-				bdh(h, null);
+				CleanupAfterLoadFailure(h, null);
 			}
-			bce(bdo((st*)h), null);
+			ThrowModuleLoadException(GetLoadMessage((st*)h), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static st* bdl(st* h)
+	internal unsafe static st* AllocateMessageHandle(st* h)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)((byte*)h + 0) = value.ToPointer();
@@ -4785,7 +4785,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdm(st* h)
+	internal unsafe static void FreeMessageHandle(st* h)
 	{
 		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -4795,7 +4795,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static st* bdn(st* h, string t)
+	internal unsafe static st* SetLoadMessage(st* h, string t)
 	{
 		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -4804,7 +4804,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string bdo(st* h)
+	internal unsafe static string GetLoadMessage(st* h)
 	{
 		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -4813,7 +4813,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ValueType bdp()
+	internal unsafe static ValueType GetLockHandle()
 	{
 		if (aco != null)
 		{
@@ -4826,7 +4826,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdq(object value)
+	internal unsafe static void SetLockObject(object value)
 	{
 		// The stored pointer is cleared before the new value is passed on.
 		aco = null;
@@ -4836,7 +4836,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bdu()
+	internal static bool IsLockInitialized()
 	{
 		int num;
 		if (bds() == null)
@@ -4852,13 +4852,13 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdv()
+	internal static void AddLockRef()
 	{
 		// The first caller creates the lock object and resets the reference count. Each later call
 		// only increments it.
-		if (!bdu())
+		if (!IsLockInitialized())
 		{
-			bdq(new object());
+			SetLockObject(new object());
 			acp = 0;
 		}
 		acp++;
@@ -4866,9 +4866,9 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdw()
+	internal static void ReleaseLockRef()
 	{
-		// The lock object is released when the last user calls this. Calls must pair with `bdv`,
+		// The lock object is released when the last user calls this. Calls must pair with `AddLockRef`,
 		// or the count goes wrong.
 		acp--;
 		if (acp == 0)
@@ -4879,14 +4879,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdx()
+	internal static void EnterLock()
 	{
 		Monitor.Enter(bds());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdy()
+	internal static void ExitLock()
 	{
 		Monitor.Exit(bds());
 	}
@@ -4894,14 +4894,14 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bdz()
+	internal static bool EnterGlobalLock()
 	{
-		// Returns true only if the lock was entered. Callers must call `bea` exactly when this
+		// Returns true only if the lock was entered. Callers must call `ExitGlobalLock` exactly when this
 		// returned true.
 		bool result = false;
-		if (bdu())
+		if (IsLockInitialized())
 		{
-			bdx();
+			EnterLock();
 			result = true;
 		}
 		return result;
@@ -4910,12 +4910,12 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bea()
+	internal static bool ExitGlobalLock()
 	{
 		bool result = false;
-		if (bdu())
+		if (IsLockInitialized())
 		{
-			bdy();
+			ExitLock();
 			result = true;
 		}
 		return result;
@@ -4924,17 +4924,17 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool beb()
+	internal static bool AllocateGlobalLock()
 	{
-		bdv();
-		return bdu();
+		AddLockRef();
+		return IsLockInitialized();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bec()
+	internal static void FreeGlobalLock()
 	{
-		bdw();
+		ReleaseLockRef();
 	}
 
 	[SecurityCritical]
@@ -4947,7 +4947,7 @@ internal partial class Module1
 		{
 			return -1;
 		}
-		if (bdz() == flag)
+		if (EnterGlobalLock() == flag)
 		{
 			try
 			{
@@ -5015,8 +5015,8 @@ internal partial class Module1
 			}
 			finally
 			{
-				// Releases the lock taken by `bdz` on every path, including failed growth.
-				bea();
+				// Releases the lock taken by `EnterGlobalLock` on every path, including failed growth.
+				ExitGlobalLock();
 			}
 			if (registered != null)
 			{
@@ -5032,7 +5032,7 @@ internal partial class Module1
 	{
 		bool flag = true;
 		int result = 0;
-		if (beb() == flag)
+		if (AllocateGlobalLock() == flag)
 		{
 			// Both exit lists start as 128 bytes, which is 32 pointer-sized slots. This matches
 			// the size of 32 set just after.
@@ -5052,7 +5052,7 @@ internal partial class Module1
 	internal unsafe static int _initatexit_app_domain()
 	{
 		bool flag = true;
-		if (beb() == flag)
+		if (AllocateGlobalLock() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
@@ -5065,7 +5065,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static ModuleHandle bee()
+	internal static ModuleHandle GetThisModuleHandle()
 	{
 		Type typeFromHandle = typeof(ThisModule);
 		Module module = typeFromHandle.Module;
@@ -5074,9 +5074,9 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static delegate*<void*> bef(delegate*<void*> methodToken)
+	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
-		ModuleHandle moduleHandle = bee();
+		ModuleHandle moduleHandle = GetThisModuleHandle();
 		// The function-pointer value is treated as a metadata token and resolved against this
 		// module.
 		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
