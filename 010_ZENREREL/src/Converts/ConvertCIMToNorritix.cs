@@ -136,13 +136,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinFuse.Count > 0)
                         {
-                            foreach (LordelinFuse item1 in cim.lordelinFuse)
+                            foreach (LordelinFuse cimDevice in cim.lordelinFuse)
                             {
                                 //create fuse object and assign values
-                                TalviRix.Fuse norritixFuse = GetNorritixDev(cimDevEnum, item1) as TalviRix.Fuse;
+                                TalviRix.Fuse norritixFuse = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.Fuse;
 
                                 //update cim element to NORRITIX element
-                                UpdateFuse(norritixFuse, item1);
+                                UpdateFuse(norritixFuse, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.FuseList.Add(norritixFuse);
@@ -155,13 +155,13 @@ namespace ZENREREL.Converts
 
                         if (cim.acLines.Count > 0)
                         {
-                            foreach (LordelinACLineSegment item1 in cim.acLines)
+                            foreach (LordelinACLineSegment cimDevice in cim.acLines)
                             {
                                 //create cable object and assign values
-                                TalviRix.Cable norritixCable = GetNorritixDev(cimDevEnum, item1) as TalviRix.Cable;
+                                TalviRix.Cable norritixCable = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.Cable;
 
                                 //update cim element to NORRITIX element
-                                UpdateCable(norritixCable, item1);
+                                UpdateCable(norritixCable, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.CableList.Add(norritixCable);
@@ -174,13 +174,13 @@ namespace ZENREREL.Converts
 
                         if (cim.busBarSections.Count > 0)
                         {
-                            foreach (LordelinBusbarSection item1 in cim.busBarSections)
+                            foreach (LordelinBusbarSection cimDevice in cim.busBarSections)
                             {
                                 //create Bus object and assign values
-                                TalviRix.Bus norritixBus = GetNorritixDev(cimDevEnum, item1) as TalviRix.Bus;
+                                TalviRix.Bus norritixBus = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.Bus;
 
                                 //update cim element to NORRITIX element
-                                UpdateBus(norritixBus, item1);
+                                UpdateBus(norritixBus, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.BusList.Add(norritixBus);
@@ -192,13 +192,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinInductionMotor.Count > 0)
                         {
-                            foreach (LordelinInductionMotorLoad item1 in cim.lordelinInductionMotor)
+                            foreach (LordelinInductionMotorLoad cimDevice in cim.lordelinInductionMotor)
                             {
                                 //create Induction Motor object and assign values
-                                TalviRix.InductionMotor norritixIndMotor = GetNorritixDev(cimDevEnum, item1) as TalviRix.InductionMotor;
+                                TalviRix.InductionMotor norritixIndMotor = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.InductionMotor;
 
                                 //update cim element to NORRITIX element
-                                UpdateIndMotor(norritixIndMotor, item1);
+                                UpdateIndMotor(norritixIndMotor, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.IndMotorList.Add(norritixIndMotor);
@@ -211,13 +211,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinEquivalentLoad.Count > 0)
                         {
-                            foreach (LordelinEquivalentLoad item1 in cim.lordelinEquivalentLoad)
+                            foreach (LordelinEquivalentLoad cimDevice in cim.lordelinEquivalentLoad)
                             {
                                 //create Equivalent Load object and assign values
-                                TalviRix.LumpedLoad norritixLumpedLoad = GetNorritixDev(cimDevEnum, item1) as TalviRix.LumpedLoad;
+                                TalviRix.LumpedLoad norritixLumpedLoad = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.LumpedLoad;
 
                                 //update cim element to NORRITIX element
-                                UpdateLumpedLoad(norritixLumpedLoad, item1);
+                                UpdateLumpedLoad(norritixLumpedLoad, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.LumpedLoadList.Add(norritixLumpedLoad);
@@ -230,13 +230,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinEnergyConsumer.Count > 0)
                         {
-                            foreach (LordelinEnergyConsumer item1 in cim.lordelinEnergyConsumer)
+                            foreach (LordelinEnergyConsumer cimDevice in cim.lordelinEnergyConsumer)
                             {
                                 //create Lumped Load object and assign values
-                                TalviRix.LumpedLoad norritixLumpedLoad = GetNorritixDev(cimDevEnum, item1) as TalviRix.LumpedLoad;
+                                TalviRix.LumpedLoad norritixLumpedLoad = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.LumpedLoad;
 
                                 //update cim element to NORRITIX element
-                                UpdateLumpedLoad(norritixLumpedLoad, item1);
+                                UpdateLumpedLoad(norritixLumpedLoad, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.LumpedLoadList.Add(norritixLumpedLoad);
@@ -249,13 +249,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinEquivalentSource.Count > 0)
                         {
-                            foreach (LordelinEquivalentSource item1 in cim.lordelinEquivalentSource)
+                            foreach (LordelinEquivalentSource cimDevice in cim.lordelinEquivalentSource)
                             {
                                 //create Utility object and assign values
-                                TalviRix.Utility norritixUtility = GetNorritixDev(cimDevEnum, item1) as TalviRix.Utility;
+                                TalviRix.Utility norritixUtility = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.Utility;
 
                                 //update cim element to NORRITIX element
-                                UpdateUtility(norritixUtility, item1);
+                                UpdateUtility(norritixUtility, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.UtilityList.Add(norritixUtility);
@@ -267,13 +267,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinRectInverter.Count > 0)
                         {
-                            foreach (LordelinRectifierInverter item1 in cim.lordelinRectInverter)
+                            foreach (LordelinRectifierInverter cimDevice in cim.lordelinRectInverter)
                             {
                                 //create Charger object and assign values
-                                TalviRix.Charger norritixRectInvCharger = GetNorritixDev(cimDevEnum, item1) as TalviRix.Charger;
+                                TalviRix.Charger norritixRectInvCharger = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.Charger;
 
                                 //update cim element to NORRITIX element
-                                UpdateCharger(norritixRectInvCharger, item1);
+                                UpdateCharger(norritixRectInvCharger, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.ChargerList.Add(norritixRectInvCharger);
@@ -285,13 +285,13 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinFreqConverter.Count > 0)
                         {
-                            foreach (LordelinFrequencyConverter item1 in cim.lordelinFreqConverter)
+                            foreach (LordelinFrequencyConverter cimDevice in cim.lordelinFreqConverter)
                             {
                                 //create VFD object and assign values
-                                TalviRix.VFD norritixVFD = GetNorritixDev(cimDevEnum, item1) as TalviRix.VFD;
+                                TalviRix.VFD norritixVFD = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.VFD;
 
                                 //update cim element to NORRITIX element
-                                UpdateVFD(norritixVFD, item1);
+                                UpdateVFD(norritixVFD, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.VFDList.Add(norritixVFD);
@@ -307,19 +307,19 @@ namespace ZENREREL.Converts
                         {
 
                             //low voltage or high voltage circuit breaker by nominal voltage
-                            foreach (LordelinBreaker item1 in cim.lordelinBreakerLVCB)
+                            foreach (LordelinBreaker cimDevice in cim.lordelinBreakerLVCB)
                             {
                                 // A nominal voltage below 1.0 puts the breaker in LvcbList, and
                                 // 1.0 or above puts it in HvcbList. For example, 0.48 maps to a
                                 // low voltage breaker and 13.8 maps to a high voltage one, in
                                 // whatever unit baseVoltage carries.
-                                if (item1.baseVoltage.NominalVoltage.value < 1.0)
+                                if (cimDevice.baseVoltage.NominalVoltage.value < 1.0)
                                 {
                                     //create object and assign values
-                                    TalviRix.LowVoltageCircuitBreaker norritixLVCB = GetNorritixDev(CIMDevMapEnum.LordelinBreakerLVCB, item1) as TalviRix.LowVoltageCircuitBreaker;
+                                    TalviRix.LowVoltageCircuitBreaker norritixLVCB = GetNorritixDev(CIMDevMapEnum.LordelinBreakerLVCB, cimDevice) as TalviRix.LowVoltageCircuitBreaker;
 
                                     //update cim element to NORRITIX element
-                                    UpdateLVCB(norritixLVCB, item1);
+                                    UpdateLVCB(norritixLVCB, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.LvcbList.Add(norritixLVCB);
@@ -327,10 +327,10 @@ namespace ZENREREL.Converts
                                 else
                                 {
                                     //create object and assign values
-                                    TalviRix.HighVoltageCircuitBreaker norritixHVCB = GetNorritixDev(CIMDevMapEnum.LordelinBreakerHVCB, item1) as TalviRix.HighVoltageCircuitBreaker;
+                                    TalviRix.HighVoltageCircuitBreaker norritixHVCB = GetNorritixDev(CIMDevMapEnum.LordelinBreakerHVCB, cimDevice) as TalviRix.HighVoltageCircuitBreaker;
 
                                     //update cim element to NORRITIX element
-                                    UpdateHVCB(norritixHVCB, item1);
+                                    UpdateHVCB(norritixHVCB, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.HvcbList.Add(norritixHVCB);
@@ -346,13 +346,13 @@ namespace ZENREREL.Converts
                         if (cim.lordelinGroundDisc.Count > 0)
                         {
 
-                            foreach (LordelinGroundDisconnector item1 in cim.lordelinGroundDisc)
+                            foreach (LordelinGroundDisconnector cimDevice in cim.lordelinGroundDisc)
                             {
                                 //create object and assign values
-                                TalviRix.GroundSwitch norritixGroundSwitch = GetNorritixDev(cimDevEnum, item1) as TalviRix.GroundSwitch;
+                                TalviRix.GroundSwitch norritixGroundSwitch = GetNorritixDev(cimDevEnum, cimDevice) as TalviRix.GroundSwitch;
 
                                 //update cim element to NORRITIX element
-                                UpdateGrondSwitch(norritixGroundSwitch, item1);
+                                UpdateGrondSwitch(norritixGroundSwitch, cimDevice);
 
                                 //assign to pde
                                 pde.LayOut.GroundSwitchList.Add(norritixGroundSwitch);
@@ -364,7 +364,7 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinLoadBreakerSwitch.Count > 0)
                         {
-                            foreach (LordelinLoadBreakSwitch item1 in cim.lordelinLoadBreakerSwitch)
+                            foreach (LordelinLoadBreakSwitch cimDevice in cim.lordelinLoadBreakerSwitch)
                             {
                             }
                         }
@@ -375,30 +375,30 @@ namespace ZENREREL.Converts
                         if (cim.lordelinPowerTransformer.Count > 0)
                         {
 
-                            foreach (LordelinPowerTransformer item1 in cim.lordelinPowerTransformer)
+                            foreach (LordelinPowerTransformer cimDevice in cim.lordelinPowerTransformer)
                             {
                                 // A transformer with no winding collection is treated as
                                 // two-winding. Exactly two windings also gives a Transformer2W.
                                 // Any other count, including 0, 1 or 3, falls through to the
                                 // three-winding branch.
-                                if (item1.Contains_TransformerWindings == null)
+                                if (cimDevice.Contains_TransformerWindings == null)
                                 {
                                     //create object and assign values
-                                    TalviRix.Transformer2W norritixTransformer2W = GetNorritixDev(CIMDevMapEnum.LordelinPower2WTransformer, item1) as TalviRix.Transformer2W;
+                                    TalviRix.Transformer2W norritixTransformer2W = GetNorritixDev(CIMDevMapEnum.LordelinPower2WTransformer, cimDevice) as TalviRix.Transformer2W;
 
                                     //update cim element to NORRITIX element
-                                    UpdateTrans2W(norritixTransformer2W, item1);
+                                    UpdateTrans2W(norritixTransformer2W, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.Transformer2WList.Add(norritixTransformer2W);
                                 }
-                                else if (item1.Contains_TransformerWindings.Count() == 2)
+                                else if (cimDevice.Contains_TransformerWindings.Count() == 2)
                                 {
                                     //create object and assign values
-                                    TalviRix.Transformer2W norritixTransformer2W = GetNorritixDev(CIMDevMapEnum.LordelinPower2WTransformer, item1) as TalviRix.Transformer2W;
+                                    TalviRix.Transformer2W norritixTransformer2W = GetNorritixDev(CIMDevMapEnum.LordelinPower2WTransformer, cimDevice) as TalviRix.Transformer2W;
 
                                     //update cim element to NORRITIX element
-                                    UpdateTrans2W(norritixTransformer2W, item1);
+                                    UpdateTrans2W(norritixTransformer2W, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.Transformer2WList.Add(norritixTransformer2W);
@@ -406,10 +406,10 @@ namespace ZENREREL.Converts
                                 else
                                 {
                                     //create object and assign values
-                                    TalviRix.Transformer3W norritixTransformer3W = GetNorritixDev(CIMDevMapEnum.LordelinPower3WTransformer, item1) as TalviRix.Transformer3W;
+                                    TalviRix.Transformer3W norritixTransformer3W = GetNorritixDev(CIMDevMapEnum.LordelinPower3WTransformer, cimDevice) as TalviRix.Transformer3W;
 
                                     //update cim element to NORRITIX element
-                                    UpdateTrans3W(norritixTransformer3W, item1);
+                                    UpdateTrans3W(norritixTransformer3W, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.Transformer3WList.Add(norritixTransformer3W);
@@ -422,7 +422,7 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinSeriesCompensator.Count > 0)
                         {
-                            foreach (LordelinSeriesCompensator item1 in cim.lordelinSeriesCompensator)
+                            foreach (LordelinSeriesCompensator cimDevice in cim.lordelinSeriesCompensator)
                             {
                             }
                         }
@@ -432,29 +432,29 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinSyncMachine.Count > 0)
                         {
-                            foreach (LordelinSynchronousMachine item1 in cim.lordelinSyncMachine)
+                            foreach (LordelinSynchronousMachine cimDevice in cim.lordelinSyncMachine)
                             {
                                 // Only generator and motor modes produce a device. A machine in
                                 // any other operating mode is skipped and added to no list.
-                                if (item1.operatingMode == SynchronousMachineOperatingMode.generator)
+                                if (cimDevice.operatingMode == SynchronousMachineOperatingMode.generator)
                                 {
                                     //create object and assign values
-                                    TalviRix.SynchronousGenerator norritixSyncGen = GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, item1) as TalviRix.SynchronousGenerator;
+                                    TalviRix.SynchronousGenerator norritixSyncGen = GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, cimDevice) as TalviRix.SynchronousGenerator;
 
                                     //update cim element to NORRITIX element
-                                    UpdateSyncGen(norritixSyncGen, item1);
+                                    UpdateSyncGen(norritixSyncGen, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.SyncGenList.Add(norritixSyncGen);
 
                                 }
-                                else if (SynchronousMachineOperatingMode.motor == item1.operatingMode)
+                                else if (SynchronousMachineOperatingMode.motor == cimDevice.operatingMode)
                                 {
                                     //create object and assign values
-                                    TalviRix.SynchronousMotor norritixSyncMotor = GetNorritixDev(CIMDevMapEnum.LordelinSyncMotor, item1) as TalviRix.SynchronousMotor;
+                                    TalviRix.SynchronousMotor norritixSyncMotor = GetNorritixDev(CIMDevMapEnum.LordelinSyncMotor, cimDevice) as TalviRix.SynchronousMotor;
 
                                     //update cim element to NORRITIX element
-                                    UpdateSyncMotor(norritixSyncMotor, item1);
+                                    UpdateSyncMotor(norritixSyncMotor, cimDevice);
 
                                     //assign to pde
                                     pde.LayOut.SyncMotorList.Add(norritixSyncMotor);
@@ -471,11 +471,11 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinThermalGeneratingUnit.Count > 0)
                         {
-                            foreach (LordelinThermalGeneratingUnit item1 in cim.lordelinThermalGeneratingUnit)
+                            foreach (LordelinThermalGeneratingUnit cimDevice in cim.lordelinThermalGeneratingUnit)
                             {
                                 // Generating units are added straight from the factory result,
                                 // with no Update step afterwards.
-                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, item1) as TalviRix.SynchronousGenerator);
+                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, cimDevice) as TalviRix.SynchronousGenerator);
                             }
                         }
                         break;
@@ -484,9 +484,9 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinThermalGeneratingUnit.Count > 0)
                         {
-                            foreach (LordelinThermalGeneratingUnit item1 in cim.lordelinThermalGeneratingUnit)
+                            foreach (LordelinThermalGeneratingUnit cimDevice in cim.lordelinThermalGeneratingUnit)
                             {
-                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, item1) as TalviRix.SynchronousGenerator);
+                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, cimDevice) as TalviRix.SynchronousGenerator);
                             }
                         }
                         break;
@@ -496,9 +496,9 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinThermalGeneratingUnit.Count > 0)
                         {
-                            foreach (LordelinThermalGeneratingUnit item1 in cim.lordelinThermalGeneratingUnit)
+                            foreach (LordelinThermalGeneratingUnit cimDevice in cim.lordelinThermalGeneratingUnit)
                             {
-                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, item1) as TalviRix.SynchronousGenerator);
+                                pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, cimDevice) as TalviRix.SynchronousGenerator);
                             }
                         }
                         break;
@@ -507,7 +507,7 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinStaticVarComp.Count > 0)
                         {
-                            foreach (LordelinStaticVarCompensator item1 in cim.lordelinStaticVarComp)
+                            foreach (LordelinStaticVarCompensator cimDevice in cim.lordelinStaticVarComp)
                             {
                             }
                         }
@@ -517,11 +517,11 @@ namespace ZENREREL.Converts
 
                         if (cim.lordelinShuntCompensator.Count > 0)
                         {
-                            foreach (LordelinShuntCompensator item1 in cim.lordelinShuntCompensator)
+                            foreach (LordelinShuntCompensator cimDevice in cim.lordelinShuntCompensator)
                             {
                                 // Shunt compensators become Capacitor devices through the
                                 // LordelinCapacitor enum, not the enum taken from the map key.
-                                pde.LayOut.CapacitorList.Add(GetNorritixDev(CIMDevMapEnum.LordelinCapacitor, item1) as TalviRix.Capacitor);
+                                pde.LayOut.CapacitorList.Add(GetNorritixDev(CIMDevMapEnum.LordelinCapacitor, cimDevice) as TalviRix.Capacitor);
                             }
                         }
                         break;
