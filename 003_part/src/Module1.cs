@@ -751,7 +751,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void agt(std._Iterator_base12* h, _Container_base12* _Parent)
+	internal unsafe static void AdoptParent(std._Iterator_base12* h, _Container_base12* _Parent)
 	{
 		if (_Parent != null)
 		{
@@ -964,17 +964,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ContainColumn(string columnName, DataTable table)
 	{
-		int num;
+		int hasColumn;
 		// Returns true when the table has a column with that name.
 		if (!table.Columns.Contains(columnName))
 		{
-			num = 0;
+			hasColumn = 0;
 		}
 		else
 		{
-			num = 1;
+			hasColumn = 1;
 		}
-		return num != 0;
+		return hasColumn != 0;
 	}
 
 	internal static DataTable GetTableData(string rptName, string tblName, string condition, string deviceType, [MarshalAs(UnmanagedType.U1)] bool bCnnect)
@@ -2532,7 +2532,7 @@ internal partial class Module1
 		return (int)(nAlign + n - 1) & ~((int)nAlign - 1);
 	}
 
-	internal unsafe static ee* asd(ee* h, int* _Val1, AFRAHRLevelStru* _Val2)
+	internal unsafe static ee* ConstructHRLevelPair(ee* h, int* _Val1, AFRAHRLevelStru* _Val2)
 	{
 		*(int*)((byte*)h + 0) = *(int*)((byte*)_Val1 + 0);
 		aii((AFRAHRLevelStru*)((byte*)h + 4), _Val2);
@@ -2772,7 +2772,7 @@ internal partial class Module1
 		*_Right = c;
 	}
 
-	internal unsafe static void atk(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al)
+	internal unsafe static void DestroyBusElements(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al)
 	{
 		AFRABusArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2786,7 +2786,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void atl(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al)
+	internal unsafe static void DestroyPdElements(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al)
 	{
 		AFRAPDArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2800,7 +2800,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void atm(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al)
+	internal unsafe static void DestroySeqOfOperElements(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al)
 	{
 		AFRASeqOfOperArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -3303,7 +3303,7 @@ internal partial class Module1
 		return nonscalar_ptr_iterator_tag;
 	}
 
-	internal unsafe static void atk(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyBusElements(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3322,7 +3322,7 @@ internal partial class Module1
 		return nonscalar_ptr_iterator_tag;
 	}
 
-	internal unsafe static void atl(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyPdElements(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3341,7 +3341,7 @@ internal partial class Module1
 		return nonscalar_ptr_iterator_tag;
 	}
 
-	internal unsafe static void atm(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroySeqOfOperElements(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3757,17 +3757,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ayr(hd* h, AFRABusArcFlash* _Ptr)
+	internal unsafe static void DestroyBus(hd* h, AFRABusArcFlash* _Ptr)
 	{
 		ait(_Ptr);
 	}
 
-	internal unsafe static void ays(hh* h, AFRAPDArcFlash* _Ptr)
+	internal unsafe static void DestroyPd(hh* h, AFRAPDArcFlash* _Ptr)
 	{
 		aiy(_Ptr);
 	}
 
-	internal unsafe static void ayt(hl* h, AFRASeqOfOperArcFlash* _Ptr)
+	internal unsafe static void DestroySeqOfOper(hl* h, AFRASeqOfOperArcFlash* _Ptr)
 	{
 		baq(_Ptr, 0u);
 	}
@@ -4450,7 +4450,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static ee* bbq(ee* h, ee* _Right)
+	internal unsafe static ee* AssignHRLevelPair(ee* h, ee* _Right)
 	{
 		*(int*)((byte*)h + 0) = *(int*)((byte*)_Right + 0);
 		aii((AFRAHRLevelStru*)((byte*)h + 4), (AFRAHRLevelStru*)((byte*)_Right + 4));
@@ -4485,16 +4485,16 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInDllMain()
 	{
-		int num;
+		int inDllMain;
 		if (__native_dllmain_reason == uint.MaxValue)
 		{
-			num = 0;
+			inDllMain = 0;
 		}
 		else
 		{
-			num = 1;
+			inDllMain = 1;
 		}
-		return (byte)num != 0;
+		return (byte)inDllMain != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4579,18 +4579,18 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		int num;
+		int needed;
 		// True when one of two conditions holds: `bck()` is true and `abw` is not set, or `bcl()`
 		// is true, `aby` is not set and native startup has not begun.
 		if ((bck() && !abw) || (bcl() && !aby && __native_startup_state == __enative_startup_state.__uninitialized))
 		{
-			num = 1;
+			needed = 1;
 		}
 		else
 		{
-			num = 0;
+			needed = 0;
 		}
-		return (byte)num != 0;
+		return (byte)needed != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4838,16 +4838,16 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		int num;
+		int initialized;
 		if (bds() == null)
 		{
-			num = 0;
+			initialized = 0;
 		}
 		else
 		{
-			num = 1;
+			initialized = 1;
 		}
-		return (byte)num != 0;
+		return (byte)initialized != 0;
 	}
 
 	[SecurityCritical]
