@@ -1353,7 +1353,7 @@ internal partial class Module1
 	internal unsafe static bool akh(gl* h, gl* _Right)
 	{
 		// True when the two iterators point at different nodes.
-		return (byte)((*(void**)((byte*)h + 0) == *(void**)((byte*)_Right + 0)) ? 1u : 0u) == 0;
+		return *(void**)((byte*)h + 0) != *(void**)((byte*)_Right + 0);
 	}
 
 	internal unsafe static eg* aki(gj* h)
@@ -1370,7 +1370,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool akk(bc* h, bc* _Right)
 	{
-		return (byte)((*(void**)((byte*)h + 0) == *(void**)((byte*)_Right + 0)) ? 1u : 0u) == 0;
+		return *(void**)((byte*)h + 0) != *(void**)((byte*)_Right + 0);
 	}
 
 	internal unsafe static void akl(gm* h)
@@ -2947,7 +2947,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool aty(km* h, int* _Left, int* _Right)
 	{
-		return (byte)((*_Left < *_Right) ? 1u : 0u) != 0;
+		return *_Left < *_Right;
 	}
 
 	internal unsafe static km* atz(kn* h, km* n)
@@ -4500,13 +4500,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInProcessAttach()
 	{
-		return (byte)((__native_dllmain_reason == 1) ? 1u : 0u) != 0;
+		return __native_dllmain_reason == 1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInProcessDetach()
 	{
-		return (byte)((__native_dllmain_reason == 0) ? 1u : 0u) != 0;
+		return __native_dllmain_reason == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
