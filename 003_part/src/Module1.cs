@@ -18,7 +18,7 @@ internal partial class Module1
 	internal static a.md vi;
 
 	[FixedAddressValueType]
-	internal static int abe;
+	internal static int DomainUninitialized;
 
 	[FixedAddressValueType]
 	internal static Progress.State abh;
@@ -30,7 +30,7 @@ internal partial class Module1
 	internal static Progress.State abm;
 
 	[FixedAddressValueType]
-	internal static int abo;
+	internal static int DomainInitialized;
 
 	[FixedAddressValueType]
 	internal static Progress.State abr;
@@ -48,10 +48,10 @@ internal partial class Module1
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static void* aco;
+	internal unsafe static void* AtExitLockHandle;
 
 	[FixedAddressValueType]
-	internal static int acp;
+	internal static int AtExitLockRefCount;
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -4601,12 +4601,12 @@ internal partial class Module1
 
 	internal static void bcp()
 	{
-		abo = 0;
+		DomainInitialized = 0;
 	}
 
 	internal static void bcq()
 	{
-		abe = 0;
+		DomainUninitialized = 0;
 	}
 
 	internal static void bcr()
@@ -4677,9 +4677,9 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static void OnDomainUnload(object source, EventArgs arguments)
 	{
-		// Runs the exit callbacks at most once. `Interlocked.Exchange` on `abe` lets only the
-		// first unload event through, and only when `abo` is nonzero.
-		if (abo != 0 && Interlocked.Exchange(ref abe, 1) == 0)
+		// Runs the exit callbacks at most once. `Interlocked.Exchange` on `DomainUninitialized` lets only the
+		// first unload event through, and only when `DomainInitialized` is nonzero.
+		if (DomainInitialized != 0 && Interlocked.Exchange(ref DomainUninitialized, 1) == 0)
 		{
 			// The counter is decremented before `UninitializeAppDomain` runs, but `bdf` runs only when this call
 			// brought the count to zero.
@@ -4815,9 +4815,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static ValueType GetLockHandle()
 	{
-		if (aco != null)
+		if (AtExitLockHandle != null)
 		{
-			IntPtr value = new IntPtr(aco);
+			IntPtr value = new IntPtr(AtExitLockHandle);
 			// Returns null when no handle has been stored.
 			return (ValueType)GCHandle.FromIntPtr(value);
 		}
@@ -4829,7 +4829,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		// The stored pointer is cleared before the new value is passed on.
-		aco = null;
+		AtExitLockHandle = null;
 		bdr(value);
 	}
 
@@ -4859,9 +4859,9 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			SetLockObject(new object());
-			acp = 0;
+			AtExitLockRefCount = 0;
 		}
-		acp++;
+		AtExitLockRefCount++;
 	}
 
 	[SecurityCritical]
@@ -4870,8 +4870,8 @@ internal partial class Module1
 	{
 		// The lock object is released when the last user calls this. Calls must pair with `AddLockRef`,
 		// or the count goes wrong.
-		acp--;
-		if (acp == 0)
+		AtExitLockRefCount--;
+		if (AtExitLockRefCount == 0)
 		{
 			bdt();
 		}
