@@ -958,7 +958,7 @@ namespace TorraLix
 
                 if (!System.IO.File.Exists(templateFolder))
                 {
-                    m_XmlLog.AddItemNode(m_XLDataEMs[DATA_RANGE].Name, "All Items", "Template", string.Format(@"{0}\{1}", System.IO.Path.GetFullPath(templateFolder), System.IO.Path.GetFileName(templateFolder)));
+                    m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.MissingFormatTemplate].Name, "All Items", "Template", string.Format(@"{0}\{1}", System.IO.Path.GetFullPath(templateFolder), System.IO.Path.GetFileName(templateFolder)));
                     AbortProcess();
                     return;
                 }

@@ -32,9 +32,9 @@ namespace TorraLix
                         // Duplicate messages go to the first log category, all other messages to
                         // the fourth.
                         if (msg[0].StartsWith("Duplicate"))
-                            m_XmlLog.AddItemNode(m_XLDataEMs[0].Name, "All Items", msg[0], msg[1]);
+                            m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.DuplicateColumn].Name, "All Items", msg[0], msg[1]);
                         else
-                            m_XmlLog.AddItemNode(m_XLDataEMs[3].Name, "All Items", msg[0], msg[1]);
+                            m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.MergedColumn].Name, "All Items", msg[0], msg[1]);
                     }
                 }
             }
@@ -295,7 +295,7 @@ namespace TorraLix
 
                 // The missing-ID message is logged once per worksheet, on its first table only.
                 if (idField == string.Empty && prevWSTableName == string.Empty)
-                    m_XmlLog.AddItemNode(m_XLDataEMs[1].Name, "All Items", string.Empty, string.Empty);
+                    m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.IDFieldNotMapped].Name, "All Items", string.Empty, string.Empty);
 
                 AddDataTo3PTable(dt3P, norritixTable);
             }
@@ -329,12 +329,12 @@ namespace TorraLix
             bool valid = IsValidVoltageValue(pVoltage, out voltVal, out bVoltageUnit, out msg, false);
             if (!valid)
             {
-                m_XmlLog.AddItemNode(m_XLDataEMs[5].Name, "All Items", "Value and Cell",
+                m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.InvalidVoltageValue].Name, "All Items", "Value and Cell",
                     string.Format("{0} and {1}", pVoltage, pVoltageCell));
                 return;
             }
             else if (msg.Length > 0)
-                m_XmlLog.AddItemNode(m_XLDataEMs[4].Name, "All Items", "Value and Cell",
+                m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.LoadVoltageUnitNotSpecified].Name, "All Items", "Value and Cell",
                     string.Format("{0} and {1}", pVoltage, pVoltageCell));
 
             m_wsRow.BeginEdit();

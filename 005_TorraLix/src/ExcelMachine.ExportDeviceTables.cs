@@ -398,7 +398,7 @@ namespace TorraLix
                 }
                 if (builder.Length != 0)
                 {
-                    this.m_XmlLog.AddItemNode(this.m_XLDataEMs[12].Name, "All Items", "NotExported Properties", builder.ToString());
+                    this.m_XmlLog.AddItemNode(this.m_XLDataEMs[(int)XLDataEMs.PropertiesNotExportedFrolordeLin].Name, "All Items", "NotExported Properties", builder.ToString());
                 }
             }
             catch (Exception exception)
@@ -613,7 +613,7 @@ namespace TorraLix
                 }
                 if (renamedCount > 0)
                 {
-                    this.m_XmlLog.AddItemNode(this.m_XLDataEMs[13].Name, "Modified", "Equipment ID: \t Excel Sheet Name: \n", builder.ToString());
+                    this.m_XmlLog.AddItemNode(this.m_XLDataEMs[(int)XLDataEMs.RenamedWorksheet].Name, "Modified", "Equipment ID: \t Excel Sheet Name: \n", builder.ToString());
                     string msg = string.Format(m_RM.GetString("MSG_RenamedWorksheet").Replace("[bullet]", "•"), renamedCount);
                     MessageBox.Show(msg, "Load Ticket", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
