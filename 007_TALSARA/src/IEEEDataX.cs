@@ -370,7 +370,7 @@ namespace TALSARA
                 String dBaseMVA = (String)DataArray[2];
                 if (dBaseMVA.Length == 0 || m_GU.IsXmlNumber(dBaseMVA) == false)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[1].Name, "NotApplicable", "BaseMVAInIEEEDataFile", dBaseMVA);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InvalidBaseMVA].Name, "NotApplicable", "BaseMVAInIEEEDataFile", dBaseMVA);
                     // An empty or non-numeric base MVA is logged with message 1 and defaults to
                     // 100.
                     m_BaseMVA = (Single)100;
@@ -386,7 +386,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - ReadTitleData", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, "NotApplicable", "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, "NotApplicable", "Description", ex.Message);
                 return false;
             }
         }
@@ -433,7 +433,7 @@ namespace TALSARA
                     if (m_GU.CXmlSingle(DataArray[11]) == 0)
                     {
                         oBus.NominalkV = "1";
-                        m_XmlLog.AddItemNode(m_3PMsgs[2].Name, oBus.ID, string.Empty, string.Empty);
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.BasekVIsZero].Name, oBus.ID, string.Empty, string.Empty);
                     }
                     else
                     {
@@ -441,7 +441,7 @@ namespace TALSARA
                     }
                     if (oBus.MsgList.Trim().Length > 0)
                     {
-                        m_XmlLog.AddItemNode(m_3PMsgs[3].Name, oBus.ID, "Description", oBus.MsgList);
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, oBus.ID, "Description", oBus.MsgList);
                     }
                     m_sbComponentCmds.Append(oBus.PDERow);
 
@@ -483,7 +483,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - ReadBusData", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, "NotApplicable", "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, "NotApplicable", "Description", ex.Message);
                 return false;
             }
         }
@@ -506,7 +506,7 @@ namespace TALSARA
             {
                 // A duplicate gets the IID appended, so "A_1" with IID "42" becomes "A_1_42".
                 String newBusID = String.Format("{0}_{1}", busID, IID);
-                m_XmlLog.AddItemNode(m_3PMsgs[4].Name, "NotApplicable", "Description", String.Format("Existing ID = '{0}' New ID =  = '{1}'", busID, newBusID));
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.DupBusID].Name, "NotApplicable", "Description", String.Format("Existing ID = '{0}' New ID =  = '{1}'", busID, newBusID));
                 return newBusID;
             }
 
@@ -557,7 +557,7 @@ namespace TALSARA
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - AddToBusTable", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Failures here are only logged, and the bus import carries on.
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, ID, "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, ID, "Description", ex.Message);
             }
         }
 
@@ -627,7 +627,7 @@ namespace TALSARA
 
                 if (oLoad.MsgList.Trim().Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[3].Name, loadID, "Description", oLoad.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, loadID, "Description", oLoad.MsgList);
                 }
                 m_sbComponentCmds.Append(oLoad.PDERow);
 
@@ -648,7 +648,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - CreateLoad", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, loadID, "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, loadID, "Description", ex.Message);
                 return false;
             }
         }
@@ -741,7 +741,7 @@ namespace TALSARA
 
                     default: //Undefined
                         oGen.TypeOfGenerator = XmlConvert.ToString(2);
-                        m_XmlLog.AddItemNode(m_3PMsgs[6].Name, oGen.ID, "GenRemoteCtrlBus", dataArray[17]);
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InvalidGenOpMode].Name, oGen.ID, "GenRemoteCtrlBus", dataArray[17]);
                         break;
                 }
 
@@ -749,12 +749,12 @@ namespace TALSARA
                 // message 5.
                 if (m_GU.CInt(dataArray[17]) != 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[5].Name, oGen.ID, "GenRemoteCtrlBus", dataArray[17]);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ValidRemCtrlBusExists].Name, oGen.ID, "GenRemoteCtrlBus", dataArray[17]);
                 }
 
                 if (oGen.MsgList.Trim().Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[3].Name, oGen.ID, "Description", oGen.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, oGen.ID, "Description", oGen.MsgList);
                 }
                 m_sbComponentCmds.Append(oGen.PDERow);
 
@@ -776,7 +776,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - CreateGenerator", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, genId, "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, genId, "Description", ex.Message);
                 return false;
             }
         }
@@ -870,7 +870,7 @@ namespace TALSARA
 
                 if (oLoad.MsgList.Trim().Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[3].Name, oLoad.ID, "Description", oLoad.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, oLoad.ID, "Description", oLoad.MsgList);
                 }
                 m_sbComponentCmds.Append(oLoad.PDERow);
 
@@ -890,7 +890,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - CreateBusShunt", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, loadID, "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, loadID, "Description", ex.Message);
                 return false;
             }
         }
@@ -935,7 +935,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - ReadBranchData", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, "NotApplicable", "Description",  ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, "NotApplicable", "Description",  ex.Message);
                 return false;
             }
         }
@@ -1004,13 +1004,13 @@ namespace TALSARA
                 // but the branch is still written.
                 if (dR < 0 || dX < 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[7].Name, oImp.ID, "Description", string.Format("R(%) = {0} and X(%) = {1}", dR, dX));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.NegImp].Name, oImp.ID, "Description", string.Format("R(%) = {0} and X(%) = {1}", dR, dX));
                     oImp.InService = XmlConvert.ToString(0);
                 }
 
                 if (oImp.MsgList.Trim().Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[3].Name, oImp.ID, "Description", oImp.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, oImp.ID, "Description", oImp.MsgList);
                 }
                 m_sbComponentCmds.Append(oImp.PDERow);
 
@@ -1033,7 +1033,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - CreateImpedance", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, "NotApplicable", "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, "NotApplicable", "Description", ex.Message);
                 return false;
             }
         }
@@ -1078,7 +1078,7 @@ namespace TALSARA
                 // This was a special case for an IEEE data file
                 if (dkVA == 0) 
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[8].Name, oXfr.ID, string.Empty, string.Empty);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.RatedkVAIsZero].Name, oXfr.ID, string.Empty, string.Empty);
                     dkVA = m_BaseMVA * 1000;
                 }
 
@@ -1108,7 +1108,7 @@ namespace TALSARA
                 else
                 {
                     dXR = 999;
-                    m_XmlLog.AddItemNode(m_3PMsgs[9].Name, oXfr.ID, string.Empty, string.Empty);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.RIsZero].Name, oXfr.ID, string.Empty, string.Empty);
                 }
 
                 oXfr.AnsiPosXR = oXfr.AnsiZeroXoverR = m_GU.CXmlString(dXR); 
@@ -1118,21 +1118,21 @@ namespace TALSARA
                 // % or above 20 % is only logged, with message 11 or 12.
                 if (dZ == 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[10].Name, oXfr.ID, string.Empty, string.Empty);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ZIsZero].Name, oXfr.ID, string.Empty, string.Empty);
                     oXfr.InService = XmlConvert.ToString(0);
                 }
                 else if (dZ < 4)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[11].Name, oXfr.ID, "Description", string.Format("Z = {0}", dZ));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ZIsLessThan4].Name, oXfr.ID, "Description", string.Format("Z = {0}", dZ));
                 }
                 else if (dZ > 20)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[12].Name, oXfr.ID, "Description", string.Format("Z = {0}", dZ));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.ZIsMoreThan20].Name, oXfr.ID, "Description", string.Format("Z = {0}", dZ));
                 }
 
                 if (dR < 0 || dX < 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[7].Name, oXfr.ID, "Description", string.Format("R(%) = {0} and X(%) = {1}", dR, dX));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.NegImp].Name, oXfr.ID, "Description", string.Format("R(%) = {0} and X(%) = {1}", dR, dX));
                     oXfr.InService = XmlConvert.ToString(0);
                 }
 
@@ -1148,7 +1148,7 @@ namespace TALSARA
                     }
                     if (Math.Abs(dTap) > 40)
                     {
-                        m_XmlLog.AddItemNode(m_3PMsgs[13].Name, oXfr.ID, "Description", string.Format("Tap = {0}", dTap));
+                        m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.FixedTapOutOfRange].Name, oXfr.ID, "Description", string.Format("Tap = {0}", dTap));
                         if (dTap < 0)
                         {
                             dTap = -40;
@@ -1191,12 +1191,12 @@ namespace TALSARA
                 // Types 3 and 4 are built without tap data and are only logged with message 14.
                 if (dataArray[5] == "3" || dataArray[5] == "4")
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[14].Name, oXfr.ID, "Descriptiong", string.Format("Type = {0}", dataArray[5]));
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.MvarOrPhaseControl].Name, oXfr.ID, "Descriptiong", string.Format("Type = {0}", dataArray[5]));
                 }
 
                 if (oXfr.MsgList.Trim().Length > 0)
                 {
-                    m_XmlLog.AddItemNode(m_3PMsgs[3].Name, oXfr.ID, "Description", oXfr.MsgList);
+                    m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.InternalErrors].Name, oXfr.ID, "Description", oXfr.MsgList);
                 }
                 m_sbComponentCmds.Append(oXfr.PDERow);
 
@@ -1218,7 +1218,7 @@ namespace TALSARA
             {
                 MessageBox.Show(string.Format("Unexpected error message: {0}", ex.Message), string.Format("{0} - CreateXform2W", m_ApplicationName),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_XmlLog.AddItemNode(m_3PMsgs[0].Name, "NotApplicable", "Description", ex.Message);
+                m_XmlLog.AddItemNode(m_3PMsgs[(int)Msg3P.UnexpectedError].Name, "NotApplicable", "Description", ex.Message);
                 return false;
             }
         }
@@ -1449,7 +1449,7 @@ namespace TALSARA
                 // There is one message per Msg3P value from 0 to 15, read from resource keys
                 // MSG3P_0 to MSG3P_15. The m_3PMsgs indices used in the readers must stay below
                 // this count.
-                iNum = 16;
+                iNum = (int)Msg3P.NumOfMsg3PNodes;
                 m_3PMsgs = new Msg[iNum];
                 for (i = 0; i < iNum; i++)
                 {
