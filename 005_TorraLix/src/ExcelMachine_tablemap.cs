@@ -411,7 +411,7 @@ namespace TorraLix
 
                 if (validCaptions == false)
                 {
-                    m_XmlLog.AddItemNode(m_XLDataEMs[2].Name, "All Items", string.Empty, string.Empty);
+                    m_XmlLog.AddItemNode(m_XLDataEMs[(int)XLDataEMs.CaptionsNotFound].Name, "All Items", string.Empty, string.Empty);
                     continue;
                 }
 
