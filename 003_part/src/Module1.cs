@@ -955,7 +955,7 @@ internal partial class Module1
 		*((byte*)h + 4) = *((byte*)_Right + 4);
 		// Copies the byte at offset 4, the string at 8, the version at 32 and the byte at 36. The
 		// string copy skips self-assignment.
-		aju((gg*)((byte*)h + 8), (gg*)((byte*)_Right + 8));
+		AssignString((gg*)((byte*)h + 8), (gg*)((byte*)_Right + 8));
 		*(int*)((byte*)h + 32) = *(int*)((byte*)_Right + 32);
 		*((byte*)h + 36) = *((byte*)_Right + 36);
 		return h;
@@ -1138,7 +1138,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static gg* ajs(gg* h, gg* _Right)
+	internal unsafe static gg* ConstructString(gg* h, gg* _Right)
 	{
 		*(int*)((byte*)h + 16) = 0;
 		*(int*)((byte*)h + 20) = 0;
@@ -1147,7 +1147,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static gg* ajs(gg* h)
+	internal unsafe static gg* ConstructString(gg* h)
 	{
 		*(int*)((byte*)h + 16) = 0;
 		*(int*)((byte*)h + 20) = 0;
@@ -1155,12 +1155,12 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void ajt(gg* h)
+	internal unsafe static void DestroyString(gg* h)
 	{
 		akw(h, true, 0u);
 	}
 
-	internal unsafe static gg* aju(gg* h, gg* _Right)
+	internal unsafe static gg* AssignString(gg* h, gg* _Right)
 	{
 		// Self-assignment is skipped, because copying from itself could read storage that the copy
 		// is replacing.
