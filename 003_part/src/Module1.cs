@@ -3250,20 +3250,17 @@ internal partial class Module1
 
 	internal unsafe static AFRABusArcFlash* awa(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, AFRABusArcFlash* _Dest, hd* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aza(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aza(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRAPDArcFlash* awb(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, AFRAPDArcFlash* _Dest, hh* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return azc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return azc(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRASeqOfOperArcFlash* awc(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, AFRASeqOfOperArcFlash* _Dest, hl* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aze(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static char** awd(char** _Arg)
@@ -3299,8 +3296,7 @@ internal partial class Module1
 
 	internal unsafe static _Nonscalar_ptr_iterator_tag awh(AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyBusElements(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
@@ -3318,8 +3314,7 @@ internal partial class Module1
 
 	internal unsafe static _Nonscalar_ptr_iterator_tag awi(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyPdElements(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
@@ -3337,8 +3332,7 @@ internal partial class Module1
 
 	internal unsafe static _Nonscalar_ptr_iterator_tag awj(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroySeqOfOperElements(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
@@ -3692,8 +3686,7 @@ internal partial class Module1
 
 	internal unsafe static AFRABusArcFlash* ayh(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, AFRABusArcFlash* _Dest, hd* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aza(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aza(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRABusArcFlash** ayi(AFRABusArcFlash** _Dest, AFRABusArcFlash* _Src)
@@ -3709,8 +3702,7 @@ internal partial class Module1
 
 	internal unsafe static AFRAPDArcFlash* ayk(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, AFRAPDArcFlash* _Dest, hh* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return azc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return azc(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRAPDArcFlash** ayl(AFRAPDArcFlash** _Dest, AFRAPDArcFlash* _Src)
@@ -3726,8 +3718,7 @@ internal partial class Module1
 
 	internal unsafe static AFRASeqOfOperArcFlash* ayn(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, AFRASeqOfOperArcFlash* _Dest, hl* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aze(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRASeqOfOperArcFlash** ayo(AFRASeqOfOperArcFlash** _Dest, AFRASeqOfOperArcFlash* _Src)
