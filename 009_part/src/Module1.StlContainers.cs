@@ -826,8 +826,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeXfmr3IteratorTag(LFRAXfmr3DataStru* _First, LFRAXfmr3DataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     internal unsafe static LFRAXfmr2DataStru* ForwardXfmr2Data(LFRAXfmr2DataStru* _Arg)
     {
@@ -882,8 +881,7 @@ internal partial class Module1
     }
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeXfmr2IteratorTag(LFRAXfmr2DataStru* _First, LFRAXfmr2DataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     internal unsafe static LFRACableLineDataStru* ForwardCableLineData(LFRACableLineDataStru* _Arg)
     {
@@ -989,8 +987,7 @@ internal partial class Module1
     }
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeReactorIteratorTag(LFRAReactorDataStru* _First, LFRAReactorDataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     internal unsafe static LFRAImpedanceDataStru* ForwardImpedanceData(LFRAImpedanceDataStru* _Arg)
     {
@@ -1045,8 +1042,7 @@ internal partial class Module1
     }
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeImpedanceIteratorTag(LFRAImpedanceDataStru* _First, LFRAImpedanceDataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     internal unsafe static LFRAEqCableDataStru* ForwardEqCableData(LFRAEqCableDataStru* _Arg)
     {
@@ -1101,8 +1097,7 @@ internal partial class Module1
     }
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeEqCableIteratorTag(LFRAEqCableDataStru* _First, LFRAEqCableDataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     internal unsafe static LFLoadSourceDataStru* ForwardLoadSourceData(LFLoadSourceDataStru* _Arg)
     {
@@ -1242,8 +1237,7 @@ internal partial class Module1
     }
     internal unsafe static NativeLayouts._Nonscalar_ptr_iterator_tag MakeCableLineIteratorTag(LFRACableLineDataStru* _First, LFRACableLineDataStru* _Last)
     {
-        NativeLayouts._Nonscalar_ptr_iterator_tag result = default(NativeLayouts._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(NativeLayouts._Nonscalar_ptr_iterator_tag);
     }
     /// <summary>
     /// This works like CopyBusRange, delegating to rdd for cable and line records.
