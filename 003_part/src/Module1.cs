@@ -639,13 +639,13 @@ internal partial class Module1
 	{
 		// Moves the key, options and transaction manager out of the source and clears the source,
 		// so the key is closed only once.
-		HKEY__* hKEY__ = *(HKEY__**)((byte*)key + 0);
+		HKEY__* hKey = *(HKEY__**)((byte*)key + 0);
 		uint options = (uint)(*(int*)((byte*)key + 4));
 		CAtlTransactionManager* ptr = *(CAtlTransactionManager**)((byte*)key + 8);
 		*(HKEY__**)((byte*)key + 0) = null;
 		*(int*)((byte*)key + 4) = 0;
 		*(int*)((byte*)key + 8) = 0;
-		*(HKEY__**)((byte*)h + 0) = hKEY__;
+		*(HKEY__**)((byte*)h + 0) = hKey;
 		*(int*)((byte*)h + 4) = (int)options;
 		*(void**)((byte*)h + 8) = ptr;
 		return h;
@@ -1337,9 +1337,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeGcHandle(gk* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Free();
 		*(void**)((byte*)h + 0) = null;
 	}
 
@@ -4778,9 +4778,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeMessageHandle(st* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Free();
 		*(void**)((byte*)h + 0) = null;
 	}
 
@@ -4788,18 +4788,18 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static st* SetLoadMessage(st* h, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Target = t;
 		return h;
 	}
 
 	[SecuritySafeCritical]
 	internal unsafe static string GetLoadMessage(st* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		return (string)gCHandle.Target;
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		return (string)handle.Target;
 	}
 
 	[DebuggerStepThrough]
@@ -5027,10 +5027,10 @@ internal partial class Module1
 		{
 			// Both exit lists start as 128 bytes, which is 32 pointer-sized slots. This matches
 			// the size of 32 set just after.
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			IntPtr block = Marshal.AllocHGlobal(128);
 			// Stored encoded. `_atexit_helper` decodes both ends before it compares or writes
 			// them.
-			acm = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			acm = (delegate*<void>*)EncodePointer(block.ToPointer());
 			acn = acm;
 			acl = 32u;
 			result = 1;
@@ -5045,8 +5045,8 @@ internal partial class Module1
 		bool flag = true;
 		if (AllocateGlobalLock() == flag)
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr block = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -5058,8 +5058,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		Type typeFromHandle = typeof(ThisModule);
-		Module module = typeFromHandle.Module;
+		Type moduleType = typeof(ThisModule);
+		Module module = moduleType.Module;
 		return module.ModuleHandle;
 	}
 
