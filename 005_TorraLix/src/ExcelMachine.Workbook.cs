@@ -56,7 +56,7 @@ namespace TorraLix
 			busNames = null;
 		}
 
-        /* User Story 14650: Extract the correct temperatures from the XFMR2W element
+        /* Extract the correct temperatures from the XFMR2W element
          * If there are two temperature values in the element and they are the same, only return one.
         */
         private string GetCorrectTemperature(XmlNode Trafo2W)
@@ -571,7 +571,7 @@ namespace TorraLix
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
 
-            //User Story#15760: need to copy temporary file to original, delete temp...
+            //Copies the temporary file back over the original, then deletes it.
             if (File.Exists(m_ExcelFileCopy))
             {
                 // Both attributes are reset to Normal first, because File.Copy cannot overwrite a
@@ -783,7 +783,7 @@ namespace TorraLix
                 ArrayList xhiddenrows = new ArrayList();
 				while(checkRow <= checkCeiling)
 				{
-                    //User Story 14400: move the export process to skip hidden lines...
+                    //Hidden lines are skipped.
                     if (HiddenRow(m_ws, checkRow))
                     {
                         checkRow = checkRow + rowsPerRecord;
@@ -792,7 +792,7 @@ namespace TorraLix
                     }
                     xhiddenrows.Add(false);
 
-                    //User Story 14450: if fixed end row number, keep going until end to catch hidden rows...
+                    //If fixed end row number, keep going until end to catch hidden rows...
                     if ((wsEndRow != -1) || (m_CFs[(int)CFNs.ID].Index == -1))
                     {
                         checkRow = checkRow + rowsPerRecord;
@@ -837,7 +837,7 @@ namespace TorraLix
                 // In the open-ended case the last entry belongs to the empty record that ended the
                 // scan, so it is left out.
                 int xhiddenrowslength = (wsEndRow == -1 ? xhiddenrows.Count - 1 : xhiddenrows.Count);
-                //User Story 14650: Offset index based on where data actually begins...
+                //Offset index based on where data actually begins...
                 IsHiddenRow = new bool[wsStartRow + xhiddenrowslength];
                 xhiddenrows.CopyTo(0, IsHiddenRow, wsStartRow, xhiddenrowslength); 
 				// A lastRowNum of 0 means no empty record was found, so the configured end row is
@@ -923,7 +923,6 @@ namespace TorraLix
             for (int captionRowCtr = 0; captionRowCtr < numCaptionRows; captionRowCtr++ )
             {
                 rcss = (Excel.Range)m_ws.Rows[captionRowCtr + colCaptionRowStart, Type.Missing];
-                //Bug#10878
                 numCaptionRowsIsHidden[captionRowCtr] = Convert.ToBoolean(rcss.EntireRow.Hidden);
                 if (rcss != null) ReleaseMem(rcss);
             }
