@@ -18,7 +18,7 @@ internal partial class Module1
 	internal static a.md vi;
 
 	[FixedAddressValueType]
-	internal static int abe;
+	internal static int DomainUninitialized;
 
 	[FixedAddressValueType]
 	internal static Progress.State abh;
@@ -30,7 +30,7 @@ internal partial class Module1
 	internal static Progress.State abm;
 
 	[FixedAddressValueType]
-	internal static int abo;
+	internal static int DomainInitialized;
 
 	[FixedAddressValueType]
 	internal static Progress.State abr;
@@ -48,10 +48,10 @@ internal partial class Module1
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static void* aco;
+	internal unsafe static void* AtExitLockHandle;
 
 	[FixedAddressValueType]
-	internal static int acp;
+	internal static int AtExitLockRefCount;
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -372,7 +372,7 @@ internal partial class Module1
 	/// <summary>
 	/// Placement counterpart of the above. It frees nothing.
 	/// </summary>
-	internal static unsafe void delete(void* A_0, void* A_1)
+	internal static unsafe void delete(void* pointer, void* place)
 	{
 	}
 
@@ -383,16 +383,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int HRESULT_FROM_WIN32(uint x)
 	{
-		uint num;
+		uint hr;
 		if ((int)x <= 0)
 		{
-			num = x;
+			hr = x;
 		}
 		else
 		{
-			num = (x & 65535) | 2147942400u;
+			hr = (x & 65535) | 2147942400u;
 		}
-		return (int)num;
+		return (int)hr;
 	}
 
 	internal unsafe static char* wmemmove(char* _S1, char* _S2, uint _N)
@@ -405,36 +405,36 @@ internal partial class Module1
 	/// Multiplies in 64 bits so that a 32-bit overflow can be detected. On overflow it returns the
 	/// HRESULT for arithmetic overflow (Win32 534) and leaves `*piResult` unchanged.
 	/// </summary>
-	internal unsafe static int acs(uint* piResult, uint iLeft, uint iRight)
+	internal unsafe static int AtlMultiplyUInt32(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
-		if (num > uint.MaxValue)
+		ulong product = (ulong)iLeft * (ulong)iRight;
+		if (product > uint.MaxValue)
 		{
 			// Example: 65536 × 65536 = 2^32, which exceeds `uint.MaxValue`, so this branch is
 			// taken.
 			return HRESULT_FROM_WIN32(534u);
 		}
-		*piResult = (uint)num;
+		*piResult = (uint)product;
 		return 0;
 	}
 
-	internal unsafe static int act(uint* piResult, uint iLeft, uint iRight)
+	internal unsafe static int UIntMult(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
-		if (num > uint.MaxValue)
+		ulong product = (ulong)iLeft * (ulong)iRight;
+		if (product > uint.MaxValue)
 		{
 			return HRESULT_FROM_WIN32(534u);
 		}
-		*piResult = (uint)num;
+		*piResult = (uint)product;
 		return 0;
 	}
 
-	internal unsafe static void acu(uint dwExceptionCode, uint dwExceptionFlags)
+	internal unsafe static void RaiseWin32Exception(uint dwExceptionCode, uint dwExceptionFlags)
 	{
 		RaiseException(dwExceptionCode, dwExceptionFlags, 0u, null);
 	}
 
-	internal static void acv(int hr)
+	internal static void ThrowOleError(int hr)
 	{
 		// This value is E_OUTOFMEMORY, which is raised as a memory exception. Every other HRESULT
 		// becomes an OLE exception.
@@ -445,11 +445,11 @@ internal partial class Module1
 		AfxThrowOleException(hr);
 	}
 
-	internal unsafe static void acx(CComCriticalSection* h)
+	internal unsafe static void ConstructCriticalSection(CComCriticalSection* h)
 	{
 	}
 
-	internal unsafe static int acy(CComCriticalSection* h)
+	internal unsafe static int InitCriticalSection(CComCriticalSection* h)
 	{
 		int result = 0;
 		// A zero return means failure. The thread's last error is then converted to an HRESULT in
@@ -457,39 +457,39 @@ internal partial class Module1
 		if (beg((_RTL_CRITICAL_SECTION*)h, 0u, 0u) == 0)
 		{
 			uint lastError = GetLastError();
-			uint num;
+			uint hr;
 			if ((int)lastError <= 0)
 			{
-				num = lastError;
+				hr = lastError;
 			}
 			else
 			{
-				num = (lastError & 65535) | 2147942400u;
+				hr = (lastError & 65535) | 2147942400u;
 			}
-			result = (int)num;
+			result = (int)hr;
 		}
 		return result;
 	}
 
-	internal unsafe static int acz(CComCriticalSection* h)
+	internal unsafe static int TermCriticalSection(CComCriticalSection* h)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)h);
 		return 0;
 	}
 
-	internal unsafe static HINSTANCE__* ada(CAtlBaseModule* h)
+	internal unsafe static HINSTANCE__* GetModuleInstance(CAtlBaseModule* h)
 	{
 		// Reads the instance handle stored 4 bytes into the module object.
 		return *(HINSTANCE__**)((byte*)h + 4);
 	}
 
-	internal unsafe static void* ade(CWin32Heap* h, uint nBytes)
+	internal unsafe static void* HeapAllocate(CWin32Heap* h, uint nBytes)
 	{
 		// The heap handle sits 4 bytes into the object. Allocation and free use flags 0.
 		return HeapAlloc(*(void**)((byte*)h + 4), 0u, nBytes);
 	}
 
-	internal unsafe static void adf(CWin32Heap* h, void* p)
+	internal unsafe static void HeapRelease(CWin32Heap* h, void* p)
 	{
 		// Freeing null is a no-op.
 		if (p != null)
@@ -498,71 +498,71 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint adh(CWin32Heap* h, void* p)
+	internal unsafe static uint HeapGetSize(CWin32Heap* h, void* p)
 	{
 		return HeapSize(*(void**)((byte*)h + 4), 0u, p);
 	}
 
 	[SpecialName]
-	internal unsafe static CComBSTR* adm(CComBSTR* h, CComBSTR* src)
+	internal unsafe static CComBSTR* CopyConstructBstr(CComBSTR* h, CComBSTR* src)
 	{
 		// The copy is made first, so a non-null source that yields a null copy can be reported as
 		// out of memory.
-		char* ptr = adn(src);
+		char* ptr = CloneBstr(src);
 		*(char**)((byte*)h + 0) = ptr;
 		if (*(int*)((byte*)src + 0) != 0 && ptr == null)
 		{
-			acv(-2147024882);
+			ThrowOleError(-2147024882);
 		}
 		return h;
 	}
 
-	internal unsafe static char* adn(CComBSTR* h)
+	internal unsafe static char* CloneBstr(CComBSTR* h)
 	{
 		// A null string copies to null without allocating.
-		uint num = (uint)(*(int*)((byte*)h + 0));
-		if (num == 0u)
+		uint bstr = (uint)(*(int*)((byte*)h + 0));
+		if (bstr == 0u)
 		{
 			return null;
 		}
-		return SysAllocStringByteLen(*(sbyte**)((byte*)h + 0), SysStringByteLen((char*)num));
+		return SysAllocStringByteLen(*(sbyte**)((byte*)h + 0), SysStringByteLen((char*)bstr));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ado(CComBSTR* h)
+	internal unsafe static bool IsBstrEmpty(CComBSTR* h)
 	{
 		return *(int*)((byte*)h + 0) == 0;
 	}
 
 	[SpecialName]
-	internal unsafe static CComVariant* aev(CComVariant* h, CComVariant* varSrc)
+	internal unsafe static CComVariant* CopyConstructVariant(CComVariant* h, CComVariant* varSrc)
 	{
 		*(short*)((byte*)h + 0) = 0;
-		int num = VariantCopy((tagVARIANT*)h, (tagVARIANT*)varSrc);
+		int hr = VariantCopy((tagVARIANT*)h, (tagVARIANT*)varSrc);
 		// On failure the variant is left holding an error value (type 10, with the HRESULT stored
 		// at offset 8), and the failure is then thrown.
-		if (num < 0)
+		if (hr < 0)
 		{
 			*(short*)((byte*)h + 0) = 10;
-			*(int*)((byte*)h + 8) = num;
-			acv(num);
+			*(int*)((byte*)h + 8) = hr;
+			ThrowOleError(hr);
 		}
 		return h;
 	}
 
-	internal unsafe static int aew(CComVariant* h, tagVARIANT* pSrc)
+	internal unsafe static int CopyVariant(CComVariant* h, tagVARIANT* pSrc)
 	{
 		return VariantCopy((tagVARIANT*)h, pSrc);
 	}
 
-	internal unsafe static void aex(CComVariant* h, tagVARIANT* pSrc)
+	internal unsafe static void CopyVariantOrThrow(CComVariant* h, tagVARIANT* pSrc)
 	{
-		int num = VariantCopy((tagVARIANT*)h, pSrc);
-		if (num < 0)
+		int hr = VariantCopy((tagVARIANT*)h, pSrc);
+		if (hr < 0)
 		{
 			*(short*)((byte*)h + 0) = 10;
-			*(int*)((byte*)h + 8) = num;
-			acv(num);
+			*(int*)((byte*)h + 8) = hr;
+			ThrowOleError(hr);
 		}
 	}
 
@@ -570,7 +570,7 @@ internal partial class Module1
 	/// Initializes the shared empty-string block with a reference count of 2 and a zero-length,
 	/// null-terminated buffer.
 	/// </summary>
-	internal unsafe static CNilStringData* aez(CNilStringData* h)
+	internal unsafe static CNilStringData* InitNilStringData(CNilStringData* h)
 	{
 		*(int*)((byte*)h + 0) = 0;
 		*(int*)((byte*)h + 12) = 2;
@@ -581,13 +581,13 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void afa(CNilStringData* h, IAtlStringMgr* pMgr)
+	internal unsafe static void AssignStringManager(CNilStringData* h, IAtlStringMgr* pMgr)
 	{
 		*(IAtlStringMgr**)((byte*)h + 0) = pMgr;
 	}
 
 	[SpecialName]
-	internal unsafe static CFileTimeSpan* afb(CFileTimeSpan* h, CFileTimeSpan* span)
+	internal unsafe static CFileTimeSpan* AssignTimeSpan(CFileTimeSpan* h, CFileTimeSpan* span)
 	{
 		*(long*)((byte*)h + 0) = *(long*)((byte*)span + 0);
 		return h;
@@ -599,20 +599,20 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static CArchive* afc(CArchive* h, CArchive* arSrc)
+	internal unsafe static CArchive* AssignArchive(CArchive* h, CArchive* arSrc)
 	{
 		bem((bo*)((byte*)h + 20));
 		return h;
 	}
 
 	[SpecialName]
-	internal unsafe static CDumpContext* afd(CDumpContext* h, CDumpContext* dcSrc)
+	internal unsafe static CDumpContext* AssignDumpContext(CDumpContext* h, CDumpContext* dcSrc)
 	{
 		return h;
 	}
 
 	[SpecialName]
-	internal unsafe static CHandle* afe(CHandle* n, CHandle* h)
+	internal unsafe static CHandle* MoveHandle(CHandle* n, CHandle* h)
 	{
 		// Moves the handle out of the source, which is left null, so only one object ever owns it.
 		void* ptr = *(void**)((byte*)h + 0);
@@ -621,12 +621,12 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void aff(CHandle* n, void* h)
+	internal unsafe static void AttachHandle(CHandle* n, void* h)
 	{
 		*(void**)((byte*)n + 0) = h;
 	}
 
-	internal unsafe static void* afg(CHandle* h)
+	internal unsafe static void* DetachHandle(CHandle* h)
 	{
 		// Detaches the handle. The caller takes ownership, and this object no longer closes it.
 		void* result = *(void**)((byte*)h + 0);
@@ -635,23 +635,23 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static CRegKey* afq(CRegKey* h, CRegKey* key)
+	internal unsafe static CRegKey* MoveRegKey(CRegKey* h, CRegKey* key)
 	{
 		// Moves the key, options and transaction manager out of the source and clears the source,
 		// so the key is closed only once.
-		HKEY__* hKEY__ = *(HKEY__**)((byte*)key + 0);
-		uint num = (uint)(*(int*)((byte*)key + 4));
+		HKEY__* hKey = *(HKEY__**)((byte*)key + 0);
+		uint options = (uint)(*(int*)((byte*)key + 4));
 		CAtlTransactionManager* ptr = *(CAtlTransactionManager**)((byte*)key + 8);
 		*(HKEY__**)((byte*)key + 0) = null;
 		*(int*)((byte*)key + 4) = 0;
 		*(int*)((byte*)key + 8) = 0;
-		*(HKEY__**)((byte*)h + 0) = hKEY__;
-		*(int*)((byte*)h + 4) = (int)num;
+		*(HKEY__**)((byte*)h + 0) = hKey;
+		*(int*)((byte*)h + 4) = (int)options;
 		*(void**)((byte*)h + 8) = ptr;
 		return h;
 	}
 
-	internal unsafe static HKEY__* afr(CRegKey* h)
+	internal unsafe static HKEY__* DetachRegKey(CRegKey* h)
 	{
 		HKEY__* result = *(HKEY__**)((byte*)h + 0);
 		*(void**)((byte*)h + 0) = null;
@@ -660,14 +660,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void afs(CRegKey* h, HKEY__* hKey)
+	internal unsafe static void AttachRegKey(CRegKey* h, HKEY__* hKey)
 	{
 		*(void**)((byte*)h + 0) = hKey;
 		*(int*)((byte*)h + 4) = 0;
 		*(void**)((byte*)h + 8) = null;
 	}
 
-	internal unsafe static int afu(_ATL_WIN_MODULE70* pWinModule)
+	internal unsafe static int InitWinModule(_ATL_WIN_MODULE70* pWinModule)
 	{
 		// Rejects a null module, or one whose first field is not 44, with E_INVALIDARG.
 		if (pWinModule == null)
@@ -679,22 +679,22 @@ internal partial class Module1
 			return -2147024809;
 		}
 		*(int*)((byte*)pWinModule + 28) = 0;
-		return acy((CComCriticalSection*)((byte*)pWinModule + 4));
+		return InitCriticalSection((CComCriticalSection*)((byte*)pWinModule + 4));
 	}
 
-	internal unsafe static IAtlStringMgr* agc(CAtlStringMgr* h)
+	internal unsafe static IAtlStringMgr* AsStringManager(CAtlStringMgr* h)
 	{
 		return (IAtlStringMgr*)h;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool agd()
+	internal unsafe static bool IsGlobalStateReady()
 	{
 		afx();
 		return true;
 	}
 
-	internal unsafe static void agh()
+	internal unsafe static void MarkGlobalStateReady()
 	{
 		afx();
 		xg = true;
@@ -705,20 +705,20 @@ internal partial class Module1
 		return _hypot(__unnamed000, __unnamed001);
 	}
 
-	internal unsafe static void agk(CWinFormsControlSite* h, object A_0, EventArgs A_1)
+	internal unsafe static void agk(CWinFormsControlSite* h, object sender, EventArgs e)
 	{
 		// The control site lies 236 bytes before the pointer passed in, and the event handler
 		// moves back to it.
 		bfa((CWinFormsControlSite*)((byte*)h - 236));
 	}
 
-	internal unsafe static void agl(CWinFormsControlSite* h, object A_0, EventArgs A_1)
+	internal unsafe static void agl(CWinFormsControlSite* h, object sender, EventArgs e)
 	{
 		bew((COleControlSite*)((byte*)h - 236));
 	}
 
 	[SpecialName]
-	internal unsafe static exception_ptr* agm(exception_ptr* h, exception_ptr* _Rhs)
+	internal unsafe static exception_ptr* AssignExceptionPtr(exception_ptr* h, exception_ptr* _Rhs)
 	{
 		__ExceptionPtrCopy(h, _Rhs);
 		return h;
@@ -728,7 +728,7 @@ internal partial class Module1
 	/// A zero count returns the destination without calling `memmove`. Otherwise the count is in
 	/// UTF-16 units and is doubled to bytes.
 	/// </summary>
-	internal unsafe static char* ago(char* _First1, char* _First2, uint _Count)
+	internal unsafe static char* CopyChars(char* _First1, char* _First2, uint _Count)
 	{
 		char* result;
 		if (_Count == 0)
@@ -742,16 +742,16 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void agp(char* _Left, char* _Right)
+	internal unsafe static void AssignChar(char* _Left, char* _Right)
 	{
 		*(char*)((byte*)_Left + 0) = (char)(*(short*)((byte*)_Right + 0));
 	}
 
-	internal unsafe static void agq(_Iterator_base0* h, void* A_0)
+	internal unsafe static void agq(_Iterator_base0* h, void* _Parent)
 	{
 	}
 
-	internal unsafe static void agt(std._Iterator_base12* h, _Container_base12* _Parent)
+	internal unsafe static void AdoptParent(std._Iterator_base12* h, _Container_base12* _Parent)
 	{
 		if (_Parent != null)
 		{
@@ -760,7 +760,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ds* agu(ds* h, ds* A_0)
+	internal unsafe static ds* agu(ds* h, ds* _Right)
 	{
 		return h;
 	}
@@ -771,7 +771,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static dt* agw(dt* h, dt* A_0)
+	internal unsafe static dt* agw(dt* h, dt* _Right)
 	{
 		return h;
 	}
@@ -780,7 +780,7 @@ internal partial class Module1
 	/// Copies the 16 string members, each 4 bytes apart, one by one, then copies the trailing
 	/// integer at offset 64.
 	/// </summary>
-	internal unsafe static WokrPermitElemStru* agy(WokrPermitElemStru* h, WokrPermitElemStru* right)
+	internal unsafe static WokrPermitElemStru* AssignPermitElement(WokrPermitElemStru* h, WokrPermitElemStru* right)
 	{
 		beo((bo*)h, (bo*)right);
 		beo((bo*)((byte*)h + 4), (bo*)((byte*)right + 4));
@@ -830,7 +830,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void ahg(CAFRADBI* h, int version)
+	internal unsafe static void SetDbVersion(CAFRADBI* h, int version)
 	{
 		*(int*)((byte*)h + 32) = version;
 	}
@@ -950,31 +950,31 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static CAFRADBI* aia(CAFRADBI* h, CAFRADBI* A_0)
+	internal unsafe static CAFRADBI* AssignDatabase(CAFRADBI* h, CAFRADBI* _Right)
 	{
-		*((byte*)h + 4) = *((byte*)A_0 + 4);
+		*((byte*)h + 4) = *((byte*)_Right + 4);
 		// Copies the byte at offset 4, the string at 8, the version at 32 and the byte at 36. The
 		// string copy skips self-assignment.
-		aju((gg*)((byte*)h + 8), (gg*)((byte*)A_0 + 8));
-		*(int*)((byte*)h + 32) = *(int*)((byte*)A_0 + 32);
-		*((byte*)h + 36) = *((byte*)A_0 + 36);
+		AssignString((gg*)((byte*)h + 8), (gg*)((byte*)_Right + 8));
+		*(int*)((byte*)h + 32) = *(int*)((byte*)_Right + 32);
+		*((byte*)h + 36) = *((byte*)_Right + 36);
 		return h;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ContainColumn(string columnName, DataTable table)
 	{
-		int num;
+		int hasColumn;
 		// Returns true when the table has a column with that name.
 		if (!table.Columns.Contains(columnName))
 		{
-			num = 0;
+			hasColumn = 0;
 		}
 		else
 		{
-			num = 1;
+			hasColumn = 1;
 		}
-		return num != 0;
+		return hasColumn != 0;
 	}
 
 	internal static DataTable GetTableData(string rptName, string tblName, string condition, string deviceType, [MarshalAs(UnmanagedType.U1)] bool bCnnect)
@@ -995,16 +995,16 @@ internal partial class Module1
 	internal unsafe static bool ReadAFRADBVersionNew(char* dbn, int* version)
 	{
 		// Takes a null-terminated UTF-16 report name. An empty name skips the read.
-		string text = new string(dbn);
-		if (text != null && text.Length > 0)
+		string reportName = new string(dbn);
+		if (reportName != null && reportName.Length > 0)
 		{
-			DataTable dataTable = GetTableData(text, "DBVersion", "", "DBVersion", false);
+			DataTable dataTable = GetTableData(reportName, "DBVersion", "", "DBVersion", false);
 			if (null == dataTable)
 			{
 				return false;
 			}
 			int count = dataTable.Rows.Count;
-			int num = 0;
+			int row = 0;
 			// Every row overwrites `*version`, so the last row wins. If the column is missing, the
 			// result is -1. If there are no rows, `*version` is left unchanged.
 			if (0 < count)
@@ -1013,15 +1013,15 @@ internal partial class Module1
 				{
 					if (ContainColumn("Version", dataTable))
 					{
-						*version = (int)Convert.ToSingle(dataTable.Rows[num]["Version"]);
+						*version = (int)Convert.ToSingle(dataTable.Rows[row]["Version"]);
 					}
 					else
 					{
 						*version = -1;
 					}
-					num++;
+					row++;
 				}
-				while (num < count);
+				while (row < count);
 			}
 			dataTable.Clear();
 		}
@@ -1030,57 +1030,57 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void aig(char* dbn, AFRAHeadr* headr)
+	internal unsafe static void ReadHeader(char* dbn, AFRAHeadr* headr)
 	{
 		ReadAFRAHeaderNew(dbn, headr);
 	}
 
-	internal unsafe static void aih(char* dbn, AFRAStudyCaseData* studyCase)
+	internal unsafe static void ReadStudyCase(char* dbn, AFRAStudyCaseData* studyCase)
 	{
 		ReadAFRAStudyCaseNew(dbn, studyCase);
 	}
 
-	internal unsafe static void ail(char* dbn, du* hrLevels)
+	internal unsafe static void ReadHRLevels(char* dbn, du* hrLevels)
 	{
 		ReadAFRAHRLevelsNew(dbn, hrLevels);
 	}
 
-	internal unsafe static void aiv(AFRABusPDArcFlashBase* h)
+	internal unsafe static void DestroyArcFlashBase(AFRABusPDArcFlashBase* h)
 	{
 		ben((bo*)((byte*)h + 4));
 	}
 
-	internal unsafe static void aiw(char* dbn, dx* busArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
+	internal unsafe static void ReadBusArcFlash(char* dbn, dx* busArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
 	{
 		ReadAFRABusArcFlashAllColumnsNew(dbn, busArcFlash, NoChkAnalyzerFlg);
 	}
 
-	internal unsafe static void aiz(char* dbn, dy* pdArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
+	internal unsafe static void ReadPdArcFlash(char* dbn, dy* pdArcFlash, [MarshalAs(UnmanagedType.U1)] bool NoChkAnalyzerFlg)
 	{
 		ReadAFRAPDArcFlashAllColumnsNew(dbn, pdArcFlash, NoChkAnalyzerFlg);
 	}
 
-	internal unsafe static void ajc(char* dbn, ed* seqOfOperREC)
+	internal unsafe static void ReadSeqOfOper(char* dbn, ed* seqOfOperREC)
 	{
 		ReadAFRASeqOfOperAFTableNew(dbn, seqOfOperREC);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ajh(bo* str1, char* psz2)
+	internal unsafe static bool StringNotEqualsPsz(bo* left, char* psz2)
 	{
-		int num;
-		if (beu(str1, psz2) == 0)
+		int differs;
+		if (beu(left, psz2) == 0)
 		{
-			num = 0;
+			differs = 0;
 		}
 		else
 		{
-			num = 1;
+			differs = 1;
 		}
-		return (byte)num != 0;
+		return (byte)differs != 0;
 	}
 
-	internal unsafe static eq* aji(eq* h)
+	internal unsafe static eq* InitSimpleArray(eq* h)
 	{
 		*(char**)((byte*)h + 0) = null;
 		*(int*)((byte*)h + 4) = 0;
@@ -1088,26 +1088,26 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static int ajj(eq* h)
+	internal unsafe static int GetSimpleArraySize(eq* h)
 	{
 		return *(int*)((byte*)h + 4);
 	}
 
-	internal unsafe static void ajk(eq* h)
+	internal unsafe static void ClearSimpleArray(eq* h)
 	{
 		// The buffer is freed only if it was allocated. The length and capacity are always reset
 		// to 0.
-		uint num = (uint)(*(int*)((byte*)h + 0));
-		if (num != 0)
+		uint buffer = (uint)(*(int*)((byte*)h + 0));
+		if (buffer != 0)
 		{
-			free((void*)num);
+			free((void*)buffer);
 			*(char**)((byte*)h + 0) = null;
 		}
 		*(int*)((byte*)h + 4) = 0;
 		*(int*)((byte*)h + 8) = 0;
 	}
 
-	internal unsafe static ushort* ajl(eq* h, int nIndex)
+	internal unsafe static ushort* GetSimpleArrayAt(eq* h, int nIndex)
 	{
 		// An index outside [0, length) raises an array-bounds structured exception instead of
 		// returning a pointer. Each element is 2 bytes.
@@ -1138,7 +1138,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static gg* ajs(gg* h, gg* _Right)
+	internal unsafe static gg* ConstructString(gg* h, gg* _Right)
 	{
 		*(int*)((byte*)h + 16) = 0;
 		*(int*)((byte*)h + 20) = 0;
@@ -1147,7 +1147,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static gg* ajs(gg* h)
+	internal unsafe static gg* ConstructString(gg* h)
 	{
 		*(int*)((byte*)h + 16) = 0;
 		*(int*)((byte*)h + 20) = 0;
@@ -1155,12 +1155,12 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void ajt(gg* h)
+	internal unsafe static void DestroyString(gg* h)
 	{
 		akw(h, true, 0u);
 	}
 
-	internal unsafe static gg* aju(gg* h, gg* _Right)
+	internal unsafe static gg* AssignString(gg* h, gg* _Right)
 	{
 		// Self-assignment is skipped, because copying from itself could read storage that the copy
 		// is replacing.
@@ -1191,7 +1191,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void aka(dx* h, AFRABusArcFlash* _Val)
+	internal unsafe static void PushBackBus(dx* h, AFRABusArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRABusArcFlash* source;
@@ -1217,7 +1217,7 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRABusArcFlash* dest = *(AFRABusArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
@@ -1226,11 +1226,11 @@ internal partial class Module1
 			}
 			// If the copy throws, the `finally` runs cleanup on the slot, and the end pointer is
 			// not advanced.
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1238,13 +1238,13 @@ internal partial class Module1
 		*(int*)((byte*)h + 4) += 376;
 	}
 
-	internal unsafe static void akb(dy* h, AFRAPDArcFlash* _Val)
+	internal unsafe static void PushBackPd(dy* h, AFRAPDArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRAPDArcFlash* source;
 		if ((byte*)_Val < last && *(byte**)((byte*)h + 0) <= (byte*)_Val)
 		{
-			// Does the same as `aka`, with 384-byte elements.
+			// Does the same as `PushBackBus`, with 384-byte elements.
 			int index = (int)(((byte*)_Val - *(byte**)((byte*)h + 0)) / 384);
 			if (last == *(byte**)((byte*)h + 8))
 			{
@@ -1261,18 +1261,18 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRAPDArcFlash* dest = *(AFRAPDArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
 			{
 				aix(dest, source);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1280,13 +1280,13 @@ internal partial class Module1
 		*(int*)((byte*)h + 4) += 384;
 	}
 
-	internal unsafe static void akc(ed* h, AFRASeqOfOperArcFlash* _Val)
+	internal unsafe static void PushBackSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _Val)
 	{
 		byte* last = *(byte**)((byte*)h + 4);
 		AFRASeqOfOperArcFlash* source;
 		if ((byte*)_Val < last && *(byte**)((byte*)h + 0) <= (byte*)_Val)
 		{
-			// Does the same as `aka`, with 28-byte elements.
+			// Does the same as `PushBackBus`, with 28-byte elements.
 			int index = (int)(((byte*)_Val - *(byte**)((byte*)h + 0)) / 28);
 			if (last == *(byte**)((byte*)h + 8))
 			{
@@ -1303,18 +1303,18 @@ internal partial class Module1
 			source = _Val;
 		}
 		AFRASeqOfOperArcFlash* dest = *(AFRASeqOfOperArcFlash**)((byte*)h + 4);
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (dest != null)
 			{
 				aja(dest, source);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)dest, (void*)dest);
 			}
@@ -1324,9 +1324,9 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static gk* akd(gk* h)
+	internal unsafe static gk* AllocateGcHandle(gk* h)
 	{
-		// Allocates a GC handle with no target. It must later be freed exactly once by `ake`,
+		// Allocates a GC handle with no target. It must later be freed exactly once by `FreeGcHandle`,
 		// which also clears the stored pointer.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)((byte*)h + 0) = value.ToPointer();
@@ -1335,11 +1335,11 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void ake(gk* h)
+	internal unsafe static void FreeGcHandle(gk* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Free();
 		*(void**)((byte*)h + 0) = null;
 	}
 
@@ -1353,7 +1353,7 @@ internal partial class Module1
 	internal unsafe static bool akh(gl* h, gl* _Right)
 	{
 		// True when the two iterators point at different nodes.
-		return (byte)((*(void**)((byte*)h + 0) == *(void**)((byte*)_Right + 0)) ? 1u : 0u) == 0;
+		return *(void**)((byte*)h + 0) != *(void**)((byte*)_Right + 0);
 	}
 
 	internal unsafe static eg* aki(gj* h)
@@ -1370,7 +1370,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool akk(bc* h, bc* _Right)
 	{
-		return (byte)((*(void**)((byte*)h + 0) == *(void**)((byte*)_Right + 0)) ? 1u : 0u) == 0;
+		return *(void**)((byte*)h + 0) != *(void**)((byte*)_Right + 0);
 	}
 
 	internal unsafe static void akl(gm* h)
@@ -1383,7 +1383,7 @@ internal partial class Module1
 		delete(*(void**)((byte*)h + 0));
 	}
 
-	internal unsafe static IAtlStringMgr* ako()
+	internal unsafe static IAtlStringMgr* GetStringManager()
 	{
 		return AfxGetStringManager();
 	}
@@ -1481,7 +1481,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool alj(dx* h, AFRABusArcFlash* _Ptr)
+	internal unsafe static bool InsideBus(dx* h, AFRABusArcFlash* _Ptr)
 	{
 		bool result;
 		// True only for a pointer in the half-open range from the first element to the end
@@ -1497,7 +1497,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void all(dx* h, AFRABusArcFlash* A_0, AFRABusArcFlash* A_1)
+	internal unsafe static void OrphanRangeBus(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 	}
 
@@ -1507,7 +1507,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool aln(dy* h, AFRAPDArcFlash* _Ptr)
+	internal unsafe static bool InsidePd(dy* h, AFRAPDArcFlash* _Ptr)
 	{
 		bool result;
 		if ((byte*)_Ptr >= *(byte**)((byte*)h + 4) || *(byte**)((byte*)h + 0) > (byte*)_Ptr)
@@ -1521,7 +1521,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alp(dy* h, AFRAPDArcFlash* A_0, AFRAPDArcFlash* A_1)
+	internal unsafe static void OrphanRangePd(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 	}
 
@@ -1531,7 +1531,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool alr(ed* h, AFRASeqOfOperArcFlash* _Ptr)
+	internal unsafe static bool InsideSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _Ptr)
 	{
 		bool result;
 		if ((byte*)_Ptr >= *(byte**)((byte*)h + 4) || *(byte**)((byte*)h + 0) > (byte*)_Ptr)
@@ -1545,7 +1545,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void alt(ed* h, AFRASeqOfOperArcFlash* A_0, AFRASeqOfOperArcFlash* A_1)
+	internal unsafe static void OrphanRangeSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 	}
 
@@ -1609,9 +1609,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ame(bo* str1, bo* str2)
+	internal unsafe static bool StringLessThan(bo* left, bo* right)
 	{
-		return beu(str1, bek((ep*)str2)) < 0;
+		return beu(left, bek((ep*)right)) < 0;
 	}
 
 	internal unsafe static bo* amh(gd* h, ef* _Val)
@@ -1629,12 +1629,12 @@ internal partial class Module1
 		return (ef*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static uint aml(gg* h)
+	internal unsafe static uint GetStringSize(gg* h)
 	{
 		return *(uint*)((byte*)h + 16);
 	}
 
-	internal unsafe static void amm(gg* h, uint _Newsize)
+	internal unsafe static void SetStringEnd(gg* h, uint _Newsize)
 	{
 		*(int*)((byte*)h + 16) = (int)_Newsize;
 		char* ptr;
@@ -1701,52 +1701,52 @@ internal partial class Module1
 		return (eg*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static uint anb(dx* h)
+	internal unsafe static uint UnusedCapacityBus(dx* h)
 	{
 		// Number of free slots, from the end pointer to capacity, in 376-byte elements.
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 376);
 	}
 
-	internal unsafe static uint anc(dx* h)
+	internal unsafe static uint SizeBus(dx* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 376);
 	}
 
-	internal unsafe static uint ane(dx* h)
+	internal unsafe static uint MaxSizeBus(dx* h)
 	{
 		// This is the largest element count whose byte size fits in 32 bits: 4294967295 / 376 =
 		// 11422785.
 		return 11422785u;
 	}
 
-	internal unsafe static uint anf(dx* h, uint _Count)
+	internal unsafe static uint GrowToBus(dx* h, uint _Count)
 	{
 		// The proposed capacity is the current capacity plus half of it. For example, 10 becomes
 		// 15. If that would pass the maximum, the proposal becomes 0 and the requested count is
 		// used instead.
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
-		uint num2 = num >> 1;
-		uint num3;
-		if (11422785u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (11422785u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hd* ani(hd* h)
@@ -1754,47 +1754,47 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static uint anj(dy* h)
+	internal unsafe static uint UnusedCapacityPd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 384);
 	}
 
-	internal unsafe static uint ank(dy* h)
+	internal unsafe static uint SizePd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 384);
 	}
 
-	internal unsafe static uint anl(dy* h)
+	internal unsafe static uint MaxSizePd(dy* h)
 	{
 		// This is 4294967295 / 384, rounded down.
 		return 11184810u;
 	}
 
-	internal unsafe static uint anm(dy* h, uint _Count)
+	internal unsafe static uint GrowToPd(dy* h, uint _Count)
 	{
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
-		uint num2 = num >> 1;
-		uint num3;
-		if (11184810u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (11184810u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hh* anp(hh* h)
@@ -1802,47 +1802,47 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static uint anq(ed* h)
+	internal unsafe static uint UnusedCapacitySeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 4)) / 28);
 	}
 
-	internal unsafe static uint anr(ed* h)
+	internal unsafe static uint SizeSeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 4) - *(int*)((byte*)h + 0)) / 28);
 	}
 
-	internal unsafe static uint ans(ed* h)
+	internal unsafe static uint MaxSizeSeqOfOper(ed* h)
 	{
 		// This is 4294967295 / 28, rounded down.
 		return 153391689u;
 	}
 
-	internal unsafe static uint ant(ed* h, uint _Count)
+	internal unsafe static uint GrowToSeqOfOper(ed* h, uint _Count)
 	{
-		uint num = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
-		uint num2 = num >> 1;
-		uint num3;
-		if (153391689u - num2 < num)
+		uint oldCapacity = (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
+		uint half = oldCapacity >> 1;
+		uint grown;
+		if (153391689u - half < oldCapacity)
 		{
-			num3 = 0u;
+			grown = 0u;
 		}
 		else
 		{
-			num3 = num2 + num;
+			grown = half + oldCapacity;
 		}
-		uint num4 = num3;
-		uint num5;
-		if (num3 >= _Count)
+		uint newCapacity = grown;
+		uint chosen;
+		if (grown >= _Count)
 		{
-			num5 = num4;
+			chosen = newCapacity;
 		}
 		else
 		{
-			num5 = _Count;
+			chosen = _Count;
 		}
-		num4 = num5;
-		return num4;
+		newCapacity = chosen;
+		return newCapacity;
 	}
 
 	internal unsafe static hl* anw(hl* h)
@@ -1893,7 +1893,7 @@ internal partial class Module1
 		return (gr**)((byte*)_Pnode + 8);
 	}
 
-	internal unsafe static uint aof(gg* h)
+	internal unsafe static uint StringMaxSize(gg* h)
 	{
 		// This is the largest character count allowed for these strings.
 		return 2147483646u;
@@ -1963,12 +1963,12 @@ internal partial class Module1
 		return (ha**)((byte*)_Pnode + 8);
 	}
 
-	internal unsafe static uint aou(dx* h)
+	internal unsafe static uint CapacityBus(dx* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 376);
 	}
 
-	internal unsafe static void aov(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
+	internal unsafe static void DestroyRangeBus(dx* h, AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
 		AFRABusArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -1987,7 +1987,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRABusArcFlash* aox(hd* h, uint _Count)
+	internal unsafe static AFRABusArcFlash* AllocateBus(hd* h, uint _Count)
 	{
 		void* result = null;
 		// A zero count returns null without reporting a failure.
@@ -2008,22 +2008,22 @@ internal partial class Module1
 		return (AFRABusArcFlash*)result;
 	}
 
-	internal unsafe static void aoy(hd* h, AFRABusArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocateBus(hd* h, AFRABusArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint aoz(hd* h)
+	internal unsafe static uint AllocatorMaxSizeBus(hd* h)
 	{
 		return 11422785u;
 	}
 
-	internal unsafe static uint apa(dy* h)
+	internal unsafe static uint CapacityPd(dy* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 384);
 	}
 
-	internal unsafe static void apb(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
+	internal unsafe static void DestroyRangePd(dy* h, AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
 		AFRAPDArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2042,7 +2042,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRAPDArcFlash* apd(hh* h, uint _Count)
+	internal unsafe static AFRAPDArcFlash* AllocatePd(hh* h, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -2060,22 +2060,22 @@ internal partial class Module1
 		return (AFRAPDArcFlash*)result;
 	}
 
-	internal unsafe static void ape(hh* h, AFRAPDArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocatePd(hh* h, AFRAPDArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint apf(hh* h)
+	internal unsafe static uint AllocatorMaxSizePd(hh* h)
 	{
 		return 11184810u;
 	}
 
-	internal unsafe static uint apg(ed* h)
+	internal unsafe static uint CapacitySeqOfOper(ed* h)
 	{
 		return (uint)((*(int*)((byte*)h + 8) - *(int*)((byte*)h + 0)) / 28);
 	}
 
-	internal unsafe static void aph(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
+	internal unsafe static void DestroyRangeSeqOfOper(ed* h, AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
 		AFRASeqOfOperArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2094,7 +2094,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static AFRASeqOfOperArcFlash* apj(hl* h, uint _Count)
+	internal unsafe static AFRASeqOfOperArcFlash* AllocateSeqOfOper(hl* h, uint _Count)
 	{
 		void* result = null;
 		if (_Count != 0)
@@ -2112,12 +2112,12 @@ internal partial class Module1
 		return (AFRASeqOfOperArcFlash*)result;
 	}
 
-	internal unsafe static void apk(hl* h, AFRASeqOfOperArcFlash* _Ptr, uint _Count)
+	internal unsafe static void DeallocateSeqOfOper(hl* h, AFRASeqOfOperArcFlash* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint apl(hl* h)
+	internal unsafe static uint AllocatorMaxSizeSeqOfOper(hl* h)
 	{
 		return 153391689u;
 	}
@@ -2167,7 +2167,7 @@ internal partial class Module1
 		return (ha**)(*(byte**)((byte*)h + 0) + 8);
 	}
 
-	internal unsafe static hb* apy(hb* h, gz* A_0)
+	internal unsafe static hb* apy(hb* h, gz* _Al)
 	{
 		*(void**)((byte*)h + 0) = null;
 		*(int*)((byte*)h + 4) = 0;
@@ -2372,7 +2372,7 @@ internal partial class Module1
 		return (ha*)result;
 	}
 
-	internal unsafe static int aqz(uint* ptResult, uint tLeft, uint tRight)
+	internal unsafe static int AtlAddUInt32(uint* ptResult, uint tLeft, uint tRight)
 	{
 		// A 32-bit unsigned add that reports overflow instead of wrapping. For example,
 		// `uint.MaxValue` + 1 fails.
@@ -2499,7 +2499,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static int arx(uint* ptResult, uint tLeft, uint tRight)
+	internal unsafe static int UIntAdd(uint* ptResult, uint tLeft, uint tRight)
 	{
 		if (uint.MaxValue - tLeft < tRight)
 		{
@@ -2509,7 +2509,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int ary(int* ptResult, int tLeft, int tRight)
+	internal unsafe static int AtlAddInt32(int* ptResult, int tLeft, int tRight)
 	{
 		// This overflow check is reliable only for a non-negative `tRight`.
 		if (2147483647 - tLeft < tRight)
@@ -2520,19 +2520,19 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void arz(eq* h)
+	internal unsafe static void DestroySimpleArray(eq* h)
 	{
-		ajk(h);
+		ClearSimpleArray(h);
 	}
 
-	internal static int asa(int n, uint nAlign)
+	internal static int AtlAlignUp(int n, uint nAlign)
 	{
 		// Rounds `n` up to a multiple of `nAlign`, which must be a power of two. For example, `n`
 		// = 13 with `nAlign` = 8 gives 16.
 		return (int)(nAlign + n - 1) & ~((int)nAlign - 1);
 	}
 
-	internal unsafe static ee* asd(ee* h, int* _Val1, AFRAHRLevelStru* _Val2)
+	internal unsafe static ee* ConstructHRLevelPair(ee* h, int* _Val1, AFRAHRLevelStru* _Val2)
 	{
 		*(int*)((byte*)h + 0) = *(int*)((byte*)_Val1 + 0);
 		aii((AFRAHRLevelStru*)((byte*)h + 4), _Val2);
@@ -2573,18 +2573,18 @@ internal partial class Module1
 	internal unsafe static void aso(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2594,18 +2594,18 @@ internal partial class Module1
 	internal unsafe static void asp(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2620,18 +2620,18 @@ internal partial class Module1
 	internal unsafe static void asr(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2641,18 +2641,18 @@ internal partial class Module1
 	internal unsafe static void ass(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2667,18 +2667,18 @@ internal partial class Module1
 	internal unsafe static void asu(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2688,18 +2688,18 @@ internal partial class Module1
 	internal unsafe static void asv(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2747,32 +2747,32 @@ internal partial class Module1
 	internal unsafe static void ath(gw* h, char** _Ptr, char** n)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
 		}
 	}
 
-	internal unsafe static void ati(sbyte* _Left, sbyte* _Right)
+	internal unsafe static void SwapChars(sbyte* _Left, sbyte* _Right)
 	{
 		sbyte c = *_Left;
 		*_Left = *_Right;
 		*_Right = c;
 	}
 
-	internal unsafe static void atk(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al)
+	internal unsafe static void DestroyBusElements(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al)
 	{
 		AFRABusArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2786,7 +2786,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void atl(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al)
+	internal unsafe static void DestroyPdElements(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al)
 	{
 		AFRAPDArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2800,7 +2800,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void atm(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al)
+	internal unsafe static void DestroySeqOfOperElements(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al)
 	{
 		AFRASeqOfOperArcFlash* ptr = _First;
 		if (ptr != _Last)
@@ -2889,18 +2889,18 @@ internal partial class Module1
 	internal unsafe static void atr(hy* h, ha** _Ptr, ha** n)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -2947,7 +2947,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool aty(km* h, int* _Left, int* _Right)
 	{
-		return (byte)((*_Left < *_Right) ? 1u : 0u) != 0;
+		return *_Left < *_Right;
 	}
 
 	internal unsafe static km* atz(kn* h, km* n)
@@ -3092,18 +3092,18 @@ internal partial class Module1
 	internal unsafe static void avn(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3118,18 +3118,18 @@ internal partial class Module1
 	internal unsafe static void avp(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3144,18 +3144,18 @@ internal partial class Module1
 	internal unsafe static void avr(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3170,18 +3170,18 @@ internal partial class Module1
 	internal unsafe static void avt(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3196,18 +3196,18 @@ internal partial class Module1
 	internal unsafe static void avv(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3222,18 +3222,18 @@ internal partial class Module1
 	internal unsafe static void avx(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3250,20 +3250,17 @@ internal partial class Module1
 
 	internal unsafe static AFRABusArcFlash* awa(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, AFRABusArcFlash* _Dest, hd* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aza(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aza(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRAPDArcFlash* awb(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, AFRAPDArcFlash* _Dest, hh* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return azc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return azc(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRASeqOfOperArcFlash* awc(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, AFRASeqOfOperArcFlash* _Dest, hl* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aze(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static char** awd(char** _Arg)
@@ -3274,18 +3271,18 @@ internal partial class Module1
 	internal unsafe static void awe(gu* _Al, char** _Ptr, char** h)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3297,13 +3294,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awh(AFRABusArcFlash* A_0, AFRABusArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awh(AFRABusArcFlash* _First, AFRABusArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void atk(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyBusElements(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, hd* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3316,13 +3312,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awi(AFRAPDArcFlash* A_0, AFRAPDArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awi(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void atl(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyPdElements(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, hh* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3335,13 +3330,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static _Nonscalar_ptr_iterator_tag awj(AFRASeqOfOperArcFlash* A_0, AFRASeqOfOperArcFlash* A_1)
+	internal unsafe static _Nonscalar_ptr_iterator_tag awj(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return nonscalar_ptr_iterator_tag;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void atm(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroySeqOfOperElements(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, hl* _Al, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -3362,18 +3356,18 @@ internal partial class Module1
 	internal unsafe static void awl(ic* _Al, ha** _Ptr, ha** h)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3423,18 +3417,18 @@ internal partial class Module1
 	internal unsafe static void awy(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* _Val)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3444,18 +3438,18 @@ internal partial class Module1
 	internal unsafe static void awz(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* _Val)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3465,18 +3459,18 @@ internal partial class Module1
 	internal unsafe static void axa(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* _Val)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, _Val);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3594,7 +3588,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool axx(gu* A_0, gu* A_1)
+	internal unsafe static bool axx(gu* _Left, gu* _Right)
 	{
 		return true;
 	}
@@ -3617,18 +3611,18 @@ internal partial class Module1
 	internal unsafe static void ayb(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3638,18 +3632,18 @@ internal partial class Module1
 	internal unsafe static void ayc(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3659,18 +3653,18 @@ internal partial class Module1
 	internal unsafe static void ayd(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3692,8 +3686,7 @@ internal partial class Module1
 
 	internal unsafe static AFRABusArcFlash* ayh(AFRABusArcFlash* _First, AFRABusArcFlash* _Last, AFRABusArcFlash* _Dest, hd* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aza(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aza(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRABusArcFlash** ayi(AFRABusArcFlash** _Dest, AFRABusArcFlash* _Src)
@@ -3709,8 +3702,7 @@ internal partial class Module1
 
 	internal unsafe static AFRAPDArcFlash* ayk(AFRAPDArcFlash* _First, AFRAPDArcFlash* _Last, AFRAPDArcFlash* _Dest, hh* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return azc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return azc(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRAPDArcFlash** ayl(AFRAPDArcFlash** _Dest, AFRAPDArcFlash* _Src)
@@ -3726,8 +3718,7 @@ internal partial class Module1
 
 	internal unsafe static AFRASeqOfOperArcFlash* ayn(AFRASeqOfOperArcFlash* _First, AFRASeqOfOperArcFlash* _Last, AFRASeqOfOperArcFlash* _Dest, hl* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return aze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return aze(_First, _Last, _Dest, _Al, null, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static AFRASeqOfOperArcFlash** ayo(AFRASeqOfOperArcFlash** _Dest, AFRASeqOfOperArcFlash* _Src)
@@ -3739,35 +3730,35 @@ internal partial class Module1
 	internal unsafe static void ayp(gu* h, char** _Ptr, char** n)
 	{
 		char** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(char**)((byte*)_Ptr + 0) = *(char**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
 		}
 	}
 
-	internal unsafe static void ayr(hd* h, AFRABusArcFlash* _Ptr)
+	internal unsafe static void DestroyBus(hd* h, AFRABusArcFlash* _Ptr)
 	{
 		ait(_Ptr);
 	}
 
-	internal unsafe static void ays(hh* h, AFRAPDArcFlash* _Ptr)
+	internal unsafe static void DestroyPd(hh* h, AFRAPDArcFlash* _Ptr)
 	{
 		aiy(_Ptr);
 	}
 
-	internal unsafe static void ayt(hl* h, AFRASeqOfOperArcFlash* _Ptr)
+	internal unsafe static void DestroySeqOfOper(hl* h, AFRASeqOfOperArcFlash* _Ptr)
 	{
 		baq(_Ptr, 0u);
 	}
@@ -3775,18 +3766,18 @@ internal partial class Module1
 	internal unsafe static void ayu(ic* h, ha** _Ptr, ha** n)
 	{
 		ha** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3939,7 +3930,7 @@ internal partial class Module1
 	internal unsafe static void azx(ku* h, ee* _Ptr, ee* n)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -3947,11 +3938,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)n + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)n + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3961,18 +3952,18 @@ internal partial class Module1
 	internal unsafe static void baa(hd* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -3982,18 +3973,18 @@ internal partial class Module1
 	internal unsafe static void bab(hh* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4003,18 +3994,18 @@ internal partial class Module1
 	internal unsafe static void bac(hl* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4044,18 +4035,18 @@ internal partial class Module1
 	internal unsafe static void bah(ku* h, kl** _Ptr, kl** n)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4074,18 +4065,18 @@ internal partial class Module1
 	internal unsafe static void bak(kw* h, gr** _Ptr, gr** n)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4135,20 +4126,20 @@ internal partial class Module1
 	/// <summary>
 	/// Runs cleanup on the element, and frees its memory only when bit 0 of the flag is set.
 	/// </summary>
-	internal unsafe static void* bao(AFRABusArcFlash* h, uint A_0)
+	internal unsafe static void* DeleteBusArcFlash(AFRABusArcFlash* h, uint deleteFlags)
 	{
 		ait(h);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)h);
 		}
 		return h;
 	}
 
-	internal unsafe static void* bap(AFRAPDArcFlash* h, uint A_0)
+	internal unsafe static void* DeletePdArcFlash(AFRAPDArcFlash* h, uint deleteFlags)
 	{
 		aiy(h);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)h);
 		}
@@ -4158,7 +4149,7 @@ internal partial class Module1
 	internal unsafe static void bar(ky* _Al, ee* _Ptr, ee* h)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -4166,11 +4157,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)h + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)h + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4185,18 +4176,18 @@ internal partial class Module1
 	internal unsafe static void bav(hz* _Al, AFRABusArcFlash* _Ptr, AFRABusArcFlash* h)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4211,18 +4202,18 @@ internal partial class Module1
 	internal unsafe static void bax(ia* _Al, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* h)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4237,18 +4228,18 @@ internal partial class Module1
 	internal unsafe static void baz(ib* _Al, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* h)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, h);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4263,18 +4254,18 @@ internal partial class Module1
 	internal unsafe static void bbb(ky* _Al, kl** _Ptr, kl** h)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4293,18 +4284,18 @@ internal partial class Module1
 	internal unsafe static void bbe(la* _Al, gr** _Ptr, gr** h)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)h + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4318,7 +4309,7 @@ internal partial class Module1
 	internal unsafe static void bbg(ky* h, ee* _Ptr, ee* n)
 	{
 		ee* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
@@ -4326,11 +4317,11 @@ internal partial class Module1
 				*(int*)((byte*)_Ptr + 0) = *(int*)((byte*)n + 0);
 				aii((AFRAHRLevelStru*)((byte*)_Ptr + 4), (AFRAHRLevelStru*)((byte*)n + 4));
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4340,18 +4331,18 @@ internal partial class Module1
 	internal unsafe static void bbj(hz* h, AFRABusArcFlash* _Ptr, AFRABusArcFlash* n)
 	{
 		AFRABusArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				ais(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4361,18 +4352,18 @@ internal partial class Module1
 	internal unsafe static void bbk(ia* h, AFRAPDArcFlash* _Ptr, AFRAPDArcFlash* n)
 	{
 		AFRAPDArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aix(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4382,18 +4373,18 @@ internal partial class Module1
 	internal unsafe static void bbl(ib* h, AFRASeqOfOperArcFlash* _Ptr, AFRASeqOfOperArcFlash* n)
 	{
 		AFRASeqOfOperArcFlash* ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				aja(_Ptr, n);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4403,18 +4394,18 @@ internal partial class Module1
 	internal unsafe static void bbm(ky* h, kl** _Ptr, kl** n)
 	{
 		kl** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4428,18 +4419,18 @@ internal partial class Module1
 	internal unsafe static void bbo(la* h, gr** _Ptr, gr** n)
 	{
 		gr** ptr = _Ptr;
-		int num = 0;
+		int constructed = 0;
 		try
 		{
 			if (_Ptr != null)
 			{
 				*(void**)((byte*)_Ptr + 0) = *(void**)((byte*)n + 0);
 			}
-			num = 1;
+			constructed = 1;
 		}
 		finally
 		{
-			if (num == 0)
+			if (constructed == 0)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -4450,7 +4441,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static ee* bbq(ee* h, ee* _Right)
+	internal unsafe static ee* AssignHRLevelPair(ee* h, ee* _Right)
 	{
 		*(int*)((byte*)h + 0) = *(int*)((byte*)_Right + 0);
 		aii((AFRAHRLevelStru*)((byte*)h + 4), (AFRAHRLevelStru*)((byte*)_Right + 4));
@@ -4483,84 +4474,84 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bbz()
+	internal static bool IsInDllMain()
 	{
-		int num;
+		int inDllMain;
 		if (__native_dllmain_reason == uint.MaxValue)
 		{
-			num = 0;
+			inDllMain = 0;
 		}
 		else
 		{
-			num = 1;
+			inDllMain = 1;
 		}
-		return (byte)num != 0;
+		return (byte)inDllMain != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bca()
+	internal static bool IsInProcessAttach()
 	{
-		return (byte)((__native_dllmain_reason == 1) ? 1u : 0u) != 0;
+		return __native_dllmain_reason == 1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcb()
+	internal static bool IsInProcessDetach()
 	{
-		return (byte)((__native_dllmain_reason == 0) ? 1u : 0u) != 0;
+		return __native_dllmain_reason == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcc()
+	internal static bool IsSafeForManagedCode()
 	{
-		int num;
+		int hasReason;
 		// A reason of `uint.MaxValue` means none has been recorded. In that case this returns
 		// true, as it also does for any reason other than 0 or 1.
 		if (__native_dllmain_reason == uint.MaxValue)
 		{
-			num = 0;
+			hasReason = 0;
 		}
 		else
 		{
-			num = 1;
+			hasReason = 1;
 		}
-		if ((byte)num == 0)
+		if ((byte)hasReason == 0)
 		{
 			return true;
 		}
-		int num2;
+		int otherReason;
 		if (__native_dllmain_reason != 1 && __native_dllmain_reason != 0)
 		{
-			num2 = 1;
+			otherReason = 1;
 		}
 		else
 		{
-			num2 = 0;
+			otherReason = 0;
 		}
-		return (byte)num2 != 0;
+		return (byte)otherReason != 0;
 	}
 
-	internal static void bcd(Exception innerException, Exception nestedException)
+	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
 		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
-	internal static void bce(string errorMessage)
+	internal static void ThrowModuleLoadException(string errorMessage)
 	{
 		throw new ModuleLoadException(errorMessage);
 	}
 
-	internal static void bce(string errorMessage, Exception innerException)
+	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
 		throw new ModuleLoadException(errorMessage, innerException);
 	}
 
-	internal static void bcf(EventHandler handler)
+	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
 		ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Guid bcg(_GUID* guid)
+	internal unsafe static Guid FromGuid(_GUID* guid)
 	{
 		// Rebuilds a managed `Guid` field by field from the native 16-byte layout: a 4-byte field,
 		// two 2-byte fields, then 8 single bytes.
@@ -4577,36 +4568,36 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcm()
+	internal static bool NeedsInitialization()
 	{
-		int num;
+		int needed;
 		// True when one of two conditions holds: `bck()` is true and `abw` is not set, or `bcl()`
 		// is true, `aby` is not set and native startup has not begun.
 		if ((bck() && !abw) || (bcl() && !aby && __native_startup_state == __enative_startup_state.__uninitialized))
 		{
-			num = 1;
+			needed = 1;
 		}
 		else
 		{
-			num = 0;
+			needed = 0;
 		}
-		return (byte)num != 0;
+		return (byte)needed != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bcn()
+	internal static bool NeedsUninitialization()
 	{
 		return abx;
 	}
 
 	internal static void bcp()
 	{
-		abo = 0;
+		DomainInitialized = 0;
 	}
 
 	internal static void bcq()
 	{
-		abe = 0;
+		DomainUninitialized = 0;
 	}
 
 	internal static void bcr()
@@ -4635,28 +4626,28 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void bcx(LanguageSupport* h)
+	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* h)
 	{
-		bdn((st*)h, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetLoadMessage((st*)h, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		bco();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdb(LanguageSupport* h)
+	internal unsafe static void InitializeUninitializer(LanguageSupport* h)
 	{
-		bdn((st*)h, "The C++ module failed to load during registration for the unload events.\n");
-		bcf(bdg);
+		SetLoadMessage((st*)h, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterModuleUninitializer(OnDomainUnload);
 	}
 
 	[SecurityCritical]
-	internal static void bdd()
+	internal static void UninitializeAppDomain()
 	{
 		_app_exit_callback();
 	}
 
 	[SecurityCritical]
-	internal unsafe static int bde(void* cookie)
+	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
 		abw = false;
@@ -4675,17 +4666,17 @@ internal partial class Module1
 	[SecurityCritical]
 	[PrePrepareMethod]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void bdg(object source, EventArgs arguments)
+	internal static void OnDomainUnload(object source, EventArgs arguments)
 	{
-		// Runs the exit callbacks at most once. `Interlocked.Exchange` on `abe` lets only the
-		// first unload event through, and only when `abo` is nonzero.
-		if (abo != 0 && Interlocked.Exchange(ref abe, 1) == 0)
+		// Runs the exit callbacks at most once. `Interlocked.Exchange` on `DomainUninitialized` lets only the
+		// first unload event through, and only when `DomainInitialized` is nonzero.
+		if (DomainInitialized != 0 && Interlocked.Exchange(ref DomainUninitialized, 1) == 0)
 		{
-			// The counter is decremented before `bdd` runs, but `bdf` runs only when this call
+			// The counter is decremented before `UninitializeAppDomain` runs, but `bdf` runs only when this call
 			// brought the count to zero.
-			bool flag = Interlocked.Decrement(ref abz) == 0;
-			bdd();
-			if (flag)
+			bool lastUnload = Interlocked.Decrement(ref abz) == 0;
+			UninitializeAppDomain();
+			if (lastUnload)
 			{
 				bdf();
 			}
@@ -4695,54 +4686,54 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
-	internal unsafe static void bdh(LanguageSupport* h, Exception innerException)
+	internal unsafe static void CleanupAfterLoadFailure(LanguageSupport* h, Exception innerException)
 	{
 		try
 		{
-			// On a failed load, undoes the count taken in `bdk` and runs the same exit path as
-			// `bdg`. Any exception from that cleanup is rethrown together with the original one.
-			int num = ((Interlocked.Decrement(ref abz) != 0) ? 1 : 0);
-			bdd();
-			if (num == 0)
+			// On a failed load, undoes the count taken in `InitializeLanguageSupport` and runs the same exit path as
+			// `OnDomainUnload`. Any exception from that cleanup is rethrown together with the original one.
+			int othersRemain = ((Interlocked.Decrement(ref abz) != 0) ? 1 : 0);
+			UninitializeAppDomain();
+			if (othersRemain == 0)
 			{
 				bdf();
 			}
 		}
 		catch (Exception nestedException)
 		{
-			bcd(innerException, nestedException);
+			ThrowNestedModuleLoadException(innerException, nestedException);
 		}
 		catch
 		{
-			bcd(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
 	[SecurityCritical]
-	internal unsafe static LanguageSupport* bdi(LanguageSupport* h)
+	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* h)
 	{
-		bdl((st*)h);
+		AllocateMessageHandle((st*)h);
 		return h;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void bdj(LanguageSupport* h)
+	internal unsafe static void DestroyLanguageSupport(LanguageSupport* h)
 	{
-		bdm((st*)h);
+		FreeMessageHandle((st*)h);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void bdk(LanguageSupport* h)
+	internal unsafe static void InitializeLanguageSupport(LanguageSupport* h)
 	{
-		bool flag = false;
-		// The increment sits in a constrained `finally`, so the counter and `flag` change
+		bool counted = false;
+		// The increment sits in a constrained `finally`, so the counter and `counted` change
 		// together. The catch blocks then roll back only an increment that really happened.
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			bdn((st*)h, "The C++ module failed to load.\n");
+			SetLoadMessage((st*)h, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -4750,33 +4741,33 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref abz);
-				flag = true;
+				counted = true;
 			}
 			bdc(h);
 		}
 		catch (Exception innerException)
 		{
-			if (flag)
+			if (counted)
 			{
-				bdh(h, innerException);
+				CleanupAfterLoadFailure(h, innerException);
 			}
-			// Every failure ends by throwing with the message most recently stored through `bdn`,
+			// Every failure ends by throwing with the message most recently stored through `SetLoadMessage`,
 			// which tells which load stage failed.
-			bce(bdo((st*)h), innerException);
+			ThrowModuleLoadException(GetLoadMessage((st*)h), innerException);
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
-				bdh(h, null);
+				CleanupAfterLoadFailure(h, null);
 			}
-			bce(bdo((st*)h), null);
+			ThrowModuleLoadException(GetLoadMessage((st*)h), null);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static st* bdl(st* h)
+	internal unsafe static st* AllocateMessageHandle(st* h)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)((byte*)h + 0) = value.ToPointer();
@@ -4785,39 +4776,39 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdm(st* h)
+	internal unsafe static void FreeMessageHandle(st* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Free();
 		*(void**)((byte*)h + 0) = null;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static st* bdn(st* h, string t)
+	internal unsafe static st* SetLoadMessage(st* h, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		handle.Target = t;
 		return h;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string bdo(st* h)
+	internal unsafe static string GetLoadMessage(st* h)
 	{
-		IntPtr intPtr = new IntPtr(*(void**)((byte*)h + 0));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		return (string)gCHandle.Target;
+		IntPtr handleValue = new IntPtr(*(void**)((byte*)h + 0));
+		GCHandle handle = (GCHandle)handleValue;
+		return (string)handle.Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ValueType bdp()
+	internal unsafe static ValueType GetLockHandle()
 	{
-		if (aco != null)
+		if (AtExitLockHandle != null)
 		{
-			IntPtr value = new IntPtr(aco);
+			IntPtr value = new IntPtr(AtExitLockHandle);
 			// Returns null when no handle has been stored.
 			return (ValueType)GCHandle.FromIntPtr(value);
 		}
@@ -4826,52 +4817,52 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void bdq(object value)
+	internal unsafe static void SetLockObject(object value)
 	{
 		// The stored pointer is cleared before the new value is passed on.
-		aco = null;
+		AtExitLockHandle = null;
 		bdr(value);
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bdu()
+	internal static bool IsLockInitialized()
 	{
-		int num;
+		int initialized;
 		if (bds() == null)
 		{
-			num = 0;
+			initialized = 0;
 		}
 		else
 		{
-			num = 1;
+			initialized = 1;
 		}
-		return (byte)num != 0;
+		return (byte)initialized != 0;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdv()
+	internal static void AddLockRef()
 	{
 		// The first caller creates the lock object and resets the reference count. Each later call
 		// only increments it.
-		if (!bdu())
+		if (!IsLockInitialized())
 		{
-			bdq(new object());
-			acp = 0;
+			SetLockObject(new object());
+			AtExitLockRefCount = 0;
 		}
-		acp++;
+		AtExitLockRefCount++;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdw()
+	internal static void ReleaseLockRef()
 	{
-		// The lock object is released when the last user calls this. Calls must pair with `bdv`,
+		// The lock object is released when the last user calls this. Calls must pair with `AddLockRef`,
 		// or the count goes wrong.
-		acp--;
-		if (acp == 0)
+		AtExitLockRefCount--;
+		if (AtExitLockRefCount == 0)
 		{
 			bdt();
 		}
@@ -4879,14 +4870,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdx()
+	internal static void EnterLock()
 	{
 		Monitor.Enter(bds());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bdy()
+	internal static void ExitLock()
 	{
 		Monitor.Exit(bds());
 	}
@@ -4894,14 +4885,14 @@ internal partial class Module1
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bdz()
+	internal static bool EnterGlobalLock()
 	{
-		// Returns true only if the lock was entered. Callers must call `bea` exactly when this
+		// Returns true only if the lock was entered. Callers must call `ExitGlobalLock` exactly when this
 		// returned true.
 		bool result = false;
-		if (bdu())
+		if (IsLockInitialized())
 		{
-			bdx();
+			EnterLock();
 			result = true;
 		}
 		return result;
@@ -4910,12 +4901,12 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bea()
+	internal static bool ExitGlobalLock()
 	{
 		bool result = false;
-		if (bdu())
+		if (IsLockInitialized())
 		{
-			bdy();
+			ExitLock();
 			result = true;
 		}
 		return result;
@@ -4924,17 +4915,17 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool beb()
+	internal static bool AllocateGlobalLock()
 	{
-		bdv();
-		return bdu();
+		AddLockRef();
+		return IsLockInitialized();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void bec()
+	internal static void FreeGlobalLock()
 	{
-		bdw();
+		ReleaseLockRef();
 	}
 
 	[SecurityCritical]
@@ -4947,7 +4938,7 @@ internal partial class Module1
 		{
 			return -1;
 		}
-		if (bdz() == flag)
+		if (EnterGlobalLock() == flag)
 		{
 			try
 			{
@@ -4965,33 +4956,33 @@ internal partial class Module1
 						{
 							// Tries to double the block, adding at most 2048 bytes. For example,
 							// 32 entries give 128 bytes, so the new block is 256 bytes.
-							uint num2 = *__pexit_list_size * 4;
-							uint num3;
-							if (num2 < 2048)
+							uint oldBytes = *__pexit_list_size * 4;
+							uint extraBytes;
+							if (oldBytes < 2048)
 							{
-								num3 = num2;
+								extraBytes = oldBytes;
 							}
 							else
 							{
-								num3 = 2048u;
+								extraBytes = 2048u;
 							}
-							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(num2 + num3)));
+							IntPtr newBlock = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(oldBytes + extraBytes)));
 							end = (delegate*<void>*)((byte*)newBlock.ToPointer() + used);
 							begin = (delegate*<void>*)newBlock.ToPointer();
-							uint num5 = *__pexit_list_size;
-							uint num6;
+							uint oldCount = *__pexit_list_size;
+							uint extraCount;
 							// The recorded capacity grows by the old count, capped at 512 entries,
 							// so it stays in step with the bytes added above. For example, 32
 							// entries become 64.
-							if (512 < num5)
+							if (512 < oldCount)
 							{
-								num6 = 512u;
+								extraCount = 512u;
 							}
 							else
 							{
-								num6 = num5;
+								extraCount = oldCount;
 							}
-							*__pexit_list_size = num5 + num6;
+							*__pexit_list_size = oldCount + extraCount;
 						}
 						catch (OutOfMemoryException)
 						{
@@ -5015,8 +5006,8 @@ internal partial class Module1
 			}
 			finally
 			{
-				// Releases the lock taken by `bdz` on every path, including failed growth.
-				bea();
+				// Releases the lock taken by `EnterGlobalLock` on every path, including failed growth.
+				ExitGlobalLock();
 			}
 			if (registered != null)
 			{
@@ -5031,20 +5022,20 @@ internal partial class Module1
 	internal unsafe static int _initatexit_m()
 	{
 		bool flag = true;
-		int num = 0;
-		if (beb() == flag)
+		int result = 0;
+		if (AllocateGlobalLock() == flag)
 		{
 			// Both exit lists start as 128 bytes, which is 32 pointer-sized slots. This matches
 			// the size of 32 set just after.
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			IntPtr block = Marshal.AllocHGlobal(128);
 			// Stored encoded. `_atexit_helper` decodes both ends before it compares or writes
 			// them.
-			acm = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			acm = (delegate*<void>*)EncodePointer(block.ToPointer());
 			acn = acm;
 			acl = 32u;
-			num = 1;
+			result = 1;
 		}
-		return num;
+		return result;
 	}
 
 	[SecurityCritical]
@@ -5052,10 +5043,10 @@ internal partial class Module1
 	internal unsafe static int _initatexit_app_domain()
 	{
 		bool flag = true;
-		if (beb() == flag)
+		if (AllocateGlobalLock() == flag)
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr block = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -5065,18 +5056,18 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static ModuleHandle bee()
+	internal static ModuleHandle GetThisModuleHandle()
 	{
-		Type typeFromHandle = typeof(ThisModule);
-		Module module = typeFromHandle.Module;
+		Type moduleType = typeof(ThisModule);
+		Module module = moduleType.Module;
 		return module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static delegate*<void*> bef(delegate*<void*> methodToken)
+	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
-		ModuleHandle moduleHandle = bee();
+		ModuleHandle moduleHandle = GetThisModuleHandle();
 		// The function-pointer value is treated as a metadata token and resolved against this
 		// module.
 		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
