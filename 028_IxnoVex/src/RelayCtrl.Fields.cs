@@ -1,6 +1,6 @@
 namespace IxnoVex
 {
-    // Fields of the RelayCtrl layout that RelayCtrl.3.Designer.cs builds (declared as in RelayCtrl.Designer.cs, whose older InitializeComponent is left out).
+    // Fields of the RelayCtrl layout that RelayCtrl.Layout.Designer.cs builds (declared as in RelayCtrl.Designer.cs, whose older InitializeComponent is left out).
     partial class RelayCtrl
     {
         private System.ComponentModel.IContainer components = null;
