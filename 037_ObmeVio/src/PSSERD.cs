@@ -30,7 +30,7 @@ namespace ObmeVio
         // each section keeps its own name.
         ByBus, Title, ByGenerator, Facts, ByLoad, MultiSectionLine, NTB, SixtyOneCodes, SevenCodes,
         Winding, VoltageControlBus, DCNeutralBus, DCConverter, InductionMachine, Substation, NegativeSequence,
-        // Sections of the older reader in DataEx.6.cs.
+        // Sections of the older reader in DataEx.Transformer.cs.
         ETAP, Power, StuKVout, StuKVin, StuFreq, Branch, PrefaultV, Desc, End
     };
     //	PSSE V30
