@@ -1,3 +1,3 @@
-// Namespaces the files import (DataEx.cs, DataEx.6.cs) that hold nothing they use.
+// Namespaces the files import (DataEx.cs, DataEx.UnitsAndXml.cs) that hold nothing they use.
 namespace IxveFen.FilterUtility { }
 namespace TormeLia.Devices { }
