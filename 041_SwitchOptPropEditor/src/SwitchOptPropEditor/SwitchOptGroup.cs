@@ -45,38 +45,38 @@ namespace SwitchOptPropEditor
       // The flag keeps selection events raised by Rows.Add from reaching UpdateSelection while the
       // row is still half filled.
       m_bInternalChange = true;
-      int columnIndex = m_colGroup.Index;
-      int num = m_colDynaFeeder.Index;
-      int num2 = m_colSubstation.Index;
-      int cellIndex = m_colGID.Index;
-      int num3 = m_colIID.Index;
-      int num4 = m_colGroupIndex.Index;
-      int num5 = 0;
+      int groupColumn = m_colGroup.Index;
+      int feederColumn = m_colDynaFeeder.Index;
+      int substationColumn = m_colSubstation.Index;
+      int gidColumn = m_colGID.Index;
+      int iidColumn = m_colIID.Index;
+      int groupIndexColumn = m_colGroupIndex.Index;
+      int row = 0;
       if (0 < Rows.Count)
       {
         do
         {
           // Compares the shown feeder name, not the gid/iid pair, so two items with the same name
           // but different ids yield only the first row.
-          if (Rows[num5].Cells[num].Value.ToString() == item.m_dynaFeeder)
+          if (Rows[row].Cells[feederColumn].Value.ToString() == item.m_dynaFeeder)
           {
             // Cleared here too, since this early return skips the reset at the end.
             m_bInternalChange = false;
             return;
           }
-          num5 = (num5) + 1;
+          row = (row) + 1;
         }
-        while (num5 < Rows.Count);
+        while (row < Rows.Count);
       }
       int index = Rows.Add();
-      Rows[index].Cells[columnIndex].Value = GetGroupName(item.m_group);
-      Rows[index].Cells[num].Value = item.m_dynaFeeder;
-      Rows[index].Cells[num2].Value = item.m_substation;
-      Rows[index].Cells[cellIndex].Value = item.m_gid;
-      Rows[index].Cells[num3].Value = item.m_iid;
+      Rows[index].Cells[groupColumn].Value = GetGroupName(item.m_group);
+      Rows[index].Cells[feederColumn].Value = item.m_dynaFeeder;
+      Rows[index].Cells[substationColumn].Value = item.m_substation;
+      Rows[index].Cells[gidColumn].Value = item.m_gid;
+      Rows[index].Cells[iidColumn].Value = item.m_iid;
       // The raw group number is kept in its own column because the group column holds only the
       // display name; GetGroupIndex reads it back from here.
-      Rows[index].Cells[num4].Value = item.m_group;
+      Rows[index].Cells[groupIndexColumn].Value = item.m_group;
       m_bInternalChange = false;
     }
     /// <summary>
@@ -264,20 +264,20 @@ namespace SwitchOptPropEditor
       if (null != feeders.m_observer)
       {
         feeders.UnselectAll();
-        int num = 0;
+        int row = 0;
         if (0 < Rows.Count)
         {
           do
           {
             // Rows whose gid/iid match no feeder are skipped.
-            FeederItem item = m_feeders.GetItem(GetGID(num), GetIID(num));
+            FeederItem item = m_feeders.GetItem(GetGID(row), GetIID(row));
             if (item != null)
             {
               item.m_selected = true;
             }
-            num = (num) + 1;
+            row = (row) + 1;
           }
-          while (num < Rows.Count);
+          while (row < Rows.Count);
         }
         m_feeders.m_observer.ObservableUpdated();
       }
@@ -314,9 +314,9 @@ namespace SwitchOptPropEditor
     /// The base dispose runs even if ReleaseResources throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
