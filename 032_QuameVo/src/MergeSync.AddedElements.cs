@@ -53,12 +53,12 @@ namespace QuameVo
             // past , so catch all here and add then add the 'new' ones ( not found in the TO now) to the proper ground fields
             if (m_GroundIIDAndType.Count != 0)
             {
-                dw dw;
+                GroundParentMatch groundParent;
                 HashSet<string> AddedGrounds = new HashSet<string>();
                 foreach (KeyValuePair<string, string> kvp in m_GroundIIDAndType)
                 {
 
-                    dw = new dw();
+                    groundParent = new GroundParentMatch();
 
                     m_Progress.Increment();
 
@@ -66,8 +66,8 @@ namespace QuameVo
                     if (!m_Components.Contains(kvp.Value ))
                         m_Components.Add((string)kvp.Value);
 
-                    dw.GroundParentIID = string.Empty;
-                    dw.GroundParentType = string.Empty;
+                    groundParent.GroundParentIID = string.Empty;
+                    groundParent.GroundParentType = string.Empty;
                     Hashtable ht = new Hashtable();
                     // Maps a grounded element's GID to its type name. A GID that is missing here
                     // gives a null lookup, and ToString then throws.
@@ -78,31 +78,31 @@ namespace QuameVo
                     // 'Copy' item - The resulting merged item is the same as copy (use the copy one)
                     if (m_GroundingElementsTo.ContainsKey(kvp.Key))
                     {
-                        dw.GroundParentIID = m_GroundingElementsTo[kvp.Key].GrddElementIID;
-                        dw.GroundParentType = ht[m_GroundingElementsTo[kvp.Key].GrddElementGID].ToString();
+                        groundParent.GroundParentIID = m_GroundingElementsTo[kvp.Key].GrddElementIID;
+                        groundParent.GroundParentType = ht[m_GroundingElementsTo[kvp.Key].GrddElementGID].ToString();
                     }
                     else if (m_GroundingElementCopyPrj.ContainsKey(kvp.Key))
                     {
-                        dw.GroundParentIID = m_GroundingElementCopyPrj[kvp.Key].GrddElementIID;
-                        dw.GroundParentType = ht[m_GroundingElementCopyPrj[kvp.Key].GrddElementGID].ToString();
+                        groundParent.GroundParentIID = m_GroundingElementCopyPrj[kvp.Key].GrddElementIID;
+                        groundParent.GroundParentType = ht[m_GroundingElementCopyPrj[kvp.Key].GrddElementGID].ToString();
                     }
                     
                     // Grounds are de-duplicated by parent IID, so only the first ground per parent
                     // is handled. Grounds with no parent found all share the empty-string key, so
                     // only the first of those passes.
-                    if (!AddedGrounds.Contains(dw.GroundParentIID))
-                        AddedGrounds.Add(dw.GroundParentIID);
+                    if (!AddedGrounds.Contains(groundParent.GroundParentIID))
+                        AddedGrounds.Add(groundParent.GroundParentIID);
                     else
                         continue;
 
-                    dw.attributeList = ElementAttributeList.FindAll( dw.vk);
-                    List<MergedResults> MergedItems = listToPS.FindAll(dw.vl);
+                    groundParent.attributeList = ElementAttributeList.FindAll( groundParent.MatchesParentType);
+                    List<MergedResults> MergedItems = listToPS.FindAll(groundParent.MatchesParentResult);
                     if (MergedItems.Count > 0)
                     {
                         // Only the first merged result is promoted from an empty or "None" action
                         // to "Modify". This makes the grounded parent get written as changed.
-                        if (MergedItems[0].Values[dw.attributeList[0].AttributeIndex["PdeAction"]] == "" || MergedItems[0].Values[dw.attributeList[0].AttributeIndex["PdeAction"]] == "None")
-                            MergedItems[0].Values[dw.attributeList[0].AttributeIndex["PdeAction"]] = "Modify";
+                        if (MergedItems[0].Values[groundParent.attributeList[0].AttributeIndex["PdeAction"]] == "" || MergedItems[0].Values[groundParent.attributeList[0].AttributeIndex["PdeAction"]] == "None")
+                            MergedItems[0].Values[groundParent.attributeList[0].AttributeIndex["PdeAction"]] = "Modify";
                     }
                 }
 
@@ -136,13 +136,13 @@ namespace QuameVo
             foreach (string strz in m_Components)  //by element type
             {
                 Predicate<XMLData> lookformatchtype = null;
-                dx dx;
-                dx = new dx ();
+                ElementTypeMatch typeMatch;
+                typeMatch = new ElementTypeMatch ();
 
                 m_Progress.Increment();
-                dx.elementType = strz;
-                List<ElementAttributes> tempAtrribList = ElementAttributeList.FindAll( dx.vm);    //(all element attribs)
-                if (s_Grd_Elements.Contains(dx.elementType))
+                typeMatch.elementType = strz;
+                List<ElementAttributes> tempAtrribList = ElementAttributeList.FindAll( typeMatch.MatchesAttributes);    //(all element attribs)
+                if (s_Grd_Elements.Contains(typeMatch.elementType))
                 {
                     // Save our file ... we have to
                     xmlDoc.PreserveWhitespace = true;
@@ -150,7 +150,7 @@ namespace QuameVo
                     // earlier components are on disk first.
                     xmlDoc.Save(m_ToPSXmlPathAndName);
 
-                    List <XMLData> MergedItems = m_listFromPS.FindAll(lookformatchtype ?? (lookformatchtype = dx.vn));
+                    List <XMLData> MergedItems = m_listFromPS.FindAll(lookformatchtype ?? (lookformatchtype = typeMatch.MatchesData));
                     // We only want the LAYOUT
                     layout = xmlDoc.SelectSingleNode("//PDE//LAYOUT");
                     foreach (XMLData dattaz in MergedItems)
@@ -182,7 +182,7 @@ namespace QuameVo
                         // The new ground element is appended beside its grounding parent, under
                         // that parent's own parent, not inside it.
                         layout = layout.ParentNode;
-                        XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, dx.elementType, null);
+                        XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, typeMatch.elementType, null);
 
                         if (addedElem != null)
                         {
@@ -216,14 +216,14 @@ namespace QuameVo
                     xmlDoc.PreserveWhitespace = true;
                     xmlDoc.Save(m_ToPSXmlPathAndName);
                 }
-                else if (s_Proxies.Contains(dx.elementType))
+                else if (s_Proxies.Contains(typeMatch.elementType))
                 {
-                    AddProxiesToLayout(dx.elementType, ref xmlDoc, ref layout, ref tempAtrribList, ref hsModifedCXNetworks);
+                    AddProxiesToLayout(typeMatch.elementType, ref xmlDoc, ref layout, ref tempAtrribList, ref hsModifedCXNetworks);
                 }   
                 else  // runs for all other elements
                 {
                     // Get this element types (our node) from our merge results list
-                    List<MergedResults> MergedItems = listToPS.FindAll(dx.vo);
+                    List<MergedResults> MergedItems = listToPS.FindAll(typeMatch.MatchesResult);
 
 
                     // If no elements were found of this type, onto the next
@@ -233,12 +233,12 @@ namespace QuameVo
                         RemoteConnectorLocation clconnloc4Layout = null;
                         string tmpSENSORCMD;
                         string InitialREfMap;
-                        dy dy;
+                        ConnectorMatch connectorMatch;
                         foreach (MergedResults mergerd in MergedItems)
                         {
                             Predicate<RemoteConnectorLocation> lookforConnectortype = null;
-                            dy = new dy();
-                            dy.vp = dx;
+                            connectorMatch = new ConnectorMatch();
+                            connectorMatch.typeMatch = typeMatch;
                             clconnloc4Layout = null;
 
                             tmpSENSORCMD = mergerd.Values[tempAtrribList[0].AttributeIndex["PdeAction"]];
@@ -248,30 +248,30 @@ namespace QuameVo
                             string RemoteParentID = string.Empty;
                             string RemoteParentName = string.Empty;
                             string RemoteParentGUID = "LAYOUT";
-                            dy.gender = string.Empty;
-                            dy.ID = mergerd.Values[tempAtrribList[0].AttributeIndex["ID"]];
+                            connectorMatch.gender = string.Empty;
+                            connectorMatch.ID = mergerd.Values[tempAtrribList[0].AttributeIndex["ID"]];
                             string tmpIID = mergerd.Values[tempAtrribList[0].AttributeIndex["IID"]];
 
                             // Rows with no ID, no OtiGUID and action "None" carry nothing to
                             // write.
-                            if(dy.ID == null && InitialREfMap == null && tmpSENSORCMD == "None")
+                            if(connectorMatch.ID == null && InitialREfMap == null && tmpSENSORCMD == "None")
                             {
                                 continue;
                             }
 
                             // Added or modified networks are remembered so the later PROXY pass
                             // adds their proxies.
-                            if (dx.elementType == "CXNETWORK" && (tmpSENSORCMD == "Modify" || tmpSENSORCMD == "Add"))
+                            if (typeMatch.elementType == "CXNETWORK" && (tmpSENSORCMD == "Modify" || tmpSENSORCMD == "Add"))
                                 hsModifedCXNetworks.Add(tmpIID);
-                            if (dx.elementType == "CONTINUATION")
+                            if (typeMatch.elementType == "CONTINUATION")
                             {
-                                dy.gender = mergerd.Values[tempAtrribList[0].AttributeIndex["Gender"]];
+                                connectorMatch.gender = mergerd.Values[tempAtrribList[0].AttributeIndex["Gender"]];
                                 string ContinuationIID = mergerd.Values[tempAtrribList[0].AttributeIndex["IID"]];
 
                                 // Continuations take their parent from the location reported by
                                 // the design tool. A LAYOUT location drops any parent entry, so
                                 // the element falls through to the layout branch.
-                                clconnloc4Layout = ContinuationsLocationFrom.Find(lookforConnectortype ?? (lookforConnectortype = dy.vq));
+                                clconnloc4Layout = ContinuationsLocationFrom.Find(lookforConnectortype ?? (lookforConnectortype = connectorMatch.MatchesLocation));
                                 if (clconnloc4Layout != null)
                                 {
                                     if (clconnloc4Layout.Location == "LAYOUT")
@@ -303,7 +303,7 @@ namespace QuameVo
                                             newParent.ParentNodeName = RemoteParentName;
                                             newParent.ParentNodeOtiGUID = RemoteParentGUID;
                                             newParent.ParentNodeIID = ContinuationIID;
-                                            newParent.Gender = dy.gender;
+                                            newParent.Gender = connectorMatch.gender;
                                             m_ParentNodes.Add(InitialREfMap, newParent);
 
                                             if (m_MergingParentNodes.ContainsKey(InitialREfMap))
@@ -345,7 +345,7 @@ namespace QuameVo
                                 // A continuation whose stored parent ID is "LAYOUT" and which has
                                 // no merging parent loses its parent, so it is written at the
                                 // section level.
-                                if (!m_MergingParentNodes.ContainsKey(InitialREfMap) && (dx.elementType == "CONTINUATION" && m_ParentNodes[InitialREfMap].ParentNodeID == "LAYOUT"))
+                                if (!m_MergingParentNodes.ContainsKey(InitialREfMap) && (typeMatch.elementType == "CONTINUATION" && m_ParentNodes[InitialREfMap].ParentNodeID == "LAYOUT"))
                                 {
                                     RemoteParentName = string.Empty;
                                     RemoteParentID = string.Empty;
@@ -354,7 +354,7 @@ namespace QuameVo
                                 // this is for CONTINUATIONS put on the LAYOUT , which are in the file as user addded , 
                                 // (m_ParentNodes will have user data, but - m_MergingParentNodes wont have the user nodes)
                                 //is for LAYOUT usered CONTINUATIONS 
-                               else if (!m_MergingParentNodes.ContainsKey(InitialREfMap) && dx.elementType != "CONTINUATION")
+                               else if (!m_MergingParentNodes.ContainsKey(InitialREfMap) && typeMatch.elementType != "CONTINUATION")
                                 {
                                     RemoteParentName = string.Empty;
                                     RemoteParentID = string.Empty;
@@ -386,11 +386,11 @@ namespace QuameVo
                                 // m_ParentNodes.
                                 if (m_MergingParentNodes[InitialREfMap].Gender != string.Empty)
                                 {
-                                    if (m_MergingParentNodes[InitialREfMap].Gender != dy.gender && clconnloc4Layout != null)
+                                    if (m_MergingParentNodes[InitialREfMap].Gender != connectorMatch.gender && clconnloc4Layout != null)
                                     {
                                         // Change it
                                         m_MergingParentNodes[InitialREfMap].ParentNodeID = clconnloc4Layout.LocationID;
-                                        m_MergingParentNodes[InitialREfMap].Gender = dy.gender;
+                                        m_MergingParentNodes[InitialREfMap].Gender = connectorMatch.gender;
                                         m_MergingParentNodes[InitialREfMap].ParentNodeOtiGUID = clconnloc4Layout.LocationOtiGUID;
                                         m_MergingParentNodes[InitialREfMap].ParentNodeName = clconnloc4Layout.Location;
                                         if (clconnloc4Layout.Location == "LAYOUT")
@@ -409,7 +409,7 @@ namespace QuameVo
 
                             // An empty result, for action "None", leaves layout pointing at
                             // whatever section was selected last.
-                            string XMLSect = DetermineXMLSection(tmpSENSORCMD, dy.ID, InitialREfMap, RemoteParentName, RemoteParentID);
+                            string XMLSect = DetermineXMLSection(tmpSENSORCMD, connectorMatch.ID, InitialREfMap, RemoteParentName, RemoteParentID);
 
                             if (XMLSect == "DIRECTED")
                                 layout = xmlDoc.SelectSingleNode("//PDE//DIRECTED");
@@ -482,7 +482,7 @@ namespace QuameVo
                                                 }
                                             }
                                             // Get the parent node attributes and add this element in the Layout
-                                            XmlNode newElement2 = xmlDoc.CreateNode(XmlNodeType.Element, dx.elementType, null);
+                                            XmlNode newElement2 = xmlDoc.CreateNode(XmlNodeType.Element, typeMatch.elementType, null);
                                             foreach (KeyValuePair<string, int> kvp in tempAtrribList[0].AttributeIndex)
                                             {
                                                 // Create a new attribute for our element
@@ -510,7 +510,7 @@ namespace QuameVo
                                         }
                                         else if (parentnode != null)
                                         {
-                                            if (parentnode != null && (dx.elementType == "CXNETWORK" || dx.elementType == "CXMOTOR"))
+                                            if (parentnode != null && (typeMatch.elementType == "CXNETWORK" || typeMatch.elementType == "CXMOTOR"))
                                             {
                                                 // The XPath starts with "//", so it searches the
                                                 // whole document. Any existing element with this
@@ -521,7 +521,7 @@ namespace QuameVo
                                                 }
                                             }
 
-                                                XmlNode newElement2 = xmlDoc.CreateNode(XmlNodeType.Element, dx.elementType, null);
+                                                XmlNode newElement2 = xmlDoc.CreateNode(XmlNodeType.Element, typeMatch.elementType, null);
                                             foreach (KeyValuePair<string, int> kvp in tempAtrribList[0].AttributeIndex)
                                             {
                                                 // Create a new attribute for our element
@@ -549,13 +549,13 @@ namespace QuameVo
                                         string gndinditemCheckIfUserewForced = string.Empty;
                                         // Continuations also match on Gender, so two genders that
                                         // share one OtiGUID are treated separately.
-                                        if (dx.elementType == "CONTINUATION")
-                                            gndinditemCheckIfUserewForced = string.Format("//PDE//DUMPSTERS/*[@OtiGUID='{0}' and @Gender='{2}'] | //PDE//LAYOUT/*[@OtiGUID='{0}' and @Gender='{2}'] | //PDE//DIRECTED/*[@OtiGUID='{0}' and @Gender='{2}']", InitialREfMap, dy.ID,dy.gender);
+                                        if (typeMatch.elementType == "CONTINUATION")
+                                            gndinditemCheckIfUserewForced = string.Format("//PDE//DUMPSTERS/*[@OtiGUID='{0}' and @Gender='{2}'] | //PDE//LAYOUT/*[@OtiGUID='{0}' and @Gender='{2}'] | //PDE//DIRECTED/*[@OtiGUID='{0}' and @Gender='{2}']", InitialREfMap, connectorMatch.ID,connectorMatch.gender);
                                         else
                                             gndinditemCheckIfUserewForced = string.Format("//PDE//DUMPSTERS/*[@OtiGUID='{0}'] | //PDE//LAYOUT/*[@OtiGUID='{0}'] | //PDE//DIRECTED/*[@OtiGUID='{0}']", InitialREfMap);
 
                                         XmlNode exists = xmlDoc.SelectSingleNode(gndinditemCheckIfUserewForced);
-                                        if (exists != null && (dx.elementType == "CXNETWORK" || dx.elementType == "CXMOTOR"))
+                                        if (exists != null && (typeMatch.elementType == "CXNETWORK" || typeMatch.elementType == "CXMOTOR"))
                                         {
                                             if (exists.SelectSingleNode(string.Format("//*[@OtiGUID ='{0}']", InitialREfMap)) != null)
                                             {
@@ -564,7 +564,7 @@ namespace QuameVo
                                         }
 
                                         // Get the parent node attributes and add this element in the Layout
-                                        XmlNode newElement = xmlDoc.CreateNode(XmlNodeType.Element, dx.elementType, null);
+                                        XmlNode newElement = xmlDoc.CreateNode(XmlNodeType.Element, typeMatch.elementType, null);
                                         // WE CHECK TO SEE IF THERE IS A CHANGE IN LOC WITH LOCIGNORE TRUE , THEN IF NO LOS CES ANY CHANGE
                                         // IF WE HAVE A LOC CHANGE, THEN , REMOVED THE PDE ATTRIBUTES AFTER THE iNSERTION OF THE XMLNODE
 
@@ -624,14 +624,14 @@ namespace QuameVo
                                 // The reference command is only written for elements placed in the DIRECTED section
                                 if (XMLSect == "DIRECTED")
                                 {
-                                    string RefNodeString = dx.elementType;
+                                    string RefNodeString = typeMatch.elementType;
                                     // One reference command per ID. The returned value is kept in
                                     // m_hRefHash keyed by that ID.
-                                    if (!m_hRefHash.Contains(dy.ID))
+                                    if (!m_hRefHash.Contains(connectorMatch.ID))
                                     {
                                         string tmpgar;
-                                        m_RefCmds.Append(m_GU.GetRefNode(RefNodeString, dy.ID, tmpIID, out tmpgar));
-                                        m_hRefHash.Add(dy.ID, tmpgar);
+                                        m_RefCmds.Append(m_GU.GetRefNode(RefNodeString, connectorMatch.ID, tmpIID, out tmpgar));
+                                        m_hRefHash.Add(connectorMatch.ID, tmpgar);
                                     }
                                 }
 
@@ -697,13 +697,13 @@ namespace QuameVo
         private void AddProxiesToLayout(string elementType, ref XmlDocument xmlDoc, ref XmlNode layout, ref List<ElementAttributes> attributeList, ref HashSet<string> hsModifedCXNetworks)
         {
             HashSet<string> hsMovedProxies = new HashSet<string>();
-            dz dz = new dz();
+            ProxyTypeMatch proxyType = new ProxyTypeMatch();
 
-            dz.elementType = elementType;
+            proxyType.elementType = elementType;
             // We only want the LAYOUT 
-            List<XMLData> MergedItems = m_listFromPS.FindAll(dz.vr);
+            List<XMLData> MergedItems = m_listFromPS.FindAll(proxyType.MatchesData);
 
-            dz.pxyAttribList = ElementAttributeList.FindAll(dz.vs);
+            proxyType.pxyAttribList = ElementAttributeList.FindAll(proxyType.MatchesAttributes);
 
             // Save our file ... we have to
             xmlDoc.PreserveWhitespace = true;
@@ -719,12 +719,12 @@ namespace QuameVo
                         foreach (ProxiesClass pxy in ProxiesFromMerge[CXGuid])
                         {
                             Predicate<XMLData> lookforpxytype = null;
-                            ea ea;
-                            ea = new ea();
-                            ea.vt = dz;
-                            ea.pxy = pxy;
+                            ProxyDataMatch proxyMatch;
+                            proxyMatch = new ProxyDataMatch();
+                            proxyMatch.proxyType = proxyType;
+                            proxyMatch.pxy = pxy;
                             // Get all of the elements with thew properties we need (all PROXY
-                            List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = ea.vu));
+                            List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = proxyMatch.MatchesProxy));
                             // A proxy is written only when exactly one returned item matches it.
                             // Zero or several matches are skipped.
                             if (listin.Count == 1)
@@ -733,7 +733,7 @@ namespace QuameVo
                                 // ' Create his element as we havent found parent nodes at this point
                                 layout = xmlDoc.SelectSingleNode("//PDE//LAYOUT");
                                 // if not found add special parameters so it goes to LAYOUT the location
-                                string gndinditem = string.Format("//*[@OtiGUID ='{0}']", ea.pxy.CZNetOtiGUID);
+                                string gndinditem = string.Format("//*[@OtiGUID ='{0}']", proxyMatch.pxy.CZNetOtiGUID);
                                 string elemaction = "Modify";
                                 // The proxy goes inside the network node with this OtiGUID. If
                                 // that network is absent, the proxy is skipped.
@@ -742,10 +742,10 @@ namespace QuameVo
                                 {
                                     continue;
                                 }
-                                XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, dz.elementType, null);
+                                XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, proxyType.elementType, null);
                                 // This records that the network has been handled, so the
                                 // modified-network pass does not add it twice.
-                                hsMovedProxies.Add(ea.pxy.CZNetOtiGUID);
+                                hsMovedProxies.Add(proxyMatch.pxy.CZNetOtiGUID);
                                 if (addedElem != null)
                                 {
                                     // Go through our list of attributes for this element
@@ -781,29 +781,29 @@ namespace QuameVo
                     foreach (ProxiesClass pxy in ProxiesFromMerge[CXGuid])
                     {
                         Predicate<XMLData> lookforpxytype = null;
-                        eb eb;
-                        eb = new eb();
-                        eb.vv = dz;
-                        eb.pxy = pxy;
-                        if (hsMovedProxies.Contains(eb.pxy.CZNetOtiGUID))
+                        MovedProxyDataMatch movedProxyMatch;
+                        movedProxyMatch = new MovedProxyDataMatch();
+                        movedProxyMatch.proxyType = proxyType;
+                        movedProxyMatch.pxy = pxy;
+                        if (hsMovedProxies.Contains(movedProxyMatch.pxy.CZNetOtiGUID))
                             continue;
 
                         // Get all of the elements with thew properties we need (all PROXY
-                        List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = eb.vw));
+                        List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = movedProxyMatch.MatchesProxy));
                         if (listin.Count == 1)
                         {
                             // We only want the LAYOUT
                             // ' Create his element as we havent found parent nodes at this point
                             layout = xmlDoc.SelectSingleNode("//PDE//LAYOUT");
                             // if not found add special parameters so it goes to LAYOUT the location
-                            string gndinditem = string.Format("//*[@OtiGUID ='{0}']", eb.pxy.CZNetOtiGUID);
+                            string gndinditem = string.Format("//*[@OtiGUID ='{0}']", movedProxyMatch.pxy.CZNetOtiGUID);
                             string elemaction = "Modify";
                             layout = xmlDoc.SelectSingleNode(gndinditem);
                             if (layout == null)
                             {
                                 continue;
                             }
-                            XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, dz.elementType, null);
+                            XmlNode addedElem = xmlDoc.CreateNode(XmlNodeType.Element, proxyType.elementType, null);
 
                             if (addedElem != null)
                             {

@@ -57,51 +57,51 @@ namespace QuameVo
     }
 
     // Closure classes of the grounding, parent and proxy passes (UpdateAddedToXML_List, AddProxiesToLayout).
-    class dw
+    class GroundParentMatch
     {
         public string GroundParentIID;
         public string GroundParentType;
         public List<ElementAttributes> attributeList;
-        public bool vk(ElementAttributes a) { return a.ElementType == GroundParentType; }
-        public bool vl(MergedResults r) { return r.ElementType == GroundParentType && r.Values[attributeList[0].AttributeIndex["IID"]] == GroundParentIID; }
+        public bool MatchesParentType(ElementAttributes a) { return a.ElementType == GroundParentType; }
+        public bool MatchesParentResult(MergedResults r) { return r.ElementType == GroundParentType && r.Values[attributeList[0].AttributeIndex["IID"]] == GroundParentIID; }
     }
 
-    class dx
+    class ElementTypeMatch
     {
         public string elementType;
-        public bool vm(ElementAttributes a) { return a.ElementType == elementType; }
-        public bool vn(XMLData x) { return x.ElementType == elementType; }
-        public bool vo(MergedResults r) { return r.ElementType == elementType; }
+        public bool MatchesAttributes(ElementAttributes a) { return a.ElementType == elementType; }
+        public bool MatchesData(XMLData x) { return x.ElementType == elementType; }
+        public bool MatchesResult(MergedResults r) { return r.ElementType == elementType; }
     }
 
-    class dy
+    class ConnectorMatch
     {
-        public dx vp;
+        public ElementTypeMatch typeMatch;
         public string gender;
         public string ID;
-        public bool vq(RemoteConnectorLocation l) { return l.CLName == ID && l.Gender == gender; }
+        public bool MatchesLocation(RemoteConnectorLocation l) { return l.CLName == ID && l.Gender == gender; }
     }
 
-    class dz
+    class ProxyTypeMatch
     {
         public string elementType;
         public List<ElementAttributes> pxyAttribList;
-        public bool vr(XMLData x) { return x.ElementType == elementType; }
-        public bool vs(ElementAttributes a) { return a.ElementType == elementType; }
+        public bool MatchesData(XMLData x) { return x.ElementType == elementType; }
+        public bool MatchesAttributes(ElementAttributes a) { return a.ElementType == elementType; }
     }
 
-    class ea
+    class ProxyDataMatch
     {
-        public dz vt;
+        public ProxyTypeMatch proxyType;
         public ProxiesClass pxy;
-        public bool vu(XMLData x) { return x.AttributeValues[vt.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
+        public bool MatchesProxy(XMLData x) { return x.AttributeValues[proxyType.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
     }
 
-    class eb
+    class MovedProxyDataMatch
     {
-        public dz vv;
+        public ProxyTypeMatch proxyType;
         public ProxiesClass pxy;
-        public bool vw(XMLData x) { return x.AttributeValues[vv.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
+        public bool MatchesProxy(XMLData x) { return x.AttributeValues[proxyType.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
     }
 }
 
