@@ -247,8 +247,8 @@ namespace ZalsaZo
             this.firstDayOfWeek = weekBegin;
             for (int i = 0; i < 7; i++) {
                 int index = (this.firstDayOfWeek + i) % 7;
-                int num3 = (i < 5) ? (i + 1) : (i + 2);
-                this.gridSingleYear.Columns[num3].HeaderText = abbreviatedDayNames[index];
+                int column = (i < 5) ? (i + 1) : (i + 2);
+                this.gridSingleYear.Columns[column].HeaderText = abbreviatedDayNames[index];
             }
         }
 
@@ -694,41 +694,41 @@ namespace ZalsaZo
                     {
                         continue;
                     }
-                    int num6 = this.IndexFromRow(row3);
-                    string str2 = string.Empty;
+                    int holidayIndex = this.IndexFromRow(row3);
+                    string holidayName = string.Empty;
                     if (row3.Cells[0].Value != null)
                     {
-                        str2 = row3.Cells[0].Value.ToString();
+                        holidayName = row3.Cells[0].Value.ToString();
                     }
-                    string str3 = string.Empty;
+                    string patternName = string.Empty;
                     if (row3.Cells[2].Value != null)
                     {
-                        str3 = row3.Cells[2].Value.ToString();
+                        patternName = row3.Cells[2].Value.ToString();
                     }
-                    if (!string.IsNullOrEmpty(str2) && !string.IsNullOrEmpty(str3))
+                    if (!string.IsNullOrEmpty(holidayName) && !string.IsNullOrEmpty(patternName))
                     {
                         // A negative index marks a row that was never stored. It is added now, and
                         // its new index is written back to the hidden column so the next save
                         // updates it instead of adding it again.
-                        if (num6 < 0)
+                        if (holidayIndex < 0)
                         {
-                            num6 = lastProfileLoaded.AddHoliday();
-                            row3.Cells[4].Value = num6;
+                            holidayIndex = lastProfileLoaded.AddHoliday();
+                            row3.Cells[4].Value = holidayIndex;
                         }
-                        int num4 = LookupHolidayByName(str2);
+                        int knownHoliday = LookupHolidayByName(holidayName);
                         // The holiday record is copied again only when the selected name differs
                         // from the one already stored, so the stored date data is not rewritten
                         // needlessly.
-                        if (((num4 >= 0) && (String.Compare(m_holidays[num4].Description,
-                                            lastProfileLoaded.GetHolidayDescription(num6)) != 0)))
+                        if (((knownHoliday >= 0) && (String.Compare(m_holidays[knownHoliday].Description,
+                                            lastProfileLoaded.GetHolidayDescription(holidayIndex)) != 0)))
                         {
-                            lastProfileLoaded.SetHolidayStruct(num6, m_holidays[num4]);
+                            lastProfileLoaded.SetHolidayStruct(holidayIndex, m_holidays[knownHoliday]);
                         }
-                        this.lastProfileLoaded.SetHolidayPattern(num6, str3);
+                        this.lastProfileLoaded.SetHolidayPattern(holidayIndex, patternName);
                     }
-                    else if (num6 >= 0)
+                    else if (holidayIndex >= 0)
                     {
-                        lastProfileLoaded.DeleteHoliday(num6);
+                        lastProfileLoaded.DeleteHoliday(holidayIndex);
                     }
                 }
                 // Runs once after all per-row additions and deletions, so that the row indexes
@@ -806,11 +806,11 @@ namespace ZalsaZo
                 prodData.SetLoadVariation(row, true, copiedSectorVariations[0]);
                 prodData.SetLoadVariation(row, false, copiedSectorVariations[1]);
                 DataGridViewRow row3 = gridSingleYear.CurrentRow;
-                float num2 = copiedSectorVariations[0];
-                row3.Cells[6].Value = num2.ToString();
+                float variation = copiedSectorVariations[0];
+                row3.Cells[6].Value = variation.ToString();
                 row3 = gridSingleYear.CurrentRow;
-                num2 = copiedSectorVariations[1];
-                row3.Cells[9].Value = num2.ToString();
+                variation = copiedSectorVariations[1];
+                row3.Cells[9].Value = variation.ToString();
                 this.haveAlteredSomething = true;
                 bool reachedOwnPattern = false;
                 // After a paste, later months whose patterns are inherited are redrawn. The scan
@@ -851,25 +851,25 @@ namespace ZalsaZo
                 FormatWeatherCell(p, row, false, true);
                 p.SetWeatherVariation(row, copiedWeatherVariation);
                 DataGridViewRow row3 = gridWeather.CurrentRow;
-                float num2 = copiedWeatherVariation;
-                row3.Cells[3].Value = num2.ToString();
+                float variation = copiedWeatherVariation;
+                row3.Cells[3].Value = variation.ToString();
                 haveAlteredSomething = true;
                 // The first pass covers temperature and the second covers humidity. Each pass
                 // refreshes the inherited months after the pasted row, until the first month whose
                 // pattern for that column is explicitly set.
                 for (int i = 0; i < 2; i++) {
-                    bool flag = i == 0;
-                    int num4 = row + 1;
-                    while (num4 < 12) {
-                        if (flag) {
-                            if (!p.IsTempPatternInherited(num4)) {
+                    bool isTemperature = i == 0;
+                    int month = row + 1;
+                    while (month < 12) {
+                        if (isTemperature) {
+                            if (!p.IsTempPatternInherited(month)) {
                                 break;
                             }
-                        } else if (!p.IsHumidPatternInherited(num4)) {
+                        } else if (!p.IsHumidPatternInherited(month)) {
                             break;
                         }
-                        this.FormatWeatherCell(p, num4, flag, true);
-                        num4++;
+                        this.FormatWeatherCell(p, month, isTemperature, true);
+                        month++;
                     }
                 }
             }
@@ -955,7 +955,7 @@ namespace ZalsaZo
                     }
                 }
                 this.cbSector.Items.Add("");
-                int num4 = 0;
+                int totalPercent = 0;
                 if (p != null) {
                     prodData = p;
                 } else {
@@ -967,20 +967,20 @@ namespace ZalsaZo
                         row3.CreateCells(this.gridComposite);
                         row3.Cells[0].Value = prodData.m_compositeList[j].m_sectorId;
                         row3.Cells[1].Value = prodData.m_compositeList[j].m_percent;
-                        num4 += prodData.m_compositeList[j].m_percent;
+                        totalPercent += prodData.m_compositeList[j].m_percent;
                         this.gridComposite.Rows.Add(row3);
                     }
                     // Pads the grid to five component rows, so that the Total row always lands at
                     // index 5. This holds only when a profile was found and it has at most five
                     // components.
                     if (prodData.m_compositeList.Count < 5) {
-                        int num6 = prodData.m_compositeList.Count;
-                        if (num6 < 5) {
-                            int num7 = 5 - num6;
+                        int componentCount = prodData.m_compositeList.Count;
+                        if (componentCount < 5) {
+                            int missingRows = 5 - componentCount;
                             do {
                                 DataGridViewRow row5 = new DataGridViewRow();
                                 gridComposite.Rows.Add(row5);
-                            } while (--num7 > 0);
+                            } while (--missingRows > 0);
                         }
                     }
                 }
@@ -995,7 +995,7 @@ namespace ZalsaZo
                 cell.ReadOnly = true;
                 DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
                 this.gridComposite.Rows[5].Cells[1] = cell2;
-                this.gridComposite.Rows[5].Cells[1].Value = num4;
+                this.gridComposite.Rows[5].Cells[1].Value = totalPercent;
                 cell2.ReadOnly = true;
             } else {
                 this.tabSingleYear.Text = "Single-Year Profile";
@@ -1672,18 +1672,18 @@ namespace ZalsaZo
                         (e.Column == WeekendPctSeasonal)) {
                 // An unparsable % value sorts before every number, and two unparsable values
                 // compare equal.
-                float num = 0f;
-                float num2 = 0f;
-                bool flag = float.TryParse(e.CellValue1.ToString(), out num);
-                bool flag2 = float.TryParse(e.CellValue2.ToString(), out num2);
-                if (!flag) {
-                    e.SortResult = flag2 ? -1 : 0;
-                } else if (!flag2) {
+                float value1 = 0f;
+                float value2 = 0f;
+                bool parsed1 = float.TryParse(e.CellValue1.ToString(), out value1);
+                bool parsed2 = float.TryParse(e.CellValue2.ToString(), out value2);
+                if (!parsed1) {
+                    e.SortResult = parsed2 ? -1 : 0;
+                } else if (!parsed2) {
                     e.SortResult = 1;
-                } else if (num < num2) {
+                } else if (value1 < value2) {
                     e.SortResult = -1;
                 } else {
-                    e.SortResult = (num > num2) ? 1 : 0;
+                    e.SortResult = (value1 > value2) ? 1 : 0;
                 }
                 e.Handled = true;
             }
@@ -1762,8 +1762,8 @@ namespace ZalsaZo
                         if (cell != null) {
                             if ((cell.Value == null) || string.IsNullOrEmpty(cell.Value.ToString())) {
                                 int index = this.IndexFromRow(row);
-                                int num2 = (e.ColumnIndex == 1) ? 1 : 0;
-                                this.FormatWeatherCell(prodProof, index, num2 != 0, true);
+                                int temperatureColumn = (e.ColumnIndex == 1) ? 1 : 0;
+                                this.FormatWeatherCell(prodProof, index, temperatureColumn != 0, true);
                             }
                         }
                         haveAlteredSomething = true;
@@ -1772,13 +1772,13 @@ namespace ZalsaZo
                     DataGridViewRow row = this.gridWeather.Rows[e.RowIndex];
                     if (row != null) {
                         int index = this.IndexFromRow(row);
-                        float num4 = prodProof.GetWeatherVariation(index);
-                        if (float.TryParse(row.Cells[e.ColumnIndex].Value.ToString(), out num4)) {
-                            double num3 = num4;
-                            if (num3 != prodProof.GetWeatherVariation(index)) {
+                        float variation = prodProof.GetWeatherVariation(index);
+                        if (float.TryParse(row.Cells[e.ColumnIndex].Value.ToString(), out variation)) {
+                            double enteredVariation = variation;
+                            if (enteredVariation != prodProof.GetWeatherVariation(index)) {
                                 haveAlteredSomething = true;
                             }
-                            prodProof.SetWeatherVariation(index, num4);
+                            prodProof.SetWeatherVariation(index, variation);
                         }
                     }                    
                 }
@@ -1852,18 +1852,18 @@ namespace ZalsaZo
                 e.SortResult = index1.CompareTo(index2);
                 e.Handled = true;
             } else if (e.Column == this.WeatherPctSeasonal) {
-                float num = 0f;
-                float num2 = 0f;
-                bool flag = float.TryParse(e.CellValue1.ToString(), out num);
-                bool flag2 = float.TryParse(e.CellValue2.ToString(), out num2);
-                if (!flag) {
-                    e.SortResult = flag2 ? -1 : 0;
-                } else if (!flag2) {
+                float value1 = 0f;
+                float value2 = 0f;
+                bool parsed1 = float.TryParse(e.CellValue1.ToString(), out value1);
+                bool parsed2 = float.TryParse(e.CellValue2.ToString(), out value2);
+                if (!parsed1) {
+                    e.SortResult = parsed2 ? -1 : 0;
+                } else if (!parsed2) {
                     e.SortResult = 1;
-                } else if (num < num2) {
+                } else if (value1 < value2) {
                     e.SortResult = -1;
                 } else {
-                    e.SortResult = (num > num2) ? 1 : 0;
+                    e.SortResult = (value1 > value2) ? 1 : 0;
                 }
                 e.Handled = true;
             }
@@ -1903,7 +1903,7 @@ namespace ZalsaZo
                     // between.
                     DataGridViewComboBoxCell cell = 
                             (DataGridViewComboBoxCell)this.gridHolidays.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    int num2;
+                    int oldItemCount;
                     ArrayList items = new ArrayList();
                     ObveRio.LordelinHoliday[] holidays = this.m_holidays;
                     for (int i = 0; i < holidays.Length; i++) {
@@ -1919,19 +1919,19 @@ namespace ZalsaZo
                         }
                     }
                     if (cell.Value != null) {
-                        string str2 = cell.Value.ToString();
-                        if (!string.IsNullOrEmpty(str2)) {
-                            items.Insert(0, str2);
+                        string currentValue = cell.Value.ToString();
+                        if (!string.IsNullOrEmpty(currentValue)) {
+                            items.Insert(0, currentValue);
                         }
                     }
                     items.Insert(0, string.Empty);
-                    object[] objArray1 = items.ToArray();
-                    num2 = cell.Items.Count;
-                    cell.Items.AddRange(objArray1);
-                    if (num2 > 0) {
+                    object[] newItems = items.ToArray();
+                    oldItemCount = cell.Items.Count;
+                    cell.Items.AddRange(newItems);
+                    if (oldItemCount > 0) {
                         do {
                             cell.Items.RemoveAt(0);
-                        } while (--num2 > 0);
+                        } while (--oldItemCount > 0);
                     }
                 }
             }
@@ -1976,7 +1976,7 @@ namespace ZalsaZo
                 string holidayName;
                 string desp;
                 string str = null;
-                int num4 = -1;
+                int knownHoliday = -1;
                 if (e.ColumnIndex == 0) {
                     DataGridViewRow row = this.gridHolidays.Rows[e.RowIndex];
                     index = this.IndexFromRow(row);
@@ -1999,8 +1999,8 @@ namespace ZalsaZo
                     if (String.IsNullOrEmpty(holidayName)) {
                         curProfile.SetHolidayStruct(index, holidayD);
                     } else {
-                        num4 = this.LookupHolidayByName(holidayName);
-                        if (num4 >= 0) {
+                        knownHoliday = this.LookupHolidayByName(holidayName);
+                        if (knownHoliday >= 0) {
                             this.m_holidayIsUsed[holidayName] = true;
                             // A newly named row is added to the profile here, and its index is
                             // stored in hidden column 4.
@@ -2008,7 +2008,7 @@ namespace ZalsaZo
                                 index = curProfile.AddHoliday();
                                 row.Cells[4].Value = index;
                             }
-                            curProfile.SetHolidayStruct(index, m_holidays[num4]);
+                            curProfile.SetHolidayStruct(index, m_holidays[knownHoliday]);
                         }
                     }
                     LoadHolidayIntoRow(row, curProfile, index, false, false);
@@ -2503,11 +2503,11 @@ namespace ZalsaZo
                     DataGridViewRowCollection rows = this.gridYearFactor.Rows;
                     for (int i = 0; i < rows.Count; i++) {
                         if (rows[i].Cells[0].Value != null) {
-                            int num3 = 0;
+                            int factor = 0;
                             if (rows[i].Cells[1].Value != null) {
-                                num3 = Convert.ToInt16(rows[i].Cells[1].Value.ToString());
+                                factor = Convert.ToInt16(rows[i].Cells[1].Value.ToString());
                             }
-                            patterns.Add(new ObveRio.CYearFactor(Convert.ToInt16(rows[i].Cells[0].Value.ToString()), num3));
+                            patterns.Add(new ObveRio.CYearFactor(Convert.ToInt16(rows[i].Cells[0].Value.ToString()), factor));
                         }
                     }
                     chart = new PlotChart(cellValue, true);
