@@ -197,13 +197,13 @@ namespace IxnoVex
                 ezUPS.etUPS.BypassSwitchLF = "0";
                 ezUPS.etUPS.UPSLoadBase = "1";
                 ezUPS.etUPS.kVA = "1";
-                string value1;
+                string busKV;
                 // Output kV is taken from the bus in A_BUS0 and input kV from the bus in A_BUS1,
                 // so both references must be set before this point.
-                GetConnectedBusKV(ezUPS.A_BUS0, out value1);
-                ezUPS.etUPS.OutputkV = value1;
-                GetConnectedBusKV(ezUPS.A_BUS1, out value1);
-                ezUPS.etUPS.InputkV = value1;
+                GetConnectedBusKV(ezUPS.A_BUS0, out busKV);
+                ezUPS.etUPS.OutputkV = busKV;
+                GetConnectedBusKV(ezUPS.A_BUS1, out busKV);
+                ezUPS.etUPS.InputkV = busKV;
 
                 // Every mapped device gets one connect entry keyed by ID, IID and XML tag. Later
                 // connection building uses these entries to find it.
