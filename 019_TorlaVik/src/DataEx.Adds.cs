@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using TELTERIX;
 using TormeLia;
 
-// What this older copy of the exchange adds to 021's DataEx, moved out of DataEx.2.cs and
-// DataEx.6.cs and built with 021; the rest of 019 repeats methods that 021 builds.
+// What this older copy of the exchange adds to 021's DataEx, moved out of DataEx.Conductors.cs
+// and DataEx.FieldMapAndActions.cs and built with 021; the rest of 019 repeats methods that 021 builds.
 namespace PrideNo
 {
     public partial class DataEx
