@@ -1,5 +1,6 @@
-// Namespaces of libraries that DataEx.2/13/16/17/18 and DataEx.GISFeatures.cs import but take no
-// type from; none of them ships with the project.
+// Namespaces of libraries that DataEx.ArcGISDomains, DistBranchesAndNodes, ProjectDatabase,
+// JunctionsToEdges, DistributionXml and GISFeatures import but take no type from; none of them
+// ships with the project.
 namespace ODC10_Def.XMLDefClasses.ArcObjectsDef { }
 namespace ODC10_Def.XMLDefClasses.Common.EDC { }
 namespace ODC10_Def.XMLDefClasses.Common.LDC { }

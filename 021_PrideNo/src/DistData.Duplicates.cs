@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-// 021's copies of DistData, XFMRPrimSecList and StructurePointsClass, moved out of DataEx.21.cs:
+// 021's copies of DistData, XFMRPrimSecList and StructurePointsClass, moved out of DataEx.DomainsAndGeometry.cs:
 // the exchange builds the fuller copies of TDUpdate (108) instead, which TDUpdate.exe reads back.
 namespace PrideNo
 {
