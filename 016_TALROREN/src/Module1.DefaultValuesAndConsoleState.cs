@@ -14,57 +14,57 @@ internal partial class Module1
 	/// Offset 0 is never copied, so the target keeps its own value there. Fields at 4 to 20 and 68
 	/// to 76 go through pth; everything else is copied bitwise.
 	/// </summary>
-	internal unsafe static CDefaultValues* ign(CDefaultValues* b, CDefaultValues* A_0)
+	internal unsafe static CDefaultValues* ign(CDefaultValues* b, CDefaultValues* source)
 	{
-		pth((dn*)((nint)b + 4), (dn*)((nint)A_0 + 4));
-		pth((dn*)((nint)b + 8), (dn*)((nint)A_0 + 8));
-		pth((dn*)((nint)b + 12), (dn*)((nint)A_0 + 12));
-		pth((dn*)((nint)b + 16), (dn*)((nint)A_0 + 16));
-		pth((dn*)((nint)b + 20), (dn*)((nint)A_0 + 20));
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
-		*(int*)((nint)b + 28) = *(int*)((nint)A_0 + 28);
-		*(int*)((nint)b + 32) = *(int*)((nint)A_0 + 32);
-		*(int*)((nint)b + 36) = *(int*)((nint)A_0 + 36);
-		*(int*)((nint)b + 40) = *(int*)((nint)A_0 + 40);
-		*(int*)((nint)b + 44) = *(int*)((nint)A_0 + 44);
-		*(int*)((nint)b + 48) = *(int*)((nint)A_0 + 48);
-		*(int*)((nint)b + 52) = *(int*)((nint)A_0 + 52);
-		*(int*)((nint)b + 56) = *(int*)((nint)A_0 + 56);
-		*(int*)((nint)b + 60) = *(int*)((nint)A_0 + 60);
-		*(byte*)((nint)b + 64) = *(byte*)((nint)A_0 + 64);
-		*(byte*)((nint)b + 65) = *(byte*)((nint)A_0 + 65);
-		pth((dn*)((nint)b + 68), (dn*)((nint)A_0 + 68));
-		pth((dn*)((nint)b + 72), (dn*)((nint)A_0 + 72));
-		pth((dn*)((nint)b + 76), (dn*)((nint)A_0 + 76));
-		*(ushort*)((nint)b + 80) = *(ushort*)((nint)A_0 + 80);
-		*(ushort*)((nint)b + 82) = *(ushort*)((nint)A_0 + 82);
-		*(ushort*)((nint)b + 84) = *(ushort*)((nint)A_0 + 84);
-		*(int*)((nint)b + 88) = *(int*)((nint)A_0 + 88);
-		*(int*)((nint)b + 92) = *(int*)((nint)A_0 + 92);
-		*(int*)((nint)b + 96) = *(int*)((nint)A_0 + 96);
-		*(int*)((nint)b + 100) = *(int*)((nint)A_0 + 100);
-		*(int*)((nint)b + 104) = *(int*)((nint)A_0 + 104);
-		*(int*)((nint)b + 108) = *(int*)((nint)A_0 + 108);
-		*(int*)((nint)b + 112) = *(int*)((nint)A_0 + 112);
-		*(int*)((nint)b + 116) = *(int*)((nint)A_0 + 116);
-		*(int*)((nint)b + 120) = *(int*)((nint)A_0 + 120);
-		*(int*)((nint)b + 124) = *(int*)((nint)A_0 + 124);
-		*(int*)((nint)b + 128) = *(int*)((nint)A_0 + 128);
-		*(int*)((nint)b + 132) = *(int*)((nint)A_0 + 132);
-		*(int*)((nint)b + 136) = *(int*)((nint)A_0 + 136);
-		*(int*)((nint)b + 140) = *(int*)((nint)A_0 + 140);
-		*(int*)((nint)b + 144) = *(int*)((nint)A_0 + 144);
+		pth((dn*)((nint)b + 4), (dn*)((nint)source + 4));
+		pth((dn*)((nint)b + 8), (dn*)((nint)source + 8));
+		pth((dn*)((nint)b + 12), (dn*)((nint)source + 12));
+		pth((dn*)((nint)b + 16), (dn*)((nint)source + 16));
+		pth((dn*)((nint)b + 20), (dn*)((nint)source + 20));
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
+		*(int*)((nint)b + 28) = *(int*)((nint)source + 28);
+		*(int*)((nint)b + 32) = *(int*)((nint)source + 32);
+		*(int*)((nint)b + 36) = *(int*)((nint)source + 36);
+		*(int*)((nint)b + 40) = *(int*)((nint)source + 40);
+		*(int*)((nint)b + 44) = *(int*)((nint)source + 44);
+		*(int*)((nint)b + 48) = *(int*)((nint)source + 48);
+		*(int*)((nint)b + 52) = *(int*)((nint)source + 52);
+		*(int*)((nint)b + 56) = *(int*)((nint)source + 56);
+		*(int*)((nint)b + 60) = *(int*)((nint)source + 60);
+		*(byte*)((nint)b + 64) = *(byte*)((nint)source + 64);
+		*(byte*)((nint)b + 65) = *(byte*)((nint)source + 65);
+		pth((dn*)((nint)b + 68), (dn*)((nint)source + 68));
+		pth((dn*)((nint)b + 72), (dn*)((nint)source + 72));
+		pth((dn*)((nint)b + 76), (dn*)((nint)source + 76));
+		*(ushort*)((nint)b + 80) = *(ushort*)((nint)source + 80);
+		*(ushort*)((nint)b + 82) = *(ushort*)((nint)source + 82);
+		*(ushort*)((nint)b + 84) = *(ushort*)((nint)source + 84);
+		*(int*)((nint)b + 88) = *(int*)((nint)source + 88);
+		*(int*)((nint)b + 92) = *(int*)((nint)source + 92);
+		*(int*)((nint)b + 96) = *(int*)((nint)source + 96);
+		*(int*)((nint)b + 100) = *(int*)((nint)source + 100);
+		*(int*)((nint)b + 104) = *(int*)((nint)source + 104);
+		*(int*)((nint)b + 108) = *(int*)((nint)source + 108);
+		*(int*)((nint)b + 112) = *(int*)((nint)source + 112);
+		*(int*)((nint)b + 116) = *(int*)((nint)source + 116);
+		*(int*)((nint)b + 120) = *(int*)((nint)source + 120);
+		*(int*)((nint)b + 124) = *(int*)((nint)source + 124);
+		*(int*)((nint)b + 128) = *(int*)((nint)source + 128);
+		*(int*)((nint)b + 132) = *(int*)((nint)source + 132);
+		*(int*)((nint)b + 136) = *(int*)((nint)source + 136);
+		*(int*)((nint)b + 140) = *(int*)((nint)source + 140);
+		*(int*)((nint)b + 144) = *(int*)((nint)source + 144);
 		return b;
 	}
 
 	/// <summary>
-	/// Runs the cleanup, then frees the memory only when bit 0 of A_0 is set. The returned pointer
+	/// Runs the cleanup, then frees the memory only when bit 0 of deleteFlags is set. The returned pointer
 	/// must not be used after a freeing call.
 	/// </summary>
-	internal unsafe static void* igo(CDefaultValues* b, uint A_0)
+	internal unsafe static void* igo(CDefaultValues* b, uint deleteFlags)
 	{
 		ptl(b);
-		if ((A_0 & 1u) != 0)
+		if ((deleteFlags & 1u) != 0)
 		{
 			delete(b);
 		}
@@ -95,18 +95,18 @@ internal partial class Module1
 		return (char*)*(int*)((nint)b + 4);
 	}
 
-	internal unsafe static CDefaultBase* igy(CDefaultBase* b, CDefaultBase* A_0)
+	internal unsafe static CDefaultBase* igy(CDefaultBase* b, CDefaultBase* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
 		return b;
 	}
 
-	internal unsafe static void* igz(CDefaultBase* b, uint A_0)
+	internal unsafe static void* igz(CDefaultBase* b, uint deleteFlags)
 	{
 		pud(b);
-		if ((A_0 & 1u) != 0)
+		if ((deleteFlags & 1u) != 0)
 		{
 			delete(b);
 		}
@@ -118,39 +118,39 @@ internal partial class Module1
 		return (char*)*(int*)((nint)b + 4);
 	}
 
-	internal unsafe static CDefaultS* ihf(CDefaultS* b, CDefaultS* A_0)
+	internal unsafe static CDefaultS* ihf(CDefaultS* b, CDefaultS* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		pth((dn*)((nint)b + 16), (dn*)((nint)A_0 + 16));
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		pth((dn*)((nint)b + 16), (dn*)((nint)source + 16));
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
 		return b;
 	}
 
-	internal unsafe static CDefault_CDKey* ihk(CDefault_CDKey* b, CDefault_CDKey* A_0)
+	internal unsafe static CDefault_CDKey* ihk(CDefault_CDKey* b, CDefault_CDKey* source)
 	{
 		// CDefault_CDKey adds no fields beyond CDefaultS, so the base copy is the whole copy.
-		ihf((CDefaultS*)b, (CDefaultS*)A_0);
+		ihf((CDefaultS*)b, (CDefaultS*)source);
 		return b;
 	}
 
-	internal unsafe static CDefaultKeyPath* ihq(CDefaultKeyPath* b, CDefaultKeyPath* A_0)
+	internal unsafe static CDefaultKeyPath* ihq(CDefaultKeyPath* b, CDefaultKeyPath* source)
 	{
 		// The base fields are copied first, then the fields from offset 24 onward that only this
 		// type has.
-		ihf((CDefaultS*)b, (CDefaultS*)A_0);
-		*(byte*)((nint)b + 24) = *(byte*)((nint)A_0 + 24);
-		pth((dn*)((nint)b + 28), (dn*)((nint)A_0 + 28));
-		pth((dn*)((nint)b + 32), (dn*)((nint)A_0 + 32));
-		pth((dn*)((nint)b + 36), (dn*)((nint)A_0 + 36));
+		ihf((CDefaultS*)b, (CDefaultS*)source);
+		*(byte*)((nint)b + 24) = *(byte*)((nint)source + 24);
+		pth((dn*)((nint)b + 28), (dn*)((nint)source + 28));
+		pth((dn*)((nint)b + 32), (dn*)((nint)source + 32));
+		pth((dn*)((nint)b + 36), (dn*)((nint)source + 36));
 		return b;
 	}
 
-	internal unsafe static void* ihr(CDefaultKeyPath* b, uint A_0)
+	internal unsafe static void* ihr(CDefaultKeyPath* b, uint deleteFlags)
 	{
 		ihp(b);
-		if ((A_0 & 1u) != 0)
+		if ((deleteFlags & 1u) != 0)
 		{
 			delete(b);
 		}
@@ -166,75 +166,75 @@ internal partial class Module1
 		return (char*)*(int*)((nint)b + 4);
 	}
 
-	internal unsafe static CDefaultCDKey* ihy(CDefaultCDKey* b, CDefaultCDKey* A_0)
+	internal unsafe static CDefaultCDKey* ihy(CDefaultCDKey* b, CDefaultCDKey* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		pth((dn*)((nint)b + 16), (dn*)((nint)A_0 + 16));
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		pth((dn*)((nint)b + 16), (dn*)((nint)source + 16));
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
 		return b;
 	}
 
-	internal unsafe static CDefaultI* iie(CDefaultI* b, CDefaultI* A_0)
+	internal unsafe static CDefaultI* iie(CDefaultI* b, CDefaultI* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(int*)((nint)b + 16) = *(int*)((nint)A_0 + 16);
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(int*)((nint)b + 16) = *(int*)((nint)source + 16);
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
 		return b;
 	}
 
-	internal unsafe static CDefaultIRanged* iij(CDefaultIRanged* b, CDefaultIRanged* A_0)
+	internal unsafe static CDefaultIRanged* iij(CDefaultIRanged* b, CDefaultIRanged* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(int*)((nint)b + 16) = *(int*)((nint)A_0 + 16);
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
-		*(int*)((nint)b + 28) = *(int*)((nint)A_0 + 28);
-		*(int*)((nint)b + 32) = *(int*)((nint)A_0 + 32);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(int*)((nint)b + 16) = *(int*)((nint)source + 16);
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
+		*(int*)((nint)b + 28) = *(int*)((nint)source + 28);
+		*(int*)((nint)b + 32) = *(int*)((nint)source + 32);
 		return b;
 	}
 
-	internal unsafe static CDefaultJRanged* iio(CDefaultJRanged* b, CDefaultJRanged* A_0)
+	internal unsafe static CDefaultJRanged* iio(CDefaultJRanged* b, CDefaultJRanged* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(int*)((nint)b + 16) = *(int*)((nint)A_0 + 16);
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
-		*(int*)((nint)b + 28) = *(int*)((nint)A_0 + 28);
-		*(int*)((nint)b + 32) = *(int*)((nint)A_0 + 32);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(int*)((nint)b + 16) = *(int*)((nint)source + 16);
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
+		*(int*)((nint)b + 28) = *(int*)((nint)source + 28);
+		*(int*)((nint)b + 32) = *(int*)((nint)source + 32);
 		return b;
 	}
 
-	internal unsafe static CDefaultF* iit(CDefaultF* b, CDefaultF* A_0)
+	internal unsafe static CDefaultF* iit(CDefaultF* b, CDefaultF* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(float*)((nint)b + 16) = *(float*)((nint)A_0 + 16);
-		*(float*)((nint)b + 20) = *(float*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(float*)((nint)b + 16) = *(float*)((nint)source + 16);
+		*(float*)((nint)b + 20) = *(float*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
 		return b;
 	}
 
-	internal unsafe static CDefaultFRanged* iiy(CDefaultFRanged* b, CDefaultFRanged* A_0)
+	internal unsafe static CDefaultFRanged* iiy(CDefaultFRanged* b, CDefaultFRanged* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(float*)((nint)b + 16) = *(float*)((nint)A_0 + 16);
-		*(float*)((nint)b + 20) = *(float*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
-		*(float*)((nint)b + 28) = *(float*)((nint)A_0 + 28);
-		*(float*)((nint)b + 32) = *(float*)((nint)A_0 + 32);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(float*)((nint)b + 16) = *(float*)((nint)source + 16);
+		*(float*)((nint)b + 20) = *(float*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
+		*(float*)((nint)b + 28) = *(float*)((nint)source + 28);
+		*(float*)((nint)b + 32) = *(float*)((nint)source + 32);
 		return b;
 	}
 
@@ -243,13 +243,13 @@ internal partial class Module1
 		return *(int*)((nint)b + 4);
 	}
 
-	internal unsafe static CDefaultSToolEntry* ijd(CDefaultSToolEntry* b, CDefaultSToolEntry* A_0)
+	internal unsafe static CDefaultSToolEntry* ijd(CDefaultSToolEntry* b, CDefaultSToolEntry* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
 		CDefaultSToolEntry* ptr = (CDefaultSToolEntry*)((nint)b + 8);
 		// offset is the distance from destination to source, so offset + ptr always addresses the
 		// matching source slot.
-		nint offset = (nint)A_0 - (nint)b;
+		nint offset = (nint)source - (nint)b;
 		// Copies 25 ints (100 bytes, offsets 8 to 107) after the int at offset 4.
 		for (uint num = 25u; num > 0; num--)
 		{
@@ -259,10 +259,10 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void* ije(CDefaultSToolEntry* b, uint A_0)
+	internal unsafe static void* ije(CDefaultSToolEntry* b, uint deleteFlags)
 	{
 		ptv(b);
-		if ((A_0 & 1u) != 0)
+		if ((deleteFlags & 1u) != 0)
 		{
 			delete(b);
 		}
@@ -274,14 +274,14 @@ internal partial class Module1
 		return ptk(b);
 	}
 
-	internal unsafe static CDefaultColor* ijj(CDefaultColor* b, CDefaultColor* A_0)
+	internal unsafe static CDefaultColor* ijj(CDefaultColor* b, CDefaultColor* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		*(int*)((nint)b + 16) = *(int*)((nint)A_0 + 16);
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		*(int*)((nint)b + 16) = *(int*)((nint)source + 16);
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
 		return b;
 	}
 
@@ -290,14 +290,14 @@ internal partial class Module1
 		return (char*)*(int*)((nint)b + 4);
 	}
 
-	internal unsafe static CDefaultPen* ijp(CDefaultPen* b, CDefaultPen* A_0)
+	internal unsafe static CDefaultPen* ijp(CDefaultPen* b, CDefaultPen* source)
 	{
-		*(int*)((nint)b + 4) = *(int*)((nint)A_0 + 4);
-		*(byte*)((nint)b + 8) = *(byte*)((nint)A_0 + 8);
-		*(int*)((nint)b + 12) = *(int*)((nint)A_0 + 12);
-		pth((dn*)((nint)b + 16), (dn*)((nint)A_0 + 16));
-		*(int*)((nint)b + 20) = *(int*)((nint)A_0 + 20);
-		*(int*)((nint)b + 24) = *(int*)((nint)A_0 + 24);
+		*(int*)((nint)b + 4) = *(int*)((nint)source + 4);
+		*(byte*)((nint)b + 8) = *(byte*)((nint)source + 8);
+		*(int*)((nint)b + 12) = *(int*)((nint)source + 12);
+		pth((dn*)((nint)b + 16), (dn*)((nint)source + 16));
+		*(int*)((nint)b + 20) = *(int*)((nint)source + 20);
+		*(int*)((nint)b + 24) = *(int*)((nint)source + 24);
 		return b;
 	}
 
@@ -323,10 +323,10 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* ijx(CConsoleControl_data* b, uint A_0)
+	internal unsafe static void* ijx(CConsoleControl_data* b, uint deleteFlags)
 	{
 		ile((jf*)b);
-		if ((A_0 & 1u) != 0)
+		if ((deleteFlags & 1u) != 0)
 		{
 			delete(b);
 		}
@@ -338,9 +338,9 @@ internal partial class Module1
 		ile((jf*)b);
 	}
 
-	internal unsafe static void ijz(CConsoleControl* b, IOTIHelpInterface* A_0)
+	internal unsafe static void ijz(CConsoleControl* b, IOTIHelpInterface* helpInterface)
 	{
-		ilh((jf*)*(int*)b).m_helpInterface = A_0;
+		ilh((jf*)*(int*)b).m_helpInterface = helpInterface;
 	}
 
 	internal unsafe static IOTIHelpInterface* ijz(CConsoleControl* b)
@@ -681,7 +681,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static jl* ilr(jl* b, jk* A_0)
+	internal unsafe static jl* ilr(jl* b, jk* allocator)
 	{
 		*(int*)((nint)b + 16) = 0;
 		*(int*)((nint)b + 20) = 0;
@@ -708,7 +708,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static jt* ilz(jt* b, js* A_0)
+	internal unsafe static jt* ilz(jt* b, js* allocator)
 	{
 		*(int*)((nint)b + 16) = 0;
 		*(int*)((nint)b + 20) = 0;
@@ -782,7 +782,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void imn(jb* b, CONSOLE_STATE* A_0, CONSOLE_STATE* A_1)
+	internal unsafe static void imn(jb* b, CONSOLE_STATE* first, CONSOLE_STATE* last)
 	{
 	}
 
@@ -791,7 +791,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static kb* imp(kb* b, ka* A_0)
+	internal unsafe static kb* imp(kb* b, ka* allocator)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;

@@ -4,54 +4,54 @@ internal partial class Module1
     /// Copies every field the CEnumeratedProperty base routine covers, then returns b so calls can
     /// chain. The cast decides which base copy runs, so it must match the real base of the type.
     /// </summary>
-    internal static unsafe CSuggestedGroundingValues* llx(CSuggestedGroundingValues * b, CSuggestedGroundingValues * A_0)
+    internal static unsafe CSuggestedGroundingValues* llx(CSuggestedGroundingValues * b, CSuggestedGroundingValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CSuggestedGroundingValuesZzXfmr* lmc(CSuggestedGroundingValuesZzXfmr * b, CSuggestedGroundingValuesZzXfmr * A_0)
+    internal static unsafe CSuggestedGroundingValuesZzXfmr* lmc(CSuggestedGroundingValuesZzXfmr * b, CSuggestedGroundingValuesZzXfmr * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CXFMR2SuggestedIECTemperatureValues* lmh(CXFMR2SuggestedIECTemperatureValues * b, CXFMR2SuggestedIECTemperatureValues * A_0)
+    internal static unsafe CXFMR2SuggestedIECTemperatureValues* lmh(CXFMR2SuggestedIECTemperatureValues * b, CXFMR2SuggestedIECTemperatureValues * source)
     {
         // Copies through the CUserEnumeratedNumbers base with pwc, the routine used for number
         // lists, and returns b for chaining.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CXFMR2SuggestedInsulationLevels* lmm(CXFMR2SuggestedInsulationLevels * b, CXFMR2SuggestedInsulationLevels * A_0)
+    internal static unsafe CXFMR2SuggestedInsulationLevels* lmm(CXFMR2SuggestedInsulationLevels * b, CXFMR2SuggestedInsulationLevels * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CXFMR2SuggestedTypeValues* lmr(CXFMR2SuggestedTypeValues * b, CXFMR2SuggestedTypeValues * A_0)
+    internal static unsafe CXFMR2SuggestedTypeValues* lmr(CXFMR2SuggestedTypeValues * b, CXFMR2SuggestedTypeValues * source)
     {
         // Copies through the CUserEnumeratedProperty base with pvz and returns b for chaining.
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CXFMR2SuggestedClassValues* lmw(CXFMR2SuggestedClassValues * b, CXFMR2SuggestedClassValues * A_0)
+    internal static unsafe CXFMR2SuggestedClassValues* lmw(CXFMR2SuggestedClassValues * b, CXFMR2SuggestedClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CXFMR3SuggestedClassValues* lnb(CXFMR3SuggestedClassValues * b, CXFMR3SuggestedClassValues * A_0)
+    internal static unsafe CXFMR3SuggestedClassValues* lnb(CXFMR3SuggestedClassValues * b, CXFMR3SuggestedClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CMotorStatusValues* lng(CMotorStatusValues * b, CMotorStatusValues * A_0)
+    internal static unsafe CMotorStatusValues* lng(CMotorStatusValues * b, CMotorStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -70,9 +70,9 @@ internal partial class Module1
     /// Overload of the setter above, picked by the second parameter type. It copies a whole value
     /// through the CEnumeratedProperty base and returns b so assignments can chain.
     /// </summary>
-    internal static unsafe CMotorPhaseConnectionValues* lnn(CMotorPhaseConnectionValues * b, CMotorPhaseConnectionValues * A_0)
+    internal static unsafe CMotorPhaseConnectionValues* lnn(CMotorPhaseConnectionValues * b, CMotorPhaseConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -84,9 +84,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseABConnectionValues* lnt(CMotorPhaseABConnectionValues * b, CMotorPhaseABConnectionValues * A_0)
+    internal static unsafe CMotorPhaseABConnectionValues* lnt(CMotorPhaseABConnectionValues * b, CMotorPhaseABConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -95,9 +95,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseBCConnectionValues* lnz(CMotorPhaseBCConnectionValues * b, CMotorPhaseBCConnectionValues * A_0)
+    internal static unsafe CMotorPhaseBCConnectionValues* lnz(CMotorPhaseBCConnectionValues * b, CMotorPhaseBCConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -106,9 +106,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseCAConnectionValues* lof(CMotorPhaseCAConnectionValues * b, CMotorPhaseCAConnectionValues * A_0)
+    internal static unsafe CMotorPhaseCAConnectionValues* lof(CMotorPhaseCAConnectionValues * b, CMotorPhaseCAConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -117,9 +117,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CSP3WireConnectionValues* lol(CSP3WireConnectionValues * b, CSP3WireConnectionValues * A_0)
+    internal static unsafe CSP3WireConnectionValues* lol(CSP3WireConnectionValues * b, CSP3WireConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -131,15 +131,15 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CLineToGroundConnection* loq(CLineToGroundConnection * b, CLineToGroundConnection * A_0)
+    internal static unsafe CLineToGroundConnection* loq(CLineToGroundConnection * b, CLineToGroundConnection * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CNumberOfPhaseValues* lov(CNumberOfPhaseValues * b, CNumberOfPhaseValues * A_0)
+    internal static unsafe CNumberOfPhaseValues* lov(CNumberOfPhaseValues * b, CNumberOfPhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -148,9 +148,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CMOVStatusValues* lpa(CMOVStatusValues * b, CMOVStatusValues * A_0)
+    internal static unsafe CMOVStatusValues* lpa(CMOVStatusValues * b, CMOVStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -159,9 +159,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CPDStatusValues* lpf(CPDStatusValues * b, CPDStatusValues * A_0)
+    internal static unsafe CPDStatusValues* lpf(CPDStatusValues * b, CPDStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -170,9 +170,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CDoubleSwitchStatusValues* lpk(CDoubleSwitchStatusValues * b, CDoubleSwitchStatusValues * A_0)
+    internal static unsafe CDoubleSwitchStatusValues* lpk(CDoubleSwitchStatusValues * b, CDoubleSwitchStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -181,9 +181,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CSourceStatusValues* lpp(CSourceStatusValues * b, CSourceStatusValues * A_0)
+    internal static unsafe CSourceStatusValues* lpp(CSourceStatusValues * b, CSourceStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -192,17 +192,17 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CGroundSwitchStatusValues* lpu(CGroundSwitchStatusValues * b, CGroundSwitchStatusValues * A_0)
+    internal static unsafe CGroundSwitchStatusValues* lpu(CGroundSwitchStatusValues * b, CGroundSwitchStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CCableRCDGroundBS7671_17OperatingCurrentValues* lry(CCableRCDGroundBS7671_17OperatingCurrentValues * b, CCableRCDGroundBS7671_17OperatingCurrentValues * A_0)
+    internal static unsafe CCableRCDGroundBS7671_17OperatingCurrentValues* lry(CCableRCDGroundBS7671_17OperatingCurrentValues * b, CCableRCDGroundBS7671_17OperatingCurrentValues * source)
     {
         // Number-list copy through pwc. It returns b, so a chained assignment sees the updated
         // destination.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
@@ -215,15 +215,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Cleanup runs first through lsi, and memory is freed only when bit 0 of A_0 is set. With the
+    /// Cleanup runs first through lsi, and memory is freed only when bit 0 of deleteFlags is set. With the
     /// bit clear, the storage stays with whoever owns it, such as an enclosing object, and only
-    /// cleanup happens. Other bits of A_0 are ignored. When the bit was set, the returned pointer
+    /// cleanup happens. Other bits of deleteFlags are ignored. When the bit was set, the returned pointer
     /// refers to freed memory and must not be dereferenced.
     /// </summary>
-    internal static unsafe void* lsj(CBritishSCDeviceRating * b, uint A_0)
+    internal static unsafe void* lsj(CBritishSCDeviceRating * b, uint deleteFlags)
     {
         lsi(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -238,14 +238,14 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe CNEC436P6FullLoadCurrent* lur(CNEC436P6FullLoadCurrent * b, CNEC436P6FullLoadCurrent * A_0)
+    internal static unsafe CNEC436P6FullLoadCurrent* lur(CNEC436P6FullLoadCurrent * b, CNEC436P6FullLoadCurrent * source)
     {
         return b;
     }
 
-    internal static unsafe CFireBarrierMaterial* luu(CFireBarrierMaterial * b, CFireBarrierMaterial * A_0)
+    internal static unsafe CFireBarrierMaterial* luu(CFireBarrierMaterial * b, CFireBarrierMaterial * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -258,13 +258,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same rule as lsj: luz cleans up, then the object is deleted only if bit 0 of A_0 is set.
+    /// Same rule as lsj: luz cleans up, then the object is deleted only if bit 0 of deleteFlags is set.
     /// Cleanup must come first, because after delete nothing in b may be touched.
     /// </summary>
-    internal static unsafe void* lvb(CConfigurationValues * b, uint A_0)
+    internal static unsafe void* lvb(CConfigurationValues * b, uint deleteFlags)
     {
         luz(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -274,10 +274,10 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lvf doing the cleanup.
     /// </summary>
-    internal static unsafe void* lvg(CSuggestedFireProtectionThicknessValues * b, uint A_0)
+    internal static unsafe void* lvg(CSuggestedFireProtectionThicknessValues * b, uint deleteFlags)
     {
         lvf(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -287,50 +287,50 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lvk doing the cleanup.
     /// </summary>
-    internal static unsafe void* lvl(CHVBRAnsiConstPortingT * b, uint A_0)
+    internal static unsafe void* lvl(CHVBRAnsiConstPortingT * b, uint deleteFlags)
     {
         lvk(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe void* lvq(CHVBRSuggestedAnsiRatedIntValues * b, uint A_0)
+    internal static unsafe void* lvq(CHVBRSuggestedAnsiRatedIntValues * b, uint deleteFlags)
     {
         lvp(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe void* lvv(CHVBRSuggestedAnsiMaxIntValues * b, uint A_0)
+    internal static unsafe void* lvv(CHVBRSuggestedAnsiMaxIntValues * b, uint deleteFlags)
     {
         lvu(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe void* lwa(CHVBRSuggestedAnsiRMSClosingLatchingValues * b, uint A_0)
+    internal static unsafe void* lwa(CHVBRSuggestedAnsiRMSClosingLatchingValues * b, uint deleteFlags)
     {
         lvz(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe void* lwf(CHVBRSuggestedAnsiCrestClosingLatchingValues * b, uint A_0)
+    internal static unsafe void* lwf(CHVBRSuggestedAnsiCrestClosingLatchingValues * b, uint deleteFlags)
     {
         lwe(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -346,19 +346,19 @@ internal partial class Module1
         return (int *)((byte *)b + 60);
     }
 
-    internal static unsafe CConduitSize* lzh(CConduitSize * b, CConduitSize * A_0)
+    internal static unsafe CConduitSize* lzh(CConduitSize * b, CConduitSize * source)
     {
         // Copies the shared part through pwc first, then the int at byte offset 60 on its own.
         // Running that second step last means the field always ends up with the source's value,
         // whatever pwc does. If the field moves, both this copy and lzg must follow it.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
-        *(int *)((byte *)b + 60) = *(int *)((byte *)A_0 + 60);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
+        *(int *)((byte *)b + 60) = *(int *)((byte *)source + 60);
         return b;
     }
 
-    internal static unsafe CConduitSizeUnit* lzm(CConduitSizeUnit * b, CConduitSizeUnit * A_0)
+    internal static unsafe CConduitSizeUnit* lzm(CConduitSizeUnit * b, CConduitSizeUnit * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -373,10 +373,10 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lzr doing the cleanup.
     /// </summary>
-    internal static unsafe void* lzt(CBracingSymmRMSValues * b, uint A_0)
+    internal static unsafe void* lzt(CBracingSymmRMSValues * b, uint deleteFlags)
     {
         lzr(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -391,106 +391,106 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe void* lzz(CBracingASymmRMSValues * b, uint A_0)
+    internal static unsafe void* lzz(CBracingASymmRMSValues * b, uint deleteFlags)
     {
         lzx(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe TSMachineType* mht(TSMachineType * b, TSMachineType * A_0)
+    internal static unsafe TSMachineType* mht(TSMachineType * b, TSMachineType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe TSDeviceType* mhz(TSDeviceType * b, TSDeviceType * A_0)
+    internal static unsafe TSDeviceType* mhz(TSDeviceType * b, TSDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe TDLFDeviceType* mif(TDLFDeviceType * b, TDLFDeviceType * A_0)
+    internal static unsafe TDLFDeviceType* mif(TDLFDeviceType * b, TDLFDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe TractionDeviceType* mil(TractionDeviceType * b, TractionDeviceType * A_0)
+    internal static unsafe TractionDeviceType* mil(TractionDeviceType * b, TractionDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe HABranchType* mir(HABranchType * b, HABranchType * A_0)
+    internal static unsafe HABranchType* mir(HABranchType * b, HABranchType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe OCRTripDeviceType* mix(OCRTripDeviceType * b, OCRTripDeviceType * A_0)
+    internal static unsafe OCRTripDeviceType* mix(OCRTripDeviceType * b, OCRTripDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CHFType* mji(CHFType * b, CHFType * A_0)
+    internal static unsafe CHFType* mji(CHFType * b, CHFType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
     /// <summary>
     /// Number-list copy through pwc, like the other limit and factor lists here.
     /// </summary>
-    internal static unsafe CVTHDLimit* mjx(CVTHDLimit * b, CVTHDLimit * A_0)
+    internal static unsafe CVTHDLimit* mjx(CVTHDLimit * b, CVTHDLimit * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CVIHDLimit* mkc(CVIHDLimit * b, CVIHDLimit * A_0)
+    internal static unsafe CVIHDLimit* mkc(CVIHDLimit * b, CVIHDLimit * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe HADeviceType* mkm(HADeviceType * b, HADeviceType * A_0)
+    internal static unsafe HADeviceType* mkm(HADeviceType * b, HADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe RADeviceType* mks(RADeviceType * b, RADeviceType * A_0)
+    internal static unsafe RADeviceType* mks(RADeviceType * b, RADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe HAFactor* mkx(HAFactor * b, HAFactor * A_0)
+    internal static unsafe HAFactor* mkx(HAFactor * b, HAFactor * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CKFactor* mlc(CKFactor * b, CKFactor * A_0)
+    internal static unsafe CKFactor* mlc(CKFactor * b, CKFactor * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe BSDeviceType* mlm(BSDeviceType * b, BSDeviceType * A_0)
+    internal static unsafe BSDeviceType* mlm(BSDeviceType * b, BSDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe RAPlotDeviceType* mls(RAPlotDeviceType * b, RAPlotDeviceType * A_0)
+    internal static unsafe RAPlotDeviceType* mls(RAPlotDeviceType * b, RAPlotDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -502,9 +502,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CPhaseValues* mlx(CPhaseValues * b, CPhaseValues * A_0)
+    internal static unsafe CPhaseValues* mlx(CPhaseValues * b, CPhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -513,9 +513,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CSourcePhaseValues* mmc(CSourcePhaseValues * b, CSourcePhaseValues * A_0)
+    internal static unsafe CSourcePhaseValues* mmc(CSourcePhaseValues * b, CSourcePhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -524,9 +524,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CSpecifiedSinglePhaseValues* mmh(CSpecifiedSinglePhaseValues * b, CSpecifiedSinglePhaseValues * A_0)
+    internal static unsafe CSpecifiedSinglePhaseValues* mmh(CSpecifiedSinglePhaseValues * b, CSpecifiedSinglePhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -535,9 +535,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CDeviceActionValues* mmm(CDeviceActionValues * b, CDeviceActionValues * A_0)
+    internal static unsafe CDeviceActionValues* mmm(CDeviceActionValues * b, CDeviceActionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -555,9 +555,9 @@ internal partial class Module1
     /// enum copies around it. The cast picks which base routine runs, so it must name the base this
     /// type really derives from.
     /// </summary>
-    internal static unsafe CRelayDirectionValues* mms(CRelayDirectionValues * b, CRelayDirectionValues * A_0)
+    internal static unsafe CRelayDirectionValues* mms(CRelayDirectionValues * b, CRelayDirectionValues * source)
     {
-        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)A_0);
+        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)source);
         return b;
     }
 
@@ -566,9 +566,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CRelayPolarValues* mmy(CRelayPolarValues * b, CRelayPolarValues * A_0)
+    internal static unsafe CRelayPolarValues* mmy(CRelayPolarValues * b, CRelayPolarValues * source)
     {
-        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)A_0);
+        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)source);
         return b;
     }
 
@@ -607,9 +607,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2CoreTypeValues* mof(CXFMR2CoreTypeValues * b, CXFMR2CoreTypeValues * A_0)
+    internal static unsafe CXFMR2CoreTypeValues* mof(CXFMR2CoreTypeValues * b, CXFMR2CoreTypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -618,9 +618,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR3CoreTypeValues* mok(CXFMR3CoreTypeValues * b, CXFMR3CoreTypeValues * A_0)
+    internal static unsafe CXFMR3CoreTypeValues* mok(CXFMR3CoreTypeValues * b, CXFMR3CoreTypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -629,9 +629,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2TypeValues* mop(CXFMR2TypeValues * b, CXFMR2TypeValues * A_0)
+    internal static unsafe CXFMR2TypeValues* mop(CXFMR2TypeValues * b, CXFMR2TypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -644,9 +644,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2SubTypeValues* mou(CXFMR2SubTypeValues * b, CXFMR2SubTypeValues * A_0)
+    internal static unsafe CXFMR2SubTypeValues* mou(CXFMR2SubTypeValues * b, CXFMR2SubTypeValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -658,9 +658,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CFuseSpeedValues* moz(CFuseSpeedValues * b, CFuseSpeedValues * A_0)
+    internal static unsafe CFuseSpeedValues* moz(CFuseSpeedValues * b, CFuseSpeedValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -669,9 +669,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CFuseTypeValues* mpe(CFuseTypeValues * b, CFuseTypeValues * A_0)
+    internal static unsafe CFuseTypeValues* mpe(CFuseTypeValues * b, CFuseTypeValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -680,9 +680,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CLVFuseClassValues* mpj(CLVFuseClassValues * b, CLVFuseClassValues * A_0)
+    internal static unsafe CLVFuseClassValues* mpj(CLVFuseClassValues * b, CLVFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -691,9 +691,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CMVFuseClassValues* mpo(CMVFuseClassValues * b, CMVFuseClassValues * A_0)
+    internal static unsafe CMVFuseClassValues* mpo(CMVFuseClassValues * b, CMVFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -702,9 +702,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CFuseClassValues* mpt(CFuseClassValues * b, CFuseClassValues * A_0)
+    internal static unsafe CFuseClassValues* mpt(CFuseClassValues * b, CFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -713,9 +713,9 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CFuseAppValues* mpy(CFuseAppValues * b, CFuseAppValues * A_0)
+    internal static unsafe CFuseAppValues* mpy(CFuseAppValues * b, CFuseAppValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
@@ -724,69 +724,69 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CFuseConstructionValues* mqd(CFuseConstructionValues * b, CFuseConstructionValues * A_0)
+    internal static unsafe CFuseConstructionValues* mqd(CFuseConstructionValues * b, CFuseConstructionValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
     /// <summary>
     /// Number-list copy through pwc. It returns b for chaining.
     /// </summary>
-    internal static unsafe CFuseSuggestedVoltageValues* mqi(CFuseSuggestedVoltageValues * b, CFuseSuggestedVoltageValues * A_0)
+    internal static unsafe CFuseSuggestedVoltageValues* mqi(CFuseSuggestedVoltageValues * b, CFuseSuggestedVoltageValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CInrushMultiplierEnumValues* mqn(CInrushMultiplierEnumValues * b, CInrushMultiplierEnumValues * A_0)
+    internal static unsafe CInrushMultiplierEnumValues* mqn(CInrushMultiplierEnumValues * b, CInrushMultiplierEnumValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CHarmonicPulseNum* mqw(CHarmonicPulseNum * b, CHarmonicPulseNum * A_0)
+    internal static unsafe CHarmonicPulseNum* mqw(CHarmonicPulseNum * b, CHarmonicPulseNum * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CInverterCtrlType* mrb(CInverterCtrlType * b, CInverterCtrlType * A_0)
+    internal static unsafe CInverterCtrlType* mrb(CInverterCtrlType * b, CInverterCtrlType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CStartingCtrlType* mrg(CStartingCtrlType * b, CStartingCtrlType * A_0)
+    internal static unsafe CStartingCtrlType* mrg(CStartingCtrlType * b, CStartingCtrlType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CContactorInterrupingValues* mrl(CContactorInterrupingValues * b, CContactorInterrupingValues * A_0)
+    internal static unsafe CContactorInterrupingValues* mrl(CContactorInterrupingValues * b, CContactorInterrupingValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CContactorDropoutTimeValues* mrq(CContactorDropoutTimeValues * b, CContactorDropoutTimeValues * A_0)
+    internal static unsafe CContactorDropoutTimeValues* mrq(CContactorDropoutTimeValues * b, CContactorDropoutTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
     /// <summary>
     /// Copies through pvz, the CUserEnumeratedProperty base, and returns b.
     /// </summary>
-    internal static unsafe CCSDDeviceTypeNames* mrv(CCSDDeviceTypeNames * b, CCSDDeviceTypeNames * A_0)
+    internal static unsafe CCSDDeviceTypeNames* mrv(CCSDDeviceTypeNames * b, CCSDDeviceTypeNames * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CProtectMultiplierNums* msa(CProtectMultiplierNums * b, CProtectMultiplierNums * A_0)
+    internal static unsafe CProtectMultiplierNums* msa(CProtectMultiplierNums * b, CProtectMultiplierNums * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
@@ -798,21 +798,21 @@ internal partial class Module1
         *(int *)((byte *)b + 4) = theSelection;
     }
 
-    internal static unsafe CCSDSolenoidDuty* msf(CCSDSolenoidDuty * b, CCSDSolenoidDuty * A_0)
+    internal static unsafe CCSDSolenoidDuty* msf(CCSDSolenoidDuty * b, CCSDSolenoidDuty * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)A_0);
+        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CADeviceType* msm(CADeviceType * b, CADeviceType * A_0)
+    internal static unsafe CADeviceType* msm(CADeviceType * b, CADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe SFDeviceType* mss(SFDeviceType * b, SFDeviceType * A_0)
+    internal static unsafe SFDeviceType* mss(SFDeviceType * b, SFDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
@@ -820,93 +820,93 @@ internal partial class Module1
     /// Recloser suggestion lists all copy through pwc except the pole-to-clear and TCC group types,
     /// which go through pwm.
     /// </summary>
-    internal static unsafe CRecloserSuggestedANSIVoltageValues* msx(CRecloserSuggestedANSIVoltageValues * b, CRecloserSuggestedANSIVoltageValues * A_0)
+    internal static unsafe CRecloserSuggestedANSIVoltageValues* msx(CRecloserSuggestedANSIVoltageValues * b, CRecloserSuggestedANSIVoltageValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedIECVoltageValues* mtc(CRecloserSuggestedIECVoltageValues * b, CRecloserSuggestedIECVoltageValues * A_0)
+    internal static unsafe CRecloserSuggestedIECVoltageValues* mtc(CRecloserSuggestedIECVoltageValues * b, CRecloserSuggestedIECVoltageValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedANSICurrentValues* mth(CRecloserSuggestedANSICurrentValues * b, CRecloserSuggestedANSICurrentValues * A_0)
+    internal static unsafe CRecloserSuggestedANSICurrentValues* mth(CRecloserSuggestedANSICurrentValues * b, CRecloserSuggestedANSICurrentValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedIECCurrentValues* mtm(CRecloserSuggestedIECCurrentValues * b, CRecloserSuggestedIECCurrentValues * A_0)
+    internal static unsafe CRecloserSuggestedIECCurrentValues* mtm(CRecloserSuggestedIECCurrentValues * b, CRecloserSuggestedIECCurrentValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CSuggestedANSIInterruptTimeValues* mtr(CSuggestedANSIInterruptTimeValues * b, CSuggestedANSIInterruptTimeValues * A_0)
+    internal static unsafe CSuggestedANSIInterruptTimeValues* mtr(CSuggestedANSIInterruptTimeValues * b, CSuggestedANSIInterruptTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CSuggestedIECBreakTimeValues* mtw(CSuggestedIECBreakTimeValues * b, CSuggestedIECBreakTimeValues * A_0)
+    internal static unsafe CSuggestedIECBreakTimeValues* mtw(CSuggestedIECBreakTimeValues * b, CSuggestedIECBreakTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedInterruptBreakTime* mub(CRecloserSuggestedInterruptBreakTime * b, CRecloserSuggestedInterruptBreakTime * A_0)
+    internal static unsafe CRecloserSuggestedInterruptBreakTime* mub(CRecloserSuggestedInterruptBreakTime * b, CRecloserSuggestedInterruptBreakTime * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CSuggestedIECTrValues* mug(CSuggestedIECTrValues * b, CSuggestedIECTrValues * A_0)
+    internal static unsafe CSuggestedIECTrValues* mug(CSuggestedIECTrValues * b, CSuggestedIECTrValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
     /// <summary>
     /// Same cleanup-then-optional-free rule, with mul doing the cleanup.
     /// </summary>
-    internal static unsafe void* mum(CRecloserSuggestedAnsiRMSClosingLatchingValues * b, uint A_0)
+    internal static unsafe void* mum(CRecloserSuggestedAnsiRMSClosingLatchingValues * b, uint deleteFlags)
     {
         mul(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe CRecloserSuggestedANSIInterrupingValues* muq(CRecloserSuggestedANSIInterrupingValues * b, CRecloserSuggestedANSIInterrupingValues * A_0)
+    internal static unsafe CRecloserSuggestedANSIInterrupingValues* muq(CRecloserSuggestedANSIInterrupingValues * b, CRecloserSuggestedANSIInterrupingValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedIECBreakingValues* muv(CRecloserSuggestedIECBreakingValues * b, CRecloserSuggestedIECBreakingValues * A_0)
+    internal static unsafe CRecloserSuggestedIECBreakingValues* muv(CRecloserSuggestedIECBreakingValues * b, CRecloserSuggestedIECBreakingValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe void* mvb(CRecloserSuggestedAnsiCrestClosingLatchingValues * b, uint A_0)
+    internal static unsafe void* mvb(CRecloserSuggestedAnsiCrestClosingLatchingValues * b, uint deleteFlags)
     {
         mva(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
         return (void *)b;
     }
 
-    internal static unsafe void* mvg(CRecloserSuggestedIECMakingValues * b, uint A_0)
+    internal static unsafe void* mvg(CRecloserSuggestedIECMakingValues * b, uint deleteFlags)
     {
         mvf(b);
-        if ((A_0 & 1) != 0)
+        if ((deleteFlags & 1) != 0)
         {
             delete((void *)b);
         }
@@ -916,81 +916,81 @@ internal partial class Module1
     /// <summary>
     /// Enum copy through pwm, unlike the pwc-based recloser number lists around it.
     /// </summary>
-    internal static unsafe CRecloserFirstPoleToClear* mvk(CRecloserFirstPoleToClear * b, CRecloserFirstPoleToClear * A_0)
+    internal static unsafe CRecloserFirstPoleToClear* mvk(CRecloserFirstPoleToClear * b, CRecloserFirstPoleToClear * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedOperationValues* mvp(CRecloserSuggestedOperationValues * b, CRecloserSuggestedOperationValues * A_0)
+    internal static unsafe CRecloserSuggestedOperationValues* mvp(CRecloserSuggestedOperationValues * b, CRecloserSuggestedOperationValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedIntervalValues* mvu(CRecloserSuggestedIntervalValues * b, CRecloserSuggestedIntervalValues * A_0)
+    internal static unsafe CRecloserSuggestedIntervalValues* mvu(CRecloserSuggestedIntervalValues * b, CRecloserSuggestedIntervalValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedResetTimeValues* mvz(CRecloserSuggestedResetTimeValues * b, CRecloserSuggestedResetTimeValues * A_0)
+    internal static unsafe CRecloserSuggestedResetTimeValues* mvz(CRecloserSuggestedResetTimeValues * b, CRecloserSuggestedResetTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedTripLockoutValues* mwe(CRecloserSuggestedTripLockoutValues * b, CRecloserSuggestedTripLockoutValues * A_0)
+    internal static unsafe CRecloserSuggestedTripLockoutValues* mwe(CRecloserSuggestedTripLockoutValues * b, CRecloserSuggestedTripLockoutValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
     /// <summary>
     /// Enum copy through pwm, unlike the pwc-based recloser lists before it.
     /// </summary>
-    internal static unsafe CRecloserSuggestedTccGroupValues* mwj(CRecloserSuggestedTccGroupValues * b, CRecloserSuggestedTccGroupValues * A_0)
+    internal static unsafe CRecloserSuggestedTccGroupValues* mwj(CRecloserSuggestedTccGroupValues * b, CRecloserSuggestedTccGroupValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CStaticLoadType* mwu(CStaticLoadType * b, CStaticLoadType * A_0)
+    internal static unsafe CStaticLoadType* mwu(CStaticLoadType * b, CStaticLoadType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CLumpLoadType* mxa(CLumpLoadType * b, CLumpLoadType * A_0)
+    internal static unsafe CLumpLoadType* mxa(CLumpLoadType * b, CLumpLoadType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CContactorType* mxg(CContactorType * b, CContactorType * A_0)
+    internal static unsafe CContactorType* mxg(CContactorType * b, CContactorType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CRecloserSuggestedTestXOverRValues* mxp(CRecloserSuggestedTestXOverRValues * b, CRecloserSuggestedTestXOverRValues * A_0)
+    internal static unsafe CRecloserSuggestedTestXOverRValues* mxp(CRecloserSuggestedTestXOverRValues * b, CRecloserSuggestedTestXOverRValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)A_0);
+        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
         return b;
     }
 
     /// <summary>
     /// Enum copy through pwm. It returns b for chaining.
     /// </summary>
-    internal static unsafe CBusDuctMaterial* myz(CBusDuctMaterial * b, CBusDuctMaterial * A_0)
+    internal static unsafe CBusDuctMaterial* myz(CBusDuctMaterial * b, CBusDuctMaterial * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 
-    internal static unsafe CBusDuctType* mze(CBusDuctType * b, CBusDuctType * A_0)
+    internal static unsafe CBusDuctType* mze(CBusDuctType * b, CBusDuctType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)A_0);
+        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
         return b;
     }
 }
