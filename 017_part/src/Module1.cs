@@ -12,7 +12,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe void delete(void* A_0, void* A_1)
+	internal static unsafe void delete(void* pointer, void* place)
 	{
 	}
 
@@ -302,7 +302,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe FunctionObject* AssignFunctionObject(FunctionObject* b, FunctionObject* A_0)
+	internal static unsafe FunctionObject* AssignFunctionObject(FunctionObject* b, FunctionObject* source)
 	{
 		return b;
 	}
@@ -352,13 +352,13 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe StreamBufHolder* AssignGbValue(StreamBufHolder* b, StreamBufHolder* A_0)
+	internal static unsafe StreamBufHolder* AssignGbValue(StreamBufHolder* b, StreamBufHolder* source)
 	{
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe SSync* AssignSync(SSync* b, SSync* A_0)
+	internal static unsafe SSync* AssignSync(SSync* b, SSync* source)
 	{
 		return b;
 	}
@@ -369,39 +369,39 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Bit 0 of A_0 selects freeing the storage after destruction; with it clear the object is only
+	/// Bit 0 of deleteFlags selects freeing the storage after destruction; with it clear the object is only
 	/// destructed and its memory stays with the caller.
 	/// </summary>
-	internal static unsafe void* DestroyDefaultValues(CDefaultValues* b, uint A_0)
+	internal static unsafe void* DestroyDefaultValues(CDefaultValues* b, uint deleteFlags)
 	{
 		DestructDefaultValues(b);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)b);
 		}
 		return b;
 	}
 
-	internal static unsafe void* DestroyDefaultBase(CDefaultBase* b, uint A_0)
+	internal static unsafe void* DestroyDefaultBase(CDefaultBase* b, uint deleteFlags)
 	{
 		DestructDefaultBase(b);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)b);
 		}
 		return b;
 	}
 
-	internal static unsafe CDefault_CDKey* AssignCdKeyDefault(CDefault_CDKey* b, CDefault_CDKey* A_0)
+	internal static unsafe CDefault_CDKey* AssignCdKeyDefault(CDefault_CDKey* b, CDefault_CDKey* source)
 	{
-		AssignDefaultS((CDefaultS*)b, (CDefaultS*)A_0);
+		AssignDefaultS((CDefaultS*)b, (CDefaultS*)source);
 		return b;
 	}
 
-	internal static unsafe void* DestroyDefaultKeyPath(CDefaultKeyPath* b, uint A_0)
+	internal static unsafe void* DestroyDefaultKeyPath(CDefaultKeyPath* b, uint deleteFlags)
 	{
 		DestructDefaultKeyPath(b);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)b);
 		}
@@ -412,10 +412,10 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void* DestroyDefaultToolEntry(CDefaultSToolEntry* b, uint A_0)
+	internal static unsafe void* DestroyDefaultToolEntry(CDefaultSToolEntry* b, uint deleteFlags)
 	{
 		DestructDefaultToolEntry(b);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)b);
 		}
@@ -453,13 +453,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Bit 0 of A_0 decides whether the memory is freed as well; with it clear, only the GC handle
+	/// Bit 0 of deleteFlags decides whether the memory is freed as well; with it clear, only the GC handle
 	/// is released.
 	/// </summary>
-	internal static unsafe void* DestroyConsoleControlData(TALROREN.CConsoleControl_data* b, uint A_0)
+	internal static unsafe void* DestroyConsoleControlData(TALROREN.CConsoleControl_data* b, uint deleteFlags)
 	{
 		FreeGcHandle((ConsoleDataHandle*)b);
-		if ((A_0 & 1) != 0)
+		if ((deleteFlags & 1) != 0)
 		{
 			delete((void*)b);
 		}
@@ -471,9 +471,9 @@ internal partial class Module1
 		FreeGcHandle((ConsoleDataHandle*)b);
 	}
 
-	internal static unsafe void SetConsoleHelpInterface(TALROREN.CConsoleControl* b, IOTIHelpInterface* A_0)
+	internal static unsafe void SetConsoleHelpInterface(TALROREN.CConsoleControl* b, IOTIHelpInterface* helpInterface)
 	{
-		GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)b)).m_helpInterface = A_0;
+		GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)b)).m_helpInterface = helpInterface;
 	}
 
 	internal static unsafe IOTIHelpInterface* GetConsoleHelpInterface(TALROREN.CConsoleControl* b)
@@ -688,7 +688,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void ResetConsoleRangeFill(NativeBlock24F* b, CONSOLE_STATE* A_0, CONSOLE_STATE* A_1)
+	internal static unsafe void ResetConsoleRangeFill(NativeBlock24F* b, CONSOLE_STATE* first, CONSOLE_STATE* last)
 	{
 	}
 
@@ -697,7 +697,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe void ResetKb(KbHolder* b, AllocatorKc* A_0)
+	internal static unsafe void ResetKb(KbHolder* b, AllocatorKc* allocator)
 	{
 	}
 
@@ -903,7 +903,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorJk* AssignJk(AllocatorJk* b, AllocatorJk* A_0)
+	internal static unsafe AllocatorJk* AssignJk(AllocatorJk* b, AllocatorJk* source)
 	{
 		return b;
 	}
@@ -924,7 +924,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorJs* AssignJs(AllocatorJs* b, AllocatorJs* A_0)
+	internal static unsafe AllocatorJs* AssignJs(AllocatorJs* b, AllocatorJs* source)
 	{
 		return b;
 	}
@@ -940,7 +940,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorKa* AssignKa(AllocatorKa* b, AllocatorKa* A_0)
+	internal static unsafe AllocatorKa* AssignKa(AllocatorKa* b, AllocatorKa* source)
 	{
 		return b;
 	}
@@ -1357,27 +1357,27 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The flag stays false only if the copy throws; the finally block then runs the placement
+	/// constructed stays false only if the copy throws; the finally block then runs the placement
 	/// delete paired with the placement new.
 	/// </summary>
 	internal static unsafe void ConstructConsoleStateRange(AllocatorKc* b, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
 	{
 		CONSOLE_STATE* ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			// A null destination is not an error; nothing is constructed.
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 				return;
 			}
 			CopyConsoleState(_Ptr, c);
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -1387,20 +1387,20 @@ internal partial class Module1
 	internal static unsafe void ConstructConsoleStateCopy(AllocatorKc* b, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
 	{
 		CONSOLE_STATE* ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 				return;
 			}
 			CopyConsoleState(_Ptr, c);
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -1410,20 +1410,20 @@ internal partial class Module1
 	internal static unsafe void ConstructSBytePtrRange(AllocatorJm* b, sbyte** _Ptr, sbyte** c)
 	{
 		sbyte** ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 				return;
 			}
 			*(long*)_Ptr = *(long*)c;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
@@ -1442,20 +1442,20 @@ internal partial class Module1
 	internal static unsafe void ConstructCharPtrRange(AllocatorJu* b, char** _Ptr, char** c)
 	{
 		char** ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 				return;
 			}
 			*(long*)_Ptr = *(long*)c;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete((void*)ptr, (void*)_Ptr);
 			}
