@@ -133,15 +133,15 @@ namespace IxveFen {
                 column.Header.Caption = "ETAP Equipment";
                 column.CellActivation = Activation.NoEdit;
             } else if (BandName.CompareTo(this.m_sVoltageMap) == 0) {
-                ValueList list3;
-                ValueListItem item3;
-                ValueList list4;
-                ValueListItem item4;
-                UltraGridColumn column2;
+                ValueList voltageUnitList;
+                ValueListItem voltageUnitItem;
+                ValueList groundingTypeList;
+                ValueListItem groundingTypeItem;
+                UltraGridColumn dropDownColumn;
                 // Every band-1 column is hidden first, so only the columns unhidden below are
                 // shown: VoltageCode, ETAPEditorValue, VoltageUnit and GroundingType.
-                foreach (UltraGridColumn column5 in this.ugVoltageTable.DisplayLayout.Bands[1].Columns) {
-                    column5.Hidden = true;
+                foreach (UltraGridColumn bandColumn in this.ugVoltageTable.DisplayLayout.Bands[1].Columns) {
+                    bandColumn.Hidden = true;
                 }
                 column = this.ugVoltageTable.DisplayLayout.Bands[1].Columns["GISEquipment"];
                 column.Hidden = true;
@@ -159,46 +159,46 @@ namespace IxveFen {
                 // rejects typed text that is not in the list, and the rejection reaches
                 // ugVoltageMap_Error.
                 this.ugVoltageTable.DisplayLayout.ValueLists.Add("VoltageUnit");
-                list3 = this.ugVoltageTable.DisplayLayout.ValueLists["VoltageUnit"];
-                item3 = new ValueListItem();
-                item3.DisplayText = "Volts";
-                item3.DataValue = "0";
-                list3.ValueListItems.Add(item3);
-                item3 = new ValueListItem();
-                item3.DisplayText = "kV";
-                item3.DataValue = "1";
-                list3.ValueListItems.Add(item3);
-                column2 = this.ugVoltageTable.DisplayLayout.Bands[1].Columns["VoltageUnit"];
+                voltageUnitList = this.ugVoltageTable.DisplayLayout.ValueLists["VoltageUnit"];
+                voltageUnitItem = new ValueListItem();
+                voltageUnitItem.DisplayText = "Volts";
+                voltageUnitItem.DataValue = "0";
+                voltageUnitList.ValueListItems.Add(voltageUnitItem);
+                voltageUnitItem = new ValueListItem();
+                voltageUnitItem.DisplayText = "kV";
+                voltageUnitItem.DataValue = "1";
+                voltageUnitList.ValueListItems.Add(voltageUnitItem);
+                dropDownColumn = this.ugVoltageTable.DisplayLayout.Bands[1].Columns["VoltageUnit"];
                 // VoltageUnit and GroundingType are optional columns; the lists are still created
                 // when the column is missing.
-                if (column2 != null) {
-                    column2.Hidden = false;
-                    column2.Header.Caption = "Unit";
-                    column2.Style = ColumnStyle.DropDownValidate;
-                    column2.ValueList = this.ugVoltageTable.DisplayLayout.ValueLists["VoltageUnit"];
+                if (dropDownColumn != null) {
+                    dropDownColumn.Hidden = false;
+                    dropDownColumn.Header.Caption = "Unit";
+                    dropDownColumn.Style = ColumnStyle.DropDownValidate;
+                    dropDownColumn.ValueList = this.ugVoltageTable.DisplayLayout.ValueLists["VoltageUnit"];
                 }
 
                 // Grounding is stored as "0" Delta, "1" Grounded Y and "2" Open Y.
                 this.ugVoltageTable.DisplayLayout.ValueLists.Add("GroundingType");
-                list4 = this.ugVoltageTable.DisplayLayout.ValueLists["GroundingType"];
-                item4 = new ValueListItem();
-                item4.DisplayText = "Delta";
-                item4.DataValue = "0";
-                list4.ValueListItems.Add(item4);
-                item4 = new ValueListItem();
-                item4.DisplayText = "Grounded Y";
-                item4.DataValue = "1";
-                list4.ValueListItems.Add(item4);
-                item4 = new ValueListItem();
-                item4.DisplayText = "Open Y";
-                item4.DataValue = "2";
-                list4.ValueListItems.Add(item4);
-                column2 = this.ugVoltageTable.DisplayLayout.Bands[1].Columns["GroundingType"];
-                if (column2 != null) {
-                    column2.Hidden = false;
-                    column2.Header.Caption = "Grounding Type";
-                    column2.Style = ColumnStyle.DropDownValidate;
-                    column2.ValueList = this.ugVoltageTable.DisplayLayout.ValueLists["GroundingType"];
+                groundingTypeList = this.ugVoltageTable.DisplayLayout.ValueLists["GroundingType"];
+                groundingTypeItem = new ValueListItem();
+                groundingTypeItem.DisplayText = "Delta";
+                groundingTypeItem.DataValue = "0";
+                groundingTypeList.ValueListItems.Add(groundingTypeItem);
+                groundingTypeItem = new ValueListItem();
+                groundingTypeItem.DisplayText = "Grounded Y";
+                groundingTypeItem.DataValue = "1";
+                groundingTypeList.ValueListItems.Add(groundingTypeItem);
+                groundingTypeItem = new ValueListItem();
+                groundingTypeItem.DisplayText = "Open Y";
+                groundingTypeItem.DataValue = "2";
+                groundingTypeList.ValueListItems.Add(groundingTypeItem);
+                dropDownColumn = this.ugVoltageTable.DisplayLayout.Bands[1].Columns["GroundingType"];
+                if (dropDownColumn != null) {
+                    dropDownColumn.Hidden = false;
+                    dropDownColumn.Header.Caption = "Grounding Type";
+                    dropDownColumn.Style = ColumnStyle.DropDownValidate;
+                    dropDownColumn.ValueList = this.ugVoltageTable.DisplayLayout.ValueLists["GroundingType"];
                 }
 
                 // Both drop-downs start bound to the lists for the first or active parent row.
@@ -209,27 +209,27 @@ namespace IxveFen {
 
         private void CreateVoltageMapTable() {
             ValueListItem item;
-            string str;
+            string equipment;
             ArrayList list = new ArrayList();
-            int num = 0;
-            while (num < this.m_dtVCode.Rows.Count) {
-                str = this.m_dtVCode.Rows[num]["GISEquipment"].ToString();
-                if (!list.Contains(str)) {
-                    list.Add(str);
+            int rowIndex = 0;
+            while (rowIndex < this.m_dtVCode.Rows.Count) {
+                equipment = this.m_dtVCode.Rows[rowIndex]["GISEquipment"].ToString();
+                if (!list.Contains(equipment)) {
+                    list.Add(equipment);
                 }
-                num++;
+                rowIndex++;
             }
             // ArrayList.Sort compares strings with the current culture. The row order of
             // m_VoltListArray follows this order.
             list.Sort();
             this.m_equipArray = list;
             this.ugVoltageTable.DisplayLayout.ValueLists.Add("GISTables");
-            ValueList list2 = this.ugVoltageTable.DisplayLayout.ValueLists["GISTables"];
+            ValueList gisTablesList = this.ugVoltageTable.DisplayLayout.ValueLists["GISTables"];
             foreach (object current in this.m_equipArray) {
                 item = new ValueListItem();
                 item.DisplayText = current.ToString();
                 item.DataValue = current.ToString();
-                list2.ValueListItems.Add(item);
+                gisTablesList.ValueListItems.Add(item);
             }
         }
 
@@ -245,12 +245,12 @@ namespace IxveFen {
             this.m_VoltListArray = new string[count, this.m_codeCount + 1];
             int index = 0;
             while (index < count) {
-                int num3 = 1;
+                int slot = 1;
                 this.m_VoltListArray[index, 0] = this.m_equipArray[index].ToString();
                 foreach (DataRow row in this.m_dtVCode.Rows) {
                     if (this.m_equipArray[index].ToString() == row["GISEquipment"].ToString()) {
-                        this.m_VoltListArray[index, num3] = row["VoltageCode"].ToString();
-                        num3++;
+                        this.m_VoltListArray[index, slot] = row["VoltageCode"].ToString();
+                        slot++;
                     }
                 }
                 index++;
@@ -266,28 +266,28 @@ namespace IxveFen {
             ValueListItem item;
             ArrayList list = new ArrayList();
             foreach (DataRow current in this.m_dsVM.Tables[this.m_sVoltageMap].Rows) {
-                string str = current["SubType"].ToString();
-                if (!list.Contains(str)) {
-                    list.Add(str);
+                string subTypeName = current["SubType"].ToString();
+                if (!list.Contains(subTypeName)) {
+                    list.Add(subTypeName);
                 }
             }
-            foreach (object obj3 in list) {
-                this.ugVoltageTable.DisplayLayout.ValueLists.Add(obj3.ToString());
-                ValueList list2 = this.ugVoltageTable.DisplayLayout.ValueLists[obj3.ToString()];
+            foreach (object subType in list) {
+                this.ugVoltageTable.DisplayLayout.ValueLists.Add(subType.ToString());
+                ValueList subTypeList = this.ugVoltageTable.DisplayLayout.ValueLists[subType.ToString()];
                 foreach (DataRow row in this.m_dsVM.Tables[this.m_sVoltageMap].Rows) {
-                    if (row["SubType"].Equals(obj3)) {
+                    if (row["SubType"].Equals(subType)) {
                         item = new ValueListItem();
                         item.DataValue = row["ETAPEditorValue"].ToString();
                         item.DisplayText = row["ETAPEditorValue"].ToString();
-                        bool flag = false;
+                        bool alreadyListed = false;
                         // Duplicates are detected by DataValue, so the first occurrence is kept.
-                        foreach (ValueListItem item2 in list2.ValueListItems) {
-                            if (item2.DataValue.Equals(item.DataValue)) {
-                                flag = true;
+                        foreach (ValueListItem listedItem in subTypeList.ValueListItems) {
+                            if (listedItem.DataValue.Equals(item.DataValue)) {
+                                alreadyListed = true;
                             }
                         }
-                        if (!flag) {
-                            list2.ValueListItems.Add(item);
+                        if (!alreadyListed) {
+                            subTypeList.ValueListItems.Add(item);
                         }
                     }
                 }
@@ -315,8 +315,8 @@ namespace IxveFen {
                     }
                 }
             }
-            foreach (ValueList list2 in this.m_GISValueLists) {
-                list2.SortStyle = ValueListSortStyle.Ascending;
+            foreach (ValueList valueList in this.m_GISValueLists) {
+                valueList.SortStyle = ValueListSortStyle.Ascending;
             }
         }
 
@@ -333,16 +333,16 @@ namespace IxveFen {
                     if (this.m_CurrentExpandedRow.HasChild()) {
                         if (keyCode == Keys.Delete) {
                             UltraGridRow row = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
-                            int num = 0;
+                            int selectedCount = 0;
                             while (row != null) {
                                 if (row.Selected) {
-                                    num++;
+                                    selectedCount++;
                                 }
                                 row = row.GetSibling(SiblingRow.Next);
                             }
                         } else if (keyCode == Keys.Insert) {
                             int index = -1;
-                            int num4 = 0;
+                            int blankRows = 0;
                             if (this.ugVoltageTable.ActiveRow == null) {
                                 return;
                             }
@@ -354,20 +354,20 @@ namespace IxveFen {
                             if ((this.ugVoltageTable.ActiveRow.Band.Index == 0) && (this.ugVoltageTable.ActiveRow.Index == this.m_CurrentExpandedRow.Index)) {
                                 index = 0;
                             } else {
-                                UltraGridRow row2;
-                                for (row2 = this.m_CurrentExpandedRow.GetChild(ChildRow.First); row2 != null; row2 = row2.GetSibling(SiblingRow.Next)) {
-                                    if (row2.Activated) {
-                                        index = row2.Index;
+                                UltraGridRow childRow;
+                                for (childRow = this.m_CurrentExpandedRow.GetChild(ChildRow.First); childRow != null; childRow = childRow.GetSibling(SiblingRow.Next)) {
+                                    if (childRow.Activated) {
+                                        index = childRow.Index;
                                         break;
                                     }
-                                    if ((row2.Cells["VoltageCode"].Value == null) || (Convert.ToString(row2.Cells["VoltageCode"].Value).Trim().Length == 0)) {
-                                        num4++;
+                                    if ((childRow.Cells["VoltageCode"].Value == null) || (Convert.ToString(childRow.Cells["VoltageCode"].Value).Trim().Length == 0)) {
+                                        blankRows++;
                                     }
                                 }
                             }
                             if (index > -1) {
                                 this.m_ClickedRowIndex = index;
-                                this.m_BlankRows = num4;
+                                this.m_BlankRows = blankRows;
                             }
                         }
                     }
@@ -381,23 +381,23 @@ namespace IxveFen {
         /// </summary>
         private void ugVoltageMap_AfterCellUpdate(object sender, CellEventArgs e) {
             if (!this.m_IsInAfterCellUpdate) {
-                string str = ugVoltageTable.ActiveCell.Column.Key.ToUpper();
+                string columnKey = ugVoltageTable.ActiveCell.Column.Key.ToUpper();
                 if (this.m_MappingChanged) {
-                    if ((str.CompareTo("FIELD3P") == 0) || (str.CompareTo("ETAPFIELD") == 0)) {
+                    if ((columnKey.CompareTo("FIELD3P") == 0) || (columnKey.CompareTo("ETAPFIELD") == 0)) {
                         if (this.m_thirdPartyName == "SPEL") {
                             UltraGridRow activeRow = this.ugVoltageTable.ActiveRow;
-                            if (str.CompareTo("FIELD3P") == 0) {
-                                string text1 = Convert.ToString(ugVoltageTable.ActiveCell.Value).Trim();
-                                if (text1.Length != 0) {
-                                    bool flag2 = false;
-                                    int num2 = ugVoltageTable.ActiveCell.Column.ValueList.ItemCount - 1;
-                                    for (int i = 0; i <= num2; i++) {
-                                        if (ugVoltageTable.ActiveCell.Column.ValueList.GetText(i) == text1) {
-                                            flag2 = true;
+                            if (columnKey.CompareTo("FIELD3P") == 0) {
+                                string field3P = Convert.ToString(ugVoltageTable.ActiveCell.Value).Trim();
+                                if (field3P.Length != 0) {
+                                    bool inList = false;
+                                    int lastItem = ugVoltageTable.ActiveCell.Column.ValueList.ItemCount - 1;
+                                    for (int i = 0; i <= lastItem; i++) {
+                                        if (ugVoltageTable.ActiveCell.Column.ValueList.GetText(i) == field3P) {
+                                            inList = true;
                                             break;
                                         }
                                     }
-                                    if (!flag2) {
+                                    if (!inList) {
                                         activeRow.Cells["UserAdded"].Value = "1";
                                     } else {
                                         activeRow.Cells["UserAdded"].Value = "0";
@@ -408,8 +408,8 @@ namespace IxveFen {
                                 OleDbCommand command = new OleDbCommand();
                                 command.CommandType = CommandType.Text;
                                 command.Connection = this.m_con;
-                                string str2 = "SELECT FieldMap_Defaults.SPELITem, FieldMap_Defaults.ETAPTable, FieldMap_Defaults.ETAPElement FROM FieldMap_Defaults WHERE FieldMap_Defaults.WSorTable3P=? AND  FieldMap_Defaults.SPELITem<>'' AND FieldMap_Defaults.ETAPTable<>'' AND FieldMap_Defaults.ETAPElement<>''";
-                                command.CommandText = str2;
+                                string query = "SELECT FieldMap_Defaults.SPELITem, FieldMap_Defaults.ETAPTable, FieldMap_Defaults.ETAPElement FROM FieldMap_Defaults WHERE FieldMap_Defaults.WSorTable3P=? AND  FieldMap_Defaults.SPELITem<>'' AND FieldMap_Defaults.ETAPTable<>'' AND FieldMap_Defaults.ETAPElement<>''";
+                                command.CommandText = query;
                                 command.Parameters.AddWithValue("WSorTable3P", Convert.ToString(activeRow.Cells["WSorTable3P"].Value).Trim());
                                 OleDbDataReader reader = command.ExecuteReader();
                                 if (reader.Read()) {
@@ -425,16 +425,16 @@ namespace IxveFen {
                                 reader.Close();
                                 command.Dispose();
                                 command = null;
-                                string text2 = Convert.ToString(activeRow.Cells["ETAPField"].Value).Trim();
+                                string etapField = Convert.ToString(activeRow.Cells["ETAPField"].Value).Trim();
                                 // ETAPExportFieldName is derived from the parent row's ETAPTable
                                 // and this row's ETAPField. It is cleared when ETAPField is empty
                                 // and left unchanged when the parent table is blank.
-                                string str3 = Convert.ToString(activeRow.ParentRow.Cells["ETAPTable"].Value).Trim();
-                                if ((text2.Length > 0) && (str3.Length > 0)) {
-                                    ETCommonProps props = new ETCommonProps(this.m_voltMapGU.DevXMLTag(str3), this.m_ditribution);
-                                    activeRow.Cells["ETAPExportFieldName"].Value = props.PropXmlTag(text2);
+                                string etapTable = Convert.ToString(activeRow.ParentRow.Cells["ETAPTable"].Value).Trim();
+                                if ((etapField.Length > 0) && (etapTable.Length > 0)) {
+                                    ETCommonProps props = new ETCommonProps(this.m_voltMapGU.DevXMLTag(etapTable), this.m_ditribution);
+                                    activeRow.Cells["ETAPExportFieldName"].Value = props.PropXmlTag(etapField);
                                     props = null;
-                                } else if (text2.Length == 0) {
+                                } else if (etapField.Length == 0) {
                                     activeRow.Cells["ETAPExportFieldName"].Value = "";
                                 }
                             }
@@ -476,8 +476,8 @@ namespace IxveFen {
         }
 
         private void ugVoltageMap_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e) {
-            string str = e.Cell.Column.Key.ToUpper();
-            if (str.CompareTo("ETAPTABLE") == 0) {
+            string columnKey = e.Cell.Column.Key.ToUpper();
+            if (columnKey.CompareTo("ETAPTABLE") == 0) {
                 // The prompt appears only when ETAPTable already holds a value; filling an empty
                 // one is not questioned.
                 if (((object)e.Cell.Value).ToString().Trim().Length > 0) {
@@ -488,30 +488,30 @@ namespace IxveFen {
                     }
                 }
             } else {
-                if (str.CompareTo("FIELD3P") != 0) {
+                if (columnKey.CompareTo("FIELD3P") != 0) {
                     return;
                 }
-                string text1 = (e.NewValue).ToString().Trim();
-                bool flag = false;
+                string newField3P = (e.NewValue).ToString().Trim();
+                bool duplicate = false;
                 UltraGridRow parentRow = e.Cell.Row.ParentRow;
-                UltraGridRow row2 = null;
+                UltraGridRow siblingRow = null;
                 if ((e.Cell.Row != null) && (parentRow != null)) {
-                    row2 = parentRow.GetChild(ChildRow.First);
+                    siblingRow = parentRow.GetChild(ChildRow.First);
                 }
                 // Field3P must be unique among the children of one parent. Siblings are compared
                 // by Index, so the edited row itself is skipped. Two blanks also count as equal,
                 // so clearing a cell is rejected while another sibling is already blank.
-                while (row2 != null) {
-                    if (row2.Index != e.Cell.Row.Index) {
-                        string str2 = (row2.Cells[e.Cell.Column.Key].Value).ToString().Trim();
-                        if (str2 == text1) {
-                            flag = true;
+                while (siblingRow != null) {
+                    if (siblingRow.Index != e.Cell.Row.Index) {
+                        string siblingField3P = (siblingRow.Cells[e.Cell.Column.Key].Value).ToString().Trim();
+                        if (siblingField3P == newField3P) {
+                            duplicate = true;
                             break;
                         }
                     }
-                    row2 = row2.GetSibling(SiblingRow.Next);
+                    siblingRow = siblingRow.GetSibling(SiblingRow.Next);
                 }
-                if (flag) {
+                if (duplicate) {
                     e.Cancel = true;
                     // Re-activating the cell leaves the user on the rejected value to correct it.
                     e.Cell.Activated = true;
@@ -571,39 +571,39 @@ namespace IxveFen {
                 return;
             }
             UltraGridRow row = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
-            bool flag = false;
-            int num = 0;
-            bool flag2 = true;
+            bool onChildRow = false;
+            int selectedCount = 0;
+            bool noneDeletable = true;
             while (row != null) {
                 // Rows scrolled out of view have no UI element and cannot be hit-tested, but they
                 // are still counted.
                 if (row.GetUIElement() != null) {
                     Rectangle boundingRect = row.GetUIElement().Rect;
                     if (boundingRect.Contains(e.X, e.Y)) {
-                        flag = true;
+                        onChildRow = true;
                         this.m_ClickedRowIndex = row.Index;
                     }
                 }
-                // The clicked row sets flag first, so m_BlankRows counts only blank VoltageCode
+                // The clicked row sets onChildRow first, so m_BlankRows counts only blank VoltageCode
                 // rows above it.
-                if (!flag && ((row.Cells["VoltageCode"].Value == null) || (Convert.ToString(row.Cells["VoltageCode"].Value).Trim().Length == 0))) {
+                if (!onChildRow && ((row.Cells["VoltageCode"].Value == null) || (Convert.ToString(row.Cells["VoltageCode"].Value).Trim().Length == 0))) {
                     this.m_BlankRows++;
                 }
                 if (row.Selected) {
-                    num++;
-                    // flag2 stays true only while no selected row is deletable. Deletable means
+                    selectedCount++;
+                    // noneDeletable stays true only while no selected row is deletable. Deletable means
                     // not blocked and user-added, the same test DeleteSelectedMappings applies.
-                    if (flag2 && (!this.IsBlocked(Convert.ToString(row.Cells["VoltageCode"].Value)) && this.IsUserAddedFieldMap(ref row))) {
-                        flag2 = false;
+                    if (noneDeletable && (!this.IsBlocked(Convert.ToString(row.Cells["VoltageCode"].Value)) && this.IsUserAddedFieldMap(ref row))) {
+                        noneDeletable = false;
                     }
                 }
                 row = row.GetSibling(SiblingRow.Next);
             }
             // The menu opens only when the click landed on a child row of the expanded parent.
-            if (flag) {
-                if (num == 0) {
+            if (onChildRow) {
+                if (selectedCount == 0) {
                     this.DELETE_MENU.Enabled = false;
-                } else if (flag2) {
+                } else if (noneDeletable) {
                     this.DELETE_MENU.Enabled = false;
                 } else {
                     this.DELETE_MENU.Enabled = true;
@@ -614,52 +614,52 @@ namespace IxveFen {
         }
 
         private void SaveChanges() {
-            ArrayList list;
-            int num;
+            ArrayList droppedRows;
+            int rowIndex;
             DataRow row;
-            bool flag;
+            bool drop;
             int count;
             DataRow[] outarray;
             int index;
             OleDbCommandBuilder builder;
-            string text1;
+            string message;
             try {
                 this.Cursor = Cursors.WaitCursor;
-                list = new ArrayList();
+                droppedRows = new ArrayList();
                 // Rows with a blank GISEquipment or VoltageCode are dropped here before the
                 // write-back. This also removes rows added through Append whose code was never
                 // chosen. Convert.ToString turns DBNull into an empty string, so null database
                 // values count as blank.
-                for (num = 0; num < this.m_dsVM.Tables[this.m_sVoltageMap].Rows.Count; num++) {
-                    row = this.m_dsVM.Tables[this.m_sVoltageMap].Rows[num];
-                    flag = false;
+                for (rowIndex = 0; rowIndex < this.m_dsVM.Tables[this.m_sVoltageMap].Rows.Count; rowIndex++) {
+                    row = this.m_dsVM.Tables[this.m_sVoltageMap].Rows[rowIndex];
+                    drop = false;
                     if (row.RowState == DataRowState.Deleted) {
-                        flag = true;
+                        drop = true;
                     } else if ((row["GISEquipment"] == null) || (row["VoltageCode"] == null)) {
-                        flag = true;
+                        drop = true;
                     } else if ((Convert.ToString(row["GISEquipment"]).Trim().Length == 0) || (Convert.ToString(row["VoltageCode"]).Trim().Length == 0)) {
-                        flag = true;
+                        drop = true;
                     }
-                    if (flag) {
+                    if (drop) {
                         // Delete() removes an Added row from the collection at once, but leaves an
                         // Unchanged or Modified row in place as Deleted. The index steps back only
                         // when the count shrank. Example: a new blank row at index 5 of 6 leaves 5
-                        // rows, so num returns to 4 and the loop reads the row that moved into
+                        // rows, so rowIndex returns to 4 and the loop reads the row that moved into
                         // index 5.
                         count = this.m_dsVM.Tables[this.m_sVoltageMap].Rows.Count;
                         row.Delete();
-                        list.Add(row);
+                        droppedRows.Add(row);
                         if (count > this.m_dsVM.Tables[this.m_sVoltageMap].Rows.Count) {
-                            num--;
+                            rowIndex--;
                         }
                     }
                 }
                 if (this.m_con != null) {
-                    if (list.Count > 0) {
-                        outarray = new DataRow[list.Count];
+                    if (droppedRows.Count > 0) {
+                        outarray = new DataRow[droppedRows.Count];
                         index = 0;
-                        foreach (object obj3 in list) {
-                            row = (DataRow)obj3;
+                        foreach (object droppedRow in droppedRows) {
+                            row = (DataRow)droppedRow;
                             if ((row != null) && (index < outarray.Length)) {
                                 outarray[index] = row;
                                 index++;
@@ -676,8 +676,8 @@ namespace IxveFen {
                 this.Cursor = Cursors.Default;
             } catch (Exception exception) {
                 this.Cursor = Cursors.Default;
-                text1 = string.Format("There's error when saving Data Mappings. Not all changes/modifications are saved to data mapping table.\nYou may need to Cancel Data Mapping window, and run Data Mapping again.\n\nError Message: {0}", exception.Message);
-                MessageBox.Show(text1, "Map Data: Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                message = string.Format("There's error when saving Data Mappings. Not all changes/modifications are saved to data mapping table.\nYou may need to Cancel Data Mapping window, and run Data Mapping again.\n\nError Message: {0}", exception.Message);
+                MessageBox.Show(message, "Map Data: Save", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -698,12 +698,12 @@ namespace IxveFen {
                 OleDbCommand command = new OleDbCommand();
                 command.CommandType = CommandType.Text;
                 command.Connection = this.m_con;
-                string str = string.Format("SELECT [Blocked] FROM {0} WHERE Trim([ExactName]) = '{1}'", this.m_sVoltageMap, Field3P.Trim().Replace("'", "''"));
-                command.CommandText = str;
-                object obj2 = command.ExecuteScalar();
+                string query = string.Format("SELECT [Blocked] FROM {0} WHERE Trim([ExactName]) = '{1}'", this.m_sVoltageMap, Field3P.Trim().Replace("'", "''"));
+                command.CommandText = query;
+                object blockedValue = command.ExecuteScalar();
                 command.Dispose();
                 command = null;
-                if ((obj2 != null) && (bool)obj2) {
+                if ((blockedValue != null) && (bool)blockedValue) {
                     return true;
                 }
             }
@@ -812,10 +812,10 @@ namespace IxveFen {
             if (this.m_VoltFieldTable.Length > 0) {
                 UltraGridRow row = this.ugVoltageTable.GetRow(ChildRow.First);
                 while (row != null) {
-                    for (UltraGridRow row2 = row.GetChild(ChildRow.First); row2 != null; row2 = row2.GetSibling(SiblingRow.Next)) {
-                        if (this.IsBlocked(Convert.ToString(row2.Cells["Field3P"].Value))) {
-                            row2.Appearance.BackColor = this.mk_vBlockedColor;
-                            row2.Activation = Activation.NoEdit;
+                    for (UltraGridRow childRow = row.GetChild(ChildRow.First); childRow != null; childRow = childRow.GetSibling(SiblingRow.Next)) {
+                        if (this.IsBlocked(Convert.ToString(childRow.Cells["Field3P"].Value))) {
+                            childRow.Appearance.BackColor = this.mk_vBlockedColor;
+                            childRow.Activation = Activation.NoEdit;
                         }
                     }
                     row = row.GetSibling(SiblingRow.Next);
@@ -832,9 +832,9 @@ namespace IxveFen {
                 while (row != null) {
                     row.Appearance.BackColor = this.mk_vReadonlyColor;
                     row.Activation = Activation.NoEdit;
-                    for (UltraGridRow row2 = row.GetChild(ChildRow.First); row2 != null; row2 = row2.GetSibling(SiblingRow.Next)) {
-                        row2.Appearance.BackColor = this.mk_vReadonlyColor;
-                        row2.Activation = Activation.NoEdit;
+                    for (UltraGridRow childRow = row.GetChild(ChildRow.First); childRow != null; childRow = childRow.GetSibling(SiblingRow.Next)) {
+                        childRow.Appearance.BackColor = this.mk_vReadonlyColor;
+                        childRow.Activation = Activation.NoEdit;
                     }
                     row = row.GetSibling(SiblingRow.Next);
                 }
@@ -952,14 +952,14 @@ namespace IxveFen {
 
             } else {
                 DataRow row;
-                UltraGridRow row2 = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
+                UltraGridRow childRow = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
                 UltraGridRow activeRow = null;
-                while (row2 != null) {
-                    if (row2.Index == this.m_ClickedRowIndex) {
-                        activeRow = row2;
+                while (childRow != null) {
+                    if (childRow.Index == this.m_ClickedRowIndex) {
+                        activeRow = childRow;
                         break;
                     }
-                    row2 = row2.GetSibling(SiblingRow.Next);
+                    childRow = childRow.GetSibling(SiblingRow.Next);
                 }
                 if (activeRow == null) {
                     MessageBox.Show("Can not locate the activated row.\n\nNo row was added.", "Map Data: Append Property Mapping", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -971,8 +971,8 @@ namespace IxveFen {
                         // until chosen, and SaveChanges drops it if it is still blank.
                         row = this.m_dsVM.Tables[this.m_sVoltageMap].NewRow();
                         if (row != null) {
-                            string str = Convert.ToString(activeRow.Cells["GISEquipment"].Value);
-                            row["GISEquipment"] = str;
+                            string equipment = Convert.ToString(activeRow.Cells["GISEquipment"].Value);
+                            row["GISEquipment"] = equipment;
                             if (row.Table.Columns.Contains("SubType") && (row["Subtype"] != null)) {
                                 // DataRow column lookup ignores case when the name is unambiguous,
                                 // so "Subtype" and "SubType" reach the same column.
@@ -980,14 +980,14 @@ namespace IxveFen {
                             }
                             this.m_dsVM.Tables[this.m_sVoltageMap].Rows.Add(row);
                             // The added row appears as the last child, and it is activated there.
-                            row2 = this.m_CurrentExpandedRow.GetChild(ChildRow.Last);
-                            row2.Activated = true;
+                            childRow = this.m_CurrentExpandedRow.GetChild(ChildRow.Last);
+                            childRow.Activated = true;
                         } else {
                             MessageBox.Show("A.\n\nNo row was added.", "Map Data: Append Property Mapping", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     } catch (Exception exception) {
-                        string text1 = string.Format("There's error when adding new property mapping.\n\nError Message: {0}", exception.Message);
-                        MessageBox.Show(text1, "Map Data: Append Property Mapping", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        string message = string.Format("There's error when adding new property mapping.\n\nError Message: {0}", exception.Message);
+                        MessageBox.Show(message, "Map Data: Append Property Mapping", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     this.m_ClickedRowIndex = -1;
                     this.m_BlankRows = 0;
@@ -1004,31 +1004,31 @@ namespace IxveFen {
                 this.m_ClickedRowIndex = -1;
                 this.m_BlankRows = 0;
             } else {
-                string str = Convert.ToString(this.m_CurrentExpandedRow.Cells["GISEquip"].Value);
-                string text1 = string.Format("Are you sure want to delete the selected property mappings for deveice \"{0}\"?\n\n", str);
+                string equipment = Convert.ToString(this.m_CurrentExpandedRow.Cells["GISEquip"].Value);
+                string question = string.Format("Are you sure want to delete the selected property mappings for deveice \"{0}\"?\n\n", equipment);
                 if (this.ThirdPartyName == "SPEL") {
-                    text1 = string.Format("Are you sure want to delete the selected property mappings for deveice \"{0}\"?\n\n", str);
+                    question = string.Format("Are you sure want to delete the selected property mappings for deveice \"{0}\"?\n\n", equipment);
                 }
-                if (MessageBox.Show(text1, "Map Data: Delete Property Mapping", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                if (MessageBox.Show(question, "Map Data: Delete Property Mapping", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                     UltraGridRow row;
-                    UltraGridRow row3 = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
-                    while (row3 != null) {
-                        if (row3.Selected && (!this.IsBlocked(Convert.ToString(row3.Cells["VoltageCode"].Value)) && this.IsUserAddedFieldMap(ref row3))) {
+                    UltraGridRow childRow = this.m_CurrentExpandedRow.GetChild(ChildRow.First);
+                    while (childRow != null) {
+                        if (childRow.Selected && (!this.IsBlocked(Convert.ToString(childRow.Cells["VoltageCode"].Value)) && this.IsUserAddedFieldMap(ref childRow))) {
                             // The next sibling is fetched before Delete, because the deleted row
                             // no longer leads to its siblings.
-                            if (row3.HasNextSibling()) {
-                                row = row3.GetSibling(SiblingRow.Next);
+                            if (childRow.HasNextSibling()) {
+                                row = childRow.GetSibling(SiblingRow.Next);
                             } else {
                                 row = null;
                             }
                             // The grid's own prompt is suppressed in BeforeRowsDeleted, and
                             // AfterRowsDeleted sets m_MappingChanged.
-                            row3.Delete();
-                            row3 = row;
-                        } else if (row3.HasNextSibling()) {
-                            row3 = row3.GetSibling(SiblingRow.Next);
+                            childRow.Delete();
+                            childRow = row;
+                        } else if (childRow.HasNextSibling()) {
+                            childRow = childRow.GetSibling(SiblingRow.Next);
                         } else {
-                            row3 = null;
+                            childRow = null;
                         }
                     }
                 }
