@@ -7,9 +7,9 @@ using System.Windows.Forms;
         /// Writes the float at offset 248 and returns the value, so a caller can use the setter as
         /// an expression. Every offset in this file must match the native CableInfo layout.
         /// </summary>
-        unsafe static internal float krv(CableInfo* b, float val)
+        unsafe static internal float krv(CableInfo* self, float val)
 		{
-			*(float*)((IntPtr)b + 248) = val;
+			*(float*)((IntPtr)self + 248) = val;
 			return val;
 		}
 		
@@ -18,167 +18,167 @@ using System.Windows.Forms;
 		/// setter below does not check pwj, so a value written while pwj is 0 is kept and shows
 		/// again once pwj turns nonzero. ksd copies offset 84 directly and skips this check.
 		/// </summary>
-		unsafe static internal float krw(CableInfo* b)
+		unsafe static internal float krw(CableInfo* self)
 		{
 			float c;
-			if ((int)Module1.pwj(b) == 0)
+			if ((int)Module1.pwj(self) == 0)
 			{
 				c = 0f;
 			}
 			else
 			{
-				c = *(float*)((IntPtr)b + 84);
+				c = *(float*)((IntPtr)self + 84);
 			}
 			return c;
 		}
 		
-		unsafe static internal float krw(CableInfo* b, float val)
+		unsafe static internal float krw(CableInfo* self, float val)
 		{
-			*(float*)((IntPtr)b + 84) = val;
+			*(float*)((IntPtr)self + 84) = val;
 			return val;
 		}
 		
-		unsafe static internal float krx(CableInfo* b)
+		unsafe static internal float krx(CableInfo* self)
 		{
-			return *(float*)((IntPtr)b + 88);
+			return *(float*)((IntPtr)self + 88);
 		}
 		
-		unsafe static internal float krx(CableInfo* b, float val)
+		unsafe static internal float krx(CableInfo* self, float val)
 		{
-			*(float*)((IntPtr)b + 88) = val;
+			*(float*)((IntPtr)self + 88) = val;
 			return val;
 		}
 		
 		/// <summary>
-		/// Returns a pointer into b itself, not a copy. Writes through it change the record, and it
-		/// stays valid only as long as b does.
+		/// Returns a pointer into self, not a copy. Writes through it change the record, and it
+		/// stays valid only as long as self does.
 		/// </summary>
-		unsafe static internal CableAccess* kry(CableInfo* b)
+		unsafe static internal CableAccess* kry(CableInfo* self)
 		{
-			return (CableAccess*)((IntPtr)b + 108);
+			return (CableAccess*)((IntPtr)self + 108);
 		}
 		
 		/// <summary>
-		/// Copies through pvh into the embedded block at offset 108, so b's block gets its own copy
+		/// Copies through pvh into the embedded block at offset 108, so self's block gets its own copy
 		/// of ca's contents and does not hold the ca pointer.
 		/// </summary>
-		unsafe static internal void kry(CableInfo* b, CableAccess* ca)
+		unsafe static internal void kry(CableInfo* self, CableAccess* ca)
 		{
-			Module1.pvh((CableAccess*)((IntPtr)b + 108), ca);
+			Module1.pvh((CableAccess*)((IntPtr)self + 108), ca);
 		}
 		
 		/// <summary>
 		/// Offset 180 holds a 2-byte field, so reads and writes here must stay short-sized. A wider
 		/// access would reach the bytes copied singly from 182.
 		/// </summary>
-		unsafe static internal short krz(CableInfo* b)
+		unsafe static internal short krz(CableInfo* self)
 		{
-			return *(short*)((IntPtr)b + 180);
+			return *(short*)((IntPtr)self + 180);
 		}
 		
-		unsafe static internal short krz(CableInfo* b, short val)
+		unsafe static internal short krz(CableInfo* self, short val)
 		{
-			*(short*)((IntPtr)b + 180) = val;
+			*(short*)((IntPtr)self + 180) = val;
 			return val;
 		}
 		
-		unsafe static internal float ksa(CableInfo* b)
+		unsafe static internal float ksa(CableInfo* self)
 		{
-			return *(float*)((IntPtr)b + 172);
+			return *(float*)((IntPtr)self + 172);
 		}
 		
-		unsafe static internal float ksa(CableInfo* b, float val)
+		unsafe static internal float ksa(CableInfo* self, float val)
 		{
-			*(float*)((IntPtr)b + 172) = val;
+			*(float*)((IntPtr)self + 172) = val;
 			return val;
 		}
 		
-		unsafe static internal float ksb(CableInfo* b)
+		unsafe static internal float ksb(CableInfo* self)
 		{
-			return *(float*)((IntPtr)b + 176);
+			return *(float*)((IntPtr)self + 176);
 		}
 		
-		unsafe static internal float ksb(CableInfo* b, float val)
+		unsafe static internal float ksb(CableInfo* self, float val)
 		{
-			*(float*)((IntPtr)b + 176) = val;
+			*(float*)((IntPtr)self + 176) = val;
 			return val;
 		}
 		
 		/// <summary>
 		/// Offset 260 is the last field that ksd copies.
 		/// </summary>
-		unsafe static internal short ksc(CableInfo* b)
+		unsafe static internal short ksc(CableInfo* self)
 		{
-			return *(short*)((IntPtr)b + 260);
+			return *(short*)((IntPtr)self + 260);
 		}
 		
 		/// <summary>
 		/// Unlike the other setters, this one returns nothing, so it cannot be used as an
 		/// expression.
 		/// </summary>
-		unsafe static internal void ksc(CableInfo* b, short val)
+		unsafe static internal void ksc(CableInfo* self, short val)
 		{
-			*(short*)((IntPtr)b + 260) = val;
+			*(short*)((IntPtr)self + 260) = val;
 		}
 		
 		/// <summary>
-		/// Copies every stored field of source into b, one offset at a time, and returns b so the
+		/// Copies every stored field of source into self, one offset at a time, and returns self so the
 		/// call can be chained. Each offset and width must match the CableInfo layout: a field
 		/// added or moved in that layout is silently left uncopied here. Bytes 14 to 15 and 238 to
 		/// 239 are never written.
 		/// </summary>
-		unsafe static internal CableInfo* ksd(CableInfo* b, CableInfo* source)
+		unsafe static internal CableInfo* ksd(CableInfo* self, CableInfo* source)
 		{
-			*(int*)b = *(int*)source;
-			*(int*)((IntPtr)b + 4) = *(int*)((IntPtr)source + 4);
-			*(sbyte*)((IntPtr)b + 8) = *(sbyte*)((IntPtr)source + 8);
-			*(sbyte*)((IntPtr)b + 1 + 8) = *(sbyte*)((IntPtr)source + 1 + 8);
-			*(sbyte*)((IntPtr)b + 2 + 8) = *(sbyte*)((IntPtr)source + 2 + 8);
-			*(sbyte*)((IntPtr)b + 3 + 8) = *(sbyte*)((IntPtr)source + 3 + 8);
-			*(sbyte*)((IntPtr)b + 4 + 8) = *(sbyte*)((IntPtr)source + 4 + 8);
-			*(sbyte*)((IntPtr)b + 5 + 8) = *(sbyte*)((IntPtr)source + 5 + 8);
-			*(float*)((IntPtr)b + 16) = *(float*)((IntPtr)source + 16);
-			*(float*)((IntPtr)b + 20) = *(float*)((IntPtr)source + 20);
-			*(float*)((IntPtr)b + 24) = *(float*)((IntPtr)source + 24);
-			*(float*)((IntPtr)b + 28) = *(float*)((IntPtr)source + 28);
-			*(float*)((IntPtr)b + 32) = *(float*)((IntPtr)source + 32);
-			*(float*)((IntPtr)b + 36) = *(float*)((IntPtr)source + 36);
-			*(float*)((IntPtr)b + 40) = *(float*)((IntPtr)source + 40);
-			*(float*)((IntPtr)b + 44) = *(float*)((IntPtr)source + 44);
-			*(float*)((IntPtr)b + 48) = *(float*)((IntPtr)source + 48);
-			*(float*)((IntPtr)b + 52) = *(float*)((IntPtr)source + 52);
-			*(float*)((IntPtr)b + 56) = *(float*)((IntPtr)source + 56);
-			*(float*)((IntPtr)b + 60) = *(float*)((IntPtr)source + 60);
-			*(float*)((IntPtr)b + 64) = *(float*)((IntPtr)source + 64);
-			*(int*)((IntPtr)b + 68) = *(int*)((IntPtr)source + 68);
-			*(int*)((IntPtr)b + 72) = *(int*)((IntPtr)source + 72);
-			*(float*)((IntPtr)b + 76) = *(float*)((IntPtr)source + 76);
-			*(int*)((IntPtr)b + 80) = *(int*)((IntPtr)source + 80);
-			*(float*)((IntPtr)b + 84) = *(float*)((IntPtr)source + 84);
-			*(float*)((IntPtr)b + 88) = *(float*)((IntPtr)source + 88);
-			*(int*)((IntPtr)b + 92) = *(int*)((IntPtr)source + 92);
-			*(float*)((IntPtr)b + 96) = *(float*)((IntPtr)source + 96);
-			*(float*)((IntPtr)b + 100) = *(float*)((IntPtr)source + 100);
-			*(float*)((IntPtr)b + 104) = *(float*)((IntPtr)source + 104);
+			*(int*)self = *(int*)source;
+			*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)source + 4);
+			*(sbyte*)((IntPtr)self + 8) = *(sbyte*)((IntPtr)source + 8);
+			*(sbyte*)((IntPtr)self + 1 + 8) = *(sbyte*)((IntPtr)source + 1 + 8);
+			*(sbyte*)((IntPtr)self + 2 + 8) = *(sbyte*)((IntPtr)source + 2 + 8);
+			*(sbyte*)((IntPtr)self + 3 + 8) = *(sbyte*)((IntPtr)source + 3 + 8);
+			*(sbyte*)((IntPtr)self + 4 + 8) = *(sbyte*)((IntPtr)source + 4 + 8);
+			*(sbyte*)((IntPtr)self + 5 + 8) = *(sbyte*)((IntPtr)source + 5 + 8);
+			*(float*)((IntPtr)self + 16) = *(float*)((IntPtr)source + 16);
+			*(float*)((IntPtr)self + 20) = *(float*)((IntPtr)source + 20);
+			*(float*)((IntPtr)self + 24) = *(float*)((IntPtr)source + 24);
+			*(float*)((IntPtr)self + 28) = *(float*)((IntPtr)source + 28);
+			*(float*)((IntPtr)self + 32) = *(float*)((IntPtr)source + 32);
+			*(float*)((IntPtr)self + 36) = *(float*)((IntPtr)source + 36);
+			*(float*)((IntPtr)self + 40) = *(float*)((IntPtr)source + 40);
+			*(float*)((IntPtr)self + 44) = *(float*)((IntPtr)source + 44);
+			*(float*)((IntPtr)self + 48) = *(float*)((IntPtr)source + 48);
+			*(float*)((IntPtr)self + 52) = *(float*)((IntPtr)source + 52);
+			*(float*)((IntPtr)self + 56) = *(float*)((IntPtr)source + 56);
+			*(float*)((IntPtr)self + 60) = *(float*)((IntPtr)source + 60);
+			*(float*)((IntPtr)self + 64) = *(float*)((IntPtr)source + 64);
+			*(int*)((IntPtr)self + 68) = *(int*)((IntPtr)source + 68);
+			*(int*)((IntPtr)self + 72) = *(int*)((IntPtr)source + 72);
+			*(float*)((IntPtr)self + 76) = *(float*)((IntPtr)source + 76);
+			*(int*)((IntPtr)self + 80) = *(int*)((IntPtr)source + 80);
+			*(float*)((IntPtr)self + 84) = *(float*)((IntPtr)source + 84);
+			*(float*)((IntPtr)self + 88) = *(float*)((IntPtr)source + 88);
+			*(int*)((IntPtr)self + 92) = *(int*)((IntPtr)source + 92);
+			*(float*)((IntPtr)self + 96) = *(float*)((IntPtr)source + 96);
+			*(float*)((IntPtr)self + 100) = *(float*)((IntPtr)source + 100);
+			*(float*)((IntPtr)self + 104) = *(float*)((IntPtr)source + 104);
 			// The block from 108 up to the next field at 172 is copied through pvh, the same
 			// routine the kry setter uses, and not as raw values. Both places must stay in step if
 			// that block's copy rules change.
-			Module1.pvh((CableAccess*)((IntPtr)b + 108), (CableAccess*)((IntPtr)source + 108));
-			*(float*)((IntPtr)b + 172) = *(float*)((IntPtr)source + 172);
-			*(float*)((IntPtr)b + 176) = *(float*)((IntPtr)source + 176);
-			*(short*)((IntPtr)b + 180) = *(short*)((IntPtr)source + 180);
-			*(sbyte*)((IntPtr)b + 182) = *(sbyte*)((IntPtr)source + 182);
-			*(sbyte*)((IntPtr)b + 1 + 182) = *(sbyte*)((IntPtr)source + 1 + 182);
-			*(sbyte*)((IntPtr)b + 2 + 182) = *(sbyte*)((IntPtr)source + 2 + 182);
-			*(sbyte*)((IntPtr)b + 3 + 182) = *(sbyte*)((IntPtr)source + 3 + 182);
-			*(sbyte*)((IntPtr)b + 4 + 182) = *(sbyte*)((IntPtr)source + 4 + 182);
-			*(sbyte*)((IntPtr)b + 5 + 182) = *(sbyte*)((IntPtr)source + 5 + 182);
-			CableInfo* ptr = (CableInfo*)((IntPtr)b + 188);
+			Module1.pvh((CableAccess*)((IntPtr)self + 108), (CableAccess*)((IntPtr)source + 108));
+			*(float*)((IntPtr)self + 172) = *(float*)((IntPtr)source + 172);
+			*(float*)((IntPtr)self + 176) = *(float*)((IntPtr)source + 176);
+			*(short*)((IntPtr)self + 180) = *(short*)((IntPtr)source + 180);
+			*(sbyte*)((IntPtr)self + 182) = *(sbyte*)((IntPtr)source + 182);
+			*(sbyte*)((IntPtr)self + 1 + 182) = *(sbyte*)((IntPtr)source + 1 + 182);
+			*(sbyte*)((IntPtr)self + 2 + 182) = *(sbyte*)((IntPtr)source + 2 + 182);
+			*(sbyte*)((IntPtr)self + 3 + 182) = *(sbyte*)((IntPtr)source + 3 + 182);
+			*(sbyte*)((IntPtr)self + 4 + 182) = *(sbyte*)((IntPtr)source + 4 + 182);
+			*(sbyte*)((IntPtr)self + 5 + 182) = *(sbyte*)((IntPtr)source + 5 + 182);
+			CableInfo* ptr = (CableInfo*)((IntPtr)self + 188);
 			uint num;
-			// num2 is the byte distance from b to source, so ptr + num2 is always the same offset
-			// inside source. For example, with b at 1000 and source at 1600, num2 is 600, and the
+			// num2 is the byte distance from self to source, so ptr + num2 is always the same offset
+			// inside source. For example, with self at 1000 and source at 1600, num2 is 600, and the
 			// first pass copies the short at 1788 into 1188.
-			int num2 = (int)((byte*)source - (byte*)b);
+			int num2 = (int)((byte*)source - (byte*)self);
 			// 25 shorts at 2 bytes each cover offsets 188 to 237 of the record. The next copied
 			// field starts at 240, so this count must change together with the layout.
 			num = 25U;
@@ -192,223 +192,223 @@ using System.Windows.Forms;
 				num -= 1U;
 			}
 			while (num > 0U);
-			*(float*)((IntPtr)b + 240) = *(float*)((IntPtr)source + 240);
-			*(int*)((IntPtr)b + 244) = *(int*)((IntPtr)source + 244);
-			*(float*)((IntPtr)b + 248) = *(float*)((IntPtr)source + 248);
-			*(int*)((IntPtr)b + 252) = *(int*)((IntPtr)source + 252);
-			*(float*)((IntPtr)b + 256) = *(float*)((IntPtr)source + 256);
-			*(short*)((IntPtr)b + 260) = *(short*)((IntPtr)source + 260);
-			return b;
+			*(float*)((IntPtr)self + 240) = *(float*)((IntPtr)source + 240);
+			*(int*)((IntPtr)self + 244) = *(int*)((IntPtr)source + 244);
+			*(float*)((IntPtr)self + 248) = *(float*)((IntPtr)source + 248);
+			*(int*)((IntPtr)self + 252) = *(int*)((IntPtr)source + 252);
+			*(float*)((IntPtr)self + 256) = *(float*)((IntPtr)source + 256);
+			*(short*)((IntPtr)self + 260) = *(short*)((IntPtr)source + 260);
+			return self;
 		}
 
 
 		/// <summary>
 		/// Each of these enumerated-property copies casts both sides to CEnumeratedProperty and
 		/// hands them to pwm. The copy therefore covers what pwm handles for the base type, and the
-		/// result is returned as b for chaining.
+		/// result is returned as self for chaining.
 		/// </summary>
-		unsafe static internal DCCBTripDevice* ksg(DCCBTripDevice* b, DCCBTripDevice* source)
+		unsafe static internal DCCBTripDevice* ksg(DCCBTripDevice* self, DCCBTripDevice* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal DCBusMethodType* ksl(DCBusMethodType* b, DCBusMethodType* source)
+		unsafe static internal DCBusMethodType* ksl(DCBusMethodType* self, DCBusMethodType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableEndConnectionType* ksq(CCableEndConnectionType* b, CCableEndConnectionType* source)
+		unsafe static internal CCableEndConnectionType* ksq(CCableEndConnectionType* self, CCableEndConnectionType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CStudyTypes* ksv(CStudyTypes* b, CStudyTypes* source)
+		unsafe static internal CStudyTypes* ksv(CStudyTypes* self, CStudyTypes* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableJacketType* kta(CCableJacketType* b, CCableJacketType* source)
+		unsafe static internal CCableJacketType* kta(CCableJacketType* self, CCableJacketType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableType* ktf(CCableType* b, CCableType* source)
+		unsafe static internal CCableType* ktf(CCableType* self, CCableType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableSheathType* ktk(CCableSheathType* b, CCableSheathType* source)
+		unsafe static internal CCableSheathType* ktk(CCableSheathType* self, CCableSheathType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableArmorTypeEx* ktp(CCableArmorTypeEx* b, CCableArmorTypeEx* source)
+		unsafe static internal CCableArmorTypeEx* ktp(CCableArmorTypeEx* self, CCableArmorTypeEx* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCableShieldingType* ktu(CCableShieldingType* b, CCableShieldingType* source)
+		unsafe static internal CCableShieldingType* ktu(CCableShieldingType* self, CCableShieldingType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CDeviceType* ktz(CDeviceType* b, CDeviceType* source)
+		unsafe static internal CDeviceType* ktz(CDeviceType* self, CDeviceType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CTractionDayList* kue(CTractionDayList* b, CTractionDayList* source)
+		unsafe static internal CTractionDayList* kue(CTractionDayList* self, CTractionDayList* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CTractionTimeStepList* kuj(CTractionTimeStepList* b, CTractionTimeStepList* source)
+		unsafe static internal CTractionTimeStepList* kuj(CTractionTimeStepList* self, CTractionTimeStepList* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CTractionDeviceType* kuo(CTractionDeviceType* b, CTractionDeviceType* source)
+		unsafe static internal CTractionDeviceType* kuo(CTractionDeviceType* self, CTractionDeviceType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CTDLFDeviceType* kut(CTDLFDeviceType* b, CTDLFDeviceType* source)
+		unsafe static internal CTDLFDeviceType* kut(CTDLFDeviceType* self, CTDLFDeviceType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CConduitType* kuy(CConduitType* b, CConduitType* source)
+		unsafe static internal CConduitType* kuy(CConduitType* self, CConduitType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CConduitCircuitLevel* kvd(CConduitCircuitLevel* b, CConduitCircuitLevel* source)
+		unsafe static internal CConduitCircuitLevel* kvd(CConduitCircuitLevel* self, CConduitCircuitLevel* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
 		/// <summary>
 		/// The selection is stored as an int at offset 4 with no range check.
 		/// </summary>
-		unsafe static internal void kvm(CColorType* b, int theSelection)
+		unsafe static internal void kvm(CColorType* self, int theSelection)
 		{
-			*(int*)((IntPtr)b + 4) = theSelection;
+			*(int*)((IntPtr)self + 4) = theSelection;
 		}
 		
-		unsafe static internal int kvm(CColorType* b)
+		unsafe static internal int kvm(CColorType* self)
 		{
-			return *(int*)((IntPtr)b + 4);
+			return *(int*)((IntPtr)self + 4);
 		}
 		
-		unsafe static internal CSoilType* kwc(CSoilType* b, CSoilType* source)
+		unsafe static internal CSoilType* kwc(CSoilType* self, CSoilType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CUndergroundSoilType* kwj(CUndergroundSoilType* b, CUndergroundSoilType* source)
+		unsafe static internal CUndergroundSoilType* kwj(CUndergroundSoilType* self, CUndergroundSoilType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CDuctBankFillType* kwq(CDuctBankFillType* b, CDuctBankFillType* source)
+		unsafe static internal CDuctBankFillType* kwq(CDuctBankFillType* self, CDuctBankFillType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CDirectBuriedFillType* kwx(CDirectBuriedFillType* b, CDirectBuriedFillType* source)
+		unsafe static internal CDirectBuriedFillType* kwx(CDirectBuriedFillType* self, CDirectBuriedFillType* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CLengthUnits* kxk(CLengthUnits* b, CLengthUnits* source)
+		unsafe static internal CLengthUnits* kxk(CLengthUnits* self, CLengthUnits* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CMetricEnglishLengthUnits* kxp(CMetricEnglishLengthUnits* b, CMetricEnglishLengthUnits* source)
+		unsafe static internal CMetricEnglishLengthUnits* kxp(CMetricEnglishLengthUnits* self, CMetricEnglishLengthUnits* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CMetricEnglishVelocityUnits* kxu(CMetricEnglishVelocityUnits* b, CMetricEnglishVelocityUnits* source)
+		unsafe static internal CMetricEnglishVelocityUnits* kxu(CMetricEnglishVelocityUnits* self, CMetricEnglishVelocityUnits* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CCycles* kyd(CCycles* b, CCycles* source)
+		unsafe static internal CCycles* kyd(CCycles* self, CCycles* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CANSITestStandard* kyi(CANSITestStandard* b, CANSITestStandard* source)
+		unsafe static internal CANSITestStandard* kyi(CANSITestStandard* self, CANSITestStandard* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
-		unsafe static internal CFirstPoleToClear* kyn(CFirstPoleToClear* b, CFirstPoleToClear* source)
+		unsafe static internal CFirstPoleToClear* kyn(CFirstPoleToClear* self, CFirstPoleToClear* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
 		/// <summary>
 		/// Reads offset 4, the same offset that kvm uses for the selection in CColorType.
 		/// </summary>
-		unsafe static internal int kyr(CUserEnumeratedProperty* b)
+		unsafe static internal int kyr(CUserEnumeratedProperty* self)
 		{
-			return *(int*)((IntPtr)b + 4);
+			return *(int*)((IntPtr)self + 4);
 		}
 		
 		/// <summary>
-		/// Returns a pointer to the string stored inside b at offset 28. The setter below copies
+		/// Returns a pointer to the string stored inside self at offset 28. The setter below copies
 		/// theString into that slot through pth instead of storing the caller's pointer.
 		/// </summary>
-		unsafe static internal ATL.dn* kys(CUserEnumeratedProperty* b)
+		unsafe static internal ATL.dn* kys(CUserEnumeratedProperty* self)
 		{
-			return (ATL.dn*)((IntPtr)b + 28);
+			return (ATL.dn*)((IntPtr)self + 28);
 		}
 		
-		unsafe static internal void kys(CUserEnumeratedProperty* b, ATL.dn* theString)
+		unsafe static internal void kys(CUserEnumeratedProperty* self, ATL.dn* theString)
 		{
-			Module1.pth((ATL.dn*)((IntPtr)b + 28), theString);
+			Module1.pth((ATL.dn*)((IntPtr)self + 28), theString);
 		}
 		
 		/// <summary>
 		/// The choice is stored at offset 32 and read back by kyv. No range check is made here.
 		/// </summary>
-		unsafe static internal void kyu(CUserEnumeratedProperty* b, int theChoice)
+		unsafe static internal void kyu(CUserEnumeratedProperty* self, int theChoice)
 		{
-			*(int*)((IntPtr)b + 32) = theChoice;
+			*(int*)((IntPtr)self + 32) = theChoice;
 		}
 		
-		unsafe static internal int kyv(CUserEnumeratedProperty* b)
+		unsafe static internal int kyv(CUserEnumeratedProperty* self)
 		{
-			return *(int*)((IntPtr)b + 32);
+			return *(int*)((IntPtr)self + 32);
 		}
 		
 		/// <summary>
@@ -416,21 +416,21 @@ using System.Windows.Forms;
 		/// pointer is returned either way. When bit 0 was set, the caller must not read or write
 		/// through the returned pointer, because it refers to freed memory.
 		/// </summary>
-		unsafe static internal void* kyw(CUserEnumeratedProperty* b, uint flags)
+		unsafe static internal void* kyw(CUserEnumeratedProperty* self, uint flags)
 		{
-			Module1.kyq(b);
+			Module1.kyq(self);
 			if ((flags & 1U) != 0U)
 			{
-				delete((void*)b);
+				delete((void*)self);
 			}
-			return (void*)b;
+			return (void*)self;
 		}
 
 
 		/// <summary>
-		/// Always returns 1, whatever b holds.
+		/// Always returns 1, whatever self holds.
 		/// </summary>
-		unsafe static internal int kza(CUserEnumeratedNumbers* b)
+		unsafe static internal int kza(CUserEnumeratedNumbers* self)
 		{
 			return 1;
 		}
@@ -439,27 +439,27 @@ using System.Windows.Forms;
 		/// Returns a pointer to the float at offset 56, which kzc and kze also read, so writes
 		/// through it show in both.
 		/// </summary>
-		unsafe static internal float* kzb(CUserEnumeratedNumbers* b)
+		unsafe static internal float* kzb(CUserEnumeratedNumbers* self)
 		{
-			return (float*)((IntPtr)b + 56);
+			return (float*)((IntPtr)self + 56);
 		}
 		
-		unsafe static internal float kzc(CUserEnumeratedNumbers* b)
+		unsafe static internal float kzc(CUserEnumeratedNumbers* self)
 		{
-			return *(float*)((IntPtr)b + 56);
+			return *(float*)((IntPtr)self + 56);
 		}
 		
-		unsafe static internal void kzd(CUserEnumeratedNumbers* b, float f)
+		unsafe static internal void kzd(CUserEnumeratedNumbers* self, float f)
 		{
-			*(float*)((IntPtr)b + 56) = f;
+			*(float*)((IntPtr)self + 56) = f;
 		}
 		
 		/// <summary>
 		/// Reads the same offset 56 as kzc, so the two readers always return the same value.
 		/// </summary>
-		unsafe static internal float kze(CUserEnumeratedNumbers* b)
+		unsafe static internal float kze(CUserEnumeratedNumbers* self)
 		{
-			return *(float*)((IntPtr)b + 56);
+			return *(float*)((IntPtr)self + 56);
 		}
 		
 		/// <summary>
@@ -467,9 +467,9 @@ using System.Windows.Forms;
 		/// condition 0 gives offset 60, and condition 2 gives (2 + 3) * 20 = 100. No range check is
 		/// made, so the caller must pass an index for which the object holds a slot.
 		/// </summary>
-		unsafe static internal CWordArray* kzj(CConditinalEnumeratedNumbers* b, int theSelectedCondition)
+		unsafe static internal CWordArray* kzj(CConditinalEnumeratedNumbers* self, int theSelectedCondition)
 		{
-			return (CWordArray*)((IntPtr)b + (theSelectedCondition + 3) * 20);
+			return (CWordArray*)((IntPtr)self + (theSelectedCondition + 3) * 20);
 		}
 		
 		/// <summary>
@@ -477,371 +477,371 @@ using System.Windows.Forms;
 		/// kzj. For example, condition 0 gives 8, and condition 2 gives 2 * 20 + 8 = 48. The index
 		/// is not checked here.
 		/// </summary>
-		unsafe static internal CWordArray* kzo(CConditinalEnumeratedProperty* b, int theSelectedCondition)
+		unsafe static internal CWordArray* kzo(CConditinalEnumeratedProperty* self, int theSelectedCondition)
 		{
-			return (CWordArray*)((IntPtr)b + theSelectedCondition * 20 + 8);
+			return (CWordArray*)((IntPtr)self + theSelectedCondition * 20 + 8);
 		}
 
 
 		/// <summary>
 		/// These value-set copies all go through pwc, treating both sides as
-		/// CUserEnumeratedNumbers, and return b for chaining. The casts are only valid for types
+		/// CUserEnumeratedNumbers, and return self for chaining. The casts are only valid for types
 		/// laid out with that base at the start.
 		/// </summary>
-		unsafe static internal CBaseTemperature* kzt(CBaseTemperature* b, CBaseTemperature* source)
+		unsafe static internal CBaseTemperature* kzt(CBaseTemperature* self, CBaseTemperature* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CSwitchInterruptingValues* kzy(CSwitchInterruptingValues* b, CSwitchInterruptingValues* source)
+		unsafe static internal CSwitchInterruptingValues* kzy(CSwitchInterruptingValues* self, CSwitchInterruptingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CMVABase* lad(CMVABase* b, CMVABase* source)
+		unsafe static internal CMVABase* lad(CMVABase* self, CMVABase* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CAmMeterFullScale* lai(CAmMeterFullScale* b, CAmMeterFullScale* source)
+		unsafe static internal CAmMeterFullScale* lai(CAmMeterFullScale* self, CAmMeterFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CCapPerPlateFullScale* lan(CCapPerPlateFullScale* b, CCapPerPlateFullScale* source)
+		unsafe static internal CCapPerPlateFullScale* lan(CCapPerPlateFullScale* self, CCapPerPlateFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBRatedVs* las(CDCCBRatedVs* b, CDCCBRatedVs* source)
+		unsafe static internal CDCCBRatedVs* las(CDCCBRatedVs* self, CDCCBRatedVs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBANSIRatedVs* lax(CDCCBANSIRatedVs* b, CDCCBANSIRatedVs* source)
+		unsafe static internal CDCCBANSIRatedVs* lax(CDCCBANSIRatedVs* self, CDCCBANSIRatedVs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBIECRatedVs* lbc(CDCCBIECRatedVs* b, CDCCBIECRatedVs* source)
+		unsafe static internal CDCCBIECRatedVs* lbc(CDCCBIECRatedVs* self, CDCCBIECRatedVs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBMaxVs* lbh(CDCCBMaxVs* b, CDCCBMaxVs* source)
+		unsafe static internal CDCCBMaxVs* lbh(CDCCBMaxVs* self, CDCCBMaxVs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBAmps* lbm(CDCCBAmps* b, CDCCBAmps* source)
+		unsafe static internal CDCCBAmps* lbm(CDCCBAmps* self, CDCCBAmps* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCFUSEAmps* lbr(CDCFUSEAmps* b, CDCFUSEAmps* source)
+		unsafe static internal CDCFUSEAmps* lbr(CDCFUSEAmps* self, CDCFUSEAmps* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBkAs* lbw(CDCCBkAs* b, CDCCBkAs* source)
+		unsafe static internal CDCCBkAs* lbw(CDCCBkAs* self, CDCCBkAs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCFUSEkAs* lcb(CDCFUSEkAs* b, CDCFUSEkAs* source)
+		unsafe static internal CDCFUSEkAs* lcb(CDCFUSEkAs* self, CDCFUSEkAs* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CWattMeterFullScale* lcg(CWattMeterFullScale* b, CWattMeterFullScale* source)
+		unsafe static internal CWattMeterFullScale* lcg(CWattMeterFullScale* self, CWattMeterFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CPowerFactorFullScale* lcl(CPowerFactorFullScale* b, CPowerFactorFullScale* source)
+		unsafe static internal CPowerFactorFullScale* lcl(CPowerFactorFullScale* self, CPowerFactorFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CVoltMeterFullScale* lcq(CVoltMeterFullScale* b, CVoltMeterFullScale* source)
+		unsafe static internal CVoltMeterFullScale* lcq(CVoltMeterFullScale* self, CVoltMeterFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
 		/// <summary>
 		/// Unlike the neighbouring copies, this one and lda return nothing, so they cannot be
 		/// chained.
 		/// </summary>
-		unsafe static internal void lcv(CPTPrimaryKV* b, CPTPrimaryKV* theValue)
+		unsafe static internal void lcv(CPTPrimaryKV* self, CPTPrimaryKV* theValue)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)theValue);
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)theValue);
 		}
 		
-		unsafe static internal void lda(CPTSecondaryV* b, CPTSecondaryV* theValue)
+		unsafe static internal void lda(CPTSecondaryV* self, CPTSecondaryV* theValue)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)theValue);
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)theValue);
 		}
 		
-		unsafe static internal CSwitchVoltageDC* ldf(CSwitchVoltageDC* b, CSwitchVoltageDC* source)
+		unsafe static internal CSwitchVoltageDC* ldf(CSwitchVoltageDC* self, CSwitchVoltageDC* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CSwitchVoltageKV* ldk(CSwitchVoltageKV* b, CSwitchVoltageKV* source)
+		unsafe static internal CSwitchVoltageKV* ldk(CSwitchVoltageKV* self, CSwitchVoltageKV* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CSwitchCurrent* ldp(CSwitchCurrent* b, CSwitchCurrent* source)
+		unsafe static internal CSwitchCurrent* ldp(CSwitchCurrent* self, CSwitchCurrent* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFrequencyFullScale* ldu(CFrequencyFullScale* b, CFrequencyFullScale* source)
+		unsafe static internal CFrequencyFullScale* ldu(CFrequencyFullScale* self, CFrequencyFullScale* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedANSIVoltageValues* led(CFuseSuggestedANSIVoltageValues* b, CFuseSuggestedANSIVoltageValues* source)
+		unsafe static internal CFuseSuggestedANSIVoltageValues* led(CFuseSuggestedANSIVoltageValues* self, CFuseSuggestedANSIVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedANSICurrentValues* lei(CFuseSuggestedANSICurrentValues* b, CFuseSuggestedANSICurrentValues* source)
+		unsafe static internal CFuseSuggestedANSICurrentValues* lei(CFuseSuggestedANSICurrentValues* self, CFuseSuggestedANSICurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedANSIInterruptingValues* len(CFuseSuggestedANSIInterruptingValues* b, CFuseSuggestedANSIInterruptingValues* source)
+		unsafe static internal CFuseSuggestedANSIInterruptingValues* len(CFuseSuggestedANSIInterruptingValues* self, CFuseSuggestedANSIInterruptingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedANSITestPFValues* les(CFuseSuggestedANSITestPFValues* b, CFuseSuggestedANSITestPFValues* source)
+		unsafe static internal CFuseSuggestedANSITestPFValues* les(CFuseSuggestedANSITestPFValues* self, CFuseSuggestedANSITestPFValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedIECTestPFValues* ley(CFuseSuggestedIECTestPFValues* b, CFuseSuggestedIECTestPFValues* source)
+		unsafe static internal CFuseSuggestedIECTestPFValues* ley(CFuseSuggestedIECTestPFValues* self, CFuseSuggestedIECTestPFValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedIECCurrentValues* lfd(CFuseSuggestedIECCurrentValues* b, CFuseSuggestedIECCurrentValues* source)
+		unsafe static internal CFuseSuggestedIECCurrentValues* lfd(CFuseSuggestedIECCurrentValues* self, CFuseSuggestedIECCurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedIECVoltageValues* lfi(CFuseSuggestedIECVoltageValues* b, CFuseSuggestedIECVoltageValues* source)
+		unsafe static internal CFuseSuggestedIECVoltageValues* lfi(CFuseSuggestedIECVoltageValues* self, CFuseSuggestedIECVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CFuseSuggestedIECBreakingValues* lfn(CFuseSuggestedIECBreakingValues* b, CFuseSuggestedIECBreakingValues* source)
+		unsafe static internal CFuseSuggestedIECBreakingValues* lfn(CFuseSuggestedIECBreakingValues* self, CFuseSuggestedIECBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSICurrentValues* lfw(CLVBRSuggestedANSICurrentValues* b, CLVBRSuggestedANSICurrentValues* source)
+		unsafe static internal CLVBRSuggestedANSICurrentValues* lfw(CLVBRSuggestedANSICurrentValues* self, CLVBRSuggestedANSICurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSICurrentValuesNew* lgb(CLVBRSuggestedANSICurrentValuesNew* b, CLVBRSuggestedANSICurrentValuesNew* source)
+		unsafe static internal CLVBRSuggestedANSICurrentValuesNew* lgb(CLVBRSuggestedANSICurrentValuesNew* self, CLVBRSuggestedANSICurrentValuesNew* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSIVoltageValues* lgg(CLVBRSuggestedANSIVoltageValues* b, CLVBRSuggestedANSIVoltageValues* source)
+		unsafe static internal CLVBRSuggestedANSIVoltageValues* lgg(CLVBRSuggestedANSIVoltageValues* self, CLVBRSuggestedANSIVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSIInterrupingValues* lgl(CLVBRSuggestedANSIInterrupingValues* b, CLVBRSuggestedANSIInterrupingValues* source)
+		unsafe static internal CLVBRSuggestedANSIInterrupingValues* lgl(CLVBRSuggestedANSIInterrupingValues* self, CLVBRSuggestedANSIInterrupingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSIIntrWithoutInstValues* lgq(CLVBRSuggestedANSIIntrWithoutInstValues* b, CLVBRSuggestedANSIIntrWithoutInstValues* source)
+		unsafe static internal CLVBRSuggestedANSIIntrWithoutInstValues* lgq(CLVBRSuggestedANSIIntrWithoutInstValues* self, CLVBRSuggestedANSIIntrWithoutInstValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSITestPFValues* lgv(CLVBRSuggestedANSITestPFValues* b, CLVBRSuggestedANSITestPFValues* source)
+		unsafe static internal CLVBRSuggestedANSITestPFValues* lgv(CLVBRSuggestedANSITestPFValues* self, CLVBRSuggestedANSITestPFValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedFusedValues* lha(CLVBRSuggestedFusedValues* b, CLVBRSuggestedFusedValues* source)
+		unsafe static internal CLVBRSuggestedFusedValues* lha(CLVBRSuggestedFusedValues* self, CLVBRSuggestedFusedValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedANSIBracingValues* lhf(CLVBRSuggestedANSIBracingValues* b, CLVBRSuggestedANSIBracingValues* source)
+		unsafe static internal CLVBRSuggestedANSIBracingValues* lhf(CLVBRSuggestedANSIBracingValues* self, CLVBRSuggestedANSIBracingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECCurrentValues* lhk(CLVBRSuggestedIECCurrentValues* b, CLVBRSuggestedIECCurrentValues* source)
+		unsafe static internal CLVBRSuggestedIECCurrentValues* lhk(CLVBRSuggestedIECCurrentValues* self, CLVBRSuggestedIECCurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECVoltageValues* lhp(CLVBRSuggestedIECVoltageValues* b, CLVBRSuggestedIECVoltageValues* source)
+		unsafe static internal CLVBRSuggestedIECVoltageValues* lhp(CLVBRSuggestedIECVoltageValues* self, CLVBRSuggestedIECVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECMakingValues* lhu(CLVBRSuggestedIECMakingValues* b, CLVBRSuggestedIECMakingValues* source)
+		unsafe static internal CLVBRSuggestedIECMakingValues* lhu(CLVBRSuggestedIECMakingValues* self, CLVBRSuggestedIECMakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECServiceBreakingValues* lhz(CLVBRSuggestedIECServiceBreakingValues* b, CLVBRSuggestedIECServiceBreakingValues* source)
+		unsafe static internal CLVBRSuggestedIECServiceBreakingValues* lhz(CLVBRSuggestedIECServiceBreakingValues* self, CLVBRSuggestedIECServiceBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECUltimateBreakingValues* lie(CLVBRSuggestedIECUltimateBreakingValues* b, CLVBRSuggestedIECUltimateBreakingValues* source)
+		unsafe static internal CLVBRSuggestedIECUltimateBreakingValues* lie(CLVBRSuggestedIECUltimateBreakingValues* self, CLVBRSuggestedIECUltimateBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBSuggestedIECServiceBreakingValues* lij(CDCCBSuggestedIECServiceBreakingValues* b, CDCCBSuggestedIECServiceBreakingValues* source)
+		unsafe static internal CDCCBSuggestedIECServiceBreakingValues* lij(CDCCBSuggestedIECServiceBreakingValues* self, CDCCBSuggestedIECServiceBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CDCCBSuggestedIECUltimateBreakingValues* lio(CDCCBSuggestedIECUltimateBreakingValues* b, CDCCBSuggestedIECUltimateBreakingValues* source)
+		unsafe static internal CDCCBSuggestedIECUltimateBreakingValues* lio(CDCCBSuggestedIECUltimateBreakingValues* self, CDCCBSuggestedIECUltimateBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CLVBRSuggestedIECBreakingValues* lit(CLVBRSuggestedIECBreakingValues* b, CLVBRSuggestedIECBreakingValues* source)
+		unsafe static internal CLVBRSuggestedIECBreakingValues* lit(CLVBRSuggestedIECBreakingValues* self, CLVBRSuggestedIECBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CSuggestedIECTimeDelayValues* liy(CSuggestedIECTimeDelayValues* b, CSuggestedIECTimeDelayValues* source)
+		unsafe static internal CSuggestedIECTimeDelayValues* liy(CSuggestedIECTimeDelayValues* self, CSuggestedIECTimeDelayValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedANSICurrentValues* ljd(CHVBRSuggestedANSICurrentValues* b, CHVBRSuggestedANSICurrentValues* source)
+		unsafe static internal CHVBRSuggestedANSICurrentValues* ljd(CHVBRSuggestedANSICurrentValues* self, CHVBRSuggestedANSICurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedANSIVoltageValues* lji(CHVBRSuggestedANSIVoltageValues* b, CHVBRSuggestedANSIVoltageValues* source)
+		unsafe static internal CHVBRSuggestedANSIVoltageValues* lji(CHVBRSuggestedANSIVoltageValues* self, CHVBRSuggestedANSIVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedANSICloseAndLatchValues* ljn(CHVBRSuggestedANSICloseAndLatchValues* b, CHVBRSuggestedANSICloseAndLatchValues* source)
+		unsafe static internal CHVBRSuggestedANSICloseAndLatchValues* ljn(CHVBRSuggestedANSICloseAndLatchValues* self, CHVBRSuggestedANSICloseAndLatchValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRLibSuggestedANSICloseLatchRmsValues* ljs(CHVBRLibSuggestedANSICloseLatchRmsValues* b, CHVBRLibSuggestedANSICloseLatchRmsValues* source)
+		unsafe static internal CHVBRLibSuggestedANSICloseLatchRmsValues* ljs(CHVBRLibSuggestedANSICloseLatchRmsValues* self, CHVBRLibSuggestedANSICloseLatchRmsValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRLibSuggestedANSICloseLatchCrestValues* ljx(CHVBRLibSuggestedANSICloseLatchCrestValues* b, CHVBRLibSuggestedANSICloseLatchCrestValues* source)
+		unsafe static internal CHVBRLibSuggestedANSICloseLatchCrestValues* ljx(CHVBRLibSuggestedANSICloseLatchCrestValues* self, CHVBRLibSuggestedANSICloseLatchCrestValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedANSIInterruptingValues* lkc(CHVBRSuggestedANSIInterruptingValues* b, CHVBRSuggestedANSIInterruptingValues* source)
+		unsafe static internal CHVBRSuggestedANSIInterruptingValues* lkc(CHVBRSuggestedANSIInterruptingValues* self, CHVBRSuggestedANSIInterruptingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedANSIMaxInterruptingValues* lkh(CHVBRSuggestedANSIMaxInterruptingValues* b, CHVBRSuggestedANSIMaxInterruptingValues* source)
+		unsafe static internal CHVBRSuggestedANSIMaxInterruptingValues* lkh(CHVBRSuggestedANSIMaxInterruptingValues* self, CHVBRSuggestedANSIMaxInterruptingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedIECCurrentValues* lkm(CHVBRSuggestedIECCurrentValues* b, CHVBRSuggestedIECCurrentValues* source)
+		unsafe static internal CHVBRSuggestedIECCurrentValues* lkm(CHVBRSuggestedIECCurrentValues* self, CHVBRSuggestedIECCurrentValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedIECVoltageValues* lkr(CHVBRSuggestedIECVoltageValues* b, CHVBRSuggestedIECVoltageValues* source)
+		unsafe static internal CHVBRSuggestedIECVoltageValues* lkr(CHVBRSuggestedIECVoltageValues* self, CHVBRSuggestedIECVoltageValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CHVBRSuggestedIECACBreakingValues* lkw(CHVBRSuggestedIECACBreakingValues* b, CHVBRSuggestedIECACBreakingValues* source)
+		unsafe static internal CHVBRSuggestedIECACBreakingValues* lkw(CHVBRSuggestedIECACBreakingValues* self, CHVBRSuggestedIECACBreakingValues* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CBRIECTkrValue* llc(CBRIECTkrValue* b, CBRIECTkrValue* source)
+		unsafe static internal CBRIECTkrValue* llc(CBRIECTkrValue* self, CBRIECTkrValue* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
-		unsafe static internal CTimeIECTCValue* lli(CTimeIECTCValue* b, CTimeIECTCValue* source)
+		unsafe static internal CTimeIECTCValue* lli(CTimeIECTCValue* self, CTimeIECTCValue* source)
 		{
-			Module1.pwc((CUserEnumeratedNumbers*)b, (CUserEnumeratedNumbers*)source);
-			return b;
+			Module1.pwc((CUserEnumeratedNumbers*)self, (CUserEnumeratedNumbers*)source);
+			return self;
 		}
 		
 		/// <summary>
@@ -849,18 +849,18 @@ using System.Windows.Forms;
 		/// surrounding value sets. Switching the routine would change which base layout the cast
 		/// assumes.
 		/// </summary>
-		unsafe static internal CBRIECStepsUnit* lln(CBRIECStepsUnit* b, CBRIECStepsUnit* source)
+		unsafe static internal CBRIECStepsUnit* lln(CBRIECStepsUnit* self, CBRIECStepsUnit* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
 		
 		/// <summary>
 		/// This is copied with pwm as an enumerated property, the same as lln.
 		/// </summary>
-		unsafe static internal CSuggestedGroundingValuesExp* lls(CSuggestedGroundingValuesExp* b, CSuggestedGroundingValuesExp* source)
+		unsafe static internal CSuggestedGroundingValuesExp* lls(CSuggestedGroundingValuesExp* self, CSuggestedGroundingValuesExp* source)
 		{
-			Module1.pwm((CEnumeratedProperty*)b, (CEnumeratedProperty*)source);
-			return b;
+			Module1.pwm((CEnumeratedProperty*)self, (CEnumeratedProperty*)source);
+			return self;
 		}
     }

@@ -1,58 +1,58 @@
 internal partial class Module1
 {
     /// <summary>
-    /// Copies every field the CEnumeratedProperty base routine covers, then returns b so calls can
+    /// Copies every field the CEnumeratedProperty base routine covers, then returns self so calls can
     /// chain. The cast decides which base copy runs, so it must match the real base of the type.
     /// </summary>
-    internal static unsafe CSuggestedGroundingValues* llx(CSuggestedGroundingValues * b, CSuggestedGroundingValues * source)
+    internal static unsafe CSuggestedGroundingValues* llx(CSuggestedGroundingValues * self, CSuggestedGroundingValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CSuggestedGroundingValuesZzXfmr* lmc(CSuggestedGroundingValuesZzXfmr * b, CSuggestedGroundingValuesZzXfmr * source)
+    internal static unsafe CSuggestedGroundingValuesZzXfmr* lmc(CSuggestedGroundingValuesZzXfmr * self, CSuggestedGroundingValuesZzXfmr * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CXFMR2SuggestedIECTemperatureValues* lmh(CXFMR2SuggestedIECTemperatureValues * b, CXFMR2SuggestedIECTemperatureValues * source)
+    internal static unsafe CXFMR2SuggestedIECTemperatureValues* lmh(CXFMR2SuggestedIECTemperatureValues * self, CXFMR2SuggestedIECTemperatureValues * source)
     {
         // Copies through the CUserEnumeratedNumbers base with pwc, the routine used for number
-        // lists, and returns b for chaining.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        // lists, and returns self for chaining.
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CXFMR2SuggestedInsulationLevels* lmm(CXFMR2SuggestedInsulationLevels * b, CXFMR2SuggestedInsulationLevels * source)
+    internal static unsafe CXFMR2SuggestedInsulationLevels* lmm(CXFMR2SuggestedInsulationLevels * self, CXFMR2SuggestedInsulationLevels * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CXFMR2SuggestedTypeValues* lmr(CXFMR2SuggestedTypeValues * b, CXFMR2SuggestedTypeValues * source)
+    internal static unsafe CXFMR2SuggestedTypeValues* lmr(CXFMR2SuggestedTypeValues * self, CXFMR2SuggestedTypeValues * source)
     {
-        // Copies through the CUserEnumeratedProperty base with pvz and returns b for chaining.
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        // Copies through the CUserEnumeratedProperty base with pvz and returns self for chaining.
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CXFMR2SuggestedClassValues* lmw(CXFMR2SuggestedClassValues * b, CXFMR2SuggestedClassValues * source)
+    internal static unsafe CXFMR2SuggestedClassValues* lmw(CXFMR2SuggestedClassValues * self, CXFMR2SuggestedClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CXFMR3SuggestedClassValues* lnb(CXFMR3SuggestedClassValues * b, CXFMR3SuggestedClassValues * source)
+    internal static unsafe CXFMR3SuggestedClassValues* lnb(CXFMR3SuggestedClassValues * self, CXFMR3SuggestedClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CMotorStatusValues* lng(CMotorStatusValues * b, CMotorStatusValues * source)
+    internal static unsafe CMotorStatusValues* lng(CMotorStatusValues * self, CMotorStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
@@ -61,155 +61,155 @@ internal partial class Module1
     /// type keeps the selection at offset 4. A layout change in that type must be matched here, or
     /// the write lands on another field.
     /// </summary>
-    internal static unsafe void lnn(CMotorPhaseConnectionValues * b, int theSelection)
+    internal static unsafe void lnn(CMotorPhaseConnectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
     /// <summary>
     /// Overload of the setter above, picked by the second parameter type. It copies a whole value
-    /// through the CEnumeratedProperty base and returns b so assignments can chain.
+    /// through the CEnumeratedProperty base and returns self so assignments can chain.
     /// </summary>
-    internal static unsafe CMotorPhaseConnectionValues* lnn(CMotorPhaseConnectionValues * b, CMotorPhaseConnectionValues * source)
+    internal static unsafe CMotorPhaseConnectionValues* lnn(CMotorPhaseConnectionValues * self, CMotorPhaseConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Same unchecked offset-4 selection write as lnn.
     /// </summary>
-    internal static unsafe void lnt(CMotorPhaseABConnectionValues * b, int theSelection)
+    internal static unsafe void lnt(CMotorPhaseABConnectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseABConnectionValues* lnt(CMotorPhaseABConnectionValues * b, CMotorPhaseABConnectionValues * source)
+    internal static unsafe CMotorPhaseABConnectionValues* lnt(CMotorPhaseABConnectionValues * self, CMotorPhaseABConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lnz(CMotorPhaseBCConnectionValues * b, int theSelection)
+    internal static unsafe void lnz(CMotorPhaseBCConnectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseBCConnectionValues* lnz(CMotorPhaseBCConnectionValues * b, CMotorPhaseBCConnectionValues * source)
+    internal static unsafe CMotorPhaseBCConnectionValues* lnz(CMotorPhaseBCConnectionValues * self, CMotorPhaseBCConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lof(CMotorPhaseCAConnectionValues * b, int theSelection)
+    internal static unsafe void lof(CMotorPhaseCAConnectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CMotorPhaseCAConnectionValues* lof(CMotorPhaseCAConnectionValues * b, CMotorPhaseCAConnectionValues * source)
+    internal static unsafe CMotorPhaseCAConnectionValues* lof(CMotorPhaseCAConnectionValues * self, CMotorPhaseCAConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lol(CSP3WireConnectionValues * b, int theSelection)
+    internal static unsafe void lol(CSP3WireConnectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CSP3WireConnectionValues* lol(CSP3WireConnectionValues * b, CSP3WireConnectionValues * source)
+    internal static unsafe CSP3WireConnectionValues* lol(CSP3WireConnectionValues * self, CSP3WireConnectionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Same unchecked offset-4 selection write as lnn.
     /// </summary>
-    internal static unsafe void loq(CLineToGroundConnection * b, int theSelection)
+    internal static unsafe void loq(CLineToGroundConnection * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CLineToGroundConnection* loq(CLineToGroundConnection * b, CLineToGroundConnection * source)
+    internal static unsafe CLineToGroundConnection* loq(CLineToGroundConnection * self, CLineToGroundConnection * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CNumberOfPhaseValues* lov(CNumberOfPhaseValues * b, CNumberOfPhaseValues * source)
+    internal static unsafe CNumberOfPhaseValues* lov(CNumberOfPhaseValues * self, CNumberOfPhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lpa(CMOVStatusValues * b, int theSelection)
+    internal static unsafe void lpa(CMOVStatusValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CMOVStatusValues* lpa(CMOVStatusValues * b, CMOVStatusValues * source)
+    internal static unsafe CMOVStatusValues* lpa(CMOVStatusValues * self, CMOVStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lpf(CPDStatusValues * b, int theSelection)
+    internal static unsafe void lpf(CPDStatusValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CPDStatusValues* lpf(CPDStatusValues * b, CPDStatusValues * source)
+    internal static unsafe CPDStatusValues* lpf(CPDStatusValues * self, CPDStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lpk(CDoubleSwitchStatusValues * b, int theSelection)
+    internal static unsafe void lpk(CDoubleSwitchStatusValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CDoubleSwitchStatusValues* lpk(CDoubleSwitchStatusValues * b, CDoubleSwitchStatusValues * source)
+    internal static unsafe CDoubleSwitchStatusValues* lpk(CDoubleSwitchStatusValues * self, CDoubleSwitchStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lpp(CSourceStatusValues * b, int theSelection)
+    internal static unsafe void lpp(CSourceStatusValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CSourceStatusValues* lpp(CSourceStatusValues * b, CSourceStatusValues * source)
+    internal static unsafe CSourceStatusValues* lpp(CSourceStatusValues * self, CSourceStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void lpu(CGroundSwitchStatusValues * b, int theSelection)
+    internal static unsafe void lpu(CGroundSwitchStatusValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CGroundSwitchStatusValues* lpu(CGroundSwitchStatusValues * b, CGroundSwitchStatusValues * source)
+    internal static unsafe CGroundSwitchStatusValues* lpu(CGroundSwitchStatusValues * self, CGroundSwitchStatusValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CCableRCDGroundBS7671_17OperatingCurrentValues* lry(CCableRCDGroundBS7671_17OperatingCurrentValues * b, CCableRCDGroundBS7671_17OperatingCurrentValues * source)
+    internal static unsafe CCableRCDGroundBS7671_17OperatingCurrentValues* lry(CCableRCDGroundBS7671_17OperatingCurrentValues * self, CCableRCDGroundBS7671_17OperatingCurrentValues * source)
     {
-        // Number-list copy through pwc. It returns b, so a chained assignment sees the updated
+        // Number-list copy through pwc. It returns self, so a chained assignment sees the updated
         // destination.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
     /// <summary>
-    /// Always returns 0; b is never read.
+    /// Always returns 0; self is never read.
     /// </summary>
-    internal static unsafe int lsd(CBritishStandards * b)
+    internal static unsafe int lsd(CBritishStandards * self)
     {
         return 0;
     }
@@ -220,152 +220,152 @@ internal partial class Module1
     /// cleanup happens. Other bits of deleteFlags are ignored. When the bit was set, the returned pointer
     /// refers to freed memory and must not be dereferenced.
     /// </summary>
-    internal static unsafe void* lsj(CBritishSCDeviceRating * b, uint deleteFlags)
+    internal static unsafe void* lsj(CBritishSCDeviceRating * self, uint deleteFlags)
     {
-        lsi(b);
+        lsi(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
-    /// Always returns 0; b is never read.
+    /// Always returns 0; self is never read.
     /// </summary>
-    internal static unsafe int ltd(CCableNoOfTraysOptions * b)
+    internal static unsafe int ltd(CCableNoOfTraysOptions * self)
     {
         return 0;
     }
 
-    internal static unsafe CNEC436P6FullLoadCurrent* lur(CNEC436P6FullLoadCurrent * b, CNEC436P6FullLoadCurrent * source)
+    internal static unsafe CNEC436P6FullLoadCurrent* lur(CNEC436P6FullLoadCurrent * self, CNEC436P6FullLoadCurrent * source)
     {
-        return b;
+        return self;
     }
 
-    internal static unsafe CFireBarrierMaterial* luu(CFireBarrierMaterial * b, CFireBarrierMaterial * source)
+    internal static unsafe CFireBarrierMaterial* luu(CFireBarrierMaterial * self, CFireBarrierMaterial * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
-    /// Always returns 0; b is never read.
+    /// Always returns 0; self is never read.
     /// </summary>
-    internal static unsafe int lva(CConfigurationValues * b)
+    internal static unsafe int lva(CConfigurationValues * self)
     {
         return 0;
     }
 
     /// <summary>
     /// Same rule as lsj: luz cleans up, then the object is deleted only if bit 0 of deleteFlags is set.
-    /// Cleanup must come first, because after delete nothing in b may be touched.
+    /// Cleanup must come first, because after delete nothing in self may be touched.
     /// </summary>
-    internal static unsafe void* lvb(CConfigurationValues * b, uint deleteFlags)
+    internal static unsafe void* lvb(CConfigurationValues * self, uint deleteFlags)
     {
-        luz(b);
+        luz(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lvf doing the cleanup.
     /// </summary>
-    internal static unsafe void* lvg(CSuggestedFireProtectionThicknessValues * b, uint deleteFlags)
+    internal static unsafe void* lvg(CSuggestedFireProtectionThicknessValues * self, uint deleteFlags)
     {
-        lvf(b);
+        lvf(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lvk doing the cleanup.
     /// </summary>
-    internal static unsafe void* lvl(CHVBRAnsiConstPortingT * b, uint deleteFlags)
+    internal static unsafe void* lvl(CHVBRAnsiConstPortingT * self, uint deleteFlags)
     {
-        lvk(b);
+        lvk(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe void* lvq(CHVBRSuggestedAnsiRatedIntValues * b, uint deleteFlags)
+    internal static unsafe void* lvq(CHVBRSuggestedAnsiRatedIntValues * self, uint deleteFlags)
     {
-        lvp(b);
+        lvp(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe void* lvv(CHVBRSuggestedAnsiMaxIntValues * b, uint deleteFlags)
+    internal static unsafe void* lvv(CHVBRSuggestedAnsiMaxIntValues * self, uint deleteFlags)
     {
-        lvu(b);
+        lvu(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe void* lwa(CHVBRSuggestedAnsiRMSClosingLatchingValues * b, uint deleteFlags)
+    internal static unsafe void* lwa(CHVBRSuggestedAnsiRMSClosingLatchingValues * self, uint deleteFlags)
     {
-        lvz(b);
+        lvz(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe void* lwf(CHVBRSuggestedAnsiCrestClosingLatchingValues * b, uint deleteFlags)
+    internal static unsafe void* lwf(CHVBRSuggestedAnsiCrestClosingLatchingValues * self, uint deleteFlags)
     {
-        lwe(b);
+        lwe(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
     /// Returns a pointer into the object itself, not a copy, so writes through it change the same
-    /// int that lzh copies. The pointer is usable only while b is alive.
+    /// int that lzh copies. The pointer is usable only while self is alive.
     /// </summary>
-    internal static unsafe int* lzg(CConduitSize * b)
+    internal static unsafe int* lzg(CConduitSize * self)
     {
-        return (int *)((byte *)b + 60);
+        return (int *)((byte *)self + 60);
     }
 
-    internal static unsafe CConduitSize* lzh(CConduitSize * b, CConduitSize * source)
+    internal static unsafe CConduitSize* lzh(CConduitSize * self, CConduitSize * source)
     {
         // Copies the shared part through pwc first, then the int at byte offset 60 on its own.
         // Running that second step last means the field always ends up with the source's value,
         // whatever pwc does. If the field moves, both this copy and lzg must follow it.
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        *(int *)((byte *)b + 60) = *(int *)((byte *)source + 60);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        *(int *)((byte *)self + 60) = *(int *)((byte *)source + 60);
+        return self;
     }
 
-    internal static unsafe CConduitSizeUnit* lzm(CConduitSizeUnit * b, CConduitSizeUnit * source)
+    internal static unsafe CConduitSizeUnit* lzm(CConduitSizeUnit * self, CConduitSizeUnit * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
-    /// Always returns 1; b is never read.
+    /// Always returns 1; self is never read.
     /// </summary>
-    internal static unsafe int lzs(CBracingSymmRMSValues * b)
+    internal static unsafe int lzs(CBracingSymmRMSValues * self)
     {
         return 1;
     }
@@ -373,181 +373,181 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup-then-optional-free rule, with lzr doing the cleanup.
     /// </summary>
-    internal static unsafe void* lzt(CBracingSymmRMSValues * b, uint deleteFlags)
+    internal static unsafe void* lzt(CBracingSymmRMSValues * self, uint deleteFlags)
     {
-        lzr(b);
+        lzr(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
-    /// Always returns 1; b is never read.
+    /// Always returns 1; self is never read.
     /// </summary>
-    internal static unsafe int lzy(CBracingASymmRMSValues * b)
+    internal static unsafe int lzy(CBracingASymmRMSValues * self)
     {
         return 1;
     }
 
-    internal static unsafe void* lzz(CBracingASymmRMSValues * b, uint deleteFlags)
+    internal static unsafe void* lzz(CBracingASymmRMSValues * self, uint deleteFlags)
     {
-        lzx(b);
+        lzx(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe TSMachineType* mht(TSMachineType * b, TSMachineType * source)
+    internal static unsafe TSMachineType* mht(TSMachineType * self, TSMachineType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe TSDeviceType* mhz(TSDeviceType * b, TSDeviceType * source)
+    internal static unsafe TSDeviceType* mhz(TSDeviceType * self, TSDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe TDLFDeviceType* mif(TDLFDeviceType * b, TDLFDeviceType * source)
+    internal static unsafe TDLFDeviceType* mif(TDLFDeviceType * self, TDLFDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe TractionDeviceType* mil(TractionDeviceType * b, TractionDeviceType * source)
+    internal static unsafe TractionDeviceType* mil(TractionDeviceType * self, TractionDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe HABranchType* mir(HABranchType * b, HABranchType * source)
+    internal static unsafe HABranchType* mir(HABranchType * self, HABranchType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe OCRTripDeviceType* mix(OCRTripDeviceType * b, OCRTripDeviceType * source)
+    internal static unsafe OCRTripDeviceType* mix(OCRTripDeviceType * self, OCRTripDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CHFType* mji(CHFType * b, CHFType * source)
+    internal static unsafe CHFType* mji(CHFType * self, CHFType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Number-list copy through pwc, like the other limit and factor lists here.
     /// </summary>
-    internal static unsafe CVTHDLimit* mjx(CVTHDLimit * b, CVTHDLimit * source)
+    internal static unsafe CVTHDLimit* mjx(CVTHDLimit * self, CVTHDLimit * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CVIHDLimit* mkc(CVIHDLimit * b, CVIHDLimit * source)
+    internal static unsafe CVIHDLimit* mkc(CVIHDLimit * self, CVIHDLimit * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe HADeviceType* mkm(HADeviceType * b, HADeviceType * source)
+    internal static unsafe HADeviceType* mkm(HADeviceType * self, HADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe RADeviceType* mks(RADeviceType * b, RADeviceType * source)
+    internal static unsafe RADeviceType* mks(RADeviceType * self, RADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe HAFactor* mkx(HAFactor * b, HAFactor * source)
+    internal static unsafe HAFactor* mkx(HAFactor * self, HAFactor * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CKFactor* mlc(CKFactor * b, CKFactor * source)
+    internal static unsafe CKFactor* mlc(CKFactor * self, CKFactor * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe BSDeviceType* mlm(BSDeviceType * b, BSDeviceType * source)
+    internal static unsafe BSDeviceType* mlm(BSDeviceType * self, BSDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe RAPlotDeviceType* mls(RAPlotDeviceType * b, RAPlotDeviceType * source)
+    internal static unsafe RAPlotDeviceType* mls(RAPlotDeviceType * self, RAPlotDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Same unchecked offset-4 selection write as lnn.
     /// </summary>
-    internal static unsafe void mlx(CPhaseValues * b, int theSelection)
+    internal static unsafe void mlx(CPhaseValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CPhaseValues* mlx(CPhaseValues * b, CPhaseValues * source)
+    internal static unsafe CPhaseValues* mlx(CPhaseValues * self, CPhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mmc(CSourcePhaseValues * b, int theSelection)
+    internal static unsafe void mmc(CSourcePhaseValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CSourcePhaseValues* mmc(CSourcePhaseValues * b, CSourcePhaseValues * source)
+    internal static unsafe CSourcePhaseValues* mmc(CSourcePhaseValues * self, CSourcePhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mmh(CSpecifiedSinglePhaseValues * b, int theSelection)
+    internal static unsafe void mmh(CSpecifiedSinglePhaseValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CSpecifiedSinglePhaseValues* mmh(CSpecifiedSinglePhaseValues * b, CSpecifiedSinglePhaseValues * source)
+    internal static unsafe CSpecifiedSinglePhaseValues* mmh(CSpecifiedSinglePhaseValues * self, CSpecifiedSinglePhaseValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mmm(CDeviceActionValues * b, int theSelection)
+    internal static unsafe void mmm(CDeviceActionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CDeviceActionValues* mmm(CDeviceActionValues * b, CDeviceActionValues * source)
+    internal static unsafe CDeviceActionValues* mmm(CDeviceActionValues * self, CDeviceActionValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// The setter still writes the offset-4 int even though this type's copy goes through a
     /// different base than the pwm types, so that base must keep the selection at the same offset.
     /// </summary>
-    internal static unsafe void mms(CRelayDirectionValues * b, int theSelection)
+    internal static unsafe void mms(CRelayDirectionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
     /// <summary>
@@ -555,442 +555,442 @@ internal partial class Module1
     /// enum copies around it. The cast picks which base routine runs, so it must name the base this
     /// type really derives from.
     /// </summary>
-    internal static unsafe CRelayDirectionValues* mms(CRelayDirectionValues * b, CRelayDirectionValues * source)
+    internal static unsafe CRelayDirectionValues* mms(CRelayDirectionValues * self, CRelayDirectionValues * source)
     {
-        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)source);
-        return b;
+        pvn((CTranslatableEnumProperty *)self, (CTranslatableEnumProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mmy(CRelayPolarValues * b, int theSelection)
+    internal static unsafe void mmy(CRelayPolarValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CRelayPolarValues* mmy(CRelayPolarValues * b, CRelayPolarValues * source)
+    internal static unsafe CRelayPolarValues* mmy(CRelayPolarValues * self, CRelayPolarValues * source)
     {
-        pvn((CTranslatableEnumProperty *)b, (CTranslatableEnumProperty *)source);
-        return b;
+        pvn((CTranslatableEnumProperty *)self, (CTranslatableEnumProperty *)source);
+        return self;
     }
 
     /// <summary>
-    /// Unlike the other copies, this one returns nothing, so it cannot be chained. b is updated in
+    /// Unlike the other copies, this one returns nothing, so it cannot be chained. self is updated in
     /// place through the CUserEnumeratedProperty base.
     /// </summary>
-    internal static unsafe void mnc(CPanelMounting * b, CPanelMounting * theValue)
+    internal static unsafe void mnc(CPanelMounting * self, CPanelMounting * theValue)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)theValue);
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)theValue);
     }
 
     /// <summary>
     /// Same void copy as mnc: in place, no return value.
     /// </summary>
-    internal static unsafe void mnh(CPanelFeed * b, CPanelFeed * theValue)
+    internal static unsafe void mnh(CPanelFeed * self, CPanelFeed * theValue)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)theValue);
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)theValue);
     }
 
-    internal static unsafe void mnm(CPanelEnclosure * b, CPanelEnclosure * theValue)
+    internal static unsafe void mnm(CPanelEnclosure * self, CPanelEnclosure * theValue)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)theValue);
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)theValue);
     }
 
     /// <summary>
     /// Same void copy as mnc, for the IEC enclosure list.
     /// </summary>
-    internal static unsafe void mnr(CPanelEnclosureIEC * b, CPanelEnclosureIEC * theValue)
+    internal static unsafe void mnr(CPanelEnclosureIEC * self, CPanelEnclosureIEC * theValue)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)theValue);
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)theValue);
     }
 
-    internal static unsafe void mof(CXFMR2CoreTypeValues * b, int theSelection)
+    internal static unsafe void mof(CXFMR2CoreTypeValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2CoreTypeValues* mof(CXFMR2CoreTypeValues * b, CXFMR2CoreTypeValues * source)
+    internal static unsafe CXFMR2CoreTypeValues* mof(CXFMR2CoreTypeValues * self, CXFMR2CoreTypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mok(CXFMR3CoreTypeValues * b, int theSelection)
+    internal static unsafe void mok(CXFMR3CoreTypeValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR3CoreTypeValues* mok(CXFMR3CoreTypeValues * b, CXFMR3CoreTypeValues * source)
+    internal static unsafe CXFMR3CoreTypeValues* mok(CXFMR3CoreTypeValues * self, CXFMR3CoreTypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mop(CXFMR2TypeValues * b, int theSelection)
+    internal static unsafe void mop(CXFMR2TypeValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2TypeValues* mop(CXFMR2TypeValues * b, CXFMR2TypeValues * source)
+    internal static unsafe CXFMR2TypeValues* mop(CXFMR2TypeValues * self, CXFMR2TypeValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// The setter uses the shared offset-4 write, while the matching copy goes through pvz rather
     /// than pwm. Both assume the selection lives at offset 4 in this type.
     /// </summary>
-    internal static unsafe void mou(CXFMR2SubTypeValues * b, int theSelection)
+    internal static unsafe void mou(CXFMR2SubTypeValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CXFMR2SubTypeValues* mou(CXFMR2SubTypeValues * b, CXFMR2SubTypeValues * source)
+    internal static unsafe CXFMR2SubTypeValues* mou(CXFMR2SubTypeValues * self, CXFMR2SubTypeValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Same unchecked offset-4 selection write. The fuse types below pair it with a pvz-based copy.
     /// </summary>
-    internal static unsafe void moz(CFuseSpeedValues * b, int theSelection)
+    internal static unsafe void moz(CFuseSpeedValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CFuseSpeedValues* moz(CFuseSpeedValues * b, CFuseSpeedValues * source)
+    internal static unsafe CFuseSpeedValues* moz(CFuseSpeedValues * self, CFuseSpeedValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mpe(CFuseTypeValues * b, int theSelection)
+    internal static unsafe void mpe(CFuseTypeValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CFuseTypeValues* mpe(CFuseTypeValues * b, CFuseTypeValues * source)
+    internal static unsafe CFuseTypeValues* mpe(CFuseTypeValues * self, CFuseTypeValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mpj(CLVFuseClassValues * b, int theSelection)
+    internal static unsafe void mpj(CLVFuseClassValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CLVFuseClassValues* mpj(CLVFuseClassValues * b, CLVFuseClassValues * source)
+    internal static unsafe CLVFuseClassValues* mpj(CLVFuseClassValues * self, CLVFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mpo(CMVFuseClassValues * b, int theSelection)
+    internal static unsafe void mpo(CMVFuseClassValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CMVFuseClassValues* mpo(CMVFuseClassValues * b, CMVFuseClassValues * source)
+    internal static unsafe CMVFuseClassValues* mpo(CMVFuseClassValues * self, CMVFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mpt(CFuseClassValues * b, int theSelection)
+    internal static unsafe void mpt(CFuseClassValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CFuseClassValues* mpt(CFuseClassValues * b, CFuseClassValues * source)
+    internal static unsafe CFuseClassValues* mpt(CFuseClassValues * self, CFuseClassValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mpy(CFuseAppValues * b, int theSelection)
+    internal static unsafe void mpy(CFuseAppValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CFuseAppValues* mpy(CFuseAppValues * b, CFuseAppValues * source)
+    internal static unsafe CFuseAppValues* mpy(CFuseAppValues * self, CFuseAppValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe void mqd(CFuseConstructionValues * b, int theSelection)
+    internal static unsafe void mqd(CFuseConstructionValues * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CFuseConstructionValues* mqd(CFuseConstructionValues * b, CFuseConstructionValues * source)
+    internal static unsafe CFuseConstructionValues* mqd(CFuseConstructionValues * self, CFuseConstructionValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
-    }
-
-    /// <summary>
-    /// Number-list copy through pwc. It returns b for chaining.
-    /// </summary>
-    internal static unsafe CFuseSuggestedVoltageValues* mqi(CFuseSuggestedVoltageValues * b, CFuseSuggestedVoltageValues * source)
-    {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
-    }
-
-    internal static unsafe CInrushMultiplierEnumValues* mqn(CInrushMultiplierEnumValues * b, CInrushMultiplierEnumValues * source)
-    {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
-    }
-
-    internal static unsafe CHarmonicPulseNum* mqw(CHarmonicPulseNum * b, CHarmonicPulseNum * source)
-    {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
-    }
-
-    internal static unsafe CInverterCtrlType* mrb(CInverterCtrlType * b, CInverterCtrlType * source)
-    {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
-    }
-
-    internal static unsafe CStartingCtrlType* mrg(CStartingCtrlType * b, CStartingCtrlType * source)
-    {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
-    }
-
-    internal static unsafe CContactorInterrupingValues* mrl(CContactorInterrupingValues * b, CContactorInterrupingValues * source)
-    {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
-    }
-
-    internal static unsafe CContactorDropoutTimeValues* mrq(CContactorDropoutTimeValues * b, CContactorDropoutTimeValues * source)
-    {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
-    /// Copies through pvz, the CUserEnumeratedProperty base, and returns b.
+    /// Number-list copy through pwc. It returns self for chaining.
     /// </summary>
-    internal static unsafe CCSDDeviceTypeNames* mrv(CCSDDeviceTypeNames * b, CCSDDeviceTypeNames * source)
+    internal static unsafe CFuseSuggestedVoltageValues* mqi(CFuseSuggestedVoltageValues * self, CFuseSuggestedVoltageValues * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CProtectMultiplierNums* msa(CProtectMultiplierNums * b, CProtectMultiplierNums * source)
+    internal static unsafe CInrushMultiplierEnumValues* mqn(CInrushMultiplierEnumValues * self, CInrushMultiplierEnumValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
+    }
+
+    internal static unsafe CHarmonicPulseNum* mqw(CHarmonicPulseNum * self, CHarmonicPulseNum * source)
+    {
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
+    }
+
+    internal static unsafe CInverterCtrlType* mrb(CInverterCtrlType * self, CInverterCtrlType * source)
+    {
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
+    }
+
+    internal static unsafe CStartingCtrlType* mrg(CStartingCtrlType * self, CStartingCtrlType * source)
+    {
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
+    }
+
+    internal static unsafe CContactorInterrupingValues* mrl(CContactorInterrupingValues * self, CContactorInterrupingValues * source)
+    {
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
+    }
+
+    internal static unsafe CContactorDropoutTimeValues* mrq(CContactorDropoutTimeValues * self, CContactorDropoutTimeValues * source)
+    {
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
+    }
+
+    /// <summary>
+    /// Copies through pvz, the CUserEnumeratedProperty base, and returns self.
+    /// </summary>
+    internal static unsafe CCSDDeviceTypeNames* mrv(CCSDDeviceTypeNames * self, CCSDDeviceTypeNames * source)
+    {
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
+    }
+
+    internal static unsafe CProtectMultiplierNums* msa(CProtectMultiplierNums * self, CProtectMultiplierNums * source)
+    {
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
     /// <summary>
     /// Same unchecked offset-4 selection write, paired with a pvz-based copy.
     /// </summary>
-    internal static unsafe void msf(CCSDSolenoidDuty * b, int theSelection)
+    internal static unsafe void msf(CCSDSolenoidDuty * self, int theSelection)
     {
-        *(int *)((byte *)b + 4) = theSelection;
+        *(int *)((byte *)self + 4) = theSelection;
     }
 
-    internal static unsafe CCSDSolenoidDuty* msf(CCSDSolenoidDuty * b, CCSDSolenoidDuty * source)
+    internal static unsafe CCSDSolenoidDuty* msf(CCSDSolenoidDuty * self, CCSDSolenoidDuty * source)
     {
-        pvz((CUserEnumeratedProperty *)b, (CUserEnumeratedProperty *)source);
-        return b;
+        pvz((CUserEnumeratedProperty *)self, (CUserEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CADeviceType* msm(CADeviceType * b, CADeviceType * source)
+    internal static unsafe CADeviceType* msm(CADeviceType * self, CADeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe SFDeviceType* mss(SFDeviceType * b, SFDeviceType * source)
+    internal static unsafe SFDeviceType* mss(SFDeviceType * self, SFDeviceType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
     /// <summary>
     /// Recloser suggestion lists all copy through pwc except the pole-to-clear and TCC group types,
     /// which go through pwm.
     /// </summary>
-    internal static unsafe CRecloserSuggestedANSIVoltageValues* msx(CRecloserSuggestedANSIVoltageValues * b, CRecloserSuggestedANSIVoltageValues * source)
+    internal static unsafe CRecloserSuggestedANSIVoltageValues* msx(CRecloserSuggestedANSIVoltageValues * self, CRecloserSuggestedANSIVoltageValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedIECVoltageValues* mtc(CRecloserSuggestedIECVoltageValues * b, CRecloserSuggestedIECVoltageValues * source)
+    internal static unsafe CRecloserSuggestedIECVoltageValues* mtc(CRecloserSuggestedIECVoltageValues * self, CRecloserSuggestedIECVoltageValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedANSICurrentValues* mth(CRecloserSuggestedANSICurrentValues * b, CRecloserSuggestedANSICurrentValues * source)
+    internal static unsafe CRecloserSuggestedANSICurrentValues* mth(CRecloserSuggestedANSICurrentValues * self, CRecloserSuggestedANSICurrentValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedIECCurrentValues* mtm(CRecloserSuggestedIECCurrentValues * b, CRecloserSuggestedIECCurrentValues * source)
+    internal static unsafe CRecloserSuggestedIECCurrentValues* mtm(CRecloserSuggestedIECCurrentValues * self, CRecloserSuggestedIECCurrentValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CSuggestedANSIInterruptTimeValues* mtr(CSuggestedANSIInterruptTimeValues * b, CSuggestedANSIInterruptTimeValues * source)
+    internal static unsafe CSuggestedANSIInterruptTimeValues* mtr(CSuggestedANSIInterruptTimeValues * self, CSuggestedANSIInterruptTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CSuggestedIECBreakTimeValues* mtw(CSuggestedIECBreakTimeValues * b, CSuggestedIECBreakTimeValues * source)
+    internal static unsafe CSuggestedIECBreakTimeValues* mtw(CSuggestedIECBreakTimeValues * self, CSuggestedIECBreakTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedInterruptBreakTime* mub(CRecloserSuggestedInterruptBreakTime * b, CRecloserSuggestedInterruptBreakTime * source)
+    internal static unsafe CRecloserSuggestedInterruptBreakTime* mub(CRecloserSuggestedInterruptBreakTime * self, CRecloserSuggestedInterruptBreakTime * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CSuggestedIECTrValues* mug(CSuggestedIECTrValues * b, CSuggestedIECTrValues * source)
+    internal static unsafe CSuggestedIECTrValues* mug(CSuggestedIECTrValues * self, CSuggestedIECTrValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
     /// <summary>
     /// Same cleanup-then-optional-free rule, with mul doing the cleanup.
     /// </summary>
-    internal static unsafe void* mum(CRecloserSuggestedAnsiRMSClosingLatchingValues * b, uint deleteFlags)
+    internal static unsafe void* mum(CRecloserSuggestedAnsiRMSClosingLatchingValues * self, uint deleteFlags)
     {
-        mul(b);
+        mul(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe CRecloserSuggestedANSIInterrupingValues* muq(CRecloserSuggestedANSIInterrupingValues * b, CRecloserSuggestedANSIInterrupingValues * source)
+    internal static unsafe CRecloserSuggestedANSIInterrupingValues* muq(CRecloserSuggestedANSIInterrupingValues * self, CRecloserSuggestedANSIInterrupingValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedIECBreakingValues* muv(CRecloserSuggestedIECBreakingValues * b, CRecloserSuggestedIECBreakingValues * source)
+    internal static unsafe CRecloserSuggestedIECBreakingValues* muv(CRecloserSuggestedIECBreakingValues * self, CRecloserSuggestedIECBreakingValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe void* mvb(CRecloserSuggestedAnsiCrestClosingLatchingValues * b, uint deleteFlags)
+    internal static unsafe void* mvb(CRecloserSuggestedAnsiCrestClosingLatchingValues * self, uint deleteFlags)
     {
-        mva(b);
+        mva(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
-    internal static unsafe void* mvg(CRecloserSuggestedIECMakingValues * b, uint deleteFlags)
+    internal static unsafe void* mvg(CRecloserSuggestedIECMakingValues * self, uint deleteFlags)
     {
-        mvf(b);
+        mvf(self);
         if ((deleteFlags & 1) != 0)
         {
-            delete((void *)b);
+            delete((void *)self);
         }
-        return (void *)b;
+        return (void *)self;
     }
 
     /// <summary>
     /// Enum copy through pwm, unlike the pwc-based recloser number lists around it.
     /// </summary>
-    internal static unsafe CRecloserFirstPoleToClear* mvk(CRecloserFirstPoleToClear * b, CRecloserFirstPoleToClear * source)
+    internal static unsafe CRecloserFirstPoleToClear* mvk(CRecloserFirstPoleToClear * self, CRecloserFirstPoleToClear * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedOperationValues* mvp(CRecloserSuggestedOperationValues * b, CRecloserSuggestedOperationValues * source)
+    internal static unsafe CRecloserSuggestedOperationValues* mvp(CRecloserSuggestedOperationValues * self, CRecloserSuggestedOperationValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedIntervalValues* mvu(CRecloserSuggestedIntervalValues * b, CRecloserSuggestedIntervalValues * source)
+    internal static unsafe CRecloserSuggestedIntervalValues* mvu(CRecloserSuggestedIntervalValues * self, CRecloserSuggestedIntervalValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedResetTimeValues* mvz(CRecloserSuggestedResetTimeValues * b, CRecloserSuggestedResetTimeValues * source)
+    internal static unsafe CRecloserSuggestedResetTimeValues* mvz(CRecloserSuggestedResetTimeValues * self, CRecloserSuggestedResetTimeValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedTripLockoutValues* mwe(CRecloserSuggestedTripLockoutValues * b, CRecloserSuggestedTripLockoutValues * source)
+    internal static unsafe CRecloserSuggestedTripLockoutValues* mwe(CRecloserSuggestedTripLockoutValues * self, CRecloserSuggestedTripLockoutValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
     /// <summary>
     /// Enum copy through pwm, unlike the pwc-based recloser lists before it.
     /// </summary>
-    internal static unsafe CRecloserSuggestedTccGroupValues* mwj(CRecloserSuggestedTccGroupValues * b, CRecloserSuggestedTccGroupValues * source)
+    internal static unsafe CRecloserSuggestedTccGroupValues* mwj(CRecloserSuggestedTccGroupValues * self, CRecloserSuggestedTccGroupValues * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CStaticLoadType* mwu(CStaticLoadType * b, CStaticLoadType * source)
+    internal static unsafe CStaticLoadType* mwu(CStaticLoadType * self, CStaticLoadType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CLumpLoadType* mxa(CLumpLoadType * b, CLumpLoadType * source)
+    internal static unsafe CLumpLoadType* mxa(CLumpLoadType * self, CLumpLoadType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CContactorType* mxg(CContactorType * b, CContactorType * source)
+    internal static unsafe CContactorType* mxg(CContactorType * self, CContactorType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CRecloserSuggestedTestXOverRValues* mxp(CRecloserSuggestedTestXOverRValues * b, CRecloserSuggestedTestXOverRValues * source)
+    internal static unsafe CRecloserSuggestedTestXOverRValues* mxp(CRecloserSuggestedTestXOverRValues * self, CRecloserSuggestedTestXOverRValues * source)
     {
-        pwc((CUserEnumeratedNumbers *)b, (CUserEnumeratedNumbers *)source);
-        return b;
+        pwc((CUserEnumeratedNumbers *)self, (CUserEnumeratedNumbers *)source);
+        return self;
     }
 
     /// <summary>
-    /// Enum copy through pwm. It returns b for chaining.
+    /// Enum copy through pwm. It returns self for chaining.
     /// </summary>
-    internal static unsafe CBusDuctMaterial* myz(CBusDuctMaterial * b, CBusDuctMaterial * source)
+    internal static unsafe CBusDuctMaterial* myz(CBusDuctMaterial * self, CBusDuctMaterial * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 
-    internal static unsafe CBusDuctType* mze(CBusDuctType * b, CBusDuctType * source)
+    internal static unsafe CBusDuctType* mze(CBusDuctType * self, CBusDuctType * source)
     {
-        pwm((CEnumeratedProperty *)b, (CEnumeratedProperty *)source);
-        return b;
+        pwm((CEnumeratedProperty *)self, (CEnumeratedProperty *)source);
+        return self;
     }
 }

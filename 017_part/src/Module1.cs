@@ -76,16 +76,16 @@ internal partial class Module1
 		AfxThrowOleException(hr);
 	}
 
-	internal static unsafe void ResetCriticalSection(ATL.CComCriticalSection* b)
+	internal static unsafe void ResetCriticalSection(ATL.CComCriticalSection* self)
 	{
 	}
 
-	internal static unsafe int InitCriticalSectionHResult(ATL.CComCriticalSection* b)
+	internal static unsafe int InitCriticalSectionHResult(ATL.CComCriticalSection* self)
 	{
 		int result = 0;
 		// On failure the last Win32 error is turned into an HRESULT with the same rule as
 		// HRESULT_FROM_WIN32; success returns 0.
-		if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0u, 0u) == 0)
+		if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
 		{
 			uint num = GetLastError();
 			uint result2;
@@ -102,9 +102,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe int DestroyCriticalSection(ATL.CComCriticalSection* b)
+	internal static unsafe int DestroyCriticalSection(ATL.CComCriticalSection* self)
 	{
-		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)b);
+		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
 		return 0;
 	}
 
@@ -112,9 +112,9 @@ internal partial class Module1
 	/// A null BSTR returns null; otherwise the copy uses the byte length, so embedded null
 	/// characters are kept.
 	/// </summary>
-	internal static unsafe char* CopyBstr(ComBstr* b)
+	internal static unsafe char* CopyBstr(ComBstr* self)
 	{
-		ulong num = (ulong)(*(long*)b);
+		ulong num = (ulong)(*(long*)self);
 		if (num == 0)
 		{
 			return null;
@@ -127,26 +127,26 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsBstrEmpty(ComBstr* b)
+	internal static unsafe bool IsBstrEmpty(ComBstr* self)
 	{
-		return *(long*)b == 0;
+		return *(long*)self == 0;
 	}
 
-	internal static unsafe int CopyVariant(ATL.CComVariant* b, tagVARIANT* pSrc)
+	internal static unsafe int CopyVariant(ATL.CComVariant* self, tagVARIANT* pSrc)
 	{
-		return VariantCopy((tagVARIANT*)b, pSrc);
+		return VariantCopy((tagVARIANT*)self, pSrc);
 	}
 
-	internal static unsafe void SetNilStringManager(ATL.CNilStringData* b, ATL.IAtlStringMgr* pMgr)
+	internal static unsafe void SetNilStringManager(ATL.CNilStringData* self, ATL.IAtlStringMgr* pMgr)
 	{
-		*(long*)b = (long)pMgr;
+		*(long*)self = (long)pMgr;
 	}
 
 	[SpecialName]
-	internal static unsafe ATL.CFileTimeSpan* AssignFileTimeSpan(ATL.CFileTimeSpan* b, ATL.CFileTimeSpan* span)
+	internal static unsafe ATL.CFileTimeSpan* AssignFileTimeSpan(ATL.CFileTimeSpan* self, ATL.CFileTimeSpan* span)
 	{
-		*(long*)b = *(long*)span;
-		return b;
+		*(long*)self = *(long*)span;
+		return self;
 	}
 
 	internal static int _AfxInitManaged()
@@ -155,41 +155,41 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe CDumpContext* AssignDumpContext(CDumpContext* b, CDumpContext* dcSrc)
+	internal static unsafe CDumpContext* AssignDumpContext(CDumpContext* self, CDumpContext* dcSrc)
 	{
-		return b;
+		return self;
 	}
 
 	/// <summary>
 	/// Ownership moves: the source is zeroed so only the destination will close the handle.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe ATL.CHandle* MoveHandle(ATL.CHandle* b, ATL.CHandle* h)
+	internal static unsafe ATL.CHandle* MoveHandle(ATL.CHandle* self, ATL.CHandle* h)
 	{
 		void* value = (void*)(*(long*)h);
 		*(long*)h = 0;
-		*(long*)b = (long)value;
-		return b;
+		*(long*)self = (long)value;
+		return self;
 	}
 
-	internal static unsafe void AttachHandle(ATL.CHandle* b, void* h)
+	internal static unsafe void AttachHandle(ATL.CHandle* self, void* h)
 	{
-		*(long*)b = (long)h;
+		*(long*)self = (long)h;
 	}
 
 	/// <summary>
 	/// Returns the handle and zeroes the holder; the caller then owns the handle.
 	/// </summary>
-	internal static unsafe void* DetachHandle(ATL.CHandle* b)
+	internal static unsafe void* DetachHandle(ATL.CHandle* self)
 	{
-		void* result = (void*)(*(long*)b);
-		*(long*)b = 0;
+		void* result = (void*)(*(long*)self);
+		*(long*)self = 0;
 		return result;
 	}
 
-	internal static unsafe ATL.IAtlStringMgr* GetStringMgrInterface(ATL.CAtlStringMgr* b)
+	internal static unsafe ATL.IAtlStringMgr* GetStringMgrInterface(ATL.CAtlStringMgr* self)
 	{
-		return (ATL.IAtlStringMgr*)b;
+		return (ATL.IAtlStringMgr*)self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -233,15 +233,15 @@ internal partial class Module1
 		return _hypot(__unnamed000, __unnamed001);
 	}
 
-	internal static unsafe void ResetDbid(DBIDRef* b)
+	internal static unsafe void ResetDbid(DBIDRef* self)
 	{
 	}
 
 	[SpecialName]
-	internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* b, std.exception_ptr* _Rhs)
+	internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* self, std.exception_ptr* _Rhs)
 	{
-		__ExceptionPtrCopy((void*)b, (void*)_Rhs);
-		return b;
+		__ExceptionPtrCopy((void*)self, (void*)_Rhs);
+		return self;
 	}
 
 	/// <summary>
@@ -286,84 +286,84 @@ internal partial class Module1
 		*_Left = *_Right;
 	}
 
-	internal static unsafe void ResetIteratorBase(std._Iterator_base0* b, void* A_0)
+	internal static unsafe void ResetIteratorBase(std._Iterator_base0* self, void* A_0)
 	{
 	}
 
 	/// <summary>
 	/// A null parent leaves the iterator unchanged.
 	/// </summary>
-	internal static unsafe void SetIteratorParent(std._Iterator_base12* b, std._Container_base12* _Parent)
+	internal static unsafe void SetIteratorParent(std._Iterator_base12* self, std._Container_base12* _Parent)
 	{
 		if (_Parent != null)
 		{
-			*(long*)b = *(long*)_Parent;
+			*(long*)self = *(long*)_Parent;
 		}
 	}
 
 	[SpecialName]
-	internal static unsafe FunctionObject* AssignFunctionObject(FunctionObject* b, FunctionObject* source)
+	internal static unsafe FunctionObject* AssignFunctionObject(FunctionObject* self, FunctionObject* source)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void ThrowRuntimeError(std.runtime_error* b)
+	internal static unsafe void ThrowRuntimeError(std.runtime_error* self)
 	{
-		DestroyException((std.exception*)b);
+		DestroyException((std.exception*)self);
 	}
 
 	/// <summary>
 	/// Categories are equal only when they are the same object.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AreErrorCategoriesEqual(std.error_category* b, std.error_category* _Right)
+	internal static unsafe bool AreErrorCategoriesEqual(std.error_category* self, std.error_category* _Right)
 	{
-		return b == _Right;
+		return self == _Right;
 	}
 
-	internal static unsafe int GetErrorCodeValue(std.error_code* b)
+	internal static unsafe int GetErrorCodeValue(std.error_code* self)
 	{
-		return *(int*)b;
+		return *(int*)self;
 	}
 
-	internal static unsafe int GetErrorConditionValue(std.error_condition* b)
+	internal static unsafe int GetErrorConditionValue(std.error_condition* self)
 	{
-		return *(int*)b;
+		return *(int*)self;
 	}
 
-	internal static unsafe void ThrowSystemErrorBase(std._System_error* b)
+	internal static unsafe void ThrowSystemErrorBase(std._System_error* self)
 	{
-		DestroyException((std.exception*)b);
+		DestroyException((std.exception*)self);
 	}
 
-	internal static unsafe void ThrowSystemError(std.system_error* b)
+	internal static unsafe void ThrowSystemError(std.system_error* self)
 	{
-		DestroyException((std.exception*)b);
+		DestroyException((std.exception*)self);
 	}
 
-	internal static unsafe void ThrowIosFailure(std.ios_base.failure* b)
+	internal static unsafe void ThrowIosFailure(std.ios_base.failure* self)
 	{
-		DestroyException((std.exception*)b);
+		DestroyException((std.exception*)self);
 	}
 
-	internal static unsafe std._Ignore* IgnoreRef(std._Ignore* b)
+	internal static unsafe std._Ignore* IgnoreRef(std._Ignore* self)
 	{
-		return b;
-	}
-
-	[SpecialName]
-	internal static unsafe StreamBufHolder* AssignGbValue(StreamBufHolder* b, StreamBufHolder* source)
-	{
-		return b;
+		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe SSync* AssignSync(SSync* b, SSync* source)
+	internal static unsafe StreamBufHolder* AssignGbValue(StreamBufHolder* self, StreamBufHolder* source)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe int GetDefaultValuesCount(CDefaultValues* b)
+	[SpecialName]
+	internal static unsafe SSync* AssignSync(SSync* self, SSync* source)
+	{
+		return self;
+	}
+
+	internal static unsafe int GetDefaultValuesCount(CDefaultValues* self)
 	{
 		return 0;
 	}
@@ -372,83 +372,83 @@ internal partial class Module1
 	/// Bit 0 of deleteFlags selects freeing the storage after destruction; with it clear the object is only
 	/// destructed and its memory stays with the caller.
 	/// </summary>
-	internal static unsafe void* DestroyDefaultValues(CDefaultValues* b, uint deleteFlags)
+	internal static unsafe void* DestroyDefaultValues(CDefaultValues* self, uint deleteFlags)
 	{
-		DestructDefaultValues(b);
+		DestructDefaultValues(self);
 		if ((deleteFlags & 1) != 0)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return b;
+		return self;
 	}
 
-	internal static unsafe void* DestroyDefaultBase(CDefaultBase* b, uint deleteFlags)
+	internal static unsafe void* DestroyDefaultBase(CDefaultBase* self, uint deleteFlags)
 	{
-		DestructDefaultBase(b);
+		DestructDefaultBase(self);
 		if ((deleteFlags & 1) != 0)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return b;
+		return self;
 	}
 
-	internal static unsafe CDefault_CDKey* AssignCdKeyDefault(CDefault_CDKey* b, CDefault_CDKey* source)
+	internal static unsafe CDefault_CDKey* AssignCdKeyDefault(CDefault_CDKey* self, CDefault_CDKey* source)
 	{
-		AssignDefaultS((CDefaultS*)b, (CDefaultS*)source);
-		return b;
+		AssignDefaultS((CDefaultS*)self, (CDefaultS*)source);
+		return self;
 	}
 
-	internal static unsafe void* DestroyDefaultKeyPath(CDefaultKeyPath* b, uint deleteFlags)
+	internal static unsafe void* DestroyDefaultKeyPath(CDefaultKeyPath* self, uint deleteFlags)
 	{
-		DestructDefaultKeyPath(b);
+		DestructDefaultKeyPath(self);
 		if ((deleteFlags & 1) != 0)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return b;
+		return self;
 	}
 
-	internal static unsafe void ResetDefaultLicPath(CDefaultLicPath* b)
+	internal static unsafe void ResetDefaultLicPath(CDefaultLicPath* self)
 	{
 	}
 
-	internal static unsafe void* DestroyDefaultToolEntry(CDefaultSToolEntry* b, uint deleteFlags)
+	internal static unsafe void* DestroyDefaultToolEntry(CDefaultSToolEntry* self, uint deleteFlags)
 	{
-		DestructDefaultToolEntry(b);
+		DestructDefaultToolEntry(self);
 		if ((deleteFlags & 1) != 0)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return b;
+		return self;
 	}
 
-	internal static unsafe uint GetDefaultColorValue(CDefaultColor* b)
+	internal static unsafe uint GetDefaultColorValue(CDefaultColor* self)
 	{
-		return ReadDefaultColor(b);
+		return ReadDefaultColor(self);
 	}
 
-	internal static unsafe void SetHelpInterfaceData(TALROREN.CConsoleControl_data* b, IOTIHelpInterface* hi)
+	internal static unsafe void SetHelpInterfaceData(TALROREN.CConsoleControl_data* self, IOTIHelpInterface* hi)
 	{
-		GetConsoleDataTarget((ConsoleDataHandle*)b).m_helpInterface = hi;
+		GetConsoleDataTarget((ConsoleDataHandle*)self).m_helpInterface = hi;
 	}
 
-	internal static unsafe IOTIHelpInterface* GetHelpInterfaceData(TALROREN.CConsoleControl_data* b)
+	internal static unsafe IOTIHelpInterface* GetHelpInterfaceData(TALROREN.CConsoleControl_data* self)
 	{
-		return GetConsoleDataTarget((ConsoleDataHandle*)b).m_helpInterface;
+		return GetConsoleDataTarget((ConsoleDataHandle*)self).m_helpInterface;
 	}
 
 	/// <summary>
 	/// Frees the GC handle before deleting the native block, because the handle slot lives inside
 	/// that block. Zeroing the pointer makes a second call a no-op.
 	/// </summary>
-	internal static unsafe void ReleaseConsoleControl(TALROREN.CConsoleControl* b)
+	internal static unsafe void ReleaseConsoleControl(TALROREN.CConsoleControl* self)
 	{
-		TALROREN.CConsoleControl_data* ptr = (TALROREN.CConsoleControl_data*)(*(long*)b);
+		TALROREN.CConsoleControl_data* ptr = (TALROREN.CConsoleControl_data*)(*(long*)self);
 		if (ptr != null)
 		{
 			FreeGcHandle((ConsoleDataHandle*)ptr);
 			delete(ptr);
-			*(long*)b = 0;
+			*(long*)self = 0;
 		}
 	}
 
@@ -456,45 +456,45 @@ internal partial class Module1
 	/// Bit 0 of deleteFlags decides whether the memory is freed as well; with it clear, only the GC handle
 	/// is released.
 	/// </summary>
-	internal static unsafe void* DestroyConsoleControlData(TALROREN.CConsoleControl_data* b, uint deleteFlags)
+	internal static unsafe void* DestroyConsoleControlData(TALROREN.CConsoleControl_data* self, uint deleteFlags)
 	{
-		FreeGcHandle((ConsoleDataHandle*)b);
+		FreeGcHandle((ConsoleDataHandle*)self);
 		if ((deleteFlags & 1) != 0)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return b;
+		return self;
 	}
 
-	internal static unsafe void ResetConsoleControlData(TALROREN.CConsoleControl_data* b)
+	internal static unsafe void ResetConsoleControlData(TALROREN.CConsoleControl_data* self)
 	{
-		FreeGcHandle((ConsoleDataHandle*)b);
+		FreeGcHandle((ConsoleDataHandle*)self);
 	}
 
-	internal static unsafe void SetConsoleHelpInterface(TALROREN.CConsoleControl* b, IOTIHelpInterface* helpInterface)
+	internal static unsafe void SetConsoleHelpInterface(TALROREN.CConsoleControl* self, IOTIHelpInterface* helpInterface)
 	{
-		GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)b)).m_helpInterface = helpInterface;
+		GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)self)).m_helpInterface = helpInterface;
 	}
 
-	internal static unsafe IOTIHelpInterface* GetConsoleHelpInterface(TALROREN.CConsoleControl* b)
+	internal static unsafe IOTIHelpInterface* GetConsoleHelpInterface(TALROREN.CConsoleControl* self)
 	{
-		return GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)b)).m_helpInterface;
+		return GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)self)).m_helpInterface;
 	}
 
 	/// <summary>
 	/// Opens the console settings dialog modally, so this call blocks until the user closes it.
 	/// </summary>
-	internal static unsafe void ShowConsoleControlDialog(TALROREN.CConsoleControl* b, [MarshalAs(UnmanagedType.U1)] bool canEdit)
+	internal static unsafe void ShowConsoleControlDialog(TALROREN.CConsoleControl* self, [MarshalAs(UnmanagedType.U1)] bool canEdit)
 	{
 		TALROREN.ConsoleControlDialog consoleControlDialog = new TALROREN.ConsoleControlDialog();
-		IOTIHelpInterface* m_helpInterface = GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)b)).m_helpInterface;
+		IOTIHelpInterface* m_helpInterface = GetConsoleDataTarget((ConsoleDataHandle*)(*(long*)self)).m_helpInterface;
 		// The dialog gets the raw native help interface pointer stored in the managed console
 		// data.
 		consoleControlDialog.HelpInterface((global::System.IntPtr)m_helpInterface);
 		consoleControlDialog.CanEdit(canEdit);
 		// The dialog edits the managed object behind the GC handle directly, so its changes are
 		// visible to later GetConsoleDataTarget calls.
-		consoleControlDialog.ConsoleInfoInterface(GetGcHandleTarget((ConsoleDataHandle*)(*(long*)b)));
+		consoleControlDialog.ConsoleInfoInterface(GetGcHandleTarget((ConsoleDataHandle*)(*(long*)self)));
 		consoleControlDialog.ShowDialog();
 	}
 
@@ -529,57 +529,57 @@ internal partial class Module1
 		return homeService.CallHome(q, d);
 	}
 
-	internal static unsafe void ClearFp(FpHolder* b)
+	internal static unsafe void ClearFp(FpHolder* self)
 	{
-		TidyFp(b, true, 0u);
+		TidyFp(self, true, 0u);
 	}
 
-	internal static unsafe void ClearGa(GaHolder* b)
+	internal static unsafe void ClearGa(GaHolder* self)
 	{
-		TidyGa(b, true, 0u);
+		TidyGa(self, true, 0u);
 	}
 
-	internal static unsafe void ClearJb(NativeBlock24F* b)
+	internal static unsafe void ClearJb(NativeBlock24F* self)
 	{
-		TidyConsoleBlock(b);
+		TidyConsoleBlock(self);
 	}
 
 	/// <summary>
 	/// Indexes the element array in 28-byte steps. Example: _Pos 3 gives the base pointer plus 84.
 	/// </summary>
-	internal static unsafe CONSOLE_STATE* OffsetConsoleState(NativeBlock24F* b, ulong _Pos)
+	internal static unsafe CONSOLE_STATE* OffsetConsoleState(NativeBlock24F* self, ulong _Pos)
 	{
-		return (CONSOLE_STATE*)((long)(_Pos * 28) + *(long*)b);
+		return (CONSOLE_STATE*)((long)(_Pos * 28) + *(long*)self);
 	}
 
-	internal static unsafe ListIterator* CopyIteratorNode(ConsoleStateIterBase* b, ListIterator* c)
+	internal static unsafe ListIterator* CopyIteratorNode(ConsoleStateIterBase* self, ListIterator* c)
 	{
-		*(long*)c = *(long*)b;
+		*(long*)c = *(long*)self;
 		return c;
 	}
 
-	internal static unsafe ListIterator* ResetIteratorPointer(ListIterator* b)
+	internal static unsafe ListIterator* ResetIteratorPointer(ListIterator* self)
 	{
-		*(long*)b = 0;
-		return b;
+		*(long*)self = 0;
+		return self;
 	}
 
-	internal static unsafe NativeBlock16C* GetListHead(ListIterator* b)
+	internal static unsafe NativeBlock16C* GetListHead(ListIterator* self)
 	{
 		// The node's value starts 32 bytes into the node.
-		return (NativeBlock16C*)(*(long*)b + 32);
+		return (NativeBlock16C*)(*(long*)self + 32);
 	}
 
-	internal static unsafe ListIterator* ClearSentinel(ListIterator* b)
+	internal static unsafe ListIterator* ClearSentinel(ListIterator* self)
 	{
-		ClearTreeHeadLink((TreeHead*)b);
-		return b;
+		ClearTreeHeadLink((TreeHead*)self);
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsCwNotEqual(ListHead* b, ListHead* _Right)
+	internal static unsafe bool IsCwNotEqual(ListHead* self, ListHead* _Right)
 	{
-		if (*(long*)b != *(long*)_Right)
+		if (*(long*)self != *(long*)_Right)
 		{
 			return true;
 		}
@@ -588,59 +588,59 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ConsoleDataHandle* AllocGcHandle(ConsoleDataHandle* b)
+	internal static unsafe ConsoleDataHandle* AllocGcHandle(ConsoleDataHandle* self)
 	{
 		// The handle is created with no target; SetGcHandleTarget must run before any Get*Target
 		// call returns a usable object.
 		global::System.IntPtr pointer = (global::System.IntPtr)global::System.Runtime.InteropServices.GCHandle.Alloc(null);
-		*(long*)b = (long)pointer.ToPointer();
-		return b;
+		*(long*)self = (long)pointer.ToPointer();
+		return self;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeGcHandle(ConsoleDataHandle* b)
+	internal static unsafe void FreeGcHandle(ConsoleDataHandle* self)
 	{
-		System.IntPtr value = new global::System.IntPtr(*(void**)b);
+		System.IntPtr value = new global::System.IntPtr(*(void**)self);
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)value;
 		gCHandle.Free();
-		*(long*)b = 0;
+		*(long*)self = 0;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ConsoleDataHandle* SetGcHandleTarget(ConsoleDataHandle* b, TALROREN.CConsoleControl_data_CLR t)
+	internal static unsafe ConsoleDataHandle* SetGcHandleTarget(ConsoleDataHandle* self, TALROREN.CConsoleControl_data_CLR t)
 	{
-		System.IntPtr value = new global::System.IntPtr(*(void**)b);
+		System.IntPtr value = new global::System.IntPtr(*(void**)self);
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)value;
 		gCHandle.Target = t;
-		return b;
+		return self;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe TALROREN.CConsoleControl_data_CLR GetGcHandleTarget(ConsoleDataHandle* b)
+	internal static unsafe TALROREN.CConsoleControl_data_CLR GetGcHandleTarget(ConsoleDataHandle* self)
 	{
-		System.IntPtr value = new global::System.IntPtr(*(void**)b);
+		System.IntPtr value = new global::System.IntPtr(*(void**)self);
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)value;
 		return (TALROREN.CConsoleControl_data_CLR)gCHandle.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe TALROREN.CConsoleControl_data_CLR GetConsoleDataTarget(ConsoleDataHandle* b)
+	internal static unsafe TALROREN.CConsoleControl_data_CLR GetConsoleDataTarget(ConsoleDataHandle* self)
 	{
-		System.IntPtr value = new global::System.IntPtr(*(void**)b);
+		System.IntPtr value = new global::System.IntPtr(*(void**)self);
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)value;
 		return (TALROREN.CConsoleControl_data_CLR)gCHandle.Target;
 	}
 
-	internal static unsafe void ReleaseStorageJg(StorageJg* b)
+	internal static unsafe void ReleaseStorageJg(StorageJg* self)
 	{
-		delete((sbyte*)(*(long*)b));
+		delete((sbyte*)(*(long*)self));
 	}
 
-	internal static unsafe void ReleaseStorageJh(StorageJh* b)
+	internal static unsafe void ReleaseStorageJh(StorageJh* self)
 	{
-		delete((sbyte*)(*(long*)b));
+		delete((sbyte*)(*(long*)self));
 	}
 
 	internal static unsafe ATL.IAtlStringMgr* GetAtlStringManager()
@@ -648,116 +648,116 @@ internal partial class Module1
 		return AfxGetStringManager();
 	}
 
-	internal static unsafe AllocatorJk* GetAllocatorJk(AllocatorJk* b)
+	internal static unsafe AllocatorJk* GetAllocatorJk(AllocatorJk* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe AllocatorJm* ConvertIteratorJm(IteratorJl* b, AllocatorJm* c)
-	{
-		return c;
-	}
-
-	internal static unsafe AllocatorJm* ForwardJm(AllocatorJm* b, AllocatorJm* c)
+	internal static unsafe AllocatorJm* ConvertIteratorJm(IteratorJl* self, AllocatorJm* c)
 	{
 		return c;
 	}
 
-	internal static unsafe AllocatorJs* GetAllocatorJs(AllocatorJs* b)
-	{
-		return b;
-	}
-
-	internal static unsafe AllocatorJu* ConvertIteratorJu(IteratorJt* b, AllocatorJu* c)
+	internal static unsafe AllocatorJm* ForwardJm(AllocatorJm* self, AllocatorJm* c)
 	{
 		return c;
 	}
 
-	internal static unsafe AllocatorJu* ForwardJu(AllocatorJu* b, AllocatorJu* c)
+	internal static unsafe AllocatorJs* GetAllocatorJs(AllocatorJs* self)
+	{
+		return self;
+	}
+
+	internal static unsafe AllocatorJu* ConvertIteratorJu(IteratorJt* self, AllocatorJu* c)
 	{
 		return c;
 	}
 
-	internal static unsafe ConsoleStateVector* CopyJbToCu(NativeBlock24F* b, ConsoleStateVector* c)
-	{
-		*(long*)c = *(long*)b;
-		return c;
-	}
-
-	internal static unsafe void ResetConsoleRange(NativeBlock24F* b, CONSOLE_STATE* _First, CONSOLE_STATE* _Last)
-	{
-	}
-
-	internal static unsafe void ResetConsoleRangeFill(NativeBlock24F* b, CONSOLE_STATE* first, CONSOLE_STATE* last)
-	{
-	}
-
-	internal static unsafe AllocatorKa* GetKa(AllocatorKa* b)
-	{
-		return b;
-	}
-
-	internal static unsafe void ResetKb(KbHolder* b, AllocatorKc* allocator)
-	{
-	}
-
-	internal static unsafe AllocatorKc* ConvertKbToKc(KbHolder* b, AllocatorKc* c)
+	internal static unsafe AllocatorJu* ForwardJu(AllocatorJu* self, AllocatorJu* c)
 	{
 		return c;
 	}
 
-	internal static unsafe AllocatorKc* ForwardKc(AllocatorKc* b, AllocatorKc* c)
+	internal static unsafe ConsoleStateVector* CopyJbToCu(NativeBlock24F* self, ConsoleStateVector* c)
+	{
+		*(long*)c = *(long*)self;
+		return c;
+	}
+
+	internal static unsafe void ResetConsoleRange(NativeBlock24F* self, CONSOLE_STATE* _First, CONSOLE_STATE* _Last)
+	{
+	}
+
+	internal static unsafe void ResetConsoleRangeFill(NativeBlock24F* self, CONSOLE_STATE* first, CONSOLE_STATE* last)
+	{
+	}
+
+	internal static unsafe AllocatorKa* GetKa(AllocatorKa* self)
+	{
+		return self;
+	}
+
+	internal static unsafe void ResetKb(KbHolder* self, AllocatorKc* allocator)
+	{
+	}
+
+	internal static unsafe AllocatorKc* ConvertKbToKc(KbHolder* self, AllocatorKc* c)
 	{
 		return c;
 	}
 
-	internal static unsafe void DeallocateConsoleState(AllocatorKc* b, CONSOLE_STATE* _Ptr, ulong _Count)
+	internal static unsafe AllocatorKc* ForwardKc(AllocatorKc* self, AllocatorKc* c)
+	{
+		return c;
+	}
+
+	internal static unsafe void DeallocateConsoleState(AllocatorKc* self, CONSOLE_STATE* _Ptr, ulong _Count)
 	{
 		delete((sbyte*)_Ptr);
 	}
 
-	internal static unsafe EntryNode** GetKhPointerPtr(ConsoleStateIterBase* b)
+	internal static unsafe EntryNode** GetKhPointerPtr(ConsoleStateIterBase* self)
 	{
-		return (EntryNode**)(*(long*)b);
+		return (EntryNode**)(*(long*)self);
 	}
 
-	internal static unsafe KgHolder* GetKg(KgHolder* b)
+	internal static unsafe KgHolder* GetKg(KgHolder* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void ReleaseKi(KiHolder* b)
+	internal static unsafe void ReleaseKi(KiHolder* self)
 	{
-		delete((sbyte*)(*(long*)b));
+		delete((sbyte*)(*(long*)self));
 	}
 
-	internal static unsafe ListIterator* LinkIteratorNode(ListIterator* b, EntryNode* _Pnode, ListNodeSet* _Plist)
+	internal static unsafe ListIterator* LinkIteratorNode(ListIterator* self, EntryNode* _Pnode, ListNodeSet* _Plist)
 	{
-		*(long*)b = (long)_Pnode;
-		return b;
+		*(long*)self = (long)_Pnode;
+		return self;
 	}
 
-	internal static unsafe NativeBlock16C* GetJdNodeHead(ListIterator* b)
+	internal static unsafe NativeBlock16C* GetJdNodeHead(ListIterator* self)
 	{
-		return (NativeBlock16C*)(*(long*)b + 32);
+		return (NativeBlock16C*)(*(long*)self + 32);
 	}
 
-	internal static unsafe ListHead* ResetCw(ListHead* b)
+	internal static unsafe ListHead* ResetCw(ListHead* self)
 	{
-		*(long*)b = 0;
-		return b;
+		*(long*)self = 0;
+		return self;
 	}
 
-	internal static unsafe ListHead* ClearCwSentinel(ListHead* b)
+	internal static unsafe ListHead* ClearCwSentinel(ListHead* self)
 	{
-		ClearTreeHeadLink((TreeHead*)b);
-		return b;
+		ClearTreeHeadLink((TreeHead*)self);
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsCwEqual(ListHead* b, ListHead* _Right)
+	internal static unsafe bool IsCwEqual(ListHead* self, ListHead* _Right)
 	{
-		if (*(long*)b == *(long*)_Right)
+		if (*(long*)self == *(long*)_Right)
 		{
 			return true;
 		}
@@ -769,70 +769,70 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe AllocatorJm* GetJm(AllocatorJm* b)
+	internal static unsafe AllocatorJm* GetJm(AllocatorJm* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe AllocatorJm* AssignJmFromJk(AllocatorJm* b, AllocatorJk* _Right)
+	internal static unsafe AllocatorJm* AssignJmFromJk(AllocatorJm* self, AllocatorJk* _Right)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void DeallocateJm(AllocatorJm* b, sbyte* _Ptr, ulong _Count)
-	{
-		delete(_Ptr);
-	}
-
-	internal static unsafe AllocatorJk* AssignAllocJk(AllocatorJk* b, AllocatorJk* _Al)
-	{
-		return b;
-	}
-
-	internal static unsafe AllocatorJu* GetJu(AllocatorJu* b)
-	{
-		return b;
-	}
-
-	internal static unsafe AllocatorJu* AssignJuFromJs(AllocatorJu* b, AllocatorJs* _Right)
-	{
-		return b;
-	}
-
-	internal static unsafe void DeallocateJu(AllocatorJu* b, char* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateJm(AllocatorJm* self, sbyte* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe AllocatorJs* AssignAllocJs(AllocatorJs* b, AllocatorJs* _Al)
+	internal static unsafe AllocatorJk* AssignAllocJk(AllocatorJk* self, AllocatorJk* _Al)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ulong GetMaxConsoleStateCount(NativeBlock24F* b)
+	internal static unsafe AllocatorJu* GetJu(AllocatorJu* self)
+	{
+		return self;
+	}
+
+	internal static unsafe AllocatorJu* AssignJuFromJs(AllocatorJu* self, AllocatorJs* _Right)
+	{
+		return self;
+	}
+
+	internal static unsafe void DeallocateJu(AllocatorJu* self, char* _Ptr, ulong _Count)
+	{
+		delete(_Ptr);
+	}
+
+	internal static unsafe AllocatorJs* AssignAllocJs(AllocatorJs* self, AllocatorJs* _Al)
+	{
+		return self;
+	}
+
+	internal static unsafe ulong GetMaxConsoleStateCount(NativeBlock24F* self)
 	{
 		return 658812288346769700uL;
 	}
 
-	internal static unsafe void DeallocateKa(AllocatorKa* b, CONSOLE_STATE* _Ptr, ulong __unnamed001)
+	internal static unsafe void DeallocateKa(AllocatorKa* self, CONSOLE_STATE* _Ptr, ulong __unnamed001)
 	{
 		delete((sbyte*)_Ptr);
 	}
 
-	internal static unsafe AllocatorKc* GetKc(AllocatorKc* b)
+	internal static unsafe AllocatorKc* GetKc(AllocatorKc* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe AllocatorKc* AssignKcFromKa(AllocatorKc* b, AllocatorKa* _Right)
+	internal static unsafe AllocatorKc* AssignKcFromKa(AllocatorKc* self, AllocatorKa* _Right)
 	{
-		return b;
+		return self;
 	}
 
 	/// <summary>
 	/// A count of 0 returns null without allocating or throwing.
 	/// </summary>
-	internal static unsafe CONSOLE_STATE* AllocateConsoleState(AllocatorKc* b, ulong _Count)
+	internal static unsafe CONSOLE_STATE* AllocateConsoleState(AllocatorKc* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -854,12 +854,12 @@ internal partial class Module1
 		return (CONSOLE_STATE*)ptr;
 	}
 
-	internal static unsafe AllocatorKa* AssignAllocKa(AllocatorKa* b, AllocatorKa* _Al)
+	internal static unsafe AllocatorKa* AssignAllocKa(AllocatorKa* self, AllocatorKa* _Al)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void DeallocateKiNode(KiHolder* b, EntryNode* _Pnode)
+	internal static unsafe void DeallocateKiNode(KiHolder* self, EntryNode* _Pnode)
 	{
 		delete((sbyte*)_Pnode);
 	}
@@ -869,83 +869,83 @@ internal partial class Module1
 		return (EntryNode**)_Pnode;
 	}
 
-	internal static unsafe ListHead* LinkCwNode(ListHead* b, EntryNode* _Pnode, ListNodeSet* _Plist)
+	internal static unsafe ListHead* LinkCwNode(ListHead* self, EntryNode* _Pnode, ListNodeSet* _Plist)
 	{
-		*(long*)b = (long)_Pnode;
-		return b;
+		*(long*)self = (long)_Pnode;
+		return self;
 	}
 
-	internal static unsafe NativeBlock16C* GetCwHead(ListHead* b)
+	internal static unsafe NativeBlock16C* GetCwHead(ListHead* self)
 	{
-		return (NativeBlock16C*)(*(long*)b + 32);
+		return (NativeBlock16C*)(*(long*)self + 32);
 	}
 
-	internal static unsafe TreeHead* ResetKv(TreeHead* b)
+	internal static unsafe TreeHead* ResetKv(TreeHead* self)
 	{
-		*(long*)b = 0;
-		return b;
+		*(long*)self = 0;
+		return self;
 	}
 
-	internal static unsafe ConsoleStateVector* InitCuFromArg(ConsoleStateVector* b, CONSOLE_STATE* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe ConsoleStateVector* InitCuFromArg(ConsoleStateVector* self, CONSOLE_STATE* _Parg, std._Container_base0* _Pvector)
 	{
-		*(long*)b = (long)_Parg;
-		return b;
+		*(long*)self = (long)_Parg;
+		return self;
 	}
 
-	internal static unsafe ulong GetMaxJfSize(FpHolder* b)
+	internal static unsafe ulong GetMaxJfSize(FpHolder* self)
 	{
 		return 18446744073709551614uL;
 	}
 
-	internal static unsafe AllocatorJk* ForwardJk(AllocatorJk* b, AllocatorJk* c)
+	internal static unsafe AllocatorJk* ForwardJk(AllocatorJk* self, AllocatorJk* c)
 	{
 		return c;
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorJk* AssignJk(AllocatorJk* b, AllocatorJk* source)
+	internal static unsafe AllocatorJk* AssignJk(AllocatorJk* self, AllocatorJk* source)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void DeallocateJk(AllocatorJk* b, sbyte* _Ptr, ulong __unnamed001)
+	internal static unsafe void DeallocateJk(AllocatorJk* self, sbyte* _Ptr, ulong __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe ulong GetMaxGaSize(GaHolder* b)
+	internal static unsafe ulong GetMaxGaSize(GaHolder* self)
 	{
 		return 9223372036854775806uL;
 	}
 
-	internal static unsafe AllocatorJs* ForwardJs(AllocatorJs* b, AllocatorJs* c)
+	internal static unsafe AllocatorJs* ForwardJs(AllocatorJs* self, AllocatorJs* c)
 	{
 		return c;
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorJs* AssignJs(AllocatorJs* b, AllocatorJs* source)
+	internal static unsafe AllocatorJs* AssignJs(AllocatorJs* self, AllocatorJs* source)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void DeallocateJs(AllocatorJs* b, char* _Ptr, ulong __unnamed001)
+	internal static unsafe void DeallocateJs(AllocatorJs* self, char* _Ptr, ulong __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe AllocatorKa* ForwardKa(AllocatorKa* b, AllocatorKa* c)
+	internal static unsafe AllocatorKa* ForwardKa(AllocatorKa* self, AllocatorKa* c)
 	{
 		return c;
 	}
 
 	[SpecialName]
-	internal static unsafe AllocatorKa* AssignKa(AllocatorKa* b, AllocatorKa* source)
+	internal static unsafe AllocatorKa* AssignKa(AllocatorKa* self, AllocatorKa* source)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe CONSOLE_STATE* AllocateKa(AllocatorKa* b, ulong _Count)
+	internal static unsafe CONSOLE_STATE* AllocateKa(AllocatorKa* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -963,28 +963,28 @@ internal partial class Module1
 		return (CONSOLE_STATE*)ptr;
 	}
 
-	internal static unsafe ulong GetMaxKcSize(AllocatorKc* b)
+	internal static unsafe ulong GetMaxKcSize(AllocatorKc* self)
 	{
 		return 658812288346769700uL;
 	}
 
-	internal static unsafe AllocatorKw* ForwardKw(KiHolder* b, AllocatorKw* c)
+	internal static unsafe AllocatorKw* ForwardKw(KiHolder* self, AllocatorKw* c)
 	{
 		return c;
 	}
 
-	internal static unsafe void DeallocateKw(AllocatorKw* b, EntryNode* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateKw(AllocatorKw* self, EntryNode* _Ptr, ulong _Count)
 	{
 		delete((sbyte*)_Ptr);
 	}
 
-	internal static unsafe TreeHead* LinkKvNode(TreeHead* b, EntryNode* _Pnode, ListNodeSet* _Plist)
+	internal static unsafe TreeHead* LinkKvNode(TreeHead* self, EntryNode* _Pnode, ListNodeSet* _Plist)
 	{
-		*(long*)b = (long)_Pnode;
-		return b;
+		*(long*)self = (long)_Pnode;
+		return self;
 	}
 
-	internal static unsafe sbyte* AllocateJmBytes(AllocatorJm* b, ulong _Count)
+	internal static unsafe sbyte* AllocateJmBytes(AllocatorJm* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1002,12 +1002,12 @@ internal partial class Module1
 		return (sbyte*)ptr;
 	}
 
-	internal static unsafe ulong GetMaxJmSize(AllocatorJm* b)
+	internal static unsafe ulong GetMaxJmSize(AllocatorJm* self)
 	{
 		return ulong.MaxValue;
 	}
 
-	internal static unsafe char* AllocateJuChars(AllocatorJu* b, ulong _Count)
+	internal static unsafe char* AllocateJuChars(AllocatorJu* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1027,7 +1027,7 @@ internal partial class Module1
 		return (char*)ptr;
 	}
 
-	internal static unsafe ulong GetMaxJuSize(AllocatorJu* b)
+	internal static unsafe ulong GetMaxJuSize(AllocatorJu* self)
 	{
 		return 9223372036854775807L;
 	}
@@ -1037,33 +1037,33 @@ internal partial class Module1
 		return 658812288346769700uL;
 	}
 
-	internal static unsafe EntryNode** GetKhLastPtr(ConsoleStateIterBase* b)
+	internal static unsafe EntryNode** GetKhLastPtr(ConsoleStateIterBase* self)
 	{
 		// The last-node link sits 16 bytes into the header block, the first-node link 8 bytes in.
-		return (EntryNode**)(*(long*)b + 16);
+		return (EntryNode**)(*(long*)self + 16);
 	}
 
-	internal static unsafe EntryNode** GetKhFirstPtr(ConsoleStateIterBase* b)
+	internal static unsafe EntryNode** GetKhFirstPtr(ConsoleStateIterBase* self)
 	{
-		return (EntryNode**)(*(long*)b + 8);
+		return (EntryNode**)(*(long*)self + 8);
 	}
 
-	internal static unsafe AllocatorKw* ReturnKw(AllocatorKw* b)
+	internal static unsafe AllocatorKw* ReturnKw(AllocatorKw* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe void DeallocateKz(AllocatorKz* b, EntryNode* _Ptr, ulong __unnamed001)
+	internal static unsafe void DeallocateKz(AllocatorKz* self, EntryNode* _Ptr, ulong __unnamed001)
 	{
 		delete((sbyte*)_Ptr);
 	}
 
-	internal static unsafe EntryNode* GetKvNode(TreeHead* b)
+	internal static unsafe EntryNode* GetKvNode(TreeHead* self)
 	{
-		return (EntryNode*)(*(long*)b);
+		return (EntryNode*)(*(long*)self);
 	}
 
-	internal static unsafe sbyte* AllocateJkBytes(AllocatorJk* b, ulong _Count)
+	internal static unsafe sbyte* AllocateJkBytes(AllocatorJk* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1086,7 +1086,7 @@ internal partial class Module1
 		return ulong.MaxValue;
 	}
 
-	internal static unsafe char* AllocateJsChars(AllocatorJs* b, ulong _Count)
+	internal static unsafe char* AllocateJsChars(AllocatorJs* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1109,27 +1109,27 @@ internal partial class Module1
 		return 9223372036854775807L;
 	}
 
-	internal static unsafe ulong GetMaxKaElements(AllocatorKa* b)
+	internal static unsafe ulong GetMaxKaElements(AllocatorKa* self)
 	{
 		return 658812288346769700uL;
 	}
 
-	internal static unsafe AllocatorKz* ReturnKz(AllocatorKz* b)
+	internal static unsafe AllocatorKz* ReturnKz(AllocatorKz* self)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ulong GetMaxJkBytes(AllocatorJk* b)
+	internal static unsafe ulong GetMaxJkBytes(AllocatorJk* self)
 	{
 		return ulong.MaxValue;
 	}
 
-	internal static unsafe ulong GetMaxJsBytes(AllocatorJs* b)
+	internal static unsafe ulong GetMaxJsBytes(AllocatorJs* self)
 	{
 		return 9223372036854775807L;
 	}
 
-	internal static unsafe EntryNode* AllocateKhNodesKw(AllocatorKw* b, ulong _Count)
+	internal static unsafe EntryNode* AllocateKhNodesKw(AllocatorKw* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1149,7 +1149,7 @@ internal partial class Module1
 		return (EntryNode*)ptr;
 	}
 
-	internal static unsafe EntryNode* AllocateKhNodesKz(AllocatorKz* b, ulong _Count)
+	internal static unsafe EntryNode* AllocateKhNodesKz(AllocatorKz* self, ulong _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0)
@@ -1178,119 +1178,119 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe ATL.TraceCategoryType01* TraceCategory01(ATL.TraceCategoryType01* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType01* TraceCategory01(ATL.TraceCategoryType01* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType02* TraceCategory02(ATL.TraceCategoryType02* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType02* TraceCategory02(ATL.TraceCategoryType02* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType03* TraceCategory03(ATL.TraceCategoryType03* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType03* TraceCategory03(ATL.TraceCategoryType03* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType04* TraceCategory04(ATL.TraceCategoryType04* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType04* TraceCategory04(ATL.TraceCategoryType04* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType05* TraceCategory05(ATL.TraceCategoryType05* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType05* TraceCategory05(ATL.TraceCategoryType05* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType06* TraceCategory06(ATL.TraceCategoryType06* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType06* TraceCategory06(ATL.TraceCategoryType06* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType07* TraceCategory07(ATL.TraceCategoryType07* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType07* TraceCategory07(ATL.TraceCategoryType07* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType08* TraceCategory08(ATL.TraceCategoryType08* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType08* TraceCategory08(ATL.TraceCategoryType08* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType09* TraceCategory09(ATL.TraceCategoryType09* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType09* TraceCategory09(ATL.TraceCategoryType09* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType10* TraceCategory10(ATL.TraceCategoryType10* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType10* TraceCategory10(ATL.TraceCategoryType10* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType11* TraceCategory11(ATL.TraceCategoryType11* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType11* TraceCategory11(ATL.TraceCategoryType11* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType12* TraceCategory12(ATL.TraceCategoryType12* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType12* TraceCategory12(ATL.TraceCategoryType12* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType13* TraceCategory13(ATL.TraceCategoryType13* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType13* TraceCategory13(ATL.TraceCategoryType13* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType14* TraceCategory14(ATL.TraceCategoryType14* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType14* TraceCategory14(ATL.TraceCategoryType14* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType15* TraceCategory15(ATL.TraceCategoryType15* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType15* TraceCategory15(ATL.TraceCategoryType15* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType16* TraceCategory16(ATL.TraceCategoryType16* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType16* TraceCategory16(ATL.TraceCategoryType16* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType17* TraceCategory17(ATL.TraceCategoryType17* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType17* TraceCategory17(ATL.TraceCategoryType17* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType18* TraceCategory18(ATL.TraceCategoryType18* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType18* TraceCategory18(ATL.TraceCategoryType18* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType19* TraceCategory19(ATL.TraceCategoryType19* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType19* TraceCategory19(ATL.TraceCategoryType19* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType20* TraceCategory20(ATL.TraceCategoryType20* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType20* TraceCategory20(ATL.TraceCategoryType20* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType21* TraceCategory21(ATL.TraceCategoryType21* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType21* TraceCategory21(ATL.TraceCategoryType21* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType22* TraceCategory22(ATL.TraceCategoryType22* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType22* TraceCategory22(ATL.TraceCategoryType22* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
-	internal static unsafe ATL.TraceCategoryType23* TraceCategory23(ATL.TraceCategoryType23* b, char* pszCategoryName)
+	internal static unsafe ATL.TraceCategoryType23* TraceCategory23(ATL.TraceCategoryType23* self, char* pszCategoryName)
 	{
-		return b;
+		return self;
 	}
 
 	internal static unsafe int TryMultiplyUInt64(ulong* ptResult, ulong tLeft, ulong tRight)
@@ -1321,9 +1321,9 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe void ReleaseGmContents(ReleasableGm* b)
+	internal static unsafe void ReleaseGmContents(ReleasableGm* self)
 	{
-		ReleaseGmStorage(b);
+		ReleaseGmStorage(self);
 	}
 
 	/// <summary>
@@ -1360,7 +1360,7 @@ internal partial class Module1
 	/// constructed stays false only if the copy throws; the finally block then runs the placement
 	/// delete paired with the placement new.
 	/// </summary>
-	internal static unsafe void ConstructConsoleStateRange(AllocatorKc* b, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
+	internal static unsafe void ConstructConsoleStateRange(AllocatorKc* self, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
 	{
 		CONSOLE_STATE* ptr = _Ptr;
 		bool constructed = false;
@@ -1384,7 +1384,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructConsoleStateCopy(AllocatorKc* b, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
+	internal static unsafe void ConstructConsoleStateCopy(AllocatorKc* self, CONSOLE_STATE* _Ptr, CONSOLE_STATE* c)
 	{
 		CONSOLE_STATE* ptr = _Ptr;
 		bool constructed = false;
@@ -1407,7 +1407,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructSBytePtrRange(AllocatorJm* b, sbyte** _Ptr, sbyte** c)
+	internal static unsafe void ConstructSBytePtrRange(AllocatorJm* self, sbyte** _Ptr, sbyte** c)
 	{
 		sbyte** ptr = _Ptr;
 		bool constructed = false;
@@ -1430,7 +1430,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ResetSBytePtrRange(AllocatorJm* b, sbyte** _Ptr)
+	internal static unsafe void ResetSBytePtrRange(AllocatorJm* self, sbyte** _Ptr)
 	{
 	}
 
@@ -1439,7 +1439,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void ConstructCharPtrRange(AllocatorJu* b, char** _Ptr, char** c)
+	internal static unsafe void ConstructCharPtrRange(AllocatorJu* self, char** _Ptr, char** c)
 	{
 		char** ptr = _Ptr;
 		bool constructed = false;
@@ -1462,7 +1462,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ResetCharPtrRange(AllocatorJu* b, char** _Ptr)
+	internal static unsafe void ResetCharPtrRange(AllocatorJu* self, char** _Ptr)
 	{
 	}
 
