@@ -299,7 +299,7 @@ namespace PrideNo
             // first entry is used. A size with no code keeps the resolved text.
             if (m_ldConductorSizeCodes.Contains(strConduct))
             {
-                if (!(((object)m_ldConductorSizeCodes[strConduct]).GetType().IsArray))
+                if (!(m_ldConductorSizeCodes[strConduct].GetType().IsArray))
                 {
                     m_DLine.CondSize = m_ldConductorSizeCodes[strConduct] as string;
                 }

@@ -480,7 +480,7 @@ namespace IxveFen {
             if (columnKey.CompareTo("ETAPTABLE") == 0) {
                 // The prompt appears only when ETAPTable already holds a value; filling an empty
                 // one is not questioned.
-                if (((object)e.Cell.Value).ToString().Trim().Length > 0) {
+                if (e.Cell.Value.ToString().Trim().Length > 0) {
                     DialogResult result = MessageBox.Show("The requested change will erase field map information.\nDo you want to continue?", "Data Mapping - Change Table Map", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.No) {
                         e.Cancel = true;
