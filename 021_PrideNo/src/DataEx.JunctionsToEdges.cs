@@ -516,7 +516,7 @@ namespace PrideNo
             {
                 value = this.m_htMappedFeatures[FeatureClass].ToString();
             }
-            StringBuilder builder1 = new StringBuilder();
+            StringBuilder owns = new StringBuilder();
             // On a shared bus, breakers, switches and bus ducts get a BUS element whose NominalkV
             // comes from the edge's MaxkV. PdeRowExchange for edgeID must hold parseable XML at
             // this point, so this must run before UpdateWarehouseForItem clears it.
@@ -524,52 +524,50 @@ namespace PrideNo
             {
                 if (TypeOfEdge == "XFMR")
                 {
-                    builder1.Length = 0;
-                    builder1.Append("");
+                    owns.Length = 0;
+                    owns.Append("");
                 }
                 else if (((TypeOfEdge == "HVCB") || (TypeOfEdge == "SINGLESWITCH")) || (TypeOfEdge == "BusDuct"))//For BUSDUCT
                 {
-                    string str2 = GetDefaultFontChar("Bus");
-                    StringBuilder builder2 = new StringBuilder();
-                    builder2.Append("<BUS ");
-                    builder2.Append(string.Format("ID=\'BUS_{0}\' ", GUID_GIS));
-                    XmlDocument document1 = new XmlDocument();
-                    document1.LoadXml(this.dictDistData[edgeID].PdeRowExchange);
-                    XmlAttributeCollection attributes1 = document1.DocumentElement.Attributes;
-                    if (attributes1["MaxkV"] != null)
+                    string busFontChar = GetDefaultFontChar("Bus");
+                    StringBuilder busXml = new StringBuilder();
+                    busXml.Append("<BUS ");
+                    busXml.Append(string.Format("ID=\'BUS_{0}\' ", GUID_GIS));
+                    XmlDocument edgeRow = new XmlDocument();
+                    edgeRow.LoadXml(this.dictDistData[edgeID].PdeRowExchange);
+                    XmlAttributeCollection edgeAttributes = edgeRow.DocumentElement.Attributes;
+                    if (edgeAttributes["MaxkV"] != null)
                     {
-                        builder2.Append(string.Format("NominalkV=\'{0}\' ", attributes1["MaxkV"].Value));
+                        busXml.Append(string.Format("NominalkV=\'{0}\' ", edgeAttributes["MaxkV"].Value));
                     }
-                    builder2.Append(" />");
-                    builder1.Append(string.Format("<OWNS>{0}{1} </Display></OWNS>", GetDisplayForElement("1", "0", "0", str2), builder2));
+                    busXml.Append(" />");
+                    owns.Append(string.Format("<OWNS>{0}{1} </Display></OWNS>", GetDisplayForElement("1", "0", "0", busFontChar), busXml));
                 }
             }
             else
             {
-                string str3 = GetDefaultFontChar(value);
-                string str4 = value;
-                string str5 = str4;
+                string fontChar = GetDefaultFontChar(value);
                 // An unmapped FeatureClass leaves value as "". That passes this null check and
                 // then returns empty through the DISTSPOTLOAD test below.
-                if (str4 == null)
+                if (value == null)
                 {
-                    return builder1.ToString();
+                    return owns.ToString();
                 }
-                if (!(str5 == "DISTJUNCTION"))
+                if (!(value == "DISTJUNCTION"))
                 {
-                    if (str5 != "DISTSPOTLOAD")
+                    if (value != "DISTSPOTLOAD")
                     {
-                        return builder1.ToString();
+                        return owns.ToString();
                     }
                     // The single shared m_DSPLoad object is given this junction's ID before its
                     // PDERow is embedded.
                     this.m_DSPLoad.ID = string.Format("SpotLoad_{0}", GUID_GIS);
-                    builder1.Append(string.Format("<OWNS>{0}{1} </Display></OWNS>",
-                        GetDisplayForElement("1", "0", "0", str3), this.m_DSPLoad.PDERow));
-                    return builder1.ToString();
+                    owns.Append(string.Format("<OWNS>{0}{1} </Display></OWNS>",
+                        GetDisplayForElement("1", "0", "0", fontChar), this.m_DSPLoad.PDERow));
+                    return owns.ToString();
                 }
             }
-            return builder1.ToString();
+            return owns.ToString();
         }
 
         /// <summary>
