@@ -1029,29 +1029,29 @@ namespace PrideNo
                 SubTypesCodes.Remove(table);
             }
 
-            MappingStruct obj1 = new MappingStruct();
+            MappingStruct mapping = new MappingStruct();
             if (fclass.FeatureType.ToString().ToUpper().Contains("JUNCTION"))
             {
-                obj1.type = "Junction";
+                mapping.type = "Junction";
             }
             else if (fclass.FeatureType.ToString().ToUpper().Contains("EDGE"))
             {
-                obj1.type = "Segment";
+                mapping.type = "Segment";
             }
             else
-                obj1.type = "";
+                mapping.type = "";
 
 
 
-            obj1.subTypes = subTypesValues;
+            mapping.subTypes = subTypesValues;
 
             if (SubTypesCodes.ContainsKey(table))
             {
-                SubTypesCodes[table] = obj1;
+                SubTypesCodes[table] = mapping;
             }
             else
             {
-                SubTypesCodes.Add(table, obj1);
+                SubTypesCodes.Add(table, mapping);
             }
 
         }

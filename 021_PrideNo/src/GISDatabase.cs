@@ -43,12 +43,12 @@ namespace PrideNo
                 // new ETAPField value. Any failure in it is swallowed, so loading continues.
                 try
                 {
-                    OleDbCommand command1a = new OleDbCommand();
+                    OleDbCommand updateCommand = new OleDbCommand();
                     ETCommonProps oComProps;
                     String sSQL;
                     object oPropName;
-                    command1a.CommandType = System.Data.CommandType.Text;
-                    command1a.Connection = m_con;
+                    updateCommand.CommandType = System.Data.CommandType.Text;
+                    updateCommand.Connection = m_con;
                     if (blMapMigrate)
                     {
                         oComProps = new ETCommonProps(m_GU.DevXMLTag(E_Num.R_ArcGIS), blMapMigrate);
@@ -64,11 +64,11 @@ namespace PrideNo
                     }
                     oComProps = null;
 
-                    command1a.CommandText = sSQL;
-                    command1a.Parameters.AddWithValue("@ETAPField", oPropName);
-                    command1a.ExecuteNonQuery();
-                    command1a.Dispose();
-                    command1a = null;
+                    updateCommand.CommandText = sSQL;
+                    updateCommand.Parameters.AddWithValue("@ETAPField", oPropName);
+                    updateCommand.ExecuteNonQuery();
+                    updateCommand.Dispose();
+                    updateCommand = null;
                 }
                 catch
                 {
@@ -77,13 +77,13 @@ namespace PrideNo
                 m_dsMap = new DataSet();
 
                 // Adapter for Table mapping
-                OleDbCommand command2 = new OleDbCommand();
+                OleDbCommand tableMapCommand = new OleDbCommand();
 
-                command2.CommandType = System.Data.CommandType.Text;
-                command2.Connection = m_con;
-                command2.CommandText = string.Format("SELECT * FROM {0}", m_sTableMap);
+                tableMapCommand.CommandType = System.Data.CommandType.Text;
+                tableMapCommand.Connection = m_con;
+                tableMapCommand.CommandText = string.Format("SELECT * FROM {0}", m_sTableMap);
                 m_adTable = new OleDbDataAdapter();
-                m_adTable.SelectCommand = command2;
+                m_adTable.SelectCommand = tableMapCommand;
                 // The command builder needs the SELECT to return a primary key or unique column;
                 // otherwise GetUpdateCommand throws.
                 OleDbCommandBuilder updCmd1 = new OleDbCommandBuilder(m_adTable);
@@ -93,13 +93,13 @@ namespace PrideNo
                 m_adTable.Fill(m_dsMap, m_sTableMap);
 
                 // Adapter for Field mapping
-                OleDbCommand command3 = new OleDbCommand();
+                OleDbCommand fieldMapCommand = new OleDbCommand();
 
-                command3.CommandType = System.Data.CommandType.Text;
-                command3.Connection = m_con;
-                command3.CommandText = string.Format("SELECT * FROM {0}", m_sFieldMap);
+                fieldMapCommand.CommandType = System.Data.CommandType.Text;
+                fieldMapCommand.Connection = m_con;
+                fieldMapCommand.CommandText = string.Format("SELECT * FROM {0}", m_sFieldMap);
                 m_adField = new OleDbDataAdapter();
-                m_adField.SelectCommand = command3;
+                m_adField.SelectCommand = fieldMapCommand;
                 OleDbCommandBuilder updCmd2 = new OleDbCommandBuilder(m_adField);
                 m_adField.UpdateCommand = updCmd2.GetUpdateCommand();
                 m_adField.Fill(m_dsMap, m_sFieldMap);
