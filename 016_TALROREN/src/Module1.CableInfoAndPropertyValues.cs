@@ -175,10 +175,10 @@ using System.Windows.Forms;
 			*(sbyte*)((IntPtr)self + 5 + 182) = *(sbyte*)((IntPtr)source + 5 + 182);
 			CableInfo* ptr = (CableInfo*)((IntPtr)self + 188);
 			uint num;
-			// num2 is the byte distance from self to source, so ptr + num2 is always the same offset
-			// inside source. For example, with self at 1000 and source at 1600, num2 is 600, and the
-			// first pass copies the short at 1788 into 1188.
-			int num2 = (int)((byte*)source - (byte*)self);
+			// sourceOffset is the byte distance from self to source, so ptr + sourceOffset is always
+			// the same offset inside source. For example, with self at 1000 and source at 1600,
+			// sourceOffset is 600, and the first pass copies the short at 1788 into 1188.
+			int sourceOffset = (int)((byte*)source - (byte*)self);
 			// 25 shorts at 2 bytes each cover offsets 188 to 237 of the record. The next copied
 			// field starts at 240, so this count must change together with the layout.
 			num = 25U;
@@ -187,7 +187,7 @@ using System.Windows.Forms;
 			// past the block.
 			do
 			{
-				*(short*)ptr = *(short*)((IntPtr)ptr + num2);
+				*(short*)ptr = *(short*)((IntPtr)ptr + sourceOffset);
 				ptr = (CableInfo*)((IntPtr)ptr + 2);
 				num -= 1U;
 			}
