@@ -1175,9 +1175,9 @@ namespace FenteRio
         {
             value = 0;
             unit = string.Empty;
-            // flag moves from 0 to 1 when a number is found, and from 1 to 2 when a unit follows.
+            // stage moves from 0 to 1 when a number is found, and from 1 to 2 when a unit follows.
             // Only 2 counts as success.
-            int flag = 0; // isDouble(0), isUnit(1), All(2)
+            int stage = 0; // isDouble(0), isUnit(1), All(2)
             if (string.IsNullOrEmpty(strValue))
             {
                 return false;
@@ -1194,22 +1194,22 @@ namespace FenteRio
                 {
                     // Text before the first number is skipped. "size 12 AWG" gives 12 and "AWG". A
                     // failed TryParse resets value to 0 until a later token parses.
-                    if (flag == 0 && double.TryParse(item, out value))
+                    if (stage == 0 && double.TryParse(item, out value))
                     {
-                        flag = 1;
+                        stage = 1;
                     }
-                    else if (flag == 1)
+                    else if (stage == 1)
                     {
                         // Only the token right after the number is taken as the unit. Any text
                         // after it is ignored.
                         unit = item.Trim();
-                        flag = 2;
+                        stage = 2;
                         break;
                     }
                 }
             }
 
-            return flag == 2;
+            return stage == 2;
         }
         #endregion
         /// <summary>
