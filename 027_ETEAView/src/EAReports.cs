@@ -303,17 +303,17 @@ namespace ETEAView {
                 if (null != inputBox) {
                     DateTime dateTimeValue = inputBox.Value;
 
-                    DateTime value1 = new DateTime(dateTimeValue.Year, dateTimeValue.Month, dateTimeValue.Day,
+                    DateTime hourStart = new DateTime(dateTimeValue.Year, dateTimeValue.Month, dateTimeValue.Day,
                         dateTimeValue.Hour, 0, 0);
-                    int value2 = dateTimeValue.Minute/15;
+                    int quarters = dateTimeValue.Minute/15;
                     if (dateTimeValue.Minute % 15 == 1) {
-                        value2++;
+                        quarters++;
                     } else if (59 == dateTimeValue.Minute) {
-                        value2 -= 4;
+                        quarters -= 4;
                     }
                     // The new value is already on a quarter hour, so the ValueChanged it raises
                     // again leaves it unchanged.
-                    inputBox.Value = value1.AddMinutes(value2 * 15);
+                    inputBox.Value = hourStart.AddMinutes(quarters * 15);
                 }
             }
         }
