@@ -1267,7 +1267,7 @@ namespace ETConfig
 
                             // Clears slots numServers+1 through 4 so that leftovers from a larger
                             // earlier setup do not survive. Four is the slot limit assumed here.
-                            for (int i = cs.numServers; i < 4; i++)
+                            for (int i = cs.numServers; i < ConfigState.MaxServers; i++)
                             {
                                 RemoveConfigValue($"PM Server{i + 1}", c);
                                 RemoveConfigValue($"PM ConfigPort{i + 1}", c);
@@ -1297,7 +1297,7 @@ namespace ETConfig
                                 }
                             }
 
-                            for (int i = skaIdx; i < 4; i++)
+                            for (int i = skaIdx; i < ConfigState.MaxServers; i++)
                             {
                                 RemoveConfigValue($"SKAName{i + 1}", c);
                                 RemoveConfigValue($"SKAPort{i + 1}", c);

@@ -274,10 +274,10 @@ namespace ETConfig
 		/// </summary>
 		private void AddConfigToArrays(ConfigState cs)
 		{
-			for (int num = 0; num < cs.numServers; num++) {
-				serverArray.AddString(cs.servers[num].pmServerMachine);
-				dbArray.AddString(cs.servers[num].snapshotDB);
-				dbArray.AddString(cs.servers[num].interchangeDB);
+			for (int i = 0; i < cs.numServers; i++) {
+				serverArray.AddString(cs.servers[i].pmServerMachine);
+				dbArray.AddString(cs.servers[i].snapshotDB);
+				dbArray.AddString(cs.servers[i].interchangeDB);
 			}
 			dbArray.AddString(cs.playback.DBServer);
 		}
@@ -292,11 +292,11 @@ namespace ETConfig
 				// All four server slots are written, not just the first numServers. Slots beyond
 				// the count keep whatever their controls show. This assumes cs.servers has at
 				// least four entries.
-				for (int num = 0; num < 4; num++) {
-					cs.servers[num].exists = arrayServerExistsCheckboxes[num].Checked;
-					cs.servers[num].pmServerMachine = arrayPMServerNameCombos[num].Text;
-					cs.servers[num].snapshotDB = arraySnapshotCombos[num].Text;
-					cs.servers[num].interchangeDB = arrayInterchangeCombos[num].Text;
+				for (int i = 0; i < ConfigState.MaxServers; i++) {
+					cs.servers[i].exists = arrayServerExistsCheckboxes[i].Checked;
+					cs.servers[i].pmServerMachine = arrayPMServerNameCombos[i].Text;
+					cs.servers[i].snapshotDB = arraySnapshotCombos[i].Text;
+					cs.servers[i].interchangeDB = arrayInterchangeCombos[i].Text;
 				}
 
 				cs.opcDemoTxt = buttonEditOpcDemoTxt.Text;
