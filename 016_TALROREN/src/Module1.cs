@@ -794,18 +794,14 @@ internal partial class Module1
 
     internal static unsafe uint MutexWait(SMutex* self, int index, uint timeout)
     {
-        uint result;
         // The raw wait result is returned unchanged, so callers must check for the signaled,
         // abandoned and timeout codes.
-        uint waitResult = WaitForSingleObject(*(int*)((nint)self + 4), timeout);
-        result = waitResult;
-        return result;
+        return WaitForSingleObject(*(int*)((nint)self + 4), timeout);
     }
 
     internal static unsafe int MutexRelease(SMutex* self, int index)
     {
-        int result = ReleaseMutex(*(int*)((nint)self + 4));
-        return result;
+        return ReleaseMutex(*(int*)((nint)self + 4));
     }
 
     [System.Runtime.CompilerServices.SpecialName]

@@ -633,8 +633,7 @@ namespace PrideNo
             if (esriVal.Trim().Length == 0) return AF_XFORM2SubTypeCD.SubTypeCD_Not_Specified;
             // A blank description maps to SubTypeCD_Not_Specified; a non-integer value makes
             // int.Parse throw.
-            AF_XFORM2SubTypeCD xform2subtype = (AF_XFORM2SubTypeCD)int.Parse(esriVal.Trim());
-            return xform2subtype;
+            return (AF_XFORM2SubTypeCD)int.Parse(esriVal.Trim());
         }
     }
 }

@@ -485,8 +485,7 @@ namespace PrideNo
             ESRI.ArcGIS.Carto.IGeoFeatureLayer pFLayer = (ESRI.ArcGIS.Carto.IGeoFeatureLayer)m_htFeatureMap[LayerName];
             ESRI.ArcGIS.Geodatabase.IFeatureClass pFClass = pFLayer.FeatureClass;
             ESRI.ArcGIS.Geodatabase.IDataset pDSet = (ESRI.ArcGIS.Geodatabase.IDataset)pFClass;
-            string sRetVal = pDSet.Name;
-            return sRetVal;
+            return pDSet.Name;
         }
 
         /// <summary>

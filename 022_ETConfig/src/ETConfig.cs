@@ -1288,8 +1288,7 @@ namespace ETConfig
         /// <returns>True if we have the minimal requirements to process the console for this</returns>
         public bool HaveInfoToProcessDalvivanIni()
         {
-            bool retVal = consoleNum > 0 && KnowServerNames();
-            return retVal;
+            return consoleNum > 0 && KnowServerNames();
         }
 
     }

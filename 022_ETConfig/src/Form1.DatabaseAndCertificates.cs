@@ -145,8 +145,7 @@ namespace ETConfig
             {
                 serverNumber = 1;
             }
-            string serverInstance = arraySnapshotCombos[serverNumber - 1].Text;
-            return serverInstance;
+            return arraySnapshotCombos[serverNumber - 1].Text;
         }
 
 

@@ -682,8 +682,7 @@ namespace ETConfig
 
 		private bool IsValueEmpty(object cellValue)
 		{
-			bool b = (cellValue == null || string.IsNullOrEmpty(cellValue.ToString()));
-			return b;
+			return (cellValue == null || string.IsNullOrEmpty(cellValue.ToString()));
 		}
 
 		private void dataGridView2_UserAddedRow(object sender, DataGridViewRowEventArgs e)
