@@ -141,7 +141,7 @@ namespace ETConfig
             int serverNumber = System.Decimal.ToInt32(numericUpDownServerNum.Value);
             // Only server numbers 1 to 4 map to a snapshot combo. Any other value falls back to
             // the first, so the index into arraySnapshotCombos stays within 0 to 3.
-            if (serverNumber > 4 || serverNumber < 1)
+            if (serverNumber > ConfigState.MaxServers || serverNumber < 1)
             {
                 serverNumber = 1;
             }

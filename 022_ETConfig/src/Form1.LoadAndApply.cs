@@ -844,7 +844,7 @@ namespace ETConfig
 				numericUpDownConsoleNum.Value = cs.consoleNum;
 				// The loop assumes cs.servers holds at least four entries, one for each row of
 				// server controls.
-				for (int i = 0; i < 4; i++)
+				for (int i = 0; i < ConfigState.MaxServers; i++)
 				{
 					arrayServerExistsCheckboxes[i].Checked = cs.servers[i].exists;
 					// Each item list is cleared before the text is set, and refilled after, so the
@@ -883,7 +883,7 @@ namespace ETConfig
 				// demo config.
 				arrayServerExistsCheckboxes[0].Enabled = editable;
 				arrayPMServerNameCombos[0].Enabled = editable;
-				for (int i = 1; i < 4; i++)
+				for (int i = 1; i < ConfigState.MaxServers; i++)
 				{
 					arrayServerExistsCheckboxes[i].Enabled = editable;
 					arrayPMServerNameCombos[i].Enabled = editable;
