@@ -61,7 +61,7 @@ internal partial class Module1
 	/// Runs the cleanup, then frees the memory only when bit 0 of deleteFlags is set. The returned pointer
 	/// must not be used after a freeing call.
 	/// </summary>
-	internal unsafe static void* igo(CDefaultValues* self, uint deleteFlags)
+	internal unsafe static void* DestroyDefaultValues(CDefaultValues* self, uint deleteFlags)
 	{
 		ptl(self);
 		if ((deleteFlags & 1u) != 0)
@@ -103,7 +103,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void* igz(CDefaultBase* self, uint deleteFlags)
+	internal unsafe static void* DestroyDefaultBase(CDefaultBase* self, uint deleteFlags)
 	{
 		pud(self);
 		if ((deleteFlags & 1u) != 0)
@@ -259,7 +259,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void* ije(CDefaultSToolEntry* self, uint deleteFlags)
+	internal unsafe static void* DestroyDefaultToolEntry(CDefaultSToolEntry* self, uint deleteFlags)
 	{
 		ptv(self);
 		if ((deleteFlags & 1u) != 0)
@@ -269,7 +269,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint ijh(CDefaultColor* self)
+	internal unsafe static uint GetDefaultColorValue(CDefaultColor* self)
 	{
 		return ptk(self);
 	}
@@ -301,17 +301,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iju(CConsoleControl_data* self, IOTIHelpInterface* hi)
+	internal unsafe static void SetHelpInterfaceData(CConsoleControl_data* self, IOTIHelpInterface* hi)
 	{
 		ilh((jf*)self).m_helpInterface = hi;
 	}
 
-	internal unsafe static IOTIHelpInterface* iju(CConsoleControl_data* self)
+	internal unsafe static IOTIHelpInterface* GetHelpInterfaceData(CConsoleControl_data* self)
 	{
 		return ilh((jf*)self).m_helpInterface;
 	}
 
-	internal unsafe static void ijw(CConsoleControl* self)
+	internal unsafe static void ReleaseConsoleControl(CConsoleControl* self)
 	{
 		// Data is freed only when present. The slot is then zeroed so a second call does nothing.
 		CConsoleControl_data* ptr = (CConsoleControl_data*)*(int*)self;
@@ -323,7 +323,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* ijx(CConsoleControl_data* self, uint deleteFlags)
+	internal unsafe static void* DestroyConsoleControlData(CConsoleControl_data* self, uint deleteFlags)
 	{
 		ile((jf*)self);
 		if ((deleteFlags & 1u) != 0)
@@ -333,22 +333,22 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ijy(CConsoleControl_data* self)
+	internal unsafe static void ResetConsoleControlData(CConsoleControl_data* self)
 	{
 		ile((jf*)self);
 	}
 
-	internal unsafe static void ijz(CConsoleControl* self, IOTIHelpInterface* helpInterface)
+	internal unsafe static void SetConsoleHelpInterface(CConsoleControl* self, IOTIHelpInterface* helpInterface)
 	{
 		ilh((jf*)*(int*)self).m_helpInterface = helpInterface;
 	}
 
-	internal unsafe static IOTIHelpInterface* ijz(CConsoleControl* self)
+	internal unsafe static IOTIHelpInterface* GetConsoleHelpInterface(CConsoleControl* self)
 	{
 		return ilh((jf*)*(int*)self).m_helpInterface;
 	}
 
-	internal unsafe static void ika(CConsoleControl* self, [MarshalAs(UnmanagedType.U1)] bool canEdit)
+	internal unsafe static void ShowConsoleControlDialog(CConsoleControl* self, [MarshalAs(UnmanagedType.U1)] bool canEdit)
 	{
 		// A new dialog is built on every call. ShowDialog is modal, so this returns only after the
 		// user closes it.

@@ -2,7 +2,7 @@ extern alias talroren;
 extern alias consolenative;
 // Host stand-in for 016 (console-control module of the online system): the console states of the
 // client machines through CConsoleControl_data_CLR, state changes through SetConsoleState, the dialog
-// opened as the native ika opens it; and the call home (DoCallHomeService) on a given service url.
+// opened as the native ShowConsoleControlDialog opens it; and the call home (DoCallHomeService) on a given service url.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -59,7 +59,7 @@ namespace MainApp
                 Console.WriteLine("request console " + request[0] + " " + (CONSOLE_MODULE)request[1] + " -> " + OnlineSystem.StatusText(request[2]));
             if (show)
             {
-                // As ika: a new dialog, the help interface, the edit right, the console data, modal.
+                // As ShowConsoleControlDialog: a new dialog, the help interface, the edit right, the console data, modal.
                 ConsoleControlDialog dialog = new ConsoleControlDialog();
                 dialog.HelpInterface((IOTIHelpInterface*)null);
                 dialog.CanEdit(edit);
