@@ -492,11 +492,11 @@ namespace DALVIVAN
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// When disposing is true, base.Dispose(true) still runs in the finally block even if
 			// DisposeComponents throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -377,12 +377,12 @@ namespace LIBSDLL
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Managed components are released only on an explicit dispose; the finalizer path goes
             // straight to the base class. The finally block ensures the base dispose still runs if
             // a component throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
