@@ -558,15 +558,13 @@ namespace LIBSDLL
                                 // A row whose value is missing goes last when ascending and first
                                 // when descending. This uses the first item's direction even when
                                 // a later item is the one being compared.
-                                int kk22 = (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
-                                return kk22;
+                                return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
                             }
                         }
                         else
                         {
                             if (object2 == null) return 0;
-                            int kk22 = (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
-                            return kk22;
+                            return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
                         }
                     }
                     // All keys tied, so hash codes break the tie. The order among equal rows is
@@ -587,13 +585,11 @@ namespace LIBSDLL
                 }
                 else if (x != null && x != DBNull.Value)
                 {
-                    int kk22 = (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
-                    return kk22;
+                    return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
                 }
                 else
                 {
-                    int kk22 = (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
-                    return kk22; ;
+                    return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
                 }
             }
         }
@@ -778,13 +774,11 @@ namespace LIBSDLL
                 }
                 else if (x != null && x != DBNull.Value)
                 {
-                    int kk22 = (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
-                    return kk22;
+                    return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
                 }
                 else
                 {
-                    int kk22 = (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
-                    return kk22; ;
+                    return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
                 }
             }
 
