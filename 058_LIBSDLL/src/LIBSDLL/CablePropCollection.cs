@@ -516,10 +516,10 @@ namespace LIBSDLL
         /// </summary>
         public class CableComparer : IComparer
         {
-            private CablePropCollection list1;
+            private CablePropCollection props;
             public CableComparer(CablePropCollection list)
             {
-                list1 = list;
+                props = list;
             }
 
             public int Compare(Object x, Object y)
@@ -535,16 +535,16 @@ namespace LIBSDLL
                 if ((x != null && x != DBNull.Value) &&
                 (y != null && y != DBNull.Value))
                 {
-                    for (int idx = 0; idx < list1.SortItems.GetLength(0); idx++)
+                    for (int idx = 0; idx < props.SortItems.GetLength(0); idx++)
                     {
-                        IComparable object1 = list1.pdc[list1.SortItems[idx]].GetValue(x) as IComparable;
-                        IComparable object2 = list1.pdc[list1.SortItems[idx]].GetValue(y) as IComparable;
+                        IComparable object1 = props.pdc[props.SortItems[idx]].GetValue(x) as IComparable;
+                        IComparable object2 = props.pdc[props.SortItems[idx]].GetValue(y) as IComparable;
                         if (object1 != null)
                         {
                             if (object2 != null)
                             {
                                 retVal = object1.CompareTo(object2);
-                                if (list1.SortDirections[list1.SortItems[idx]].Equals(SortOrder.Descending))
+                                if (props.SortDirections[props.SortItems[idx]].Equals(SortOrder.Descending))
                                 {
                                     retVal = -(retVal);
                                 }
@@ -558,13 +558,13 @@ namespace LIBSDLL
                                 // A row whose value is missing goes last when ascending and first
                                 // when descending. This uses the first item's direction even when
                                 // a later item is the one being compared.
-                                return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
+                                return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
                             }
                         }
                         else
                         {
                             if (object2 == null) return 0;
-                            return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
+                            return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
                         }
                     }
                     // All keys tied, so hash codes break the tie. The order among equal rows is
@@ -575,7 +575,7 @@ namespace LIBSDLL
                         int yhash = y.GetHashCode();
                         int k1 = xhash > yhash ? 1 : (xhash == yhash ? 0 : ~0);
                         retVal = k1;
-                        if (list1.SortDirections[list1.SortItems[list1.SortItems.GetLength(0) - 1]]
+                        if (props.SortDirections[props.SortItems[props.SortItems.GetLength(0) - 1]]
                                 .Equals(SortOrder.Descending))
                         {
                             retVal = -(k1); ;
@@ -585,11 +585,11 @@ namespace LIBSDLL
                 }
                 else if (x != null && x != DBNull.Value)
                 {
-                    return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
+                    return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? 1 : -1;
                 }
                 else
                 {
-                    return (list1.SortDirections[list1.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
+                    return (props.SortDirections[props.SortItems[0]].Equals(SortOrder.Descending)) ? -1 : 1;
                 }
             }
         }
@@ -628,8 +628,8 @@ namespace LIBSDLL
 
             public int Compare(Object x, Object y)
             {
-                string ass;
-                string dsds;
+                string text2;
+                string text1;
                 int retVal = 0;
                 if ((x == null && y == null) ||
                 (x == DBNull.Value && y == DBNull.Value))
@@ -639,10 +639,10 @@ namespace LIBSDLL
                 if ((x != null && x != DBNull.Value) &&
                 (y != null && y != DBNull.Value))
                 {
-                    // b2 and b3 are declared outside the key loop, so a "/" seen on one key stays
+                    // gauge1 and gauge2 are declared outside the key loop, so a "/" seen on one key stays
                     // set for later keys.
                     float value1 = 0.0f; float value2 = 0.0f;
-                    bool b2 = false; bool b3 = false;
+                    bool gauge1 = false; bool gauge2 = false;
 
                     for (int idx = 0; idx < props.SortItems.GetLength(0); idx++)
                     {
@@ -663,25 +663,25 @@ namespace LIBSDLL
                                 if (!formatToCompare(object1)) return -1;
                                 if (!formatToCompare(object2)) return 1;
 
-                                dsds = props.pdc[props.SortItems[idx]].GetValue(x).ToString().Trim();
-                                ass = props.pdc[props.SortItems[idx]].GetValue(y).ToString().Trim();
+                                text1 = props.pdc[props.SortItems[idx]].GetValue(x).ToString().Trim();
+                                text2 = props.pdc[props.SortItems[idx]].GetValue(y).ToString().Trim();
                                 object object3 = value1; object object4 = value2;
-                                if (dsds.Contains("/"))
+                                if (text1.Contains("/"))
                                 {
-                                    object3 = dsds;
-                                    b2 = true;
+                                    object3 = text1;
+                                    gauge1 = true;
                                 }
-                                else if (!string.IsNullOrEmpty(dsds)) float.TryParse(dsds, out value1);
-                                if (ass.Contains("/"))
+                                else if (!string.IsNullOrEmpty(text1)) float.TryParse(text1, out value1);
+                                if (text2.Contains("/"))
                                 {
-                                    object4 = ass;
-                                    b3 = true;
+                                    object4 = text2;
+                                    gauge2 = true;
                                 }
-                                else if (!string.IsNullOrEmpty(ass)) float.TryParse(ass, out value2);
+                                else if (!string.IsNullOrEmpty(text2)) float.TryParse(text2, out value2);
 
-                                if (b2)
+                                if (gauge1)
                                 {
-                                    if (b3)
+                                    if (gauge2)
                                     {
                                         // Both values are n/0 gauges, so the leading digit's
                                         // character code is compared. For example, '2' against '4'
@@ -704,20 +704,20 @@ namespace LIBSDLL
                                 }
                                 else
                                 {
-                                    if (b3)
+                                    if (gauge2)
                                     {
                                         if (value1 < 250.0) retVal = -1;
                                         else retVal = 1;
                                     }
                                     else
                                     {
-                                        if (string.IsNullOrEmpty(dsds) && string.IsNullOrEmpty(ass)) return 0;
-                                        if (string.IsNullOrEmpty(dsds)) return -1;
-                                        if (string.IsNullOrEmpty(ass)) return 1;
+                                        if (string.IsNullOrEmpty(text1) && string.IsNullOrEmpty(text2)) return 0;
+                                        if (string.IsNullOrEmpty(text1)) return -1;
+                                        if (string.IsNullOrEmpty(text2)) return 1;
                                         // Both values matched the numeric patterns, so Parse is
                                         // expected to succeed. Parse uses the current culture.
-                                        value1 = float.Parse(dsds);
-                                        value2 = float.Parse(ass);
+                                        value1 = float.Parse(text1);
+                                        value2 = float.Parse(text2);
 
                                         IComparable io1 = value1;
                                         IComparable io2 = value2;
