@@ -113,12 +113,12 @@ namespace LIBSDLL
             {
                 object[] objArray1 = this.ItemObjectFactory((CWHLineCfgType*)theType);
                 // Rows.Add returns the new row's index, which is used at once to attach the Tag.
-                int local1 = ((DataGridView)this.exDataGridView_LineCfg).Rows.Add(objArray1);
+                int rowIndex = ((DataGridView)this.exDataGridView_LineCfg).Rows.Add(objArray1);
                 // The row Tag holds the raw native pointer, so the object behind it must outlive
                 // the grid rows; nothing here owns or frees it.
                 IntPtr pWHLineCfgType = new IntPtr((void*) theType);
-                ((DataGridView)this.exDataGridView_LineCfg).Rows[local1].Tag = pWHLineCfgType;
-                return local1;
+                ((DataGridView)this.exDataGridView_LineCfg).Rows[rowIndex].Tag = pWHLineCfgType;
+                return rowIndex;
             }
         }
         public void HookHost(CLibDialog* pHost)

@@ -125,11 +125,11 @@ namespace LIBSDLL
         protected unsafe int AddItem(CWHLinePhaseType* theType)
         {
             object[] objArray = this.ItemObjectFactory(theType);
-            int num = ((DataGridView)this.exDataGridView_LinePhase).Rows.Add(objArray);
-            IntPtr num1 = new IntPtr((void*)theType);
-            int index = num;
-            ((DataGridView)this.exDataGridView_LinePhase).Rows[index].Tag = (object)num1;
-            return num;
+            int rowIndex = ((DataGridView)this.exDataGridView_LinePhase).Rows.Add(objArray);
+            IntPtr pWHLinePhaseType = new IntPtr((void*)theType);
+            int index = rowIndex;
+            ((DataGridView)this.exDataGridView_LinePhase).Rows[index].Tag = (object)pWHLinePhaseType;
+            return rowIndex;
         }
 
         public unsafe void HookHost(CLibDialog* pHost)
