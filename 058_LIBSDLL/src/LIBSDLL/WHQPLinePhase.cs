@@ -127,8 +127,7 @@ namespace LIBSDLL
             object[] objArray = this.ItemObjectFactory(theType);
             int rowIndex = ((DataGridView)this.exDataGridView_LinePhase).Rows.Add(objArray);
             IntPtr pWHLinePhaseType = new IntPtr((void*)theType);
-            int index = rowIndex;
-            ((DataGridView)this.exDataGridView_LinePhase).Rows[index].Tag = (object)pWHLinePhaseType;
+            ((DataGridView)this.exDataGridView_LinePhase).Rows[rowIndex].Tag = pWHLinePhaseType;
             return rowIndex;
         }
 
