@@ -115,7 +115,7 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 	public unsafe CManagedLibAccTripTM()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripTM = null;
@@ -124,13 +124,13 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 			m_ampsUnit = AmpsUnits.NotDefined;
 			m_thermal = null;
 			m_magnetic = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
 			// The flag is still false only if an assignment above threw; the base part is then
 			// disposed at once, since the caller never receives a reference to dispose.
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -203,26 +203,26 @@ public class CSingleTonManagedLibAccTripTM : CManagedLibAccTripTM
 			// Memory is allocated raw and constructed in place; a null allocation leaves the
 			// accessor with no native object rather than throwing.
 			LibAccTripTM* ptr = (LibAccTripTM*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripTM* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripTM(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Frees the raw block only when construction threw, so a partly built object is
 				// not leaked.
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}

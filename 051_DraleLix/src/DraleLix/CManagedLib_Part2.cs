@@ -284,7 +284,7 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 	public unsafe CManagedLibAccTripSS()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripSS = null;
@@ -297,11 +297,11 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 			m_shortTime = null;
 			m_instantaneous = null;
 			m_ground = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -332,26 +332,26 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		{
 			s_managedTripSS = new CManagedLibAccTripSS();
 			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripSS* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Only a throwing constructor reaches this branch, and the raw block is freed so
 				// nothing leaks.
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}
@@ -410,24 +410,24 @@ public class CSingleTonManagedLibAccTripSS : CManagedLibAccTripSS
 		{
 			s_singleTonManagedLibAccTripSS = new CSingleTonManagedLibAccTripSS();
 			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripSS* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}
@@ -576,7 +576,7 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 	public unsafe CManagedLibAccTripEM()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripEM = null;
@@ -585,11 +585,11 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 			m_longTime = null;
 			m_shortTime = null;
 			m_instantaneous = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -652,24 +652,24 @@ public class CSingleTonManagedLibAccTripEM : CManagedLibAccTripEM
 		{
 			s_singleTonManagedLibAccTripEM = new CSingleTonManagedLibAccTripEM();
 			LibAccTripEM* ptr = (LibAccTripEM*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripEM* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripEM(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}
@@ -782,18 +782,18 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 	public unsafe CManagedLibAccTripMCP()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripMCP = null;
 			m_tripID = "";
 			m_amp = -1f;
 			m_instantaneous = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -821,24 +821,24 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		{
 			s_managedTripMCP = new CManagedLibAccTripMCP();
 			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripMCP* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}
@@ -897,24 +897,24 @@ public class CSingleTonManagedLibAccTripMCP : CManagedLibAccTripMCP
 		{
 			s_singleTonManagedLibAccTripMCP = new CSingleTonManagedLibAccTripMCP();
 			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripMCP* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}
@@ -1062,7 +1062,7 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 	public unsafe CManagedLibAccLVCBR()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripLVCBR = null;
@@ -1072,11 +1072,11 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 			m_modelInfo = null;
 			m_lvcbSCData = null;
 			m_Fused = false;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -1179,25 +1179,25 @@ public class CSingleTonManagedLibAccLVCBR : CManagedLibAccLVCBR
 			// The breaker native object needs a larger block (244 bytes) than the trip objects (48
 			// bytes).
 			LibAccTripLVCBR* ptr = (LibAccTripLVCBR*)NativeLib.New(244u);
-			bool flag = false;
+			bool constructed = false;
 			LibAccTripLVCBR* ptr2;
 			try
 			{
 				if (ptr != null)
 				{
 					ptr2 = NativeLib.ConstructLibAccTripLVCBR(ptr);
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Frees the raw block only if in-place construction threw.
-				if (!flag)
+				if (!constructed)
 				{
 					NativeLib.Delete(ptr);
 				}

@@ -79,15 +79,15 @@ namespace DALVIVAN
             this.m_dataGridViewResultsRowIsLoadRestorationSummary = 4;
             // If InitializeComponent throws, the partly built control is disposed here rather than
             // leaked.
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

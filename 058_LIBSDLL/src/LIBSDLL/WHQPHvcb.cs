@@ -43,7 +43,7 @@ namespace LIBSDLL
         public unsafe WHQPHvcb(WHAccItem* pLibAcc)
         {
             this.m_pLibAcc = pLibAcc;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pHost = null;
@@ -52,13 +52,13 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built form is disposed here, because
                 // the caller never receives a reference it could dispose.
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -67,7 +67,7 @@ namespace LIBSDLL
 
         public unsafe WHQPHvcb()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pLibAcc = null;
@@ -77,11 +77,11 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

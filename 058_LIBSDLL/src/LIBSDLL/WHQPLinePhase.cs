@@ -35,7 +35,7 @@ namespace LIBSDLL
         public unsafe WHQPLinePhase(WHAccItem* pLibAcc)
         {
             m_pLibAcc = pLibAcc;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pHost = null;
@@ -44,20 +44,20 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
                 // If InitializeComponent throws, the half-built form is disposed here and the
                 // exception still propagates.
-                if (!flag)
+                if (!constructed)
                     base.Dispose(true);
             }
         }
 
         public unsafe WHQPLinePhase()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pLibAcc = null;
@@ -67,11 +67,11 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                     base.Dispose(true);
             }
         }

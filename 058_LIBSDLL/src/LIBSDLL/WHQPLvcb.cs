@@ -37,7 +37,7 @@ namespace LIBSDLL
         public unsafe WHQPLvcb(WHAccItem* pLibAcc)
         {
             m_pLibAcc = pLibAcc;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 m_pHost = null;
@@ -48,11 +48,11 @@ namespace LIBSDLL
                 InitializeComponent();
                 // Set only after InitializeComponent returns, so a failure during construction
                 // disposes the partly built form.
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -60,7 +60,7 @@ namespace LIBSDLL
         }
         public unsafe WHQPLvcb()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 m_pLibAcc = null;
@@ -70,11 +70,11 @@ namespace LIBSDLL
                 m_allElem = null;
                 m_grpNum = 0;
                 InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

@@ -67,7 +67,7 @@ namespace LIBSDLL
 		public unsafe WHQPSwitch(WHAccItem* pLibAcc)
 		{
 			m_pLibAcc = pLibAcc;
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				m_pHost = null;
@@ -76,11 +76,11 @@ namespace LIBSDLL
 				m_allElem = null;
 				m_grpNum = 0;
 				InitializeComponent();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -89,7 +89,7 @@ namespace LIBSDLL
 
 		public unsafe WHQPSwitch()
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				m_pLibAcc = null;
@@ -99,11 +99,11 @@ namespace LIBSDLL
 				m_allElem = null;
 				m_grpNum = 0;
 				InitializeComponent();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -88,16 +88,16 @@ namespace LIBSDLL
 		/// </summary>
 		public WTGDynCKT()
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				InitializeComponent();
 				InitializeVariables();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -122,16 +122,16 @@ namespace LIBSDLL
 		{
 			// If InitializeComponent throws, the flag stays false and the partly built form is
 			// disposed before the exception propagates.
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				this.InitializeComponent();
 				this.InitializeVariables();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -222,17 +222,17 @@ namespace LIBSDLL
 
         public WTGParams2()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 InitializeComponent();
                 InitializeVariables();
                 splitContainer1.SplitterDistance = Math.Max(splitContainer1.Panel1MinSize, splitContainer1.Height - 110);
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

@@ -75,16 +75,16 @@ namespace LIBSDLL
         {
             // Disposes the partly built form if InitializeComponent or InitializeVariables throws,
             // so its window handles are not leaked.
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 InitializeComponent();
                 InitializeVariables();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(disposing: true);
                 }
