@@ -368,8 +368,7 @@ namespace LIBSDLL
             this.InitPage();
             // With no rows there is nothing to pick, so Select is disabled; Cancel always stays
             // available.
-            bool flag = this.exDataGridView_Hvcb.RowCount > 0;
-            this.buttonOK.Enabled = flag;
+            this.buttonOK.Enabled = this.exDataGridView_Hvcb.RowCount > 0;
         }
 
         private void buttonHelp_Click(object sender, EventArgs e)

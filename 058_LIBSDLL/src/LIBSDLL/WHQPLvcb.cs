@@ -82,8 +82,7 @@ namespace LIBSDLL
         }
         private void DisposeComponents()
         {
-            bool flag = components != null;
-            if (flag)
+            if (components != null)
             {
                 components.Dispose();
             }
@@ -141,8 +140,7 @@ namespace LIBSDLL
             int result = 0;
             // Any result other than OK, including closing with the window's close box, is reported
             // as 2. Only the Select button, whose DialogResult is OK, yields 1.
-            bool flag = ShowDialog(target) != DialogResult.OK;
-            if (flag)
+            if (ShowDialog(target) != DialogResult.OK)
             {
                 result = 2;
             }
