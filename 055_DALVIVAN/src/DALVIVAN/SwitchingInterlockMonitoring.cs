@@ -136,15 +136,15 @@ namespace DALVIVAN
 		/// </summary>
 		protected void AddMany(List<object[]> value)
 		{
-			int num = value.Count;
+			int count = value.Count;
 			this.actionGrid.BeginInit();
 			// RowCount is set once to the list length so rows are created up front; SetRowValue
 			// ignores any index outside RowCount.
-			this.actionGrid.RowCount = num;
-            for (int i = 0; i < num; i++)
+			this.actionGrid.RowCount = count;
+            for (int i = 0; i < count; i++)
 			{
-                object[] ptr = value[i];
-				this.SetRowValue(i, ptr);
+                object[] rowValues = value[i];
+				this.SetRowValue(i, rowValues);
 			}
 			this.actionGrid.EndInit();
 		}
@@ -153,19 +153,19 @@ namespace DALVIVAN
 		{
 			if (index >= 0 && index < this.actionGrid.RowCount)
 			{
-				int num = 0;
+				int column = 0;
                 foreach (DataGridViewCell dataGridViewCell in this.actionGrid.Rows[index].Cells)
 				{
-					if (num < value.Length)
+					if (column < value.Length)
 					{
-						object obj = value[num];
+						object cellValue = value[column];
 						// The test uses ||, so it holds for every column index and every cell is
 						// written; only the value-array length limits what gets assigned.
-						if (num >= this.actIdColumn.Index || num <= this.actSwitchColumn.Index)
+						if (column >= this.actIdColumn.Index || column <= this.actSwitchColumn.Index)
 						{
-							dataGridViewCell.Value = obj;
+							dataGridViewCell.Value = cellValue;
 						}
-						num++;
+						column++;
 					}
 				}
 			}

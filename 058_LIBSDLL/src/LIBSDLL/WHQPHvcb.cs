@@ -118,13 +118,13 @@ namespace LIBSDLL
 
         protected unsafe int AddItem(CWHHvcbType* theType)
         {
-            int num;
+            int rowIndex;
             object[] values = this.ItemObjectFactory(theType);
-            num = this.exDataGridView_Hvcb.Rows.Add(values);
+            rowIndex = this.exDataGridView_Hvcb.Rows.Add(values);
             // The row keeps the raw native pointer in its Tag, so the record must outlive the
             // grid; the grid does not own or free it.
-            this.exDataGridView_Hvcb.Rows[num].Tag = new IntPtr((void*) theType);
-            return num;
+            this.exDataGridView_Hvcb.Rows[rowIndex].Tag = new IntPtr((void*) theType);
+            return rowIndex;
         }
 
         public unsafe void HookHost(CLibDialog* pHost)

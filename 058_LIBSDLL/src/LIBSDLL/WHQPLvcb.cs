@@ -108,12 +108,12 @@ namespace LIBSDLL
         protected unsafe int AddItem(CWHLvcbType* theType)
         {
             object[] values = this.ItemObjectFactory(theType);
-            int num = exDataGridView_Lvcb.Rows.Add(values);
+            int rowIndex = exDataGridView_Lvcb.Rows.Add(values);
             // The row keeps the native record pointer in its Tag. The record must outlive the grid
             // row that refers to it.
             IntPtr value = new IntPtr((void*)theType);
-            exDataGridView_Lvcb.Rows[num].Tag = value;
-            return num;
+            exDataGridView_Lvcb.Rows[rowIndex].Tag = value;
+            return rowIndex;
         }
         public unsafe void HookHost(CLibDialog* pHost)
         {
