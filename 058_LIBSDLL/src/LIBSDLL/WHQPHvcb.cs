@@ -104,15 +104,15 @@ namespace LIBSDLL
         protected unsafe object[] ItemObjectFactory(CWHHvcbType* other)
         {
             object[] values = new object[this.exDataGridView_Hvcb.ColumnCount];
-            values[(int) this.hvcb_id.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
-            values[(int) this.hvcb_type.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
-            values[(int) this.hvcb_mfr.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x20)));
-            values[(int) this.hvcb_model.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x24)));
-            values[(int) this.hvcb_kV.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x2c)));
-            values[(int) this.hvcb_intkA.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x30)));
-            values[(int) this.hvcb_kA_rms.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x34)));
-            values[(int) this.hvcb_kA_peak.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x38)));
-            values[(int) this.hvcb_amp.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 60)));
+            values[this.hvcb_id.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
+            values[this.hvcb_type.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
+            values[this.hvcb_mfr.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x20)));
+            values[this.hvcb_model.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x24)));
+            values[this.hvcb_kV.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x2c)));
+            values[this.hvcb_intkA.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x30)));
+            values[this.hvcb_kA_rms.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x34)));
+            values[this.hvcb_kA_peak.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x38)));
+            values[this.hvcb_amp.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 60)));
             return values;
         }
 

@@ -96,14 +96,14 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] dst = new object[(((DataGridView)this.exDataGridView_LineCfg).ColumnCount - 1 + 1)];
+                object[] dst = new object[(this.exDataGridView_LineCfg.ColumnCount - 1 + 1)];
                 // Each column's slot comes from its own Index, so the array follows the grid's
                 // column order even if columns are reordered; the array length is ColumnCount.
-                dst[((DataGridViewBand) this.linecfg_id).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0xc)));
-                dst[((DataGridViewBand) this.linecfg_type).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x40)));
-                dst[((DataGridViewBand) this.linecfg_phase).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x44)));
-                dst[((DataGridViewBand) this.linecfg_neutral).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x48)));
-                dst[((DataGridViewBand) this.linecfg_grounding).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x4c)));
+                dst[this.linecfg_id.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0xc)));
+                dst[this.linecfg_type.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x40)));
+                dst[this.linecfg_phase.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x44)));
+                dst[this.linecfg_neutral.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x48)));
+                dst[this.linecfg_grounding.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x4c)));
                 return dst;
             }
         }
@@ -111,13 +111,13 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] objArray1 = this.ItemObjectFactory((CWHLineCfgType*)theType);
+                object[] objArray1 = this.ItemObjectFactory(theType);
                 // Rows.Add returns the new row's index, which is used at once to attach the Tag.
-                int rowIndex = ((DataGridView)this.exDataGridView_LineCfg).Rows.Add(objArray1);
+                int rowIndex = this.exDataGridView_LineCfg.Rows.Add(objArray1);
                 // The row Tag holds the raw native pointer, so the object behind it must outlive
                 // the grid rows; nothing here owns or frees it.
                 IntPtr pWHLineCfgType = new IntPtr((void*) theType);
-                ((DataGridView)this.exDataGridView_LineCfg).Rows[rowIndex].Tag = pWHLineCfgType;
+                this.exDataGridView_LineCfg.Rows[rowIndex].Tag = pWHLineCfgType;
                 return rowIndex;
             }
         }
@@ -346,7 +346,7 @@ namespace LIBSDLL
                 this.InitPage();
                 // Select is enabled only when InitPage has added at least one row, so OK can never
                 // be pressed on an empty list.
-                this.buttonOK.Enabled = (byte) ((((DataGridView)this.exDataGridView_LineCfg).RowCount > 0) ? 1 : 0) != 0;
+                this.buttonOK.Enabled = (byte) ((this.exDataGridView_LineCfg.RowCount > 0) ? 1 : 0) != 0;
             }
         }
 

@@ -110,24 +110,24 @@ namespace LIBSDLL
         {
             // Each value is placed by its column's Index, not by field order, so reordering the
             // columns in the designer needs no change here.
-            object[] objArray = new object[((DataGridView)this.exDataGridView_LinePhase).ColumnCount];
-            objArray[this.linep_id.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
-            objArray[this.linep_source.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 32)));
-            objArray[this.linep_code.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 44)));
+            object[] objArray = new object[this.exDataGridView_LinePhase.ColumnCount];
+            objArray[this.linep_id.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
+            objArray[this.linep_source.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 32)));
+            objArray[this.linep_code.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 44)));
             // Size is read from offset 36 and Code from offset 44, so grid column order does not
             // follow the field offsets.
-            objArray[this.linep_size.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 36)));
-            objArray[this.linep_type.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
-            objArray[this.linep_freq.Index] = (object) new string(Module1.eoio((ATL.ja*) ((byte*) other + 48)));
+            objArray[this.linep_size.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 36)));
+            objArray[this.linep_type.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
+            objArray[this.linep_freq.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 48)));
             return objArray;
         }
 
         protected unsafe int AddItem(CWHLinePhaseType* theType)
         {
             object[] objArray = this.ItemObjectFactory(theType);
-            int rowIndex = ((DataGridView)this.exDataGridView_LinePhase).Rows.Add(objArray);
+            int rowIndex = this.exDataGridView_LinePhase.Rows.Add(objArray);
             IntPtr pWHLinePhaseType = new IntPtr((void*)theType);
-            ((DataGridView)this.exDataGridView_LinePhase).Rows[rowIndex].Tag = pWHLinePhaseType;
+            this.exDataGridView_LinePhase.Rows[rowIndex].Tag = pWHLinePhaseType;
             return rowIndex;
         }
 
@@ -161,7 +161,7 @@ namespace LIBSDLL
             // Maps the dialog result to 1 when the user confirmed with OK and to 2 for any other
             // close, including Cancel and the close box. The parent is wrapped from the int read
             // at offset 32 of the CWnd so the dialog stays modal over the native window.
-            return !(((Form)this).ShowDialog((IWin32Window)new LibDlgHostWindow(*(int*)((byte*)pParent + 32))) == DialogResult.OK) ? 2 : 1;
+            return !(this.ShowDialog(new LibDlgHostWindow(*(int*)((byte*)pParent + 32))) == DialogResult.OK) ? 2 : 1;
         }
 
         private void InitializeComponent()
@@ -186,16 +186,16 @@ namespace LIBSDLL
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.exDataGridView_LinePhase).BeginInit();
             this.SuspendLayout();
-            this.panel2.Controls.Add((Control)this.radioBtnAll);
-            this.panel2.Controls.Add((Control)this.radioBtnSingle);
-            this.panel2.Controls.Add((Control)this.labelGrpNum);
-            this.panel2.Controls.Add((Control)this.labelNum);
+            this.panel2.Controls.Add(this.radioBtnAll);
+            this.panel2.Controls.Add(this.radioBtnSingle);
+            this.panel2.Controls.Add(this.labelGrpNum);
+            this.panel2.Controls.Add(this.labelNum);
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(629, 77);
             this.panel2.TabIndex = 14;
-            ((ButtonBase)this.radioBtnAll).AutoSize = true;
+            this.radioBtnAll.AutoSize = true;
             this.radioBtnAll.Location = new System.Drawing.Point(141, 43);
             this.radioBtnAll.Name = "radioBtnAll";
             this.radioBtnAll.Size = new System.Drawing.Size(161, 17);
@@ -203,7 +203,7 @@ namespace LIBSDLL
             this.radioBtnAll.TabStop = true;
             this.radioBtnAll.Text = "For All Elements in the Group";
             this.radioBtnAll.UseVisualStyleBackColor = true;
-            ((ButtonBase)this.radioBtnSingle).AutoSize = true;
+            this.radioBtnSingle.AutoSize = true;
             this.radioBtnSingle.Location = new System.Drawing.Point(141, 20);
             this.radioBtnSingle.Name = "radioBtnSingle";
             this.radioBtnSingle.Size = new System.Drawing.Size(123, 17);
@@ -223,9 +223,9 @@ namespace LIBSDLL
             this.labelNum.Size = new System.Drawing.Size(13, 13);
             this.labelNum.TabIndex = 6;
             this.labelNum.Text = "0";
-            this.panel1.Controls.Add((Control)this.buttonCancel);
-            this.panel1.Controls.Add((Control)this.buttonOK);
-            this.panel1.Controls.Add((Control)this.buttonHelp);
+            this.panel1.Controls.Add(this.buttonCancel);
+            this.panel1.Controls.Add(this.buttonOK);
+            this.panel1.Controls.Add(this.buttonHelp);
             this.panel1.Dock = DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 275);
             this.panel1.Name = "panel1";
@@ -236,24 +236,24 @@ namespace LIBSDLL
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
             this.buttonCancel.TabIndex = 7;
-            this.buttonCancel.Tag = (object)"Close the window and discard all changes";
-            ((ButtonBase)this.buttonCancel).Text = "&Cancel";
+            this.buttonCancel.Tag = "Close the window and discard all changes";
+            this.buttonCancel.Text = "&Cancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonOK.DialogResult = DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(528, 24);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
             this.buttonOK.TabIndex = 6;
-            this.buttonOK.Tag = (object)"Close the window and save all changes";
-            ((ButtonBase)this.buttonOK).Text = "&Select";
+            this.buttonOK.Tag = "Close the window and save all changes";
+            this.buttonOK.Text = "&Select";
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             this.buttonHelp.Location = new System.Drawing.Point(340, 24);
             this.buttonHelp.Name = "buttonHelp";
             this.buttonHelp.Size = new System.Drawing.Size(75, 23);
             this.buttonHelp.TabIndex = 5;
-            this.buttonHelp.Tag = (object)"Click to activate the help file";
-            ((ButtonBase)this.buttonHelp).Text = "&Help";
+            this.buttonHelp.Tag = "Click to activate the help file";
+            this.buttonHelp.Text = "&Help";
             this.buttonHelp.UseVisualStyleBackColor = true;
             this.buttonHelp.Click += new EventHandler(this.buttonHelp_Click);
             this.exDataGridView_LinePhase.AllowUserToAddRows = false;
@@ -335,18 +335,18 @@ namespace LIBSDLL
             this.linep_freq.ReadOnly = true;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl)this.buttonCancel;
+            this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(629, 340);
-            this.Controls.Add((Control)this.exDataGridView_LinePhase);
-            this.Controls.Add((Control)this.panel1);
-            this.Controls.Add((Control)this.panel2);
+            this.Controls.Add(this.exDataGridView_LinePhase);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "WHQPLinePhase";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            ((Form)this).Text = "Warehouse Quick Pick - Line";
+            this.Text = "Warehouse Quick Pick - Line";
             this.Load += new EventHandler(this.WHQPLinePhase_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
@@ -366,7 +366,7 @@ namespace LIBSDLL
             this.InitPage();
             // Select stays disabled when InitPage added no rows, so OK can never be confirmed
             // against an empty grid.
-            this.buttonOK.Enabled = ((DataGridView)this.exDataGridView_LinePhase).RowCount > 0;
+            this.buttonOK.Enabled = this.exDataGridView_LinePhase.RowCount > 0;
         }
 
         private void buttonHelp_Click(object sender, EventArgs e)
