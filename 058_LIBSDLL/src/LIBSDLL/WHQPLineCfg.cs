@@ -96,7 +96,7 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] dst = new object[(this.exDataGridView_LineCfg.ColumnCount - 1 + 1)];
+                object[] dst = new object[this.exDataGridView_LineCfg.ColumnCount];
                 // Each column's slot comes from its own Index, so the array follows the grid's
                 // column order even if columns are reordered; the array length is ColumnCount.
                 dst[this.linecfg_id.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0xc)));
@@ -252,15 +252,13 @@ namespace LIBSDLL
             this.exDataGridView_LineCfg.MultiSelect = false;
             this.exDataGridView_LineCfg.Name = "exDataGridView_LineCfg";
             this.exDataGridView_LineCfg.ReadOnly = true;
-            ExDataGridView exDataGridView_LineCfg = this.exDataGridView_LineCfg;
-            exDataGridView_LineCfg.ReadOnlyColor = SystemColors.Control;
+            this.exDataGridView_LineCfg.ReadOnlyColor = SystemColors.Control;
             this.exDataGridView_LineCfg.RowHeadersVisible = false;
             this.exDataGridView_LineCfg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.exDataGridView_LineCfg.ShowRowNo = false;
             this.exDataGridView_LineCfg.Size = new Size(0x216, 0xe4);
             this.exDataGridView_LineCfg.TabIndex = 0x10;
-            ExDataGridView exDataGridView_LineCfg1 = this.exDataGridView_LineCfg;
-            exDataGridView_LineCfg1.VerifyColor = Color.Red;
+            this.exDataGridView_LineCfg.VerifyColor = Color.Red;
             this.linecfg_id.AllowNegative = false;
             this.linecfg_id.AllowText = true;
             this.linecfg_id.DecLen = 2;
@@ -346,7 +344,7 @@ namespace LIBSDLL
                 this.InitPage();
                 // Select is enabled only when InitPage has added at least one row, so OK can never
                 // be pressed on an empty list.
-                this.buttonOK.Enabled = (byte) ((this.exDataGridView_LineCfg.RowCount > 0) ? 1 : 0) != 0;
+                this.buttonOK.Enabled = this.exDataGridView_LineCfg.RowCount > 0;
             }
         }
 
