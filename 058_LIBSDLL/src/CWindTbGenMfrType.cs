@@ -10,13 +10,13 @@ using System.Runtime.InteropServices;
 [NativeCppClass]
 public partial struct CWindTbGenMfrType
 {
-	public static unsafe void MarshalCopy(CWindTbGenMfrType* A_0, CWindTbGenMfrType* A_1)
+	public static unsafe void MarshalCopy(CWindTbGenMfrType* destination, CWindTbGenMfrType* source)
 	{
-		Module1.erth(A_0, A_1);
+		Module1.erth(destination, source);
 	}
 
-	public static unsafe void MarshalDestroy(CWindTbGenMfrType* A_0)
+	public static unsafe void MarshalDestroy(CWindTbGenMfrType* target)
 	{
-		Module1.erti(A_0);
+		Module1.erti(target);
 	}
 }

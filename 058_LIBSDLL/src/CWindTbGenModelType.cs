@@ -10,13 +10,13 @@ using System.Runtime.InteropServices;
 [UnsafeValueType]
 public partial struct CWindTbGenModelType
 {
-	public static unsafe void MarshalCopy(CWindTbGenModelType* A_0, CWindTbGenModelType* A_1)
+	public static unsafe void MarshalCopy(CWindTbGenModelType* destination, CWindTbGenModelType* source)
 	{
-		Module1.ertk(A_0, A_1);
+		Module1.ertk(destination, source);
 	}
 
-	public static unsafe void MarshalDestroy(CWindTbGenModelType* A_0)
+	public static unsafe void MarshalDestroy(CWindTbGenModelType* target)
 	{
-		Module1.ertj(A_0);
+		Module1.ertj(target);
 	}
 }
