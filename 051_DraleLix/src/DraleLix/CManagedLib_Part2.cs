@@ -316,9 +316,8 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		LibAccTripSS* ptr = m_libAccTripSS;
 		if (ptr != null)
 		{
-			LibAccTripSS* ptr2 = ptr;
-			NativeLib.DestructLibAccTripSS(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripSS(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -601,9 +600,8 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 		LibAccTripEM* ptr = m_libAccTripEM;
 		if (ptr != null)
 		{
-			LibAccTripEM* ptr2 = ptr;
-			NativeLib.DestructLibAccTripEM(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripEM(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -805,9 +803,8 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		LibAccTripMCP* ptr = m_libAccTripMCP;
 		if (ptr != null)
 		{
-			LibAccTripMCP* ptr2 = ptr;
-			NativeLib.DestructLibAccTripMCP(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripMCP(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -1092,16 +1089,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		LibAccTripLVCBR* ptr = m_libAccTripLVCBR;
 		if (ptr != null)
 		{
-			LibAccTripLVCBR* ptr2 = ptr;
-			NativeLib.DestructLibAccTripLVCBR(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripLVCBR(ptr);
+			NativeLib.Delete(ptr);
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
-			CLvcbSCData* ptr4 = ptr3;
-			NativeLib.DestructLvcbSCData(ptr4);
-			NativeLib.Delete(ptr4);
+			NativeLib.DestructLvcbSCData(ptr3);
+			NativeLib.Delete(ptr3);
 		}
 	}
 
@@ -1110,16 +1105,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		LibAccTripLVCBR* ptr = m_libAccTripLVCBR;
 		if (ptr != null)
 		{
-			LibAccTripLVCBR* ptr2 = ptr;
-			NativeLib.DestructLibAccTripLVCBR(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripLVCBR(ptr);
+			NativeLib.Delete(ptr);
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
-			CLvcbSCData* ptr4 = ptr3;
-			NativeLib.DestructLvcbSCData(ptr4);
-			NativeLib.Delete(ptr4);
+			NativeLib.DestructLvcbSCData(ptr3);
+			NativeLib.Delete(ptr3);
 		}
 	}
 
