@@ -202,19 +202,19 @@ public class CSingleTonManagedLibAccTripTM : CManagedLibAccTripTM
 			s_singleTonManagedLibAccTripTM = new CSingleTonManagedLibAccTripTM();
 			// Memory is allocated raw and constructed in place; a null allocation leaves the
 			// accessor with no native object rather than throwing.
-			LibAccTripTM* ptr = (LibAccTripTM*)NativeLib.New(48u);
+			LibAccTripTM* memory = (LibAccTripTM*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripTM* ptr2;
+			LibAccTripTM* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripTM(ptr);
+					trip = NativeLib.ConstructLibAccTripTM(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -224,10 +224,10 @@ public class CSingleTonManagedLibAccTripTM : CManagedLibAccTripTM
 				// not leaked.
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripTM.m_libAccTripTM = ptr2;
+			s_singleTonManagedLibAccTripTM.m_libAccTripTM = trip;
 		}
 		return s_singleTonManagedLibAccTripTM;
 	}

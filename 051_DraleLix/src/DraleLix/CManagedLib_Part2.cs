@@ -330,19 +330,19 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		if (s_managedTripSS == null)
 		{
 			s_managedTripSS = new CManagedLibAccTripSS();
-			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
+			LibAccTripSS* memory = (LibAccTripSS*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripSS* ptr2;
+			LibAccTripSS* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
+					trip = NativeLib.ConstructLibAccTripSS(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -352,10 +352,10 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 				// nothing leaks.
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_managedTripSS.m_libAccTripSS = ptr2;
+			s_managedTripSS.m_libAccTripSS = trip;
 		}
 		return s_managedTripSS;
 	}
@@ -408,19 +408,19 @@ public class CSingleTonManagedLibAccTripSS : CManagedLibAccTripSS
 		if (s_singleTonManagedLibAccTripSS == null)
 		{
 			s_singleTonManagedLibAccTripSS = new CSingleTonManagedLibAccTripSS();
-			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
+			LibAccTripSS* memory = (LibAccTripSS*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripSS* ptr2;
+			LibAccTripSS* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
+					trip = NativeLib.ConstructLibAccTripSS(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -428,10 +428,10 @@ public class CSingleTonManagedLibAccTripSS : CManagedLibAccTripSS
 			{
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripSS.m_libAccTripSS = ptr2;
+			s_singleTonManagedLibAccTripSS.m_libAccTripSS = trip;
 		}
 		return s_singleTonManagedLibAccTripSS;
 	}
@@ -649,19 +649,19 @@ public class CSingleTonManagedLibAccTripEM : CManagedLibAccTripEM
 		if (s_singleTonManagedLibAccTripEM == null)
 		{
 			s_singleTonManagedLibAccTripEM = new CSingleTonManagedLibAccTripEM();
-			LibAccTripEM* ptr = (LibAccTripEM*)NativeLib.New(48u);
+			LibAccTripEM* memory = (LibAccTripEM*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripEM* ptr2;
+			LibAccTripEM* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripEM(ptr);
+					trip = NativeLib.ConstructLibAccTripEM(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -669,10 +669,10 @@ public class CSingleTonManagedLibAccTripEM : CManagedLibAccTripEM
 			{
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripEM.m_libAccTripEM = ptr2;
+			s_singleTonManagedLibAccTripEM.m_libAccTripEM = trip;
 		}
 		return s_singleTonManagedLibAccTripEM;
 	}
@@ -817,19 +817,19 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		if (s_managedTripMCP == null)
 		{
 			s_managedTripMCP = new CManagedLibAccTripMCP();
-			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
+			LibAccTripMCP* memory = (LibAccTripMCP*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripMCP* ptr2;
+			LibAccTripMCP* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
+					trip = NativeLib.ConstructLibAccTripMCP(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -837,10 +837,10 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 			{
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_managedTripMCP.m_libAccTripMCP = ptr2;
+			s_managedTripMCP.m_libAccTripMCP = trip;
 		}
 		return s_managedTripMCP;
 	}
@@ -893,19 +893,19 @@ public class CSingleTonManagedLibAccTripMCP : CManagedLibAccTripMCP
 		if (s_singleTonManagedLibAccTripMCP == null)
 		{
 			s_singleTonManagedLibAccTripMCP = new CSingleTonManagedLibAccTripMCP();
-			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
+			LibAccTripMCP* memory = (LibAccTripMCP*)NativeLib.New(48u);
 			bool constructed = false;
-			LibAccTripMCP* ptr2;
+			LibAccTripMCP* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
+					trip = NativeLib.ConstructLibAccTripMCP(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -913,10 +913,10 @@ public class CSingleTonManagedLibAccTripMCP : CManagedLibAccTripMCP
 			{
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripMCP.m_libAccTripMCP = ptr2;
+			s_singleTonManagedLibAccTripMCP.m_libAccTripMCP = trip;
 		}
 		return s_singleTonManagedLibAccTripMCP;
 	}
@@ -1171,19 +1171,19 @@ public class CSingleTonManagedLibAccLVCBR : CManagedLibAccLVCBR
 			s_singleTonManagedLibAccLVCBR = new CSingleTonManagedLibAccLVCBR();
 			// The breaker native object needs a larger block (244 bytes) than the trip objects (48
 			// bytes).
-			LibAccTripLVCBR* ptr = (LibAccTripLVCBR*)NativeLib.New(244u);
+			LibAccTripLVCBR* memory = (LibAccTripLVCBR*)NativeLib.New(244u);
 			bool constructed = false;
-			LibAccTripLVCBR* ptr2;
+			LibAccTripLVCBR* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripLVCBR(ptr);
+					trip = NativeLib.ConstructLibAccTripLVCBR(memory);
 					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					trip = null;
 					constructed = true;
 				}
 			}
@@ -1192,10 +1192,10 @@ public class CSingleTonManagedLibAccLVCBR : CManagedLibAccLVCBR
 				// Frees the raw block only if in-place construction threw.
 				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccLVCBR.m_libAccTripLVCBR = ptr2;
+			s_singleTonManagedLibAccLVCBR.m_libAccTripLVCBR = trip;
 		}
 		return s_singleTonManagedLibAccLVCBR;
 	}
