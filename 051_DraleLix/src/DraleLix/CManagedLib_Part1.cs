@@ -146,9 +146,8 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 		LibAccTripTM* ptr = m_libAccTripTM;
 		if (ptr != null)
 		{
-			LibAccTripTM* p = ptr;
-			NativeLib.DestructLibAccTripTM(p);
-			NativeLib.Delete(p);
+			NativeLib.DestructLibAccTripTM(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
