@@ -2665,16 +2665,14 @@ partial class InstrTable
         DataColumn orderby = new DataColumn("DoOrderBy", Type.GetType("System.String"));
         instrTable.Columns.Add(orderby);
 
-        string temp1 = ""; string temp2 = ""; string temp3 = ""; string temp4 = ""; string temp5 = ""; string temp6 = ""; string temp7 = ""; string temp8 = ""; string temp9 = "";
-
-        AddRowToTable("Categories", temp1, "C", temp2, 0, 0.0, temp3);
-        AddRowToTable("Customers", temp4, "C", temp5, 0, 0.0, temp6);
-        AddRowToTable("Employees", temp7, "C", temp8, 0, 0.0, temp9);
-        AddRowToTable("Order Details", "C", "S", temp9, 0, 0.0, temp9);
-        AddRowToTable("Orders", temp9, "C", temp9, 0, 0.0, temp9);
-        AddRowToTable("Products", temp9, "C", temp9, 0, 0.0, temp9);
-        AddRowToTable("Shippers", temp9, "C", temp9, 0, 0.0, temp9);
-        AddRowToTable("Suppliers", temp9, "C", temp9, 0, 0.0, temp9);
+        AddRowToTable("Categories", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Customers", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Employees", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Order Details", "C", "S", "", 0, 0.0, "");
+        AddRowToTable("Orders", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Products", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Shippers", "", "C", "", 0, 0.0, "");
+        AddRowToTable("Suppliers", "", "C", "", 0, 0.0, "");
         return true;
     }
 
