@@ -137,27 +137,27 @@ namespace LIBSDLL
 		{
 			// The array is indexed by each column's Index, not by field order, so reordering
 			// columns in the designer keeps values in the right cells.
-			object[] array = new object[((DataGridView)exDataGridView_Switch).ColumnCount];
-			array[((DataGridViewBand)switch_id).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 12)));
-			array[((DataGridViewBand)switch_type).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 44)));
-			array[((DataGridViewBand)switch_mfr).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 48)));
-			array[((DataGridViewBand)switch_model).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 52)));
-			array[((DataGridViewBand)switch_kV).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 56)));
+			object[] array = new object[exDataGridView_Switch.ColumnCount];
+			array[switch_id.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 12)));
+			array[switch_type.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 44)));
+			array[switch_mfr.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 48)));
+			array[switch_model.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 52)));
+			array[switch_kV.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 56)));
 			// Continuous current is read from offset 64 and the interrupting rating from 60, so
 			// the two are not in offset order; moving either line swaps the two columns.
-			array[((DataGridViewBand)switch_contAmp).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 64)));
-			array[((DataGridViewBand)switch_intkA).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 60)));
+			array[switch_contAmp.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 64)));
+			array[switch_intkA.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 60)));
 			return array;
 		}
 
 		protected unsafe int AddItem(CWHSwitchType* theType)
 		{
 			object[] value = ItemObjectFactory(theType);
-			int result = ((DataGridView)exDataGridView_Switch).Rows.Add(value);
+			int result = exDataGridView_Switch.Rows.Add(value);
 			// The row keeps the native item address in its Tag, so the item must outlive the grid
 			// rows.
 			IntPtr intPtr = new IntPtr((void*)theType);
-			((DataGridView)exDataGridView_Switch).Rows[result].Tag = (object)intPtr;
+			exDataGridView_Switch.Rows[result].Tag = intPtr;
 			return result;
 		}
 
@@ -362,7 +362,7 @@ namespace LIBSDLL
 			InitPage();
 			// Select stays disabled when InitPage loads no rows, so it can only be pressed when
 			// the grid has at least one row.
-			buttonOK.Enabled = ((DataGridView)exDataGridView_Switch).RowCount > 0;
+			buttonOK.Enabled = exDataGridView_Switch.RowCount > 0;
 		}
 
 		private void buttonHelp_Click(object sender, EventArgs e)
