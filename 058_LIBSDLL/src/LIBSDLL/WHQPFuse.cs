@@ -113,7 +113,7 @@ namespace LIBSDLL
             Container components = this.components;
             if (components != null)
             {
-                ((IDisposable) components).Dispose();
+                components.Dispose();
             }
         }
 

@@ -92,7 +92,7 @@ namespace LIBSDLL
         {
             if (this.components != null)
             {
-                ((IDisposable) this.components).Dispose();
+                this.components.Dispose();
             }
         }
 

@@ -85,7 +85,7 @@ namespace LIBSDLL
         {
             if (this.components != null)
             {
-                ((IDisposable)this.components).Dispose();
+                this.components.Dispose();
             }
         }
         /// <summary>

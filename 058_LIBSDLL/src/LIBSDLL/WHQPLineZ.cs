@@ -91,7 +91,7 @@ namespace LIBSDLL
 			{
 				if (components != null) 
 				{
-					((IDisposable)components).Dispose();
+					components.Dispose();
 				}
 			}
 		}
