@@ -75,7 +75,7 @@ namespace DALVIVAN
 
                         if (ContainColumn("DeviceType", tbl))
                         {
-                            string str = (string)System.Convert.ToString(tbl.Rows[i]["DeviceType"]);
+                            string str = System.Convert.ToString(tbl.Rows[i]["DeviceType"]);
                             SWITCH.DeviceType = str;
 
                             SWITCH.DeviceType = str.Trim();
@@ -90,7 +90,7 @@ namespace DALVIVAN
 
                         if (ContainColumn("FaultedBus", tbl))
                         {
-                            string str = (string)System.Convert.ToString(tbl.Rows[i]["FaultedBus"]);
+                            string str = System.Convert.ToString(tbl.Rows[i]["FaultedBus"]);
                             SWITCH.FaultedBus = str;
 
                             SWITCH.FaultedBus = str.Trim();
@@ -352,7 +352,7 @@ namespace DALVIVAN
                 {
                     if (ContainColumn("FaultedBus", tbl)) //查询是否存在FaludtedBus这一列
                     {
-                        id = (string)System.Convert.ToString(tbl.Rows[i]["FaultedBus"].ToString());
+                        id = System.Convert.ToString(tbl.Rows[i]["FaultedBus"].ToString());
                         id = id.Trim();
                         // A bus can appear on many device rows. Only the first row for each
                         // faulted bus sets its values.
