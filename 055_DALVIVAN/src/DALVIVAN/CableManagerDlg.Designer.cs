@@ -11,52 +11,52 @@ namespace DALVIVAN
         /// <returns>The <see cref="int"/></returns>
         public int GetAdjustedTabIndex(int colIndexWithOffset)
         {
-            int num = colIndexWithOffset;
+            int adjustedIndex = colIndexWithOffset;
             if (colIndexWithOffset <= 4)
-                num = colIndexWithOffset;
+                adjustedIndex = colIndexWithOffset;
             else if (colIndexWithOffset <= GridColumn011.Index)
-                num = colIndexWithOffset;
+                adjustedIndex = colIndexWithOffset;
             else if (colIndexWithOffset <= GridColumn025.Index)
-                num = colIndexWithOffset - GridColumn011.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn011.Index + 4;
             else if (colIndexWithOffset <= GridColumn043.Index)
-                num = colIndexWithOffset - GridColumn025.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn025.Index + 4;
             else if (colIndexWithOffset <= GridColumn051.Index)
-                num = colIndexWithOffset - GridColumn043.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn043.Index + 4;
             else if (colIndexWithOffset <= GridColumn067.Index)
-                num = colIndexWithOffset - GridColumn051.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn051.Index + 4;
             else if (colIndexWithOffset <= GridColumn079.Index)
-                num = colIndexWithOffset - GridColumn067.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn067.Index + 4;
             else if (colIndexWithOffset <= GridColumn093.Index)
-                num = colIndexWithOffset - GridColumn079.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn079.Index + 4;
             else if (colIndexWithOffset <= GridColumn105.Index)
-                num = colIndexWithOffset - GridColumn093.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn093.Index + 4;
             else if (colIndexWithOffset <= GridColumn119.Index)
-                num = colIndexWithOffset - GridColumn105.Index + 4;
+                adjustedIndex = colIndexWithOffset - GridColumn105.Index + 4;
             else if (colIndexWithOffset <= GridColumn130.Index)
-                num = colIndexWithOffset - GridColumn119.Index + 4;
-            return num;
+                adjustedIndex = colIndexWithOffset - GridColumn119.Index + 4;
+            return adjustedIndex;
         }
 
         public int GetAdjustedTabIndex(int colIndexWithOffset, int tabIndex, MelraTo.DataGridViewAutoFilterTextBoxColumn[] columns)
         {
-            int num = colIndexWithOffset;
+            int adjustedIndex = colIndexWithOffset;
             if (columns == null) return colIndexWithOffset;
             for (int index = 0; index < columns.Length; ++index)
             {
                 MelraTo.DataGridViewAutoFilterTextBoxColumn column = columns[index];
                 if (column.Index != colIndexWithOffset)
                     continue;
-                num = index + 6;
+                adjustedIndex = index + 6;
                 if (tabIndex == 6)
                 {
                     if (column.Index > this.GridColumn093.Index)
-                        num -= 1 + System.Array.IndexOf<MelraTo.DataGridViewAutoFilterTextBoxColumn>(columns, this.GridColumn093);
+                        adjustedIndex -= 1 + System.Array.IndexOf<MelraTo.DataGridViewAutoFilterTextBoxColumn>(columns, this.GridColumn093);
                 }
                 else if (tabIndex == 7 && column.Index > this.GridColumn119.Index)
-                    num -= 1 + System.Array.IndexOf<MelraTo.DataGridViewAutoFilterTextBoxColumn>(columns, this.GridColumn119);
+                    adjustedIndex -= 1 + System.Array.IndexOf<MelraTo.DataGridViewAutoFilterTextBoxColumn>(columns, this.GridColumn119);
                 break;
             }
-            return num;
+            return adjustedIndex;
         }
         public int GetdjustSheetIndex(int tabIndex, int colIndex)
         {
