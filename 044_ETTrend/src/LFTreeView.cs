@@ -418,9 +418,7 @@ namespace ETTrend
             // Drops everything up to and including the first underscore, so "A_B_C" gives "B_C".
             // With no underscore, IndexOf is -1, the start becomes 0 and the whole name is
             // returned.
-            string str = DCSTagName.Substring( DCSTagName.IndexOf( "_" ) + 1 );
-
-            return str;
+            return DCSTagName.Substring( DCSTagName.IndexOf( "_" ) + 1 );
         }
 
 

@@ -142,8 +142,7 @@ namespace DraleLix
 		{
 			get
 			{
-				float single = this.burdenField;
-				return single;
+				return this.burdenField;
 			}
 		}
 
@@ -151,8 +150,7 @@ namespace DraleLix
 		{
 			get
 			{
-				float single = this.descreteTripField;
-				return single;
+				return this.descreteTripField;
 			}
 		}
 

@@ -516,8 +516,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_raa);
-                return ret;
+                return Convert2Single(_raa);
             }
             set 
             {
@@ -532,8 +531,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rbb);
-                return ret;
+                return Convert2Single(_rbb);
             }
             set
             {
@@ -548,8 +546,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rcc);
-                return ret;
+                return Convert2Single(_rcc);
             }
             set
             {
@@ -564,8 +561,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rab);
-                return ret;
+                return Convert2Single(_rab);
             }
             set
             {
@@ -580,8 +576,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rbc);
-                return ret;
+                return Convert2Single(_rbc);
             }
             set
             {
@@ -596,8 +591,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rca);
-                return ret;
+                return Convert2Single(_rca);
             }
             set
             {
@@ -612,8 +606,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xaa);
-                return ret;
+                return Convert2Single(_xaa);
             }
             set
             {
@@ -628,8 +621,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xbb);
-                return ret;
+                return Convert2Single(_xbb);
             }
             set
             {
@@ -644,8 +636,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xcc);
-                return ret;
+                return Convert2Single(_xcc);
             }
             set
             {
@@ -660,8 +651,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xab);
-                return ret;
+                return Convert2Single(_xab);
             }
             set
             {
@@ -676,8 +666,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xbc);
-                return ret;
+                return Convert2Single(_xbc);
             }
             set
             {
@@ -692,8 +681,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xca);
-                return ret;
+                return Convert2Single(_xca);
             }
             set
             {
@@ -710,8 +698,7 @@ namespace LIBSDLL
             {
                 // The Y getters and setters pass true to Convert2Single and Convert2Double, which
                 // the R and X properties do not. Keep that argument when adding admittance rows.
-                float ret = Convert2Single(_yaa, true);
-                return ret;
+                return Convert2Single(_yaa, true);
             }
             set
             {
@@ -726,8 +713,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_ybb, true);
-                return ret;
+                return Convert2Single(_ybb, true);
             }
             set
             {
@@ -742,8 +728,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_ycc, true);
-                return ret;
+                return Convert2Single(_ycc, true);
             }
             set
             {
@@ -758,8 +743,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_yab, true);
-                return ret;
+                return Convert2Single(_yab, true);
             }
             set
             {
@@ -774,8 +758,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_ybc, true);
-                return ret;
+                return Convert2Single(_ybc, true);
             }
             set
             {
@@ -790,8 +773,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_yca, true);
-                return ret;
+                return Convert2Single(_yca, true);
             }
             set
             {
@@ -808,8 +790,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_raa);
-                return ret;
+                return Convert2Single(_raa);
             }
             set
             {
@@ -823,8 +804,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rbb);
-                return ret;
+                return Convert2Single(_rbb);
             }
             set
             {
@@ -838,8 +818,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_rab);
-                return ret;
+                return Convert2Single(_rab);
             }
             set
             {
@@ -853,8 +832,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xaa);
-                return ret;
+                return Convert2Single(_xaa);
             }
             set
             {
@@ -868,8 +846,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xbb);
-                return ret;
+                return Convert2Single(_xbb);
             }
             set
             {
@@ -883,8 +860,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xab);
-                return ret;
+                return Convert2Single(_xab);
             }
             set
             {
@@ -898,8 +874,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_yaa, true);
-                return ret;
+                return Convert2Single(_yaa, true);
             }
             set
             {
@@ -913,8 +888,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_ybb, true);
-                return ret;
+                return Convert2Single(_ybb, true);
             }
             set
             {
@@ -928,8 +902,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_yab, true);
-                return ret;
+                return Convert2Single(_yab, true);
             }
             set
             {
@@ -947,8 +920,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_raa);
-                return ret;
+                return Convert2Single(_raa);
             }
             set
             {
@@ -962,8 +934,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_xaa);
-                return ret;
+                return Convert2Single(_xaa);
             }
             set
             {
@@ -977,8 +948,7 @@ namespace LIBSDLL
         {
             get
             {
-                float ret = Convert2Single(_yaa, true);
-                return ret;
+                return Convert2Single(_yaa, true);
             }
             set
             {
