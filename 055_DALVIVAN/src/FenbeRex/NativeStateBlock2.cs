@@ -36,23 +36,23 @@ namespace FenbeRex
 
 			unsafe public void RaiseCellMouseDown(Object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 			{
-				NativeStateBlock2* obj = m_p_native_target;
-				if (obj == null)
+				NativeStateBlock2* target = m_p_native_target;
+				if (target == null)
 				{
 					// Raised when an event arrives after Detach or before a target was set.
 					throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 				}
-				Module1.Sender_Manage(obj, sender, e);
+				Module1.Sender_Manage(target, sender, e);
 			}
 
 			unsafe public void RaiseCellMouseUp(Object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 			{
-				NativeStateBlock2* obj = m_p_native_target;
-				if (obj == null)
+				NativeStateBlock2* target = m_p_native_target;
+				if (target == null)
 				{
 					throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
 				}
-				Module1.AllReportsColCellClick(obj, sender, e);
+				Module1.AllReportsColCellClick(target, sender, e);
 			}
 
 		}
