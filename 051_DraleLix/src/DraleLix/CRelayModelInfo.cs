@@ -26,13 +26,13 @@ namespace DraleLix
 			this.issueDate = DateTime.Now;
 			// One shared empty string starts every text field, so no text property returns null
 			// unless a caller assigns null.
-			string str1 = "";
-			this.webLink = str1;
-			this.catalog = str1;
-			this.description = str1;
-			this.reference = str1;
-			this.application = str1;
-			this.brand = str1;
+			string empty = "";
+			this.webLink = empty;
+			this.catalog = empty;
+			this.description = empty;
+			this.reference = empty;
+			this.application = empty;
+			this.brand = empty;
 		}
 
 		public virtual byte CTInputs
