@@ -111,9 +111,9 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] objArray1 = this.ItemObjectFactory(theType);
+                object[] values = this.ItemObjectFactory(theType);
                 // Rows.Add returns the new row's index, which is used at once to attach the Tag.
-                int rowIndex = this.exDataGridView_LineCfg.Rows.Add(objArray1);
+                int rowIndex = this.exDataGridView_LineCfg.Rows.Add(values);
                 // The row Tag holds the raw native pointer, so the object behind it must outlive
                 // the grid rows; nothing here owns or frees it.
                 IntPtr pWHLineCfgType = new IntPtr((void*) theType);
