@@ -43,7 +43,7 @@ namespace LIBSDLL
         public unsafe WHQPHvcb(WHAccItem* pLibAcc)
         {
             this.m_pLibAcc = pLibAcc;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pHost = null;
@@ -52,13 +52,13 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built form is disposed here, because
                 // the caller never receives a reference it could dispose.
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -67,7 +67,7 @@ namespace LIBSDLL
 
         public unsafe WHQPHvcb()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_pLibAcc = null;
@@ -77,11 +77,11 @@ namespace LIBSDLL
                 this.m_allElem = null;
                 this.m_grpNum = 0;
                 this.InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -92,7 +92,7 @@ namespace LIBSDLL
         {
             if (this.components != null)
             {
-                ((IDisposable) this.components).Dispose();
+                this.components.Dispose();
             }
         }
 
@@ -104,27 +104,27 @@ namespace LIBSDLL
         protected unsafe object[] ItemObjectFactory(CWHHvcbType* other)
         {
             object[] values = new object[this.exDataGridView_Hvcb.ColumnCount];
-            values[(int) this.hvcb_id.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
-            values[(int) this.hvcb_type.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
-            values[(int) this.hvcb_mfr.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x20)));
-            values[(int) this.hvcb_model.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x24)));
-            values[(int) this.hvcb_kV.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x2c)));
-            values[(int) this.hvcb_intkA.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x30)));
-            values[(int) this.hvcb_kA_rms.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x34)));
-            values[(int) this.hvcb_kA_peak.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x38)));
-            values[(int) this.hvcb_amp.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 60)));
+            values[this.hvcb_id.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 12)));
+            values[this.hvcb_type.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 40)));
+            values[this.hvcb_mfr.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x20)));
+            values[this.hvcb_model.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x24)));
+            values[this.hvcb_kV.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x2c)));
+            values[this.hvcb_intkA.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x30)));
+            values[this.hvcb_kA_rms.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x34)));
+            values[this.hvcb_kA_peak.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 0x38)));
+            values[this.hvcb_amp.Index] = new string(Module1.eoio((ATL.ja*) ((byte*) other + 60)));
             return values;
         }
 
         protected unsafe int AddItem(CWHHvcbType* theType)
         {
-            int num;
+            int rowIndex;
             object[] values = this.ItemObjectFactory(theType);
-            num = this.exDataGridView_Hvcb.Rows.Add(values);
+            rowIndex = this.exDataGridView_Hvcb.Rows.Add(values);
             // The row keeps the raw native pointer in its Tag, so the record must outlive the
             // grid; the grid does not own or free it.
-            this.exDataGridView_Hvcb.Rows[num].Tag = new IntPtr((void*) theType);
-            return num;
+            this.exDataGridView_Hvcb.Rows[rowIndex].Tag = new IntPtr((void*) theType);
+            return rowIndex;
         }
 
         public unsafe void HookHost(CLibDialog* pHost)
@@ -368,8 +368,7 @@ namespace LIBSDLL
             this.InitPage();
             // With no rows there is nothing to pick, so Select is disabled; Cancel always stays
             // available.
-            bool flag = this.exDataGridView_Hvcb.RowCount > 0;
-            this.buttonOK.Enabled = flag;
+            this.buttonOK.Enabled = this.exDataGridView_Hvcb.RowCount > 0;
         }
 
         private void buttonHelp_Click(object sender, EventArgs e)
@@ -377,12 +376,12 @@ namespace LIBSDLL
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Managed components are released only on an explicit dispose; the finalizer path goes
             // straight to the base class. The finally block ensures the base dispose still runs if
             // a component throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -85,7 +85,7 @@ namespace LIBSDLL
         {
             if (this.components != null)
             {
-                ((IDisposable)this.components).Dispose();
+                this.components.Dispose();
             }
         }
         /// <summary>
@@ -96,14 +96,14 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] dst = new object[(((DataGridView)this.exDataGridView_LineCfg).ColumnCount - 1 + 1)];
+                object[] dst = new object[this.exDataGridView_LineCfg.ColumnCount];
                 // Each column's slot comes from its own Index, so the array follows the grid's
                 // column order even if columns are reordered; the array length is ColumnCount.
-                dst[((DataGridViewBand) this.linecfg_id).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0xc)));
-                dst[((DataGridViewBand) this.linecfg_type).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x40)));
-                dst[((DataGridViewBand) this.linecfg_phase).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x44)));
-                dst[((DataGridViewBand) this.linecfg_neutral).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x48)));
-                dst[((DataGridViewBand) this.linecfg_grounding).Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x4c)));
+                dst[this.linecfg_id.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0xc)));
+                dst[this.linecfg_type.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x40)));
+                dst[this.linecfg_phase.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x44)));
+                dst[this.linecfg_neutral.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x48)));
+                dst[this.linecfg_grounding.Index] = new string(Module1.eoio((ATL.ja*)((byte*)other + 0x4c)));
                 return dst;
             }
         }
@@ -111,14 +111,14 @@ namespace LIBSDLL
         {
             checked
             {
-                object[] objArray1 = this.ItemObjectFactory((CWHLineCfgType*)theType);
+                object[] values = this.ItemObjectFactory(theType);
                 // Rows.Add returns the new row's index, which is used at once to attach the Tag.
-                int local1 = ((DataGridView)this.exDataGridView_LineCfg).Rows.Add(objArray1);
+                int rowIndex = this.exDataGridView_LineCfg.Rows.Add(values);
                 // The row Tag holds the raw native pointer, so the object behind it must outlive
                 // the grid rows; nothing here owns or frees it.
                 IntPtr pWHLineCfgType = new IntPtr((void*) theType);
-                ((DataGridView)this.exDataGridView_LineCfg).Rows[local1].Tag = pWHLineCfgType;
-                return local1;
+                this.exDataGridView_LineCfg.Rows[rowIndex].Tag = pWHLineCfgType;
+                return rowIndex;
             }
         }
         public void HookHost(CLibDialog* pHost)
@@ -252,15 +252,13 @@ namespace LIBSDLL
             this.exDataGridView_LineCfg.MultiSelect = false;
             this.exDataGridView_LineCfg.Name = "exDataGridView_LineCfg";
             this.exDataGridView_LineCfg.ReadOnly = true;
-            ExDataGridView exDataGridView_LineCfg = this.exDataGridView_LineCfg;
-            exDataGridView_LineCfg.ReadOnlyColor = SystemColors.Control;
+            this.exDataGridView_LineCfg.ReadOnlyColor = SystemColors.Control;
             this.exDataGridView_LineCfg.RowHeadersVisible = false;
             this.exDataGridView_LineCfg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.exDataGridView_LineCfg.ShowRowNo = false;
             this.exDataGridView_LineCfg.Size = new Size(0x216, 0xe4);
             this.exDataGridView_LineCfg.TabIndex = 0x10;
-            ExDataGridView exDataGridView_LineCfg1 = this.exDataGridView_LineCfg;
-            exDataGridView_LineCfg1.VerifyColor = Color.Red;
+            this.exDataGridView_LineCfg.VerifyColor = Color.Red;
             this.linecfg_id.AllowNegative = false;
             this.linecfg_id.AllowText = true;
             this.linecfg_id.DecLen = 2;
@@ -346,7 +344,7 @@ namespace LIBSDLL
                 this.InitPage();
                 // Select is enabled only when InitPage has added at least one row, so OK can never
                 // be pressed on an empty list.
-                this.buttonOK.Enabled = (byte) ((((DataGridView)this.exDataGridView_LineCfg).RowCount > 0) ? 1 : 0) != 0;
+                this.buttonOK.Enabled = this.exDataGridView_LineCfg.RowCount > 0;
             }
         }
 

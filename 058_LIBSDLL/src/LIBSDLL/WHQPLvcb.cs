@@ -37,7 +37,7 @@ namespace LIBSDLL
         public unsafe WHQPLvcb(WHAccItem* pLibAcc)
         {
             m_pLibAcc = pLibAcc;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 m_pHost = null;
@@ -48,11 +48,11 @@ namespace LIBSDLL
                 InitializeComponent();
                 // Set only after InitializeComponent returns, so a failure during construction
                 // disposes the partly built form.
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -60,7 +60,7 @@ namespace LIBSDLL
         }
         public unsafe WHQPLvcb()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 m_pLibAcc = null;
@@ -70,11 +70,11 @@ namespace LIBSDLL
                 m_allElem = null;
                 m_grpNum = 0;
                 InitializeComponent();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -82,8 +82,7 @@ namespace LIBSDLL
         }
         private void DisposeComponents()
         {
-            bool flag = components != null;
-            if (flag)
+            if (components != null)
             {
                 components.Dispose();
             }
@@ -109,12 +108,12 @@ namespace LIBSDLL
         protected unsafe int AddItem(CWHLvcbType* theType)
         {
             object[] values = this.ItemObjectFactory(theType);
-            int num = exDataGridView_Lvcb.Rows.Add(values);
+            int rowIndex = exDataGridView_Lvcb.Rows.Add(values);
             // The row keeps the native record pointer in its Tag. The record must outlive the grid
             // row that refers to it.
             IntPtr value = new IntPtr((void*)theType);
-            exDataGridView_Lvcb.Rows[num].Tag = value;
-            return num;
+            exDataGridView_Lvcb.Rows[rowIndex].Tag = value;
+            return rowIndex;
         }
         public unsafe void HookHost(CLibDialog* pHost)
         {
@@ -141,8 +140,7 @@ namespace LIBSDLL
             int result = 0;
             // Any result other than OK, including closing with the window's close box, is reported
             // as 2. Only the Select button, whose DialogResult is OK, yields 1.
-            bool flag = ShowDialog(target) != DialogResult.OK;
-            if (flag)
+            if (ShowDialog(target) != DialogResult.OK)
             {
                 result = 2;
             }
@@ -406,9 +404,9 @@ namespace LIBSDLL
         {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

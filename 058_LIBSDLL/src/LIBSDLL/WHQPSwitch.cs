@@ -67,7 +67,7 @@ namespace LIBSDLL
 		public unsafe WHQPSwitch(WHAccItem* pLibAcc)
 		{
 			m_pLibAcc = pLibAcc;
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				m_pHost = null;
@@ -76,11 +76,11 @@ namespace LIBSDLL
 				m_allElem = null;
 				m_grpNum = 0;
 				InitializeComponent();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -89,7 +89,7 @@ namespace LIBSDLL
 
 		public unsafe WHQPSwitch()
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				m_pLibAcc = null;
@@ -99,11 +99,11 @@ namespace LIBSDLL
 				m_allElem = null;
 				m_grpNum = 0;
 				InitializeComponent();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -137,27 +137,27 @@ namespace LIBSDLL
 		{
 			// The array is indexed by each column's Index, not by field order, so reordering
 			// columns in the designer keeps values in the right cells.
-			object[] array = new object[((DataGridView)exDataGridView_Switch).ColumnCount];
-			array[((DataGridViewBand)switch_id).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 12)));
-			array[((DataGridViewBand)switch_type).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 44)));
-			array[((DataGridViewBand)switch_mfr).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 48)));
-			array[((DataGridViewBand)switch_model).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 52)));
-			array[((DataGridViewBand)switch_kV).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 56)));
+			object[] array = new object[exDataGridView_Switch.ColumnCount];
+			array[switch_id.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 12)));
+			array[switch_type.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 44)));
+			array[switch_mfr.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 48)));
+			array[switch_model.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 52)));
+			array[switch_kV.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 56)));
 			// Continuous current is read from offset 64 and the interrupting rating from 60, so
 			// the two are not in offset order; moving either line swaps the two columns.
-			array[((DataGridViewBand)switch_contAmp).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 64)));
-			array[((DataGridViewBand)switch_intkA).Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 60)));
+			array[switch_contAmp.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 64)));
+			array[switch_intkA.Index] = new string(Module1.GetStringBuffer((ja*)((byte*)other + 60)));
 			return array;
 		}
 
 		protected unsafe int AddItem(CWHSwitchType* theType)
 		{
 			object[] value = ItemObjectFactory(theType);
-			int result = ((DataGridView)exDataGridView_Switch).Rows.Add(value);
+			int result = exDataGridView_Switch.Rows.Add(value);
 			// The row keeps the native item address in its Tag, so the item must outlive the grid
 			// rows.
 			IntPtr intPtr = new IntPtr((void*)theType);
-			((DataGridView)exDataGridView_Switch).Rows[result].Tag = (object)intPtr;
+			exDataGridView_Switch.Rows[result].Tag = intPtr;
 			return result;
 		}
 
@@ -270,73 +270,73 @@ namespace LIBSDLL
             switch_id.AllowNegative = false;
 			switch_id.AllowText = true;
 			switch_id.DecLen = 2;
-			((DataGridViewColumn)switch_id).HeaderText = "Warehouse ID";
+			switch_id.HeaderText = "Warehouse ID";
 			switch_id.IntegerOnly = false;
 			switch_id.MaxValue = 999.99f;
 			switch_id.MinValue = 0f;
 			switch_id.MumericalGroup = false;
-			((DataGridViewColumn)switch_id).Name = "switch_id";
-			((DataGridViewColumn)switch_id).ReadOnly = true;
+			switch_id.Name = "switch_id";
+			switch_id.ReadOnly = true;
 			switch_type.AllowNegative = false;
 			switch_type.AllowText = true;
 			switch_type.DecLen = 2;
-			((DataGridViewColumn)switch_type).HeaderText = "Type";
+			switch_type.HeaderText = "Type";
 			switch_type.IntegerOnly = false;
 			switch_type.MaxValue = 999.99f;
 			switch_type.MinValue = 0f;
 			switch_type.MumericalGroup = false;
-			((DataGridViewColumn)switch_type).Name = "switch_type";
-			((DataGridViewColumn)switch_type).ReadOnly = true;
+			switch_type.Name = "switch_type";
+			switch_type.ReadOnly = true;
 			switch_mfr.AllowNegative = false;
 			switch_mfr.AllowText = true;
 			switch_mfr.DecLen = 2;
-			((DataGridViewColumn)switch_mfr).HeaderText = "Manufacturer";
+			switch_mfr.HeaderText = "Manufacturer";
 			switch_mfr.IntegerOnly = false;
 			switch_mfr.MaxValue = 999.99f;
 			switch_mfr.MinValue = 0f;
 			switch_mfr.MumericalGroup = false;
-			((DataGridViewColumn)switch_mfr).Name = "switch_mfr";
-			((DataGridViewColumn)switch_mfr).ReadOnly = true;
+			switch_mfr.Name = "switch_mfr";
+			switch_mfr.ReadOnly = true;
 			switch_model.AllowNegative = false;
 			switch_model.AllowText = true;
 			switch_model.DecLen = 2;
-			((DataGridViewColumn)switch_model).HeaderText = "Model";
+			switch_model.HeaderText = "Model";
 			switch_model.IntegerOnly = false;
 			switch_model.MaxValue = 999.99f;
 			switch_model.MinValue = 0f;
 			switch_model.MumericalGroup = false;
-			((DataGridViewColumn)switch_model).Name = "switch_model";
-			((DataGridViewColumn)switch_model).ReadOnly = true;
+			switch_model.Name = "switch_model";
+			switch_model.ReadOnly = true;
 			switch_kV.AllowNegative = false;
 			switch_kV.AllowText = true;
 			switch_kV.DecLen = 2;
-			((DataGridViewColumn)switch_kV).HeaderText = "kV";
+			switch_kV.HeaderText = "kV";
 			switch_kV.IntegerOnly = false;
 			switch_kV.MaxValue = 999.99f;
 			switch_kV.MinValue = 0f;
 			switch_kV.MumericalGroup = false;
-			((DataGridViewColumn)switch_kV).Name = "switch_kV";
-			((DataGridViewColumn)switch_kV).ReadOnly = true;
+			switch_kV.Name = "switch_kV";
+			switch_kV.ReadOnly = true;
 			switch_contAmp.AllowNegative = false;
 			switch_contAmp.AllowText = true;
 			switch_contAmp.DecLen = 2;
-			((DataGridViewColumn)switch_contAmp).HeaderText = "Cont. Amp";
+			switch_contAmp.HeaderText = "Cont. Amp";
 			switch_contAmp.IntegerOnly = false;
 			switch_contAmp.MaxValue = 999.99f;
 			switch_contAmp.MinValue = 0f;
 			switch_contAmp.MumericalGroup = false;
-			((DataGridViewColumn)switch_contAmp).Name = "switch_contAmp";
-			((DataGridViewColumn)switch_contAmp).ReadOnly = true;
+			switch_contAmp.Name = "switch_contAmp";
+			switch_contAmp.ReadOnly = true;
 			switch_intkA.AllowNegative = false;
 			switch_intkA.AllowText = true;
 			switch_intkA.DecLen = 2;
-			((DataGridViewColumn)switch_intkA).HeaderText = "Inter/Break kA";
+			switch_intkA.HeaderText = "Inter/Break kA";
 			switch_intkA.IntegerOnly = false;
 			switch_intkA.MaxValue = 999.99f;
 			switch_intkA.MinValue = 0f;
 			switch_intkA.MumericalGroup = false;
-			((DataGridViewColumn)switch_intkA).Name = "switch_intkA";
-			((DataGridViewColumn)switch_intkA).ReadOnly = true;
+			switch_intkA.Name = "switch_intkA";
+			switch_intkA.ReadOnly = true;
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			CancelButton = buttonCancel;
@@ -362,7 +362,7 @@ namespace LIBSDLL
 			InitPage();
 			// Select stays disabled when InitPage loads no rows, so it can only be pressed when
 			// the grid has at least one row.
-			buttonOK.Enabled = ((DataGridView)exDataGridView_Switch).RowCount > 0;
+			buttonOK.Enabled = exDataGridView_Switch.RowCount > 0;
 		}
 
 		private void buttonHelp_Click(object sender, EventArgs e)

@@ -88,16 +88,16 @@ namespace LIBSDLL
 		/// </summary>
 		public WTGDynCKT()
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				InitializeComponent();
 				InitializeVariables();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -405,9 +405,9 @@ namespace LIBSDLL
 		/// disposal always runs.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

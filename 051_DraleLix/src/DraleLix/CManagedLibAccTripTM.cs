@@ -115,7 +115,7 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 	public unsafe CManagedLibAccTripTM()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripTM = null;
@@ -124,13 +124,13 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 			m_ampsUnit = AmpsUnits.NotDefined;
 			m_thermal = null;
 			m_magnetic = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
 			// The flag is still false only if an assignment above threw; the base part is then
 			// disposed at once, since the caller never receives a reference to dispose.
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -146,9 +146,8 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 		LibAccTripTM* ptr = m_libAccTripTM;
 		if (ptr != null)
 		{
-			LibAccTripTM* p = ptr;
-			NativeLib.DestructLibAccTripTM(p);
-			NativeLib.Delete(p);
+			NativeLib.DestructLibAccTripTM(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -202,32 +201,32 @@ public class CSingleTonManagedLibAccTripTM : CManagedLibAccTripTM
 			s_singleTonManagedLibAccTripTM = new CSingleTonManagedLibAccTripTM();
 			// Memory is allocated raw and constructed in place; a null allocation leaves the
 			// accessor with no native object rather than throwing.
-			LibAccTripTM* ptr = (LibAccTripTM*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripTM* ptr2;
+			LibAccTripTM* memory = (LibAccTripTM*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripTM* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripTM(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripTM(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Frees the raw block only when construction threw, so a partly built object is
 				// not leaked.
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripTM.m_libAccTripTM = ptr2;
+			s_singleTonManagedLibAccTripTM.m_libAccTripTM = trip;
 		}
 		return s_singleTonManagedLibAccTripTM;
 	}

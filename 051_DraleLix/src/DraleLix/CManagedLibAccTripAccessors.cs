@@ -284,7 +284,7 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 	public unsafe CManagedLibAccTripSS()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripSS = null;
@@ -297,11 +297,11 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 			m_shortTime = null;
 			m_instantaneous = null;
 			m_ground = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -316,9 +316,8 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		LibAccTripSS* ptr = m_libAccTripSS;
 		if (ptr != null)
 		{
-			LibAccTripSS* ptr2 = ptr;
-			NativeLib.DestructLibAccTripSS(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripSS(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -331,32 +330,32 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		if (s_managedTripSS == null)
 		{
 			s_managedTripSS = new CManagedLibAccTripSS();
-			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripSS* ptr2;
+			LibAccTripSS* memory = (LibAccTripSS*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripSS* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripSS(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Only a throwing constructor reaches this branch, and the raw block is freed so
 				// nothing leaks.
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_managedTripSS.m_libAccTripSS = ptr2;
+			s_managedTripSS.m_libAccTripSS = trip;
 		}
 		return s_managedTripSS;
 	}
@@ -409,30 +408,30 @@ public class CSingleTonManagedLibAccTripSS : CManagedLibAccTripSS
 		if (s_singleTonManagedLibAccTripSS == null)
 		{
 			s_singleTonManagedLibAccTripSS = new CSingleTonManagedLibAccTripSS();
-			LibAccTripSS* ptr = (LibAccTripSS*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripSS* ptr2;
+			LibAccTripSS* memory = (LibAccTripSS*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripSS* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripSS(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripSS(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripSS.m_libAccTripSS = ptr2;
+			s_singleTonManagedLibAccTripSS.m_libAccTripSS = trip;
 		}
 		return s_singleTonManagedLibAccTripSS;
 	}
@@ -576,7 +575,7 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 	public unsafe CManagedLibAccTripEM()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripEM = null;
@@ -585,11 +584,11 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 			m_longTime = null;
 			m_shortTime = null;
 			m_instantaneous = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -601,9 +600,8 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 		LibAccTripEM* ptr = m_libAccTripEM;
 		if (ptr != null)
 		{
-			LibAccTripEM* ptr2 = ptr;
-			NativeLib.DestructLibAccTripEM(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripEM(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -651,30 +649,30 @@ public class CSingleTonManagedLibAccTripEM : CManagedLibAccTripEM
 		if (s_singleTonManagedLibAccTripEM == null)
 		{
 			s_singleTonManagedLibAccTripEM = new CSingleTonManagedLibAccTripEM();
-			LibAccTripEM* ptr = (LibAccTripEM*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripEM* ptr2;
+			LibAccTripEM* memory = (LibAccTripEM*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripEM* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripEM(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripEM(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripEM.m_libAccTripEM = ptr2;
+			s_singleTonManagedLibAccTripEM.m_libAccTripEM = trip;
 		}
 		return s_singleTonManagedLibAccTripEM;
 	}
@@ -782,18 +780,18 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 	public unsafe CManagedLibAccTripMCP()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripMCP = null;
 			m_tripID = "";
 			m_amp = -1f;
 			m_instantaneous = null;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -805,9 +803,8 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		LibAccTripMCP* ptr = m_libAccTripMCP;
 		if (ptr != null)
 		{
-			LibAccTripMCP* ptr2 = ptr;
-			NativeLib.DestructLibAccTripMCP(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripMCP(ptr);
+			NativeLib.Delete(ptr);
 		}
 	}
 
@@ -820,30 +817,30 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		if (s_managedTripMCP == null)
 		{
 			s_managedTripMCP = new CManagedLibAccTripMCP();
-			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripMCP* ptr2;
+			LibAccTripMCP* memory = (LibAccTripMCP*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripMCP* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripMCP(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_managedTripMCP.m_libAccTripMCP = ptr2;
+			s_managedTripMCP.m_libAccTripMCP = trip;
 		}
 		return s_managedTripMCP;
 	}
@@ -896,30 +893,30 @@ public class CSingleTonManagedLibAccTripMCP : CManagedLibAccTripMCP
 		if (s_singleTonManagedLibAccTripMCP == null)
 		{
 			s_singleTonManagedLibAccTripMCP = new CSingleTonManagedLibAccTripMCP();
-			LibAccTripMCP* ptr = (LibAccTripMCP*)NativeLib.New(48u);
-			bool flag = false;
-			LibAccTripMCP* ptr2;
+			LibAccTripMCP* memory = (LibAccTripMCP*)NativeLib.New(48u);
+			bool constructed = false;
+			LibAccTripMCP* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripMCP(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripMCP(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccTripMCP.m_libAccTripMCP = ptr2;
+			s_singleTonManagedLibAccTripMCP.m_libAccTripMCP = trip;
 		}
 		return s_singleTonManagedLibAccTripMCP;
 	}
@@ -1062,7 +1059,7 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 	public unsafe CManagedLibAccLVCBR()
 		: base()
 	{
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			m_libAccTripLVCBR = null;
@@ -1072,11 +1069,11 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 			m_modelInfo = null;
 			m_lvcbSCData = null;
 			m_Fused = false;
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				base.Dispose(true);
 			}
@@ -1092,16 +1089,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		LibAccTripLVCBR* ptr = m_libAccTripLVCBR;
 		if (ptr != null)
 		{
-			LibAccTripLVCBR* ptr2 = ptr;
-			NativeLib.DestructLibAccTripLVCBR(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripLVCBR(ptr);
+			NativeLib.Delete(ptr);
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
-			CLvcbSCData* ptr4 = ptr3;
-			NativeLib.DestructLvcbSCData(ptr4);
-			NativeLib.Delete(ptr4);
+			NativeLib.DestructLvcbSCData(ptr3);
+			NativeLib.Delete(ptr3);
 		}
 	}
 
@@ -1110,16 +1105,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		LibAccTripLVCBR* ptr = m_libAccTripLVCBR;
 		if (ptr != null)
 		{
-			LibAccTripLVCBR* ptr2 = ptr;
-			NativeLib.DestructLibAccTripLVCBR(ptr2);
-			NativeLib.Delete(ptr2);
+			NativeLib.DestructLibAccTripLVCBR(ptr);
+			NativeLib.Delete(ptr);
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
-			CLvcbSCData* ptr4 = ptr3;
-			NativeLib.DestructLvcbSCData(ptr4);
-			NativeLib.Delete(ptr4);
+			NativeLib.DestructLvcbSCData(ptr3);
+			NativeLib.Delete(ptr3);
 		}
 	}
 
@@ -1178,31 +1171,31 @@ public class CSingleTonManagedLibAccLVCBR : CManagedLibAccLVCBR
 			s_singleTonManagedLibAccLVCBR = new CSingleTonManagedLibAccLVCBR();
 			// The breaker native object needs a larger block (244 bytes) than the trip objects (48
 			// bytes).
-			LibAccTripLVCBR* ptr = (LibAccTripLVCBR*)NativeLib.New(244u);
-			bool flag = false;
-			LibAccTripLVCBR* ptr2;
+			LibAccTripLVCBR* memory = (LibAccTripLVCBR*)NativeLib.New(244u);
+			bool constructed = false;
+			LibAccTripLVCBR* trip;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					ptr2 = NativeLib.ConstructLibAccTripLVCBR(ptr);
-					flag = true;
+					trip = NativeLib.ConstructLibAccTripLVCBR(memory);
+					constructed = true;
 				}
 				else
 				{
-					ptr2 = null;
-					flag = true;
+					trip = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// Frees the raw block only if in-place construction threw.
-				if (!flag)
+				if (!constructed)
 				{
-					NativeLib.Delete(ptr);
+					NativeLib.Delete(memory);
 				}
 			}
-			s_singleTonManagedLibAccLVCBR.m_libAccTripLVCBR = ptr2;
+			s_singleTonManagedLibAccLVCBR.m_libAccTripLVCBR = trip;
 		}
 		return s_singleTonManagedLibAccLVCBR;
 	}
