@@ -115,7 +115,7 @@ namespace ObveRio
         /// <summary>
         /// Returns the index of name within patternList, appending the trimmed name when it is not
         /// found. 255 is the "no pattern" value for a null, empty or whitespace-only name; in those
-        /// cases the list is left unchanged. (The managed function of the native Module1.4.cs,
+        /// cases the list is left unchanged. (The managed function of the native Module1.LoadProfileWrapper.cs,
         /// which stays out of the build.)
         /// </summary>
         internal static byte FindOrAddPattern(string name, System.Collections.ArrayList patternList)
