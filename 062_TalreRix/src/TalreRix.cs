@@ -222,7 +222,7 @@ namespace TalreRix
                         // again afterwards to detect that.
                         m_Callback.ApplyChange(d.Key);
 
-                        //fix for issue 8995. Setting will not be applied if the ini file is not writable.
+                        // The setting is not applied if the ini file is not writable.
                         Boolean readOnlyException = false;
                         // If the host changed the value we just set, the change is treated as
                         // refused, for example when the ini file cannot be written.
@@ -231,7 +231,7 @@ namespace TalreRix
                             readOnlyException = true;
                         }
 
-                        //Fix for issue 8534 to make sure the user only gets one warning to restart, no more.
+                        // Makes sure the user gets only one warning to restart, no more.
                         if (d.Section == "ETAP App")
                         {
                             // Entries in this section get the new value set again only when it

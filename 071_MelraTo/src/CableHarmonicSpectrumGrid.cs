@@ -362,7 +362,7 @@ namespace MelraTo
                     string min_sInterval = this.CHSGridColumnOrder.ValueInText(
                                                 this.MIN_ORDER);
                     
-                    // Ticket #1185655 - LORDELIN: 跟組態校驗法則犯衝
+                    // LORDELIN: 跟組態校驗法則犯衝
                     // 不可使用 float 基本型態做比較,因為不準確,要回歸到字串比較
                     //
                     if (string.Compare(sInterval, min_sInterval, true) == 0)
@@ -379,7 +379,7 @@ namespace MelraTo
 
                 float interval = (float)((double)fCurrOrder - (double)fPrevOrder);
 
-                // Ticket #1185655 - LORDELIN: 跟組態校驗法則犯衝
+                // LORDELIN: 跟組態校驗法則犯衝
                 // 不可使用 float 基本型態做比較,因為不準確
                 //
                 if ((double)interval <= this.MIN_ORDER)
@@ -649,7 +649,7 @@ namespace MelraTo
                     }
                     else
                     {
-                        // Ticket #1185655 - LORDELIN: 跟組態校驗法則犯衝
+                        // LORDELIN: 跟組態校驗法則犯衝
                         // 不可使用 float 基本型態做比較,因為不準確
                         //
                         if (((double)thisOrder - (double)prevOrder) <= (double)0.001F)
@@ -817,7 +817,7 @@ namespace MelraTo
                                 e.ParsingApplied = true;
                                 return;
                             }
-                            // Ticket #646636 - 修改保存格式的 Bug
+                            // 修改保存格式的 Bug
                             //
                             string sGridValue =
                                 this.HarmonicSpectrumGrid[0, e.RowIndex].Value.ToString();
