@@ -158,11 +158,11 @@ namespace MelraTo
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Owned components are released first. The finally block makes sure the base grid is
             // still disposed if that throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

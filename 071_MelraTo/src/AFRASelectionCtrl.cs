@@ -49,9 +49,9 @@ namespace MelraTo
 
 		//Clean up any resources being used.
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
 		{
-			if ( A_0 == true )
+			if ( disposing == true )
 			{
 				try
 				{

@@ -693,13 +693,13 @@ namespace MelraTo
 		}
 
 
-		public void SetRedraw([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetRedraw([MarshalAs(UnmanagedType.U1)] bool redraw)
 		{
 			// No Redraw control here for 'WinForm'
 		}
 
 
-		public void SetAllowPaintCellEvent([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetAllowPaintCellEvent([MarshalAs(UnmanagedType.U1)] bool allow)
 		{
 		}
 
@@ -818,11 +818,11 @@ namespace MelraTo
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void
-			Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+			Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Handles are freed only on explicit disposal. base.Dispose(true) still runs if
 			// freeing them throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -185,9 +185,9 @@ namespace MelraTo
         /// runs if CleanUp throws.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose( bool A_0)
+        protected override void Dispose( bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -494,9 +494,9 @@ namespace MelraTo
         #region Component Designer generated code
       
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose( bool A_0)
+        protected override void Dispose( bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -280,9 +280,9 @@ namespace MelraTo
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose( bool A_0)
+        protected override void Dispose( bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -67,10 +67,10 @@ namespace ZenvoMex
         {
         }
 
-        protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
         {
-            // Managed cleanup runs only when A_0 is true, as Dispose() passes it.
-            if (A_0)
+            // Managed cleanup runs only when disposing is true, as Dispose() passes it.
+            if (disposing)
             {
                 this.ReleaseManaged();
             }
