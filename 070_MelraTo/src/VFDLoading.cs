@@ -33,17 +33,17 @@ namespace MelraTo
         /// </summary>
         public VFDLoading()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
                 // Filtering is turned off because the rows are a fixed list of loading categories.
                 this.FilteringEnabled = false;
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -56,12 +56,12 @@ namespace MelraTo
         /// </summary>
         public unsafe void DDX_DataExchange([MarshalAs(UnmanagedType.U1)] bool bSaveAndValidate, float* value, bool* modified)
         {
-            object[] objArray;
-            object[] objArray2;
-            int num2;
-            objArray = null;
-            objArray = new object[base.RowCount];
-            objArray2 = new object[base.RowCount];
+            object[] frequencies;
+            object[] modifiedFlags;
+            int row;
+            frequencies = null;
+            frequencies = new object[base.RowCount];
+            modifiedFlags = new object[base.RowCount];
             if (bSaveAndValidate)
             {
                 // Committing a pending edit first makes sure the value being typed is included in
@@ -70,44 +70,44 @@ namespace MelraTo
                 {
                     this.EndEdit();
                 }
-                this.GetColumnValue(this.m_percentFrequency.Index, ref objArray);
-                this.GetColumnValue(this.m_modified.Index, ref objArray2);
-                num2 = 0;
+                this.GetColumnValue(this.m_percentFrequency.Index, ref frequencies);
+                this.GetColumnValue(this.m_modified.Index, ref modifiedFlags);
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        value[num2] = Convert.ToSingle(objArray[num2]);
-                        modified[num2] = Convert.ToBoolean(objArray2[num2]);
-                        num2++;
+                        value[row] = Convert.ToSingle(frequencies[row]);
+                        modified[row] = Convert.ToBoolean(modifiedFlags[row]);
+                        row++;
                     }
-                    while (num2 < base.RowCount);
+                    while (row < base.RowCount);
                 }
             }
             else
             {
-                num2 = 0;
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        objArray[num2] = value[num2];
+                        frequencies[row] = value[row];
                         // A bool is read here as one byte, so any non-zero byte counts as true.
-                        objArray2[num2] = *((byte*)modified + num2) != 0;
-                        num2++;
+                        modifiedFlags[row] = *((byte*)modified + row) != 0;
+                        row++;
                     }
-                    while (num2 < base.RowCount);
+                    while (row < base.RowCount);
                 }
                 // m_wmUser is zeroed while the frequency column is written so OnCellValueChanged
                 // does not notify the host for a programmatic load, and is then restored.
                 uint mWmUser = base.m_wmUser;
                 base.m_wmUser = 0;
-                this.SetColumnValue(this.m_percentFrequency.Index, objArray);
+                this.SetColumnValue(this.m_percentFrequency.Index, frequencies);
                 base.m_wmUser = mWmUser;
                 // The modified column is written after the frequency column on purpose. Each
                 // frequency write makes OnCellValueChanged set the row's modified cell to "true",
                 // and this write replaces those marks with the caller's flags.
-                this.SetColumnValue(this.m_modified.Index, objArray2);
+                this.SetColumnValue(this.m_modified.Index, modifiedFlags);
                 this.Refresh();
             }
         }
@@ -121,38 +121,38 @@ namespace MelraTo
             base.GetColumnValue(index, ref value);
             if (index == this.m_percentFrequency.Index)
             {
-                int num;
-                num = 0;
+                int row;
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        float num2 = float.Parse(value[num].ToString());
-                        value[num] = num2;
-						num++;
+                        float frequency = float.Parse(value[row].ToString());
+                        value[row] = frequency;
+						row++;
                     }
-                    while (num < base.RowCount);
+                    while (row < base.RowCount);
                 }
             }
             else if (index == this.m_modified.Index)
             {
-                int num3;
-                num3 = 0;
+                int row;
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        if (string.IsNullOrEmpty(value[num3].ToString()))
+                        if (string.IsNullOrEmpty(value[row].ToString()))
                         {
-                            value[num3] = false;
+                            value[row] = false;
                         }
                         else
                         {
-                            value[num3] = true;
+                            value[row] = true;
                         }
-                        num3++;
+                        row++;
                     }
-                    while (num3 < base.RowCount);
+                    while (row < base.RowCount);
                 }
             }
         }
@@ -260,28 +260,28 @@ namespace MelraTo
         {
             base.GetRowValue(index, ref value);
             IEnumerator enumerator = this.Rows[index].Cells.GetEnumerator();
-            int num = 0;
+            int cellIndex = 0;
             try
             {
                 while (enumerator.MoveNext())
                 {
-                    float num2;
+                    float number;
                     DataGridViewCell current = (DataGridViewCell)enumerator.Current;
-                    if (num != this.m_categoryName.Index)
+                    if (cellIndex != this.m_categoryName.Index)
                     {
-                        string str = value[num].ToString();
-                        num2 = 0f;
+                        string str = value[cellIndex].ToString();
+                        number = 0f;
                         try
                         {
-                            num2 = float.Parse(str);
-                            value[num] = num2;
+                            number = float.Parse(str);
+                            value[cellIndex] = number;
                         }
                         catch (FormatException)
                         {
-                            value[num] = num2;
+                            value[cellIndex] = number;
                         }
                     }
-                    num++;
+                    cellIndex++;
                 }
             }
             finally
@@ -443,53 +443,53 @@ namespace MelraTo
         /// </summary>
         public override void SetColumnValue(int index, object[] value)
         {
-            int num;
+            int row;
             if (((index == this.m_percentFrequency.Index) || (index == this.m_percentVoltage.Index)) || (((index == this.m_percentVFDLoad.Index) || (index == this.m_percentLoad.Index)) || ((index == this.m_stLdkW.Index) || (index == this.m_stLdkVar.Index))))
             {
-                object obj2;
-                string str;
+                object cellValue;
+                string text;
                 ExDataGridViewTextBoxColumn column = (ExDataGridViewTextBoxColumn)this.Columns[index];
                 
-                num = 0;
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        obj2 = value[num];
-                        if (obj2.GetType() == typeof(float))
+                        cellValue = value[row];
+                        if (cellValue.GetType() == typeof(float))
                         {
-                            str = string.Format(column.Formatter, Convert.ToSingle(obj2));
-                            value[num] = str;
+                            text = string.Format(column.Formatter, Convert.ToSingle(cellValue));
+                            value[row] = text;
                         }
-                        num++;
+                        row++;
                     }
-                    while (num < base.RowCount);
+                    while (row < base.RowCount);
                 }
             }
             else if (index == this.m_modified.Index)
             {
-                num = 0;
+                row = 0;
                 if (0 < base.RowCount)
                 {
                     do
                     {
-                        object obj3 = value[num];
+                        object cellValue = value[row];
                         // true is stored as its text and false as an empty string. This matches
                         // the empty/non-empty test used by GetColumnValue and OnCellFormatting.
-                        if (obj3.GetType() == typeof(bool))
+                        if (cellValue.GetType() == typeof(bool))
                         {
-                            if (Convert.ToBoolean(obj3))
+                            if (Convert.ToBoolean(cellValue))
                             {
-                                value[num] = obj3.ToString();
+                                value[row] = cellValue.ToString();
                             }
                             else
                             {
-                                value[num] = "";
+                                value[row] = "";
                             }
                         }
-                        num++;
+                        row++;
                     }
-                    while (num < base.RowCount);
+                    while (row < base.RowCount);
                 }
             }
             base.SetColumnValue(index, value);
@@ -504,31 +504,31 @@ namespace MelraTo
         {
             if ((index >= 0) && (index < base.RowCount))
             {
-                int num = 0;
+                int cellIndex = 0;
                 IEnumerator enumerator = this.Rows[index].Cells.GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
                     {
-                        string str;
+                        string text;
                         DataGridViewCell current = (DataGridViewCell)enumerator.Current;
                         // Cells beyond the end of value are skipped, so a shorter array updates
                         // only the leading columns.
-                        if (num >= value.Length)
+                        if (cellIndex >= value.Length)
                         {
                             continue;
                         }
-                        if ((((num == this.m_percentVoltage.Index) || (num == this.m_percentVFDLoad.Index)) || ((num == this.m_percentLoad.Index) || (num == this.m_stLdkW.Index))) || (num == this.m_stLdkVar.Index))
+                        if ((((cellIndex == this.m_percentVoltage.Index) || (cellIndex == this.m_percentVFDLoad.Index)) || ((cellIndex == this.m_percentLoad.Index) || (cellIndex == this.m_stLdkW.Index))) || (cellIndex == this.m_stLdkVar.Index))
                         {
-                            str = null;
+                            text = null;
                             ExDataGridViewTextBoxColumn column = (ExDataGridViewTextBoxColumn)this.Columns[current.ColumnIndex];
-                            if (value[num].GetType() == typeof(float))
+                            if (value[cellIndex].GetType() == typeof(float))
                             {
-                                str = string.Format(column.Formatter, Convert.ToSingle(value[num]));
-                                current.Value = str;
+                                text = string.Format(column.Formatter, Convert.ToSingle(value[cellIndex]));
+                                current.Value = text;
                             }
                         }
-                        num++;
+                        cellIndex++;
                     }
                 }
                 finally
@@ -572,25 +572,25 @@ namespace MelraTo
             }
             else
             {
-                object obj2;
-                bool flag = false;
-                obj2 = base[this.m_modified.Index, e.RowIndex].Value;
-                if (obj2 != null)
+                object modifiedValue;
+                bool isModified = false;
+                modifiedValue = base[this.m_modified.Index, e.RowIndex].Value;
+                if (modifiedValue != null)
                 {
-                    bool flag2;
-                    if (!string.IsNullOrEmpty(obj2.ToString()))
+                    bool hasText;
+                    if (!string.IsNullOrEmpty(modifiedValue.ToString()))
                     {
-                        flag2 = true;
+                        hasText = true;
                     }
                     else
                     {
-                        flag2 = false;
+                        hasText = false;
                     }
-                    flag = flag2;
+                    isModified = hasText;
                 }
                 if (this.m_percentFrequency.Index == e.ColumnIndex)
                 {
-                    if (flag)
+                    if (isModified)
                     {
                         verifyColor = VerifyColor;
                         e.CellStyle.ForeColor = verifyColor;
@@ -611,41 +611,41 @@ namespace MelraTo
         {
             if (this.m_percentFrequency.Index == e.ColumnIndex)
             {
-                float num;
-                string str;
-                string str2;
-                object obj2 = e.Value;
-                str = null;
-                if (obj2 != null)
+                float frequency;
+                string typed;
+                string formatted;
+                object cellValue = e.Value;
+                typed = null;
+                if (cellValue != null)
                 {
-                    str = obj2.ToString();
+                    typed = cellValue.ToString();
                 }
-                if (string.IsNullOrEmpty(str))
+                if (string.IsNullOrEmpty(typed))
                 {
-                    str = "0";
+                    typed = "0";
                 }
                 try
                 {
-                    num = float.Parse(str);
+                    frequency = float.Parse(typed);
                 }
                 catch (FormatException)
                 {
-                    num = 0f;
+                    frequency = 0f;
                 }
-                if (num > this.m_percentFrequency.MaxValue)
+                if (frequency > this.m_percentFrequency.MaxValue)
                 {
-                    num = this.m_percentFrequency.MaxValue;
+                    frequency = this.m_percentFrequency.MaxValue;
                 }
-                else if (num < this.m_percentFrequency.MinValue)
+                else if (frequency < this.m_percentFrequency.MinValue)
                 {
-                    num = this.m_percentFrequency.MinValue;
+                    frequency = this.m_percentFrequency.MinValue;
                 }
-                str2 = string.Format(this.m_percentFrequency.Formatter, num);
+                formatted = string.Format(this.m_percentFrequency.Formatter, frequency);
                 // The value is replaced only when the formatted text differs, ignoring case, from
                 // what was typed. Otherwise the default parsing stays in effect.
-                if (string.Compare(str, str2, true) != 0)
+                if (string.Compare(typed, formatted, true) != 0)
                 {
-                    e.Value = str2;
+                    e.Value = formatted;
                     e.ParsingApplied = true;
                 }
             }
@@ -681,13 +681,13 @@ namespace MelraTo
                 IWin32Window mHHost = base.m_hHost;
                 if ((mHHost != null) && base.m_wmUser > 0)
                 {
-                    uint num;
+                    uint rowIndex;
                     int columnIndex;
                     IntPtr handle = mHHost.Handle;
                     void* hWnd = handle.ToPointer();
                     columnIndex = e.ColumnIndex;
-                    num = (uint) e.RowIndex;
-                    Module1.SendMessageW((HWND__*) hWnd, base.m_wmUser, num, columnIndex);
+                    rowIndex = (uint) e.RowIndex;
+                    Module1.SendMessageW((HWND__*) hWnd, base.m_wmUser, rowIndex, columnIndex);
                 }
             }
             base.OnCellValueChanged(e);
