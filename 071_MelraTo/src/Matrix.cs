@@ -125,15 +125,15 @@ namespace MelraTo
 
         public bool op_Equality(Matrix rhs)
         {
-            object item;
-            object item2;
-            List<object> list;
-            List<object> list2;
-            object obj;
-            object obj2;
-            object obj3;
-            object obj4;
-            bool flag;
+            object cell;
+            object otherCell;
+            List<object> row;
+            List<object> otherRow;
+            object asLong;
+            object otherAsLong;
+            object asBool;
+            object otherAsBool;
+            bool sameText;
             // Equality depends on the allocation kind first: two empty containers are equal, and a
             // SCALER never equals a VECTOR or MATRIX even when the values match.
             switch (m_AllocType)
@@ -154,13 +154,13 @@ namespace MelraTo
                         }
                         if (m_Item.GetType() == typeof(string))
                         {
-                            flag = string.Compare(m_Item.ToString(), rhs.m_Item.ToString()) == 0;
+                            sameText = string.Compare(m_Item.ToString(), rhs.m_Item.ToString()) == 0;
                         }
                         else if (object.ReferenceEquals(m_Item.GetType(), typeof(byte)) || object.ReferenceEquals(m_Item.GetType(), typeof(byte)) || object.ReferenceEquals(m_Item.GetType(), typeof(int)) || object.ReferenceEquals(m_Item.GetType(), typeof(long)))
                         {
-                            obj = ChangeTheType(m_Item, typeof(long));
-                            obj2 = ChangeTheType(rhs.m_Item, typeof(long));
-                            if (obj != null && obj2 != null && (long)obj! == (long)obj2!)
+                            asLong = ChangeTheType(m_Item, typeof(long));
+                            otherAsLong = ChangeTheType(rhs.m_Item, typeof(long));
+                            if (asLong != null && otherAsLong != null && (long)asLong! == (long)otherAsLong!)
                             {
                                 return true;
                             }
@@ -179,15 +179,15 @@ namespace MelraTo
                             {
                                 break;
                             }
-                            obj3 = ChangeTheType(m_Item, typeof(bool));
-                            obj4 = ChangeTheType(rhs.m_Item, typeof(bool));
-                            if (obj3 == null || obj4 == null || (bool)obj3! != (bool)obj4!)
+                            asBool = ChangeTheType(m_Item, typeof(bool));
+                            otherAsBool = ChangeTheType(rhs.m_Item, typeof(bool));
+                            if (asBool == null || otherAsBool == null || (bool)asBool! != (bool)otherAsBool!)
                             {
                                 break;
                             }
                             return true;
                         }
-                        return flag;
+                        return sameText;
                     }
                 case AllocationType.VECTOR:
                 case AllocationType.MATRIX:
@@ -204,60 +204,60 @@ namespace MelraTo
                         }
                         for (int i = 0; i < m_Matrix.Count; i++)
                         {
-                            list = m_Matrix[i];
-                            list2 = rhs.m_Matrix[i];
-                            if (list == null)
+                            row = m_Matrix[i];
+                            otherRow = rhs.m_Matrix[i];
+                            if (row == null)
                             {
-                                if (list2 != null)
+                                if (otherRow != null)
                                 {
                                     return false;
                                 }
                             }
                             else
                             {
-                                if (list2 == null)
+                                if (otherRow == null)
                                 {
                                     return false;
                                 }
-                                if (list.Count != list2.Count)
+                                if (row.Count != otherRow.Count)
                                 {
                                     return false;
                                 }
-                                for (int j = 0; j < list.Count; j++)
+                                for (int j = 0; j < row.Count; j++)
                                 {
-                                    item = list[j];
-                                    item2 = list2[j];
+                                    cell = row[j];
+                                    otherCell = otherRow[j];
                                     // Cells are compared by the type of the left-hand cell.
                                     // Strings compare by text, byte, int and long by value as
                                     // long, and float and double by value; cells of any other
                                     // type are skipped and never cause inequality. A null cell
                                     // equals only a null cell.
-                                    if (item == null || item2 == null)
+                                    if (cell == null || otherCell == null)
                                     {
-                                        if (item != null || item2 != null)
+                                        if (cell != null || otherCell != null)
                                         {
                                             return false;
                                         }
                                     }
-                                    else if (item.GetType() == typeof(string))
+                                    else if (cell.GetType() == typeof(string))
                                     {
-                                        if (string.Compare(item.ToString(), item2.ToString()) != 0)
+                                        if (string.Compare(cell.ToString(), otherCell.ToString()) != 0)
                                         {
                                             return false;
                                         }
                                     }
-                                    else if (object.ReferenceEquals(item.GetType(), typeof(byte)) || object.ReferenceEquals(item.GetType(), typeof(byte)) || object.ReferenceEquals(item.GetType(), typeof(int)) || object.ReferenceEquals(item.GetType(), typeof(long)))
+                                    else if (object.ReferenceEquals(cell.GetType(), typeof(byte)) || object.ReferenceEquals(cell.GetType(), typeof(byte)) || object.ReferenceEquals(cell.GetType(), typeof(int)) || object.ReferenceEquals(cell.GetType(), typeof(long)))
                                     {
-                                        item = ChangeTheType(item, typeof(long));
-                                        item2 = ChangeTheType(item2, typeof(long));
+                                        cell = ChangeTheType(cell, typeof(long));
+                                        otherCell = ChangeTheType(otherCell, typeof(long));
                                         // If either conversion gives null the cells are treated as
                                         // equal.
-                                        if (item != null && item2 != null && (long)item! != (long)item2!)
+                                        if (cell != null && otherCell != null && (long)cell! != (long)otherCell!)
                                         {
                                             return false;
                                         }
                                     }
-                                    else if ((object.ReferenceEquals(item.GetType(), typeof(float)) || object.ReferenceEquals(item.GetType(), typeof(double))) && !item.Equals(item2))
+                                    else if ((object.ReferenceEquals(cell.GetType(), typeof(float)) || object.ReferenceEquals(cell.GetType(), typeof(double))) && !cell.Equals(otherCell))
                                     {
                                         return false;
                                     }
@@ -295,11 +295,11 @@ namespace MelraTo
                         CreateArray(rhs.m_Matrix!.Count, rhs.m_ColCount, Clear: true);
                         for (int j = 0; j < rhs.m_Matrix.Count; j++)
                         {
-                            List<object> list = m_Matrix![j];
-                            List<object> list2 = rhs.m_Matrix[j];
+                            List<object> row = m_Matrix![j];
+                            List<object> sourceRow = rhs.m_Matrix[j];
                             for (int i = 0; i < rhs.m_ColCount; i++)
                             {
-                                list[i] = list2[i];
+                                row[i] = sourceRow[i];
                             }
                         }
                         break;
