@@ -310,11 +310,11 @@ namespace MelraTo
     /// </summary>
     public virtual void AddColumnsHeader(CDataGridViewMultiHeader header)
     {
-      bool flag = false;
+      bool createdHeaders = false;
       if (this.m_MultiHeaders == null)
       {
         this.m_MultiHeaders = new CDataGridViewMultiHeaderCollection();
-        flag = true;
+        createdHeaders = true;
       }
       if (this.m_ColumnMultiHeaderHash == null)
         this.m_ColumnMultiHeaderHash = new Hashtable();
@@ -329,7 +329,7 @@ namespace MelraTo
         this.m_ColumnMultiHeaderHash[(object) index] = (object) header;
         ++index;
       }
-      if (!flag || this.m_MultiHeaders.Count == 0)
+      if (!createdHeaders || this.m_MultiHeaders.Count == 0)
         return;
       if (this.ColumnHeadersHeightSizeMode == DataGridViewColumnHeadersHeightSizeMode.AutoSize)
         this.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
@@ -661,10 +661,10 @@ namespace MelraTo
       this.singleClickColumns.Clear();
       for (int index = 0; index < columnIndex.Length; ++index)
       {
-        int num = columnIndex[index];
-        if (num < 0 || num >= this.Columns.Count)
-          throw new ArgumentException(string.Format("column index({0}) is out of range.", (object) num));
-        this.singleClickColumns.Add(this.Columns[num]);
+        int columnNumber = columnIndex[index];
+        if (columnNumber < 0 || columnNumber >= this.Columns.Count)
+          throw new ArgumentException(string.Format("column index({0}) is out of range.", (object) columnNumber));
+        this.singleClickColumns.Add(this.Columns[columnNumber]);
       }
     }
 
@@ -751,20 +751,20 @@ namespace MelraTo
         NativeMethods.SendMessage(this.m_hParent, WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
       this.Refresh();
       DataGridViewAutoFilterColumnHeaderCell columnHeaderCell = (DataGridViewAutoFilterColumnHeaderCell) null;
-      int num = 0;
+      int column = 0;
       if (0 < this.ColumnCount)
       {
         do
         {
-          DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[num].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
+          DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[column].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
           if (filterColumnHeaderCell != null && filterColumnHeaderCell.SortDirection != -1)
           {
             columnHeaderCell = filterColumnHeaderCell;
             break;
           }
-          ++num;
+          ++column;
         }
-        while (num < this.ColumnCount);
+        while (column < this.ColumnCount);
       }
       // The sort from the first column header whose SortDirection is not -1 is applied again,
       // because rows re-added from m_hidden were appended at the end. SortDirection 0 means
@@ -1028,17 +1028,17 @@ namespace MelraTo
 
     public void ClearAllSortings()
     {
-      int num = 0;
+      int column = 0;
       if (0 >= this.ColumnCount)
         return;
       do
       {
-        DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[num].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
+        DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[column].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
         if (filterColumnHeaderCell != null && filterColumnHeaderCell.SortDirection != -1)
           filterColumnHeaderCell.SortDirection = -1;
-        ++num;
+        ++column;
       }
-      while (num < this.ColumnCount);
+      while (column < this.ColumnCount);
     }
 
     public void RefreshColumnHeader()
@@ -1071,18 +1071,18 @@ namespace MelraTo
       {
         do
         {
-          double num = (double) this.Columns[index].Width;
-          this.Columns[index].Width = (int) Math.Round((double) factor.Width * num);
+          double width = (double) this.Columns[index].Width;
+          this.Columns[index].Width = (int) Math.Round((double) factor.Width * width);
           ++index;
         }
         while (index < this.Columns.Count);
       }
-      double num1 = (double) this.RowTemplate.Height;
-      this.RowTemplate.Height = (int) ((double) factor.Height * num1);
-      double num2 = (double) this.ColumnHeadersHeight;
-      this.ColumnHeadersHeight = (int) ((double) factor.Height * num2);
-      double num3 = (double) this.RowHeadersWidth;
-      this.RowHeadersWidth = (int) ((double) factor.Width * num3);
+      double rowHeight = (double) this.RowTemplate.Height;
+      this.RowTemplate.Height = (int) ((double) factor.Height * rowHeight);
+      double headerHeight = (double) this.ColumnHeadersHeight;
+      this.ColumnHeadersHeight = (int) ((double) factor.Height * headerHeight);
+      double rowHeaderWidth = (double) this.RowHeadersWidth;
+      this.RowHeadersWidth = (int) ((double) factor.Width * rowHeaderWidth);
     }
 
     public void SetGridParent(IntPtr hWnd)
@@ -1589,17 +1589,17 @@ namespace MelraTo
           // held down.
           if (hitTestInfo.Type == DataGridViewHitTestType.RowHeader && (NativeMethods.GetKeyState(16) & 0x8000) != 0)
           {
-            int num1 = -1;
+            int previousRow = -1;
             if (this.CurrentRow != null)
-              num1 = this.CurrentRow.Index;
+              previousRow = this.CurrentRow.Index;
             base.OnMouseDown(e);
-            int num2 = -1;
+            int currentRow = -1;
             if (this.CurrentRow != null)
-              num2 = this.CurrentRow.Index;
-            if (num1 >= 0 && num2 >= 0)
+              currentRow = this.CurrentRow.Index;
+            if (previousRow >= 0 && currentRow >= 0)
             {
-              int nStart = num1 >= num2 ? num2 : num1;
-              int nEnd = num1 <= num2 ? num2 : num1;
+              int nStart = previousRow >= currentRow ? currentRow : previousRow;
+              int nEnd = previousRow <= currentRow ? currentRow : previousRow;
               this.SelectRowRange(nStart, nEnd);
             }
           }
@@ -1647,10 +1647,10 @@ namespace MelraTo
               // message is handled after this handler returns.
               if (this.EditingControl != null)
               {
-                int num1 = e.X - hitTestInfo.ColumnX - this.EditingControl.Left;
-                int num2 = this.MakeLong(num1, 0);
+                int x = e.X - hitTestInfo.ColumnX - this.EditingControl.Left;
+                int lParam = this.MakeLong(x, 0);
                 IntPtr handle = this.EditingControl.Handle;
-                NativeMethods.PostMessage(handle, WM_LBUTTONDOWN, IntPtr.Zero, new IntPtr(num2));
+                NativeMethods.PostMessage(handle, WM_LBUTTONDOWN, IntPtr.Zero, new IntPtr(lParam));
               }
             }
             else
@@ -1730,7 +1730,7 @@ namespace MelraTo
     /// </summary>
     protected virtual bool MatchedCriteria(DataGridViewRow row)
     {
-      bool flag = true;
+      bool matched = true;
       GridViewFilterItem[] maryFilters = this.m_aryFilters;
       if (maryFilters != null)
       {
@@ -1750,14 +1750,14 @@ namespace MelraTo
                 string key = obj == null ? "" : obj.ToString();
                 if (!maryFilter.checkedStatus.ContainsKey(key))
                 {
-                  flag = false;
+                  matched = false;
                   break;
                 }
                 else
                 {
                   if (!maryFilter.checkedStatus[key])
                   {
-                    flag = false;
+                    matched = false;
                     break;
                   }
                 }
@@ -1769,7 +1769,7 @@ namespace MelraTo
           while (index < maryFilters.Length);
         }
       }
-      return flag;
+      return matched;
     }
 
     protected virtual void PreApplyFilter()
@@ -1922,18 +1922,18 @@ namespace MelraTo
         {
           e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
           Rectangle bounds2 = e.CellBounds;
-          int num1 = bounds2.Height / 2;
-          bounds1.Y = bounds1.Y + num1;
+          int halfHeight = bounds2.Height / 2;
+          bounds1.Y = bounds1.Y + halfHeight;
           Rectangle halfBounds = e.CellBounds;
           bounds1.Height = halfBounds.Height / 2;
           e.PaintContent(bounds1);
           CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[(object) e.ColumnIndex] as CDataGridViewMultiHeader;
           if (multiHeader != null)
           {
-            bool flag1 = false;
+            bool startsGroup = false;
             if (e.ColumnIndex == multiHeader.FirstColumnIndex)
-              flag1 = true;
-            bool isFirstColumn = flag1;
+              startsGroup = true;
+            bool isFirstColumn = startsGroup;
             Color color = multiHeader.BackColor;
             if (color.IsEmpty)
               color = e.CellStyle.BackColor;
@@ -1980,8 +1980,8 @@ namespace MelraTo
               {
                 Rectangle bounds4 = e.CellBounds;
                 Rectangle cellBounds1 = e.CellBounds;
-                int num2 = cellBounds1.Height / 2;
-                bounds4.Y = bounds4.Y + num2;
+                int halfCellHeight = cellBounds1.Height / 2;
+                bounds4.Y = bounds4.Y + halfCellHeight;
                 Rectangle cellBounds2 = e.CellBounds;
                 bounds4.Height = cellBounds2.Height / 2;
                 e.Graphics.DrawLine(pen1, bounds4.Left - 1, bounds4.Top, bounds4.Left - 1, bounds4.Bottom);
@@ -2040,7 +2040,7 @@ namespace MelraTo
         return;
       foreach (CDataGridViewMultiHeader maMultiHeader in this.m_MultiHeaders)
       {
-        bool flag = false;
+        bool anyDisplayed = false;
         int firstColumnIndex = maMultiHeader.FirstColumnIndex;
         int lastColumnIndex = maMultiHeader.LastColumnIndex;
         int index = firstColumnIndex;
@@ -2048,12 +2048,12 @@ namespace MelraTo
         {
           if (dataGridView.Columns[index].Displayed)
           {
-            flag = true;
+            anyDisplayed = true;
             break;
           }
           ++index;
         }
-        if (flag)
+        if (anyDisplayed)
         {
           Rectangle empty = this.GetMultiHeadersGroupDisplayRectangle(maMultiHeader);
           if (!empty.IsEmpty)
