@@ -689,20 +689,20 @@ namespace MelraTo
         {
             // Returns true if any row or any cell is selected, and shows a message only when Msg
             // is set.
-            bool flag = false;
+            bool anySelected = false;
             if (Dgv.SelectedRows.Count >= 1)
             {
-                flag = true;
+                anySelected = true;
             }
             else if (Dgv.SelectedCells.Count >= 1)
             {
-                flag = true;
+                anySelected = true;
             }
             else if (Msg)
             {
                 MessageBox.Show("Please select row(s) or cell(s) then try again");
             }
-            return flag;
+            return anySelected;
         }
 
         public void PasteSelectedCells(DataGridView Dgv)

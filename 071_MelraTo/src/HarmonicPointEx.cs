@@ -296,22 +296,22 @@ namespace MelraTo
             {
                 return;
             }
-            int num2 = this.RowCount;
+            int rowCount = this.RowCount;
             // m_hHost is cleared while cells are rewritten in bulk and restored on every return
             // path below. Any new early return must restore it too.
             IWin32Window hHost = this.m_hHost;
             this.m_hHost = null;
 
-            int num;
+            int row;
             // With no usable fundamental current, amperes cannot be derived. The column is zeroed
             // and the change flags are left as they are.
             if (m_fundI <= 0)
             {
-                num = 0;
-                while (num < num2)
+                row = 0;
+                while (row < rowCount)
                 {
-                    this[m_magAmp.Index, num].Value = "0";
-                    num++;
+                    this[m_magAmp.Index, row].Value = "0";
+                    row++;
                 }
 
                 this.m_hHost = hHost;
@@ -324,42 +324,42 @@ namespace MelraTo
 
             // Snapshot every percent value before any ampere cell is rewritten, so each row's
             // ampere value is computed only from its own percent value.
-            object[] objArray = new object[num2];
-            num = 0;
-            while (num < num2)
+            object[] percents = new object[rowCount];
+            row = 0;
+            while (row < rowCount)
             {
-                DataGridViewCell cell = this[m_magPercent.Index, num];
-                objArray[cell.RowIndex] = cell.Value;
-                num++;
+                DataGridViewCell cell = this[m_magPercent.Index, row];
+                percents[cell.RowIndex] = cell.Value;
+                row++;
             }
 
             // The ampere limit follows the percent limit. For example, 999 % at 200 A gives a
             // limit of 1998 A. This limit is only refreshed here and in InitParameters when the
             // current is positive.
             this.m_magAmp.MaxValue = this.m_magPercent.MaxValue * m_fundI / 100;
-            num = 0;
-            while (num < num2)
+            row = 0;
+            while (row < rowCount)
             {
-                DataGridViewCell cell2 = this[m_magAmp.Index, num];
-                object obj2 = objArray[cell2.RowIndex];
-                if ((obj2 != null))
+                DataGridViewCell ampCell = this[m_magAmp.Index, row];
+                object percent = percents[ampCell.RowIndex];
+                if ((percent != null))
                 {
-                    float num3 = Convert.ToSingle(obj2);
+                    float amperes = Convert.ToSingle(percent);
                     // Ampere value = fundamental current × percent / 100. For example, 200 A and 5
                     // % give 10 A. Rows whose percent cell is null keep their old ampere text.
-                    num3 = (this.m_fundI * num3) / 100;
-                    cell2.Value = string.Format(this.m_magAmp.Formatter, num3);
+                    amperes = (this.m_fundI * amperes) / 100;
+                    ampCell.Value = string.Format(this.m_magAmp.Formatter, amperes);
                 }
-                num++;
+                row++;
             }
 
             // Every row's Mag (A) flag is set, not only rows whose value moved, so the whole
             // column reads as changed.
-            num = 0;
-            while (num < num2)
+            row = 0;
+            while (row < rowCount)
             {
-                this[m_magAmpChg.Index, num].Value = "true";
-                num++;
+                this[m_magAmpChg.Index, row].Value = "true";
+                row++;
             }
             this.m_hHost = hHost;
             if (bfresh)

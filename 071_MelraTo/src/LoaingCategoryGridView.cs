@@ -34,7 +34,7 @@ namespace MelraTo
 		/// </summary>
 		public LoadingCategoryGridView()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.m_hHost = null;
@@ -45,11 +45,11 @@ namespace MelraTo
 				this.m_accessLevel = 2;
 				this.IsBaseRevision = true;
 				this.m_EnteringEdit = false;
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if(!flag)
+				if(!initialized)
 					base.Dispose(true);
 			}
 		}
@@ -290,15 +290,15 @@ namespace MelraTo
 		/// </summary>
 		public CCableManagerDataGridView()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.m_ColumnID = 0;
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if(!flag)
+				if(!initialized)
 					base.Dispose(true);
 			}
 		}

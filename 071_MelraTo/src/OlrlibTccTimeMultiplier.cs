@@ -33,18 +33,18 @@ namespace MelraTo
 
         public OlrlibTccTimeMultiplier()
         {
-            bool flag = false;
+            bool initialized = false;
 
             try
             {
                 InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
                 // If InitializeComponent throws, the partly built grid is disposed before the
                 // exception leaves the constructor.
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }

@@ -27,7 +27,7 @@ namespace MelraTo
         {
             // Set to true only as the last step of the try block. A false value in finally means
             // construction failed.
-            bool flag1 = false;
+            bool initialized = false;
             try
             {
                 // Index 1 into voltLabel is "kV". This matches the kV entries in the initial label
@@ -199,11 +199,11 @@ namespace MelraTo
                     }
                 }
 
-                flag1 = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag1)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -380,7 +380,7 @@ namespace MelraTo
         /// </summary>
         public bool GetCellBox(int row, int col)
         {
-            bool flag3 = false;
+            bool isChecked = false;
 
             if (this.Columns[col] is ExDataGridViewImageColumn)
             {
@@ -398,13 +398,13 @@ namespace MelraTo
                             case 6:
                             case 8:
                                 {
-                                    flag3 = true;
+                                    isChecked = true;
                                     break;
                                 }
 
                             default:
                                 {
-                                    flag3 = false;
+                                    isChecked = false;
                                     break;
                                 }
                         }
@@ -416,13 +416,13 @@ namespace MelraTo
                             case 1:
                             case 3:
                                 {
-                                    flag3 = true;
+                                    isChecked = true;
                                     break;
                                 }
 
                             default:
                                 {
-                                    flag3 = false;
+                                    isChecked = false;
                                     break;
                                 }
                         }
@@ -430,7 +430,7 @@ namespace MelraTo
                 }
             }
 
-            return flag3;
+            return isChecked;
         }
 
         /// <summary>
@@ -1706,8 +1706,8 @@ namespace MelraTo
             {
                 // Scanned cells are read-only by default, so this check only applies if something
                 // has cleared that flag.
-                bool flag1 = !this[e.ColumnIndex, e.RowIndex].ReadOnly;
-                if (flag1)
+                bool editable = !this[e.ColumnIndex, e.RowIndex].ReadOnly;
+                if (editable)
                 {
 
                     ExDataGridViewTextBoxColumn dgvCol = (ExDataGridViewTextBoxColumn)this.Columns[e.ColumnIndex];
@@ -1844,11 +1844,11 @@ namespace MelraTo
             if (e.RowIndex >= 0)
             {
                 ExDataGridViewImageCell pc;
-                bool flag;
+                bool backupSleClick;
 
                 // SLE boxes accept clicks only on a backup console. On a primary console they fall
                 // through to the general branch.
-                flag = (e.ColumnIndex == m_sle.Index && !m_isPrimary);
+                backupSleClick = (e.ColumnIndex == m_sle.Index && !m_isPrimary);
 
                 if (e.ColumnIndex == m_pinned.Index || e.ColumnIndex == m_sle.Index || e.ColumnIndex == m_tag.Index)
                 {
@@ -1860,9 +1860,9 @@ namespace MelraTo
                     // Statuses below 4 are plain boxes. Backup SLE clicks also reach statuses 5 to
                     // 8, where the SLE versions are kept until VerifySleStatusInternal changes
                     // them.
-                    if (iAccessLevel < 4 || flag)
+                    if (iAccessLevel < 4 || backupSleClick)
                     {
-                        int num;
+                        int newStatus;
                         if (e.ColumnIndex == this.m_pinned.Index)
                         {
                             // A pin always becomes plain checked (1) or unchecked (0), never red,
@@ -1871,15 +1871,15 @@ namespace MelraTo
                             {
                                 case 0:
                                 case 2:
-                                    num = 1;
+                                    newStatus = 1;
                                     break;
 
                                 default:
-                                    num = 0;
+                                    newStatus = 0;
                                     break;
                             }
                         }
-                        else if (flag && this.m_sle.Index == e.ColumnIndex)
+                        else if (backupSleClick && this.m_sle.Index == e.ColumnIndex)
                         {
                             // A blank SLE box (rows outside sleIndex) does nothing.
                             if (iAccessLevel == 4)
@@ -1897,11 +1897,11 @@ namespace MelraTo
                                     case 2:
                                     case 5:
                                     case 7:
-                                        num = 3;
+                                        newStatus = 3;
                                         break;
 
                                     default:
-                                        num = 2;
+                                        newStatus = 2;
                                         break;
                                 }
                             }
@@ -1913,11 +1913,11 @@ namespace MelraTo
                                     case 2:
                                     case 5:
                                     case 7:
-                                        num = 1;
+                                        newStatus = 1;
                                         break;
 
                                     default:
-                                        num = 0;
+                                        newStatus = 0;
                                         break;
                                 }
                             }
@@ -1928,11 +1928,11 @@ namespace MelraTo
                             {
                                 case 0:
                                 case 2:
-                                    num = 3;
+                                    newStatus = 3;
                                     break;
 
                                 default:
-                                    num = 2;
+                                    newStatus = 2;
                                     break;
                             }
                         }
@@ -1942,16 +1942,16 @@ namespace MelraTo
                             {
                                 case 0:
                                 case 2:
-                                    num = 1;
+                                    newStatus = 1;
                                     break;
 
                                 default:
-                                    num = 0;
+                                    newStatus = 0;
                                     break;
                             }
                         }
 
-                        pc.Value = num;
+                        pc.Value = newStatus;
 
                         if (this.m_hHost != null)
                         {
@@ -1965,7 +1965,7 @@ namespace MelraTo
                         // value read-only.
                         if (e.ColumnIndex == this.m_pinned.Index)
                         {
-                            switch (num)
+                            switch (newStatus)
                             {
                                 case 0:
                                 case 2:
@@ -2259,7 +2259,7 @@ namespace MelraTo
         /// </summary>
         protected override bool MatchedCriteria(DataGridViewRow row)
         {
-            bool flag = true;
+            bool matched = true;
             for (int i = 0; i < this.m_aryFilters.Length; i++)
             {
                 GridViewFilterItem item = this.m_aryFilters[i];
@@ -2293,11 +2293,11 @@ namespace MelraTo
                             // counts as "Un-checked", including blank and disabled.
                             case 1:
                             case 3:
-                                flag = item.checkedStatus["Pinned"];
+                                matched = item.checkedStatus["Pinned"];
                                 break;
 
                             default:
-                                flag = item.checkedStatus["Un-checked"];
+                                matched = item.checkedStatus["Un-checked"];
                                 break;
                         }
                     }
@@ -2305,11 +2305,11 @@ namespace MelraTo
                     {
                         if (string.IsNullOrEmpty(strValue))
                         {
-                            flag = item.checkedStatus["Blank"];
+                            matched = item.checkedStatus["Blank"];
                         }
                         else
                         {
-                            flag = item.checkedStatus["Value"];
+                            matched = item.checkedStatus["Value"];
                         }
                     }
                     else if (iColumnIndex == this.m_sle.Index)
@@ -2320,11 +2320,11 @@ namespace MelraTo
                             case 3:
                             case 6:
                             case 8:
-                                flag = item.checkedStatus["SLE"];
+                                matched = item.checkedStatus["SLE"];
                                 break;
 
                             default:
-                                flag = item.checkedStatus["Un-checked"];
+                                matched = item.checkedStatus["Un-checked"];
                                 break;
                         }
                     }
@@ -2334,11 +2334,11 @@ namespace MelraTo
                         {
                             case 1:
                             case 3:
-                                flag = item.checkedStatus["Tag"];
+                                matched = item.checkedStatus["Tag"];
                                 break;
 
                             default:
-                                flag = item.checkedStatus["Un-checked"];
+                                matched = item.checkedStatus["Un-checked"];
                                 break;
                         }
                     }
@@ -2353,13 +2353,13 @@ namespace MelraTo
                     {
                         return false;
                     }
-                    if (!flag)
+                    if (!matched)
                     {
                         return false;
                     }
                 }
             }
-            return flag;
+            return matched;
         }
 
         /// <summary>
