@@ -493,12 +493,12 @@ namespace MelraTo
 
 		protected void DgvCurrentCellDirtyStateChanged(object sender, System.EventArgs e)
 		{
-			// Module1.dq blocks re-entry while this handler validates and commits.
-			if (Module1.dq == false)
+			// Module1.ValidatingCell blocks re-entry while this handler validates and commits.
+			if (Module1.ValidatingCell == false)
 			{
 				if (CurrentCell != null)
 				{
-					Module1.dq = true;
+					Module1.ValidatingCell = true;
 					System.Type theType = CurrentCell.GetType();
 
 					if (theType == typeof(ExDataGridViewCheckBoxCell) || theType == typeof(System.Windows.Forms.DataGridViewCheckBoxCell))
@@ -531,7 +531,7 @@ namespace MelraTo
 							this.CommitEdit(DataGridViewDataErrorContexts.Commit);
 						}
 					}
-					Module1.dq = false;
+					Module1.ValidatingCell = false;
 				}
 			}
 		}
@@ -554,7 +554,7 @@ namespace MelraTo
 				if (Type == dtDataTypeConstants.dt_date)
 				{
 					theTime = new StringBuilder();
-					System.DateTime CDate = Module1.gl(theDateStr);
+					System.DateTime CDate = Module1.ParseDateTime(theDateStr);
 					// Parts are not zero-padded. The same holds for times, so 7:05:09 shows as
 					// 7:5:9.
 					theTime.Append(CDate.Month);
@@ -568,7 +568,7 @@ namespace MelraTo
 				else if (Type == dtDataTypeConstants.dt_time)
 				{
 					theDate = new StringBuilder();
-					System.DateTime CTime = Module1.gl(theDateStr);
+					System.DateTime CTime = Module1.ParseDateTime(theDateStr);
 					theDate.Append(CTime.Hour);
 					theDate.Append(":");
 					theDate.Append(CTime.Minute);
@@ -580,7 +580,7 @@ namespace MelraTo
 				else if (Type == dtDataTypeConstants.dt_datetime)
 				{
 					dtText = new StringBuilder();
-					System.DateTime CTime = Module1.gl(theDateStr);
+					System.DateTime CTime = Module1.ParseDateTime(theDateStr);
 					dtText.Append(CTime.Month);
 					dtText.Append("/");
 					dtText.Append(CTime.Day);

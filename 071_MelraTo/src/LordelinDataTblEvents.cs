@@ -76,7 +76,7 @@ namespace MelraTo
 		/// <summary>With m_ON_DT_EV_CHANGE set, a changed value is validated by the host at once.</summary>
 		protected void DgvCellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (m_ON_DT_EV_CHANGE && !Module1.dq && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+			if (m_ON_DT_EV_CHANGE && !Module1.ValidatingCell && e.RowIndex >= 0 && e.ColumnIndex >= 0)
 				DgvCellValidatingLow(e.RowIndex, e.ColumnIndex);
 		}
 	}

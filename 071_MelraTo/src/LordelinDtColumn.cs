@@ -114,9 +114,9 @@ namespace MelraTo
 
                     // The dr flag is held true around the assignment; SetComboValue describes it
                     // as needed for correct editing in list-style cells.
-                    Module1.dr = true;
+                    Module1.ChangingColumns = true;
                     c.Value = value;
-                    Module1.dr = false;
+                    Module1.ChangingColumns = false;
                 }
             }
         }
@@ -155,9 +155,9 @@ namespace MelraTo
                 // Update the cell display value
                 string value = c.Items[0].ToString();
 
-                Module1.dr = true;
+                Module1.ChangingColumns = true;
                 c.Value = value;
-                Module1.dr = false;
+                Module1.ChangingColumns = false;
             }
         }
 
@@ -170,9 +170,9 @@ namespace MelraTo
         /// <param name="Value">the desired string</param>
         public void SetComboValue(ExDataGridViewComboBoxCell Combo, string Value)
         {
-            Module1.dr = true;
+            Module1.ChangingColumns = true;
             Combo.Value = Value;
-            Module1.dr = false;
+            Module1.ChangingColumns = false;
         }
 
         /// <summary>

@@ -40,9 +40,9 @@ namespace MelraTo
 
 		public void Reset()
 		{
-			Module1.ds = true;
+			Module1.ChangingRows = true;
 			m_Dgv.Rows.Clear();
-			Module1.ds = false;
+			Module1.ChangingRows = false;
 		}
 
 		// C++ is: LordelinDtRowSet::AddMany(int,CLordelinDtData)
@@ -61,10 +61,10 @@ namespace MelraTo
 				// do nothing.
 				if ((Row >= 0) || (Row == -1) || (Row == -2))
 				{
-					// Module1.dr and ds stay true for the whole insertion and are cleared only
+					// Module1.ChangingColumns and ds stay true for the whole insertion and are cleared only
 					// after every cell is filled.
-					Module1.dr = true;
-					Module1.ds = true;
+					Module1.ChangingColumns = true;
+					Module1.ChangingRows = true;
 					if (Row == -2)
 					{ // Append
 						// -2 starts the block after the last row. With 5 rows, the first new row
@@ -90,8 +90,8 @@ namespace MelraTo
 							TempCell.SetValue(ValueData);
 						}
 					}
-					Module1.dr = false;
-					Module1.ds = false;
+					Module1.ChangingColumns = false;
+					Module1.ChangingRows = false;
 				}
 			}
 		}
@@ -123,8 +123,8 @@ namespace MelraTo
 			object LocalValue = null;
 			if ((Row >= 0) || (Row == -1) || (Row == -2))
 			{
-				Module1.dr = true;
-				Module1.ds = true;
+				Module1.ChangingColumns = true;
+				Module1.ChangingRows = true;
 
 				// Here -1 and -2 both append. Unlike AddMany, -1 does not insert ahead of the last
 				// row.
@@ -151,8 +151,8 @@ namespace MelraTo
 					ValueData = new CLordelinDtData(new CLordelinDtData(LocalValue));
 					TempCell.SetValue(ValueData);
 				}
-				Module1.dr = false;
-				Module1.ds = false;
+				Module1.ChangingColumns = false;
+				Module1.ChangingRows = false;
 			}
 		}
 

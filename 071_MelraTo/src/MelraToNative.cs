@@ -109,17 +109,17 @@ namespace MelraTo
 
 /// <summary>
 /// Globals and native calls of the mixed-mode module: re-entry flags of the data table
-/// (dq: cell validation running, dr: columns being changed, ds: rows being changed), the
-/// date parser gl and the user32 messages to the host window.
+/// (ValidatingCell: cell validation running, ChangingColumns: columns being changed,
+/// ChangingRows: rows being changed), the date parser ParseDateTime and the user32 messages to the host window.
 /// </summary>
 internal static class Module1
 {
-	internal static bool dq;
-	internal static bool dr;
-	internal static bool ds;
+	internal static bool ValidatingCell;
+	internal static bool ChangingColumns;
+	internal static bool ChangingRows;
 
 	/// <summary>Parses a date and/or time text as the data table shows it; unparsable text gives DateTime.MinValue.</summary>
-	internal static DateTime gl(string text)
+	internal static DateTime ParseDateTime(string text)
 	{
 		DateTime value;
 		if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault, out value))
