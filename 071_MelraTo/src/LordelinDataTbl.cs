@@ -68,34 +68,34 @@ namespace MelraTo
 			EventHdlrs TheEvent = new EventHdlrs(EventHdlr, Gch, Index);
 			m_EventHdlrs.Add(TheEvent);
 
-			if (Index == 38) // MelraToControlLib/LordelinControlIdConstants/dt_ev_beginedit = 38
+			if (Index == dt_ev_beginedit)
 			{
 				CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.DgvCellBeginEdit);
 			}
-			else if (Index == 6) // MelraToControlLib/LordelinControlIdConstants/dt_ev_endedit = 6
+			else if (Index == dt_ev_endedit)
 			{
 				CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvCellEndEdit);
 			}
-			else if (Index == 7) // MelraToControlLib/LordelinControlIdConstant/dt_ev_validate = 7
+			else if (Index == dt_ev_validate)
 			{
 				// Validation is also hooked for leaving the grid, because a cell still in edit
 				// mode does not raise CellValidating at that point.
 				this.GridLeaveCellValidating += this.DgvLeavingGridCellValidating;
 				CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DgvCellValidating);
 			}
-			else if (Index == 9) // MelraToControlLib/LordelinControlIdConstants/dt_ev_changecell = 9
+			else if (Index == dt_ev_changecell)
 			{
 				CurrentCellChanged += new System.EventHandler(this.DgvCurrentCellChanged);
 			}
-			else if (Index == 53) // MelraToControlLib/LordelinControlIdConstants/dt_ev_clickd = 53
+			else if (Index == dt_ev_clickd)
 			{
 				CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvCellMouseDown);
 			}
-			else if (Index == 50) // MelraToControlLib/LordelinControlIdConstants/dt_ev_singleclick = 50
+			else if (Index == dt_ev_singleclick)
 			{
 				CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvCellClick);
 			}
-			else if (Index == 60) // MelraToControlLib/LordelinControlIdConstants/dt_ev_setfocus = 60
+			else if (Index == dt_ev_setfocus)
 			{
 				GotFocus += new System.EventHandler(DgvGotFocus);
 			}
