@@ -144,7 +144,7 @@ namespace MelraTo
                 {
                     int j = (int)sleIndex[i];
 
-                    this[m_sle.Index, j].Value = (int)0;
+                    this[m_sle.Index, j].Value = 0;
 
                     this[m_setpointVal.Index, j].ReadOnly = false;
                     this[m_stddevVal.Index, j].ReadOnly = false;

@@ -43,7 +43,7 @@ namespace CyneLin
                 // Tag 0 marks the unlock image. A cell showing unlock becomes locked and anything
                 // else becomes unlocked, so each call toggles. The cast throws if the cell holds
                 // an image whose Tag is not a boxed int.
-                if ((int)CurImg.Tag == (int)0)
+                if ((int)CurImg.Tag == 0)
                 {
                     Dgv.Rows[Row].Cells[Col].Value = LockImage;
                     IsLocked = true;
@@ -67,7 +67,7 @@ namespace CyneLin
 
             // This does not toggle; it shows the state already stored in PB.Tag, where 1 means
             // locked. Tag must be a boxed int, or the unboxing cast throws.
-            if ((int)PB.Tag == (int)1)
+            if ((int)PB.Tag == 1)
             {
                 PB.Image = LockImage;
                 IsLocked = true;
@@ -91,9 +91,9 @@ namespace CyneLin
             Bitmap UnlockBmp = new Bitmap(Ustr);
 
             UnlockImage = UnlockBmp;
-            UnlockImage.Tag = (int)0;
+            UnlockImage.Tag = 0;
             LockImage = LockBmp;
-            LockImage.Tag = (int)1;
+            LockImage.Tag = 1;
         }
 
         /// <summary>
