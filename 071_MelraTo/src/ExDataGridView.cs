@@ -79,39 +79,39 @@ namespace MelraTo
     public event ExDataGridView.NORRITIXSortingCompletedEventHandler NORRITIXSortingCompletedEvent;
 
     [SpecialName]
-    protected void raise_NORRITIXSortColumnEvent(object value0, DataGridViewNORRITIXSortColumnEventArgs value1)
+    protected void raise_NORRITIXSortColumnEvent(object sender, DataGridViewNORRITIXSortColumnEventArgs e)
     {
       NORRITIXSortColumnEventHandler sortColumnEvent = this.NORRITIXSortColumnEvent;
       if (sortColumnEvent == null)
         return;
-      sortColumnEvent(value0, value1);
+      sortColumnEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXHideColumnEvent(object value0, DataGridViewNORRITIXHideColumnEventArgs value1)
+    protected void raise_NORRITIXHideColumnEvent(object sender, DataGridViewNORRITIXHideColumnEventArgs e)
     {
       NORRITIXHideColumnEventHandler hideColumnEvent = this.NORRITIXHideColumnEvent;
       if (hideColumnEvent == null)
         return;
-      hideColumnEvent(value0, value1);
+      hideColumnEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXFilteringCompletedEvent(object value0, EventArgs value1)
+    protected void raise_NORRITIXFilteringCompletedEvent(object sender, EventArgs e)
     {
       NORRITIXFilteringCompletedEventHandler filteringCompletedEvent = this.NORRITIXFilteringCompletedEvent;
       if (filteringCompletedEvent == null)
         return;
-      filteringCompletedEvent(value0, value1);
+      filteringCompletedEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXSortingCompletedEvent(object value0, EventArgs value1)
+    protected void raise_NORRITIXSortingCompletedEvent(object sender, EventArgs e)
     {
       NORRITIXSortingCompletedEventHandler sortingCompletedEvent = this.NORRITIXSortingCompletedEvent;
       if (sortingCompletedEvent == null)
         return;
-      sortingCompletedEvent(value0, value1);
+      sortingCompletedEvent(sender, e);
     }
 
     public ExDataGridView()
@@ -145,16 +145,16 @@ namespace MelraTo
     {
       if (index < 0 || index >= this.RowCount)
         return;
-      int index1 = 0;
+      int cellIndex = 0;
       IEnumerator enumerator = ((IEnumerable) this.Rows[index].Cells).GetEnumerator();
       try
       {
         while (enumerator.MoveNext())
         {
           DataGridViewCell current = (DataGridViewCell) enumerator.Current;
-          if (index1 < value.Length)
-            current.Value = value[index1];
-          ++index1;
+          if (cellIndex < value.Length)
+            current.Value = value[cellIndex];
+          ++cellIndex;
         }
       }
       finally
@@ -171,16 +171,16 @@ namespace MelraTo
     {
       if (index < 0 || index >= this.ColumnCount || this.Columns[index] == null)
         return;
-      int index1 = 0;
+      int row = 0;
       if (0 >= this.RowCount)
         return;
       do
       {
-        if (index1 < value.Length)
-          this[index, index1].Value = value[index1];
-        ++index1;
+        if (row < value.Length)
+          this[index, row].Value = value[row];
+        ++row;
       }
-      while (index1 < this.RowCount);
+      while (row < this.RowCount);
     }
 
     /// <summary>
@@ -193,14 +193,14 @@ namespace MelraTo
         return;
       value = new object[this.ColumnCount];
       IEnumerator enumerator = ((IEnumerable) this.Rows[index].Cells).GetEnumerator();
-      int index1 = 0;
+      int cellIndex = 0;
       try
       {
         while (enumerator.MoveNext())
         {
           DataGridViewCell current = (DataGridViewCell) enumerator.Current;
-          value[index1] = current.Value;
-          ++index1;
+          value[cellIndex] = current.Value;
+          ++cellIndex;
         }
       }
       finally
@@ -220,15 +220,15 @@ namespace MelraTo
       if (index < 0 || index >= this.ColumnCount || this.Columns[index] == null)
         return;
       value = new object[this.RowCount];
-      int index1 = 0;
+      int row = 0;
       if (0 >= this.RowCount)
         return;
       do
       {
-        value[index1] = this[index, index1].Value;
-        ++index1;
+        value[row] = this[index, row].Value;
+        ++row;
       }
-      while (index1 < this.RowCount);
+      while (row < this.RowCount);
     }
 
     /// <summary>
@@ -289,18 +289,18 @@ namespace MelraTo
     {
       if (header == null || this.m_MultiHeaders == null || this.m_MultiHeaders.Count == 0)
         return;
-      int index1 = this.m_MultiHeaders.IndexOf(header);
-      if (index1 < 0 || this.m_ColumnMultiHeaderHash == null || this.m_ColumnMultiHeaderHash.Count == 0)
+      int headerIndex = this.m_MultiHeaders.IndexOf(header);
+      if (headerIndex < 0 || this.m_ColumnMultiHeaderHash == null || this.m_ColumnMultiHeaderHash.Count == 0)
         return;
       int firstColumnIndex = header.FirstColumnIndex;
       int lastColumnIndex = header.LastColumnIndex;
-      int index2 = firstColumnIndex;
-      while (index2 <= lastColumnIndex)
+      int column = firstColumnIndex;
+      while (column <= lastColumnIndex)
       {
-        this.m_ColumnMultiHeaderHash.Remove((object) index2);
-        ++index2;
+        this.m_ColumnMultiHeaderHash.Remove((object) column);
+        ++column;
       }
-      this.m_MultiHeaders.RemoveAt(index1);
+      this.m_MultiHeaders.RemoveAt(headerIndex);
     }
 
     /// <summary>
@@ -557,20 +557,20 @@ namespace MelraTo
             column.Visible = true;
         }
         e.Applied = true;
-        IEnumerator enumerator1 = ((IEnumerable) this.Columns).GetEnumerator();
+        IEnumerator columnEnumerator = ((IEnumerable) this.Columns).GetEnumerator();
         try
         {
-          while (enumerator1.MoveNext())
+          while (columnEnumerator.MoveNext())
           {
-            DataGridViewColumn current = (DataGridViewColumn) enumerator1.Current;
+            DataGridViewColumn current = (DataGridViewColumn) columnEnumerator.Current;
             if (current.Visible)
               this.InvalidateColumn(current.Index);
           }
         }
         finally
         {
-          if (enumerator1 is IDisposable)
-            (enumerator1 as IDisposable).Dispose();
+          if (columnEnumerator is IDisposable)
+            (columnEnumerator as IDisposable).Dispose();
         }
       }
       catch (Exception ex)
@@ -594,18 +594,18 @@ namespace MelraTo
         this.InitializeFilters();
       else
         this.NORRITIXClearAllFilters();
-      IEnumerator enumerator1 = ((IEnumerable) this.Rows).GetEnumerator();
+      IEnumerator rowEnumerator = ((IEnumerable) this.Rows).GetEnumerator();
       try
       {
-        while (enumerator1.MoveNext())
+        while (rowEnumerator.MoveNext())
         {
-          DataGridViewRow row = (DataGridViewRow) enumerator1.Current;
-          IEnumerator enumerator2 = ((IEnumerable) this.Columns).GetEnumerator();
+          DataGridViewRow row = (DataGridViewRow) rowEnumerator.Current;
+          IEnumerator columnEnumerator = ((IEnumerable) this.Columns).GetEnumerator();
           try
           {
-            while (enumerator2.MoveNext())
+            while (columnEnumerator.MoveNext())
             {
-              int index = ((DataGridViewColumn) enumerator2.Current).Index;
+              int index = ((DataGridViewColumn) columnEnumerator.Current).Index;
               // This indexes m_aryFilters by column Index. It assumes the array was built for the
               // current column count, and fails if columns were added after InitializeFilters.
               GridViewFilterItem maryFilter = this.m_aryFilters[index];
@@ -624,15 +624,15 @@ namespace MelraTo
           }
           finally
           {
-            if (enumerator2 is IDisposable)
-              (enumerator2 as IDisposable).Dispose();
+            if (columnEnumerator is IDisposable)
+              (columnEnumerator as IDisposable).Dispose();
           }
         }
       }
       finally
       {
-        if (enumerator1 is IDisposable)
-          (enumerator1 as IDisposable).Dispose();
+        if (rowEnumerator is IDisposable)
+          (rowEnumerator as IDisposable).Dispose();
       }
     }
 
@@ -804,28 +804,28 @@ namespace MelraTo
       this.m_hidden = new List<DataGridViewRow>();
       this.m_alwaysHiddenCols = new List<int>();
       this.m_aryFilters = new GridViewFilterItem[this.Columns.Count];
-      int index1 = 0;
+      int column = 0;
       if (0 >= this.Columns.Count)
         return;
       do
       {
-        this.m_aryFilters[index1] = new GridViewFilterItem();
-        this.m_aryFilters[index1].ColumnIndex = this.Columns[index1].Index;
-        this.Columns[index1].SortMode = DataGridViewColumnSortMode.Programmatic;
+        this.m_aryFilters[column] = new GridViewFilterItem();
+        this.m_aryFilters[column].ColumnIndex = this.Columns[column].Index;
+        this.Columns[column].SortMode = DataGridViewColumnSortMode.Programmatic;
         // Columns that are hidden at this point are recorded as always hidden.
-        if (!this.Columns[index1].Visible)
-          this.m_alwaysHiddenCols.Add(this.Columns[index1].Index);
+        if (!this.Columns[column].Visible)
+          this.m_alwaysHiddenCols.Add(this.Columns[column].Index);
         // Once set, m_bSlowFilter is never cleared here, even if the image column is later
         // removed.
-        if (this.Columns[index1] is ExDataGridViewImageColumn)
+        if (this.Columns[column] is ExDataGridViewImageColumn)
           this.m_bSlowFilter = true;
-        if (this.Columns[index1] is DataGridViewCheckBoxColumn)
-          this.m_aryFilters[index1].m_bBooleanItem = true;
+        if (this.Columns[column] is DataGridViewCheckBoxColumn)
+          this.m_aryFilters[column].m_bBooleanItem = true;
         else
-          this.m_aryFilters[index1].m_bBooleanItem = false;
-        ++index1;
+          this.m_aryFilters[column].m_bBooleanItem = false;
+        ++column;
       }
-      while (index1 < this.Columns.Count);
+      while (column < this.Columns.Count);
     }
 
     /// <summary>
@@ -911,12 +911,12 @@ namespace MelraTo
       List<DataGridViewRow> dataGridViewRowList = this.m_hidden == null ? new List<DataGridViewRow>() : new List<DataGridViewRow>((IEnumerable<DataGridViewRow>) this.m_hidden);
       if (this.m_aryFilters != null)
       {
-        int index1 = 0;
+        int filterIndex = 0;
         if (0 < this.m_aryFilters.Length)
         {
           do
           {
-            GridViewFilterItem maryFilter = this.m_aryFilters[index1];
+            GridViewFilterItem maryFilter = this.m_aryFilters[filterIndex];
             if (maryFilter.m_bFilterHint)
             {
               int columnIndex = maryFilter.ColumnIndex;
@@ -927,9 +927,9 @@ namespace MelraTo
                 DataGridViewAutoFilterColumnHeaderCell columnHeaderCell = this.Columns[columnIndex].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
                 if (columnHeaderCell != null && columnHeaderCell.FilteringEnabled)
                 {
-                  for (int index2 = dataGridViewRowList.Count - 1; index2 >= 0; index2 += -1)
+                  for (int rowIndex = dataGridViewRowList.Count - 1; rowIndex >= 0; rowIndex += -1)
                   {
-                    DataGridViewRow dataGridViewRow = dataGridViewRowList[index2];
+                    DataGridViewRow dataGridViewRow = dataGridViewRowList[rowIndex];
                     object obj = dataGridViewRow.Cells[columnIndex].Value;
                     string key = obj == null ? "" : obj.ToString();
                     if (!maryFilter.checkedStatus.ContainsKey(key) || !maryFilter.checkedStatus[key])
@@ -938,17 +938,17 @@ namespace MelraTo
                 }
               }
             }
-            ++index1;
+            ++filterIndex;
           }
-          while (index1 < this.m_aryFilters.Length);
+          while (filterIndex < this.m_aryFilters.Length);
         }
       }
-      int index3 = 0;
+      int hiddenIndex = 0;
       if (0 < dataGridViewRowList.Count)
       {
         do
         {
-          object key = dataGridViewRowList[index3].Cells[colNo].Value;
+          object key = dataGridViewRowList[hiddenIndex].Cells[colNo].Value;
           if (key != null)
           {
             if (!columnCurrentListedFilterItem.checkedStatus.ContainsKey(key.ToString()))
@@ -962,9 +962,9 @@ namespace MelraTo
             columnCurrentListedFilterItem.checkedStatus[""] = false;
             columnCurrentListedFilterItem.itemObject[""] = key;
           }
-          ++index3;
+          ++hiddenIndex;
         }
-        while (index3 < dataGridViewRowList.Count);
+        while (hiddenIndex < dataGridViewRowList.Count);
       }
       dataGridViewRowList.Clear();
       return columnCurrentListedFilterItem;
@@ -1261,20 +1261,20 @@ namespace MelraTo
           return;
         ArrayList arrayList = new ArrayList();
         string[] strArray = value.Split('|');
-        int index1 = 0;
+        int part = 0;
         if (0 < strArray.Length)
         {
           do
           {
-            string str = strArray[index1];
+            string str = strArray[part];
             arrayList.Add((object) str);
-            ++index1;
+            ++part;
           }
-          while (index1 < strArray.Length);
+          while (part < strArray.Length);
         }
         if (arrayList.Count != this.ColumnCount)
           return;
-        int index2 = 0;
+        int column = 0;
         IEnumerator enumerator = ((IEnumerable) this.Columns).GetEnumerator();
         try
         {
@@ -1283,13 +1283,13 @@ namespace MelraTo
             DataGridViewColumn current = (DataGridViewColumn) enumerator.Current;
             try
             {
-              current.Width = Convert.ToInt32(arrayList[index2]);
+              current.Width = Convert.ToInt32(arrayList[column]);
             }
             catch (Exception ex)
             {
               Debug.WriteLine(ex.Message);
             }
-            ++index2;
+            ++column;
           }
         }
         finally
@@ -1680,40 +1680,40 @@ namespace MelraTo
       }
       else
       {
-        Rectangle rectangle1 = Rectangle.Empty;
-        int index1 = grp.FirstColumnIndex;
-        // The scan stops before LastColumnIndex. So if only the last column is displayed, no left
+        Rectangle firstShown = Rectangle.Empty;
+        int fromLeft = grp.FirstColumnIndex;
+        // The scan stops before LastColumnIndex. So if only the last fromLeft is displayed, no left
         // edge is found and the group is not drawn.
-        while (index1 < grp.LastColumnIndex)
+        while (fromLeft < grp.LastColumnIndex)
         {
-          Rectangle rectangle2 = this.GetCellDisplayRectangle(index1, -1, true);
-          if (!rectangle2.IsEmpty)
+          Rectangle columnRect = this.GetCellDisplayRectangle(fromLeft, -1, true);
+          if (!columnRect.IsEmpty)
           {
-            rectangle1 = rectangle2;
+            firstShown = columnRect;
             break;
           }
-          ++index1;
+          ++fromLeft;
         }
-        if (rectangle1.IsEmpty)
+        if (firstShown.IsEmpty)
           return empty;
-        Rectangle rectangle3 = Rectangle.Empty;
-        int index2 = grp.LastColumnIndex;
-        while (index2 >= grp.FirstColumnIndex)
+        Rectangle lastShown = Rectangle.Empty;
+        int fromRight = grp.LastColumnIndex;
+        while (fromRight >= grp.FirstColumnIndex)
         {
-          Rectangle rectangle4 = this.GetCellDisplayRectangle(index2, -1, true);
-          if (!rectangle4.IsEmpty)
+          Rectangle columnRect = this.GetCellDisplayRectangle(fromRight, -1, true);
+          if (!columnRect.IsEmpty)
           {
-            rectangle3 = rectangle4;
+            lastShown = columnRect;
             break;
           }
-          --index2;
+          --fromRight;
         }
-        if (rectangle3.IsEmpty)
+        if (lastShown.IsEmpty)
           return empty;
-        empty.X = rectangle1.Left;
-        empty.Y = rectangle1.Top;
-        int num = 1 - rectangle1.Left;
-        empty.Width = rectangle3.Right + num;
+        empty.X = firstShown.Left;
+        empty.Y = firstShown.Top;
+        int num = 1 - firstShown.Left;
+        empty.Width = lastShown.Right + num;
         empty.Height = this.ColumnHeadersHeight / 2 - 1;
       }
       return empty;
@@ -1796,12 +1796,12 @@ namespace MelraTo
       if (this.IsUserCanceled() || this.m_aryFilters == null)
         return;
       List<DataGridViewRow> dataGridViewRowList = new List<DataGridViewRow>();
-      int index1 = 0;
+      int filterIndex = 0;
       if (0 < this.m_aryFilters.Length)
       {
         do
         {
-          GridViewFilterItem maryFilter1 = this.m_aryFilters[index1];
+          GridViewFilterItem maryFilter1 = this.m_aryFilters[filterIndex];
           if (maryFilter1.m_bFilterHint)
           {
             int columnIndex = maryFilter1.ColumnIndex;
@@ -1813,14 +1813,14 @@ namespace MelraTo
               // Checking cancellation after each row means a long filter can stop partway through.
               // Rows already removed at that point stay in dataGridViewRowList, so they are still
               // hidden at the end.
-              for (int index2 = this.Rows.Count - 1; index2 >= 0; index2 += -1)
+              for (int rowIndex = this.Rows.Count - 1; rowIndex >= 0; rowIndex += -1)
               {
-                DataGridViewRow row = this.Rows[index2];
+                DataGridViewRow row = this.Rows[rowIndex];
                 object obj = row.Cells[columnIndex].Value;
                 string key = obj == null ? "" : obj.ToString();
                 if (!row.IsNewRow && (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key]))
                 {
-                  this.Rows.RemoveAt(index2);
+                  this.Rows.RemoveAt(rowIndex);
                   dataGridViewRowList.Add(row);
                 }
                 if (this.IsUserCanceled())
@@ -1828,14 +1828,14 @@ namespace MelraTo
               }
               if (this.IsUserCanceled())
                 break;
-              for (int index2 = this.m_hidden.Count - 1; index2 >= 0; index2 += -1)
+              for (int rowIndex = this.m_hidden.Count - 1; rowIndex >= 0; rowIndex += -1)
               {
-                DataGridViewRow hiddenRow = this.m_hidden[index2];
+                DataGridViewRow hiddenRow = this.m_hidden[rowIndex];
                 object obj = hiddenRow.Cells[columnIndex].Value;
                 string key = obj == null ? "" : obj.ToString();
                 if (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key])
                 {
-                  this.m_hidden.RemoveAt(index2);
+                  this.m_hidden.RemoveAt(rowIndex);
                   dataGridViewRowList.Add(hiddenRow);
                 }
                 if (this.IsUserCanceled())
@@ -1845,22 +1845,22 @@ namespace MelraTo
                 break;
             }
           }
-          ++index1;
+          ++filterIndex;
         }
-        while (index1 < this.m_aryFilters.Length);
+        while (filterIndex < this.m_aryFilters.Length);
       }
       // Hidden rows that survived every active filter are brought back into the grid here. They
       // are appended at the end, so their previous position among the visible rows is not kept.
-      int index3 = 0;
+      int hiddenIndex = 0;
       if (0 < this.m_hidden.Count)
       {
         do
         {
-          DataGridViewRow dataGridViewRow = this.m_hidden[index3];
+          DataGridViewRow dataGridViewRow = this.m_hidden[hiddenIndex];
           this.Rows.Add(dataGridViewRow);
-          ++index3;
+          ++hiddenIndex;
         }
-        while (index3 < this.m_hidden.Count);
+        while (hiddenIndex < this.m_hidden.Count);
       }
       this.m_hidden.Clear();
       this.m_hidden = (List<DataGridViewRow>) null;
