@@ -193,19 +193,19 @@ namespace DalbeVia
                     bReplace = true;
                 }
 
-                TreeNodeAdv node0 = null;
+                TreeNodeAdv objectNode = null;
                 if (!bReplace)
                 {
-                    node0 = CreateOneObjectTreeNode(node);
+                    objectNode = CreateOneObjectTreeNode(node);
                 }
                 else
                 {
-                    node0 = parentNode;
+                    objectNode = parentNode;
                 }
 
-                if (node0 == null)
+                if (objectNode == null)
                 {
-                    return node0;
+                    return objectNode;
                 }
 
                 // node.childNodes must not be null; the exception is caught and null returned.
@@ -223,19 +223,19 @@ namespace DalbeVia
                                 {
                                     aChild.TagObject = child.childNodes;
                                 }
-                                AddTreeNodeToParent(node0, aChild);
+                                AddTreeNodeToParent(objectNode, aChild);
                             }   
                         }
                         else
                         {
                             // Recursive calls never replace, so only the top call can work in
                             // place on the level 0 node.
-                            aChild = AddObjectTreeNode(node0, child, false, bRecursiveAddGrandChildren);
+                            aChild = AddObjectTreeNode(objectNode, child, false, bRecursiveAddGrandChildren);
                         }
                     }
                 }
 
-                SetNodeShowPlusMinus(node0);
+                SetNodeShowPlusMinus(objectNode);
 
                 if (bReplace)
                 {
@@ -247,10 +247,10 @@ namespace DalbeVia
                 }
                 else
                 {
-                    AddTreeNodeToParent(parentNode, node0);
+                    AddTreeNodeToParent(parentNode, objectNode);
                 }
 
-                return node0;
+                return objectNode;
             }
             catch (Exception)
             {

@@ -986,38 +986,38 @@ namespace MelraTo
                 {
                     if (m_Matrix[i] == null)
                     {
-                        List<object> list2 = new List<object>(NumCols);
-                        if (NumCols > list2.Count)
+                        List<object> newRow = new List<object>(NumCols);
+                        if (NumCols > newRow.Count)
                         {
                             do
                             {
-                                list2.Add(null!);
+                                newRow.Add(null!);
                             }
-                            while (NumCols > list2.Count);
+                            while (NumCols > newRow.Count);
                         }
-                        m_Matrix[i] = list2;
+                        m_Matrix[i] = newRow;
                         // m_ColCount takes the length of each row in turn and ends as the length
                         // of the last row. With rows of 3 and 5 cells and NumCols of 4, it ends as
                         // 5, not 4 or the longest row seen before it.
-                        m_ColCount = list2.Count;
+                        m_ColCount = newRow.Count;
                         continue;
                     }
-                    List<object> list3 = m_Matrix[i];
-                    if (list3 == null)
+                    List<object> row = m_Matrix[i];
+                    if (row == null)
                     {
-                        list3 = new List<object>(NumCols);
+                        row = new List<object>(NumCols);
                     }
                     // Padding only lengthens a row; a row already longer than NumCols keeps its
                     // extra cells.
-                    if (NumCols > list3.Count)
+                    if (NumCols > row.Count)
                     {
                         do
                         {
-                            list3.Add(null!);
+                            row.Add(null!);
                         }
-                        while (NumCols > list3.Count);
+                        while (NumCols > row.Count);
                     }
-                    m_ColCount = list3.Count;
+                    m_ColCount = row.Count;
                 }
             }
         }

@@ -221,15 +221,15 @@ namespace MelraTo
                         // Removing carriage returns lets Windows line ends split on '\n' alone.
                         // For example, "1\t2\r\n3\t4\r\n" becomes the lines "1\t2", "3\t4" and "".
                         clipboard = clipboard.Replace("\r", "");
-                        string[] strArray = clipboard.Split(new char[] { '\n' });
+                        string[] lines = clipboard.Split(new char[] { '\n' });
 
-                        foreach (string str2 in strArray)
+                        foreach (string line in lines)
                         {
-                            string[] strArray2 = str2.Split(new char[] { '\t' });
+                            string[] fields = line.Split(new char[] { '\t' });
                             // Lines with fewer than two fields are skipped, including the empty
                             // line left by a trailing newline. Fields after the second are
                             // ignored.
-                            if (strArray2.Length < 2)
+                            if (fields.Length < 2)
                             {
                                 continue;
                             }
@@ -238,8 +238,8 @@ namespace MelraTo
 
                             try
                             {
-                                pCurPoint.time = Convert.ToDouble(strArray2[0]);
-                                pCurPoint.current = Convert.ToDouble(strArray2[1]);
+                                pCurPoint.time = Convert.ToDouble(fields[0]);
+                                pCurPoint.current = Convert.ToDouble(fields[1]);
                             }
                             catch (Exception)
                             {
@@ -555,17 +555,17 @@ namespace MelraTo
                     if ((clipboard != null) && (clipboard.Length != 0))
                     {
                         clipboard = clipboard.Replace("\r", "");
-                        string[] strArray = clipboard.Split(new char[] { '\n' });
+                        string[] lines = clipboard.Split(new char[] { '\n' });
                         // Split always returns at least one element, so this branch is not reached
                         // when the text is non-empty.
-                        if (strArray.Length == 0)
+                        if (lines.Length == 0)
                         {
                             pasteMenuItem.Enabled = false;
                             return;
                         }
-                        string s = strArray[0];
-                        string[] strArray2 = s.Split(new char[] { '\t' });
-                        if (strArray2.Length < 2)
+                        string s = lines[0];
+                        string[] fields = s.Split(new char[] { '\t' });
+                        if (fields.Length < 2)
                         {
                             pasteMenuItem.Enabled = false;
                             return;
