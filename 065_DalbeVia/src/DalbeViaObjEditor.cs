@@ -900,23 +900,23 @@ namespace DalbeVia
         /// </summary>
         private TreeNodeAdv CreateOneObjectTreeNode(DalbeViaEditorObjTreeNode node)
         {
-            TreeNodeAdv node0 = null;
+            TreeNodeAdv treeNode = null;
             string nodeText = node.nodeData.nodeText;
             if (node.nodeData.nodeTag.nodeType == 1)
             {
                 // nodeType 1 text is indented by eight spaces.
                 nodeText = string.Format("        {0}", node.nodeData.nodeText);
             }
-            node0 = new TreeNodeAdv(nodeText);
-            node0.Tag = node.nodeData.nodeTag;
+            treeNode = new TreeNodeAdv(nodeText);
+            treeNode.Tag = node.nodeData.nodeTag;
 
             if (node.nodeData.nodeTag.rightSideChildren.Count > 0)
             {
-                node0.RightImageIndices = new int[] { 1 };
+                treeNode.RightImageIndices = new int[] { 1 };
             }
             else
             {
-                node0.RightImageIndices = new int[] { -1 };
+                treeNode.RightImageIndices = new int[] { -1 };
             }
 
             // Types outside 0 to 59 get no image. Types inside that range that are not mapped get
@@ -924,14 +924,14 @@ namespace DalbeVia
             if (node.nodeData.elementType > -1 && node.nodeData.elementType < 60)
             {
                 // This always uses the bANSI variant.
-                node0.LeftImageIndices = new int[] { GetElementTypeGlyph(node.nodeData.elementType, true) };
+                treeNode.LeftImageIndices = new int[] { GetElementTypeGlyph(node.nodeData.elementType, true) };
             }
             else
             {
-                node0.LeftImageIndices = new int[] { -1 };
+                treeNode.LeftImageIndices = new int[] { -1 };
             }
 
-            return node0;
+            return treeNode;
         }
 
         /**

@@ -229,7 +229,7 @@ namespace MelraTo
             int nColIndex;
             int nColNum = value.GetUpperBound(1) + 1;
 
-            object[] value1;
+            object[] rowValues;
             IWin32Window hHost = this.m_hHost;
             this.m_hHost = null;
             ((ISupportInitialize)this).BeginInit();
@@ -237,14 +237,14 @@ namespace MelraTo
             nRowIndex = 0;
             while (nRowIndex < nRowNum)
             {
-                value1 = new object[nColNum];
+                rowValues = new object[nColNum];
                 nColIndex = 0;
                 while (nColIndex < nColNum)
                 {
-                    value1[nColIndex] = value[nRowIndex, nColIndex];
+                    rowValues[nColIndex] = value[nRowIndex, nColIndex];
                     nColIndex++;
                 }
-                this.SetRowValue(nRowIndex, value1);
+                this.SetRowValue(nRowIndex, rowValues);
                 nRowIndex++;
             }
             ((ISupportInitialize)this).EndInit();

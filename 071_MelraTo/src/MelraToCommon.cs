@@ -293,9 +293,9 @@ namespace MelraTo
     /// ETAP Filter treeview.
     /// </summary>
 	public class CFilterTreeView : TreeView {
-		protected  void raise_FilterTreeViewAfterCheckEvent(object value0, TreeViewEventArgs value1) {
+		protected  void raise_FilterTreeViewAfterCheckEvent(object sender, TreeViewEventArgs e) {
 			if (FilterTreeViewAfterCheckEvent != null) {
-				FilterTreeViewAfterCheckEvent(value0, value1);
+				FilterTreeViewAfterCheckEvent(sender, e);
 			}
 		}
 

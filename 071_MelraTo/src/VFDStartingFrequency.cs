@@ -651,10 +651,10 @@ namespace MelraTo
                 ExDataGridViewTextBoxColumn column = Columns[e.ColumnIndex] as ExDataGridViewTextBoxColumn;
 
                 string val = null;
-                object value1 = e.Value;
-                if (value1 != null)
+                object cellValue = e.Value;
+                if (cellValue != null)
                 {
-                    val = value1.ToString();
+                    val = cellValue.ToString();
                 }
 
                 if (string.IsNullOrEmpty(val))

@@ -545,21 +545,21 @@ public class VFDStartingTorque : MfcDialogGridView
 			if ( m_timeSecond.Index == e.ColumnIndex &&
 					e.RowIndex == RowCount - 1 )
 			{
-				float value2 = Convert.ToSingle( buf );
+				float endTime = Convert.ToSingle( buf );
                 
 						float fTemp;
-                        float value1 = 0f;
+                        float latestTime = 0f;
                         int nTotal = RowCount - 1;
 						for ( int i = 0; i < nTotal; i++ )
 						{
 							fTemp = Convert.ToSingle(this[m_timeSecond.Index, i].Value);
-                            if (fTemp > value1)
+                            if (fTemp > latestTime)
                             {
-                                value1 = fTemp;
+                                latestTime = fTemp;
                             }
 						}
 
-						if ( value2 < value1 )
+						if ( endTime < latestTime )
 						{
 							CancelEdit();
 							return;
@@ -800,21 +800,21 @@ exit:
 			if ( m_timeSecond.Index == e.ColumnIndex &&
 					e.RowIndex == RowCount - 1 )
 			{
-				float value2 = Convert.ToSingle( buf );
+				float endTime = Convert.ToSingle( buf );
                 
 						float fTemp;
-                        float value1 = 0f;
+                        float latestTime = 0f;
                         int nTotal = RowCount - 1;
 						for ( int i = 0; i < nTotal; i++ )
 						{
 							fTemp = Convert.ToSingle(this[m_timeSecond.Index, i].Value);
-                            if (fTemp > value1)
+                            if (fTemp > latestTime)
                             {
-                                value1 = fTemp;
+                                latestTime = fTemp;
                             }
 						}
 
-						if ( value2 < value1 )
+						if ( endTime < latestTime )
 						{
 							CancelEdit();
 							return;
