@@ -1915,7 +1915,7 @@ namespace MelraTo
     {
       if (e.RowIndex == -1 && e.ColumnIndex > -1)
       {
-        Pen pen1 = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
+        Pen gridPen = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
         Rectangle bounds1 = e.CellBounds;
         e.PaintBackground(bounds1, true);
         if (this.m_ColumnMultiHeaderHash != null && this.m_ColumnMultiHeaderHash.ContainsKey((object) e.ColumnIndex))
@@ -1940,31 +1940,28 @@ namespace MelraTo
             else
               color = multiHeader.BackColor;
             SolidBrush solidBrush = new SolidBrush(color);
-            Rectangle bounds3 = e.CellBounds;
+            Rectangle groupBounds = e.CellBounds;
             if (multiHeader.MergeCell)
             {
               Rectangle cellBounds = e.CellBounds;
               // Merged groups fill one extra pixel down, to cover the line between the upper and
               // lower halves.
-              bounds3.Height = cellBounds.Height / 2 + 1;
-              e.Graphics.FillRectangle((Brush) solidBrush, bounds3);
+              groupBounds.Height = cellBounds.Height / 2 + 1;
+              e.Graphics.FillRectangle((Brush) solidBrush, groupBounds);
               DataGridViewColumn column = this.Columns[e.ColumnIndex];
               if (column != null && column.DisplayIndex == 0)
-                e.Graphics.DrawLine(pen1, bounds3.Left, bounds3.Top, bounds3.Left, bounds3.Bottom);
+                e.Graphics.DrawLine(gridPen, groupBounds.Left, groupBounds.Top, groupBounds.Left, groupBounds.Bottom);
             }
             else
             {
               Rectangle cellBounds = e.CellBounds;
-              bounds3.Height = cellBounds.Height / 2;
-              e.Graphics.FillRectangle((Brush) solidBrush, bounds3);
+              groupBounds.Height = cellBounds.Height / 2;
+              e.Graphics.FillRectangle((Brush) solidBrush, groupBounds);
             }
             if (!((DataGridView) this).EnableHeadersVisualStyles)
             {
-              Rectangle cellBounds1 = e.CellBounds;
-              Rectangle cellBounds2 = e.CellBounds;
-              Rectangle cellBounds3 = e.CellBounds;
-              Rectangle cellBounds4 = e.CellBounds;
-              e.Graphics.DrawLine(pen1, cellBounds4.Left, cellBounds3.Bottom - 3, cellBounds2.Right, cellBounds1.Bottom - 3);
+              Rectangle cellBounds = e.CellBounds;
+              e.Graphics.DrawLine(gridPen, cellBounds.Left, cellBounds.Bottom - 3, cellBounds.Right, cellBounds.Bottom - 3);
             }
             // The separator is drawn one pixel to the left of each header, except for column index
             // 0. Inner columns of a group only get it on the lower half, so the top half looks
@@ -1973,18 +1970,17 @@ namespace MelraTo
             {
               if (isFirstColumn)
               {
-                Rectangle bounds4 = e.CellBounds;
-                e.Graphics.DrawLine(pen1, bounds4.Left - 1, bounds4.Top, bounds4.Left - 1, bounds4.Bottom);
+                Rectangle separatorBounds = e.CellBounds;
+                e.Graphics.DrawLine(gridPen, separatorBounds.Left - 1, separatorBounds.Top, separatorBounds.Left - 1, separatorBounds.Bottom);
               }
               else
               {
-                Rectangle bounds4 = e.CellBounds;
-                Rectangle cellBounds1 = e.CellBounds;
-                int halfCellHeight = cellBounds1.Height / 2;
-                bounds4.Y = bounds4.Y + halfCellHeight;
-                Rectangle cellBounds2 = e.CellBounds;
-                bounds4.Height = cellBounds2.Height / 2;
-                e.Graphics.DrawLine(pen1, bounds4.Left - 1, bounds4.Top, bounds4.Left - 1, bounds4.Bottom);
+                Rectangle separatorBounds = e.CellBounds;
+                Rectangle cellBounds = e.CellBounds;
+                int halfCellHeight = cellBounds.Height / 2;
+                separatorBounds.Y = separatorBounds.Y + halfCellHeight;
+                separatorBounds.Height = cellBounds.Height / 2;
+                e.Graphics.DrawLine(gridPen, separatorBounds.Left - 1, separatorBounds.Top, separatorBounds.Left - 1, separatorBounds.Bottom);
               }
             }
           }
@@ -1997,7 +1993,7 @@ namespace MelraTo
           if (e.ColumnIndex != 0)
           {
             Rectangle cellBounds = e.CellBounds;
-            e.Graphics.DrawLine(pen1, cellBounds.Left - 1, cellBounds.Top, cellBounds.Left - 1, cellBounds.Bottom);
+            e.Graphics.DrawLine(gridPen, cellBounds.Left - 1, cellBounds.Top, cellBounds.Left - 1, cellBounds.Bottom);
           }
         }
         e.Handled = true;
@@ -2011,16 +2007,9 @@ namespace MelraTo
         Rectangle bounds2 = e.CellBounds;
         e.PaintContent(bounds2);
         Pen pen = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
-        Rectangle cellBounds1 = e.CellBounds;
-        Rectangle cellBounds2 = e.CellBounds;
-        Rectangle cellBounds3 = e.CellBounds;
-        Rectangle cellBounds4 = e.CellBounds;
-        e.Graphics.DrawLine(pen, cellBounds4.Right, cellBounds3.Top, cellBounds2.Right, cellBounds1.Bottom);
-        Rectangle cellBounds5 = e.CellBounds;
-        Rectangle cellBounds6 = e.CellBounds;
-        Rectangle cellBounds7 = e.CellBounds;
-        Rectangle cellBounds8 = e.CellBounds;
-        e.Graphics.DrawLine(pen, cellBounds8.Right - 3, cellBounds7.Top, cellBounds6.Right - 3, cellBounds5.Bottom);
+        Rectangle cellBounds = e.CellBounds;
+        e.Graphics.DrawLine(pen, cellBounds.Right, cellBounds.Top, cellBounds.Right, cellBounds.Bottom);
+        e.Graphics.DrawLine(pen, cellBounds.Right - 3, cellBounds.Top, cellBounds.Right - 3, cellBounds.Bottom);
         e.Handled = true;
       }
       base.OnCellPainting(e);
