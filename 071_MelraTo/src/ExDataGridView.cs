@@ -119,8 +119,8 @@ namespace MelraTo
     {
       this.InitializeComponent();
       this.DoubleBuffered = true;
-      this.EditKeyPress = (GridKeyPressEventHandler) null;
-      this.GridLeaveCellValidating = (GridLeaveCellValidatingHandler) null;
+      this.EditKeyPress = null;
+      this.GridLeaveCellValidating = null;
       this.m_verifyColor = Color.Red;
       this.m_readOnlyColor = SystemColors.Control;
       this.m_ShowReadOnlyColor = true;
@@ -188,7 +188,7 @@ namespace MelraTo
     /// </summary>
     public virtual void GetRowValue(int index, ref object[] value)
     {
-      value = (object[]) null;
+      value = null;
       if (index < 0 || index >= this.RowCount)
         return;
       value = new object[this.ColumnCount];
@@ -216,7 +216,7 @@ namespace MelraTo
     /// </summary>
     public virtual void GetColumnValue(int index, ref object[] value)
     {
-      value = (object[]) null;
+      value = null;
       if (index < 0 || index >= this.ColumnCount || this.Columns[index] == null)
         return;
       value = new object[this.RowCount];
@@ -261,7 +261,7 @@ namespace MelraTo
           while (index <= lastColumnIndex)
           {
             // The keys are boxed ints, so lookups must also use an int column index.
-            this.m_ColumnMultiHeaderHash[(object) index] = (object) current;
+            this.m_ColumnMultiHeaderHash[index] = current;
             ++index;
           }
         }
@@ -297,7 +297,7 @@ namespace MelraTo
       int column = firstColumnIndex;
       while (column <= lastColumnIndex)
       {
-        this.m_ColumnMultiHeaderHash.Remove((object) column);
+        this.m_ColumnMultiHeaderHash.Remove(column);
         ++column;
       }
       this.m_MultiHeaders.RemoveAt(headerIndex);
@@ -326,7 +326,7 @@ namespace MelraTo
       int index = firstColumnIndex;
       while (index <= lastColumnIndex)
       {
-        this.m_ColumnMultiHeaderHash[(object) index] = (object) header;
+        this.m_ColumnMultiHeaderHash[index] = header;
         ++index;
       }
       if (!createdHeaders || this.m_MultiHeaders.Count == 0)
@@ -382,7 +382,7 @@ namespace MelraTo
       if (multiHeaders != null && multiHeaders.Count > 0)
       {
         Hashtable columnMultiHeaderHash = this.m_ColumnMultiHeaderHash;
-        if (columnMultiHeaderHash != null && columnMultiHeaderHash.ContainsKey((object) columnIndex))
+        if (columnMultiHeaderHash != null && columnMultiHeaderHash.ContainsKey(columnIndex))
           return true;
       }
       return false;
@@ -403,7 +403,7 @@ namespace MelraTo
       ListSortDirection direction)
     {
       BindingSource suspendedSource = (BindingSource) null;
-      string filter = (string) null;
+      string filter = null;
       try
       {
         if (this.DataSource == null && !this.VirtualMode)
@@ -447,7 +447,7 @@ namespace MelraTo
             dataSource1.RaiseListChangedEvents = false;
             filter = dataSource1.Filter;
             suspendedSource = dataSource1;
-            dataSource1.Filter = (string) null;
+            dataSource1.Filter = null;
           }
           List<object[]> objArrayList = new List<object[]>();
           IEnumerator enumerator = ((IEnumerable) dataTable.Rows).GetEnumerator();
@@ -647,7 +647,7 @@ namespace MelraTo
       {
         DataGridViewColumn column = columns[index];
         if (this.Columns.IndexOf(column) == -1)
-          throw new ArgumentException(string.Format("Instance of column ({0}) is not in this grid ", (object) column.Name));
+          throw new ArgumentException(string.Format("Instance of column ({0}) is not in this grid ", column.Name));
         this.singleClickColumns.Add(column);
       }
     }
@@ -663,7 +663,7 @@ namespace MelraTo
       {
         int columnNumber = columnIndex[index];
         if (columnNumber < 0 || columnNumber >= this.Columns.Count)
-          throw new ArgumentException(string.Format("column index({0}) is out of range.", (object) columnNumber));
+          throw new ArgumentException(string.Format("column index({0}) is out of range.", columnNumber));
         this.singleClickColumns.Add(this.Columns[columnNumber]);
       }
     }
@@ -1267,7 +1267,7 @@ namespace MelraTo
           do
           {
             string str = strArray[part];
-            arrayList.Add((object) str);
+            arrayList.Add(str);
             ++part;
           }
           while (part < strArray.Length);
@@ -1371,7 +1371,7 @@ namespace MelraTo
               catch (InvalidExpressionException ex)
               {
                 InvalidExpressionException e = ex;
-                Debug.Assert(false, string.Format("Invalid expression: {0}\nError Message: {1}", (object) currentColumnFilter, (object) e.Message));
+                Debug.Assert(false, string.Format("Invalid expression: {0}\nError Message: {1}", currentColumnFilter, e.Message));
               }
               finally
               {
@@ -1443,7 +1443,7 @@ namespace MelraTo
       if (this.EditKeyPress == null)
         return ch;
       GridKeyPressArgs e = new GridKeyPressArgs(unchecked((short) ch));
-      this.EditKeyPress((object) this, e);
+      this.EditKeyPress(this, e);
       return unchecked((char) e.Ascii);
     }
 
@@ -1452,12 +1452,12 @@ namespace MelraTo
     {
       Debug.Print("Editing Cell[{0}, {1}] lost focus by external", new object[2]
       {
-        (object) e.RowIndex,
-        (object) e.ColumnIndex
+        e.RowIndex,
+        e.ColumnIndex
       });
       if (this.GridLeaveCellValidating == null)
         return;
-      this.GridLeaveCellValidating((object) this, e);
+      this.GridLeaveCellValidating(this, e);
       if (e.Cancel)
         this.CancelEdit();
       else
@@ -1915,10 +1915,10 @@ namespace MelraTo
     {
       if (e.RowIndex == -1 && e.ColumnIndex > -1)
       {
-        Pen gridPen = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
+        Pen gridPen = new Pen(new SolidBrush(this.GridColor));
         Rectangle bounds1 = e.CellBounds;
         e.PaintBackground(bounds1, true);
-        if (this.m_ColumnMultiHeaderHash != null && this.m_ColumnMultiHeaderHash.ContainsKey((object) e.ColumnIndex))
+        if (this.m_ColumnMultiHeaderHash != null && this.m_ColumnMultiHeaderHash.ContainsKey(e.ColumnIndex))
         {
           e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
           Rectangle bounds2 = e.CellBounds;
@@ -1927,7 +1927,7 @@ namespace MelraTo
           Rectangle halfBounds = e.CellBounds;
           bounds1.Height = halfBounds.Height / 2;
           e.PaintContent(bounds1);
-          CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[(object) e.ColumnIndex] as CDataGridViewMultiHeader;
+          CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[e.ColumnIndex] as CDataGridViewMultiHeader;
           if (multiHeader != null)
           {
             bool startsGroup = false;
@@ -1947,7 +1947,7 @@ namespace MelraTo
               // Merged groups fill one extra pixel down, to cover the line between the upper and
               // lower halves.
               groupBounds.Height = cellBounds.Height / 2 + 1;
-              e.Graphics.FillRectangle((Brush) solidBrush, groupBounds);
+              e.Graphics.FillRectangle(solidBrush, groupBounds);
               DataGridViewColumn column = this.Columns[e.ColumnIndex];
               if (column != null && column.DisplayIndex == 0)
                 e.Graphics.DrawLine(gridPen, groupBounds.Left, groupBounds.Top, groupBounds.Left, groupBounds.Bottom);
@@ -1956,9 +1956,9 @@ namespace MelraTo
             {
               Rectangle cellBounds = e.CellBounds;
               groupBounds.Height = cellBounds.Height / 2;
-              e.Graphics.FillRectangle((Brush) solidBrush, groupBounds);
+              e.Graphics.FillRectangle(solidBrush, groupBounds);
             }
-            if (!((DataGridView) this).EnableHeadersVisualStyles)
+            if (!this.EnableHeadersVisualStyles)
             {
               Rectangle cellBounds = e.CellBounds;
               e.Graphics.DrawLine(gridPen, cellBounds.Left, cellBounds.Bottom - 3, cellBounds.Right, cellBounds.Bottom - 3);
@@ -2006,7 +2006,7 @@ namespace MelraTo
         e.PaintBackground(bounds1, true);
         Rectangle bounds2 = e.CellBounds;
         e.PaintContent(bounds2);
-        Pen pen = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
+        Pen pen = new Pen(new SolidBrush(this.GridColor));
         Rectangle cellBounds = e.CellBounds;
         e.Graphics.DrawLine(pen, cellBounds.Right, cellBounds.Top, cellBounds.Right, cellBounds.Bottom);
         e.Graphics.DrawLine(pen, cellBounds.Right - 3, cellBounds.Top, cellBounds.Right - 3, cellBounds.Bottom);
@@ -2023,7 +2023,7 @@ namespace MelraTo
     protected override void OnPaint(PaintEventArgs e)
     {
       base.OnPaint(e);
-      DataGridView dataGridView = (DataGridView) this;
+      DataGridView dataGridView = this;
       CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
       if (multiHeaders == null || multiHeaders.Count <= 0)
         return;
@@ -2070,7 +2070,7 @@ namespace MelraTo
               empty.Location = new Point(empty.Left, empty.Top + 10);
             RectangleF layoutRectangle = (RectangleF) empty;
             Color foreColor = dataGridView.ColumnHeadersDefaultCellStyle.ForeColor;
-            e.Graphics.DrawString(maMultiHeader.Text, dataGridView.ColumnHeadersDefaultCellStyle.Font, (Brush) new SolidBrush(foreColor), layoutRectangle, format);
+            e.Graphics.DrawString(maMultiHeader.Text, dataGridView.ColumnHeadersDefaultCellStyle.Font, new SolidBrush(foreColor), layoutRectangle, format);
           }
         }
       }
@@ -2083,9 +2083,9 @@ namespace MelraTo
         CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
         if (multiHeaders != null && multiHeaders.Count > 0)
         {
-          Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+          Rectangle displayRectangle = this.DisplayRectangle;
           displayRectangle.Height = this.ColumnHeadersHeight;
-          ((Control) this).Invalidate(displayRectangle);
+          this.Invalidate(displayRectangle);
         }
       }
       base.OnScroll(e);
@@ -2096,12 +2096,12 @@ namespace MelraTo
       CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
       if (multiHeaders != null && multiHeaders.Count > 0)
       {
-        Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+        Rectangle displayRectangle = this.DisplayRectangle;
         displayRectangle.Height = this.ColumnHeadersHeight;
         // The invalidated area goes 5 pixels past the headers to include the lines drawn at their
         // lower edge.
         displayRectangle.Height = displayRectangle.Height + 5;
-        ((Control) this).Invalidate(displayRectangle);
+        this.Invalidate(displayRectangle);
       }
       base.OnColumnWidthChanged(e);
     }
@@ -2123,10 +2123,10 @@ namespace MelraTo
           this.ColumnHeadersHeight = ExDataGridView.MinimunColumnHeadersHeightForMultiHeaders;
           this.m_InColumnHeadersHeightChangedEvent = false;
         }
-        Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+        Rectangle displayRectangle = this.DisplayRectangle;
         displayRectangle.Height = this.ColumnHeadersHeight;
         displayRectangle.Height = displayRectangle.Height + 5;
-        ((Control) this).Invalidate(displayRectangle);
+        this.Invalidate(displayRectangle);
       }
       base.OnColumnHeadersHeightChanged(e);
     }
@@ -2146,23 +2146,23 @@ namespace MelraTo
     protected virtual void OnNORRITIXSortColumn(
       DataGridViewNORRITIXSortColumnEventArgs e)
     {
-      this.raise_NORRITIXSortColumnEvent((object) this, e);
+      this.raise_NORRITIXSortColumnEvent(this, e);
     }
 
     protected virtual void OnNORRITIXHideColumn(
       DataGridViewNORRITIXHideColumnEventArgs e)
     {
-      this.raise_NORRITIXHideColumnEvent((object) this, e);
+      this.raise_NORRITIXHideColumnEvent(this, e);
     }
 
     protected virtual void OnNORRITIXFilteringCompleted(EventArgs e)
     {
-      this.raise_NORRITIXFilteringCompletedEvent((object) this, e);
+      this.raise_NORRITIXFilteringCompletedEvent(this, e);
     }
 
     protected virtual void OnNORRITIXSortingCompleted(EventArgs e)
     {
-      this.raise_NORRITIXSortingCompletedEvent((object) this, e);
+      this.raise_NORRITIXSortingCompletedEvent(this, e);
     }
 
     protected virtual void OnVerifyColorChanged(uint value)
