@@ -193,19 +193,19 @@ namespace DalbeVia
                     bReplace = true;
                 }
 
-                TreeNodeAdv node0 = null;
+                TreeNodeAdv objectNode = null;
                 if (!bReplace)
                 {
-                    node0 = CreateOneObjectTreeNode(node);
+                    objectNode = CreateOneObjectTreeNode(node);
                 }
                 else
                 {
-                    node0 = parentNode;
+                    objectNode = parentNode;
                 }
 
-                if (node0 == null)
+                if (objectNode == null)
                 {
-                    return node0;
+                    return objectNode;
                 }
 
                 // node.childNodes must not be null; the exception is caught and null returned.
@@ -223,19 +223,19 @@ namespace DalbeVia
                                 {
                                     aChild.TagObject = child.childNodes;
                                 }
-                                AddTreeNodeToParent(node0, aChild);
+                                AddTreeNodeToParent(objectNode, aChild);
                             }   
                         }
                         else
                         {
                             // Recursive calls never replace, so only the top call can work in
                             // place on the level 0 node.
-                            aChild = AddObjectTreeNode(node0, child, false, bRecursiveAddGrandChildren);
+                            aChild = AddObjectTreeNode(objectNode, child, false, bRecursiveAddGrandChildren);
                         }
                     }
                 }
 
-                SetNodeShowPlusMinus(node0);
+                SetNodeShowPlusMinus(objectNode);
 
                 if (bReplace)
                 {
@@ -247,10 +247,10 @@ namespace DalbeVia
                 }
                 else
                 {
-                    AddTreeNodeToParent(parentNode, node0);
+                    AddTreeNodeToParent(parentNode, objectNode);
                 }
 
-                return node0;
+                return objectNode;
             }
             catch (Exception)
             {
@@ -900,23 +900,23 @@ namespace DalbeVia
         /// </summary>
         private TreeNodeAdv CreateOneObjectTreeNode(DalbeViaEditorObjTreeNode node)
         {
-            TreeNodeAdv node0 = null;
+            TreeNodeAdv treeNode = null;
             string nodeText = node.nodeData.nodeText;
             if (node.nodeData.nodeTag.nodeType == 1)
             {
                 // nodeType 1 text is indented by eight spaces.
                 nodeText = string.Format("        {0}", node.nodeData.nodeText);
             }
-            node0 = new TreeNodeAdv(nodeText);
-            node0.Tag = node.nodeData.nodeTag;
+            treeNode = new TreeNodeAdv(nodeText);
+            treeNode.Tag = node.nodeData.nodeTag;
 
             if (node.nodeData.nodeTag.rightSideChildren.Count > 0)
             {
-                node0.RightImageIndices = new int[] { 1 };
+                treeNode.RightImageIndices = new int[] { 1 };
             }
             else
             {
-                node0.RightImageIndices = new int[] { -1 };
+                treeNode.RightImageIndices = new int[] { -1 };
             }
 
             // Types outside 0 to 59 get no image. Types inside that range that are not mapped get
@@ -924,14 +924,14 @@ namespace DalbeVia
             if (node.nodeData.elementType > -1 && node.nodeData.elementType < 60)
             {
                 // This always uses the bANSI variant.
-                node0.LeftImageIndices = new int[] { GetElementTypeGlyph(node.nodeData.elementType, true) };
+                treeNode.LeftImageIndices = new int[] { GetElementTypeGlyph(node.nodeData.elementType, true) };
             }
             else
             {
-                node0.LeftImageIndices = new int[] { -1 };
+                treeNode.LeftImageIndices = new int[] { -1 };
             }
 
-            return node0;
+            return treeNode;
         }
 
         /**

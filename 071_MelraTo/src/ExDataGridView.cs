@@ -79,39 +79,39 @@ namespace MelraTo
     public event ExDataGridView.NORRITIXSortingCompletedEventHandler NORRITIXSortingCompletedEvent;
 
     [SpecialName]
-    protected void raise_NORRITIXSortColumnEvent(object value0, DataGridViewNORRITIXSortColumnEventArgs value1)
+    protected void raise_NORRITIXSortColumnEvent(object sender, DataGridViewNORRITIXSortColumnEventArgs e)
     {
       NORRITIXSortColumnEventHandler sortColumnEvent = this.NORRITIXSortColumnEvent;
       if (sortColumnEvent == null)
         return;
-      sortColumnEvent(value0, value1);
+      sortColumnEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXHideColumnEvent(object value0, DataGridViewNORRITIXHideColumnEventArgs value1)
+    protected void raise_NORRITIXHideColumnEvent(object sender, DataGridViewNORRITIXHideColumnEventArgs e)
     {
       NORRITIXHideColumnEventHandler hideColumnEvent = this.NORRITIXHideColumnEvent;
       if (hideColumnEvent == null)
         return;
-      hideColumnEvent(value0, value1);
+      hideColumnEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXFilteringCompletedEvent(object value0, EventArgs value1)
+    protected void raise_NORRITIXFilteringCompletedEvent(object sender, EventArgs e)
     {
       NORRITIXFilteringCompletedEventHandler filteringCompletedEvent = this.NORRITIXFilteringCompletedEvent;
       if (filteringCompletedEvent == null)
         return;
-      filteringCompletedEvent(value0, value1);
+      filteringCompletedEvent(sender, e);
     }
 
     [SpecialName]
-    protected void raise_NORRITIXSortingCompletedEvent(object value0, EventArgs value1)
+    protected void raise_NORRITIXSortingCompletedEvent(object sender, EventArgs e)
     {
       NORRITIXSortingCompletedEventHandler sortingCompletedEvent = this.NORRITIXSortingCompletedEvent;
       if (sortingCompletedEvent == null)
         return;
-      sortingCompletedEvent(value0, value1);
+      sortingCompletedEvent(sender, e);
     }
 
     public ExDataGridView()
@@ -119,8 +119,8 @@ namespace MelraTo
     {
       this.InitializeComponent();
       this.DoubleBuffered = true;
-      this.EditKeyPress = (GridKeyPressEventHandler) null;
-      this.GridLeaveCellValidating = (GridLeaveCellValidatingHandler) null;
+      this.EditKeyPress = null;
+      this.GridLeaveCellValidating = null;
       this.m_verifyColor = Color.Red;
       this.m_readOnlyColor = SystemColors.Control;
       this.m_ShowReadOnlyColor = true;
@@ -145,16 +145,16 @@ namespace MelraTo
     {
       if (index < 0 || index >= this.RowCount)
         return;
-      int index1 = 0;
+      int cellIndex = 0;
       IEnumerator enumerator = ((IEnumerable) this.Rows[index].Cells).GetEnumerator();
       try
       {
         while (enumerator.MoveNext())
         {
           DataGridViewCell current = (DataGridViewCell) enumerator.Current;
-          if (index1 < value.Length)
-            current.Value = value[index1];
-          ++index1;
+          if (cellIndex < value.Length)
+            current.Value = value[cellIndex];
+          ++cellIndex;
         }
       }
       finally
@@ -171,16 +171,16 @@ namespace MelraTo
     {
       if (index < 0 || index >= this.ColumnCount || this.Columns[index] == null)
         return;
-      int index1 = 0;
+      int row = 0;
       if (0 >= this.RowCount)
         return;
       do
       {
-        if (index1 < value.Length)
-          this[index, index1].Value = value[index1];
-        ++index1;
+        if (row < value.Length)
+          this[index, row].Value = value[row];
+        ++row;
       }
-      while (index1 < this.RowCount);
+      while (row < this.RowCount);
     }
 
     /// <summary>
@@ -188,19 +188,19 @@ namespace MelraTo
     /// </summary>
     public virtual void GetRowValue(int index, ref object[] value)
     {
-      value = (object[]) null;
+      value = null;
       if (index < 0 || index >= this.RowCount)
         return;
       value = new object[this.ColumnCount];
       IEnumerator enumerator = ((IEnumerable) this.Rows[index].Cells).GetEnumerator();
-      int index1 = 0;
+      int cellIndex = 0;
       try
       {
         while (enumerator.MoveNext())
         {
           DataGridViewCell current = (DataGridViewCell) enumerator.Current;
-          value[index1] = current.Value;
-          ++index1;
+          value[cellIndex] = current.Value;
+          ++cellIndex;
         }
       }
       finally
@@ -216,19 +216,19 @@ namespace MelraTo
     /// </summary>
     public virtual void GetColumnValue(int index, ref object[] value)
     {
-      value = (object[]) null;
+      value = null;
       if (index < 0 || index >= this.ColumnCount || this.Columns[index] == null)
         return;
       value = new object[this.RowCount];
-      int index1 = 0;
+      int row = 0;
       if (0 >= this.RowCount)
         return;
       do
       {
-        value[index1] = this[index, index1].Value;
-        ++index1;
+        value[row] = this[index, row].Value;
+        ++row;
       }
-      while (index1 < this.RowCount);
+      while (row < this.RowCount);
     }
 
     /// <summary>
@@ -261,7 +261,7 @@ namespace MelraTo
           while (index <= lastColumnIndex)
           {
             // The keys are boxed ints, so lookups must also use an int column index.
-            this.m_ColumnMultiHeaderHash[(object) index] = (object) current;
+            this.m_ColumnMultiHeaderHash[index] = current;
             ++index;
           }
         }
@@ -289,18 +289,18 @@ namespace MelraTo
     {
       if (header == null || this.m_MultiHeaders == null || this.m_MultiHeaders.Count == 0)
         return;
-      int index1 = this.m_MultiHeaders.IndexOf(header);
-      if (index1 < 0 || this.m_ColumnMultiHeaderHash == null || this.m_ColumnMultiHeaderHash.Count == 0)
+      int headerIndex = this.m_MultiHeaders.IndexOf(header);
+      if (headerIndex < 0 || this.m_ColumnMultiHeaderHash == null || this.m_ColumnMultiHeaderHash.Count == 0)
         return;
       int firstColumnIndex = header.FirstColumnIndex;
       int lastColumnIndex = header.LastColumnIndex;
-      int index2 = firstColumnIndex;
-      while (index2 <= lastColumnIndex)
+      int column = firstColumnIndex;
+      while (column <= lastColumnIndex)
       {
-        this.m_ColumnMultiHeaderHash.Remove((object) index2);
-        ++index2;
+        this.m_ColumnMultiHeaderHash.Remove(column);
+        ++column;
       }
-      this.m_MultiHeaders.RemoveAt(index1);
+      this.m_MultiHeaders.RemoveAt(headerIndex);
     }
 
     /// <summary>
@@ -310,11 +310,11 @@ namespace MelraTo
     /// </summary>
     public virtual void AddColumnsHeader(CDataGridViewMultiHeader header)
     {
-      bool flag = false;
+      bool createdHeaders = false;
       if (this.m_MultiHeaders == null)
       {
         this.m_MultiHeaders = new CDataGridViewMultiHeaderCollection();
-        flag = true;
+        createdHeaders = true;
       }
       if (this.m_ColumnMultiHeaderHash == null)
         this.m_ColumnMultiHeaderHash = new Hashtable();
@@ -326,10 +326,10 @@ namespace MelraTo
       int index = firstColumnIndex;
       while (index <= lastColumnIndex)
       {
-        this.m_ColumnMultiHeaderHash[(object) index] = (object) header;
+        this.m_ColumnMultiHeaderHash[index] = header;
         ++index;
       }
-      if (!flag || this.m_MultiHeaders.Count == 0)
+      if (!createdHeaders || this.m_MultiHeaders.Count == 0)
         return;
       if (this.ColumnHeadersHeightSizeMode == DataGridViewColumnHeadersHeightSizeMode.AutoSize)
         this.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
@@ -382,7 +382,7 @@ namespace MelraTo
       if (multiHeaders != null && multiHeaders.Count > 0)
       {
         Hashtable columnMultiHeaderHash = this.m_ColumnMultiHeaderHash;
-        if (columnMultiHeaderHash != null && columnMultiHeaderHash.ContainsKey((object) columnIndex))
+        if (columnMultiHeaderHash != null && columnMultiHeaderHash.ContainsKey(columnIndex))
           return true;
       }
       return false;
@@ -403,7 +403,7 @@ namespace MelraTo
       ListSortDirection direction)
     {
       BindingSource suspendedSource = (BindingSource) null;
-      string filter = (string) null;
+      string filter = null;
       try
       {
         if (this.DataSource == null && !this.VirtualMode)
@@ -447,7 +447,7 @@ namespace MelraTo
             dataSource1.RaiseListChangedEvents = false;
             filter = dataSource1.Filter;
             suspendedSource = dataSource1;
-            dataSource1.Filter = (string) null;
+            dataSource1.Filter = null;
           }
           List<object[]> objArrayList = new List<object[]>();
           IEnumerator enumerator = ((IEnumerable) dataTable.Rows).GetEnumerator();
@@ -557,20 +557,20 @@ namespace MelraTo
             column.Visible = true;
         }
         e.Applied = true;
-        IEnumerator enumerator1 = ((IEnumerable) this.Columns).GetEnumerator();
+        IEnumerator columnEnumerator = ((IEnumerable) this.Columns).GetEnumerator();
         try
         {
-          while (enumerator1.MoveNext())
+          while (columnEnumerator.MoveNext())
           {
-            DataGridViewColumn current = (DataGridViewColumn) enumerator1.Current;
+            DataGridViewColumn current = (DataGridViewColumn) columnEnumerator.Current;
             if (current.Visible)
               this.InvalidateColumn(current.Index);
           }
         }
         finally
         {
-          if (enumerator1 is IDisposable)
-            (enumerator1 as IDisposable).Dispose();
+          if (columnEnumerator is IDisposable)
+            (columnEnumerator as IDisposable).Dispose();
         }
       }
       catch (Exception ex)
@@ -594,18 +594,18 @@ namespace MelraTo
         this.InitializeFilters();
       else
         this.NORRITIXClearAllFilters();
-      IEnumerator enumerator1 = ((IEnumerable) this.Rows).GetEnumerator();
+      IEnumerator rowEnumerator = ((IEnumerable) this.Rows).GetEnumerator();
       try
       {
-        while (enumerator1.MoveNext())
+        while (rowEnumerator.MoveNext())
         {
-          DataGridViewRow row = (DataGridViewRow) enumerator1.Current;
-          IEnumerator enumerator2 = ((IEnumerable) this.Columns).GetEnumerator();
+          DataGridViewRow row = (DataGridViewRow) rowEnumerator.Current;
+          IEnumerator columnEnumerator = ((IEnumerable) this.Columns).GetEnumerator();
           try
           {
-            while (enumerator2.MoveNext())
+            while (columnEnumerator.MoveNext())
             {
-              int index = ((DataGridViewColumn) enumerator2.Current).Index;
+              int index = ((DataGridViewColumn) columnEnumerator.Current).Index;
               // This indexes m_aryFilters by column Index. It assumes the array was built for the
               // current column count, and fails if columns were added after InitializeFilters.
               GridViewFilterItem maryFilter = this.m_aryFilters[index];
@@ -624,15 +624,15 @@ namespace MelraTo
           }
           finally
           {
-            if (enumerator2 is IDisposable)
-              (enumerator2 as IDisposable).Dispose();
+            if (columnEnumerator is IDisposable)
+              (columnEnumerator as IDisposable).Dispose();
           }
         }
       }
       finally
       {
-        if (enumerator1 is IDisposable)
-          (enumerator1 as IDisposable).Dispose();
+        if (rowEnumerator is IDisposable)
+          (rowEnumerator as IDisposable).Dispose();
       }
     }
 
@@ -647,7 +647,7 @@ namespace MelraTo
       {
         DataGridViewColumn column = columns[index];
         if (this.Columns.IndexOf(column) == -1)
-          throw new ArgumentException(string.Format("Instance of column ({0}) is not in this grid ", (object) column.Name));
+          throw new ArgumentException(string.Format("Instance of column ({0}) is not in this grid ", column.Name));
         this.singleClickColumns.Add(column);
       }
     }
@@ -661,10 +661,10 @@ namespace MelraTo
       this.singleClickColumns.Clear();
       for (int index = 0; index < columnIndex.Length; ++index)
       {
-        int num = columnIndex[index];
-        if (num < 0 || num >= this.Columns.Count)
-          throw new ArgumentException(string.Format("column index({0}) is out of range.", (object) num));
-        this.singleClickColumns.Add(this.Columns[num]);
+        int columnNumber = columnIndex[index];
+        if (columnNumber < 0 || columnNumber >= this.Columns.Count)
+          throw new ArgumentException(string.Format("column index({0}) is out of range.", columnNumber));
+        this.singleClickColumns.Add(this.Columns[columnNumber]);
       }
     }
 
@@ -751,20 +751,20 @@ namespace MelraTo
         NativeMethods.SendMessage(this.m_hParent, WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
       this.Refresh();
       DataGridViewAutoFilterColumnHeaderCell columnHeaderCell = (DataGridViewAutoFilterColumnHeaderCell) null;
-      int num = 0;
+      int column = 0;
       if (0 < this.ColumnCount)
       {
         do
         {
-          DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[num].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
+          DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[column].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
           if (filterColumnHeaderCell != null && filterColumnHeaderCell.SortDirection != -1)
           {
             columnHeaderCell = filterColumnHeaderCell;
             break;
           }
-          ++num;
+          ++column;
         }
-        while (num < this.ColumnCount);
+        while (column < this.ColumnCount);
       }
       // The sort from the first column header whose SortDirection is not -1 is applied again,
       // because rows re-added from m_hidden were appended at the end. SortDirection 0 means
@@ -804,28 +804,28 @@ namespace MelraTo
       this.m_hidden = new List<DataGridViewRow>();
       this.m_alwaysHiddenCols = new List<int>();
       this.m_aryFilters = new GridViewFilterItem[this.Columns.Count];
-      int index1 = 0;
+      int column = 0;
       if (0 >= this.Columns.Count)
         return;
       do
       {
-        this.m_aryFilters[index1] = new GridViewFilterItem();
-        this.m_aryFilters[index1].ColumnIndex = this.Columns[index1].Index;
-        this.Columns[index1].SortMode = DataGridViewColumnSortMode.Programmatic;
+        this.m_aryFilters[column] = new GridViewFilterItem();
+        this.m_aryFilters[column].ColumnIndex = this.Columns[column].Index;
+        this.Columns[column].SortMode = DataGridViewColumnSortMode.Programmatic;
         // Columns that are hidden at this point are recorded as always hidden.
-        if (!this.Columns[index1].Visible)
-          this.m_alwaysHiddenCols.Add(this.Columns[index1].Index);
+        if (!this.Columns[column].Visible)
+          this.m_alwaysHiddenCols.Add(this.Columns[column].Index);
         // Once set, m_bSlowFilter is never cleared here, even if the image column is later
         // removed.
-        if (this.Columns[index1] is ExDataGridViewImageColumn)
+        if (this.Columns[column] is ExDataGridViewImageColumn)
           this.m_bSlowFilter = true;
-        if (this.Columns[index1] is DataGridViewCheckBoxColumn)
-          this.m_aryFilters[index1].m_bBooleanItem = true;
+        if (this.Columns[column] is DataGridViewCheckBoxColumn)
+          this.m_aryFilters[column].m_bBooleanItem = true;
         else
-          this.m_aryFilters[index1].m_bBooleanItem = false;
-        ++index1;
+          this.m_aryFilters[column].m_bBooleanItem = false;
+        ++column;
       }
-      while (index1 < this.Columns.Count);
+      while (column < this.Columns.Count);
     }
 
     /// <summary>
@@ -911,12 +911,12 @@ namespace MelraTo
       List<DataGridViewRow> dataGridViewRowList = this.m_hidden == null ? new List<DataGridViewRow>() : new List<DataGridViewRow>((IEnumerable<DataGridViewRow>) this.m_hidden);
       if (this.m_aryFilters != null)
       {
-        int index1 = 0;
+        int filterIndex = 0;
         if (0 < this.m_aryFilters.Length)
         {
           do
           {
-            GridViewFilterItem maryFilter = this.m_aryFilters[index1];
+            GridViewFilterItem maryFilter = this.m_aryFilters[filterIndex];
             if (maryFilter.m_bFilterHint)
             {
               int columnIndex = maryFilter.ColumnIndex;
@@ -927,9 +927,9 @@ namespace MelraTo
                 DataGridViewAutoFilterColumnHeaderCell columnHeaderCell = this.Columns[columnIndex].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
                 if (columnHeaderCell != null && columnHeaderCell.FilteringEnabled)
                 {
-                  for (int index2 = dataGridViewRowList.Count - 1; index2 >= 0; index2 += -1)
+                  for (int rowIndex = dataGridViewRowList.Count - 1; rowIndex >= 0; rowIndex += -1)
                   {
-                    DataGridViewRow dataGridViewRow = dataGridViewRowList[index2];
+                    DataGridViewRow dataGridViewRow = dataGridViewRowList[rowIndex];
                     object obj = dataGridViewRow.Cells[columnIndex].Value;
                     string key = obj == null ? "" : obj.ToString();
                     if (!maryFilter.checkedStatus.ContainsKey(key) || !maryFilter.checkedStatus[key])
@@ -938,17 +938,17 @@ namespace MelraTo
                 }
               }
             }
-            ++index1;
+            ++filterIndex;
           }
-          while (index1 < this.m_aryFilters.Length);
+          while (filterIndex < this.m_aryFilters.Length);
         }
       }
-      int index3 = 0;
+      int hiddenIndex = 0;
       if (0 < dataGridViewRowList.Count)
       {
         do
         {
-          object key = dataGridViewRowList[index3].Cells[colNo].Value;
+          object key = dataGridViewRowList[hiddenIndex].Cells[colNo].Value;
           if (key != null)
           {
             if (!columnCurrentListedFilterItem.checkedStatus.ContainsKey(key.ToString()))
@@ -962,9 +962,9 @@ namespace MelraTo
             columnCurrentListedFilterItem.checkedStatus[""] = false;
             columnCurrentListedFilterItem.itemObject[""] = key;
           }
-          ++index3;
+          ++hiddenIndex;
         }
-        while (index3 < dataGridViewRowList.Count);
+        while (hiddenIndex < dataGridViewRowList.Count);
       }
       dataGridViewRowList.Clear();
       return columnCurrentListedFilterItem;
@@ -1028,17 +1028,17 @@ namespace MelraTo
 
     public void ClearAllSortings()
     {
-      int num = 0;
+      int column = 0;
       if (0 >= this.ColumnCount)
         return;
       do
       {
-        DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[num].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
+        DataGridViewAutoFilterColumnHeaderCell filterColumnHeaderCell = this.Columns[column].HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
         if (filterColumnHeaderCell != null && filterColumnHeaderCell.SortDirection != -1)
           filterColumnHeaderCell.SortDirection = -1;
-        ++num;
+        ++column;
       }
-      while (num < this.ColumnCount);
+      while (column < this.ColumnCount);
     }
 
     public void RefreshColumnHeader()
@@ -1071,18 +1071,18 @@ namespace MelraTo
       {
         do
         {
-          double num = (double) this.Columns[index].Width;
-          this.Columns[index].Width = (int) Math.Round((double) factor.Width * num);
+          double width = (double) this.Columns[index].Width;
+          this.Columns[index].Width = (int) Math.Round((double) factor.Width * width);
           ++index;
         }
         while (index < this.Columns.Count);
       }
-      double num1 = (double) this.RowTemplate.Height;
-      this.RowTemplate.Height = (int) ((double) factor.Height * num1);
-      double num2 = (double) this.ColumnHeadersHeight;
-      this.ColumnHeadersHeight = (int) ((double) factor.Height * num2);
-      double num3 = (double) this.RowHeadersWidth;
-      this.RowHeadersWidth = (int) ((double) factor.Width * num3);
+      double rowHeight = (double) this.RowTemplate.Height;
+      this.RowTemplate.Height = (int) ((double) factor.Height * rowHeight);
+      double headerHeight = (double) this.ColumnHeadersHeight;
+      this.ColumnHeadersHeight = (int) ((double) factor.Height * headerHeight);
+      double rowHeaderWidth = (double) this.RowHeadersWidth;
+      this.RowHeadersWidth = (int) ((double) factor.Width * rowHeaderWidth);
     }
 
     public void SetGridParent(IntPtr hWnd)
@@ -1261,20 +1261,20 @@ namespace MelraTo
           return;
         ArrayList arrayList = new ArrayList();
         string[] strArray = value.Split('|');
-        int index1 = 0;
+        int part = 0;
         if (0 < strArray.Length)
         {
           do
           {
-            string str = strArray[index1];
-            arrayList.Add((object) str);
-            ++index1;
+            string str = strArray[part];
+            arrayList.Add(str);
+            ++part;
           }
-          while (index1 < strArray.Length);
+          while (part < strArray.Length);
         }
         if (arrayList.Count != this.ColumnCount)
           return;
-        int index2 = 0;
+        int column = 0;
         IEnumerator enumerator = ((IEnumerable) this.Columns).GetEnumerator();
         try
         {
@@ -1283,13 +1283,13 @@ namespace MelraTo
             DataGridViewColumn current = (DataGridViewColumn) enumerator.Current;
             try
             {
-              current.Width = Convert.ToInt32(arrayList[index2]);
+              current.Width = Convert.ToInt32(arrayList[column]);
             }
             catch (Exception ex)
             {
               Debug.WriteLine(ex.Message);
             }
-            ++index2;
+            ++column;
           }
         }
         finally
@@ -1371,7 +1371,7 @@ namespace MelraTo
               catch (InvalidExpressionException ex)
               {
                 InvalidExpressionException e = ex;
-                Debug.Assert(false, string.Format("Invalid expression: {0}\nError Message: {1}", (object) currentColumnFilter, (object) e.Message));
+                Debug.Assert(false, string.Format("Invalid expression: {0}\nError Message: {1}", currentColumnFilter, e.Message));
               }
               finally
               {
@@ -1443,7 +1443,7 @@ namespace MelraTo
       if (this.EditKeyPress == null)
         return ch;
       GridKeyPressArgs e = new GridKeyPressArgs(unchecked((short) ch));
-      this.EditKeyPress((object) this, e);
+      this.EditKeyPress(this, e);
       return unchecked((char) e.Ascii);
     }
 
@@ -1452,12 +1452,12 @@ namespace MelraTo
     {
       Debug.Print("Editing Cell[{0}, {1}] lost focus by external", new object[2]
       {
-        (object) e.RowIndex,
-        (object) e.ColumnIndex
+        e.RowIndex,
+        e.ColumnIndex
       });
       if (this.GridLeaveCellValidating == null)
         return;
-      this.GridLeaveCellValidating((object) this, e);
+      this.GridLeaveCellValidating(this, e);
       if (e.Cancel)
         this.CancelEdit();
       else
@@ -1589,17 +1589,17 @@ namespace MelraTo
           // held down.
           if (hitTestInfo.Type == DataGridViewHitTestType.RowHeader && (NativeMethods.GetKeyState(16) & 0x8000) != 0)
           {
-            int num1 = -1;
+            int previousRow = -1;
             if (this.CurrentRow != null)
-              num1 = this.CurrentRow.Index;
+              previousRow = this.CurrentRow.Index;
             base.OnMouseDown(e);
-            int num2 = -1;
+            int currentRow = -1;
             if (this.CurrentRow != null)
-              num2 = this.CurrentRow.Index;
-            if (num1 >= 0 && num2 >= 0)
+              currentRow = this.CurrentRow.Index;
+            if (previousRow >= 0 && currentRow >= 0)
             {
-              int nStart = num1 >= num2 ? num2 : num1;
-              int nEnd = num1 <= num2 ? num2 : num1;
+              int nStart = previousRow >= currentRow ? currentRow : previousRow;
+              int nEnd = previousRow <= currentRow ? currentRow : previousRow;
               this.SelectRowRange(nStart, nEnd);
             }
           }
@@ -1647,10 +1647,10 @@ namespace MelraTo
               // message is handled after this handler returns.
               if (this.EditingControl != null)
               {
-                int num1 = e.X - hitTestInfo.ColumnX - this.EditingControl.Left;
-                int num2 = this.MakeLong(num1, 0);
+                int x = e.X - hitTestInfo.ColumnX - this.EditingControl.Left;
+                int lParam = this.MakeLong(x, 0);
                 IntPtr handle = this.EditingControl.Handle;
-                NativeMethods.PostMessage(handle, WM_LBUTTONDOWN, IntPtr.Zero, new IntPtr(num2));
+                NativeMethods.PostMessage(handle, WM_LBUTTONDOWN, IntPtr.Zero, new IntPtr(lParam));
               }
             }
             else
@@ -1680,40 +1680,40 @@ namespace MelraTo
       }
       else
       {
-        Rectangle rectangle1 = Rectangle.Empty;
-        int index1 = grp.FirstColumnIndex;
-        // The scan stops before LastColumnIndex. So if only the last column is displayed, no left
+        Rectangle firstShown = Rectangle.Empty;
+        int fromLeft = grp.FirstColumnIndex;
+        // The scan stops before LastColumnIndex. So if only the last fromLeft is displayed, no left
         // edge is found and the group is not drawn.
-        while (index1 < grp.LastColumnIndex)
+        while (fromLeft < grp.LastColumnIndex)
         {
-          Rectangle rectangle2 = this.GetCellDisplayRectangle(index1, -1, true);
-          if (!rectangle2.IsEmpty)
+          Rectangle columnRect = this.GetCellDisplayRectangle(fromLeft, -1, true);
+          if (!columnRect.IsEmpty)
           {
-            rectangle1 = rectangle2;
+            firstShown = columnRect;
             break;
           }
-          ++index1;
+          ++fromLeft;
         }
-        if (rectangle1.IsEmpty)
+        if (firstShown.IsEmpty)
           return empty;
-        Rectangle rectangle3 = Rectangle.Empty;
-        int index2 = grp.LastColumnIndex;
-        while (index2 >= grp.FirstColumnIndex)
+        Rectangle lastShown = Rectangle.Empty;
+        int fromRight = grp.LastColumnIndex;
+        while (fromRight >= grp.FirstColumnIndex)
         {
-          Rectangle rectangle4 = this.GetCellDisplayRectangle(index2, -1, true);
-          if (!rectangle4.IsEmpty)
+          Rectangle columnRect = this.GetCellDisplayRectangle(fromRight, -1, true);
+          if (!columnRect.IsEmpty)
           {
-            rectangle3 = rectangle4;
+            lastShown = columnRect;
             break;
           }
-          --index2;
+          --fromRight;
         }
-        if (rectangle3.IsEmpty)
+        if (lastShown.IsEmpty)
           return empty;
-        empty.X = rectangle1.Left;
-        empty.Y = rectangle1.Top;
-        int num = 1 - rectangle1.Left;
-        empty.Width = rectangle3.Right + num;
+        empty.X = firstShown.Left;
+        empty.Y = firstShown.Top;
+        int num = 1 - firstShown.Left;
+        empty.Width = lastShown.Right + num;
         empty.Height = this.ColumnHeadersHeight / 2 - 1;
       }
       return empty;
@@ -1730,7 +1730,7 @@ namespace MelraTo
     /// </summary>
     protected virtual bool MatchedCriteria(DataGridViewRow row)
     {
-      bool flag = true;
+      bool matched = true;
       GridViewFilterItem[] maryFilters = this.m_aryFilters;
       if (maryFilters != null)
       {
@@ -1750,14 +1750,14 @@ namespace MelraTo
                 string key = obj == null ? "" : obj.ToString();
                 if (!maryFilter.checkedStatus.ContainsKey(key))
                 {
-                  flag = false;
+                  matched = false;
                   break;
                 }
                 else
                 {
                   if (!maryFilter.checkedStatus[key])
                   {
-                    flag = false;
+                    matched = false;
                     break;
                   }
                 }
@@ -1769,7 +1769,7 @@ namespace MelraTo
           while (index < maryFilters.Length);
         }
       }
-      return flag;
+      return matched;
     }
 
     protected virtual void PreApplyFilter()
@@ -1796,12 +1796,12 @@ namespace MelraTo
       if (this.IsUserCanceled() || this.m_aryFilters == null)
         return;
       List<DataGridViewRow> dataGridViewRowList = new List<DataGridViewRow>();
-      int index1 = 0;
+      int filterIndex = 0;
       if (0 < this.m_aryFilters.Length)
       {
         do
         {
-          GridViewFilterItem maryFilter1 = this.m_aryFilters[index1];
+          GridViewFilterItem maryFilter1 = this.m_aryFilters[filterIndex];
           if (maryFilter1.m_bFilterHint)
           {
             int columnIndex = maryFilter1.ColumnIndex;
@@ -1813,14 +1813,14 @@ namespace MelraTo
               // Checking cancellation after each row means a long filter can stop partway through.
               // Rows already removed at that point stay in dataGridViewRowList, so they are still
               // hidden at the end.
-              for (int index2 = this.Rows.Count - 1; index2 >= 0; index2 += -1)
+              for (int rowIndex = this.Rows.Count - 1; rowIndex >= 0; rowIndex += -1)
               {
-                DataGridViewRow row = this.Rows[index2];
+                DataGridViewRow row = this.Rows[rowIndex];
                 object obj = row.Cells[columnIndex].Value;
                 string key = obj == null ? "" : obj.ToString();
                 if (!row.IsNewRow && (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key]))
                 {
-                  this.Rows.RemoveAt(index2);
+                  this.Rows.RemoveAt(rowIndex);
                   dataGridViewRowList.Add(row);
                 }
                 if (this.IsUserCanceled())
@@ -1828,14 +1828,14 @@ namespace MelraTo
               }
               if (this.IsUserCanceled())
                 break;
-              for (int index2 = this.m_hidden.Count - 1; index2 >= 0; index2 += -1)
+              for (int rowIndex = this.m_hidden.Count - 1; rowIndex >= 0; rowIndex += -1)
               {
-                DataGridViewRow hiddenRow = this.m_hidden[index2];
+                DataGridViewRow hiddenRow = this.m_hidden[rowIndex];
                 object obj = hiddenRow.Cells[columnIndex].Value;
                 string key = obj == null ? "" : obj.ToString();
                 if (!maryFilter1.checkedStatus.ContainsKey(key) || !maryFilter1.checkedStatus[key])
                 {
-                  this.m_hidden.RemoveAt(index2);
+                  this.m_hidden.RemoveAt(rowIndex);
                   dataGridViewRowList.Add(hiddenRow);
                 }
                 if (this.IsUserCanceled())
@@ -1845,22 +1845,22 @@ namespace MelraTo
                 break;
             }
           }
-          ++index1;
+          ++filterIndex;
         }
-        while (index1 < this.m_aryFilters.Length);
+        while (filterIndex < this.m_aryFilters.Length);
       }
       // Hidden rows that survived every active filter are brought back into the grid here. They
       // are appended at the end, so their previous position among the visible rows is not kept.
-      int index3 = 0;
+      int hiddenIndex = 0;
       if (0 < this.m_hidden.Count)
       {
         do
         {
-          DataGridViewRow dataGridViewRow = this.m_hidden[index3];
+          DataGridViewRow dataGridViewRow = this.m_hidden[hiddenIndex];
           this.Rows.Add(dataGridViewRow);
-          ++index3;
+          ++hiddenIndex;
         }
-        while (index3 < this.m_hidden.Count);
+        while (hiddenIndex < this.m_hidden.Count);
       }
       this.m_hidden.Clear();
       this.m_hidden = (List<DataGridViewRow>) null;
@@ -1915,56 +1915,53 @@ namespace MelraTo
     {
       if (e.RowIndex == -1 && e.ColumnIndex > -1)
       {
-        Pen pen1 = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
+        Pen gridPen = new Pen(new SolidBrush(this.GridColor));
         Rectangle bounds1 = e.CellBounds;
         e.PaintBackground(bounds1, true);
-        if (this.m_ColumnMultiHeaderHash != null && this.m_ColumnMultiHeaderHash.ContainsKey((object) e.ColumnIndex))
+        if (this.m_ColumnMultiHeaderHash != null && this.m_ColumnMultiHeaderHash.ContainsKey(e.ColumnIndex))
         {
           e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
           Rectangle bounds2 = e.CellBounds;
-          int num1 = bounds2.Height / 2;
-          bounds1.Y = bounds1.Y + num1;
+          int halfHeight = bounds2.Height / 2;
+          bounds1.Y = bounds1.Y + halfHeight;
           Rectangle halfBounds = e.CellBounds;
           bounds1.Height = halfBounds.Height / 2;
           e.PaintContent(bounds1);
-          CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[(object) e.ColumnIndex] as CDataGridViewMultiHeader;
+          CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[e.ColumnIndex] as CDataGridViewMultiHeader;
           if (multiHeader != null)
           {
-            bool flag1 = false;
+            bool startsGroup = false;
             if (e.ColumnIndex == multiHeader.FirstColumnIndex)
-              flag1 = true;
-            bool isFirstColumn = flag1;
+              startsGroup = true;
+            bool isFirstColumn = startsGroup;
             Color color = multiHeader.BackColor;
             if (color.IsEmpty)
               color = e.CellStyle.BackColor;
             else
               color = multiHeader.BackColor;
             SolidBrush solidBrush = new SolidBrush(color);
-            Rectangle bounds3 = e.CellBounds;
+            Rectangle groupBounds = e.CellBounds;
             if (multiHeader.MergeCell)
             {
               Rectangle cellBounds = e.CellBounds;
               // Merged groups fill one extra pixel down, to cover the line between the upper and
               // lower halves.
-              bounds3.Height = cellBounds.Height / 2 + 1;
-              e.Graphics.FillRectangle((Brush) solidBrush, bounds3);
+              groupBounds.Height = cellBounds.Height / 2 + 1;
+              e.Graphics.FillRectangle(solidBrush, groupBounds);
               DataGridViewColumn column = this.Columns[e.ColumnIndex];
               if (column != null && column.DisplayIndex == 0)
-                e.Graphics.DrawLine(pen1, bounds3.Left, bounds3.Top, bounds3.Left, bounds3.Bottom);
+                e.Graphics.DrawLine(gridPen, groupBounds.Left, groupBounds.Top, groupBounds.Left, groupBounds.Bottom);
             }
             else
             {
               Rectangle cellBounds = e.CellBounds;
-              bounds3.Height = cellBounds.Height / 2;
-              e.Graphics.FillRectangle((Brush) solidBrush, bounds3);
+              groupBounds.Height = cellBounds.Height / 2;
+              e.Graphics.FillRectangle(solidBrush, groupBounds);
             }
-            if (!((DataGridView) this).EnableHeadersVisualStyles)
+            if (!this.EnableHeadersVisualStyles)
             {
-              Rectangle cellBounds1 = e.CellBounds;
-              Rectangle cellBounds2 = e.CellBounds;
-              Rectangle cellBounds3 = e.CellBounds;
-              Rectangle cellBounds4 = e.CellBounds;
-              e.Graphics.DrawLine(pen1, cellBounds4.Left, cellBounds3.Bottom - 3, cellBounds2.Right, cellBounds1.Bottom - 3);
+              Rectangle cellBounds = e.CellBounds;
+              e.Graphics.DrawLine(gridPen, cellBounds.Left, cellBounds.Bottom - 3, cellBounds.Right, cellBounds.Bottom - 3);
             }
             // The separator is drawn one pixel to the left of each header, except for column index
             // 0. Inner columns of a group only get it on the lower half, so the top half looks
@@ -1973,18 +1970,17 @@ namespace MelraTo
             {
               if (isFirstColumn)
               {
-                Rectangle bounds4 = e.CellBounds;
-                e.Graphics.DrawLine(pen1, bounds4.Left - 1, bounds4.Top, bounds4.Left - 1, bounds4.Bottom);
+                Rectangle separatorBounds = e.CellBounds;
+                e.Graphics.DrawLine(gridPen, separatorBounds.Left - 1, separatorBounds.Top, separatorBounds.Left - 1, separatorBounds.Bottom);
               }
               else
               {
-                Rectangle bounds4 = e.CellBounds;
-                Rectangle cellBounds1 = e.CellBounds;
-                int num2 = cellBounds1.Height / 2;
-                bounds4.Y = bounds4.Y + num2;
-                Rectangle cellBounds2 = e.CellBounds;
-                bounds4.Height = cellBounds2.Height / 2;
-                e.Graphics.DrawLine(pen1, bounds4.Left - 1, bounds4.Top, bounds4.Left - 1, bounds4.Bottom);
+                Rectangle separatorBounds = e.CellBounds;
+                Rectangle cellBounds = e.CellBounds;
+                int halfCellHeight = cellBounds.Height / 2;
+                separatorBounds.Y = separatorBounds.Y + halfCellHeight;
+                separatorBounds.Height = cellBounds.Height / 2;
+                e.Graphics.DrawLine(gridPen, separatorBounds.Left - 1, separatorBounds.Top, separatorBounds.Left - 1, separatorBounds.Bottom);
               }
             }
           }
@@ -1997,7 +1993,7 @@ namespace MelraTo
           if (e.ColumnIndex != 0)
           {
             Rectangle cellBounds = e.CellBounds;
-            e.Graphics.DrawLine(pen1, cellBounds.Left - 1, cellBounds.Top, cellBounds.Left - 1, cellBounds.Bottom);
+            e.Graphics.DrawLine(gridPen, cellBounds.Left - 1, cellBounds.Top, cellBounds.Left - 1, cellBounds.Bottom);
           }
         }
         e.Handled = true;
@@ -2010,17 +2006,10 @@ namespace MelraTo
         e.PaintBackground(bounds1, true);
         Rectangle bounds2 = e.CellBounds;
         e.PaintContent(bounds2);
-        Pen pen = new Pen((Brush) new SolidBrush(((DataGridView) this).GridColor));
-        Rectangle cellBounds1 = e.CellBounds;
-        Rectangle cellBounds2 = e.CellBounds;
-        Rectangle cellBounds3 = e.CellBounds;
-        Rectangle cellBounds4 = e.CellBounds;
-        e.Graphics.DrawLine(pen, cellBounds4.Right, cellBounds3.Top, cellBounds2.Right, cellBounds1.Bottom);
-        Rectangle cellBounds5 = e.CellBounds;
-        Rectangle cellBounds6 = e.CellBounds;
-        Rectangle cellBounds7 = e.CellBounds;
-        Rectangle cellBounds8 = e.CellBounds;
-        e.Graphics.DrawLine(pen, cellBounds8.Right - 3, cellBounds7.Top, cellBounds6.Right - 3, cellBounds5.Bottom);
+        Pen pen = new Pen(new SolidBrush(this.GridColor));
+        Rectangle cellBounds = e.CellBounds;
+        e.Graphics.DrawLine(pen, cellBounds.Right, cellBounds.Top, cellBounds.Right, cellBounds.Bottom);
+        e.Graphics.DrawLine(pen, cellBounds.Right - 3, cellBounds.Top, cellBounds.Right - 3, cellBounds.Bottom);
         e.Handled = true;
       }
       base.OnCellPainting(e);
@@ -2034,13 +2023,13 @@ namespace MelraTo
     protected override void OnPaint(PaintEventArgs e)
     {
       base.OnPaint(e);
-      DataGridView dataGridView = (DataGridView) this;
+      DataGridView dataGridView = this;
       CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
       if (multiHeaders == null || multiHeaders.Count <= 0)
         return;
       foreach (CDataGridViewMultiHeader maMultiHeader in this.m_MultiHeaders)
       {
-        bool flag = false;
+        bool anyDisplayed = false;
         int firstColumnIndex = maMultiHeader.FirstColumnIndex;
         int lastColumnIndex = maMultiHeader.LastColumnIndex;
         int index = firstColumnIndex;
@@ -2048,12 +2037,12 @@ namespace MelraTo
         {
           if (dataGridView.Columns[index].Displayed)
           {
-            flag = true;
+            anyDisplayed = true;
             break;
           }
           ++index;
         }
-        if (flag)
+        if (anyDisplayed)
         {
           Rectangle empty = this.GetMultiHeadersGroupDisplayRectangle(maMultiHeader);
           if (!empty.IsEmpty)
@@ -2081,7 +2070,7 @@ namespace MelraTo
               empty.Location = new Point(empty.Left, empty.Top + 10);
             RectangleF layoutRectangle = (RectangleF) empty;
             Color foreColor = dataGridView.ColumnHeadersDefaultCellStyle.ForeColor;
-            e.Graphics.DrawString(maMultiHeader.Text, dataGridView.ColumnHeadersDefaultCellStyle.Font, (Brush) new SolidBrush(foreColor), layoutRectangle, format);
+            e.Graphics.DrawString(maMultiHeader.Text, dataGridView.ColumnHeadersDefaultCellStyle.Font, new SolidBrush(foreColor), layoutRectangle, format);
           }
         }
       }
@@ -2094,9 +2083,9 @@ namespace MelraTo
         CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
         if (multiHeaders != null && multiHeaders.Count > 0)
         {
-          Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+          Rectangle displayRectangle = this.DisplayRectangle;
           displayRectangle.Height = this.ColumnHeadersHeight;
-          ((Control) this).Invalidate(displayRectangle);
+          this.Invalidate(displayRectangle);
         }
       }
       base.OnScroll(e);
@@ -2107,12 +2096,12 @@ namespace MelraTo
       CDataGridViewMultiHeaderCollection multiHeaders = this.m_MultiHeaders;
       if (multiHeaders != null && multiHeaders.Count > 0)
       {
-        Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+        Rectangle displayRectangle = this.DisplayRectangle;
         displayRectangle.Height = this.ColumnHeadersHeight;
         // The invalidated area goes 5 pixels past the headers to include the lines drawn at their
         // lower edge.
         displayRectangle.Height = displayRectangle.Height + 5;
-        ((Control) this).Invalidate(displayRectangle);
+        this.Invalidate(displayRectangle);
       }
       base.OnColumnWidthChanged(e);
     }
@@ -2134,10 +2123,10 @@ namespace MelraTo
           this.ColumnHeadersHeight = ExDataGridView.MinimunColumnHeadersHeightForMultiHeaders;
           this.m_InColumnHeadersHeightChangedEvent = false;
         }
-        Rectangle displayRectangle = ((DataGridView) this).DisplayRectangle;
+        Rectangle displayRectangle = this.DisplayRectangle;
         displayRectangle.Height = this.ColumnHeadersHeight;
         displayRectangle.Height = displayRectangle.Height + 5;
-        ((Control) this).Invalidate(displayRectangle);
+        this.Invalidate(displayRectangle);
       }
       base.OnColumnHeadersHeightChanged(e);
     }
@@ -2157,23 +2146,23 @@ namespace MelraTo
     protected virtual void OnNORRITIXSortColumn(
       DataGridViewNORRITIXSortColumnEventArgs e)
     {
-      this.raise_NORRITIXSortColumnEvent((object) this, e);
+      this.raise_NORRITIXSortColumnEvent(this, e);
     }
 
     protected virtual void OnNORRITIXHideColumn(
       DataGridViewNORRITIXHideColumnEventArgs e)
     {
-      this.raise_NORRITIXHideColumnEvent((object) this, e);
+      this.raise_NORRITIXHideColumnEvent(this, e);
     }
 
     protected virtual void OnNORRITIXFilteringCompleted(EventArgs e)
     {
-      this.raise_NORRITIXFilteringCompletedEvent((object) this, e);
+      this.raise_NORRITIXFilteringCompletedEvent(this, e);
     }
 
     protected virtual void OnNORRITIXSortingCompleted(EventArgs e)
     {
-      this.raise_NORRITIXSortingCompletedEvent((object) this, e);
+      this.raise_NORRITIXSortingCompletedEvent(this, e);
     }
 
     protected virtual void OnVerifyColorChanged(uint value)

@@ -68,34 +68,34 @@ namespace MelraTo
 			EventHdlrs TheEvent = new EventHdlrs(EventHdlr, Gch, Index);
 			m_EventHdlrs.Add(TheEvent);
 
-			if (Index == 38) // MelraToControlLib/LordelinControlIdConstants/dt_ev_beginedit = 38
+			if (Index == dt_ev_beginedit)
 			{
 				CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.DgvCellBeginEdit);
 			}
-			else if (Index == 6) // MelraToControlLib/LordelinControlIdConstants/dt_ev_endedit = 6
+			else if (Index == dt_ev_endedit)
 			{
 				CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvCellEndEdit);
 			}
-			else if (Index == 7) // MelraToControlLib/LordelinControlIdConstant/dt_ev_validate = 7
+			else if (Index == dt_ev_validate)
 			{
 				// Validation is also hooked for leaving the grid, because a cell still in edit
 				// mode does not raise CellValidating at that point.
 				this.GridLeaveCellValidating += this.DgvLeavingGridCellValidating;
 				CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DgvCellValidating);
 			}
-			else if (Index == 9) // MelraToControlLib/LordelinControlIdConstants/dt_ev_changecell = 9
+			else if (Index == dt_ev_changecell)
 			{
 				CurrentCellChanged += new System.EventHandler(this.DgvCurrentCellChanged);
 			}
-			else if (Index == 53) // MelraToControlLib/LordelinControlIdConstants/dt_ev_clickd = 53
+			else if (Index == dt_ev_clickd)
 			{
 				CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvCellMouseDown);
 			}
-			else if (Index == 50) // MelraToControlLib/LordelinControlIdConstants/dt_ev_singleclick = 50
+			else if (Index == dt_ev_singleclick)
 			{
 				CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvCellClick);
 			}
-			else if (Index == 60) // MelraToControlLib/LordelinControlIdConstants/dt_ev_setfocus = 60
+			else if (Index == dt_ev_setfocus)
 			{
 				GotFocus += new System.EventHandler(DgvGotFocus);
 			}
@@ -493,12 +493,12 @@ namespace MelraTo
 
 		protected void DgvCurrentCellDirtyStateChanged(object sender, System.EventArgs e)
 		{
-			// Module1.dq blocks re-entry while this handler validates and commits.
-			if (Module1.dq == false)
+			// Module1.ValidatingCell blocks re-entry while this handler validates and commits.
+			if (Module1.ValidatingCell == false)
 			{
 				if (CurrentCell != null)
 				{
-					Module1.dq = true;
+					Module1.ValidatingCell = true;
 					System.Type theType = CurrentCell.GetType();
 
 					if (theType == typeof(ExDataGridViewCheckBoxCell) || theType == typeof(System.Windows.Forms.DataGridViewCheckBoxCell))
@@ -531,7 +531,7 @@ namespace MelraTo
 							this.CommitEdit(DataGridViewDataErrorContexts.Commit);
 						}
 					}
-					Module1.dq = false;
+					Module1.ValidatingCell = false;
 				}
 			}
 		}
@@ -554,7 +554,7 @@ namespace MelraTo
 				if (Type == dtDataTypeConstants.dt_date)
 				{
 					theTime = new StringBuilder();
-					System.DateTime CDate = Module1.gl(theDateStr);
+					System.DateTime CDate = Module1.ParseDateTime(theDateStr);
 					// Parts are not zero-padded. The same holds for times, so 7:05:09 shows as
 					// 7:5:9.
 					theTime.Append(CDate.Month);
@@ -568,7 +568,7 @@ namespace MelraTo
 				else if (Type == dtDataTypeConstants.dt_time)
 				{
 					theDate = new StringBuilder();
-					System.DateTime CTime = Module1.gl(theDateStr);
+					System.DateTime CTime = Module1.ParseDateTime(theDateStr);
 					theDate.Append(CTime.Hour);
 					theDate.Append(":");
 					theDate.Append(CTime.Minute);
@@ -580,7 +580,7 @@ namespace MelraTo
 				else if (Type == dtDataTypeConstants.dt_datetime)
 				{
 					dtText = new StringBuilder();
-					System.DateTime CTime = Module1.gl(theDateStr);
+					System.DateTime CTime = Module1.ParseDateTime(theDateStr);
 					dtText.Append(CTime.Month);
 					dtText.Append("/");
 					dtText.Append(CTime.Day);
@@ -693,13 +693,13 @@ namespace MelraTo
 		}
 
 
-		public void SetRedraw([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetRedraw([MarshalAs(UnmanagedType.U1)] bool redraw)
 		{
 			// No Redraw control here for 'WinForm'
 		}
 
 
-		public void SetAllowPaintCellEvent([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetAllowPaintCellEvent([MarshalAs(UnmanagedType.U1)] bool allow)
 		{
 		}
 
@@ -818,11 +818,11 @@ namespace MelraTo
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void
-			Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+			Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Handles are freed only on explicit disposal. base.Dispose(true) still runs if
 			// freeing them throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
