@@ -1682,7 +1682,7 @@ namespace MelraTo
       {
         Rectangle firstShown = Rectangle.Empty;
         int fromLeft = grp.FirstColumnIndex;
-        // The scan stops before LastColumnIndex. So if only the last fromLeft is displayed, no left
+        // The scan stops before LastColumnIndex. So if only the last column is displayed, no left
         // edge is found and the group is not drawn.
         while (fromLeft < grp.LastColumnIndex)
         {

@@ -112,7 +112,7 @@ namespace MelraTo
                     }
 
 
-                    // The dr flag is held true around the assignment; SetComboValue describes it
+                    // The ChangingColumns flag is held true around the assignment; SetComboValue describes it
                     // as needed for correct editing in list-style cells.
                     Module1.ChangingColumns = true;
                     c.Value = value;

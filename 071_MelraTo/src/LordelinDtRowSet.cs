@@ -61,7 +61,7 @@ namespace MelraTo
 				// do nothing.
 				if ((Row >= 0) || (Row == -1) || (Row == -2))
 				{
-					// Module1.ChangingColumns and ds stay true for the whole insertion and are cleared only
+					// Module1.ChangingColumns and ChangingRows stay true for the whole insertion and are cleared only
 					// after every cell is filled.
 					Module1.ChangingColumns = true;
 					Module1.ChangingRows = true;
