@@ -31,14 +31,14 @@ namespace FenbeRex
 			this.SetCurves(Data);
 		}
 
-		public BracketedCurveElement(String Name, fA[] Data) : base(Name)
+		public BracketedCurveElement(String Name, BracketedCurvePoint[] Data) : base(Name)
 		{
 			this.BuildCurves(Data);
 		}
 
 		public BracketedCurveElement (String Name, ArrayList Data) : base(Name)
 		{
-			fA[] records = new fA[Data.Count];
+			BracketedCurvePoint[] records = new BracketedCurvePoint[Data.Count];
 			Data.CopyTo(records);
 			this.BuildCurves(records);
 		}
@@ -49,9 +49,9 @@ namespace FenbeRex
 		public override object Clone()
 		{
 			// The copy shares the curve objects, so adjusting one element also adjusts the other.
-			BracketedCurveElement That = new BracketedCurveElement(this.cgj, this.cgo, this.Curves);
-			That.eok(this);
-			((CurveEquation)That).b(base.b());
+			BracketedCurveElement That = new BracketedCurveElement(this.equationName, this.defaultDialProvider, this.Curves);
+			That.CopyIdentity(this);
+			((CurveEquation)That).SetTimeDial(base.GetTimeDial());
 			return That;
 		}
 
@@ -85,7 +85,7 @@ namespace FenbeRex
 
 			internal void AssignFrom(BracketedCurveElement other)
 			{
-				base.eok(other);
+				base.CopyIdentity(other);
 				// Shares the array and does not copy it.
 				this.curves = other.curves;
 				this.UpdateTimeDialBracketIndices();
@@ -93,7 +93,7 @@ namespace FenbeRex
 
 			internal override void CopyAdjusted(CurveEquation Other)
 			{
-				base.eok(Other);
+				base.CopyIdentity(Other);
 				BracketedCurveElement source = Other as BracketedCurveElement;
 				if (source != null)
 				{
@@ -117,8 +117,8 @@ namespace FenbeRex
 			internal override object DeepClone()
 			{
 				TimeCurve[] Data = this.CloneCurves();
-				BracketedCurveElement That = new BracketedCurveElement(this.cgj, this.cgo, Data);
-				That.eok(this);
+				BracketedCurveElement That = new BracketedCurveElement(this.equationName, this.defaultDialProvider, Data);
+				That.CopyIdentity(this);
 				return That;
 			}
 		#endregion
@@ -144,9 +144,9 @@ namespace FenbeRex
 				get
 				{
 					PointF Range = new PointF(CRelay51.DefaultMinMultiple, 0.0f);
-					if (cgo != null)
+					if (defaultDialProvider != null)
 					{
-						Range.Y = cgo();
+						Range.Y = defaultDialProvider();
 					}
 					if (!CMathLib.ValidLogFloat(Range.Y))
 					{
@@ -168,7 +168,7 @@ namespace FenbeRex
 				{
 					// Starting at or past the last data X gives a two-point line built from
 					// computed values.
-					return new PointF[] {new PointF(MinX, this.a(MinX)), new PointF(MaxX, this.a(MaxX))};
+					return new PointF[] {new PointF(MinX, this.UpperTimeAt(MinX)), new PointF(MaxX, this.UpperTimeAt(MaxX))};
 				}
 				ArrayList result = new ArrayList();
 				PointF[] curvePoints = this.curves[this.bracketIndices[0]].AdjustedPoints;
@@ -192,7 +192,7 @@ namespace FenbeRex
 							}
 							else
 							{
-								result.Add(new PointF(MinX, this.a(MinX)));
+								result.Add(new PointF(MinX, this.UpperTimeAt(MinX)));
 							}
 							if (CMathLib.FloatEqual(MinX, MaxX))
 							{
@@ -205,7 +205,7 @@ namespace FenbeRex
 							// When the first point is already past MinX, nothing is added at MinX.
 							if (i != 0)
 							{
-								result.Add(new PointF(MinX, this.a(MinX)));
+								result.Add(new PointF(MinX, this.UpperTimeAt(MinX)));
 							}
 						}
 						else
@@ -219,14 +219,14 @@ namespace FenbeRex
 					}
 					else
 					{
-						result.Add(new PointF(maxX, this.a(maxX)));
+						result.Add(new PointF(maxX, this.UpperTimeAt(maxX)));
 						break;
 					}
 				}
 				// Beyond the data, a computed end point at MaxX extends the line.
 				if (!CMathLib.FloatLE(MaxX, maxX))
 				{
-					result.Add(new PointF(MaxX, this.a(MaxX)));
+					result.Add(new PointF(MaxX, this.UpperTimeAt(MaxX)));
 				}
 				return (PointF[])result.ToArray(typeof(PointF));
 			}
@@ -250,7 +250,7 @@ namespace FenbeRex
 			}
 	
 			// Called from constructor.
-			protected void BuildCurves(fA[] records)
+			protected void BuildCurves(BracketedCurvePoint[] records)
 			{
 				float timeDial = -1.0f;
 				ArrayList points = new ArrayList();
@@ -261,16 +261,16 @@ namespace FenbeRex
 					// A dial of -1 here means the first record has not been read yet.
 					if (CGraphElement.UnknownValue == timeDial)
 					{
-						timeDial = records[i].a;
+						timeDial = records[i].TimeDial;
 					}
-					else if (Math.Abs(timeDial - records[i].a) > float.Epsilon)
+					else if (Math.Abs(timeDial - records[i].TimeDial) > float.Epsilon)
 					{
 						SortAndRemoveDuplicates(points);
 						curveList.Add(new TimeCurve(timeDial, points));
 						points.Clear();
-						timeDial = records[i].a;
+						timeDial = records[i].TimeDial;
 					}
-					points.Add(new PointF(records[i].b, records[i].c));
+					points.Add(new PointF(records[i].Multiple, records[i].Time));
 				}
 				if (points.Count > 0)
 				{
@@ -286,12 +286,12 @@ namespace FenbeRex
 		#region // Logic.
 			internal override float Evaluate(float x)
 			{
-				return this.a(x);
+				return this.UpperTimeAt(x);
 			}
 
 			internal override float EvaluateMin(float x)
 			{
-				return this.b(x);
+				return this.LowerTimeAt(x);
 			}
 
 			protected override void  UpdateTimeDialBracketIndices()
@@ -300,12 +300,12 @@ namespace FenbeRex
 				for (index = 0; index < this.curves.Length; index++)
 				{
 					// A single curve with dial -1 always matches, whatever the dial setting.
-					if (CMathLib.FloatEqual(base.b(), this.curves[index].TimeDial) || (1 == this.curves.Length && -1.0f == this.curves[index].TimeDial))
+					if (CMathLib.FloatEqual(base.GetTimeDial(), this.curves[index].TimeDial) || (1 == this.curves.Length && -1.0f == this.curves[index].TimeDial))
 					{
 						this.bracketIndices = new int[] {index};
 						return;
 					}
-					else if (0 < index && base.b() < this.curves[index].TimeDial)
+					else if (0 < index && base.GetTimeDial() < this.curves[index].TimeDial)
 					{
 						break;
 					}
@@ -341,7 +341,7 @@ namespace FenbeRex
 						PointF[] upper = this.curves[this.bracketIndices[1]].AdjustedPoints;
 						
 						// The end X is interpolated linearly between the two bracketing curves.
-						Result = Math.Min(CMathLib.LinearInterpolate(base.b(), new PointF(this.curves[this.bracketIndices[0]].TimeDial, lower[lower.Length - 1].X), new PointF(this.curves[this.bracketIndices[1]].TimeDial, upper[upper.Length - 1].X)), Result);
+						Result = Math.Min(CMathLib.LinearInterpolate(base.GetTimeDial(), new PointF(this.curves[this.bracketIndices[0]].TimeDial, lower[lower.Length - 1].X), new PointF(this.curves[this.bracketIndices[1]].TimeDial, upper[upper.Length - 1].X)), Result);
 					}
 					return Result;
 				} 
@@ -365,7 +365,7 @@ namespace FenbeRex
 					{
 						PointF[] lower = this.curves[this.bracketIndices[0]].AdjustedPoints;
 						PointF[] upper = this.curves[this.bracketIndices[1]].AdjustedPoints;
-						Result = Math.Max(CMathLib.LinearInterpolate(base.b(), new PointF(this.curves[this.bracketIndices[0]].TimeDial, lower[0].X), new PointF(this.curves[this.bracketIndices[1]].TimeDial, upper[0].X)), Result);
+						Result = Math.Max(CMathLib.LinearInterpolate(base.GetTimeDial(), new PointF(this.curves[this.bracketIndices[0]].TimeDial, lower[0].X), new PointF(this.curves[this.bracketIndices[1]].TimeDial, upper[0].X)), Result);
 					}
 					return Result;
 				}
@@ -407,7 +407,7 @@ namespace FenbeRex
 
 		public override string ToString()
 		{
-			return cgj;
+			return equationName;
 		}
 	}
 }

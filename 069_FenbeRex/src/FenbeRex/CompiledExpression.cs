@@ -10,7 +10,7 @@ namespace FenbeRex
     /// <summary>
     /// One equation compiled into a static method: the text is a C# expression over the named
     /// arguments (Math's members may be used without the "Math." prefix). Parse compiles it
-    /// (in memory, once); ets and EvaluateFunction call it with the argument values in order.
+    /// (in memory, once); EvaluateFloat and EvaluateFunction call it with the argument values in order.
     /// </summary>
     public class CompiledExpression
     {
@@ -84,7 +84,7 @@ namespace FenbeRex
         /// <summary>
         /// Evaluates as float (the curve classes' unit).
         /// </summary>
-        public float ets(string functionName, object[] args)
+        public float EvaluateFloat(string functionName, object[] args)
         {
             return Convert.ToSingle(Invoke(functionName, args), CultureInfo.InvariantCulture);
         }

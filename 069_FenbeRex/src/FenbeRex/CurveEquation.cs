@@ -6,13 +6,13 @@ namespace FenbeRex
 {
 	/// <summary>
 	/// Base of the relay curve equations: a named time-current equation with a time dial
-	/// (b()/b(float), TimeDialBracket), an x range (MinXValue..MaxXValue) and an optional
+	/// (GetTimeDial/SetTimeDial, TimeDialBracket), an x range (MinXValue..MaxXValue) and an optional
 	/// alternate equation. Subclasses supply Evaluate.
 	/// </summary>
 	public abstract class CurveEquation : EquationBase
 	{
-		protected string cgj;				// Name.
-		internal FloatProvider cgo;		// Supplies the default time dial.
+		protected string equationName;				// Name.
+		internal FloatProvider defaultDialProvider;		// Supplies the default time dial.
 		private float timeDial = 1.0f;
 		private float minXValue = 0.0f;
 		private float maxXValue = float.MaxValue;
@@ -29,11 +29,11 @@ namespace FenbeRex
 
 		internal CurveEquation(string Name, FloatProvider DefaultValueDelegate)
 		{
-			cgj = Name;
-			cgo = DefaultValueDelegate;
-			if (null != cgo)
+			equationName = Name;
+			defaultDialProvider = DefaultValueDelegate;
+			if (null != defaultDialProvider)
 			{
-				float dial = cgo();
+				float dial = defaultDialProvider();
 				if (CMathLib.ValidLogFloat(dial))
 				{
 					timeDial = dial;
@@ -43,17 +43,17 @@ namespace FenbeRex
 
 		internal FloatProvider DefaultValueDelegate
 		{
-			get { return cgo; }
+			get { return defaultDialProvider; }
 		}
 
 		/// <summary>Time dial.</summary>
-		internal float b()
+		internal float GetTimeDial()
 		{
 			return timeDial;
 		}
 
 		/// <summary>Sets the time dial and reselects the curves that bracket it.</summary>
-		internal void b(float Value)
+		internal void SetTimeDial(float Value)
 		{
 			timeDial = Value;
 			UpdateTimeDialBracketIndices();
@@ -61,14 +61,14 @@ namespace FenbeRex
 
 		internal float TimeDialBracket
 		{
-			get { return b(); }
-			set { b(value); }
+			get { return GetTimeDial(); }
+			set { SetTimeDial(value); }
 		}
 
 		/// <summary>
 		/// True when the curve never rises with x over its range (sampled at log steps).
 		/// </summary>
-		internal bool a()
+		internal bool IsNonIncreasing()
 		{
 			float lower = Math.Max(MinXValue, 0.01f);
 			float upper = Math.Min(MaxXValue, lower * 1000.0f);
@@ -91,14 +91,14 @@ namespace FenbeRex
 		}
 
 		/// <summary>Copies the identity of Other: name, default, dial, range and alternate.</summary>
-		internal void eok(CurveEquation Other)
+		internal void CopyIdentity(CurveEquation Other)
 		{
 			if (null == Other)
 			{
 				return;
 			}
-			cgj = Other.cgj;
-			cgo = Other.cgo;
+			equationName = Other.equationName;
+			defaultDialProvider = Other.defaultDialProvider;
 			timeDial = Other.timeDial;
 			minXValue = Other.minXValue;
 			maxXValue = Other.maxXValue;
@@ -108,17 +108,17 @@ namespace FenbeRex
 
 		internal void FillIdentity(CurveEquation Other)
 		{
-			eok(Other);
+			CopyIdentity(Other);
 		}
 
 		internal override void Copy(EquationBase Other)
 		{
-			eok(Other as CurveEquation);
+			CopyIdentity(Other as CurveEquation);
 		}
 
 		internal virtual void CopyAdjusted(CurveEquation Other)
 		{
-			eok(Other);
+			CopyIdentity(Other);
 		}
 
 		internal virtual object DeepClone()

@@ -71,7 +71,7 @@ namespace FenbeRex
 		{
             // Evaluate depends on an expression compiled by the EquationString setter. With an
             // empty string the expression is null.
-            float ret = this.m_ceCAlcLib.ets("Eval", new object[] { x });
+            float ret = this.m_ceCAlcLib.EvaluateFloat("Eval", new object[] { x });
             return ret;
 		}
         internal override bool PointsAvailable()

@@ -533,8 +533,8 @@ namespace FenbeRex
   }
   internal bool UpdateMonotonicFlag()
   {
-   if(null != PowerPart) return ((CurveEquation)PowerPart).a();
-   if(null != ExponentialPart) return ((CurveEquation)ExponentialPart).a();
+   if(null != PowerPart) return ((CurveEquation)PowerPart).IsNonIncreasing();
+   if(null != ExponentialPart) return ((CurveEquation)ExponentialPart).IsNonIncreasing();
    return false;
   }
   /// <summary>
@@ -796,22 +796,22 @@ namespace FenbeRex
   {
    if(PowerPart != null)
    {
-    PowerPart.b(Value);
+    PowerPart.SetTimeDial(Value);
    }
    else if(null != ExponentialPart)
    {
-    ((CurveEquation)ExponentialPart).b(Value);
+    ((CurveEquation)ExponentialPart).SetTimeDial(Value);
    }
   }
   internal float GetEquationParameter()
   {
    if(null != PowerPart)
    {
-    return ((CurveEquation)PowerPart).b();
+    return ((CurveEquation)PowerPart).GetTimeDial();
    }
    else if(null != ExponentialPart)
    {
-    return ((CurveEquation)ExponentialPart).b();
+    return ((CurveEquation)ExponentialPart).GetTimeDial();
    }
    return UnknownValue;
   }

@@ -49,7 +49,7 @@ namespace FenbeRex
     }
 
     /// <summary>
-    /// Stays -1 until set. GetPickupValue falls back to it when no valid fH equation exists.
+    /// Stays -1 until set. GetPickupValue falls back to it when no valid OverloadTimeEquation exists.
     /// </summary>
     protected float PickupValue = -1f;
     internal void SetPickupValue(float Value)
@@ -57,7 +57,7 @@ namespace FenbeRex
         PickupValue = Value;
         // The pickup goes into the highest-order term the equation has, square first, then linear,
         // then constant, and only into that one term.
-        fH eq = m_Equation as fH;
+        OverloadTimeEquation eq = m_Equation as OverloadTimeEquation;
         if(null != eq && eq.IsValid)
         {
           if(eq.HasSquareComponent)
@@ -84,7 +84,7 @@ namespace FenbeRex
     /// </summary>
     internal float GetPickupValue()
     {
-        fH eq = m_Equation as fH;
+        OverloadTimeEquation eq = m_Equation as OverloadTimeEquation;
         if(null != eq && eq.IsValid)
         {
           if(eq.HasSquareComponent)
@@ -157,7 +157,7 @@ namespace FenbeRex
     {
       // The equation value must reach the equation before the base class computes the plotted
       // points from it.
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       if (fh != null)
            fh.SetXKXCoefficient(EquationValue);
 
@@ -285,7 +285,7 @@ namespace FenbeRex
 
     internal string GetEquationDisplayName()
     {
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       if (fh != null && null != fh.GetXKXCoefficient())
         return fh.GetXKXCoefficient().DisplayName;
       
@@ -565,7 +565,7 @@ namespace FenbeRex
 
     internal bool HasActiveEquation()
     {
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       return null != fh && fh.IsValid;
     }
 

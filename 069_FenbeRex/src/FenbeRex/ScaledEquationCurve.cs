@@ -4,7 +4,7 @@ using LorraTix;
 
 namespace FenbeRex
 {
-	public class ScaledEquationCurve : el
+	public class ScaledEquationCurve : ExpressionCurveEquation
 	{
 		private static System.Collections.Hashtable expressionCache = null;
 		private bool hasScaleX = false;
@@ -36,7 +36,7 @@ namespace FenbeRex
 
 		public override object Clone()
 		{
-			ScaledEquationCurve curve = new ScaledEquationCurve(cgj, cgq);
+			ScaledEquationCurve curve = new ScaledEquationCurve(equationName, equationText);
 			curve.CopyFrom(this);
 			return curve;
 		}
@@ -49,7 +49,7 @@ namespace FenbeRex
 
 		internal void CopyFrom(ScaledEquationCurve other)
 		{
-			base.eok(other);
+			base.CopyIdentity(other);
 			hasScaleX = other.hasScaleX;
 			hasScaleY = other.hasScaleY;
 			hasShiftY = other.hasShiftY;
@@ -61,25 +61,25 @@ namespace FenbeRex
 
 		public override string EquationString {
 			get {
-				return cgq;
+				return equationText;
 			}
 			set {
-				cgq = value;
-				cgr = null;
+				equationText = value;
+				compiledEquation = null;
 				// Compiled expressions are cached by text and shared by all instances; empty text
 				// leaves no expression.
-				if (0 < cgq.Length) {
+				if (0 < equationText.Length) {
 					if (null == expressionCache)
 						expressionCache = new System.Collections.Hashtable();
 					else
-						cgr = expressionCache[cgq] as CompiledExpression;
+						compiledEquation = expressionCache[equationText] as CompiledExpression;
 
-					if (null == cgr) {
-						cgr = new CompiledExpression(typeof(float), value, "Expression",
+					if (null == compiledEquation) {
+						compiledEquation = new CompiledExpression(typeof(float), value, "Expression",
 						 new ExpressionArgument(typeof(float), "M"),
 						 new ExpressionArgument(typeof(float), "TD"),
 						 new ExpressionArgument(typeof(float), "PU"));
-						expressionCache[cgq] = cgr;
+						expressionCache[equationText] = compiledEquation;
 					}
 				}
 				SetEquationFlags();
@@ -89,7 +89,7 @@ namespace FenbeRex
 		internal override float EvaluateExpression(float x)
 		{
 			// Arguments are passed in the order M, TD, PU to match the compiled expression.
-			return cgr.ets("Expression", new object[] { x, base.b(), this.LimitMultiple });
+			return compiledEquation.EvaluateFloat("Expression", new object[] { x, base.GetTimeDial(), this.LimitMultiple });
 		}
 
 		internal override float Evaluate(float x)

@@ -78,18 +78,18 @@ namespace FenbeRex
                 // Shape is judged on the unscaled curve; Evaluate multiplies by TimeDialBracket,
                 // so it is forced to 1 and restored afterwards.
                 TimeDialBracket = 1.0f;
-                // At or below 1 there is no room to sample upward, so only Data1 and Data3 are
+                // At or below 1 there is no room to sample upward, so only FirstXValue and LastXValue are
                 // compared for flatness and the curve is never treated as exponential.
-                if (CMathLib.FloatLE(Data1, (float)1.0))
+                if (CMathLib.FloatLE(FirstXValue, (float)1.0))
                 {
-                    float v1 = Evaluate(Data1);
-                    float v2 = Evaluate(Data3);
+                    float v1 = Evaluate(FirstXValue);
+                    float v2 = Evaluate(LastXValue);
                     isExponential = false;
                     isFlat = CMathLib.FloatEqual(v1, v2) && CMathLib.ValidLogFloat(v1);
                 }
                 else
                 {
-                    float increment = Data1 * (float)1.25;
+                    float increment = FirstXValue * (float)1.25;
                     double v1 = Evaluate(increment);
                     increment *= (float)1.25;
                     double v2 = Evaluate(increment);

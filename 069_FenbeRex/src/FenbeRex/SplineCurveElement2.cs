@@ -49,8 +49,8 @@ namespace FenbeRex
 		public override object Clone()
 		{
 			// This is built from the adjusted points current at the time the splines are built.
-			SplineCurveElement2 That = new SplineCurveElement2(this.cgj, this.cgo, this.curves);
-			((CurveEquation)That).b(base.b());
+			SplineCurveElement2 That = new SplineCurveElement2(this.equationName, this.defaultDialProvider, this.curves);
+			((CurveEquation)That).SetTimeDial(base.GetTimeDial());
 			return That;
 		}
 	
@@ -81,7 +81,7 @@ namespace FenbeRex
 			upper = 1;  // skip the time dial at 0
 			for (; upper < this.curves.Length; upper++)
 			{
-				if (base.b() < this.curves[upper].TimeDial) break;
+				if (base.GetTimeDial() < this.curves[upper].TimeDial) break;
 			}
 
 			if (upper >= this.curves.Length)
@@ -98,7 +98,7 @@ namespace FenbeRex
 				PointF Min = new PointF(this.curves[lower].TimeDial, this.a(x, lower));
 				// Interpolates log Y linearly in the dial value. When no bracket exists, the
 				// result stays -1, so 10^-1 = 0.1 is returned.
-				Result = CMathLib.LinearInterpolate(this.b(), Max, Min);
+				Result = CMathLib.LinearInterpolate(this.GetTimeDial(), Max, Min);
 			}
 
 			return (float)Math.Pow(10, (double)Result);

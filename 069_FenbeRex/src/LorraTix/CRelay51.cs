@@ -76,7 +76,7 @@ namespace LorraTix
 					m_TimeDial = value;
 					CurveEquation equation = Equation as CurveEquation;
 					if (null != equation)
-						equation.b(value); // the equation evaluates at its own time dial
+						equation.SetTimeDial(value); // the equation evaluates at its own time dial
 					OnDataChanged();
 				}
 			}
@@ -91,7 +91,7 @@ namespace LorraTix
 				base.Equation = value;
 				CurveEquation equation = value as CurveEquation;
 				if (null != equation && UnknownValue != m_TimeDial)
-					equation.b(m_TimeDial);
+					equation.SetTimeDial(m_TimeDial);
 			}
 		}
 

@@ -6,13 +6,13 @@ namespace FenbeRex
     /// Relay curve given by an equation text in the multiple of pickup M and the time dial TD:
     /// the text is compiled once (CompiledExpression) and evaluated for each M.
     /// </summary>
-    public abstract class el : CurveEquation
+    public abstract class ExpressionCurveEquation : CurveEquation
     {
         /// <summary>The equation text and its compiled form.</summary>
-        protected string cgq = string.Empty;
-        protected CompiledExpression cgr;
+        protected string equationText = string.Empty;
+        protected CompiledExpression compiledEquation;
 
-        protected el(string Name, string EquationString)
+        protected ExpressionCurveEquation(string Name, string EquationString)
             : base(Name)
         {
             this.EquationString = EquationString;
@@ -20,12 +20,12 @@ namespace FenbeRex
 
         public virtual string EquationString
         {
-            get { return cgq; }
+            get { return equationText; }
             set
             {
-                cgq = null == value ? string.Empty : value;
-                cgr = 0 < cgq.Length
-                    ? new CompiledExpression(typeof(float), cgq, "Expression",
+                equationText = null == value ? string.Empty : value;
+                compiledEquation = 0 < equationText.Length
+                    ? new CompiledExpression(typeof(float), equationText, "Expression",
                         new ExpressionArgument(typeof(float), "M"), new ExpressionArgument(typeof(float), "TD"))
                     : null;
                 SetEquationFlags();
@@ -37,7 +37,7 @@ namespace FenbeRex
         /// </summary>
         internal virtual float EvaluateExpression(float x)
         {
-            return null == cgr ? CGraphElement.UnknownValue : cgr.ets("Expression", new object[] { x, b() });
+            return null == compiledEquation ? CGraphElement.UnknownValue : compiledEquation.EvaluateFloat("Expression", new object[] { x, GetTimeDial() });
         }
 
         internal override float Evaluate(float x)
@@ -54,7 +54,7 @@ namespace FenbeRex
         /// <summary>The equation text.</summary>
         public override string ToString()
         {
-            return cgq;
+            return equationText;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace FenbeRex
 	/// highest-order term present; XKX is the curve's equation value. Below the pickup (a
 	/// denominator at or under zero) the curve has no time.
 	/// </summary>
-	public class fH : CurveEquation
+	public class OverloadTimeEquation : CurveEquation
 	{
 		private float square, linear, constant;
 		private Coefficient xkx = new Coefficient(1f, "XKX");
@@ -24,14 +24,14 @@ namespace FenbeRex
 			internal Coefficient(float Value, string DisplayName) { this.Value = Value; this.DisplayName = DisplayName; }
 		}
 
-		public fH(bool Square, bool Linear, bool Const)
+		public OverloadTimeEquation(bool Square, bool Linear, bool Const)
 		{
 			hasSquare = Square;
 			hasLinear = Linear;
 			hasConst = Const;
 		}
 
-		public fH() : this(true, false, false)
+		public OverloadTimeEquation() : this(true, false, false)
 		{
 		}
 
@@ -68,7 +68,7 @@ namespace FenbeRex
 
 		public override object Clone()
 		{
-			fH e = new fH(hasSquare, hasLinear, hasConst);
+			OverloadTimeEquation e = new OverloadTimeEquation(hasSquare, hasLinear, hasConst);
 			e.Copy(this);
 			return e;
 		}
@@ -76,7 +76,7 @@ namespace FenbeRex
 		internal override void Copy(EquationBase Other)
 		{
 			base.Copy(Other);
-			fH o = Other as fH;
+			OverloadTimeEquation o = Other as OverloadTimeEquation;
 			if (null == o)
 				return;
 			square = o.square; linear = o.linear; constant = o.constant; xkx = o.xkx;

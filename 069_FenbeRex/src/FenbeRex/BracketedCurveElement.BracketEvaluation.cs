@@ -11,25 +11,25 @@ namespace FenbeRex
 	public partial class BracketedCurveElement
 	{
 		/// <summary>Time at x on the bracketed curve(s), reading the upper side of steps.</summary>
-		internal float a(float x)
+		internal float UpperTimeAt(float x)
 		{
 			return EvaluateBracket(x, false);
 		}
 
 		/// <summary>Time at x on the bracketed curve(s), reading the lower side of steps.</summary>
-		internal new float b(float x)
+		internal float LowerTimeAt(float x)
 		{
 			return EvaluateBracket(x, true);
 		}
 
 		/// <summary>First x of the range.</summary>
-		protected float Data1
+		protected float FirstXValue
 		{
 			get { return MinXValue; }
 		}
 
 		/// <summary>Last x of the range.</summary>
-		protected float Data3
+		protected float LastXValue
 		{
 			get { return MaxXValue; }
 		}
@@ -50,7 +50,7 @@ namespace FenbeRex
 			{
 				return CGraphElement.UnknownValue;
 			}
-			return CMathLib.LinearInterpolate(base.b(), new PointF(curves[bracketIndices[0]].TimeDial, first), new PointF(curves[bracketIndices[1]].TimeDial, second));
+			return CMathLib.LinearInterpolate(base.GetTimeDial(), new PointF(curves[bracketIndices[0]].TimeDial, first), new PointF(curves[bracketIndices[1]].TimeDial, second));
 		}
 
 		private float ReadCurve(int index, float x, bool low)
