@@ -102,8 +102,8 @@ namespace FenbeRex
 				// Depends on CTransmissionLine.DefaultColorTable, which is null until the line
 				// defaults have been built.
 				defaultAmpacityProperties = new CGraphElementProperties(AmpacityMarkerIndexName, AmpacityMarkerDeviceName, CTransmissionLine.DefaultColorTable, PropertyFactory.GetAmpacityFormats(), PropertyFactory.GetIdAmpacityHeaders(), typeof (AmpacityMarker));
-                defaultAmpacityProperties.c(false);
-                defaultAmpacityProperties.h(false); // make maximun label size dimensions unavailable
+                defaultAmpacityProperties.SetShowInTree(false);
+                defaultAmpacityProperties.SetLabelArrowShown(false); // make maximun label size dimensions unavailable
 			}
 			return defaultAmpacityProperties;
 		}
@@ -153,7 +153,7 @@ namespace FenbeRex
             if (gelementproperties != null && 12.50040054321289 > gelementproperties.m_Version)
             {
                 CGraphElementProperties gelementproperties1 = GetDefaultAmpacityProperties();
-                gelementproperties.m_LabelProperties.b(gelementproperties1.m_LabelProperties);
+                gelementproperties.m_LabelProperties.TakeFontAndPosition(gelementproperties1.m_LabelProperties);
                 flag = true;
             }
         }

@@ -33,7 +33,7 @@ namespace FenbeRex
                 // On a match the hand cursor is set and the loop stops. A range that does not
                 // match resets the cursor to the default before the next range is tried. With no
                 // ranges at all, the cursor is left unchanged.
-                if (range.a(((GridCellCancelEventArgs)e.Inner).ColIndex, ((GridCellCancelEventArgs)e.Inner).RowIndex))
+                if (range.ContainsCell(((GridCellCancelEventArgs)e.Inner).ColIndex, ((GridCellCancelEventArgs)e.Inner).RowIndex))
                 {
                     e.Inner.Cursor = Cursors.Hand;
                     break;
@@ -112,7 +112,7 @@ namespace FenbeRex
 
             foreach (CellRange range in ranges)
             {
-                if (range.a(columnIndex, rowIndex))
+                if (range.ContainsCell(columnIndex, rowIndex))
                 {
                     return true;
                 }
@@ -475,7 +475,7 @@ namespace FenbeRex
             {
                 DBID dbId = HighlightSelectedZones(grid, e);
                 if (dbId != null &&
-                    !tccGraph.N())
+                    !tccGraph.IsHostEditorOpen())
                 {
                     CGraphElement graphElement = tccGraph.GetElementByDBID(dbId);
                     if (graphElement != null)
@@ -765,7 +765,7 @@ namespace FenbeRex
 
         protected void RefreshGraphState()
         {
-            tccGraph.k(GraphSource.au());
+            tccGraph.SetShowCoordinationRanges(GraphSource.ShowsCoordinationRanges());
         }
 
         /// <summary>
@@ -1127,9 +1127,9 @@ namespace FenbeRex
         {
             // The range flag is toggled on both the graph and its source so they stay in step.
             // This assumes tccGraph is not null.
-            tccGraph.k(!tccGraph.au());
-            GraphSource.k(!GraphSource.au());
-            if (tccGraph.au())
+            tccGraph.SetShowCoordinationRanges(!tccGraph.ShowsCoordinationRanges());
+            GraphSource.SetShowCoordinationRanges(!GraphSource.ShowsCoordinationRanges());
+            if (tccGraph.ShowsCoordinationRanges())
             {
                 ExportButton.Image = ToolImages.Images["RangeOn"];
                 ExportButton.Checked = true;

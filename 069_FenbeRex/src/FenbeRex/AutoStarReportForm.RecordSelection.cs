@@ -379,7 +379,7 @@ public partial class AutoStarReportForm : Form
 	private bool IsInFaultRange(GridGroupingControl grid, int colIndex, int rowIndex)
 	{
 		CellRange range = new CellRange(4, 11, 3);
-		return range.a(colIndex, rowIndex);
+		return range.ContainsCell(colIndex, rowIndex);
 	}
 
 	private void ApplyHeaderCellStyle(object sender, GridTableCellStyleInfoEventArgs e)
@@ -510,7 +510,7 @@ public partial class AutoStarReportForm : Form
 					}
 					if (tccGraph != null)
 					{
-						((ValueFormatter)tccGraph).a(list.ToArray());
+						((ValueFormatter)tccGraph).SelectOnlyIds(list.ToArray());
 						graphPanel.Invalidate();
 					}
 					Focus();
@@ -580,7 +580,7 @@ public partial class AutoStarReportForm : Form
 		bool inRange = false;
 		foreach (CellRange range in ranges)
 		{
-			if (range.a(e.Inner.ColIndex, e.Inner.RowIndex))
+			if (range.ContainsCell(e.Inner.ColIndex, e.Inner.RowIndex))
 			{
 				inRange = true;
 			}

@@ -26,7 +26,7 @@ namespace FenbeRex
         /// Opens the written report as the analysis view of the evaluated graph, and shows it when
         /// the parameters ask for it; true once the report is set up.
         /// </summary>
-        internal bool a(AutoStarEvaluateParameters Prm, ValueFormatter Graph)
+        internal bool OpenAsAnalysisView(AutoStarEvaluateParameters Prm, ValueFormatter Graph)
         {
             SetModel(Graph);
             hasEvaluationGraph = Graph != null;

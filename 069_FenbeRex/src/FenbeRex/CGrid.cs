@@ -169,7 +169,7 @@ namespace FenbeRex
 		public override void OnEditProperties()
 		{	
 			GridPropertiesDialog dialog = new GridPropertiesDialog();
-			dialog.a(GridProperties);
+			dialog.LoadGridSettings(GridProperties);
 
 			DialogResult result = dialog.ShowDialog(owner);
 
@@ -178,7 +178,7 @@ namespace FenbeRex
 			// the user accepts.
 			if(result == DialogResult.OK)
 			{
-				GridProperties.CopyFrom(dialog.b());
+				GridProperties.CopyFrom(dialog.EditedGridSettings());
 				if(owner != null)
 					owner.OnLayoutChanged();
 			}

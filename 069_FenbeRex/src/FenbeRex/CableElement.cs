@@ -555,7 +555,7 @@ namespace FenbeRex
                             PhaseKind phase = (PhaseKind)Graph.ape.GetPhaseType( KeyBusDbids[ i ] );
                             // Phase conversion applies only to valid values, and only when a Graph
                             // is present.
-                            Graph.a( ref fkV, phase, this.PhaseType );
+                            Graph.ConvertkVToElementPhase( ref fkV, phase, this.PhaseType );
                         }
                     }
                     // Every bus value, valid or not, takes part in the minimum. The minimum, not

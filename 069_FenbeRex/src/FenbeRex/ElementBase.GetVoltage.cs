@@ -10,7 +10,7 @@ namespace FenbeRex
     public partial class ElementBase
     {
         /// <summary>kV of the bus the element is plotted at, or UnknownValue.</summary>
-        internal float a()
+        internal float GetBusPlotkV()
         {
             DBID busDbid;
             return BaseGetPlotkV(out busDbid);
@@ -18,11 +18,11 @@ namespace FenbeRex
 
         internal float GetVoltage()
         {
-            return a();
+            return GetBusPlotkV();
         }
 
         /// <summary>Sets the element's voltage (volts; UnknownValue when none) and lays it out again.</summary>
-        internal void a(float Volts)
+        internal void SetVoltageVolts(float Volts)
         {
             BasekV = CMathLib.ValidLogFloat(Volts) ? Volts / 1000 : UnknownValue;
             OnLayoutChanged();

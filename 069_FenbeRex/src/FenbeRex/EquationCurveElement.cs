@@ -244,7 +244,7 @@ namespace FenbeRex
    BandLinkController linkController= ((CurveElement2)this).Next as BandLinkController;
    if(linkController != null)
    {
-    linkController.a(value);
+    linkController.SetLinkDisabled(value);
    }
   }
   /// <summary>
@@ -468,7 +468,7 @@ namespace FenbeRex
      PointF[] relayPoints= ((CurveElement2)relayCurve).GetCurrentUnit();
      if(null == relayPoints)
      {
-      relayPoints= relayCurve.b();
+      relayPoints= relayCurve.GetCurvePoints();
      }
      if (relayPoints != null && 1 < relayPoints.Length)
      {

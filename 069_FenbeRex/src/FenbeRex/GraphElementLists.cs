@@ -186,7 +186,7 @@ namespace FenbeRex
 				CGraphElement c = this[i] as CGraphElement;
 				if ((null != c) && c.IsZOrderCurve() && (c.Properties != null))
 				{
-					c.Properties.c(i);
+					c.Properties.SetZOrderValue(i);
 				}
 			}
 		}

@@ -157,7 +157,7 @@ namespace FenbeRex
 
     /// <summary>
     /// A horizontal (definite-time) band that links a curve of a chain to the band after it.
-    /// The curve it belongs to hands it its disabled state through <see cref="a"/>; while
+    /// The curve it belongs to hands it its disabled state through <see cref="SetLinkDisabled"/>; while
     /// disabled it sets no definite time, and the chain looks past it.
     /// </summary>
     public class BandLinkController : ConstantCurrentLine
@@ -170,7 +170,7 @@ namespace FenbeRex
         }
 
         /// <summary>Takes the disabled state of the curve the link belongs to.</summary>
-        internal void a(bool Disabled)
+        internal void SetLinkDisabled(bool Disabled)
         {
             if (m_LinkDisabled != Disabled)
             {

@@ -85,7 +85,7 @@ namespace FenbeRex
         /// <summary>
         /// true when the cell at Column, Row lies in the range
         /// </summary>
-        internal bool a(int Column, int Row)
+        internal bool ContainsCell(int Column, int Row)
         {
             return 0 <= m_FromColumn && m_FromColumn <= Column && Column <= m_ToColumn && m_FirstRow <= Row;
         }

@@ -113,14 +113,14 @@ namespace FenbeRex
 		}
 
 		/// <summary>Takes the settings and fault type of another trip device.</summary>
-		internal void a(ITripDevice Other)
+		internal void CopyTripDevice(ITripDevice Other)
 		{
 			CopyFrom(Other);
 			m_TripFaultType = Other.m_TripFaultType;
 		}
 
 		/// <summary>The fault-type part of the device's host attribute names: Ph or Grd.</summary>
-		internal string a()
+		internal string FaultTypeAttributePart()
 		{
 			return (CoordinationFaultEnum.Ground == m_TripFaultType) ? "Grd" : "Ph";
 		}
@@ -128,7 +128,7 @@ namespace FenbeRex
 		/// <summary>
 		/// The multiplier a library text names, by number or by name; an unknown text gives Trip.
 		/// </summary>
-		internal MultiplierEnum a(string Text)
+		internal MultiplierEnum ParseLibraryMultiplier(string Text)
 		{
 			int n;
 			MultiplierEnum multiplier;

@@ -27,19 +27,19 @@ namespace FenbeRex
         }
 
         /// <summary>The label lines a crosshair has now.</summary>
-        internal static string[] a()
+        internal static string[] CrosshairLines()
         {
             return new string[] { AmpsNotNormalizedTemplate, PerUnitTemplate, TimeTemplate };
         }
 
         /// <summary>The lines of labels saved before 5.0304, which had no not-normalized tag.</summary>
-        internal static string[] b()
+        internal static string[] LinesWithoutNotNormalized()
         {
             return new string[] { AmpsTemplate, PerUnitTemplate, TimeTemplate };
         }
 
         /// <summary>The lines of labels saved before 5.03039, which had no per-unit line.</summary>
-        internal static string[] c()
+        internal static string[] LinesWithoutPerUnit()
         {
             return new string[] { AmpsTemplate, TimeTemplate };
         }

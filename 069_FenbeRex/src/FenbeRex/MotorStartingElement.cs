@@ -199,7 +199,7 @@ namespace FenbeRex
             // can run as well.
             if (5.57018F > m_Properties.m_Version)
             {
-                m_Properties.e(MotorCurveLabel.MotorIdKey);
+                m_Properties.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
 
                 // Fix up the previous nasty versions where the extra properties will only be saved in the last 
                 // curve element properties object.
@@ -271,7 +271,7 @@ namespace FenbeRex
             {
                 // Updated the default for the cold thermal damage curve.
                 CGraphElementProperties coldProps = CStatorDamageCurve.GetColdProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                m_Properties.k(coldProps);
+                m_Properties.ReplaceOrAddChild(coldProps);
                 hotDamageCurve.Properties.m_LabelProperties.SetFormatText(MotorCurveLabel.HotLabelFormats());
             }
             base.ApplyPropertyChanges();
@@ -1714,7 +1714,7 @@ namespace FenbeRex
                     defaultProperty.m_ElementType = (typeof(CMotorCurveElement));
                     // The same default object is added for each slot until it is cloned at the end
                     // of the pass, so every motor curve slot gets its own copy.
-                    actProps.k(defaultProperty);
+                    actProps.ReplaceOrAddChild(defaultProperty);
                     if (i < CurveCount - 1)
                     {
                         defaultProperty = defaultProperty.Clone() as CGraphElementProperties;
@@ -1735,7 +1735,7 @@ namespace FenbeRex
                         {
                             defaultProp.Copy(actProps);
                         }
-                        actProps.k(defaultProp);
+                        actProps.ReplaceOrAddChild(defaultProp);
                     }
                 }
                 bChanged = (true);
@@ -1771,12 +1771,12 @@ namespace FenbeRex
                     {
                         if (i < CurveCount)
                         {
-                            dynProps.e(MotorCurveLabel.MotorIdKey);
+                            dynProps.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
                             dynProps.m_LabelProperties.a(MotorCurveLabel.ArrowEnabled(), MotorCurveLabel.AutoLocation());
                         }
                         else if (i <= CurveCount + 1)
                         {
-                            dynProps.e(MotorCurveLabel.MotorIdKey);
+                            dynProps.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
                             dynProps.m_LabelProperties.SetFormatText(MotorCurveLabel.GetCategoryOnlyFormats());
                         }
                     }

@@ -78,7 +78,7 @@ namespace FenbeRex
             this.InstantaneousGroup = new dv(this, this.InstantaneousElement, this.InstantaneousBandElement);
             // The instantaneous group starts with a lower bound of 0 until SetInstantaneousRange
             // supplies real limits.
-            this.InstantaneousGroup.b(0.0f);
+            this.InstantaneousGroup.SetInnerOffset(0.0f);
         }
 
         internal void CopyFrom(ProtectionCoordinationElement other)
@@ -86,7 +86,7 @@ namespace FenbeRex
             // The copy is bracketed by StartSettingValues and EndSettingValues, so it takes effect
             // as one change.
             this.StartSettingValues();
-            base.a(other);
+            base.CopyTripDevice(other);
             this.longTimeAvailable = other.longTimeAvailable;
             LorraTix.CGraphElement.Copy(this.LongTimeElement, other.LongTimeElement);
             this.shortTimeAvailable = other.shortTimeAvailable;
@@ -137,17 +137,17 @@ namespace FenbeRex
                     names.Add(string.Format("Sst{0}Pickup", this.GetFaultTypeName()));
                     names.Add(string.Format("Sst{0}PickupLib", this.GetFaultTypeName()));
                     values.Add(this.STPickup);
-                    values.Add(ValueFormatter.b(this.ShortTimeElement.b(this.STPickup, ((di)this.ShortTimeElement).b())));
+                    values.Add(ValueFormatter.b(this.ShortTimeElement.MultipleToAmps(this.STPickup, ((di)this.ShortTimeElement).CurrentMultiplierKind())));
                 }
             }
             if (this.LongTimeElement != null && this.LongTimeElement.ContinuousSelection)
             {
                 if (notifyLongTime)
                 {
-                    names.Add(string.Format("Sst{0}LTPickup", base.a()));
-                    names.Add(string.Format("Sst{0}LTPickupLib", base.a()));
+                    names.Add(string.Format("Sst{0}LTPickup", base.FaultTypeAttributePart()));
+                    names.Add(string.Format("Sst{0}LTPickupLib", base.FaultTypeAttributePart()));
                     values.Add(this.LTPickup);
-                    values.Add(ValueFormatter.b(this.LongTimeElement.b(this.LTPickup, ((di)this.LongTimeElement).b())));
+                    values.Add(ValueFormatter.b(this.LongTimeElement.MultipleToAmps(this.LTPickup, ((di)this.LongTimeElement).CurrentMultiplierKind())));
                 }
             }
             // Maintenance settings are looked up only when the top element is a low-voltage
@@ -159,8 +159,8 @@ namespace FenbeRex
 
             if (breaker != null)
             {
-                phaseMaintenance = breaker.a() as LorraTix.LVSSTMaintenance;
-                groundMaintenance = breaker.b() as LorraTix.LVSSTMaintenance;
+                phaseMaintenance = breaker.FirstMaintenance() as LorraTix.LVSSTMaintenance;
+                groundMaintenance = breaker.SecondMaintenance() as LorraTix.LVSSTMaintenance;
             }
             if (phaseMaintenance != null && phaseMaintenance.GetInstantaneousElement() != null && phaseMaintenance.GetInstantaneousElement().ContinuousSelection)
             {
@@ -172,7 +172,7 @@ namespace FenbeRex
                     names.Add("SstMaintenancePhPickup");
                     names.Add("SstMaintenancePhPickupLib");
                     values.Add(phaseMaintenance.InstantaneousPickup);
-                    values.Add(ValueFormatter.b(phaseMaintenance.GetInstantaneousElement().b(phaseMaintenance.InstantaneousPickup, ((di)phaseMaintenance.GetInstantaneousElement()).b())));
+                    values.Add(ValueFormatter.b(phaseMaintenance.GetInstantaneousElement().MultipleToAmps(phaseMaintenance.InstantaneousPickup, ((di)phaseMaintenance.GetInstantaneousElement()).CurrentMultiplierKind())));
                 }
             }
             if (groundMaintenance != null && groundMaintenance.GetInstantaneousElement() != null && groundMaintenance.GetInstantaneousElement().ContinuousSelection)
@@ -183,17 +183,17 @@ namespace FenbeRex
                     names.Add("SstMaintenanceGrdPickup");
                     names.Add("SstMaintenanceGrdPickupLib");
                     values.Add(groundMaintenance.InstantaneousPickup);
-                    values.Add(ValueFormatter.b(groundMaintenance.GetInstantaneousElement().b(groundMaintenance.InstantaneousPickup, ((di)groundMaintenance.GetInstantaneousElement()).b())));
+                    values.Add(ValueFormatter.b(groundMaintenance.GetInstantaneousElement().MultipleToAmps(groundMaintenance.InstantaneousPickup, ((di)groundMaintenance.GetInstantaneousElement()).CurrentMultiplierKind())));
                 }
             }
             if (this.InstantaneousElement != null && this.InstantaneousElement.ContinuousSelection)
             {
                 if (notifyInstantaneous)
                 {
-                    names.Add(string.Format("SstPhInstPickup", base.a()));
-                    names.Add(string.Format("SstPhInstPickupLib", base.a()));
+                    names.Add(string.Format("SstPhInstPickup", base.FaultTypeAttributePart()));
+                    names.Add(string.Format("SstPhInstPickupLib", base.FaultTypeAttributePart()));
                     values.Add(this.InstantaneousPickup);
-                    values.Add(this.InstantaneousElement.b(this.InstantaneousPickup, ((di)this.InstantaneousElement).b()));
+                    values.Add(this.InstantaneousElement.MultipleToAmps(this.InstantaneousPickup, ((di)this.InstantaneousElement).CurrentMultiplierKind()));
                 }
             }
             this.NotifyOwnerPropertyValueChanged(names.ToArray(), values.ToArray());
@@ -227,15 +227,15 @@ namespace FenbeRex
             {
                 if (LorraTix.CGraphElement.PresentAndEnabled(this.LongTimeElement))
                 {
-                    return this.LongTimeElement.e();
+                    return this.LongTimeElement.MultiplierScale();
                 }
                 if (LorraTix.CGraphElement.PresentAndEnabled(this.ShortTimeElement))
                 {
-                    return this.ShortTimeElement.e();
+                    return this.ShortTimeElement.MultiplierScale();
                 }
                 if (LorraTix.CGraphElement.PresentAndEnabled(this.InstantaneousElement))
                 {
-                    return this.InstantaneousElement.e();
+                    return this.InstantaneousElement.MultiplierScale();
                 }
                 return LorraTix.CGraphElement.UnknownValue;
             }
@@ -277,22 +277,22 @@ namespace FenbeRex
 
         protected static object GetLTPickup(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().LTPickup;
+            return ((dc)element).GetOwningTrip().LTPickup;
         }
 
         protected static void SetLTPickup(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().LTPickup = (float)value;
+            ((dc)element).GetOwningTrip().LTPickup = (float)value;
         }
 
         protected static object GetLTPickupName(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().LTPickupName;
+            return ((dc)element).GetOwningTrip().LTPickupName;
         }
 
         protected static void SetLTPickupName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().LTPickupName = (string)value;
+            ((dc)element).GetOwningTrip().LTPickupName = (string)value;
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace FenbeRex
         /// </summary>
         protected static System.Drawing.Point GetLTPickupHandle(LorraTix.CGraphElement element, System.Drawing.Point location)
         {
-            ProtectionCoordinationElement owner = ((dc)element).a();
+            ProtectionCoordinationElement owner = ((dc)element).GetOwningTrip();
             System.Drawing.Point handle = owner.LongTimeElement.CalculateSizeHandleLocation();
             if (handle.IsEmpty && owner.ShortTimeElement.Enabled)
             {
@@ -318,22 +318,22 @@ namespace FenbeRex
 
         protected static object GetLongTimeBand(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().LongTimeBand;
+            return ((dc)element).GetOwningTrip().LongTimeBand;
         }
 
         protected static void SetLongTimeBand(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().LongTimeBand = (float)value;
+            ((dc)element).GetOwningTrip().LongTimeBand = (float)value;
         }
 
         protected static object GetLongTimeBandName(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().LongTimeBandName;
+            return ((dc)element).GetOwningTrip().LongTimeBandName;
         }
 
         protected static void SetLongTimeBandName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().LongTimeBandName = (string)value;
+            ((dc)element).GetOwningTrip().LongTimeBandName = (string)value;
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace FenbeRex
         /// </summary>
         protected static System.Drawing.Point GetLongTimeBandHandle(LorraTix.CGraphElement element, System.Drawing.Point location)
         {
-            ProtectionCoordinationElement owner = ((dc)element).a();
+            ProtectionCoordinationElement owner = ((dc)element).GetOwningTrip();
             System.Drawing.Point handle = owner.CalculateLongTimeBandSizeHandleLocation();
             handle.X = 100;
             return handle;
@@ -349,22 +349,22 @@ namespace FenbeRex
 
         protected static object GetSTPickup(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().STPickup;
+            return ((dc)element).GetOwningTrip().STPickup;
         }
 
         protected static void SetSTPickup(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().STPickup = (float)value;
+            ((dc)element).GetOwningTrip().STPickup = (float)value;
         }
 
         protected static object GetSTPickupName(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().STPickupName;
+            return ((dc)element).GetOwningTrip().STPickupName;
         }
 
         protected static void SetSTPickupName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().STPickupName = (string)value;
+            ((dc)element).GetOwningTrip().STPickupName = (string)value;
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace FenbeRex
         /// </summary>
         protected static System.Drawing.Point GetSTPickupHandle(LorraTix.CGraphElement element, System.Drawing.Point location)
         {
-            ProtectionCoordinationElement owner = ((dc)element).a();
+            ProtectionCoordinationElement owner = ((dc)element).GetOwningTrip();
             System.Drawing.Point handle = owner.ShortTimeElement.CalculateSizeHandleLocation();
             if (handle.IsEmpty)
             {
@@ -397,17 +397,17 @@ namespace FenbeRex
 
         protected static object GetShortTimeBand(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().ShortTimeBand;
+            return ((dc)element).GetOwningTrip().ShortTimeBand;
         }
 
         protected static void SetShortTimeBand(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().ShortTimeBand = (float)value;
+            ((dc)element).GetOwningTrip().ShortTimeBand = (float)value;
         }
 
         protected static void SetShortTimeBandName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().ShortTimeBandName = (string)value;
+            ((dc)element).GetOwningTrip().ShortTimeBandName = (string)value;
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace FenbeRex
 
             if (band != null)
             {
-                if (band.d())
+                if (band.IsSlopedBandDrawn())
                 {
                     handle = band.CalculateSizeHandleLocation();
                 }
@@ -433,9 +433,9 @@ namespace FenbeRex
                 {
                     // When the sloped band yields no handle, the horizontal band's visible handle
                     // is tried, then its invisible one.
-                    if (((dc)band).a() != null)
+                    if (((dc)band).GetOwningTrip() != null)
                     {
-                        ProtectionCoordinationElement owner = ((dc)band).a();
+                        ProtectionCoordinationElement owner = ((dc)band).GetOwningTrip();
                         handle = owner.HorizontalBandElement.CalculateSizeHandleLocation();
                         if (handle.IsEmpty)
                         {
@@ -453,12 +453,12 @@ namespace FenbeRex
 
         protected static object GetShortTimeHorizontalBand(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().ShortTimeHorizontalBand;
+            return ((dc)element).GetOwningTrip().ShortTimeHorizontalBand;
         }
 
         protected static void SetShortTimeHorizontalBand(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().ShortTimeHorizontalBand = (float)value;
+            ((dc)element).GetOwningTrip().ShortTimeHorizontalBand = (float)value;
         }
 
         /// <summary>
@@ -468,16 +468,16 @@ namespace FenbeRex
         protected static object GetShortTimeBandName(LorraTix.CGraphElement element)
         {
             dc subElement = element as dc;
-            if (subElement.a().HorizontalBandElement.Available)
+            if (subElement.GetOwningTrip().HorizontalBandElement.Available)
             {
-                return subElement.a().ShortTimeHorizontalBandName;
+                return subElement.GetOwningTrip().ShortTimeHorizontalBandName;
             }
-            return subElement.a().ShortTimeBandName;
+            return subElement.GetOwningTrip().ShortTimeBandName;
         }
 
         protected static void SetShortTimeHorizontalBandName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().ShortTimeHorizontalBandName = (string)value;
+            ((dc)element).GetOwningTrip().ShortTimeHorizontalBandName = (string)value;
         }
 
         /// <summary>
@@ -498,10 +498,10 @@ namespace FenbeRex
                     handle = subElement.CalculateInvisibleSizeHandle(location.X, 0);
                     if (handle.IsEmpty)
                     {
-                        handle = subElement.a().ShortTimeBandElement.CalculateSizeHandleLocation();
+                        handle = subElement.GetOwningTrip().ShortTimeBandElement.CalculateSizeHandleLocation();
                         if (handle.IsEmpty)
                         {
-                            handle = subElement.a().ShortTimeBandElement.CalculateInvisibleSizeHandle(location.X, 0);
+                            handle = subElement.GetOwningTrip().ShortTimeBandElement.CalculateInvisibleSizeHandle(location.X, 0);
                         }
                     }
                 }
@@ -512,27 +512,27 @@ namespace FenbeRex
 
         protected static object GetInstantaneousPickup(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().InstantaneousPickup;
+            return ((dc)element).GetOwningTrip().InstantaneousPickup;
         }
 
         protected static void SetInstantaneousPickup(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().InstantaneousPickup = (float)value;
+            ((dc)element).GetOwningTrip().InstantaneousPickup = (float)value;
         }
 
         protected static object GetInstantaneousPickupName(LorraTix.CGraphElement element)
         {
-            return ((dc)element).a().InstantaneousPickupName;
+            return ((dc)element).GetOwningTrip().InstantaneousPickupName;
         }
 
         protected static void SetInstantaneousPickupName(LorraTix.CGraphElement element, object value)
         {
-            ((dc)element).a().InstantaneousPickupName = (string)value;
+            ((dc)element).GetOwningTrip().InstantaneousPickupName = (string)value;
         }
 
         protected static System.Drawing.Point GetInstantaneousPickupHandle(LorraTix.CGraphElement element, System.Drawing.Point location)
         {
-            ProtectionCoordinationElement owner = ((dc)element).a();
+            ProtectionCoordinationElement owner = ((dc)element).GetOwningTrip();
             System.Drawing.Point handle = owner.InstantaneousElement.CalculateSizeHandleLocation();
             // The Y is fixed at 100, so the instantaneous pickup drags only horizontally.
             handle.Y = 100;
@@ -606,7 +606,7 @@ namespace FenbeRex
         {
             get
             {
-                return this.InstantaneousElement.c();
+                return this.InstantaneousElement.GetPickupMultiple();
             }
             set
             {
@@ -615,7 +615,7 @@ namespace FenbeRex
                 // raised, so listeners read updated values.
                 if (!this.InstantaneousElement.DiscreteSelection)
                 {
-                    this.InstantaneousElement.a(value);
+                    this.InstantaneousElement.SetPickupMultiple(value);
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("InstantaneousPickup", this.InstantaneousPickup); this.RaisePropertyValueChangedEvent("InstantaneousPickupName", this.InstantaneousPickupName);
                 }
@@ -630,7 +630,7 @@ namespace FenbeRex
         {
             if (!this.InstantaneousElement.DiscreteSelection)
             {
-                this.InstantaneousElement.c(value);
+                this.InstantaneousElement.StorePickupMultiple(value);
                 this.RaisePropertyValueChangedEvent("InstantaneousPickup", this.InstantaneousPickup);
             }
         }
@@ -639,17 +639,17 @@ namespace FenbeRex
         {
             // This assumes the top element is a low-voltage breaker with a maintenance setting.
             // Otherwise the casts yield null and the call throws.
-            if (!((this.VeryTop as CLVCB).a() as LVSSTMaintenance).GetInstantaneousElement().DiscreteSelection)
+            if (!((this.VeryTop as CLVCB).FirstMaintenance() as LVSSTMaintenance).GetInstantaneousElement().DiscreteSelection)
             {
-                ((this.VeryTop as CLVCB).a() as LVSSTMaintenance).GetInstantaneousElement().c(value);
+                ((this.VeryTop as CLVCB).FirstMaintenance() as LVSSTMaintenance).GetInstantaneousElement().StorePickupMultiple(value);
             }
         }
 
         internal void UpdateMaintenanceGroundPickup(float value)
         {
-            if (!((this.VeryTop as CLVCB).b() as LVSSTMaintenance).GetInstantaneousElement().DiscreteSelection)
+            if (!((this.VeryTop as CLVCB).SecondMaintenance() as LVSSTMaintenance).GetInstantaneousElement().DiscreteSelection)
             {
-                ((this.VeryTop as CLVCB).b() as LVSSTMaintenance).GetInstantaneousElement().c(value);
+                ((this.VeryTop as CLVCB).SecondMaintenance() as LVSSTMaintenance).GetInstantaneousElement().StorePickupMultiple(value);
             }
         }
 
@@ -661,7 +661,7 @@ namespace FenbeRex
                 // The name setter acts only in discrete mode, which mirrors the numeric setter.
                 if (this.InstantaneousElement.DiscreteSelection)
                 {
-                    this.InstantaneousElement.a(value);
+                    this.InstantaneousElement.SelectPickupByName(value);
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("InstantaneousPickup", this.InstantaneousPickup); this.RaisePropertyValueChangedEvent("InstantaneousPickupName", this.InstantaneousPickupName);
                 }
@@ -676,7 +676,7 @@ namespace FenbeRex
                     {
                         return ((di)this.InstantaneousElement).GetSelectedName();
                     }
-                    return ValueFormatter.b(this.InstantaneousElement.a(this.InstantaneousElement.c(), ((di)this.InstantaneousElement).b())).ToString();
+                    return ValueFormatter.b(this.InstantaneousElement.DisplayedAmps(this.InstantaneousElement.GetPickupMultiple(), ((di)this.InstantaneousElement).CurrentMultiplierKind())).ToString();
                 }
                 return "";
             }
@@ -706,15 +706,15 @@ namespace FenbeRex
         /// </summary>
         public void SetInstantaneousRange(float minimum, float maximum)
         {
-            this.InstantaneousGroup.b(minimum);
-            this.InstantaneousGroup.a(maximum);
+            this.InstantaneousGroup.SetInnerOffset(minimum);
+            this.InstantaneousGroup.SetOuterOffset(maximum);
         }
 
         internal void ApplyInstantaneousPickupLib(float value)
         {
             if (!this.InstantaneousElement.DiscreteSelection)
             {
-                this.InstantaneousElement.d(value);
+                this.InstantaneousElement.StorePickupAmps(value);
             }
         }
 
@@ -800,7 +800,7 @@ namespace FenbeRex
                 // A missing long-time element reads as UnknownValue, and writes are ignored.
                 if (this.LongTimeElement != null)
                 {
-                    return this.LongTimeElement.c();
+                    return this.LongTimeElement.GetPickupMultiple();
                 }
                 return LorraTix.CGraphElement.UnknownValue;
             }
@@ -810,7 +810,7 @@ namespace FenbeRex
                 {
                     if (!this.LongTimeElement.DiscreteSelection)
                     {
-                        this.LongTimeElement.a(value);
+                        this.LongTimeElement.SetPickupMultiple(value);
                         this.CalculateDataPoints(this.StdOffset, true);
                         this.RaisePropertyValueChangedEvent("LTPickup", this.LTPickup); this.RaisePropertyValueChangedEvent("LTPickupName", this.LTPickupName);
                     }
@@ -825,7 +825,7 @@ namespace FenbeRex
             {
                 if (this.LongTimeElement != null)
                 {
-                    return this.LongTimeElement.d();
+                    return this.LongTimeElement.PickupInAmps();
                 }
                 return LorraTix.CGraphElement.UnknownValue;
             }
@@ -835,7 +835,7 @@ namespace FenbeRex
                 {
                     if (!this.LongTimeElement.DiscreteSelection)
                     {
-                        this.LongTimeElement.b(value);
+                        this.LongTimeElement.SetPickupAmps(value);
                     }
                 }
             }
@@ -847,7 +847,7 @@ namespace FenbeRex
             {
                 if (!this.LongTimeElement.DiscreteSelection)
                 {
-                    this.LongTimeElement.d(value);
+                    this.LongTimeElement.StorePickupAmps(value);
                 }
             }
         }
@@ -859,7 +859,7 @@ namespace FenbeRex
             {
                 if (this.ShortTimeElement != null)
                 {
-                    return this.ShortTimeElement.d();
+                    return this.ShortTimeElement.PickupInAmps();
                 }
                 return LorraTix.CGraphElement.UnknownValue;
             }
@@ -869,7 +869,7 @@ namespace FenbeRex
                 {
                     if (!this.ShortTimeElement.DiscreteSelection)
                     {
-                        this.ShortTimeElement.b(value);
+                        this.ShortTimeElement.SetPickupAmps(value);
                     }
                 }
             }
@@ -881,7 +881,7 @@ namespace FenbeRex
             {
                 if (!this.ShortTimeElement.DiscreteSelection)
                 {
-                    this.ShortTimeElement.d(value);
+                    this.ShortTimeElement.StorePickupAmps(value);
                 }
             }
         }
@@ -893,7 +893,7 @@ namespace FenbeRex
             {
                 if (this.InstantaneousElement != null)
                 {
-                    return this.InstantaneousElement.d();
+                    return this.InstantaneousElement.PickupInAmps();
                 }
                 return LorraTix.CGraphElement.UnknownValue;
             }
@@ -903,7 +903,7 @@ namespace FenbeRex
                 {
                     if (!this.InstantaneousElement.DiscreteSelection)
                     {
-                        this.InstantaneousElement.b(value);
+                        this.InstantaneousElement.SetPickupAmps(value);
                     }
                 }
             }
@@ -915,7 +915,7 @@ namespace FenbeRex
             {
                 if (!this.InstantaneousElement.DiscreteSelection)
                 {
-                    this.InstantaneousElement.d(value);
+                    this.InstantaneousElement.StorePickupAmps(value);
                 }
             }
         }
@@ -927,7 +927,7 @@ namespace FenbeRex
             {
                 if (this.ShortTimeElement != null)
                 {
-                    return this.ShortTimeElement.d();
+                    return this.ShortTimeElement.PickupInAmps();
                 }
 
                 return LorraTix.CGraphElement.UnknownValue;
@@ -938,7 +938,7 @@ namespace FenbeRex
                 {
                     if (!this.ShortTimeElement.DiscreteSelection)
                     {
-                        this.ShortTimeElement.b(value);
+                        this.ShortTimeElement.SetPickupAmps(value);
                     }
                 }
             }
@@ -950,7 +950,7 @@ namespace FenbeRex
             {
                 if (!this.ShortTimeElement.DiscreteSelection)
                 {
-                    this.ShortTimeElement.d(value);
+                    this.ShortTimeElement.StorePickupAmps(value);
                 }
             }
         }
@@ -961,7 +961,7 @@ namespace FenbeRex
             {
                 if (!this.LongTimeElement.DiscreteSelection)
                 {
-                    this.LongTimeElement.c(value);
+                    this.LongTimeElement.StorePickupMultiple(value);
                     this.RaisePropertyValueChangedEvent("LTPickup", this.LTPickup);
                 }
             }
@@ -980,7 +980,7 @@ namespace FenbeRex
                     }
                     // A continuous pickup is shown as a formatted number computed from the current
                     // value.
-                    return ValueFormatter.b(this.LongTimeElement.a(this.LongTimeElement.c(), ((di)this.LongTimeElement).b())).ToString();
+                    return ValueFormatter.b(this.LongTimeElement.DisplayedAmps(this.LongTimeElement.GetPickupMultiple(), ((di)this.LongTimeElement).CurrentMultiplierKind())).ToString();
                 }
                 return "";
             }
@@ -990,7 +990,7 @@ namespace FenbeRex
                 {
                     if (this.LongTimeElement.DiscreteSelection)
                     {
-                        this.LongTimeElement.a(value);
+                        this.LongTimeElement.SelectPickupByName(value);
                         this.CalculateDataPoints(this.StdOffset, true);
                         this.RaisePropertyValueChangedEvent("LTPickup", this.LTPickup); this.RaisePropertyValueChangedEvent("LTPickupName", this.LTPickupName);
                     }
@@ -1209,18 +1209,18 @@ namespace FenbeRex
 
         public void ConfigureInstantaneousBand(LorraTix.MultiplierEnum multiplier, float value, ArrayList names, ArrayList values)
         {
-            this.InstantaneousBandElement.a(multiplier, value, names, values);
+            this.InstantaneousBandElement.SetLibraryBands(multiplier, value, names, values);
         }
 
         public void SetInstantaneousMultiplier(string text)
         {
-            LorraTix.MultiplierEnum multiplier = base.a(text);
+            LorraTix.MultiplierEnum multiplier = base.ParseLibraryMultiplier(text);
             // Multiplier values of 9 and above are ignored, so the instantaneous pickup and band
             // keep their current base.
             if ((int)multiplier < 9)
             {
-                ((dc)this.InstantaneousElement).a(multiplier);
-                ((dc)this.InstantaneousBandElement).a(multiplier);
+                ((dc)this.InstantaneousElement).AssignMultiplierKind(multiplier);
+                ((dc)this.InstantaneousBandElement).AssignMultiplierKind(multiplier);
             }
         }
 
@@ -1231,13 +1231,13 @@ namespace FenbeRex
             // InstPickup, in which case the band multipliers are left as they were.
             if (relative)
             {
-                ((dc)this.ShortTimeBandElement).a(LorraTix.MultiplierEnum.STPickup);
-                ((dc)this.HorizontalBandElement).a(LorraTix.MultiplierEnum.STPickup);
+                ((dc)this.ShortTimeBandElement).AssignMultiplierKind(LorraTix.MultiplierEnum.STPickup);
+                ((dc)this.HorizontalBandElement).AssignMultiplierKind(LorraTix.MultiplierEnum.STPickup);
             }
-            else if (((dc)this.ShortTimeElement).b() != LorraTix.MultiplierEnum.InstPickup)
+            else if (((dc)this.ShortTimeElement).CurrentMultiplierKind() != LorraTix.MultiplierEnum.InstPickup)
             {
-                ((dc)this.ShortTimeBandElement).a(((dc)this.ShortTimeElement).b());
-                ((dc)this.HorizontalBandElement).a(((dc)this.ShortTimeElement).b());
+                ((dc)this.ShortTimeBandElement).AssignMultiplierKind(((dc)this.ShortTimeElement).CurrentMultiplierKind());
+                ((dc)this.HorizontalBandElement).AssignMultiplierKind(((dc)this.ShortTimeElement).CurrentMultiplierKind());
             }
             // The trip limits are switched on or off on every call, even when neither multiplier
             // branch ran.
@@ -1246,20 +1246,20 @@ namespace FenbeRex
 
         public void SetShortTimeMultiplier(string text)
         {
-            LorraTix.MultiplierEnum multiplier = base.a(text);
+            LorraTix.MultiplierEnum multiplier = base.ParseLibraryMultiplier(text);
             // Only multiplier values below 8, or InstPickup, are accepted. Anything else leaves
             // all three elements unchanged.
             if ((int)multiplier < 8 || multiplier == LorraTix.MultiplierEnum.InstPickup)
             {
-                ((dc)this.ShortTimeElement).a(multiplier);
+                ((dc)this.ShortTimeElement).AssignMultiplierKind(multiplier);
                 // The pickup element may be relative to the instantaneous pickup, but the band
                 // elements are never given InstPickup. They use RatingPlug in its place.
                 if (multiplier == LorraTix.MultiplierEnum.InstPickup)
                 {
                     multiplier = LorraTix.MultiplierEnum.RatingPlug;
                 }
-                ((dc)this.ShortTimeBandElement).a(multiplier);
-                ((dc)this.HorizontalBandElement).a(multiplier);
+                ((dc)this.ShortTimeBandElement).AssignMultiplierKind(multiplier);
+                ((dc)this.HorizontalBandElement).AssignMultiplierKind(multiplier);
             }
         }
 
@@ -1385,15 +1385,15 @@ namespace FenbeRex
         {
             get
             {
-                return this.ShortTimeElement.c();
+                return this.ShortTimeElement.GetPickupMultiple();
             }
             set
             {
                 if (!this.ShortTimeElement.DiscreteSelection)
                 {
-                    this.ShortTimeElement.a(value);
+                    this.ShortTimeElement.SetPickupMultiple(value);
                     // The band limits follow the new pickup, so the band's start moves with it.
-                    this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.c());
+                    this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.GetPickupMultiple());
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("STPickup", this.STPickup); this.RaisePropertyValueChangedEvent("STPickupName", this.STPickupName);
                 }
@@ -1404,11 +1404,11 @@ namespace FenbeRex
         {
             if (!this.ShortTimeElement.DiscreteSelection)
             {
-                this.ShortTimeElement.c(value);
+                this.ShortTimeElement.StorePickupMultiple(value);
                 this.RaisePropertyValueChangedEvent("STPickup", this.STPickup);
             }
             // The band limits are refreshed even when the pickup is discrete and was not changed.
-            this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.c());
+            this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.GetPickupMultiple());
         }
 
         [Editable()]
@@ -1418,8 +1418,8 @@ namespace FenbeRex
             {
                 if (this.ShortTimeElement.DiscreteSelection)
                 {
-                    this.ShortTimeElement.a(value);
-                    this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.c());
+                    this.ShortTimeElement.SelectPickupByName(value);
+                    this.ShortTimeBandElement.SetLimitsValue(this.ShortTimeElement.GetPickupMultiple());
                     this.CalculateDataPoints(this.StdOffset, true);
                     this.RaisePropertyValueChangedEvent("STPickup", this.STPickup); this.RaisePropertyValueChangedEvent("STPickupName", this.STPickupName);
                 }
@@ -1432,7 +1432,7 @@ namespace FenbeRex
                     {
                         return ((di)this.ShortTimeElement).GetSelectedName();
                     }
-                    return ValueFormatter.b(this.ShortTimeElement.a(this.ShortTimeElement.c(), ((di)this.ShortTimeElement).b())).ToString();
+                    return ValueFormatter.b(this.ShortTimeElement.DisplayedAmps(this.ShortTimeElement.GetPickupMultiple(), ((di)this.ShortTimeElement).CurrentMultiplierKind())).ToString();
                 }
                 return "";
             }
@@ -1486,7 +1486,7 @@ namespace FenbeRex
                 this.ShortTimeBandElement.ApplyValue(value);
                 // Both band forms receive the value, so switching the I2t state keeps the same
                 // band.
-                this.HorizontalBandElement.b(value);
+                this.HorizontalBandElement.SetContinuousBandValue(value);
             }
         }
 
@@ -1497,7 +1497,7 @@ namespace FenbeRex
                 if (!this.ShortTimeBandElement.ContinuousSelection)
                 {
                     this.ShortTimeBandElement.BandName = value;
-                    this.HorizontalBandElement.a(value);
+                    this.HorizontalBandElement.SelectBandByName(value);
                     // The self-assignment is needed because a newly chosen band may not support
                     // the current I2t state. The setter re-validates it before the points are
                     // recalculated.
@@ -1652,7 +1652,7 @@ namespace FenbeRex
 
         public bool HasShortTimeElement()
         {
-            return this.ShortTimeBandElement != null && this.ShortTimeBandElement.d();
+            return this.ShortTimeBandElement != null && this.ShortTimeBandElement.IsSlopedBandDrawn();
         }
 
         [Editable()]
@@ -1677,7 +1677,7 @@ namespace FenbeRex
         {
             if (this.HorizontalBandElement.ContinuousSelection)
             {
-                this.HorizontalBandElement.b(value);
+                this.HorizontalBandElement.SetContinuousBandValue(value);
             }
         }
 
@@ -1687,7 +1687,7 @@ namespace FenbeRex
             {
                 if (!this.HorizontalBandElement.ContinuousSelection)
                 {
-                    this.ShortTimeBandElement.BandName = value; this.HorizontalBandElement.a(value);
+                    this.ShortTimeBandElement.BandName = value; this.HorizontalBandElement.SelectBandByName(value);
                     // Both band elements get the same name, so the sloped and horizontal forms
                     // stay on one setting. The I2t state is then re-validated against the new
                     // band.
@@ -1708,8 +1708,8 @@ namespace FenbeRex
 
         public void SetShortTimeRange(float minimum, float maximum)
         {
-            this.ShortTimeBandGroup.b(minimum);
-            this.ShortTimeBandGroup.a(maximum);
+            this.ShortTimeBandGroup.SetInnerOffset(minimum);
+            this.ShortTimeBandGroup.SetOuterOffset(maximum);
         }
 
         internal void StartSelectShortTimePickup()
@@ -1742,11 +1742,11 @@ namespace FenbeRex
             {
                 if (this.ShortTimeBandElement.ContinuousSelection)
                 {
-                    this.SetDiscreteSelection((IDiscreteSetting)((TripBandElement)this.ShortTimeBandElement).a(), this.ShortTimeBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeBandHandle));
+                    this.SetDiscreteSelection((IDiscreteSetting)((TripBandElement)this.ShortTimeBandElement).GetOwningTrip(), this.ShortTimeBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBand), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeBand), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeBandHandle));
                 }
                 else
                 {
-                    this.SetDiscreteSelection((IDiscreteSetting)((TripBandElement)this.ShortTimeBandElement).a(), this.ShortTimeBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeBandHandle));
+                    this.SetDiscreteSelection((IDiscreteSetting)((TripBandElement)this.ShortTimeBandElement).GetOwningTrip(), this.ShortTimeBandElement, new GraphElementValueGetter(ProtectionCoordinationElement.GetShortTimeBandName), new GraphElementValueSetter(ProtectionCoordinationElement.SetShortTimeBandName), new GraphElementClickHandler(ProtectionCoordinationElement.GetShortTimeBandHandle));
                 }
             }
             else if (!this.ShortTimeBandElement.ContinuousSelection)
@@ -1922,7 +1922,7 @@ namespace FenbeRex
         {
             set
             {
-                this.ShortTimeElement.a(value);
+                this.ShortTimeElement.SetPickupValues(value);
             }
         }
 
@@ -1930,7 +1930,7 @@ namespace FenbeRex
         {
             set
             {
-                this.LongTimeElement.a(value);
+                this.LongTimeElement.SetPickupValues(value);
             }
         }
 
@@ -1946,7 +1946,7 @@ namespace FenbeRex
         {
             set
             {
-                this.HorizontalBandElement.a(value);
+                this.HorizontalBandElement.SetTripBandValues(value);
                 this.ShortTimeBandElement.ApplyDiscreteFlags(value);
             }
         }
@@ -1955,7 +1955,7 @@ namespace FenbeRex
         {
             set
             {
-                this.InstantaneousElement.a(value);
+                this.InstantaneousElement.SetPickupValues(value);
             }
         }
 
@@ -1966,10 +1966,10 @@ namespace FenbeRex
                 // The band element is reset before the new list is applied. A non-empty list then
                 // selects its first entry. An empty or null list leaves no default selection.
                 this.InstantaneousBandElement.enr();
-                this.InstantaneousBandElement.a(value);
+                this.InstantaneousBandElement.SetBandValues(value);
                 if (value != null && value.Length > 0)
                 {
-                    this.InstantaneousBandElement.a(0);
+                    this.InstantaneousBandElement.SelectBandAt(0);
                 }
             }
         }

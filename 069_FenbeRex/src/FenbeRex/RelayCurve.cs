@@ -20,12 +20,12 @@ namespace FenbeRex
 		internal abstract TripCurvePair ParentElement { get; }
 
 		/// <summary>The relay's curve points (current, time); null when it has none.</summary>
-		internal abstract PointF[] b();
+		internal abstract PointF[] GetCurvePoints();
 
 		/// <summary>True when the curve is drawn from points: at least two of them.</summary>
 		internal virtual bool ese()
 		{
-			PointF[] points = b();
+			PointF[] points = GetCurvePoints();
 			return null != points && 1 < points.Length;
 		}
 	}

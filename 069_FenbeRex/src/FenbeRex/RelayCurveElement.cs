@@ -16,8 +16,8 @@ namespace FenbeRex
             var NomCurrent = AxisToNominal(AdjustedY);
             // Subtracting the interrupt time here makes the returned setting allow for the
             // recloser's interrupt time.
-            var InvTime = ((DelayCurveElement)this).b(NomCurrent) - dsg.InterruptTimeSeconds;
-            NomCurrent = ((DelayCurveElement)this).a(InvTime);
+            var InvTime = ((DelayCurveElement)this).TimeAtCurrent(NomCurrent) - dsg.InterruptTimeSeconds;
+            NomCurrent = ((DelayCurveElement)this).CurrentAtTime(InvTime);
             // Clamping comes before CleanNumber, so rounding is applied to a value already held
             // within LowerBound and UpperBound.
             if (NomCurrent < LowerBound) NomCurrent = LowerBound;

@@ -91,7 +91,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The relay settings the delay belongs to: the first owner that holds them.</summary>
-		internal IRelaySettings a()
+		internal IRelaySettings FindOwnerSettings()
 		{
 			for (CGraphElement e = m_Instantaneous; null != e; e = e.OwnerElement)
 			{
@@ -109,14 +109,14 @@ namespace FenbeRex
 		}
 
 		/// <summary>Operating time at a current (nominal): the definite delay.</summary>
-		internal virtual float b(float Current)
+		internal virtual float TimeAtCurrent(float Current)
 		{
-			IRelaySettings settings = a();
+			IRelaySettings settings = FindOwnerSettings();
 			return null == settings ? CGraphElement.UnknownValue : settings.Delay;
 		}
 
 		/// <summary>The current (nominal) at which the delay line starts, whatever the time.</summary>
-		internal virtual float a(float Time)
+		internal virtual float CurrentAtTime(float Time)
 		{
 			CurveElement2 line = m_Instantaneous as CurveElement2;
 			return null == line ? CGraphElement.UnknownValue : line.CurrentValue;
@@ -154,7 +154,7 @@ namespace FenbeRex
 				blocker.SetBlocked(true);
 				return;
 			}
-			float time = b(CGraphElement.UnknownValue);
+			float time = TimeAtCurrent(CGraphElement.UnknownValue);
 			CurveElement2 line = m_Instantaneous as CurveElement2;
 			float start = (null == line) ? CGraphElement.UnknownValue : line.LocalScaledCurrentValue;
 			if (!CMathLib.ValidLogFloat(time) || !CMathLib.ValidLogFloat(start))
@@ -199,33 +199,33 @@ namespace FenbeRex
 		/// <summary>The clearing time of a delay setting: the time the curve gives at that current.</summary>
 		internal virtual float ClearingTimeOfCurrentDelay(float Delay)
 		{
-			return b(Delay);
+			return TimeAtCurrent(Delay);
 		}
 
 		/// <summary>The delay setting that clears in ClearingTime: the inverse of ClearingTimeOfCurrentDelay.</summary>
 		internal virtual float CurrentDelayOfClearingTime(float ClearingTime)
 		{
-			return a(ClearingTime);
+			return CurrentAtTime(ClearingTime);
 		}
 
 		/// <summary>Time at a current (nominal) from the equation, else the definite delay.</summary>
-		internal override float b(float Current)
+		internal override float TimeAtCurrent(float Current)
 		{
 			CurveEquation equation = Equation;
 			if (null != equation && CMathLib.ValidLogFloat(Current))
 			{
 				return equation.Evaluate(Current);
 			}
-			return base.b(Current);
+			return base.TimeAtCurrent(Current);
 		}
 
 		/// <summary>The current (nominal) at which the equation reaches Time (bisection in log x).</summary>
-		internal override float a(float Time)
+		internal override float CurrentAtTime(float Time)
 		{
 			CurveEquation equation = Equation;
 			if (null == equation || !CMathLib.ValidLogFloat(Time))
 			{
-				return base.a(Time);
+				return base.CurrentAtTime(Time);
 			}
 			double low = Math.Log10(Math.Max(equation.MinXValue, 1.0e-3f));
 			double high = Math.Log10(Math.Min(equation.MaxXValue, 1.0e6f));
@@ -267,7 +267,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>True when the points give a band (a minimum and a maximum that differ) to fill.</summary>
-		internal bool a()
+		internal bool HasBandToFill()
 		{
 			return 0 < m_MinimumData.Length && 0 < m_MaximumData.Length && !CMathLib.FloatEqual(m_MinimumData, m_MaximumData);
 		}
@@ -311,7 +311,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The relay settings the line is drawn for.</summary>
-		internal IRelaySettings a()
+		internal IRelaySettings GetDrawnSettings()
 		{
 			return m_Settings;
 		}

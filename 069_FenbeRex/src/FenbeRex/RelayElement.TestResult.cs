@@ -8,7 +8,7 @@ namespace FenbeRex
         /// Takes an edited relay test (e.g. a new test name) into the result curve drawn for it,
         /// so its label shows the change at once.
         /// </summary>
-        internal void a(TestInfo Test)
+        internal void ApplyEditedTest(TestInfo Test)
         {
             foreach (CRelayTestResults curve in m_TestResults)
             {

@@ -84,7 +84,7 @@ namespace FenbeRex
 		/// The saved default properties of a top device in the graph's saved properties, or null
 		/// when none were saved for it.
 		/// </summary>
-		internal static CGraphElementProperties a(CGraphProperties Saved, CGraphElement VeryTop)
+		internal static CGraphElementProperties SavedTopDefaults(CGraphProperties Saved, CGraphElement VeryTop)
 		{
 			if (null == Saved || null == VeryTop)
 				return null;
@@ -95,7 +95,7 @@ namespace FenbeRex
 		/// <summary>
 		/// Joins the label of a sub element under a relay label; either may be absent.
 		/// </summary>
-		internal static void a(CGraphElement SubElement, LabelElement ParentLabel)
+		internal static void JoinSubElementLabel(CGraphElement SubElement, LabelElement ParentLabel)
 		{
 			if (null != SubElement && null != ParentLabel && null != SubElement.Label)
 			{
@@ -125,7 +125,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>Copies the relay settings of Other (its sub-function stays this one's).</summary>
-		internal void a(RelayElement Other)
+		internal void CopyRelaySettings(RelayElement Other)
 		{
 			m_IndependentCurves = Other.m_IndependentCurves;
 			m_CTDBID = Other.m_CTDBID;
@@ -351,7 +351,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The relay's full ID (ID and suffix), which marks its part of a test description.</summary>
-		internal string e()
+		internal string FullRelayID()
 		{
 			return RelayID + RelayIDSuffix;
 		}
@@ -414,7 +414,7 @@ namespace FenbeRex
 		/// Whether a CT feeding the input gives usable ratings (both above zero); a CT without
 		/// them is logged against the input.
 		/// </summary>
-		internal bool a(string InputName, DBID CT)
+		internal bool CheckCTRatings(string InputName, DBID CT)
 		{
 			if (0f < GetProjectValue(CT, cmh, 0f) && 0f < GetProjectValue(CT, cmi, 0f))
 				return true;
@@ -426,7 +426,7 @@ namespace FenbeRex
 		/// <summary>Takes this relay's CT ratio from the CT feeding the named input.</summary>
 		internal void ApplyCTInfo(string InputName, DBID CT)
 		{
-			if (a(InputName, CT))
+			if (CheckCTRatings(InputName, CT))
 			{
 				CTPrimary = GetProjectValue(CT, cmh, 0f);
 				CTSecondary = GetProjectValue(CT, cmi, 0f);
@@ -435,7 +435,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The base scale of the relay's settings: its CT ratio, 1 while it has none.</summary>
-		internal float c()
+		internal float SettingsScale()
 		{
 			float ratio = CTRatio;
 			return CMathLib.ValidLogFloat(ratio) ? ratio : 1.0f;
@@ -460,7 +460,7 @@ namespace FenbeRex
 		internal void CGraphProtectiveDevice_Copy(RelayElement Other)
 		{
 			base.Copy(Other);
-			a(Other);
+			CopyRelaySettings(Other);
 			m_TotalSym3PhasekA = Other.m_TotalSym3PhasekA;
 			m_TotalAsym3PhasekA = Other.m_TotalAsym3PhasekA;
 			m_TotalSymLGkA = Other.m_TotalSymLGkA;
@@ -538,7 +538,7 @@ namespace FenbeRex
 		protected ArrayList m_TestResults = new ArrayList();
 
 		/// <summary>The IDs of the relay tests drawn with this relay.</summary>
-		internal ArrayList a()
+		internal ArrayList GetTestResultIDs()
 		{
 			return m_TestResultIDs;
 		}

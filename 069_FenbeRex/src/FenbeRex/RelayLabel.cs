@@ -19,7 +19,7 @@ namespace FenbeRex
         /// Shows the composite blank line while the levels are drawn as one integrated curve, and the
         /// automatic shift fields only while the automatic shift is valid.
         /// </summary>
-        internal void a(bool Integrated, bool AutoShiftValid)
+        internal void SetIntegratedAndAutoShiftTags(bool Integrated, bool AutoShiftValid)
         {
             SetTagStatus("CompositeBlank", Integrated);
             SetTagStatus(LabelElement.AutoShiftFields, AutoShiftValid);

@@ -28,11 +28,11 @@ namespace FenbeRex
 			this.Relay = Relay;
 			this.RelayLevel = RelayLevel;
 			this.Description = Description;
-			if (Relay != null && Relay.Graph != null && Relay.Graph.ah() != null)
+			if (Relay != null && Relay.Graph != null && Relay.Graph.CurrentGraphProperties() != null)
 			{
 				// Without a graph, MaxTestCurrent keeps the default from the graph properties
 				// declared below.
-				MaxTestCurrent = Relay.Graph.ah().m_ARTTSMaxTestCurrent;
+				MaxTestCurrent = Relay.Graph.CurrentGraphProperties().m_ARTTSMaxTestCurrent;
 			}
         }
 

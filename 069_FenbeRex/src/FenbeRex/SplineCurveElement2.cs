@@ -94,8 +94,8 @@ namespace FenbeRex
 			// If we found a match we can perform the interpolation.
 			if (lower >= 0)	// DON'T ALLOW -1 as the time dial index, that's x axis
 			{
-				PointF Max = new PointF(this.curves[upper].TimeDial, this.a(x, upper));
-				PointF Min = new PointF(this.curves[lower].TimeDial, this.a(x, lower));
+				PointF Max = new PointF(this.curves[upper].TimeDial, this.LogTimeOnSpline(x, upper));
+				PointF Min = new PointF(this.curves[lower].TimeDial, this.LogTimeOnSpline(x, lower));
 				// Interpolates log Y linearly in the dial value. When no bracket exists, the
 				// result stays -1, so 10^-1 = 0.1 is returned.
 				Result = CMathLib.LinearInterpolate(this.GetTimeDial(), Max, Min);

@@ -10,7 +10,7 @@ namespace FenbeRex
 		/// True when the sloped short-time band is drawn (enabled, visible, with a valid range), so
 		/// its own size handle can be used.
 		/// </summary>
-		internal bool d()
+		internal bool IsSlopedBandDrawn()
 		{
 			return Enabled && IsElementVisible && ValidRange;
 		}
@@ -29,9 +29,9 @@ namespace FenbeRex
 		/// Sets the band from library data: the multiplier it is measured in, and the named values
 		/// (Names and Values in the same order); the value nearest Value is selected.
 		/// </summary>
-		internal void a(MultiplierEnum Multiplier, float Value, ArrayList Names, ArrayList Values)
+		internal void SetLibraryBands(MultiplierEnum Multiplier, float Value, ArrayList Names, ArrayList Values)
 		{
-			a(Multiplier);
+			AssignMultiplierKind(Multiplier);
 			int count = (null == Names || null == Values) ? 0 : Math.Min(Names.Count, Values.Count);
 			IFloatSetting[] settings = new IFloatSetting[count];
 			int selected = -1;
@@ -43,9 +43,9 @@ namespace FenbeRex
 					selected = i;
 			}
 			enr();
-			a(settings);
+			SetBandValues(settings);
 			if (0 <= selected)
-				a(selected);
+				SelectBandAt(selected);
 		}
 	}
 }

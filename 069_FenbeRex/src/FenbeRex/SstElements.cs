@@ -35,13 +35,13 @@ namespace FenbeRex
 		}
 
 		/// <summary>The owning trip.</summary>
-		internal ProtectionCoordinationElement a()
+		internal ProtectionCoordinationElement GetOwningTrip()
 		{
 			return m_SSTtop;
 		}
 
 		/// <summary>Sets the multiplier the element's currents are scaled by.</summary>
-		internal void a(MultiplierEnum Kind)
+		internal void AssignMultiplierKind(MultiplierEnum Kind)
 		{
 			m_MultiplierKind = Kind;
 		}
@@ -175,13 +175,13 @@ namespace FenbeRex
 		}
 
 		/// <summary>Selects the band by name.</summary>
-		internal void a(string Name)
+		internal void SelectBandByName(string Name)
 		{
 			BandName = Name;
 		}
 
 		/// <summary>Sets the continuous band value.</summary>
-		internal void b(float Value)
+		internal void SetContinuousBandValue(float Value)
 		{
 			ApplyValue(Value);
 		}

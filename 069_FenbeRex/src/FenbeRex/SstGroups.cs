@@ -20,12 +20,12 @@ namespace FenbeRex
             return null;
         }
 
-        internal void b(float Minimum)
+        internal void SetInnerOffset(float Minimum)
         {
             InnerOffset = Minimum;
         }
 
-        internal void a(float Maximum)
+        internal void SetOuterOffset(float Maximum)
         {
             OuterOffset = Maximum;
         }

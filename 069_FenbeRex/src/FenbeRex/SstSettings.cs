@@ -6,7 +6,7 @@ namespace FenbeRex
 	public abstract partial class dc
 	{
 		/// <summary>The multiplier kind the element's currents are scaled by.</summary>
-		internal MultiplierEnum b()
+		internal MultiplierEnum CurrentMultiplierKind()
 		{
 			return m_MultiplierKind;
 		}
@@ -18,19 +18,19 @@ namespace FenbeRex
 		}
 
 		/// <summary>A setting in multiples of the kind, in amps (the library value).</summary>
-		internal float b(float Value, MultiplierEnum Kind)
+		internal float MultipleToAmps(float Value, MultiplierEnum Kind)
 		{
 			return Value * GetScale(Kind);
 		}
 
 		/// <summary>The displayed value of a setting in multiples of the kind: its current in amps.</summary>
-		internal float a(float Value, MultiplierEnum Kind)
+		internal float DisplayedAmps(float Value, MultiplierEnum Kind)
 		{
-			return b(Value, Kind);
+			return MultipleToAmps(Value, Kind);
 		}
 
 		/// <summary>The scale of this element's multiplier in amps.</summary>
-		internal float e()
+		internal float MultiplierScale()
 		{
 			return GetScale(m_MultiplierKind);
 		}
@@ -52,31 +52,31 @@ namespace FenbeRex
 		}
 
 		/// <summary>The pickup in multiples.</summary>
-		internal float c()
+		internal float GetPickupMultiple()
 		{
 			return m_Setting.GetCurrentValue();
 		}
 
 		/// <summary>Stores the pickup as it is, with no rounding.</summary>
-		internal void c(float Value)
+		internal void StorePickupMultiple(float Value)
 		{
 			m_Setting.SetRawValue(Value);
 		}
 
 		/// <summary>Sets the pickup in multiples.</summary>
-		internal void a(float Value)
+		internal void SetPickupMultiple(float Value)
 		{
 			m_Setting.SetCurrentValue(Value);
 		}
 
 		/// <summary>Selects the pickup by its setting name.</summary>
-		internal void a(string Name)
+		internal void SelectPickupByName(string Name)
 		{
 			m_Setting.SetSelectedName(Name);
 		}
 
 		/// <summary>The valid pickup values.</summary>
-		internal void a(IFloatSetting[] Values)
+		internal void SetPickupValues(IFloatSetting[] Values)
 		{
 			m_Setting.SetValues(Values);
 		}
@@ -92,21 +92,21 @@ namespace FenbeRex
 		}
 
 		/// <summary>The pickup in amps.</summary>
-		internal float d()
+		internal float PickupInAmps()
 		{
-			return b(c(), m_MultiplierKind);
+			return MultipleToAmps(GetPickupMultiple(), m_MultiplierKind);
 		}
 
 		/// <summary>Sets the pickup from amps.</summary>
-		internal void b(float Amps)
+		internal void SetPickupAmps(float Amps)
 		{
-			a(Amps / e());
+			SetPickupMultiple(Amps / MultiplierScale());
 		}
 
 		/// <summary>Stores the pickup from amps as it is.</summary>
-		internal void d(float Amps)
+		internal void StorePickupAmps(float Amps)
 		{
-			c(Amps / e());
+			StorePickupMultiple(Amps / MultiplierScale());
 		}
 	}
 }
@@ -118,7 +118,7 @@ namespace FenbeRex
 	{
 		protected IFloatSetting[] m_ValidValues;
 
-		internal void a(IFloatSetting[] Values)
+		internal void SetTripBandValues(IFloatSetting[] Values)
 		{
 			m_ValidValues = Values;
 		}
@@ -137,7 +137,7 @@ namespace FenbeRex
 	{
 		protected IFloatSetting[] m_ValidValues;
 
-		internal void a(IFloatSetting[] Values)
+		internal void SetBandValues(IFloatSetting[] Values)
 		{
 			m_ValidValues = Values;
 		}
@@ -148,7 +148,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>Selects the band at Index.</summary>
-		internal void a(int Index)
+		internal void SelectBandAt(int Index)
 		{
 			ActiveBand = Index;
 		}

@@ -30,8 +30,8 @@ namespace FenbeRex
             // A missing owner excludes the curve; of the calculation modes, only arc flash and
             // cable ampacity return true.
             return ((null != Owner) &&
-                    ((LorraTix.CalculationMode.ArcFlash == Owner.m()) ||  
-                     (LorraTix.CalculationMode.CableAmpacity == Owner.m())));
+                    ((LorraTix.CalculationMode.ArcFlash == Owner.CurrentCalculationMode()) ||  
+                     (LorraTix.CalculationMode.CableAmpacity == Owner.CurrentCalculationMode())));
         }
   }
 }

@@ -66,7 +66,7 @@ namespace FenbeRex
         {
             // Short-circuit order matters: Owner.m is only called once an owner and a resolved
             // record both exist.
-            return ((Owner != null) && (StarDbid != null) && Owner.m(TagName));
+            return ((Owner != null) && (StarDbid != null) && Owner.OnProjectValueChanged(TagName));
         }
 
         public bool Equals(IProjectNode Other)

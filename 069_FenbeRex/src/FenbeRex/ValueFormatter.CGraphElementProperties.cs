@@ -9,7 +9,7 @@ namespace FenbeRex
         /// its line-to-line kV, a single-phase element sees line-to-neutral (kV / √3), and the other
         /// way round; other pairs keep the value.
         /// </summary>
-        internal void a(ref float kV, PhaseKind busPhase, PhaseKind elementPhase)
+        internal void ConvertkVToElementPhase(ref float kV, PhaseKind busPhase, PhaseKind elementPhase)
         {
             if (PhaseKind.ThreePhase == busPhase && PhaseKind.SinglePhase == elementPhase)
             {

@@ -17,7 +17,7 @@ namespace FenbeRex
         }
 
         /// <summary>Shows or hides the available energy curve of a bus inside an evaluated zone.</summary>
-        internal void a(CBus Bus, bool Show)
+        internal void ShowBusAvailableEnergy(CBus Bus, bool Show)
         {
             if (null != Bus)
             {
@@ -30,7 +30,7 @@ namespace FenbeRex
         /// Starts the host's progress meter: the range and the number of steps the evaluation
         /// will report.
         /// </summary>
-        internal void a(int RangeStart, int RangeStop, int StepCount)
+        internal void StartProgressMeter(int RangeStart, int RangeStop, int StepCount)
         {
             if (null != etap)
             {

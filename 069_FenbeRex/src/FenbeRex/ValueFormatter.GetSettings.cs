@@ -24,13 +24,13 @@ namespace FenbeRex
         internal CGraphProperties OverloadAndJam() { return GetGraphProperties(); }
 
         /// <summary>true when the graph shows the coordination ranges (a plot setting).</summary>
-        internal bool au()
+        internal bool ShowsCoordinationRanges()
         {
             return null != m_GraphProps && m_GraphProps.m_ShowRange;
         }
 
         /// <summary>Shows or hides the coordination ranges and redraws.</summary>
-        internal void k(bool ShowRange)
+        internal void SetShowCoordinationRanges(bool ShowRange)
         {
             if (null != m_GraphProps && m_GraphProps.m_ShowRange != ShowRange)
             {
@@ -91,7 +91,7 @@ namespace FenbeRex
         }
 
         /// <summary>The element's DBID as the project knows it now (a saved DBID may have moved).</summary>
-        internal DBID h(DBID SavedId)
+        internal DBID CurrentProjectDBID(DBID SavedId)
         {
             if (null == etap || null == SavedId)
             {
@@ -104,7 +104,7 @@ namespace FenbeRex
         /// A project value of the graph changed: the graph is drawn again so that the labels
         /// showing the tag read it anew; true when a project is there to give the value.
         /// </summary>
-        internal bool m(string TagName)
+        internal bool OnProjectValueChanged(string TagName)
         {
             Invalidate();
             return null != etap && 0 < TagName.Length;
@@ -116,7 +116,7 @@ namespace FenbeRex
             get { return m_AccessController; }
         }
 
-        internal AccessController aW()
+        internal AccessController GetGraphAccessController()
         {
             if (null == m_AccessController)
             {
@@ -126,7 +126,7 @@ namespace FenbeRex
         }
 
         /// <summary>The revision level changed: the rights are read again and the graph redrawn.</summary>
-        internal void ax()
+        internal void OnRevisionLevelChanged()
         {
             if (null != m_AccessController)
             {
@@ -175,7 +175,7 @@ namespace FenbeRex
         }
 
         /// <summary>The top-level elements (the devices the host placed).</summary>
-        internal CGraphElement[] V()
+        internal CGraphElement[] GetTopLevelElements()
         {
             return new List<CGraphElement>(m_TopLevelElements.Values).ToArray();
         }
@@ -252,7 +252,7 @@ namespace FenbeRex
         }
 
         /// <summary>true when the element is a part of a device (the device is what moves).</summary>
-        internal bool b(CGraphElement Element)
+        internal bool IsDevicePart(CGraphElement Element)
         {
             return Element.SelectTop() != Element;
         }
@@ -263,7 +263,7 @@ namespace FenbeRex
         }
 
         /// <summary>Brings the element to the front (painted last).</summary>
-        internal void d(CGraphElement Element)
+        internal void BringElementToFront(CGraphElement Element)
         {
             if (_AllElements.Contains(Element))
             {
@@ -274,7 +274,7 @@ namespace FenbeRex
         }
 
         /// <summary>Sends the element to the back (painted first).</summary>
-        internal void g(CGraphElement Element)
+        internal void SendElementToBack(CGraphElement Element)
         {
             if (_AllElements.Contains(Element))
             {

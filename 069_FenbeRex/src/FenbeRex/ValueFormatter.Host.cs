@@ -38,7 +38,7 @@ namespace FenbeRex
             set { m_CalculationMode = value; }
         }
 
-        internal CalculationMode m()
+        internal CalculationMode CurrentCalculationMode()
         {
             return m_CalculationMode;
         }
@@ -50,7 +50,7 @@ namespace FenbeRex
         }
 
         /// <summary>The graph's properties.</summary>
-        internal CGraphProperties ah()
+        internal CGraphProperties CurrentGraphProperties()
         {
             return m_GraphProps;
         }

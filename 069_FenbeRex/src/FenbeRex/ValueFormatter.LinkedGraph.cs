@@ -54,7 +54,7 @@ namespace FenbeRex
         /// The current (amps) that the auto-shift arrow marks: the highest through-fault current
         /// (AutoShiftIf, kA) of the elements on the plot; UnknownValue when none has one.
         /// </summary>
-        internal float i()
+        internal float AutoShiftArrowAmps()
         {
             float amps = LorraTix.CGraphElement.UnknownValue;
             foreach (LorraTix.CGraphElement element in GetGraphElements())

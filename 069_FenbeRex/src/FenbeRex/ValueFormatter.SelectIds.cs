@@ -9,7 +9,7 @@ namespace FenbeRex
         /// Selects just the elements with the ids (the rows picked in a report); ids not on the
         /// graph are passed over.
         /// </summary>
-        internal void a(DBID[] Ids)
+        internal void SelectOnlyIds(DBID[] Ids)
         {
             _SelectedElementList.ClearSelection();
             foreach (DBID id in Ids)

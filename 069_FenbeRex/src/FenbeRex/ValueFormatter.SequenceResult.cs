@@ -13,7 +13,7 @@ namespace FenbeRex
         /// current, or when LastResults already holds the same result for the element (it is
         /// reported once); a new result replaces the element's entry in LastResults.
         /// </summary>
-        internal string a(float ElapsedTime, CGraphElement Element, int Group, int Curve, float Current, Hashtable LastResults)
+        internal string FormatSequenceResult(float ElapsedTime, CGraphElement Element, int Group, int Curve, float Current, Hashtable LastResults)
         {
             if (null == Element || !(0f < Current))
                 return null;

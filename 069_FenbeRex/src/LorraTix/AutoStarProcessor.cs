@@ -220,7 +220,7 @@ namespace LorraTix
 								// A bus is shown only when neither energy display is already on,
 								// so buses the user has already shown are left as they are.
 								if (Bus != null && (!Bus.ShowAvailableEnergy) && (!Bus.ShowCalculatedEnergy))
-									Graph.a(Bus, true);
+									Graph.ShowBusAvailableEnergy(Bus, true);
 							}
 						}
 					}
@@ -270,7 +270,7 @@ namespace LorraTix
 				//--------------------------------------------------
 				// Start Progress Dialog
 				//--------------------------------------------------
-				Graph.a(0, 100, totalsteps);
+				Graph.StartProgressMeter(0, 100, totalsteps);
 				
 				//--------------------------------------------------
 				// Check fusing for PHASE or "GROUND" mis-coordination
@@ -306,7 +306,7 @@ namespace LorraTix
 					//--------------------------------------------------
 					// Write Index then Data Pages
 					//--------------------------------------------------
-                    Prm.Succeeded = arGen.a(Prm, Graph);
+                    Prm.Succeeded = arGen.OpenAsAnalysisView(Prm, Graph);
 				}
 				else
 				{

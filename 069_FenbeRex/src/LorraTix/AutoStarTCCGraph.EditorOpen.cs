@@ -6,7 +6,7 @@ namespace LorraTix
         /// true while a property editor is open in the host; the report then opens no second
         /// editor for the clicked element.
         /// </summary>
-        internal bool N()
+        internal bool IsHostEditorOpen()
         {
             return null != etap && etap.IsAnyPropertyEditorOpen();
         }

@@ -82,7 +82,7 @@ namespace LorraTix
 					new CGraphElementColorFillProperty(Color.Brown)
 				});
 				s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, s_ColorSequence, new string[0], typeof(CCable));
-				s_DefaultProperty.k(new CGraphElementProperties(CTransmissionLine.CableDeviceNames[0], CTransmissionLine.CableDisplayNames[0], s_ColorSequence, new string[0], typeof(CCableDamageCurvePhase)));
+				s_DefaultProperty.ReplaceOrAddChild(new CGraphElementProperties(CTransmissionLine.CableDeviceNames[0], CTransmissionLine.CableDisplayNames[0], s_ColorSequence, new string[0], typeof(CCableDamageCurvePhase)));
 			}
 			return s_DefaultProperty;
 		}

@@ -116,8 +116,8 @@ namespace LorraTix
                 s_DefaultProperty = new CGraphElementProperties( AmpacityMarkerDefaultName, AmpacityMarkerName,
                     CCable.s_ColorSequence, FenbeRex.LabelElement.NoStrings,
                     FenbeRex.FormatStringTable.AmpacityLabelFormat(), typeof( CCableAmpacityTickMark ) );
-                s_DefaultProperty.c( false ); // CGraphElement.enumTag.LabelAtMidPoint
-                s_DefaultProperty.h( false ); // CGraphElement.enumTag.AllowBorderAutoShift, edit box of tick mark
+                s_DefaultProperty.SetShowInTree( false ); // CGraphElement.enumTag.LabelAtMidPoint
+                s_DefaultProperty.SetLabelArrowShown( false ); // CGraphElement.enumTag.AllowBorderAutoShift, edit box of tick mark
             }
             return s_DefaultProperty;
         } // GetProgrammedDefaultProperties
@@ -179,7 +179,7 @@ namespace LorraTix
             if ( ( null != properties ) && ( 7.0801f > properties.m_Version ) )
             {   // Carry forward the label properties
                 LorraTix.CGraphElementProperties Properties = CCableAmpacityTickMark.GetTickDefaultProperties();
-                properties.m_LabelProperties.b( Properties.m_LabelProperties );
+                properties.m_LabelProperties.TakeFontAndPosition( Properties.m_LabelProperties );
 
                 // This method only ever sets the flag and never clears it, so across several calls
                 // it reports whether any of them upgraded something.

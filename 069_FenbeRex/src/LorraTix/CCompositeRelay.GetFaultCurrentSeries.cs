@@ -9,7 +9,7 @@ namespace LorraTix
 		/// True for the ground sub-function: its levels are logged as hidden in ground mode only,
 		/// and only when the ground is not measured residually through the phase CTs.
 		/// </summary>
-		internal bool o()
+		internal bool IsGroundSubFunction()
 		{
 			return URSubFunctionEnum.Ground == SubFunction;
 		}

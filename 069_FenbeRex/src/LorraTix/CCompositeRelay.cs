@@ -96,13 +96,13 @@ namespace LorraTix
 		}
 
 		/// <summary>Whether level i is active (drawn).</summary>
-		internal bool f(int i)
+		internal bool IsLevelDrawn(int i)
 		{
 			CRelay r = OCRelays(i);
 			return null != r && r.Enabled;
 		}
 
-		internal void f(int i, bool Value)
+		internal void SetLevelDrawn(int i, bool Value)
 		{
 			CRelay r = OCRelays(i);
 			if (null != r)
@@ -116,7 +116,7 @@ namespace LorraTix
 			return null == r ? string.Empty : r.OCLevel;
 		}
 
-		internal void g(int i, string Value)
+		internal void SetLevelName(int i, string Value)
 		{
 			CRelay r = OCRelays(i);
 			if (null != r)
@@ -201,19 +201,19 @@ namespace LorraTix
 		#region 51V (voltage restrained / controlled) settings
 
 		internal bool epu(int i) { CRelay r = OCRelays(i); return null != r && r.Show51Volt; }
-		internal void a(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51Volt = Value; }
+		internal void SetShow51Volt(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51Volt = Value; }
 
-		internal bool c(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VR; }
-		internal void c(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VR = Value; }
+		internal bool GetShow51VR(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VR; }
+		internal void SetShow51VR(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VR = Value; }
 		internal float epy(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VRPickup; }
-		internal void c(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VRPickup = Value; }
+		internal void SetRelay51VRPickup(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VRPickup = Value; }
 		internal string epz(int i) { CRelay r = OCRelays(i); return null == r ? string.Empty : r.VRCUnitsString; }
-		internal void c(int i, string Value) { CRelay r = OCRelays(i); if (null != r) r.VRCUnitsString = Value; }
+		internal void SetVRCUnitsString(int i, string Value) { CRelay r = OCRelays(i); if (null != r) r.VRCUnitsString = Value; }
 
 		internal bool epw(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VC; }
-		internal void b(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VC = Value; }
+		internal void SetShow51VC(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VC = Value; }
 		internal float epx(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VCPickup; }
-		internal void b(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VCPickup = Value; }
+		internal void SetRelay51VCPickup(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VCPickup = Value; }
 
 		#endregion
 

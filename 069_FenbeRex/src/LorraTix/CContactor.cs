@@ -209,11 +209,11 @@ namespace LorraTix
 																	 new CGraphElementColorFillProperty( System.Drawing.Color.Turquoise)
 																 });
 				s_DefaultProperty = new CGraphElementProperties(TypeName, DisplayName, DefaultColorsTable, CContactorLabel.GetDefaultFormatStrings(), typeof(CContactor));
-				s_DefaultProperty.c(false);
+				s_DefaultProperty.SetShowInTree(false);
 				s_DefaultProperty.CustomizedColor = true;
-				s_DefaultProperty.c(System.Drawing.Color.Purple);
+				s_DefaultProperty.AssignLineColor(System.Drawing.Color.Purple);
 				s_DefaultProperty.a(LORDELINLineStyleEnum.WideDashDotDot);
-				s_DefaultProperty.d(System.Drawing.Color.Black);
+				s_DefaultProperty.SetFillColor(System.Drawing.Color.Black);
 			}
 			return s_DefaultProperty;
 		}
@@ -409,9 +409,9 @@ namespace LorraTix
 				if(!Props.CustomizedColor)
 				{
 					Props.CustomizedColor = true;
-					Props.c(System.Drawing.Color.Purple);
+					Props.AssignLineColor(System.Drawing.Color.Purple);
 					Props.a(LORDELINLineStyleEnum.WideDashDotDot);
-					Props.d(System.Drawing.Color.Black);
+					Props.SetFillColor(System.Drawing.Color.Black);
 					SaveFile = true;
 				}
 			}
@@ -450,8 +450,8 @@ namespace LorraTix
 		internal override void HideNonEvaluationElements(AutoStarReportTableNames tabName)
 		{
 			// Clears the flags for both evaluation report and tables, whatever the tab name.
-			this.m_Properties.e(false);
-			this.m_Properties.c(false);
+			this.m_Properties.SetVisibleFlag(false);
+			this.m_Properties.SetShowInTree(false);
 		} // end HideNonEvaluationElements()
 	}
 }

@@ -342,7 +342,7 @@ using RenvaRex;
             // Positional correctness comes first.
             if(null==m_Properties.m_ChildProps)
                 foreach(CGraphElement c in childElements2)
-                    m_Properties.k(c.Properties);
+                    m_Properties.ReplaceOrAddChild(c.Properties);
 
             // Children apply their changes before the generator's own base step runs.
             m_genSlopeLineElement.ApplyPropertyChanges();
@@ -420,8 +420,8 @@ using RenvaRex;
                 // instance and does not share state with the static default.
                 PD = (CGraphElementProperties)PD.Clone();
                 //Support previous versions of project files
-                PD.f(D);
-                D.k(PD);
+                PD.TakeLoadedVersion(D);
+                D.ReplaceOrAddChild(PD);
             }
         }
 
@@ -440,7 +440,7 @@ using RenvaRex;
                     // Insert a copy of user default properties to create a backup of the original user default
                     // properties.
                     CGraphElementProperties  PD = (CGraphElementProperties)D.Clone();
-                    D.k(PD);
+                    D.ReplaceOrAddChild(PD);
 
                     GetLoadedDefaultProperties(D, ElementSlot.TotalDecrement);
                     GetLoadedDefaultProperties(D, ElementSlot.AcDecrement);
@@ -556,25 +556,25 @@ using RenvaRex;
                 CGraphElementProperties     ACPD = CGenDecrementCurveElement.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
                 // The order of these additions fixes child slots 0 to 5, which the constructor
                 // reads back by index. A new child entry has to go at the end.
-                s_DefaultProperty.k(PD);
-                s_DefaultProperty.k(TDPD);
+                s_DefaultProperty.ReplaceOrAddChild(PD);
+                s_DefaultProperty.ReplaceOrAddChild(TDPD);
                 ACPD = ACPD.Clone() as CGraphElementProperties;
                 // Both decrement entries start as clones of the same defaults. The AC one is given
                 // its own key and display name so the two can be told apart.
                 ACPD.SetName(CGenDecrementCurveElement.DecrementAcKey);
                 ACPD.m_DisplayName = CGenDecrementCurveElement.DecrementAcDisplayName;
-                s_DefaultProperty.k(ACPD);
-                s_DefaultProperty.k(LorraTix.CGeneratorFlaMarkerElement.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties);
+                s_DefaultProperty.ReplaceOrAddChild(ACPD);
+                s_DefaultProperty.ReplaceOrAddChild(LorraTix.CGeneratorFlaMarkerElement.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties);
 
                 // Stator Damage Curve
                 CGraphElementProperties stdPD = CGenStatorDamageCurve.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                s_DefaultProperty.k(stdPD);
+                s_DefaultProperty.ReplaceOrAddChild(stdPD);
 
                 // Excitation Point
                 CGraphElementProperties expPD = CGenExcitationPoint.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                s_DefaultProperty.k(expPD);
+                s_DefaultProperty.ReplaceOrAddChild(expPD);
 
-                s_DefaultProperty.c(false);
+                s_DefaultProperty.SetShowInTree(false);
                 s_DefaultProperty.m_UserAdjustable = false;
             }
 

@@ -877,10 +877,10 @@ namespace LorraTix
 			{
 				// When b reports this element as part of a group, the element from c is reordered
 				// instead, so the whole group moves together.
-				if (Owner.b(this))
-					Owner.d((CGraphElement)Owner.c(this));
+				if (Owner.IsDevicePart(this))
+					Owner.BringElementToFront((CGraphElement)Owner.c(this));
 				else
-					Owner.d(this);
+					Owner.BringElementToFront(this);
 			}
 		}
 
@@ -888,10 +888,10 @@ namespace LorraTix
 		{
 			if (Owner != null)
 			{
-				if (Owner.b(this))
-					Owner.g((CGraphElement)Owner.c(this));
+				if (Owner.IsDevicePart(this))
+					Owner.SendElementToBack((CGraphElement)Owner.c(this));
 				else
-					Owner.g(this);
+					Owner.SendElementToBack(this);
 			}
 
 		}
@@ -928,7 +928,7 @@ namespace LorraTix
 			// SelectTop or GetContextMenuElement throws.
 			if (element.m_Properties != null)
 			{
-				element.ShowLabel = !(element.m_Properties.i());
+				element.ShowLabel = !(element.m_Properties.IsLabelShown());
 				ApplyPropertyChanges();
 				Owner.ak();
 
@@ -949,7 +949,7 @@ namespace LorraTix
 			
 			if (element.m_Properties != null)
 			{
-				element.m_Properties.h(!(element.m_Properties.j()));
+				element.m_Properties.SetLabelArrowShown(!(element.m_Properties.IsLabelArrowShown()));
 				Invalidate();
 			}
 		}
@@ -968,7 +968,7 @@ namespace LorraTix
 
 			if (element.m_Properties != null)
 			{
-				element.m_Properties.k(!(element.m_Properties.m()));
+				element.m_Properties.SetLabelBorderShown(!(element.m_Properties.IsLabelBorderShown()));
 				ApplyPropertyChanges();
 
 Invalidate();
@@ -991,7 +991,7 @@ Invalidate();
 			{
 				// The new value is the inverse of the current flag read from m_Properties, so each
 				// click flips it.
-				element.ShowLabelSetting = !(element.m_Properties.k());
+				element.ShowLabelSetting = !(element.m_Properties.IsLabelSettingShown());
 				ApplyPropertyChanges();
 				Owner.ak();
 
@@ -1012,7 +1012,7 @@ Invalidate();
 
 			if (element != null && element.m_Properties != null)
 			{
-				element.ShowLabelID = !(element.m_Properties.l());
+				element.ShowLabelID = !(element.m_Properties.IsLabelIDShown());
 				ApplyPropertyChanges();
 				Owner.ak();
 

@@ -929,7 +929,7 @@ namespace LorraTix
                 // name get the standard ID template instead.
                 if (m_Properties.m_LabelProperties.m_Version < 0.5)
                 {
-                    string ps = m_Properties.m_LabelProperties.a();
+                    string ps = m_Properties.m_LabelProperties.GetIDText();
                     if (ps == null || ps == Name)
                     {
                         m_Properties.m_LabelProperties.SetIDFormatText(LabelElement.IdTemplate);

@@ -66,17 +66,17 @@ namespace LorraTix
         internal void SetLabelTags(string[] tags) { m_LabelProperties.SetFormatText(tags); }
 
         /// <summary>the line colour</summary>
-        internal void c(Color color) { m_LinePenProperties.SetColor(color); }
+        internal void AssignLineColor(Color color) { m_LinePenProperties.SetColor(color); }
         /// <summary>the fill colour</summary>
-        internal void d(Color color) { m_FillBrushProperties.SetColor(color); }
+        internal void SetFillColor(Color color) { m_FillBrushProperties.SetColor(color); }
         /// <summary>shown at all</summary>
-        internal bool e() { return m_Visible; }
-        internal void e(bool visible) { m_Visible = visible; }
+        internal bool GetVisibleFlag() { return m_Visible; }
+        internal void SetVisibleFlag(bool visible) { m_Visible = visible; }
         /// <summary>shown in phase mode</summary>
-        internal bool f() { return m_PhaseVisible; }
+        internal bool GetPhaseVisibleFlag() { return m_PhaseVisible; }
         /// <summary>shown in ground mode</summary>
-        internal bool d() { return m_GroundVisible; }
-        internal void d(bool visible) { m_GroundVisible = visible; }
+        internal bool GetGroundVisibleFlag() { return m_GroundVisible; }
+        internal void SetGroundVisibleFlag(bool visible) { m_GroundVisible = visible; }
 
         /// <summary>the settings of part i (the label slots are the children)</summary>
         internal CGraphElementProperties GetLabelProperties(int i) { return GetChild(i); }

@@ -180,7 +180,7 @@ namespace LorraTix
         }
 
         /// <summary>replaces the child of the same display name and element type, or adds it</summary>
-        internal void k(CGraphElementProperties child)
+        internal void ReplaceOrAddChild(CGraphElementProperties child)
         {
             for (int i = 0; i < ChildCount; i++)
             {

@@ -35,14 +35,14 @@ namespace LorraTix
 
         #region short names (meaning from the callers)
         /// <summary>the label draws in front of or behind the curves</summary>
-        internal void a(LabelDisplayOrder order) { DefaultLabelDisplayOrder = order; }
+        internal void AssignLabelDisplayOrder(LabelDisplayOrder order) { DefaultLabelDisplayOrder = order; }
         internal void a(LORDELINLineStyleEnum style) { SetLineStyle(style); }
         /// <summary>the name shown for the element (tree nodes of the properties dialog)</summary>
-        internal string a() { return m_DisplayName; }
+        internal string GetDisplayNameText() { return m_DisplayName; }
         /// <summary>takes back every setting of saved (settings kept before a change)</summary>
         internal void a(CGraphElementProperties saved) { CopyFrom(saved); }
         /// <summary>takes the line and fill of the parent element (defaults that accept parent changes)</summary>
-        internal void c(CGraphElementProperties parent)
+        internal void TakeParentLineAndFill(CGraphElementProperties parent)
         {
             m_LinePenProperties = parent.m_LinePenProperties.Clone() as CPenProperties;
             m_FillBrushProperties = parent.m_FillBrushProperties.Clone() as CBrushProperties;
@@ -58,19 +58,19 @@ namespace LorraTix
         internal void b(CGraphElementProperties other) { CopyFrom(other); }
         internal void h(CGraphElementProperties other) { CopyFrom(other); }
         /// <summary>the label's arrow (context menu "Show Arrow")</summary>
-        internal void h(bool show) { m_LabelProperties.EnableArrow = show; }
-        internal bool j() { return m_LabelProperties.EnableArrow; }
+        internal void SetLabelArrowShown(bool show) { m_LabelProperties.EnableArrow = show; }
+        internal bool IsLabelArrowShown() { return m_LabelProperties.EnableArrow; }
         /// <summary>the label is shown (context menu "Show Label")</summary>
-        internal bool i() { return m_LabelProperties.Enabled; }
+        internal bool IsLabelShown() { return m_LabelProperties.Enabled; }
         /// <summary>the label's ID line is shown (context menu "Show ID")</summary>
-        internal bool l() { return m_LabelProperties.ShowID; }
+        internal bool IsLabelIDShown() { return m_LabelProperties.ShowID; }
         /// <summary>the label's setting lines are shown (context menu "Show Setting")</summary>
-        internal bool k() { return m_LabelProperties.ShowSetting; }
+        internal bool IsLabelSettingShown() { return m_LabelProperties.ShowSetting; }
         /// <summary>the label's border (context menu "Show Border")</summary>
-        internal bool m() { return m_ShowLabelBorder; }
-        internal void k(bool show) { m_ShowLabelBorder = show; }
+        internal bool IsLabelBorderShown() { return m_ShowLabelBorder; }
+        internal void SetLabelBorderShown(bool show) { m_ShowLabelBorder = show; }
         /// <summary>the curve may be shown (relay curves that a residual relay hides)</summary>
-        internal bool g() { return m_Visible; }
+        internal bool MayBeShown() { return m_Visible; }
         [XmlIgnore]
         internal bool bsb
         {
@@ -78,7 +78,7 @@ namespace LorraTix
             set { m_Available = value; }
         }
         /// <summary>gives settings saved without extra values the extra values table</summary>
-        internal void n(CGraphElementProperties props)
+        internal void EnsureExtraValues(CGraphElementProperties props)
         {
             if (null == props.m_ExtraProps) props.m_ExtraProps = new Hashtable();
         }
@@ -89,7 +89,7 @@ namespace LorraTix
         /// <summary>the element's place in the drawing order of z-ordered curves; -1 until one is given</summary>
         public int m_ZOrder = -1;
         public int GetZOrder() { return m_ZOrder; }
-        internal void c(int zOrder) { m_ZOrder = zOrder; }
+        internal void SetZOrderValue(int zOrder) { m_ZOrder = zOrder; }
 
         #region flags that the device defaults set
         public bool m_ShowEquationInGraph = true;
@@ -170,10 +170,10 @@ namespace LorraTix
         #endregion
 
         #region children by slot
-        public void SetClearingRelayFaultArrowProperties(CGraphElementProperties arrow) { k(arrow); }
-        public void SetLabelElementProperties(CGraphElementProperties labels) { k(labels); }
-        public void SetRXELementProperties(CGraphElementProperties child) { k(child); }
-        public void ReplacePropertyData(CGraphElementProperties child) { k(child); }
+        public void SetClearingRelayFaultArrowProperties(CGraphElementProperties arrow) { ReplaceOrAddChild(arrow); }
+        public void SetLabelElementProperties(CGraphElementProperties labels) { ReplaceOrAddChild(labels); }
+        public void SetRXELementProperties(CGraphElementProperties child) { ReplaceOrAddChild(child); }
+        public void ReplacePropertyData(CGraphElementProperties child) { ReplaceOrAddChild(child); }
         public void SetChildProperties(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
         public void UpdatePropertyData(CGraphElementProperties child, int i) { SetPropertyAt(child, i); }
         /// <summary>the general settings of a universal relay, in their slot 17</summary>

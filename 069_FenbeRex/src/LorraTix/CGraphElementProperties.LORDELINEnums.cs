@@ -15,7 +15,7 @@ namespace LorraTix
     {
         /// <summary>A default child added to settings loaded from an older file counts as saved with
         /// them, so the upgrades for that file version apply to it too.</summary>
-        internal void f(CGraphElementProperties loaded) { m_Version = loaded.m_Version; }
+        internal void TakeLoadedVersion(CGraphElementProperties loaded) { m_Version = loaded.m_Version; }
 
         /// <summary>Sets up a fault-arrow label: shown state as Initialize, ground arrow for a line-to-ground fault.</summary>
         public void ApplyValues(bool shown, LORDELINEnums.LORDELINFaultTypeEnum faultType)

@@ -257,7 +257,7 @@ namespace LorraTix
     {
       m_Graph = graph;
       m_StaticCallbacks = m_Graph.apf;
-      callbackBridge = m_Graph.aW();
+      callbackBridge = m_Graph.CreateRevisionAccessController();
     }
 
     /// <summary>

@@ -222,13 +222,13 @@ namespace LorraTix
 		}
 
 		/// <summary>The first maintenance element, or null.</summary>
-		internal CGraphElement a()
+		internal CGraphElement FirstMaintenance()
 		{
 			return 0 < m_Maintenance.Count ? (CGraphElement)m_Maintenance[0] : null;
 		}
 
 		/// <summary>The second maintenance element, or null.</summary>
-		internal CGraphElement b()
+		internal CGraphElement SecondMaintenance()
 		{
 			return 1 < m_Maintenance.Count ? (CGraphElement)m_Maintenance[1] : null;
 		}

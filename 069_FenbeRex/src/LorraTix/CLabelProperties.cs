@@ -8,7 +8,7 @@ namespace LorraTix
         /// <summary>upgrades a label that still holds exactly the lines of previous to current; true when it changed</summary>
         internal bool a(string[] previous, string[] current) { return ReplaceFormats(previous, current); }
 
-        internal bool a(ICollection previous, ICollection current)
+        internal bool ReplaceFormatLists(ICollection previous, ICollection current)
         {
             string[] p = new string[previous.Count];
             string[] c = new string[current.Count];
@@ -18,10 +18,10 @@ namespace LorraTix
         }
 
         /// <summary>the label's ID text</summary>
-        internal string a() { return null == m_IDProperties ? string.Empty : m_IDProperties.GetLabelText(); }
+        internal string GetIDText() { return null == m_IDProperties ? string.Empty : m_IDProperties.GetLabelText(); }
 
         /// <summary>carries the font and position of other (the defaults) forward</summary>
-        internal void b(CLabelProperties other)
+        internal void TakeFontAndPosition(CLabelProperties other)
         {
             m_Font.AssignFontSettings(other.m_Font);
             m_BaseProperty.CopyLocationAndFlags(other.m_BaseProperty);

@@ -287,10 +287,10 @@ namespace LorraTix
                 }
                 if (10.9005f > Props.m_Version)
                 {
-                    bChanged = bChanged | Props.ely(0).j();
-                    Props.ely(0).h(false);
-                    bChanged = bChanged | Props.ely(1).j();
-                    Props.ely(1).h(false);
+                    bChanged = bChanged | Props.ely(0).IsLabelArrowShown();
+                    Props.ely(0).SetLabelArrowShown(false);
+                    bChanged = bChanged | Props.ely(1).IsLabelArrowShown();
+                    Props.ely(1).SetLabelArrowShown(false);
                 }
             }
         }
@@ -419,13 +419,13 @@ namespace LorraTix
                 // create device children
                 CGraphElementProperties ChildProps;
                 ChildProps = CLumpedLoadFLAMarker.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                s_DefaultProperty.k(ChildProps);
+                s_DefaultProperty.ReplaceOrAddChild(ChildProps);
                 // Added after the FLA marker so its position is child index 1.
                 ChildProps = CLumpedLoadLRCMarker.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                s_DefaultProperty.k(ChildProps);
+                s_DefaultProperty.ReplaceOrAddChild(ChildProps);
 
                 // initialize
-                s_DefaultProperty.c(false);
+                s_DefaultProperty.SetShowInTree(false);
                 s_DefaultProperty.m_UserAdjustable = false;
             }
             return s_DefaultProperty;
@@ -458,7 +458,7 @@ namespace LorraTix
         /// </summary>
         protected void UpdateVoltage()
         {
-            float kV = this.a();
+            float kV = this.GetBusPlotkV();
             if (AutoStarGraphMode && CMathLib.ValidLogFloat(AutoShiftkV))
             {
                 kV = AutoShiftkV;
@@ -477,7 +477,7 @@ namespace LorraTix
             {
                 pkV = kV * 1000;
             }
-            a(pkV);
+            SetVoltageVolts(pkV);
         }
 
         #endregion

@@ -52,8 +52,8 @@ namespace LorraTix
                 // Needs CLumpedLoad.DefaultColorsTable, which is only set by
                 // CLumpedLoad.GetProgrammedDefaultProperties.
                 s_DefaultProperty = new CGraphElementProperties(TypeName, DisplayName, CLumpedLoad.DefaultColorsTable, FullLoadAmpsLabel.AutoLocation(), FullLoadAmpsLabel.LayoutMode(), typeof(CLumpedLoadFLAMarker));
-                s_DefaultProperty.c(false);
-                s_DefaultProperty.h(false);
+                s_DefaultProperty.SetShowInTree(false);
+                s_DefaultProperty.SetLabelArrowShown(false);
             }
             return s_DefaultProperty;
         }

@@ -184,13 +184,13 @@ namespace LorraTix
 		/// <summary>The ground function's pickup in primary amps.</summary>
 		public virtual float PrimaryAmpsGround
 		{
-			get { return null == m_GroundElement ? UnknownValue : m_GroundElement.Instantaneous * c(); }
+			get { return null == m_GroundElement ? UnknownValue : m_GroundElement.Instantaneous * SettingsScale(); }
 		}
 
 		/// <summary>The jam function's pickup in primary amps.</summary>
 		public virtual float PrimaryAmpsJam
 		{
-			get { return null == m_JamElement ? UnknownValue : m_JamElement.Instantaneous * c(); }
+			get { return null == m_JamElement ? UnknownValue : m_JamElement.Instantaneous * SettingsScale(); }
 		}
 
 		/// <summary>The 49 pickup in amps: the thermal pickup in amps.</summary>

@@ -12,7 +12,7 @@ namespace LorraTix
 		/// The prefix of the function's host attributes: Jam, Ground (the overload ground
 		/// function) or Acceleration; other functions use their sub-function text.
 		/// </summary>
-		internal string f()
+		internal string HostAttributePrefix()
 		{
 			switch (cni)
 			{

@@ -60,8 +60,8 @@ using RenvaRex;
             // Values are copied between StartSettingValues and EndSettingValues so the whole copy
             // is handled as one batch of setting changes.
             base.StartSettingValues();
-            base.a(Other);
-            this.m_Relay50.a(Other.m_Relay50);
+            base.CopyRelaySettings(Other);
+            this.m_Relay50.CopyPickupSettings(Other.m_Relay50);
             base.EndSettingValues();
         }
 
@@ -275,7 +275,7 @@ using RenvaRex;
                     this.CalculateDataPoints(base.StdOffset, true);
                     if (flag)
                     {
-                        this.m_Relay50.NotifyOwnerPropertyValueChanged(this.f() + "TimeDelay", this.m_Relay50.Delay);
+                        this.m_Relay50.NotifyOwnerPropertyValueChanged(this.HostAttributePrefix() + "TimeDelay", this.m_Relay50.Delay);
                     }
                 }
                 base.RaisePropertyValueChangedEvent("Delay", this.m_Relay50.Delay);
@@ -296,13 +296,13 @@ using RenvaRex;
                 RelayParameterRange range = value as RelayParameterRange;
                 if (range != null)
                 {
-                    this.m_Relay50.b(new RelayParameterRange[] { range });
-                    this.m_Relay50.b(0);
+                    this.m_Relay50.AssignDelayRanges(new RelayParameterRange[] { range });
+                    this.m_Relay50.SelectDelayRange(0);
                 }
                 else
                 {
-                    ((CRelay50) this.m_Relay50).b((RelayParameterRange[]) null);
-                    this.m_Relay50.b(-1);
+                    ((CRelay50) this.m_Relay50).AssignDelayRanges((RelayParameterRange[]) null);
+                    this.m_Relay50.SelectDelayRange(-1);
                 }
             }
         }
@@ -777,14 +777,14 @@ using RenvaRex;
         protected static object GetInstantaneous(CGraphElement e)
         {
             CRelay50 relay = (CRelay50) e;
-            IRelaySettings settings = relay.a();
+            IRelaySettings settings = relay.GetOwnerSettings();
             return settings.Instantaneous;
         }
 
         protected static void SetInstantaneous(CGraphElement e, object Value)
         {
             CRelay50 relay = (CRelay50) e;
-            IRelaySettings settings = relay.a();
+            IRelaySettings settings = relay.GetOwnerSettings();
             settings.Instantaneous = (float) Value;
         }
 
@@ -805,14 +805,14 @@ using RenvaRex;
         protected static object GetDelay(CGraphElement e)
         {
             DelayCurveElement delayCurve = (DelayCurveElement) e;
-            IRelaySettings settings = delayCurve.a();
+            IRelaySettings settings = delayCurve.FindOwnerSettings();
             return settings.Delay;
         }
 
         protected static void SetDelay(CGraphElement e, object Value)
         {
             DelayCurveElement delayCurve = (DelayCurveElement) e;
-            IRelaySettings settings = delayCurve.a();
+            IRelaySettings settings = delayCurve.FindOwnerSettings();
             settings.Delay = (float) Value;
         }
 
@@ -842,7 +842,7 @@ using RenvaRex;
                     this.CalculateDataPoints(base.StdOffset, true);
                     if (flag)
                     {
-                        this.m_Relay50.NotifyOwnerPropertyValueChanged(this.f() + "Trip", this.m_Relay50.Instantaneous);
+                        this.m_Relay50.NotifyOwnerPropertyValueChanged(this.HostAttributePrefix() + "Trip", this.m_Relay50.Instantaneous);
                     }
                 }
                 base.RaisePropertyValueChangedEvent("Instantaneous", this.m_Relay50.Instantaneous);
@@ -941,7 +941,7 @@ using RenvaRex;
                 // which avoids resetting the active index to the same range.
                 if ((base.m_nActiveInstantaneousRange <= -1) || (this.InstantaneousRangeCollection[base.m_nActiveInstantaneousRange].DisplayName != value))
                 {
-                    int nActiveInstantaneousRange = this.m_Relay50.a(value);
+                    int nActiveInstantaneousRange = this.m_Relay50.IndexOfInstantaneousRange(value);
                     this.nActiveInstantaneousRange = nActiveInstantaneousRange;
                 }
             }
@@ -956,7 +956,7 @@ using RenvaRex;
         {
             get
             {
-                return this.m_Relay50.c();
+                return this.m_Relay50.IsDelayShown();
             }
             set
             {
@@ -1012,9 +1012,9 @@ using RenvaRex;
 
         public void SetValidInstantaneousRanges(ArrayList values)
         {
-            this.m_Relay50.a(this.eoy(values));
+            this.m_Relay50.AssignInstantaneousRanges(this.eoy(values));
             // The first range in the new list becomes active.
-            this.m_Relay50.a(0);
+            this.m_Relay50.SelectInstantaneousRange(0);
         }
 
         internal void StartSelectDelay()
@@ -1197,7 +1197,7 @@ using RenvaRex;
                 // The active instantaneous range's label multiplier is applied once on top of the
                 // base factor, so a multiplier of 2 with a base factor of 1 gives a scale factor
                 // of 2; with no active range the previous scale factor is kept.
-                float scaleFactor = base.c() * this.a(instantaneousRange.GetLabel());
+                float scaleFactor = base.SettingsScale() * this.a(instantaneousRange.GetLabel());
                 this.m_Relay50.ScaleFactor = scaleFactor;
             }
         }
@@ -1241,7 +1241,7 @@ using RenvaRex;
 
         internal bool ZeroDelay()
         {
-            return (PresentAndEnabled(this.m_Relay50) && this.m_Relay50.d());
+            return (PresentAndEnabled(this.m_Relay50) && this.m_Relay50.IsDelayZero());
         }
 
         internal override int nTrySize

@@ -6,7 +6,7 @@ namespace LorraTix
 		/// The amps a range multiplier rests on: the 51 pickup, the 49 pickup or the full load
 		/// amps; -1 when the relay has none of it (or for another base).
 		/// </summary>
-		internal float a(RelayBaseEnum Base)
+		internal float RangeBaseAmps(RelayBaseEnum Base)
 		{
 			switch (Base)
 			{

@@ -451,7 +451,7 @@ namespace LorraTix
         internal override bool ApplyOLElementData(FenbeRex.IOneLineHost StarOwner)
         {
             bool bResult = true;
-            float f51Pickup = this.a(RelayBaseEnum.x51Pickup);
+            float f51Pickup = this.RangeBaseAmps(RelayBaseEnum.x51Pickup);
             if (AvailableAndEnabled(m_Relay51))
             {
                 bResult &= m_Relay51.ApplyOLElementData(StarOwner);
@@ -514,7 +514,7 @@ namespace LorraTix
             {
                 if (0.5f > m_Properties.m_LabelProperties.m_Version)
                 {
-                    string IDFormat = m_Properties.m_LabelProperties.a();
+                    string IDFormat = m_Properties.m_LabelProperties.GetIDText();
                     if (null == IDFormat || Name.StartsWith(IDFormat))
                     {
                         m_Properties.m_LabelProperties.SetIDFormatText(FenbeRex.RelayLabelFormats.csm);
@@ -524,19 +524,19 @@ namespace LorraTix
                 {
                     CGraphElementProperties SubProperties
                         = s_DefaultProperty.ely(s_Relay51Index).Clone() as CGraphElementProperties;
-                    SubProperties.c(m_Properties);
+                    SubProperties.TakeParentLineAndFill(m_Properties);
                     m_Properties.a(SubProperties, s_Relay51Index);
                     if (null != m_Relay51)
                         m_Relay51.Properties = SubProperties;
 
                     SubProperties = s_DefaultProperty.ely(s_Relay50Index).Clone() as CGraphElementProperties;
-                    SubProperties.c(m_Properties);
+                    SubProperties.TakeParentLineAndFill(m_Properties);
                     m_Properties.a(SubProperties, s_Relay50Index);
                     if (null != m_Relay50)
                         m_Relay50.Properties = SubProperties;
 
                     SubProperties = s_DefaultProperty.ely(s_RelaySTIndex).Clone() as CGraphElementProperties;
-                    SubProperties.c(m_Properties);
+                    SubProperties.TakeParentLineAndFill(m_Properties);
                     m_Properties.a(SubProperties, s_RelaySTIndex);
                     if (null != m_RelayST)
                         m_RelayST.Properties = SubProperties;
@@ -825,7 +825,7 @@ namespace LorraTix
             CGraphElementProperties Defaults = null;
             if (null != Graph && !String.IsNullOrEmpty(Graph.GetGraphPropertiesLoadKey()))
             {
-                Defaults = FenbeRex.RelayElement.a(Graph.GetSavedGraphProperties(), VeryTop);
+                Defaults = FenbeRex.RelayElement.SavedTopDefaults(Graph.GetSavedGraphProperties(), VeryTop);
             }
             if (null == Defaults)
             {
@@ -971,7 +971,7 @@ namespace LorraTix
             get
             {
                 float fAmps = -1.0f;
-                if (AvailableAndEnabled(m_Relay50) && null != m_Relay50.a())
+                if (AvailableAndEnabled(m_Relay50) && null != m_Relay50.GetOwnerSettings())
                     fAmps = m_Relay50.PrimaryAmps;
                 return fAmps;
             }
@@ -1136,7 +1136,7 @@ namespace LorraTix
         /// </summary>
         internal float GetRelayRCPrimarykV(float VRCPickup)
         {
-            float fkV = this.a(VRCPickup);
+            float fkV = this.SetVRCPickupOrZero(VRCPickup);
             switch (m_VRCUnits)
             {
                 case VRCUnitsEnum.Volts:
@@ -1244,12 +1244,12 @@ namespace LorraTix
             if (null == Other)
                 return;
             StartSettingValues();
-            this.a((FenbeRex.RelayElement)Other);
+            this.CopyRelaySettings((FenbeRex.RelayElement)Other);
             if (null != Other.m_Relay51VR)
-                m_Relay51VR.a(Other.m_Relay51VR);
-            m_Relay50.a(Other.m_Relay50);
+                m_Relay51VR.CopyCurve51Settings(Other.m_Relay51VR);
+            m_Relay50.CopyPickupSettings(Other.m_Relay50);
             if (null != Other.m_RelayST)
-                m_RelayST.a(Other.m_RelayST);
+                m_RelayST.CopyCurve51Settings(Other.m_RelayST);
             m_Relay51.Copy((CGraphElement)Other.m_Relay51);
             m_Show51Volt = Other.m_Show51Volt;
             m_CurveName = Other.m_CurveName;
@@ -1602,7 +1602,7 @@ namespace LorraTix
             if (BlockTocByIoc)
                 TestBlockTocRange(XValue, ref bBlockToc);
             float fyMax = base.GetMinYValue(XValue, ref Modifier, ref Condition);
-            if (null != m_Relay50 && m_Relay50.c())
+            if (null != m_Relay50 && m_Relay50.IsDelayShown())
             {
                 string DelayModifier = String.Empty;
                 float fxLimited = GetLimitedXValue(XValue, ref DelayModifier);
@@ -1765,7 +1765,7 @@ namespace LorraTix
         {
             get
             {
-                return PresentAndEnabled(Relay50DelayPoints) && Relay50DelayPoints.a();
+                return PresentAndEnabled(Relay50DelayPoints) && Relay50DelayPoints.HasBandToFill();
             }
         }
 
@@ -1775,10 +1775,10 @@ namespace LorraTix
             set
             {
                 m_Label = value;
-                FenbeRex.RelayElement.a(m_Relay51, value);
-                FenbeRex.RelayElement.a(m_Relay50, value);
-                FenbeRex.RelayElement.a(m_RelayST, value);
-                FenbeRex.RelayElement.a(m_Relay51VR, value);
+                FenbeRex.RelayElement.JoinSubElementLabel(m_Relay51, value);
+                FenbeRex.RelayElement.JoinSubElementLabel(m_Relay50, value);
+                FenbeRex.RelayElement.JoinSubElementLabel(m_RelayST, value);
+                FenbeRex.RelayElement.JoinSubElementLabel(m_Relay51VR, value);
             }
         }
 
@@ -1856,8 +1856,8 @@ namespace LorraTix
 					if(null != m_Relay50 
                         && m_Relay50.ActiveInstantaneousRange != value )
 					{
-						int n = m_Relay50.a(value);
-                        m_Relay50.a(n);
+						int n = m_Relay50.IndexOfInstantaneousRange(value);
+                        m_Relay50.SelectInstantaneousRange(n);
 					}
 				}
 				else
@@ -1865,7 +1865,7 @@ namespace LorraTix
 					if(null != m_RelayST
                         && m_RelayST.ActivePickupRange != value )
 					{
-						int n = m_RelayST.a(value);
+						int n = m_RelayST.IndexOfPickupRange(value);
                         m_RelayST.nActivePickupRange = n;
 					}
 				}
@@ -1901,7 +1901,7 @@ namespace LorraTix
 					if(null != m_Relay50
                         && m_Relay50.nActiveInstantaneousRange != value)
 					{
-						m_Relay50.a(value);
+						m_Relay50.SelectInstantaneousRange(value);
                         eChanged = m_Relay50;
                         if (this.AllowLabelUpdate())
                         {
@@ -1961,8 +1961,8 @@ namespace LorraTix
                     if (null != m_Relay50 
                         && m_Relay50.ActiveDelayRange != value)
                     {
-                        int n = m_Relay50.b(value);
-                        m_Relay50.b(n);
+                        int n = m_Relay50.IndexOfDelayRange(value);
+                        m_Relay50.SelectDelayRange(n);
                     }
                 }
             }
@@ -1986,7 +1986,7 @@ namespace LorraTix
                     if (null != m_Relay50
                          && Relay50.nActiveDelayRange != value)
                     {
-                        Relay50.b(value);
+                        Relay50.SelectDelayRange(value);
                     }
                 }
             }
@@ -2250,18 +2250,18 @@ namespace LorraTix
         internal override void GetSettingsElements(System.Collections.ArrayList List)
 		{
             // Excel reports skip levels that have no CT ratio at all.
-            if(Graph.m() == CalculationMode.ExcelReport
+            if(Graph.CurrentCalculationMode() == CalculationMode.ExcelReport
                 && 0.0F == CTPrimary && 0.0F == CTSecondary)
             {
                 return;
             }
 			if(AvailableAndEnabledFlag())
 			{
-                if(this.ShowInstantaneous || m_Relay51.d())
+                if(this.ShowInstantaneous || m_Relay51.IsCurveShown())
                     List.Add(this);
                 if(ShowShortTime)
                     List.Add(RelayST);
-                if(m_Show51Volt && m_Relay51.d())
+                if(m_Show51Volt && m_Relay51.IsCurveShown())
                 {
 					if(this.m_Show51VR)
 					    List.Add(this.Relay51VR);
@@ -2308,13 +2308,13 @@ namespace LorraTix
         {
             get
             {
-                return ( null != m_RelayST ) && m_RelayST.d();
+                return ( null != m_RelayST ) && m_RelayST.IsCurveShown();
             }
             // The short-time element can be shown only while the instantaneous type is Shorttime,
             // so it and the 50 element are never shown together through this path.
             set
             {
-				m_RelayST.a(
+				m_RelayST.SetShowCurve(
 					value
 					&& (InstantaneousTypeEnum.Shorttime == m_InstantaneousType));
             }
@@ -2345,7 +2345,7 @@ namespace LorraTix
 		internal override float GetMinYValue(float XValue)
 		{
             if ( null != m_Relay50
-                && m_Relay50.c()
+                && m_Relay50.IsDelayShown()
                 && CMathLib.FloatLE(m_Relay50.LocalScaledCurrentValue, XValue) )
             {
                 // check if minimum value collides with 50 delay
@@ -2407,12 +2407,12 @@ namespace LorraTix
             get
             {
                 return ((null != m_Relay51)
-					&& m_Relay51.d());
+					&& m_Relay51.IsCurveShown());
             }
             set
             {
                 CGraphElement Top = this.Top;
-                m_Relay51.a(value);
+                m_Relay51.SetShowCurve(value);
                 // telling the graph element collection
                 // that the ranges within this graph element changed.
 				if (Top is CCompositeRelay)
@@ -2656,7 +2656,7 @@ namespace LorraTix
                             String.Format("{0}51PkupRange{1}",
                                 FaultPrefix,
                                 (m_Index+1)),
-                            m_Relay51.a(value));
+                            m_Relay51.PickupRangeNameAt(value));
                     }
                     if (this.AllowLabelUpdate())
                     {
@@ -2699,7 +2699,7 @@ namespace LorraTix
                                 (m_Index+1)),
                             value);
                     }
-                    int n = m_Relay51.a(value);
+                    int n = m_Relay51.IndexOfPickupRange(value);
                     nActivePickupRange = n;
                 }
             }
@@ -2763,13 +2763,13 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// A test time is given only for multiples at or above c() of the 51 element, and only when
+        /// A test time is given only for multiples at or above GetMinimumMultiple() of the 51 element, and only when
         /// the curve yields a valid time there. Otherwise the string is empty.
         /// </summary>
         internal virtual string Get51TestPoint(float Multiples)
         {
             if (null != m_Relay51
-                && CMathLib.FloatGE(Multiples, m_Relay51.c()))
+                && CMathLib.FloatGE(Multiples, m_Relay51.GetMinimumMultiple()))
             {
                 float fxValue = m_Relay51.NominalToAxis(Multiples);
                 float fyValue = m_Relay51.GetYValue(fxValue);
@@ -2835,7 +2835,7 @@ namespace LorraTix
                 float fMultiples = 3.0f;
                 float fyValue = CGraphElement.UnknownValue;
                 if (null != m_Relay51
-                    && CMathLib.FloatGE(fMultiples, m_Relay51.c()))
+                    && CMathLib.FloatGE(fMultiples, m_Relay51.GetMinimumMultiple()))
                 {
                     float fxValue = m_Relay51.NominalToAxis(fMultiples);
                     fyValue = m_Relay51.GetYValue(fxValue);
@@ -2875,16 +2875,16 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay51)
-                    return m_Relay51.a();
+                    return m_Relay51.GetTimeDialRange();
                 return null;
             }
             set
             {
                 if (null != m_Relay51)
                 {
-                    m_Relay51.a(value);
+                    m_Relay51.SetTimeDialRange(value);
                     if (null != m_Relay51VR)
-                        m_Relay51VR.a(value);
+                        m_Relay51VR.SetTimeDialRange(value);
                 }
             }
         }
@@ -2895,9 +2895,9 @@ namespace LorraTix
             get
             {
                 if (null != m_Relay51
-                    && null != m_Relay51.a())
+                    && null != m_Relay51.GetTimeDialRange())
                 {
-                    return m_Relay51.a().DisplayName;
+                    return m_Relay51.GetTimeDialRange().DisplayName;
                 }
                 return String.Empty;
             }
@@ -2908,13 +2908,13 @@ namespace LorraTix
             get
             {
                 if (null != m_RelayST)
-                    return m_RelayST.a();
+                    return m_RelayST.GetTimeDialRange();
                 return null;
             }
             set
             {
                 if (null != m_RelayST)
-                    m_RelayST.a(value);
+                    m_RelayST.SetTimeDialRange(value);
             }
         }
 
@@ -2924,9 +2924,9 @@ namespace LorraTix
             get
             {
                 if (null != m_RelayST
-                    && null != m_RelayST.a())
+                    && null != m_RelayST.GetTimeDialRange())
                 {
-                    return m_RelayST.a().DisplayName;
+                    return m_RelayST.GetTimeDialRange().DisplayName;
                 }
                 return String.Empty;
             }
@@ -2942,10 +2942,10 @@ namespace LorraTix
 			if (null != m_Relay51)
 			{
 			    FenbeRex.RelayParameterRange[] PickupRanges = eoy( values );
-				m_Relay51.a(PickupRanges );
+				m_Relay51.AssignPickupRanges(PickupRanges );
 				if (null != m_Relay51VR)
 				{
-					m_Relay51VR.a(PickupRanges);
+					m_Relay51VR.AssignPickupRanges(PickupRanges);
 				}
 				nActivePickupRange = 0;
 			}
@@ -3025,7 +3025,7 @@ namespace LorraTix
                 FenbeRex.ValueFormatter TOwner = Owner;
                 if(null != TOwner
                     && (! TOwner.l())
-                    && (null != TOwner.ah()))
+                    && (null != TOwner.CurrentGraphProperties()))
                 {
                     if (null == m_Relay51.Equation)
                     {
@@ -3037,7 +3037,7 @@ namespace LorraTix
                             return false;
                         }
                     }
-                    return (TOwner.ah().m_ExtrapolateRelayCurve);
+                    return (TOwner.CurrentGraphProperties().m_ExtrapolateRelayCurve);
                 }
                 return false;
             }
@@ -3049,9 +3049,9 @@ namespace LorraTix
             {
                 FenbeRex.ValueFormatter TOwner = Owner;
                 if(ExtrapolateCurve
-                    && TOwner.ah().m_ConnectRelayDefiniteCurve)
+                    && TOwner.CurrentGraphProperties().m_ConnectRelayDefiniteCurve)
                 {
-                    if( TOwner.ah().m_ExtrapolateDefiniteDotted )
+                    if( TOwner.CurrentGraphProperties().m_ExtrapolateDefiniteDotted )
                     {
                         FenbeRex.RelayElement Top
                             = (this.Top as FenbeRex.RelayElement);
@@ -3073,7 +3073,7 @@ namespace LorraTix
             {
                 FenbeRex.ValueFormatter TOwner = Owner;
                 return ExtrapolateCurve
-                    && TOwner.ah().m_ExtrapolateRelayInverseCurve;
+                    && TOwner.CurrentGraphProperties().m_ExtrapolateRelayInverseCurve;
             }
         }
 
@@ -3109,8 +3109,8 @@ namespace LorraTix
                 {
 				    DelayRanges = eoy( values );
                 }
-				m_Relay50.b( DelayRanges );
-				m_Relay50.b(0);
+				m_Relay50.AssignDelayRanges( DelayRanges );
+				m_Relay50.SelectDelayRange(0);
 			}
 		}
 
@@ -3132,8 +3132,8 @@ namespace LorraTix
                 {
 			        PickupRanges = eoy( values );
                 }
-			    m_Relay50.a(PickupRanges );
-				m_Relay50.a(0);
+			    m_Relay50.AssignInstantaneousRanges(PickupRanges );
+				m_Relay50.SelectInstantaneousRange(0);
 			}
 		}
 
@@ -3145,7 +3145,7 @@ namespace LorraTix
 		{
 			if (null != m_RelayST)
 			{
-				m_RelayST.a( eoy( values ));
+				m_RelayST.AssignPickupRanges( eoy( values ));
 				m_RelayST.nActivePickupRange = 0;
 			}
 		}
@@ -3427,7 +3427,7 @@ namespace LorraTix
 		{
 			get
 			{
-                return ( ShowInstantaneous && m_Relay50.c() );
+                return ( ShowInstantaneous && m_Relay50.IsDelayShown() );
 			}
 			set
 			{
@@ -3678,7 +3678,7 @@ namespace LorraTix
             if (URSubFunctionEnum.NegativeSequence == SubFunction
                 || URSubFunctionEnum.Jam == SubFunction)
             {
-                m_Properties.e(false);
+                m_Properties.SetVisibleFlag(false);
                 m_Properties.Initialize(false);
                 return;
             }
@@ -3737,7 +3737,7 @@ namespace LorraTix
                 FenbeRex.ExtrapolateRelayInverseCurve ez = e as FenbeRex.ExtrapolateRelayInverseCurve;
                 if( null == ez )
                     return -1.0f;
-                RangedElement = ez.a();
+                RangedElement = ez.GetDrawnSettings();
             }
 		    if (null != RangedElement)
             {
@@ -3759,7 +3759,7 @@ namespace LorraTix
             {
                 FenbeRex.ExtrapolateRelayInverseCurve ez = (FenbeRex.ExtrapolateRelayInverseCurve)e;
                 if( null != ez )
-                    RangedElement = ez.a();
+                    RangedElement = ez.GetDrawnSettings();
             }
 		    if (null != RangedElement)
 			{
@@ -3788,7 +3788,7 @@ namespace LorraTix
 				{
 					if( ptClick.IsEmpty )
 					{
-						ptAnchor = e51.b( 1 );
+						ptAnchor = e51.SizeHandleCentre( 1 );
 						if( ptAnchor.IsEmpty )
 						{
 							ptAnchor = e51.CalculateSizeHandleLocation();
@@ -3835,7 +3835,7 @@ namespace LorraTix
             Point ptAnchor;
             if( ptClick.IsEmpty )
             {
-                ptAnchor = e51.b( 0 );
+                ptAnchor = e51.SizeHandleCentre( 0 );
                 if( ptAnchor.IsEmpty )
                 {
                     ptAnchor = e51.CalculateSizeHandleLocation();
@@ -3860,14 +3860,14 @@ namespace LorraTix
         static protected object GetInstantaneous( CGraphElement e )
         {
             CRelay50 e50 = ( CRelay50 )e;
-            FenbeRex.IRelaySettings Primary = e50.a();
+            FenbeRex.IRelaySettings Primary = e50.GetOwnerSettings();
 		    return Primary.Instantaneous;
         }
 
         static protected void SetInstantaneous( CGraphElement e, object Value )
         {
             CRelay50 e50 = ( CRelay50 )e;
-            FenbeRex.IRelaySettings Primary = e50.a();
+            FenbeRex.IRelaySettings Primary = e50.GetOwnerSettings();
 		    Primary.Instantaneous = (float)Value;
         }
 
@@ -3896,7 +3896,7 @@ namespace LorraTix
             {
                 FenbeRex.ExtrapolateRelayInverseCurve ez = (FenbeRex.ExtrapolateRelayInverseCurve)e;
                 if( null != ez )
-                    RangedElement = ez.a();
+                    RangedElement = ez.GetDrawnSettings();
             }
 		    if (null != RangedElement)
             {
@@ -3916,7 +3916,7 @@ namespace LorraTix
                 FenbeRex.ExtrapolateRelayInverseCurve ez = e as FenbeRex.ExtrapolateRelayInverseCurve;
                 if( null == ez )
                     return -1.0f;
-                RangedElement = ez.a();
+                RangedElement = ez.GetDrawnSettings();
             }
 		    if (null != RangedElement)
             {
@@ -3929,14 +3929,14 @@ namespace LorraTix
         static protected object GetDelay( CGraphElement e )
         {
             FenbeRex.DelayCurveElement e50d = ( FenbeRex.DelayCurveElement )e;
-            FenbeRex.IRelaySettings Primary = e50d.a();
+            FenbeRex.IRelaySettings Primary = e50d.FindOwnerSettings();
 		    return Primary.Delay;
         }
 
         static protected void SetDelay( CGraphElement e, object Value )
         {
             FenbeRex.DelayCurveElement e50d = ( FenbeRex.DelayCurveElement )e;
-            FenbeRex.IRelaySettings Primary = e50d.a();
+            FenbeRex.IRelaySettings Primary = e50d.FindOwnerSettings();
 		    Primary.Delay = (float)Value;
         }
 
@@ -4144,7 +4144,7 @@ namespace LorraTix
                     return false;
                 }
 				return ((base.Enabled)
-					&& ((ShowInstantaneous) || (true == m_Relay51.d()) || (ShowShortTime)));
+					&& ((ShowInstantaneous) || (true == m_Relay51.IsCurveShown()) || (ShowShortTime)));
 			}
 			set
 			{
@@ -4238,15 +4238,15 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// This builds the relay test curve points, with X divided by c() when that is a valid log
-        /// value. For example, with c() = 2 a point at X 600 is exported at X 300.
+        /// This builds the relay test curve points, with X divided by SettingsScale() when that is a valid log
+        /// value. For example, with SettingsScale() = 2 a point at X 600 is exported at X 300.
         /// </summary>
         internal System.Drawing.PointF[] GetARTTSPoints()
         {
             float scalingFactor = 1.0f;
-            if (CMathLib.ValidLogFloat(c()))
+            if (CMathLib.ValidLogFloat(SettingsScale()))
             {
-                scalingFactor = 1.0f / c();
+                scalingFactor = 1.0f / SettingsScale();
             }
             System.Collections.ArrayList points = new System.Collections.ArrayList();
             if (ShowIntegratedCurve
@@ -4496,7 +4496,7 @@ namespace LorraTix
 		{
 			if (	(null != Relay50DelayPoints)
 				&& Relay50DelayPoints.Enabled
-				&& Relay50DelayPoints.a())
+				&& Relay50DelayPoints.HasBandToFill())
 			{
 				Relay50DelayPoints.OnPaintFill(ptGridOffset, fillG);
 			}
@@ -4620,7 +4620,7 @@ namespace LorraTix
 				    && null != ParentRelay
 				    && ParentRelay.IsLevelActive(m_Index))
                 {
-                    if( false == MergeElement.o() )
+                    if( false == MergeElement.IsGroundSubFunction() )
                     {
                         if( m_Enabled )
                         {
@@ -4628,11 +4628,11 @@ namespace LorraTix
                                 = DefaultProperties();
                             CGraphElementProperties PropertyOwner
                                 = MergeElement.Properties;
-				            if (false == m_Properties.f()
-					            && m_Properties.e())
+				            if (false == m_Properties.GetPhaseVisibleFlag()
+					            && m_Properties.GetVisibleFlag())
 					        {
                                 if(null == PropertyDefaults
-                                    || PropertyDefaults.m_PhaseVisible != m_Properties.f())
+                                    || PropertyDefaults.m_PhaseVisible != m_Properties.GetPhaseVisibleFlag())
                                 {
                                     if(null == PropertyOwner
                                         || PropertyOwner.m_PhaseVisible)
@@ -4645,9 +4645,9 @@ namespace LorraTix
                                     }
                                 }
                             }
-                            if (false == m_Properties.d()
+                            if (false == m_Properties.GetGroundVisibleFlag()
                                 && (null == PropertyDefaults
-                                    || PropertyDefaults.m_GroundVisible != m_Properties.d()))
+                                    || PropertyDefaults.m_GroundVisible != m_Properties.GetGroundVisibleFlag()))
                             {
                                 if (null == PropertyOwner
                                     || PropertyOwner.m_GroundVisible)
@@ -4665,7 +4665,7 @@ namespace LorraTix
                             base.LogInvisibleCurves();
                         }
                     }
-                    else if (m_Properties.g())
+                    else if (m_Properties.MayBeShown())
 					{
                         if(false == ParentRelay.Residual)
                         {
@@ -4673,9 +4673,9 @@ namespace LorraTix
                                 = DefaultProperties();
                             CGraphElementProperties PropertyOwner
                                 = MergeElement.Properties;
-				            if (false == m_Properties.d()
+				            if (false == m_Properties.GetGroundVisibleFlag()
 					            && (null == PropertyDefaults
-                                    || PropertyDefaults.m_PhaseVisible != m_Properties.d()))
+                                    || PropertyDefaults.m_PhaseVisible != m_Properties.GetGroundVisibleFlag()))
 					        {
                                 if (null == PropertyOwner
                                     || PropertyOwner.m_PhaseVisible)
@@ -4713,7 +4713,7 @@ namespace LorraTix
                 if(null != m_Relay50
 					&& m_Relay50.m_Available 
 					&& m_Relay50.m_Enabled
-					&& ( null != m_Relay50.a() ) )
+					&& ( null != m_Relay50.GetOwnerSettings() ) )
 				{
 					m_Relay50.LogInvisibleCurves();
 				}
@@ -4946,9 +4946,9 @@ namespace LorraTix
                     Changed = Changed | FenbeRex.RelayLabelFormats.a( Props.m_LabelProperties );
                 }
                 CGraphElementProperties TheRelayProperties = Props.ely ( s_Relay51Index );
-                CRelay51.a( TheRelayProperties, ref Changed  );
+                CRelay51.Upgrade51LabelLines( TheRelayProperties, ref Changed  );
                 CGraphElementProperties The50Properties = Props.ely ( s_Relay50Index );
-                CRelay50.a( The50Properties, ref Changed  );
+                CRelay50.Upgrade50LabelLines( The50Properties, ref Changed  );
 
                 CGraphElementProperties TheSTProperties = Props.ely ( s_RelaySTIndex );
                 CRelay51ST.UpdateDefaultProperty( TheSTProperties, ref Changed  );
@@ -4958,9 +4958,9 @@ namespace LorraTix
                 if ( 5.02f > Props.m_Version )
                 {
                     Changed = true;
-                    TheRelayProperties.c( Props );
-                    The50Properties.c( Props );
-                    TheSTProperties.c( Props );
+                    TheRelayProperties.TakeParentLineAndFill( Props );
+                    The50Properties.TakeParentLineAndFill( Props );
+                    TheSTProperties.TakeParentLineAndFill( Props );
                 }
 
                 if ( 7.08014f > Props.m_Version)
@@ -5043,7 +5043,7 @@ namespace LorraTix
                     FenbeRex.RelayLabel ThisLabel = m_Label as FenbeRex.RelayLabel;
                     if (null != ThisLabel)
                     {
-                        ThisLabel.a(ThisTop.j(),AutoShiftValid || UseAutoStarThroughFaultAmps);
+                        ThisLabel.SetIntegratedAndAutoShiftTags(ThisTop.j(),AutoShiftValid || UseAutoStarThroughFaultAmps);
                     }
                 }
                 m_Label.SetTagStatus("DirectionString", Relay67);
@@ -5067,7 +5067,7 @@ namespace LorraTix
         }
 
 		/// <summary>
-		/// Each scale factor is c() times two factors looked up from the active range label. The
+		/// Each scale factor is SettingsScale() times two factors looked up from the active range label. The
 		/// 51, short-time and 50 factors are each updated only when a range is selected.
 		/// </summary>
 		public override void UpdateMultipliers()
@@ -5077,7 +5077,7 @@ namespace LorraTix
 			if (null != pkRange)
 			{
 				// the OCR Sizing handlers should be using content from this sublevel
-				fRatioPickup = c()
+				fRatioPickup = SettingsScale()
                     * RangeLabelMultiplier( pkRange.GetLabel() )
                     *  RangeLabelMultiplier( pkRange.GetLabel() ) ;
                 ScaleFactor = fRatioPickup;
@@ -5087,7 +5087,7 @@ namespace LorraTix
 			if (null != stRange)
 			{
                 RelayST.ScaleFactor
-                    = c()
+                    = SettingsScale()
                     * RangeLabelMultiplier( stRange.GetLabel() )
                     * RangeLabelMultiplier( stRange.GetLabel() );
 				RelayST.UpdateMultipliers( m_CurrentMultiplier );
@@ -5097,7 +5097,7 @@ namespace LorraTix
 			if (null != Instantaneous)
 			{
 				// the OCR Sizing handlers should be using content from this sublevel
-                Relay50.ScaleFactor = c()
+                Relay50.ScaleFactor = SettingsScale()
                     * RangeLabelMultiplier( Instantaneous.GetLabel() )
                     * RangeLabelMultiplier( Instantaneous.GetLabel() );
 			}
@@ -5218,7 +5218,7 @@ namespace LorraTix
                 m_VOperatingkV = value;
                 if (AvailableAndEnabled(m_Relay51VR))
                 {
-                    m_Relay51VR.a( value );
+                    m_Relay51VR.ApplyOperatingkV( value );
                 }
             }
         }
@@ -5255,7 +5255,7 @@ namespace LorraTix
         {
 		    return PresentAndEnabled( m_Relay50 )
 				    && ( ! m_Relay50.ShowDelayPoints )
-				    && ( m_Relay50.d() );
+				    && ( m_Relay50.IsDelayZero() );
         }
 
     #region Overridden methods to handle overrides.
@@ -5277,7 +5277,7 @@ namespace LorraTix
                 FenbeRex.RelayLabel ThisLabel = m_Label as FenbeRex.RelayLabel;
                 if (null != ThisLabel)
                 {
-                    ThisLabel.a(false,AutoShiftValid);
+                    ThisLabel.SetIntegratedAndAutoShiftTags(false,AutoShiftValid);
                 }
 			}
 			return false;
@@ -5295,7 +5295,7 @@ namespace LorraTix
                 FenbeRex.RelayLabel ThisLabel = m_Label as FenbeRex.RelayLabel;
                 if (null != ThisLabel)
                 {
-                    ThisLabel.a(Top.j(),AutoShiftValid);
+                    ThisLabel.SetIntegratedAndAutoShiftTags(Top.j(),AutoShiftValid);
                 }
 			}
         }

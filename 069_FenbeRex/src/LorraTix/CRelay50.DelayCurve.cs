@@ -58,7 +58,7 @@ namespace LorraTix
 		}
 
 		/// <summary>Takes the settings of another 50 pickup.</summary>
-		internal void a(CRelay50 Other)
+		internal void CopyPickupSettings(CRelay50 Other)
 		{
 			Copy(Other);
 			m_Instantaneous = Other.m_Instantaneous;

@@ -43,7 +43,7 @@ namespace LorraTix
 			if (null == points)
 				return null;
 			RelayElement relay = m_ParentRelay;
-			float ratio = null == relay ? 1.0f : relay.c();
+			float ratio = null == relay ? 1.0f : relay.SettingsScale();
 			return CMathLib.ValidLogFloat(ratio) ? CMathLib.ScaleX(points, 1.0f / ratio) : points;
 		}
 	}

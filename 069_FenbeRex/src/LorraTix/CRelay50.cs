@@ -36,7 +36,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The settings of the relay this pickup belongs to.</summary>
-		internal IRelaySettings a()
+		internal IRelaySettings GetOwnerSettings()
 		{
 			return m_Settings;
 		}
@@ -131,13 +131,13 @@ namespace LorraTix
 		}
 
 		/// <summary>The delay is shown: it is available and non-zero.</summary>
-		internal bool c()
+		internal bool IsDelayShown()
 		{
-			return m_DelayAvailable && !d();
+			return m_DelayAvailable && !IsDelayZero();
 		}
 
 		/// <summary>The delay is zero.</summary>
-		internal bool d()
+		internal bool IsDelayZero()
 		{
 			return CMathLib.FloatEqual(0f, m_Delay);
 		}
@@ -203,39 +203,39 @@ namespace LorraTix
 		protected int m_nActiveDelayRange = -1;
 
 		/// <summary>Sets the instantaneous pickup ranges the library gives.</summary>
-		internal void a(RelayParameterRange[] Ranges)
+		internal void AssignInstantaneousRanges(RelayParameterRange[] Ranges)
 		{
 			m_InstantaneousRanges = Ranges;
 			m_nActiveInstantaneousRange = -1;
 		}
 
 		/// <summary>Sets the delay ranges the library gives.</summary>
-		internal void b(RelayParameterRange[] Ranges)
+		internal void AssignDelayRanges(RelayParameterRange[] Ranges)
 		{
 			m_DelayRanges = Ranges;
 			m_nActiveDelayRange = -1;
 		}
 
 		/// <summary>The index of the instantaneous range with this name; -1 when there is none.</summary>
-		internal int a(string RangeName)
+		internal int IndexOfInstantaneousRange(string RangeName)
 		{
 			return IndexOfRange(m_InstantaneousRanges, RangeName);
 		}
 
 		/// <summary>Makes the instantaneous range at Index the active one (-1 for none).</summary>
-		internal void a(int Index)
+		internal void SelectInstantaneousRange(int Index)
 		{
 			m_nActiveInstantaneousRange = ValidIndex(m_InstantaneousRanges, Index);
 		}
 
 		/// <summary>The index of the delay range with this name; -1 when there is none.</summary>
-		internal int b(string RangeName)
+		internal int IndexOfDelayRange(string RangeName)
 		{
 			return IndexOfRange(m_DelayRanges, RangeName);
 		}
 
 		/// <summary>Makes the delay range at Index the active one (-1 for none).</summary>
-		internal void b(int Index)
+		internal void SelectDelayRange(int Index)
 		{
 			m_nActiveDelayRange = ValidIndex(m_DelayRanges, Index);
 		}

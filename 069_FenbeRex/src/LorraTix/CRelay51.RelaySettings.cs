@@ -27,7 +27,7 @@ namespace LorraTix
 		/// <summary>The name of the active pickup range; empty when none is active.</summary>
 		internal string ActivePickupRange
 		{
-			get { return a(m_nActivePickupRange); }
+			get { return PickupRangeNameAt(m_nActivePickupRange); }
 		}
 
 		/// <summary>The current units of the curve's equation; Unknown when it gives none.</summary>
@@ -40,7 +40,7 @@ namespace LorraTix
 		/// <summary>Sets the pickup ranges; the first becomes the active one.</summary>
 		internal void SetValidPickupRanges(RelayParameterRange[] Values)
 		{
-			a(Values);
+			AssignPickupRanges(Values);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace LorraTix
 		/// The centre of the size handle at Index as it stands on the graph; empty when the curve
 		/// has no such handle or it is not placed (the callers then fall back to the computed spot).
 		/// </summary>
-		internal Point b(int Index)
+		internal Point SizeHandleCentre(int Index)
 		{
 			if (null == m_SizeHandles || Index < 0 || Index >= m_SizeHandles.Length || null == m_SizeHandles[Index])
 				return Point.Empty;
@@ -23,7 +23,7 @@ namespace LorraTix
 		/// the relay's label lines) get the 51 setting lines they lack. Changed is set when a line
 		/// was added.
 		/// </summary>
-		internal static void a(CGraphElementProperties Props, ref bool Changed)
+		internal static void Upgrade51LabelLines(CGraphElementProperties Props, ref bool Changed)
 		{
 			UpgradeLabelLines(Props, FenbeRex.Relay51PropertyFactory.d(), ref Changed);
 		}
@@ -45,7 +45,7 @@ namespace LorraTix
 		/// Takes the relay's operating voltage (kV): the pickup falls in proportion to the voltage
 		/// against the restraint setting, from 100 % at full voltage down to 25 % of the pickup.
 		/// </summary>
-		internal void a(float OperatingkV)
+		internal void ApplyOperatingkV(float OperatingkV)
 		{
 			CRelay owner = OwnerRelay as CRelay;
 			float restraintkV = null == owner ? UnknownValue : owner.Relay51VRPrimarykV;
@@ -72,7 +72,7 @@ namespace LorraTix
 	public partial class CRelay50
 	{
 		/// <summary>The stored 50 defaults get the 50 setting lines they lack.</summary>
-		internal static void a(CGraphElementProperties Props, ref bool Changed)
+		internal static void Upgrade50LabelLines(CGraphElementProperties Props, ref bool Changed)
 		{
 			CRelay51.UpgradeLabelLines(Props, FenbeRex.Relay50PropertyFactory.d(), ref Changed);
 		}

@@ -121,7 +121,7 @@ namespace LorraTix
 		internal override float BaseLowerLimitX()
 		{
 			CurveEquation equation = Equation as CurveEquation;
-			return NominalToAxis(null == equation ? c() : System.Math.Max(c(), equation.MinXValue));
+			return NominalToAxis(null == equation ? GetMinimumMultiple() : System.Math.Max(GetMinimumMultiple(), equation.MinXValue));
 		}
 
 		/// <summary>
@@ -241,7 +241,7 @@ namespace LorraTix
 		#endregion
 
 		/// <summary>Takes the settings of another curve of the same kind.</summary>
-		internal void a(CRelay51 Other)
+		internal void CopyCurve51Settings(CRelay51 Other)
 		{
 			Copy(Other);
 			m_Pickup = Other.m_Pickup;
@@ -266,7 +266,7 @@ namespace LorraTix
 			{
 				case CurrentMultiplierEnum.CTSec:
 					if (null != m_OwnerRelay)
-						scale = m_OwnerRelay.c();
+						scale = m_OwnerRelay.SettingsScale();
 					break;
 				case CurrentMultiplierEnum.FLA:
 					scale = FullLoadAmps;
@@ -285,7 +285,7 @@ namespace LorraTix
 		protected bool m_Show = true;
 
 		/// <summary>Sets the pickup ranges the library gives; the first becomes the active one.</summary>
-		internal void a(RelayParameterRange[] Ranges)
+		internal void AssignPickupRanges(RelayParameterRange[] Ranges)
 		{
 			m_PickupRanges = Ranges;
 			m_nActivePickupRange = (null != Ranges && 0 < Ranges.Length) ? 0 : -1;
@@ -299,11 +299,11 @@ namespace LorraTix
 		/// <summary>Sets the pickup ranges from the library's range list.</summary>
 		internal void SetValidPickupRanges(System.Collections.ArrayList Values)
 		{
-			a(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.eoy(Values));
+			AssignPickupRanges(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.eoy(Values));
 		}
 
 		/// <summary>The index of the pickup range with this name; -1 when there is none.</summary>
-		internal int a(string RangeName)
+		internal int IndexOfPickupRange(string RangeName)
 		{
 			if (null != m_PickupRanges && null != RangeName)
 			{
@@ -318,7 +318,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The name of the pickup range at Index; empty when there is none.</summary>
-		internal string a(int Index)
+		internal string PickupRangeNameAt(int Index)
 		{
 			if (null != m_PickupRanges && 0 <= Index && Index < m_PickupRanges.Length && null != m_PickupRanges[Index])
 				return m_PickupRanges[Index].DisplayName;
@@ -326,24 +326,24 @@ namespace LorraTix
 		}
 
 		/// <summary>The time dial range.</summary>
-		internal ParameterRange a()
+		internal ParameterRange GetTimeDialRange()
 		{
 			return m_TimeDialRange;
 		}
 
-		internal void a(ParameterRange Range)
+		internal void SetTimeDialRange(ParameterRange Range)
 		{
 			m_TimeDialRange = Range;
 		}
 
 		/// <summary>Shows or hides the curve (the relay's show setting for this function).</summary>
-		internal void a(bool Show)
+		internal void SetShowCurve(bool Show)
 		{
 			m_Show = Show;
 		}
 
 		/// <summary>Whether the curve is to be shown.</summary>
-		internal bool d()
+		internal bool IsCurveShown()
 		{
 			return m_Show;
 		}
@@ -439,7 +439,7 @@ namespace LorraTix
 			set { m_MinimumMultiple = value; }
 		}
 
-		internal float c()
+		internal float GetMinimumMultiple()
 		{
 			return m_MinimumMultiple;
 		}

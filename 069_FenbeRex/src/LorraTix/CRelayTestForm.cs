@@ -259,7 +259,7 @@ namespace LorraTix
 					{
 						FenbeRex.RelayElement aElement = m_TestSuffixLookup[aTestSuffix] as FenbeRex.RelayElement;
 						if (aElement != null)
-							aElement.a(aTestInMaster);
+							aElement.ApplyEditedTest(aTestInMaster);
 					}
 				}
 				m_ChangedTestResults.Clear();
@@ -423,7 +423,7 @@ namespace LorraTix
 				if (m_Graph != null)
 				{
 					m_StaticCallbacks = m_Graph.apf;
-					AccessControl = m_Graph.aW();
+					AccessControl = m_Graph.GetGraphAccessController();
 					m_MasterDB = new FenbeRex.MasterDatabase(m_Graph);
 					// The form is filled only when a master database exists. Otherwise the tree
 					// stays empty.
@@ -448,7 +448,7 @@ namespace LorraTix
 			m_TopNode = new TreeNode(m_Graph.STARName);
 			if (m_Graph != null && m_MasterDB != null)
 			{
-				m_TopElements = m_Graph.V();
+				m_TopElements = m_Graph.GetTopLevelElements();
 				// Only CUniversalRelay elements start a branch. Relay elements below them are
 				// added recursively, and each node's Tag is its device's index in m_Devices.
 				for (int aElementIndex = 0; aElementIndex < m_TopElements.Length; aElementIndex++)
@@ -548,7 +548,7 @@ namespace LorraTix
 							{
 								aTestStates = new Hashtable();
 								m_TestIDStates[(int)aSelectedNode.Tag] = aTestStates;
-								int[] aDeviceTestIDs = (int[])aSelectedDevice.a().ToArray(typeof(int));
+								int[] aDeviceTestIDs = (int[])aSelectedDevice.GetTestResultIDs().ToArray(typeof(int));
 								System.Collections.IDictionaryEnumerator aDicEnumerator = aDeviceTestResults.GetEnumerator();
 								while (aDicEnumerator.MoveNext())
 								{
@@ -692,7 +692,7 @@ namespace LorraTix
 					// The description is cut to start at the device's marker when that marker is
 					// found after position 0. It then ends before the next RelayID; the search
 					// starts at 1 so a match at the very start is not used.
-					int aStart = aRuleParametersString.IndexOf(aSource.e());
+					int aStart = aRuleParametersString.IndexOf(aSource.FullRelayID());
 					if(0 < aStart)
 					{
 						aRuleParametersString = aRuleParametersString.Substring(aStart,
@@ -816,7 +816,7 @@ namespace LorraTix
 				int aCurveChanges = 0;
 				// Starts from the IDs currently attached to the device. The curves are reset only
 				// if at least one deleted test was attached.
-				ArrayList aCleanupTestResultIDs = new ArrayList(aDevice.a());
+				ArrayList aCleanupTestResultIDs = new ArrayList(aDevice.GetTestResultIDs());
 				// Handle state changes first
 				for (int aIndex = 0; aIndex < aDeletedTestIDs.Count; aIndex++)
 				{

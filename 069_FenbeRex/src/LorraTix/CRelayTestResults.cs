@@ -377,7 +377,7 @@ using RenvaRex;
                 {
                     // Only the part of the shared description that belongs to this relay is kept.
                     // When the relay's marker is missing, the full description is used unchanged.
-                    int index = str.IndexOf(relay.e());
+                    int index = str.IndexOf(relay.FullRelayID());
                     if (0 <= index)
                     {
                         // The search starts one past the marker, so the marker itself is never
@@ -432,9 +432,9 @@ using RenvaRex;
                 // knows to save them again.
                 if (5.5f > properties.m_Version)
                 {
-                    properties.c(Color.Maroon);
+                    properties.AssignLineColor(Color.Maroon);
                     properties.a(LORDELINLineStyleEnum.Dot);
-                    properties.d(Color.IndianRed);
+                    properties.SetFillColor(Color.IndianRed);
                     bDirty = true;
                 }
                 if ((properties.m_LabelProperties != null) && (5.03013f > properties.m_LabelProperties.m_Version))
@@ -459,7 +459,7 @@ using RenvaRex;
                 {
                     if (properties.m_ExtraProps == null)
                     {
-                        properties.n(properties);
+                        properties.EnsureExtraValues(properties);
                     }
                     if ((properties.m_ExtraProps != null) && properties.m_ExtraProps.Contains(CUserCurve.CurveDataKey))
                     {

@@ -59,7 +59,7 @@ namespace LorraTix
                         // depend on the revision level.
                         m_Owner.ars.CurrentMode = AccessController.AccessMode.Unknown;
                     }
-                    m_Owner.ax();
+                    m_Owner.OnRevisionLevelChanged();
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace LorraTix
             {
                 // Always returns false even though the change event was raised, because no project
                 // property is written here.
-                m_Owner.m("CurrentRevisionLevel");
+                m_Owner.OnProjectValueChanged("CurrentRevisionLevel");
             }
             return false;
         }

@@ -268,8 +268,8 @@ namespace LorraTix
                 if (10.9005f > Props.m_Version)
                 {
                     // bChanged is ORed so an earlier true is kept.
-                    bChanged = bChanged | Props.ely(0).j();
-                    Props.ely(0).h(false);
+                    bChanged = bChanged | Props.ely(0).IsLabelArrowShown();
+                    Props.ely(0).SetLabelArrowShown(false);
                 }
             }
         }
@@ -357,10 +357,10 @@ namespace LorraTix
                 CGraphElementProperties ChildProps;
                 // Cloned so the child entry does not share the marker's cached default object.
                 ChildProps = CStaticLoadFLAMarker.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                s_DefaultProperty.k(ChildProps);
+                s_DefaultProperty.ReplaceOrAddChild(ChildProps);
 
                 // initialize
-                s_DefaultProperty.c(false);
+                s_DefaultProperty.SetShowInTree(false);
                 s_DefaultProperty.m_UserAdjustable = false;
             }
             return s_DefaultProperty;
@@ -399,7 +399,7 @@ namespace LorraTix
         /// </summary>
         protected void UpdateVoltage()
         {
-            float kV = this.a();
+            float kV = this.GetBusPlotkV();
             if (AutoStarGraphMode && CMathLib.ValidLogFloat(AutoShiftkV))
             {
                 kV = AutoShiftkV;
@@ -423,7 +423,7 @@ namespace LorraTix
             {
                 pkV = kV * 1000;
             }
-            a(pkV);
+            SetVoltageVolts(pkV);
         }
 
         #endregion

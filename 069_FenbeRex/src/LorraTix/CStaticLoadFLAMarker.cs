@@ -100,8 +100,8 @@ namespace LorraTix
                 // Reads CStaticLoad.DefaultColorsTable, which is null until
                 // CStaticLoad.GetProgrammedDefaultProperties has run.
                 s_DefaultProperty = new CGraphElementProperties(TypeName, DisplayName, CStaticLoad.DefaultColorsTable, FullLoadAmpsLabel.AutoLocation(), FullLoadAmpsLabel.LayoutMode(), typeof(CStaticLoadFLAMarker));
-                s_DefaultProperty.c(false);
-                s_DefaultProperty.h(false);
+                s_DefaultProperty.SetShowInTree(false);
+                s_DefaultProperty.SetLabelArrowShown(false);
             }
             return s_DefaultProperty;
         }

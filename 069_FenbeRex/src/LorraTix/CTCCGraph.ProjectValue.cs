@@ -34,7 +34,7 @@ namespace LorraTix
         public string ProjectRemarks { get { return ProjectValue("ProjectRemarks"); } }
 
         /// <summary>the edit rights of the host's mode at this graph's revision</summary>
-        internal AccessController aW() { return new AccessController(et_object, new CRevisionData(this)); }
+        internal AccessController CreateRevisionAccessController() { return new AccessController(et_object, new CRevisionData(this)); }
 
         /// <summary>repaints the whole plot</summary>
         internal void Redraw() { Invalidate(); }

@@ -28,7 +28,7 @@ namespace LorraTix
 		}
 
 		/// <summary>Takes the settings of the same conductor of another line.</summary>
-		internal void a(CTLineCable Other)
+		internal void CopyConductorSettings(CTLineCable Other)
 		{
 			Copy(Other);
 			m_ConductorFaultType = Other.m_ConductorFaultType;

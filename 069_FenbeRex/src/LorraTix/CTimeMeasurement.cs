@@ -80,7 +80,7 @@ using RenvaRex;
         /// </summary>
         private static CGraphElement ElementFromExtraProps(CGraphElementProperties Properties, ValueFormatter Graph, float DefaultVoltage, string DBIDTag, string IndexTag, string PointTag)
         {
-            DBID dbid = Graph.h((DBID)Properties.m_ExtraProps[DBIDTag]);
+            DBID dbid = Graph.CurrentProjectDBID((DBID)Properties.m_ExtraProps[DBIDTag]);
             CGraphElement element = Graph.a(dbid);
             if ((element != null) && Properties.m_ExtraProps.ContainsKey(IndexTag))
             {
@@ -123,7 +123,7 @@ using RenvaRex;
             this.m_SizeHandles = new SizeHandleControl[] { new HorizontalResizeHandle(this, new RefreshRequestHandler(this.RegisterCurrentValueHandles)), new ElementResizeHandle(this, new RefreshRequestHandler(this.RegisterXValueHandles), this.m_HandleElement) };
             if (-1 == this.m_Properties.GetZOrder())
             {
-                this.m_Properties.c(30080);
+                this.m_Properties.SetZOrderValue(30080);
             }
             if (Properties.m_ExtraProps == null)
             {
@@ -1237,7 +1237,7 @@ using RenvaRex;
             get
             {
                 string str = this.FormatMeasurementText();
-                if ((this.Owner != null) && this.Owner.ah().m_ShowExtendedTooltip)
+                if ((this.Owner != null) && this.Owner.CurrentGraphProperties().m_ShowExtendedTooltip)
                 {
                     return string.Format("{0} \n {1}", this.Name, str);
                 }
@@ -1253,7 +1253,7 @@ using RenvaRex;
         {
             if ((ExtraProperty != null) && ((5.5f > ExtraProperty.m_Version) && !ExtraProperty.CustomizedColor))
             {
-                ExtraProperty.c(Color.Maroon);
+                ExtraProperty.AssignLineColor(Color.Maroon);
                 ExtraProperty.a(LORDELINLineStyleEnum.Dash);
                 ExtraProperty.b(0.7f);
                 Modified = true;

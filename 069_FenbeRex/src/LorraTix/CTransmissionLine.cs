@@ -81,8 +81,8 @@ namespace LorraTix
 		internal void CopyFrom( CTransmissionLine d) 
         {
 			base.CopyFrom(d);
-			m_ConductorCable.a(d.m_ConductorCable);
-			m_GroundCable.a(d.m_GroundCable);
+			m_ConductorCable.CopyConductorSettings(d.m_ConductorCable);
+			m_GroundCable.CopyConductorSettings(d.m_GroundCable);
 			// Copies the enable bits directly, bypassing BoolFieldsXLine, so cable Available flags
 			// come only from the cable copies above.
 			m_BoolFields = d.m_BoolFields;
@@ -473,19 +473,19 @@ namespace LorraTix
                 // The order of the k calls fixes the child slots: 0 conductor, 1 ground wire, 2
                 // ampacity marker, 3 impedance line.
                 s_DefaultProperty.m_UserAdjustable = false;
-                cCtorDefProp.c(false);
-                cGndDefProp.d(false);
-                s_DefaultProperty.k(cCtorDefProp);
-                s_DefaultProperty.k(cGndDefProp);
+                cCtorDefProp.SetShowInTree(false);
+                cGndDefProp.SetGroundVisibleFlag(false);
+                s_DefaultProperty.ReplaceOrAddChild(cCtorDefProp);
+                s_DefaultProperty.ReplaceOrAddChild(cGndDefProp);
 
                 CGraphElementProperties defoptlable = new CGraphElementProperties(AmpacityMarker.AmpacityMarkerIndexName, AmpacityMarker.AmpacityMarkerDeviceName, DefaultColorTable,
                     PropertyFactory.GetAmpacityFormats(), PropertyFactory.GetIdAmpacityHeaders(), typeof(AmpacityMarker));
-                defoptlable.h(false);
-                s_DefaultProperty.k(defoptlable);
+                defoptlable.SetLabelArrowShown(false);
+                s_DefaultProperty.ReplaceOrAddChild(defoptlable);
 
                 CGraphElementProperties txDefaultProp = new CGraphElementProperties(CRXLine.s_DeviceName,
                     CRXLine.s_DeviceDisplayName, DefaultColorTable, RxLineLabelProperties.LayoutMode(), typeof(CRXLine));
-                s_DefaultProperty.k(txDefaultProp);
+                s_DefaultProperty.ReplaceOrAddChild(txDefaultProp);
             }
 
 			return s_DefaultProperty;

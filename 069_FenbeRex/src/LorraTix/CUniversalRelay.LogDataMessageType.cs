@@ -62,7 +62,7 @@ namespace LorraTix
 		/// Stamps the relay's host id on its sub-relays and fault arrows, which a copy brings over
 		/// with the source relay's id.
 		/// </summary>
-		internal void a(DBID Id)
+		internal void StampSubRelayIds(DBID Id)
 		{
 			if (null != m_Relays)
 				foreach (RelayElement relay in m_Relays)

@@ -1805,7 +1805,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(0, value);
+                m_PhaseRelay.SetShow51Volt(0, value);
             }
         }
         /// <summary>
@@ -1820,7 +1820,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(1, value);
+                m_PhaseRelay.SetShow51Volt(1, value);
             }
         }
         public bool Ph51Volt3
@@ -1831,7 +1831,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(2, value);
+                m_PhaseRelay.SetShow51Volt(2, value);
             }
         }
         public bool Ph51Volt4
@@ -1842,7 +1842,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(3, value);
+                m_PhaseRelay.SetShow51Volt(3, value);
             }
         }
         public bool Ph51Volt5
@@ -1853,7 +1853,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(4, value);
+                m_PhaseRelay.SetShow51Volt(4, value);
             }
         }
         public bool Ph51Volt6
@@ -1864,7 +1864,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.a(5, value);
+                m_PhaseRelay.SetShow51Volt(5, value);
             }
         }
         /// <summary>
@@ -1879,7 +1879,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(0, value);
+                m_PhaseRelay.SetShow51VC(0, value);
             }
         }
         public bool Ph51VC2
@@ -1890,7 +1890,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(1, value);
+                m_PhaseRelay.SetShow51VC(1, value);
             }
         }
         public bool Ph51VC3
@@ -1901,7 +1901,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(2, value);
+                m_PhaseRelay.SetShow51VC(2, value);
             }
         }
         public bool Ph51VC4
@@ -1912,7 +1912,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(3, value);
+                m_PhaseRelay.SetShow51VC(3, value);
             }
         }
         public bool Ph51VC5
@@ -1923,7 +1923,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(4, value);
+                m_PhaseRelay.SetShow51VC(4, value);
             }
         }
         public bool Ph51VC6
@@ -1934,7 +1934,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(5, value);
+                m_PhaseRelay.SetShow51VC(5, value);
             }
         }
         /// <summary>
@@ -1949,7 +1949,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(0, value);
+                m_PhaseRelay.SetRelay51VCPickup(0, value);
             }
         }
         /// <summary>
@@ -1964,7 +1964,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(1, value);
+                m_PhaseRelay.SetRelay51VCPickup(1, value);
             }
         }
         public float Ph51VCPkup3
@@ -1975,7 +1975,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(2, value);
+                m_PhaseRelay.SetRelay51VCPickup(2, value);
             }
         }
         public float Ph51VCPkup4
@@ -1986,7 +1986,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(3, value);
+                m_PhaseRelay.SetRelay51VCPickup(3, value);
             }
         }
         public float Ph51VCPkup5
@@ -1997,7 +1997,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(4, value);
+                m_PhaseRelay.SetRelay51VCPickup(4, value);
             }
         }
         public float Ph51VCPkup6
@@ -2008,7 +2008,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.b(5, value);
+                m_PhaseRelay.SetRelay51VCPickup(5, value);
             }
         }
         /// <summary>
@@ -2020,66 +2020,66 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.c(0);
+                return m_PhaseRelay.GetShow51VR(0);
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetShow51VR(0, value);
             }
         }
         public bool Ph51VR2
         {
             get
             {
-                return m_PhaseRelay.c(1);
+                return m_PhaseRelay.GetShow51VR(1);
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetShow51VR(1, value);
             }
         }
         public bool Ph51VR3
         {
             get
             {
-                return m_PhaseRelay.c(2);
+                return m_PhaseRelay.GetShow51VR(2);
             }
             set
             {
-                m_PhaseRelay.c(2, value);
+                m_PhaseRelay.SetShow51VR(2, value);
             }
         }
         public bool Ph51VR4
         {
             get
             {
-                return m_PhaseRelay.c(3);
+                return m_PhaseRelay.GetShow51VR(3);
             }
             set
             {
-                m_PhaseRelay.c(3, value);
+                m_PhaseRelay.SetShow51VR(3, value);
             }
         }
         public bool Ph51VR5
         {
             get
             {
-                return m_PhaseRelay.c(4);
+                return m_PhaseRelay.GetShow51VR(4);
             }
             set
             {
-                m_PhaseRelay.c(4, value);
+                m_PhaseRelay.SetShow51VR(4, value);
             }
         }
         public bool Ph51VR6
         {
             get
             {
-                return m_PhaseRelay.c(5);
+                return m_PhaseRelay.GetShow51VR(5);
             }
             set
             {
-                m_PhaseRelay.c(5, value);
+                m_PhaseRelay.SetShow51VR(5, value);
             }
         }
         /// <summary>
@@ -2095,7 +2095,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetRelay51VRPickup(0, value);
             }
         }
         public float Ph51VRPkup2
@@ -2106,7 +2106,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetRelay51VRPickup(1, value);
             }
         }
         public float Ph51VRPkup3
@@ -2117,7 +2117,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(2, value);
+                m_PhaseRelay.SetRelay51VRPickup(2, value);
             }
         }
         public float Ph51VRPkup4
@@ -2128,7 +2128,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(3, value);
+                m_PhaseRelay.SetRelay51VRPickup(3, value);
             }
         }
         public float Ph51VRPkup5
@@ -2139,7 +2139,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(4, value);
+                m_PhaseRelay.SetRelay51VRPickup(4, value);
             }
         }
         public float Ph51VRPkup6
@@ -2150,7 +2150,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(5, value);
+                m_PhaseRelay.SetRelay51VRPickup(5, value);
             }
         }
         /// <summary>
@@ -2165,7 +2165,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetVRCUnitsString(0, value);
             }
         }
         public string Ph51VSetting2
@@ -2176,7 +2176,7 @@ namespace LorraTix
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetVRCUnitsString(1, value);
             }
         }
 

@@ -21,25 +21,25 @@ namespace LorraTix
         public string Ph51VSetting3
         {
             get { return m_PhaseRelay.epz(2); }
-            set { m_PhaseRelay.c(2, value); }
+            set { m_PhaseRelay.SetVRCUnitsString(2, value); }
         }
 
         public string Ph51VSetting4
         {
             get { return m_PhaseRelay.epz(3); }
-            set { m_PhaseRelay.c(3, value); }
+            set { m_PhaseRelay.SetVRCUnitsString(3, value); }
         }
 
         public string Ph51VSetting5
         {
             get { return m_PhaseRelay.epz(4); }
-            set { m_PhaseRelay.c(4, value); }
+            set { m_PhaseRelay.SetVRCUnitsString(4, value); }
         }
 
         public string Ph51VSetting6
         {
             get { return m_PhaseRelay.epz(5); }
-            set { m_PhaseRelay.c(5, value); }
+            set { m_PhaseRelay.SetVRCUnitsString(5, value); }
         }
 
         #region Phase 67 Direction
@@ -827,11 +827,11 @@ namespace LorraTix
         /// </summary>
         internal void SetSettingString(int i, string j)
         {
-            m_GroundRelay.g(i, j);
-            m_PhaseRelay.g(i, j);
-            m_SensitiveGroundRelay.g(i, j);
-            m_NeutralRelay.g(i, j);
-            m_NegativeSequenceRelay.g(i, j);
+            m_GroundRelay.SetLevelName(i, j);
+            m_PhaseRelay.SetLevelName(i, j);
+            m_SensitiveGroundRelay.SetLevelName(i, j);
+            m_NeutralRelay.SetLevelName(i, j);
+            m_NegativeSequenceRelay.SetLevelName(i, j);
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace LorraTix
                                     fault = INegSeq;
                                     break;
                             }
-                            var str = Owner.a(ElapsedTime, element, i, j, fault, LastResults);
+                            var str = Owner.FormatSequenceResult(ElapsedTime, element, i, j, fault, LastResults);
                             if (str != null)
                             {
                                 Results.Add(str);
@@ -1088,11 +1088,11 @@ namespace LorraTix
         /// </summary>
         protected void SetActiveCurve(int level, bool Value)
         {
-            m_GroundRelay.f(level, Value);
-            m_PhaseRelay.f(level, Value);
-            m_SensitiveGroundRelay.f(level, Value);
-            m_NeutralRelay.f(level, Value);
-            m_NegativeSequenceRelay.f(level, Value);
+            m_GroundRelay.SetLevelDrawn(level, Value);
+            m_PhaseRelay.SetLevelDrawn(level, Value);
+            m_SensitiveGroundRelay.SetLevelDrawn(level, Value);
+            m_NeutralRelay.SetLevelDrawn(level, Value);
+            m_NegativeSequenceRelay.SetLevelDrawn(level, Value);
         }
 
         /// <summary>
@@ -1109,7 +1109,7 @@ namespace LorraTix
                 // answers.
                 if (relay.BaseEnabledIgnoreShow())
                 {
-                    return ((CCompositeRelay)relay).f(i);
+                    return ((CCompositeRelay)relay).IsLevelDrawn(i);
                 }
             }
             return false;

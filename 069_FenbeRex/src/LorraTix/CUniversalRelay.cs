@@ -186,7 +186,7 @@ namespace LorraTix
         internal void CopyFrom(CUniversalRelay relay)
         {
             this.StartSettingValues();
-            base.a(relay);
+            base.CopyRelaySettings(relay);
             this.m_CTGroundIID = relay.m_CTGroundIID;
             this.m_CTGroundDBID = relay.m_CTGroundDBID;
             this.m_CTGroundPrim = relay.m_CTGroundPrim;
@@ -277,7 +277,7 @@ namespace LorraTix
             this.TripGroups = relay.TripGroups;
             // Runs after every field is copied, inside the StartSettingValues and EndSettingValues
             // pair, so it sees the final state.
-            this.a(this.DBID);
+            this.StampSubRelayIds(this.DBID);
             this.EndSettingValues();
         }
 
@@ -335,7 +335,7 @@ namespace LorraTix
                         source = Other.ely(index);
                         if (source != null)
                         {
-                            Props.k(source.Clone() as CGraphElementProperties);
+                            Props.ReplaceOrAddChild(source.Clone() as CGraphElementProperties);
                         }
                         else
                         {
@@ -456,7 +456,7 @@ namespace LorraTix
             {
                 if (this.DevicesConnect(this.DBID, ct))
                 {
-                    if (base.a(inputName, ct))
+                    if (base.CheckCTRatings(inputName, ct))
                     {
                         primary = this.GetProjectValue(ct, RelayElement.cmh, 0f);
                         secondary = this.GetProjectValue(ct, RelayElement.cmi, 0f);

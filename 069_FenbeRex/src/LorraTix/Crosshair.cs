@@ -99,7 +99,7 @@ namespace LorraTix
                     break;
                 }
             }
-            this.m_Properties.a(LabelDisplayOrder.Front);
+            this.m_Properties.AssignLabelDisplayOrder(LabelDisplayOrder.Front);
         }
 
 		public Crosshair(CGraphElementProperties Properties)
@@ -113,7 +113,7 @@ namespace LorraTix
 			// drawn.
 			if(-1 == m_Properties.GetZOrder())
 			{
-				m_Properties.c(30090);
+				m_Properties.SetZOrderValue(30090);
 			}
 
 			if (Properties.m_ExtraProps == null)
@@ -165,7 +165,7 @@ namespace LorraTix
 		{
 			// Resolve the saved curve id through the graph first, then look the element up by the
 			// resolved id; a null result leaves the crosshair unattached.
-			DBID curveDBID = graph.h((DBID)Properties.m_ExtraProps[DBIDstring]);
+			DBID curveDBID = graph.CurrentProjectDBID((DBID)Properties.m_ExtraProps[DBIDstring]);
 			CGraphElement curve = graph.a(curveDBID);
 		
 			if (curve != null && Properties.m_ExtraProps.ContainsKey(IndexString))
@@ -398,11 +398,11 @@ namespace LorraTix
 				// UpgradeLegacyProperties before the base applies them.
 				if (m_Properties.m_LabelProperties.m_Version < 5.03039f)
 				{
-                    m_Properties.m_LabelProperties.a(FenbeRex.LabelElement2.c(),FenbeRex.LabelElement2.a());
+                    m_Properties.m_LabelProperties.a(FenbeRex.LabelElement2.LinesWithoutPerUnit(),FenbeRex.LabelElement2.CrosshairLines());
 				}
 				else if (m_Properties.m_LabelProperties.m_Version < 5.0304f)
 				{
-                    m_Properties.m_LabelProperties.a(FenbeRex.LabelElement2.b(), FenbeRex.LabelElement2.a());
+                    m_Properties.m_LabelProperties.a(FenbeRex.LabelElement2.LinesWithoutNotNormalized(), FenbeRex.LabelElement2.CrosshairLines());
 				}
 
 			}
@@ -524,7 +524,7 @@ namespace LorraTix
 					RecalculateOnChange();
 					if (bCopyProps && null != m_Curve && null != m_Curve.Properties)
 					{
-                        m_Properties.d(m_Curve.Properties.e());
+                        m_Properties.SetGroundVisibleFlag(m_Curve.Properties.GetVisibleFlag());
 					}
 
 				}
@@ -538,7 +538,7 @@ namespace LorraTix
 
 					m_Curve = null;
 					CurveIndex = string.Empty;
-                    this.m_Properties.d(true);
+                    this.m_Properties.SetGroundVisibleFlag(true);
 				}
 			}
 			get { return m_Curve; }
@@ -733,7 +733,7 @@ namespace LorraTix
 					Color.Gray, 
 					LORDELINLineStyleEnum.Dot, 
 					0.8f, 
-                    FenbeRex.LabelElement2.a(),
+                    FenbeRex.LabelElement2.CrosshairLines(),
 					new string[0] ,
 					typeof(Crosshair));
 			}
@@ -832,9 +832,9 @@ namespace LorraTix
 						}
 					}
 					// No ID attelbute, build one
-					if (0 == name.Length && null != Graph && null != Graph.ah())
+					if (0 == name.Length && null != Graph && null != Graph.CurrentGraphProperties())
 					{
-						name = Graph.ah().GenerateNextCurveID(TypeKey);
+						name = Graph.CurrentGraphProperties().GenerateNextCurveID(TypeKey);
 					}
 					if(0 < name.Length)
 					{
@@ -958,7 +958,7 @@ namespace LorraTix
 				// With AutoShift, the current is scaled by the graph factor over the curve's
 				// AutoShiftIf (divided by 1000) and by the x-axis kV over the scaling kV. The same
 				// factor is divided back out so the caller gets a value in its own units.
-				crossScale = Graph.i() / Curve.AutoShiftIf / 1000f;
+				crossScale = Graph.AutoShiftArrowAmps() / Curve.AutoShiftIf / 1000f;
 				crossScale *= (Curve.GetXAxisVoltage() / 1000f) / Curve.ScalingkV;
 				Current = Current * crossScale;
 			}
@@ -1004,7 +1004,7 @@ namespace LorraTix
 				// Unlike MoveToCurrentNoRecalc, the scale factor here already includes Current, so
 				// the result replaces Current instead of multiplying it.
 				float crossScale = Current/Curve.AutoShiftIf/1000f;
-				crossScale *= Graph.i();
+				crossScale *= Graph.AutoShiftArrowAmps();
 				crossScale *= (Curve.GetXAxisVoltage() / 1000f) / Curve.ScalingkV;
 				Current = crossScale;
 			}
@@ -1312,11 +1312,11 @@ namespace LorraTix
 				// changed.
 				if (Properties.m_LabelProperties.m_Version < 5.03039f)
 				{
-					bNeedSave = bNeedSave | Properties.m_LabelProperties.a(FenbeRex.LabelElement2.c(),FenbeRex.LabelElement2.a());
+					bNeedSave = bNeedSave | Properties.m_LabelProperties.a(FenbeRex.LabelElement2.LinesWithoutPerUnit(),FenbeRex.LabelElement2.CrosshairLines());
 				}
 				else if (Properties.m_LabelProperties.m_Version < 5.0304f)
 				{
-					bNeedSave = bNeedSave | Properties.m_LabelProperties.a(FenbeRex.LabelElement2.b(), FenbeRex.LabelElement2.a());
+					bNeedSave = bNeedSave | Properties.m_LabelProperties.a(FenbeRex.LabelElement2.LinesWithoutNotNormalized(), FenbeRex.LabelElement2.CrosshairLines());
 				}
 			}
 		}

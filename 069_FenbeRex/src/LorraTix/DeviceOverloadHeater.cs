@@ -577,23 +577,23 @@ namespace LorraTix
 				p.Initialize(false);
 				p.ElementName = "Fault Arrow - 3Phase";
 				p.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_Phase");
-				s_DefaultProperty.k(p);
+				s_DefaultProperty.ReplaceOrAddChild(p);
 
 				CGraphElementProperties pLG = (CFaultArrow.GetDefaultProperties().Clone() as CGraphElementProperties);
-				pLG.d(false);
+				pLG.SetGroundVisibleFlag(false);
 				pLG.ElementName = "Fault Arrow - LG";
 				pLG.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_LG");
-				s_DefaultProperty.k(pLG);
+				s_DefaultProperty.ReplaceOrAddChild(pLG);
 
 				p = p.Clone() as CGraphElementProperties;
 				p.ElementName = "Fault Arrow - 3Phase(Min)";
 				p.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_Phase_Min");
-				s_DefaultProperty.k(p);
+				s_DefaultProperty.ReplaceOrAddChild(p);
 				
 				pLG = pLG.Clone() as CGraphElementProperties;
 				pLG.ElementName = "Fault Arrow - LG(Min)";
 				pLG.ElementAlias = FenbeRex.ResourceText.GetText("Fault_Arrow_LG_Min");
-				s_DefaultProperty.k(pLG);
+				s_DefaultProperty.ReplaceOrAddChild(pLG);
 			}
 			return s_DefaultProperty;
 		}

@@ -340,14 +340,14 @@ namespace LorraTix {
                 // Only label layouts older than version 12.5018 are upgraded. CTPrimary entries
                 // are stripped from both collections before they are applied.
                 if (12.5018f > Props.m_LabelProperties.m_Version) {
-                    Props.m_LabelProperties.a((System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.AllLabels()), 
+                    Props.m_LabelProperties.ReplaceFormatLists((System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.AllLabels()), 
                         (System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.DefaultEnabled()));
                 }
 
                 // This tests the same version bound as the block above but applies a different
                 // entry set. Both blocks run for an old layout.
                 if (12.5018f > Props.m_LabelProperties.m_Version) {
-                    Props.m_LabelProperties.a((System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.TCCVisible()), 
+                    Props.m_LabelProperties.ReplaceFormatLists((System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.TCCVisible()), 
                         (System.Collections.ICollection)InlineOLR.RemoveCTPrimaryEntries(FenbeRex.CurveSet.DefaultEnabled()));
                 }
             }

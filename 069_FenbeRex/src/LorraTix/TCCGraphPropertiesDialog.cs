@@ -533,8 +533,8 @@ namespace LorraTix
 		{
 			this.m_Graph = graph;
 			this.m_StaticCallbacks = this.m_Graph.apf;
-			this.graphController = this.m_Graph.aW();
-			this.SetProperties(this.m_Graph.ah());
+			this.graphController = this.m_Graph.CreateRevisionAccessController();
+			this.SetProperties(this.m_Graph.CurrentGraphProperties());
 		}
 
 		internal void SetProperties(CGraphProperties properties)
@@ -802,7 +802,7 @@ namespace LorraTix
 			this.m_TopNode = new TreeNode(this.starNameText.Text);
 			if (this.m_Graph != null)
 			{
-				this.graphElements = this.m_Graph.V();
+				this.graphElements = this.m_Graph.GetTopLevelElements();
 				this.elementProperties = new CGraphElementProperties[this.graphElements.Length];
 				// Tag stores the index into elementProperties, and graphElements shares that
 				// index, so the two arrays must stay aligned. IntegratedShape entries keep their
@@ -831,8 +831,8 @@ namespace LorraTix
 				{
 					if (!(this.elementProperties[j].m_ElementType == typeof(IntegratedShape)))
 					{
-						this.elementProperties[j].a(LabelDisplayOrder.Default);
-						TreeNode child2 = new TreeNode(this.elementProperties[j].a());
+						this.elementProperties[j].AssignLabelDisplayOrder(LabelDisplayOrder.Default);
+						TreeNode child2 = new TreeNode(this.elementProperties[j].GetDisplayNameText());
 						child2.Tag = j;
 						// Entries titled "Relay Test Results" are left out of the default-settings
 						// tree.

@@ -125,34 +125,34 @@ namespace LorraTix
         }
 
         /// <summary>The overload devices of the path.</summary>
-        public List<IAutoStarPdCurve> b()
+        public List<IAutoStarPdCurve> OverloadCurves()
         {
             return Curves(OverLoadPdList, null);
         }
 
-        /// <summary>The short-circuit devices of the path that b() does not hold.</summary>
-        public List<IAutoStarPdCurve> a()
+        /// <summary>The short-circuit devices of the path that OverloadCurves() does not hold.</summary>
+        public List<IAutoStarPdCurve> ShortCircuitCurves()
         {
-            return Curves(ShortCircuitPdList, b());
+            return Curves(ShortCircuitPdList, OverloadCurves());
         }
 
         /// <summary>The overload devices when the path leads to the source, else none.</summary>
         public List<IAutoStarPdCurve> GetSources()
         {
-            return m_Direction == AutoPathSourceDirection.Upstream ? b() : new List<IAutoStarPdCurve>();
+            return m_Direction == AutoPathSourceDirection.Upstream ? OverloadCurves() : new List<IAutoStarPdCurve>();
         }
 
         /// <summary>The overload devices when the path leads to the loads, else none.</summary>
         public List<IAutoStarPdCurve> GetLoads()
         {
-            return m_Direction == AutoPathSourceDirection.Downstream ? b() : new List<IAutoStarPdCurve>();
+            return m_Direction == AutoPathSourceDirection.Downstream ? OverloadCurves() : new List<IAutoStarPdCurve>();
         }
 
         /// <summary>The overload devices of a path that leads neither way (the branch's own devices).</summary>
         public List<IAutoStarPdCurve> GetBranch()
         {
             return m_Direction != AutoPathSourceDirection.Upstream && m_Direction != AutoPathSourceDirection.Downstream
-                ? b() : new List<IAutoStarPdCurve>();
+                ? OverloadCurves() : new List<IAutoStarPdCurve>();
         }
 
         public void Clear()

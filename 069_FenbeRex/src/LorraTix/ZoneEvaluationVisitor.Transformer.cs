@@ -407,8 +407,8 @@ namespace LorraTix
 								PathPdCollection pdCollection = pdVisitor.GetPdCollection(index);
 								// Both device groups of the zone are gathered, so the side total
 								// covers the whole level and not only the centerline device.
-								CopyCurveAndApplyRule(curves, pdCollection.b(), pdVisitor, evalObj);
-								CopyCurveAndApplyRule(curves, pdCollection.a(), pdVisitor, evalObj);
+								CopyCurveAndApplyRule(curves, pdCollection.OverloadCurves(), pdVisitor, evalObj);
+								CopyCurveAndApplyRule(curves, pdCollection.ShortCircuitCurves(), pdVisitor, evalObj);
 								// even if multifeed is false, these may or may not be the same source as the immediate down stream
 								// could be overlapped on side of the level
 								IntegratedShape downstreamLevel = BuildIntegratedCurve(curves, false);
