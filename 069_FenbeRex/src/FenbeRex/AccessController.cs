@@ -104,7 +104,7 @@ namespace FenbeRex
 			{
                 // The index is picked at random from 10 to 23, and the host returns text whose
                 // character at that index encodes the mode.
-                uint HelpTextIndex = (uint) ValueFormatter.aoj.Next(10, 24);
+                uint HelpTextIndex = (uint) ValueFormatter.s_Random.Next(10, 24);
 				string HelpText = callbacks.GetButtonHelpText(HelpTextIndex);
 				// Text shorter than the index leaves the mode Unknown instead of throwing.
 				if (HelpText.Length > HelpTextIndex)
@@ -126,7 +126,7 @@ namespace FenbeRex
 			if (null != callbacks)
 			{	
 				// get the AccessLevel character from the access text
-                uint AccessTextIndex = (uint) ValueFormatter.aoj.Next(10, 24);
+                uint AccessTextIndex = (uint) ValueFormatter.s_Random.Next(10, 24);
                 string HelpText = callbacks.GetAccessLevel(AccessTextIndex);
 				if (HelpText.Length > AccessTextIndex)
 				{
@@ -158,7 +158,7 @@ namespace FenbeRex
 		{
 			if ( null != callbacks )
 			{
-                uint RenderTextIndex = (uint) ValueFormatter.aoj.Next(10, 24);
+                uint RenderTextIndex = (uint) ValueFormatter.s_Random.Next(10, 24);
 				string RenderText = callbacks.GetDisplayChanges(RenderTextIndex);
 				if ( RenderText.Length > RenderTextIndex)
 				{

@@ -485,9 +485,9 @@ using RenvaRex;
             if (null != tccGraph)
             {
                 bool combinedCurvesEnable = tccGraph.CombinedCurvesEnable;
-                if (null != tccGraph.api)
+                if (null != tccGraph.SelectedElements)
                 {
-                    tccGraph.api.ClearAllGraphElements();
+                    tccGraph.SelectedElements.ClearAllGraphElements();
                 }
                 tccGraph.CombinedCurvesEnable = combinedCurvesEnable;
             }

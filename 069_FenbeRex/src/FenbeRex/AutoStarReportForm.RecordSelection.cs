@@ -125,13 +125,13 @@ public partial class AutoStarReportForm : Form
 				// The variable all holds the column index of the previous sort, or a negative
 				// value when nothing has been sorted yet. The previous column's header glyph is
 				// cleared before the sort moves to the new column.
-				if (all >= 0)
+				if (lastSortColumn >= 0)
 				{
-					GroupExpanded[all] = false;
+					GroupExpanded[lastSortColumn] = false;
 				}
 				grid.TableDescriptor.SortedColumns.Clear();
 				grid.TableDescriptor.SortedColumns.Add(columnName);
-				all = e.Inner.ColIndex;
+				lastSortColumn = e.Inner.ColIndex;
 			}
 			else if (GroupSortOrder[e.Inner.ColIndex] == ListSortDirection.Descending)
 			{

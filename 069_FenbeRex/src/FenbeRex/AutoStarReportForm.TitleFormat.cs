@@ -20,7 +20,7 @@ namespace FenbeRex
         private const string hidePanelText = "<< Collapse";
 
         /// <summary>The column of the previous header sort; negative while nothing is sorted.</summary>
-        private int all = -1;
+        private int lastSortColumn = -1;
 
         /// <summary>
         /// Opens the written report as the analysis view of the evaluated graph, and shows it when

@@ -8,7 +8,7 @@ namespace FenbeRex
         /// Which edge of the band the nominal setting follows: 0 the minimum edge, 1 the maximum
         /// edge, any other value the middle of the two.
         /// </summary>
-        protected short biw;
+        protected short nominalEdge;
 
         /// <summary>
         /// A band whose maximum edge runs from LowMaximum to HighMaximum and whose minimum edge runs
@@ -23,7 +23,7 @@ namespace FenbeRex
             stepSize = Step;
             lowMinimum = LowMinimum;
             highMinimum = HighMinimum;
-            biw = NominalReference;
+            nominalEdge = NominalReference;
             useX = (0 != Step.X);
 
             if (0 == NominalReference)

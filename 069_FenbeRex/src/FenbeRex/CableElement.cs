@@ -533,7 +533,7 @@ namespace FenbeRex
             // Owner must not be null. The minimum starts at float.MaxValue and stays there when
             // the bus lookup returns null or an empty array.
             this.MinimumBusVoltage = float.MaxValue;
-            RenvaRex.DBID[] KeyBusDbids = this.Owner.ape.GetBusDBIDs( this.DBID );
+            RenvaRex.DBID[] KeyBusDbids = this.Owner.OneLineHost.GetBusDBIDs( this.DBID );
             if ( KeyBusDbids != null )
             {
                 for ( int i = 0 ; i < KeyBusDbids.Length ; i++ )
@@ -552,7 +552,7 @@ namespace FenbeRex
                     {
                         if ( null != Graph )
                         {
-                            PhaseKind phase = (PhaseKind)Graph.ape.GetPhaseType( KeyBusDbids[ i ] );
+                            PhaseKind phase = (PhaseKind)Graph.OneLineHost.GetPhaseType( KeyBusDbids[ i ] );
                             // Phase conversion applies only to valid values, and only when a Graph
                             // is present.
                             Graph.ConvertkVToElementPhase( ref fkV, phase, this.PhaseType );
@@ -726,7 +726,7 @@ namespace FenbeRex
                 uint iid = 0;
                 // The gid changes only when an Owner is present and the lookup returns 0;
                 // otherwise BusRef keeps its previous gid.
-                if ( Owner.ape.GetGID( KeyBusId, ref iid ) == 0 )
+                if ( Owner.OneLineHost.GetGID( KeyBusId, ref iid ) == 0 )
                 {
                     BusRef.gid = iid;
                 }

@@ -297,9 +297,9 @@ namespace FenbeRex
 			get
 			{
 				// An unknown value is shown at the graph's minimum Y so the line stays drawable.
-				if (avl == LorraTix.CGraphElement.UnknownValue)
+				if (StoredLineValue == LorraTix.CGraphElement.UnknownValue)
 					return LorraTix.CGraphElement.s_MinimumYValue;
-				return avl;
+				return StoredLineValue;
 			}
 			set
 			{

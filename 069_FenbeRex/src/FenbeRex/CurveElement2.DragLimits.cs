@@ -6,18 +6,18 @@ namespace FenbeRex
     /// </summary>
     public partial class CurveElement2
     {
-        internal float avj
+        internal float DragLowerBound
         {
             get { return m_LowerBound; }
         }
 
-        internal float avk
+        internal float DragUpperBound
         {
             get { return m_UpperBound; }
         }
 
         /// <summary>The value the line stands at, as stored (UnknownValue until set).</summary>
-        internal float avl
+        internal float StoredLineValue
         {
             get { return m_CurrentValue; }
             set { m_CurrentValue = value; }

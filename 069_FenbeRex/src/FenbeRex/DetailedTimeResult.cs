@@ -4,6 +4,6 @@ namespace FenbeRex
     public partial class DetailedTimeResult
     {
         /// <summary>the kind of relay that gave the time</summary>
-        internal RelayType cif;
+        internal RelayType RelayKind;
     }
 }

@@ -6,6 +6,6 @@ namespace FenbeRex
         /// Value kept with the equation; GraphValue.CopyFrom carries it over from another value.
         /// It takes no part in Evaluate.
         /// </summary>
-        protected internal float bop;
+        protected internal float keptValue;
     }
 }

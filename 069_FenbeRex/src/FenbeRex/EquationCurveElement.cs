@@ -459,7 +459,7 @@ namespace FenbeRex
   internal override bool CalculateIntercept(ConstantCurrentLine Other, ref PointF pt)
   {
    RelayCurve relayCurve= Other as RelayCurve;
-   if(relayCurve != null && (relayCurve.ese()))
+   if(relayCurve != null && (relayCurve.IsDrawnFromPoints()))
    {
     pt= PointF.Empty;
     bool bResult= false;

@@ -4,6 +4,6 @@ namespace FenbeRex
     public partial class FaultStudy
     {
         /// <summary>the fault type; -1 while unset</summary>
-        internal int cin;
+        internal int faultTypeCode;
     }
 }

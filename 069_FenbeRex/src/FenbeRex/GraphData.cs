@@ -637,7 +637,7 @@ namespace FenbeRex
         }
         public object Clone()
         {
-            AxisPointRange ret = new AxisPointRange(minimumLimit, maximumLimit, stepSize, lowMinimum, highMinimum, biw)
+            AxisPointRange ret = new AxisPointRange(minimumLimit, maximumLimit, stepSize, lowMinimum, highMinimum, nominalEdge)
             {
                 NominalValue = nominalPoint
             };

@@ -34,14 +34,14 @@ namespace FenbeRex
             StudyConfig = String.Empty;
             StudyDate = String.Empty;
 
-            // cin holds the fault type and lives in the other part of this partial class.
-            cin = -1;
+            // faultTypeCode holds the fault type and lives in the other part of this partial class.
+            faultTypeCode = -1;
         }
 
 		public FaultStudy(float FaultCurrentPh, float FaultCurrentGrd, float FaultBasekV, int FaultType, string FaultString, 
 			string FaultBus, string FaultConnector1, string FaultConnector2, string StudyDataRev, string StudyConfig, string StudyDate)
 		{
-			this.FaultCurrentPh = FaultCurrentPh; this.FaultCurrentGrd = FaultCurrentGrd; this.FaultBasekV = FaultBasekV; cin = FaultType;
+			this.FaultCurrentPh = FaultCurrentPh; this.FaultCurrentGrd = FaultCurrentGrd; this.FaultBasekV = FaultBasekV; faultTypeCode = FaultType;
 			this.FaultString = FaultString; this.FaultBus = FaultBus; this.FaultConnector1 = FaultConnector1; this.FaultConnector2 = FaultConnector2;
 			this.StudyDataRev = StudyDataRev; this.StudyConfig = StudyConfig; this.StudyDate = StudyDate;
 		}

@@ -19,13 +19,13 @@ namespace FenbeRex
         {
             if ((other != null) && (this != other))
             {
-                base.bop = other.bop;
+                base.keptValue = other.keptValue;
             }
         }
 
         public override object Clone()
         {
-            // Only the graph element carries over; bop is not copied by Clone.
+            // Only the graph element carries over; keptValue is not copied by Clone.
             return new GraphValue(this.graphElement);
         }
 

@@ -20,7 +20,7 @@ namespace FenbeRex
 		}
 
 		/// <summary>The fault type this trip device answers (short name of m_TripFaultType).</summary>
-		protected CoordinationFaultEnum bkk
+		protected CoordinationFaultEnum TripFaultKind
 		{
 			get { return m_TripFaultType; }
 		}

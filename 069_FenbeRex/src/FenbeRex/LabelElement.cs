@@ -321,7 +321,7 @@ namespace FenbeRex
         }
 
         /// <summary>Refreshes the label after its strings changed: new size, same anchor.</summary>
-        internal void eis()
+        internal void RefreshAfterTextChange()
         {
             OnLayoutChanged();
         }

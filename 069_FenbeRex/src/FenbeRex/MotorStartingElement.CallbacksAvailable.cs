@@ -8,7 +8,7 @@ namespace FenbeRex
         /// <summary>true when the element is on a graph that has a project host.</summary>
         internal bool CallbacksAvailable
         {
-            get { return null != Owner && null != Owner.ape; }
+            get { return null != Owner && null != Owner.OneLineHost; }
         }
 
         /// <summary>The kV the motor's currents are referred to (user-defined, base, or the project's).</summary>

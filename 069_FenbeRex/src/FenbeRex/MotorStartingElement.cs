@@ -148,7 +148,7 @@ namespace FenbeRex
             ApplyReferenceKv();
             if (CallbacksAvailable)
             {
-                IOneLineHost StarOwner = Owner.ape;
+                IOneLineHost StarOwner = Owner.OneLineHost;
                 for (int i = 0; i < CurveCount; i++)
                 {
                     motorCurves[i].ApplyOLElementData(StarOwner);

@@ -1199,11 +1199,11 @@ namespace FenbeRex
         {
             get
             {
-                return this.bki;
+                return this.curveScaleFactor;
             }
             set
             {
-                this.bki = value;
+                this.curveScaleFactor = value;
             }
         }
 
@@ -1642,9 +1642,9 @@ namespace FenbeRex
         {
             // An undefined fault type yields an empty name, so property keys built from it lose
             // that part of the name.
-            if (this.bkk != LorraTix.CoordinationFaultEnum.Undefined)
+            if (this.TripFaultKind != LorraTix.CoordinationFaultEnum.Undefined)
             {
-                return FaultTypeNames[((int)this.bkk)];
+                return FaultTypeNames[((int)this.TripFaultKind)];
             }
 
             return string.Empty;
@@ -1965,7 +1965,7 @@ namespace FenbeRex
             {
                 // The band element is reset before the new list is applied. A non-empty list then
                 // selects its first entry. An empty or null list leaves no default selection.
-                this.InstantaneousBandElement.enr();
+                this.InstantaneousBandElement.ClearBandValues();
                 this.InstantaneousBandElement.SetBandValues(value);
                 if (value != null && value.Length > 0)
                 {

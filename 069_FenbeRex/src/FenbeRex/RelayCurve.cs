@@ -6,7 +6,7 @@ namespace FenbeRex
 	/// <summary>
 	/// A relay's curve that stands in a chain as a constant current line (its pickup) and may also
 	/// be drawn from points (time against current). Equation curves and fault elements next to it
-	/// take their intercept from those points when it has them (ese()); its upper current limit
+	/// take their intercept from those points when it has them (IsDrawnFromPoints()); its upper current limit
 	/// caps the equation curve before it.
 	/// </summary>
 	public abstract class RelayCurve : ConstantCurrentLine
@@ -23,7 +23,7 @@ namespace FenbeRex
 		internal abstract PointF[] GetCurvePoints();
 
 		/// <summary>True when the curve is drawn from points: at least two of them.</summary>
-		internal virtual bool ese()
+		internal virtual bool IsDrawnFromPoints()
 		{
 			PointF[] points = GetCurvePoints();
 			return null != points && 1 < points.Length;

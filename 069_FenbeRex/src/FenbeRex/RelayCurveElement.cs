@@ -7,7 +7,7 @@ namespace FenbeRex
     {
         internal RelayCurveElement(LorraTix.RecloserRelay Parent, LorraTix.CGraphElementProperties Properties, RefreshRequestHandler DelayDelegate) : base(Parent, Properties, DelayDelegate) { }
         public override bool Available { get { return m_Available; } set { m_Available = value; } }
-        internal override float CurrentValue { get { return avl; } set { avl = value; } }
+        internal override float CurrentValue { get { return StoredLineValue; } set { StoredLineValue = value; } }
 
         internal override float GetAdjustmentValue(PointF pt)
         {
@@ -16,7 +16,7 @@ namespace FenbeRex
             var NomCurrent = AxisToNominal(AdjustedY);
             // Subtracting the interrupt time here makes the returned setting allow for the
             // recloser's interrupt time.
-            var InvTime = ((DelayCurveElement)this).TimeAtCurrent(NomCurrent) - dsg.InterruptTimeSeconds;
+            var InvTime = ((DelayCurveElement)this).TimeAtCurrent(NomCurrent) - recloserLevel.InterruptTimeSeconds;
             NomCurrent = ((DelayCurveElement)this).CurrentAtTime(InvTime);
             // Clamping comes before CleanNumber, so rounding is applied to a value already held
             // within LowerBound and UpperBound.

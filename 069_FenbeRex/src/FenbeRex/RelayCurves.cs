@@ -176,13 +176,13 @@ namespace FenbeRex
 	public class HcDelayElement : DelayCurveElement
 	{
 		protected RecloserRelay parentRelay;
-		protected RecloserLevel dsg;
+		protected RecloserLevel recloserLevel;
 
 		internal HcDelayElement(RecloserRelay Parent, CGraphElementProperties Properties, RefreshRequestHandler DelayDelegate)
 			: base((CGraphElement)Parent, Properties, DelayDelegate)
 		{
 			parentRelay = Parent;
-			dsg = Parent.ParentLevel;
+			recloserLevel = Parent.ParentLevel;
 		}
 
 		internal RecloserRelay ParentRelay

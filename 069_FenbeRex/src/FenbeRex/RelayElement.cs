@@ -18,46 +18,46 @@ namespace FenbeRex
 		#region Sub-function tables
 
 		/// <summary>Fault prefixes of the host's fault values, by sub-function.</summary>
-		internal static readonly string[] cma = new string[] {
+		internal static readonly string[] s_HostFaultPrefixes = new string[] {
 			"Phase", "Neutral", "Ground", "Senground", "Negseq",
 			"Phase", "Phase", "Ground", "Phase" };
 
 		/// <summary>Edit-tab sub-function names, by sub-function.</summary>
-		internal static readonly string[] cmg = new string[] {
+		internal static readonly string[] s_EditTabNames = new string[] {
 			"Phase", "Neutral", "Ground", "SensitiveGround", "NegativeSequence",
 			"OverloadPhase", "Jam", "OverloadGround", "OverloadAcceleration" };
 
 		/// <summary>Element names shown for each sub-function.</summary>
-		internal static readonly string[] cmf = new string[] {
+		internal static readonly string[] s_ElementNames = new string[] {
 			"Phase Relay", "Neutral Relay", "Ground Relay", "Sensitive Ground Relay", "Negative Sequence Relay",
 			"Overload Relay", "Jam Relay", "Ground Overload Relay", "Acceleration Relay" };
 
 		/// <summary>Short sub-function names listed in a relay test summary.</summary>
-		internal static readonly string[] cmd = new string[] {
+		internal static readonly string[] s_TestSummaryNames = new string[] {
 			"Ph", "N", "G", "SG", "NS", "OL", "Jam", "OLG", "Accl" };
 
-		internal static readonly string[] s_Identifier = cmf;
+		internal static readonly string[] s_Identifier = s_ElementNames;
 
-		internal static readonly string[] s_ShortIdentifier = cmd;
+		internal static readonly string[] s_ShortIdentifier = s_TestSummaryNames;
 
-		internal static readonly string[] s_SubFunctionText = cmg;
+		internal static readonly string[] s_SubFunctionText = s_EditTabNames;
 
-		internal static readonly string[] s_EditPathStrings = cmg;
+		internal static readonly string[] s_EditPathStrings = s_EditTabNames;
 
 		/// <summary>Query strings of the recloser curve time types (seconds, cycles).</summary>
 		internal static readonly string[] s_TimeTypeQueryStrings = new string[] { "Seconds", "Cycles" };
 
-		/// <summary>The color sequence shared by the relay devices (built by eov).</summary>
-		internal static CGraphElementColorsTableEntry cmp = null;
+		/// <summary>The color sequence shared by the relay devices (built by BuildRelayColors).</summary>
+		internal static CGraphElementColorsTableEntry s_RelayColors = null;
 
 		/// <summary>
 		/// Builds the relay color sequence once, before the first relay default properties are made.
 		/// </summary>
-		internal static void eov()
+		internal static void BuildRelayColors()
 		{
-			if (null == cmp)
+			if (null == s_RelayColors)
 			{
-				cmp = new CGraphElementColorsTableEntry("Relay", new CGraphElementColorFillProperty[] {
+				s_RelayColors = new CGraphElementColorsTableEntry("Relay", new CGraphElementColorFillProperty[] {
 					new CGraphElementColorFillProperty(Color.Red),
 					new CGraphElementColorFillProperty(Color.Blue),
 					new CGraphElementColorFillProperty(Color.Green),
@@ -344,9 +344,9 @@ namespace FenbeRex
 			get
 			{
 				int i = (int)SubFunction;
-				if (i <= (int)URSubFunctionEnum.Phase || i >= cmd.Length)
+				if (i <= (int)URSubFunctionEnum.Phase || i >= s_TestSummaryNames.Length)
 					return string.Empty;
-				return "-" + cmd[i];
+				return "-" + s_TestSummaryNames[i];
 			}
 		}
 
@@ -407,8 +407,8 @@ namespace FenbeRex
 		#region CT
 
 		/// <summary>The attribute names of a CT's primary and secondary ratings in the host.</summary>
-		internal static readonly string cmh = "PrimaryAmps";
-		internal static readonly string cmi = "SecondaryAmps";
+		internal static readonly string s_CTPrimaryAttribute = "PrimaryAmps";
+		internal static readonly string s_CTSecondaryAttribute = "SecondaryAmps";
 
 		/// <summary>
 		/// Whether a CT feeding the input gives usable ratings (both above zero); a CT without
@@ -416,7 +416,7 @@ namespace FenbeRex
 		/// </summary>
 		internal bool CheckCTRatings(string InputName, DBID CT)
 		{
-			if (0f < GetProjectValue(CT, cmh, 0f) && 0f < GetProjectValue(CT, cmi, 0f))
+			if (0f < GetProjectValue(CT, s_CTPrimaryAttribute, 0f) && 0f < GetProjectValue(CT, s_CTSecondaryAttribute, 0f))
 				return true;
 			LogExternalTemporary(string.Format(ResourceText.GetText("LordelinGr_0_not_specified"), InputName), CT,
 				string.Format(s_XmlFormatEditTab, ResourceText.GetText("LordelinGr_Edit_tab_Rating")));
@@ -428,8 +428,8 @@ namespace FenbeRex
 		{
 			if (CheckCTRatings(InputName, CT))
 			{
-				CTPrimary = GetProjectValue(CT, cmh, 0f);
-				CTSecondary = GetProjectValue(CT, cmi, 0f);
+				CTPrimary = GetProjectValue(CT, s_CTPrimaryAttribute, 0f);
+				CTSecondary = GetProjectValue(CT, s_CTSecondaryAttribute, 0f);
 				m_CTDBID = CT;
 			}
 		}
@@ -600,13 +600,13 @@ namespace FenbeRex
 		}
 
 		/// <summary>The relay test result curves drawn with the relay (its extra sub elements).</summary>
-		internal ArrayList cnn
+		internal ArrayList TestResultCurves
 		{
 			get { return m_TestResults; }
 		}
 
 		/// <summary>The setting ranges among the library's range values, in their order.</summary>
-		internal RelayParameterRange[] eoy(ArrayList Values)
+		internal RelayParameterRange[] RangesFromLibraryValues(ArrayList Values)
 		{
 			ArrayList ranges = new ArrayList();
 			if (null != Values)

@@ -9,7 +9,7 @@ namespace FenbeRex
     public static class RelayLabelFormats
     {
         /// <summary>The id line of a relay.</summary>
-        public static string[] csm = RelayLabel.a();
+        public static string[] IdLines = RelayLabel.a();
 
         public static string PrimaryAmps51Template = "{PrimaryAmps51} A";
         public static string PrimaryAmps50Template = "{PrimaryAmps50} A";

@@ -392,7 +392,7 @@ namespace FenbeRex
 					{
 						scd.Append(", ");
 					}
-					scd.Append(RelayElement.cmd[v[j]]);
+					scd.Append(RelayElement.s_TestSummaryNames[v[j]]);
 				}
 				// Result is only built when every step above succeeded. GetResult still returns
 				// null if IsOk was cleared earlier.

@@ -19,7 +19,7 @@ namespace FenbeRex
 	public partial class dr
 	{
 		/// <summary>Clears the valid values and the selected band before a new list is given.</summary>
-		internal void enr()
+		internal void ClearBandValues()
 		{
 			m_ValidValues = null;
 			ActiveBand = -1;
@@ -42,7 +42,7 @@ namespace FenbeRex
 				if (selected < 0 || Math.Abs(v - Value) < Math.Abs(settings[selected].NominalValue - Value))
 					selected = i;
 			}
-			enr();
+			ClearBandValues();
 			SetBandValues(settings);
 			if (0 <= selected)
 				SelectBandAt(selected);

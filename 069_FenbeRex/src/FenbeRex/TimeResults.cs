@@ -20,7 +20,7 @@ namespace FenbeRex
             this.Owner = Owner;
             if (this.Owner != null)
             {
-                Callbacks = this.Owner.ape;
+                Callbacks = this.Owner.OneLineHost;
                 // Resolution runs only when an owner exists, because Callbacks comes from the
                 // owner and is null otherwise.
                 ResolveStar();
@@ -223,8 +223,8 @@ namespace FenbeRex
             MaxModifier = maxM;
             MaxCondition = maxC;
             TripID = tripID;
-            // cif holds the relay type and lives in the other part of this partial class.
-            cif = relayType;
+            // RelayKind holds the relay type and lives in the other part of this partial class.
+            RelayKind = relayType;
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace FenbeRex
             MaxModifier = Other.MaxModifier;
             MaxCondition = Other.MaxCondition;
             TripID = Other.TripID;
-            cif = Other.cif;
+            RelayKind = Other.RelayKind;
         }
         #endregion
 

@@ -111,7 +111,7 @@ namespace FenbeRex
         }
 
         /// <summary>The access rights of the project at its revision level (made once).</summary>
-        internal AccessController ars
+        internal AccessController CurrentAccessController
         {
             get { return m_AccessController; }
         }
@@ -218,7 +218,7 @@ namespace FenbeRex
 
         /// <summary>The selected elements (the last one added is the one the editors open).</summary>
         internal SelectedElementList Selection { get { return _SelectedElementList; } }
-        internal SelectedElementList api { get { return _SelectedElementList; } }
+        internal SelectedElementList SelectedElements { get { return _SelectedElementList; } }
 
         /// <summary>The data area on the form.</summary>
         internal Rectangle GraphPosition

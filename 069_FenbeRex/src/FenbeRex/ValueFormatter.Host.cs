@@ -32,7 +32,7 @@ namespace FenbeRex
         }
 
         // The same under the short names some callers use.
-        internal CalculationMode ari
+        internal CalculationMode CalculationModeSetting
         {
             get { return m_CalculationMode; }
             set { m_CalculationMode = value; }
@@ -44,7 +44,7 @@ namespace FenbeRex
         }
 
         /// <summary>The one-line host (bus ids, phase types, ids by name).</summary>
-        internal IOneLineHost ape
+        internal IOneLineHost OneLineHost
         {
             get { return etap; }
         }

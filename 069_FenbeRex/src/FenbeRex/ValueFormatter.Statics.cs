@@ -40,13 +40,13 @@ namespace FenbeRex
         internal static readonly string[] FaultIndexNames = FaultTypeNames;
 
         /// <summary>Local id space of the elements the project doesn't know (revisions, cursors).</summary>
-        internal static uint aoi
+        internal static uint LocalIdSpace
         {
             get { return DBID.DefaultDBID.gid; }
         }
 
         /// <summary>Random numbers for the help and access text indices.</summary>
-        internal static readonly Random aoj = new Random();
+        internal static readonly Random s_Random = new Random();
 
         /// <summary>The colours offered for curves, fills and text.</summary>
         internal static readonly Color[] ColorList =

@@ -30,8 +30,8 @@ namespace LorraTix
 			//re-aquire/update the ShockDeviceName
 			//this kluge method is to stop the update of the ShockDeviceName from happening when
 			//ever we SQL Overlay a project.
-			if(Graph.ape != null)
-				Graph.ape.UpdateShockPdName(this);
+			if(Graph.OneLineHost != null)
+				Graph.OneLineHost.UpdateShockPdName(this);
 
 			// Invoke parent-class method.
 			base.CalculateDataPoints(ptOffset, bUpdateChainLimits);

@@ -110,7 +110,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The setting (OC level name) of level i.</summary>
-		internal string eqd(int i)
+		internal string OCLevelName(int i)
 		{
 			CRelay r = OCRelays(i);
 			return null == r ? string.Empty : r.OCLevel;
@@ -200,19 +200,19 @@ namespace LorraTix
 
 		#region 51V (voltage restrained / controlled) settings
 
-		internal bool epu(int i) { CRelay r = OCRelays(i); return null != r && r.Show51Volt; }
+		internal bool GetShow51Volt(int i) { CRelay r = OCRelays(i); return null != r && r.Show51Volt; }
 		internal void SetShow51Volt(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51Volt = Value; }
 
 		internal bool GetShow51VR(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VR; }
 		internal void SetShow51VR(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VR = Value; }
-		internal float epy(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VRPickup; }
+		internal float GetRelay51VRPickup(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VRPickup; }
 		internal void SetRelay51VRPickup(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VRPickup = Value; }
-		internal string epz(int i) { CRelay r = OCRelays(i); return null == r ? string.Empty : r.VRCUnitsString; }
+		internal string GetVRCUnitsString(int i) { CRelay r = OCRelays(i); return null == r ? string.Empty : r.VRCUnitsString; }
 		internal void SetVRCUnitsString(int i, string Value) { CRelay r = OCRelays(i); if (null != r) r.VRCUnitsString = Value; }
 
-		internal bool epw(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VC; }
+		internal bool GetShow51VC(int i) { CRelay r = OCRelays(i); return null != r && r.Show51VC; }
 		internal void SetShow51VC(int i, bool Value) { CRelay r = OCRelays(i); if (null != r) r.Show51VC = Value; }
-		internal float epx(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VCPickup; }
+		internal float GetRelay51VCPickup(int i) { CRelay r = OCRelays(i); return null == r ? UnknownValue : r.Relay51VCPickup; }
 		internal void SetRelay51VCPickup(int i, float Value) { CRelay r = OCRelays(i); if (null != r) r.Relay51VCPickup = Value; }
 
 		#endregion

@@ -633,7 +633,7 @@ namespace LorraTix
         {
             base.Selected = Value;
             if (Value && Owner != null)
-                Owner.api.SetLastSelected(this);
+                Owner.SelectedElements.SetLastSelected(this);
         }
 		public override float ShiftFactor
 		{

@@ -8,7 +8,7 @@ namespace LorraTix
 		internal int m_iOpCo;
 
 		/// <summary>The load condition before the fault as its option.</summary>
-		internal LoadConditionOption bot
+		internal LoadConditionOption PreFaultLoadCondition
 		{
 			get { return (LoadConditionOption)m_iOpCo; }
 			set { m_iOpCo = (int)value; }

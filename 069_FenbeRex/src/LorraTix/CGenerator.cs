@@ -785,12 +785,12 @@ using RenvaRex;
         {
             get
             {
-                return m_genTotalDecrementCurveElement.bot;
+                return m_genTotalDecrementCurveElement.PreFaultLoadCondition;
             }
             set
             {
-                m_genTotalDecrementCurveElement.bot = value;
-                m_genACDecrementCurveElement.bot = value;
+                m_genTotalDecrementCurveElement.PreFaultLoadCondition = value;
+                m_genACDecrementCurveElement.PreFaultLoadCondition = value;
             }
         }
 

@@ -267,7 +267,7 @@ namespace LorraTix
         internal string GetProjectValue(DBID Dbid, string TagName)
         {
             string value;
-            if (null != Owner && null != Owner.ape && Owner.ape.GetDBValue(Dbid, TagName, this, out value) && null != value)
+            if (null != Owner && null != Owner.OneLineHost && Owner.OneLineHost.GetDBValue(Dbid, TagName, this, out value) && null != value)
                 return value;
             return string.Empty;
         }

@@ -10,14 +10,14 @@ namespace LorraTix
 	/// </summary>
 	public abstract partial class CGraphElement
 	{
-		/// <summary>The base current setting of a relay: its range name (b) and value (clv).</summary>
+		/// <summary>The base current setting of a relay: its range name and value.</summary>
 		internal class IBaseInfo
 		{
-			internal string b = string.Empty;
-			internal float clv = UnknownValue;
+			internal string BaseRangeName = string.Empty;
+			internal float BaseCurrentValue = UnknownValue;
 		}
 
-		internal IBaseInfo cnq = new IBaseInfo();
+		internal IBaseInfo m_IBaseInfo = new IBaseInfo();
 		protected string m_IBaseAmps = string.Empty;
 		protected float m_IBasePrimaryAmps = UnknownValue;
 		protected float m_FullLoadAmps = UnknownValue;
@@ -57,15 +57,15 @@ namespace LorraTix
 		[Editable]
 		public virtual string IBaseRange
 		{
-			get { return cnq.b; }
-			set { cnq.b = value ?? string.Empty; }
+			get { return m_IBaseInfo.BaseRangeName; }
+			set { m_IBaseInfo.BaseRangeName = value ?? string.Empty; }
 		}
 
 		[Editable]
 		public virtual float IBaseSetting
 		{
-			get { return cnq.clv; }
-			set { cnq.clv = value; }
+			get { return m_IBaseInfo.BaseCurrentValue; }
+			set { m_IBaseInfo.BaseCurrentValue = value; }
 		}
 
 		public virtual float IBasePrimaryAmps

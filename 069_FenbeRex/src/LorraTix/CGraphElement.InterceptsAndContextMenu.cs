@@ -1198,10 +1198,10 @@ Invalidate();
 			// When there is no owner, no project access or no stored value, the tag name itself is
 			// returned as the value.
 			string RetVal = TagName;
-			if (this.Owner!=null && this.Owner.ape!=null)
+			if (this.Owner!=null && this.Owner.OneLineHost!=null)
 			{
 				string Value;
-				if (this.Owner.ape.GetDBValue(DBID, TagName, this, out Value))
+				if (this.Owner.OneLineHost.GetDBValue(DBID, TagName, this, out Value))
 					RetVal = Value;
 			}
 			return RetVal;

@@ -72,7 +72,7 @@ namespace LorraTix
         /// <summary>the curve may be shown (relay curves that a residual relay hides)</summary>
         internal bool MayBeShown() { return m_Visible; }
         [XmlIgnore]
-        internal bool bsb
+        internal bool AvailableFlag
         {
             get { return m_Available; }
             set { m_Available = value; }

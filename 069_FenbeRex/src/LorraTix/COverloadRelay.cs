@@ -85,8 +85,8 @@ namespace LorraTix
 		{
 			if (null == s_DefaultProperty)
 			{
-				RelayElement.eov();
-				s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, RelayElement.cmp, new string[0], typeof(COverloadRelay));
+				RelayElement.BuildRelayColors();
+				s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, RelayElement.s_RelayColors, new string[0], typeof(COverloadRelay));
 			}
 			return s_DefaultProperty;
 		}

@@ -28,10 +28,10 @@ namespace LorraTix
 		}
 
 		/// <summary>The function's name in messages.</summary>
-		internal string eou()
+		internal string FunctionMessageName()
 		{
 			int i = (int)cni;
-			return (0 <= i && i < FenbeRex.RelayElement.cmf.Length) ? FenbeRex.RelayElement.cmf[i] : string.Empty;
+			return (0 <= i && i < FenbeRex.RelayElement.s_ElementNames.Length) ? FenbeRex.RelayElement.s_ElementNames[i] : string.Empty;
 		}
 	}
 }

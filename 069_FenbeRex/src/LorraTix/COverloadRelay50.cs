@@ -388,7 +388,7 @@ using RenvaRex;
         {
             get
             {
-                return this.OLREditPath(RelayElement.cmg[(int) this.SubFunction]);
+                return this.OLREditPath(RelayElement.s_EditTabNames[(int) this.SubFunction]);
             }
         }
 
@@ -439,7 +439,7 @@ using RenvaRex;
 
         public override string GetElementName()
         {
-            return RelayElement.cmf[(int) this.cni];
+            return RelayElement.s_ElementNames[(int) this.cni];
         }
 
         internal override string GetIndex()
@@ -518,8 +518,8 @@ using RenvaRex;
         {
             if (s_DefaultProperty == null)
             {
-                RelayElement.eov();
-                s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, RelayElement.cmp, RelayLabelFormats.a(), LabelCollections.d(), typeof(COverloadRelay50));
+                RelayElement.BuildRelayColors();
+                s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName, RelayElement.s_RelayColors, RelayLabelFormats.a(), LabelCollections.d(), typeof(COverloadRelay50));
             }
             return s_DefaultProperty;
         }
@@ -594,15 +594,15 @@ using RenvaRex;
             RelayParameterRange range = this.InstantaneousRange;
             if (range == null)
             {
-                this.LogTemporary(string.Format(ResourceText.GetText("range_is_not_specified"), this.eou()));
+                this.LogTemporary(string.Format(ResourceText.GetText("range_is_not_specified"), this.FunctionMessageName()));
             }
             else if (CMathLib.s_Epsilon > this.m_Relay50.Instantaneous)
             {
-                this.LogTemporary(string.Format(ResourceText.GetText("pickup_is_zero1"), this.eou()));
+                this.LogTemporary(string.Format(ResourceText.GetText("pickup_is_zero1"), this.FunctionMessageName()));
             }
             else if ((CMathLib.s_Epsilon > this.Get49Pickup()) && (range.GetMultiplier() == RelayBaseEnum.x49Pickup.ToString()))
             {
-                this.LogTemporary(string.Format(ResourceText.GetText("pickup_base_is_zero1"), this.eou()));
+                this.LogTemporary(string.Format(ResourceText.GetText("pickup_base_is_zero1"), this.FunctionMessageName()));
             }
         }
 
@@ -1012,7 +1012,7 @@ using RenvaRex;
 
         public void SetValidInstantaneousRanges(ArrayList values)
         {
-            this.m_Relay50.AssignInstantaneousRanges(this.eoy(values));
+            this.m_Relay50.AssignInstantaneousRanges(this.RangesFromLibraryValues(values));
             // The first range in the new list becomes active.
             this.m_Relay50.SelectInstantaneousRange(0);
         }

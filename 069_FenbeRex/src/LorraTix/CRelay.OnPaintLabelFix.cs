@@ -6,12 +6,12 @@ namespace LorraTix
     public partial class CRelay
     {
         /// <summary>
-        /// The labels of the relay test results drawn with the relay (cnn): they belong to no
+        /// The labels of the relay test results drawn with the relay (TestResultCurves): they belong to no
         /// level, so the relay paints them whichever level is on top.
         /// </summary>
         private void OnPaintLabelFix(Size ptOffset, Graphics g, LabelDisplayOrder Order)
         {
-            foreach (object result in cnn)
+            foreach (object result in TestResultCurves)
             {
                 CGraphElement curve = result as CGraphElement;
                 if (null != curve && curve.Enabled)

@@ -517,7 +517,7 @@ namespace LorraTix
                     string IDFormat = m_Properties.m_LabelProperties.GetIDText();
                     if (null == IDFormat || Name.StartsWith(IDFormat))
                     {
-                        m_Properties.m_LabelProperties.SetIDFormatText(FenbeRex.RelayLabelFormats.csm);
+                        m_Properties.m_LabelProperties.SetIDFormatText(FenbeRex.RelayLabelFormats.IdLines);
                     }
                 }
                 if (5.03001f > m_Properties.m_LabelProperties.m_Version)
@@ -771,13 +771,13 @@ namespace LorraTix
                 // The points are computed in Report mode as a Ground fault. Mode and fault type
                 // are then put back and the curve is recalculated, so the plot shows the earlier
                 // state again.
-                CalculationMode OldMode = Owner.ari;
+                CalculationMode OldMode = Owner.CalculationModeSetting;
                 CoordinationFaultEnum OldFaultType = LevelRelay.FaultType;
-                Owner.ari = CalculationMode.Report;
+                Owner.CalculationModeSetting = CalculationMode.Report;
                 LevelRelay.FaultType = CoordinationFaultEnum.Ground;
                 LevelRelay.CalculateDataPoints(ptOffset, true);
                 Curves[eSubFunction.ToString()] = LevelRelay.GetARTTSPoints();
-                Owner.ari = OldMode;
+                Owner.CalculationModeSetting = OldMode;
                 LevelRelay.FaultType = OldFaultType;
                 LevelRelay.CalculateDataPoints(ptOffset, true);
             }
@@ -919,7 +919,7 @@ namespace LorraTix
             {
                 if (null != m_Label)
                     m_Label.EnableStrings("IBaseRange", value != String.Empty);
-                cnq.b = value;
+                m_IBaseInfo.BaseRangeName = value;
                 if (null != m_Relay51)
                     m_Relay51.IBaseRange = value;
                 if (null != m_Relay50)
@@ -937,7 +937,7 @@ namespace LorraTix
             {
                 if (null != m_Label)
                     m_Label.EnableStrings("IBaseSetting", 0 != value);
-                cnq.clv = value;
+                m_IBaseInfo.BaseCurrentValue = value;
                 if (null != m_Relay51)
                     m_Relay51.IBaseSetting = value;
                 if (null != m_Relay50)
@@ -1452,7 +1452,7 @@ namespace LorraTix
 
         internal virtual string FaultPrefix
         {
-            get { return FenbeRex.RelayElement.cma[(int)SubFunction]; }
+            get { return FenbeRex.RelayElement.s_HostFaultPrefixes[(int)SubFunction]; }
         }
 
         /// <summary>
@@ -1541,7 +1541,7 @@ namespace LorraTix
         internal CurrentUnitsEnum GetEquationUnits()
         {
             if (null != m_Relay51)
-                return m_Relay51.epa();
+                return m_Relay51.EquationCurrentUnits();
             return CurrentUnitsEnum.Unknown;
         }
 
@@ -1683,19 +1683,19 @@ namespace LorraTix
         {
             if (null == s_DefaultProperty)
             {
-                FenbeRex.RelayElement.eov();
+                FenbeRex.RelayElement.BuildRelayColors();
                 s_DefaultProperty = new CGraphElementProperties(s_DeviceName, s_DeviceDisplayName,
-                    FenbeRex.RelayElement.cmp, FenbeRex.RelayLabel.a(), FenbeRex.RelayLabel.e(), typeof(CRelay));
+                    FenbeRex.RelayElement.s_RelayColors, FenbeRex.RelayLabel.a(), FenbeRex.RelayLabel.e(), typeof(CRelay));
                 CGraphElementProperties SubProperties = new CGraphElementProperties("Relay51",
-                    FenbeRex.ResourceText.GetText("Relay1"), FenbeRex.RelayElement.cmp,
+                    FenbeRex.ResourceText.GetText("Relay1"), FenbeRex.RelayElement.s_RelayColors,
                     FenbeRex.Relay51PropertyFactory.a(), FenbeRex.Relay51PropertyFactory.d(), typeof(CRelay51));
                 s_DefaultProperty.a(SubProperties, s_Relay51Index);
                 SubProperties = new CGraphElementProperties("Relay50",
-                    FenbeRex.ResourceText.GetText("Relay2"), FenbeRex.RelayElement.cmp,
+                    FenbeRex.ResourceText.GetText("Relay2"), FenbeRex.RelayElement.s_RelayColors,
                     FenbeRex.Relay50PropertyFactory.a(), FenbeRex.Relay50PropertyFactory.d(), typeof(CRelay50));
                 s_DefaultProperty.a(SubProperties, s_Relay50Index);
                 SubProperties = new CGraphElementProperties("RelayST",
-                    FenbeRex.ResourceText.GetText("RelayST"), FenbeRex.RelayElement.cmp,
+                    FenbeRex.ResourceText.GetText("RelayST"), FenbeRex.RelayElement.s_RelayColors,
                     FenbeRex.Relay51PropertyFactory.a(), FenbeRex.Relay51PropertyFactory.f(), typeof(CRelay51ST));
                 s_DefaultProperty.a(SubProperties, s_RelaySTIndex);
             }
@@ -1938,7 +1938,7 @@ namespace LorraTix
                         String.Format("{0}50PkupRange{1}",
                             FaultPrefix,
                             (m_Index+1)),
-                        m_Relay50.epg(value));
+                        m_Relay50.InstantaneousRangeName(value));
                 }
 			}
 		}
@@ -2126,7 +2126,7 @@ namespace LorraTix
 		internal override void ResetFlags()
 		{
 		    base.ResetFlags();
-            m_Properties.bsb = Available;
+            m_Properties.AvailableFlag = Available;
 		}
 
 		internal override FenbeRex.SelectionState SelectionDrawState
@@ -2284,7 +2284,7 @@ namespace LorraTix
 
             if (null != m_Relay50) AList.Add( m_Relay50 );
             if( null != m_RelayST ) AList.Add( m_RelayST );
-            AList.AddRange( cnn );
+            AList.AddRange( TestResultCurves );
 			return AList.ToArray( typeof( FenbeRex.IGraphElement ) ) as FenbeRex.IGraphElement[];
 		}
 
@@ -2941,7 +2941,7 @@ namespace LorraTix
 			// active.
 			if (null != m_Relay51)
 			{
-			    FenbeRex.RelayParameterRange[] PickupRanges = eoy( values );
+			    FenbeRex.RelayParameterRange[] PickupRanges = RangesFromLibraryValues( values );
 				m_Relay51.AssignPickupRanges(PickupRanges );
 				if (null != m_Relay51VR)
 				{
@@ -3107,7 +3107,7 @@ namespace LorraTix
 			{
                 if( m_Relay50.Available )
                 {
-				    DelayRanges = eoy( values );
+				    DelayRanges = RangesFromLibraryValues( values );
                 }
 				m_Relay50.AssignDelayRanges( DelayRanges );
 				m_Relay50.SelectDelayRange(0);
@@ -3130,7 +3130,7 @@ namespace LorraTix
 			    FenbeRex.RelayParameterRange[] PickupRanges = null;
                 if( m_Relay50.Available )
                 {
-			        PickupRanges = eoy( values );
+			        PickupRanges = RangesFromLibraryValues( values );
                 }
 			    m_Relay50.AssignInstantaneousRanges(PickupRanges );
 				m_Relay50.SelectInstantaneousRange(0);
@@ -3145,7 +3145,7 @@ namespace LorraTix
 		{
 			if (null != m_RelayST)
 			{
-				m_RelayST.AssignPickupRanges( eoy( values ));
+				m_RelayST.AssignPickupRanges( RangesFromLibraryValues( values ));
 				m_RelayST.nActivePickupRange = 0;
 			}
 		}
@@ -4112,7 +4112,7 @@ namespace LorraTix
 
                 return String.Format(CGraphElement.s_XmlFormatEditTabSubFuncOC,
                     FenbeRex.ResourceText.GetText("OtiGr_Edit_tab_OCR"),
-                    FenbeRex.RelayElement.cmg[(int)SubFunction],
+                    FenbeRex.RelayElement.s_EditTabNames[(int)SubFunction],
                     OCLevel);
             }
         }
@@ -4174,7 +4174,7 @@ namespace LorraTix
 		    {
 			    if(m_Relay67)
 			    {
-                    if(Graph.ari == CalculationMode.CableAmpacity)
+                    if(Graph.CalculationModeSetting == CalculationMode.CableAmpacity)
                     {
                         return true;
                     }

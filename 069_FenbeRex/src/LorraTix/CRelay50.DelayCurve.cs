@@ -42,7 +42,7 @@ namespace LorraTix
 		/// <summary>The name of the active instantaneous range; empty when none is active.</summary>
 		internal string ActiveInstantaneousRange
 		{
-			get { return epg(m_nActiveInstantaneousRange); }
+			get { return InstantaneousRangeName(m_nActiveInstantaneousRange); }
 		}
 
 		/// <summary>The active delay range; null when none is active.</summary>

@@ -241,7 +241,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The name of the instantaneous range at Index; empty when there is none.</summary>
-		internal string epg(int Index)
+		internal string InstantaneousRangeName(int Index)
 		{
 			return (0 <= ValidIndex(m_InstantaneousRanges, Index)) ? m_InstantaneousRanges[Index].DisplayName : string.Empty;
 		}

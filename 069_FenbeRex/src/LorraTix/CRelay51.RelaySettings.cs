@@ -31,7 +31,7 @@ namespace LorraTix
 		}
 
 		/// <summary>The current units of the curve's equation; Unknown when it gives none.</summary>
-		internal CurrentUnitsEnum epa()
+		internal CurrentUnitsEnum EquationCurrentUnits()
 		{
 			CurrentUnitsCurve curve = Equation as CurrentUnitsCurve;
 			return null == curve ? CurrentUnitsEnum.Unknown : curve.Units;

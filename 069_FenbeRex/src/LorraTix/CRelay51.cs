@@ -299,7 +299,7 @@ namespace LorraTix
 		/// <summary>Sets the pickup ranges from the library's range list.</summary>
 		internal void SetValidPickupRanges(System.Collections.ArrayList Values)
 		{
-			AssignPickupRanges(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.eoy(Values));
+			AssignPickupRanges(null == m_OwnerRelay ? new RelayParameterRange[0] : m_OwnerRelay.RangesFromLibraryValues(Values));
 		}
 
 		/// <summary>The index of the pickup range with this name; -1 when there is none.</summary>

@@ -324,7 +324,7 @@ using RenvaRex;
             if (Value && (base.Owner != null))
             {
                 // Only selecting the element notifies the owner. Deselecting does not.
-                base.Owner.api.b(this);
+                base.Owner.SelectedElements.b(this);
             }
         }
 

@@ -25,7 +25,7 @@ namespace LorraTix
             m_Owner = Owner;
             if (m_Owner != null)
             {
-                OwnerCallbacks = m_Owner.ape;
+                OwnerCallbacks = m_Owner.OneLineHost;
             }
         }
 
@@ -53,11 +53,11 @@ namespace LorraTix
                 m_RevisionLevel = value;
                 if (Changing)
                 {
-                    if (null != m_Owner.ars)
+                    if (null != m_Owner.CurrentAccessController)
                     {
                         // Forces the access controller to read its mode again, because edit rights
                         // depend on the revision level.
-                        m_Owner.ars.CurrentMode = AccessController.AccessMode.Unknown;
+                        m_Owner.CurrentAccessController.CurrentMode = AccessController.AccessMode.Unknown;
                     }
                     m_Owner.OnRevisionLevelChanged();
                 }
@@ -73,7 +73,7 @@ namespace LorraTix
             if (null != OwnerCallbacks)
             {
                 string GetResult = String.Empty;
-                DBID revID = new DBID(ValueFormatter.aoi, m_RevisionLevel);
+                DBID revID = new DBID(ValueFormatter.LocalIdSpace, m_RevisionLevel);
                 if (OwnerCallbacks.GetDBValue(revID, TagName, this, out GetResult))
                 {
                     TagValue = GetResult;

@@ -1845,7 +1845,7 @@ using RenvaRex;
         {
             get
             {
-                if (CMathLib.FloatEqual(this.avj, CGraphElement.UnknownValue))
+                if (CMathLib.FloatEqual(this.DragLowerBound, CGraphElement.UnknownValue))
                 {
                     return this.BaseLowerLimitX();
                 }
@@ -1910,7 +1910,7 @@ using RenvaRex;
         {
             get
             {
-                if (CMathLib.FloatEqual(this.avk, CGraphElement.UnknownValue))
+                if (CMathLib.FloatEqual(this.DragUpperBound, CGraphElement.UnknownValue))
                 {
                     return this.UpperLimitX;
                 }

@@ -49,11 +49,11 @@ namespace LorraTix
 		{
 			if (null == s_DefaultProperty)
 			{
-				RelayElement.eov();
-				s_DefaultProperty = new CGraphElementProperties(DefaultPropertiesKey, DefaultPropertiesKey, RelayElement.cmp, new string[0], typeof(CUniversalRelay));
+				RelayElement.BuildRelayColors();
+				s_DefaultProperty = new CGraphElementProperties(DefaultPropertiesKey, DefaultPropertiesKey, RelayElement.s_RelayColors, new string[0], typeof(CUniversalRelay));
 				for (int i = 0; i < (int)URSubFunctionEnum.OverloadPhase; i++)
 				{
-					CGraphElementProperties sub = new CGraphElementProperties(RelayElement.s_Identifier[i], RelayElement.s_Identifier[i], RelayElement.cmp, new string[0], typeof(CCompositeRelay));
+					CGraphElementProperties sub = new CGraphElementProperties(RelayElement.s_Identifier[i], RelayElement.s_Identifier[i], RelayElement.s_RelayColors, new string[0], typeof(CCompositeRelay));
 					for (int level = 0; level < MaxOCLevels; level++)
 						sub.AddChild(CRelay.GetProgrammedDefaultProperties().Clone() as CGraphElementProperties);
 					s_DefaultProperty.AddChild(sub);

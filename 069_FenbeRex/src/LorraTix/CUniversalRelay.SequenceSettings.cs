@@ -1793,15 +1793,13 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epu and written through the bool overload of a. The float overload
-        /// at the same slot is Ph51Pkup. The declared bool is the only thing that keeps this write
-        /// off the pickup.
+        /// This is read through GetShow51Volt and written through SetShow51Volt.
         /// </summary>
         public bool Ph51Volt1
         {
             get
             {
-                return m_PhaseRelay.epu(0);
+                return m_PhaseRelay.GetShow51Volt(0);
             }
             set
             {
@@ -1816,7 +1814,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(1);
+                return m_PhaseRelay.GetShow51Volt(1);
             }
             set
             {
@@ -1827,7 +1825,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(2);
+                return m_PhaseRelay.GetShow51Volt(2);
             }
             set
             {
@@ -1838,7 +1836,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(3);
+                return m_PhaseRelay.GetShow51Volt(3);
             }
             set
             {
@@ -1849,7 +1847,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(4);
+                return m_PhaseRelay.GetShow51Volt(4);
             }
             set
             {
@@ -1860,7 +1858,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(5);
+                return m_PhaseRelay.GetShow51Volt(5);
             }
             set
             {
@@ -1868,14 +1866,14 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epw and written through the bool overload of b. Ph51VCPkup at the
-        /// same slot uses the float overload of b.
+        /// This is read through GetShow51VC and written through SetShow51VC. Ph51VCPkup at the
+        /// same slot uses SetRelay51VCPickup.
         /// </summary>
         public bool Ph51VC1
         {
             get
             {
-                return m_PhaseRelay.epw(0);
+                return m_PhaseRelay.GetShow51VC(0);
             }
             set
             {
@@ -1886,7 +1884,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epw(1);
+                return m_PhaseRelay.GetShow51VC(1);
             }
             set
             {
@@ -1897,7 +1895,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epw(2);
+                return m_PhaseRelay.GetShow51VC(2);
             }
             set
             {
@@ -1908,7 +1906,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epw(3);
+                return m_PhaseRelay.GetShow51VC(3);
             }
             set
             {
@@ -1919,7 +1917,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epw(4);
+                return m_PhaseRelay.GetShow51VC(4);
             }
             set
             {
@@ -1930,7 +1928,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epw(5);
+                return m_PhaseRelay.GetShow51VC(5);
             }
             set
             {
@@ -1938,14 +1936,13 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epx and written through the float overload of b. If this property
-        /// were bool-typed, the setter would bind to the Ph51VC overload instead.
+        /// This is read through GetRelay51VCPickup and written through SetRelay51VCPickup.
         /// </summary>
         public float Ph51VCPkup1
         {
             get
             {
-                return m_PhaseRelay.epx(0);
+                return m_PhaseRelay.GetRelay51VCPickup(0);
             }
             set
             {
@@ -1960,7 +1957,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(1);
+                return m_PhaseRelay.GetRelay51VCPickup(1);
             }
             set
             {
@@ -1971,7 +1968,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(2);
+                return m_PhaseRelay.GetRelay51VCPickup(2);
             }
             set
             {
@@ -1982,7 +1979,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(3);
+                return m_PhaseRelay.GetRelay51VCPickup(3);
             }
             set
             {
@@ -1993,7 +1990,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(4);
+                return m_PhaseRelay.GetRelay51VCPickup(4);
             }
             set
             {
@@ -2004,7 +2001,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(5);
+                return m_PhaseRelay.GetRelay51VCPickup(5);
             }
             set
             {
@@ -2083,15 +2080,15 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epy and written through the float overload of c. For example,
-        /// Ph51VRPkup1 writes slot 0 of that overload. Ph51VR1 and Ph51VSetting1 use the bool and
-        /// string overloads of c at the same slot.
+        /// This is read through GetRelay51VRPickup and written through SetRelay51VRPickup. For example,
+        /// Ph51VRPkup1 writes slot 0. Ph51VR1 and Ph51VSetting1 use SetShow51VR and
+        /// SetVRCUnitsString at the same slot.
         /// </summary>
         public float Ph51VRPkup1
         {
             get
             {
-                return m_PhaseRelay.epy(0);
+                return m_PhaseRelay.GetRelay51VRPickup(0);
             }
             set
             {
@@ -2102,7 +2099,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epy(1);
+                return m_PhaseRelay.GetRelay51VRPickup(1);
             }
             set
             {
@@ -2113,7 +2110,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epy(2);
+                return m_PhaseRelay.GetRelay51VRPickup(2);
             }
             set
             {
@@ -2124,7 +2121,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epy(3);
+                return m_PhaseRelay.GetRelay51VRPickup(3);
             }
             set
             {
@@ -2135,7 +2132,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epy(4);
+                return m_PhaseRelay.GetRelay51VRPickup(4);
             }
             set
             {
@@ -2146,7 +2143,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epy(5);
+                return m_PhaseRelay.GetRelay51VRPickup(5);
             }
             set
             {
@@ -2154,14 +2151,14 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epz and written through the string overload of c. A null value
-        /// still binds here, because the static type is string. Ph51VSetting2 maps to slot 1.
+        /// This is read through GetVRCUnitsString and written through SetVRCUnitsString.
+        /// Ph51VSetting2 maps to slot 1.
         /// </summary>
         public string Ph51VSetting1
         {
             get
             {
-                return m_PhaseRelay.epz(0);
+                return m_PhaseRelay.GetVRCUnitsString(0);
             }
             set
             {
@@ -2172,7 +2169,7 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epz(1);
+                return m_PhaseRelay.GetVRCUnitsString(1);
             }
             set
             {

@@ -20,25 +20,25 @@ namespace LorraTix
         /// </summary>
         public string Ph51VSetting3
         {
-            get { return m_PhaseRelay.epz(2); }
+            get { return m_PhaseRelay.GetVRCUnitsString(2); }
             set { m_PhaseRelay.SetVRCUnitsString(2, value); }
         }
 
         public string Ph51VSetting4
         {
-            get { return m_PhaseRelay.epz(3); }
+            get { return m_PhaseRelay.GetVRCUnitsString(3); }
             set { m_PhaseRelay.SetVRCUnitsString(3, value); }
         }
 
         public string Ph51VSetting5
         {
-            get { return m_PhaseRelay.epz(4); }
+            get { return m_PhaseRelay.GetVRCUnitsString(4); }
             set { m_PhaseRelay.SetVRCUnitsString(4, value); }
         }
 
         public string Ph51VSetting6
         {
-            get { return m_PhaseRelay.epz(5); }
+            get { return m_PhaseRelay.GetVRCUnitsString(5); }
             set { m_PhaseRelay.SetVRCUnitsString(5, value); }
         }
 
@@ -844,7 +844,7 @@ namespace LorraTix
             {
                 if (m_Relays[k].Available)
                 {
-                    return ((CCompositeRelay)m_Relays[k]).eqd(i);
+                    return ((CCompositeRelay)m_Relays[k]).OCLevelName(i);
                 }
             }
             return string.Empty;

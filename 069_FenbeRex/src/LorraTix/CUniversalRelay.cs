@@ -378,7 +378,7 @@ namespace LorraTix
         }
 
         /// <summary>
-        /// Slot i in m_Relays must match the name index in RelayElement.cmf that AddPointText uses,
+        /// Slot i in m_Relays must match the name index in RelayElement.s_ElementNames that AddPointText uses,
         /// so slots 0 to 8 keep a fixed order.
         /// </summary>
         protected void Add(RelayElement R, int i)
@@ -436,7 +436,7 @@ namespace LorraTix
                 if ((this.m_Relays[i] != null) && this.m_Relays[i].Enabled)
                 {
                     // The comment string is chosen by slot index, not by the Comment argument.
-                    this.m_Relays[i].AddPointText(RelayElement.cmf[i], Times, sb);
+                    this.m_Relays[i].AddPointText(RelayElement.s_ElementNames[i], Times, sb);
                 }
             }
         }
@@ -458,8 +458,8 @@ namespace LorraTix
                 {
                     if (base.CheckCTRatings(inputName, ct))
                     {
-                        primary = this.GetProjectValue(ct, RelayElement.cmh, 0f);
-                        secondary = this.GetProjectValue(ct, RelayElement.cmi, 0f);
+                        primary = this.GetProjectValue(ct, RelayElement.s_CTPrimaryAttribute, 0f);
+                        secondary = this.GetProjectValue(ct, RelayElement.s_CTSecondaryAttribute, 0f);
                     }
                 }
                 else
@@ -606,10 +606,10 @@ namespace LorraTix
         {
             if (Ground != null)
             {
-                this.m_CTGroundIID = Ground.cqi.iid;
-                this.m_CTGroundDBID = Ground.cqi;
-                this.m_CTGroundPrim = Ground.cqj;
-                this.m_CTGroundSec = Ground.b;
+                this.m_CTGroundIID = Ground.CTId.iid;
+                this.m_CTGroundDBID = Ground.CTId;
+                this.m_CTGroundPrim = Ground.PrimaryAmps;
+                this.m_CTGroundSec = Ground.SecondaryAmps;
             }
         }
 
@@ -617,10 +617,10 @@ namespace LorraTix
         {
             if (Input != null)
             {
-                this.m_CTInputIID = Input.cqi.iid;
-                this.m_CTInputDBID = Input.cqi;
-                this.m_CTInputPrim = Input.cqj;
-                this.m_CTInputSec = Input.b;
+                this.m_CTInputIID = Input.CTId.iid;
+                this.m_CTInputDBID = Input.CTId;
+                this.m_CTInputPrim = Input.PrimaryAmps;
+                this.m_CTInputSec = Input.SecondaryAmps;
             }
         }
 
@@ -628,10 +628,10 @@ namespace LorraTix
         {
             if (Phase != null)
             {
-                this.m_CTPhaseIID = Phase.cqi.iid;
-                this.m_CTPhaseDBID = Phase.cqi;
-                this.m_CTPhasePrim = Phase.cqj;
-                this.m_CTPhaseSec = Phase.b;
+                this.m_CTPhaseIID = Phase.CTId.iid;
+                this.m_CTPhaseDBID = Phase.CTId;
+                this.m_CTPhasePrim = Phase.PrimaryAmps;
+                this.m_CTPhaseSec = Phase.SecondaryAmps;
             }
         }
 
@@ -639,10 +639,10 @@ namespace LorraTix
         {
             if (Input != null)
             {
-                this.m_PTInputIID = Input.cqm.iid;
-                this.m_PTInputDBID = Input.cqm;
-                this.m_PTInputPrim = Input.cqn;
-                this.m_PTInputSec = Input.b;
+                this.m_PTInputIID = Input.PTId.iid;
+                this.m_PTInputDBID = Input.PTId;
+                this.m_PTInputPrim = Input.PrimaryVolts;
+                this.m_PTInputSec = Input.SecondaryVolts;
             }
         }
 
@@ -650,10 +650,10 @@ namespace LorraTix
         {
             if (Phase != null)
             {
-                this.m_PTPhaseIID = Phase.cqm.iid;
-                this.m_PTPhaseDBID = Phase.cqm;
-                this.m_PTPhasePrim = Phase.cqn;
-                this.m_PTPhaseSec = Phase.b;
+                this.m_PTPhaseIID = Phase.PTId.iid;
+                this.m_PTPhaseDBID = Phase.PTId;
+                this.m_PTPhasePrim = Phase.PrimaryVolts;
+                this.m_PTPhaseSec = Phase.SecondaryVolts;
             }
         }
 
@@ -661,10 +661,10 @@ namespace LorraTix
         {
             if (Sync != null)
             {
-                this.m_PTSyncIID = Sync.cqm.iid;
-                this.m_PTSyncDBID = Sync.cqm;
-                this.m_PTSyncPrim = Sync.cqn;
-                this.m_PTSyncSec = Sync.b;
+                this.m_PTSyncIID = Sync.PTId.iid;
+                this.m_PTSyncDBID = Sync.PTId;
+                this.m_PTSyncPrim = Sync.PrimaryVolts;
+                this.m_PTSyncSec = Sync.SecondaryVolts;
             }
         }
 
@@ -672,10 +672,10 @@ namespace LorraTix
         {
             if (SenGrd != null)
             {
-                this.m_CTSenGrdIID = SenGrd.cqi.iid;
-                this.m_CTSenGrdDBID = SenGrd.cqi;
-                this.m_CTSenGrdPrim = SenGrd.cqj;
-                this.m_CTSenGrdSec = SenGrd.b;
+                this.m_CTSenGrdIID = SenGrd.CTId.iid;
+                this.m_CTSenGrdDBID = SenGrd.CTId;
+                this.m_CTSenGrdPrim = SenGrd.PrimaryAmps;
+                this.m_CTSenGrdSec = SenGrd.SecondaryAmps;
             }
         }
 

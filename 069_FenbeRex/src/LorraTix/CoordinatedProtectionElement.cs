@@ -71,8 +71,8 @@ namespace LorraTix
             // the original's row when saved.
             Properties.m_DBID = CGraphElement.DefaultDBID;
             // The label properties passed here come from the cloned properties, not from the
-            // original element. bkk fills the trip fault type parameter.
-            NewCMCP = new CoordinatedProtectionElement(Properties, Properties.m_LabelProperties, bkk);
+            // original element. TripFaultKind fills the trip fault type parameter.
+            NewCMCP = new CoordinatedProtectionElement(Properties, Properties.m_LabelProperties, TripFaultKind);
             // Copy runs after construction, so the settings copied from this element replace
             // whatever the constructor set.
             NewCMCP.Copy((ProtectionElement)this);

@@ -483,7 +483,7 @@ namespace LorraTix
                         m_Label.EnableStrings("NotNormalizedString", !VarianceNormalized());
                         m_Label.EnableStrings("PerUnitUnit", VarianceNormalized());
                         m_Label.UpdateStrings();
-                        m_Label.eis();
+                        m_Label.RefreshAfterTextChange();
                     }
                 }
             }

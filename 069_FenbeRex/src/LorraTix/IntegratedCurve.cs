@@ -185,8 +185,8 @@ namespace LorraTix
         /// </summary>
         protected void CalculateIntegratedCurves(Size ptOffset)
         {
-            CalculationMode calculationMode = this.Owner.ari;
-            this.Owner.ari = CalculationMode.IntegrationCalc;
+            CalculationMode calculationMode = this.Owner.CalculationModeSetting;
+            this.Owner.CalculationModeSetting = CalculationMode.IntegrationCalc;
             foreach (CGraphElement current in this.m_ParentShape.m_TopCurves)
             {
                 current.CalculateDataPoints(ptOffset, true);
@@ -196,7 +196,7 @@ namespace LorraTix
             this.IntegratedPath.Reset();
             // Restored before the second pass; if the integration step throws, the owner stays in
             // integration mode.
-            this.Owner.ari = calculationMode;
+            this.Owner.CalculationModeSetting = calculationMode;
 
             foreach (CGraphElement current2 in this.m_ParentShape.m_TopCurves)
             {

@@ -126,7 +126,7 @@ namespace LorraTix
 
 		private float InterruptTime
 		{
-			get { return null == dsg ? 0f : dsg.InterruptTimeSeconds; }
+			get { return null == recloserLevel ? 0f : recloserLevel.InterruptTimeSeconds; }
 		}
 
 		internal override float ClearingTimeOfCurrentDelay(float Delay)

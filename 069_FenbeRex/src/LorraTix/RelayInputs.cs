@@ -3,7 +3,7 @@ using RenvaRex;
 namespace LorraTix
 {
 	/// <summary>
-	/// A CT that feeds a relay input: the CT (cqi), its primary (cqj) and secondary (b) amps.
+	/// A CT that feeds a relay input: the CT (CTId), its primary and secondary amps.
 	/// Phase, Ground and SensitiveGround name the relay's current input slots.
 	/// </summary>
 	public class CurrentInput
@@ -12,32 +12,32 @@ namespace LorraTix
 		public const int Ground = 1;
 		public const int SensitiveGround = 2;
 
-		public DBID cqi;
-		public float cqj;
-		public float b;
+		public DBID CTId;
+		public float PrimaryAmps;
+		public float SecondaryAmps;
 
 		public CurrentInput(DBID CT, float PrimaryAmps, float SecondaryAmps)
 		{
-			cqi = CT;
-			cqj = PrimaryAmps;
-			b = SecondaryAmps;
+			CTId = CT;
+			this.PrimaryAmps = PrimaryAmps;
+			this.SecondaryAmps = SecondaryAmps;
 		}
 	}
 
 	/// <summary>
-	/// A PT that feeds a relay voltage input: the PT (cqm), its primary (cqn) and secondary (b) volts.
+	/// A PT that feeds a relay voltage input: the PT (PTId), its primary and secondary volts.
 	/// </summary>
 	public class VoltageInput
 	{
-		public DBID cqm;
-		public float cqn;
-		public float b;
+		public DBID PTId;
+		public float PrimaryVolts;
+		public float SecondaryVolts;
 
 		public VoltageInput(DBID PT, float PrimaryVolts, float SecondaryVolts)
 		{
-			cqm = PT;
-			cqn = PrimaryVolts;
-			b = SecondaryVolts;
+			PTId = PT;
+			this.PrimaryVolts = PrimaryVolts;
+			this.SecondaryVolts = SecondaryVolts;
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace LorraTix
 				{
 					continue;
 				}
-				float referencekV = Transformer.Graph.ape.GetReferencekV(Transformer.DBID, zone.TransformerSide);
+				float referencekV = Transformer.Graph.OneLineHost.GetReferencekV(Transformer.DBID, zone.TransformerSide);
 				// A non-positive reference kV leaves the stored side voltage unchanged.
 				if (0 < referencekV)
 				{
