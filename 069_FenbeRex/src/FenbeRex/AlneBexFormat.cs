@@ -101,17 +101,17 @@ namespace FenbeRex
         {
             return source;
         }
-        public void SetSource(IProjectNode ja)
+        public void SetSource(IProjectNode Source)
         {
-            source = ja;
+            source = Source;
         }
         /// <summary>
         /// The pattern is unanchored, so any text containing a letter passes; purely numeric keys
         /// such as "0" fail, so ordinary {0} items are never indexed.
         /// </summary>
-        internal static bool IsPropertyName(string ja)
+        internal static bool IsPropertyName(string Text)
         {
-            if (ja == null || ja.Length == 0)
+            if (Text == null || Text.Length == 0)
             {
                 return false;
             }
@@ -119,156 +119,156 @@ namespace FenbeRex
             {
                 regex = new Regex("[A-Za-z][A-Za-z0-9]*");
             }
-            return regex.IsMatch(ja);
+            return regex.IsMatch(Text);
         }
         /// <summary>
-        /// Records that line jb uses each property name in its template. A name runs from '{' to
+        /// Records that line LineIndex uses each property name in its template. A name runs from '{' to
         /// the first '{', '}', ':' or ',', so "{Ia:F2}" indexes "Ia". A line is stored once per
         /// name even if the name repeats.
         /// </summary>
-        internal void IndexPlaceholders(string ja, int jb)
+        internal void IndexPlaceholders(string Template, int LineIndex)
         {
-            if (ja == null || ja.Length == 0)
+            if (Template == null || Template.Length == 0)
             {
                 return;
             }
-            int num = 0;
+            int openIndex = 0;
             do
             {
-                num = ja.IndexOf('{', num);
-                if (0 > num)
+                openIndex = Template.IndexOf('{', openIndex);
+                if (0 > openIndex)
                 {
                     break;
                 }
                 // A '{' at the end of the text, or one with no delimiter after it, ends the scan.
-                if (ja.Length <= num + 1)
+                if (Template.Length <= openIndex + 1)
                 {
                     return;
 
                 }
-                int num2 = ja.IndexOfAny(PartialDelimiters, num + 1);
-                if (0 > num2)
+                int endIndex = Template.IndexOfAny(PartialDelimiters, openIndex + 1);
+                if (0 > endIndex)
                 {
                     return;
                 }
-                if ('{' == ja[num2])
+                if ('{' == Template[endIndex])
                 {
                     // A second '{' before the name ends opens a nested group. Counting from 2
                     // finds the '}' that closes the outer '{', and the text between them is
                     // scanned again.
-                    int num3 = 2;
+                    int depth = 2;
                     do
                     {
-                        num2 = ja.IndexOfAny(delimiters, num2 + 1);
-                        if (0 > num2)
+                        endIndex = Template.IndexOfAny(delimiters, endIndex + 1);
+                        if (0 > endIndex)
                         {
                             break;
                         }
-                        if ('{' == ja[num2])
+                        if ('{' == Template[endIndex])
                         {
-                            num3++;
+                            depth++;
                         }
                         else
                         {
-                            num3--;
+                            depth--;
 
                         }
-                    } while (0 < num3);
+                    } while (0 < depth);
                     // With unbalanced nesting the rest of the text after the outer '{' is scanned
                     // and this pass stops.
-                    if (0 > num2)
+                    if (0 > endIndex)
                     {
-                        this.IndexPlaceholders(ja.Substring(num + 1), jb);
+                        this.IndexPlaceholders(Template.Substring(openIndex + 1), LineIndex);
                         return;
                     }
-                    this.IndexPlaceholders(ja.Substring(num + 1, num2 - num - 1), jb);
+                    this.IndexPlaceholders(Template.Substring(openIndex + 1, endIndex - openIndex - 1), LineIndex);
                 }
                 else
                 {
-                    string item = ja.Substring(num + 1, num2 - num - 1);
+                    string item = Template.Substring(openIndex + 1, endIndex - openIndex - 1);
                     if (IsPropertyName(item))
                     {
                         if (!propertyIndex.ContainsKey(item))
                         {
                             this.propertyIndex[item] = new HashSet<int>();
                         }
-                        ((HashSet<int>)this.propertyIndex[item]).Add(jb);
+                        ((HashSet<int>)this.propertyIndex[item]).Add(LineIndex);
                     }
                 }
-                num = num2 + 1;
-            } while (num > -1 && ja.Length > num);
+                openIndex = endIndex + 1;
+            } while (openIndex > -1 && Template.Length > openIndex);
         }
 
         /// <summary>
-        /// Appends jb to ja and returns ja, so ja is changed; a null ja yields jb.
+        /// Appends Second to First and returns First, so First is changed; a null First yields Second.
         /// </summary>
-        private static System.Collections.ArrayList MergeLists(System.Collections.ArrayList ja,
-                                                           System.Collections.ArrayList jb)
+        private static System.Collections.ArrayList MergeLists(System.Collections.ArrayList First,
+                                                           System.Collections.ArrayList Second)
         {
-            if (ja == null)
+            if (First == null)
             {
-                return jb;
+                return Second;
             }
-            if (jb != null)
+            if (Second != null)
             {
-                ja.AddRange(jb);
+                First.AddRange(Second);
             }
-            return ja;
+            return First;
         }
         /// <summary>
         /// Same scan as IndexPlaceholders, but returns the names, duplicates kept, or null when
         /// there are none. Names from a nested group come before those found earlier: "{A} {{B}}"
         /// gives B, A.
         /// </summary>
-        internal static System.Collections.ArrayList ExtractPropertyNames(string ja)
+        internal static System.Collections.ArrayList ExtractPropertyNames(string Template)
         {
-            if (ja == null || ja.Length == 0)
+            if (Template == null || Template.Length == 0)
             {
                 return null;
             }
             System.Collections.ArrayList array = null;
-            int num = 0;
+            int openIndex = 0;
             do
             {
-                num = ja.IndexOf('{', num);
-                if (0 > num || ja.Length <= num + 1)
+                openIndex = Template.IndexOf('{', openIndex);
+                if (0 > openIndex || Template.Length <= openIndex + 1)
                 {
                     break;
                 }
-                int num2 = ja.IndexOfAny(PartialDelimiters, num + 1);
-                if (0 > num2)
+                int endIndex = Template.IndexOfAny(PartialDelimiters, openIndex + 1);
+                if (0 > endIndex)
                 {
                     break;
                 }
-                if ('{' == ja[num2])
+                if ('{' == Template[endIndex])
                 {
-                    int num3 = 2;
+                    int depth = 2;
                     do
                     {
-                        num2 = ja.IndexOfAny(delimiters, num2 + 1);
-                        if (0 > num2)
+                        endIndex = Template.IndexOfAny(delimiters, endIndex + 1);
+                        if (0 > endIndex)
                         {
                             break;
                         }
-                        if ('{' == ja[num2])
+                        if ('{' == Template[endIndex])
                         {
-                            num3++;
+                            depth++;
                         }
                         else
                         {
-                            num3--;
+                            depth--;
                         }
-                    } while (0 < num3);
-                    if (0 > num2)
+                    } while (0 < depth);
+                    if (0 > endIndex)
                     {
-                        array = EquationSetBase.MergeLists(EquationSetBase.ExtractPropertyNames(ja.Substring(num + 1)), array);
+                        array = EquationSetBase.MergeLists(EquationSetBase.ExtractPropertyNames(Template.Substring(openIndex + 1)), array);
                         break;
                     }
-                    array = EquationSetBase.MergeLists(EquationSetBase.ExtractPropertyNames(ja.Substring(num + 1, num2 - num - 1)), array);
+                    array = EquationSetBase.MergeLists(EquationSetBase.ExtractPropertyNames(Template.Substring(openIndex + 1, endIndex - openIndex - 1)), array);
                 }
                 else
                 {
-                    string item = ja.Substring(num + 1, num2 - num - 1);
+                    string item = Template.Substring(openIndex + 1, endIndex - openIndex - 1);
 
                     if (IsPropertyName(item))
                     {
@@ -279,22 +279,22 @@ namespace FenbeRex
                         array.Add(item);
                     }
                 }
-                num = num2 + 1;
-            } while (num > -1 && ja.Length > num);
+                openIndex = endIndex + 1;
+            } while (openIndex > -1 && Template.Length > openIndex);
 
             return array;
         }
-        internal void SetTagState(string ja,
-                        bool jb)
+        internal void SetTagState(string Tag,
+                        bool Disabled)
         {
-            this.tagStates[ja] = jb;
+            this.tagStates[Tag] = Disabled;
         }
-        internal void SetTagStates(System.Collections.ICollection ja,
-                        bool jb)
+        internal void SetTagStates(System.Collections.ICollection Tags,
+                        bool Disabled)
         {
-            foreach (string text in ja)
+            foreach (string text in Tags)
             {
-                this.tagStates[text] = jb;
+                this.tagStates[text] = Disabled;
             }
         }
         /// <summary>
@@ -310,9 +310,9 @@ namespace FenbeRex
             propertyIndex.Clear();
             for (int i = 0; i < formatStringList.Count; i++)
             {
-                string ja = formatStringList[i] as string;
-                segments[i] = new EquationEntry(ja);
-                this.IndexPlaceholders(ja, i);
+                string format = formatStringList[i] as string;
+                segments[i] = new EquationEntry(format);
+                this.IndexPlaceholders(format, i);
             }
             this.SubstituteBraceKeys();
             this.ApplyProperties();
@@ -347,10 +347,10 @@ namespace FenbeRex
         /// <summary>
         /// Only an explicit false counts; an unknown tag is not disabled.
         /// </summary>
-        internal bool IsTagDisabled(string ja)
+        internal bool IsTagDisabled(string Tag)
         {
-            object jb = this.tagStates[ja];
-            return jb is bool && !(bool)jb;
+            object state = this.tagStates[Tag];
+            return state is bool && !(bool)state;
         }
         public void SetFormatStrings(System.Collections.ArrayList item)
         {
@@ -399,16 +399,16 @@ namespace FenbeRex
                 return;
             }
             IDictionaryEnumerator enumerator = propertyIndex.GetEnumerator();
-            string ja = string.Empty;
-            HashSet<int> jb = null;
+            string propertyName = string.Empty;
+            HashSet<int> lineIndices = null;
             while (enumerator.MoveNext())
             {
-                ja = (string)enumerator.Key;
-                jb = (HashSet<int>)enumerator.Value;
-                if (jb != null)
+                propertyName = (string)enumerator.Key;
+                lineIndices = (HashSet<int>)enumerator.Value;
+                if (lineIndices != null)
                 {
                     Type type = this.source.GetType();
-                    PropertyInfo propertyInfo = type.GetProperty(ja, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
+                    PropertyInfo propertyInfo = type.GetProperty(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
                     while (null == propertyInfo || !propertyInfo.CanRead)
                     {
                         type = type.BaseType;
@@ -416,7 +416,7 @@ namespace FenbeRex
                         {
                             break;
                         }
-                        propertyInfo = type.GetProperty(ja, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
+                        propertyInfo = type.GetProperty(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
                     }
                     object value = NullObject;
                     if (null != propertyInfo)
@@ -437,11 +437,11 @@ namespace FenbeRex
                         {
                         }
                     }
-                    foreach (int num in jb)
+                    foreach (int num in lineIndices)
                     {
                         for (int i = 0; i < segments[num].keys.Count; i++)
                         {
-                            if ((string)segments[num].keys[i] == ja)
+                            if ((string)segments[num].keys[i] == propertyName)
                             {
                                 segments[num].values[i] = value;
                             }
@@ -489,17 +489,17 @@ namespace FenbeRex
         /// </summary>
         protected void RebuildDisplayStrings()
         {
-            System.Collections.ArrayList ja = new System.Collections.ArrayList();
+            System.Collections.ArrayList displayStrings = new System.Collections.ArrayList();
             for (int i = 0; i < segments.Length; i++)
             {
                 if (segments[i].isEnabled)
                 {
                     segments[i].Format();
-                    ja.Add(segments[i].resultText);
+                    displayStrings.Add(segments[i].resultText);
                 }
             }
-            displayLines = new string[ja.Count];
-            ja.CopyTo(displayLines);
+            displayLines = new string[displayStrings.Count];
+            displayStrings.CopyTo(displayLines);
         }
         /// <summary>
         /// Sets one named value directly and reformats, without reflection. A name no template uses
@@ -580,9 +580,9 @@ namespace FenbeRex
         {
             public int Compare(object First, object Second)
             {
-                string ja = (string)First;
-                string jb = (string)Second;
-                return -ja.CompareTo(jb);
+                string first = (string)First;
+                string second = (string)Second;
+                return -first.CompareTo(second);
             }
 
         }

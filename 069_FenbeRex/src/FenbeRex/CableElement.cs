@@ -57,26 +57,26 @@ namespace FenbeRex
         }
 
         // Copy the Other graph cable to this graph cable
-        internal void CopyFrom( CableElement ja )
+        internal void CopyFrom( CableElement Other )
         {
             // Copies settings only: BusRef, UnitsText and MinimumBusVoltage are not carried over.
             // The units text is rebuilt from SizeText and the standard by ComputeConductorSize on
             // the next CalculateDataPoints.
-            base.CopySmoothingFrom( ja );
-            this.FaultKind = ja.FaultKind;
-            this.PhaseConductorCount = ja.PhaseConductorCount;
-            this.CableConductorCount = ja.CableConductorCount;
-            this.SizeText = ja.SizeText;
-            this.ConductorText = ja.ConductorText;
-            this.ConductorKind = ja.ConductorKind;
-            this.InsulatorText = ja.InsulatorText;
-            this.InsulatorKind = ja.InsulatorKind;
-            this.ConductorArea = ja.ConductorArea;
-            this.SizeIndexStore = ja.SizeIndexStore;
-            this.ExtraText = ja.ExtraText;
-            this.ConfiguredKvStore = ja.ConfiguredKvStore;
-            this.UnitsStandardValue = ja.UnitsStandardValue;
-            this.CableCopies = ja.CableCopies;
+            base.CopySmoothingFrom( Other );
+            this.FaultKind = Other.FaultKind;
+            this.PhaseConductorCount = Other.PhaseConductorCount;
+            this.CableConductorCount = Other.CableConductorCount;
+            this.SizeText = Other.SizeText;
+            this.ConductorText = Other.ConductorText;
+            this.ConductorKind = Other.ConductorKind;
+            this.InsulatorText = Other.InsulatorText;
+            this.InsulatorKind = Other.InsulatorKind;
+            this.ConductorArea = Other.ConductorArea;
+            this.SizeIndexStore = Other.SizeIndexStore;
+            this.ExtraText = Other.ExtraText;
+            this.ConfiguredKvStore = Other.ConfiguredKvStore;
+            this.UnitsStandardValue = Other.UnitsStandardValue;
+            this.CableCopies = Other.CableCopies;
 
             return;
         } // CopyFrom
@@ -278,9 +278,9 @@ namespace FenbeRex
         }
 
 
-        protected void SetConductorType( LorraTix.ConductorTypeEnum ja )
+        protected void SetConductorType( LorraTix.ConductorTypeEnum ConductorType )
         {
-            this.ConductorKind = ja;
+            this.ConductorKind = ConductorType;
             return;
         }
 
@@ -338,27 +338,27 @@ namespace FenbeRex
         // The difference is that you must look at the given element which needs to be cast to 
         // the correct type before operating upon
         #region GetMinMax delegates
-        static internal object ReadTopLimit( LorraTix.CGraphElement ja )
+        static internal object ReadTopLimit( LorraTix.CGraphElement Element )
         {
             // These static accessors are bound as getter and setter delegates for dragging. The
             // element passed must be a CableElement, or the cast throws InvalidCastException.
-            CableElement jb = (CableElement)(object)ja;
-            return jb.TopLimit();
+            CableElement cable = (CableElement)(object)Element;
+            return cable.TopLimit();
 
         } // ReadTopLimit()
 
-        static internal void WriteTopLimit( LorraTix.CGraphElement ja, object jb )
+        static internal void WriteTopLimit( LorraTix.CGraphElement Element, object Value )
         {
-            CableElement jc = (CableElement)(object)ja;
-            // jb must be a boxed float; a boxed double or int fails to unbox.
-            jc.SetTopLimit( (float)jb );
+            CableElement cable = (CableElement)(object)Element;
+            // Value must be a boxed float; a boxed double or int fails to unbox.
+            cable.SetTopLimit( (float)Value );
 
         } // WriteTopLimit()
 
-        internal System.Drawing.Point ReadStartPoint( LorraTix.CGraphElement ja, System.Drawing.Point jb )
+        internal System.Drawing.Point ReadStartPoint( LorraTix.CGraphElement Element, System.Drawing.Point HitPoint )
         {
-            CableElement jc = (CableElement)(object)ja;
-            return jc.GetStartPoint();
+            CableElement cable = (CableElement)(object)Element;
+            return cable.GetStartPoint();
         }
 
         internal System.Drawing.Point GetStartPoint()
@@ -373,22 +373,22 @@ namespace FenbeRex
         }
 
 
-        static internal object ReadBottomLimit( LorraTix.CGraphElement ja )
+        static internal object ReadBottomLimit( LorraTix.CGraphElement Element )
         {
-            CableElement jb = (CableElement)(object)ja;
-            return jb.BottomLimit();
+            CableElement cable = (CableElement)(object)Element;
+            return cable.BottomLimit();
         }
 
-        static internal void WriteBottomLimit( LorraTix.CGraphElement ja, object jb )
+        static internal void WriteBottomLimit( LorraTix.CGraphElement Element, object Value )
         {
-            CableElement jc = (CableElement)(object)ja;
-            jc.SetBottomLimit( (float)jb );
+            CableElement cable = (CableElement)(object)Element;
+            cable.SetBottomLimit( (float)Value );
         } // WriteBottomLimit()
 
-        internal System.Drawing.Point ReadEndPoint( LorraTix.CGraphElement ja, System.Drawing.Point jb )
+        internal System.Drawing.Point ReadEndPoint( LorraTix.CGraphElement Element, System.Drawing.Point HitPoint )
         {
-            CableElement jc = (CableElement)(object)ja;
-            return jc.GetEndPoint();
+            CableElement cable = (CableElement)(object)Element;
+            return cable.GetEndPoint();
         }
 
         internal System.Drawing.Point GetEndPoint()
@@ -429,49 +429,49 @@ namespace FenbeRex
             }
         } // InitEndpoints
 
-        internal void BeginMove( LorraTix.CGraphElement ja, GraphElementValueGetter jb, GraphElementValueSetter jc, GraphElementClickHandler jd )
+        internal void BeginMove( LorraTix.CGraphElement Element, GraphElementValueGetter Getter, GraphElementValueSetter Setter, GraphElementClickHandler ClickHandler )
         {
-            this.CurrentGetter = jb;
-            this.CurrentSetter = jc;
-            this.MovingElement = ja;
+            this.CurrentGetter = Getter;
+            this.CurrentSetter = Setter;
+            this.MovingElement = Element;
 
-            LorraTix.CGraphElement jk = this.VeryTop;
-            // Only one snapshot is taken. Because je is 1, SelectionSizes holds a single clone of
+            LorraTix.CGraphElement top = this.VeryTop;
+            // Only one snapshot is taken. Because sizeCount is 1, SelectionSizes holds a single clone of
             // VeryTop and m_nCurrentSize starts at 0.
-            int je = 1;
+            int sizeCount = 1;
             // This is the index of the dragged element inside VeryTop; it is used to find its
             // counterpart in each clone.
-            int jf = jk.IndexOf( this.MovingElement );
+            int movingIndex = top.IndexOf( this.MovingElement );
 
-            LorraTix.CGraphElement[] jj = new LorraTix.CGraphElement[ je ];
-            for ( int jg = 0 ; jg < je ; jg++ )
+            LorraTix.CGraphElement[] sizes = new LorraTix.CGraphElement[ sizeCount ];
+            for ( int i = 0 ; i < sizeCount ; i++ )
             {
-                jj[ jg ] = (LorraTix.CGraphElement)jk.Clone();
-                jj[ jg ].nCurrentSize = jg;
+                sizes[ i ] = (LorraTix.CGraphElement)top.Clone();
+                sizes[ i ].nCurrentSize = i;
             }
-            jk.SelectionSizes = jj;
-            m_nCurrentSize = je - 1;
-            for ( int jg = 0 ; jg < je ; jg++ )
+            top.SelectionSizes = sizes;
+            m_nCurrentSize = sizeCount - 1;
+            for ( int i = 0 ; i < sizeCount ; i++ )
             {
-                LorraTix.CGraphElement jh = jj[ 0 ];
-                LorraTix.CGraphElement ji = jh.ElementAt( jf );
+                LorraTix.CGraphElement size = sizes[ 0 ];
+                LorraTix.CGraphElement counterpart = size.ElementAt( movingIndex );
 
                 // The counterpart in the clone receives the dragged element's current value, and
                 // its hit-test point is read after that value is set.
-                jc.Invoke( ji, jb.Invoke( this.MovingElement ) );
-                ji.m_ptFastHitTest = jd.Invoke( ji, System.Drawing.Point.Empty );
+                Setter.Invoke( counterpart, Getter.Invoke( this.MovingElement ) );
+                counterpart.m_ptFastHitTest = ClickHandler.Invoke( counterpart, System.Drawing.Point.Empty );
 
-                ji.SelectionSizes = jj;
+                counterpart.SelectionSizes = sizes;
                 // Without continuous selection, a snapshot whose value equals the dragged
                 // element's becomes the current size.
                 if ( ( false == this.ContinuousSelection )
-                  && ( LorraTix.CMathLib.Equal( jb.Invoke( ji ), jb.Invoke( this.MovingElement ) ) ) )
+                  && ( LorraTix.CMathLib.Equal( Getter.Invoke( counterpart ), Getter.Invoke( this.MovingElement ) ) ) )
                 {
-                    this.m_nCurrentSize = jg;
+                    this.m_nCurrentSize = i;
                 }
             }
-            jk.Moving = true;
-            jk.nCurrentSize = jk.nTrySize = this.m_nCurrentSize;
+            top.Moving = true;
+            top.nCurrentSize = top.nTrySize = this.m_nCurrentSize;
         } // BeginMove
 
         // cable insulator material
@@ -507,9 +507,9 @@ namespace FenbeRex
         }
 
 
-        protected void SetInsulatorType( LorraTix.InsulatorTypeEnum ja )
+        protected void SetInsulatorType( LorraTix.InsulatorTypeEnum InsulatorType )
         {
-            this.InsulatorKind = ja;
+            this.InsulatorKind = InsulatorType;
             return;
         }
 
@@ -697,10 +697,10 @@ namespace FenbeRex
         {
             return BusRef;
         }
-        public void SetDbid( RenvaRex.DBID ja )
+        public void SetDbid( RenvaRex.DBID Dbid )
         {
             // Copies into the existing BusRef rather than replacing the reference.
-            this.BusRef.Copy( ja );
+            this.BusRef.Copy( Dbid );
         } // SetDbid
 
         // Function to make the IID easier to serialize
@@ -710,9 +710,9 @@ namespace FenbeRex
         } // GetIid
 
         // Function to make the IID easier to serialize
-        public void SetIid( uint ja )
+        public void SetIid( uint Iid )
         {
-            this.BusRef.iid = ja;
+            this.BusRef.iid = Iid;
         } // SetIid
 
         // 
@@ -743,15 +743,15 @@ namespace FenbeRex
         } // GetSizeIndex
 
         // Function to make access to cable type easier to serialize
-        public void SetSizeIndex( int ja )
+        public void SetSizeIndex( int SizeIndex )
         {
-            this.SizeIndexStore = ja;
+            this.SizeIndexStore = SizeIndex;
             return;
         } // SetSizeIndex
 
-        public void SetConfiguredKv( float ja )
+        public void SetConfiguredKv( float kV )
         {
-            this.ConfiguredKvStore = ja;
+            this.ConfiguredKvStore = kV;
             return;
         } // SetConfiguredKv
 
@@ -761,11 +761,11 @@ namespace FenbeRex
         } // ConfiguredKv
 
         // Function to set temperature string easier to serialize
-        protected void ParseConfiguredKv( string ja )
+        protected void ParseConfiguredKv( string Text )
         {
             // This float.TryParse overload uses the current culture. Unparsable text stores
             // UnknownValue instead of the 0 that TryParse leaves on failure.
-            if ( false == float.TryParse( ja, out this.ConfiguredKvStore ) )
+            if ( false == float.TryParse( Text, out this.ConfiguredKvStore ) )
             {
                 this.ConfiguredKvStore = LorraTix.CGraphElement.UnknownValue;
             }
@@ -824,14 +824,14 @@ namespace FenbeRex
         } // SizeSelected
 
         // Function to make converting standard easier to serialize
-        public void SetStandardFromText( string ja )
+        public void SetStandardFromText( string Text )
         {
             try
             {
                 // Trimmed, case-insensitive parse; unknown text leaves Standard unchanged.
                 // Enum.Parse also accepts numeric strings, which set the value even when no member
                 // has that number.
-                this.Standard = (LorraTix.UnitsStandardEnum)System.Enum.Parse( typeof( LorraTix.UnitsStandardEnum ), ja.Trim(), true );
+                this.Standard = (LorraTix.UnitsStandardEnum)System.Enum.Parse( typeof( LorraTix.UnitsStandardEnum ), Text.Trim(), true );
             }
             catch ( System.Exception )
             {

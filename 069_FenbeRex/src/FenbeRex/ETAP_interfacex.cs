@@ -175,13 +175,13 @@ namespace FenbeRex
 			return riResult;
 		}
 
-		private static float ParseFloat(string ja)
+		private static float ParseFloat(string Text)
 		{
 			try
 			{
 				// Commas are treated as decimal points so values saved under a comma-decimal
 				// culture still parse. Any failure gives 0, not an exception.
-				string ek = ja.Replace(',', '.');
+				string ek = Text.Replace(',', '.');
 				return float.Parse(ek, CultureInfo.InvariantCulture.NumberFormat);
 			}
 			catch

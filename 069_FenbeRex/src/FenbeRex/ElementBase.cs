@@ -34,25 +34,25 @@ namespace FenbeRex
 			childElements2.Add(NewElement);
 		}
 
-		internal void CopyFrom(ElementBase ja)
+		internal void CopyFrom(ElementBase Other)
 		{
 			// Base state first, then the resize callbacks, then the children. A size snapshot and
 			// the live element get the same curve data this way.
-			base.Copy(ja);
-			elementValueGetter = ja.elementValueGetter;
-			elementValueSetter = ja.elementValueSetter;
-			selectedElement = ja.selectedElement;
+			base.Copy(Other);
+			elementValueGetter = Other.elementValueGetter;
+			elementValueSetter = Other.elementValueSetter;
+			selectedElement = Other.selectedElement;
 			// A copy never starts out in size selection, even when the source was mid-selection.
 			m_SelectingSize = false;
 			// Walks this element's child count and reads the source by the same index, so the
 			// source must have at least as many children.
-			for (int jb = 0; jb < childElements2.Count; ++jb)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				CGraphElement jd = ja.childElements2[jb] as CGraphElement;
-				if (jc != null && jd != null)
+				CGraphElement child = childElements2[i] as CGraphElement;
+				CGraphElement sourceChild = Other.childElements2[i] as CGraphElement;
+				if (child != null && sourceChild != null)
 				{
-					jc.Copy(jd);
+					child.Copy(sourceChild);
 				}
 			}
 		}
@@ -65,49 +65,49 @@ namespace FenbeRex
 		}
 
 		// creates the selection sizes for graph elements which do size selection
-		internal void InitializeSelectionSizes(CGraphElement ja, GraphElementValueGetter jb, GraphElementValueSetter jc, GraphElementClickHandler jd)
+		internal void InitializeSelectionSizes(CGraphElement Element, GraphElementValueGetter Getter, GraphElementValueSetter Setter, GraphElementClickHandler ClickHandler)
 		{
-			elementValueGetter = jb;
-			elementValueSetter = jc;
-			selectedElement = ja;
+			elementValueGetter = Getter;
+			elementValueSetter = Setter;
+			selectedElement = Element;
 			// A single selection size is built. The target index is then 0, and the loop below
 			// keeps at most that one snapshot.
-			int je = 1;
+			int sizeCount = 1;
 			// Position of the selected child, used to find the matching child inside each cloned
 			// snapshot.
-			int jf = IndexOf(ja);
-			ElementBase[] jg = new ElementBase[je];
+			int selectedIndex = IndexOf(Element);
+			ElementBase[] sizes = new ElementBase[sizeCount];
 
-			int jh;
-			for (jh = 0; jh < je; ++jh)
+			int cloneIndex;
+			for (cloneIndex = 0; cloneIndex < sizeCount; ++cloneIndex)
 			{
 				// Each snapshot is a full clone of the composite. The selected value is written
 				// into the clone's child, never into the live element.
-				jg[jh] = (ElementBase)this.Clone();
-				jg[jh].nCurrentSize = jh;
+				sizes[cloneIndex] = (ElementBase)this.Clone();
+				sizes[cloneIndex].nCurrentSize = cloneIndex;
 			}
 
-			this.SelectionSizes = jg;
-			ja.SelectionSizes = jg;
+			this.SelectionSizes = sizes;
+			Element.SelectionSizes = sizes;
 			// Default current size is the last snapshot. It is overridden below when a snapshot
 			// value matches the selected element's value in stepped (non-continuous) selection.
-			m_nCurrentSize = je - 1;
+			m_nCurrentSize = sizeCount - 1;
 
-			for (int ji = 0; ji < je; ++ji)
+			for (int i = 0; i < sizeCount; ++i)
 			{
-				ElementBase jj = jg[ji];
-				CGraphElement jk = (jj as GraphElementGroup).ChildAt(jf);
+				ElementBase size = sizes[i];
+				CGraphElement sizeChild = (size as GraphElementGroup).ChildAt(selectedIndex);
 				// Pushes the live element's value into the snapshot child, then records where that
 				// child is hit at the origin for fast hit testing.
-				jc(jk, jb(ja));
-				jj.m_ptFastHitTest = jd(jk, Point.Empty);
-				jj.SelectionSizes = jg;
-				if (!ContinuousSelection && CMathLib.Equal(jb(jk), jb(ja)))
-					m_nCurrentSize = ji;
+				Setter(sizeChild, Getter(Element));
+				size.m_ptFastHitTest = ClickHandler(sizeChild, Point.Empty);
+				size.SelectionSizes = sizes;
+				if (!ContinuousSelection && CMathLib.Equal(Getter(sizeChild), Getter(Element)))
+					m_nCurrentSize = i;
 			}
 			Moving = true;
-			ja.nCurrentSize = m_nCurrentSize;
-			ja.Moving = true;
+			Element.nCurrentSize = m_nCurrentSize;
+			Element.Moving = true;
 
 			// Live, tried and selected size all start on the same snapshot, so moving before any
 			// choice still points at a valid entry.
@@ -116,10 +116,10 @@ namespace FenbeRex
 
 		internal bool AnyChildPresentAndEnabled()
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndEnabled(jb))
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child))
 					return true;
 			}
 			return false;
@@ -127,10 +127,10 @@ namespace FenbeRex
 
 		internal bool AnyChildPresentAndEnabledFlag()
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndEnabledFlag(jb))
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabledFlag(child))
 				{
 					return true;
 				}
@@ -138,24 +138,24 @@ namespace FenbeRex
 			return false;
 		}
 		/// <summary>
-		/// True when some child other than ja is present and enabled; ja itself is never counted.
+		/// True when some child other than Except is present and enabled; Except itself is never counted.
 		/// </summary>
-		internal bool SetOwner2(CGraphElement ja)
+		internal bool SetOwner2(CGraphElement Except)
 		{
-			for (int jb = 0; jb < childElements2.Count; ++jb)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				if (ja != jc && CGraphElement.PresentAndEnabled(jc))
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (Except != child && CGraphElement.PresentAndEnabled(child))
 					return true;
 			}
 			return false;
 		}
-		internal bool AnyOtherChildEnabledFlag(CGraphElement ja)
+		internal bool AnyOtherChildEnabledFlag(CGraphElement Except)
 		{
-			for (int jb = 0; jb < childElements2.Count; ++jb)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				if (ja != jc && CGraphElement.PresentAndEnabledFlag(jc))
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (Except != child && CGraphElement.PresentAndEnabledFlag(child))
 					return true;
 			}
 			return false;
@@ -168,53 +168,53 @@ namespace FenbeRex
 			// direct children are searched, and null means no match.
 			if (Index.Length == 0 || Index == GetIndex().ToString())
 				return this;
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (jb != null && Index == jb.GetIndex())
-					return jb;
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (child != null && Index == child.GetIndex())
+					return child;
 			}
 			return null;
 		}
 		internal override void GetElementCurves(ArrayList List)
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					List.Add(jb);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					List.Add(child);
 			}
 		}
 		internal override void GetEnabledCurves(ArrayList List)
 		{
 			// Records the list length on entry, so the check below only counts curves added by
 			// this call.
-			int ja = List.Count;
-			for (int jb = 0; jb < childElements2.Count; ++jb)
+			int countBefore = List.Count;
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				if (CGraphElement.PresentAndEnabled(jc))
-					List.Add(jc);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child))
+					List.Add(child);
 			}
 
 			// While a size is being selected and no child qualified, the composite itself supplies
 			// curves so the resize still has something to draw.
-			if (m_SelectingSize && List.Count == ja)
+			if (m_SelectingSize && List.Count == countBefore)
 			{
 				base.GetEnabledCurves(List);
 			}
 		}
 		public override IGraphElement HitTest(Point pt)
 		{
-			IGraphElement ja = null;
+			IGraphElement hit = null;
 			// The first enabled child that reports a hit wins; later children are not tested.
-			for (int jb = 0; jb < childElements2.Count && ja == null; ++jb)
+			for (int i = 0; i < childElements2.Count && hit == null; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				if (CGraphElement.PresentAndEnabled(jc))
-					ja = jc.HitTest(pt);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child))
+					hit = child.HitTest(pt);
 			}
-			return ja;
+			return hit;
 		}
 		internal override void LogInvisibleCurves()
 		{
@@ -225,11 +225,11 @@ namespace FenbeRex
 			if (Graph != null && Graph.HasExplicitNonPositiveLogScale())
 				return;
 
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.LogInvisibleCurves();
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.LogInvisibleCurves();
 			}
 		}
 		internal override float MaximumXValue
@@ -237,25 +237,25 @@ namespace FenbeRex
 			get
 			{
 				// Starts at UnknownValue; with no qualifying child the result stays UnknownValue.
-				float ja = CGraphElement.UnknownValue;
-				for (int jb = 0; jb < childElements2.Count; ++jb)
+				float result = CGraphElement.UnknownValue;
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jc = childElements2[jb] as CGraphElement;
-					if (CGraphElement.PresentAndAvailable(jc))
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(child))
 					{
-						float jd = jc.MaximumXValue;
+						float childValue = child.MaximumXValue;
 						// Log-scale charts only take values that are valid on a log axis. R-X-only
 						// charts take the plain maximum, negatives included.
 						if (!IsRxElementOnly())
 						{
-							if (CMathLib.ValidLogFloat(jd) && !CMathLib.FloatLE(jd, ja))
-								ja = jd;
+							if (CMathLib.ValidLogFloat(childValue) && !CMathLib.FloatLE(childValue, result))
+								result = childValue;
 						}
 						else
-							ja = Math.Max(jd, ja);
+							result = Math.Max(childValue, result);
 					}
 				}
-				return ja;
+				return result;
 			}
 		}
 		internal override float MinimumXValue
@@ -264,75 +264,75 @@ namespace FenbeRex
 			{
 				// float.MaxValue marks that nothing was found; it becomes UnknownValue after the
 				// loop.
-				float ja = float.MaxValue;
-				for (int jb = 0; jb < childElements2.Count; ++jb)
+				float result = float.MaxValue;
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jc = childElements2[jb] as CGraphElement;
-					if (CGraphElement.PresentAndAvailable(jc))
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(child))
 					{
-						float jd = jc.MinimumXValue;
+						float childValue = child.MinimumXValue;
 						if (!IsRxElementOnly())
 						{
-							if (CMathLib.ValidLogFloat(jd) && CMathLib.FloatLE(jd, ja))
-								ja = jd;
+							if (CMathLib.ValidLogFloat(childValue) && CMathLib.FloatLE(childValue, result))
+								result = childValue;
 						}
 						// bogus -99999.0 value in rx relay marquee resize setting.
-						else if (jd > -10000.0)
-							ja = Math.Min(jd, ja);
+						else if (childValue > -10000.0)
+							result = Math.Min(childValue, result);
 					}
 				}
-				if (ja == float.MaxValue)
-					ja = CGraphElement.UnknownValue;
-				return ja;
+				if (result == float.MaxValue)
+					result = CGraphElement.UnknownValue;
+				return result;
 			}
 		}
 		internal override float MaximumYValue
 		{
 			get
 			{
-				float ja = CGraphElement.UnknownValue;
-				for (int jb = 0; jb < childElements2.Count; ++jb)
+				float result = CGraphElement.UnknownValue;
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jc = childElements2[jb] as CGraphElement;
-					if (CGraphElement.PresentAndAvailable(jc))
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(child))
 					{
-						float jd = jc.MaximumYValue;
+						float childValue = child.MaximumYValue;
 						if (!IsRxElementOnly())
 						{
-							if (CMathLib.ValidLogFloat(jd) && !CMathLib.FloatLE(jd, ja))
-								ja = jd;
+							if (CMathLib.ValidLogFloat(childValue) && !CMathLib.FloatLE(childValue, result))
+								result = childValue;
 						}
 						else
-							ja = Math.Max(jd, ja);
+							result = Math.Max(childValue, result);
 					}
 				}
-				return ja;
+				return result;
 			}
 		}
 		internal override float MinimumYValue
 		{
 			get
 			{
-				float ja = float.MaxValue;
-				for (int jb = 0; jb < childElements2.Count; ++jb)
+				float result = float.MaxValue;
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jc = childElements2[jb] as CGraphElement;
-					if (CGraphElement.PresentAndAvailable(jc))
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(child))
 					{
-						float jd = jc.MinimumYValue;
+						float childValue = child.MinimumYValue;
 						if (!IsRxElementOnly())
 						{
-							if (CMathLib.ValidLogFloat(jd) && CMathLib.FloatLE(jd, ja))
-								ja = jd;
+							if (CMathLib.ValidLogFloat(childValue) && CMathLib.FloatLE(childValue, result))
+								result = childValue;
 						}
 						// bogus -99999.0 value in rx relay marquee resize setting.
-						else if (jd > -10000.0)
-							ja = Math.Min(jd, ja);
+						else if (childValue > -10000.0)
+							result = Math.Min(childValue, result);
 					}
 				}
-				if (ja == float.MaxValue)
-					ja = CGraphElement.UnknownValue;
-				return ja;
+				if (result == float.MaxValue)
+					result = CGraphElement.UnknownValue;
+				return result;
 			}
 		}
 
@@ -344,22 +344,22 @@ namespace FenbeRex
 				base.Name = value;
 				// Renaming the composite renames every non-null child to the same name, so all its
 				// curve labels match.
-				for (int ja = 0; ja < childElements2.Count; ++ja)
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jb = childElements2[ja] as CGraphElement;
-					if (jb != null)
-						jb.Name = value;
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (child != null)
+						child.Name = value;
 				}
 			}
 		}
 		internal override int OnLabelMoving(System.Drawing.PointF pt)
 		{
 			// Only one of these should be moving
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndEnabled(jb) && jb.LabelMoving)
-					return jb.OnLabelMoving(pt);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child) && child.LabelMoving)
+					return child.OnLabelMoving(pt);
 			}
 			return -1;
 		}
@@ -367,40 +367,40 @@ namespace FenbeRex
 		{
 			if (SkipCalculation)
 				return;
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndEnabled(jb))
-					jb.OnLayoutChanged();
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndEnabled(child))
+					child.OnLayoutChanged();
 			}
 		}
 		public override void OnPaint(Size ptOffset, Graphics g)
 		{
 			// The composite's own drawing goes first, so child curves paint on top of it.
 			BaseOnPaint(ptOffset, g);
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.OnPaint(ptOffset, g);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.OnPaint(ptOffset, g);
 			}
 		}
 		public override void OnPaintLabel(Size ptOffset, Graphics g, LabelDisplayOrder Order)
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.OnPaintLabel(ptOffset, g, Order);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.OnPaintLabel(ptOffset, g, Order);
 			}
 		}
 		public override void OnPaintLabelBackground(Size ptOffset, Graphics g, LabelDisplayOrder Order)
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.OnPaintLabelBackground(ptOffset, g, Order);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.OnPaintLabelBackground(ptOffset, g, Order);
 			}
 		}
 
@@ -408,43 +408,43 @@ namespace FenbeRex
 		internal override void GatherLabels(List<LabelZone>[] Zones, Region[] ImmovableObjects,
 			Graphics graphics, bool ResetLabels)
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.GatherLabels(Zones, ImmovableObjects, graphics, ResetLabels);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.GatherLabels(Zones, ImmovableObjects, graphics, ResetLabels);
 			}
 		}
 		public override void OnPaintLabelForeground(Size ptOffset, Graphics g, LabelDisplayOrder Order, Graphics measure)
 		{
-			for (int ja = 0; ja < childElements2.Count; ++ja)
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jb = childElements2[ja] as CGraphElement;
-				if (CGraphElement.PresentAndAvailable(jb))
-					jb.OnPaintLabelForeground(ptOffset, g, Order, measure);
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (CGraphElement.PresentAndAvailable(child))
+					child.OnPaintLabelForeground(ptOffset, g, Order, measure);
 			}
 		}
 		public override int OnMoving(PointF pt)
 		{
 			// Returns the current size index unchanged; during size selection only the selected
 			// child inside the current snapshot follows the pointer.
-			int ja = nCurrentSize;
+			int sizeIndex = nCurrentSize;
 			if (m_SelectingSize)
 			{
 				if (SelectionSizes != null && selectedElement != null)
 				{
-					int jb = IndexOf(selectedElement);
+					int selectedIndex = IndexOf(selectedElement);
 					// Assumes m_nCurrentSize indexes SelectionSizes and that each snapshot keeps
 					// children in the same order as this element.
-					CGraphElement jc = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(jb);
-					jc.OnMoving(pt);
+					CGraphElement sizeChild = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(selectedIndex);
+					sizeChild.OnMoving(pt);
 				}
 			}
 			else if (LabelMoving)
 			{
 				return OnLabelMoving(pt);
 			}
-			return ja;
+			return sizeIndex;
 		}
 		internal override SelectionState SelectionDrawState
 		{
@@ -452,11 +452,11 @@ namespace FenbeRex
 			set
 			{
 				base.SelectionDrawState = value;
-				for (int ja = 0; ja < childElements2.Count; ++ja)
+				for (int i = 0; i < childElements2.Count; ++i)
 				{
-					CGraphElement jb = childElements2[ja] as CGraphElement;
-					if (CGraphElement.PresentAndAvailable(jb))
-						jb.SelectionDrawState = value;
+					CGraphElement child = childElements2[i] as CGraphElement;
+					if (CGraphElement.PresentAndAvailable(child))
+						child.SelectionDrawState = value;
 				}
 			}
 		}
@@ -480,9 +480,9 @@ namespace FenbeRex
 					// snapshot; without them, the whole snapshot is copied over this element.
 					if (elementValueGetter != null && elementValueSetter != null)
 					{
-						int ja = IndexOf(selectedElement);
-						CGraphElement jb = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(ja);
-						elementValueSetter(selectedElement, elementValueGetter(jb));
+						int selectedIndex = IndexOf(selectedElement);
+						CGraphElement sizeChild = (SelectionSizes[m_nCurrentSize] as GraphElementGroup).ChildAt(selectedIndex);
+						elementValueSetter(selectedElement, elementValueGetter(sizeChild));
 					}
 					else
 						Copy(m_SelectionSizes[m_nCurrentSize]); // for simplicity's sake
@@ -504,15 +504,15 @@ namespace FenbeRex
 			base.UpdatePath(ptOffset, bDescend);
 			UpdateSelectPath();
 		}
-		internal void GetMeasuredYValue(float ja)
+		internal void GetMeasuredYValue(float Volts)
 		{
 			// Sets the same raw voltage, in volts, on the composite and on every non-null child.
-			RawVoltage = ja;
-			for (int jb = 0; jb < childElements2.Count; ++jb)
+			RawVoltage = Volts;
+			for (int i = 0; i < childElements2.Count; ++i)
 			{
-				CGraphElement jc = childElements2[jb] as CGraphElement;
-				if (jc != null)
-					jc.RawVoltage = ja;
+				CGraphElement child = childElements2[i] as CGraphElement;
+				if (child != null)
+					child.RawVoltage = Volts;
 			}
 		}
 

@@ -14,26 +14,26 @@ namespace FenbeRex
 		/// Values of 9 and above change nothing; 8 sets the middle flag to true, and lower values
 		/// set it to false.
 		/// </summary>
-		public void ApplyEnvironment(int ja,bool jb)
+		public void ApplyEnvironment(int Environment,bool Enable)
 		{
-			if(ja<9)
+			if(Environment<9)
 			{
-				if(ja==8)
+				if(Environment==8)
 				{
 					foreach(IEditorPanel ge in this)
-						ge.SetEnvironment(null,true,jb);
+						ge.SetEnvironment(null,true,Enable);
 				}
 				else
 				{
 					foreach(IEditorPanel ge in this)
-						ge.SetEnvironment(null,false,jb);
+						ge.SetEnvironment(null,false,Enable);
 				}
 			}
 		}
 
-		public void SetDisplayOnly(bool ja)
+		public void SetDisplayOnly(bool IsDisplayOnly)
 		{
-			if(ja)
+			if(IsDisplayOnly)
 			{
 				foreach(IEditorPanel ge in this)
 					ge.DisplayOnly=true;
@@ -44,13 +44,13 @@ namespace FenbeRex
 		/// Returns the last equal item found; throws IndexOutOfRangeException when no item is
 		/// found.
 		/// </summary>
-		public IEditorPanel FindItem(IEditorPanel ja)
+		public IEditorPanel FindItem(IEditorPanel Item)
 		{
 			List<IEditorPanel> l=this;
-			if (l.Contains(ja))
+			if (l.Contains(Item))
 			{
-				int jb=l.LastIndexOf(ja);
-				return l[jb];
+				int index=l.LastIndexOf(Item);
+				return l[index];
 			}
 			throw new IndexOutOfRangeException();
 		}

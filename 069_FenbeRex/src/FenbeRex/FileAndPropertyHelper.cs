@@ -43,14 +43,14 @@ namespace FenbeRex
         /// Searches the type and then its base types one level at a time, stopping before
         /// System.Object; returns null if nothing is found.
         /// </summary>
-        internal static Type FindPropertyType(Type ja, string jb)
+        internal static Type FindPropertyType(Type StartType, string PropertyName)
         {
             Type Result = null;
-            Type CurrentType = ja;
+            Type CurrentType = StartType;
             // at this time, the fastest way to get the property is to use
             // old-fashioned reflection techniques.
-            PropertyInfo Property = CurrentType.GetProperty(jb, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            // ja must be non-null, and the walk stops at Object, so properties declared only on
+            PropertyInfo Property = CurrentType.GetProperty(PropertyName, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            // StartType must be non-null, and the walk stops at Object, so properties declared only on
             // Object are never found.
             while(null == Property)
             {
@@ -59,7 +59,7 @@ namespace FenbeRex
                 {
                     break; // don't go past CObject, who's base type is object.
                 }
-                Property = CurrentType.GetProperty(jb, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                Property = CurrentType.GetProperty(PropertyName, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             }
             if (null != Property)
             {
@@ -68,21 +68,21 @@ namespace FenbeRex
             return Result;
         }
 
-        internal static object GetPropertyValue(Object ja, string jb)
+        internal static object GetPropertyValue(Object Source, string PropertyName)
         {
-            // An empty name gives an empty string, not null; ja must be non-null, or GetType
+            // An empty name gives an empty string, not null; Source must be non-null, or GetType
             // throws.
-            if( jb.Length == 0 )
+            if( PropertyName.Length == 0 )
             {
                 return string.Empty;
             }
             object Result = null;
 
-            Type CurrentType = ja.GetType();
+            Type CurrentType = Source.GetType();
 
             // at this time, the fastest way to get the property is to use
             // old-fashioned reflection techniques.
-            PropertyInfo Property = CurrentType.GetProperty(jb, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            PropertyInfo Property = CurrentType.GetProperty(PropertyName, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             // Write-only properties are skipped so that a readable property of the same name on a
             // base type can be found.
             while (null == Property || !Property.CanRead)
@@ -92,14 +92,14 @@ namespace FenbeRex
                 {
                     break; // don't go past CObject, who's base type is object.
                 }
-                Property = CurrentType.GetProperty(jb, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                Property = CurrentType.GetProperty(PropertyName, BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             }
             if (null != Property && Property.CanRead)
             {
                 try
                 {
                     // Any getter exception becomes a null result.
-                    Result = Property.GetValue(ja, null);
+                    Result = Property.GetValue(Source, null);
                 }
                 catch (System.Exception)
                 {
@@ -113,9 +113,9 @@ namespace FenbeRex
         /// <summary>
         /// Return default object based on its type (string or non-string).
         /// </summary>
-        private static Object GetDefaultValue(Type ja)
+        private static Object GetDefaultValue(Type ValueType)
         {
-            if (ja == typeof(string))
+            if (ValueType == typeof(string))
             {
                 return string.Empty;
             }
@@ -126,25 +126,25 @@ namespace FenbeRex
         /// Expands a tag template such as "{A}-{B:F2}" to "{0}-{1:F2}" and fills it with property
         /// values read from the node.
         /// </summary>
-        internal static object GetTagValue(IProjectNode ja, string jb, Type jc)
+        internal static object GetTagValue(IProjectNode Node, string Tag, Type ValueType)
         {
-            if (jb.Length == 0 || ja == null)
+            if (Tag.Length == 0 || Node == null)
             {
-                return GetDefaultValue(jc);
+                return GetDefaultValue(ValueType);
             }
-            ArrayList TagNames = EquationSetBase.ExtractPropertyNames(jb);
+            ArrayList TagNames = EquationSetBase.ExtractPropertyNames(Tag);
             if (null != TagNames)
             {
                 foreach (string TagName in TagNames)
                 {
                     // One disabled tag blanks the whole value, not just its own part.
-                    if (ja.IsDisabled(TagName))
+                    if (Node.IsDisabled(TagName))
                     {
-                        return GetDefaultValue(jc);
+                        return GetDefaultValue(ValueType);
                     }
                 }
                 ArrayList Values = new ArrayList();
-                string Format = jb;
+                string Format = Tag;
                 for (int i = 0; i < TagNames.Count; ++i)
                 {
                     string TagName = (string)TagNames[i];
@@ -153,7 +153,7 @@ namespace FenbeRex
                     Format = Format.Replace(string.Format("{{{0}}}", TagName), string.Format("{{{0}}}", i));
                     Format = Format.Replace(string.Format("{{{0}:", TagName), string.Format("{{{0}:", i));
                     Format = Format.Replace(string.Format("{{{0},", TagName), string.Format("{{{0},", i));
-                    Values.Add(GetPropertyValue(ja, TagName));
+                    Values.Add(GetPropertyValue(Node, TagName));
                 }
                 // A template that is a single bare tag returns the raw typed value instead of a
                 // string, so callers can keep numbers.
@@ -163,11 +163,11 @@ namespace FenbeRex
                     // string when a string type is asked for.
                     if ((Values[0] is int) && (-1 == (int)Values[0]))
                     {
-                        return GetDefaultValue(jc);
+                        return GetDefaultValue(ValueType);
                     }
                     else if ((Values[0] is float) && (-1.0f == (float)Values[0]))
                     {
-                        return GetDefaultValue(jc);
+                        return GetDefaultValue(ValueType);
                     }
                     return Values[0];
                 }
@@ -175,16 +175,16 @@ namespace FenbeRex
                 return Result;
             }
             // When the parser returns null, the template text comes back unchanged.
-            return jb;
+            return Tag;
         }
 
         /// <summary>
         /// Each invalid character becomes '_', but ':', '\\' and '/' are kept, so the result can
         /// still contain folders.
         /// </summary>
-        internal static string SanitizeFileName(string ja)
+        internal static string SanitizeFileName(string FileName)
         {
-            string Result = ja;
+            string Result = FileName;
             foreach (char i in GetInvalidFileChars())
             {
                 Result = Result.Replace(i, '_');
@@ -192,9 +192,9 @@ namespace FenbeRex
             return Result;
         }
 
-        internal static string ResolveFilePath(string ja, string jb)
+        internal static string ResolveFilePath(string FilePath, string BaseFolder)
         {
-            string Result = ja;
+            string Result = FilePath;
             if (0 < Result.Length)
             {
                 // A path holding any invalid character gives an empty result instead of throwing.
@@ -211,11 +211,11 @@ namespace FenbeRex
                         // example "%20" to a space.
                         Result = Uri.UnescapeDataString(Id.LocalPath);
                     }
-                    // A relative path is resolved against the base folder jb, and GetFullPath
+                    // A relative path is resolved against the base folder BaseFolder, and GetFullPath
                     // collapses ".." segments.
-                    if (false == Path.IsPathRooted(Result) && 0 < jb.Length)
+                    if (false == Path.IsPathRooted(Result) && 0 < BaseFolder.Length)
                     {
-                        string ComboPath = Path.Combine(jb, Result);
+                        string ComboPath = Path.Combine(BaseFolder, Result);
                         Result = Path.GetFullPath(ComboPath);
                     }
                 }

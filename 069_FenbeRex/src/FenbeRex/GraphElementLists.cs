@@ -115,9 +115,9 @@ namespace FenbeRex
 		/// Removes every listed element associated with the given element's DBID; a non-element
 		/// argument does nothing.
 		/// </summary>
-		public void RemoveAssociated(object ja)
+		public void RemoveAssociated(object Item)
 		{
-            CGraphElement Element = ja as CGraphElement;
+            CGraphElement Element = Item as CGraphElement;
 			if (null != Element)
 			{
                 DBID ElementDBID = Element.DBID;
@@ -161,17 +161,17 @@ namespace FenbeRex
 		/// <summary>
 		/// Moving to the end and renumbering gives the element the highest z-order index.
 		/// </summary>
-		public void BringToFront(CGraphElement ja)
+		public void BringToFront(CGraphElement Element)
 		{
-			this.Remove(ja);
-			this.Add(ja);
+			this.Remove(Element);
+			this.Add(Element);
 			this.RenumberZOrder();
 		}
 
-		public void SendToBack(CGraphElement ja)
+		public void SendToBack(CGraphElement Element)
 		{
-			this.Remove(ja);
-			this.Insert(0,ja);
+			this.Remove(Element);
+			this.Insert(0,Element);
 			this.RenumberZOrder();
 		}
 

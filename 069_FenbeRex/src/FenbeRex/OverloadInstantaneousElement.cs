@@ -134,15 +134,15 @@ namespace FenbeRex
       RelayElement relay = m_ParentRelay as RelayElement;
       if (relay != null)
       {
-        string str1 = relay.GetLogElementSubName ();
-        string str2 = GetElementName();
-        if (0 < str1.Length)
+        string relayName = relay.GetLogElementSubName ();
+        string elementName = GetElementName();
+        if (0 < relayName.Length)
         {
-          if (0 == str2.Length || str1 == str2)
-            return str1;
-          return str1 + " " + str2;
+          if (0 == elementName.Length || relayName == elementName)
+            return relayName;
+          return relayName + " " + elementName;
         }
-        return str2;
+        return elementName;
       }
       return base.GetLogElementSubName ();
     }

@@ -237,8 +237,8 @@ namespace FenbeRex
         /// </summary>
         internal override void CalculateDataPoints(Size ptOffset, Boolean bUpdateChainLimits)
         {
-            ElementBlocker I1 = this.Blocker;
-            if (I1 == null)
+            ElementBlocker blocker = this.Blocker;
+            if (blocker == null)
             {
                 if (this.faultArrow3Phase != null)
                     this.faultArrow3Phase.CalculateDataPoints(ptOffset, bUpdateChainLimits);
@@ -266,7 +266,7 @@ namespace FenbeRex
             }
             else
             {
-                I1.SetBlocked(true);
+                blocker.SetBlocked(true);
             }
         }
         internal override void ClearDisabledBy(DisableFlag Flag)
@@ -1312,8 +1312,8 @@ namespace FenbeRex
                     return;
                 }
 
-                ElementBlocker I1 = this.Blocker;
-                if (I1 == null)
+                ElementBlocker blocker = this.Blocker;
+                if (blocker == null)
                 {
                     Size sOffset = StdOffset;
 
@@ -1334,7 +1334,7 @@ namespace FenbeRex
                 }
                 else
                 {
-                    I1.SetBlocked(true);
+                    blocker.SetBlocked(true);
                 }
                 CheckForMismatchedkV();
             }
@@ -1593,8 +1593,8 @@ namespace FenbeRex
 
         internal override void UpdateSizeHandleLocations(Size ptOffset)
         {
-            ElementBlocker I1 = this.Blocker;
-            if (I1 == null)
+            ElementBlocker blocker = this.Blocker;
+            if (blocker == null)
             {
                 if (PhTripDevice != null && PhTripDevice.Enabled == true)
                 {

@@ -25,9 +25,9 @@ namespace FenbeRex
             LinePen = new Pen(Color.Red, 1.0f);
         }
 
-        internal void CopyFrom(TimeDifferenceHandle ja)
+        internal void CopyFrom(TimeDifferenceHandle Other)
         {
-            base.CopyFrom(ja);
+            base.CopyFrom(Other);
 
             // A copied handle never starts out with size selection switched on, whatever state the
             // source handle had.
