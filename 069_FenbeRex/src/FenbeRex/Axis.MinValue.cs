@@ -8,14 +8,14 @@ namespace FenbeRex
     /// <summary>The axis conversions and limits under the names the elements call them by.</summary>
     public abstract partial class Axis
     {
-        // GetBackBrush/GetBackAlpha return the axis minimum/maximum (see their bodies).
-        public float MinValue() { return GetBackBrush(); }
-        public float MaxValue() { return GetBackAlpha(); }
-        public float Min() { return GetBackBrush(); }
+        // GetAxisMinimum/GetAxisMaximum return the axis minimum/maximum.
+        public float MinValue() { return GetAxisMinimum(); }
+        public float MaxValue() { return GetAxisMaximum(); }
+        public float Min() { return GetAxisMinimum(); }
         /// <summary>the largest value on the axis</summary>
-        internal float c() { return GetBackAlpha(); }
+        internal float c() { return GetAxisMaximum(); }
         /// <summary>the smallest value on the axis</summary>
-        internal float d() { return GetBackBrush(); }
+        internal float d() { return GetAxisMinimum(); }
         internal float z() { return GetScaleFactor(); }
 
         /// <summary>the axis base voltage (V)</summary>
@@ -52,7 +52,7 @@ namespace FenbeRex
             foreach (float m in minorTics)
             {
                 float v = (float)(Properties.m_LogScale ? origin * m : origin + TicSpacing * m / 10.0);
-                if (SecondaryTics.ContainsKey(v) || !CMathLib.ValueInRange(v, GetBackBrush(), GetBackAlpha()))
+                if (SecondaryTics.ContainsKey(v) || !CMathLib.ValueInRange(v, GetAxisMinimum(), GetAxisMaximum()))
                     continue;
                 if (1 == where && v >= ReferenceMin) continue;
                 PointF location = GetAxisPoint(StartPoint(), v * GetScaleFactor());

@@ -363,7 +363,7 @@ public abstract partial class Axis : GraphComponent
     {
         if (!MajorTics.ContainsKey(Value))
         {
-            if (CMathLib.ValueInRange(Value, GetBackBrush(), GetBackAlpha()))
+            if (CMathLib.ValueInRange(Value, GetAxisMinimum(), GetAxisMaximum()))
             {
                 String Text = RoundAt(Value);
                 MajorTics.Add(Value, new AxisTic(Value, Location, Text));
@@ -489,14 +489,14 @@ public abstract partial class Axis : GraphComponent
 
     /// <summary>
     /// On a slave this returns the primary's value converted to this axis's units. With zone
-    /// mapping it returns the mapping max. Otherwise it returns the stored max. GetBackBrush
+    /// mapping it returns the mapping max. Otherwise it returns the stored max. GetAxisMinimum
     /// follows the same rule for the min.
     /// </summary>
-    public float GetBackAlpha()
+    public float GetAxisMaximum()
     {
         if (PrimaryAxis != null)
         {
-            return ScaleForPrimary(PrimaryAxis.GetBackAlpha());
+            return ScaleForPrimary(PrimaryAxis.GetAxisMaximum());
         }
         if (UsesZoneMapping)
         {
@@ -525,11 +525,11 @@ public abstract partial class Axis : GraphComponent
         }
     }
 
-    public float GetBackBrush()
+    public float GetAxisMinimum()
     {
         if (PrimaryAxis != null)
         {
-            return ScaleForPrimary(PrimaryAxis.GetBackBrush());
+            return ScaleForPrimary(PrimaryAxis.GetAxisMinimum());
         }
         if (UsesZoneMapping)
         {
@@ -668,19 +668,19 @@ public abstract partial class Axis : GraphComponent
 
         if (Properties.m_LogScale)
         {
-            if (!CMathLib.FloatEqual(GetBackBrush(), ReferenceMin))
+            if (!CMathLib.FloatEqual(GetAxisMinimum(), ReferenceMin))
             {
                 // The log-scale offsets are the extra distance in decades, divided by decades per
                 // tic.
-                MinOffset = Math.Log10(ReferenceMin) - Math.Log10(GetBackBrush());
+                MinOffset = Math.Log10(ReferenceMin) - Math.Log10(GetAxisMinimum());
                 if (GetTicCount() > 0)
                 {
                     MinOffset /= (Math.Log10(ReferenceMax) - Math.Log10(ReferenceMin)) / GetTicCount();
                 }
             }
-            if (!CMathLib.FloatEqual(GetBackAlpha(), ReferenceMax))
+            if (!CMathLib.FloatEqual(GetAxisMaximum(), ReferenceMax))
             {
-                MaxOffset = Math.Log10(GetBackAlpha()) - Math.Log10(ReferenceMax);
+                MaxOffset = Math.Log10(GetAxisMaximum()) - Math.Log10(ReferenceMax);
                 if (GetTicCount() > 0)
                 {
                     MaxOffset /= (Math.Log10(ReferenceMax) - Math.Log10(ReferenceMin)) / GetTicCount();
@@ -689,17 +689,17 @@ public abstract partial class Axis : GraphComponent
         }
         else
         {
-            if (!CMathLib.FloatEqual(GetBackBrush(), ReferenceMin))
+            if (!CMathLib.FloatEqual(GetAxisMinimum(), ReferenceMin))
             {
-                MinOffset = ReferenceMin - GetBackBrush();
+                MinOffset = ReferenceMin - GetAxisMinimum();
                 if (GetTicCount() > 0)
                 {
                     MinOffset /= TicSpacing;
                 }
             }
-            if (!CMathLib.FloatEqual(GetBackAlpha(), ReferenceMax))
+            if (!CMathLib.FloatEqual(GetAxisMaximum(), ReferenceMax))
             {
-                MaxOffset = GetBackAlpha() - ReferenceMax;
+                MaxOffset = GetAxisMaximum() - ReferenceMax;
                 if (GetTicCount() > 0)
                 {
                     MaxOffset /= TicSpacing;
@@ -717,20 +717,20 @@ public abstract partial class Axis : GraphComponent
     {
         if (Properties.m_LogScale)
         {
-            ReferenceMax = FloorToPowerOfTen(GetBackAlpha());
-            ReferenceMin = CeilToPowerOfTen(GetBackBrush());
+            ReferenceMax = FloorToPowerOfTen(GetAxisMaximum());
+            ReferenceMin = CeilToPowerOfTen(GetAxisMinimum());
             // If the limits lie inside a single decade, flooring the max and ceiling the min cross
             // over. The reference range is then widened outward to the enclosing decade instead.
             if (ReferenceMin > ReferenceMax)
             {
-                ReferenceMax = CeilToPowerOfTen(GetBackAlpha());
-                ReferenceMin = FloorToPowerOfTen(GetBackBrush());
+                ReferenceMax = CeilToPowerOfTen(GetAxisMaximum());
+                ReferenceMin = FloorToPowerOfTen(GetAxisMinimum());
             }
         }
         else
         {
-            ReferenceMax = FloorToTic(GetBackAlpha());
-            ReferenceMin = CeilToTic(GetBackBrush());
+            ReferenceMax = FloorToTic(GetAxisMaximum());
+            ReferenceMin = CeilToTic(GetAxisMinimum());
         }
     }
 
@@ -894,7 +894,7 @@ public abstract partial class Axis : GraphComponent
         PointF endPoint = startPoint;
         int tickIndex = 0;
         int nMajorTicStep = GetTicCount();
-        double value = GetBackBrush();
+        double value = GetAxisMinimum();
         double exponentStep = -1;
 
         if (Properties.m_LogScale)
@@ -902,29 +902,29 @@ public abstract partial class Axis : GraphComponent
             // exponentStep is the value change per tic step: a ratio on a log scale, a difference
             // on a linear one. Example: linear 0..100 with 4 total steps gives 25; log 1..1000
             // with 3 steps gives a factor of 10.
-            exponentStep = Math.Pow(10, (Math.Log10(GetBackAlpha()) - Math.Log10(GetBackBrush())) / GetTotalTicSteps());
+            exponentStep = Math.Pow(10, (Math.Log10(GetAxisMaximum()) - Math.Log10(GetAxisMinimum())) / GetTotalTicSteps());
         }
         else
         {
-            exponentStep = (GetBackAlpha() - GetBackBrush()) / GetTotalTicSteps();
+            exponentStep = (GetAxisMaximum() - GetAxisMinimum()) / GetTotalTicSteps();
         }
 
-        AddMajorTic(GetBackAlpha(), EndPoint());
+        AddMajorTic(GetAxisMaximum(), EndPoint());
 
-        if (!CMathLib.FloatEqual(GetBackBrush(), ReferenceMin))
+        if (!CMathLib.FloatEqual(GetAxisMinimum(), ReferenceMin))
         {
             // A linear lower-limit tic is labelled only when it is more than a tenth of a spacing
             // from the first round tic, to keep the two labels from crowding each other.
             if (Properties.m_LogScale 
-                || Math.Abs(ReferenceMin - GetBackBrush()) / TicSpacing > 0.1)
+                || Math.Abs(ReferenceMin - GetAxisMinimum()) / TicSpacing > 0.1)
             {
-                AddMajorTic(GetBackBrush(), startPoint);
+                AddMajorTic(GetAxisMinimum(), startPoint);
             }
-            SetMinorticInfo(1, GetBackBrush(), minorTics, endPoint);
+            SetMinorticInfo(1, GetAxisMinimum(), minorTics, endPoint);
                         
             // A lower limit above ReferenceMin leaves no round tic to walk, so only the end tics
             // and the leading minor tics are kept.
-            if (ReferenceMin < GetBackBrush())
+            if (ReferenceMin < GetAxisMinimum())
             {
                 return;
             }
@@ -936,7 +936,7 @@ public abstract partial class Axis : GraphComponent
         }
         else
         {
-            AddMajorTic(GetBackBrush(), startPoint);
+            AddMajorTic(GetAxisMinimum(), startPoint);
         }
         
         for (int i = tickIndex; i < nMajorTicStep; i++)
@@ -957,7 +957,7 @@ public abstract partial class Axis : GraphComponent
         }
 
         // The partial step beyond the last round tic gets its own tic and trailing minor tics.
-        if (!CMathLib.FloatEqual(GetBackAlpha(), ReferenceMax))
+        if (!CMathLib.FloatEqual(GetAxisMaximum(), ReferenceMax))
         {
             endPoint = GetAxisPoint(startPoint, (float)value * GetScaleFactor());
             AddMajorTic((float)value, endPoint);
@@ -1367,7 +1367,7 @@ public abstract partial class Axis : GraphComponent
                     {
                         // Rejecting the change here keeps the properties unchanged rather than
                         // leaving log scale on with an invalid range.
-                        if (0 >= GetBackBrush() || 0 >= GetBackAlpha())
+                        if (0 >= GetAxisMinimum() || 0 >= GetAxisMaximum())
                         {
                             MessageBox.Show(
                                 "Both the miminum and maximum values " +
@@ -1644,7 +1644,7 @@ public abstract partial class Axis : GraphComponent
 
     public float GetRange()
     {
-        return GetBackAlpha() - GetBackBrush();
+        return GetAxisMaximum() - GetAxisMinimum();
     }
 
     public int GetTicCount()
@@ -1750,11 +1750,11 @@ public abstract partial class Axis : GraphComponent
         {
             if (Zones != null && 0 < Zones.Length)
             {
-                if (CMathLib.FloatLE(value, GetBackBrush()))
+                if (CMathLib.FloatLE(value, GetAxisMinimum()))
                 {
                     returnVal = Zones[0].MapToValue(value);
                 }
-                else if (CMathLib.FloatGE(value, GetBackAlpha()))
+                else if (CMathLib.FloatGE(value, GetAxisMaximum()))
                 {
                     returnVal = Zones[Zones.Length - 1].MapToValue(value);
                 }
@@ -1958,7 +1958,7 @@ public abstract partial class Axis : GraphComponent
         {
             return ScaleForPrimary(PrimaryAxis.GetMinPixel());
         }
-        return GetBackBrush() * GetScaleFactor();
+        return GetAxisMinimum() * GetScaleFactor();
     }
 
     public float GetMaxPixel()
@@ -1967,7 +1967,7 @@ public abstract partial class Axis : GraphComponent
         {
             return ScaleForPrimary(PrimaryAxis.GetMaxPixel());
         }
-        return GetBackAlpha() * GetScaleFactor();
+        return GetAxisMaximum() * GetScaleFactor();
     }
 
     protected virtual void LabelTextFlags(ref StringFormat sfFirstTic,

@@ -56,8 +56,8 @@ namespace FenbeRex
         {
             m_Axis = (Axis)axis.Clone();
             m_Axis.SetAllowNonPositive(axis.GetAllowNonPositive());
-            minText.Text = m_Axis.GetBackBrush().ToString(CultureInfo.CurrentCulture);
-            maxText.Text = m_Axis.GetBackAlpha().ToString(CultureInfo.CurrentCulture);
+            minText.Text = m_Axis.GetAxisMinimum().ToString(CultureInfo.CurrentCulture);
+            maxText.Text = m_Axis.GetAxisMaximum().ToString(CultureInfo.CurrentCulture);
             logScaleCheck.Checked = m_Axis.LogScale;
             allowNonPositiveCheck.Checked = m_Axis.GetAllowNonPositive();
         }

@@ -140,7 +140,7 @@ namespace FenbeRex
 		/// <summary>
 		/// True when some child other than Except is present and enabled; Except itself is never counted.
 		/// </summary>
-		internal bool SetOwner2(CGraphElement Except)
+		internal bool AnyOtherChildEnabled(CGraphElement Except)
 		{
 			for (int i = 0; i < childElements2.Count; ++i)
 			{
@@ -504,7 +504,7 @@ namespace FenbeRex
 			base.UpdatePath(ptOffset, bDescend);
 			UpdateSelectPath();
 		}
-		internal void GetMeasuredYValue(float Volts)
+		internal void SetRawVoltageWithChildren(float Volts)
 		{
 			// Sets the same raw voltage, in volts, on the composite and on every non-null child.
 			RawVoltage = Volts;

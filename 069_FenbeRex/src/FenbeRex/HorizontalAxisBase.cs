@@ -93,15 +93,15 @@ namespace FenbeRex
 			}
 			num = Value / this.GetScaleFactor();
 
-			// Log scale: the position is the fraction of the decade span between GetBackBrush and
-			// GetBackAlpha. For example, 1..1000 over Width 300 puts 10 at x=100.
+			// Log scale: the position is the fraction of the decade span between GetAxisMinimum and
+			// GetAxisMaximum. For example, 1..1000 over Width 300 puts 10 at x=100.
 			if (this.Properties.m_LogScale) {
-				num2 = (float)((Math.Log10(num) - Math.Log10(this.GetBackBrush()))*((double)(this.Width)/((double)(Math.Log10(this.GetBackAlpha())) - Math.Log10(this.GetBackBrush()))));
+				num2 = (float)((Math.Log10(num) - Math.Log10(this.GetAxisMinimum()))*((double)(this.Width)/((double)(Math.Log10(this.GetAxisMaximum())) - Math.Log10(this.GetAxisMinimum()))));
 			}
 			else {
-				// Linear: the offset from GetBackBrush is scaled by pixels per unit. For example,
+				// Linear: the offset from GetAxisMinimum is scaled by pixels per unit. For example,
 				// 0..50 over Width 200 puts 25 at x=100.
-				num2 = (float)((num - this.GetBackBrush())*(this.Width/this.GetRange()));
+				num2 = (float)((num - this.GetAxisMinimum())*(this.Width/this.GetRange()));
 			}
 			return num2;
 		}
@@ -114,11 +114,11 @@ namespace FenbeRex
 			float num = 0;
 			if (this.Properties.m_LogScale) {
 				num = (float)(Math.Pow(10,
-				                       (double)(Value/((float)(this.Width)/(Math.Log10(this.GetBackAlpha()) - Math.Log10(this.GetBackBrush()))))
-				                       + Math.Log10(this.GetBackBrush())));
+				                       (double)(Value/((float)(this.Width)/(Math.Log10(this.GetAxisMaximum()) - Math.Log10(this.GetAxisMinimum()))))
+				                       + Math.Log10(this.GetAxisMinimum())));
 			}
 			else {
-				num = (float)(Value/((float)(this.Width)/this.GetRange()) + this.GetBackBrush());
+				num = (float)(Value/((float)(this.Width)/this.GetRange()) + this.GetAxisMinimum());
 			}
 			return num * this.GetScaleFactor();
 		}

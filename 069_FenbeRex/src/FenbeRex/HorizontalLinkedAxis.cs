@@ -13,7 +13,7 @@ namespace FenbeRex
 		{
 			// No major tick is added within half a step of zero, so no label lands where the
 			// crossing axis passes.
-			if (Math.Abs(Value) > (this.GetBackAlpha() - this.GetBackBrush())/this.GetTotalTicSteps() / 2.0) {
+			if (Math.Abs(Value) > (this.GetAxisMaximum() - this.GetAxisMinimum())/this.GetTotalTicSteps() / 2.0) {
 				base.AddMajorTic(Value, Location);
 			}
 		}

@@ -116,13 +116,13 @@ namespace FenbeRex
         internal float GetYAxisMin()
         {
             VerticalAxisBase axis = GetYAxis();
-            return null == axis ? CGraphElement.UnknownValue : axis.GetBackBrush();
+            return null == axis ? CGraphElement.UnknownValue : axis.GetAxisMinimum();
         }
 
         internal float GetYAxisMax()
         {
             VerticalAxisBase axis = GetYAxis();
-            return null == axis ? CGraphElement.UnknownValue : axis.GetBackAlpha();
+            return null == axis ? CGraphElement.UnknownValue : axis.GetAxisMaximum();
         }
     }
 }

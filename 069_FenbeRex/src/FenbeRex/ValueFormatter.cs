@@ -956,8 +956,8 @@ namespace FenbeRex
                 {
                     continue;
                 }
-                double min = axis.GetBackBrush(); // the minimum (GetBackAlpha gives the maximum)
-                double max = axis.GetBackAlpha();
+                double min = axis.GetAxisMinimum(); // the minimum
+                double max = axis.GetAxisMaximum();
                 if (0 < min && 0 < max)
                 {
                     double middle = Math.Sqrt(min * max);

@@ -72,12 +72,12 @@ namespace FenbeRex
 				// The result is subtracted from Height to flip it. For example, on linear 0..10
 				// with Height 100, 5 maps to y=50 and 10 maps to y=0.
 				num_2 = this.Height - 
-                    (float)((Math.Log10(num) - Math.Log10(this.GetBackBrush()))*
-					        (this.Height/(Math.Log10(this.GetBackAlpha()) - Math.Log10(this.GetBackBrush()))));
+                    (float)((Math.Log10(num) - Math.Log10(this.GetAxisMinimum()))*
+					        (this.Height/(Math.Log10(this.GetAxisMaximum()) - Math.Log10(this.GetAxisMinimum()))));
 			}
 			else {
 				num_2 = this.Height - 
-                    (float)((num-this.GetBackBrush())*(this.Height/this.GetRange()));
+                    (float)((num-this.GetAxisMinimum())*(this.Height/this.GetRange()));
 			}
 			return num_2;
 		}
@@ -87,11 +87,11 @@ namespace FenbeRex
 			float num = 0;
 			if(this.Properties.m_LogScale) {
 				num = (float)Math.Pow(10,
-				                      Math.Log10(this.GetBackBrush()) 
-				                      + (this.Height - Value)/(this.Height/(Math.Log10(this.GetBackAlpha()) - Math.Log10(this.GetBackBrush()))));
+				                      Math.Log10(this.GetAxisMinimum()) 
+				                      + (this.Height - Value)/(this.Height/(Math.Log10(this.GetAxisMaximum()) - Math.Log10(this.GetAxisMinimum()))));
 			}
 			else {
-				num = (float)(this.GetBackBrush() + (this.Height - Value)/(this.Height/this.GetRange()));
+				num = (float)(this.GetAxisMinimum() + (this.Height - Value)/(this.Height/this.GetRange()));
 			}
 			return num * this.GetScaleFactor();
 		}

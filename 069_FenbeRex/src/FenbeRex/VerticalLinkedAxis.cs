@@ -12,7 +12,7 @@ namespace FenbeRex
 		protected override void AddMajorTic(float Value, PointF Location)
 		{
 			// Skips the tick nearest zero so it does not overlap the crossing axis.
-			if (Math.Abs(Value) > (this.GetBackAlpha() - this.GetBackBrush())/this.GetTotalTicSteps() / 2.0) {
+			if (Math.Abs(Value) > (this.GetAxisMaximum() - this.GetAxisMinimum())/this.GetTotalTicSteps() / 2.0) {
 				base.AddMajorTic(Value, Location);
 			}
 		}

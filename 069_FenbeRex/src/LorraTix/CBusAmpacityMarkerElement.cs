@@ -108,7 +108,7 @@ namespace LorraTix
         {
             // Voltage counts for autoscale only when the bus does not report this element as its
             // owner.
-            return !((FenbeRex.ElementBase)m_ParentBus).SetOwner2((CGraphElement)this);
+            return !((FenbeRex.ElementBase)m_ParentBus).AnyOtherChildEnabled((CGraphElement)this);
         }
 
         /// <summary>

@@ -275,7 +275,7 @@ namespace LorraTix
 			// to the children.
 			if (CMathLib.ValidLogFloat(kV))
 				RawVoltage = kV * 1000.0f;
-			GetMeasuredYValue(RawVoltage);
+			SetRawVoltageWithChildren(RawVoltage);
 		}
 		internal override void UpdateShortCircuitValues()
 		{

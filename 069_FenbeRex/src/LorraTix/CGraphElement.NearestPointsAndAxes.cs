@@ -387,7 +387,7 @@ namespace LorraTix
         internal float GetXAxisMaxValue()
         {
             FenbeRex.HorizontalAxisBase VoltageAxis = XAxis;
-            if (VoltageAxis != null) return NominalToAxis(VoltageAxis.ToDisplayUnits(VoltageAxis.GetBackAlpha(), PhaseBaseVoltage)); // used by fault arrows, fuses
+            if (VoltageAxis != null) return NominalToAxis(VoltageAxis.ToDisplayUnits(VoltageAxis.GetAxisMaximum(), PhaseBaseVoltage)); // used by fault arrows, fuses
             return UnknownValue;
         }
         internal float GetXAxisVoltage()

@@ -244,7 +244,7 @@ namespace LorraTix
                     {
                         OutOfDamageEvaluationScope = new GeneralResult(m_Zone, Bus, RuleResultStatus.Warning, String.Format(AlertMessage[AlertCode.BusHasNoFeederPDsAssigned], Bus.ID));
                     }
-                    else if (MainCount == 0 && MainCountWithTiedPath == 0 && AldaNex.Count > 1)
+                    else if (MainCount == 0 && MainCountWithTiedPath == 0 && visitedBusElements.Count > 1)
                     {
                         OutOfDamageEvaluationScope = new GeneralResult(m_Zone, Bus, RuleResultStatus.Alert, String.Format(AlertMessage[AlertCode.BusNeitherSourcenorFeederConnections]));
                         Bus.Output(OutOfDamageEvaluationScope, 4, m_ReportDB);

@@ -8,7 +8,7 @@ namespace LorraTix
     {
         /// <summary>The bus elements one CollectBusInfo walk has visited, so that a bus tied back
         /// to itself is collected once.</summary>
-        private readonly ArrayList AldaNex = new ArrayList();
+        private readonly ArrayList visitedBusElements = new ArrayList();
 
         /// <summary>
         /// Adds to Pairs every pair of a visible segment of First's curve (its max or min curve,

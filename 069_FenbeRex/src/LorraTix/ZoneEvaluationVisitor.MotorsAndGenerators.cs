@@ -527,12 +527,12 @@ using RenvaRex;
             {
                 // The first call of a walk clears the visited set. Recursive calls pass false so
                 // that each bus is processed only once, which stops cycles through ties.
-                AldaNex.Clear();
+                visitedBusElements.Clear();
             }
 
-            if (Zone != null && !AldaNex.Contains(Zone.Element))
+            if (Zone != null && !visitedBusElements.Contains(Zone.Element))
             {
-                AldaNex.Add(Zone.Element);
+                visitedBusElements.Add(Zone.Element);
                 ZoneClassificationVisitor vstr;
                 if (visitor != null)
                 {
