@@ -40,7 +40,7 @@ namespace FenbeRex
 
         internal override void ApplyPropertyChanges()
         {
-            // font and position were moved from the base properties to the label properties in #10547
+            // font and position were moved from the base properties to the label properties
             if (m_Properties.m_Version < 12.5004f)
             {
                 CGraphElementProperties LabelProps = GetDefaultAmpacityProperties();
@@ -149,7 +149,7 @@ namespace FenbeRex
 
 		internal static void UpgradeAmpacityLabelProperties(LorraTix.CGraphElementProperties gelementproperties, ref bool flag)
         {
-            // font and position were moved to the label proerty in #10547
+            // font and position were moved to the label proerty
             if (gelementproperties != null && 12.50040054321289 > gelementproperties.m_Version)
             {
                 CGraphElementProperties gelementproperties1 = GetDefaultAmpacityProperties();

@@ -258,7 +258,7 @@ namespace FenbeRex
    {
     float value= GetYValue(MinVal);
 
-    // #0067929: Curve clipped should it intercept bottom limits
+    // Curve clipped should it intercept bottom limits
     if(!CMathLib.FloatLE(MinimumThreshold, value))
     {
      value= MinimumThreshold;
@@ -283,7 +283,7 @@ namespace FenbeRex
     result= base.CalculateDataPoints(MinVal, MaxVal);
    }
   
-   // #0045926: Graph Highlight: Hidden Tolerance Curves not hiding when outside bounds of device.      
+   // Graph Highlight: Hidden Tolerance Curves not hiding when outside bounds of device.      
    if(IsBelowMinimum && 0 < result.Length && IsElementVisible)
    {
     TripCurveBand pickup= GetPreviousEnabledPickup() as TripCurveBand;
@@ -308,7 +308,7 @@ namespace FenbeRex
   internal override PointF[] CalculateDataPoints(PointF ptStart, PointF ptEnd)
   {
    PointF[] result= CalculateDataPoints(ptStart.X, ptEnd.X);
-   // #0063978: Band data for Fuse Element with Chaos Filter incorrectly draws vertical line 
+   // Band data for Fuse Element with Chaos Filter incorrectly draws vertical line 
    // making enabled segment of overcurrent look disabled.
    if(result != null &&
     1 < result.Length &&
@@ -428,16 +428,15 @@ namespace FenbeRex
       DataPoints2= CalculateDataPoints(LowerLimitX, BaseUpperLimitX());
      }
      bResult = CalculateIntercept(DataPoints2, otherCurve, otherCurve.DataPoints2, ref pt);
-     // #0067339: Fault test device curves do not intersect
+     // Fault test device curves do not intersect
      ProtectionCoordinationElement owner = OwnerShape as ProtectionCoordinationElement;
      // When both curves are copies under keep-lowest-curve, the search continues from one unit
      // past the first intercept. The later intercept is used if one exists.
      if(owner != null && owner.UseKeepLowestCurve == true)
      {
-      //#0066293
       if(bResult == true && IsCopy == true && otherCurve.IsCopy == true)
       {
-       //#0066187 TCC Toleance curves lose 30A point when  'keep lowest curve set' to true.
+       // TCC Toleance curves lose 30A point when  'keep lowest curve set' to true.
        PointF[] dPointR= CalculateDataPoints(pt.X+1, BaseUpperLimitX());
        PointF[] dPointE= Other.CalculateDataPoints(pt.X+1, Other.BaseUpperLimitX());
        PointF newPoint= PointF.Empty;
@@ -503,7 +502,7 @@ namespace FenbeRex
   {
    get
    {
-    // #0062591: IDMT (& CB Fail) incorrectly linking back to backup overcurrent pickup. 
+    // IDMT (& CB Fail) incorrectly linking back to backup overcurrent pickup. 
     if(!IsObscured)
     {
      TripCurveBand pickupPrevious= PreviousBandRef as TripCurveBand;
@@ -515,14 +514,14 @@ namespace FenbeRex
       }
       if(this.GetTopPoint())
       {
-       // #0000853: Overcurrent above pickup not linking up to vertical line at pickup setting
+       // Overcurrent above pickup not linking up to vertical line at pickup setting
        if(pickupPrevious.IsPinned || SimpleHandleTest(pickupPrevious.LocalScaledCurrentValue))
        {
         return false;
        }
       }
      }
-     //#66725 Toleance curve being deleted should it be attached to an empty TCC
+     // Toleance curve being deleted should it be attached to an empty TCC
      if(((CurveElement2)this).GetCurrentUnit() == null)
      {
       return false;
@@ -561,13 +560,13 @@ namespace FenbeRex
   internal float GetMinYAcrossChain(float XValue)
   {
    float preivousLeg= UnknownValue;
-   // #0040166: Graph display messed up if second tolerance curve below TCC to left
+   // Graph display messed up if second tolerance curve below TCC to left
    for(CurveElement2 bandTemp= this; !(bandTemp is TripCurveBand); bandTemp= bandTemp.NextBandRef)
    {
     if(bandTemp.Enabled)
     {
      float newDevice= bandTemp.GetMinYValue(XValue);
-     //#0004805: Time current curve plots wrong(fuselet 450 -Fusesaver time limit)
+     // Time current curve plots wrong(fuselet 450 -Fusesaver time limit)
      if(!CMathLib.ValidLogFloat(preivousLeg) || CMathLib.FloatLE(newDevice, preivousLeg))
      {
       preivousLeg= newDevice;
@@ -602,7 +601,7 @@ namespace FenbeRex
   }
   internal override CurveElement2 GetNextEnabledBand()
   {
-   // #0045761: Next & Prev Grid buttons do not work in tolerance listing.
+   // Next & Prev Grid buttons do not work in tolerance listing.
    if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).IsLineValid())
    {
     return this;
@@ -611,7 +610,7 @@ namespace FenbeRex
   }
   internal override CurveElement2 GetPreviousEnabledBand()
   {
-   // #0045761: Next & Prev Grid buttons do not work in tolerance listing.
+   // Next & Prev Grid buttons do not work in tolerance listing.
    if(AvailableAndEnabledFlag() && !IsBandDisabled() && (this as LineEquationElement).IsLineValid())
    {
     return this;
@@ -637,7 +636,7 @@ namespace FenbeRex
   { 
    get
    {
-    // #0041055: graph element visiblity usage can create wrong system behavior
+    // graph element visiblity usage can create wrong system behavior
     ProtectionCoordinationElement owner= OwnerShape as ProtectionCoordinationElement;
     if(owner != null)
     {
@@ -776,7 +775,6 @@ namespace FenbeRex
    }
    if(null != Equation && !Equation.Exponential())
    {
-    // #0000220
     float device= GetYValue(XValue);
     return !CMathLib.ValidLogFloat(device) || !CMathLib.FloatLE(device, YAxisMaxGraphValue); 
    }
@@ -784,7 +782,6 @@ namespace FenbeRex
    {
     if(null != Equation && Equation.Exponential())
     {
-     // #0000220
      float device= GetYValue(XValue);
      return !CMathLib.ValidLogFloat(device) || !CMathLib.FloatLE(device, YAxisMaxGraphValue); 
     }

@@ -47,7 +47,6 @@ namespace LorraTix
                 CoordinationRange info = new CoordinationRange();
                 info.Update(IntegUpStream, IntegDownStream);
                 string CurrentMessage = string.Format(AlertMessage[AlertCode.CoordinationPassed], ValueFormatter.CurrentToString(info.Start), ValueFormatter.CurrentToString(info.End), ValueFormatter.VoltageToString(IntegDownStream.ThroughFaultReferencekV));
-                //EDGE #145268
                 CoordinationResult message = new CoordinationResult(IntegDownStream,
                                 IntegUpStream,
                                 RuleResultStatus.Passed,
@@ -96,13 +95,11 @@ namespace LorraTix
             CoordinatingDevicesRule rule;
             if (m_ZoneVisitor.CoordinationRule.RuleLookUp.TryGetValue(Key, out rule))
             {
-                //EDGE 109079
                 //if downstream reference is set to max - then use the max curve to consider for coordination only when amp ranges are evaluated
                 //this is so we can utilize the best info possible from each curve
                 //if this is the case we need to check dn check to make sure not to use min for up.  If rule says to use max
                 //for downstream, up stream should also have at least one max involved
 
-                //EDGE 145256
                 //currently if no bounds found - graph will say does not coordinate at all.
                 //using rules we skip effective time on both curves (graph looks at up curve to skip and if downstream curve has
                 //no bounds - stop)
@@ -180,7 +177,6 @@ namespace LorraTix
             //No intersection
             if (CoordinatedWithoutIintersection)
             {
-                //OT#31351: 7-24-2007
                 //Take always upper bound even if it is over 170ms for amps outside the range               
                 CoordinationRange item = new CoordinationRange(pair._DownCurve.m_LastMinimumMeasurementPoint.X, pair.m_EndUp.X);
                 item.DownKey = pair.DownPickKey;
@@ -298,7 +294,6 @@ namespace LorraTix
                     endOfCurve = point.Start;
                 }
 
-                //OT#31351: 7-24-2007
                 //Take always upper bound even if it is over 170ms for amps outside the range
                 CoordinationRange marginSegment = new CoordinationRange(start.X * (FactorDown / FactorUp), endOfCurve * (FactorDown / FactorUp), 2);
                 marginSegment.DownKey = pair.DownPickKey;
@@ -379,8 +374,6 @@ namespace LorraTix
                             marginPts.Add(marginPt);
                             PreviouseRight = true;
                         }
-                        //7-25-2011
-                        //TFS issue#779513
                         //In case margins start above our upmost point, no segmentation needed. 
                         //Because only things left or right matter
                         else
@@ -613,7 +606,7 @@ namespace LorraTix
 
             float NominalMinAmps = MinAmpsPickup.Amps;
 
-            //ER#35002 Min amps remains the same  when norritix rev changes in 5.2.5
+            //Min amps remains the same  when norritix rev changes in 5.2.5
             //Min amps element remains the same may be unknown if not user changeable pick up
             if (!CMathLib.ValidLogFloat(NominalMinAmps) || null == MinAmpsPickup.MinAmpsElement)
             {
@@ -645,7 +638,7 @@ namespace LorraTix
 
                     if (CMathLib.FloatLE(lowerLimitXvalue, FLA))
                     {
-                        //ER#31516 :Lower setting, change warning statements for downstream curves
+                        //Lower setting, change warning statements for downstream curves
                         LowCurrentMessage = string.Format(AlertMessage[AlertCode.PrimaryPickupTooLowForFLA],
                                                                                 ProtectiveDeviceRule.PickupDescription(MinAmpsPickup.MinAmpsElement),
                                                                                 ValueFormatter.CurrentToString(UnscaleAmpsToElementKV(NominalMinAmps, damCurve as CGraphElement)),
@@ -843,7 +836,7 @@ namespace LorraTix
                     curveMinTolerance = m_TransformerZoneRule.CurveMinToleranceNum;
                 }
                 IntegratedResult = null;
-                //ER#31515 overload curve against upstream curve
+                //overload curve against upstream curve
                 if (m_TransformerZoneRule.CheckOverload)
                 {
                     CGraphElement overloadCurve = Transformer.OverloadCurve;
@@ -947,7 +940,7 @@ namespace LorraTix
                 retStr = ProtectiveDeviceRule.s_TransformerBaseDictionary[ (TransformerDamageSide)ConnectionType];
                 if (AutoPathSourceDirection.Downstream == item.Direction)
                 {
-                    //ER#35118: Have -2|-3 in the name of transformers at the end, if there are 2 or 3 connected at the same side of the same transformer.             
+                    //Have -2|-3 in the name of transformers at the end, if there are 2 or 3 connected at the same side of the same transformer.             
                     int transformerSectionCounter = 0; int relatedPds = 0;
                     // The position among the non-ground connections on the same transformer side
                     // gives the suffix. Example: the second of three gives "-2".
