@@ -5,15 +5,14 @@ using RenvaRex;
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.Linq;
-    using rtn = FenbeRex;
-    public partial class ZoneEvaluationVisitor : rtn.IElementVisitor
+    public partial class ZoneEvaluationVisitor : FenbeRex.IElementVisitor
     {
         #region Motor Handler
         /// <summary>
         /// Visiton the Motor
         /// </summary>
         /// <param name="Visitee">The visitee.</param>
-        private void VisitBaseMotor(rtn.MotorStartingElement Motor)
+        private void VisitBaseMotor(FenbeRex.MotorStartingElement Motor)
         {
             m_MotorZoneRule = m_ZoneVisitor.DamageRule as MotorRuleBase;
             LoadPdClassificationVisitor visitor = m_ZoneVisitor.PdVisitor as LoadPdClassificationVisitor;
@@ -40,7 +39,7 @@ using RenvaRex;
                     {
                         //It there is no upstream protective device, report an alert
                         GeneralResult result = new GeneralResult(m_Zone, Motor, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]);
-                        Motor.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Motor.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         return;
                     }
 
@@ -55,13 +54,13 @@ using RenvaRex;
                             foreach (CGraphElement element in visitor.GetPdList(PathDeviceType.Upstream))
                             {
                                 MotorResult result = new MotorResult(Motor, null, "PickupLimit", RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_PL]);
-                                Motor.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                                Motor.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                                 result = new MotorResult(Motor, null, "FLA", RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_PL]);
-                                Motor.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                                Motor.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                                 UpdateStatus(result.Status);
                             }
                         }
-                        rtn.EvaluationParams motorRule = new rtn.EvaluationParams(Motor, m_ZoneVisitor.DamageRule, m_Zone, m_ReportDB);
+                        FenbeRex.EvaluationParams motorRule = new FenbeRex.EvaluationParams(Motor, m_ZoneVisitor.DamageRule, m_Zone, m_ReportDB);
 
                         PickUpAndFLAEvaluation(visitor, motorRule);
 
@@ -91,7 +90,7 @@ using RenvaRex;
                     else
                     {
                         GeneralResult protResult = new GeneralResult(m_Zone, Motor, RuleResultStatus.Warning, AlertMessage[AlertCode.MDR_DTFRS]);
-                        Motor.Output(protResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Motor.Output(protResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         UpdateStatus(protResult.Status);
                         // Recording the ID lets later reporting tell that this motor was skipped
                         // because of its settings, rather than passed.
@@ -107,7 +106,7 @@ using RenvaRex;
                 {
                     // We were forced to draw a damage curve - the user may not be expecting this
                     GeneralResult note = new GeneralResult(m_Zone, Motor, RuleResultStatus.Warning, AlertMessage[AlertCode.MDR_NDC]);
-                    Motor.Output(note, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                    Motor.Output(note, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                 }
             }
         }
@@ -187,7 +186,7 @@ using RenvaRex;
                 {
                     protResult = new MotorResult(DamageCurve, frc.Maxpd, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Warning, AlertMessage[AlertCode.MDR_DCW]);
                 }
-                DamageCurve.Output(protResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                DamageCurve.Output(protResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                 UpdateStatus(protResult.Status);
                 // Set again after an alert, and also after a warning. So once a damage curve finds
                 // a maximum device, every later damage curve in this motor's pass returns at the
@@ -201,7 +200,7 @@ using RenvaRex;
                     foreach (CGraphElement Owner in m_IntegUpstream.MaxCurve.GetUniqueSources())
                     {
                         protResult = new MotorResult(DamageCurve, Owner, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Passed, AlertMessage[AlertCode.MDR_DCP]);
-                        DamageCurve.Output(protResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        DamageCurve.Output(protResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                 }
             }
@@ -220,7 +219,7 @@ using RenvaRex;
         {
             VisitMotorDamageCurve(DamageCurve);
         }
-        public override void VisitMotor(rtn.MotorCurveSegmentFirst FLACurve)
+        public override void VisitMotor(FenbeRex.MotorCurveSegmentFirst FLACurve)
         {
         }
         /// <summary>
@@ -228,7 +227,7 @@ using RenvaRex;
         /// </summary>
         /// <param name="Visitee">The visitee.</param>
 
-        public override void VisitMotor(rtn.MotorCurveSegmentSecond AccelCurve)
+        public override void VisitMotor(FenbeRex.MotorCurveSegmentSecond AccelCurve)
         {
             MotorResult result = null;
             // m_ClearStartingCurve off disables both the acceleration check and the locked-rotor
@@ -257,7 +256,7 @@ using RenvaRex;
                         result = new MotorResult(AccelCurve.Source, frc.Maxpd, FenbeRex.ResourceText.GetText("AccelTab"), RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_ACC]);
                         UpdateStatus(RuleResultStatus.Alert);
                     }
-                    AccelCurve.Source.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                    AccelCurve.Source.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     return;
                 }
                 else
@@ -273,7 +272,7 @@ using RenvaRex;
                     result = new MotorResult(AccelCurve.Source,
                         Owner, FenbeRex.ResourceText.GetText("AccelTab"), RuleResultStatus.Passed,
                         AlertMessage[AlertCode.MDR_ACCP]);
-                    AccelCurve.Source.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                    AccelCurve.Source.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                 }
             }
             // When no upstream source passes, result stays null and the status is Unknown.
@@ -288,7 +287,7 @@ using RenvaRex;
         /// </summary>
         /// <param name="Visitee">The visitee.</param>
 
-        public override void VisitMotor(rtn.MotorCurveSegmentThird LrcCurve)
+        public override void VisitMotor(FenbeRex.MotorCurveSegmentThird LrcCurve)
         {
             if (m_ClearStartingCurve == false)
             {
@@ -309,7 +308,7 @@ using RenvaRex;
                     if (frc.Warning)
                     {
                         result = new MotorResult(LrcCurve.Source, frc.Maxpd, FenbeRex.ResourceText.GetText("LordelinGr_LRC"), RuleResultStatus.Warning, AlertMessage[AlertCode.MDR_LRCW]);
-                        LrcCurve.Source.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        LrcCurve.Source.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                     else if (frc.Violation)
                     {
@@ -317,7 +316,7 @@ using RenvaRex;
                         // locked-rotor one.
                         result = new MotorResult(LrcCurve.Source, frc.ViolationSources, FenbeRex.ResourceText.GetText("LordelinGr_LRC"), RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_ACC]);
                         UpdateStatus(RuleResultStatus.Alert);
-                        LrcCurve.Source.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        LrcCurve.Source.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                     return;
                 }
@@ -334,7 +333,7 @@ using RenvaRex;
                     result = new MotorResult(LrcCurve.Source,
                         Owner, FenbeRex.ResourceText.GetText("LordelinGr_LRC"), RuleResultStatus.Passed,
                         AlertMessage[AlertCode.MDR_LRCP]);
-                    LrcCurve.Source.Output(result, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                    LrcCurve.Source.Output(result, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                 }
             }
 
@@ -365,7 +364,7 @@ using RenvaRex;
             // status is never reassigned, so this method always returns Unknown. Its results reach
             // the report only through UpdateStatus.
             RuleResultStatus status = RuleResultStatus.Unknown;
-            rtn.ValueFormatter Graph = Generator.Owner;
+            FenbeRex.ValueFormatter Graph = Generator.Owner;
             Graph.AddElement(Integ);
             Graph.AddElement(IntegNegSeq);
             Graph.AddElement(IntegOverload);
@@ -376,13 +375,13 @@ using RenvaRex;
             {
                 // We have a turbine slope line present - we aren't using it
                 GeneralResult note = new GeneralResult(m_Zone, Generator, RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_PNU]);
-                Generator.Output(note, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                Generator.Output(note, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
             }
             // Is there any decrement curve?
             if (!Generator.GenTotalDecrementCurveElement.Enabled && (Generator.GenACDecrementCurveElement.Enabled == false))
             {
                 GeneralResult note = new GeneralResult(m_Zone, Generator, RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_NDC]);
-                Generator.Output(note, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                Generator.Output(note, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
             }
             CGenExcitationPoint curve = Generator.ExcitationPoint;
             if (CGraphElement.PresentAndEnabled(curve))
@@ -398,13 +397,13 @@ using RenvaRex;
                     if (fr.Maxpd.IsInService && fr.Maxpd.IsStatusClosed)
                     {
                         prResult = new GeneratorResult(Generator, fr.Maxpd, FenbeRex.ResourceText.GetText("LordelinGr_Excitation"), RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_ECW]);
-                        Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                     else
                     {
                         // When the device found is out of service or open, an alert is written and
                         // the method returns. The stator damage check is skipped.
-                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         return status;
                     }
 
@@ -414,11 +413,11 @@ using RenvaRex;
                     if (fr.Maxpd.IsInService && fr.Maxpd.IsStatusClosed)
                     {
                         prResult = new GeneratorResult(Generator, fr.Maxpd, FenbeRex.ResourceText.GetText("LordelinGr_Excitation"), RuleResultStatus.Alert, AlertMessage[AlertCode.GDR_EC]);
-                        Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                     else
                     {
-                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         return status;
                     }
                 }
@@ -429,7 +428,7 @@ using RenvaRex;
                         prResult = new GeneratorResult(Generator,
                             Owner, FenbeRex.ResourceText.GetText("LordelinGr_Excitation"), RuleResultStatus.Passed,
                             AlertMessage[AlertCode.GDR_ECP]);
-                        Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                     }
                 }
                 if (prResult != null)
@@ -438,7 +437,7 @@ using RenvaRex;
             else
             {
                 GeneralResult note = new GeneralResult(m_Zone, Generator, RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_ENE]);
-                Generator.Output(note, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                Generator.Output(note, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
             }
             CGenStatorDamageCurve xXformDam = Generator.StatorDamageCurve;
             if (CGraphElement.PresentAndEnabled(xXformDam))
@@ -453,17 +452,17 @@ using RenvaRex;
                         if (fr.Violation)
                         {
                             prResult = new GeneratorResult(Generator, fr.ViolationSources, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Alert, AlertMessage[AlertCode.GDR_SDC]);
-                            Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                            Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         }
                         else if (fr.Warning)
                         {
                             prResult = new GeneratorResult(Generator, fr.Maxpd, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_SDCW]);
-                            Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                            Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         }
                     }
                     else
                     {
-                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(new GeneralResult(m_Zone, RuleResultStatus.Alert, AlertMessage[AlertCode.MDR_TPD]), (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         return status;
                     }
                 }
@@ -477,7 +476,7 @@ using RenvaRex;
                         prResult = new GeneratorResult(Generator,
                             Owner, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Passed,
                             AlertMessage[AlertCode.MDR_DCP]);
-                        Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                        Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         outputedGraphElements.Add(Owner);
                     }
                     foreach (CGraphElement Owner in Integ.MinCurve.GetUniqueSources())
@@ -487,7 +486,7 @@ using RenvaRex;
                             prResult = new GeneratorResult(Generator,
                                 Owner, FenbeRex.ResourceText.GetText("LordelinGr_DamageCurve"), RuleResultStatus.Passed,
                                 AlertMessage[AlertCode.MDR_DCP]);
-                            Generator.Output(prResult, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                            Generator.Output(prResult, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
                         }
                     }
                 }
@@ -497,7 +496,7 @@ using RenvaRex;
             else
             {
                 GeneralResult note = new GeneralResult(m_Zone, Generator, RuleResultStatus.Warning, AlertMessage[AlertCode.GDR_STNE]);
-                Generator.Output(note, (uint)rtn.InformativeLevels.ilSummary, m_ReportDB);
+                Generator.Output(note, (uint)FenbeRex.InformativeLevels.ilSummary, m_ReportDB);
             }
             return status;
         }
@@ -509,7 +508,7 @@ using RenvaRex;
         /// <param name="Zone">The Zone</param>
         /// <param name="Graph">The Graph</param>
         /// <param name="BusInfo">Class that collects bus Info</param>        
-        private void CollectBusInfo(AutoStarBusZone Zone, rtn.ValueFormatter Graph, BusInfo2 BusInfo, bool bFirstIteration)
+        private void CollectBusInfo(AutoStarBusZone Zone, FenbeRex.ValueFormatter Graph, BusInfo2 BusInfo, bool bFirstIteration)
         {
             CollectBusInfo(Zone, Graph, BusInfo, bFirstIteration, null);
         }
@@ -521,7 +520,7 @@ using RenvaRex;
         /// <param name="Graph">The Graph</param>
         /// <param name="BusInfo">Class that collects bus Info</param>  
         /// <param name="visitor">The Zone Visitor with the custom Report DB</param>  
-        private void CollectBusInfo(AutoStarBusZone Zone, rtn.ValueFormatter Graph, BusInfo2 BusInfo, bool bFirstIteration, ZoneClassificationVisitor visitor)
+        private void CollectBusInfo(AutoStarBusZone Zone, FenbeRex.ValueFormatter Graph, BusInfo2 BusInfo, bool bFirstIteration, ZoneClassificationVisitor visitor)
         {
             if (bFirstIteration)
             {
