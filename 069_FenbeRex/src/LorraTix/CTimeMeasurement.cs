@@ -725,7 +725,7 @@ using RenvaRex;
                 {
                     return false;
                 }
-                // index is the higher-priority curve and num2 is the other one. The tests below
+                // index is the higher-priority curve and otherIndex is the other one. The tests below
                 // are written in terms of these two roles, so swapping the curves in the owner's
                 // priority order changes which band is tested against which.
                 int index = 0;
@@ -733,19 +733,19 @@ using RenvaRex;
                 {
                     index = 1;
                 }
-                int num2 = (index + 1) % 2;
+                int otherIndex = (index + 1) % 2;
                 // If either band is a filled shape that contains an end of the other curve, the
                 // curves overlap at X. The gap is then reported as 0 at the overlapping time.
-                if (this.m_Curves[num2].IsFilledShape && !CMathLib.FloatEqual(arrYValues[num2, 0], arrYValues[num2, 1]))
+                if (this.m_Curves[otherIndex].IsFilledShape && !CMathLib.FloatEqual(arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]))
                 {
-                    if (CMathLib.ValueInRange(arrYValues[index, 0], arrYValues[num2, 0], arrYValues[num2, 1]))
+                    if (CMathLib.ValueInRange(arrYValues[index, 0], arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]))
                     {
                         Y1 = arrYValues[index, 0];
                         Y2 = Y1;
                         Distance = 0f;
                         return true;
                     }
-                    if (this.m_Curves[index].IsFilledShape && CMathLib.ValueInRange(arrYValues[index, 1], arrYValues[num2, 0], arrYValues[num2, 1]))
+                    if (this.m_Curves[index].IsFilledShape && CMathLib.ValueInRange(arrYValues[index, 1], arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]))
                     {
                         Y2 = Y1 = arrYValues[index, 1];
                         Distance = 0f;
@@ -754,16 +754,16 @@ using RenvaRex;
                 }
                 if (this.m_Curves[index].IsFilledShape && !CMathLib.FloatEqual(arrYValues[index, 0], arrYValues[index, 1]))
                 {
-                    if (CMathLib.ValueInRange(arrYValues[num2, 0], arrYValues[index, 0], arrYValues[index, 1]))
+                    if (CMathLib.ValueInRange(arrYValues[otherIndex, 0], arrYValues[index, 0], arrYValues[index, 1]))
                     {
-                        Y1 = arrYValues[num2, 0];
+                        Y1 = arrYValues[otherIndex, 0];
                         Y2 = Y1;
                         Distance = 0f;
                         return true;
                     }
-                    if (this.m_Curves[num2].IsFilledShape && CMathLib.ValueInRange(arrYValues[num2, 1], arrYValues[index, 0], arrYValues[index, 1]))
+                    if (this.m_Curves[otherIndex].IsFilledShape && CMathLib.ValueInRange(arrYValues[otherIndex, 1], arrYValues[index, 0], arrYValues[index, 1]))
                     {
-                        Y2 = Y1 = arrYValues[num2, 0];
+                        Y2 = Y1 = arrYValues[otherIndex, 0];
                         Distance = 0f;
                         return true;
                     }
@@ -771,20 +771,20 @@ using RenvaRex;
                 // A single-valued curve (min equals max) lying inside the other curve's band is
                 // measured against the bottom of that band. The sign of the result follows which
                 // curve has priority.
-                if (CMathLib.FloatEqual(arrYValues[index, 0], arrYValues[index, 1]) && CMathLib.ValueInRange(arrYValues[index, 1], arrYValues[num2, 0], arrYValues[num2, 1]))
+                if (CMathLib.FloatEqual(arrYValues[index, 0], arrYValues[index, 1]) && CMathLib.ValueInRange(arrYValues[index, 1], arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]))
                 {
-                    float num3 = Math.Min(arrYValues[num2, 0], arrYValues[num2, 1]);
-                    Y1 = Math.Min(arrYValues[index, 0], num3);
-                    Y2 = Math.Max(arrYValues[index, 0], num3);
-                    Distance = arrYValues[index, 0] - num3;
+                    float otherBottom = Math.Min(arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]);
+                    Y1 = Math.Min(arrYValues[index, 0], otherBottom);
+                    Y2 = Math.Max(arrYValues[index, 0], otherBottom);
+                    Distance = arrYValues[index, 0] - otherBottom;
                     return true;
                 }
-                if (CMathLib.FloatEqual(arrYValues[num2, 0], arrYValues[num2, 1]) && CMathLib.ValueInRange(arrYValues[num2, 1], arrYValues[index, 0], arrYValues[index, 1]))
+                if (CMathLib.FloatEqual(arrYValues[otherIndex, 0], arrYValues[otherIndex, 1]) && CMathLib.ValueInRange(arrYValues[otherIndex, 1], arrYValues[index, 0], arrYValues[index, 1]))
                 {
-                    float num4 = Math.Min(arrYValues[index, 0], arrYValues[index, 1]);
-                    Y1 = Math.Min(arrYValues[num2, 0], num4);
-                    Y2 = Math.Max(arrYValues[num2, 0], num4);
-                    Distance = arrYValues[num2, 0] - num4;
+                    float bottom = Math.Min(arrYValues[index, 0], arrYValues[index, 1]);
+                    Y1 = Math.Min(arrYValues[otherIndex, 0], bottom);
+                    Y2 = Math.Max(arrYValues[otherIndex, 0], bottom);
+                    Distance = arrYValues[otherIndex, 0] - bottom;
                     return true;
                 }
                 // Otherwise the gap is taken on a log scale. The code compares the higher-priority
@@ -792,19 +792,19 @@ using RenvaRex;
                 // bottom against the other curve's top, and keeps the smaller. For example, bands
                 // [0.1, 0.2] and [0.5, 1.0] give ln0.2−ln0.5 = −0.92 and ln1.0−ln0.1 = 2.30. The
                 // first is smaller, so Y1 = 0.2, Y2 = 0.5 and Distance = −0.3.
-                double num5 = Math.Log((double)arrYValues[index, 1]) - Math.Log((double)arrYValues[num2, 0]);
-                double num6 = Math.Log((double)arrYValues[num2, 1]) - Math.Log((double)arrYValues[index, 0]);
-                if (Math.Abs(num5) < Math.Abs(num6))
+                double topToOtherBottom = Math.Log((double)arrYValues[index, 1]) - Math.Log((double)arrYValues[otherIndex, 0]);
+                double otherTopToBottom = Math.Log((double)arrYValues[otherIndex, 1]) - Math.Log((double)arrYValues[index, 0]);
+                if (Math.Abs(topToOtherBottom) < Math.Abs(otherTopToBottom))
                 {
-                    Y1 = Math.Min(arrYValues[index, 1], arrYValues[num2, 0]);
-                    Y2 = Math.Max(arrYValues[index, 1], arrYValues[num2, 0]);
-                    Distance = arrYValues[index, 1] - arrYValues[num2, 0];
+                    Y1 = Math.Min(arrYValues[index, 1], arrYValues[otherIndex, 0]);
+                    Y2 = Math.Max(arrYValues[index, 1], arrYValues[otherIndex, 0]);
+                    Distance = arrYValues[index, 1] - arrYValues[otherIndex, 0];
                 }
                 else
                 {
-                    Y1 = Math.Min(arrYValues[index, 0], arrYValues[num2, 1]);
-                    Y2 = Math.Max(arrYValues[index, 0], arrYValues[num2, 1]);
-                    Distance = arrYValues[num2, 1] - arrYValues[index, 0];
+                    Y1 = Math.Min(arrYValues[index, 0], arrYValues[otherIndex, 1]);
+                    Y2 = Math.Max(arrYValues[index, 0], arrYValues[otherIndex, 1]);
+                    Distance = arrYValues[otherIndex, 1] - arrYValues[index, 0];
                 }
                 return true;
             }
@@ -844,13 +844,13 @@ using RenvaRex;
                 if ((tfArray == null) || (tfArray.Length == 0))
                 {
                     float yValue = this.m_HandleElement.UpperBound;
-                    float num2 = -1f;
-                    float num3 = -1f;
-                    float num4 = -1f;
-                    this.GetDistanceData(yValue, out num2, out num3, out num4);
-                    this.m_Distance = Math.Abs(num4);
-                    this.m_ptMeasureMin = new PointF(yValue, num2);
-                    this.m_ptMeasureMax = new PointF(yValue, num3);
+                    float y1 = -1f;
+                    float y2 = -1f;
+                    float distance = -1f;
+                    this.GetDistanceData(yValue, out y1, out y2, out distance);
+                    this.m_Distance = Math.Abs(distance);
+                    this.m_ptMeasureMin = new PointF(yValue, y1);
+                    this.m_ptMeasureMax = new PointF(yValue, y2);
                 }
                 else
                 {
@@ -882,12 +882,12 @@ using RenvaRex;
 
         public override IGraphElement HitTest(Point pt)
         {
-            IGraphElement obj2 = base.HitTest(pt);
-            if (((obj2 == null) && base.Selected) && ((this.m_HandleElement != null) && (this.m_HandleElement.HitTest(pt) != null)))
+            IGraphElement hit = base.HitTest(pt);
+            if (((hit == null) && base.Selected) && ((this.m_HandleElement != null) && (this.m_HandleElement.HitTest(pt) != null)))
             {
-                obj2 = this;
+                hit = this;
             }
-            return obj2;
+            return hit;
         }
 
         public override string ID
@@ -1370,14 +1370,14 @@ using RenvaRex;
         internal void StoreHandlePoints()
         {
             int index = this.GetCrosshairCurveIndex(this.m_ptMeasureMax);
-            int num2 = this.GetCrosshairCurveIndex(this.m_ptMeasureMin);
+            int minIndex = this.GetCrosshairCurveIndex(this.m_ptMeasureMin);
             if (0 <= index)
             {
                 this.Properties.m_ExtraProps[PointKeys[index]] = this.m_ptMeasureMax;
             }
-            if (0 <= num2)
+            if (0 <= minIndex)
             {
-                this.Properties.m_ExtraProps[PointKeys[num2]] = this.m_ptMeasureMin;
+                this.Properties.m_ExtraProps[PointKeys[minIndex]] = this.m_ptMeasureMin;
             }
         }
 
@@ -1404,37 +1404,37 @@ using RenvaRex;
         /// </summary>
         protected bool UpdateXValue(float NewX)
         {
-            bool flag = true;
-            float num = float.NaN;
-            float num2 = float.NaN;
-            float num3 = 0f;
+            bool found = true;
+            float y1 = float.NaN;
+            float y2 = float.NaN;
+            float distance = 0f;
             if (CMathLib.FloatLE(this.m_HandleElement.LowerBound, this.m_HandleElement.UpperBound))
             {
-                flag = this.GetDistanceData(NewX, out num, out num2, out num3);
+                found = this.GetDistanceData(NewX, out y1, out y2, out distance);
             }
             else
             {
-                num2 = num = 1f;
+                y2 = y1 = 1f;
             }
-            if (flag)
+            if (found)
             {
-                this.m_Distance = Math.Abs(num3);
+                this.m_Distance = Math.Abs(distance);
                 this.Properties.m_ExtraProps[XValueKey] = NewX;
                 this.m_ptMeasureMin.X = NewX;
                 this.m_ptMeasureMax.X = NewX;
                 // The Y values are kept only when both are valid log values, so NaN from a failed
                 // lookup never reaches the line endpoints.
-                if (CMathLib.ValidLogFloat(num) && CMathLib.ValidLogFloat(num2))
+                if (CMathLib.ValidLogFloat(y1) && CMathLib.ValidLogFloat(y2))
                 {
-                    this.m_ptMeasureMax.Y = this.StartpointOffset.Y = num2;
-                    this.m_ptMeasureMin.Y = this.EndpointOffset.Y = num;
+                    this.m_ptMeasureMax.Y = this.StartpointOffset.Y = y2;
+                    this.m_ptMeasureMin.Y = this.EndpointOffset.Y = y1;
                 }
                 this.RaisePropertyValueChangedEvent("TimeDifference", this.TimeDifference);
                 this.RaisePropertyValueChangedEvent("Ratio", this.Ratio);
                 this.RaisePropertyValueChangedEvent("PercentDifference", this.PercentDifference);
                 this.RaisePropertyValueChangedEvent("Amps", this.Amps);
             }
-            return flag;
+            return found;
         }
 
         /// <summary>
@@ -1469,33 +1469,33 @@ using RenvaRex;
         /// </summary>
         public float FindClosestMinimumToCurrentValue()
         {
-            float num = float.MaxValue;
-            float num2 = float.MaxValue;
-            float num3 = this.FindCrossingX(this.GetScaledXValue(), false, out num);
-            float num4 = this.FindCrossingX(this.GetScaledXValue(), true, out num2);
-            if (CMathLib.ValidLogFloat(num3) && CMathLib.ValidLogFloat(num4))
+            float downwardGap = float.MaxValue;
+            float upwardGap = float.MaxValue;
+            float downwardX = this.FindCrossingX(this.GetScaledXValue(), false, out downwardGap);
+            float upwardX = this.FindCrossingX(this.GetScaledXValue(), true, out upwardGap);
+            if (CMathLib.ValidLogFloat(downwardX) && CMathLib.ValidLogFloat(upwardX))
             {
-                if (CMathLib.FloatEqual(num, num2))
+                if (CMathLib.FloatEqual(downwardGap, upwardGap))
                 {
-                    if (Math.Abs((float)(num4 - this.GetScaledXValue())) > Math.Abs((float)(num3 - this.GetScaledXValue())))
+                    if (Math.Abs((float)(upwardX - this.GetScaledXValue())) > Math.Abs((float)(downwardX - this.GetScaledXValue())))
                     {
-                        return num3;
+                        return downwardX;
                     }
-                    return num4;
+                    return upwardX;
                 }
-                if (num < num2)
+                if (downwardGap < upwardGap)
                 {
-                    return num3;
+                    return downwardX;
                 }
-                return num4;
+                return upwardX;
             }
-            if (CMathLib.ValidLogFloat(num4))
+            if (CMathLib.ValidLogFloat(upwardX))
             {
-                return num4;
+                return upwardX;
             }
-            if (CMathLib.ValidLogFloat(num3))
+            if (CMathLib.ValidLogFloat(downwardX))
             {
-                return num3;
+                return downwardX;
             }
             return CGraphElement.UnknownValue;
         }
@@ -1509,8 +1509,8 @@ using RenvaRex;
         internal float FindCrossingX(float clickedPoint, bool travelUpward, out float diffValue)
         {
             ArrayList list = new ArrayList();
-            float num = float.MaxValue;
-            int num2 = 0;
+            float smallestGap = float.MaxValue;
+            int bestIndex = 0;
             diffValue = float.MaxValue;
             float lowerBound = Math.Max(this.m_HandleElement.LowerBound, this.XAxis.GetMinPixel());
             float upperBound = Math.Min(this.m_HandleElement.UpperBound, this.XAxis.GetMaxPixel());
@@ -1522,62 +1522,62 @@ using RenvaRex;
             {
                 upperBound = clickedPoint;
             }
-            int num4 = 1;
-            bool flag = false;
-            float num5 = 0f;
+            int sampleNumber = 1;
+            bool endSampled = false;
+            float previousDistance = 0f;
             // The range is sampled in fixed steps of 100 X units. After stepping past upperBound,
-            // one extra sample is forced at upperBound, which the flag guards, so the end of the
+            // one extra sample is forced at upperBound, which endSampled guards, so the end of the
             // range is always tested.
             while (lowerBound <= upperBound)
             {
-                float num6;
-                float num7;
-                float num8;
-                this.GetDistanceData(lowerBound, out num6, out num7, out num8);
-                list.Add(new BisectionHelper(lowerBound, num6, num7));
-                if (Math.Abs(num8) < num)
+                float y1;
+                float y2;
+                float distance;
+                this.GetDistanceData(lowerBound, out y1, out y2, out distance);
+                list.Add(new BisectionHelper(lowerBound, y1, y2));
+                if (Math.Abs(distance) < smallestGap)
                 {
-                    num = Math.Abs(num8);
-                    num2 = list.Count - 1;
+                    smallestGap = Math.Abs(distance);
+                    bestIndex = list.Count - 1;
                 }
-                if (num4 != 1)
+                if (sampleNumber != 1)
                 {
                     // A sign change of the signed distance between two samples means the curves
                     // cross in between. If an exact intercept exists with a gap under 1e-5, the
                     // crossing nearest the click wins and is returned with a difference of 0.
-                    if (Math.Sign(num5) != Math.Sign(num8))
+                    if (Math.Sign(previousDistance) != Math.Sign(distance))
                     {
                         PointF[] tfArray = this.GetCurve1().CalculateIntercepts(this.GetCurve2(), this.XAxis.GetBaseValue());
                         if (tfArray != null)
                         {
-                            float num9 = float.MaxValue;
-                            float num10 = CGraphElement.UnknownValue;
+                            float nearestClickGap = float.MaxValue;
+                            float nearestCrossingX = CGraphElement.UnknownValue;
                             foreach (PointF tf in tfArray)
                             {
-                                this.GetDistanceData(tf.X, out num6, out num7, out num8);
-                                if ((Math.Abs(num8) < 1E-05f) && (num9 > Math.Abs((float)(clickedPoint - tf.X))))
+                                this.GetDistanceData(tf.X, out y1, out y2, out distance);
+                                if ((Math.Abs(distance) < 1E-05f) && (nearestClickGap > Math.Abs((float)(clickedPoint - tf.X))))
                                 {
-                                    num10 = tf.X;
-                                    num9 = Math.Abs((float)(clickedPoint - tf.X));
+                                    nearestCrossingX = tf.X;
+                                    nearestClickGap = Math.Abs((float)(clickedPoint - tf.X));
                                 }
                             }
                             // Only a positive intercept X is accepted. UnknownValue is assumed not
                             // to be positive, so the search falls through to the bisection below.
-                            if (num10 > 0f)
+                            if (nearestCrossingX > 0f)
                             {
                                 diffValue = 0f;
-                                return num10;
+                                return nearestCrossingX;
                             }
                         }
                     }
                 }
-                num5 = num8;
+                previousDistance = distance;
                 lowerBound += 100f;
-                num4++;
-                if ((lowerBound > upperBound) && !flag)
+                sampleNumber++;
+                if ((lowerBound > upperBound) && !endSampled)
                 {
                     lowerBound = upperBound;
-                    flag = true;
+                    endSampled = true;
                 }
             }
             if (list.Count > 0)
@@ -1587,20 +1587,20 @@ using RenvaRex;
                 // The bracket is chosen around the best sample. A best sample at either end of the
                 // list uses its single neighbour, and one in the middle uses both neighbours. A
                 // list holding only one sample has no neighbour to use.
-                if (num2 == (list.Count - 1))
+                if (bestIndex == (list.Count - 1))
                 {
-                    data = list[num2 - 1] as BisectionHelper;
-                    data2 = list[num2] as BisectionHelper;
+                    data = list[bestIndex - 1] as BisectionHelper;
+                    data2 = list[bestIndex] as BisectionHelper;
                 }
-                else if (num2 == 0)
+                else if (bestIndex == 0)
                 {
-                    data = list[num2] as BisectionHelper;
-                    data2 = list[num2 + 1] as BisectionHelper;
+                    data = list[bestIndex] as BisectionHelper;
+                    data2 = list[bestIndex + 1] as BisectionHelper;
                 }
                 else
                 {
-                    data = list[num2 - 1] as BisectionHelper;
-                    data2 = list[num2 + 1] as BisectionHelper;
+                    data = list[bestIndex - 1] as BisectionHelper;
+                    data2 = list[bestIndex + 1] as BisectionHelper;
                 }
                 if ((data != null) && (data2 != null))
                 {
@@ -1610,13 +1610,13 @@ using RenvaRex;
                     // when both ends agree to 4 digits or after BisectionHelper.Sentinel passes.
                     for (int i = 0; !CMathLib.FloatEqual(data.Difference, data2.Difference, 4) && (i < BisectionHelper.Sentinel); i++)
                     {
-                        float num12 = (float)Math.Sqrt((double)(data.Start * data2.Start));
-                        float num13;
-                        float num14;
-                        float num15;
-                        this.GetDistanceData(num12, out num13, out num14, out num15);
-                        data3 = new BisectionHelper(num12, num13, num14);
-                        if (Math.Abs(data.Difference) < Math.Abs(num15))
+                        float midX = (float)Math.Sqrt((double)(data.Start * data2.Start));
+                        float midY1;
+                        float midY2;
+                        float midDistance;
+                        this.GetDistanceData(midX, out midY1, out midY2, out midDistance);
+                        data3 = new BisectionHelper(midX, midY1, midY2);
+                        if (Math.Abs(data.Difference) < Math.Abs(midDistance))
                         {
                             data2 = data3;
                         }
