@@ -86,24 +86,24 @@ namespace FenbeRex
 			if (0 == Value && this.Properties.m_LogScale) {
 				return 0;
 			}
-			float num;
-			float num2 = 0;
+			float scaledValue;
+			float position = 0;
 			if (0 == this.GetScaleFactor()) {
 				return 0;
 			}
-			num = Value / this.GetScaleFactor();
+			scaledValue = Value / this.GetScaleFactor();
 
 			// Log scale: the position is the fraction of the decade span between GetAxisMinimum and
 			// GetAxisMaximum. For example, 1..1000 over Width 300 puts 10 at x=100.
 			if (this.Properties.m_LogScale) {
-				num2 = (float)((Math.Log10(num) - Math.Log10(this.GetAxisMinimum()))*((double)(this.Width)/((double)(Math.Log10(this.GetAxisMaximum())) - Math.Log10(this.GetAxisMinimum()))));
+				position = (float)((Math.Log10(scaledValue) - Math.Log10(this.GetAxisMinimum()))*((double)(this.Width)/((double)(Math.Log10(this.GetAxisMaximum())) - Math.Log10(this.GetAxisMinimum()))));
 			}
 			else {
 				// Linear: the offset from GetAxisMinimum is scaled by pixels per unit. For example,
 				// 0..50 over Width 200 puts 25 at x=100.
-				num2 = (float)((num - this.GetAxisMinimum())*(this.Width/this.GetRange()));
+				position = (float)((scaledValue - this.GetAxisMinimum())*(this.Width/this.GetRange()));
 			}
-			return num2;
+			return position;
 		}
 
 		/// <summary>

@@ -334,10 +334,10 @@ using RenvaRex;
             {
                 // If no TestID has been stored, or the stored value is not an int, the getter
                 // returns -1.
-                object obj2 = this.m_Properties.m_ExtraProps[TestIdKey];
-                if (obj2 is int)
+                object stored = this.m_Properties.m_ExtraProps[TestIdKey];
+                if (stored is int)
                 {
-                    return (int) obj2;
+                    return (int) stored;
                 }
                 return -1;
             }
@@ -382,15 +382,15 @@ using RenvaRex;
                     {
                         // The search starts one past the marker, so the marker itself is never
                         // found as its own terminator.
-                        int num2 = str.IndexOf(string.Format("{0} - ", relay.RelayID), index + 1);
-                        if (0 <= num2)
+                        int nextIndex = str.IndexOf(string.Format("{0} - ", relay.RelayID), index + 1);
+                        if (0 <= nextIndex)
                         {
                             // Drops the text from the owning relay's marker through the character
                             // three places before the next "<RelayID> - " entry. This assumes each
                             // entry ends in a three-character separator before the next one. If
                             // the next entry began within three characters of the marker, the
                             // computed length would go negative and Substring would throw.
-                            str = str.Substring(index, num2 - index - 3);
+                            str = str.Substring(index, nextIndex - index - 3);
                         }
                         else
                         {

@@ -262,9 +262,9 @@ namespace LorraTix
                     // Segment bounds are rescaled to the axis voltage before the range test. For
                     // example, with ScalingkV 13.8, axis g() of 13800 (13.8 after dividing by
                     // 1000) and shift 1, the bounds stay as they are.
-                    float num = minPoint.X * current.ScalingkV / (this.XAxis.g() / 1000f) * current.AutoShiftFactor;
-                    float num2 = current.MaxPoint.X * current.ScalingkV / (this.XAxis.g() / 1000f) * current.AutoShiftFactor;
-                    if (CMathLib.ValueInRange(XValue, num, num2))
+                    float lowX = minPoint.X * current.ScalingkV / (this.XAxis.g() / 1000f) * current.AutoShiftFactor;
+                    float highX = current.MaxPoint.X * current.ScalingkV / (this.XAxis.g() / 1000f) * current.AutoShiftFactor;
+                    if (CMathLib.ValueInRange(XValue, lowX, highX))
                     {
                         result = current.GetGraphicsYValue(XValue);
                         if (CMathLib.ValidLogFloat(result))
@@ -477,21 +477,21 @@ namespace LorraTix
         {
             get
             {
-                float num = float.MinValue;
+                float maxClip = float.MinValue;
                 float scalingkV = this.ScalingkV;
                 foreach (IntegratedCurveSegment current in this.m_Curves)
                 {
-                    float num2 = current.ClipCurrent * current.AutoShiftFactor * current.ScalingkV / scalingkV;
-                    if (num < num2 && current.ClipCurrent != float.MaxValue)
+                    float segmentClip = current.ClipCurrent * current.AutoShiftFactor * current.ScalingkV / scalingkV;
+                    if (maxClip < segmentClip && current.ClipCurrent != float.MaxValue)
                     {
-                        num = num2;
+                        maxClip = segmentClip;
                     }
                 }
-                if (num == float.MinValue)
+                if (maxClip == float.MinValue)
                 {
-                    num = float.MaxValue;
+                    maxClip = float.MaxValue;
                 }
-                return num;
+                return maxClip;
             }
         }
 
@@ -503,25 +503,25 @@ namespace LorraTix
         {
             get
             {
-                float num = float.MinValue;
+                float maxX = float.MinValue;
                 foreach (IntegratedCurveSegment current in this.Segments)
                 {
                     if (current.Visible && !(current.Source is ExtrapolateRelayInverseCurve) && !(current.Source is CRelay51ExtrapolateLine))
                     {
                         // Graphics X is rescaled by the ratio of phase base voltages, e.g. 100 at
                         // 4.16 kV on a 12.47 kV curve becomes about 33.4.
-                        float num2 = current.LastGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
-                        if (num2 > num && CMathLib.ValidLogFloat(num2))
+                        float segmentX = current.LastGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
+                        if (segmentX > maxX && CMathLib.ValidLogFloat(segmentX))
                         {
-                            num = num2;
+                            maxX = segmentX;
                         }
                     }
                 }
-                if (num == float.MinValue)
+                if (maxX == float.MinValue)
                 {
-                    num = CGraphElement.UnknownValue;
+                    maxX = CGraphElement.UnknownValue;
                 }
-                return num;
+                return maxX;
             }
         }
 
@@ -529,23 +529,23 @@ namespace LorraTix
         {
             get
             {
-                float num = float.MaxValue;
+                float minX = float.MaxValue;
                 foreach (IntegratedCurveSegment current in this.Segments)
                 {
                     if (current.Visible && !(current.Source is ExtrapolateRelayInverseCurve) && !(current.Source is CRelay51ExtrapolateLine))
                     {
-                        float num2 = current.FirstGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
-                        if (num2 < num && CMathLib.ValidLogFloat(num2))
+                        float segmentX = current.FirstGraphicsPoint.X * current.PhaseBaseVoltage / this.PhaseBaseVoltage;
+                        if (segmentX < minX && CMathLib.ValidLogFloat(segmentX))
                         {
-                            num = num2;
+                            minX = segmentX;
                         }
                     }
                 }
-                if (num == float.MaxValue)
+                if (minX == float.MaxValue)
                 {
-                    num = CGraphElement.UnknownValue;
+                    minX = CGraphElement.UnknownValue;
                 }
-                return num;
+                return minX;
             }
         }
 
@@ -553,7 +553,7 @@ namespace LorraTix
         {
             get
             {
-                float num = float.MaxValue;
+                float minX = float.MaxValue;
                 if (this.XAxis != null)
                 {
                     foreach (IntegratedCurveSegment current in this.Segments)
@@ -561,21 +561,21 @@ namespace LorraTix
                         if (current.Visible && !(current.Source is ExtrapolateRelayInverseCurve) && !(current.Source is CRelay51ExtrapolateLine))
                         {
                             // Divides by 1000 so the axis voltage has the same unit as ScalingkV.
-                            float num2 = this.XAxis.g() / 1000f;
+                            float axiskV = this.XAxis.g() / 1000f;
                             float scalingkV = current.ScalingkV;
-                            float num3 = current.MinimumMeasurementXValue * scalingkV / num2;
-                            if (num3 < num && CMathLib.ValidLogFloat(num3))
+                            float segmentX = current.MinimumMeasurementXValue * scalingkV / axiskV;
+                            if (segmentX < minX && CMathLib.ValidLogFloat(segmentX))
                             {
-                                num = num3;
+                                minX = segmentX;
                             }
                         }
                     }
                 }
-                if (num == float.MaxValue)
+                if (minX == float.MaxValue)
                 {
-                    num = CGraphElement.UnknownValue;
+                    minX = CGraphElement.UnknownValue;
                 }
-                return num;
+                return minX;
             }
         }
 
@@ -583,28 +583,28 @@ namespace LorraTix
         {
             get
             {
-                float num = float.MinValue;
+                float maxX = float.MinValue;
                 if (this.XAxis != null)
                 {
                     foreach (IntegratedCurveSegment current in this.Segments)
                     {
                         if (current.Visible && !(current.Source is ExtrapolateRelayInverseCurve) && !(current.Source is CRelay51ExtrapolateLine))
                         {
-                            float num2 = this.XAxis.g() / 1000f;
+                            float axiskV = this.XAxis.g() / 1000f;
                             float scalingkV = current.ScalingkV;
-                            float num3 = current.MaximumMeasurementXValue * scalingkV / num2;
-                            if (num3 > num && CMathLib.ValidLogFloat(num3))
+                            float segmentX = current.MaximumMeasurementXValue * scalingkV / axiskV;
+                            if (segmentX > maxX && CMathLib.ValidLogFloat(segmentX))
                             {
-                                num = num3;
+                                maxX = segmentX;
                             }
                         }
                     }
                 }
-                if (num == float.MinValue)
+                if (maxX == float.MinValue)
                 {
-                    num = CGraphElement.UnknownValue;
+                    maxX = CGraphElement.UnknownValue;
                 }
-                return num;
+                return maxX;
             }
         }
 
@@ -953,10 +953,10 @@ namespace LorraTix
         /// </summary>
         internal CGraphElement GetNearestCurve(CGraphElement OtherCurve, out double MinDistance)
         {
-            CGraphElement cGraphElement = null;
-            CGraphElement cGraphElement2 = null;
-            double num = double.MaxValue;
-            double num2 = double.MaxValue;
+            CGraphElement nearestXSource = null;
+            CGraphElement nearestYSource = null;
+            double nearestX = double.MaxValue;
+            double nearestY = double.MaxValue;
             foreach (IntegratedCurveSegment current in this.m_Curves)
             {
                 if (current.IsElementVisible)
@@ -968,28 +968,28 @@ namespace LorraTix
                         CGraphElement source = current.Source;
                         return source;
                     }
-                    double num3 = current.MinimumDistanceX(OtherCurve);
-                    double num4 = OtherCurve.MinimumDistanceX(current);
-                    if (num3 < num || num4 < num)
+                    double distanceFrom = current.MinimumDistanceX(OtherCurve);
+                    double distanceTo = OtherCurve.MinimumDistanceX(current);
+                    if (distanceFrom < nearestX || distanceTo < nearestX)
                     {
-                        num = Math.Min(num3, num4);
-                        cGraphElement = current.Source;
+                        nearestX = Math.Min(distanceFrom, distanceTo);
+                        nearestXSource = current.Source;
                     }
-                    num3 = current.MinimumDistanceY(OtherCurve);
-                    num4 = OtherCurve.MinimumDistanceY(current);
-                    if (num3 < num2 || num4 < num2)
+                    distanceFrom = current.MinimumDistanceY(OtherCurve);
+                    distanceTo = OtherCurve.MinimumDistanceY(current);
+                    if (distanceFrom < nearestY || distanceTo < nearestY)
                     {
-                        num2 = Math.Min(num3, num4);
-                        cGraphElement2 = current.Source;
+                        nearestY = Math.Min(distanceFrom, distanceTo);
+                        nearestYSource = current.Source;
                     }
                 }
             }
-            MinDistance = Math.Min(num, num2);
-            if (num2 < num)
+            MinDistance = Math.Min(nearestX, nearestY);
+            if (nearestY < nearestX)
             {
-                return cGraphElement2;
+                return nearestYSource;
             }
-            return cGraphElement;
+            return nearestXSource;
         }
 
         /// <summary>

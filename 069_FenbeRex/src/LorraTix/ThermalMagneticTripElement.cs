@@ -1040,17 +1040,17 @@ namespace LorraTix
 			}
 			// UpdatePath joins the two child curves into one outline. A child path with fewer than
 			// two points is treated as absent and contributes nothing.
-			bool flag = 1 < this.FirstCurve.Path.PointCount;
-			bool flag2 = 1 < this.SecondCurve.Path.PointCount;
-			PointF[] array = null;
-			PointF[] array2 = null;
+			bool hasFirst = 1 < this.FirstCurve.Path.PointCount;
+			bool hasSecond = 1 < this.SecondCurve.Path.PointCount;
+			PointF[] firstPoints = null;
+			PointF[] secondPoints = null;
 			PointF pointF = PointF.Empty;
 			PointF pointF2 = PointF.Empty;
-			if (flag)
+			if (hasFirst)
 			{
-				array = this.FirstCurve.Path.PathPoints;
-				pointF = array[0];
-				pointF2 = array[array.Length - 1];
+				firstPoints = this.FirstCurve.Path.PathPoints;
+				pointF = firstPoints[0];
+				pointF2 = firstPoints[firstPoints.Length - 1];
 				// The first curve is reversed when its start lies left of or above its end. After
 				// this, pointF is the end that the outline continues from and pointF2 is the other
 				// end.
@@ -1061,13 +1061,13 @@ namespace LorraTix
 				else
 				{
 					pointF = pointF2;
-					pointF2 = array[0];
+					pointF2 = firstPoints[0];
 				}
 				this.m_Path.AddPath(this.FirstCurve.Path, true);
-				if (flag2)
+				if (hasSecond)
 				{
-					array2 = this.SecondCurve.Path.PathPoints;
-					PointF pointF3 = array2[0];
+					secondPoints = this.SecondCurve.Path.PathPoints;
+					PointF pointF3 = secondPoints[0];
 					// A vertical connector is added only when the second curve starts higher on
 					// screen than the first curve's joining end, after rounding both Y values to
 					// whole pixels, and the two X values differ. For example, Y values of 120.4
@@ -1079,12 +1079,12 @@ namespace LorraTix
 					}
 				}
 			}
-			if (flag2)
+			if (hasSecond)
 			{
 				this.m_Path.AddPath(this.SecondCurve.Path, true);
-				if (flag)
+				if (hasFirst)
 				{
-					PointF pointF4 = array2[array2.Length - 1];
+					PointF pointF4 = secondPoints[secondPoints.Length - 1];
 					// The closing connector is drawn only when the second curve ends above pointF2
 					// and lies strictly to its right. It runs straight down to pointF2's height so
 					// the outline stays closed.
