@@ -871,10 +871,10 @@ namespace FenbeRex
                 // kV is converted to volts for the children; for example, 4.16 kV gives 4160 V.
                 volt = motorKV * 1000.0F;
             }
-            GetMeasuredYValue(volt);
+            SetVoltageOnCurves(volt);
         }
 
-        internal void GetMeasuredYValue(float voltage)
+        internal void SetVoltageOnCurves(float voltage)
         {
             coldThermalLimit.RawVoltage = voltage;
             hotThermalLimit.RawVoltage = voltage;

@@ -582,7 +582,7 @@ namespace LorraTix
 			get { return (string)Properties.m_ExtraProps[CurveIndexKey]; }
 		}
         [System.Runtime.CompilerServices.SpecialName]
-        internal void GetMeasuredYValue(float voltage)
+        internal void StoreCurveVoltage(float voltage)
 		{
             Properties.m_ExtraProps[CurveVoltageKey] = voltage;
 		}
@@ -1289,7 +1289,7 @@ namespace LorraTix
                     this.CurrentValue = newPoint;
                     // The method name says "get", but this call stores the current phase base
                     // voltage as the crosshair's voltage.
-                    this.GetMeasuredYValue(base.PhaseBaseVoltage);
+                    this.StoreCurveVoltage(base.PhaseBaseVoltage);
                     this.CalculateDataPoints(this.StdOffset, true);
                 }
             }
