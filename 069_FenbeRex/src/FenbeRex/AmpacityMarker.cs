@@ -40,7 +40,7 @@ namespace FenbeRex
 
         internal override void ApplyPropertyChanges()
         {
-            // font and position were moved from the base properties to the label properties in #10547
+            // font and position were moved from the base properties to the label properties
             if (m_Properties.m_Version < 12.5004f)
             {
                 CGraphElementProperties LabelProps = GetDefaultAmpacityProperties();
@@ -102,8 +102,8 @@ namespace FenbeRex
 				// Depends on CTransmissionLine.DefaultColorTable, which is null until the line
 				// defaults have been built.
 				defaultAmpacityProperties = new CGraphElementProperties(AmpacityMarkerIndexName, AmpacityMarkerDeviceName, CTransmissionLine.DefaultColorTable, PropertyFactory.GetAmpacityFormats(), PropertyFactory.GetIdAmpacityHeaders(), typeof (AmpacityMarker));
-                defaultAmpacityProperties.c(false);
-                defaultAmpacityProperties.h(false); // make maximun label size dimensions unavailable
+                defaultAmpacityProperties.SetShowInTree(false);
+                defaultAmpacityProperties.SetLabelArrowShown(false); // make maximun label size dimensions unavailable
 			}
 			return defaultAmpacityProperties;
 		}
@@ -149,11 +149,11 @@ namespace FenbeRex
 
 		internal static void UpgradeAmpacityLabelProperties(LorraTix.CGraphElementProperties gelementproperties, ref bool flag)
         {
-            // font and position were moved to the label proerty in #10547
+            // font and position were moved to the label proerty
             if (gelementproperties != null && 12.50040054321289 > gelementproperties.m_Version)
             {
                 CGraphElementProperties gelementproperties1 = GetDefaultAmpacityProperties();
-                gelementproperties.m_LabelProperties.b(gelementproperties1.m_LabelProperties);
+                gelementproperties.m_LabelProperties.TakeFontAndPosition(gelementproperties1.m_LabelProperties);
                 flag = true;
             }
         }

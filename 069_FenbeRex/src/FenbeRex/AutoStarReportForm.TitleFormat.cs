@@ -20,13 +20,13 @@ namespace FenbeRex
         private const string hidePanelText = "<< Collapse";
 
         /// <summary>The column of the previous header sort; negative while nothing is sorted.</summary>
-        private int all = -1;
+        private int lastSortColumn = -1;
 
         /// <summary>
         /// Opens the written report as the analysis view of the evaluated graph, and shows it when
         /// the parameters ask for it; true once the report is set up.
         /// </summary>
-        internal bool a(AutoStarEvaluateParameters Prm, ValueFormatter Graph)
+        internal bool OpenAsAnalysisView(AutoStarEvaluateParameters Prm, ValueFormatter Graph)
         {
             SetModel(Graph);
             hasEvaluationGraph = Graph != null;

@@ -148,7 +148,7 @@ namespace FenbeRex
             ApplyReferenceKv();
             if (CallbacksAvailable)
             {
-                IOneLineHost StarOwner = Owner.ape;
+                IOneLineHost StarOwner = Owner.OneLineHost;
                 for (int i = 0; i < CurveCount; i++)
                 {
                     motorCurves[i].ApplyOLElementData(StarOwner);
@@ -199,7 +199,7 @@ namespace FenbeRex
             // can run as well.
             if (5.57018F > m_Properties.m_Version)
             {
-                m_Properties.e(MotorCurveLabel.MotorIdKey);
+                m_Properties.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
 
                 // Fix up the previous nasty versions where the extra properties will only be saved in the last 
                 // curve element properties object.
@@ -271,7 +271,7 @@ namespace FenbeRex
             {
                 // Updated the default for the cold thermal damage curve.
                 CGraphElementProperties coldProps = CStatorDamageCurve.GetColdProgrammedDefaultProperties().Clone() as CGraphElementProperties;
-                m_Properties.k(coldProps);
+                m_Properties.ReplaceOrAddChild(coldProps);
                 hotDamageCurve.Properties.m_LabelProperties.SetFormatText(MotorCurveLabel.HotLabelFormats());
             }
             base.ApplyPropertyChanges();
@@ -871,10 +871,10 @@ namespace FenbeRex
                 // kV is converted to volts for the children; for example, 4.16 kV gives 4160 V.
                 volt = motorKV * 1000.0F;
             }
-            GetMeasuredYValue(volt);
+            SetVoltageOnCurves(volt);
         }
 
-        internal void GetMeasuredYValue(float voltage)
+        internal void SetVoltageOnCurves(float voltage)
         {
             coldThermalLimit.RawVoltage = voltage;
             hotThermalLimit.RawVoltage = voltage;
@@ -1714,7 +1714,7 @@ namespace FenbeRex
                     defaultProperty.m_ElementType = (typeof(CMotorCurveElement));
                     // The same default object is added for each slot until it is cloned at the end
                     // of the pass, so every motor curve slot gets its own copy.
-                    actProps.k(defaultProperty);
+                    actProps.ReplaceOrAddChild(defaultProperty);
                     if (i < CurveCount - 1)
                     {
                         defaultProperty = defaultProperty.Clone() as CGraphElementProperties;
@@ -1735,7 +1735,7 @@ namespace FenbeRex
                         {
                             defaultProp.Copy(actProps);
                         }
-                        actProps.k(defaultProp);
+                        actProps.ReplaceOrAddChild(defaultProp);
                     }
                 }
                 bChanged = (true);
@@ -1771,12 +1771,12 @@ namespace FenbeRex
                     {
                         if (i < CurveCount)
                         {
-                            dynProps.e(MotorCurveLabel.MotorIdKey);
+                            dynProps.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
                             dynProps.m_LabelProperties.a(MotorCurveLabel.ArrowEnabled(), MotorCurveLabel.AutoLocation());
                         }
                         else if (i <= CurveCount + 1)
                         {
-                            dynProps.e(MotorCurveLabel.MotorIdKey);
+                            dynProps.SetIDFormatLine(MotorCurveLabel.MotorIdKey);
                             dynProps.m_LabelProperties.SetFormatText(MotorCurveLabel.GetCategoryOnlyFormats());
                         }
                     }

@@ -49,7 +49,7 @@ namespace FenbeRex
     }
 
     /// <summary>
-    /// Stays -1 until set. GetPickupValue falls back to it when no valid fH equation exists.
+    /// Stays -1 until set. GetPickupValue falls back to it when no valid OverloadTimeEquation exists.
     /// </summary>
     protected float PickupValue = -1f;
     internal void SetPickupValue(float Value)
@@ -57,7 +57,7 @@ namespace FenbeRex
         PickupValue = Value;
         // The pickup goes into the highest-order term the equation has, square first, then linear,
         // then constant, and only into that one term.
-        fH eq = m_Equation as fH;
+        OverloadTimeEquation eq = m_Equation as OverloadTimeEquation;
         if(null != eq && eq.IsValid)
         {
           if(eq.HasSquareComponent)
@@ -84,7 +84,7 @@ namespace FenbeRex
     /// </summary>
     internal float GetPickupValue()
     {
-        fH eq = m_Equation as fH;
+        OverloadTimeEquation eq = m_Equation as OverloadTimeEquation;
         if(null != eq && eq.IsValid)
         {
           if(eq.HasSquareComponent)
@@ -157,7 +157,7 @@ namespace FenbeRex
     {
       // The equation value must reach the equation before the base class computes the plotted
       // points from it.
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       if (fh != null)
            fh.SetXKXCoefficient(EquationValue);
 
@@ -285,7 +285,7 @@ namespace FenbeRex
 
     internal string GetEquationDisplayName()
     {
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       if (fh != null && null != fh.GetXKXCoefficient())
         return fh.GetXKXCoefficient().DisplayName;
       
@@ -312,15 +312,15 @@ namespace FenbeRex
       RelayElement relay = m_ParentRelay;
       if (relay != null)
       {
-        string str1 = relay.GetLogElementSubName ();
-        string str2 = GetElementName();
-        if (0 < str1.Length)
+        string relayName = relay.GetLogElementSubName ();
+        string elementName = GetElementName();
+        if (0 < relayName.Length)
         {
-          if (0 == str2.Length || str1 == str2)
-            return str1;
-          return str1 + " " + str2;
+          if (0 == elementName.Length || relayName == elementName)
+            return relayName;
+          return relayName + " " + elementName;
         }
-        return str2;
+        return elementName;
       }
       return base.GetLogElementSubName ();
     }
@@ -565,7 +565,7 @@ namespace FenbeRex
 
     internal bool HasActiveEquation()
     {
-      fH fh = m_Equation as fH;
+      OverloadTimeEquation fh = m_Equation as OverloadTimeEquation;
       return null != fh && fh.IsValid;
     }
 

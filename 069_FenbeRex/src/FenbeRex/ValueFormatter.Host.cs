@@ -32,25 +32,25 @@ namespace FenbeRex
         }
 
         // The same under the short names some callers use.
-        internal CalculationMode ari
+        internal CalculationMode CalculationModeSetting
         {
             get { return m_CalculationMode; }
             set { m_CalculationMode = value; }
         }
 
-        internal CalculationMode m()
+        internal CalculationMode CurrentCalculationMode()
         {
             return m_CalculationMode;
         }
 
         /// <summary>The one-line host (bus ids, phase types, ids by name).</summary>
-        internal IOneLineHost ape
+        internal IOneLineHost OneLineHost
         {
             get { return etap; }
         }
 
         /// <summary>The graph's properties.</summary>
-        internal CGraphProperties ah()
+        internal CGraphProperties CurrentGraphProperties()
         {
             return m_GraphProps;
         }

@@ -12,7 +12,7 @@ namespace LorraTix
 		/// The prefix of the function's host attributes: Jam, Ground (the overload ground
 		/// function) or Acceleration; other functions use their sub-function text.
 		/// </summary>
-		internal string f()
+		internal string HostAttributePrefix()
 		{
 			switch (cni)
 			{
@@ -28,10 +28,10 @@ namespace LorraTix
 		}
 
 		/// <summary>The function's name in messages.</summary>
-		internal string eou()
+		internal string FunctionMessageName()
 		{
 			int i = (int)cni;
-			return (0 <= i && i < FenbeRex.RelayElement.cmf.Length) ? FenbeRex.RelayElement.cmf[i] : string.Empty;
+			return (0 <= i && i < FenbeRex.RelayElement.s_ElementNames.Length) ? FenbeRex.RelayElement.s_ElementNames[i] : string.Empty;
 		}
 	}
 }

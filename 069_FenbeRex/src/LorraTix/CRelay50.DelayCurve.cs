@@ -42,7 +42,7 @@ namespace LorraTix
 		/// <summary>The name of the active instantaneous range; empty when none is active.</summary>
 		internal string ActiveInstantaneousRange
 		{
-			get { return epg(m_nActiveInstantaneousRange); }
+			get { return InstantaneousRangeName(m_nActiveInstantaneousRange); }
 		}
 
 		/// <summary>The active delay range; null when none is active.</summary>
@@ -58,7 +58,7 @@ namespace LorraTix
 		}
 
 		/// <summary>Takes the settings of another 50 pickup.</summary>
-		internal void a(CRelay50 Other)
+		internal void CopyPickupSettings(CRelay50 Other)
 		{
 			Copy(Other);
 			m_Instantaneous = Other.m_Instantaneous;

@@ -324,7 +324,7 @@ using RenvaRex;
             if (Value && (base.Owner != null))
             {
                 // Only selecting the element notifies the owner. Deselecting does not.
-                base.Owner.api.b(this);
+                base.Owner.SelectedElements.b(this);
             }
         }
 
@@ -334,10 +334,10 @@ using RenvaRex;
             {
                 // If no TestID has been stored, or the stored value is not an int, the getter
                 // returns -1.
-                object obj2 = this.m_Properties.m_ExtraProps[TestIdKey];
-                if (obj2 is int)
+                object stored = this.m_Properties.m_ExtraProps[TestIdKey];
+                if (stored is int)
                 {
-                    return (int) obj2;
+                    return (int) stored;
                 }
                 return -1;
             }
@@ -377,20 +377,20 @@ using RenvaRex;
                 {
                     // Only the part of the shared description that belongs to this relay is kept.
                     // When the relay's marker is missing, the full description is used unchanged.
-                    int index = str.IndexOf(relay.e());
+                    int index = str.IndexOf(relay.FullRelayID());
                     if (0 <= index)
                     {
                         // The search starts one past the marker, so the marker itself is never
                         // found as its own terminator.
-                        int num2 = str.IndexOf(string.Format("{0} - ", relay.RelayID), index + 1);
-                        if (0 <= num2)
+                        int nextIndex = str.IndexOf(string.Format("{0} - ", relay.RelayID), index + 1);
+                        if (0 <= nextIndex)
                         {
                             // Drops the text from the owning relay's marker through the character
                             // three places before the next "<RelayID> - " entry. This assumes each
                             // entry ends in a three-character separator before the next one. If
                             // the next entry began within three characters of the marker, the
                             // computed length would go negative and Substring would throw.
-                            str = str.Substring(index, num2 - index - 3);
+                            str = str.Substring(index, nextIndex - index - 3);
                         }
                         else
                         {
@@ -432,9 +432,9 @@ using RenvaRex;
                 // knows to save them again.
                 if (5.5f > properties.m_Version)
                 {
-                    properties.c(Color.Maroon);
+                    properties.AssignLineColor(Color.Maroon);
                     properties.a(LORDELINLineStyleEnum.Dot);
-                    properties.d(Color.IndianRed);
+                    properties.SetFillColor(Color.IndianRed);
                     bDirty = true;
                 }
                 if ((properties.m_LabelProperties != null) && (5.03013f > properties.m_LabelProperties.m_Version))
@@ -459,7 +459,7 @@ using RenvaRex;
                 {
                     if (properties.m_ExtraProps == null)
                     {
-                        properties.n(properties);
+                        properties.EnsureExtraValues(properties);
                     }
                     if ((properties.m_ExtraProps != null) && properties.m_ExtraProps.Contains(CUserCurve.CurveDataKey))
                     {

@@ -25,7 +25,7 @@ namespace LorraTix
             m_Owner = Owner;
             if (m_Owner != null)
             {
-                OwnerCallbacks = m_Owner.ape;
+                OwnerCallbacks = m_Owner.OneLineHost;
             }
         }
 
@@ -53,13 +53,13 @@ namespace LorraTix
                 m_RevisionLevel = value;
                 if (Changing)
                 {
-                    if (null != m_Owner.ars)
+                    if (null != m_Owner.CurrentAccessController)
                     {
                         // Forces the access controller to read its mode again, because edit rights
                         // depend on the revision level.
-                        m_Owner.ars.CurrentMode = AccessController.AccessMode.Unknown;
+                        m_Owner.CurrentAccessController.CurrentMode = AccessController.AccessMode.Unknown;
                     }
-                    m_Owner.ax();
+                    m_Owner.OnRevisionLevelChanged();
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace LorraTix
             if (null != OwnerCallbacks)
             {
                 string GetResult = String.Empty;
-                DBID revID = new DBID(ValueFormatter.aoi, m_RevisionLevel);
+                DBID revID = new DBID(ValueFormatter.LocalIdSpace, m_RevisionLevel);
                 if (OwnerCallbacks.GetDBValue(revID, TagName, this, out GetResult))
                 {
                     TagValue = GetResult;
@@ -89,7 +89,7 @@ namespace LorraTix
             {
                 // Always returns false even though the change event was raised, because no project
                 // property is written here.
-                m_Owner.m("CurrentRevisionLevel");
+                m_Owner.OnProjectValueChanged("CurrentRevisionLevel");
             }
             return false;
         }

@@ -125,13 +125,13 @@ public partial class AutoStarReportForm : Form
 				// The variable all holds the column index of the previous sort, or a negative
 				// value when nothing has been sorted yet. The previous column's header glyph is
 				// cleared before the sort moves to the new column.
-				if (all >= 0)
+				if (lastSortColumn >= 0)
 				{
-					GroupExpanded[all] = false;
+					GroupExpanded[lastSortColumn] = false;
 				}
 				grid.TableDescriptor.SortedColumns.Clear();
 				grid.TableDescriptor.SortedColumns.Add(columnName);
-				all = e.Inner.ColIndex;
+				lastSortColumn = e.Inner.ColIndex;
 			}
 			else if (GroupSortOrder[e.Inner.ColIndex] == ListSortDirection.Descending)
 			{
@@ -379,7 +379,7 @@ public partial class AutoStarReportForm : Form
 	private bool IsInFaultRange(GridGroupingControl grid, int colIndex, int rowIndex)
 	{
 		CellRange range = new CellRange(4, 11, 3);
-		return range.a(colIndex, rowIndex);
+		return range.ContainsCell(colIndex, rowIndex);
 	}
 
 	private void ApplyHeaderCellStyle(object sender, GridTableCellStyleInfoEventArgs e)
@@ -510,7 +510,7 @@ public partial class AutoStarReportForm : Form
 					}
 					if (tccGraph != null)
 					{
-						((ValueFormatter)tccGraph).a(list.ToArray());
+						((ValueFormatter)tccGraph).SelectOnlyIds(list.ToArray());
 						graphPanel.Invalidate();
 					}
 					Focus();
@@ -580,7 +580,7 @@ public partial class AutoStarReportForm : Form
 		bool inRange = false;
 		foreach (CellRange range in ranges)
 		{
-			if (range.a(e.Inner.ColIndex, e.Inner.RowIndex))
+			if (range.ContainsCell(e.Inner.ColIndex, e.Inner.RowIndex))
 			{
 				inRange = true;
 			}

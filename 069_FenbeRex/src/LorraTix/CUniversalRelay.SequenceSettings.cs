@@ -1793,19 +1793,17 @@ namespace LorraTix
             }
         }
         /// <summary>
-        /// This is read through epu and written through the bool overload of a. The float overload
-        /// at the same slot is Ph51Pkup. The declared bool is the only thing that keeps this write
-        /// off the pickup.
+        /// This is read through GetShow51Volt and written through SetShow51Volt.
         /// </summary>
         public bool Ph51Volt1
         {
             get
             {
-                return m_PhaseRelay.epu(0);
+                return m_PhaseRelay.GetShow51Volt(0);
             }
             set
             {
-                m_PhaseRelay.a(0, value);
+                m_PhaseRelay.SetShow51Volt(0, value);
             }
         }
         /// <summary>
@@ -1816,140 +1814,139 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epu(1);
+                return m_PhaseRelay.GetShow51Volt(1);
             }
             set
             {
-                m_PhaseRelay.a(1, value);
+                m_PhaseRelay.SetShow51Volt(1, value);
             }
         }
         public bool Ph51Volt3
         {
             get
             {
-                return m_PhaseRelay.epu(2);
+                return m_PhaseRelay.GetShow51Volt(2);
             }
             set
             {
-                m_PhaseRelay.a(2, value);
+                m_PhaseRelay.SetShow51Volt(2, value);
             }
         }
         public bool Ph51Volt4
         {
             get
             {
-                return m_PhaseRelay.epu(3);
+                return m_PhaseRelay.GetShow51Volt(3);
             }
             set
             {
-                m_PhaseRelay.a(3, value);
+                m_PhaseRelay.SetShow51Volt(3, value);
             }
         }
         public bool Ph51Volt5
         {
             get
             {
-                return m_PhaseRelay.epu(4);
+                return m_PhaseRelay.GetShow51Volt(4);
             }
             set
             {
-                m_PhaseRelay.a(4, value);
+                m_PhaseRelay.SetShow51Volt(4, value);
             }
         }
         public bool Ph51Volt6
         {
             get
             {
-                return m_PhaseRelay.epu(5);
+                return m_PhaseRelay.GetShow51Volt(5);
             }
             set
             {
-                m_PhaseRelay.a(5, value);
+                m_PhaseRelay.SetShow51Volt(5, value);
             }
         }
         /// <summary>
-        /// This is read through epw and written through the bool overload of b. Ph51VCPkup at the
-        /// same slot uses the float overload of b.
+        /// This is read through GetShow51VC and written through SetShow51VC. Ph51VCPkup at the
+        /// same slot uses SetRelay51VCPickup.
         /// </summary>
         public bool Ph51VC1
         {
             get
             {
-                return m_PhaseRelay.epw(0);
+                return m_PhaseRelay.GetShow51VC(0);
             }
             set
             {
-                m_PhaseRelay.b(0, value);
+                m_PhaseRelay.SetShow51VC(0, value);
             }
         }
         public bool Ph51VC2
         {
             get
             {
-                return m_PhaseRelay.epw(1);
+                return m_PhaseRelay.GetShow51VC(1);
             }
             set
             {
-                m_PhaseRelay.b(1, value);
+                m_PhaseRelay.SetShow51VC(1, value);
             }
         }
         public bool Ph51VC3
         {
             get
             {
-                return m_PhaseRelay.epw(2);
+                return m_PhaseRelay.GetShow51VC(2);
             }
             set
             {
-                m_PhaseRelay.b(2, value);
+                m_PhaseRelay.SetShow51VC(2, value);
             }
         }
         public bool Ph51VC4
         {
             get
             {
-                return m_PhaseRelay.epw(3);
+                return m_PhaseRelay.GetShow51VC(3);
             }
             set
             {
-                m_PhaseRelay.b(3, value);
+                m_PhaseRelay.SetShow51VC(3, value);
             }
         }
         public bool Ph51VC5
         {
             get
             {
-                return m_PhaseRelay.epw(4);
+                return m_PhaseRelay.GetShow51VC(4);
             }
             set
             {
-                m_PhaseRelay.b(4, value);
+                m_PhaseRelay.SetShow51VC(4, value);
             }
         }
         public bool Ph51VC6
         {
             get
             {
-                return m_PhaseRelay.epw(5);
+                return m_PhaseRelay.GetShow51VC(5);
             }
             set
             {
-                m_PhaseRelay.b(5, value);
+                m_PhaseRelay.SetShow51VC(5, value);
             }
         }
         /// <summary>
-        /// This is read through epx and written through the float overload of b. If this property
-        /// were bool-typed, the setter would bind to the Ph51VC overload instead.
+        /// This is read through GetRelay51VCPickup and written through SetRelay51VCPickup.
         /// </summary>
         public float Ph51VCPkup1
         {
             get
             {
-                return m_PhaseRelay.epx(0);
+                return m_PhaseRelay.GetRelay51VCPickup(0);
             }
             set
             {
-                m_PhaseRelay.b(0, value);
+                m_PhaseRelay.SetRelay51VCPickup(0, value);
             }
         }
         /// <summary>
@@ -1960,55 +1957,55 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.epx(1);
+                return m_PhaseRelay.GetRelay51VCPickup(1);
             }
             set
             {
-                m_PhaseRelay.b(1, value);
+                m_PhaseRelay.SetRelay51VCPickup(1, value);
             }
         }
         public float Ph51VCPkup3
         {
             get
             {
-                return m_PhaseRelay.epx(2);
+                return m_PhaseRelay.GetRelay51VCPickup(2);
             }
             set
             {
-                m_PhaseRelay.b(2, value);
+                m_PhaseRelay.SetRelay51VCPickup(2, value);
             }
         }
         public float Ph51VCPkup4
         {
             get
             {
-                return m_PhaseRelay.epx(3);
+                return m_PhaseRelay.GetRelay51VCPickup(3);
             }
             set
             {
-                m_PhaseRelay.b(3, value);
+                m_PhaseRelay.SetRelay51VCPickup(3, value);
             }
         }
         public float Ph51VCPkup5
         {
             get
             {
-                return m_PhaseRelay.epx(4);
+                return m_PhaseRelay.GetRelay51VCPickup(4);
             }
             set
             {
-                m_PhaseRelay.b(4, value);
+                m_PhaseRelay.SetRelay51VCPickup(4, value);
             }
         }
         public float Ph51VCPkup6
         {
             get
             {
-                return m_PhaseRelay.epx(5);
+                return m_PhaseRelay.GetRelay51VCPickup(5);
             }
             set
             {
-                m_PhaseRelay.b(5, value);
+                m_PhaseRelay.SetRelay51VCPickup(5, value);
             }
         }
         /// <summary>
@@ -2020,163 +2017,163 @@ namespace LorraTix
         {
             get
             {
-                return m_PhaseRelay.c(0);
+                return m_PhaseRelay.GetShow51VR(0);
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetShow51VR(0, value);
             }
         }
         public bool Ph51VR2
         {
             get
             {
-                return m_PhaseRelay.c(1);
+                return m_PhaseRelay.GetShow51VR(1);
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetShow51VR(1, value);
             }
         }
         public bool Ph51VR3
         {
             get
             {
-                return m_PhaseRelay.c(2);
+                return m_PhaseRelay.GetShow51VR(2);
             }
             set
             {
-                m_PhaseRelay.c(2, value);
+                m_PhaseRelay.SetShow51VR(2, value);
             }
         }
         public bool Ph51VR4
         {
             get
             {
-                return m_PhaseRelay.c(3);
+                return m_PhaseRelay.GetShow51VR(3);
             }
             set
             {
-                m_PhaseRelay.c(3, value);
+                m_PhaseRelay.SetShow51VR(3, value);
             }
         }
         public bool Ph51VR5
         {
             get
             {
-                return m_PhaseRelay.c(4);
+                return m_PhaseRelay.GetShow51VR(4);
             }
             set
             {
-                m_PhaseRelay.c(4, value);
+                m_PhaseRelay.SetShow51VR(4, value);
             }
         }
         public bool Ph51VR6
         {
             get
             {
-                return m_PhaseRelay.c(5);
+                return m_PhaseRelay.GetShow51VR(5);
             }
             set
             {
-                m_PhaseRelay.c(5, value);
+                m_PhaseRelay.SetShow51VR(5, value);
             }
         }
         /// <summary>
-        /// This is read through epy and written through the float overload of c. For example,
-        /// Ph51VRPkup1 writes slot 0 of that overload. Ph51VR1 and Ph51VSetting1 use the bool and
-        /// string overloads of c at the same slot.
+        /// This is read through GetRelay51VRPickup and written through SetRelay51VRPickup. For example,
+        /// Ph51VRPkup1 writes slot 0. Ph51VR1 and Ph51VSetting1 use SetShow51VR and
+        /// SetVRCUnitsString at the same slot.
         /// </summary>
         public float Ph51VRPkup1
         {
             get
             {
-                return m_PhaseRelay.epy(0);
+                return m_PhaseRelay.GetRelay51VRPickup(0);
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetRelay51VRPickup(0, value);
             }
         }
         public float Ph51VRPkup2
         {
             get
             {
-                return m_PhaseRelay.epy(1);
+                return m_PhaseRelay.GetRelay51VRPickup(1);
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetRelay51VRPickup(1, value);
             }
         }
         public float Ph51VRPkup3
         {
             get
             {
-                return m_PhaseRelay.epy(2);
+                return m_PhaseRelay.GetRelay51VRPickup(2);
             }
             set
             {
-                m_PhaseRelay.c(2, value);
+                m_PhaseRelay.SetRelay51VRPickup(2, value);
             }
         }
         public float Ph51VRPkup4
         {
             get
             {
-                return m_PhaseRelay.epy(3);
+                return m_PhaseRelay.GetRelay51VRPickup(3);
             }
             set
             {
-                m_PhaseRelay.c(3, value);
+                m_PhaseRelay.SetRelay51VRPickup(3, value);
             }
         }
         public float Ph51VRPkup5
         {
             get
             {
-                return m_PhaseRelay.epy(4);
+                return m_PhaseRelay.GetRelay51VRPickup(4);
             }
             set
             {
-                m_PhaseRelay.c(4, value);
+                m_PhaseRelay.SetRelay51VRPickup(4, value);
             }
         }
         public float Ph51VRPkup6
         {
             get
             {
-                return m_PhaseRelay.epy(5);
+                return m_PhaseRelay.GetRelay51VRPickup(5);
             }
             set
             {
-                m_PhaseRelay.c(5, value);
+                m_PhaseRelay.SetRelay51VRPickup(5, value);
             }
         }
         /// <summary>
-        /// This is read through epz and written through the string overload of c. A null value
-        /// still binds here, because the static type is string. Ph51VSetting2 maps to slot 1.
+        /// This is read through GetVRCUnitsString and written through SetVRCUnitsString.
+        /// Ph51VSetting2 maps to slot 1.
         /// </summary>
         public string Ph51VSetting1
         {
             get
             {
-                return m_PhaseRelay.epz(0);
+                return m_PhaseRelay.GetVRCUnitsString(0);
             }
             set
             {
-                m_PhaseRelay.c(0, value);
+                m_PhaseRelay.SetVRCUnitsString(0, value);
             }
         }
         public string Ph51VSetting2
         {
             get
             {
-                return m_PhaseRelay.epz(1);
+                return m_PhaseRelay.GetVRCUnitsString(1);
             }
             set
             {
-                m_PhaseRelay.c(1, value);
+                m_PhaseRelay.SetVRCUnitsString(1, value);
             }
         }
 

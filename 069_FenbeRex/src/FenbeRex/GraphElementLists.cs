@@ -34,14 +34,14 @@ namespace FenbeRex
             StudyConfig = String.Empty;
             StudyDate = String.Empty;
 
-            // cin holds the fault type and lives in the other part of this partial class.
-            cin = -1;
+            // faultTypeCode holds the fault type and lives in the other part of this partial class.
+            faultTypeCode = -1;
         }
 
 		public FaultStudy(float FaultCurrentPh, float FaultCurrentGrd, float FaultBasekV, int FaultType, string FaultString, 
 			string FaultBus, string FaultConnector1, string FaultConnector2, string StudyDataRev, string StudyConfig, string StudyDate)
 		{
-			this.FaultCurrentPh = FaultCurrentPh; this.FaultCurrentGrd = FaultCurrentGrd; this.FaultBasekV = FaultBasekV; cin = FaultType;
+			this.FaultCurrentPh = FaultCurrentPh; this.FaultCurrentGrd = FaultCurrentGrd; this.FaultBasekV = FaultBasekV; faultTypeCode = FaultType;
 			this.FaultString = FaultString; this.FaultBus = FaultBus; this.FaultConnector1 = FaultConnector1; this.FaultConnector2 = FaultConnector2;
 			this.StudyDataRev = StudyDataRev; this.StudyConfig = StudyConfig; this.StudyDate = StudyDate;
 		}
@@ -115,9 +115,9 @@ namespace FenbeRex
 		/// Removes every listed element associated with the given element's DBID; a non-element
 		/// argument does nothing.
 		/// </summary>
-		public void RemoveAssociated(object ja)
+		public void RemoveAssociated(object Item)
 		{
-            CGraphElement Element = ja as CGraphElement;
+            CGraphElement Element = Item as CGraphElement;
 			if (null != Element)
 			{
                 DBID ElementDBID = Element.DBID;
@@ -161,17 +161,17 @@ namespace FenbeRex
 		/// <summary>
 		/// Moving to the end and renumbering gives the element the highest z-order index.
 		/// </summary>
-		public void BringToFront(CGraphElement ja)
+		public void BringToFront(CGraphElement Element)
 		{
-			this.Remove(ja);
-			this.Add(ja);
+			this.Remove(Element);
+			this.Add(Element);
 			this.RenumberZOrder();
 		}
 
-		public void SendToBack(CGraphElement ja)
+		public void SendToBack(CGraphElement Element)
 		{
-			this.Remove(ja);
-			this.Insert(0,ja);
+			this.Remove(Element);
+			this.Insert(0,Element);
 			this.RenumberZOrder();
 		}
 
@@ -186,7 +186,7 @@ namespace FenbeRex
 				CGraphElement c = this[i] as CGraphElement;
 				if ((null != c) && c.IsZOrderCurve() && (c.Properties != null))
 				{
-					c.Properties.c(i);
+					c.Properties.SetZOrderValue(i);
 				}
 			}
 		}
