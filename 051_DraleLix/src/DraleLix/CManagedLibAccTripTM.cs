@@ -128,7 +128,7 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 		}
 		finally
 		{
-			// The flag is still false only if an assignment above threw; the base part is then
+			// constructed is still false only if an assignment above threw; the base part is then
 			// disposed at once, since the caller never receives a reference to dispose.
 			if (!constructed)
 			{

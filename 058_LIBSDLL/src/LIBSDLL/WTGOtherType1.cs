@@ -120,7 +120,7 @@ namespace LIBSDLL
 
 		public WTGOtherType1()
 		{
-			// If InitializeComponent throws, the flag stays false and the partly built form is
+			// If InitializeComponent throws, constructed stays false and the partly built form is
 			// disposed before the exception propagates.
 			bool constructed = false;
 			try
