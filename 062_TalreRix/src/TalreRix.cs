@@ -222,7 +222,6 @@ namespace TalreRix
                         // again afterwards to detect that.
                         m_Callback.ApplyChange(d.Key);
 
-                        // The setting is not applied if the ini file is not writable.
                         Boolean readOnlyException = false;
                         // If the host changed the value we just set, the change is treated as
                         // refused, for example when the ini file cannot be written.
