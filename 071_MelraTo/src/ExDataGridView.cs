@@ -1930,10 +1930,7 @@ namespace MelraTo
           CDataGridViewMultiHeader multiHeader = this.m_ColumnMultiHeaderHash[e.ColumnIndex] as CDataGridViewMultiHeader;
           if (multiHeader != null)
           {
-            bool startsGroup = false;
-            if (e.ColumnIndex == multiHeader.FirstColumnIndex)
-              startsGroup = true;
-            bool isFirstColumn = startsGroup;
+            bool isFirstColumn = e.ColumnIndex == multiHeader.FirstColumnIndex;
             Color color = multiHeader.BackColor;
             if (color.IsEmpty)
               color = e.CellStyle.BackColor;
@@ -1976,10 +1973,9 @@ namespace MelraTo
               else
               {
                 Rectangle separatorBounds = e.CellBounds;
-                Rectangle cellBounds = e.CellBounds;
-                int halfCellHeight = cellBounds.Height / 2;
+                int halfCellHeight = separatorBounds.Height / 2;
                 separatorBounds.Y = separatorBounds.Y + halfCellHeight;
-                separatorBounds.Height = cellBounds.Height / 2;
+                separatorBounds.Height = halfCellHeight;
                 e.Graphics.DrawLine(gridPen, separatorBounds.Left - 1, separatorBounds.Top, separatorBounds.Left - 1, separatorBounds.Bottom);
               }
             }
