@@ -33,17 +33,17 @@ namespace MelraTo
         /// </summary>
         public VFDLoading()
         {
-            bool initialized = false;
+            bool constructed = false;
             try
             {
                 this.InitializeComponent();
                 // Filtering is turned off because the rows are a fixed list of loading categories.
                 this.FilteringEnabled = false;
-                initialized = true;
+                constructed = true;
             }
             finally
             {
-                if (!initialized)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
