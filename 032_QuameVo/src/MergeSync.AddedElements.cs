@@ -781,22 +781,22 @@ namespace QuameVo
                     foreach (ProxiesClass pxy in ProxiesFromMerge[CXGuid])
                     {
                         Predicate<XMLData> lookforpxytype = null;
-                        MovedProxyDataMatch movedProxyMatch;
-                        movedProxyMatch = new MovedProxyDataMatch();
-                        movedProxyMatch.proxyType = proxyType;
-                        movedProxyMatch.pxy = pxy;
-                        if (hsMovedProxies.Contains(movedProxyMatch.pxy.CZNetOtiGUID))
+                        ProxyDataMatch proxyMatch;
+                        proxyMatch = new ProxyDataMatch();
+                        proxyMatch.proxyType = proxyType;
+                        proxyMatch.pxy = pxy;
+                        if (hsMovedProxies.Contains(proxyMatch.pxy.CZNetOtiGUID))
                             continue;
 
                         // Get all of the elements with thew properties we need (all PROXY
-                        List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = movedProxyMatch.MatchesProxy));
+                        List<XMLData> listin = MergedItems.FindAll(lookforpxytype ?? (lookforpxytype = proxyMatch.MatchesProxy));
                         if (listin.Count == 1)
                         {
                             // We only want the LAYOUT
                             // ' Create his element as we havent found parent nodes at this point
                             layout = xmlDoc.SelectSingleNode("//PDE//LAYOUT");
                             // if not found add special parameters so it goes to LAYOUT the location
-                            string gndinditem = string.Format("//*[@OtiGUID ='{0}']", movedProxyMatch.pxy.CZNetOtiGUID);
+                            string gndinditem = string.Format("//*[@OtiGUID ='{0}']", proxyMatch.pxy.CZNetOtiGUID);
                             string elemaction = "Modify";
                             layout = xmlDoc.SelectSingleNode(gndinditem);
                             if (layout == null)

@@ -96,13 +96,6 @@ namespace QuameVo
         public ProxiesClass pxy;
         public bool MatchesProxy(XMLData x) { return x.AttributeValues[proxyType.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
     }
-
-    class MovedProxyDataMatch
-    {
-        public ProxyTypeMatch proxyType;
-        public ProxiesClass pxy;
-        public bool MatchesProxy(XMLData x) { return x.AttributeValues[proxyType.pxyAttribList[0].AttributeIndex["OtiGUID"]] == pxy.ProxyOtiGUID; }
-    }
 }
 
 namespace QuameVo
