@@ -1136,7 +1136,7 @@ namespace LorraTix
         /// </summary>
         internal float GetRelayRCPrimarykV(float VRCPickup)
         {
-            float fkV = this.SetVRCPickupOrZero(VRCPickup);
+            float fkV = this.VRCPickupOrZero(VRCPickup);
             switch (m_VRCUnits)
             {
                 case VRCUnitsEnum.Volts:
