@@ -1,8 +1,8 @@
 namespace FenbeRex
 {
     /// <summary>
-    /// The drag limits as they were set (before a line's own fallback), under the short names
-    /// the time measurement reads them by.
+    /// The drag limits as they were set (before a line's own fallback), as the time
+    /// measurement reads them.
     /// </summary>
     public partial class CurveElement2
     {

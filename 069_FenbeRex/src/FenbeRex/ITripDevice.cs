@@ -19,7 +19,7 @@ namespace FenbeRex
 			m_TripFaultType = TripFaultType;
 		}
 
-		/// <summary>The fault type this trip device answers (short name of m_TripFaultType).</summary>
+		/// <summary>The fault type this trip device answers (m_TripFaultType).</summary>
 		protected CoordinationFaultEnum TripFaultKind
 		{
 			get { return m_TripFaultType; }
