@@ -1512,9 +1512,7 @@ namespace LorraTix
         #region Phase Members
         /// <summary>
         /// This region follows the same slot rule against m_PhaseRelay: Ph51Curve1 is slot 0. It
-        /// also carries the Volt, VC, VR and VSetting groups. Those groups share the overloaded
-        /// names a, b and c with the pickup settings, so every property type here also picks which
-        /// setting gets written.
+        /// also carries the Volt, VC, VR and VSetting groups.
         /// </summary>
         public string Ph51Curve1
         {
