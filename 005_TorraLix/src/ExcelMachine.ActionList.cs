@@ -1004,9 +1004,9 @@ namespace TorraLix
                 bool HasBeenModified = false;
                 bool ReferenceDWGFlag = true;
                 // Equal reference drawings, ignoring spaces and case, skip the attribute
-                // comparison and the element counts as unchanged. The model node must then carry
-                // ReferenceDWG too.
-                if (xNodeETAP.Attributes.GetNamedItem("ReferenceDWG") != null)
+                // comparison and the element counts as unchanged. A model node without
+                // ReferenceDWG has its attributes compared.
+                if (xNodeETAP.Attributes.GetNamedItem("ReferenceDWG") != null && matchNode.Attributes.GetNamedItem("ReferenceDWG") != null)
                 {
                     string value1, value2;
                     value1 = xNodeETAP.Attributes["ReferenceDWG"].Value;

@@ -221,6 +221,52 @@ public class ExcelDataXTests
     }
 
     /// <summary>
+    /// A reference drawing column mapped to ReferenceDWG (the first import keeps the user's map in
+    /// the settings sheet), for a motor the project XML has without a reference drawing: the
+    /// attributes are compared, the changed rating and the new drawing become Modify actions.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_ReferenceDrawingTheModelLacks()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Induction Motor");
+        Put(ws, 7, "ID", "HP", "kV", "LordelinGUID", "Drawing");
+        Put(ws, 11, "M-101", 90, 0.46, "g-101", "E-101");
+        using (var fs = File.Create(book)) wb.Write(fs);
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS>" +
+            "<INDMOTOR ID=\"M-101\" IID=\"7\" HP=\"75\" KV=\"0.46\" OtiGUID=\"g-101\"/>" +
+            "</COMPONENTS><CONNECTIONS/></PDE>");
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        string[] args = { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport", "-x" + xml };
+        var seen = new List<string>();
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        ISheet dataX = back.GetSheet("NORRITIX DataX");
+        IRow map = Enumerable.Range(0, dataX.LastRowNum + 1).Select(dataX.GetRow)
+            .First(r => r != null && r.GetCell(1) != null && r.GetCell(1).ToString() == "Drawing");
+        map.GetCell(2).SetCellValue("ReferenceDWG");
+        using (var fs = File.Create(book)) back.Write(fs);
+
+        seen.Clear();
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        XmlElement changed = (XmlElement)x.SelectSingleNode("/PDE/CHANGES/INDMOTOR[@OtiGUID='g-101']");
+        Assert.True(changed != null, x.OuterXml);
+        Assert.Equal("90", changed.GetAttribute("HP"));
+        Assert.Equal("E-101", changed.GetAttribute("ReferenceDWG"));
+    }
+
+    /// <summary>
     /// A Load MCC worksheet holds several element types: the rules of ExcelFreeFormatRules.xml
     /// make a row with HP a motor and a row with kW a static load.
     /// </summary>
