@@ -731,9 +731,9 @@ namespace TorraLix
             if (m_XLMac != null)
             {
                 System.Data.DataTable dt = (System.Data.DataTable)this.ugWorksheets.DataSource;
-                m_wsParamsDirty = false;
                 this.saveExcelFileParams();
                 m_XLMac.UpdateAllWSIntDataRows(m_wsParamsDirty);
+                m_wsParamsDirty = false;
             }
             else if (!FileNamesAreValid()) return false;
             return true;

@@ -301,6 +301,46 @@ public class ExcelDataXTests
             .Cast<XmlElement>().Select(c => c.GetAttribute("FromID")).OrderBy(i => i));
     }
 
+    /// <summary>
+    /// Import again after the sheet got a fuller header row 5, with a kW column: the user gives
+    /// the new caption range in the worksheet grid, and on OK the element rules are added for the
+    /// new columns, so the heater becomes a static load.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_EditedCaptionRangeAddsTheRulesOfNewColumns()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "mcc.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Load MCC");
+        Put(ws, 7, "ID", "Description", "HP", "kV");
+        Put(ws, 11, "P-1", "Pump", 50, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        Assert.True(RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen) == 0, string.Join(", ", seen));
+
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        ISheet sheet = back.GetSheet("Load MCC");
+        Put(sheet, 5, "ID", "Description", "HP", "kV", "LordelinGUID", "kW");
+        Put(sheet, 12, "H-1", "Heater", 0, 0.46, null, 12);
+        using (var fs = File.Create(book)) back.Write(fs);
+
+        seen.Clear();
+        answers["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "ugWorksheets@0@CaptionRange=A5:F5;btnOK" };
+        Assert.True(RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen) == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.True(x.SelectSingleNode("/PDE/LAYOUT/STLOAD[@ID='H-1']") != null, x.OuterXml);
+        Assert.NotNull(x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR[@ID='P-1']"));
+    }
+
     static TorraLix.ExcelMachine ExportMachine(string dir)
     {
         var GU = new TELTERIX.NortaNo();

@@ -8,7 +8,8 @@ using System.Windows.Forms;
 /// Test helper: runs the program's Main with the arguments after "--" and answers its dialogs.
 /// Each argument before "--" is "Form:steps|steps...": the steps for each time that form shows (the
 /// last serves later shows); steps are ";"-separated, "control=text" sets a text, a name clicks that
-/// button, checks that radio button or check box. Message boxes close with the answer given for
+/// button, checks that radio button or check box; "grid@row@column=text" edits a grid cell as the user
+/// types it, "grid@row@column" clicks the cell (its button). Message boxes close with the answer given for
 /// "MessageBox" (a DialogResult name), else they are just closed. Every form seen is written to the
 /// output, one a line, then "rc=" and Main's result; the process ends with that result.
 /// </summary>
@@ -81,6 +82,14 @@ public static class Driver
         foreach (string step in todo)
         {
             int eq = step.IndexOf('=');
+            string[] gridCell = (eq > 0 ? step.Substring(0, eq) : step).Split('@');
+            if (gridCell.Length == 3)
+            {
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)f.Controls.Find(gridCell[0], true)[0];
+                var cell = grid.Rows[int.Parse(gridCell[1])].Cells[gridCell[2]];
+                if (eq > 0) grid.EditCell(cell, step.Substring(eq + 1)); else grid.ClickButton(cell);
+                continue;
+            }
             Control c = f.Controls.Find(eq > 0 ? step.Substring(0, eq) : step, true)[0];
             if (eq > 0) c.Text = step.Substring(eq + 1);
             else if (c is RadioButton) ((RadioButton)c).Checked = true;
