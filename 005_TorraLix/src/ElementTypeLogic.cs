@@ -309,6 +309,7 @@ namespace TorraLix
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "0x74006";
             this.Text = "Logic for Determining Element Types";
+            this.Closing += new CancelEventHandler(this.ElementTypeLogic_Closing);
             ((System.ComponentModel.ISupportInitialize)(this.ugElementTypes)).EndInit();
             this.gbWS.ResumeLayout(false);
             this.gbWS.PerformLayout();
@@ -329,11 +330,17 @@ namespace TorraLix
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Reverts only changes not yet accepted, that is, cell edits made since the last add,
-            // delete or OK.
+            // Reverts the rows added, deleted or edited since the dialog opened.
             this.m_dtETLogic.RejectChanges();
             base.DialogResult = DialogResult.Cancel;
             base.Close();
+        }
+
+        private void ElementTypeLogic_Closing(object sender, CancelEventArgs e)
+        {
+            // The title-bar close button ends with Cancel too, and reverts the same changes.
+            if (base.DialogResult == DialogResult.Cancel)
+                this.m_dtETLogic.RejectChanges();
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
@@ -346,8 +353,6 @@ namespace TorraLix
             row[ETLogicCols.LogicID.ToString()] = this.getLogicID();
             row.EndEdit();
             this.m_dtETLogic.Rows.Add(row);
-            // Once this is accepted, Cancel's RejectChanges no longer removes the row.
-            this.m_dtETLogic.AcceptChanges();
             this.ugElementTypes.Refresh();
             // Top-level rows are LogicID groups sorted ascending, so a fresh max+1 ID lands in the
             // last group. The cast below relies on top-level rows being group-by rows.
@@ -445,8 +450,6 @@ namespace TorraLix
                     {
                         this.m_dtETLogic.Rows[this.ugElementTypes.ActiveRow.Index].Delete();
                     }
-                    // Once accepted, the deletion cannot be reverted by Cancel.
-                    this.m_dtETLogic.AcceptChanges();
                     this.ugElementTypes.Refresh();
                 }
             }

@@ -341,6 +341,42 @@ public class ExcelDataXTests
         Assert.NotNull(x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR[@ID='P-1']"));
     }
 
+    /// <summary>
+    /// Import again: in the element rules of the Load MCC sheet the user deletes the static load
+    /// rule, then cancels that dialog; the rule stays, and the heater is still a static load.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_ElementRuleDeletedThenCancelledStays()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "mcc.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Load MCC");
+        Put(ws, 7, "ID", "Description", "HP", "kW", "kV");
+        Put(ws, 11, "P-1", "Pump", 50, null, 0.46);
+        Put(ws, 12, "H-1", "Heater", 0, 12, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        string[] args = { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" };
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+
+        seen.Clear();
+        answers["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "ugWorksheets@0@Element Types;btnOK" };
+        answers["ElementTypeLogic"] = new[] { "ugElementTypes@1@Value;btnDelete;btnCancel" };
+        answers["MessageBox"] = new[] { "Yes" };
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        Assert.Contains("ElementTypeLogic", seen);
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.True(x.SelectSingleNode("/PDE/LAYOUT/STLOAD[@ID='H-1']") != null, x.OuterXml);
+    }
+
     static TorraLix.ExcelMachine ExportMachine(string dir)
     {
         var GU = new TELTERIX.NortaNo();
