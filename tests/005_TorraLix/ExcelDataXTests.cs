@@ -221,6 +221,52 @@ public class ExcelDataXTests
     }
 
     /// <summary>
+    /// A reference drawing column mapped to ReferenceDWG (the first import keeps the user's map in
+    /// the settings sheet), for a motor the project XML has without a reference drawing: the
+    /// attributes are compared, the changed rating and the new drawing become Modify actions.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_ReferenceDrawingTheModelLacks()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "plant.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Induction Motor");
+        Put(ws, 7, "ID", "HP", "kV", "LordelinGUID", "Drawing");
+        Put(ws, 11, "M-101", 90, 0.46, "g-101", "E-101");
+        using (var fs = File.Create(book)) wb.Write(fs);
+        string xml = Path.Combine(dir, "Plant1.xml");
+        File.WriteAllText(xml, "<PDE><COMPONENTS>" +
+            "<INDMOTOR ID=\"M-101\" IID=\"7\" HP=\"75\" KV=\"0.46\" OtiGUID=\"g-101\"/>" +
+            "</COMPONENTS><CONNECTIONS/></PDE>");
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        string[] args = { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport", "-x" + xml };
+        var seen = new List<string>();
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        ISheet dataX = back.GetSheet("NORRITIX DataX");
+        IRow map = Enumerable.Range(0, dataX.LastRowNum + 1).Select(dataX.GetRow)
+            .First(r => r != null && r.GetCell(1) != null && r.GetCell(1).ToString() == "Drawing");
+        map.GetCell(2).SetCellValue("ReferenceDWG");
+        using (var fs = File.Create(book)) back.Write(fs);
+
+        seen.Clear();
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        XmlElement changed = (XmlElement)x.SelectSingleNode("/PDE/CHANGES/INDMOTOR[@OtiGUID='g-101']");
+        Assert.True(changed != null, x.OuterXml);
+        Assert.Equal("90", changed.GetAttribute("HP"));
+        Assert.Equal("E-101", changed.GetAttribute("ReferenceDWG"));
+    }
+
+    /// <summary>
     /// A Load MCC worksheet holds several element types: the rules of ExcelFreeFormatRules.xml
     /// make a row with HP a motor and a row with kW a static load.
     /// </summary>
@@ -253,6 +299,82 @@ public class ExcelDataXTests
         Assert.NotNull(x.SelectSingleNode("/PDE/LAYOUT/BUS[@ID='Load MCC']"));
         Assert.Equal(new[] { "H-1", "P-1" }, x.SelectNodes("/PDE/CONNECTIONS/CONNECT[@ToElement='BUS' and @ToID='Load MCC']")
             .Cast<XmlElement>().Select(c => c.GetAttribute("FromID")).OrderBy(i => i));
+    }
+
+    /// <summary>
+    /// Import again after the sheet got a fuller header row 5, with a kW column: the user gives
+    /// the new caption range in the worksheet grid, and on OK the element rules are added for the
+    /// new columns, so the heater becomes a static load.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_EditedCaptionRangeAddsTheRulesOfNewColumns()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "mcc.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Load MCC");
+        Put(ws, 7, "ID", "Description", "HP", "kV");
+        Put(ws, 11, "P-1", "Pump", 50, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        Assert.True(RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen) == 0, string.Join(", ", seen));
+
+        IWorkbook back;
+        using (var fs = File.OpenRead(book)) back = new XSSFWorkbook(fs);
+        ISheet sheet = back.GetSheet("Load MCC");
+        Put(sheet, 5, "ID", "Description", "HP", "kV", "LordelinGUID", "kW");
+        Put(sheet, 12, "H-1", "Heater", 0, 0.46, null, 12);
+        using (var fs = File.Create(book)) back.Write(fs);
+
+        seen.Clear();
+        answers["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "ugWorksheets@0@CaptionRange=A5:F5;btnOK" };
+        Assert.True(RunProgram(new[] { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" }, answers, seen) == 0, string.Join(", ", seen));
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.True(x.SelectSingleNode("/PDE/LAYOUT/STLOAD[@ID='H-1']") != null, x.OuterXml);
+        Assert.NotNull(x.SelectSingleNode("/PDE/LAYOUT/INDMOTOR[@ID='P-1']"));
+    }
+
+    /// <summary>
+    /// Import again: in the element rules of the Load MCC sheet the user deletes the static load
+    /// rule, then cancels that dialog; the rule stays, and the heater is still a static load.
+    /// </summary>
+    [Fact]
+    public void Main_Reimport_ElementRuleDeletedThenCancelledStays()
+    {
+        string dir = NewDir();
+        string book = Path.Combine(dir, "mcc.xlsx");
+        var wb = new XSSFWorkbook();
+        ISheet ws = wb.CreateSheet("Load MCC");
+        Put(ws, 7, "ID", "Description", "HP", "kW", "kV");
+        Put(ws, 11, "P-1", "Pump", 50, null, 0.46);
+        Put(ws, 12, "H-1", "Heater", 0, 12, 0.46);
+        using (var fs = File.Create(book)) wb.Write(fs);
+        var seen = new List<string>();
+        var answers = new Dictionary<string, string[]>
+        {
+            ["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "btnOK" },
+            ["DataSync"] = new[] { "btnTransfer" },
+            ["ActionList"] = new[] { "btnContinue" },
+        };
+        string[] args = { "-d" + dir, "-nPlant1.netprj", "-h1", "-lImport" };
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+
+        seen.Clear();
+        answers["DataFile"] = new[] { "txtDataFile=" + book + ";btnOK", "ugWorksheets@0@Element Types;btnOK" };
+        answers["ElementTypeLogic"] = new[] { "ugElementTypes@1@Value;btnDelete;btnCancel" };
+        answers["MessageBox"] = new[] { "Yes" };
+        Assert.True(RunProgram(args, answers, seen) == 0, string.Join(", ", seen));
+        Assert.Contains("ElementTypeLogic", seen);
+        var x = new XmlDocument();
+        x.Load(Path.Combine(dir, "Plant1_PDC.XML"));
+        Assert.True(x.SelectSingleNode("/PDE/LAYOUT/STLOAD[@ID='H-1']") != null, x.OuterXml);
     }
 
     static TorraLix.ExcelMachine ExportMachine(string dir)
