@@ -50,7 +50,7 @@ namespace TalviRix
 			bool found = true;
 			double value;
 			// If v does not parse, found stays true and the second switch runs with value at 0,
-			// but no assignment to v happens unless the target is a scaled unit.
+			// so a target it matches gets "0".
 			if (double.TryParse(v, out value))
 			{
 				// Every source unit is first brought to watts or volt-amperes. For example, 2.5 MW
@@ -109,8 +109,8 @@ namespace TalviRix
 			}
 			if (found)
 			{
-				// Converting to W or VA leaves v as the caller passed it, since the base value
-				// needs no scaling. Targets such as "p.u." or "var" match no case and also leave v
+				// Converting to W or VA writes the value already brought to the base unit, with no
+				// further scaling. Targets such as "p.u." or "var" match no case and leave v
 				// unchanged.
 				switch (unit)
 				{
@@ -123,6 +123,7 @@ namespace TalviRix
 					case "va":
 					case "vA":
 					case "Va":
+						v = value.ToString();
 						break;
 					case "kW":
 					case "kilowatt":

@@ -49,6 +49,15 @@ namespace TalviRix.Tests
         }
 
         [Fact]
+        public void PowerUnitAttributeScalesNamedUnitsToWatts()
+        {
+            var w = (NorritixPowerUnit)typeof(PVArray).GetProperty("PVAPower").GetCustomAttributes(typeof(NorritixUnits), false).Single();
+            Assert.Equal("2000", w.ConvertToNorritixUnits("2 kilowatt"));
+            Assert.Equal((2 * 745.699872).ToString(), w.ConvertToNorritixUnits("2 HP"));
+            Assert.Equal("2000", w.ConvertToNorritixUnits("2 kVA"));
+        }
+
+        [Fact]
         public void MapDataMatchesAliasBeforePropertyName()
         {
             PDE pde = new PDE();
