@@ -101,7 +101,7 @@ namespace TalviRix {
         [XmlAttribute("MVAbase")]
         [Alias("Base MVA")]
         [DefaultValue(null)]
-        [NorritixPowerUnit("kVA")]
+        [NorritixPowerUnit("MVA")]
         public string MVAbase {
             get { return mVAbase; }
             set { mVAbase = value; }

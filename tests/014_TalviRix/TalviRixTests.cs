@@ -49,12 +49,14 @@ namespace TalviRix.Tests
         }
 
         [Fact]
-        public void PowerUnitAttributeScalesNamedUnitsToWatts()
+        public void PowerUnitAttributesConvertToThePropertysUnit()
         {
             var w = (NorritixPowerUnit)typeof(PVArray).GetProperty("PVAPower").GetCustomAttributes(typeof(NorritixUnits), false).Single();
             Assert.Equal("2000", w.ConvertToNorritixUnits("2 kilowatt"));
             Assert.Equal((2 * 745.699872).ToString(), w.ConvertToNorritixUnits("2 HP"));
             Assert.Equal("2000", w.ConvertToNorritixUnits("2 kVA"));
+            var mva = (NorritixPowerUnit)typeof(Impedance).GetProperty("MVAbase").GetCustomAttributes(typeof(NorritixUnits), false).Single();
+            Assert.Equal("100", mva.ConvertToNorritixUnits("100 MVA"));
         }
 
         [Fact]
