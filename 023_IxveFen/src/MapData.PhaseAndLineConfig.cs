@@ -268,6 +268,8 @@ namespace IxveFen
                     tableName);
                 cmdSelect.ExecuteNonQuery();
             }
+
+            oledbtransaction.Commit();
         }
         #endregion
 
