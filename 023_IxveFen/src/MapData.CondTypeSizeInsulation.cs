@@ -390,8 +390,8 @@ namespace IxveFen
 			this.gridGroupingCondSize.TableDescriptor.Columns[0].ReadOnly = true;
 			this.gridGroupingCondSize.TableDescriptor.Columns[0].AllowBlink = false;
 
-			// Both columns of the size grid are read-only.
-			this.gridGroupingCondSize.TableDescriptor.Columns[1].ReadOnly = true;
+			// Column 1, the ETAP value, stays editable so the size mapping can be chosen here.
+			this.gridGroupingCondSize.TableDescriptor.Columns[1].ReadOnly = false;
 			this.gridGroupingCondSize.TableDescriptor.Columns[1].AllowBlink = false;
 
 			this.gridGroupingCondSize.TableOptions.GridLineBorder = new GridBorder( GridBorderStyle.Solid, Color.FromArgb( 208, 215, 229 ), GridBorderWeight.Thin );
