@@ -1203,15 +1203,14 @@ namespace TormeLia
         /// </summary>
         private void SetBoolFieldsCable()
         {
-            // Packs the two flag slots into BoolFieldsCable as a single digit, "0" or "1". Both
+            // Packs the two flag slots into BoolFieldsCable as a single digit, "0" to "3". Both
             // tests are exact, case-sensitive string matches against "True" and "False". Any other
             // text, such as "true", an empty string or null, matches neither test.
             int e = BFCShowI2t == Boolean.TrueString ? 1 : 0;
-            // This test sets the same low bit as the line above. For example, ShowI2t "True" with
-            // UseBaseTemp "True" gives "1", and ShowI2t "False" with UseBaseTemp "False" also
-            // gives "1". ShowI2t "False" with UseBaseTemp "True" gives "0". The result is "0" only
-            // when ShowI2t is not exactly "True" and UseBaseTemp is not exactly "False".
-            e |= BFCUseBaseTemp == Boolean.FalseString ? 1 : 0;
+            // This test sets bit 2. For example, ShowI2t "True" with UseBaseTemp "True" gives "1",
+            // and ShowI2t "False" with UseBaseTemp "False" gives "2". The result is "0" only when
+            // ShowI2t is not exactly "True" and UseBaseTemp is not exactly "False".
+            e |= BFCUseBaseTemp == Boolean.FalseString ? 2 : 0;
             // Overwrites whatever BoolFieldsCable held, including a value assigned directly
             // through its own setter.
             BoolFieldsCable = e.ToString();

@@ -446,10 +446,9 @@ namespace TormeLia
         {
             int i = (BFCShowI2t == bool.TrueString) ? (1) : (0);
 
-            // UseBaseTemp counts inverted: it contributes 1 only when exactly "False". Both terms
-            // OR into the value 1, so the result is "0" or "1". ShowI2t "False" with UseBaseTemp
-            // "True" gives "0", and ShowI2t "True" with UseBaseTemp "False" gives "1".
-            i |= ((BFCUseBaseTemp == bool.FalseString) ? (1) : (0));
+            // UseBaseTemp counts inverted: it sets bit 2 only when exactly "False". ShowI2t "False"
+            // with UseBaseTemp "True" gives "0", and ShowI2t "True" with UseBaseTemp "False" gives "3".
+            i |= ((BFCUseBaseTemp == bool.FalseString) ? (2) : (0));
             // Goes through the plain BoolFieldsCable setter, which only stores, so this cannot
             // recurse into SetBoolFieldsCable.
             BoolFieldsCable = i.ToString();

@@ -54,4 +54,17 @@ public class ETCommonPropsTests
         Assert.Contains("PercentTotalLoad=\"80\"", load.PDERow);
         Assert.Contains("LoadType=\"1\"", load.PDERow);
     }
+
+    [Fact]
+    public void CableBoolFields_KeepEachFlagInItsOwnBit()
+    {
+        var cable = new ETCABLE { BFCShowI2t = "True", BFCUseBaseTemp = "True" };
+        var control = new ETCSDCONTROLCABLE { BFCShowI2t = "True", BFCUseBaseTemp = "True" };
+        Assert.Equal("1", cable.BoolFieldsCable);
+        Assert.Equal("1", control.BoolFieldsCable);
+        cable.BFCShowI2t = control.BFCShowI2t = "False";
+        cable.BFCUseBaseTemp = control.BFCUseBaseTemp = "False";
+        Assert.Equal("2", cable.BoolFieldsCable);
+        Assert.Equal("2", control.BoolFieldsCable);
+    }
 }
