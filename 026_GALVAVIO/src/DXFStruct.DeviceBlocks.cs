@@ -875,9 +875,6 @@ namespace GALVAVIO
         //check if block was already added to file. if it was - return.
         if (m_BlocksAlreadyIncluded.IndexOf(blockName.Trim().ToUpper()) >= 0) return true;
 
-        //Add block name to included block array
-        m_BlocksAlreadyIncluded.Add(blockName.Trim().ToUpper());
-
         l_BlockStart = string.Format("{0}{1}{2}", vbNewLine, mk_BLOCK, vbNewLine);
         int l_PosStart = l_BlockDefinition.IndexOf(l_BlockStart);
         if (l_PosStart == -1)
@@ -927,6 +924,8 @@ namespace GALVAVIO
 
         }
 
+        //Add block name to included block array
+        m_BlocksAlreadyIncluded.Add(blockName.Trim().ToUpper());
         m_blockTableRecords.AppendFormat("{0}{1}", l_BlockRecordContents, vbNewLine);
         m_blockDefintions.AppendFormat("{0}{1}", l_BlockDefinition, vbNewLine);
 

@@ -294,4 +294,40 @@ public class GenerateDXFTests
         Assert.Equal(new[] { "120.5", "200.25", "200.25", "120.5" }, border.Where(p => p.Key == "10").Select(p => p.Value));
         Assert.Equal(new[] { "4710", "4710", "4679.5", "4679.5" }, Ys(border));
     }
+
+    // A block template without its BLOCK line is refused for every device that uses it, not only
+    // the first, so no INSERT names a block the drawing never defines.
+    [Fact]
+    public void ProcessDevices_TemplateWithoutBlockLineInsertsNoDevice()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(Path.Combine(dir, "DXFBlocks"));
+        string exeDir = Path.GetDirectoryName(typeof(GenerateDXF).Assembly.Location);
+        File.WriteAllText(Path.Combine(dir, "DXFBlocks", "PLAINBLK.DXF"), File.ReadAllText(Path.Combine(exeDir, "DXFBlocks", "DEVICE.DXF")).Replace("  0\r\nBLOCK\r\n", ""));
+        GenerateDXF g = new GenerateDXF();
+        g.PixelsPerInch = 96;
+        Set(g, "m_ETAPXML", Path.Combine(dir, "in.xml"));
+        Set(g, "m_ETAPDXF", Path.Combine(dir, "plan.dxf"));
+        g.gs_Template1 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template1.DXF"));
+        g.gs_Template2 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template2.DXF"));
+        g.gs_Template3 = File.ReadAllText(Path.Combine(exeDir, "ACAD_Template3.DXF"));
+        Call(g, "setNewHandle");
+        XmlDocument doc = Load("<PDE Flat='0'><LAYOUT>" +
+            "<INDMOTOR ID='Mtr1' IID='3' MetafileName='PLAINBLK.WMF' LocX='100' LocY='300' LocL='90' LocT='290' LocR='110' LocB='310' />" +
+            "<INDMOTOR ID='Mtr2' IID='4' MetafileName='PLAINBLK.WMF' LocX='200' LocY='300' LocL='190' LocT='290' LocR='210' LocB='310' />" +
+            "</LAYOUT><CONNECTIONS /></PDE>");
+        g.gtvDwgs = new TreeView();
+        Call(g, "CreateNetTree", doc.SelectSingleNode("/PDE/LAYOUT"), g.gtvDwgs, null);
+        Find(g.gtvDwgs.Nodes, "Main").Checked = true;
+
+        // The block templates are read from the program's folder, taken from the command line.
+        string[] saved = Environment.GetCommandLineArgs();
+        string[] args = { Path.Combine(dir, "GALVAVIO.exe") };
+        mono_runtime_set_main_args(args.Length, args);
+        try { Assert.True((bool)Call(g, "ProcessDevices", doc.SelectSingleNode("/PDE/LAYOUT"), doc.SelectSingleNode("/PDE/CONNECTIONS"))); }
+        finally { mono_runtime_set_main_args(saved.Length, saved); }
+
+        Assert.DoesNotContain(Entities(Path.Combine(dir, "plan.DXF")), e => Value(e, "0") == "INSERT");
+        Directory.Delete(dir, true);
+    }
 }
