@@ -372,9 +372,7 @@ namespace IxnoVex
                     return false;
                 }
                 IProtDev toProt = toIDev as IProtDev;
-                // Both tests check the "from" end for table 2, so a bus on the "to" end is not
-                // matched in this branch.
-                if (fromProt != null && fromDev.nTable == 2)
+                if (fromProt != null && toIDev.nTable == 2)
                 {
                     return retVal = true;
                 }
