@@ -416,7 +416,7 @@ namespace QuameVo
                                         toPStable.Rows.Remove(toPStable.Rows[j]);
                                         break;
                                     }
-                                    else
+                                    else if (j == toPStable.Rows.Count - 1)
                                     {
                                         sortedTable.NewRow();
                                         sortedTable.Rows.Add(rowvalues);
@@ -451,6 +451,8 @@ namespace QuameVo
                                     sortedTable.Rows.Add(toPStable.Rows[a].ItemArray);
                                     sortedTable.Rows[a]["PdeAction"] = "";
                                     toPStable.Rows.Remove(toPStable.Rows[a]);
+                                    a--;
+                                    counter--;
                                 }
                             }
                         }
@@ -462,6 +464,8 @@ namespace QuameVo
                                 {
                                     fromPStable.NewRow();
                                     fromPStable.Rows.Add(rowvalues);
+                                    sortedTable.NewRow();
+                                    sortedTable.Rows.Add(toPStable.Rows[a].ItemArray);
                                 }
                             }
                         }

@@ -157,6 +157,34 @@ public class MergeSyncTests : IDisposable
         Assert.Null(merged.SelectSingleNode("//CONNECT[@PdeAction='Delete']"));
     }
 
+    // Deleted loads (no lordelinGUID, so matched by ID or IID) line up row by row with the merge
+    // file's: a load found further down the project's list, project loads the merge file lacks
+    // and merge-file loads the project lacks each take one row, opposite an empty one.
+    [Theory]
+    [InlineData("Load1 Load2 Load3 Load4", "Load2 Load1 Load8 Load9", "Load1 Load2 Load3 Load4 - -", "Load1 Load2 - - Load8 Load9")]
+    [InlineData("Load1", "Load8 Load1", "Load1 -", "Load1 Load8")]
+    public void DeletedLoads_SortedInTheMergeFilesOrder(string merge, string project, string fromIds, string sortedIds)
+    {
+        Func<string, string> dumpster = ids => "<DUMPSTERS>" + string.Concat(ids.Split(' ').Select(id =>
+            string.Format("<LUMPLOAD ID='{0}' IID='{1}' OtiGUID='g-{0}' kVA='10' />", id, 20 + int.Parse(id.Substring(4))))) + "</DUMPSTERS>";
+        string load = "<DUMPSTERS><LUMPLOAD ID='Load1' IID='20' OtiGUID='g-l1' kVA='10' /></DUMPSTERS>";
+        File.WriteAllText(Path.Combine(m_Dir, "Proj.xml"), string.Format(Project, "").Replace(load, dumpster(project)));
+        File.WriteAllText(Path.Combine(m_Dir, "Merge.xml"), string.Format(Merge, "").Replace(load.Replace("'10'", "'20'"), dumpster(merge)));
+        MergeSync ms = new MergeSync(Args(), true, false);
+        MergeSyncWizard wiz = new MergeSyncWizard(ms);
+        try
+        {
+            WizardControl wc = Field<WizardControl>(wiz, "wizardControl1");
+            wiz.Show();
+            Assert.True(Pump(() => wc.SelectedPage.LayoutName == "Card2"), "page 2 after loading");
+            Func<string, string> ids = name => string.Join(" ", Field<DataSet>(ms, name).Tables["LUMPLOAD"].Rows.Cast<DataRow>()
+                .Select(r => r["ID"] == DBNull.Value ? "-" : (string)r["ID"]));
+            Assert.Equal(fromIds, ids("m_dsFromPS"));
+            Assert.Equal(sortedIds, ids("m_dsSortedToPS"));
+        }
+        finally { Close(wiz); }
+    }
+
     // With TCCs and an .ota data file the TCC page pairs the TCCs by OtiGUID and page 5
     // writes the accepted merge-file TCC.
     [Fact]
