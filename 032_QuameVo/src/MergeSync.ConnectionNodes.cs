@@ -277,13 +277,11 @@ namespace QuameVo
             XmlNode FromConnectorNode = FromCNode.ReturnXmlNodeWithOtiGuide(MasterXmlDoc);
             XmlNode ToConnectorNode = ToCNode.ReturnXmlNodeWithOtiGuide(InputXmlDoc);
 
-            // ConnectorsMatch shares s_ConnectorSwapLookupMap and also fills it only when it is
-            // null. Whichever method runs first sets the key set that both use afterwards.
-            if (null == s_ConnectorSwapLookupMap)
+            if (null == s_OtiGuidSwapLookupMap)
             {
-                s_ConnectorSwapLookupMap = new Dictionary<string, string>();
-                s_ConnectorSwapLookupMap.Add("ToOtiGuid", "FromOtiGuid");
-                s_ConnectorSwapLookupMap.Add("FromOtiGuid", "ToOtiGuid");
+                s_OtiGuidSwapLookupMap = new Dictionary<string, string>();
+                s_OtiGuidSwapLookupMap.Add("ToOtiGuid", "FromOtiGuid");
+                s_OtiGuidSwapLookupMap.Add("FromOtiGuid", "ToOtiGuid");
             }
 
             string FromElementID = FromCNode.FromID;
@@ -318,7 +316,7 @@ namespace QuameVo
                     else if (FromBus && "FromPin" == attrib.Name)
                         continue;
 
-                    if (s_ConnectorSwapLookupMap.TryGetValue(attrib.Name, out outPropName))
+                    if (s_OtiGuidSwapLookupMap.TryGetValue(attrib.Name, out outPropName))
                     {
                         // Identical elements must agree attribute for attribute. Otherwise a value
                         // may equal either the same-named attribute or its swapped counterpart, so

@@ -21,6 +21,7 @@ namespace QuameVo
         private static HashSet<string> s_Grd_Elements = new HashSet<string> { "GRDY", "GRDD" };
         private static HashSet<string> s_Proxies = new HashSet<string> { "PROXY" };
         private static Dictionary<string, string> s_ConnectorSwapLookupMap;
+        private static Dictionary<string, string> s_OtiGuidSwapLookupMap;
         private static HashSet<string> hsPDDevices = new HashSet<string>(Enum.GetNames(typeof(AllPDsEnum)));
 
         private NortaNo m_GU;
