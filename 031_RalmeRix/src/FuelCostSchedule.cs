@@ -527,7 +527,7 @@ namespace RalmeRix
         {
             // The order map is cloned before CompleteEdits and UpdateScheduleNames run, so the
             // clone holds the table row positions recorded at load time. UpdateFromGrid and
-            // CleanupSourceTable both work from that clone, and the live map is left untouched.
+            // CleanupSourceTable both work from that clone.
             Hashtable orderClone = new Hashtable(this.m_ScheduleOrder);
             // Commits any cell still being edited so its value is read from the grid before the
             // save.

@@ -256,16 +256,16 @@ namespace RalmeRix
          }
 
          // remove from backup data tables
-         enumerator = m_DeletedScheduleOrder.GetEnumerator();
+         enumerator = new Hashtable( m_DeletedScheduleOrder ).GetEnumerator();
 
          // Each deleted index is removed from m_OriginalScheduleData and the table rows with
-         // RemoveAt, so every later stored index shifts down by one; the indices in
-         // m_ScheduleOrder are not adjusted here.
+         // RemoveAt, so every later stored index shifts down by one; ShiftScheduleOrder moves the
+         // indices in m_ScheduleOrder and m_DeletedScheduleOrder with them.
          while( enumerator.MoveNext() )
          {
             if( enumerator.Value is int )
             {
-               int Index = (int) enumerator.Value;
+               int Index = (int) m_DeletedScheduleOrder[ enumerator.Key ];
 
                // The database delete runs before the in-memory entry is removed, because the
                // Schedule at this index is the one that carries the data to delete.
@@ -274,6 +274,7 @@ namespace RalmeRix
 
                // remove stuff in the source backup table
                m_ScheduleTable.dt.Rows.RemoveAt( Index );
+               ShiftScheduleOrder( Index );
             }
          }
 
@@ -1164,6 +1165,21 @@ namespace RalmeRix
          // should be overridden in child class to use
       }
 
+      // The rows after a removed table row move up one place, and so do their stored indices.
+      private void ShiftScheduleOrder( int Index )
+      {
+         foreach( Hashtable Order in new Hashtable[] { m_ScheduleOrder, m_DeletedScheduleOrder } )
+         {
+            foreach( object Key in new ArrayList( Order.Keys ) )
+            {
+               if( Index < (int) Order[ Key ] )
+               {
+                  Order[ Key ] = (int) Order[ Key ] - 1;
+               }
+            }
+         }
+      }
+
       public void SortCol( GridControl gridControl, int col )
       {
          CompleteEdits( gridControl );
@@ -1445,6 +1461,7 @@ namespace RalmeRix
                   m_DeletedScheduleOrder.Remove( Key );
                   m_DeletedScheduleNames.Remove( Key );
                   m_ScheduleTable.dt.Rows.RemoveAt( DeleteFirstOrder );
+                  ShiftScheduleOrder( DeleteFirstOrder );
                }
 
                Answer = m_ScheduleTable.dt.NewRow();

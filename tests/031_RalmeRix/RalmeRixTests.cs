@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
 using RalmeRix;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
@@ -58,5 +61,50 @@ public class RalmeRixTests
 
         style.CellValue = "not a date";
         Assert.Equal("not a date", DateTimeCellModel.FormatValue(style));
+    }
+
+    // Renaming stored schedules leaves their old names to be deleted on save; each removal from the
+    // table moves the later rows up, and the schedules that stay keep finding their own rows.
+    [Fact]
+    public void SavingAfterRenamingTwoStoredSchedulesRemovesJustThose()
+    {
+        using (StoredSchedules form = new StoredSchedules("S1", "S2", "S3", "S4"))
+        {
+            form.SaveAfterRenaming("S1", "S2");
+            Assert.Equal(new[] { "S3", "S4" }, form.TableNames);
+            Assert.Equal(new[] { "S3", "S4" }, form.StoredNames);
+            Assert.Equal(0, form.RowOf("S3"));
+            Assert.Equal(1, form.RowOf("S4"));
+        }
+    }
+
+    // The schedule window's stored state as LoadSchedules leaves it for a device's rows.
+    class StoredSchedules : ScheduleForm
+    {
+        public StoredSchedules(params string[] names)
+        {
+            m_DBClient = new InterchangeClient();
+            m_ScheduleTable = new DataTablePack(null, null, "ScheduleName") { dt = new DataTable() };
+            foreach (string column in new[] { "ScheduleName", "ElementID1", "ElementID2", "StartUTC", "EndUTC", "Inactive", "UpdateTS", "Content" })
+                m_ScheduleTable.dt.Columns.Add(column);
+            foreach (string name in names)
+            {
+                DataRow row = m_ScheduleTable.dt.Rows.Add(name, "G1", "", null, null, null, null, "");
+                Schedule S = new Schedule(row, string.Empty);
+                m_ScheduleOrder[S.Key] = m_OriginalScheduleData.Count;
+                m_OriginalScheduleData.Add(S);
+            }
+        }
+
+        public void SaveAfterRenaming(params string[] names)
+        {
+            foreach (string name in names)
+                RemoveScheduleName(name);
+            CleanupSourceTable(new Hashtable());
+        }
+
+        public string[] TableNames { get { return m_ScheduleTable.dt.Rows.Cast<DataRow>().Select(r => (string)r["ScheduleName"]).ToArray(); } }
+        public string[] StoredNames { get { return m_OriginalScheduleData.Select(S => S.ScheduleID).ToArray(); } }
+        public int RowOf(string name) { return (int)m_ScheduleOrder[Schedule.CreateKey(name)]; }
     }
 }
