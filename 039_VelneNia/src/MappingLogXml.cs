@@ -745,9 +745,8 @@ namespace VelneNia
                     case LVCBTripDevType.LTD_SolidState:
                         {
                             // The loop variable is not used. The full set of trip Properties is
-                            // written once per entry in TripProperty, so an LVCB with five trip
-                            // entries repeats the same block five times. With no entries, nothing
-                            // is written.
+                            // written once, for the first entry in TripProperty. With no entries,
+                            // nothing is written.
                             foreach (KeyValuePair<string, string> schemeltTrip in etapValue.TripProperty.Values)
                             {
                                 writer.WriteStartElement("Property");
@@ -865,11 +864,12 @@ namespace VelneNia
                                 }
                                 writer.WriteEndElement();
 
+                                break;
                             }
                         }
                         break;
                     // The same layout as solid state without the ground fault Properties, and
-                    // likewise repeated once per TripProperty entry.
+                    // likewise written once.
                     case LVCBTripDevType.LTD_ElectroMechanical:
                         {
                             foreach (KeyValuePair<string, string> schemeltTrip in etapValue.TripProperty.Values)
@@ -952,6 +952,7 @@ namespace VelneNia
                                     writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.SstPhLTPickup_Label));
                                 }
                                 writer.WriteEndElement();
+                                break;
                             }
                         }
                         break;
@@ -975,6 +976,7 @@ namespace VelneNia
                                     writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.McpPickup));
                                 }
                                 writer.WriteEndElement();
+                                break;
                             }
                         }
                         break;
@@ -1010,6 +1012,7 @@ namespace VelneNia
                                     writer.WriteAttributeString("Value_New", etapValue.GetKeyValuePairValue(NorritixLVCBXmlElem.ThermalMagMagTrip));
                                 }
                                 writer.WriteEndElement();
+                                break;
                             }
                         }
                         break;

@@ -206,6 +206,27 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void MappingLogXml_PartiallyMappedBreaker_WritesEachTripSettingOnce()
+        {
+            foreach (var trip in new[] { new { Type = LVCBTripDevType.LTD_SolidState, Setting = NorritixLVCBXmlElem.SstPhLTPickup },
+                                         new { Type = LVCBTripDevType.LTD_ElectroMechanical, Setting = NorritixLVCBXmlElem.SstPhLTPickup },
+                                         new { Type = LVCBTripDevType.LTD_MCP, Setting = NorritixLVCBXmlElem.McpPickup },
+                                         new { Type = LVCBTripDevType.LTD_ThermalMagnetic, Setting = NorritixLVCBXmlElem.ThermalMagThermalTrip } })
+            {
+                string log = Path.Combine(m_dir, trip.Type + ".xml");
+                var etap = new ETapLVCB { DeviceID = "B1", TripDevType = IxnoVex.Helper.LVCBTripDevDict[trip.Type] };
+                etap.DeviceMapped = DevMapped.PartiallyMapped;
+                var lvcbs = new Dictionary<PTWLVCB, ETapLVCB> { { new PTWLVCB { PtwDevName = "B1", LTPU = "0.8" }, etap } };
+                var logXml = new MappingLogXml(log);
+                logXml.CreateFuseLogXml(new Dictionary<PTWFuse, ETapFuse>(), lvcbs, new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+                logXml.CloseXmlFile();
+                string name = IxnoVex.Helper.EtapLVCBXmlElem_Dict[trip.Setting];
+                var breaker = System.Xml.Linq.XElement.Load(log).Element("PartiallyMappedElement").Element("LVCB");
+                Assert.Single(breaker.Elements("Property"), e => (string)e.Attribute("Name") == name || (string)e.Attribute("Name_Old") == name);
+            }
+        }
+
+        [Fact]
         public void MappingFile_ReadBack_LogListsTheNotMappedFuseByName()
         {
             string path = Path.Combine(m_dir, "SaveMappingData.xml"), log = Path.Combine(m_dir, "LogFile.txt");
