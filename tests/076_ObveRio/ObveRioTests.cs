@@ -69,6 +69,40 @@ namespace ObveRio.Tests
             Assert.Equal("Wet", p.GetHumidPattern(0));
             Assert.Equal("Dry", p.GetHumidPattern(1));
         }
+
+        [Fact]
+        public void StoredSectorListsAreReadBackAsProfileDataOnly()
+        {
+            CLoadProfileData p = new CLoadProfileData();
+            CProfileSector homes = new CProfileSector("Homes", "Residential");
+            homes.AddYearFactor(2030, 1.2f);
+            p.m_ProfileTypeList.Add("Homes", homes);
+            p.m_yearFactorTypesList.Add(new CYearFactor(2030, 1.2f));
+            p.m_InterruptionCostList.Add(new CInterruptionCost { m_nMinutes = 60, m_dbCost = 4.5f });
+            p.m_compositeList.Add(new CCompositeSector("Homes", 40));
+            byte[] years = null, sectors = null, costs = null, composite = null;
+            p.GetYearFactorTypeList(ref years);
+            p.GzalsaZoTypeList(ref sectors);
+            p.GetInterruptionCostList(ref costs);
+            p.GetCompositeSectorList(ref composite);
+
+            CLoadProfileData q = new CLoadProfileData();
+            q.SetYearFactorTypeList(years);
+            q.SzalsaZoTypeList(sectors);
+            q.SetInterruptionCostList(costs);
+            q.SetCompositeSectorList(composite);
+            Assert.Equal(2030, ((CYearFactor)q.m_yearFactorTypesList[0]).m_nYear);
+            Assert.Equal(1.2f, q.m_ProfileTypeList["Homes"].m_yearFactorList[2030].m_dbFactor);
+            Assert.Equal(4.5f, q.m_InterruptionCostList[0].m_dbCost);
+            Assert.Equal("Homes", q.GetCompositeSectorID(0));
+
+            // Bytes holding another kind of object are not read into the list.
+            System.Collections.ArrayList other = new System.Collections.ArrayList { new Version(1, 2) };
+            MemoryStream ms = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, other);
+            q.SetYearFactorTypeList(ms.ToArray());
+            Assert.IsType<CYearFactor>(Assert.Single(q.m_yearFactorTypesList.ToArray()));
+        }
     }
 
     public class LfraStructureTests

@@ -1128,6 +1128,7 @@ namespace ObveRio
         public void SetYearFactorTypeList(byte[] data)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new ProfileListBinder();
             Stream inStream = new MemoryStream(data);
 
             try
@@ -1158,6 +1159,7 @@ namespace ObveRio
         public void SzalsaZoTypeList(byte[] data)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new ProfileListBinder();
             Stream inStream = new MemoryStream(data);
 
             try
@@ -1188,6 +1190,7 @@ namespace ObveRio
         public void SetInterruptionCostList(byte[] data)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new ProfileListBinder();
             Stream inStream = new MemoryStream(data);
 
             try
@@ -1218,6 +1221,7 @@ namespace ObveRio
         public void SetCompositeSectorList(byte[] data)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new ProfileListBinder();
             Stream inStream = new MemoryStream(data);
 
             try
@@ -1283,6 +1287,28 @@ namespace ObveRio
         {
             Dispose(true);
             GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// Lets the stored sector lists be read back only as the types the Get methods write them
+    /// with.
+    /// </summary>
+    sealed class ProfileListBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        static readonly Type[] admitted = {
+            typeof(ArrayList), typeof(Dictionary<string, CProfileSector>), typeof(Dictionary<int, CYearFactor>),
+            typeof(KeyValuePair<string, CProfileSector>), typeof(KeyValuePair<int, CYearFactor>),
+            EqualityComparer<string>.Default.GetType(), EqualityComparer<int>.Default.GetType(),
+            typeof(List<CInterruptionCost>), typeof(List<CCompositeSector>),
+            typeof(CProfileSector), typeof(CYearFactor), typeof(CInterruptionCost), typeof(CCompositeSector) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (Array.IndexOf(admitted, type) < 0)
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            return type;
         }
     }
 
