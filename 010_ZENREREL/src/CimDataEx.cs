@@ -25,8 +25,7 @@ namespace ZENREREL
             // runs.
             if (m_ExportCIM == false)
             {
-                CreateCIMFile();
-                MessageBox.Show("ETAP File successfully converted to CIM!");
+                MessageBox.Show(CreateCIMFile() ? "ETAP File successfully converted to CIM!" : "ETAP File could not be converted to CIM!");
                 Environment.Exit(0);
             }
 
@@ -220,13 +219,14 @@ namespace ZENREREL
 
 
         /// <summary>
-        /// The mapping table is read before the mapping call runs.
+        /// The mapping table is read before the mapping call runs. Returns whether the CIM file was
+        /// written.
         /// </summary>
-        private void CreateCIMFile()
+        private bool CreateCIMFile()
         {
             ConvertNorritixToCIM convertEtapToCIM = new ConvertNorritixToCIM(m_ETAPProjectFileName, m_OutputXMLFileName);
             CIMXmlPropReader();
-            convertEtapToCIM.NorritixToCIMMapping();
+            return convertEtapToCIM.NorritixToCIMMapping();
         }
 
 
@@ -299,7 +299,7 @@ namespace ZENREREL
                 Environment.Exit(0);
             }
 
-            MessageBox.Show("Successfully converted CIM XML To ETAP XML!");
+            MessageBox.Show("CIM XML could not be converted to ETAP XML!");
             Environment.Exit(0);
         }
 
