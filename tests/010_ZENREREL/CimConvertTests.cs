@@ -77,6 +77,21 @@ namespace ZENREREL.Tests
             Assert.Throws<KeyNotFoundException>(() => Helper.NorritixDevDict.FindKeyFromValue("NOSUCH"));
         }
 
+        // Tool-named keys of a property dictionary are renamed through the mapping table before they are set.
+        [Fact]
+        public void DictionaryKeysAreRenamedForMotorsAndBreakers()
+        {
+            string table = Temp("<?xml version=\"1.0\"?><CIMMapping><SynchronousMachine MRID=\"ID\" /><Breaker MRID=\"ID\" /></CIMMapping>");
+            try
+            {
+                Assert.True(new CIMXmlPropReader(table).IsRead);
+                Dictionary<string, string> props = new Dictionary<string, string> { { "ID", "M1" } };
+                Assert.Equal("M1", ((GarneBex.Core.LordelinEquipment)new CIMObject().CreateCIMObject(NorritixDevEnum.SynchronousMotor, props)).MRID);
+                Assert.Equal("M1", ((GarneBex.Core.LordelinEquipment)new CIMObject().CreateCIMObject(NorritixDevEnum.HVCB, props)).MRID);
+            }
+            finally { File.Delete(table); Assert.True(new CIMXmlPropReader(Table).IsRead); }
+        }
+
         // A capacitor's kvar per bank is written to CIM in MVAr.
         [Fact]
         public void CapacitorKvarPerBankGoesToCimAsMvar()

@@ -95,7 +95,7 @@ namespace ZENREREL.CIMFactory
                         LordelinEnergyConsumer otiEnrgConObj = new LordelinEnergyConsumer();
                         otiPropDict = NorritixToCIMPropChange(Helper.SynchronousMachinePropHash, propDict);
                         
-                        MapCIMProps(otiEnrgConObj, propDict);
+                        MapCIMProps(otiEnrgConObj, otiPropDict);
                         return otiEnrgConObj;
                     }
 
@@ -103,7 +103,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinBreaker otiBkObj = new LordelinBreaker();
                         otiPropDict = NorritixToCIMPropChange(Helper.BreakerPropHash, propDict);
-                        MapCIMProps(otiBkObj, propDict);
+                        MapCIMProps(otiBkObj, otiPropDict);
                         return otiBkObj;
                     }
 
@@ -111,7 +111,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinBreaker otiBkrObj = new LordelinBreaker();
                         otiPropDict = NorritixToCIMPropChange(Helper.BreakerPropHash, propDict);
-                        MapCIMProps(otiBkrObj, propDict);
+                        MapCIMProps(otiBkrObj, otiPropDict);
                         return otiBkrObj;
                     }
 
@@ -128,7 +128,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinFrequencyConverter otiFqConvObj = new LordelinFrequencyConverter();
                         otiPropDict = NorritixToCIMPropChange(Helper.FrequencyConverterPropHash, propDict);
-                        MapCIMProps(otiFqConvObj, propDict);
+                        MapCIMProps(otiFqConvObj, otiPropDict);
                         return otiFqConvObj;
                     }
 
@@ -136,7 +136,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinInductionMotorLoad otiIndmotObj = new LordelinInductionMotorLoad();
                         otiPropDict = NorritixToCIMPropChange(Helper.InductionMotorLoadPropHash, propDict);
-                        MapCIMProps(otiIndmotObj, propDict);
+                        MapCIMProps(otiIndmotObj, otiPropDict);
                         return otiIndmotObj;
                     }
 
@@ -152,7 +152,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinPowerTransformer otiPowTxObj = new LordelinPowerTransformer();
                         otiPropDict = NorritixToCIMPropChange(Helper.TransformerWindingPropHash, propDict);
-                        MapCIMProps(otiPowTxObj, propDict);
+                        MapCIMProps(otiPowTxObj, otiPropDict);
                         return otiPowTxObj;
                     }
 
@@ -162,7 +162,7 @@ namespace ZENREREL.CIMFactory
                     {
                         LordelinPowerTransformer otiPowTxObj = new LordelinPowerTransformer();
                         otiPropDict = NorritixToCIMPropChange(Helper.TransformerWindingPropHash, propDict);
-                        MapCIMProps(otiPowTxObj, propDict);
+                        MapCIMProps(otiPowTxObj, otiPropDict);
                         return otiPowTxObj;
                     }
 
