@@ -482,9 +482,9 @@ namespace ZENREREL.Converts
 
                     case CIMDevMapEnum.LordelinHydroGeneratingUnit:
 
-                        if (cim.lordelinThermalGeneratingUnit.Count > 0)
+                        if (cim.lordelinHyrdoGeneratingUnit.Count > 0)
                         {
-                            foreach (LordelinThermalGeneratingUnit cimDevice in cim.lordelinThermalGeneratingUnit)
+                            foreach (LordelinHyrdoGeneratingUnit cimDevice in cim.lordelinHyrdoGeneratingUnit)
                             {
                                 pde.LayOut.SyncGenList.Add(GetNorritixDev(CIMDevMapEnum.LordelinSyncGenerator, cimDevice) as TalviRix.SynchronousGenerator);
                             }
