@@ -382,7 +382,9 @@ namespace LorraTix
 				}
 			}
 
-            if (m_Path != null && 0 < m_Path.PointCount)
+            // A path off the current axis (NaN points, as for a device with a kV on a plot without
+            // a plot kV) is no obstacle; libgdiplus refuses it in a region union.
+            if (m_Path != null && 0 < m_Path.PointCount && !float.IsNaN(m_Path.PathPoints[0].X))
 			{
 				// A two-point path also gets a rectangle one unit wide spanning the Y difference,
 				// as well as the path union below. For example, points (10,20) and (10,50) add the
