@@ -733,8 +733,13 @@ namespace VelneNia
                         }
                     }
 
+                    if (m_Mapping_Dict.ContainsKey(m_PtwRelay))
+                    {
+                        invese = relay.GetOLInstnsDelay(OLRFunction.Instant);
+                    }
+
                     // As with the ground delay, the last DelayClass entry decides the delay
-                    // control, and the stored trip value in invese is the one applied here.
+                    // control, and the stored delay in invese is the one applied here.
                     foreach (IOLPickupRangePickup cldelay in func.Instantn.DelayClass)
                     {
                         if (cldelay.PikupType == DiscreteContinuous.Continuous)

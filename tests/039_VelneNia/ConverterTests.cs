@@ -351,6 +351,47 @@ namespace VelneNia.Tests
             }
         }
 
+        /// <summary>
+        /// A relay mapped to an overload relay's instantaneous function, saved with trip 2 and delay 0.3: choosing its
+        /// type again on the relay tab shows the trip and the delay each with its own stored value.
+        /// </summary>
+        [Fact]
+        public void RelayTab_MappedInstantOverload_ShowsTheStoredTripAndDelay()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[Relay|Acme|OL1]", "inst.1.type=CONTINUOUS", "inst.1.range=1,10,0.5",
+                "instdelay.1.type=CONTINUOUS", "instdelay.1.range=0,1,0.05" });
+            string old = NativeLib.LibraryFile;
+            var uc = new RelayUserControl();
+            var host = new Form();
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                host.Controls.Add(uc);
+                host.Show();
+                var relay = new IxnoVex.ETapRelay { Mfr = "Acme", Model = "OL1", TypeFunction = "OL" };
+                relay.SetDefaultRelayProperty();
+                relay.FunctionOL = "Instantaneous";
+                relay.SetOLInstnsPickup(IxnoVex.OLRFunction.Instant, "2");
+                relay.SetOLInstnsDelay(IxnoVex.OLRFunction.Instant, "0.3");
+                var ptw = new PTWRelay { PtwDevName = "R1", PtwFunction = "Relay1", OccurID = "0" };
+                uc.RelayMapping_Dict.Add(ptw, relay);
+                Type t = typeof(RelayUserControl);
+                t.GetField("m_PtwRelay", Any).SetValue(uc, ptw);
+                // What choosing the saved type in the grid's type cell does.
+                t.GetMethod("SetTypeFunc", Any).Invoke(uc, new object[] { "OL" });
+                t.GetMethod("SetFunctionChoiceList", Any, null, new[] { typeof(IxnoVex.ETapRelay) }, null).Invoke(uc, new object[] { relay });
+                Assert.Equal(2m, Find<NumericUpDown>(uc, "updownOLInstnasTrip").Value);
+                Assert.Equal(0.3m, Find<NumericUpDown>(uc, "updownOLInstDelay").Value);
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+                host.Close();
+                host.Dispose();
+            }
+        }
+
         [Fact]
         public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
         {
