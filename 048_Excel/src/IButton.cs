@@ -257,7 +257,7 @@ namespace Excel
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] 
         object Replace);
         
-        [System.Runtime.InteropServices.DispIdAttribute(134)]
+        [System.Runtime.InteropServices.DispIdAttribute(605)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object SendToBack();
@@ -488,8 +488,7 @@ namespace Excel
         }
         
         /// <summary>
-        /// This DispId is also used by SendToBack, and the two members are told apart only by their
-        /// vtable slots. Keep the declaration order intact.
+        /// Orientation alone carries DispId 134; SendToBack has its own, 605, as on the other shapes.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(134)]
         object Orientation
