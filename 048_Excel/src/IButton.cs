@@ -69,12 +69,12 @@ namespace Excel
         /// The return value is a VARIANT boxed as object. The same applies to Copy, Cut, Delete and
         /// SendToBack; callers that ignore the result lose nothing that the signature guarantees.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(135)]
+        [System.Runtime.InteropServices.DispIdAttribute(602)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object BringToFront();
         
-        [System.Runtime.InteropServices.DispIdAttribute(108)]
+        [System.Runtime.InteropServices.DispIdAttribute(551)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object Copy();
@@ -84,14 +84,14 @@ namespace Excel
         /// sends xlPrinter and xlPicture. Changing these defaults here only affects callers that
         /// are recompiled.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(508)]
+        [System.Runtime.InteropServices.DispIdAttribute(213)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object CopyPicture([System.Runtime.InteropServices.InAttribute()] 
         Excel.XlPictureAppearance Appearance = Excel.XlPictureAppearance.xlPrinter, [System.Runtime.InteropServices.InAttribute()] 
         Excel.XlCopyPictureFormat Format = Excel.XlCopyPictureFormat.xlPicture);
         
-        [System.Runtime.InteropServices.DispIdAttribute(109)]
+        [System.Runtime.InteropServices.DispIdAttribute(565)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object Cut();
@@ -105,7 +105,7 @@ namespace Excel
         /// Duplicate returns an IDispatch typed as object rather than IButton, so cast the result
         /// explicitly before using members of this interface.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(299)]
+        [System.Runtime.InteropServices.DispIdAttribute(1039)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object Duplicate();
@@ -412,7 +412,7 @@ namespace Excel
         /// Every argument is an optional VARIANT. From C#, pass Type.Missing for each argument left
         /// out so the callee sees it as omitted, and keep the four arguments in the order shown.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(1526)]
+        [System.Runtime.InteropServices.DispIdAttribute(505)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         object CheckSpelling([System.Runtime.InteropServices.InAttribute()] 
