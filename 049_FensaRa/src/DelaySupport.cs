@@ -9,8 +9,8 @@ namespace FensaRa
     public class DelaySupport
     {
         /// <summary>
-        /// All four delays are added with AddMilliseconds, so they are treated as milliseconds
-        /// whatever m_Units holds. m_Units is stored here but never read in this class.
+        /// All four delays are held in milliseconds: the constructor scales them from the given unit, and
+        /// Test adds them with AddMilliseconds.
         /// </summary>
         private int m_Shed;
         private int m_Recovery;
@@ -33,10 +33,11 @@ namespace FensaRa
         /// <param name="Restore"></param>
         public DelaySupport(int Shed, int Recovery, int Condition, int Restore, IlsOverloadTimeUnits Units)
         {
-            m_Shed = Shed;
-            m_Recovery = Recovery;
-            m_Condition = Condition;
-            m_Restore = Restore;
+            int scale = Units == IlsOverloadTimeUnits.min ? 60000 : Units == IlsOverloadTimeUnits.s ? 1000 : 1;
+            m_Shed = Shed * scale;
+            m_Recovery = Recovery * scale;
+            m_Condition = Condition * scale;
+            m_Restore = Restore * scale;
             m_Units = Units;
         }
 
