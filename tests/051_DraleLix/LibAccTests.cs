@@ -68,4 +68,18 @@ public class LibAccTests
         NativeLib.LibraryFile = Path.Combine(Path.GetTempPath(), "no_such_library.txt");
         Assert.Equal(LibAccResult.LibNotLoaded, ss.ApplyLibData());
     }
+
+    [Fact]
+    public unsafe void SharedInstances_DisposedTwiceFreeTheirNativeBlocksOnce()
+    {
+        var olr = CManagedLibAccOLR.Instance();
+        var ocr = CManagedLibAccOCR.Instance();
+        var ss = CManagedLibAccTripSS.Instance();
+        var tm = CSingleTonManagedLibAccTripTM.Instance();
+        using (olr) using (ocr) using (ss) using (tm) { }
+        // nothing is left for a second using block to free
+        Assert.True(olr.m_libAccOLR == null && ocr.m_libAccOCR == null);
+        Assert.True(ss.m_libAccTripSS == null && tm.m_libAccTripTM == null);
+        using (olr) using (ocr) using (ss) using (tm) { }
+    }
 }

@@ -152,6 +152,7 @@ namespace DraleLix
             if (relay != null) {
                 NativeLib.DestructLibAccRelay(relay);
                 NativeLib.Delete(relay);
+                this.m_libAccOCR = null;
             }
         }
         

@@ -90,6 +90,7 @@ namespace DraleLix
             if (relay != null) {
                 NativeLib.DestructLibAccRelay(relay);
                 NativeLib.Delete(relay);
+                this.m_libAccOLR = null;
             }
         }
         

@@ -51,6 +51,7 @@ namespace DraleLix
             if (relay != null) {
                 NativeLib.DestructLibAccRelay(relay);
                 NativeLib.Delete(relay);
+                this.m_libAccRelay = null;
             }
         }
 
@@ -60,6 +61,7 @@ namespace DraleLix
             if (relay != null) {
                 NativeLib.DestructLibAccRelay(relay);
                 NativeLib.Delete(relay);
+                this.m_libAccRelay = null;
             }
         }
 

@@ -318,6 +318,7 @@ public partial class CManagedLibAccTripSS : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripSS(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripSS = null;
 		}
 	}
 
@@ -602,6 +603,7 @@ public partial class CManagedLibAccTripEM : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripEM(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripEM = null;
 		}
 	}
 
@@ -805,6 +807,7 @@ public partial class CManagedLibAccTripMCP : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripMCP(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripMCP = null;
 		}
 	}
 
@@ -1091,12 +1094,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripLVCBR(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripLVCBR = null;
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
 			NativeLib.DestructLvcbSCData(ptr3);
 			NativeLib.Delete(ptr3);
+			m_lvcbSCData = null;
 		}
 	}
 
@@ -1107,12 +1112,14 @@ public partial class CManagedLibAccLVCBR : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripLVCBR(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripLVCBR = null;
 		}
 		CLvcbSCData* ptr3 = m_lvcbSCData;
 		if (ptr3 != null)
 		{
 			NativeLib.DestructLvcbSCData(ptr3);
 			NativeLib.Delete(ptr3);
+			m_lvcbSCData = null;
 		}
 	}
 

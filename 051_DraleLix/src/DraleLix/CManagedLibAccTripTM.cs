@@ -148,6 +148,7 @@ public partial class CManagedLibAccTripTM : CManagedLibAcc
 		{
 			NativeLib.DestructLibAccTripTM(ptr);
 			NativeLib.Delete(ptr);
+			m_libAccTripTM = null;
 		}
 	}
 
