@@ -82,4 +82,21 @@ public class LibAccTests
         Assert.True(ss.m_libAccTripSS == null && tm.m_libAccTripTM == null);
         using (olr) using (ocr) using (ss) using (tm) { }
     }
+
+    [Fact]
+    public void Collections_RefuseAnItemOfAnotherTypeThroughTheObjectIndexer()
+    {
+        var olPickups = new IRelayOLCurvePickupInfoCollection(); olPickups.Add(null);
+        var delays = new IRelayTimeDelayInfoCollection(); delays.Add(null);
+        var stPickups = new IRelayPickupOCSTInfoCollection(); stPickups.Add(null);
+        var vcrPickups = new IRelayPickupOC51VCRInfoCollection(); vcrPickups.Add(null);
+        var olCurves = new CManagedLibAccOLRCurveCollection(); olCurves.Add(null);
+        var ocCurves = new CManagedlibAccOCRCurveCollection(); ocCurves.Add(null);
+        Assert.Throws<System.ArgumentException>(() => olPickups[0] = "1.05");
+        Assert.Throws<System.ArgumentException>(() => delays[0] = "0.1");
+        Assert.Throws<System.ArgumentException>(() => stPickups[0] = "2");
+        Assert.Throws<System.ArgumentException>(() => vcrPickups[0] = "2");
+        Assert.Throws<System.ArgumentException>(() => olCurves[0] = "Class 10");
+        Assert.Throws<System.ArgumentException>(() => ocCurves[0] = "Very Inverse");
+    }
 }

@@ -10,7 +10,7 @@ namespace DraleLix
 	{
 		/// <summary>
 		/// The getter returns null for an item that is not a CManagedLibAccOLRCurve. The setter
-		/// takes any object.
+		/// refuses an object of another type (ArgumentException).
 		/// </summary>
 		public object this[int index]
 		{
@@ -111,7 +111,7 @@ namespace DraleLix
 		{
 			try
 			{
-				CManagedLibAccOLRCurve managedLibAccOLRCurve = @object as CManagedLibAccOLRCurve;
+				CManagedLibAccOLRCurve managedLibAccOLRCurve = (CManagedLibAccOLRCurve)@object;
 
 			}
 			catch (InvalidCastException invalidCastException)

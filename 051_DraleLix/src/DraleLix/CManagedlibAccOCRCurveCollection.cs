@@ -95,7 +95,7 @@ namespace DraleLix
         /// </summary>
         protected override void OnValidate(Object @object) {
             try {
-                CManagedLibAccOCRCurve tmp = @object as CManagedLibAccOCRCurve;
+                CManagedLibAccOCRCurve tmp = (CManagedLibAccOCRCurve)@object;
             }
             catch (System.InvalidCastException) {
                 throw new System.ArgumentException("object must implement interface DraleLix.IRelayPickupInfo", "object");

@@ -8,7 +8,8 @@ namespace DraleLix
 	public class IRelayPickupOC51VCRInfoCollection : System.Collections.CollectionBase
 	{
 		/// <summary>
-		/// The getter returns null for an item of another type. The setter takes any object.
+		/// The getter returns null for an item of another type. The setter refuses an object of
+		/// another type (ArgumentException).
 		/// </summary>
 		public object this[int index]
 		{
@@ -106,7 +107,7 @@ namespace DraleLix
 		{
 			try
 			{
-				IRelayPickupOC51VCRInfo relayPickupOC51VCRInfo = @object as IRelayPickupOC51VCRInfo;
+				IRelayPickupOC51VCRInfo relayPickupOC51VCRInfo = (IRelayPickupOC51VCRInfo)@object;
 			}
 			catch (System.InvalidCastException)
 			{

@@ -9,7 +9,7 @@ namespace DraleLix
 	{
 		/// <summary>
 		/// The getter returns null for an item that does not implement IRelayPickUpOCSTInfo. The
-		/// setter takes any object.
+		/// setter refuses an object of another type (ArgumentException).
 		/// </summary>
 		public object this[int index]
 		{
@@ -108,7 +108,7 @@ namespace DraleLix
 		{
 			try
 			{
-				IRelayPickUpOCSTInfo relayPickUpOCSTInfo = @object as IRelayPickUpOCSTInfo;
+				IRelayPickUpOCSTInfo relayPickUpOCSTInfo = (IRelayPickUpOCSTInfo)@object;
 			}
 			catch (InvalidCastException invalidCastException)
 			{

@@ -9,7 +9,8 @@ namespace DraleLix
 	public class IRelayTimeDelayInfoCollection : System.Collections.CollectionBase
 	{
 		/// <summary>
-		/// The getter returns null for an item of another type. The setter takes any object.
+		/// The getter returns null for an item of another type. The setter refuses an object of
+		/// another type (ArgumentException).
 		/// </summary>
 		public object this[int index]
 		{
@@ -107,7 +108,7 @@ namespace DraleLix
 		{
 			try
 			{
-				IRelayTimeDelayInfo relayTimeDelayInfo = @object as IRelayTimeDelayInfo;
+				IRelayTimeDelayInfo relayTimeDelayInfo = (IRelayTimeDelayInfo)@object;
 			}
 			catch (InvalidCastException invalidCastException)
 			{
