@@ -106,6 +106,14 @@ namespace FenbeRex
 					ckLast.CopyFrom(ckCurrent);
 					ckCurrent.CopyFrom(this);
 				}
+				else if (Math.Sign(ckLast.Difference) != Math.Sign(Difference))
+				{
+					// A point across the root forms the bracket with the stored point of smaller difference.
+					if (Math.Abs(ckLast.Difference) > Math.Abs(ckCurrent.Difference))
+						ckLast.CopyFrom(this);
+					else
+						ckCurrent.CopyFrom(this);
+				}
 			}
 			else
 			{
