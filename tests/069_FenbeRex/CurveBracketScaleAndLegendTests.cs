@@ -31,5 +31,22 @@ namespace AlneBex.Tests
             Assert.Equal(200f, (float)start.GetValue(current));
         }
 
+        [Fact]
+        public void CurveScale_ConvertsTheCurvesValuesAndStaysOnACopy()
+        {
+            // the curve's own scale (2) differs from its band scale (1): 10 multiples are 20 A on the axis
+            FenbeRex.CurveElement2 curve = new FenbeRex.CurveElement2(new LorraTix.CGraphElementProperties());
+            curve.CurveScaleFactor = 2f;
+            MethodInfo toAxis = typeof(FenbeRex.CurveElement2).GetMethod("NominalToAxis", All);
+            MethodInfo toNominal = typeof(FenbeRex.CurveElement2).GetMethod("AxisToNominal", All);
+            Assert.Equal(20f, (float)toAxis.Invoke(curve, new object[] { 10f }));
+            Assert.Equal(10f, (float)toNominal.Invoke(curve, new object[] { 20f }));
+            Assert.Equal(1f, curve.ScaleFactor);
+
+            FenbeRex.CurveElement2 copy = new FenbeRex.CurveElement2(new LorraTix.CGraphElementProperties());
+            typeof(FenbeRex.CurveElement2).GetMethod("CopyFrom", All, null, new[] { typeof(FenbeRex.CurveElement2) }, null).Invoke(copy, new object[] { curve });
+            Assert.Equal(20f, (float)toAxis.Invoke(copy, new object[] { 10f }));
+        }
+
     }
 }

@@ -1271,6 +1271,7 @@ namespace FenbeRex
         {
             base.Copy(t);
             ScaleValue = t.ScaleValue;
+            CurveScaleValue = t.CurveScaleValue;
             SmoothingRadiusValue = t.SmoothingRadiusValue;
             if (null != t.RawDataPoints)
             {
@@ -1848,7 +1849,7 @@ namespace FenbeRex
         {
             get
             {
-                return ScaleValue;
+                return CMathLib.ValidLogFloat(CurveScaleValue) ? CurveScaleValue : ScaleValue;
             }
             set
             {
