@@ -48,5 +48,19 @@ namespace AlneBex.Tests
             Assert.Equal(20f, (float)toAxis.Invoke(copy, new object[] { 10f }));
         }
 
+        [Fact]
+        public void LegendConversionWithoutDefaults_KeepsTheDefaultTitle()
+        {
+            // a legend saved at version 5 with the default title, converted with no new or original
+            // defaults: it is compared with the blank legend, whose title is the same
+            LorraTix.CLegendProperties legend = new LorraTix.CLegendProperties();
+            typeof(LorraTix.CLegendProperties).GetField("m_Version", All).SetValue(legend, 5f);
+            object title = typeof(LorraTix.CLegendProperties).GetField("m_TitleTextProperties", All).GetValue(legend);
+            typeof(LorraTix.CTagTextProperties).GetField("m_Version", All).SetValue(title, 5f);
+            object[] args = { null, null, false };
+            typeof(LorraTix.CLegendProperties).GetMethod("ConvertLegendStyles", All).Invoke(legend, args);
+            Assert.False((bool)args[2]);
+            Assert.Equal(new object[] { "{STARName}" }, ((LorraTix.CTagTextProperties)title).m_FormatText.ToArray());
+        }
     }
 }

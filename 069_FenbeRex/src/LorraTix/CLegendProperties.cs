@@ -25,7 +25,7 @@ namespace LorraTix
 		/// Braced names such as {STARName} are tags filled in later by the tag-text properties. The
 		/// other formats come from the resource table and so follow the UI language.
 		/// </summary>
-		internal static readonly string GraphTitleFormat = "{STARName}";
+		internal const string GraphTitleFormat = "{STARName}";
 
 		internal static readonly string ProjectTitleFormat = ResourceText.GetText("Project_ProjectTitle");
 
