@@ -716,7 +716,7 @@ using RenvaRex;
                         {
                             if ((r.GetValue(idlabel)).ToString() == savedCurZoneID)
                             {
-                                idx = ((Table)ggc.Table).Records.IndexOf(r);
+                                idx = ((Table)ggc.Table).DisplayElements.IndexOf(r);
                                 r.SetCurrent();
                                 element = ((RuntimeElementsInTableCollection)((Table)ggc.Table).DisplayElements)[idx];
                                 break;
