@@ -215,10 +215,13 @@ namespace LorraTix
             m_InstantaneousPickup.AutoStarPdType = ProtectionDeviceType.EMInst;
             m_InstantaneousSmoothing.AutoStarPdType = ProtectionDeviceType.EMInst;
             m_InstantaneousDelay.AutoStarPdType = ProtectionDeviceType.EMInst;
-            // Circuit breaker override
-            m_CBOverride.AutoStarPdType = ProtectionDeviceType.EMInst;
-            m_CBOverrideCurve.AutoStarPdType = ProtectionDeviceType.EMInst;
-            m_CBOverrideSmoothing.AutoStarPdType = ProtectionDeviceType.EMInst;
+            // Circuit breaker override (built for phase trips only)
+            if (m_CBOverride != null)
+            {
+                m_CBOverride.AutoStarPdType = ProtectionDeviceType.EMInst;
+                m_CBOverrideCurve.AutoStarPdType = ProtectionDeviceType.EMInst;
+                m_CBOverrideSmoothing.AutoStarPdType = ProtectionDeviceType.EMInst;
+            }
         }
 
         /// <summary>
@@ -281,9 +284,12 @@ namespace LorraTix
             this.m_TCCID = Other.m_TCCID;
             this.m_TCCRevision = Other.m_TCCRevision;
             this.m_TCCNotes = Other.m_TCCNotes;
-            ((IOverrideCopyable)m_CBOverride).Copy(Other.m_CBOverride);
-            m_CBOverrideCurve.Copy(Other.m_CBOverrideCurve);
-            m_CBOverrideSmoothing.Copy(Other.m_CBOverrideSmoothing);
+            if (m_CBOverride != null)
+            {
+                ((IOverrideCopyable)m_CBOverride).Copy(Other.m_CBOverride);
+                m_CBOverrideCurve.Copy(Other.m_CBOverrideCurve);
+                m_CBOverrideSmoothing.Copy(Other.m_CBOverrideSmoothing);
+            }
 
             this.EndSettingValues();
         }
