@@ -22,6 +22,32 @@ namespace AlneBex.Tests
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         [Fact]
+        public void TccVerb_TransformerRatedInMVADrawsTheSameDamageCurveAsInKVA()
+        {
+            // the equipment example's 1000 kVA transformer given as 1 MVA: 2 x secondary FLA (2406 A) for 1800 s
+            string plot = Path.Combine(m_Dir, "mva.xml");
+            File.WriteAllText(plot,
+                "<Plot Frequency=\"60\" Presentation=\"Equipment\"><Elements><CTransformer2w ID=\"T1\" CurveShift=\"1\" FaultFrequency=\"2\" /></Elements>" +
+                "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBaseMVA=\"1\" PrimkV=\"13.8\" SeckV=\"0.48\" AnsiPosZ=\"5.75\" XoverR=\"5.7\"" +
+                " PlotDamage=\"true\" ProtectionSide=\"Primary\" FaultSide=\"Secondary\" PrimaryFLA=\"41.84\" SecondaryFLA=\"1202.8\"" +
+                " FullLoadAmps=\"1202.8\" ZBaseFLA=\"1202.8\" InrushMultiplier=\"8\" InrushDuration=\"0.1\" PrimarykA=\"20\" SecondarykA=\"30\" /></Plot>");
+
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainApp.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" tcc \"" + plot + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = m_Dir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                var read = p.StandardOutput.ReadToEndAsync();
+                if (!p.WaitForExit(180000)) { p.Kill(); Assert.True(false, "host did not end"); }
+                output = read.Result;
+                Assert.True(0 == p.ExitCode, output);
+            }
+            Assert.Contains("DamageCurveElement : 3 points, (2406 A, 1800 s)..(6014 A, 50 s)", output);
+        }
+
+        [Fact]
         public void ElectroMechanicalTrip_OnGroundFaultIsBuiltAndCopied()
         {
             // a ground trip has the eight trip regions and no breaker override

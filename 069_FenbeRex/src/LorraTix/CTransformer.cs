@@ -1551,7 +1551,7 @@ namespace LorraTix
 		public float		ZBaseMVA				
 		{ 
 			get {return m_ZBasekVA /1000.0f; }
-			set {m_ZBasekVA = value; }
+			set {m_ZBasekVA = value *1000.0f; }
 		}
 		#endregion
 		#region Zmin
