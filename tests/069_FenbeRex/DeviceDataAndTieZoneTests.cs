@@ -59,5 +59,20 @@ namespace AlneBex.Tests
             Assert.IsType<ElectroMechanicalTrip>(copy);
             Assert.Equal(CoordinationFaultEnum.Ground, kind.GetValue(copy, null));
         }
+
+        [Fact]
+        public void TieWalk_FindsTheZoneBehindALaterTieWhenAnEarlierTieLeadsElsewhere()
+        {
+            // zone A has two closed ties: the first to zone B (a dead end), the second to zone C
+            AutoStarGroupZone a = new AutoStarGroupZone(null, "A", ZoneType.Bus);
+            AutoStarGroupZone b = new AutoStarGroupZone(null, "B", ZoneType.Bus);
+            a.AddConnected(new AutoStarPdZone(null, "AB", AutoPathSourceDirection.Upstream) { IsTie = true, AdjacentElementKey = new AutoStarZoneKey("Bus", "B", "B") });
+            a.AddConnected(new AutoStarPdZone(null, "AC", AutoPathSourceDirection.Upstream) { IsTie = true, AdjacentElementKey = new AutoStarZoneKey("Bus", "C", "C") });
+            a.AdjacentZones.Add("B", b);
+            ZoneEvaluationVisitor visitor = new ZoneEvaluationVisitor(a, null);
+            bool downstream = (bool)typeof(ZoneEvaluationVisitor).GetMethod("IsDownstream", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(visitor, new object[] { "C", a, new List<string>() });
+            Assert.True(downstream);
+        }
     }
 }

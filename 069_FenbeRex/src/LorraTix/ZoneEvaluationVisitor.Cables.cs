@@ -863,9 +863,9 @@ namespace LorraTix
                     //Process other connected zones
                     AutoStarGroupZone nextZone = null;
                     m_Zone.AdjacentZones.TryGetValue(connectedZone.AdjacentElementKey.ZoneName, out nextZone);
-                    if (nextZone != null)
+                    if (nextZone != null && IsDownstream(CurrentZoneName, nextZone, Visited))
                     {
-                        return IsDownstream(CurrentZoneName, nextZone, Visited);
+                        return true;
                     }
                 }
             }
