@@ -22,6 +22,29 @@ namespace AlneBex.Tests
         public void Dispose() { Directory.Delete(m_Dir, true); }
 
         [Fact]
+        public void StatorDamageCurves_ReadTheMotorsPointsOfTheirOwnStart()
+        {
+            string plot = Path.Combine(m_Dir, "motor.xml");
+            File.WriteAllText(plot,
+                "<Plot PlotkV=\"0.48\" Frequency=\"60\" Presentation=\"Equipment\"><Elements><CInductionMotor ID=\"M1\" /></Elements>" +
+                "<Data ID=\"M1\" DBID=\"7,1\" KV=\"0.46\" RatedkV=\"0.46\" HP=\"100\" IFL=\"124\" LRC=\"600\" AcclTime1=\"5\" ShowCurve1=\"true\" SF=\"1.15\" /></Plot>");
+            MainApp.PlotHost plotHost = new MainApp.PlotHost(plot);
+            CTCCGraph graph = new CTCCGraph(plotHost, plotHost);
+            plotHost.Graph = graph;
+            graph.AddXMLElements(plotHost.ElementsXml(), true);
+            MotorStartingElement motor = (MotorStartingElement)graph.GetGraphElements().ToArray()[0];
+            PointF[] hot = { new PointF(600, 10), new PointF(1200, 2) };
+            PointF[] cold = { new PointF(600, 20), new PointF(1200, 4) };
+            motor.HotStartDataPoints = hot;
+            motor.ColdStartDataPoints = cold;
+            BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+            CStatorDamageCurve hotCurve = (CStatorDamageCurve)typeof(MotorStartingElement).GetField("hotDamageCurve", inner).GetValue(motor);
+            CStatorDamageCurve coldCurve = (CStatorDamageCurve)typeof(MotorStartingElement).GetField("coldDamageCurve", inner).GetValue(motor);
+            Assert.Equal(hot, hotCurve.StatorCurvePoints);
+            Assert.Equal(cold, coldCurve.StatorCurvePoints);
+        }
+
+        [Fact]
         public void TccVerb_TransformerRatedInMVADrawsTheSameDamageCurveAsInKVA()
         {
             // the equipment example's 1000 kVA transformer given as 1 MVA: 2 x secondary FLA (2406 A) for 1800 s

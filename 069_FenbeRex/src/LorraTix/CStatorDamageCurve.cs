@@ -399,8 +399,8 @@ namespace LorraTix
         { get { return m_ParentMotor.StatorCurve; } }
 
         /// <summary>
-        /// The cold curve returns the motor's hot-start points and the hot curve returns the
-        /// cold-start points.
+        /// The cold curve returns the motor's cold-start points and the hot curve returns the
+        /// hot-start points.
         /// </summary>
         public PointF[] StatorCurvePoints
         {
@@ -408,10 +408,10 @@ namespace LorraTix
             {
 				if (DamageCurveType.Cold == m_type)
 				{
-					return m_ParentMotor.HotStartDataPoints;
+					return m_ParentMotor.ColdStartDataPoints;
 				}                    
 
-                return m_ParentMotor.ColdStartDataPoints;
+                return m_ParentMotor.HotStartDataPoints;
             }
         }
 
