@@ -964,6 +964,65 @@ namespace CalveZo
                 {
                     cableDictionary.Add(fromBus + toBus, 1);
                 }
+                PsseConnection.SetCkt(fromBus);
+                double kV = 0;
+                if (kvDictionary.ContainsKey(fromBus))
+                {
+                    kV = kvDictionary[fromBus];
+                }
+                double baseVoltage = Math.Pow(kV, 2) / 100;
+
+                // The link fills the record from its own buses and DC resistance; it has no
+                // reactance, charging, rating or length of its own, so those fields are zero.
+                foreach (string identifier in setKeysToList)
+                {
+                    switch (identifier) //PSSE 32
+                    {
+                        case "I":
+                            psse["I"] = fromBus.PadLeft(6) + ",";
+                            break;
+                        case "J":
+                            psse["J"] = toBus.PadLeft(7) + ",";
+                            break;
+                        case "CKT":
+                            psse["CKT"] = PsseConnection.FormatID(PsseConnection.GetCkt(fromBus).ToString()) + ",";
+                            break;
+                        case "R":
+                            psse["R"] = PsseConnection.formatNumber(PsseConnection.ToDouble(hvdcLink.DCResistance) / baseVoltage).PadLeft(10) + ",";
+                            break;
+                        case "X":
+                        case "B":
+                        case "LEN":
+                            psse[identifier] = PsseConnection.formatNumber(0.0).PadLeft(10) + ",";
+                            break;
+                        case "RATEA":
+                        case "RATEB":
+                        case "RATEC":
+                            psse[identifier] = PsseConnection.formatNumber(0.0).PadLeft(8) + ",";
+                            break;
+                        case "GI":
+                        case "BI":
+                        case "GJ":
+                        case "BJ":
+                            psse[identifier] = "0.00".PadLeft(6) + ",";
+                            break;
+                        case "ST":
+                            psse["ST"] = hvdcLink.InService.ToLower().Equals(true.ToString().ToLower()) ? "1," : "0,";
+                            break;
+                        case "MET":
+                            psse["MET"] = "1".PadLeft(2) + ",";
+                            break;
+                        case "O1":
+                            psse["O1"] = "1".PadLeft(4) + ",";
+                            break;
+                        case "F1":
+                            psse["F1"] = "1.0".PadLeft(6);
+                            break;
+                        default:
+                            psse[identifier] = "";
+                            break;
+                    }
+                }
                 PsseConnection.Log.Add(
                         String.Format("Exported Element to BRANCH DATA - ETAP HVDC Link: '{0}' with CKT: {1} and Bus numbers: {2}, {3}", hvdcLink.ID, cableDictionary[fromBus + toBus], fromBus, toBus));
 

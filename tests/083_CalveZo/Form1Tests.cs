@@ -58,6 +58,19 @@ namespace CalveZo.Tests
         }
 
         [Fact]
+        public void Raw32_HvdcLinkAfterTheCableWritesItsOwnBranchLine()
+        {
+            Assert.Equal(0, Export(32, "</LAYOUT>" + Environment.NewLine + "  <CONNECTIONS>",
+                "<HVDC_LINK ID=\"DC1\" IID=\"22\" InService=\"true\" DCResistance=\"5\" Pdc=\"100000\" Vdc=\"500\" NumOfBridges=\"2\" FromBus=\"Bus2\" ToBus=\"Bus3\" /></LAYOUT><CONNECTIONS>" +
+                "<CONNECT FromElement=\"HVDC\" FromIID=\"22\" FromPin=\"0\" ToElement=\"BUS\" ToIID=\"2\" ToPin=\"0\" />" +
+                "<CONNECT FromElement=\"HVDC\" FromIID=\"22\" FromPin=\"1\" ToElement=\"BUS\" ToIID=\"3\" ToPin=\"0\" />"));
+            string[] raw = File.ReadAllLines(Path.Combine(dir, "case.raw"));
+            // 5 ohm on the 13.8 kV, 100 MVA base of bus 2; the cable's line is written once.
+            Assert.Contains(raw, l => l.StartsWith("     2,      3,'1 ',    2.6255,    0.0000,    0.0000,"));
+            Assert.Single(raw, l => l.StartsWith("     1,      2,'1 ',"));
+        }
+
+        [Fact]
         public void Raw30_HasNoFixedShuntSectionAndUnsupportedVersionWritesNothing()
         {
             Assert.Equal(0, Export(30));
