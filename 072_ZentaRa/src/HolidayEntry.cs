@@ -78,11 +78,11 @@ namespace ZentaRa {
         }
 
         private DateTime NthDayOfMonthHoliday() {
-            // Bits 1-3 hold weekday + 1, giving 0 = Sunday as in DayOfWeek; bits 4-5 hold
+            // Bits 1-3 hold weekday + 1, giving 0 = Sunday as in DayOfWeek; bits 4-6 hold
             // occurrence - 1. E.g. type 0x16: weekday (3 - 1) = 2 (Tuesday), occurrence (1 + 1) =
             // 2.
             int dayOfWeek = (int)((m_HolidayType & 0x0000000E) >> 1) - 1;
-            int nOccurance = (int)((m_HolidayType & 0x00000030) >> 4) + 1;
+            int nOccurance = (int)((m_HolidayType & 0x00000070) >> 4) + 1;
             DateTime dateNow = DateTime.Today;
             DateTime dtFirstDayThisMonth = new DateTime(dateNow.Year, m_Month, 1);
             int weekOfFirstDay = (int)dtFirstDayThisMonth.DayOfWeek;

@@ -69,6 +69,18 @@ namespace ZentaRa.Tests
         }
 
         [Fact]
+        public void FifthWeekdayHolidayFallsOnTheLastSuchWeekday()
+        {
+            // Type 68: Monday + 1 in bits 1-3, occurrence 5 - 1 in bits 4-6, in May of this year.
+            ManagedCalendar cal = new ManagedCalendar(new Calendar("C", null, "<Calendar HolidayCount=\"1\" HEType0=\"68\" HEMonth0=\"5\" HEDescription0=\"Last Monday\" />"));
+            DateTime last = new DateTime(DateTime.Today.Year, 5, 31);
+            while (last.DayOfWeek != DayOfWeek.Monday)
+                last = last.AddDays(-1);
+            Assert.True(cal.IsHolidayNow(last));
+            Assert.False(cal.IsHolidayNow(last.AddDays(-7)));
+        }
+
+        [Fact]
         public void EmptyOrBrokenContentLeavesTheDefaults()
         {
             Assert.Equal(0, new ManagedCalendar(new Calendar("DefCal1", null, "OVERWRITE")).TheSeasonNow(new DateTime(2026, 7, 1)));
