@@ -92,11 +92,10 @@ namespace MelraTo
             object oValue;
             foreach (DataGridViewCell cell in this.Rows[index].Cells)
             {
-                // Reads value[col] before the length check, so value must hold at least as many
-                // entries as the row has cells.
-                oValue = value[col];
+                // Cells past the end of value are left as they are.
                 if (col < value.Length)
                 {
+                    oValue = value[col];
                     // The data columns Tag through Label are contiguous; they receive ToString of
                     // the value, so null entries there are not allowed.
                     if (col >= m_tag.Index && col <= m_label.Index)

@@ -257,6 +257,16 @@ public class MelraToTests
     }
 
     [Fact]
+    public void RelaySources_AddManyWithTheDataColumnsOnlyLeavesTheFlags()
+    {
+        RelaySourceDefinition grid = new RelaySourceDefinition();
+        object[] row = new object[6];
+        grid.AddMany(new object[,] { { "CT1", "Voltage", "Bus 1" } });
+        grid.GetRowValue(0, ref row);
+        Assert.Equal(new object[] { "CT1", "Voltage", "Bus 1", false, false, false }, row);
+    }
+
+    [Fact]
     public void FilterCombo_ItemsAreOnlyThoseAdded()
     {
         string output = Run("CFilterComboBox", Csv(Rows)).Replace("\r", "");
