@@ -953,9 +953,59 @@ namespace ZentaRa {
                 {
                     return Comp;
                 }
+                Comp = this.LCostIncr29.CompareTo(Other.LCostIncr29);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost0.CompareTo(Other.FuelCost0);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost1.CompareTo(Other.FuelCost1);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost2.CompareTo(Other.FuelCost2);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost3.CompareTo(Other.FuelCost3);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost4.CompareTo(Other.FuelCost4);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost5.CompareTo(Other.FuelCost5);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost6.CompareTo(Other.FuelCost6);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost7.CompareTo(Other.FuelCost7);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
+                Comp = this.FuelCost8.CompareTo(Other.FuelCost8);
+                if (Comp != 0)
+                {
+                    return Comp;
+                }
                 // The last comparison is returned directly, so 0 here means every compared field
                 // was equal.
-                Comp = this.LCostIncr29.CompareTo(Other.LCostIncr29);
+                Comp = this.FuelCost9.CompareTo(Other.FuelCost9);
                 return Comp;
             }
         }

@@ -225,6 +225,19 @@ namespace ZentaRa.Tests
         }
     }
 
+    public class GeneratorProperyDataTests
+    {
+        [Fact]
+        public void SettingsDifferingOnlyInAFuelCostAreNotEqual()
+        {
+            GeneratorProperyData a, b;
+            GeneratorProperyData.GetContent("MinMW=\"10\" FuelCost3=\"2.5\"", out a);
+            GeneratorProperyData.GetContent("MinMW=\"10\" FuelCost3=\"4\"", out b);
+            Assert.True(a.CompareTo(b) < 0);
+            Assert.True(b.CompareTo(a) > 0);
+        }
+    }
+
     public class DataTablePackTests
     {
         [Fact]
