@@ -365,9 +365,9 @@ namespace RaldeLia
 
             this.SetDays();
 
-            // Direction is always written as 1 here, which overwrites any other direction. This
-            // call needs a current timetable; Item being null throws.
-            CurrentRouteTimetable.Instance.Item.Update(m_days, 1);
+            // The timetable keeps its own direction. This call needs a current timetable; Item
+            // being null throws.
+            CurrentRouteTimetable.Instance.Item.Update(m_days, CurrentRouteTimetable.Instance.Item.Direction);
 
         }
         #endregion

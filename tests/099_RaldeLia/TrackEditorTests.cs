@@ -167,6 +167,24 @@ namespace RaldeLia.Tests
         }
 
         [Fact]
+        public void ScheduleDays_TickingADayKeepsTheTimetableDirection()
+        {
+            TrackStore.Register();
+            Timetable outbound = new Timetable(5, Timetable.WeekDays.Monday, 0, "Outbound", 0);
+            Assert.True(Timetable.Insert(outbound));
+            object current = Singleton("CurrentRouteTimetable");
+            System.Reflection.PropertyInfo item = current.GetType().GetProperty("Item");
+            object previous = item.GetValue(current);
+            item.SetValue(current, outbound);
+            try { new TimetableScheduleDaysViewModelRoot().TimetableScheduleDays[1].IsChecked = true; }
+            finally { item.SetValue(current, previous); }
+
+            Timetable stored = DatabaseTrainAssign.SelectTrainSchedules(5).Single();
+            Assert.Equal(Timetable.WeekDays.Monday | Timetable.WeekDays.Tuesday, stored.Days);
+            Assert.Equal(0, stored.Direction);
+        }
+
+        [Fact]
         public void StationMapping_EachImportedStationIsSetInEveryTrip()
         {
             TrackStore.Register();
