@@ -185,8 +185,8 @@ namespace RaldeLia
         /// <summary>
         /// Train ids are in row 1 from column 3 and station names in column 1. Each station takes
         /// two rows, arrival then departure, starting at row 3. A "to" in column 1 ends the scan of
-        /// the column. Returns false only when the workbook cannot be opened; exceptions inside the
-        /// read loop are swallowed and the result is still true.
+        /// the column. Returns false when the workbook cannot be opened or an exception stops the
+        /// read loop; errorMsg then holds its message.
         /// </summary>
         public bool ImportFromXlsToDb(string fileToImport, ulong routID, out string errorMsg, FrameworkElement owner)
         {
@@ -202,6 +202,7 @@ namespace RaldeLia
             m_trainStopsInTimetable = 0;
             m_stations.Clear();
             StringBuilder error = new StringBuilder();
+            string failure = null;
 
             try
             {
@@ -346,8 +347,9 @@ namespace RaldeLia
 
 
                 }
-                catch (Exception)
+                catch (Exception errorData)
                 {
+                    failure = errorData.Message;
                 }
 
             }
@@ -357,10 +359,10 @@ namespace RaldeLia
             if(error.Length > 0)
                 MessageBox.Show("Data missing in excel file in the following positions :" + error.ToString() + " which may cause data lost.", "Data Error", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
 
-            errorMsg = "";
+            errorMsg = failure ?? "";
 
             IsInImportProcess = false;
-            return true;
+            return failure == null;
         }
         private bool IsArrDepOnSameDay(TimeSpan dtArrival, TimeSpan dtDeparture, out int days)
         {
