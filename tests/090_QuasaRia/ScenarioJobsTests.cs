@@ -220,6 +220,21 @@ namespace QuasaRia.Tests
             Assert.DoesNotContain("<Revision>Base</Revision>", text);
         }
 
+        private class ConvertRecorder : MainApp.ScenarioHostServices, FenbeRex.IEtapHostServices
+        {
+            public string Target;
+            public ConvertRecorder(string projectFile) : base(projectFile) { }
+            bool FenbeRex.IEtapHostServices.ConvertAccessToSQLCEFormat(string srcFileName, string destFileName, bool bForProcessWait) { Target = destFileName; return false; }
+        }
+
+        [Fact]
+        public void ConvertMdbToSdf_UpperCaseExtension_WritesTheSdfBesideIt()
+        {
+            ConvertRecorder services = new ConvertRecorder(Path.Combine(dir, "Demo.lordelin"));
+            new FenbeRex.ScenarioHost(services).ConvertMdbToSdf(Path.Combine(dir, "Bench.MDB"));
+            Assert.Equal(Path.Combine(dir, "Bench.sdf"), services.Target);
+        }
+
         [Fact]
         public void IniEditor_InsertsHostEntries_IntoTheScenario()
         {

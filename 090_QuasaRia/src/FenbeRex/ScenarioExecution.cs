@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Management;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 using FenbeRex;
 
 
@@ -712,7 +713,7 @@ namespace FenbeRex
                     if (dlg.FileName.ToUpper().EndsWith(".MDB"))   //R151009
                     {
                         if (ConvertMdbToSdf(dlg.FileName))
-                            dlg.FileName = dlg.FileName.Replace(".mdb", ".sdf");
+                            dlg.FileName = Regex.Replace(dlg.FileName, @"\.mdb", ".sdf", RegexOptions.IgnoreCase);
                     }
                 }
 
@@ -768,7 +769,7 @@ namespace FenbeRex
         {
             // Ask for a .sdf file
             String strFile = filepath;
-            strFile = strFile.Replace(".mdb", ".sdf");
+            strFile = Regex.Replace(strFile, @"\.mdb", ".sdf", RegexOptions.IgnoreCase);
 
             return owner.ConvertAccessToSQLCEFormat(filepath, strFile, false);
         }
