@@ -92,6 +92,23 @@ namespace ZENREREL.Tests
             finally { File.Delete(table); Assert.True(new CIMXmlPropReader(Table).IsRead); }
         }
 
+        // A ground disconnector row of the mapping table serves both ways: the ground switch's ID reaches CIM and comes back.
+        [Fact]
+        public void GroundSwitchGoesToCimAndBackThroughTheMappingTable()
+        {
+            string table = Temp("<?xml version=\"1.0\"?><CIMMapping><ElementMapping GroundDisconnector=\"GroundSwitch\" /><GroundDisconnector MRID=\"ID\" /></CIMMapping>");
+            string pde = Temp("<PDE ProjectName=\"P1\"><LAYOUT><GroundSwitch ID=\"GS1\" /></LAYOUT><CONNECTIONS /></PDE>"), cim = Temp(null), back = Temp(null);
+            try
+            {
+                Assert.True(new CIMXmlPropReader(table).IsRead);
+                Assert.True(new ConvertNorritixToCIM(pde, cim).NorritixToCIMMapping());
+                ConvertCIMToNorritix toPde = new ConvertCIMToNorritix(cim, back);
+                Assert.True(toPde.CIMToNorritixMapping());
+                Assert.Equal("GS1", toPde.LoadNorritixXml(back).LayOut.GroundSwitchList.Single().ID);
+            }
+            finally { File.Delete(table); File.Delete(pde); File.Delete(cim); File.Delete(back); Assert.True(new CIMXmlPropReader(Table).IsRead); }
+        }
+
         // A capacitor's kvar per bank is written to CIM in MVAr.
         [Fact]
         public void CapacitorKvarPerBankGoesToCimAsMvar()

@@ -246,7 +246,7 @@ namespace ZENREREL.CIMFactory
                 case NorritixDevEnum.GroundSwitch:
                     {
                         LordelinGroundDisconnector otiObj = new LordelinGroundDisconnector();
-                        CIMToNorritixPropChange(Helper.GroundDisconnectorPropHash, otiObj, norritixDevice);
+                        CIMToNorritixPropChange(Helper.GroundSwitchPropHash, otiObj, norritixDevice);
 
                         return otiObj;
                     }

@@ -166,7 +166,7 @@ namespace ZENREREL.Converts
 
                             case CIMDevEnum.GroundDisconnector:
                                 Helper.GroundDisconnectorPropHash = ReadAttributes();
-                                Helper.GroundDisconnectorPropHash = ReverseHash(Helper.GroundDisconnectorPropHash);
+                                Helper.GroundSwitchPropHash = ReverseHash(Helper.GroundDisconnectorPropHash);
                                 break;
 
                             case CIMDevEnum.InductionMotorLoad:
