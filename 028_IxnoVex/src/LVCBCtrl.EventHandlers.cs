@@ -468,9 +468,9 @@ namespace IxnoVex
                     {
                         if (txtMagMcpPickup < minVal || txtMagMcpPickup > maxVal)
                         {
-                            // An out-of-range pickup is replaced by the maximum, not the nearer
-                            // bound: with a range of "5-10", an entry of 3 becomes 10.
-                            txtMcpMagneticTrip.Text = maxVal.ToString();
+                            // An out-of-range pickup is replaced by the nearer bound: with a
+                            // range of "5-10", an entry of 3 becomes 5 and an entry of 12 becomes 10.
+                            txtMcpMagneticTrip.Text = (txtMagMcpPickup < minVal ? minVal : maxVal).ToString();
                         }
 
                     }

@@ -375,6 +375,25 @@ namespace IxnoVex.Tests
             }
         }
 
+        /// <summary>An MCP magnetic pickup typed outside its continuous range is put back to the nearer end of the range.</summary>
+        [Fact]
+        public void LvcbMcpPickup_OutsideTheRange_TakesTheNearerBound()
+        {
+            using (var ctrl = new LVCBCtrl())
+            {
+                Func<string, System.Windows.Forms.TextBox> box = n => (System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                Action validate = () => typeof(LVCBCtrl).GetMethod("txtMcpMagneticTrip_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(ctrl, new object[] { box("txtMcpMagneticTrip"), new System.ComponentModel.CancelEventArgs() });
+                box("txtMcpMagneticTripRange").Text = "5-10";
+                box("txtMcpMagneticTrip").Text = "3";
+                validate();
+                Assert.Equal("5", box("txtMcpMagneticTrip").Text);
+                box("txtMcpMagneticTrip").Text = "12";
+                validate();
+                Assert.Equal("10", box("txtMcpMagneticTrip").Text);
+            }
+        }
+
         /// <summary>
         /// A bus record that ends before its parent address, a fuse with an empty graphics value and a lumped load whose
         /// graphics hold only X: the import still writes each of them, the load with its bus kV.
