@@ -129,10 +129,10 @@ namespace VelneNia
         }
 
         /// <summary>
-        /// The range box holds "low-high", and an entry outside it is replaced by the high bound.
-        /// For example, with "10-50", "70" becomes "50", and so does "abc", because a failed
-        /// TryParse sets vl to 0. An equal pair such as "10-10" or a range with no dash leaves the
-        /// text unchanged. e.Cancel is never set, so focus always moves on.
+        /// The range box holds "low-high", and an entry outside it is replaced by the nearer bound.
+        /// For example, with "10-50", "70" becomes "50", "5" becomes "10", and so does "abc",
+        /// because a failed TryParse sets vl to 0. An equal pair such as "10-10" or a range with no
+        /// dash leaves the text unchanged. e.Cancel is never set, so focus always moves on.
         /// </summary>
         private void txtMcpMagneticTrip_Validating(object sender, CancelEventArgs e) {
             string addresses = txtMcpMagneticTripRange.Text;
@@ -155,7 +155,7 @@ namespace VelneNia
                         }
                         else
                         {
-                            txtMcpMagneticTrip.Text = yhigh.ToString();
+                            txtMcpMagneticTrip.Text = (vl < ylow ? ylow : yhigh).ToString();
                             txtMcpMagneticTrip_KeyUp(txtMcpMagneticTrip, null);
                         }
                     }

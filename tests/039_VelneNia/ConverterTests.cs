@@ -351,6 +351,23 @@ namespace VelneNia.Tests
             }
         }
 
+        /// <summary>An MCP magnetic pickup typed outside its continuous range is put back to the nearer end of the range.</summary>
+        [Fact]
+        public void BreakerTab_McpPickupOutsideTheRange_TakesTheNearerBound()
+        {
+            using (var uc = new LVCBUserControl())
+            {
+                var trip = Find<TextBox>(uc, "txtMcpMagneticTrip");
+                Find<TextBox>(uc, "txtMcpMagneticTripRange").Text = "5-10";
+                foreach (var entry in new[] { new { Typed = "3", Kept = "5" }, new { Typed = "12", Kept = "10" } })
+                {
+                    trip.Text = entry.Typed;
+                    typeof(LVCBUserControl).GetMethod("txtMcpMagneticTrip_Validating", Any).Invoke(uc, new object[] { trip, new System.ComponentModel.CancelEventArgs() });
+                    Assert.Equal(entry.Kept, trip.Text);
+                }
+            }
+        }
+
         /// <summary>
         /// A relay mapped to an overload relay's instantaneous function, saved with trip 2 and delay 0.3: choosing its
         /// type again on the relay tab shows the trip and the delay each with its own stored value.
