@@ -471,6 +471,8 @@ namespace IxnoVex
                             // An out-of-range pickup is replaced by the nearer bound: with a
                             // range of "5-10", an entry of 3 becomes 5 and an entry of 12 becomes 10.
                             txtMcpMagneticTrip.Text = (txtMagMcpPickup < minVal ? minVal : maxVal).ToString();
+                            // Text set from code raises no KeyUp, so the corrected pickup is stored here.
+                            txtMcpMagneticTrip_KeyUp(txtMcpMagneticTrip, null);
                         }
 
                     }

@@ -394,6 +394,23 @@ namespace IxnoVex.Tests
             }
         }
 
+        /// <summary>The pickup that the range check puts in the MCP box is the one the breaker's record keeps.</summary>
+        [Fact]
+        public void LvcbMcpPickup_CorrectedByTheRange_IsStoredInTheBreaker()
+        {
+            using (var ctrl = new LVCBCtrl())
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var lvcb = new EZLvcb();
+                typeof(LVCBCtrl).GetField("m_ezLVCB", flags).SetValue(ctrl, lvcb);
+                ((System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField("txtMcpMagneticTripRange", flags).GetValue(ctrl)).Text = "5-10";
+                var trip = (System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField("txtMcpMagneticTrip", flags).GetValue(ctrl);
+                trip.Text = "12";
+                typeof(LVCBCtrl).GetMethod("txtMcpMagneticTrip_Validating", flags).Invoke(ctrl, new object[] { trip, new System.ComponentModel.CancelEventArgs() });
+                Assert.Equal("10", lvcb.etLvcb.McpPickup);
+            }
+        }
+
         /// <summary>
         /// A bus record that ends before its parent address, a fuse with an empty graphics value and a lumped load whose
         /// graphics hold only X: the import still writes each of them, the load with its bus kV.
