@@ -334,8 +334,8 @@ namespace LIBSDLL
 			// The utility object sits at a fixed offset inside the host dialog.
 			intPtr_bitmap  = new global::System.IntPtr(Module1.csbi((CLibUtility*)((byte*)m_pHost + HostUtilityOffset), true));
 			intPtr_bitmap2 = new global::System.IntPtr(Module1.csbi((CLibUtility*)((byte*)m_pHost + HostUtilityOffset), false));
-			System.Drawing.Image.FromHbitmap(intPtr_bitmap);
-			System.Drawing.Image.FromHbitmap(intPtr_bitmap2);
+			System.Drawing.Image.FromHbitmap(intPtr_bitmap).Dispose();
+			System.Drawing.Image.FromHbitmap(intPtr_bitmap2).Dispose();
 			// Passes the integer stored at byte 16 of the size type to the host.
 			Module1.csce(m_pHost, *(int*)((byte*)m_pSizeType + SizeTypeIdOffset));
 		}

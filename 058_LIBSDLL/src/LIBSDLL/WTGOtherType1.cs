@@ -565,8 +565,8 @@ namespace LIBSDLL
 			Module1.ertm((LibAccWTGen*)this.m_pLibAcc, 0, this.m_pModelType);
 			IntPtr hbitmap = new IntPtr(Module1.csbi((CLibUtility*)((long)this.m_pHost + 584L), true));
 			IntPtr hbitmap2 = new IntPtr(Module1.csbi((CLibUtility*)((long)this.m_pHost + 584L), false));
-			Image.FromHbitmap(hbitmap);
-			Image.FromHbitmap(hbitmap2);
+			Image.FromHbitmap(hbitmap).Dispose();
+			Image.FromHbitmap(hbitmap2).Dispose();
 			Module1.csce(this.m_pHost, *(int*)((long)this.m_pSizeType + 16L));
 		}
 

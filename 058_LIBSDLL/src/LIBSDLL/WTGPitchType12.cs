@@ -372,10 +372,10 @@ namespace LIBSDLL
             CLibUtility* utility = (CLibUtility*)((byte*)(m_pHost) + 584);
             IntPtr enabledImage = new IntPtr(Module1.csbi(utility, true));
             IntPtr disabledImage = new IntPtr(Module1.csbi(utility, false));
-            // The bitmaps are converted, but the resulting images are not kept or assigned to any
-            // control.
-            Image.FromHbitmap(enabledImage);
-            Image.FromHbitmap(disabledImage);
+            // The bitmaps are converted and the resulting images released at once; they are not
+            // kept or assigned to any control.
+            Image.FromHbitmap(enabledImage).Dispose();
+            Image.FromHbitmap(disabledImage).Dispose();
             CLibDialog* host = m_pHost;
             // Reads an int 16 bytes into the size record. HookSize must have been called before
             // the form loads, or this reads through a null pointer.
