@@ -132,6 +132,13 @@ namespace PlotManager.Tests
         }
 
         [Fact]
+        public void ReliabilityDeviceTypes_EachLabelHasItsOwnCategory()
+        {
+            OutputReport report = new OutputReport(Path.Combine(dir, "case.rap"));
+            Assert.Equal(Enumerable.Range(0, 13), Constant.RADeviceTypeString.Select(t => new DeviceType { ParentOutputReport = report, Type = t }.TypeEnum));
+        }
+
+        [Fact]
         public void TimeDomainResult_FillsOneSeriesPerQuantityOfEachDevice()
         {
             Dictionary<string, Device> devices = LoadTimeDomainDevices();

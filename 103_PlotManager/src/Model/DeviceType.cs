@@ -181,7 +181,7 @@ namespace PlotManager.Model
                         }
                         else if (Type.Equals(Constant.RADeviceTypeString[8], StringComparison.InvariantCultureIgnoreCase))
                         {
-                            return (int)RA_DEVICE_TYPE.MEDIUM_VOLTAGE_DISTRIBUTION_SERVICE_MV_LOAD;
+                            return (int)RA_DEVICE_TYPE.LumpedLoads;
                         }
                         else if (Type.Equals(Constant.RADeviceTypeString[9], StringComparison.InvariantCultureIgnoreCase))
                         {
