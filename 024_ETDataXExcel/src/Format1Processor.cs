@@ -231,13 +231,12 @@ namespace ETDataXExcel
 					{
 						m_ItemNum			= arrRowData[(int)Format1Col.ItemNo] = arrItemNums[i];
 						
-						// New item numbers are matched to item numbers by position, so the
-						// NewItemNo cell must list at least as many entries as the ItemNo cell, or
-						// the index goes out of range.
+						// New item numbers are matched to item numbers by position; an item past
+						// the entries of the NewItemNo cell gets no new item number.
 						if(arrNewItemNums != null && arrNewItemNums.Length > 0)
 						{
 							// 29 is Format1Col.NewItemNo.
-							arrRowData[29]	= arrNewItemNums[i];
+							arrRowData[29]	= i < arrNewItemNums.Length ? arrNewItemNums[i] : "";
 						}
 						
 						// The parsed numbers are written back so that every split item stores the
