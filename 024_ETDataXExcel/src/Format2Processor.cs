@@ -802,8 +802,8 @@ namespace ETDataXExcel
                             continue;
                         }
 
-                        // The second ID column is expanded to the same count, so dupItemNum[n]
-                        // lines up with ItemNum[n].
+                        // The second ID column is split the same way, so dupItemNum[n]
+                        // lines up with ItemNum[n]; an item past its entries gets a blank one.
                         if(ItemNum.Length > 1 && aFieldNums[1] != -1)
                             dupItemNum = this.ItemNums(FldDat[aFieldNums[1]], nQty);
 
@@ -835,7 +835,7 @@ namespace ETDataXExcel
 
                             if(dupItemNum != null)
                             {
-                                FldDat[aFieldNums[1]] = dupItemNum[n];
+                                FldDat[aFieldNums[1]] = n < dupItemNum.Length ? dupItemNum[n] : "";
                             }
                         
                             //Add the equipment data to the datatable, the dataset 
