@@ -49,8 +49,7 @@ namespace TalviRix
 				return string.Empty;
 			bool found = true;
 			double value;
-			// If v does not parse, found stays true and the second switch runs with value at 0,
-			// so a target it matches gets "0".
+			// If v does not parse, found is cleared and CommonConversion gets v as given.
 			if (double.TryParse(v, out value))
 			{
 				// Every source unit is first brought to watts or volt-amperes. For example, 2.5 MW
@@ -107,6 +106,8 @@ namespace TalviRix
 						break;
 				}
 			}
+			else
+				found = false;
 			if (found)
 			{
 				// Converting to W or VA writes the value already brought to the base unit, with no

@@ -60,6 +60,13 @@ namespace TalviRix.Tests
         }
 
         [Fact]
+        public void PowerUnitKeepsAValueThatIsNoNumber()
+        {
+            var kw = (NorritixPowerUnit)typeof(InductionMotor).GetProperty("HP").GetCustomAttributes(typeof(NorritixUnits), false).Single();
+            Assert.Equal("TBD", kw.ConvertToNorritixUnits("TBD HP"));
+        }
+
+        [Fact]
         public void MapDataMatchesAliasBeforePropertyName()
         {
             PDE pde = new PDE();
