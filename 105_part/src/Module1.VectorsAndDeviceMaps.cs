@@ -221,11 +221,11 @@ internal unsafe partial class Module1 {
     }
     internal static int SupportsAutosaveAtRestart(CWinApp* app)
     {
-        return *(int*)((nint)app + 172) & 8;
+        return *(int*)((nint)app + 172) & 4;
     }
     internal static int SupportsAutosaveAtInterval(CWinApp* app)
     {
-        return *(int*)((nint)app + 172) & 4;
+        return *(int*)((nint)app + 172) & 8;
     }
     internal static int SupportsApplicationRecovery(CWinApp* app)
     {
