@@ -109,10 +109,9 @@ namespace TCCConvert
 					return "OUT";
 			}
 
-			// IN is accepted when the library can be switched in. I2tFixedOut is accepted here
-			// too, so the order of these checks decides the result.
+			// IN is accepted when the library I²t is fixed in or can be switched in.
 			if ( PowerPlotI2t == "IN" &&
-			  (i2tVal == DraleLix.I2tTypes.I2T_OUT || i2tVal == DraleLix.I2tTypes.I2T_INOUT) )
+			  (i2tVal == DraleLix.I2tTypes.I2T_IN || i2tVal == DraleLix.I2tTypes.I2T_INOUT) )
 				return "IN";
 
 			if ( ( PowerPlotI2t == "OUT" || PowerPlotI2t == "NONE") &&

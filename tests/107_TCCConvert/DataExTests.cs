@@ -169,6 +169,15 @@ public class DataExTests
     }
 
     [Fact]
+    public void I2tIn_IsKeptForAFixedInLibraryAndNotForAFixedOutOne()
+    {
+        string dir;
+        DataEx dx = Prepared(out dir, "LVSolid");
+        Assert.Equal("IN", Call(dx, "GetI2t", I2tTypes.I2T_IN, "In", true, true));
+        Assert.Equal("", Call(dx, "GetI2t", I2tTypes.I2T_OUT, "In", true, false));
+    }
+
+    [Fact]
     public void WyeDeltaTransformer_GetsADeltaSecondaryAndItsFaultCurrentInKiloamperes()
     {
         string dir;
