@@ -89,6 +89,23 @@ public class ClusterTests : IDisposable
     }
 
     [Fact]
+    public void Main_SwitchYardClusterWalksOnToTheNextJunction()
+    {
+        MongoDatabase db = new MongoClient().GetServer().GetDatabase("sy2");
+        Element(db, "J", "DISTJUNCTION", "<J/>", "L1", "L2", "L3");
+        Element(db, "L1", "DISTLINE", "<L Length=\"5\"/>", "J", "S1", "J2");
+        Element(db, "S1", "ST Switch", "<S/>", "L1");
+        Element(db, "J2", "DISTJUNCTION", "<J/>", "L1", "L4", "L5");
+        Element(db, "L4", "DISTLINE", "<L Length=\"5\"/>", "J2", "S4");
+        Element(db, "S4", "ST Switch", "<S/>", "L4");
+
+        string output = RunMain("sy2");
+
+        Assert.Contains("cluster from switch yard: L1 J L4 J2", output);
+        Assert.Contains("1 clusters in sy2", output);
+    }
+
+    [Fact]
     public void WalkerLookup_UnknownElementHasNoTypeAndNoConnections()
     {
         var mongo = new TDUpdateMongoDB("/tmp", "none");

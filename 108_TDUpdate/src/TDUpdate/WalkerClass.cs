@@ -246,9 +246,9 @@ namespace TDUpdate
                                 // Add throws if the same connection appears twice, but cons2 is a
                                 // HashSet, so each key occurs once.
                                 dictConSwitchType.Add(_otiguid, elemType);
-                                // Every neighbour is marked processed before the branches below
-                                // run, so the recursive call further down is skipped.
-                                hsProcessed.Add(_otiguid);
+                                // Every neighbour but a junction is marked processed before the
+                                // branches below run; a junction is walked by the recursive call.
+                                if (elemType != "DISTJUNCTION") hsProcessed.Add(_otiguid);
                             }
                             // Edges that touch no "ST Switch" add nothing to the cluster.
                             if (STCount > 0)
