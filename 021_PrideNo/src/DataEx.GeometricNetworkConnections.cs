@@ -784,14 +784,14 @@ namespace PrideNo
         }
 
         /// <summary>
-        /// Starts a new m_htMergedBusBars each time it runs. Each busbar class therefore replaces
-        /// the groups of the one before it, and only the last class handled keeps its groups.
+        /// Creates m_htMergedBusBars only when there is none, so each busbar class adds its groups
+        /// to those of the classes handled before it.
         /// </summary>
         private void SetConsForComplexEdgeBusBar(IFeatureClass fclass, INetwork n)
         {
             int FClassID = fclass.FeatureClassID;
 
-            m_htMergedBusBars = new Hashtable();
+            if (m_htMergedBusBars == null) m_htMergedBusBars = new Hashtable();
 
             #region "Populate Arrays for Get Que"
             //-> First Get All Features of the Class and Populate Class Array

@@ -167,6 +167,44 @@ public class ExchangeTests : IDisposable
     }
 
     [Fact]
+    public void Connectivity_BusBarsJoinedAtAJunctionAreMergedInEveryBusBarLayer()
+    {
+        string map = Path.Combine(m_dir, "busbars.mxd.xml");
+        File.WriteAllText(map,
+@"<MapDocument><Map Name='Layers' Units='3'><Dataset Name='Electric' Network='ElectricNet'>
+  <FeatureClass Name='ElectricJunction' Alias='ELECTRIC JUNCTION' ID='1' ShapeType='Point' FeatureType='SimpleJunction'>
+    <Feature OID='1' Shape='0 0'/><Feature OID='2' Shape='10 0'/><Feature OID='3' Shape='20 0'/><Feature OID='4' Shape='100 0'/><Feature OID='5' Shape='110 0'/><Feature OID='6' Shape='120 0'/>
+  </FeatureClass>
+  <FeatureClass Name='BusBarA' Alias='BUSBAR A' ID='10' ShapeType='Polyline' FeatureType='ComplexEdge'><Feature OID='7' Shape='0 0;10 0'/><Feature OID='9' Shape='10 0;20 0'/></FeatureClass>
+  <FeatureClass Name='BusBarB' Alias='BUSBAR B' ID='11' ShapeType='Polyline' FeatureType='ComplexEdge'><Feature OID='8' Shape='100 0;110 0'/><Feature OID='12' Shape='110 0;120 0'/></FeatureClass>
+</Dataset></Map></MapDocument>".Replace('\'', '"'));
+        DataEx ex = StartAsMain(map);
+        var mc = (ESRI.ArcGIS.Controls.AxMapControl)Field(ex, "m_MC");
+        mc.LoadMxFile(map);
+        SetField(ex, "m_FLayers", mc.Map.Layers[new ESRI.ArcGIS.esriSystem.UIDClass { Value = "{E156D7E5-22AF-11D3-9F99-00C04F6BC78E}" }, true]);
+        SetField(ex, "m_htMappedFeatures", new System.Collections.Hashtable { { "ELECTRIC JUNCTION", "DISTJUNCTION" }, { "BUSBAR A", "BUSBAR" }, { "BUSBAR B", "BUSBAR" } });
+        var layers = new System.Collections.Specialized.StringCollection[18];
+        for (int i = 0; i < 18; i++) layers[i] = new System.Collections.Specialized.StringCollection();
+        layers[0].Add("ELECTRIC JUNCTION");
+        layers[1].AddRange(new[] { "BUSBAR A", "BUSBAR B" });
+        SetField(ex, "m_LAYERS", layers);
+        var ids = new Dictionary<string, string>();
+        foreach (string k in new[] { "1_1", "2_1", "3_1", "4_1", "5_1", "6_1", "7_10", "9_10", "8_11", "12_11" }) ids.Add(k, k);
+        SetField(ex, "m_htUniqueOIDEquipIDList", ids);
+        SetField(ex, "m_htLineKV", new System.Collections.Hashtable());
+
+        Call(ex, "CreateConsFromGeoNet");
+
+        // The second bar of each layer meets the first at a junction and is merged into it.
+        foreach (string bar in new[] { "9_10", "12_11" })
+        {
+            SetField(ex, "m_ItemNum", bar);
+            object[] args = { null };
+            Assert.True((bool)typeof(DataEx).GetMethod("IsMergedBusBar", Any).Invoke(ex, args), bar);
+        }
+    }
+
+    [Fact]
     public void FeatureMapping_FuseFeatureBecomesDistributionFuseRow()
     {
         DataEx ex = StartAsMain(WriteMap());
