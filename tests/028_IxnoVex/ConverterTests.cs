@@ -375,12 +375,17 @@ namespace IxnoVex.Tests
             }
         }
 
-        /// <summary>An MCP magnetic pickup typed outside its continuous range is put back to the nearer end of the range.</summary>
+        /// <summary>
+        /// An MCP magnetic pickup typed outside its continuous range is put back to the nearer end of the range, and
+        /// that pickup is the one the breaker's record keeps.
+        /// </summary>
         [Fact]
-        public void LvcbMcpPickup_OutsideTheRange_TakesTheNearerBound()
+        public void LvcbMcpPickup_OutsideTheRange_TakesTheNearerBoundAndStoresIt()
         {
             using (var ctrl = new LVCBCtrl())
             {
+                var lvcb = new EZLvcb();
+                typeof(LVCBCtrl).GetField("m_ezLVCB", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ctrl, lvcb);
                 Func<string, System.Windows.Forms.TextBox> box = n => (System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
                 Action validate = () => typeof(LVCBCtrl).GetMethod("txtMcpMagneticTrip_Validating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(ctrl, new object[] { box("txtMcpMagneticTrip"), new System.ComponentModel.CancelEventArgs() });
@@ -391,22 +396,6 @@ namespace IxnoVex.Tests
                 box("txtMcpMagneticTrip").Text = "12";
                 validate();
                 Assert.Equal("10", box("txtMcpMagneticTrip").Text);
-            }
-        }
-
-        /// <summary>The pickup that the range check puts in the MCP box is the one the breaker's record keeps.</summary>
-        [Fact]
-        public void LvcbMcpPickup_CorrectedByTheRange_IsStoredInTheBreaker()
-        {
-            using (var ctrl = new LVCBCtrl())
-            {
-                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                var lvcb = new EZLvcb();
-                typeof(LVCBCtrl).GetField("m_ezLVCB", flags).SetValue(ctrl, lvcb);
-                ((System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField("txtMcpMagneticTripRange", flags).GetValue(ctrl)).Text = "5-10";
-                var trip = (System.Windows.Forms.TextBox)typeof(LVCBCtrl).GetField("txtMcpMagneticTrip", flags).GetValue(ctrl);
-                trip.Text = "12";
-                typeof(LVCBCtrl).GetMethod("txtMcpMagneticTrip_Validating", flags).Invoke(ctrl, new object[] { trip, new System.ComponentModel.CancelEventArgs() });
                 Assert.Equal("10", lvcb.etLvcb.McpPickup);
             }
         }
