@@ -55,5 +55,35 @@ namespace DALVIVAN.Tests
                 editor.Dispose();
             }
         }
+
+        [Fact]
+        public void OnlyARealSwitchOfGlobalOrLocalMarksTheBlockModified()
+        {
+            var templates = new Dictionary<string, List<CDBlkEditorEntry>> { { "A", new List<CDBlkEditorEntry>() }, { "B", new List<CDBlkEditorEntry>() } };
+            CDatablockEditor editor = new CDatablockEditor(1, new Dictionary<uint, string> { { 1, "Bus" } }, new Dictionary<uint, Dictionary<string, KeyValuePair<string, int>>>(), templates, "A");
+            try
+            {
+                editor.Show();
+                FieldInfo modified = typeof(CDatablockEditor).GetField("m_bModified", BindingFlags.NonPublic | BindingFlags.Instance);
+                RadioButton global = (RadioButton)editor.Controls.Find("m_RadGlobal", true)[0], local = (RadioButton)editor.Controls.Find("m_RadLocal", true)[0];
+                global.PerformClick();
+                Assert.False((bool)modified.GetValue(editor));
+                local.PerformClick();
+                Assert.True((bool)modified.GetValue(editor));
+
+                // switching templates saves and clears the flag; switching back to Global marks B
+                ComboBox list = (ComboBox)editor.Controls.Find("m_DBlkList", true)[0];
+                list.SelectedItem = "B";
+                typeof(CDatablockEditor).GetMethod("m_DBlkList_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { list, EventArgs.Empty });
+                local.PerformClick();
+                Assert.False((bool)modified.GetValue(editor));
+                global.PerformClick();
+                Assert.True((bool)modified.GetValue(editor));
+            }
+            finally
+            {
+                editor.Dispose();
+            }
+        }
     }
 }

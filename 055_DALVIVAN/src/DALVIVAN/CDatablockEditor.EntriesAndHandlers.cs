@@ -70,6 +70,7 @@ namespace DALVIVAN
         {
             m_ScaleFactor = new SizeF(1f, 1f);
             m_bShowAC = true;
+            m_bGlobal = true;
             m_nStudyMode = studyMode;
             m_DBlkTypeMap = dblkTypes;
             m_GridVarMap = gridVars;

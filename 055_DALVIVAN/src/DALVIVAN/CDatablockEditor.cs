@@ -2330,20 +2330,21 @@ namespace DALVIVAN
             }
         }
         /// <summary>
-        /// Marks the block as modified whenever this button is clicked while m_bGlobal is set.
-        /// m_bGlobal itself stays the same.
+        /// Marks the block as modified only when the choice really switches to Global.
         /// </summary>
         private void m_RadGlobal_Click(object sender, EventArgs e)
         {
-            if (m_bGlobal)
+            if (!m_bGlobal)
             {
+                m_bGlobal = true;
                 m_bModified = true;
             }
         }
         private void m_RadLocal_Click(object sender, EventArgs e)
         {
-            if (!m_bGlobal)
+            if (m_bGlobal)
             {
+                m_bGlobal = false;
                 m_bModified = true;
             }
         }
