@@ -174,13 +174,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Move assignment: after the call the handle is held only by e and h is left empty.
+    /// Move assignment: a handle e held before is closed; after the call the handle is held only
+    /// by e and h is left empty.
     /// </summary>
     [SpecialName]
     internal static unsafe ATL.CHandle* ggt(
       ATL.CHandle* e,
       ATL.CHandle* h)
     {
+        if (e != h && e->m_h != null)
+        {
+            CloseHandle(e->m_h);
+        }
         // The handle is read into a local before h is cleared, so moving an object onto itself
         // keeps the handle instead of losing it.
         void* hObject = h->m_h;
