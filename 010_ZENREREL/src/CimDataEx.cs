@@ -225,8 +225,7 @@ namespace ZENREREL
         private bool CreateCIMFile()
         {
             ConvertNorritixToCIM convertEtapToCIM = new ConvertNorritixToCIM(m_ETAPProjectFileName, m_OutputXMLFileName);
-            CIMXmlPropReader();
-            return convertEtapToCIM.NorritixToCIMMapping();
+            return CIMXmlPropReader() && convertEtapToCIM.NorritixToCIMMapping();
         }
 
 
@@ -292,8 +291,7 @@ namespace ZENREREL
 
             ConvertCIMToNorritix convertCIMToEtap = new ConvertCIMToNorritix(txtCIMXmlFile.Text, txtEtapPath.Text);
 
-            CIMXmlPropReader();
-            if (convertCIMToEtap.CIMToNorritixMapping())
+            if (CIMXmlPropReader() && convertCIMToEtap.CIMToNorritixMapping())
             {
                 MessageBox.Show("Successfully converted CIM XML To ETAP XML!");
                 Environment.Exit(0);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using GarneBex.Converts;
 using TalviRix;
 using Xunit;
@@ -120,6 +122,23 @@ namespace ZENREREL.Tests
                 Assert.True(new CIMXmlPropReader(Table).IsRead);
                 Assert.True(new ConvertNorritixToCIM(pde, cim).NorritixToCIMMapping());
                 Assert.Contains("<cim:ShuntCompensator.mVArPerSection>0.3</cim:ShuntCompensator.mVArPerSection>", File.ReadAllText(cim));
+            }
+            finally { File.Delete(pde); File.Delete(cim); }
+        }
+
+        // The export (-e0) fails and writes no CIM file when the mapping table beside the running program (here the test runner) cannot be read.
+        [Fact]
+        public void ExportFailsWhenTheMappingTableCannotBeRead()
+        {
+            string pde = Temp(Pde), cim = Temp(null);
+            try
+            {
+                CimDataEx form = (CimDataEx)FormatterServices.GetUninitializedObject(typeof(CimDataEx));
+                GC.SuppressFinalize(form);
+                typeof(CimDataEx).GetField("m_ETAPProjectFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, pde);
+                typeof(CimDataEx).GetField("m_OutputXMLFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, cim);
+                Assert.False((bool)typeof(CimDataEx).GetMethod("CreateCIMFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+                Assert.False(File.Exists(cim));
             }
             finally { File.Delete(pde); File.Delete(cim); }
         }
