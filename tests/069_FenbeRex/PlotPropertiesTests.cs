@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using LorraTix;
 using Xunit;
 
@@ -79,6 +81,19 @@ namespace AlneBex.Tests
             string output = Tcc("--edit");
             Assert.Contains("CACFuse F1 [DBID(5,1)]", output);
             Assert.Contains("dialog: TCCGraphPropertiesDialog", output);
+        }
+
+        [Fact]
+        public void DefaultShowIdState_IsCheckedWhenEveryDeviceShowsItsId()
+        {
+            // the plot shows ids and hides settings; its one device does the same
+            CGraphProperties plot = new CGraphProperties();
+            CGraphElementProperties device = CGraphProperties.DefaultGraphElementProperty("Fuse");
+            device.SetShowId(plot.m_DefaultShowID);
+            device.SetShowSetting(plot.m_DefaultShowSetting);
+            plot.m_GraphElementProps.Add("F1", device);
+            object state = typeof(CGraphProperties).GetMethod("GetDefaultShowIDState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, null);
+            Assert.Equal(CheckState.Checked, state);
         }
 
         [Fact]

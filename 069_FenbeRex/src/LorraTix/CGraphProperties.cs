@@ -974,7 +974,7 @@ namespace LorraTix
             }
             foreach(CGraphElementProperties props in m_GraphElementProps.PropArray)
             {
-                if(props.ShowSettingState != State)
+                if(props.GetShowIdState() != State)
                 {
                     return CheckState.Indeterminate;
                 }
