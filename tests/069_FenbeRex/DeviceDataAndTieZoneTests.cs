@@ -71,6 +71,21 @@ namespace AlneBex.Tests
         }
 
         [Fact]
+        public void TransformerWithTheMVAButtonSet_GivesItsRatingInMVA()
+        {
+            string plot = Path.Combine(m_Dir, "mvabutton.xml");
+            File.WriteAllText(plot, "<Plot Frequency=\"60\"><Elements><CTransformer2w ID=\"T1\" /></Elements>" +
+                "<Data ID=\"T1\" DBID=\"3,1\" PrimkVA=\"1000\" ZBasekVA=\"1000\" PrimkV=\"13.8\" SeckV=\"0.48\" MVAButton=\"true\" /></Plot>");
+            MainApp.PlotHost plotHost = new MainApp.PlotHost(plot);
+            CTCCGraph graph = new CTCCGraph(plotHost, plotHost);
+            plotHost.Graph = graph;
+            graph.AddXMLElements(plotHost.ElementsXml(), true);
+            plotHost.PushData(graph);
+            CTransformer transformer = (CTransformer)graph.GetGraphElements().ToArray()[0];
+            Assert.Equal("1 MVA", transformer.Rating + " " + transformer.RatingUnits);
+        }
+
+        [Fact]
         public void ElectroMechanicalTrip_OnGroundFaultIsBuiltAndCopied()
         {
             // a ground trip has the eight trip regions and no breaker override

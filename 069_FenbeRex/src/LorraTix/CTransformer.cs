@@ -1083,11 +1083,11 @@ namespace LorraTix
 		{
 			get
 			{
-				return ! m_MVAButton;
+				return m_MVAButton;
 			}
 			set
 			{
-				m_MVAButton = ! value;
+				m_MVAButton = value;
 			}
 		}
 
