@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using FenbeRex;
 using LorraTix;
 using NPOI.HSSF.UserModel;
@@ -92,6 +94,34 @@ namespace AlneBex.Tests
             // no default database beside the host, so the master database of the project folder stays missing
             Assert.Contains("relay test form: Relay Tests, master database " + Path.Combine(m_Dir, "MasterDB.mdb") + " (missing)", output);
             Assert.Contains("relay test devices: 0", output);
+        }
+
+        [Fact]
+        public void RelayTestDeletedFromTheFullList_KeepsTheOtherTestOfARelayNotShown()
+        {
+            // the relay draws tests 5 and 6 from an earlier session; this one deletes test 5 from
+            // the full list without showing the relay, so only the full list holds test 6
+            BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+            string plot = Path.Combine(m_Dir, "relay.xml");
+            File.WriteAllText(plot, "<Plot Frequency=\"60\"><Elements><CUniversalRelay ID=\"R1\" Manufacturer=\"Generic\" Model=\"OC-1\"/></Elements>" +
+                "<Data ID=\"Bus1\" DBID=\"1,1\" BasekV=\"13.8\"/><Data ID=\"R1\" DBID=\"2,1\" Bus=\"Bus1\"/><Library Manufacturer=\"Generic\" Model=\"OC-1\"/></Plot>");
+            MainApp.PlotHost host = new MainApp.PlotHost(plot);
+            CTCCGraph graph = new CTCCGraph(host, host);
+            host.Graph = graph;
+            graph.AddXMLElements(host.ElementsXml(), true);
+            RelayElement relay = (RelayElement)graph.GetGraphElements()[0];
+            TestInfo five = new TestInfo(), six = new TestInfo();
+            typeof(TestInfo).GetField("Index", inner).SetValue(five, 5);
+            typeof(TestInfo).GetField("Index", inner).SetValue(six, 6);
+            typeof(RelayElement).GetMethod("SetTestResultCurves", inner).Invoke(relay, new object[] { null, new ArrayList { five, six } });
+            using (CRelayTestForm form = new CRelayTestForm())
+            {
+                typeof(CRelayTestForm).GetField("m_AllTestResults", inner).SetValue(form, new Hashtable { { 6, six } });
+                typeof(CRelayTestForm).GetField("m_TestIDStates", inner).SetValue(form, new Hashtable[1]);
+                typeof(CRelayTestForm).GetField("m_ChangedTestIDStates", inner).SetValue(form, new Hashtable[1]);
+                typeof(CRelayTestForm).GetMethod("RemoveDeletedTests", inner).Invoke(form, new object[] { relay, 0, new ArrayList { 5 } });
+            }
+            Assert.Equal(new object[] { 6 }, ((ArrayList)typeof(RelayElement).GetMethod("GetTestResultIDs", inner).Invoke(relay, null)).ToArray());
         }
 
         [Fact]

@@ -544,8 +544,8 @@ namespace FenbeRex
 		}
 
 		/// <summary>
-		/// Draws the results of the given relay tests with this relay: one curve a test, its
-		/// points read from the test database.
+		/// Draws the results of the given relay tests (TestInfo) with this relay: one curve a
+		/// test, its points read from the test database.
 		/// </summary>
 		internal void SetTestResultCurves(MasterDatabase Database, ArrayList TestIDs)
 		{
@@ -553,9 +553,9 @@ namespace FenbeRex
 			m_TestResultIDs = new ArrayList();
 			if (null == TestIDs)
 				return;
-			foreach (object id in TestIDs)
+			foreach (TestInfo test in TestIDs)
 			{
-				int testID = System.Convert.ToInt32(id);
+				int testID = test.Index;
 				m_TestResultIDs.Add(testID);
 				if (null == Database)
 					continue;
@@ -563,6 +563,7 @@ namespace FenbeRex
 				CRelayTestResults curve = new CRelayTestResults();
 				curve.SetMaximumData((System.Drawing.PointF[])points.ToArray(typeof(System.Drawing.PointF)));
 				curve.SetOwner(this);
+				curve.SetTestParams(test);
 				m_TestResults.Add(curve);
 			}
 			Invalidate();

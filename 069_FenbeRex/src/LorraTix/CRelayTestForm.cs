@@ -842,8 +842,9 @@ namespace LorraTix
 					for (int aIndex = 0; aIndex < aCleanupTestResultIDs.Count; aIndex++)
 					{
 						// SetTestResultCurves receives TestInfo objects here, as in SaveTestEdits,
-						// so the remaining IDs are swapped for their objects.
-						aCleanupTestResultIDs[aIndex] = m_TestResults[(int)aCleanupTestResultIDs[aIndex]];
+						// so the remaining IDs are swapped for their objects. A device never shown
+						// has its tests only in the full list.
+						aCleanupTestResultIDs[aIndex] = m_TestResults[aCleanupTestResultIDs[aIndex]] ?? m_AllTestResults[aCleanupTestResultIDs[aIndex]];
 					}
 					aDevice.SetTestResultCurves(m_MasterDB, aCleanupTestResultIDs);
 				} // End if
