@@ -180,9 +180,10 @@ namespace FentaVio
 
 				WSToDel.TrimToSize();
 
-				// Remove blank worksheets
+				// Remove blank worksheets; a workbook keeps at least one sheet, so when every
+				// sheet is blank the last one stays.
 				m_XLApp.DisplayAlerts = false;
-				for (i=0; i < WSToDel.Count; i++)
+				for (i=0; i < WSToDel.Count && XLWBRep.Sheets.Count > 1; i++)
 				{
 					WSToBeDeleted = (Worksheet)XLWBRep.Sheets[WSToDel[i]];
 					WSToBeDeleted.Delete();

@@ -94,5 +94,36 @@ namespace FentaVio.Tests
             Assert.Equal(true, ws.get_Range("B3").Font.Bold);
             Assert.Equal("0.0", ws.get_Range("B4").NumberFormat);
         }
+
+        // Alerts that no sheet's filter selects leave every sheet blank; the last one stays, as a
+        // workbook cannot lose all its sheets, and Excel stays open for the next study type.
+        [Fact]
+        public void Alert_report_without_matching_alerts_keeps_the_last_sheet()
+        {
+            string meta = Path.Combine(m_Dir, "STUDY_LOADFLOW_Metadata.xml");
+            File.WriteAllText(meta, "<Metadata><Settings><RemoveBlankSheets>Yes</RemoveBlankSheets><RepExtension>LF1</RepExtension></Settings>" +
+                "<RepSection><WSName>Overloads</WSName><FieldNames>Loading</FieldNames><WhereClause>AlertType='Overload'</WhereClause></RepSection></Metadata>");
+            string output = Path.Combine(m_Dir, "Proj_STUDY_LOADFLOW.xls");
+            new Microsoft.Office.Interop.Excel.Application().Workbooks.Add().SaveAs(output);
+            MergeAlerts merge = new MergeAlerts();
+            DataSet ds = new DataSet("Metadata");
+            ds.ReadXml(meta);
+            Set(merge, "m_dsMetadata", ds);
+            Assert.True((bool)Call(merge, "StartExcel"));
+            Assert.True((bool)Call(merge, "ConsolidateAlerts", "Base", Alerts(new object[] { "B1", "UnderVoltage", "Critical", "91.0" })));
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                System.Windows.Forms.Form box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box != null) box.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            timer.Start();
+            try { Assert.True((bool)Call(merge, "FillWBWithAlerts", output)); }
+            finally { timer.Dispose(); }
+
+            Workbooks books = (Workbooks)Get(merge, "m_XLWBs");
+            Assert.NotNull(books);
+            Assert.Equal(1, books[1].Sheets.Count);
+        }
     }
 }
