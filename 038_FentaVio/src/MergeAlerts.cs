@@ -219,7 +219,8 @@ namespace FentaVio
 
 				// Only the first table is read; ConsolidateAlerts merges every scenario's Alert
 				// table into one table named by the enum value, so all scenarios land there.
-				DataTable dtAlert = m_dsAllAlerts.Tables[0];
+				// Without any scenario there is no table, and every sheet stays blank.
+				DataTable dtAlert = m_dsAllAlerts == null ? null : m_dsAllAlerts.Tables[0];
 
 				WB = m_XLWBs.Open(WBName, 0, false, 5, "", "", true, XlPlatform.xlWindows, "\t", 
 					true, false, 0, true, Type.Missing, Type.Missing);
@@ -233,7 +234,7 @@ namespace FentaVio
 					StrQueryPerWS = drMetadataRepSection[RepSectionCols.WhereClause.ToString()].ToString();
 					StrFieldName = drMetadataRepSection[RepSectionCols.FieldNames.ToString()].ToString();
 
-					if (StrQueryPerWS.Trim() != String.Empty)
+					if (dtAlert != null && StrQueryPerWS.Trim() != String.Empty)
 					{
 						// The where clause comes from the metadata RepSection row and runs against
 						// the merged alert table, so it may reference the added Scenario column.

@@ -95,10 +95,13 @@ namespace FentaVio.Tests
             Assert.Equal("0.0", ws.get_Range("B4").NumberFormat);
         }
 
-        // Alerts that no sheet's filter selects leave every sheet blank; the last one stays, as a
-        // workbook cannot lose all its sheets, and Excel stays open for the next study type.
-        [Fact]
-        public void Alert_report_without_matching_alerts_keeps_the_last_sheet()
+        // Alerts that no sheet's filter selects, or no scenario at all, leave every sheet blank; the
+        // last one stays, as a workbook cannot lose all its sheets, and Excel stays open for the
+        // next study type.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Alert_report_without_matching_alerts_keeps_the_last_sheet(bool scenario)
         {
             string meta = Path.Combine(m_Dir, "STUDY_LOADFLOW_Metadata.xml");
             File.WriteAllText(meta, "<Metadata><Settings><RemoveBlankSheets>Yes</RemoveBlankSheets><RepExtension>LF1</RepExtension></Settings>" +
@@ -110,7 +113,8 @@ namespace FentaVio.Tests
             ds.ReadXml(meta);
             Set(merge, "m_dsMetadata", ds);
             Assert.True((bool)Call(merge, "StartExcel"));
-            Assert.True((bool)Call(merge, "ConsolidateAlerts", "Base", Alerts(new object[] { "B1", "UnderVoltage", "Critical", "91.0" })));
+            if (scenario)
+                Assert.True((bool)Call(merge, "ConsolidateAlerts", "Base", Alerts(new object[] { "B1", "UnderVoltage", "Critical", "91.0" })));
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
