@@ -326,16 +326,18 @@ namespace SolbeRo
                         // place.
                         if (HasSubType(multiSpeakElement))
                         {
+                            // Each item starts again from the type's own mapping, so a subtype
+                            // taken by an earlier item does not carry over to this one.
+                            mappedObj.NorritixTableName = etapElement = m_EtapMapping.GetEtapElement(multiSpeakElement);
+                            EtapFields = m_EtapMapping.GetMappedFields(multiSpeakElement, ref markerFields, mappedObj.FieldMapping);
                             string subTypeName = GetSubTypeName(multiSpeakElement, mspItem);
                             if(subTypeName != null && subTypeName != string.Empty)
                             {
                                 string etapElementBasedOnSubTYpe = m_EtapMapping.GetSubTypeForElement(multiSpeakElement, subTypeName);
                                 if (!etapElementBasedOnSubTYpe.Equals(""))
                                 {
-                                    // etapElement, markerFields and EtapFields are declared
-                                    // outside the item loop. Once a subtype replaces them here,
-                                    // the replacement stays in effect for later items of the same
-                                    // type that have no subtype of their own.
+                                    // The subtype's element and fields replace the type's
+                                    // for this item only.
                                     mappedObj.NorritixTableName = etapElement = etapElementBasedOnSubTYpe;
                                     markerFields.Clear();
                                     EtapFields.Clear();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Serialization;
 using BelneVo;
 using CalneTor;
@@ -100,6 +101,40 @@ namespace SolbeRo.Tests
 
             PDEGIS gis = (PDEGIS)elementsType.GetField("m_MultiSpeakPDE").GetValue(elements);
             Assert.Equal("3 Phase", gis.Distrib.WAREHOUSE[0].XFMRS.Single().Phase);
+        }
+
+        // A bank whose regulator list names a subtype takes the subtype's fields; the bank after it,
+        // with an empty list, takes the bank's own fields again.
+        [Fact]
+        public void BankWithoutSubtypeAfterOneWithItKeepsTheBankMapping()
+        {
+            MainFrm form = new MainFrm();
+            Action<string, object> set = (name, value) => typeof(MainFrm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+            set("m_EtapMapping", new XmlSerializer(typeof(ETAPMapping)).Deserialize(new StringReader(
+                "<ETAPMAPPING ThirdPartyDatabase='MultiSPeak'><ELEMENTS><ELEMENT ThirdPartyElement='regulatorBank' ETAPElement='VOLTREG' AllowSubType='1'>" +
+                "<SUBELEMENTS><ELEMENT ThirdPartyElement='regulator' ETAPElement='VOLTREG' /></SUBELEMENTS></ELEMENT></ELEMENTS><PROPERTIES>" +
+                "<PROPERTY ThirdPartyElement='regulatorBank' ThirdPartyProperty='objectID' ETAPElement='VOLTREG' ETAPProperty='ID' />" +
+                "<PROPERTY ThirdPartyElement='regulator' ThirdPartyProperty='eaEquipment' ETAPElement='VOLTREG' ETAPProperty='ID' /></PROPERTIES></ETAPMAPPING>")));
+            set("msObj", new XmlSerializer(typeof(MultiSpeak)).Deserialize(new StringReader(
+                "<MultiSpeak xmlns='http://www.multispeak.org/Version_3.0'>" +
+                "<regulatorBank objectID='R1'><sectionID>S1</sectionID><parentSectionID objectID='L1' />" +
+                "<regulatorList><regulator objectID='X1'><eaEquipment>EQ1</eaEquipment></regulator></regulatorList></regulatorBank>" +
+                "<regulatorBank objectID='R2'><sectionID>S2</sectionID><parentSectionID objectID='L1' /><regulatorList /></regulatorBank></MultiSpeak>")));
+            object elements = Activator.CreateInstance(typeof(MainFrm).Assembly.GetType("SolbeRo.UpdateElements"));
+            set("PDEXML", elements);
+            set("mspConnections", Activator.CreateInstance(typeof(MainFrm).Assembly.GetType("SolbeRo.UpdateConnections")));
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                System.Windows.Forms.Form box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box != null) box.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            timer.Start();
+            try { typeof(MainFrm).GetMethod("ConvertMultiSpeakToETAP", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null); }
+            finally { timer.Dispose(); form.Dispose(); }
+
+            PDEGIS gis = (PDEGIS)elements.GetType().GetField("m_MultiSpeakPDE").GetValue(elements);
+            Assert.Equal(new[] { "EQ1", "R2" }, gis.Distrib.ListOfEdges.Edges.Select(e => e.Owns.Display.XFORM2W[0].ID));
         }
     }
 }
