@@ -449,15 +449,19 @@ namespace MelraTo
             suspendedSource = dataSource1;
             dataSource1.Filter = null;
           }
+          // Each row's values carry a copy of the row as a last item, so that the row goes back
+          // with its state and original values.
+          DataTable rowCopies = dataTable.Copy();
           List<object[]> objArrayList = new List<object[]>();
-          IEnumerator enumerator = ((IEnumerable) dataTable.Rows).GetEnumerator();
+          IEnumerator enumerator = ((IEnumerable) rowCopies.Rows).GetEnumerator();
           try
           {
             while (enumerator.MoveNext())
             {
               DataRow current = (DataRow) enumerator.Current;
-              object[] destinationArray = new object[current.ItemArray.Length];
+              object[] destinationArray = new object[current.ItemArray.Length + 1];
               current.ItemArray.CopyTo((Array) destinationArray, 0);
+              destinationArray[current.ItemArray.Length] = current;
               objArrayList.Add(destinationArray);
             }
           }
@@ -466,8 +470,7 @@ namespace MelraTo
             if (enumerator is IDisposable)
               (enumerator as IDisposable).Dispose();
           }
-          // The table is emptied and refilled in sorted order. Row states and any original values
-          // are lost, and AcceptChanges below marks every row unchanged.
+          // The table is emptied and refilled in sorted order, each row with its own state.
           if (e.Column != null && !string.IsNullOrEmpty(e.Column.DataPropertyName) && dataTable.Columns.Contains(e.Column.DataPropertyName))
           {
             DataColumn column = dataTable.Columns[e.Column.DataPropertyName];
@@ -481,18 +484,12 @@ namespace MelraTo
             }));
           }
           dataTable.Rows.Clear();
+          // Descending order is the ascending-sorted list reversed, so for [a, b, c] the result is
+          // [c, b, a].
+          if (e.SortDirection != ListSortDirection.Ascending)
+            objArrayList.Reverse();
           foreach (object[] objArray in objArrayList)
-          {
-            DataRow row = dataTable.NewRow();
-            row.ItemArray = objArray;
-            // Descending order is made by inserting each ascending-sorted row at position 0. This
-            // reverses the list, so for [a, b, c] the result is [c, b, a].
-            if (e.SortDirection == ListSortDirection.Ascending)
-              dataTable.Rows.Add(row);
-            else
-              dataTable.Rows.InsertAt(row, 0);
-          }
-          dataTable.AcceptChanges();
+            dataTable.ImportRow((DataRow) objArray[objArray.Length - 1]);
           e.Applied = true;
           if (dataSource1 != null)
           {

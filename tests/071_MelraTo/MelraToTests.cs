@@ -118,6 +118,26 @@ public class MelraToTests
     }
 
     [Fact]
+    public void BoundGrid_SortKeepsUnsavedEditsAndAddedRows()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name");
+        foreach (string name in new[] { "b", "c" }) table.Rows.Add(name);
+        table.AcceptChanges();
+        table.Rows[1][0] = "d";
+        table.Rows.Add("a");
+        ExDataGridView grid = new ExDataGridView();
+        grid.Columns.Add(new ExDataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name" });
+        Form form = Verbs.HostForm(grid);
+        grid.DataSource = new BindingSource { DataSource = table };
+        grid.NORRITIXSortColumn(0, ListSortDirection.Descending);
+        Assert.Equal(new[] { "d", "b", "a" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+        Assert.Equal(new[] { DataRowState.Modified, DataRowState.Unchanged, DataRowState.Added }, table.Rows.Cast<DataRow>().Select(r => r.RowState).ToArray());
+        Assert.Equal("c", table.Rows[0][0, DataRowVersion.Original]);
+        form.Close();
+    }
+
+    [Fact]
     public void BoundGrid_FailedSortGivesTheFilterAndEventsBack()
     {
         DataTable table = new DataTable();
