@@ -459,10 +459,6 @@ namespace Universal_DataX_Mapping
                             {
                                 props.PropList.Add(prop);
                             }
-                            // props is reassigned to the child's own entry on every pass. The
-                            // result is therefore the last mapped child's list, and the Add calls
-                            // above can change that child's list in place.
-                            props = propMapping[child];
                         }
                     }
                 }

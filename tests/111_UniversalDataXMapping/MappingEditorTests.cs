@@ -320,6 +320,22 @@ public class PropertyMappingTests
     }
 
     [Fact]
+    public void SmartPlantElement_GathersThePropsOfAllItsSubtypesAndLeavesTheirsAsTheyWere()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
+        // The SmartPlant editor gathers a parent's props from its subtypes; the module does not matter to that.
+        using (Container c = new Container(new Utils.ArgsObj { ModuleName = "OSM", ETAPProjectDir = dir, ETAPProjectName = "Demo" }))
+        {
+            var map = Get<System.Collections.Generic.Dictionary<string, DataBaseProp>>(c, "propMapping");
+            map["Bus_AC"] = new DataBaseProp { PropList = { new DBProp { Name = "kV" } } };
+            map["Bus_DC"] = new DataBaseProp { PropList = { new DBProp { Name = "Amp" } } };
+            DataBaseProp props = (DataBaseProp)typeof(Container).GetMethod("GetSPELChildProperties", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { "Bus" });
+            Assert.Equal(new[] { "kV", "Amp" }, props.PropList.Select(p => p.Name));
+            Assert.Equal(new[] { "kV" }, map["Bus_AC"].PropList.Select(p => p.Name));
+        }
+    }
+
+    [Fact]
     public void SavedProperties_OfTwoElementsSharingAName_ReopenTickedAndOkWritesThemBack()
     {
         string dir = Path.Combine(Path.GetTempPath(), "i07_" + Guid.NewGuid().ToString("N"));
