@@ -35,8 +35,8 @@ namespace RaldeLia
         }
 
         /// <summary>
-        /// Edit and New only set the name, the day and holiday boxes and the title; the direction
-        /// radio buttons always start unchecked.
+        /// Edit sets the name, the day and holiday boxes, the To direction of a stored To timetable
+        /// and the title; otherwise the direction radio buttons start unchecked.
         /// </summary>
         private void SetWindowControls()
         {
@@ -45,6 +45,7 @@ namespace RaldeLia
                 case OpenType.Edit:                    
                     txtName.Text = CurrentRouteTimetable.Instance.Item.ID;
                     SetDaysChkBoxes();
+                    rbtDirectionTo.IsChecked = (CurrentRouteTimetable.Instance.Item.Direction == 1);
                     Title = "Update Timetable";
                     break;
 
