@@ -134,7 +134,7 @@ namespace VelneNia
             foreach (dataBase::DataRow dr in ds.Tables[0].Rows)
             {
                 string mfr = dr["PtwMfr"].ToString();
-                ht.Add(mfr, dr.ItemArray);
+                ht[mfr] = dr.ItemArray;
             }
             return ht;
         }
