@@ -31,10 +31,9 @@ namespace VelneNia
         XmlWriter writer;
 
         /// <summary>
-        /// Nine lists, three per device kind, that the Fill methods append to and never clear. A
-        /// second Create call on the same instance therefore writes every device again, once for
-        /// each call made so far. Lists of pairs are used instead of dictionaries so that the order
-        /// in which the source dictionary was enumerated is kept.
+        /// Nine lists, three per device kind, that the Fill methods clear and fill again, so each
+        /// Create call writes only the devices it was given. Lists of pairs are used instead of
+        /// dictionaries so that the order in which the source dictionary was enumerated is kept.
         /// </summary>
         List<KeyValuePair<PTWFuse, ETapFuse>> fusesDictFM = new List<KeyValuePair<PTWFuse, ETapFuse>>();
         List<KeyValuePair<PTWFuse, ETapFuse>> fusesDictPM = new List<KeyValuePair<PTWFuse, ETapFuse>>();
@@ -82,6 +81,7 @@ namespace VelneNia
         /// </summary>
         private void FuseDictFill(Dictionary<PTWFuse, ETapFuse> fusesDict)
         {
+            fusesDictFM.Clear(); fusesDictPM.Clear(); fusesDictNM.Clear();
             foreach (KeyValuePair<PTWFuse, ETapFuse> kvp in fusesDict)
             {
                 ETapFuse fuse = kvp.Value;
@@ -106,6 +106,7 @@ namespace VelneNia
         /// </summary>
         private void LVCBDictFill(Dictionary<PTWLVCB, ETapLVCB> lvcbsDict)
         {
+            lvcbsDictFM.Clear(); lvcbsDictPM.Clear(); lvcbsDictNM.Clear();
             foreach (KeyValuePair<PTWLVCB, ETapLVCB> kvp in lvcbsDict)
             {
                 ETapLVCB fuse = kvp.Value;
@@ -130,6 +131,7 @@ namespace VelneNia
         /// </summary>
         private void RelayDictFill(Dictionary<PTWRelay, ETapRelay> relaysDict)
         {
+            relaysDictFM.Clear(); relaysDictPM.Clear(); relaysDictNM.Clear();
             foreach (KeyValuePair<PTWRelay, ETapRelay> kvp in relaysDict)
             {
                 ETapRelay fuse = kvp.Value;

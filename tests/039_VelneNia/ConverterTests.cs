@@ -242,6 +242,18 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void MappingLogXml_TextThenXmlOnOneLogger_ListsEachDeviceOnce()
+        {
+            string log = Path.Combine(m_dir, "Log.xml");
+            var fuses = new Dictionary<PTWFuse, ETapFuse> { { new PTWFuse { PtwDevName = "F1" }, new ETapFuse { DeviceID = "F1", DeviceMapped = DevMapped.NotMapped } } };
+            var logger = new MappingLogXml(log);
+            logger.CreateFuseLogTxt(fuses, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            logger.CreateFuseLogXml(fuses, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            logger.CloseXmlFile();
+            Assert.Single(System.Xml.Linq.XElement.Load(log).Element("NotMappedElement").Elements("Fuse"));
+        }
+
+        [Fact]
         public void DeviceList_WrittenWithoutWhitespace_EveryDeviceIsRead()
         {
             // The parser's device list in one line: each device directly follows the one before it.
