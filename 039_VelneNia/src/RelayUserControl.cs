@@ -1012,10 +1012,14 @@ namespace VelneNia
             gridControlRelay[3, 5].ChoiceList = choiceList;
 
             // The imported relay's function is only selected when the library model supports it;
-            // otherwise the function cell keeps its previous text.
+            // otherwise the function cell takes the first supported one, or null if there is none.
             if (choiceList.Contains(Helper.OCRFunction_Dict[relay.FunctionOCR]))
             {
                 gridControlRelay[3, 5].Text = Helper.OCRFunction_Dict[relay.FunctionOCR];
+            }
+            else
+            {
+                gridControlRelay[3, 5].Text = choiceList.OfType<string>().FirstOrDefault();
             }
 
             // Instantaneous and overcurrent settings are filled from the imported relay after the

@@ -421,6 +421,38 @@ namespace VelneNia.Tests
             }
         }
 
+        /// <summary>
+        /// An overcurrent relay saved with the phase function on a library model that has only ground: choosing its
+        /// type again after the overload type shows ground, not the overload function left in the cell.
+        /// </summary>
+        [Fact]
+        public void RelayTab_SavedFunctionNotInTheModel_ShowsTheModelsFirstFunction()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[Relay|Acme|G1]", "functions=G" });
+            string old = NativeLib.LibraryFile;
+            var uc = new RelayUserControl();
+            var host = new Form();
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                host.Controls.Add(uc);
+                host.Show();
+                var relay = new IxnoVex.ETapRelay { Mfr = "Acme", Model = "G1", TypeFunction = "OC", FunctionOCR = IxnoVex.OCRFunction.Phase };
+                Type t = typeof(RelayUserControl);
+                t.GetMethod("SetFunction", Any).Invoke(uc, new object[] { "Instantaneous" });
+                t.GetMethod("SetTypeFunc", Any).Invoke(uc, new object[] { "OC" });
+                t.GetMethod("SetFunctionChoiceList", Any, null, new[] { typeof(IxnoVex.ETapRelay) }, null).Invoke(uc, new object[] { relay });
+                Assert.Equal("Ground", t.GetMethod("GetFunction", Any).Invoke(uc, null));
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+                host.Close();
+                host.Dispose();
+            }
+        }
+
         [Fact]
         public void LibraryXml_ListsOnlyTheBreakerAndRelaySettingElements()
         {
