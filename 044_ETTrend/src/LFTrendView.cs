@@ -205,10 +205,8 @@ namespace ETTrend
                 foreach (XmlNode crossHairPoint in crossHairPoints)
                 {
                     CrossHair tempCrossHair = new CrossHair();
-                    // Convert.ToDateTime on text without an offset yields
-                    // DateTimeKind.Unspecified, and ToLocalTime treats that as UTC. So the stored
-                    // time is shifted by the local UTC offset.
-                    tempCrossHair.CrossHairChartPoint = new ChartPoint(Convert.ToDateTime(crossHairPoint.Attributes["XPoint"].Value, System.Globalization.CultureInfo.InvariantCulture).ToLocalTime(), Convert.ToSingle(crossHairPoint.Attributes["YPoint"].Value, System.Globalization.CultureInfo.InvariantCulture));
+                    // The time is read back as the chart's local time that GetCrossHairValues wrote.
+                    tempCrossHair.CrossHairChartPoint = new ChartPoint(Convert.ToDateTime(crossHairPoint.Attributes["XPoint"].Value, System.Globalization.CultureInfo.InvariantCulture), Convert.ToSingle(crossHairPoint.Attributes["YPoint"].Value, System.Globalization.CultureInfo.InvariantCulture));
                     tempCrossHair.SeriesName = crossHairPoint.Attributes["SeriesName"].Value;
                     // Keys are renumbered 0..n-1 in file order on every load. Hashtable
                     // enumeration order is unspecified, so the order written by GetCrossHairValues

@@ -194,6 +194,35 @@ namespace ETTrend.Tests
         }
     
         /// <summary>
+        /// On a machine an hour ahead of UTC (the zone is set here, as this machine runs at UTC),
+        /// a saved cross-hair reloads at the time it was saved.
+        /// </summary>
+        [Fact]
+        public void SavedCrossHairReloadsAtItsTimeAwayFromUtc()
+        {
+            XmlNodeList tagList = new XmlDocument().CreateElement("Tags").SelectNodes("Tag");
+            DateTime at = new DateTime(2020, 1, 15, 10, 0, 0);
+            string oldTz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Europe/Berlin");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (LFTrendView first = new LFTrendView("Cross", ".", tagList))
+                {
+                    first.CrossHairTable.Add(0, new CrossHair { CrossHairChartPoint = new ChartPoint(at, 5), SeriesName = "Load" });
+                    first.SaveTrend("Cross", (int)DataModel.Daily, false, true);
+                }
+                using (LFTrendView second = new LFTrendView("Cross", ".", tagList))
+                    Assert.Equal(at, ((CrossHair)second.CrossHairTable[0]).CrossHairChartPoint.DateX);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", oldTz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        /// <summary>
         /// The standard toolbar's "Show Table" button lists the plotted values in the grid below
         /// the chart, and "Grid" turns the chart grid off in the trend's options.
         /// </summary>
