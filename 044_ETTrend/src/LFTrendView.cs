@@ -511,10 +511,10 @@ namespace ETTrend
             {
                 trendOptionXML += "<CrossHair ";
               
-                trendOptionXML += "XPoint='" + ((CrossHair)this.CrossHairTable[key]).CrossHairChartPoint.DateX.ToString() + "' ";
+                trendOptionXML += "XPoint='" + ((CrossHair)this.CrossHairTable[key]).CrossHairChartPoint.DateX.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                 // Only the first Y value of the point is stored, matching the single YPoint read
                 // on load.
-                trendOptionXML += "YPoint='" + ((CrossHair)this.CrossHairTable[key]).CrossHairChartPoint.YValues[0].ToString() + "' ";
+                trendOptionXML += "YPoint='" + ((CrossHair)this.CrossHairTable[key]).CrossHairChartPoint.YValues[0].ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                 trendOptionXML += "SeriesName='" + ((CrossHair)this.CrossHairTable[key]).SeriesName + "' />";
             }
 

@@ -194,29 +194,35 @@ namespace ETTrend.Tests
         }
     
         /// <summary>
-        /// On a machine an hour ahead of UTC (the zone is set here, as this machine runs at UTC),
-        /// a saved cross-hair reloads at the time it was saved.
+        /// On a German machine, an hour ahead of UTC (the zone and culture are set here, as this
+        /// machine runs at UTC), a saved cross-hair reloads at the time and value it was saved at.
         /// </summary>
         [Fact]
-        public void SavedCrossHairReloadsAtItsTimeAwayFromUtc()
+        public void SavedCrossHairReloadsWhereItWasOnAGermanMachine()
         {
             XmlNodeList tagList = new XmlDocument().CreateElement("Tags").SelectNodes("Tag");
-            DateTime at = new DateTime(2020, 1, 15, 10, 0, 0);
+            DateTime at = new DateTime(2020, 1, 5, 10, 0, 0);
             string oldTz = Environment.GetEnvironmentVariable("TZ");
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             Environment.SetEnvironmentVariable("TZ", "Europe/Berlin");
             TimeZoneInfo.ClearCachedData();
             try
             {
                 using (LFTrendView first = new LFTrendView("Cross", ".", tagList))
                 {
-                    first.CrossHairTable.Add(0, new CrossHair { CrossHairChartPoint = new ChartPoint(at, 5), SeriesName = "Load" });
+                    first.CrossHairTable.Add(0, new CrossHair { CrossHairChartPoint = new ChartPoint(at, 2.5), SeriesName = "Load" });
                     first.SaveTrend("Cross", (int)DataModel.Daily, false, true);
                 }
                 using (LFTrendView second = new LFTrendView("Cross", ".", tagList))
+                {
                     Assert.Equal(at, ((CrossHair)second.CrossHairTable[0]).CrossHairChartPoint.DateX);
+                    Assert.Equal(2.5, ((CrossHair)second.CrossHairTable[0]).CrossHairChartPoint.YValues[0]);
+                }
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
                 Environment.SetEnvironmentVariable("TZ", oldTz);
                 TimeZoneInfo.ClearCachedData();
             }
