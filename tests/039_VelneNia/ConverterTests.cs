@@ -242,6 +242,18 @@ namespace VelneNia.Tests
         }
 
         [Fact]
+        public void MappingLogXml_TextThenXmlOnOneLogger_ListsEachDeviceOnce()
+        {
+            string log = Path.Combine(m_dir, "Log.xml");
+            var fuses = new Dictionary<PTWFuse, ETapFuse> { { new PTWFuse { PtwDevName = "F1" }, new ETapFuse { DeviceID = "F1", DeviceMapped = DevMapped.NotMapped } } };
+            var logger = new MappingLogXml(log);
+            logger.CreateFuseLogTxt(fuses, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            logger.CreateFuseLogXml(fuses, new Dictionary<PTWLVCB, ETapLVCB>(), new Dictionary<PTWRelay, IxnoVex.ETapRelay>());
+            logger.CloseXmlFile();
+            Assert.Single(System.Xml.Linq.XElement.Load(log).Element("NotMappedElement").Elements("Fuse"));
+        }
+
+        [Fact]
         public void DeviceList_WrittenWithoutWhitespace_EveryDeviceIsRead()
         {
             // The parser's device list in one line: each device directly follows the one before it.
@@ -400,6 +412,38 @@ namespace VelneNia.Tests
                 t.GetMethod("SetFunctionChoiceList", Any, null, new[] { typeof(IxnoVex.ETapRelay) }, null).Invoke(uc, new object[] { relay });
                 Assert.Equal(2m, Find<NumericUpDown>(uc, "updownOLInstnasTrip").Value);
                 Assert.Equal(0.3m, Find<NumericUpDown>(uc, "updownOLInstDelay").Value);
+            }
+            finally
+            {
+                NativeLib.LibraryFile = old;
+                host.Close();
+                host.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// An overcurrent relay saved with the phase function on a library model that has only ground: choosing its
+        /// type again after the overload type shows ground, not the overload function left in the cell.
+        /// </summary>
+        [Fact]
+        public void RelayTab_SavedFunctionNotInTheModel_ShowsTheModelsFirstFunction()
+        {
+            string lib = Path.Combine(m_dir, "lib.txt");
+            File.WriteAllLines(lib, new[] { "[Relay|Acme|G1]", "functions=G" });
+            string old = NativeLib.LibraryFile;
+            var uc = new RelayUserControl();
+            var host = new Form();
+            try
+            {
+                NativeLib.LibraryFile = lib;
+                host.Controls.Add(uc);
+                host.Show();
+                var relay = new IxnoVex.ETapRelay { Mfr = "Acme", Model = "G1", TypeFunction = "OC", FunctionOCR = IxnoVex.OCRFunction.Phase };
+                Type t = typeof(RelayUserControl);
+                t.GetMethod("SetFunction", Any).Invoke(uc, new object[] { "Instantaneous" });
+                t.GetMethod("SetTypeFunc", Any).Invoke(uc, new object[] { "OC" });
+                t.GetMethod("SetFunctionChoiceList", Any, null, new[] { typeof(IxnoVex.ETapRelay) }, null).Invoke(uc, new object[] { relay });
+                Assert.Equal("Ground", t.GetMethod("GetFunction", Any).Invoke(uc, null));
             }
             finally
             {
