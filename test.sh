@@ -14,7 +14,9 @@ rc=0
 # one runner process a test assembly, so that a runner that hangs after its tests (seen under Mono when
 # an app domain is unloaded) is ended and run once more instead of stalling the whole run
 rm -rf out/results && mkdir -p out/results
-xvfb-run -a -s "-screen 0 1280x1024x24" bash -c '
+# -noreset: the X server does not reset each time a runner, its last client, closes, so the next runner
+# does not meet a server in mid-reset (seen once as "Could not open display")
+xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash -c '
   runner=$1; shift; rc=0
   for dll in "$@"; do
     xml=out/results/$(basename "$dll" .dll).xml
